@@ -126,8 +126,8 @@ namespace LorveNia
         #region "LOAD AND SIZING CONTROLS POSITIONS"
         private void AdjustLayout(object sender, EventArgs e)
         {
-            // While asko is set and asca is not, the layout pass is skipped.
-            if (asko && !asca)
+            // While asko is set and flgOpen is not, the layout pass is skipped.
+            if (asko && !flgOpen)
                 return;
 
             // The tab control stays hidden during resizing; ShowTabs or InitialLayout makes it
@@ -135,14 +135,14 @@ namespace LorveNia
             asdu.Visible = false;
             if (FrmMain.pbFontChange)
             {
-                asbo.ControlsSizeGet(this, ascd, ascc);
-                asbo.SetSplitterLocationS(asfl.Top + asfl.Height, asfz);
+                asbo.ControlsSizeGet(this, intWidth, intHeight);
+                asbo.SetSplitterLocationS(tabPageC.Top + tabPageC.Height, splitLog);
             }
             asji.Height = asev.Height;
-            asej.Select(0, 0);
+            cboSerialLoc.Select(0, 0);
             asei.Select(0, 0);
-            aseh.Select(0, 0);
-            asfd.Select(0, 0);
+            cboWarehouse.Select(0, 0);
+            comboTaxCode.Select(0, 0);
             asif.Select(0, 0);
         }
 
@@ -245,14 +245,14 @@ namespace LorveNia
                 && (asek[vnPos]["Obj_OM_Default"].ToString() == "Structure"
                 || asek[vnPos]["Obj_OM_Default"].ToString() == "Inventory"))
             {
-                asaa.Parameters["Reference"].Value = asek[vnPos]["Reference"];
-                asaa.Parameters["@SerialNo"].Value = asge.Text;
+                cmdMasterInventory.Parameters["Reference"].Value = asek[vnPos]["Reference"];
+                cmdMasterInventory.Parameters["@SerialNo"].Value = asge.Text;
                 // If the scalar is null or the query fails, vnAvailable stays 0, so any positive
-                // asch fails the check.
-                try { double.TryParse(asaa.ExecuteScalar().ToString(), out vnAvailable); }
+                // sngTotal fails the check.
+                try { double.TryParse(cmdMasterInventory.ExecuteScalar().ToString(), out vnAvailable); }
                 catch { }
 
-                if (asch > vnAvailable)
+                if (sngTotal > vnAvailable)
                 {
                     vbResult = false;
                     MessageBox.Show(FrmMain.GetWord("60760"), FrmMain.psTitle,
@@ -298,19 +298,19 @@ namespace LorveNia
         /// <param name="e"></param>
         private void AutoDateChanged(object sender, EventArgs e)
         {
-            // The date is reset to ascb every time, then locked while checkBox1 is checked.
-            aseq.Value = ascb;
+            // The date is reset to dStartTime every time, then locked while checkBox1 is checked.
+            dteAdjDate.Value = dStartTime;
             if (checkBox1.Checked)
-                aseq.Enabled = false;
+                dteAdjDate.Enabled = false;
             else
-                aseq.Enabled = true;
+                dteAdjDate.Enabled = true;
         }
         #endregion
 
         #region "REFERENCE AUTO FILL"
         private void ReferenceCheckChanged(object sender, EventArgs e)
         {
-            if (asgf.Checked)
+            if (chkADisPer.Checked)
                 asef.Enabled = true;
             else
                 asef.Enabled = false;
@@ -380,7 +380,7 @@ namespace LorveNia
             // Rebuilds every serial row for the current reference with Qty 0; asbr marks the fill
             // as done.
             FillSerials(ascp);
-            asbp.pbIsSelectAll = false;
+            sqProdCheck.pbIsSelectAll = false;
         }
         #endregion
 
@@ -398,10 +398,10 @@ namespace LorveNia
             // The table is cleared before loading, so a failed query leaves it empty rather than
             // holding the previous reference's serials.
             asfh.InventorySerialQ1.Clear();
-            asbd.Parameters["Reference"].Value = e;
+            cmdAdjCount.Parameters["Reference"].Value = e;
             try
             {
-                asfh.InventorySerialQ1.Load(asbd.ExecuteReader());
+                asfh.InventorySerialQ1.Load(cmdAdjCount.ExecuteReader());
             }
             catch
             { }
@@ -448,7 +448,7 @@ namespace LorveNia
             object vrItem = asek[this.BindingContext[asek].Position]["Reference"];
             LoadSerials(vrItem);
 
-            asbp.pbIsEdit = false;
+            sqProdCheck.pbIsEdit = false;
             entryMode = 5;
             FrmMain.pdTimeStamp = asbo.GetTimeStamp();
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
@@ -694,7 +694,7 @@ namespace LorveNia
             asji.Text = currentDocNo;
             BeginNavigate();
             asbm.jnp.Text = "";
-            FrmMain.PopupDataGridShow(asbm.jnk, asbn, asji, vsText, "Reference", "Description");
+            FrmMain.PopupDataGridShow(asbm.jnk, poPopup, asji, vsText, "Reference", "Description");
         }
 
         private void PopupKeyDown(object sender, KeyEventArgs e)
@@ -707,7 +707,7 @@ namespace LorveNia
                     break;
                 case Keys.F4:
                 case Keys.F6:
-                    asbn.Close();
+                    poPopup.Close();
                     asji.Focus();
                     break;
             }
@@ -730,7 +730,7 @@ namespace LorveNia
                 if (vnPos != -1)
                     this.BindingContext[asek].Position = vnPos;
             }
-            asbn.Close();
+            poPopup.Close();
             asji.Focus();
             Cursor.Current = Cursors.Default;
         }
@@ -796,9 +796,9 @@ namespace LorveNia
             // ClearEntry runs only when neither asbs nor asbr is set.
             if (!asbs && !asbr)
                 ClearEntry();
-            asbw = true;
+            flgInformation = true;
             // The new number is requested with the InventoryAdj and ADJ arguments.
-            aseu.Text = asbo.GetNewNumberDep("InventoryAdj", "ADJ");
+            txtExcRate.Text = asbo.GetNewNumberDep("InventoryAdj", "ADJ");
         }
         #endregion
 
@@ -813,8 +813,8 @@ namespace LorveNia
         #region "BARCODE SEARCH"
         private void BarcodeLeave(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(asjx.Text))
-                FindByBarcode(asjx.Text);
+            if (!string.IsNullOrEmpty(txtSearch.Text))
+                FindByBarcode(txtSearch.Text);
         }
 
         private void FindByBarcode(string e)
@@ -837,8 +837,8 @@ namespace LorveNia
                 Console.Beep(550, 1000);
                 MessageBox.Show(FrmMain.GetWord("Item not found") + " '" + e + "'", FrmMain.psTitle,
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                asjx.Text = "";
-                asjx.Focus();
+                txtSearch.Text = "";
+                txtSearch.Focus();
                 return;
             }
 
@@ -846,7 +846,7 @@ namespace LorveNia
             vnPos = FrmMain.GetRecordPosition(asek, "Reference", vsItemID);
             if (vnPos != -1)
                 this.BindingContext[asek].Position = vnPos;
-            aseu.Focus();
+            txtExcRate.Focus();
         }
         #endregion
     }

@@ -9,7 +9,7 @@ namespace LorveNia
         /// Removes quantity from the item's purchase batches in the order the costing method sets,
         /// prices what is removed into totalCost, then writes the movement and stock update through
         /// asai. Every write runs only while asbx is true, and any rollback clears asbx so later
-        /// writes in the same transaction are skipped. On return, asci and ascj both hold
+        /// writes in the same transaction are skipped. On return, asci and sngCostAmtTotal both hold
         /// totalCost, even when the deduction was rolled back.
         /// </summary>
         private void DeductStock(double quantity, double adjustment, string itemId, string lotNo)
@@ -24,11 +24,11 @@ namespace LorveNia
             double receivedQty = 0.0;
             double issuedQty = 0.0;
             int rows = 0;
-            // asbz marks an adjustment that removes the whole on-hand quantity shown in aset. In
+            // asbz marks an adjustment that removes the whole on-hand quantity shown in txtSerialQty. In
             // that case the last batch row takes whatever it still holds instead of a share of
-            // quantity. double.Parse throws here if aset is empty or not a number, and nothing in
+            // quantity. double.Parse throws here if txtSerialQty is empty or not a number, and nothing in
             // this method catches it.
-            if (double.Parse(this.aset.Text) == quantity)
+            if (double.Parse(this.txtSerialQty.Text) == quantity)
             {
                 this.asbz = true;
             }
@@ -193,7 +193,7 @@ namespace LorveNia
                         // remaining becomes 3, so the loop ends with remaining at zero.
                         if (this.asbz && (i == (this.asfa.Count - 1)))
                         {
-                            this.asch = availableQty;
+                            this.sngTotal = availableQty;
                             remaining = rowQty;
                         }
                         // This batch can cover all that is left, so only remaining is taken from
@@ -428,7 +428,7 @@ namespace LorveNia
                         // when there is one, so no value is left behind in stock.
                         if (this.asbz)
                         {
-                            this.asch = availableQty;
+                            this.sngTotal = availableQty;
                             this.asai.CommandText = bv.axad(1252497);
                             this.asai.Parameters[bv.axad(50677)].Value = 0;
                             this.asai.Parameters[bv.axad(33032)].Value = 0;
@@ -511,7 +511,7 @@ namespace LorveNia
                         availableQty += rowQty;
                         if (this.asbz && (j == 0))
                         {
-                            this.asch = availableQty;
+                            this.sngTotal = availableQty;
                             remaining = rowQty;
                         }
                         if (remaining <= rowQty)
@@ -694,7 +694,7 @@ namespace LorveNia
                         // the balance is set to zero.
                         if (stockQty == quantity)
                         {
-                            this.asch = availableQty;
+                            this.sngTotal = availableQty;
                             this.asai.Parameters[bv.axad(50677)].Value = stockAmount;
                             this.asai.Parameters[bv.axad(50684)].Value = 0;
                             if (stockAmount > 0.0)
@@ -751,13 +751,13 @@ namespace LorveNia
                 MessageBox.Show(exception11.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
             this.asci = totalCost;
-            this.ascj = totalCost;
+            this.sngCostAmtTotal = totalCost;
         }
 
         /// <summary>
         /// Deducts quantity from one lot's batches, from the first row onward and priced at each
         /// batch cost. It then rewrites the stock record through asah with the quantity, amount and
-        /// average cost that are left. As in DeductStock, writes depend on asbx, and asci and ascj
+        /// average cost that are left. As in DeductStock, writes depend on asbx, and asci and sngCostAmtTotal
         /// receive totalCost.
         /// </summary>
         private void DeductStockByLot(double quantity, string itemId, string lotNo)
@@ -1085,7 +1085,7 @@ namespace LorveNia
                 MessageBox.Show(exception7.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
             this.asci = totalCost;
-            this.ascj = totalCost;
+            this.sngCostAmtTotal = totalCost;
         }
     }
 }

@@ -21,87 +21,42 @@ namespace LorveNia
     {
         // The commands, in FrmInventoryAdj.cs's order.
         private OdbcCommand arzp { get => cmdUnit; set => cmdUnit = value; }
-        private OdbcCommand arzq { get => cmdLocation; set => cmdLocation = value; }
-        private OdbcCommand arzr { get => cmdEmployee; set => cmdEmployee = value; }
-        private OdbcCommand arzs { get => cmdDepartment; set => cmdDepartment = value; }
-        private OdbcCommand arzt { get => cmdProdKeyIn; set => cmdProdKeyIn = value; }
         private OdbcCommand arzu { get => cmdPrintDO; set => cmdPrintDO = value; }
-        private OdbcCommand arzv { get => cmdMasterInvStock; set => cmdMasterInvStock = value; }
-        private OdbcCommand arzw { get => cmdMasterProduct; set => cmdMasterProduct = value; }
-        private OdbcCommand arzx { get => cmdUpdateCategory; set => cmdUpdateCategory = value; }
         private OdbcCommand arzy { get => cmdUpdateCategory2; set => cmdUpdateCategory2 = value; }
         private OdbcCommand arzz { get => cmdUpdateCategory3; set => cmdUpdateCategory3 = value; }
-        private OdbcCommand asaa { get => cmdMasterInventory; set => cmdMasterInventory = value; }
         private OdbcCommand asab { get => cmdListPriceGS; set => cmdListPriceGS = value; }
-        private OdbcCommand asac { get => cmdListPriceL; set => cmdListPriceL = value; }
-        private OdbcCommand asad { get => cmdListPriceLQP; set => cmdListPriceLQP = value; }
-        private OdbcCommand asae { get => cmdListPriceLQ; set => cmdListPriceLQ = value; }
-        private OdbcCommand asaf { get => cmdListPriceLQTP; set => cmdListPriceLQTP = value; }
         private OdbcCommand asag { get => cmdListPriceLQT; set => cmdListPriceLQT = value; }
         private OdbcCommand asah { get => cmdListPriceLT; set => cmdListPriceLT = value; }
         private OdbcCommand asai { get => cmdListPriceLTP; set => cmdListPriceLTP = value; }
-        private OdbcCommand asaj { get => cmdSalesGroup; set => cmdSalesGroup = value; }
         private OdbcCommand asak { get => cmdCommon; set => cmdCommon = value; }
-        private OdbcCommand asal { get => cmdInventoryAdj; set => cmdInventoryAdj = value; }
-        private OdbcCommand asam { get => cmdInventoryAdjDtl; set => cmdInventoryAdjDtl = value; }
         private OdbcCommand asan { get => cmdInsertInventoryAdj; set => cmdInsertInventoryAdj = value; }
         private OdbcCommand asao { get => cmdUpdateInventoryAdj; set => cmdUpdateInventoryAdj = value; }
-        private OdbcCommand asap { get => cmdDeleteInventoryAdj; set => cmdDeleteInventoryAdj = value; }
         private OdbcCommand asaq { get => cmdInsertInventoryAdjDtl; set => cmdInsertInventoryAdjDtl = value; }
-        private OdbcCommand asar { get => cmdUpdateInventoryAdjDtl; set => cmdUpdateInventoryAdjDtl = value; }
         private OdbcCommand asas { get => cmdDeleteInventoryAdjDtl; set => cmdDeleteInventoryAdjDtl = value; }
-        private OdbcCommand asat { get => cmdTransType; set => cmdTransType = value; }
-        private OdbcCommand asau { get => cmdStatus; set => cmdStatus = value; }
-        private OdbcCommand asav { get => cmdAccPeriod; set => cmdAccPeriod = value; }
-        private OdbcCommand asaw { get => cmdStockAccPeriod; set => cmdStockAccPeriod = value; }
-        private OdbcCommand asax { get => cmdReason; set => cmdReason = value; }
-        private OdbcCommand asay { get => cmdCategory; set => cmdCategory = value; }
-        private OdbcCommand asaz { get => cmdMasterCount; set => cmdMasterCount = value; }
         private OdbcCommand asba { get => cmdMultiPage; set => cmdMultiPage = value; }
         private OdbcCommand asbb { get => cmdPurgeData; set => cmdPurgeData = value; }
-        private OdbcCommand asbc { get => cmdMonthYear; set => cmdMonthYear = value; }
-        private OdbcCommand asbd { get => cmdAdjCount; set => cmdAdjCount = value; }
-        private OdbcCommand asbe { get => cmdGridList; set => cmdGridList = value; }
-        private OdbcCommand asbf { get => cmdUpdateInvStock; set => cmdUpdateInvStock = value; }
 
         // FrmInventoryAdj.cs's own fields under their short names and the names .Commands and .Save give them.
-        private FrmSplash arzn { get => objAccSplash; set => objAccSplash = value; }
         private OdbcDataReader asbg { get => dtrCommon; set => dtrCommon = value; }
-        private ToolTip asbh { get => _toolPelmeDex; set => _toolPelmeDex = value; }
-        private LorveNiaEnum.RefreshToolbarText asbi { get => _RefreshToolbarText; set => _RefreshToolbarText = value; }
         private LorveNiaEnum.RefreshToolbarText toolbarMode { get => _RefreshToolbarText; set => _RefreshToolbarText = value; }
-        private Color asbj { get => _BackgroundColor; set => _BackgroundColor = value; }
         private Color normalBackColor { get => _BackgroundColor; set => _BackgroundColor = value; }
-        private dsCommon asbk { get => dsCommon; set => dsCommon = value; }
-        private DataRowView asbl { get => drvInventoryAdj; set => drvInventoryAdj = value; }
         private DataRowView currentRow { get => drvInventoryAdj; set => drvInventoryAdj = value; }
-        private Popup asbn { get => poPopup; set => poPopup = value; }
         private GeneralPurpose asbo { get => objGeneralPurpose; set => objGeneralPurpose = value; }
         private GeneralPurpose formHelper { get => objGeneralPurpose; set => objGeneralPurpose = value; }
         private GeneralPurpose miscTable { get => objGeneralPurpose; set => objGeneralPurpose = value; }
-        private GridCheckMarksSQ asbp { get => sqProdCheck; set => sqProdCheck = value; }
         private ErrorProvider errorProvider { get => _errPelmeDex; set => _errPelmeDex = value; }
         private DialogResult deleteAnswer { get => dlgResult; set => dlgResult = value; }
-        // asbr: a new record is being added; asbs: the record is being edited; asbw: it has changes; asbx: the
-        // save goes on (AbortTransaction clears it); asca: the form is loading.
+        // asbr: a new record is being added; asbs: the record is being edited; flgInformation: it has changes; asbx: the
+        // save goes on (AbortTransaction clears it); flgOpen: the form is loading.
         private bool asbr { get => flgNew; set => flgNew = value; }
         private bool isAdding { get => flgNew; set => flgNew = value; }
         private bool asbs { get => flgEdit; set => flgEdit = value; }
         private bool isEditing { get => flgEdit; set => flgEdit = value; }
-        private bool asbw { get => flgInformation; set => flgInformation = value; }
         private bool isDirty { get => flgInformation; set => flgInformation = value; }
         private bool asbx { get => flgSave; set => flgSave = value; }
         private bool isSaveOk { get => flgSave; set => flgSave = value; }
-        private bool asca { get => flgOpen; set => flgOpen = value; }
-        private DateTime ascb { get => dStartTime; set => dStartTime = value; }
-        private int ascc { get => intHeight; set => intHeight = value; }
-        private int ascd { get => intWidth; set => intWidth = value; }
-        private double asch { get => sngTotal; set => sngTotal = value; }
         private double asci { get => sngCostTotal; set => sngCostTotal = value; }
-        private double ascj { get => sngCostAmtTotal; set => sngCostAmtTotal = value; }
         private string ascp { get => curProdCode; set => curProdCode = value; }
-        private Color ascs { get => curColor; set => curColor = value; }
-        private ArrayList ascu { get => arrLocation; set => arrLocation = value; }
         private System.IO.MemoryStream layoutStream { get => ms; set => ms = value; }
 
         // The reference popup (pdgProdCat, which FrmInventoryAdj.cs wraps in poPopup): its grid and view, the
@@ -132,14 +87,11 @@ namespace LorveNia
         // The designer's objects under the pieces' names.
         private TabControl asdu { get => tabControl; set => tabControl = value; }
         private TabControl tabMain { get => tabControl; set => tabControl = value; }
-        private TabPage asdv { get => tabPageH; set => tabPageH = value; }
-        private TabPage asfl { get => tabPageC; set => tabPageC = value; }
         private TabPage lblTitle { get => tabPageC; set => tabPageC = value; }
         private TabPage asfm { get => tabPage1; set => tabPage1 = value; }
         private AccPanel asdy { get => panelH; set => panelH = value; }
         private AccPanel asfn { get => panelD; set => panelD = value; }
         private AccPanel ashj { get => panelC; set => panelC = value; }
-        private DevExpress.XtraEditors.SplitContainerControl asfz { get => splitLog; set => splitLog = value; }
         private dsInventory asfh { get => dsInventory; set => dsInventory = value; }
         private dsInventory inventoryDataSet { get => dsInventory; set => dsInventory = value; }
         // The adjustments listed (their header), their purchase lines and log, serials and generated items.
@@ -150,12 +102,10 @@ namespace LorveNia
         private DataView asjh { get => dvPurchase; set => dvPurchase = value; }
         private DataView asfp { get => dvSerial3; set => dvSerial3 = value; }
         private DataView lotView { get => dvSerial3; set => dvSerial3 = value; }
-        private DataView aseg { get => dvSIL; set => dvSIL = value; }
         private DataView ashf { get => dvSIL2; set => dvSIL2 = value; }
         private DataView detailView { get => dvSIL2; set => dvSIL2 = value; }
         private DataView ashi { get => dvSILQD; set => dvSILQD = value; }
         private DataView askj { get => dvSIQ1; set => dvSIQ1 = value; }
-        private DataView asjf { get => dvMisc; set => dvMisc = value; }
         private DevExpress.XtraGrid.GridControl asio { get => gridControl4; set => gridControl4 = value; }
         private DevExpress.XtraGrid.GridControl gridList { get => gridControlList; set => gridControlList = value; }
         private GridView asfs { get => gridView1; set => gridView1 = value; }
@@ -166,123 +116,40 @@ namespace LorveNia
         private GridView ashn { get => gridView8; set => gridView8 = value; }
         private GridView asjk { get => gridViewList; set => gridViewList = value; }
         private GridView asip { get => gridViewLog; set => gridViewLog = value; }
-        private RepositoryItemCheckEdit ashp { get => repositoryCChk; set => repositoryCChk = value; }
-        private GridColumn asho { get => colCChk; set => colCChk = value; }
         // The header panel's editors.
-        private DateTimePicker aseq { get => dteAdjDate; set => dteAdjDate = value; }
         private DateTimePicker adjustDateEdit { get => dteAdjDate; set => dteAdjDate = value; }
         private DateTimePicker asgd { get => dteACDate; set => dteACDate = value; }
-        private DateTimePicker asfj { get => dteLogFrom; set => dteLogFrom = value; }
-        private DateTimePicker asfk { get => dteLogTo; set => dteLogTo = value; }
-        private DateTimePicker asia { get => dteFrom; set => dteFrom = value; }
-        private DateTimePicker asic { get => dteTo; set => dteTo = value; }
         private DateTimePicker expireDateEdit { get => dateEdit; set => dateEdit = value; }
-        private RadioButton aser { get => rbPurChgNa; set => rbPurChgNa = value; }
         private RadioButton increaseCheckBox { get => rbPurChgNa; set => rbPurChgNa = value; }
-        private RadioButton ases { get => rbPurChg; set => rbPurChg = value; }
-        private CheckBox asgf { get => chkADisPer; set => chkADisPer = value; }
         private ButtonEdit asji { get => buttonEdit; set => buttonEdit = value; }
         private ButtonEdit txtDocNo { get => buttonEdit; set => buttonEdit = value; }
-        private TextBox asjx { get => txtSearch; set => txtSearch = value; }
-        private TextBox asep { get => txtADis; set => txtADis = value; }
         private TextBox qtyTextEdit { get => txtADis; set => txtADis = value; }
         private TextBox asev { get => txtAmount; set => txtAmount = value; }
         private TextBox costTextEdit { get => txtAmount; set => txtAmount = value; }
         private TextBox asef { get => txtTotal; set => txtTotal = value; }
         private TextBox amountTextEdit { get => txtTotal; set => txtTotal = value; }
-        private TextBox asfc { get => txtAExcRate; set => txtAExcRate = value; }
         private TextBox newCostTextEdit { get => txtAExcRate; set => txtAExcRate = value; }
         private TextBox asge { get => mtxtACur; set => mtxtACur = value; }
         private TextBox transferNoTextEdit { get => mtxtACur; set => mtxtACur = value; }
-        private TextBox aseu { get => txtExcRate; set => txtExcRate = value; }
         private TextBox documentNoTextEdit { get => txtExcRate; set => txtExcRate = value; }
-        private TextBox aset { get => txtSerialQty; set => txtSerialQty = value; }
         private TextBox balanceTextEdit { get => txtSerialQty; set => txtSerialQty = value; }
         private TextBox productItemEdit { get => txtSerialItem; set => txtSerialItem = value; }
-        private TextBox asga { get => txtCharge; set => txtCharge = value; }
-        private TextBox asgt { get => txtGenItemCode; set => txtGenItemCode = value; }
-        private TextBox asgs { get => txtGenQty; set => txtGenQty = value; }
-        private TextBox ashh { get => txtGenItemCr; set => txtGenItemCr = value; }
         private Label asel { get => lblACDate; set => lblACDate = value; }
         private Label asfb { get => lblACur; set => lblACur = value; }
-        private Label asgb { get => lblCharge; set => lblCharge = value; }
         private Label asgc { get => label11; set => label11 = value; }
-        private ComboBox asfd { get => comboTaxCode; set => comboTaxCode = value; }
-        private RepositoryItemMRUEdit aska { get => repositoryRemark; set => repositoryRemark = value; }
         private ComboBox documentSeriesComboBox { get => comboBox1; set => comboBox1 = value; }
-        private ComboBox aseh { get => cboWarehouse; set => cboWarehouse = value; }
         private ComboBox locationComboBox { get => cboWarehouse; set => cboWarehouse = value; }
         private ComboBox asei { get => comboBox2; set => comboBox2 = value; }
-        private ComboBox asej { get => cboSerialLoc; set => cboSerialLoc = value; }
         // The lookups the load fills.
         private RepositoryItemLookUpEdit asit { get => repositoryItemLookUpEdit3; set => repositoryItemLookUpEdit3 = value; }
         private RepositoryItemLookUpEdit asgj { get => repositoryItemLookUpEdit1; set => repositoryItemLookUpEdit1 = value; }
         private RepositoryItemLookUpEdit asgl { get => repositoryItemLookUpEdit2; set => repositoryItemLookUpEdit2 = value; }
-        private RepositoryItemLookUpEdit asgn { get => repositorySItem; set => repositorySItem = value; }
         private ComboBox asif { get => comboBox1; set => comboBox1 = value; }
-        private RepositoryItemLookUpEdit asjm { get => repositoryLDept; set => repositoryLDept = value; }
-        private RepositoryItemLookUpEdit asjo { get => repositoryLClass; set => repositoryLClass = value; }
-        private Label asea { get => lblADis; set => lblADis = value; }
-        private Label aseb { get => lblExcRate; set => lblExcRate = value; }
-        private Label asec { get => lblTotalD; set => lblTotalD = value; }
-        private Label ased { get => lblTotal; set => lblTotal = value; }
-        private Label asee { get => lblQuantity; set => lblQuantity = value; }
-        private Label asew { get => lblSearch; set => lblSearch = value; }
-        private Label asjy { get => fl_txtProdName; set => fl_txtProdName = value; }
-        private Label asez { get => lblWarr; set => lblWarr = value; }
         private Label asey { get => label5; set => label5 = value; }
         private Label asex { get => label3; set => label3 = value; }
-        private Label asib { get => lblFrom; set => lblFrom = value; }
-        private Label asil { get => lblSerialQty; set => lblSerialQty = value; }
-        private Label asin { get => lblTo; set => lblTo = value; }
         private Label asim { get => Label16; set => Label16 = value; }
-        private Label asii { get => lblSerialItem; set => lblSerialItem = value; }
         private Label asij { get => Label8; set => Label8 = value; }
-        private Label asgv { get => lblGenItem; set => lblGenItem = value; }
-        private Label asgu { get => lblGenQty; set => lblGenQty = value; }
-        private Label ashg { get => lblGenCount; set => lblGenCount = value; }
-        private Label ashk { get => lblLogTo; set => lblLogTo = value; }
-        private Label ashl { get => lblLogFrom; set => lblLogFrom = value; }
-        private Button asjb { get => butTM; set => butTM = value; }
-        private Button asgw { get => btnCur; set => btnCur = value; }
-        private Button asfo { get => btnAddID; set => btnAddID = value; }
-        private Button asfg { get => btnSerialFind; set => btnSerialFind = value; }
-        private Button asen { get => btnAdd; set => btnAdd = value; }
-        private Button asjv { get => btnIToggle; set => btnIToggle = value; }
-        private GridColumn asfu { get => colItem; set => colItem = value; }
-        private GridColumn asft { get => colDescription; set => colDescription = value; }
-        private GridColumn asfv { get => colUnit; set => colUnit = value; }
-        private GridColumn asfw { get => colLoc; set => colLoc = value; }
-        private GridColumn asfx { get => colQuantity; set => colQuantity = value; }
-        private GridColumn asfy { get => colSerialNo; set => colSerialNo = value; }
-        private GridColumn asgi { get => colSLoc; set => colSLoc = value; }
-        private GridColumn asgk { get => colExpiry; set => colExpiry = value; }
-        private GridColumn asgm { get => colWarranty; set => colWarranty = value; }
-        private GridColumn asgo { get => colSIcChk; set => colSIcChk = value; }
-        private GridColumn asgz { get => colRemark; set => colRemark = value; }
-        private GridColumn asha { get => colMemo; set => colMemo = value; }
-        private GridColumn ashb { get => colNote; set => colNote = value; }
-        private GridColumn ashd { get => colONameC; set => colONameC = value; }
-        private GridColumn ashq { get => colOItemNameC; set => colOItemNameC = value; }
-        private GridColumn ashs { get => colCSerial; set => colCSerial = value; }
-        private GridColumn asht { get => colCLoc; set => colCLoc = value; }
-        private GridColumn ashv { get => colCQty; set => colCQty = value; }
-        private GridColumn asiq { get => colCBalance; set => colCBalance = value; }
-        private GridColumn asis { get => colGData; set => colGData = value; }
-        private GridColumn asiu { get => colGItemName; set => colGItemName = value; }
-        private GridColumn asiv { get => colGItemCr; set => colGItemCr = value; }
-        private GridColumn asix { get => colGItemNo; set => colGItemNo = value; }
-        private GridColumn asiz { get => colLDept; set => colLDept = value; }
-        private GridColumn asjl { get => colLClass; set => colLClass = value; }
-        private GridColumn asjn { get => colLNumber; set => colLNumber = value; }
-        private GridColumn asjp { get => colLName; set => colLName = value; }
         private GridColumn asjq { get => colLAmount; set => colLAmount = value; }
-        private GridColumn asjr { get => colLExRate; set => colLExRate = value; }
-        private GridColumn asjs { get => colSubtotal; set => colSubtotal = value; }
-        private GridColumn asjt { get => colLTaxAdj; set => colLTaxAdj = value; }
-        private GridColumn asjw { get => colLogType; set => colLogType = value; }
-        private GridColumn asjz { get => colLogNumber; set => colLogNumber = value; }
-        private GridColumn askb { get => colLogName; set => colLogName = value; }
         private GridColumn askd { get => colLogQty; set => colLogQty = value; }
         private GridColumn askf { get => colLogAmount; set => colLogAmount = value; }
         private GridColumn askh { get => colLogDate; set => colLogDate = value; }
@@ -439,7 +306,7 @@ namespace LorveNia
         /// </summary>
         private void BeginNavigate()
         {
-            if ((asbs || asbr) && asbw)
+            if ((asbs || asbr) && flgInformation)
             {
                 if (asbo.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes) != DialogResult.No)
                 {
@@ -467,7 +334,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        RefreshToolbar(asbi);
+                        RefreshToolbar(_RefreshToolbarText);
                     }
                     break;
 
@@ -531,7 +398,7 @@ namespace LorveNia
         /// </summary>
         private void FrmInv_Closing(object sender, CancelEventArgs e)
         {
-            asbo.SaveFormState(this, ascd, ascc);
+            asbo.SaveFormState(this, intWidth, intHeight);
             SaveOrLoadLayouts(true);
             BeginNavigate();
             FrmMain.pbMenu = true;
@@ -543,10 +410,10 @@ namespace LorveNia
         /// </summary>
         private void iHWarehouseComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!asca && !asbs && !asbr && asek.Count > 0)
+            if (!flgOpen && !asbs && !asbr && asek.Count > 0)
             {
                 ClearEntry();
-                asbw = true;
+                flgInformation = true;
             }
         }
 
@@ -555,9 +422,9 @@ namespace LorveNia
         /// </summary>
         private void txx_TextChanged(object sender, EventArgs e)
         {
-            if (!asca && (asbs || asbr))
+            if (!flgOpen && (asbs || asbr))
             {
-                asbw = true;
+                flgInformation = true;
             }
         }
 

@@ -31,12 +31,12 @@ namespace LorveNia
         /// </summary>
         private void FrmInventoryAdj_Load(object e, EventArgs g)
         {
-            asbp = new GridCheckMarksSQ(ashn, "ProductFlag", "D04", "ComputerName", ashp, asho, ashi);
+            sqProdCheck = new GridCheckMarksSQ(ashn, "ProductFlag", "D04", "ComputerName", repositoryCChk, colCChk, ashi);
             asbm.jnk.Appearance.EvenRow.BackColor = FrmMain.pcGridBackColor;
             asbm.jnk.Appearance.GroupPanel.Font = FrmMain.pfFont;
             asbm.jnk.Appearance.HeaderPanel.Font = FrmMain.pfFont;
             asbm.jnk.Appearance.Row.Font = FrmMain.pfFont;
-            asbm.jng.DataSource = asjf;
+            asbm.jng.DataSource = dvMisc;
             FrmMain.SetGridViewFont(asbm.jnk);
             FrmMain.SetGridViewFont(asfs);
             FrmMain.SetGridViewFont(asjk);
@@ -46,15 +46,15 @@ namespace LorveNia
             FrmMain.SetGridViewFont(ashn);
             string number = "";
             FrmSplash.piProgress = 45;
-            arzn.Refresh();
+            objAccSplash.Refresh();
             arzp.Connection = FrmMain.ConnectionStd;
-            arzq.Connection = FrmMain.ConnectionStd;
+            cmdLocation.Connection = FrmMain.ConnectionStd;
             // Taken before the reference list is read, so the loop below can find this number and
             // preselect its row.
             number = asbo.GetLastNumber("11/19");
             FrmMain.SetComboBoxData("select FReason from IC_Code_InvAdj_F order by FReason", asdk);
             FrmMain.SetComboBoxData("select FDesc from IC_Code_InvAdj_F order by FDesc", asdl);
-            FrmMain.SetComboBoxData("select distinct FLocationCode from vs_Location order by FLocationCode", ascu);
+            FrmMain.SetComboBoxData("select distinct FLocationCode from vs_Location order by FLocationCode", arrLocation);
             FrmMain.SetComboBoxData("select distinct FProductCode from IC_Product where FStatus not between 'A' and 'F' order by FProductCode", asda);
             FrmMain.SetComboBoxData("select distinct FProductCode from IC_Product where FStatus not between 'A' and 'F' order by FProductCode", asdb);
             FrmMain.SetComboBoxData("select distinct FProductCode from IC_Product where FStatus not between 'A' and 'F' order by FProductCode", asde);
@@ -68,18 +68,18 @@ namespace LorveNia
             FrmMain.SetComboBoxData("select distinct FRef from IC_InvAdj_DD order by FRef", asdt);
             // Each location list is a separate copy, so filtering or editing one editor's list
             // leaves the others and the source list unchanged.
-            ascv = (ArrayList)ascu.Clone();
-            ascw = (ArrayList)ascu.Clone();
-            ascx = (ArrayList)ascu.Clone();
-            ascy = (ArrayList)ascu.Clone();
-            ascz = (ArrayList)ascu.Clone();
-            asej.DataSource = asdk;
+            ascv = (ArrayList)arrLocation.Clone();
+            ascw = (ArrayList)arrLocation.Clone();
+            ascx = (ArrayList)arrLocation.Clone();
+            ascy = (ArrayList)arrLocation.Clone();
+            ascz = (ArrayList)arrLocation.Clone();
+            cboSerialLoc.DataSource = asdk;
             asei.DataSource = asdl;
-            aseh.DataSource = ascu;
+            cboWarehouse.DataSource = arrLocation;
             asif.DataSource = ascw;
             asgj.DataSource = asds;
             asgl.DataSource = asdt;
-            asgn.DataSource = ascz;
+            repositorySItem.DataSource = ascz;
             asit.DataSource = ascy;
             // Reason code and description lists are copied again for the grid editors, so the
             // header editors keep their own lists.
@@ -87,11 +87,11 @@ namespace LorveNia
             asdn = (ArrayList)asdl.Clone();
             asbm.jnm.DataSource = asdm;
             asbm.jno.DataSource = asdn;
-            asjm.DataSource = asdm;
-            asjo.DataSource = asdn;
+            repositoryLDept.DataSource = asdm;
+            repositoryLClass.DataSource = asdn;
             InitializeCommands();
             FrmSplash.piProgress = 65;
-            arzn.Refresh();
+            objAccSplash.Refresh();
             arzp.CommandText = "select * from IC_Adjust_MI where FStatus = '9'";
             // The connection is opened only when closed, because several readers below share it;
             // it is closed once the pending inventory has loaded.
@@ -103,7 +103,7 @@ namespace LorveNia
             // swallowed.
             try
             {
-                asbk.MiscTable.Load(arzp.ExecuteReader());
+                dsCommon.MiscTable.Load(arzp.ExecuteReader());
             }
             catch
             {
@@ -151,7 +151,7 @@ namespace LorveNia
                 asbg = arzp.ExecuteReader();
                 while (asbg.Read())
                 {
-                    aska.Items.Add(asbg[0]);
+                    repositoryRemark.Items.Add(asbg[0]);
                 }
                 asbg.Close();
             }
@@ -160,8 +160,8 @@ namespace LorveNia
             }
             // The data source must be set before SelectedIndex, otherwise the index has no items
             // to point to.
-            asfd.DataSource = asdo;
-            asfd.SelectedIndex = comboRow;
+            comboTaxCode.DataSource = asdo;
+            comboTaxCode.SelectedIndex = comboRow;
             arzp.CommandText = "select * from IC_Inventory_MI where FStatus = " + FrmMain.pszFalse + " order by FDocNo desc";
             try
             {
@@ -176,31 +176,31 @@ namespace LorveNia
             ascn = FrmMain.GetControl("AC05");
             asco = FrmMain.GetAccountName(ascn);
             FrmSplash.piProgress = 85;
-            arzn.Refresh();
+            objAccSplash.Refresh();
             Cursor.Current = Cursors.Default;
             asdy.BringToFront();
-            aser.Checked = true;
+            rbPurChgNa.Checked = true;
             // The original colors are kept so they can be restored after editing changes them.
-            asbj = BackColor;
-            ascs = asgf.BackColor;
+            _BackgroundColor = BackColor;
+            curColor = chkADisPer.BackColor;
             // The toolbar starts with everything disabled except navigation and attach, until a
             // record is chosen.
-            asbi = RefreshToolbarText.DisableAllExceptNavigatorAttach;
-            RefreshToolbar(asbi);
+            _RefreshToolbarText = RefreshToolbarText.DisableAllExceptNavigatorAttach;
+            RefreshToolbar(_RefreshToolbarText);
             GetPeriodSE period = new GetPeriodSE();
             // The period for component "11" gives the start date for the date-from field; the
             // other date fields use the system working date, except the date-to field, which uses
             // the current clock.
             period.Process("11");
-            ascb = period.StartDate;
-            aseq.Value = FrmMain.pdDate;
-            asfj.Value = period.StartDate;
-            asfk.Value = DateTime.Now;
+            dStartTime = period.StartDate;
+            dteAdjDate.Value = FrmMain.pdDate;
+            dteLogFrom.Value = period.StartDate;
+            dteLogTo.Value = DateTime.Now;
             asgd.Value = FrmMain.pdDate;
-            asic.Value = FrmMain.pdDate;
-            asia.Value = FrmMain.pdDate;
+            dteTo.Value = FrmMain.pdDate;
+            dteFrom.Value = FrmMain.pdDate;
             FrmSplash.piProgress = 100;
-            arzn.Refresh();
+            objAccSplash.Refresh();
             // The first pending adjustment is shown only when one was loaded; an empty list leaves
             // the form blank.
             if (asek.Count > 0)
@@ -209,7 +209,7 @@ namespace LorveNia
             }
             // The splash is disposed only after the last progress step, so no refresh runs on a
             // disposed form.
-            arzn.Dispose();
+            objAccSplash.Dispose();
             // The resize handler is attached after saved form state and layout are in place, so
             // restoring the size does not run it early.
             SizeChanged += new EventHandler(AdjustLayout);
@@ -221,13 +221,13 @@ namespace LorveNia
             {
                 AdjustLayout(this, new EventArgs());
             }
-            asbo.SetGridSize(Text + " Grid", asbn);
+            asbo.SetGridSize(Text + " Grid", poPopup);
             // Users without cost rights never see the cost column or the cost fields.
             if (!FrmMain.pbIsCost)
             {
-                asjs.Visible = false;
-                asgb.Visible = false;
-                asga.Visible = false;
+                colSubtotal.Visible = false;
+                lblCharge.Visible = false;
+                txtCharge.Visible = false;
             }
             // Without account posting rights the posting check and the reference list are hidden,
             // though the reference list is still filled.
@@ -237,13 +237,13 @@ namespace LorveNia
             }
             // Cleared last, so handlers that run during loading can tell the form is still
             // starting up.
-            asca = false;
+            flgOpen = false;
         }
 
         private void HideUpdateAccountControls()
         {
             asgc.Visible = false;
-            asfd.Visible = false;
+            comboTaxCode.Visible = false;
         }
 
         /// <summary>
@@ -252,81 +252,81 @@ namespace LorveNia
         /// </summary>
         public void LoadLabel()
         {
-            asdv.Text = FrmMain.GetWord("1605");
-            asen.Text = FrmMain.GetWord("1612");
-            asfg.Text = FrmMain.GetWord("431");
-            asea.Text = FrmMain.GetWord("1613");
-            aseb.Text = FrmMain.GetWord("80");
-            asec.Text = FrmMain.GetWord("85");
-            ased.Text = FrmMain.GetWord("23371");
-            asee.Text = FrmMain.GetWord("2557");
-            asew.Text = FrmMain.GetWord("83");
-            asjy.Text = FrmMain.GetWord("81");
-            asez.Text = FrmMain.GetWord("700");
+            tabPageH.Text = FrmMain.GetWord("1605");
+            btnAdd.Text = FrmMain.GetWord("1612");
+            btnSerialFind.Text = FrmMain.GetWord("431");
+            lblADis.Text = FrmMain.GetWord("1613");
+            lblExcRate.Text = FrmMain.GetWord("80");
+            lblTotalD.Text = FrmMain.GetWord("85");
+            lblTotal.Text = FrmMain.GetWord("23371");
+            lblQuantity.Text = FrmMain.GetWord("2557");
+            lblSearch.Text = FrmMain.GetWord("83");
+            fl_txtProdName.Text = FrmMain.GetWord("81");
+            lblWarr.Text = FrmMain.GetWord("700");
             asey.Text = FrmMain.GetWord("16099");
             asex.Text = FrmMain.GetWord("2564");
             asfb.Text = FrmMain.GetWord("102");
             asgc.Text = FrmMain.GetWord("13764");
-            asgb.Text = FrmMain.GetWord("2461");
-            asfl.Text = FrmMain.GetWord("1341");
+            lblCharge.Text = FrmMain.GetWord("2461");
+            tabPageC.Text = FrmMain.GetWord("1341");
             asfm.Text = FrmMain.GetWord("1346");
-            asib.Text = FrmMain.GetWord("16090");
-            asil.Text = FrmMain.GetWord("23360");
-            asin.Text = FrmMain.GetWord("85");
+            lblFrom.Text = FrmMain.GetWord("16090");
+            lblSerialQty.Text = FrmMain.GetWord("23360");
+            lblTo.Text = FrmMain.GetWord("85");
             asim.Text = FrmMain.GetWord("23354");
-            asii.Text = FrmMain.GetWord("23356");
-            asiq.Caption = FrmMain.GetWord("697");
-            asis.Caption = FrmMain.GetWord("85");
-            asiu.Caption = FrmMain.GetWord("700");
-            asiv.Caption = FrmMain.GetWord("703");
-            asix.Caption = FrmMain.GetWord("712");
-            asiz.Caption = FrmMain.GetWord("2555");
-            asjz.Caption = FrmMain.GetWord("23381");
-            askb.Caption = FrmMain.GetWord("23359");
+            lblSerialItem.Text = FrmMain.GetWord("23356");
+            colCBalance.Caption = FrmMain.GetWord("697");
+            colGData.Caption = FrmMain.GetWord("85");
+            colGItemName.Caption = FrmMain.GetWord("700");
+            colGItemCr.Caption = FrmMain.GetWord("703");
+            colGItemNo.Caption = FrmMain.GetWord("712");
+            colLDept.Caption = FrmMain.GetWord("2555");
+            colLogNumber.Caption = FrmMain.GetWord("23381");
+            colLogName.Caption = FrmMain.GetWord("23359");
             askd.Caption = FrmMain.GetWord("23347");
             askf.Caption = FrmMain.GetWord("23341");
             askh.Caption = FrmMain.GetWord("23343");
-            asib.Text = asiv.Caption;
-            asij.Text = asix.Caption;
-            asgv.Text = FrmMain.GetWord("23354");
-            asgu.Text = FrmMain.GetWord("23356");
-            ashg.Text = FrmMain.GetWord("83");
-            asgz.Caption = asiq.Caption;
-            asha.Caption = asis.Caption;
-            ashb.Caption = ashg.Text;
-            ashd.Caption = FrmMain.GetWord("23379");
-            ashq.Caption = asiq.Caption;
-            ashs.Caption = asis.Caption;
-            asht.Caption = FrmMain.GetWord("83");
-            ashv.Caption = FrmMain.GetWord("23379");
-            ashk.Text = FrmMain.GetWord("10134");
-            // asgw.Text is copied here before asgw gets its own word further down, so ashl shows
-            // asgw's earlier text.
-            ashl.Text = asgw.Text;
-            asjb.Text = ashk.Text;
-            asft.Caption = asee.Text;
-            asfu.Caption = FrmMain.GetWord("2556");
-            asfv.Caption = asew.Text;
-            asfw.Caption = asey.Text;
-            asfx.Caption = ased.Text;
-            asfy.Caption = FrmMain.GetWord("23373");
-            asjl.Caption = FrmMain.GetWord("80");
-            asjn.Caption = FrmMain.GetWord("76");
-            asjp.Caption = asfu.Caption;
+            lblFrom.Text = colGItemCr.Caption;
+            asij.Text = colGItemNo.Caption;
+            lblGenItem.Text = FrmMain.GetWord("23354");
+            lblGenQty.Text = FrmMain.GetWord("23356");
+            lblGenCount.Text = FrmMain.GetWord("83");
+            colRemark.Caption = colCBalance.Caption;
+            colMemo.Caption = colGData.Caption;
+            colNote.Caption = lblGenCount.Text;
+            colONameC.Caption = FrmMain.GetWord("23379");
+            colOItemNameC.Caption = colCBalance.Caption;
+            colCSerial.Caption = colGData.Caption;
+            colCLoc.Caption = FrmMain.GetWord("83");
+            colCQty.Caption = FrmMain.GetWord("23379");
+            lblLogTo.Text = FrmMain.GetWord("10134");
+            // btnCur.Text is copied here before btnCur gets its own word further down, so lblLogFrom shows
+            // btnCur's earlier text.
+            lblLogFrom.Text = btnCur.Text;
+            butTM.Text = lblLogTo.Text;
+            colDescription.Caption = lblQuantity.Text;
+            colItem.Caption = FrmMain.GetWord("2556");
+            colUnit.Caption = lblSearch.Text;
+            colLoc.Caption = asey.Text;
+            colQuantity.Caption = lblTotal.Text;
+            colSerialNo.Caption = FrmMain.GetWord("23373");
+            colLClass.Caption = FrmMain.GetWord("80");
+            colLNumber.Caption = FrmMain.GetWord("76");
+            colLName.Caption = colItem.Caption;
             asjq.Caption = FrmMain.GetWord("16101");
-            asjr.Caption = FrmMain.GetWord("2477");
-            asjs.Caption = FrmMain.GetWord("2461");
-            asjt.Caption = FrmMain.GetWord("23365");
-            asjw.Caption = asjq.Caption;
-            aser.Text = FrmMain.GetWord("23387");
-            ases.Text = FrmMain.GetWord("23353");
+            colLExRate.Caption = FrmMain.GetWord("2477");
+            colSubtotal.Caption = FrmMain.GetWord("2461");
+            colLTaxAdj.Caption = FrmMain.GetWord("23365");
+            colLogType.Caption = asjq.Caption;
+            rbPurChgNa.Text = FrmMain.GetWord("23387");
+            rbPurChg.Text = FrmMain.GetWord("23353");
             checkBox1.Text = FrmMain.GetWord("447");
-            asel.Text = asen.Text;
-            asgw.Text = FrmMain.GetWord("10066");
-            asbh.SetToolTip(asea, FrmMain.GetWord("1681"));
-            asbh.SetToolTip(asel, FrmMain.GetWord("23366"));
-            asbh.SetToolTip(asjv, FrmMain.GetWord("23359"));
-            asbh.SetToolTip(asgd, FrmMain.GetWord("712"));
+            asel.Text = btnAdd.Text;
+            btnCur.Text = FrmMain.GetWord("10066");
+            _toolPelmeDex.SetToolTip(lblADis, FrmMain.GetWord("1681"));
+            _toolPelmeDex.SetToolTip(asel, FrmMain.GetWord("23366"));
+            _toolPelmeDex.SetToolTip(btnIToggle, FrmMain.GetWord("23359"));
+            _toolPelmeDex.SetToolTip(asgd, FrmMain.GetWord("712"));
             // The reference dropdowns share column captions with asit, which must be set first.
             asit.Columns[0].Caption = FrmMain.GetWord("23361");
             asit.Columns[1].Caption = FrmMain.GetWord("22760");
@@ -335,16 +335,16 @@ namespace LorveNia
             asgj.Columns[1].Caption = asit.Columns[1].Caption;
             asgl.Columns[0].Caption = asit.Columns[0].Caption;
             asgl.Columns[1].Caption = asit.Columns[1].Caption;
-            asgn.Columns[0].Caption = asit.Columns[0].Caption;
-            asgn.Columns[1].Caption = asit.Columns[1].Caption;
+            repositorySItem.Columns[0].Caption = asit.Columns[0].Caption;
+            repositorySItem.Columns[1].Caption = asit.Columns[1].Caption;
             asgj.AppearanceDropDown.Font = FrmMain.pfFont;
             asgl.AppearanceDropDown.Font = FrmMain.pfFont;
-            asgn.AppearanceDropDown.Font = FrmMain.pfFont;
-            asfo.Text = FrmMain.GetWord("10066");
-            asgi.Caption = FrmMain.GetWord("23381");
-            asgk.Caption = FrmMain.GetWord("2541");
-            asgm.Caption = FrmMain.GetWord("85");
-            asgo.Caption = FrmMain.GetWord("83");
+            repositorySItem.AppearanceDropDown.Font = FrmMain.pfFont;
+            btnAddID.Text = FrmMain.GetWord("10066");
+            colSLoc.Caption = FrmMain.GetWord("23381");
+            colExpiry.Caption = FrmMain.GetWord("2541");
+            colWarranty.Caption = FrmMain.GetWord("85");
+            colSIcChk.Caption = FrmMain.GetWord("83");
             asbm.jnh.Caption = FrmMain.GetWord("2556");
             asbm.jni.Caption = FrmMain.GetWord("16101");
             asbm.jnj.Caption = FrmMain.GetWord("2564");
@@ -354,7 +354,7 @@ namespace LorveNia
             // captions.
             if (FrmMain.pbFontChange)
             {
-                asbo.ControlsSizeSave(this, ascd, ascc);
+                asbo.ControlsSizeSave(this, intWidth, intHeight);
             }
         }
 

@@ -237,7 +237,7 @@ namespace LorveNia
             // Both fields always receive the final cost, including after an error that only showed
             // a message. PostJournal reads asci for the journal amount.
             asci = totalCost;
-            ascj = totalCost;
+            sngCostAmtTotal = totalCost;
             asfa.RowFilter = "";
         }
 
@@ -251,9 +251,9 @@ namespace LorveNia
             double oldAmount = 0;
             int stockId = 0;
             bool isNew = true;
-            arzw.Parameters[bv.axad(4542)].Value = itemCode;
-            arzw.Parameters[bv.axad(18279)].Value = location;
-            asbg = arzw.ExecuteReader();
+            cmdMasterProduct.Parameters[bv.axad(4542)].Value = itemCode;
+            cmdMasterProduct.Parameters[bv.axad(18279)].Value = location;
+            asbg = cmdMasterProduct.ExecuteReader();
             if (asbg.Read())
             {
                 try
@@ -346,7 +346,7 @@ namespace LorveNia
 
         /// <summary>
         /// Posts two balanced journal lines, one per account, for the amount in asci rounded to
-        /// piDecimal places. When aser is checked, the item account, or the default ascn/asco if it
+        /// piDecimal places. When rbPurChgNa is checked, the item account, or the default ascn/asco if it
         /// is empty, takes the second amount column and the selected counter account takes the
         /// first. The other adjustment type reverses these sides.
         /// </summary>
@@ -357,24 +357,24 @@ namespace LorveNia
             string counterAccount = "";
             string counterAccountName = "";
             asaq.Transaction = FrmMain.pTransaction;
-            string memo = aseu.Text;
+            string memo = txtExcRate.Text;
             double amount = Math.Round(asci, FrmMain.piDecimal);
-            DateTime date = aseq.Value.Date;
-            asbl = (DataRowView)BindingContext[asek].Current;
-            accountCode = asbl[bv.axad(19815)].ToString().Trim();
+            DateTime date = dteAdjDate.Value.Date;
+            drvInventoryAdj = (DataRowView)BindingContext[asek].Current;
+            accountCode = drvInventoryAdj[bv.axad(19815)].ToString().Trim();
             try
             {
                 // The counter account name is looked up from the selected account code. A
                 // null selection leaves both as empty strings.
-                counterAccount = asfd.SelectedValue.ToString();
+                counterAccount = comboTaxCode.SelectedValue.ToString();
                 counterAccountName = FrmMain.GetAccountName(counterAccount);
             }
             catch
             {
             }
-            if (aser.Checked)
+            if (rbPurChgNa.Checked)
             {
-                adjustType = aser.Text;
+                adjustType = rbPurChgNa.Text;
                 asaq.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
                 asaq.Parameters[bv.axad(61266)].Value = bv.axad(33019);
                 asaq.Parameters[bv.axad(49763)].Value = date;
@@ -432,7 +432,7 @@ namespace LorveNia
             }
             else
             {
-                adjustType = ases.Text;
+                adjustType = rbPurChg.Text;
                 asaq.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
                 asaq.Parameters[bv.axad(61266)].Value = bv.axad(33019);
                 asaq.Parameters[bv.axad(49763)].Value = date;
@@ -499,7 +499,7 @@ namespace LorveNia
             if (!asbs && !asbr && e.KeyChar != '\r' && e.KeyChar != '\x1b')
             {
                 ClearEntry();
-                asbw = true;
+                flgInformation = true;
             }
         }
 
@@ -508,7 +508,7 @@ namespace LorveNia
             if (!asbs && !asbr && e.KeyCode == Keys.Delete)
             {
                 ClearEntry();
-                asbw = true;
+                flgInformation = true;
             }
             else if (e.KeyCode == Keys.Down | e.KeyCode == Keys.Return)
             {
@@ -522,11 +522,11 @@ namespace LorveNia
 
         private void AdjustType_CheckedChanged(object sender, EventArgs e)
         {
-            if (aser.Checked)
+            if (rbPurChgNa.Checked)
             {
                 asgc.Text = FrmMain.GetWord(bv.axad(502717));
-                asep.Enabled = true;
-                if (asgf.Checked)
+                txtADis.Enabled = true;
+                if (chkADisPer.Checked)
                 {
                     asef.Enabled = true;
                 }
@@ -535,10 +535,10 @@ namespace LorveNia
                     asef.Enabled = false;
                 }
             }
-            else if (ases.Checked)
+            else if (rbPurChg.Checked)
             {
                 asgc.Text = FrmMain.GetWord(bv.axad(671676));
-                asep.Enabled = false;
+                txtADis.Enabled = false;
                 asef.Enabled = false;
             }
             int position = BindingContext[asek].Position;
@@ -548,7 +548,7 @@ namespace LorveNia
             {
                 return;
             }
-            if (ases.Checked)
+            if (rbPurChg.Checked)
             {
                 asel.Visible = true;
                 asgd.Visible = false;
@@ -596,9 +596,9 @@ namespace LorveNia
             }
             // The upper bound is the day after the chosen end date at midnight, so entries made at
             // any time on the end date are included.
-            DateTime dateTo = DateTime.Parse(asfk.Value.ToShortDateString()).AddDays(1);
-            asaw.Parameters[bv.axad(17551)].Value = DateTime.Parse(asfj.Value.ToShortDateString());
-            asaw.Parameters[bv.axad(17541)].Value = dateTo;
+            DateTime dateTo = DateTime.Parse(dteLogTo.Value.ToShortDateString()).AddDays(1);
+            cmdStockAccPeriod.Parameters[bv.axad(17551)].Value = DateTime.Parse(dteLogFrom.Value.ToShortDateString());
+            cmdStockAccPeriod.Parameters[bv.axad(17541)].Value = dateTo;
             // The shared connection is opened only if it was closed, and is always closed
             // afterward, even if it was open before this call.
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
@@ -607,7 +607,7 @@ namespace LorveNia
             }
             try
             {
-                asfh.InventoryAdjLog.Load(asaw.ExecuteReader());
+                asfh.InventoryAdjLog.Load(cmdStockAccPeriod.ExecuteReader());
             }
             catch
             {
@@ -850,19 +850,19 @@ namespace LorveNia
                     // once per call, on its first insert.
                     if (!insertReady)
                     {
-                        asaz.Transaction = FrmMain.pTransaction;
+                        cmdMasterCount.Transaction = FrmMain.pTransaction;
                     }
                     insertReady = true;
-                    asaz.Parameters[bv.axad(4160)].Value = quantity;
-                    asaz.Parameters[bv.axad(4542)].Value = asfp[i][bv.axad(4542)];
-                    asaz.Parameters[bv.axad(36322)].Value = asfp[i][bv.axad(36322)];
-                    asaz.Parameters[bv.axad(36280)].Value = asfp[i][bv.axad(36280)];
-                    asaz.Parameters[bv.axad(18279)].Value = asfp[i][bv.axad(18279)];
+                    cmdMasterCount.Parameters[bv.axad(4160)].Value = quantity;
+                    cmdMasterCount.Parameters[bv.axad(4542)].Value = asfp[i][bv.axad(4542)];
+                    cmdMasterCount.Parameters[bv.axad(36322)].Value = asfp[i][bv.axad(36322)];
+                    cmdMasterCount.Parameters[bv.axad(36280)].Value = asfp[i][bv.axad(36280)];
+                    cmdMasterCount.Parameters[bv.axad(18279)].Value = asfp[i][bv.axad(18279)];
                     try
                     {
                         if (asbx)
                         {
-                            asaz.ExecuteNonQuery();
+                            cmdMasterCount.ExecuteNonQuery();
                         }
                     }
                     catch (Exception ex)

@@ -7,20 +7,20 @@ namespace LorveNia {
 
         #region Event Handler
         private void ProcessButton1(object sender, EventArgs e){
-			if(string.IsNullOrEmpty(asgt.Text) | string.IsNullOrEmpty(asgs.Text)){
+			if(string.IsNullOrEmpty(txtGenItemCode.Text) | string.IsNullOrEmpty(txtGenQty.Text)){
                 return;
             }
 
-            string sItem = asgt.Text;
+            string sItem = txtGenItemCode.Text;
             int iQty = 0;
             double dCost = 0;
 
             try{
-                int.TryParse(asgs.Text, out iQty);
+                int.TryParse(txtGenQty.Text, out iQty);
             }catch{}
 
             try{
-                double.TryParse(ashh.Text,out dCost);
+                double.TryParse(txtGenItemCr.Text,out dCost);
             }catch{}
 
             for(int iRoop = 1; iRoop <= iQty; iRoop++){
@@ -34,7 +34,7 @@ namespace LorveNia {
                 sItem = asbo.AddNumber(sItem);
             }
 
-            asgt.Text = sItem;
+            txtGenItemCode.Text = sItem;
 		}
 
         private void InventoryTransDetailDelete() {
@@ -98,7 +98,7 @@ namespace LorveNia {
                 return;
             }
             
-            RefreshToolbar(asbi);
+            RefreshToolbar(_RefreshToolbarText);
         }
 
         private void InventoryTrans_PositionChanged(object sender, EventArgs e) {
@@ -117,7 +117,7 @@ namespace LorveNia {
             asge.Visible = false;
             try{
                 this.asfp.Table.Clear();
-                this.aseg.Table.Clear();
+                this.dvSIL.Table.Clear();
                 this.ashf.Table.Clear();
                 this.ashi.Table.Clear();
             }catch{}
@@ -139,9 +139,9 @@ namespace LorveNia {
                     
                     if(ascr == "SI"){
                         asfb.Text = FrmMain.GetWord("Customer");
-                        asfc.Visible = true;
+                        txtAExcRate.Visible = true;
                     }else{
-                        if(ases.Checked){
+                        if(rbPurChg.Checked){
                             asel.Visible = true;
                             asgd.Visible = false;
                             asge.Visible = false;
@@ -156,10 +156,10 @@ namespace LorveNia {
                     }
                 }else{
                     asfb.Visible = false;
-                    asfc.Visible = false;
+                    txtAExcRate.Visible = false;
                 }
 
-                asfc.Text = "";
+                txtAExcRate.Text = "";
                 asge.Text = "";
             }
 
@@ -172,15 +172,15 @@ namespace LorveNia {
                 asfh.InventorySerial.Clear();
             }catch{}
             
-            arzs.Parameters["Trans_ID"].Value = this.asek[this.BindingContext[this.asek].Position]["Trans_ID"];
+            cmdDepartment.Parameters["Trans_ID"].Value = this.asek[this.BindingContext[this.asek].Position]["Trans_ID"];
             if(FrmMain.ConnectionStd.State == ConnectionState.Closed){FrmMain.ConnectionStd.Open();}
 
             try{
-                asfh.InventorySerial.Load(arzs.ExecuteReader());
+                asfh.InventorySerial.Load(cmdDepartment.ExecuteReader());
             }catch{}
             FrmMain.ConnectionStd.Close();
             this.asfh.InventorySerial.AcceptChanges();
-            asio.DataSource = aseg;
+            asio.DataSource = dvSIL;
         }
 
         private void CalculateAmounts() {
@@ -194,7 +194,7 @@ namespace LorveNia {
             double dNetT = 0;
             
 
-            if (asgf.Checked){
+            if (chkADisPer.Checked){
                 try{
                     dAmount = double.Parse(asev.Text);
                 }catch{}
@@ -210,14 +210,14 @@ namespace LorveNia {
                 }
 
                 
-                asep.Text = dQty.ToString();
+                txtADis.Text = dQty.ToString();
             }else{
                 try{
                     dAmount = double.Parse(asev.Text);
                 }catch{}
 
                 try{
-                    dQty = double.Parse(asep.Text);
+                    dQty = double.Parse(txtADis.Text);
                 }catch{}
 
                 try{                    
@@ -229,7 +229,7 @@ namespace LorveNia {
                 
             }
 
-            if(asfc.Visible){
+            if(txtAExcRate.Visible){
                 double dQty2 = 0;
                 int iPos = this.BindingContext[this.asek].Position;
                 if(iPos == -1){
@@ -241,11 +241,11 @@ namespace LorveNia {
                         dQty2 = double.Parse(asek[iPos]["Conversion_Rate"].ToString());
                     }catch{}
 
-                    asfc.Text = System.Math.Round((dAmount * dQty2), FrmMain.piDecimalC, FrmMain.pMRound).ToString(FrmMain.pszNumberF); 
+                    txtAExcRate.Text = System.Math.Round((dAmount * dQty2), FrmMain.piDecimalC, FrmMain.pMRound).ToString(FrmMain.pszNumberF); 
                 }
 
             }else{
-                    asfc.Text = "";
+                    txtAExcRate.Text = "";
             }
 		}
 
@@ -509,7 +509,7 @@ namespace LorveNia {
             asag.Parameters["Quantity"].Value = dQty;
             asag.Parameters["Cost"].Value = dCost;
             asag.Parameters["Total"].Value = dRoundCostIn;
-            asag.Parameters["@trans_date"].Value = aseq.Value.Date;
+            asag.Parameters["@trans_date"].Value = dteAdjDate.Value.Date;
             asag.Parameters["@Item_id"].Value = dUnitCost;
             asag.Parameters["@Updated"].Value = FrmMain.pdTimeStamp;
             asag.Parameters["Location_ID"].Value = loc;
@@ -520,9 +520,9 @@ namespace LorveNia {
 
         private void UpdateWIPQty(double dQty, double dCost, string sItemID, string sTransID) {
             
-            arzw.Parameters["Trans_ID"].Value = sTransID;
-            arzw.Parameters["Item_ID"].Value = sItemID;
-            asbg = arzw.ExecuteReader();
+            cmdMasterProduct.Parameters["Trans_ID"].Value = sTransID;
+            cmdMasterProduct.Parameters["Item_ID"].Value = sItemID;
+            asbg = cmdMasterProduct.ExecuteReader();
 
             double dOriginalCost = 0;
             double dOriginalUnitCost = 0;
