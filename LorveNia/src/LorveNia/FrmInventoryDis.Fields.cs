@@ -92,7 +92,7 @@ namespace LorveNia
 		private System.Windows.Forms.Button buttonGenerateQuickname = new System.Windows.Forms.Button();
 		// The unit combo that the save reads (.Records) is the designer's CboWarehouse: FrmInventoryKit's save reads cboKitValueItem
 		// in the same statement (FrmInventoryKit.Save.cs:120), the combo at the same place of its header (CboWarehouse 535,115,
-		// cboKitValueItem 525,131), which its .Calculate fills with the kit's units as SelectCurrentKit fills xvi (FrmInventoryKit.Calculate.cs:76-97).
+		// cboKitValueItem 525,131), which its .Calculate fills with the kit's units as SelectCurrentKit fills CboWarehouse (FrmInventoryKit.Calculate.cs:76-97).
 		private System.Windows.Forms.ComboBox cboUnit => CboWarehouse;
 		private System.Data.Odbc.OdbcCommand cmdDeleteDetail = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand cmdDeleteItem = new System.Data.Odbc.OdbcCommand();
@@ -268,13 +268,10 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand xsi = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcDataReader xsn;
 		// The browse state the Load sets (toolbarState, .Load and Methods) that the entry tab returns to.
-		private LorveNiaEnum.RefreshToolbarText xsp { get => toolbarState; set => toolbarState = value; }
 		private System.Data.DataRowView xss;
 		private GeneralPurpose xst = new GeneralPurpose();
 		// The two mode flags of .KitStock (edit and add, as FrmBankDepositRT's upt, upu): those .Records sets when a record is
 		// edited or added.
-		private bool xsv { get => isEditing; set => isEditing = value; }
-		private bool xsw { get => isAdding; set => isAdding = value; }
 		private bool xsz;
 		private bool postedFlag;
 		private bool xtb;
@@ -301,39 +298,28 @@ namespace LorveNia
 		private System.Windows.Forms.TextBox xun = new System.Windows.Forms.TextBox();
 		// UpdateComponentQuantities' kit quantity and OnQtyLeave's next control: FrmInventoryKit's Calculate_Cost and
 		// calculate_Event read txtKitValue and focus btnKitValueLookup in the same statements (FrmInventoryKit.Calculate.cs:185, 205-222).
-		private System.Windows.Forms.TextBox xuq => TxtCashMethod;
 		// The date ProcessListTransferWhs posts (.Transfer), where FrmInventoryKit's twin ProcessKit posts tDate: the save's
 		// document date (dtpDocDate).
-		private System.Windows.Forms.DateTimePicker xuu => DtpTrnDate;
 		// OnTransferNumber_Click draws the number into the box FrmInventoryKit's CmdSave_Click fills in the same statement
 		// (txtNumber, its txtReferenceNo; FrmInventoryKit.Events.cs:379): the posting number box.
-		private System.Windows.Forms.TextBox xuw => TxtDescription;
 		// OnTabCommon_Selected is FrmInventoryTR's Tab_Click (FrmInventoryTR.FormEvents.cs:245), which its designer wires to the Click of its
 		// tab control aipt (FrmInventoryTR.Designer.cs:448), as this designer wires XtcFrom's Click.
-		private System.Windows.Forms.TabControl xuy => XtcFrom;
 		private System.Collections.ArrayList xvb = new System.Collections.ArrayList();
 		// The log dates of OnRefresh_Click (from, to), as dateTimePickerStart and dateTimePickerEnd.
-		private System.Windows.Forms.DateTimePicker xvc => DtpYearEndTrn;
-		private System.Windows.Forms.DateTimePicker xvd => DtpOpenTime;
 		private System.Data.DataView xvg = new System.Data.DataView();
 		// SelectCurrentKit fills the unit combo as FrmInventoryKit's Invnumberbox fills cboKitValueItem (FrmInventoryKit.Calculate.cs:76-97).
-		private System.Windows.Forms.ComboBox xvi => CboWarehouse;
 		private System.Data.DataView xvj = new System.Data.DataView();
-		// OnQtyLeave's next control: btnKitValueLookup's place (BtnWarehouse 637,115; 627,131 there), see xuq.
-		private System.Windows.Forms.Button xvk => BtnWarehouse;
+		// OnQtyLeave's next control: btnKitValueLookup's place (BtnWarehouse 637,115; 627,131 there), see TxtCashMethod.
 		// .KitStock's OnResetGridLayout is the item that OnGridPopupMenuShowing adds to the group panel menu, which
 		// only GvDetail's PopupMenuShowing (GvDetail_PopupMenuShowing) shows: the view it resets is GvDetail.
-		private DevExpress.XtraGrid.Views.Grid.GridView xvn => GvDetail;
 		// AddKitComponent's grid: FrmInventoryKit's Invnumberbox detaches and reattaches gridKit in the same statements
 		// (FrmInventoryKit.Calculate.cs:105, 133), the lines grid, GcGeneral here.
-		private DevExpress.XtraGrid.GridControl xvz => GcGeneral;
 		private System.Windows.Forms.ComboBox xwq = new System.Windows.Forms.ComboBox();
 		private System.Windows.Forms.ComboBox xwt = new System.Windows.Forms.ComboBox();
 		private System.Data.DataView xwz = new System.Data.DataView();
 		private System.Data.DataView xxa = new System.Data.DataView();
 		// OnBar_Transfer finds the kit chosen in the header's kit lookup (the lookup over DvInventoryKitDis, at the place of
 		// FrmInventoryKit's kit code box btxtKitItemNo).
-		private DevExpress.XtraEditors.LookUpEdit xxk => GdlCboKitTrnNo;
 		private System.Data.DataView xxl = new System.Data.DataView();
 		private System.IO.MemoryStream xxn = new System.IO.MemoryStream();
 		private bool xxo;

@@ -28,7 +28,7 @@ namespace LorveNia
         private void OnResetGridLayout(object sender, EventArgs e)
         {
             xxn.Seek(0, SeekOrigin.Begin);
-            xvn.RestoreLayoutFromStream(xxn);
+            GvDetail.RestoreLayoutFromStream(xxn);
             xxn.Seek(0, SeekOrigin.Begin);
         }
 
@@ -83,22 +83,22 @@ namespace LorveNia
             {
                 case true:
                     LoadWhsArray((string)xuh[position][bv.axad(4542)]);
-                    xvi.DataSource = xto;
+                    CboWarehouse.DataSource = xto;
                     break;
                 default:
                     LoadInvArrayPrint(name);
-                    xvi.DataSource = xtq;
+                    CboWarehouse.DataSource = xtq;
                     break;
             }
 
             MiscTable item = new MiscTable();
 
-            for (int i = 0; i < xvi.Items.Count; i++)
+            for (int i = 0; i < CboWarehouse.Items.Count; i++)
             {
-                item = (MiscTable)xvi.Items[i];
+                item = (MiscTable)CboWarehouse.Items[i];
                 if (item.Code == name)
                 {
-                    xvi.SelectedIndex = i;
+                    CboWarehouse.SelectedIndex = i;
                     return;
                 }
             }
@@ -114,7 +114,7 @@ namespace LorveNia
             int position = BindingContext[xuh].Position;
             if (position == -1) return;
 
-            xvz.DataSource = null;
+            GcGeneral.DataSource = null;
             try
             {
                 if (xug.Count > 0)
@@ -141,7 +141,7 @@ namespace LorveNia
                 xug[newRow][bv.axad(18279)] = xui[found][bv.axad(18279)];
                 xug[newRow].EndEdit();
             }
-            xvz.DataSource = xug;
+            GcGeneral.DataSource = xug;
             // Accepting changes makes the row count as unchanged. The later save therefore does
             // not treat it as a pending insert.
             xug.Table.AcceptChanges();
@@ -150,7 +150,7 @@ namespace LorveNia
         private void OnEditKeyDown(object sender, KeyEventArgs e)
         {
             // Delete is ignored while either of the two mode flags is set.
-            bool canDelete = !xsw && !xsv;
+            bool canDelete = !isAdding && !isEditing;
             if (canDelete && e.KeyCode == Keys.Delete)
             {
                 AddKitComponent();
@@ -176,7 +176,7 @@ namespace LorveNia
         {
             xrj.Clear();
             UpdateComponentQuantities();
-            xvk.Focus();
+            BtnWarehouse.Focus();
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace LorveNia
             string message;
             try
             {
-                qty = double.Parse(xuq.Text);
+                qty = double.Parse(TxtCashMethod.Text);
             }
             catch { }
             if (qty == 0d | xug.Count == 0) return;
@@ -203,15 +203,15 @@ namespace LorveNia
             if ((double)xss[bv.axad(4160)] < qty)
             {
                 message = FrmMain.GetWord(bv.axad(64275));
-                xrj.SetError(xuq, message);
+                xrj.SetError(TxtCashMethod, message);
                 MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                xuq.Focus();
+                TxtCashMethod.Focus();
                 return;
             }
 
             // Outside the two guarded modes, the component list is rebuilt first. xtb marks that
             // it changed.
-            if (!xsw && !xsv)
+            if (!isAdding && !isEditing)
             {
                 AddKitComponent();
                 xtb = true;

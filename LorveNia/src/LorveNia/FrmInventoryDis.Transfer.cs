@@ -196,7 +196,7 @@ namespace LorveNia
             xsa.Parameters[DbSchema.InventoryTransferDetail.EMPLOYEE_ID_IVTRD].Value = FrmMain.psEmployee_id;
             xsa.Parameters[DbSchema.InventoryTransfer.QTY_IVTRN].Value = decShipQty;
             xsa.Parameters[DbSchema.InventoryTransfer.ITEM_COST_IVTRN].Value = calcCost;
-            xsa.Parameters[DbSchema.InventoryTransferDetail.TRANSFER_DATE_IVTRD].Value = xuu.Value;
+            xsa.Parameters[DbSchema.InventoryTransferDetail.TRANSFER_DATE_IVTRD].Value = DtpTrnDate.Value;
             xsa.Parameters[DbSchema.InventoryUOM.QTY_INVU].Value = decItemCost;
 
             xsa.Parameters[DbSchema.InventoryTransferDetail.TIME_STAMP_IVTRD].Value = FrmMain.pdTimeStamp;
@@ -310,19 +310,19 @@ namespace LorveNia
 
         private void OnTabCommon_Selected(object sender, EventArgs e)
         {
-            int iSelected = xuy.SelectedIndex;
+            int iSelected = XtcFrom.SelectedIndex;
             switch (iSelected)
             {
                 case 0:
                     // On the entry tab, while a record is being added or edited, only save and
                     // restore stay available.
-                    if (xsw | xsv) 
+                    if (isAdding | isEditing) 
                     {
                         RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
                     }
                     else 
                     {
-                        RefreshToolbar(xsp);
+                        RefreshToolbar(toolbarState);
                     }
                     break;
                 case 1:
@@ -337,7 +337,7 @@ namespace LorveNia
 
         private void ShowToolbarStatusRecords()
         {
-            switch (xuy.SelectedIndex)
+            switch (XtcFrom.SelectedIndex)
             {
                 case 0:
                     FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " : " + xuh.Count.ToString(FrmMain.pszNumberF);
@@ -356,14 +356,14 @@ namespace LorveNia
             }
             catch { }
 
-            DateTime dtDate = xvd.Value;
+            DateTime dtDate = DtpOpenTime.Value;
             // Stripping the time makes the range start at midnight. The end is the day after the
             // selected date, so the whole last day is included.
             DateTime dtStart = DateTime.Parse(dtDate.ToShortDateString());
             DateTime dtEnd = dtStart.AddDays(1);
 
-            // The start of the range comes from xvc, while the end comes from xvd.
-            xsi.Parameters[DbSchema.InventoryTransfer.TRANSFER_DATE_FROM_IVTR].Value = DateTime.Parse(xvc.Value.ToShortDateString());
+            // The start of the range comes from DtpYearEndTrn, while the end comes from DtpOpenTime.
+            xsi.Parameters[DbSchema.InventoryTransfer.TRANSFER_DATE_FROM_IVTR].Value = DateTime.Parse(DtpYearEndTrn.Value.ToShortDateString());
             xsi.Parameters[DbSchema.InventoryTransfer.TRANSFER_DATE_TO_IVTR].Value = dtEnd;
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed) FrmMain.ConnectionStd.Open();
             try { xuf.InventoryKitLog.Load(xsi.ExecuteReader()); }
@@ -386,8 +386,8 @@ namespace LorveNia
                 // The new number is saved as the last used number straight away, when it is
                 // generated, not when the transfer is posted.
                 strTransferNumber = xst.GetNewNumber(DbSchema.Inventory.INVENTORY_TRANSFERS_TAG_INV);
-                xuw.Text = strTransferNumber;
-                xuw.Focus();
+                TxtDescription.Text = strTransferNumber;
+                TxtDescription.Focus();
                 xst.SaveLastNumber(DbSchema.Inventory.INVENTORY_TRANSFERS_TAG_INV, strTransferNumber);
             }
         }
@@ -520,18 +520,18 @@ namespace LorveNia
             }
             xwt.SelectionLength = 0;
             xun.SelectionLength = 0;
-            xvi.SelectionLength = 0;
+            CboWarehouse.SelectionLength = 0;
             xwq.SelectionLength = 0;
         }
         
         private void SetGridEnabled(bool blnEnable)
         {
-            xvz.Enabled = blnEnable;
+            GcGeneral.Enabled = blnEnable;
         }
         
         private void OnActivated_Common(object sender, EventArgs e)
         {
-            if (!(xsw | xsv))
+            if (!(isAdding | isEditing))
             {
                 AddKitComponent();
                 xtb = true;
@@ -540,7 +540,7 @@ namespace LorveNia
         
         private void OnFormClosing_Common(object sender, EventArgs e)
         {
-            if (!(xsw | xsv))
+            if (!(isAdding | isEditing))
             {
                 AddKitComponent();
                 xtb = true;
@@ -549,7 +549,7 @@ namespace LorveNia
             {
                 // xxo guards against this block running again while the pending edit is posted and
                 // closed. Afterwards, xxp marks the current row for updating in OnClosed_Common.
-                GridView activeView = xvz.FocusedView as GridView;
+                GridView activeView = GcGeneral.FocusedView as GridView;
                 xxo = true;
 
                 activeView.PostEditor();
@@ -570,7 +570,7 @@ namespace LorveNia
             // it resets the flag so it runs once each time.
             if (xxp)
             {
-                GridView activeView = xvz.FocusedView as GridView;
+                GridView activeView = GcGeneral.FocusedView as GridView;
                 activeView.UpdateCurrentRow();
 
                 xxp = false;
@@ -584,7 +584,7 @@ namespace LorveNia
             int iEditCount1 = 0;
             if (iEditCount > iEditCount1)
             {
-                if (xsw || xsv)
+                if (isAdding || isEditing)
                 {
                     int iCtr = xte;
                     try
@@ -635,10 +635,10 @@ namespace LorveNia
             int iEditCount1 = 0;
             if (iEditCount > iEditCount1)
             {
-                // The list and the second view are both positioned on the item selected in xxk
+                // The list and the second view are both positioned on the item selected in GdlCboKitTrnNo
                 // before xyt runs.
-                this.BindingContext[xuh].Position = xuh.Find(xxk.EditValue);
-                xtf = xxl.Find(xxk.EditValue);
+                this.BindingContext[xuh].Position = xuh.Find(GdlCboKitTrnNo.EditValue);
+                xtf = xxl.Find(GdlCboKitTrnNo.EditValue);
                 AddKitComponent();
             }
         }
