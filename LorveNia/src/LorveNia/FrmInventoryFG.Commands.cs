@@ -40,19 +40,19 @@ namespace LorveNia
             // All commands share FrmMain.ConnectionStd, so they run in the same session as the
             // rest of the application.
             xcu.Connection = FrmMain.ConnectionStd;
-            xcv.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandCount.Connection = FrmMain.ConnectionStd;
             xcw.Connection = FrmMain.ConnectionStd;
             xcx.Connection = FrmMain.ConnectionStd;
-            xcy.Connection = FrmMain.ConnectionStd;
-            xcz.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandAcc.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandSale.Connection = FrmMain.ConnectionStd;
             xda.Connection = FrmMain.ConnectionStd;
             xdb.Connection = FrmMain.ConnectionStd;
             xdc.Connection = FrmMain.ConnectionStd;
-            xdd.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandDeleteLebel.Connection = FrmMain.ConnectionStd;
             xde.Connection = FrmMain.ConnectionStd;
-            xdf.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandDeleteSerial.Connection = FrmMain.ConnectionStd;
             xdg.Connection = FrmMain.ConnectionStd;
-            xdh.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandTrackingSerial.Connection = FrmMain.ConnectionStd;
             xdi.Connection = FrmMain.ConnectionStd;
             xdj.Connection = FrmMain.ConnectionStd;
             xdk.Connection = FrmMain.ConnectionStd;
@@ -64,12 +64,12 @@ namespace LorveNia
             xdq.Connection = FrmMain.ConnectionStd;
             xds.Connection = FrmMain.ConnectionStd;
             xdt.Connection = FrmMain.ConnectionStd;
-            xdr.Connection = FrmMain.ConnectionStd;
-            xdu.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandGetL.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandUpdateCen.Connection = FrmMain.ConnectionStd;
             xdv.Connection = FrmMain.ConnectionStd;
             xdw.Connection = FrmMain.ConnectionStd;
             xdx.Connection = FrmMain.ConnectionStd;
-            xdy.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandGetCen.Connection = FrmMain.ConnectionStd;
             xdz.Connection = FrmMain.ConnectionStd;
             xea.Connection = FrmMain.ConnectionStd;
             xec.Connection = FrmMain.ConnectionStd;
@@ -79,11 +79,11 @@ namespace LorveNia
             // ODBC binds "?" placeholders by position, not by name. The order of the
             // Parameters.Add calls decides which value fills which placeholder, and the names are
             // only labels.
-            xcz.CommandText = "SELECT DOCNO, DOCDATE FROM ICTRNFG WHERE (DOCNO = ?) AND (TYPE = 'I') AND (ISNULL(FROMTOCODE,'') = ISNULL(FROMTOCODE,'')) " +
+            pMyOdbcCommandSale.CommandText = "SELECT DOCNO, DOCDATE FROM ICTRNFG WHERE (DOCNO = ?) AND (TYPE = 'I') AND (ISNULL(FROMTOCODE,'') = ISNULL(FROMTOCODE,'')) " +
                               "AND (ISNULL(REFCODE,'') = ISNULL(REFCODE,'')) AND (ISNULL(REFNO,'') = ISNULL(REFNO,'')) AND (ISNULL(DISCOUNT,'') = ISNULL(DISCOUNT,'')) " +
                               "AND (ISNULL(DISCOUNTAMT,0.0) = ISNULL(DISCOUNTAMT,0.0)) AND (ISNULL(POSTED,0.0) = ISNULL(POSTED,0.0))";
-            xcz.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
-            xcz.Parameters.Add("DOCDATE", OdbcType.DateTime);
+            pMyOdbcCommandSale.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
+            pMyOdbcCommandSale.Parameters.Add("DOCDATE", OdbcType.DateTime);
 
             xcx.CommandText = "SELECT DOCNO, DOCDATE, TYPE, FROMTOCODE, POSTED FROM ICTRNFG WHERE DOCNO = ?";
             xcx.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
@@ -96,11 +96,11 @@ namespace LorveNia
                 // The department number is put into the SQL as a literal, so each single quote is
                 // doubled to keep it inside the string. A null department number becomes an empty
                 // string, which then matches only rows whose DEPARTMENTNO is empty.
-                xcy.CommandText = "SELECT ICDEPARTMENT.CODE FROM ICDEPARTMENT WHERE ICDEPARTMENT.ACTIVE = " + FrmMain.pszFalse + " AND DEPARTMENTNO = '" + (FrmMain.pszDepartmentNo ?? string.Empty).Replace("'", "''") + "'";    
+                pMyOdbcCommandAcc.CommandText = "SELECT ICDEPARTMENT.CODE FROM ICDEPARTMENT WHERE ICDEPARTMENT.ACTIVE = " + FrmMain.pszFalse + " AND DEPARTMENTNO = '" + (FrmMain.pszDepartmentNo ?? string.Empty).Replace("'", "''") + "'";    
             }
             else
             {
-                xcy.CommandText = "SELECT ICDEPARTMENT.CODE FROM ICDEPARTMENT WHERE ICDEPARTMENT.ACTIVE = " + FrmMain.pszFalse + " ";    
+                pMyOdbcCommandAcc.CommandText = "SELECT ICDEPARTMENT.CODE FROM ICDEPARTMENT WHERE ICDEPARTMENT.ACTIVE = " + FrmMain.pszFalse + " ";    
             }
 
             xda.CommandText = "SELECT CODE FROM FAM WHERE (CODE = ?)";
@@ -168,8 +168,8 @@ namespace LorveNia
 
             // Records a line number in the scratch table ICTRNTMP so it can be matched or deleted
             // later by LINE.
-            xcv.CommandText = "INSERT INTO ICTRNTMP (LINE) VALUES (?)";
-            xcv.Parameters.Add("LINE", OdbcType.Int);
+            pMyOdbcCommandCount.CommandText = "INSERT INTO ICTRNTMP (LINE) VALUES (?)";
+            pMyOdbcCommandCount.Parameters.Add("LINE", OdbcType.Int);
 
             xdb.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
                    "DISCOUNTAMT, DOCNO, LOCATION, POSTED, WAREHOUSE, DOCDATE, EDITVERSION, SHIPDATE, EDITSEQ, EDITWARNING, EDITDOCNO, NETAMT, " +
@@ -223,8 +223,8 @@ namespace LorveNia
             xdq.Parameters.Add("DOCNO", OdbcType.NVarChar, 30);
             xdq.Parameters.Add("LINE", OdbcType.Int);
 
-            xdd.CommandText = "SELECT CODE FROM FAM WHERE ACTIVE = " + FrmMain.pszFalse + " AND CODE = ?";
-            xdd.Parameters.Add("CODE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandDeleteLebel.CommandText = "SELECT CODE FROM FAM WHERE ACTIVE = " + FrmMain.pszFalse + " AND CODE = ?";
+            pMyOdbcCommandDeleteLebel.Parameters.Add("CODE", OdbcType.NVarChar, 15);
 
             // These inserts write TYPE 'M' rows. The variants with a trailing LINE column are for
             // callers that supply the line number themselves.
@@ -263,16 +263,16 @@ namespace LorveNia
             xdg.Parameters.Add("DOCDATE", OdbcType.DateTime);
             xdg.Parameters.Add("LINE", OdbcType.Int);
 
-            xdf.CommandText = "INSERT INTO ICTRNTMP (LINE) VALUES (?)";
-            xdf.Parameters.Add("LINE", OdbcType.Int);
+            pMyOdbcCommandDeleteSerial.CommandText = "INSERT INTO ICTRNTMP (LINE) VALUES (?)";
+            pMyOdbcCommandDeleteSerial.Parameters.Add("LINE", OdbcType.Int);
 
             // Copies the document's line numbers into ICTRNTMP with a server-side INSERT ...
             // SELECT, so the rows never pass through the client.
-            xdy.CommandText = "INSERT INTO ICTRNTMP (DOCNO, LINE) SELECT DOCNO, LINE FROM ICTRNFG WHERE DOCNO = ? " +
+            pMyOdbcCommandGetCen.CommandText = "INSERT INTO ICTRNTMP (DOCNO, LINE) SELECT DOCNO, LINE FROM ICTRNFG WHERE DOCNO = ? " +
                               "AND EDITDOCNO = " + FrmMain.pszFalse + " AND TYPE = 'I'";
 
-            xdy.Parameters.Add("DOCNO", OdbcType.NVarChar, 30);
-            xdy.Parameters.Add("LINE", OdbcType.Int);
+            pMyOdbcCommandGetCen.Parameters.Add("DOCNO", OdbcType.NVarChar, 30);
+            pMyOdbcCommandGetCen.Parameters.Add("LINE", OdbcType.Int);
 
             xdz.CommandText = "SELECT CODE FROM FAM WHERE ACTIVE = " + FrmMain.pszFalse + " AND CODE = ?";
             xdz.Parameters.Add("CODE", OdbcType.NVarChar, 15);
@@ -316,8 +316,8 @@ namespace LorveNia
             xeb.CommandText = "INSERT INTO ICTRNTMP (LINE) VALUES (?)";
             xeb.Parameters.Add("LINE", OdbcType.Int);
 
-            xdh.CommandText = "SELECT CODE FROM POSTER WHERE CODE = ?";
-            xdh.Parameters.Add("CODE", OdbcType.NVarChar, 40);
+            pMyOdbcCommandTrackingSerial.CommandText = "SELECT CODE FROM POSTER WHERE CODE = ?";
+            pMyOdbcCommandTrackingSerial.Parameters.Add("CODE", OdbcType.NVarChar, 40);
 
             xdi.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
             xdi.Parameters.Add("CSCALEFACTOR", OdbcType.Double);
@@ -408,8 +408,8 @@ namespace LorveNia
 
             // Matches a location code only if it passes the ACTIVE filter. An inactive or unknown
             // code returns no row.
-            xdu.CommandText = "SELECT CODE FROM ICLOCATION WHERE ACTIVE = " + FrmMain.pszFalse + " AND CODE = ?";
-            xdu.Parameters.Add("CODE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandUpdateCen.CommandText = "SELECT CODE FROM ICLOCATION WHERE ACTIVE = " + FrmMain.pszFalse + " AND CODE = ?";
+            pMyOdbcCommandUpdateCen.Parameters.Add("CODE", OdbcType.NVarChar, 15);
 
             // Finds a row by its full identity. Every listed column must be equal, so a null in
             // any compared column never matches.
@@ -446,8 +446,8 @@ namespace LorveNia
 
             // Removes one line from the scratch table, the reverse of the ICTRNTMP inserts by
             // LINE.
-            xdr.CommandText = "DELETE FROM ICTRNTMP WHERE LINE = ?";
-            xdr.Parameters.Add("LINE", OdbcType.Int);
+            pMyOdbcCommandGetL.CommandText = "DELETE FROM ICTRNTMP WHERE LINE = ?";
+            pMyOdbcCommandGetL.Parameters.Add("LINE", OdbcType.Int);
 
             // Clears the scratch total for one code, document, warehouse and location. It uses the
             // same four keys that xdv fills.

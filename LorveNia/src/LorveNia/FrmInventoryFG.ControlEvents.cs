@@ -290,7 +290,7 @@ namespace LorveNia
         void txtQuantity_Leave(object sender, EventArgs e)
         {
             CheckBox txt = (CheckBox)sender;
-            txt.BackColor = xeh;
+            txt.BackColor = iTop;
         }
 
         #endregion
@@ -432,7 +432,7 @@ namespace LorveNia
             {
                 try
                 {
-                    xhe.Value = (DateTime)xha[Index]["Inventory_date"];
+                    dtpDepositDate.Value = (DateTime)xha[Index]["Inventory_date"];
                 }
                 catch
                 {
@@ -506,7 +506,7 @@ namespace LorveNia
         {
             // The grid is detached while the serial table is cleared and refilled, then bound
             // again at the end.
-            xlt.DataSource = null;
+            gcSerial.DataSource = null;
             try
             {
                 if (xhd.InventorySerial.Rows.Count > 0)
@@ -517,10 +517,10 @@ namespace LorveNia
             catch
             {
             }
-            xdd.Parameters["@key_number"].Value = TransNo;
+            pMyOdbcCommandDeleteLebel.Parameters["@key_number"].Value = TransNo;
             try
             {
-                xhd.InventorySerial.Load(xdd.ExecuteReader());
+                xhd.InventorySerial.Load(pMyOdbcCommandDeleteLebel.ExecuteReader());
             }
             catch
             {
@@ -533,7 +533,7 @@ namespace LorveNia
                 xhg[i].EndEdit();
             }
             xhd.InventorySerial.AcceptChanges();
-            xlt.DataSource = xhg;
+            gcSerial.DataSource = xhg;
         }
 
         #endregion
@@ -543,8 +543,8 @@ namespace LorveNia
         void LoadFG()
         {
             // The time of day is dropped from both pickers so the range covers whole days.
-            DateTime StartDate = DateTime.Parse(xhx.Value.ToShortDateString());
-            DateTime EndDate = DateTime.Parse(xhy.Value.ToShortDateString());
+            DateTime StartDate = DateTime.Parse(dtpListTo.Value.ToShortDateString());
+            DateTime EndDate = DateTime.Parse(txtProjectDone.Value.ToShortDateString());
             // The end is pushed to midnight of the next day so the last chosen day is included;
             // for example, a range of 1 to 3 becomes 1 up to (but not including) 4.
             EndDate = EndDate.AddDays(1d);
@@ -688,7 +688,7 @@ namespace LorveNia
             xcr.CreateDocument(false);
             // The wait cursor is reset before the print dialog appears; preview leaves it to the
             // preview window.
-            if (xez)
+            if (bDirectPrint)
             {
                 Cursor.Current = Cursors.Default;
                 printTool.PrintDialog();

@@ -42,17 +42,17 @@ namespace LorveNia
         {
             if (FrmMain.pbFontChange)
             {
-                this.xem.ControlsSizeGet(this, this.xff, this.xfe);
-                this.xem.SetSplitterLocationS(this.xia.Top + this.xia.Height, this.xjc);
+                this.xem.ControlsSizeGet(this, this.iWidth, this.iHeight);
+                this.xem.SetSplitterLocationS(this.dview.Top + this.dview.Height, this.scFGIssue);
             }
             this.xgu.Select(0, 0);
             this.xhn.Select(0, 0);
-            this.xho.Select(0, 0);
-            this.xhp.Select(0, 0);
-            this.xhq.Select(0, 0);
-            this.xhr.Select(0, 0);
+            this.cmbAccountID.Select(0, 0);
+            this.cmbWarehouse.Select(0, 0);
+            this.cmbDeferralAccountID.Select(0, 0);
+            this.cmbPaymentMethod.Select(0, 0);
             this.xhu.Select(0, 0);
-            this.xlk.Select(0, 0);
+            this.cmbSerialLocation.Select(0, 0);
         }
 
         protected override void WndProc(ref Message m)
@@ -190,7 +190,7 @@ namespace LorveNia
                     this.xek.orv.DataSource = this.xgk;
                 }
                 Rectangle cellRect = FrmMain.GetCellRect(this.xje, this.xje.FocusedRowHandle, this.xje.FocusedColumn);
-                this.xel.Show(this.xjd, cellRect);
+                this.popup.Show(this.xjd, cellRect);
             }
         }
 
@@ -202,7 +202,7 @@ namespace LorveNia
                 // 0x73 is the F4 key value; it closes the list without applying a choice.
                 if (keyValue == 0x73)
                 {
-                    this.xel.Close();
+                    this.popup.Close();
                     this.xje.Focus();
                 }
             }
@@ -222,7 +222,7 @@ namespace LorveNia
             GridView xje = this.xje;
             object focusedRowCellValue = this.xek.ory.GetFocusedRowCellValue(this.xek.orw);
             xje.SetFocusedRowCellValue(this.xjp, focusedRowCellValue);
-            this.xel.Close();
+            this.popup.Close();
             this.xje.Focus();
             this.xje.FocusedColumn = this.xjp;
             if (!this.bNewRecord && !this.xen)

@@ -20,19 +20,13 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand xcs { get => pMyOdbcCommand_InventoryFG; set => pMyOdbcCommand_InventoryFG = value; }
         private System.Data.Odbc.OdbcCommand xct { get => pMyOdbcCommand; set => pMyOdbcCommand = value; }
         private System.Data.Odbc.OdbcCommand xcu { get => pMyOdbcCommandSum; set => pMyOdbcCommandSum = value; }
-        private System.Data.Odbc.OdbcCommand xcv { get => pMyOdbcCommandCount; set => pMyOdbcCommandCount = value; }
         private System.Data.Odbc.OdbcCommand xcw { get => pMyOdbcCommandSave; set => pMyOdbcCommandSave = value; }
         private System.Data.Odbc.OdbcCommand xcx { get => pMyOdbcCommand2; set => pMyOdbcCommand2 = value; }
-        private System.Data.Odbc.OdbcCommand xcy { get => pMyOdbcCommandAcc; set => pMyOdbcCommandAcc = value; }
-        private System.Data.Odbc.OdbcCommand xcz { get => pMyOdbcCommandSale; set => pMyOdbcCommandSale = value; }
         private System.Data.Odbc.OdbcCommand xda { get => pMyOdbcCommandGet33; set => pMyOdbcCommandGet33 = value; }
         private System.Data.Odbc.OdbcCommand xdb { get => pMyOdbcCommandGet31; set => pMyOdbcCommandGet31 = value; }
         private System.Data.Odbc.OdbcCommand xdc { get => pMyOdbcCommandInsertLebel; set => pMyOdbcCommandInsertLebel = value; }
-        private System.Data.Odbc.OdbcCommand xdd { get => pMyOdbcCommandDeleteLebel; set => pMyOdbcCommandDeleteLebel = value; }
         private System.Data.Odbc.OdbcCommand xde { get => pMyOdbcCommandInsertSerial; set => pMyOdbcCommandInsertSerial = value; }
-        private System.Data.Odbc.OdbcCommand xdf { get => pMyOdbcCommandDeleteSerial; set => pMyOdbcCommandDeleteSerial = value; }
         private System.Data.Odbc.OdbcCommand xdg { get => pMyOdbcCommandCode; set => pMyOdbcCommandCode = value; }
-        private System.Data.Odbc.OdbcCommand xdh { get => pMyOdbcCommandTrackingSerial; set => pMyOdbcCommandTrackingSerial = value; }
         private System.Data.Odbc.OdbcCommand xdi { get => pMyOdbcCommandReadSerial; set => pMyOdbcCommandReadSerial = value; }
         private System.Data.Odbc.OdbcCommand xdj { get => pMyOdbcCommandOtherInfo; set => pMyOdbcCommandOtherInfo = value; }
         private System.Data.Odbc.OdbcCommand xdk { get => pMyOdbcCommand3; set => pMyOdbcCommand3 = value; }
@@ -42,14 +36,11 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand xdo { get => pMyOdbcCommandGetWip; set => pMyOdbcCommandGetWip = value; }
         private System.Data.Odbc.OdbcCommand xdp { get => pMyOdbcCommandSumG; set => pMyOdbcCommandSumG = value; }
         private System.Data.Odbc.OdbcCommand xdq { get => pMyOdbcCommandCheckProduction; set => pMyOdbcCommandCheckProduction = value; }
-        private System.Data.Odbc.OdbcCommand xdr { get => pMyOdbcCommandGetL; set => pMyOdbcCommandGetL = value; }
         private System.Data.Odbc.OdbcCommand xds { get => pMyOdbcCommandTransInMS; set => pMyOdbcCommandTransInMS = value; }
         private System.Data.Odbc.OdbcCommand xdt { get => pMyOdbcCommandTransCenAcc; set => pMyOdbcCommandTransCenAcc = value; }
-        private System.Data.Odbc.OdbcCommand xdu { get => pMyOdbcCommandUpdateCen; set => pMyOdbcCommandUpdateCen = value; }
         private System.Data.Odbc.OdbcCommand xdv { get => pMyOdbcCommandUpdateInv; set => pMyOdbcCommandUpdateInv = value; }
         private System.Data.Odbc.OdbcCommand xdw { get => pMyOdbcCommandUpdateSR; set => pMyOdbcCommandUpdateSR = value; }
         private System.Data.Odbc.OdbcCommand xdx { get => pMyOdbcCommandSumSR; set => pMyOdbcCommandSumSR = value; }
-        private System.Data.Odbc.OdbcCommand xdy { get => pMyOdbcCommandGetCen; set => pMyOdbcCommandGetCen = value; }
         private System.Data.Odbc.OdbcCommand xdz { get => pMyOdbcCommandSumInvCen_1; set => pMyOdbcCommandSumInvCen_1 = value; }
         private System.Data.Odbc.OdbcCommand xea { get => pMyOdbcCommandGetTrans; set => pMyOdbcCommandGetTrans = value; }
         private System.Data.Odbc.OdbcCommand xeb { get => pMyOdbcCommand4; set => pMyOdbcCommand4 = value; }
@@ -59,14 +50,14 @@ namespace LorveNia
         // header, xdb and xdc its lines, xde to xdg the layers, xdm the perpetual journal, xdq checks a serial).
         private OdbcCommand cmdInsertHeader { get => xcu; set => xcu = value; }
         private OdbcCommand cmdUpdateHeader { get => xcw; set => xcw = value; }
-        private OdbcCommand cmdSelectHeaderSysid { get => xcz; set => xcz = value; }
+        private OdbcCommand cmdSelectHeaderSysid { get => pMyOdbcCommandSale; set => pMyOdbcCommandSale = value; }
         private OdbcCommand cmdHeaderEdit { get => xct; set => xct = value; }
         private OdbcCommand cmdInsertDetail { get => xdb; set => xdb = value; }
         private OdbcCommand cmdUpdateDetail { get => xdc; set => xdc = value; }
-        private OdbcCommand cmdDeleteDetail { get => xcv; set => xcv = value; }
+        private OdbcCommand cmdDeleteDetail { get => pMyOdbcCommandCount; set => pMyOdbcCommandCount = value; }
         private OdbcCommand cmdInsertFifo { get => xde; set => xde = value; }
         private OdbcCommand cmdUpdateFifo { get => xdg; set => xdg = value; }
-        private OdbcCommand cmdDeleteFifo { get => xdf; set => xdf = value; }
+        private OdbcCommand cmdDeleteFifo { get => pMyOdbcCommandDeleteSerial; set => pMyOdbcCommandDeleteSerial = value; }
         private OdbcCommand cmdPerpetual { get => xdm; set => xdm = value; }
         private OdbcCommand cmd { get => xdq; set => xdq = value; }
 
@@ -76,28 +67,20 @@ namespace LorveNia
         private OdbcDataReader xed { get => myOdbcDataReader; set => myOdbcDataReader = value; }
         private OdbcDataReader rdrHeaderEdit { get => myOdbcDataReader; set => myOdbcDataReader = value; }
         private ToolTip xee { get => toolTip1; set => toolTip1 = value; }
-        private LorveNiaEnum.RefreshToolbarText xef { get => iRefreshToolbar_Text; set => iRefreshToolbar_Text = value; }
         private LorveNiaEnum.RefreshToolbarText tbState { get => iRefreshToolbar_Text; set => iRefreshToolbar_Text = value; }
-        private Color xeg { get => iLeft; set => iLeft = value; }
         private Color cFormColor { get => iLeft; set => iLeft = value; }
-        private Color xeh { get => iTop; set => iTop = value; }
         private DataView xei { get => dvW; set => dvW = value; }
         private DataView dvDetail { get => dvW; set => dvW = value; }
         private DataView showdata { get => dvW; set => dvW = value; }
         private DataRowView xej { get => dv; set => dv = value; }
         private DataRowView drvHeader { get => dv; set => dv = value; }
-        private Popup xel { get => popup; set => popup = value; }
         private GeneralPurpose xem { get => generalPurpose; set => generalPurpose = value; }
         private GeneralPurpose gp { get => generalPurpose; set => generalPurpose = value; }
         private ErrorProvider errorProvider { get => pMyErrorProvider; set => pMyErrorProvider = value; }
-        private DialogResult xfu { get => pResult; set => pResult = value; }
         private DialogResult drResult { get => pResult; set => pResult = value; }
-        // xff, xfe: the form's width and height; xfi: the current line (dvW's position).
-        private int xff { get => iWidth; set => iWidth = value; }
-        private int xfe { get => iHeight; set => iHeight = value; }
+        // iWidth, iHeight: the form's width and height; xfi: the current line (dvW's position).
         private int xfi { get => liItemRow; set => liItemRow = value; }
         // The layouts of xig and xih as the designer left them (RefreshControl).
-        private System.IO.MemoryStream xmo { get => stream; set => stream = value; }
         private System.IO.MemoryStream xmp { get => stream1; set => stream1 = value; }
 
         // The unit popup's grid (popupDataGridUM) under the names the pieces give its parts.
@@ -118,14 +101,8 @@ namespace LorveNia
         // The designer's objects under the pieces' names.
         private TabControl xgr { get => tcInventoryFG; set => tcInventoryFG = value; }
         private TabControl tabMain { get => tcInventoryFG; set => tcInventoryFG = value; }
-        private TabPage xgs { get => tpFGList; set => tpFGList = value; }
         private TabPage lblTitle { get => tpFGList; set => tpFGList = value; }
-        private TabPage xhh { get => tpFGIssue; set => tpFGIssue = value; }
-        private AccPanel xgt { get => apFGList; set => apFGList = value; }
-        private AccPanel xhv { get => pbSerial; set => pbSerial = value; }
-        private AccPanel xic { get => pbSerialQ; set => pbSerialQ = value; }
         private AccPanel mtnPanel { get => pbSerialQ; set => pbSerialQ = value; }
-        private Panel xia { get => dview; set => dview = value; }
         private ComboBox xgu { get => cmbFGNumber; set => cmbFGNumber = value; }
         private ComboBox cboInvoiceNo { get => cmbFGNumber; set => cmbFGNumber = value; }
         // The report combo (xhu, cboReport) is cmbPriceLevel: the Load fills xhu with the report list and gives it the report
@@ -133,44 +110,30 @@ namespace LorveNia
         // ResetComboSelections clears in the same place (FrmInventoryFG.GridEditors.cs:48-55, FrmInventoryReq.ItemEntry.cs:321-328), and
         // cmbPriceLevel has adao's designer look (blue, 250 wide drop-down, no tab stop, no binding; FrmInventoryFG.Components.cs:1225-1236,
         // FrmInventoryReq.Designer.cs:1284-1292). xhn, which the Load fills with a list as FrmInventoryReq's adaf, is a header combo
-        // with the header combos' edit handlers: the one left when lkeLocationX is xmf (below), cmbIncomeAccount (weaker).
+        // with the header combos' edit handlers: the one left besides lkeLocationX (below), cmbIncomeAccount (weaker).
         private ComboBox xhn { get => cmbIncomeAccount; set => cmbIncomeAccount = value; }
-        private ComboBox xho { get => cmbAccountID; set => cmbAccountID = value; }
         private ComboBox cboStatus { get => cmbAccountID; set => cmbAccountID = value; }
-        private ComboBox xhp { get => cmbWarehouse; set => cmbWarehouse = value; }
-        private ComboBox xhq { get => cmbDeferralAccountID; set => cmbDeferralAccountID = value; }
-        private ComboBox xhr { get => cmbPaymentMethod; set => cmbPaymentMethod = value; }
         private ComboBox xhu { get => cmbPriceLevel; set => cmbPriceLevel = value; }
         private ComboBox cboReport { get => cmbPriceLevel; set => cmbPriceLevel = value; }
-        private ComboBox xlk { get => cmbSerialLocation; set => cmbSerialLocation = value; }
-        // xmf, which the Load fills item by item from a reader (.Load:188-194), is lkeLocationX: FrmInventoryReq's Load fills adez in
+        // lkeLocationX, which the Load fills item by item from a reader (.Load:188-194), as FrmInventoryReq's Load fills adez in
         // the same statements (FrmInventoryReq.Load.cs:180-195), and its designer wires adez's Validated to lookVendorCode_Validating, whose body adds the
         // typed text to the combo's items (lookVendorCode_Validating), the body of this class's uncalled addFactorToCombo (.Serials:282,
         // cboFactor); lkeLocationX is the one combo here whose Validated the designer wires (mproject_InvFGStatus_Validated,
         // FrmInventoryFG.Components.cs:697), with adez's other handlers (SelectedIndexChanged, KeyDown, KeyPress, MouseDown).
-        private ComboBox xmf { get => lkeLocationX; set => lkeLocationX = value; }
         private ComboBox cboCustomer { get => cmbIncomeAccount; set => cmbIncomeAccount = value; }
-        private CheckBox xhk { get => chkCleared; set => chkCleared = value; }
         private CheckBox chkPosted { get => chkCleared; set => chkCleared = value; }
-        private DateTimePicker xhe { get => dtpDepositDate; set => dtpDepositDate = value; }
         private DateTimePicker dtpDate { get => dtpDepositDate; set => dtpDepositDate = value; }
-        private DateTimePicker xhx { get => dtpListTo; set => dtpListTo = value; }
-        private DateTimePicker xhy { get => txtProjectDone; set => txtProjectDone = value; }
         private DateTimePicker xlh { get => dtpSerial1; set => dtpSerial1 = value; }
         private DateTimePicker xlf { get => dtpSerial2; set => dtpSerial2 = value; }
         private DateTimePicker xli { get => dtpSerial3; set => dtpSerial3 = value; }
-        private TextBox xlp { get => txtSerialWorkOrder; set => txtSerialWorkOrder = value; }
-        private TextBox xll { get => txtSerialStatus; set => txtSerialStatus = value; }
         private TextBox txtSerial { get => txtSerialQDocNo; set => txtSerialQDocNo = value; }
         private TextBox txtNum { get => txtInventoryFGStatus; set => txtInventoryFGStatus = value; }
         private TextBox txtQty { get => txtSalesAccountFixedAmount; set => txtSalesAccountFixedAmount = value; }
         private PictureBox xml { get => pb; set => pb = value; }
-        private DevExpress.XtraEditors.SplitContainerControl xjc { get => scFGIssue; set => scFGIssue = value; }
         private dsInventory xhd { get => dsInventory1; set => dsInventory1 = value; }
         private dsInventoryR xjy { get => dsInventoryR1; set => dsInventoryR1 = value; }
         private DataView xha { get => dvFinishedGoods; set => dvFinishedGoods = value; }
         private DataView dvHeader { get => dvFinishedGoods; set => dvFinishedGoods = value; }
-        private DataView xhw { get => dvInventoryFG; set => dvInventoryFG = value; }
         private DataView xgz { get => dvInventoryFG1; set => dvInventoryFG1 = value; }
         private DataView xjv { get => gv1; set => gv1 = value; }
         private DataView xhf { get => dvSOReport; set => dvSOReport = value; }
@@ -186,9 +149,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.GridControl xjd { get => gcInventoryFGDetail; set => gcInventoryFGDetail = value; }
         private DevExpress.XtraGrid.GridControl gridDetail { get => gcInventoryFGDetail; set => gcInventoryFGDetail = value; }
         private DevExpress.XtraGrid.GridControl gridList { get => dtgList; set => dtgList = value; }
-        private DevExpress.XtraGrid.GridControl xkb { get => gcSerialQ; set => gcSerialQ = value; }
         private DevExpress.XtraGrid.GridControl xkw { get => dgv; set => dgv = value; }
-        private DevExpress.XtraGrid.GridControl xlt { get => gcSerial; set => gcSerial = value; }
         private GridView xje { get => gvInventoryFGDetail; set => gvInventoryFGDetail = value; }
         private GridView gridViewDetail { get => gvInventoryFGDetail; set => gvInventoryFGDetail = value; }
         private GridView xig { get => gv; set => gv = value; }
@@ -199,14 +160,8 @@ namespace LorveNia
         private GridView xkx { get => gvw; set => gvw = value; }
         private GridView xlu { get => gvSerial; set => gvSerial = value; }
         private CustomGridView xmh { get => (CustomGridView)gridView2; set => gridView2 = value; }
-        private RepositoryItemCustomGridLookUpEdit xmg { get => rleInventoryFGID; set => rleInventoryFGID = value; }
         // The lookups the load fills (their lists) and captions.
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xiw { get => lkeAccountID; set => lkeAccountID = value; }
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xiy { get => lkeExpenseAccount; set => lkeExpenseAccount = value; }
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xiz { get => lkeIncomeAccount; set => lkeIncomeAccount = value; }
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xja { get => lkeLocation; set => lkeLocation = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xjb { get => repositoryItemLookUpEdit1; set => repositoryItemLookUpEdit1 = value; }
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xly { get => riSerialLocation; set => riSerialLocation = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xke { get => repositoryItemLookUpEdit3; set => repositoryItemLookUpEdit3 = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xkg { get => repositoryItemLookUpEdit4; set => repositoryItemLookUpEdit4 = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xki { get => repositoryItemLookUpEdit5; set => repositoryItemLookUpEdit5 = value; }
@@ -214,42 +169,16 @@ namespace LorveNia
         // lines (gvInventoryFGDetail), of the serials (gvSerial, gvSerialQ), of gvw and of the item lookup.
         private Label xgv { get => label1; set => label1 = value; }
         private Label xgw { get => label2; set => label2 = value; }
-        private Label xhj { get => txtSalesAccountPercentage; set => txtSalesAccountPercentage = value; }
-        private Label xgx { get => lblCheckNo; set => lblCheckNo = value; }
-        private Label xhl { get => lblDescription; set => lblDescription = value; }
-        private Label xhs { get => txtDepositNumber; set => txtDepositNumber = value; }
-        private Label xht { get => lblCredit; set => lblCredit = value; }
-        private Label xhm { get => lblDebit; set => lblDebit = value; }
-        private Label xib { get => lblAccountID; set => lblAccountID = value; }
-        private Label xid { get => txtDate; set => txtDate = value; }
         private Label xlg { get => lblSerial1; set => lblSerial1 = value; }
         private Label xlo { get => lblSerial2; set => lblSerial2 = value; }
         private Label xlq { get => lblSerial3; set => lblSerial3 = value; }
-        private Label xlr { get => lblSerialStatus; set => lblSerialStatus = value; }
-        private Label xln { get => lblSerialWorkOrder; set => lblSerialWorkOrder = value; }
         private Label xls { get => lblSerial4; set => lblSerial4 = value; }
         private Label xko { get => label43; set => label43 = value; }
         private Label xkt { get => label21; set => label21 = value; }
         private Label xkv { get => label11; set => label11 = value; }
-        private Button xlm { get => btnSerialRefresh; set => btnSerialRefresh = value; }
-        private Button xkr { get => btnRestock; set => btnRestock = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xii { get => colInventoryFGNumber; set => colInventoryFGNumber = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xij { get => colInventoryFGDate; set => colInventoryFGDate = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xik { get => colInventoryFGDocNo; set => colInventoryFGDocNo = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xil { get => colInventoryFGStatus; set => colInventoryFGStatus = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xim { get => colArchived; set => colArchived = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xin { get => colWarehouseID; set => colWarehouseID = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xio { get => colHasSerial; set => colHasSerial = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xip { get => colNotes; set => colNotes = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xiq { get => colInventoryFGDetailID; set => colInventoryFGDetailID = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xir { get => colAccountID; set => colAccountID = value; }
         private DevExpress.XtraGrid.Columns.GridColumn xis { get => colCheckNo; set => colCheckNo = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xit { get => colDescription; set => colDescription = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xiu { get => colDepositID; set => colDepositID = value; }
         private DevExpress.XtraGrid.Columns.GridColumn xiv { get => colDebit; set => colDebit = value; }
         private DevExpress.XtraGrid.Columns.GridColumn xix { get => colCredit; set => colCredit = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xjw { get => colClearedOff; set => colClearedOff = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xjx { get => colInventoryFGID; set => colInventoryFGID = value; }
         private DevExpress.XtraGrid.Columns.GridColumn xjf { get => colInventoryFGID1; set => colInventoryFGID1 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn xjg { get => colNotes1; set => colNotes1 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn xji { get => colDescription1; set => colDescription1 = value; }
@@ -259,14 +188,6 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn xjp { get => colArchived1; set => colArchived1 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn xjr { get => colHasSerial1; set => colHasSerial1 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn xjt { get => colInventoryFGID2; set => colInventoryFGID2 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xlv { get => colSerialNo; set => colSerialNo = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xlx { get => colSerialLocation; set => colSerialLocation = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xlz { get => colSerialQuantity; set => colSerialQuantity = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xma { get => colSerialDate; set => colSerialDate = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xmc { get => colSerialExpiryDate; set => colSerialExpiryDate = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xky { get => colSerialQNo; set => colSerialQNo = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xkz { get => colSerialQLocation; set => colSerialQLocation = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xla { get => colSerialQDocNo; set => colSerialQDocNo = value; }
         private DevExpress.XtraGrid.Columns.GridColumn xkd { get => col1; set => col1 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn xkf { get => colInventoryFGDetailID2; set => colInventoryFGDetailID2 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn xkh { get => colInventoryFGNumber2; set => colInventoryFGNumber2 = value; }
@@ -286,7 +207,6 @@ namespace LorveNia
         private bool bRecordLoaded, bHeaderChanged, bDetailChanged, bGridEdited;
         private bool xeq, xer, xey, xfa, xfb, xmr;
         // Print or preview (PrintReport, .ControlEvents): the flag the toolbar's Print and Preview set (.Toolbar), as FrmBankDeposit's.
-        private bool xez { get => bDirectPrint; set => bDirectPrint = value; }
         private int xfc, xfd;
         // xfj: the panel shown (0 the document, 2 serials, 3 materials, 4 the item's serial quantities), which
         // the toolbar's Delete acts on.

@@ -61,7 +61,7 @@ namespace LorveNia
 			}
 
 			// Cloned after xgc is filled, so xjb is bound to its own list object with the same
-			// entries as the one bound to xhr.
+			// entries as the one bound to cmbPaymentMethod.
 			xge = (ArrayList)xgc.Clone();
 			FrmMain.SetComboBoxData(CurrRD.axad(4617), xgi);
 			FrmMain.SetComboBoxData(CurrRD.axad(4617), xgj);
@@ -73,21 +73,21 @@ namespace LorveNia
 			FrmMain.SetComboBoxData(CurrRD.axad(35239), xgo);
 			FrmMain.SetComboBoxData(CurrRD.axad(34906), xgp);
 
-			// Each clone gives a lookup its own list object, because xhn, xly, xlk, xiy and xki
-			// are bound below. xlk and xiy share xfz.
+			// Each clone gives a lookup its own list object, because xhn, riSerialLocation, cmbSerialLocation, lkeExpenseAccount and xki
+			// are bound below. cmbSerialLocation and lkeExpenseAccount share xfz.
 			xfy = (ArrayList)xfx.Clone();
 			xfz = (ArrayList)xfx.Clone();
 			xga = (ArrayList)xfx.Clone();
 
 			xhn.DataSource = xfx;
-			xlk.DataSource = xfz;
-			xhq.DataSource = xgb;
-			xhr.DataSource = xgc;
-			xiy.DataSource = xfz;
-			xja.DataSource = xgd;
+			cmbSerialLocation.DataSource = xfz;
+			cmbDeferralAccountID.DataSource = xgb;
+			cmbPaymentMethod.DataSource = xgc;
+			lkeExpenseAccount.DataSource = xfz;
+			lkeLocation.DataSource = xgd;
 			xjb.DataSource = xge;
-			xiw.DataSource = xgn;
-			xly.DataSource = xfy;
+			lkeAccountID.DataSource = xgn;
+			riSerialLocation.DataSource = xfy;
 			xke.DataSource = xgo;
 			xkg.DataSource = xgp;
 			xki.DataSource = xga;
@@ -98,10 +98,10 @@ namespace LorveNia
 			GetPeriodSE PeriodSE = new GetPeriodSE();
 
 			PeriodSE.Process(CurrRD.axad(4624));
-			xhx.Value = PeriodSE.StartDate;
+			dtpListTo.Value = PeriodSE.StartDate;
 			PeriodSE.Process(CurrRD.axad(4630));
-			xhy.Value = PeriodSE.EndDate;
-			xhe.Value = FrmMain.pdDate;
+			txtProjectDone.Value = PeriodSE.EndDate;
+			dtpDepositDate.Value = FrmMain.pdDate;
 			xlh.Value = FrmMain.pdDate;
 			xlf.Value = FrmMain.pdDate;
 
@@ -171,14 +171,14 @@ namespace LorveNia
 
 			xed.Close();
 
-			xho.DataSource = xgf;
-			xhp.DataSource = xgh;
-			xhp.SelectedIndex = ar;
-			// Cloned after the reader has filled xgf, so xiz is bound to a list object separate
-			// from the one bound to xho.
+			cmbAccountID.DataSource = xgf;
+			cmbWarehouse.DataSource = xgh;
+			cmbWarehouse.SelectedIndex = ar;
+			// Cloned after the reader has filled xgf, so lkeIncomeAccount is bound to a list object separate
+			// from the one bound to cmbAccountID.
 			xgg = (ArrayList)xgf.Clone();
 
-			xiz.DataSource = xgg;
+			lkeIncomeAccount.DataSource = xgg;
 			FrmSplash.piProgress = 70;
 			xcq.Refresh();
 			xfq = FrmMain.GetControl(CurrRD.axad(17597));
@@ -189,7 +189,7 @@ namespace LorveNia
 			xed = xcs.ExecuteReader();
 			while (xed.Read())
 			{
-				xmf.Items.Add(xed[0]);
+				lkeLocationX.Items.Add(xed[0]);
 			}
 
 			xed.Close();
@@ -197,7 +197,7 @@ namespace LorveNia
 			// as they were.
 			try
 			{
-				xhd.InventoryFG.Load(xcy.ExecuteReader());
+				xhd.InventoryFG.Load(pMyOdbcCommandAcc.ExecuteReader());
 			}
 
 			catch
@@ -225,16 +225,16 @@ namespace LorveNia
 				OpenGID(xgu.Text);
 			}
 
-			xgt.BringToFront();
+			apFGList.BringToFront();
 			GetTransaction();
 			FrmSplash.piProgress = 100;
 			xcq.Refresh();
 			// The colors are stored only after loading is done, so later code can go back to these
 			// defaults.
-			xeg = BackColor;
-			xeh = checkBox1.BackColor;
-			xef = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach;
-			RefreshToolbar(xef);
+			iLeft = BackColor;
+			iTop = checkBox1.BackColor;
+			iRefreshToolbar_Text = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach;
+			RefreshToolbar(iRefreshToolbar_Text);
 			// xcq is disposed here, so it must not be refreshed again after this line.
 			xcq.Dispose();
 
@@ -246,7 +246,7 @@ namespace LorveNia
 			SizeChanged += new System.EventHandler(FormSize_SizeChanged);
 
 			xem.GetFormState(this);
-			xem.SetCustomGridSize(Text + CurrRD.axad(71282), xmg);
+			xem.SetCustomGridSize(Text + CurrRD.axad(71282), rleInventoryFGID);
 
 
 			RefreshControl(false);
@@ -254,7 +254,7 @@ namespace LorveNia
 			{
 				FormSize_SizeChanged(this, new System.EventArgs());
 			}
-			// xhp is turned off only when FrmMain.pbIsUpdateAC is false.
+			// cmbWarehouse is turned off only when FrmMain.pbIsUpdateAC is false.
 			if (!FrmMain.pbIsUpdateAC)
 			{
 				DisableEnablePlant();
@@ -264,11 +264,11 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Only the plant selector xhp is changed, and nothing here turns it back on.
+		/// Only the plant selector cmbWarehouse is changed, and nothing here turns it back on.
 		/// </summary>
 		private void DisableEnablePlant()
 		{
-			xhp.Enabled = false;
+			cmbWarehouse.Enabled = false;
 		}
 
 		/// <summary>
@@ -279,23 +279,23 @@ namespace LorveNia
 		{
 			xgv.Text = FrmMain.GetWord(CurrRD.axad(814788));
 			xgw.Text = FrmMain.GetWord(CurrRD.axad(814846));
-			xhj.Text = FrmMain.GetWord(CurrRD.axad(31098));
-			xgx.Text = FrmMain.GetWord(CurrRD.axad(84731));
-			xhh.Text = FrmMain.GetWord(CurrRD.axad(84733));
-			xhl.Text = FrmMain.GetWord(CurrRD.axad(502717));
-			xhs.Text = FrmMain.GetWord(CurrRD.axad(32316));
-			xht.Text = FrmMain.GetWord(CurrRD.axad(32365));
-			xia.Text = FrmMain.GetWord(CurrRD.axad(4762));
-			xib.Text = FrmMain.GetWord(CurrRD.axad(4764));
-			xgs.Text = FrmMain.GetWord(CurrRD.axad(32290));
-			xhm.Text = FrmMain.GetWord(CurrRD.axad(32464));
-			xlm.Text = FrmMain.GetWord(CurrRD.axad(48676));
+			txtSalesAccountPercentage.Text = FrmMain.GetWord(CurrRD.axad(31098));
+			lblCheckNo.Text = FrmMain.GetWord(CurrRD.axad(84731));
+			tpFGIssue.Text = FrmMain.GetWord(CurrRD.axad(84733));
+			lblDescription.Text = FrmMain.GetWord(CurrRD.axad(502717));
+			txtDepositNumber.Text = FrmMain.GetWord(CurrRD.axad(32316));
+			lblCredit.Text = FrmMain.GetWord(CurrRD.axad(32365));
+			dview.Text = FrmMain.GetWord(CurrRD.axad(4762));
+			lblAccountID.Text = FrmMain.GetWord(CurrRD.axad(4764));
+			tpFGList.Text = FrmMain.GetWord(CurrRD.axad(32290));
+			lblDebit.Text = FrmMain.GetWord(CurrRD.axad(32464));
+			btnSerialRefresh.Text = FrmMain.GetWord(CurrRD.axad(48676));
 			checkBox1.Text = FrmMain.GetWord(CurrRD.axad(71189));
-			xhk.Text = FrmMain.GetWord(CurrRD.axad(48888));
+			chkCleared.Text = FrmMain.GetWord(CurrRD.axad(48888));
 			xee.SetToolTip(checkBox1, FrmMain.GetWord(CurrRD.axad(48884)));
-			xee.SetToolTip(xhk, FrmMain.GetWord(CurrRD.axad(48882)));
+			xee.SetToolTip(chkCleared, FrmMain.GetWord(CurrRD.axad(48882)));
 			xee.SetToolTip(xhu, FrmMain.GetWord(CurrRD.axad(48864)));
-			xee.SetToolTip(xgx, FrmMain.GetWord(CurrRD.axad(502711)));
+			xee.SetToolTip(lblCheckNo, FrmMain.GetWord(CurrRD.axad(502711)));
 			xjf.Caption = FrmMain.GetWord(CurrRD.axad(32410));
 			xjg.Caption = FrmMain.GetWord(CurrRD.axad(32412));
 			xji.Caption = FrmMain.GetWord(CurrRD.axad(31076));
@@ -305,51 +305,51 @@ namespace LorveNia
 			xjp.Caption = FrmMain.GetWord(CurrRD.axad(84713));
 			xjr.Caption = FrmMain.GetWord(CurrRD.axad(31215));
 			xjt.Caption = FrmMain.GetWord(CurrRD.axad(31221));
-			xlv.Caption = FrmMain.GetWord(CurrRD.axad(47482));
-			xlx.Caption = FrmMain.GetWord(CurrRD.axad(31098));
-			xlz.Caption = FrmMain.GetWord(CurrRD.axad(47448));
-			xma.Caption = FrmMain.GetWord(CurrRD.axad(47484));
-			xmc.Caption = FrmMain.GetWord(CurrRD.axad(31221));
-			xlg.Text = xma.Caption;
-			xlo.Text = xmc.Caption;
+			colSerialNo.Caption = FrmMain.GetWord(CurrRD.axad(47482));
+			colSerialLocation.Caption = FrmMain.GetWord(CurrRD.axad(31098));
+			colSerialQuantity.Caption = FrmMain.GetWord(CurrRD.axad(47448));
+			colSerialDate.Caption = FrmMain.GetWord(CurrRD.axad(47484));
+			colSerialExpiryDate.Caption = FrmMain.GetWord(CurrRD.axad(31221));
+			xlg.Text = colSerialDate.Caption;
+			xlo.Text = colSerialExpiryDate.Caption;
 			xlq.Text = FrmMain.GetWord(CurrRD.axad(814832));
 			xls.Text = FrmMain.GetWord(CurrRD.axad(31098));
-			xlr.Text = FrmMain.GetWord(CurrRD.axad(814826));
-			xln.Text = FrmMain.GetWord(CurrRD.axad(814828));
+			lblSerialStatus.Text = FrmMain.GetWord(CurrRD.axad(814826));
+			lblSerialWorkOrder.Text = FrmMain.GetWord(CurrRD.axad(814828));
 			xkt.Text = FrmMain.GetWord(CurrRD.axad(814826));
 			xkv.Text = FrmMain.GetWord(CurrRD.axad(814828));
 			xko.Text = FrmMain.GetWord(CurrRD.axad(31076));
-			xky.Caption = xlv.Caption;
-			xkz.Caption = xlx.Caption;
-			xla.Caption = xko.Text;
-			xkr.Text = xlm.Text;
+			colSerialQNo.Caption = colSerialNo.Caption;
+			colSerialQLocation.Caption = colSerialLocation.Caption;
+			colSerialQDocNo.Caption = xko.Text;
+			btnRestock.Text = btnSerialRefresh.Text;
 			xmi.Caption = FrmMain.GetWord(CurrRD.axad(32410));
 			xmj.Caption = FrmMain.GetWord(CurrRD.axad(31181));
 			xmk.Caption = FrmMain.GetWord(CurrRD.axad(71377));
 			xek.ColumnMISCCODE.Caption = FrmMain.GetWord(CurrRD.axad(30986));
 			xek.ColumnMISCNAME.Caption = FrmMain.GetWord(CurrRD.axad(30988));
-			xii.Caption = xgv.Text;
-			xij.Caption = xgw.Text;
-			xik.Caption = FrmMain.GetWord(CurrRD.axad(502697));
-			xil.Caption = xhj.Text;
-			xim.Caption = xgx.Text;
-			xin.Caption = xhs.Text;
-			xio.Caption = xht.Text;
-			xip.Caption = xhl.Text;
-			xiq.Caption = xjf.Caption;
-			xir.Caption = xjg.Caption;
+			colInventoryFGNumber.Caption = xgv.Text;
+			colInventoryFGDate.Caption = xgw.Text;
+			colInventoryFGDocNo.Caption = FrmMain.GetWord(CurrRD.axad(502697));
+			colInventoryFGStatus.Caption = txtSalesAccountPercentage.Text;
+			colArchived.Caption = lblCheckNo.Text;
+			colWarehouseID.Caption = txtDepositNumber.Text;
+			colHasSerial.Caption = lblCredit.Text;
+			colNotes.Caption = lblDescription.Text;
+			colInventoryFGDetailID.Caption = xjf.Caption;
+			colAccountID.Caption = xjg.Caption;
 			xis.Caption = xji.Caption;
-			xit.Caption = xjm.Caption;
-			xiu.Caption = xjo.Caption;
+			colDescription.Caption = xjm.Caption;
+			colDepositID.Caption = xjo.Caption;
 			xiv.Caption = xjp.Caption;
 			xix.Caption = xjk.Caption;
-			xjw.Caption = xjr.Caption;
-			xjx.Caption = xjt.Caption;
-			xid.Text = FrmMain.GetWord(CurrRD.axad(48676));
-			xly.Columns[0].Caption = FrmMain.GetWord(CurrRD.axad(30986));
-			xly.Columns[1].Caption = FrmMain.GetWord(CurrRD.axad(30988));
+			colClearedOff.Caption = xjr.Caption;
+			colInventoryFGID.Caption = xjt.Caption;
+			txtDate.Text = FrmMain.GetWord(CurrRD.axad(48676));
+			riSerialLocation.Columns[0].Caption = FrmMain.GetWord(CurrRD.axad(30986));
+			riSerialLocation.Columns[1].Caption = FrmMain.GetWord(CurrRD.axad(30988));
 
-			xly.AppearanceDropDown.Font = FrmMain.pfFont;
+			riSerialLocation.AppearanceDropDown.Font = FrmMain.pfFont;
 			xke.Columns[0].Caption = FrmMain.GetWord(CurrRD.axad(30986));
 			xke.Columns[1].Caption = FrmMain.GetWord(CurrRD.axad(30988));
 			xkg.Columns[0].Caption = xke.Columns[0].Caption;
@@ -368,7 +368,7 @@ namespace LorveNia
 			// can alter their measured size.
 			if (FrmMain.pbFontChange)
 			{
-				xem.ControlsSizeSave(this, xff, xfe);
+				xem.ControlsSizeSave(this, iWidth, iHeight);
 			}
 		}
 

@@ -24,7 +24,7 @@ namespace LorveNia
             // pTrans follows the checkbox and is passed to every insert and update below. When it
             // is true, the unchanged rows are also rewritten at the end.
             Boolean pTrans = false;
-            if (xhk.Checked == false)
+            if (chkCleared.Checked == false)
             {
                 pTrans = false;
             }
@@ -218,7 +218,7 @@ namespace LorveNia
             pBoxCount = BindingContext[xei].Count;
             if (pBoxCount > 0)
             {
-                xdh.Transaction = FrmMain.pTransaction;
+                pMyOdbcCommandTrackingSerial.Transaction = FrmMain.pTransaction;
                 xdi.Transaction = FrmMain.pTransaction;
                 xdj.Transaction = FrmMain.pTransaction;
                 xdl.Transaction = FrmMain.pTransaction;
@@ -401,7 +401,7 @@ namespace LorveNia
                 xdn.Parameters[bv.axad(53514)].Value = xei[pRowH][bv.axad(53514)];
                 xdn.Parameters[bv.axad(18279)].Value = xei[pRowH][bv.axad(18279)];
                 // Only the date part of the picker is stored, without the time of day.
-                xdn.Parameters[bv.axad(98009)].Value = xhe.Value.Date;
+                xdn.Parameters[bv.axad(98009)].Value = dtpDepositDate.Value.Date;
                 xdn.Parameters[bv.axad(40268)].Value = xej[bv.axad(19073)];
                 // The history record is always written with flag 36219 set to true, regardless of
                 // the checkbox used in the stock save.
@@ -476,7 +476,7 @@ namespace LorveNia
             bHeaderChanged = false;
             bDetailChanged = false;
             bRecordLoaded = true;
-            RefreshToolbar(xef);
+            RefreshToolbar(iRefreshToolbar_Text);
         }
 
         /// <summary>
@@ -593,7 +593,7 @@ namespace LorveNia
                     bHeaderChanged = false;
                     bDetailChanged = false;
                     bRecordLoaded = true;
-                    RefreshToolbar(xef);
+                    RefreshToolbar(iRefreshToolbar_Text);
                 }
             }
         }
@@ -655,8 +655,8 @@ namespace LorveNia
             {
                 if (bNewRecord == true || xen == true)
                 {
-                    xfu = xem.SendMessageBoxR(ErrorMessageR.Do_you_want_to_save_changes);
-                    if (xfu == DialogResult.No)
+                    pResult = xem.SendMessageBoxR(ErrorMessageR.Do_you_want_to_save_changes);
+                    if (pResult == DialogResult.No)
                     {
                         bSaved = false;
                         RestoreRecord();
@@ -705,7 +705,7 @@ namespace LorveNia
         /// </summary>
         private void frmFG_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            xem.SaveFormState(this, xff, xfe);
+            xem.SaveFormState(this, iWidth, iHeight);
             xem.SaveGridSize(this.Text + bv.axad(71282), xfd, xfc);
             RefreshControl(true);
             EndEditing();
@@ -735,9 +735,9 @@ namespace LorveNia
             {
                 // Each stream is rewound before and after writing, so the next reader starts at
                 // the beginning.
-                xmo.Seek(0, SeekOrigin.Begin);
-                xig.SaveLayoutToStream(xmo);
-                xmo.Seek(0, SeekOrigin.Begin);
+                stream.Seek(0, SeekOrigin.Begin);
+                xig.SaveLayoutToStream(stream);
+                stream.Seek(0, SeekOrigin.Begin);
                 xmp.Seek(0, SeekOrigin.Begin);
                 xih.SaveLayoutToStream(xmp);
                 xmp.Seek(0, SeekOrigin.Begin);
@@ -790,9 +790,9 @@ namespace LorveNia
             DXMenuItem item = sender as DXMenuItem;
             object menu = item.Tag;
 
-            xmo.Seek(0, SeekOrigin.Begin);
-            xig.RestoreLayoutFromStream(xmo);
-            xmo.Seek(0, SeekOrigin.Begin);
+            stream.Seek(0, SeekOrigin.Begin);
+            xig.RestoreLayoutFromStream(stream);
+            stream.Seek(0, SeekOrigin.Begin);
             xmp.Seek(0, SeekOrigin.Begin);
             xih.RestoreLayoutFromStream(xmp);
             xmp.Seek(0, SeekOrigin.Begin);
@@ -813,7 +813,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        RefreshToolbar(xef);
+                        RefreshToolbar(iRefreshToolbar_Text);
                     }
                     break;
                 case 1:
@@ -835,7 +835,7 @@ namespace LorveNia
                     break;
 
                 case 1:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + this.xhw.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + this.dvInventoryFG.Count.ToString(FrmMain.pszNumberF);
                     break;
             }
         }

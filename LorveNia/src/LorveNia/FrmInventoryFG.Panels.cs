@@ -187,11 +187,11 @@ namespace LorveNia
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
 
             AccPanel x;
-            x = xhv;
+            x = pbSerial;
 
             x.BringToFront();
 
-            xli.Value = xhe.Value.Date;
+            xli.Value = dtpDepositDate.Value.Date;
             xlh.Value = DateTime.Today;
             xlf.Value = DateTime.Today;
             xlh.Focus();
@@ -207,7 +207,7 @@ namespace LorveNia
             // The line's product_qty becomes each serial row's price_amt and is kept in xfm for
             // the later qty_amt calculation.
             xhg.Table.Columns["price_amt"].DefaultValue = xfm;
-            xhg.Table.Columns["lotserial_refdate"].DefaultValue = xhe.Value.Date;
+            xhg.Table.Columns["lotserial_refdate"].DefaultValue = dtpDepositDate.Value.Date;
 
             // Resetting xmr makes the first serial entry copy lot, mfg and exp dates into the
             // column defaults again.
@@ -221,7 +221,7 @@ namespace LorveNia
             if (!(xmr))
             {
                 xmr = true;
-                xhg.Table.Columns["lotserial_id"].DefaultValue = xlk.SelectedValue.ToString();
+                xhg.Table.Columns["lotserial_id"].DefaultValue = cmbSerialLocation.SelectedValue.ToString();
                 xhg.Table.Columns["mfg_date"].DefaultValue = xlh.Value.Date;
                 xhg.Table.Columns["exp_date"].DefaultValue = xlf.Value.Date;
             }
@@ -372,12 +372,12 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Generates a run of serials: starting at the xlp value, adds as many rows as xll says,
+        /// Generates a run of serials: starting at the txtSerialWorkOrder value, adds as many rows as txtSerialStatus says,
         /// stepping each serial with AddNumber.
         /// </summary>
         private void btnSerialSearch_Click(object e, System.EventArgs g)
         {
-            if ((string.IsNullOrEmpty(xlp.Text)) | (string.IsNullOrEmpty(xll.Text)))
+            if ((string.IsNullOrEmpty(txtSerialWorkOrder.Text)) | (string.IsNullOrEmpty(txtSerialStatus.Text)))
             {
                 return;
             }
@@ -393,7 +393,7 @@ namespace LorveNia
 
                 // make sure lotserial
 
-                xhg.Table.Columns["lotserial_id"].DefaultValue = xlk.SelectedValue.ToString();
+                xhg.Table.Columns["lotserial_id"].DefaultValue = cmbSerialLocation.SelectedValue.ToString();
 
                 // make sure date
 
@@ -404,11 +404,11 @@ namespace LorveNia
             pnCount = 0;
             pnPosition = 0;
 
-            psLot_id = xlp.Text;
+            psLot_id = txtSerialWorkOrder.Text;
             try
             {
                 // Text that is not a number leaves pnCount at 0, so no rows are added.
-                int.TryParse(xll.Text, out pnCount);
+                int.TryParse(txtSerialStatus.Text, out pnCount);
             }
             catch
             {
@@ -436,7 +436,7 @@ namespace LorveNia
                 bGridEdited = true;
             }
             // The next unused serial is left in the box so another run continues from it.
-            xlp.Text = psLot_id;
+            txtSerialWorkOrder.Text = psLot_id;
         }
 
         private void cmbSerialLocation_SelectedIndexChanged(System.Object e, System.EventArgs g)
@@ -445,7 +445,7 @@ namespace LorveNia
             {
                 try
                 {
-                    xfo = xlk.SelectedValue.ToString();
+                    xfo = cmbSerialLocation.SelectedValue.ToString();
 
                     xhg.Table.Columns["lotserial_id"].DefaultValue = xfo;
                 }
@@ -478,7 +478,7 @@ namespace LorveNia
         private void ShowFGGrid()
         {
             AccPanel x;
-            x = xgt;
+            x = apFGList;
 
             x.BringToFront();
 
@@ -488,7 +488,7 @@ namespace LorveNia
             }
             else
             {
-                RefreshToolbar(xef);
+                RefreshToolbar(iRefreshToolbar_Text);
             }
             xfj = 0;
 
@@ -529,7 +529,7 @@ namespace LorveNia
         private void LoadMaterials(string prod)
         {
 
-            xkb.DataSource = null;
+            gcSerialQ.DataSource = null;
 
             try
             {
@@ -539,16 +539,16 @@ namespace LorveNia
             catch
             {
             }
-            xdu.Parameters["no"].Value = prod;
+            pMyOdbcCommandUpdateCen.Parameters["no"].Value = prod;
             try
             {
 
-                xhd.InventoryCS.Load(xdu.ExecuteReader());
+                xhd.InventoryCS.Load(pMyOdbcCommandUpdateCen.ExecuteReader());
             }
             catch
             {
             }
-            xkb.DataSource = xie;
+            gcSerialQ.DataSource = xie;
 
             // Loaded rows are marked Unchanged, so the save only sends later changes as inserts or
             // updates.
@@ -569,7 +569,7 @@ namespace LorveNia
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
 
             AccPanel x;
-            x = xic;
+            x = pbSerialQ;
 
             x.BringToFront();
             xfp = xei[this.BindingContext[xei].Position]["part_id"].ToString();
@@ -810,7 +810,7 @@ namespace LorveNia
             bool mlngedittype;
             mlngedittype = false;
 
-            mlngedittype = xhk.Checked;
+            mlngedittype = chkCleared.Checked;
 
             // Delete
 
@@ -825,16 +825,16 @@ namespace LorveNia
 
             if (yy > 0)
             {
-                xdr.Transaction = FrmMain.pTransaction;
+                pMyOdbcCommandGetL.Transaction = FrmMain.pTransaction;
             }
             for (I = 0; I < yy; I++)
             {
-                xdr.Parameters["date_id"].Value = xie[I]["date_id"];
+                pMyOdbcCommandGetL.Parameters["date_id"].Value = xie[I]["date_id"];
                 try
                 {
                     if (bTransactionOk)
                     {
-                        xdr.ExecuteNonQuery();
+                        pMyOdbcCommandGetL.ExecuteNonQuery();
                     }
                 }
                 catch (Exception Ex)
@@ -860,7 +860,7 @@ namespace LorveNia
                 xds.Parameters["price_unit_id"].Value = xie[I]["price_unit_id"];
                 xds.Parameters["lotserial_id"].Value = xie[I]["lotserial_id"];
                 xds.Parameters["product_qty"].Value = xie[I]["product_qty"];
-                // Every row takes the form's xhk checkbox value, not its own is_priceqty.
+                // Every row takes the form's chkCleared checkbox value, not its own is_priceqty.
                 xds.Parameters["is_priceqty"].Value = mlngedittype;
                 xds.Parameters["qty_amt"].Value = xie[I]["qty_amt"];
                 xds.Parameters["sys_updated"].Value = FrmMain.pdTimeStamp;

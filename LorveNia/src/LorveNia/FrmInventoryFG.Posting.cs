@@ -373,8 +373,8 @@ namespace LorveNia
                 noCost2 = FrmMain.piCost;
             }
 
-            xdh.Parameters["I_SERIAL"].Value = psSerial;
-            xed = xdh.ExecuteReader();
+            pMyOdbcCommandTrackingSerial.Parameters["I_SERIAL"].Value = psSerial;
+            xed = pMyOdbcCommandTrackingSerial.ExecuteReader();
             while (xed.Read())
             {
                 try
@@ -588,7 +588,7 @@ namespace LorveNia
             xdi.Parameters["J_STOCK"].Value = tQ;
             xdi.Parameters["J_STOCK2"].Value = tQ2;
             xdi.Parameters["J_AMOUNT_ST"].Value = marca;
-            xdi.Parameters["CDate"].Value = xhe.Value.Date;
+            xdi.Parameters["CDate"].Value = dtpDepositDate.Value.Date;
             xdi.Parameters["J_PRICE_U"].Value = itemPrice;
             xdi.Parameters["TIMESTAMP"].Value = FrmMain.pdTimeStamp;
             xdi.Parameters["J_LINE"].Value = piLineId;
@@ -723,11 +723,11 @@ namespace LorveNia
 
             try
             {
-                selectedWH = (MiscTable)xhp.SelectedItem ?? selectedWH;
+                selectedWH = (MiscTable)cmbWarehouse.SelectedItem ?? selectedWH;
             }
             catch {}
 
-            DateTime vNumber = xhe.Value;
+            DateTime vNumber = dtpDepositDate.Value;
             DateTime vCode = vNumber.Date;
             int Y;
             // Room for ten distinct ledgers at first; the arrays grow when more are found.
