@@ -24,9 +24,9 @@ namespace LorveNia
             else
             {
                 // saved to a MemoryStream
-                doy.Seek(0, SeekOrigin.Begin);
-                gridViewHistory.SaveLayoutToStream(doy);
-                doy.Seek(0, SeekOrigin.Begin);
+                memoryStream.Seek(0, SeekOrigin.Begin);
+                gridViewHistory.SaveLayoutToStream(memoryStream);
+                memoryStream.Seek(0, SeekOrigin.Begin);
                 gridViewHistory.RestoreLayoutFromRegistry(FrmMain.gsRegistry + "\\" + this.Text + gridViewHistory.Name);
                 gridViewKit.RestoreLayoutFromRegistry(FrmMain.gsRegistry + "\\" + this.Text + gridViewKit.Name);
             }
@@ -47,9 +47,9 @@ namespace LorveNia
             DXMenuItem item = sender as DXMenuItem;
             //  The menu was stored in the Tag property when a menu item was created.
             object tag = item.Tag;
-            doy.Seek(0, SeekOrigin.Begin);
-            gridViewHistory.RestoreLayoutFromStream(doy);
-            doy.Seek(0, SeekOrigin.Begin);
+            memoryStream.Seek(0, SeekOrigin.Begin);
+            gridViewHistory.RestoreLayoutFromStream(memoryStream);
+            memoryStream.Seek(0, SeekOrigin.Begin);
             return;
         }
         #endregion
@@ -213,7 +213,7 @@ namespace LorveNia
                 return;
             }
             // Check Quantity set price
-            if (dmk.Checked)
+            if (rdoNonStockKit.Checked)
             {
                 dkb = (DataRowView)this.BindingContext[dmb].Current;
                 if ((double)dkb["ITEM_COST"] < quantityKit)
@@ -277,7 +277,7 @@ namespace LorveNia
                 // 2 per kit times 5 kits uses 10. This is compared with the line's limit from
                 // SALESPRICE.
                 kitCost = quantityDetails * quantityKit;
-                if (kitCost > dSalePrice & !dmk.Checked)
+                if (kitCost > dSalePrice & !rdoNonStockKit.Checked)
                 {
                     MessageBox.Show(FrmMain.GetWord("MsgNoPLUnit") + "\r" + dma[i]["INVNUMBER"].ToString() + " , ", FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     // On failure every line's SALEPRICE is reset to 0, so no partial result from

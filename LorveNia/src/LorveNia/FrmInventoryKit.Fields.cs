@@ -91,7 +91,6 @@ namespace LorveNia
 		private System.Windows.Forms.ErrorProvider diu = new System.Windows.Forms.ErrorProvider();
 		// The save's reload of the inventory after the commit (.Save, dlz.Inventory): the Load's inventory command (.Load loads
 		// ds.Inventory, the same table, from selectToolsCmd, which also takes no parameters).
-		private System.Data.Odbc.OdbcCommand dix => selectToolsCmd;
 		private System.Data.Odbc.OdbcCommand diy = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand djb = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand djc = new System.Data.Odbc.OdbcCommand();
@@ -110,7 +109,6 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand djv = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcDataReader djw;
 		// The browse state the Load sets (RefreshToolbar, .Load) that a save or cancel returns to.
-		private LorveNiaEnum.RefreshToolbarText djy { get => RefreshToolbar; set => RefreshToolbar = value; }
 		private dsCommon dka;
 		private System.Data.DataRowView dkb;
 		private GeneralPurpose dke = new GeneralPurpose();
@@ -140,17 +138,14 @@ namespace LorveNia
 		private System.Data.DataView dmc = new System.Data.DataView();
 		private System.Data.DataView dmd;
 		private System.Data.DataView dme;
-		// The kind of posting: the save takes the kit route (_SaveMTKIT, the kit tag's number) when dml is checked and the
-		// disassembly route (FrmInventoryDis's number tag, 34870) otherwise, and writes dml.Checked where FrmInventoryDis's same
-		// header statement writes false (FrmInventoryKit.Save.cs:433, FrmInventoryDis.Records.cs:393); dmk is checked for disassembly
+		// The kind of posting: the save takes the kit route (_SaveMTKIT, the kit tag's number) when rdoStockKit is checked and the
+		// disassembly route (FrmInventoryDis's number tag, 34870) otherwise, and writes rdoStockKit.Checked where FrmInventoryDis's same
+		// header statement writes false (FrmInventoryKit.Save.cs:433, FrmInventoryDis.Records.cs:393); rdoNonStockKit is checked for disassembly
 		// (Calculate_Cost's kit stock check, as FrmInventoryDis.KitStock.cs:203). The designer's two radio buttons, the first
 		// checked by default on the kit (assembly) screen.
-		private System.Windows.Forms.RadioButton dmk => rdoNonStockKit;
-		private System.Windows.Forms.RadioButton dml => rdoStockKit;
 		private System.Data.DataView dne;
 		private System.Data.DataView dng = new System.Data.DataView();
 		// The designer layout that the Load's layout step keeps for "Layout Default": the form's one stream, which Dispose disposes.
-		private System.IO.MemoryStream doy => memoryStream;
 		// The Load fills the inventory that the header's kit list (dmb) and the kit lookup (dne) show.
 		private dsInventory ds => dsInventory1;
 		// .Events' history load (SearchItem) reads the history tab's dates and fills the table the history grid shows.

@@ -81,7 +81,7 @@ namespace LorveNia
                     return;
                 }
                 //Standard document No.
-                if (dml.Checked)
+                if (rdoStockKit.Checked)
                 {
                     dke.SaveLastNumber(bv.axad(98774), txtReferenceNo.Text);
                 }
@@ -129,7 +129,7 @@ namespace LorveNia
                 // dkv carries the base-unit kit quantity into every save step that follows; they
                 // all read it, so it must be set before any of them run.
                 dkv = actQty;
-                if (dml.Checked)
+                if (rdoStockKit.Checked)
                 {
                     _SaveMTKIT();
                     if (dkk)
@@ -177,7 +177,7 @@ namespace LorveNia
                         }
                         try
                         {
-                            dlz.Inventory.Load(dix.ExecuteReader());
+                            dlz.Inventory.Load(selectToolsCmd.ExecuteReader());
                         }
                         catch
                         {
@@ -209,7 +209,7 @@ namespace LorveNia
             dkh = false;
             dkg = false;
             dko = false;
-            _RefreshButton(djy);
+            _RefreshButton(RefreshToolbar);
         }
 
         /// <summary>
@@ -430,7 +430,7 @@ namespace LorveNia
             djt.Parameters[bv.axad(16602)].Value = this.dkv;
             djt.Parameters[bv.axad(18336)].Value = this.dkt;
             djt.Parameters[bv.axad(106335)].Value = this.dtpTransactionDate.Value.Date;
-            djt.Parameters[bv.axad(105646)].Value = this.dml.Checked;
+            djt.Parameters[bv.axad(105646)].Value = this.rdoStockKit.Checked;
             djt.Parameters[bv.axad(4542)].Value = dkb[bv.axad(4542)];
             djt.Parameters[bv.axad(18279)].Value = dkb[bv.axad(18279)];
             djt.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
@@ -528,7 +528,7 @@ namespace LorveNia
                 djv.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
                 djv.Parameters[bv.axad(18336)].Value = dma[i][bv.axad(18336)];
                 djv.Parameters[bv.axad(33032)].Value = dma[i][bv.axad(18361)];
-                djv.Parameters[bv.axad(4525)].Value = this.dmk.Text;
+                djv.Parameters[bv.axad(4525)].Value = this.rdoNonStockKit.Text;
                 djv.Parameters[bv.axad(16512)].Value = 0;
                 djv.Parameters[bv.axad(16555)].Value = 0;
                 djv.Parameters[bv.axad(19815)].Value = "";
@@ -585,7 +585,7 @@ namespace LorveNia
                 diy.Parameters[bv.axad(18031)].Value = this.txtReferenceNo.Text;
                 diy.Parameters[bv.axad(18471)].Value = this.dtpTransactionDate.Value.Date;
                 diy.Parameters[bv.axad(4542)].Value = dma[i][bv.axad(85033)];
-                diy.Parameters[bv.axad(4525)].Value = this.dml.Text;
+                diy.Parameters[bv.axad(4525)].Value = this.rdoStockKit.Text;
                 diy.Parameters[bv.axad(16602)].Value = dma[i][bv.axad(97805)];
                 diy.Parameters[bv.axad(16636)].Value = 0;
                 diy.Parameters[bv.axad(18336)].Value = dma[i][bv.axad(18336)];
@@ -628,7 +628,7 @@ namespace LorveNia
                 diy.Parameters[bv.axad(18031)].Value = this.txtReferenceNo.Text;
                 diy.Parameters[bv.axad(18471)].Value = this.dtpTransactionDate.Value.Date;
                 diy.Parameters[bv.axad(4542)].Value = dkb[bv.axad(4542)];
-                diy.Parameters[bv.axad(4525)].Value = this.dmk.Text;
+                diy.Parameters[bv.axad(4525)].Value = this.rdoNonStockKit.Text;
                 diy.Parameters[bv.axad(16602)].Value = this.dkv;
                 diy.Parameters[bv.axad(16636)].Value = 0;
                 diy.Parameters[bv.axad(18336)].Value = this.dkt;
@@ -674,7 +674,7 @@ namespace LorveNia
             dkh = false;
             dkg = false;
             dko = false;
-            _RefreshButton(djy);
+            _RefreshButton(RefreshToolbar);
         }
 
         /// <summary>
