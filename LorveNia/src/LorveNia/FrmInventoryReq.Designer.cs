@@ -4,7 +4,7 @@ namespace LorveNia
     {
         private void InitializeComponent()
         {
-            this.adfo = new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             DevExpress.XtraGrid.GridLevelNode gridLevelNode1 = new DevExpress.XtraGrid.GridLevelNode();
             DevExpress.XtraGrid.StyleFormatCondition styleFormatCondition1 = new DevExpress.XtraGrid.StyleFormatCondition();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmInventoryReq));
@@ -42,7 +42,7 @@ namespace LorveNia
             this.adfh = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.adea = new DevExpress.XtraGrid.Columns.GridColumn();
             this.acwn = new System.Data.DataView();
-            this.aczh = new System.Windows.Forms.HelpProvider();
+            this.ukErrorProvider = new System.Windows.Forms.HelpProvider();
             this.aczi = new System.Windows.Forms.TabControl();
             this.aczj = new System.Windows.Forms.TabPage();
             this.aczk = new LorveNia.AccPanel();
@@ -53,7 +53,7 @@ namespace LorveNia
             this.aczm = new System.Windows.Forms.Label();
             this.adap = new System.Windows.Forms.Label();
             this.aczl = new System.Windows.Forms.ComboBox();
-            this.adeu = new System.Windows.Forms.ContextMenuStrip(this.adfo);
+            this.adeu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.adev = new System.Windows.Forms.ToolStripMenuItem();
             this.adew = new System.Windows.Forms.ToolStripMenuItem();
             this.adan = new System.Windows.Forms.Label();
@@ -2051,11 +2051,11 @@ namespace LorveNia
             this.Controls.Add(this.aczi);
             this.DoubleBuffered = true;
             this.Font = new System.Drawing.Font("新細明體", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
-            this.aczh.SetHelpKeyword(this, "Q1110");
-            this.aczh.SetHelpNavigator(this, System.Windows.Forms.HelpNavigator.Topic);
+            this.ukErrorProvider.SetHelpKeyword(this, "Q1110");
+            this.ukErrorProvider.SetHelpNavigator(this, System.Windows.Forms.HelpNavigator.Topic);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "tsfrmReq";
-            this.aczh.SetShowHelp(this, true);
+            this.ukErrorProvider.SetShowHelp(this, true);
             this.Tag = "";
             this.Text = "請購單維護";
             this.Activated += new System.EventHandler(this.FrmInventoryReq_Activated);

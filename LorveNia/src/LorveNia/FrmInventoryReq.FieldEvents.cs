@@ -77,7 +77,7 @@ namespace LorveNia
             // prompt to save. The main form's menu and toolbar flags are set before Dispose, which
             // must come last.
             acxk = true;
-            acwr.SaveFormState(this, acxq, acxp);
+            acwr.SaveFormState(this, _intWidth, _intHeight);
             acwr.SaveGridSize(this.Text + bv.axad(71282), acxo, acxn);
             SaveVuItem(true);
             NewRecord();
@@ -111,12 +111,12 @@ namespace LorveNia
                 // written to in-memory streams. OnShuffleColumnClick uses these streams to undo
                 // grouping. Each stream is rewound after writing so it can later be read from the
                 // start.
-                adfq.Seek(0, SeekOrigin.Begin);
-                adbc.SaveLayoutToStream(adfq);
-                adfq.Seek(0, SeekOrigin.Begin);
-                adfr.Seek(0, SeekOrigin.Begin);
-                adbb.SaveLayoutToStream(adfr);
-                adfr.Seek(0, SeekOrigin.Begin);
+                ms.Seek(0, SeekOrigin.Begin);
+                adbc.SaveLayoutToStream(ms);
+                ms.Seek(0, SeekOrigin.Begin);
+                msR.Seek(0, SeekOrigin.Begin);
+                adbb.SaveLayoutToStream(msR);
+                msR.Seek(0, SeekOrigin.Begin);
                 adbc.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + adbc.Name);
                 adbb.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + adbb.Name);
                 adcb.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + adcb.Name);
@@ -157,13 +157,13 @@ namespace LorveNia
 
             // Restores the layouts captured by SaveVuItem(false). The streams are rewound before
             // and after reading so the snapshot can be replayed any number of times.
-            adfq.Seek(0, SeekOrigin.Begin);
-            adbc.RestoreLayoutFromStream(adfq);
-            adfq.Seek(0, SeekOrigin.Begin);
+            ms.Seek(0, SeekOrigin.Begin);
+            adbc.RestoreLayoutFromStream(ms);
+            ms.Seek(0, SeekOrigin.Begin);
 
-            adfr.Seek(0, SeekOrigin.Begin);
-            adbb.RestoreLayoutFromStream(adfr);
-            adfr.Seek(0, SeekOrigin.Begin);
+            msR.Seek(0, SeekOrigin.Begin);
+            adbb.RestoreLayoutFromStream(msR);
+            msR.Seek(0, SeekOrigin.Begin);
         }
 
         private void cmbItem_Changed(object eventSender, System.EventArgs eventArgs)
@@ -177,7 +177,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        RefreshToolbar(acwk);
+                        RefreshToolbar(_enmRefreshToolbarText);
                     }
                     break;
                 case 1:
@@ -623,7 +623,7 @@ namespace LorveNia
         private void chkItem_Leave(object sender, EventArgs e)
         {
             CheckBox tmpCheckBox = (CheckBox)sender;
-            tmpCheckBox.BackColor = acwm;
+            tmpCheckBox.BackColor = _changeStatusColor;
         }
 
         private void GetUnitList()

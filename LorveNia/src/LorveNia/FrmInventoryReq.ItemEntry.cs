@@ -315,7 +315,7 @@ namespace LorveNia
             }
             ////////////////
             aczi.Visible = false;
-            acwr.ControlsSizeGet(this, acxq, acxp);
+            acwr.ControlsSizeGet(this, _intWidth, _intHeight);
             acwr.SetSplitterLocationS((adav.Top + adav.Height), adbz);
             // Select(0, 0) clears any text highlight left in each field.
             aczl.Select(0, 0);
@@ -525,7 +525,7 @@ namespace LorveNia
 
             }
             Rectangle r = FrmMain.GetCellRect(adcb, adcb.FocusedRowHandle, adcb.FocusedColumn);
-            acwq.Show(adca, r);
+            _rpwPopup.Show(adca, r);
         }
 
         private void cboField2_KeyDown(object sender, KeyEventArgs e)
@@ -541,7 +541,7 @@ namespace LorveNia
                     break;
 
                 case 115:
-                    acwq.Close();
+                    _rpwPopup.Close();
                     adcb.Focus();
                     break;
             }
@@ -555,7 +555,7 @@ namespace LorveNia
         private void ChangeItemValue()
         {
             adcb.SetFocusedRowCellValue(adcm, acwp.ory.GetFocusedRowCellValue(acwp.orw));
-            acwq.Close();
+            _rpwPopup.Close();
             adcb.Focus();
             adcb.FocusedColumn = adcm;
             // While loading or editing, changes do not mark the document as modified again.

@@ -13,7 +13,6 @@ namespace LorveNia
     public partial class FrmInventoryReq
     {
         private System.Data.DataView acwn { get => _dvwView; set => _dvwView = value; }
-        private System.Windows.Forms.HelpProvider aczh { get => ukErrorProvider; set => ukErrorProvider = value; }
         private System.Windows.Forms.TabControl aczi { get => tabControl1; set => tabControl1 = value; }
         private System.Windows.Forms.TabPage aczj { get => tabPage1; set => tabPage1 = value; }
         private AccPanel aczk { get => accPanel1; set => accPanel1 = value; }
@@ -176,16 +175,11 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn adfl { get => gridColumn44; set => gridColumn44 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn adfm { get => gridColumn45; set => gridColumn45 = value; }
         private System.Windows.Forms.PictureBox adfn { get => pictureBox1; set => pictureBox1 = value; }
-        private System.ComponentModel.IContainer adfo { get => components; set => components = value; }
 
         // Fields that the other pieces name by short names, joined by their one type and use.
-        private System.Windows.Forms.ErrorProvider actr { get => _erpCheckData; set => _erpCheckData = value; }
         private FrmSplash acts { get => _FrmSplash; set => _FrmSplash = value; }
         private RepAccount actt { get => _objAccount; set => _objAccount = value; }
         private System.Data.Odbc.OdbcDataReader acwi { get => _odrTable; set => _odrTable = value; }
-        private System.Windows.Forms.ToolTip acwj { get => _objToolTip; set => _objToolTip = value; }
-        private System.Drawing.Color acwl { get => _defaultStatusColor; set => _defaultStatusColor = value; }
-        private System.Drawing.Color acwm { get => _changeStatusColor; set => _changeStatusColor = value; }
         private System.Data.DataRowView acwo { get => _drvSearchRow; set => _drvSearchRow = value; }
         // The pieces reach the popup grid's parts by short names (in PopupDataGridUM's field order).
         private PopupParts acwp => new PopupParts(_dgwPopup);
@@ -198,22 +192,15 @@ namespace LorveNia
             public DevExpress.XtraGrid.Columns.GridColumn orx => p.colName;
             public GridView ory => p.viewPopup;
         }
-        private Popup acwq { get => _rpwPopup; set => _rpwPopup = value; }
         private GeneralPurpose acwr { get => GenPur; set => GenPur = value; }
         private GridCheckMarksSQ acws { get => _GroupCheckQR; set => _GroupCheckQR = value; }
-        private GridCheckMarksSR acwt { get => _GroupCheckR; set => _GroupCheckR = value; }
 
         // Fields the other pieces use by short names; those the constructor also reads join its fields
         // (the ones it tracks positions and sizes with); the rest have their type from their use.
-        private LorveNiaEnum.RefreshToolbarText acwk { get => _enmRefreshToolbarText; set => _enmRefreshToolbarText = value; }
         private int acxt { get => _intSelectedTab; set => _intSelectedTab = value; }
-        private int acxq { get => _intWidth; set => _intWidth = value; }
-        private int acxp { get => _intHeight; set => _intHeight = value; }
         private int acxu { get => _intCurrentRow; set => _intCurrentRow = value; }
         private int acxw { get => _intCurrentRowR; set => _intCurrentRowR = value; }
         private int acxx { get => _intCurrentRowRR; set => _intCurrentRowRR = value; }
-        private System.IO.MemoryStream adfq { get => ms; set => ms = value; }
-        private System.IO.MemoryStream adfr { get => msR; set => msR = value; }
         private OdbcCommand actu = new OdbcCommand(), actv = new OdbcCommand(), actw = new OdbcCommand(), actx = new OdbcCommand(), acty = new OdbcCommand(), actz = new OdbcCommand(), acua = new OdbcCommand(), acub = new OdbcCommand();
         private OdbcCommand acuc = new OdbcCommand(), acuh = new OdbcCommand(), acui = new OdbcCommand(), acuj = new OdbcCommand(), acuk = new OdbcCommand(), acum = new OdbcCommand(), acun = new OdbcCommand(), acup = new OdbcCommand();
         private OdbcCommand acur = new OdbcCommand(), acus = new OdbcCommand(), acut = new OdbcCommand(), acuu = new OdbcCommand(), acuv = new OdbcCommand(), acux = new OdbcCommand(), acva = new OdbcCommand(), acvb = new OdbcCommand();

@@ -48,7 +48,7 @@ namespace LorveNia
                 this.adds.OptionsColumn.ReadOnly = true;
                 this.acws = new GridCheckMarksSQ();
             }
-            this.acwt = new GridCheckMarksSR(this.adeg, Conversions.ToString(36219), this.aden, this.adem, this.aczx);
+            this._GroupCheckR = new GridCheckMarksSR(this.adeg, Conversions.ToString(36219), this.aden, this.adem, this.aczx);
             FrmMain.SetGridViewFont(this.adfc);
             this.acwp.ory.Appearance.HeaderPanel.Font = FrmMain.pfFont;
             this.acwp.ory.Appearance.Row.Font = FrmMain.pfFont;
@@ -135,9 +135,9 @@ namespace LorveNia
             this.InitializeQueries();
             this.AddParameterRequisitionMaster();
             if (this.acxt == 1)
-                this.aczh.SetHelpKeyword(this, Conversions.ToString(735450));
+                this.ukErrorProvider.SetHelpKeyword(this, Conversions.ToString(735450));
             else
-                this.aczh.SetHelpKeyword(this, Conversions.ToString(501976));
+                this.ukErrorProvider.SetHelpKeyword(this, Conversions.ToString(501976));
             this.actu.CommandText = Conversions.ToString(501966);
 
             FrmSplash.piProgress = 40;
@@ -258,10 +258,10 @@ namespace LorveNia
             this.SetLastReport();
             FrmSplash.piProgress = 100;
             this.acts.Refresh();
-            this.acwl = this.BackColor;
-            this.acwm = this.checkBox1.BackColor;
-            this.acwk = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach;
-            this.RefreshToolbar(this.acwk);
+            this._defaultStatusColor = this.BackColor;
+            this._changeStatusColor = this.checkBox1.BackColor;
+            this._enmRefreshToolbarText = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach;
+            this.RefreshToolbar(this._enmRefreshToolbarText);
             // The splash form is disposed here, so acts must not be refreshed after this point.
             this.acts.Dispose();
             this.aczl.Select();
@@ -348,11 +348,11 @@ namespace LorveNia
             this.adal.Text = FrmMain.GetWord(Conversions.ToString(879286));
             this.checkBox1.Text = FrmMain.GetWord(Conversions.ToString(71189));
             this.adab.Text = FrmMain.GetWord(Conversions.ToString(48888));
-            this.acwj.SetToolTip(this.checkBox1, FrmMain.GetWord(Conversions.ToString(48884)));
-            this.acwj.SetToolTip(this.adab, FrmMain.GetWord(Conversions.ToString(48882)));
-            this.acwj.SetToolTip(this.adao, FrmMain.GetWord(Conversions.ToString(48864)));
-            this.acwj.SetToolTip(this.ades, FrmMain.GetWord(Conversions.ToString(71169)));
-            this.acwj.SetToolTip(this.aczo, FrmMain.GetWord(Conversions.ToString(502711)));
+            this._objToolTip.SetToolTip(this.checkBox1, FrmMain.GetWord(Conversions.ToString(48884)));
+            this._objToolTip.SetToolTip(this.adab, FrmMain.GetWord(Conversions.ToString(48882)));
+            this._objToolTip.SetToolTip(this.adao, FrmMain.GetWord(Conversions.ToString(48864)));
+            this._objToolTip.SetToolTip(this.ades, FrmMain.GetWord(Conversions.ToString(71169)));
+            this._objToolTip.SetToolTip(this.aczo, FrmMain.GetWord(Conversions.ToString(502711)));
 
             this.adcc.Caption = FrmMain.GetWord(Conversions.ToString(32410));
             this.adcd.Caption = FrmMain.GetWord(Conversions.ToString(32412));
@@ -442,7 +442,7 @@ namespace LorveNia
             // Control sizes are saved only when the font has changed.
             if (FrmMain.pbFontChange)
             {
-                this.acwr.ControlsSizeSave(this, this.acxq, this.acxp);
+                this.acwr.ControlsSizeSave(this, this._intWidth, this._intHeight);
             }
         }
 

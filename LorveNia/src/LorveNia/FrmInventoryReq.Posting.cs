@@ -668,7 +668,7 @@ namespace LorveNia
             this.acxe = false;
             this.acxf = false;
             this.acxd = true;
-            this.RefreshToolbar(this.acwk);
+            this.RefreshToolbar(this._enmRefreshToolbarText);
         }
         /// <summary>
         /// While the header field does not have focus and there are lines, this deletes only the
@@ -814,7 +814,7 @@ namespace LorveNia
             this.acxe = false;
             this.acxf = false;
             this.acxd = true;
-            this.RefreshToolbar(this.acwk);
+            this.RefreshToolbar(this._enmRefreshToolbarText);
         }
         /// <summary>
         /// Removes the focused serial line. acxg is cleared during the removal and set again

@@ -462,7 +462,7 @@ namespace LorveNia
         private void btnRestoreSerial_Click(object sender, EventArgs e)
         {
             RestoreSerialList(acyd);
-            acwt.pbIsSelectAll = false;
+            _GroupCheckR.pbIsSelectAll = false;
         }
         #endregion Restore Serial
 
@@ -530,7 +530,7 @@ namespace LorveNia
             object productId = acwn[this.BindingContext[acwn].Position][bv.axad(4542)];
             DelSerial(productId);
             acxv = 2;
-            acwt.pbIsEdit = false;
+            _GroupCheckR.pbIsEdit = false;
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             adaw.BringToFront();
             acxy = (double)acwn[this.BindingContext[acwn].Position][bv.axad(84158)];
@@ -758,7 +758,7 @@ namespace LorveNia
             }
             else
             {
-                RefreshToolbar(acwk);
+                RefreshToolbar(_enmRefreshToolbarText);
             }
             adcb.Focus();
         }
@@ -793,7 +793,7 @@ namespace LorveNia
             // screen.
             aczu.InventorySerial.AcceptChanges();
             adef.DataSource = aczx;
-            acwt.pbIsSelectAll = true;
+            _GroupCheckR.pbIsSelectAll = true;
         }
         #endregion CheckSerial
 

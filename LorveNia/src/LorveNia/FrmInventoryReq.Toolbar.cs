@@ -92,8 +92,8 @@ namespace LorveNia
             }
             this.acwx = false;
             this.acxe = false;
-            this.BackColor = this.acwl;
-            this.actr.Clear();
+            this.BackColor = this._defaultStatusColor;
+            this._erpCheckData.Clear();
             switch (FrmMain.pToolBar)
             {
                 case LorveNiaEnum.TableMovementText.MoveFirst:
@@ -430,13 +430,13 @@ namespace LorveNia
             if (FrmMain.pbIsUpdateAC && (this.adah.SelectedIndex == -1))
             {
                 string str = FrmMain.GetWord(bv.axad(511717));
-                this.actr.SetError(this.adah, str);
+                this._erpCheckData.SetError(this.adah, str);
                 MessageBox.Show(str, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
             else if (FrmMain.pbIsUpdateAC && (FrmMain.GetAccountPeriod(this.aczv.Value) == 0))
             {
                 string str2 = FrmMain.GetWord(bv.axad(63506));
-                this.actr.SetError(this.aczv, str2);
+                this._erpCheckData.SetError(this.aczv, str2);
                 MessageBox.Show(str2, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
             else
@@ -653,7 +653,7 @@ namespace LorveNia
                         // refreshed record.
                         SendKeys.Flush();
                         this.aczl.Select();
-                        this.RefreshToolbar(this.acwk);
+                        this.RefreshToolbar(this._enmRefreshToolbarText);
                     }
                 }
             }
