@@ -644,8 +644,7 @@ namespace LorveNia
 
         private void LoadRequisitionDetail()
         {
-            Cursor current = Cursors.WaitCursor;
-            Cursor.Current = current;
+            Cursor.Current = Cursors.WaitCursor;
             gridRequisition.DataSource = null;
             try
             {
@@ -789,8 +788,7 @@ namespace LorveNia
 
         private void ShowAllItems_Click(object sender, EventArgs e)
         {
-            Cursor current = Cursors.WaitCursor;
-            Cursor.Current = current;
+            Cursor.Current = Cursors.WaitCursor;
             tabMain.SelectedIndex = 0;
             LoadItemList(cmdItemList);
             Cursor.Current = Cursors.Default;

@@ -35,8 +35,7 @@ namespace LorveNia
             {
                 alkw.Visible = false;
             }
-            GridViewFilterHelperInv gridViewFilterHelper = new GridViewFilterHelperInv(algm);
-            akxk = gridViewFilterHelper;
+            akxk = new GridViewFilterHelperInv(algm);
             akvj = dbProvider.GetCommand();
             akvj.Connection = FrmMain.ConnectionDb;
             akxi.ory.Appearance.HeaderPanel.Font = FrmMain.pfFont;

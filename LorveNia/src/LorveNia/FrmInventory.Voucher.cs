@@ -793,8 +793,7 @@ namespace LorveNia
                 return;
             };
 
-            System.Windows.Forms.Cursor loWaitCursor = Cursors.WaitCursor;
-            Cursor.Current = loWaitCursor;
+            Cursor.Current = Cursors.WaitCursor;
 
             // Stays -1 when the binding has no rows. The database block is then skipped, but the
             // flags are still reset.
