@@ -440,8 +440,7 @@ namespace LorveNia
         {
             // The summary table is a schema-only copy of InventoryIM, so both pivots bind to the
             // same column names and the same field setup works on each.
-            DataTable table = this.dvInventory.Table.Clone();
-            this.summaryTable = table;
+            this.summaryTable = this.dvInventory.Table.Clone();
             this.dvSummary.Table = this.summaryTable;
             // The drill-down popup grid is bound once here. Each drill-down detaches it, refills
             // dvDrillDown and rebinds it.
@@ -598,8 +597,7 @@ namespace LorveNia
             // Setting the parent's colour to AliceBlue and back raises BackColorChanged on the
             // parent twice. The parent's colour ends up unchanged.
             Color backColor = this.ParentForm.BackColor;
-            Color aliceBlue = Color.AliceBlue;
-            this.ParentForm.BackColor = aliceBlue;
+            this.ParentForm.BackColor = Color.AliceBlue;
             this.ParentForm.BackColor = backColor;
         }
 
