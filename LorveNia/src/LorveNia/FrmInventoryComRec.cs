@@ -888,8 +888,7 @@ namespace LorveNia
 		/// </summary>
 		private void FindComm()
 		{
-			Cursor pevCursor = Cursors.WaitCursor;
-			Cursor.Current = pevCursor;
+			Cursor.Current = Cursors.WaitCursor;
 
 			int icount = dv1.Count;
 			int i = 0;
@@ -1734,8 +1733,7 @@ namespace LorveNia
 		{
 			if (cbbType.SelectedIndex == -1) return;
 
-			Cursor pevCursor = Cursors.WaitCursor;
-			Cursor.Current = pevCursor;
+			Cursor.Current = Cursors.WaitCursor;
 
 			// The report object is rebuilt only when a different report is chosen; otherwise the
 			// previous instance is reused.
