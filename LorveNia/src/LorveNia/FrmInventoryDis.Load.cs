@@ -233,8 +233,7 @@ namespace LorveNia
 			// Every command shares FrmMain.ConnectionStd, so opening or closing it in one place
 			// affects all of them.
 			OdbcCommand _OdbcCommandAdd = odbcCommandAdd;
-			OdbcConnection _OdbcConnection = FrmMain.ConnectionStd;
-			_OdbcCommandAdd.Connection = _OdbcConnection;
+			_OdbcCommandAdd.Connection = FrmMain.ConnectionStd;
 
 			OdbcCommand _OdbcCommandEdit = odbcCommandEdit;
 			_OdbcCommandEdit.Connection = FrmMain.ConnectionStd;

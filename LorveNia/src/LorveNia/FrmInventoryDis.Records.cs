@@ -496,8 +496,7 @@ namespace LorveNia
             if (issueQuantity > 0)
             {
                 MiscTable mtUnit = new MiscTable();
-                MiscTable mtSelected = (MiscTable)cboUnit.SelectedItem;
-                mtUnit = mtSelected;
+                mtUnit = (MiscTable)cboUnit.SelectedItem;
 
                 cmdInsertJournal.Parameters[StringTable.Get(36834)].Value = FrmMain.psEmployee_id;
                 cmdInsertJournal.Parameters[StringTable.Get(18031)].Value = txtPostingNo.Text;

@@ -398,8 +398,7 @@ namespace LorveNia
 
             // Any leftover row filter is cleared first, so Find searches all the items.
             DataView dataView = xvj;
-            string expression = "";
-            dataView.RowFilter = expression;
+            dataView.RowFilter = "";
             int intFindRecords = xvj.Find(itemNo);
             if (intFindRecords != -1)
             {
@@ -439,8 +438,7 @@ namespace LorveNia
             string strType = "";
             MiscTable tableWarehouse = new MiscTable();
             DataView dataView = xvj;
-            string expression = "";
-            dataView.RowFilter = expression;
+            dataView.RowFilter = "";
             int intFindRecords = xvj.Find(itemNo);
             if (intFindRecords != -1)
             {
