@@ -2823,8 +2823,7 @@ namespace LorveNia
         /// </summary>
         private void RefreshData()
         {
-            System.Windows.Forms.Cursor CW = Cursors.WaitCursor;
-            System.Windows.Forms.Cursor.Current = CW;
+            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             // The grid is unbound while the tables are cleared and refilled, and rebound once both
             // are loaded.
             GridControl1.DataSource = null;
@@ -2904,8 +2903,7 @@ namespace LorveNia
 
         private void btnFresh_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.Cursor CW = Cursors.WaitCursor;
-            System.Windows.Forms.Cursor.Current = CW;
+            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             RefreshData();
             // The tooltip shows the time of the last manual refresh.
             ToolTip1.SetToolTip(this.btnFresh, System.DateTime.Now.ToShortTimeString());
@@ -2999,8 +2997,7 @@ namespace LorveNia
 
         private void SerialQuery_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.Cursor CW = Cursors.WaitCursor;
-            System.Windows.Forms.Cursor.Current = CW;
+            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             MyProductionPeriod();
             System.Windows.Forms.Cursor.Current = Cursors.Default;
         }
@@ -3118,8 +3115,7 @@ namespace LorveNia
 
         private void button2_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.Cursor CW = Cursors.WaitCursor;
-            System.Windows.Forms.Cursor.Current = CW;
+            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             MyProduction();               //執行查詢
             System.Windows.Forms.Cursor.Current = Cursors.Default;
         }
@@ -3300,8 +3296,7 @@ namespace LorveNia
 
         private void button3_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.Cursor CW = Cursors.WaitCursor;
-            System.Windows.Forms.Cursor.Current = CW;
+            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             MyProductionLot();
             System.Windows.Forms.Cursor.Current = Cursors.Default;
         }
@@ -3337,8 +3332,7 @@ namespace LorveNia
 
         private void btnFresh1_Click(object sender, EventArgs e)       //查詢
         {
-            System.Windows.Forms.Cursor CW = Cursors.WaitCursor;
-            System.Windows.Forms.Cursor.Current = CW;
+            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             MyProductionLotPeriod();
             System.Windows.Forms.Cursor.Current = Cursors.Default;
         }
@@ -3412,8 +3406,7 @@ namespace LorveNia
 
         private void btnAll_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.Cursor CW = Cursors.WaitCursor;
-            System.Windows.Forms.Cursor.Current = CW;
+            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             MySerialAll();
             System.Windows.Forms.Cursor.Current = Cursors.Default;
         }
