@@ -415,8 +415,7 @@ namespace LorveNia
         {
             // The wait cursor stays on while the document loads and goes back to the default at
             // the end.
-            Cursor oldCursor = Cursors.WaitCursor;
-            Cursor.Current = oldCursor;
+            Cursor.Current = Cursors.WaitCursor;
 
             // The edit-tracking flags are cleared so loading a document does not itself count as
             // an edit.
