@@ -643,8 +643,7 @@ namespace LorveNia
 			mGeneral.CreateReport( report, int.Parse(comViewerFind.SelectedValue.ToString()));
 			// The designer gets an empty clone of the report table, so only the schema is bound
 			// and no data.
-			DataTable ta = mRepoDataTable.Table.Clone();
-			report.DataSource = ta;
+			report.DataSource = mRepoDataTable.Table.Clone();
 			
 			ReportDesigner Repdi = new ReportDesigner();
 			Repdi.iID = int.Parse(comViewerFind.SelectedValue.ToString());
