@@ -438,8 +438,7 @@ namespace LorveNia
             }
             else
             {
-                DataTable dt = aczw.Table.Clone();
-                actt.DataSource = dt;
+                actt.DataSource = aczw.Table.Clone();
             }
 
             ReportDesigner z = new ReportDesigner();

@@ -982,8 +982,7 @@ public partial class FrmInventoryReq : MDIForm
         }
 
         OdbcParameter odbcParameter = this.acvz.Parameters["Item"];
-        string item = e;
-        odbcParameter.Value = item;
+        odbcParameter.Value = e;
         if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
         {
             FrmMain.ConnectionStd.Open();
