@@ -294,8 +294,7 @@ namespace LorveNia
 
 		private void LoadRecord(string code)
 		{
-			Cursor waitCursor = Cursors.WaitCursor;
-			System.Windows.Forms.Cursor.Current = waitCursor;
+			System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
 			this.aiob = false;
 			this.aioc = false;
@@ -745,8 +744,7 @@ namespace LorveNia
 		{
 			if ((cmbReport.SelectedIndex != -1))
 			{
-				Cursor waitCursor = Cursors.WaitCursor;
-				System.Windows.Forms.Cursor.Current = waitCursor;
+				System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
 				// The report is rebuilt only when the selection changed, so repeated prints reuse
 				// the same instance.

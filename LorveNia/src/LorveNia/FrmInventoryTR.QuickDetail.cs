@@ -237,8 +237,7 @@ namespace LorveNia
             {
             }
             OdbcParameter ProcParam = cmdSICheck.Parameters["varInvenCode"];
-            string lqueryString = lsInvenCode;
-            ProcParam.Value = lqueryString;
+            ProcParam.Value = lsInvenCode;
             // The shared connection is opened only if it is closed, and it is closed again after
             // loading.
             if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed)

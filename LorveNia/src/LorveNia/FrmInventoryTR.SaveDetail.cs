@@ -241,8 +241,7 @@ namespace LorveNia
         /// </summary>
         private void Save_detailog() {
             DataView dv = dvInvenMasterNotPosted;
-            string filter = "";
-            dv.RowFilter = filter;
+            dv.RowFilter = "";
             int ct = dv.Count;
             int i;
             if (ct > 0) {
@@ -340,8 +339,7 @@ namespace LorveNia
         /// </summary>
         private void Save_detailog1() {
             DataView dv = dvInvenMasterNotPosted;
-            string filter = "";
-            dv.RowFilter = filter;
+            dv.RowFilter = "";
             int ct = dv.Count;
             int i;
             if (ct > 0) {
@@ -647,8 +645,7 @@ namespace LorveNia
             }
             else
             {
-                System.Data.DataTable dataTbl = aiqh.Table.Clone();
-                ailx.DataSource = dataTbl;
+                ailx.DataSource = aiqh.Table.Clone();
             }
             ReportDesigner frmDesigner = new ReportDesigner();
             frmDesigner.iID = int.Parse(cmbReport.SelectedValue.ToString());
