@@ -436,7 +436,7 @@ namespace LorveNia
         }
 
         //测试locl方法.
-        private void test()
+        private void RepaintParent()
         {
             // The parent's back color is set to a temporary value and then put back, so the parent
             // ends up with its original color. The assignments may still cause the parent to
@@ -463,7 +463,7 @@ namespace LorveNia
                 FrmMain.pbMenu = true;
                 FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionProductsRM;
                 FrmMain.pTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAll;
-                this.test();
+                this.RepaintParent();
                 // Dispose is called from inside the Closing handler, so the close cannot be
                 // cancelled once it gets here.
                 base.Dispose();
