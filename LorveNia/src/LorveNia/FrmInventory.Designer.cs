@@ -54,9 +54,9 @@ namespace LorveNia
         private System.Windows.Forms.TabControl tabMain;
         private System.Windows.Forms.Label alao;
         private System.Data.DataView alap;
-        private System.Data.DataView alaq;
+        private System.Data.DataView dvLocations;
         private System.Windows.Forms.TreeView tvCategory;
-        private System.Data.DataView alas;
+        private System.Data.DataView dvPriceLevels;
         private System.Windows.Forms.TextBox alat;
         private System.Windows.Forms.TextBox alau;
         private System.Windows.Forms.TextBox alav;
@@ -359,9 +359,9 @@ namespace LorveNia
             this.tabMain = new System.Windows.Forms.TabControl();
             this.alao = new System.Windows.Forms.Label();
             this.alap = new System.Data.DataView();
-            this.alaq = new System.Data.DataView();
+            this.dvLocations = new System.Data.DataView();
             this.tvCategory = new System.Windows.Forms.TreeView();
-            this.alas = new System.Data.DataView();
+            this.dvPriceLevels = new System.Data.DataView();
             this.alat = new System.Windows.Forms.TextBox();
             this.alau = new System.Windows.Forms.TextBox();
             this.alav = new System.Windows.Forms.TextBox();

@@ -14,9 +14,9 @@ namespace LorveNia
 
         /// <summary>
         /// The marking step and the flag are skipped while bNew or bEdit is set, and when dvInventory is
-        /// empty. The same pattern repeats below for aldm, alaq and alas.
+        /// empty. The same pattern repeats below for aldm, dvLocations and dvPriceLevels.
         /// </summary>
-        private void alph()
+        private void DeleteUnitRow()
         {
             if (!bNew && !bEdit)
             {
@@ -50,7 +50,7 @@ namespace LorveNia
                 this.BindingContext[aldm].RemoveAt(this.BindingContext[aldm].Position);
             }
         }
-        private void alpj()
+        private void DeleteLocationRow()
         {
             if (!bNew && !bEdit)
             {
@@ -61,12 +61,12 @@ namespace LorveNia
                 }
             }
 
-            if (alaq.Count > 0 & dvInventory.Count > 0)
+            if (dvLocations.Count > 0 & dvInventory.Count > 0)
             {
-                this.BindingContext[alaq].RemoveAt(this.BindingContext[alaq].Position);
+                this.BindingContext[dvLocations].RemoveAt(this.BindingContext[dvLocations].Position);
             }
         }
-        private void alpk()
+        private void DeletePriceLevelRow()
         {
             if (!bNew && !bEdit)
             {
@@ -77,9 +77,9 @@ namespace LorveNia
                 }
             }
 
-            if (alas.Count > 0 & dvInventory.Count > 0)
+            if (dvPriceLevels.Count > 0 & dvInventory.Count > 0)
             {
-                this.BindingContext[alas].RemoveAt(this.BindingContext[alas].Position);
+                this.BindingContext[dvPriceLevels].RemoveAt(this.BindingContext[dvPriceLevels].Position);
             }
         }
         /// <summary>

@@ -433,7 +433,7 @@ namespace LorveNia
             alkl.DataSource = null;
             try
             {
-                if (alas.Count > 0) dsReport.InventoryPriceLevel.Clear();
+                if (dvPriceLevels.Count > 0) dsReport.InventoryPriceLevel.Clear();
             }
             catch { }
 
@@ -442,7 +442,7 @@ namespace LorveNia
             try { dsReport.InventoryPriceLevel.Load(akvv.ExecuteReader()); }
             catch { }
             FrmMain.ConnectionStd.Close();
-            alkl.DataSource = alas;
+            alkl.DataSource = dvPriceLevels;
         }
 
         private void LoadPriceLevelFromCategory()
@@ -463,29 +463,29 @@ namespace LorveNia
 
             akvp.Parameters[bv.axad(4542)].Value = sProduct;
             // Price levels are read as of the day before FrmMain.pdDate. Each row found is added
-            // to alas under the current item code.
+            // to dvPriceLevels under the current item code.
             akvp.Parameters[bv.axad(110637)].Value = FrmMain.pdDate.AddDays(-1d);
             akwx = akvp.ExecuteReader();
             while (akwx.Read())
             {
-                this.BindingContext[alas].AddNew();
-                iRow = this.BindingContext[alas].Position;
-                alas[iRow][bv.axad(4542)] = almy.Text;
+                this.BindingContext[dvPriceLevels].AddNew();
+                iRow = this.BindingContext[dvPriceLevels].Position;
+                dvPriceLevels[iRow][bv.axad(4542)] = almy.Text;
                 try
                 {
-                    alas[iRow][bv.axad(4916)] = akwx[bv.axad(4916)];
-                    alas[iRow][bv.axad(110628)] = akwx[bv.axad(110628)];
-                    alas[iRow][bv.axad(110635)] = akwx[bv.axad(110635)];
-                    alas[iRow][bv.axad(110642)] = akwx[bv.axad(110642)];
-                    alas[iRow][bv.axad(110637)] = akwx[bv.axad(110637)];
+                    dvPriceLevels[iRow][bv.axad(4916)] = akwx[bv.axad(4916)];
+                    dvPriceLevels[iRow][bv.axad(110628)] = akwx[bv.axad(110628)];
+                    dvPriceLevels[iRow][bv.axad(110635)] = akwx[bv.axad(110635)];
+                    dvPriceLevels[iRow][bv.axad(110642)] = akwx[bv.axad(110642)];
+                    dvPriceLevels[iRow][bv.axad(110637)] = akwx[bv.axad(110637)];
                 }
                 catch { }
-                alas[iRow].EndEdit();
+                dvPriceLevels[iRow].EndEdit();
             }
             akwx.Close();
             FrmMain.ConnectionStd.Close();
 
-            if (!bNew && !bEdit && dvInventory.Count > 0 && alas.Count > 0)
+            if (!bNew && !bEdit && dvInventory.Count > 0 && dvPriceLevels.Count > 0)
             {
                 AssignGridOther();
                 HasChanged = true;
@@ -594,7 +594,7 @@ namespace LorveNia
             akxx = false;
             akyq = 3;
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
-            alaq.Table.Columns[bv.axad(4542)].DefaultValue = dvInventory[this.BindingContext[dvInventory].Position][bv.axad(4542)];
+            dvLocations.Table.Columns[bv.axad(4542)].DefaultValue = dvInventory[this.BindingContext[dvInventory].Position][bv.axad(4542)];
             albc.BringToFront();
         }
 
@@ -606,12 +606,12 @@ namespace LorveNia
             double dTotal = 0;
             // Any row whose quantity cannot be read is deleted and the sum starts over from i =
             // -1, so the total covers only valid rows.
-            for (int i = 0; i < alaq.Count; i++)
+            for (int i = 0; i < dvLocations.Count; i++)
             {
-                try { dTotal += (double)alaq[i][bv.axad(4160)]; }
+                try { dTotal += (double)dvLocations[i][bv.axad(4160)]; }
                 catch
                 {
-                    alaq[i].Delete();
+                    dvLocations[i].Delete();
                     i = -1;
                     dTotal = 0;
                 }
@@ -647,12 +647,12 @@ namespace LorveNia
             akyq = 4;
             this.BindingContext[dvInventory].EndCurrentEdit();
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
-            alas.Table.Columns[bv.axad(4542)].DefaultValue = dvInventory[this.BindingContext[dvInventory].Position][bv.axad(4542)];
-            alas.Table.Columns[bv.axad(110628)].DefaultValue = dvInventory[this.BindingContext[dvInventory].Position][bv.axad(58779)];
-            alas.Table.Columns[bv.axad(110642)].DefaultValue = akyl;
+            dvPriceLevels.Table.Columns[bv.axad(4542)].DefaultValue = dvInventory[this.BindingContext[dvInventory].Position][bv.axad(4542)];
+            dvPriceLevels.Table.Columns[bv.axad(110628)].DefaultValue = dvInventory[this.BindingContext[dvInventory].Position][bv.axad(58779)];
+            dvPriceLevels.Table.Columns[bv.axad(110642)].DefaultValue = akyl;
             // New price levels default to a range starting at akyl and ending five years later;
             // their unit defaults to the product's value in the column read here.
-            alas.Table.Columns[bv.axad(110637)].DefaultValue = akyl.AddYears(5);
+            dvPriceLevels.Table.Columns[bv.axad(110637)].DefaultValue = akyl.AddYears(5);
             FillSingleUnit(dvInventory[this.BindingContext[dvInventory].Position][bv.axad(18387)].ToString());
             albd.BringToFront();
         }

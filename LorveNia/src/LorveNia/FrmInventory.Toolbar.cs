@@ -138,10 +138,10 @@ namespace LorveNia
                         switch (akyq)
                         {
                             case 0: DeleteRecord(); break;
-                            case 1: alph(); break;
+                            case 1: DeleteUnitRow(); break;
                             case 2: alpi(); break;
-                            case 3: alpj(); break;
-                            case 4: alpk(); break;
+                            case 3: DeleteLocationRow(); break;
+                            case 4: DeletePriceLevelRow(); break;
                             default: break;
                         }
                     }
@@ -297,8 +297,8 @@ namespace LorveNia
             {
                 // The child tables are emptied so no detail rows from the previous record show
                 // under the new one. A failure here is ignored.
-                alaq.Table.Clear();
-                alas.Table.Clear();
+                dvLocations.Table.Clear();
+                dvPriceLevels.Table.Clear();
                 ally.Table.Clear();
                 aldm.Table.Clear();
                 alex.Table.Clear();
@@ -388,8 +388,8 @@ namespace LorveNia
             else
                 SaveHeader();
             // Pending grid edits are committed before SaveDetails writes them.
-            BindingContext[alaq].EndCurrentEdit();
-            BindingContext[alas].EndCurrentEdit();
+            BindingContext[dvLocations].EndCurrentEdit();
+            BindingContext[dvPriceLevels].EndCurrentEdit();
             BindingContext[alcn].EndCurrentEdit();
             BindingContext[ally].EndCurrentEdit();
             SaveDetails();
@@ -407,8 +407,8 @@ namespace LorveNia
             // Row states are reset only after all writes, so the same changes are not sent again
             // on the next save.
             dvInventory.Table.AcceptChanges();
-            alaq.Table.AcceptChanges();
-            alas.Table.AcceptChanges();
+            dvLocations.Table.AcceptChanges();
+            dvPriceLevels.Table.AcceptChanges();
             alcn.Table.AcceptChanges();
             ally.Table.AcceptChanges();
             aldm.Table.AcceptChanges();
@@ -593,9 +593,9 @@ namespace LorveNia
                 psDetail = (string)drvSelect[bv.axad(18279)];
             }
             catch { }
-            // The single detail row is written only when the grid alaq has no rows and the detail
+            // The single detail row is written only when the grid dvLocations has no rows and the detail
             // column is not empty. Otherwise the grid rows are saved elsewhere.
-            if (BindingContext[alaq].Count != 0 || string.IsNullOrEmpty(psDetail)) return;
+            if (BindingContext[dvLocations].Count != 0 || string.IsNullOrEmpty(psDetail)) return;
 
             akvs.Parameters[bv.axad(4542)].Value = drvSelect[bv.axad(4542)];
             akvs.Parameters[bv.axad(18279)].Value = drvSelect[bv.axad(18279)];

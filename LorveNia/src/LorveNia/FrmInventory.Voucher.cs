@@ -260,11 +260,11 @@ namespace LorveNia
 
             // A Deleted filter exposes the original row versions, so Stock_ID can still be read
             // from rows that were removed in the grid.
-            alaq.RowStateFilter = DataViewRowState.Deleted;
-            lnRecord = BindingContext[alaq].Count;
+            dvLocations.RowStateFilter = DataViewRowState.Deleted;
+            lnRecord = BindingContext[dvLocations].Count;
             for (lnRow = 0; lnRow < lnRecord; lnRow++)
             {
-                akvt.Parameters[LorveNiaColumnName.Stock_ID].Value = alaq[lnRow][LorveNiaColumnName.Stock_ID];
+                akvt.Parameters[LorveNiaColumnName.Stock_ID].Value = dvLocations[lnRow][LorveNiaColumnName.Stock_ID];
                 try
                 {
                     akvt.ExecuteNonQuery();
@@ -279,11 +279,11 @@ namespace LorveNia
             //    LorveNia ItemAttachment All Record ==> Delete
             ///////////////////////////////////////
 
-            alas.RowStateFilter = DataViewRowState.Deleted;
-            lnRecord = BindingContext[alas].Count;
+            dvPriceLevels.RowStateFilter = DataViewRowState.Deleted;
+            lnRecord = BindingContext[dvPriceLevels].Count;
             for (lnRow = 0; lnRow < lnRecord; lnRow++)
             {
-                akvx.Parameters[LorveNiaColumnName.Stock_ID].Value = alas[lnRow][LorveNiaColumnName.Stock_ID];
+                akvx.Parameters[LorveNiaColumnName.Stock_ID].Value = dvPriceLevels[lnRow][LorveNiaColumnName.Stock_ID];
                 try
                 {
                     akvx.ExecuteNonQuery();
@@ -369,17 +369,17 @@ namespace LorveNia
             //    Item
             //////////////////////
 
-            alaq.RowStateFilter = DataViewRowState.Added;
+            dvLocations.RowStateFilter = DataViewRowState.Added;
             // The Count is read once, before the loop. The state filter does not change while the
             // statements run, so the count stays valid for the whole loop.
-            lnRecord = BindingContext[alaq].Count;
+            lnRecord = BindingContext[dvLocations].Count;
 
             for (lnRow = 0; lnRow < lnRecord; lnRow++)
             {
-                akvs.Parameters[LorveNiaColumnName.Tran_No].Value = alaq[lnRow][LorveNiaColumnName.Tran_No];
-                akvs.Parameters[LorveNiaColumnName.New_WareHouse_ID].Value = alaq[lnRow][LorveNiaColumnName.New_WareHouse_ID];
-                akvs.Parameters[LorveNiaColumnName.Prod_Qty].Value = alaq[lnRow][LorveNiaColumnName.Prod_Qty];
-                akvs.Parameters[LorveNiaColumnName.Cost].Value = alaq[lnRow][LorveNiaColumnName.Cost];
+                akvs.Parameters[LorveNiaColumnName.Tran_No].Value = dvLocations[lnRow][LorveNiaColumnName.Tran_No];
+                akvs.Parameters[LorveNiaColumnName.New_WareHouse_ID].Value = dvLocations[lnRow][LorveNiaColumnName.New_WareHouse_ID];
+                akvs.Parameters[LorveNiaColumnName.Prod_Qty].Value = dvLocations[lnRow][LorveNiaColumnName.Prod_Qty];
+                akvs.Parameters[LorveNiaColumnName.Cost].Value = dvLocations[lnRow][LorveNiaColumnName.Cost];
                 try
                 {
                     akvs.ExecuteNonQuery();
@@ -394,17 +394,17 @@ namespace LorveNia
             //    ItemAttachment
             //////////////////////
 
-            alas.RowStateFilter = DataViewRowState.Added;
-            lnRecord = BindingContext[alas].Count;
+            dvPriceLevels.RowStateFilter = DataViewRowState.Added;
+            lnRecord = BindingContext[dvPriceLevels].Count;
             for (lnRow = 0; lnRow < lnRecord; lnRow++)
             {
                 akvw.Parameters[LorveNiaParameter.Employee_ID].Value = FrmMain.psEmployee_id;
-                akvw.Parameters[LorveNiaColumnName.Item_Attachment_ID].Value = alas[lnRow][LorveNiaColumnName.Item_Attachment_ID];
-                akvw.Parameters[LorveNiaColumnName.Tran_No].Value = alas[lnRow][LorveNiaColumnName.Tran_No];
-                akvw.Parameters[LorveNiaColumnName.Item_Attach_File_Description].Value = alas[lnRow][LorveNiaColumnName.Item_Attach_File_Description];
-                akvw.Parameters[LorveNiaColumnName.Item_Attach_File_ChineseDescription].Value = alas[lnRow][LorveNiaColumnName.Item_Attach_File_ChineseDescription];
-                akvw.Parameters[LorveNiaColumnName.Item_Attach_File].Value = alas[lnRow][LorveNiaColumnName.Item_Attach_File];
-                akvw.Parameters[LorveNiaColumnName.Item_Attach_File_FilePath].Value = alas[lnRow][LorveNiaColumnName.Item_Attach_File_FilePath];
+                akvw.Parameters[LorveNiaColumnName.Item_Attachment_ID].Value = dvPriceLevels[lnRow][LorveNiaColumnName.Item_Attachment_ID];
+                akvw.Parameters[LorveNiaColumnName.Tran_No].Value = dvPriceLevels[lnRow][LorveNiaColumnName.Tran_No];
+                akvw.Parameters[LorveNiaColumnName.Item_Attach_File_Description].Value = dvPriceLevels[lnRow][LorveNiaColumnName.Item_Attach_File_Description];
+                akvw.Parameters[LorveNiaColumnName.Item_Attach_File_ChineseDescription].Value = dvPriceLevels[lnRow][LorveNiaColumnName.Item_Attach_File_ChineseDescription];
+                akvw.Parameters[LorveNiaColumnName.Item_Attach_File].Value = dvPriceLevels[lnRow][LorveNiaColumnName.Item_Attach_File];
+                akvw.Parameters[LorveNiaColumnName.Item_Attach_File_FilePath].Value = dvPriceLevels[lnRow][LorveNiaColumnName.Item_Attach_File_FilePath];
                 akvw.Parameters[LorveNiaColumnName.TimeStamp].Value = FrmMain.pdTimeStamp;
                 try
                 {
@@ -499,16 +499,16 @@ namespace LorveNia
             //    ItemModified
             //////////////////////
 
-            alaq.RowStateFilter = DataViewRowState.ModifiedCurrent;
-            lnRecord = BindingContext[alaq].Count;
+            dvLocations.RowStateFilter = DataViewRowState.ModifiedCurrent;
+            lnRecord = BindingContext[dvLocations].Count;
 
             for (lnRow = 0; lnRow < lnRecord; lnRow++)
             {
-                akvu.Parameters[LorveNiaColumnName.Tran_No].Value = alaq[lnRow][LorveNiaColumnName.Tran_No];
-                akvu.Parameters[LorveNiaColumnName.New_WareHouse_ID].Value = alaq[lnRow][LorveNiaColumnName.New_WareHouse_ID];
-                akvu.Parameters[LorveNiaColumnName.Prod_Qty].Value = alaq[lnRow][LorveNiaColumnName.Prod_Qty];
-                akvu.Parameters[LorveNiaColumnName.Cost].Value = alaq[lnRow][LorveNiaColumnName.Cost];
-                akvu.Parameters[LorveNiaColumnName.Stock_ID].Value = alaq[lnRow][LorveNiaColumnName.Stock_ID];
+                akvu.Parameters[LorveNiaColumnName.Tran_No].Value = dvLocations[lnRow][LorveNiaColumnName.Tran_No];
+                akvu.Parameters[LorveNiaColumnName.New_WareHouse_ID].Value = dvLocations[lnRow][LorveNiaColumnName.New_WareHouse_ID];
+                akvu.Parameters[LorveNiaColumnName.Prod_Qty].Value = dvLocations[lnRow][LorveNiaColumnName.Prod_Qty];
+                akvu.Parameters[LorveNiaColumnName.Cost].Value = dvLocations[lnRow][LorveNiaColumnName.Cost];
+                akvu.Parameters[LorveNiaColumnName.Stock_ID].Value = dvLocations[lnRow][LorveNiaColumnName.Stock_ID];
                 try
                 {
 
@@ -524,19 +524,19 @@ namespace LorveNia
             //    ItemAttachmentModified
             //////////////////////
 
-            alas.RowStateFilter = DataViewRowState.ModifiedCurrent;
-            lnRecord = BindingContext[alas].Count;
+            dvPriceLevels.RowStateFilter = DataViewRowState.ModifiedCurrent;
+            lnRecord = BindingContext[dvPriceLevels].Count;
             for (lnRow = 0; lnRow < lnRecord; lnRow++)
             {
                 akvy.Parameters[LorveNiaParameter.Employee_ID].Value = FrmMain.psEmployee_id;
-                akvy.Parameters[LorveNiaColumnName.Item_Attachment_ID].Value = alas[lnRow][LorveNiaColumnName.Item_Attachment_ID];
-                akvy.Parameters[LorveNiaColumnName.Tran_No].Value = alas[lnRow][LorveNiaColumnName.Tran_No];
-                akvy.Parameters[LorveNiaColumnName.Item_Attach_File_Description].Value = alas[lnRow][LorveNiaColumnName.Item_Attach_File_Description];
-                akvy.Parameters[LorveNiaColumnName.Item_Attach_File_ChineseDescription].Value = alas[lnRow][LorveNiaColumnName.Item_Attach_File_ChineseDescription];
-                akvy.Parameters[LorveNiaColumnName.Item_Attach_File].Value = alas[lnRow][LorveNiaColumnName.Item_Attach_File];
-                akvy.Parameters[LorveNiaColumnName.Item_Attach_File_FilePath].Value = alas[lnRow][LorveNiaColumnName.Item_Attach_File_FilePath];
+                akvy.Parameters[LorveNiaColumnName.Item_Attachment_ID].Value = dvPriceLevels[lnRow][LorveNiaColumnName.Item_Attachment_ID];
+                akvy.Parameters[LorveNiaColumnName.Tran_No].Value = dvPriceLevels[lnRow][LorveNiaColumnName.Tran_No];
+                akvy.Parameters[LorveNiaColumnName.Item_Attach_File_Description].Value = dvPriceLevels[lnRow][LorveNiaColumnName.Item_Attach_File_Description];
+                akvy.Parameters[LorveNiaColumnName.Item_Attach_File_ChineseDescription].Value = dvPriceLevels[lnRow][LorveNiaColumnName.Item_Attach_File_ChineseDescription];
+                akvy.Parameters[LorveNiaColumnName.Item_Attach_File].Value = dvPriceLevels[lnRow][LorveNiaColumnName.Item_Attach_File];
+                akvy.Parameters[LorveNiaColumnName.Item_Attach_File_FilePath].Value = dvPriceLevels[lnRow][LorveNiaColumnName.Item_Attach_File_FilePath];
                 akvy.Parameters[LorveNiaColumnName.TimeStamp].Value = FrmMain.pdTimeStamp;
-                akvy.Parameters[LorveNiaColumnName.Stock_ID].Value = alas[lnRow][LorveNiaColumnName.Stock_ID];
+                akvy.Parameters[LorveNiaColumnName.Stock_ID].Value = dvPriceLevels[lnRow][LorveNiaColumnName.Stock_ID];
 
                 try
                 {
@@ -634,8 +634,8 @@ namespace LorveNia
             //    Filter
             //////////////////////
 
-            alaq.RowStateFilter = DataViewRowState.CurrentRows;
-            alas.RowStateFilter = DataViewRowState.CurrentRows;
+            dvLocations.RowStateFilter = DataViewRowState.CurrentRows;
+            dvPriceLevels.RowStateFilter = DataViewRowState.CurrentRows;
             alcn.RowStateFilter = DataViewRowState.CurrentRows;
             ally.RowStateFilter = DataViewRowState.CurrentRows;
             aldm.RowStateFilter = DataViewRowState.CurrentRows;
@@ -705,14 +705,14 @@ namespace LorveNia
             };
             try
             {
-                BindingContext[alaq].CancelCurrentEdit();
+                BindingContext[dvLocations].CancelCurrentEdit();
             }
             catch
             {
             };
             try
             {
-                BindingContext[alas].CancelCurrentEdit();
+                BindingContext[dvPriceLevels].CancelCurrentEdit();
             }
             catch
             {
