@@ -25,8 +25,8 @@ namespace LorveNia
             {
                 // Both commands are enlisted in the shared transaction only when there are rows to
                 // process.
-                asbb.Transaction = FrmMain.pTransaction;
-                asba.Transaction = FrmMain.pTransaction;
+                cmdPurgeData.Transaction = FrmMain.pTransaction;
+                cmdMultiPage.Transaction = FrmMain.pTransaction;
             }
 
             for (int vnX = 0; vnX < asfp.Count; vnX++)
@@ -52,13 +52,13 @@ namespace LorveNia
                 #endregion
 
                 #region "[vnPrev]"
-                asbb.Parameters["Reference"].Value = asfp[vnX]["Reference"];
-                asbb.Parameters["CodeNum"].Value = asfp[vnX]["CodeNum"];
-                asbb.Parameters["SerialNo"].Value = asfp[vnX]["SerialNo"];
-                asbb.Parameters["LocationCode"].Value = asfp[vnX]["LocationCode"];
+                cmdPurgeData.Parameters["Reference"].Value = asfp[vnX]["Reference"];
+                cmdPurgeData.Parameters["CodeNum"].Value = asfp[vnX]["CodeNum"];
+                cmdPurgeData.Parameters["SerialNo"].Value = asfp[vnX]["SerialNo"];
+                cmdPurgeData.Parameters["LocationCode"].Value = asfp[vnX]["LocationCode"];
                 // The reader is closed before the next iteration, since the next row runs the same
                 // command again.
-                asbg = asbb.ExecuteReader();
+                asbg = cmdPurgeData.ExecuteReader();
                 if (asbg.Read())
                 {
                     try
@@ -100,10 +100,10 @@ namespace LorveNia
                 #region "Update [vnPrev]"
                 // Worked example: a serial balance of 10 with an adjusted quantity of 3 is written
                 // back as 7.
-                asba.Parameters["@TotalQty"].Value = vnPrev - vnQty;
+                cmdMultiPage.Parameters["@TotalQty"].Value = vnPrev - vnQty;
                 // vnLine comes from the same lookup row, so this update targets the row that
                 // supplied vnPrev.
-                asba.Parameters["Line"].Value = vnLine;
+                cmdMultiPage.Parameters["Line"].Value = vnLine;
                 #endregion
 
                 #region "Execute Command"
@@ -112,7 +112,7 @@ namespace LorveNia
                     // The update is issued only while asbx is set; otherwise the loop still runs
                     // the lookups but writes nothing.
                     if (asbx)
-                        asba.ExecuteNonQuery();
+                        cmdMultiPage.ExecuteNonQuery();
                 }
                 catch (Exception vErr)
                 {
@@ -135,10 +135,10 @@ namespace LorveNia
             asdu.Visible = false;
             if (FrmMain.pbFontChange)
             {
-                asbo.ControlsSizeGet(this, intWidth, intHeight);
-                asbo.SetSplitterLocationS(tabPageC.Top + tabPageC.Height, splitLog);
+                objGeneralPurpose.ControlsSizeGet(this, intWidth, intHeight);
+                objGeneralPurpose.SetSplitterLocationS(tabPageC.Top + tabPageC.Height, splitLog);
             }
-            asji.Height = asev.Height;
+            asji.Height = txtAmount.Height;
             cboSerialLoc.Select(0, 0);
             asei.Select(0, 0);
             cboWarehouse.Select(0, 0);
@@ -241,12 +241,12 @@ namespace LorveNia
             int vnPos = this.BindingContext[asek].Position;
             // The check applies only when a lot is entered, a record is current, and its
             // Obj_OM_Default is Structure or Inventory.
-            if (!string.IsNullOrEmpty(asge.Text) && vnPos != -1
+            if (!string.IsNullOrEmpty(mtxtACur.Text) && vnPos != -1
                 && (asek[vnPos]["Obj_OM_Default"].ToString() == "Structure"
                 || asek[vnPos]["Obj_OM_Default"].ToString() == "Inventory"))
             {
                 cmdMasterInventory.Parameters["Reference"].Value = asek[vnPos]["Reference"];
-                cmdMasterInventory.Parameters["@SerialNo"].Value = asge.Text;
+                cmdMasterInventory.Parameters["@SerialNo"].Value = mtxtACur.Text;
                 // If the scalar is null or the query fails, vnAvailable stays 0, so any positive
                 // sngTotal fails the check.
                 try { double.TryParse(cmdMasterInventory.ExecuteScalar().ToString(), out vnAvailable); }
@@ -283,8 +283,8 @@ namespace LorveNia
                 // The lot and expiry date are copied only when the dialog reports a selection.
                 if (form.bSelect)
                 {
-                    asge.Text = vsLot;
-                    asgd.Value = vdExpiryDate;
+                    mtxtACur.Text = vsLot;
+                    dteACDate.Value = vdExpiryDate;
                 }
             }
         }
@@ -311,9 +311,9 @@ namespace LorveNia
         private void ReferenceCheckChanged(object sender, EventArgs e)
         {
             if (chkADisPer.Checked)
-                asef.Enabled = true;
+                txtTotal.Enabled = true;
             else
-                asef.Enabled = false;
+                txtTotal.Enabled = false;
         }
         #endregion
 
@@ -377,9 +377,9 @@ namespace LorveNia
         #region "SELECT ALL SERIAL"
         private void SelectAllClick(object sender, EventArgs e)
         {
-            // Rebuilds every serial row for the current reference with Qty 0; asbr marks the fill
+            // Rebuilds every serial row for the current reference with Qty 0; flgNew marks the fill
             // as done.
-            FillSerials(ascp);
+            FillSerials(curProdCode);
             sqProdCheck.pbIsSelectAll = false;
         }
         #endregion
@@ -397,11 +397,11 @@ namespace LorveNia
             }
             // The table is cleared before loading, so a failed query leaves it empty rather than
             // holding the previous reference's serials.
-            asfh.InventorySerialQ1.Clear();
+            dsInventory.InventorySerialQ1.Clear();
             cmdAdjCount.Parameters["Reference"].Value = e;
             try
             {
-                asfh.InventorySerialQ1.Load(cmdAdjCount.ExecuteReader());
+                dsInventory.InventorySerialQ1.Load(cmdAdjCount.ExecuteReader());
             }
             catch
             { }
@@ -438,7 +438,7 @@ namespace LorveNia
             }
             #endregion
 
-            asbr = true;
+            flgNew = true;
         }
         #endregion
 
@@ -450,14 +450,14 @@ namespace LorveNia
 
             sqProdCheck.pbIsEdit = false;
             entryMode = 5;
-            FrmMain.pdTimeStamp = asbo.GetTimeStamp();
+            FrmMain.pdTimeStamp = objGeneralPurpose.GetTimeStamp();
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             ashj.BringToFront();
 
-            ascp = asek[this.BindingContext[asek].Position]["Reference"].ToString();
+            curProdCode = asek[this.BindingContext[asek].Position]["Reference"].ToString();
             // New detail rows default to the current reference, and to this record's location or
             // the global one when it is blank.
-            ashi.Table.Columns["Reference"].DefaultValue = ascp;
+            ashi.Table.Columns["Reference"].DefaultValue = curProdCode;
             if (string.IsNullOrEmpty(asek[this.BindingContext[asek].Position]["LocationCode"].ToString().Trim()))
             {
                 ashi.Table.Columns["LocationCode"].DefaultValue = FrmMain.pszLocation;
@@ -470,8 +470,8 @@ namespace LorveNia
 
             // Both views are restricted to the current reference, so later index lookups refer
             // only to its rows.
-            ashi.RowFilter = "Reference = '" + ascp.Replace("'", "''") + "'";
-            askj.RowFilter = "Reference = '" + ascp.Replace("'", "''") + "'";
+            ashi.RowFilter = "Reference = '" + curProdCode.Replace("'", "''") + "'";
+            askj.RowFilter = "Reference = '" + curProdCode.Replace("'", "''") + "'";
         }
         #endregion
 
@@ -500,7 +500,7 @@ namespace LorveNia
             {
                 // An unmatched serial is marked phantom, so the duplicate check ignores it.
                 ashi[ascf]["PhantomMarker"] = true;
-                asbo.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Reocord_Founded);
+                objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Reocord_Founded);
             }
 
             // If no rows remain, ascf is reset to -1.
@@ -528,10 +528,10 @@ namespace LorveNia
             { }
 
             if (vnQtyTotal == 0)
-                asef.Text = "0.00";
+                txtTotal.Text = "0.00";
             else
-                asef.Text = askn.ToString("#,##0.00");
-            asev.Text = vnQtyTotal.ToString();
+                txtTotal.Text = askn.ToString("#,##0.00");
+            txtAmount.Text = vnQtyTotal.ToString();
             CalculateAmounts();
         }
 
@@ -684,8 +684,8 @@ namespace LorveNia
 
         private void ShowReferencePopup()
         {
-            // While asbs is set the popup is not opened.
-            if (asbs)
+            // While flgEdit is set the popup is not opened.
+            if (flgEdit)
                 return;
 
             string vsText = asji.Text;
@@ -793,12 +793,12 @@ namespace LorveNia
             if (asek.Count <= 0)
                 return;
 
-            // ClearEntry runs only when neither asbs nor asbr is set.
-            if (!asbs && !asbr)
+            // ClearEntry runs only when neither flgEdit nor flgNew is set.
+            if (!flgEdit && !flgNew)
                 ClearEntry();
             flgInformation = true;
             // The new number is requested with the InventoryAdj and ADJ arguments.
-            txtExcRate.Text = asbo.GetNewNumberDep("InventoryAdj", "ADJ");
+            txtExcRate.Text = objGeneralPurpose.GetNewNumberDep("InventoryAdj", "ADJ");
         }
         #endregion
 

@@ -9,7 +9,7 @@ namespace LorveNia
         /// Removes quantity from the item's purchase batches in the order the costing method sets,
         /// prices what is removed into totalCost, then writes the movement and stock update through
         /// asai. Every write runs only while asbx is true, and any rollback clears asbx so later
-        /// writes in the same transaction are skipped. On return, asci and sngCostAmtTotal both hold
+        /// writes in the same transaction are skipped. On return, sngCostTotal and sngCostAmtTotal both hold
         /// totalCost, even when the deduction was rolled back.
         /// </summary>
         private void DeductStock(double quantity, double adjustment, string itemId, string lotNo)
@@ -43,8 +43,8 @@ namespace LorveNia
             double stockQty = 0.0;
             double stockBalance = 0.0;
             double stockAmount = 0.0;
-            this.arzu.Parameters[bv.axad(4542)].Value = itemId;
-            this.asbg = this.arzu.ExecuteReader();
+            this.cmdPrintDO.Parameters[bv.axad(4542)].Value = itemId;
+            this.asbg = this.cmdPrintDO.ExecuteReader();
             while (this.asbg.Read())
             {
                 try
@@ -109,7 +109,7 @@ namespace LorveNia
                 // insufficient stock.
                 if (this.asfa.Count > 0)
                 {
-                    this.asfh.PurchaseDetailLog.Clear();
+                    this.dsInventory.PurchaseDetailLog.Clear();
                 }
                 // Without a lot number all batches of the item are loaded. With one, only that
                 // lot's batches are loaded.
@@ -126,7 +126,7 @@ namespace LorveNia
                 }
                 try
                 {
-                    this.asfh.PurchaseDetailLog.Load(this.asbg);
+                    this.dsInventory.PurchaseDetailLog.Load(this.asbg);
                 }
                 catch
                 {
@@ -223,8 +223,8 @@ namespace LorveNia
                             {
                                 while ((rows == 0) && this.asbx)
                                 {
-                                    this.asab.Parameters[bv.axad(36886)].Value = this.asfa[i][bv.axad(36886)];
-                                    this.asbg = this.asab.ExecuteReader();
+                                    this.cmdListPriceGS.Parameters[bv.axad(36886)].Value = this.asfa[i][bv.axad(36886)];
+                                    this.asbg = this.cmdListPriceGS.ExecuteReader();
                                     while (this.asbg.Read())
                                     {
                                         try
@@ -310,8 +310,8 @@ namespace LorveNia
                             {
                                 while ((rows == 0) && this.asbx)
                                 {
-                                    this.asab.Parameters[bv.axad(36886)].Value = this.asfa[i][bv.axad(36886)];
-                                    this.asbg = this.asab.ExecuteReader();
+                                    this.cmdListPriceGS.Parameters[bv.axad(36886)].Value = this.asfa[i][bv.axad(36886)];
+                                    this.asbg = this.cmdListPriceGS.ExecuteReader();
                                     while (this.asbg.Read())
                                     {
                                         try
@@ -534,8 +534,8 @@ namespace LorveNia
                             {
                                 while ((rows == 0) && this.asbx)
                                 {
-                                    this.asab.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
-                                    this.asbg = this.asab.ExecuteReader();
+                                    this.cmdListPriceGS.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
+                                    this.asbg = this.cmdListPriceGS.ExecuteReader();
                                     while (this.asbg.Read())
                                     {
                                         try
@@ -613,8 +613,8 @@ namespace LorveNia
                             {
                                 while ((rows == 0) && this.asbx)
                                 {
-                                    this.asab.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
-                                    this.asbg = this.asab.ExecuteReader();
+                                    this.cmdListPriceGS.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
+                                    this.asbg = this.cmdListPriceGS.ExecuteReader();
                                     while (this.asbg.Read())
                                     {
                                         try
@@ -750,14 +750,14 @@ namespace LorveNia
                 }
                 MessageBox.Show(exception11.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
-            this.asci = totalCost;
+            this.sngCostTotal = totalCost;
             this.sngCostAmtTotal = totalCost;
         }
 
         /// <summary>
         /// Deducts quantity from one lot's batches, from the first row onward and priced at each
         /// batch cost. It then rewrites the stock record through asah with the quantity, amount and
-        /// average cost that are left. As in DeductStock, writes depend on asbx, and asci and sngCostAmtTotal
+        /// average cost that are left. As in DeductStock, writes depend on asbx, and sngCostTotal and sngCostAmtTotal
         /// receive totalCost.
         /// </summary>
         private void DeductStockByLot(double quantity, string itemId, string lotNo)
@@ -772,8 +772,8 @@ namespace LorveNia
             double remaining = quantity;
             double stockQty = 0.0;
             double stockAmount = 0.0;
-            this.arzu.Parameters[bv.axad(4542)].Value = itemId;
-            this.asbg = this.arzu.ExecuteReader();
+            this.cmdPrintDO.Parameters[bv.axad(4542)].Value = itemId;
+            this.asbg = this.cmdPrintDO.ExecuteReader();
             while (this.asbg.Read())
             {
                 try
@@ -800,13 +800,13 @@ namespace LorveNia
             {
                 if (this.asfa.Count > 0)
                 {
-                    this.asfh.PurchaseDetailLog.Clear();
+                    this.dsInventory.PurchaseDetailLog.Clear();
                 }
                 this.arzz.Parameters[bv.axad(4542)].Value = itemId;
                 this.arzz.Parameters[bv.axad(17936)].Value = lotNo;
                 // Here a load failure is reported to the user, and the deduction still goes on
                 // with whatever rows asfa holds.
-                this.asfh.PurchaseDetailLog.Load(this.arzz.ExecuteReader());
+                this.dsInventory.PurchaseDetailLog.Load(this.arzz.ExecuteReader());
             }
             catch (Exception exception)
             {
@@ -861,8 +861,8 @@ namespace LorveNia
                         {
                             while ((rows == 0) && this.asbx)
                             {
-                                this.asab.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
-                                this.asbg = this.asab.ExecuteReader();
+                                this.cmdListPriceGS.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
+                                this.asbg = this.cmdListPriceGS.ExecuteReader();
                                 while (this.asbg.Read())
                                 {
                                     try
@@ -942,8 +942,8 @@ namespace LorveNia
                         {
                             while ((rows == 0) && this.asbx)
                             {
-                                this.asab.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
-                                this.asbg = this.asab.ExecuteReader();
+                                this.cmdListPriceGS.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
+                                this.asbg = this.cmdListPriceGS.ExecuteReader();
                                 while (this.asbg.Read())
                                 {
                                     try
@@ -1084,7 +1084,7 @@ namespace LorveNia
                 }
                 MessageBox.Show(exception7.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
-            this.asci = totalCost;
+            this.sngCostTotal = totalCost;
             this.sngCostAmtTotal = totalCost;
         }
     }

@@ -20,43 +20,30 @@ namespace LorveNia
     public partial class FrmInventoryAdj
     {
         // The commands, in FrmInventoryAdj.cs's order.
-        private OdbcCommand arzp { get => cmdUnit; set => cmdUnit = value; }
-        private OdbcCommand arzu { get => cmdPrintDO; set => cmdPrintDO = value; }
         private OdbcCommand arzy { get => cmdUpdateCategory2; set => cmdUpdateCategory2 = value; }
         private OdbcCommand arzz { get => cmdUpdateCategory3; set => cmdUpdateCategory3 = value; }
-        private OdbcCommand asab { get => cmdListPriceGS; set => cmdListPriceGS = value; }
         private OdbcCommand asag { get => cmdListPriceLQT; set => cmdListPriceLQT = value; }
         private OdbcCommand asah { get => cmdListPriceLT; set => cmdListPriceLT = value; }
         private OdbcCommand asai { get => cmdListPriceLTP; set => cmdListPriceLTP = value; }
-        private OdbcCommand asak { get => cmdCommon; set => cmdCommon = value; }
-        private OdbcCommand asan { get => cmdInsertInventoryAdj; set => cmdInsertInventoryAdj = value; }
-        private OdbcCommand asao { get => cmdUpdateInventoryAdj; set => cmdUpdateInventoryAdj = value; }
         private OdbcCommand asaq { get => cmdInsertInventoryAdjDtl; set => cmdInsertInventoryAdjDtl = value; }
         private OdbcCommand asas { get => cmdDeleteInventoryAdjDtl; set => cmdDeleteInventoryAdjDtl = value; }
-        private OdbcCommand asba { get => cmdMultiPage; set => cmdMultiPage = value; }
-        private OdbcCommand asbb { get => cmdPurgeData; set => cmdPurgeData = value; }
 
         // FrmInventoryAdj.cs's own fields under their short names and the names .Commands and .Save give them.
         private OdbcDataReader asbg { get => dtrCommon; set => dtrCommon = value; }
         private LorveNiaEnum.RefreshToolbarText toolbarMode { get => _RefreshToolbarText; set => _RefreshToolbarText = value; }
         private Color normalBackColor { get => _BackgroundColor; set => _BackgroundColor = value; }
         private DataRowView currentRow { get => drvInventoryAdj; set => drvInventoryAdj = value; }
-        private GeneralPurpose asbo { get => objGeneralPurpose; set => objGeneralPurpose = value; }
         private GeneralPurpose formHelper { get => objGeneralPurpose; set => objGeneralPurpose = value; }
         private GeneralPurpose miscTable { get => objGeneralPurpose; set => objGeneralPurpose = value; }
         private ErrorProvider errorProvider { get => _errPelmeDex; set => _errPelmeDex = value; }
         private DialogResult deleteAnswer { get => dlgResult; set => dlgResult = value; }
-        // asbr: a new record is being added; asbs: the record is being edited; flgInformation: it has changes; asbx: the
+        // flgNew: a new record is being added; flgEdit: the record is being edited; flgInformation: it has changes; asbx: the
         // save goes on (AbortTransaction clears it); flgOpen: the form is loading.
-        private bool asbr { get => flgNew; set => flgNew = value; }
         private bool isAdding { get => flgNew; set => flgNew = value; }
-        private bool asbs { get => flgEdit; set => flgEdit = value; }
         private bool isEditing { get => flgEdit; set => flgEdit = value; }
         private bool isDirty { get => flgInformation; set => flgInformation = value; }
         private bool asbx { get => flgSave; set => flgSave = value; }
         private bool isSaveOk { get => flgSave; set => flgSave = value; }
-        private double asci { get => sngCostTotal; set => sngCostTotal = value; }
-        private string ascp { get => curProdCode; set => curProdCode = value; }
         private System.IO.MemoryStream layoutStream { get => ms; set => ms = value; }
 
         // The reference popup (pdgProdCat, which FrmInventoryAdj.cs wraps in poPopup): its grid and view, the
@@ -92,14 +79,12 @@ namespace LorveNia
         private AccPanel asdy { get => panelH; set => panelH = value; }
         private AccPanel asfn { get => panelD; set => panelD = value; }
         private AccPanel ashj { get => panelC; set => panelC = value; }
-        private dsInventory asfh { get => dsInventory; set => dsInventory = value; }
         private dsInventory inventoryDataSet { get => dsInventory; set => dsInventory = value; }
         // The adjustments listed (their header), their purchase lines and log, serials and generated items.
         private DataView asek { get => dvIH; set => dvIH = value; }
         private DataView headerView { get => dvIH; set => dvIH = value; }
         private DataView adjustView { get => dvIH; set => dvIH = value; }
         private DataView asfa { get => dvPurchaseLog; set => dvPurchaseLog = value; }
-        private DataView asjh { get => dvPurchase; set => dvPurchase = value; }
         private DataView asfp { get => dvSerial3; set => dvSerial3 = value; }
         private DataView lotView { get => dvSerial3; set => dvSerial3 = value; }
         private DataView ashf { get => dvSIL2; set => dvSIL2 = value; }
@@ -118,24 +103,18 @@ namespace LorveNia
         private GridView asip { get => gridViewLog; set => gridViewLog = value; }
         // The header panel's editors.
         private DateTimePicker adjustDateEdit { get => dteAdjDate; set => dteAdjDate = value; }
-        private DateTimePicker asgd { get => dteACDate; set => dteACDate = value; }
         private DateTimePicker expireDateEdit { get => dateEdit; set => dateEdit = value; }
         private RadioButton increaseCheckBox { get => rbPurChgNa; set => rbPurChgNa = value; }
         private ButtonEdit asji { get => buttonEdit; set => buttonEdit = value; }
         private ButtonEdit txtDocNo { get => buttonEdit; set => buttonEdit = value; }
         private TextBox qtyTextEdit { get => txtADis; set => txtADis = value; }
-        private TextBox asev { get => txtAmount; set => txtAmount = value; }
         private TextBox costTextEdit { get => txtAmount; set => txtAmount = value; }
-        private TextBox asef { get => txtTotal; set => txtTotal = value; }
         private TextBox amountTextEdit { get => txtTotal; set => txtTotal = value; }
         private TextBox newCostTextEdit { get => txtAExcRate; set => txtAExcRate = value; }
-        private TextBox asge { get => mtxtACur; set => mtxtACur = value; }
         private TextBox transferNoTextEdit { get => mtxtACur; set => mtxtACur = value; }
         private TextBox documentNoTextEdit { get => txtExcRate; set => txtExcRate = value; }
         private TextBox balanceTextEdit { get => txtSerialQty; set => txtSerialQty = value; }
         private TextBox productItemEdit { get => txtSerialItem; set => txtSerialItem = value; }
-        private Label asel { get => lblACDate; set => lblACDate = value; }
-        private Label asfb { get => lblACur; set => lblACur = value; }
         private Label asgc { get => label11; set => label11 = value; }
         private ComboBox documentSeriesComboBox { get => comboBox1; set => comboBox1 = value; }
         private ComboBox locationComboBox { get => cboWarehouse; set => cboWarehouse = value; }
@@ -297,7 +276,7 @@ namespace LorveNia
         /// </summary>
         private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state)
         {
-            asbo.RefreshColor(this, state, bv.axad(17597));
+            objGeneralPurpose.RefreshColor(this, state, bv.axad(17597));
         }
 
         /// <summary>
@@ -306,9 +285,9 @@ namespace LorveNia
         /// </summary>
         private void BeginNavigate()
         {
-            if ((asbs || asbr) && flgInformation)
+            if ((flgEdit || flgNew) && flgInformation)
             {
-                if (asbo.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes) != DialogResult.No)
+                if (objGeneralPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes) != DialogResult.No)
                 {
                     SaveAdjustment();
                 }
@@ -328,7 +307,7 @@ namespace LorveNia
             switch (asdu.SelectedIndex)
             {
                 case 0:
-                    if (asbs || asbr)
+                    if (flgEdit || flgNew)
                     {
                         RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                     }
@@ -398,7 +377,7 @@ namespace LorveNia
         /// </summary>
         private void FrmInv_Closing(object sender, CancelEventArgs e)
         {
-            asbo.SaveFormState(this, intWidth, intHeight);
+            objGeneralPurpose.SaveFormState(this, intWidth, intHeight);
             SaveOrLoadLayouts(true);
             BeginNavigate();
             FrmMain.pbMenu = true;
@@ -410,7 +389,7 @@ namespace LorveNia
         /// </summary>
         private void iHWarehouseComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!flgOpen && !asbs && !asbr && asek.Count > 0)
+            if (!flgOpen && !flgEdit && !flgNew && asek.Count > 0)
             {
                 ClearEntry();
                 flgInformation = true;
@@ -422,7 +401,7 @@ namespace LorveNia
         /// </summary>
         private void txx_TextChanged(object sender, EventArgs e)
         {
-            if (!flgOpen && (asbs || asbr))
+            if (!flgOpen && (flgEdit || flgNew))
             {
                 flgInformation = true;
             }

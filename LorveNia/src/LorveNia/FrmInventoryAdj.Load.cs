@@ -47,11 +47,11 @@ namespace LorveNia
             string number = "";
             FrmSplash.piProgress = 45;
             objAccSplash.Refresh();
-            arzp.Connection = FrmMain.ConnectionStd;
+            cmdUnit.Connection = FrmMain.ConnectionStd;
             cmdLocation.Connection = FrmMain.ConnectionStd;
             // Taken before the reference list is read, so the loop below can find this number and
             // preselect its row.
-            number = asbo.GetLastNumber("11/19");
+            number = objGeneralPurpose.GetLastNumber("11/19");
             FrmMain.SetComboBoxData("select FReason from IC_Code_InvAdj_F order by FReason", asdk);
             FrmMain.SetComboBoxData("select FDesc from IC_Code_InvAdj_F order by FDesc", asdl);
             FrmMain.SetComboBoxData("select distinct FLocationCode from vs_Location order by FLocationCode", arrLocation);
@@ -92,7 +92,7 @@ namespace LorveNia
             InitializeCommands();
             FrmSplash.piProgress = 65;
             objAccSplash.Refresh();
-            arzp.CommandText = "select * from IC_Adjust_MI where FStatus = '9'";
+            cmdUnit.CommandText = "select * from IC_Adjust_MI where FStatus = '9'";
             // The connection is opened only when closed, because several readers below share it;
             // it is closed once the pending inventory has loaded.
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
@@ -103,7 +103,7 @@ namespace LorveNia
             // swallowed.
             try
             {
-                dsCommon.MiscTable.Load(arzp.ExecuteReader());
+                dsCommon.MiscTable.Load(cmdUnit.ExecuteReader());
             }
             catch
             {
@@ -112,13 +112,13 @@ namespace LorveNia
             // other language FRefEN.
             if (FrmMain.psLanguage == "TH")
             {
-                arzp.CommandText = "select FCode, FRefTH from TR_GL_RefNo where FComponent like '11/19%' and FStatus = " + FrmMain.pszFalse + " group by FCode, FRefTH order by FCode, FRefTH";
+                cmdUnit.CommandText = "select FCode, FRefTH from TR_GL_RefNo where FComponent like '11/19%' and FStatus = " + FrmMain.pszFalse + " group by FCode, FRefTH order by FCode, FRefTH";
             }
             else
             {
-                arzp.CommandText = "select FCode, FRefEN from TR_GL_RefNo where FComponent like '11/19%' and FStatus = " + FrmMain.pszFalse + " group by FCode, FRefEN order by FCode, FRefEN";
+                cmdUnit.CommandText = "select FCode, FRefEN from TR_GL_RefNo where FComponent like '11/19%' and FStatus = " + FrmMain.pszFalse + " group by FCode, FRefEN order by FCode, FRefEN";
             }
-            asbg = arzp.ExecuteReader();
+            asbg = cmdUnit.ExecuteReader();
             // i counts every row read, even one that threw, so comboRow stays aligned with the
             // reader position.
             int i = 0;
@@ -147,8 +147,8 @@ namespace LorveNia
             {
                 // The prefix here is '11%', wider than the '11/19%' used for the selection list,
                 // and canceled codes are excluded with a null flag counted as 0.
-                arzp.CommandText = "Select FCode from TR_GL_RefNo where FComponent like '11%' and IsNull(FCanceled_Flag, 0) = 0 order by FCode";
-                asbg = arzp.ExecuteReader();
+                cmdUnit.CommandText = "Select FCode from TR_GL_RefNo where FComponent like '11%' and IsNull(FCanceled_Flag, 0) = 0 order by FCode";
+                asbg = cmdUnit.ExecuteReader();
                 while (asbg.Read())
                 {
                     repositoryRemark.Items.Add(asbg[0]);
@@ -162,11 +162,11 @@ namespace LorveNia
             // to point to.
             comboTaxCode.DataSource = asdo;
             comboTaxCode.SelectedIndex = comboRow;
-            arzp.CommandText = "select * from IC_Inventory_MI where FStatus = " + FrmMain.pszFalse + " order by FDocNo desc";
+            cmdUnit.CommandText = "select * from IC_Inventory_MI where FStatus = " + FrmMain.pszFalse + " order by FDocNo desc";
             try
             {
                 // Pending inventory documents are listed newest first by document number.
-                asfh.Inventory.Load(arzp.ExecuteReader());
+                dsInventory.Inventory.Load(cmdUnit.ExecuteReader());
             }
             catch
             {
@@ -196,7 +196,7 @@ namespace LorveNia
             dteAdjDate.Value = FrmMain.pdDate;
             dteLogFrom.Value = period.StartDate;
             dteLogTo.Value = DateTime.Now;
-            asgd.Value = FrmMain.pdDate;
+            dteACDate.Value = FrmMain.pdDate;
             dteTo.Value = FrmMain.pdDate;
             dteFrom.Value = FrmMain.pdDate;
             FrmSplash.piProgress = 100;
@@ -213,7 +213,7 @@ namespace LorveNia
             // The resize handler is attached after saved form state and layout are in place, so
             // restoring the size does not run it early.
             SizeChanged += new EventHandler(AdjustLayout);
-            asbo.GetFormState(this);
+            objGeneralPurpose.GetFormState(this);
             SaveOrLoadLayouts(false);
             // A maximized parent sends no SizeChanged, so the handler is called once by hand to
             // lay out the controls.
@@ -221,7 +221,7 @@ namespace LorveNia
             {
                 AdjustLayout(this, new EventArgs());
             }
-            asbo.SetGridSize(Text + " Grid", poPopup);
+            objGeneralPurpose.SetGridSize(Text + " Grid", poPopup);
             // Users without cost rights never see the cost column or the cost fields.
             if (!FrmMain.pbIsCost)
             {
@@ -265,7 +265,7 @@ namespace LorveNia
             lblWarr.Text = FrmMain.GetWord("700");
             asey.Text = FrmMain.GetWord("16099");
             asex.Text = FrmMain.GetWord("2564");
-            asfb.Text = FrmMain.GetWord("102");
+            lblACur.Text = FrmMain.GetWord("102");
             asgc.Text = FrmMain.GetWord("13764");
             lblCharge.Text = FrmMain.GetWord("2461");
             tabPageC.Text = FrmMain.GetWord("1341");
@@ -321,12 +321,12 @@ namespace LorveNia
             rbPurChgNa.Text = FrmMain.GetWord("23387");
             rbPurChg.Text = FrmMain.GetWord("23353");
             checkBox1.Text = FrmMain.GetWord("447");
-            asel.Text = btnAdd.Text;
+            lblACDate.Text = btnAdd.Text;
             btnCur.Text = FrmMain.GetWord("10066");
             _toolPelmeDex.SetToolTip(lblADis, FrmMain.GetWord("1681"));
-            _toolPelmeDex.SetToolTip(asel, FrmMain.GetWord("23366"));
+            _toolPelmeDex.SetToolTip(lblACDate, FrmMain.GetWord("23366"));
             _toolPelmeDex.SetToolTip(btnIToggle, FrmMain.GetWord("23359"));
-            _toolPelmeDex.SetToolTip(asgd, FrmMain.GetWord("712"));
+            _toolPelmeDex.SetToolTip(dteACDate, FrmMain.GetWord("712"));
             // The reference dropdowns share column captions with asit, which must be set first.
             asit.Columns[0].Caption = FrmMain.GetWord("23361");
             asit.Columns[1].Caption = FrmMain.GetWord("22760");
@@ -354,7 +354,7 @@ namespace LorveNia
             // captions.
             if (FrmMain.pbFontChange)
             {
-                asbo.ControlsSizeSave(this, intWidth, intHeight);
+                objGeneralPurpose.ControlsSizeSave(this, intWidth, intHeight);
             }
         }
 

@@ -20,8 +20,8 @@ namespace LorveNia
             int stockId = -1;
             double stockQuantity = 0;
             double stockAmount = 0;
-            arzu.Parameters[bv.axad(4542)].Value = itemCode;
-            asbg = arzu.ExecuteReader();
+            cmdPrintDO.Parameters[bv.axad(4542)].Value = itemCode;
+            asbg = cmdPrintDO.ExecuteReader();
             while (asbg.Read())
             {
                 try
@@ -50,25 +50,25 @@ namespace LorveNia
                 // a view over PurchaseDetailLog.
                 if (asfa.Count > 0)
                 {
-                    asfh.PurchaseDetailLog.Clear();
+                    dsInventory.PurchaseDetailLog.Clear();
                 }
                 arzy.Parameters[bv.axad(4542)].Value = itemCode;
-                asfh.PurchaseDetailLog.Load(arzy.ExecuteReader());
+                dsInventory.PurchaseDetailLog.Load(arzy.ExecuteReader());
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
             int index;
-            // First pass: for each row in asjh, look for a matching record in asfa. If one exists,
-            // mark the asjh row and add one to the counter on the first match, treating a null or
+            // First pass: for each row in dvPurchase, look for a matching record in asfa. If one exists,
+            // mark the dvPurchase row and add one to the counter on the first match, treating a null or
             // non-double counter as zero.
-            for (index = 0; index < asjh.Count; index++)
+            for (index = 0; index < dvPurchase.Count; index++)
             {
-                asfa.RowFilter = string.Format(bv.axad(60836), asjh[index][bv.axad(40268)]);
+                asfa.RowFilter = string.Format(bv.axad(60836), dvPurchase[index][bv.axad(40268)]);
                 if (asfa.Count > 0)
                 {
-                    asjh[index][bv.axad(60527)] = true;
+                    dvPurchase[index][bv.axad(60527)] = true;
                     double count = 0;
                     try
                     {
@@ -82,14 +82,14 @@ namespace LorveNia
             }
             // Second pass: only rows the first pass left unmarked stay visible. Each one takes one
             // more unit from the first asfa record that passes the fixed filter.
-            asjh.RowFilter = bv.axad(60517);
+            dvPurchase.RowFilter = bv.axad(60517);
             int row;
-            for (row = 0; row < asjh.Count; row++)
+            for (row = 0; row < dvPurchase.Count; row++)
             {
                 asfa.RowFilter = bv.axad(60479);
                 if (asfa.Count > 0)
                 {
-                    asjh[row][bv.axad(60527)] = true;
+                    dvPurchase[row][bv.axad(60527)] = true;
                     double count = 0;
                     try
                     {
@@ -108,16 +108,16 @@ namespace LorveNia
             // Rows still visible here found no usable purchase detail, so the cost cannot be
             // computed. The whole transaction is rolled back and asbx is cleared, which stops
             // every later ExecuteNonQuery guarded by asbx in this save.
-            if (asjh.Count > 0)
+            if (dvPurchase.Count > 0)
             {
-                asjh.RowFilter = "";
+                dvPurchase.RowFilter = "";
                 asfa.RowFilter = "";
                 asbx = false;
                 FrmMain.pTransaction.Rollback();
                 MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + itemCode, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 return;
             }
-            asjh.RowFilter = "";
+            dvPurchase.RowFilter = "";
             asfa.RowFilter = bv.axad(60637);
             double usedCount = 0;
             try
@@ -235,8 +235,8 @@ namespace LorveNia
                 MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
             // Both fields always receive the final cost, including after an error that only showed
-            // a message. PostJournal reads asci for the journal amount.
-            asci = totalCost;
+            // a message. PostJournal reads sngCostTotal for the journal amount.
+            sngCostTotal = totalCost;
             sngCostAmtTotal = totalCost;
             asfa.RowFilter = "";
         }
@@ -288,26 +288,26 @@ namespace LorveNia
                 // from an emptied location is not carried into the update.
                 if (oldQuantity == 0)
                 {
-                    asao.Parameters[bv.axad(33151)].Value = 0;
-                    asao.Parameters[bv.axad(51038)].Value = quantity;
-                    asao.Parameters[bv.axad(51031)].Value = 0;
-                    asao.Parameters[bv.axad(51020)].Value = amount;
+                    cmdUpdateInventoryAdj.Parameters[bv.axad(33151)].Value = 0;
+                    cmdUpdateInventoryAdj.Parameters[bv.axad(51038)].Value = quantity;
+                    cmdUpdateInventoryAdj.Parameters[bv.axad(51031)].Value = 0;
+                    cmdUpdateInventoryAdj.Parameters[bv.axad(51020)].Value = amount;
                 }
                 else
                 {
-                    asao.Parameters[bv.axad(33151)].Value = oldQuantity;
-                    asao.Parameters[bv.axad(51038)].Value = quantity;
-                    asao.Parameters[bv.axad(51031)].Value = oldAmount;
-                    asao.Parameters[bv.axad(51020)].Value = amount;
+                    cmdUpdateInventoryAdj.Parameters[bv.axad(33151)].Value = oldQuantity;
+                    cmdUpdateInventoryAdj.Parameters[bv.axad(51038)].Value = quantity;
+                    cmdUpdateInventoryAdj.Parameters[bv.axad(51031)].Value = oldAmount;
+                    cmdUpdateInventoryAdj.Parameters[bv.axad(51020)].Value = amount;
                 }
-                asao.Parameters[bv.axad(4542)].Value = itemCode;
-                asao.Parameters[bv.axad(18279)].Value = location;
-                asao.Parameters[bv.axad(36886)].Value = stockId;
+                cmdUpdateInventoryAdj.Parameters[bv.axad(4542)].Value = itemCode;
+                cmdUpdateInventoryAdj.Parameters[bv.axad(18279)].Value = location;
+                cmdUpdateInventoryAdj.Parameters[bv.axad(36886)].Value = stockId;
                 try
                 {
                     if (asbx)
                     {
-                        asao.ExecuteNonQuery();
+                        cmdUpdateInventoryAdj.ExecuteNonQuery();
                     }
                 }
                 catch (Exception ex)
@@ -322,19 +322,19 @@ namespace LorveNia
                 // the earlier transaction.
                 if (!asby)
                 {
-                    asak.Transaction = FrmMain.pTransaction;
+                    cmdCommon.Transaction = FrmMain.pTransaction;
                 }
                 asby = true;
                 // Quantity and amount are negated for the insert.
-                asak.Parameters[bv.axad(4160)].Value = quantity * -1;
-                asak.Parameters[bv.axad(33151)].Value = amount * -1;
-                asak.Parameters[bv.axad(4542)].Value = itemCode;
-                asak.Parameters[bv.axad(18279)].Value = location;
+                cmdCommon.Parameters[bv.axad(4160)].Value = quantity * -1;
+                cmdCommon.Parameters[bv.axad(33151)].Value = amount * -1;
+                cmdCommon.Parameters[bv.axad(4542)].Value = itemCode;
+                cmdCommon.Parameters[bv.axad(18279)].Value = location;
                 try
                 {
                     if (asbx)
                     {
-                        asak.ExecuteNonQuery();
+                        cmdCommon.ExecuteNonQuery();
                     }
                 }
                 catch (Exception ex)
@@ -345,7 +345,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Posts two balanced journal lines, one per account, for the amount in asci rounded to
+        /// Posts two balanced journal lines, one per account, for the amount in sngCostTotal rounded to
         /// piDecimal places. When rbPurChgNa is checked, the item account, or the default ascn/asco if it
         /// is empty, takes the second amount column and the selected counter account takes the
         /// first. The other adjustment type reverses these sides.
@@ -358,7 +358,7 @@ namespace LorveNia
             string counterAccountName = "";
             asaq.Transaction = FrmMain.pTransaction;
             string memo = txtExcRate.Text;
-            double amount = Math.Round(asci, FrmMain.piDecimal);
+            double amount = Math.Round(sngCostTotal, FrmMain.piDecimal);
             DateTime date = dteAdjDate.Value.Date;
             drvInventoryAdj = (DataRowView)BindingContext[asek].Current;
             accountCode = drvInventoryAdj[bv.axad(19815)].ToString().Trim();
@@ -491,12 +491,12 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Any key except Enter and Escape marks the form as edited, but only when neither asbs nor
-        /// asbr is set.
+        /// Any key except Enter and Escape marks the form as edited, but only when neither flgEdit nor
+        /// flgNew is set.
         /// </summary>
         private void Field_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!asbs && !asbr && e.KeyChar != '\r' && e.KeyChar != '\x1b')
+            if (!flgEdit && !flgNew && e.KeyChar != '\r' && e.KeyChar != '\x1b')
             {
                 ClearEntry();
                 flgInformation = true;
@@ -505,7 +505,7 @@ namespace LorveNia
 
         private void Field_KeyDown(object sender, KeyEventArgs e)
         {
-            if (!asbs && !asbr && e.KeyCode == Keys.Delete)
+            if (!flgEdit && !flgNew && e.KeyCode == Keys.Delete)
             {
                 ClearEntry();
                 flgInformation = true;
@@ -528,18 +528,18 @@ namespace LorveNia
                 txtADis.Enabled = true;
                 if (chkADisPer.Checked)
                 {
-                    asef.Enabled = true;
+                    txtTotal.Enabled = true;
                 }
                 else
                 {
-                    asef.Enabled = false;
+                    txtTotal.Enabled = false;
                 }
             }
             else if (rbPurChg.Checked)
             {
                 asgc.Text = FrmMain.GetWord(bv.axad(671676));
                 txtADis.Enabled = false;
-                asef.Enabled = false;
+                txtTotal.Enabled = false;
             }
             int position = BindingContext[asek].Position;
             // The panel switch below happens only when a row is current and ascr holds one of the
@@ -550,17 +550,17 @@ namespace LorveNia
             }
             if (rbPurChg.Checked)
             {
-                asel.Visible = true;
-                asgd.Visible = false;
-                asge.Visible = false;
-                asfb.Visible = false;
+                lblACDate.Visible = true;
+                dteACDate.Visible = false;
+                mtxtACur.Visible = false;
+                lblACur.Visible = false;
                 return;
             }
-            asfb.Text = FrmMain.GetWord(bv.axad(31215));
-            asge.Visible = true;
-            asfb.Visible = true;
-            asgd.Visible = true;
-            asel.Visible = false;
+            lblACur.Text = FrmMain.GetWord(bv.axad(31215));
+            mtxtACur.Visible = true;
+            lblACur.Visible = true;
+            dteACDate.Visible = true;
+            lblACDate.Visible = false;
         }
 
         /// <summary>
@@ -582,14 +582,14 @@ namespace LorveNia
 
         private void Panel_Paint(object sender, PaintEventArgs e)
         {
-            asbo.PaintTab(sender, e);
+            objGeneralPurpose.PaintTab(sender, e);
         }
 
         private void RefreshLog_Click(object sender, EventArgs e)
         {
             try
             {
-                asfh.InventoryAdjLog.Clear();
+                dsInventory.InventoryAdjLog.Clear();
             }
             catch
             {
@@ -607,7 +607,7 @@ namespace LorveNia
             }
             try
             {
-                asfh.InventoryAdjLog.Load(cmdStockAccPeriod.ExecuteReader());
+                dsInventory.InventoryAdjLog.Load(cmdStockAccPeriod.ExecuteReader());
             }
             catch
             {
@@ -621,15 +621,15 @@ namespace LorveNia
             entryMode = 3;
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.Detail);
             asfn.BringToFront();
-            ascp = asek[BindingContext[asek].Position][bv.axad(4542)].ToString().Trim();
+            curProdCode = asek[BindingContext[asek].Position][bv.axad(4542)].ToString().Trim();
             asfp.Table.Columns[bv.axad(36322)].DefaultValue = bv.axad(61354);
             asfp.Table.Columns[bv.axad(16602)].DefaultValue = 0;
-            asfp.Table.Columns[bv.axad(4542)].DefaultValue = ascp;
+            asfp.Table.Columns[bv.axad(4542)].DefaultValue = curProdCode;
             asfp.Table.Columns[bv.axad(18279)].DefaultValue = asek[BindingContext[asek].Position][bv.axad(18279)].ToString().Trim();
             asfp.Table.Columns[bv.axad(19073)].DefaultValue = asji.Text;
             // The item code is quoted and escaped for the RowFilter expression so the detail grid
             // shows only this item's lines.
-            asfp.RowFilter = bv.axad(57456) + ascp.Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
+            asfp.RowFilter = bv.axad(57456) + curProdCode.Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
             // An item with no detail lines gets one blank row built from the defaults above.
             if (asfp.Count == 0)
             {
@@ -664,11 +664,11 @@ namespace LorveNia
             // all-zero detail list keeps what was typed.
             if (total != 0)
             {
-                asev.Text = total.ToString();
-                asev.Refresh();
+                txtAmount.Text = total.ToString();
+                txtAmount.Refresh();
             }
             CalculateAmounts();
-            asev.Focus();
+            txtAmount.Focus();
         }
 
         private bool ValidateDetails()
@@ -741,7 +741,7 @@ namespace LorveNia
             }
             try
             {
-                quantity = double.Parse(asev.Text);
+                quantity = double.Parse(txtAmount.Text);
             }
             catch
             {
@@ -782,8 +782,8 @@ namespace LorveNia
             asfp.RowFilter = "";
             if (asfp.Count > 0)
             {
-                asbb.Transaction = FrmMain.pTransaction;
-                asba.Transaction = FrmMain.pTransaction;
+                cmdPurgeData.Transaction = FrmMain.pTransaction;
+                cmdMultiPage.Transaction = FrmMain.pTransaction;
             }
             bool insertReady = false;
             for (int i = 0; i < asfp.Count; i++)
@@ -801,11 +801,11 @@ namespace LorveNia
                 double stockQuantity = 0;
                 int stockId = 0;
                 bool isNew = true;
-                asbb.Parameters[bv.axad(4542)].Value = asfp[i][bv.axad(4542)];
-                asbb.Parameters[bv.axad(36322)].Value = asfp[i][bv.axad(36322)];
-                asbb.Parameters[bv.axad(36280)].Value = asfp[i][bv.axad(36280)];
-                asbb.Parameters[bv.axad(18279)].Value = asfp[i][bv.axad(18279)];
-                asbg = asbb.ExecuteReader();
+                cmdPurgeData.Parameters[bv.axad(4542)].Value = asfp[i][bv.axad(4542)];
+                cmdPurgeData.Parameters[bv.axad(36322)].Value = asfp[i][bv.axad(36322)];
+                cmdPurgeData.Parameters[bv.axad(36280)].Value = asfp[i][bv.axad(36280)];
+                cmdPurgeData.Parameters[bv.axad(18279)].Value = asfp[i][bv.axad(18279)];
+                asbg = cmdPurgeData.ExecuteReader();
                 if (asbg.Read())
                 {
                     try
@@ -830,13 +830,13 @@ namespace LorveNia
                 if (!isNew)
                 {
                     // An existing detail stock row gets the quantity added to it.
-                    asba.Parameters[bv.axad(33151)].Value = stockQuantity + quantity;
-                    asba.Parameters[bv.axad(36886)].Value = stockId;
+                    cmdMultiPage.Parameters[bv.axad(33151)].Value = stockQuantity + quantity;
+                    cmdMultiPage.Parameters[bv.axad(36886)].Value = stockId;
                     try
                     {
                         if (asbx)
                         {
-                            asba.ExecuteNonQuery();
+                            cmdMultiPage.ExecuteNonQuery();
                         }
                     }
                     catch (Exception ex)

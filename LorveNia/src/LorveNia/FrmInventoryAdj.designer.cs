@@ -31,7 +31,7 @@ namespace LorveNia {
 				ashf[iPos]["Unit_Cost"] = dCost;
                 ashf[iPos].EndEdit(); 
 
-                sItem = asbo.AddNumber(sItem);
+                sItem = objGeneralPurpose.AddNumber(sItem);
             }
 
             txtGenItemCode.Text = sItem;
@@ -93,7 +93,7 @@ namespace LorveNia {
             asdy.BringToFront();
             entryMode = 0;
             
-			if(asbs | asbr){
+			if(flgEdit | flgNew){
                 RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                 return;
             }
@@ -113,8 +113,8 @@ namespace LorveNia {
 				FrmMain.ConnectionStd.Open();
             }
 
-            asgd.Visible = false;
-            asge.Visible = false;
+            dteACDate.Visible = false;
+            mtxtACur.Visible = false;
             try{
                 this.asfp.Table.Clear();
                 this.dvSIL.Table.Clear();
@@ -129,38 +129,38 @@ namespace LorveNia {
                 currentDocNo = this.asek[iPos]["Trans_ID"].ToString();
                 
                 if(ascr == "OP" | ascr == "PP" | ascr == "OQ"){
-                    asel.Visible = true;
+                    lblACDate.Visible = true;
                 }else{
-                    asel.Visible = false;
+                    lblACDate.Visible = false;
                 }
                 
                 if(ascr == "SI" || ascr == "CN" || ascr == "SR"){
-                    asfb.Visible = true;
+                    lblACur.Visible = true;
                     
                     if(ascr == "SI"){
-                        asfb.Text = FrmMain.GetWord("Customer");
+                        lblACur.Text = FrmMain.GetWord("Customer");
                         txtAExcRate.Visible = true;
                     }else{
                         if(rbPurChg.Checked){
-                            asel.Visible = true;
-                            asgd.Visible = false;
-                            asge.Visible = false;
-                            asfb.Visible = false;
+                            lblACDate.Visible = true;
+                            dteACDate.Visible = false;
+                            mtxtACur.Visible = false;
+                            lblACur.Visible = false;
                         }else{
-                            asfb.Text = FrmMain.GetWord("Supplier");
-                            asge.Visible = true;
-                            asfb.Visible = true;
-                            asgd.Visible = true;
-                            asel.Visible = false;
+                            lblACur.Text = FrmMain.GetWord("Supplier");
+                            mtxtACur.Visible = true;
+                            lblACur.Visible = true;
+                            dteACDate.Visible = true;
+                            lblACDate.Visible = false;
                         }
                     }
                 }else{
-                    asfb.Visible = false;
+                    lblACur.Visible = false;
                     txtAExcRate.Visible = false;
                 }
 
                 txtAExcRate.Text = "";
-                asge.Text = "";
+                mtxtACur.Text = "";
             }
 
             LoadInventorySerial();
@@ -169,17 +169,17 @@ namespace LorveNia {
         private void LoadInventorySerial() {
             asio.DataSource = null;
             try{
-                asfh.InventorySerial.Clear();
+                dsInventory.InventorySerial.Clear();
             }catch{}
             
             cmdDepartment.Parameters["Trans_ID"].Value = this.asek[this.BindingContext[this.asek].Position]["Trans_ID"];
             if(FrmMain.ConnectionStd.State == ConnectionState.Closed){FrmMain.ConnectionStd.Open();}
 
             try{
-                asfh.InventorySerial.Load(cmdDepartment.ExecuteReader());
+                dsInventory.InventorySerial.Load(cmdDepartment.ExecuteReader());
             }catch{}
             FrmMain.ConnectionStd.Close();
-            this.asfh.InventorySerial.AcceptChanges();
+            this.dsInventory.InventorySerial.AcceptChanges();
             asio.DataSource = dvSIL;
         }
 
@@ -196,11 +196,11 @@ namespace LorveNia {
 
             if (chkADisPer.Checked){
                 try{
-                    dAmount = double.Parse(asev.Text);
+                    dAmount = double.Parse(txtAmount.Text);
                 }catch{}
 
                 try{
-                    dNetT = double.Parse(asef.Text);
+                    dNetT = double.Parse(txtTotal.Text);
                 }catch{}
 
                 try{
@@ -213,7 +213,7 @@ namespace LorveNia {
                 txtADis.Text = dQty.ToString();
             }else{
                 try{
-                    dAmount = double.Parse(asev.Text);
+                    dAmount = double.Parse(txtAmount.Text);
                 }catch{}
 
                 try{
@@ -225,7 +225,7 @@ namespace LorveNia {
                     dNetT = System.Math.Round((dAmount * dNewQty), FrmMain.piDecimal, FrmMain.pMRound); 
                 }catch{}
 
-                asef.Text = dNetT.ToString();
+                txtTotal.Text = dNetT.ToString();
                 
             }
 
@@ -283,9 +283,9 @@ namespace LorveNia {
                 iCostingMethod = FrmMain.piCost;
             }
 
-            arzu.Parameters["Trans_ID"].Value = sTransID;
+            cmdPrintDO.Parameters["Trans_ID"].Value = sTransID;
 
-            asbg = arzu.ExecuteReader();
+            asbg = cmdPrintDO.ExecuteReader();
 
             while(asbg.Read()){
 
@@ -552,38 +552,38 @@ namespace LorveNia {
 
             if(bRow){
                 if(dOriginalCost == 0){
-                    asan.Parameters["Cost"].Value = 0;
-                    asan.Parameters["@WIP"].Value = dQty;
-                    asan.Parameters["@QtyOnHand"].Value = 0;
-                    asan.Parameters["@Cost"].Value = dCost;
+                    cmdInsertInventoryAdj.Parameters["Cost"].Value = 0;
+                    cmdInsertInventoryAdj.Parameters["@WIP"].Value = dQty;
+                    cmdInsertInventoryAdj.Parameters["@QtyOnHand"].Value = 0;
+                    cmdInsertInventoryAdj.Parameters["@Cost"].Value = dCost;
 				}else{
-                    asan.Parameters["Cost"].Value = dOriginalCost;
-					asan.Parameters["@WIP"].Value = dQty;
-					asan.Parameters["@QtyOnHand"].Value = dOriginalUnitCost;
-					asan.Parameters["@Cost"].Value = dCost;
+                    cmdInsertInventoryAdj.Parameters["Cost"].Value = dOriginalCost;
+					cmdInsertInventoryAdj.Parameters["@WIP"].Value = dQty;
+					cmdInsertInventoryAdj.Parameters["@QtyOnHand"].Value = dOriginalUnitCost;
+					cmdInsertInventoryAdj.Parameters["@Cost"].Value = dCost;
 				}
 
-                asan.Parameters["Trans_ID"].Value = sTransID; 
+                cmdInsertInventoryAdj.Parameters["Trans_ID"].Value = sTransID; 
                 
-                asan.Parameters["Item_ID"].Value = sItemID;
+                cmdInsertInventoryAdj.Parameters["Item_ID"].Value = sItemID;
                 
-                asan.Parameters["Location_ID"].Value = loc;
+                cmdInsertInventoryAdj.Parameters["Location_ID"].Value = loc;
                 try{
-                    if(asbx){asan.ExecuteNonQuery();}
+                    if(asbx){cmdInsertInventoryAdj.ExecuteNonQuery();}
                 }catch(Exception ex){AbortTransaction(ex.Message);}
 				
             }else{
                 if(!asby){
-                    asak.Transaction = FrmMain.pTransaction;
+                    cmdCommon.Transaction = FrmMain.pTransaction;
                 }
                 asby = true;
-                asak.Parameters["Quantity"].Value = dQty;
-                asak.Parameters["Cost"].Value = dCost;
+                cmdCommon.Parameters["Quantity"].Value = dQty;
+                cmdCommon.Parameters["Cost"].Value = dCost;
                 
-				asak.Parameters["Trans_ID"].Value = sTransID; 
+				cmdCommon.Parameters["Trans_ID"].Value = sTransID; 
                 
-                asak.Parameters["Item_ID"].Value = sItemID;
-				try{if(asbx){asak.ExecuteNonQuery();}}catch(Exception ex){AbortTransaction(ex.Message);} 
+                cmdCommon.Parameters["Item_ID"].Value = sItemID;
+				try{if(asbx){cmdCommon.ExecuteNonQuery();}}catch(Exception ex){AbortTransaction(ex.Message);} 
 			}
 
 		}
