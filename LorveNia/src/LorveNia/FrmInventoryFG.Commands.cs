@@ -54,21 +54,21 @@ namespace LorveNia
             xdg.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandTrackingSerial.Connection = FrmMain.ConnectionStd;
             xdi.Connection = FrmMain.ConnectionStd;
-            xdj.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandOtherInfo.Connection = FrmMain.ConnectionStd;
             xdk.Connection = FrmMain.ConnectionStd;
             xdl.Connection = FrmMain.ConnectionStd;
             xdm.Connection = FrmMain.ConnectionStd;
             xdn.Connection = FrmMain.ConnectionStd;
-            xdo.Connection = FrmMain.ConnectionStd;
-            xdp.Connection = FrmMain.ConnectionStd;
-            xdq.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandGetWip.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandSumG.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandCheckProduction.Connection = FrmMain.ConnectionStd;
             xds.Connection = FrmMain.ConnectionStd;
             xdt.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandGetL.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandUpdateCen.Connection = FrmMain.ConnectionStd;
             xdv.Connection = FrmMain.ConnectionStd;
-            xdw.Connection = FrmMain.ConnectionStd;
-            xdx.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandUpdateSR.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandSumSR.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandGetCen.Connection = FrmMain.ConnectionStd;
             xdz.Connection = FrmMain.ConnectionStd;
             xea.Connection = FrmMain.ConnectionStd;
@@ -218,10 +218,10 @@ namespace LorveNia
 
             // Lists the line numbers of the type 'I' rows of one document, using the same filter
             // on EDITDOCNO and TYPE as the copy into ICTRNTMP below.
-            xdq.CommandText = "SELECT LINE FROM ICTRNFG WHERE DOCNO = ? AND EDITDOCNO = " + FrmMain.pszFalse + 
+            pMyOdbcCommandCheckProduction.CommandText = "SELECT LINE FROM ICTRNFG WHERE DOCNO = ? AND EDITDOCNO = " + FrmMain.pszFalse + 
                               " AND TYPE = 'I'";
-            xdq.Parameters.Add("DOCNO", OdbcType.NVarChar, 30);
-            xdq.Parameters.Add("LINE", OdbcType.Int);
+            pMyOdbcCommandCheckProduction.Parameters.Add("DOCNO", OdbcType.NVarChar, 30);
+            pMyOdbcCommandCheckProduction.Parameters.Add("LINE", OdbcType.Int);
 
             pMyOdbcCommandDeleteLebel.CommandText = "SELECT CODE FROM FAM WHERE ACTIVE = " + FrmMain.pszFalse + " AND CODE = ?";
             pMyOdbcCommandDeleteLebel.Parameters.Add("CODE", OdbcType.NVarChar, 15);
@@ -334,9 +334,9 @@ namespace LorveNia
 
             // Looks up whether a bill-of-material pair already exists before one of the ICBOM
             // inserts below adds it.
-            xdj.CommandText = "SELECT CODE FROM ICBOM WHERE CODE = ? AND BOMCODE = ?";
-            xdj.Parameters.Add("CODE", OdbcType.NVarChar, 40);
-            xdj.Parameters.Add("BOMCODE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandOtherInfo.CommandText = "SELECT CODE FROM ICBOM WHERE CODE = ? AND BOMCODE = ?";
+            pMyOdbcCommandOtherInfo.Parameters.Add("CODE", OdbcType.NVarChar, 40);
+            pMyOdbcCommandOtherInfo.Parameters.Add("BOMCODE", OdbcType.NVarChar, 15);
 
             xdk.CommandText = "INSERT INTO ICBOM (CODE, BOMCODE, QTY, UNITCOST) VALUES (?, ?, ?, ?)";
             xdk.Parameters.Add("CODE", OdbcType.NVarChar, 40);
@@ -391,20 +391,20 @@ namespace LorveNia
             // literal quoted the same way.
             if (FrmMain.pbDepartmentNo && FrmMain.pbIsSupervisor == false)
             {
-                xdo.CommandText = "SELECT ICDPTGROUP.CODE FROM ICDPTGROUP WHERE ACTIVE = " + FrmMain.pszFalse + " AND DEPARTMENTNO = '" + (FrmMain.pszDepartmentNo ?? string.Empty).Replace("'", "''") + "'";
-                xdp.CommandText = "SELECT ICSUBGROUP.CODE FROM ICSUBGROUP WHERE ACTIVE = " + FrmMain.pszFalse + " AND DEPARTMENTNO = '" + (FrmMain.pszDepartmentNo ?? string.Empty).Replace("'", "''") + "'";
+                pMyOdbcCommandGetWip.CommandText = "SELECT ICDPTGROUP.CODE FROM ICDPTGROUP WHERE ACTIVE = " + FrmMain.pszFalse + " AND DEPARTMENTNO = '" + (FrmMain.pszDepartmentNo ?? string.Empty).Replace("'", "''") + "'";
+                pMyOdbcCommandSumG.CommandText = "SELECT ICSUBGROUP.CODE FROM ICSUBGROUP WHERE ACTIVE = " + FrmMain.pszFalse + " AND DEPARTMENTNO = '" + (FrmMain.pszDepartmentNo ?? string.Empty).Replace("'", "''") + "'";
             }
             else
             {
-                xdo.CommandText = "SELECT ICDPTGROUP.CODE FROM ICDPTGROUP WHERE ACTIVE = " + FrmMain.pszFalse + " ";
-                xdp.CommandText = "SELECT ICSUBGROUP.CODE FROM ICSUBGROUP WHERE ACTIVE = " + FrmMain.pszFalse + " ";
+                pMyOdbcCommandGetWip.CommandText = "SELECT ICDPTGROUP.CODE FROM ICDPTGROUP WHERE ACTIVE = " + FrmMain.pszFalse + " ";
+                pMyOdbcCommandSumG.CommandText = "SELECT ICSUBGROUP.CODE FROM ICSUBGROUP WHERE ACTIVE = " + FrmMain.pszFalse + " ";
             }
 
-            xdo.Parameters.Add("DEPTDATE", OdbcType.DateTime, 0);
-            xdo.Parameters.Add("DEPTTIME", OdbcType.DateTime, 0);
+            pMyOdbcCommandGetWip.Parameters.Add("DEPTDATE", OdbcType.DateTime, 0);
+            pMyOdbcCommandGetWip.Parameters.Add("DEPTTIME", OdbcType.DateTime, 0);
 
-            xdp.Parameters.Add("DEPTDATE", OdbcType.DateTime, 0);
-            xdp.Parameters.Add("DEPTTIME", OdbcType.DateTime, 0);
+            pMyOdbcCommandSumG.Parameters.Add("DEPTDATE", OdbcType.DateTime, 0);
+            pMyOdbcCommandSumG.Parameters.Add("DEPTTIME", OdbcType.DateTime, 0);
 
             // Matches a location code only if it passes the ACTIVE filter. An inactive or unknown
             // code returns no row.
@@ -451,15 +451,15 @@ namespace LorveNia
 
             // Clears the scratch total for one code, document, warehouse and location. It uses the
             // same four keys that xdv fills.
-            xdx.CommandText = "DELETE FROM ICTRNTMP WHERE CODE = ? AND DOCNO = ? AND WAREHOUSE = ? AND LOCATION = ?";
-            xdx.Parameters.Add("CODE", OdbcType.NVarChar, 40);
-            xdx.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
-            xdx.Parameters.Add("WAREHOUSE", OdbcType.NVarChar, 15);
-            xdx.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            pMyOdbcCommandSumSR.CommandText = "DELETE FROM ICTRNTMP WHERE CODE = ? AND DOCNO = ? AND WAREHOUSE = ? AND LOCATION = ?";
+            pMyOdbcCommandSumSR.Parameters.Add("CODE", OdbcType.NVarChar, 40);
+            pMyOdbcCommandSumSR.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
+            pMyOdbcCommandSumSR.Parameters.Add("WAREHOUSE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandSumSR.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
 
             // Stores one summed quantity per code, document, warehouse and location. For example,
             // rows of 3 and -1 become a single row with QTY 2. Running it again without first
-            // clearing those keys through xdx adds a second total row.
+            // clearing those keys through pMyOdbcCommandSumSR adds a second total row.
             xdv.CommandText = "INSERT INTO ICTRNTMP (CODE, DOCNO, WAREHOUSE, LOCATION, QTY) SELECT CODE, DOCNO, WAREHOUSE, LOCATION, SUM(QTY) AS QTY " +
                               "FROM ICTRNFG WHERE CODE = ? AND DOCNO = ? AND WAREHOUSE = ? AND LOCATION = ? GROUP BY CODE, DOCNO, WAREHOUSE, LOCATION";
 
@@ -471,9 +471,9 @@ namespace LorveNia
 
             // Overwrites the scratch quantity for one line, for example after a running total is
             // adjusted on the client.
-            xdw.CommandText = "UPDATE ICTRNTMP SET QTY = ? FROM ICTRNTMP WHERE LINE = ?";
-            xdw.Parameters.Add("QTY", OdbcType.Double);
-            xdw.Parameters.Add("LINE", OdbcType.Int);
+            pMyOdbcCommandUpdateSR.CommandText = "UPDATE ICTRNTMP SET QTY = ? FROM ICTRNTMP WHERE LINE = ?";
+            pMyOdbcCommandUpdateSR.Parameters.Add("QTY", OdbcType.Double);
+            pMyOdbcCommandUpdateSR.Parameters.Add("LINE", OdbcType.Int);
         }
 
     }

@@ -316,9 +316,9 @@ namespace LorveNia
         {
             double Product_cost = 0d;
             // Makes sure a unit is selected, because SelectedValue is read below.
-            if (xhn.SelectedIndex == -1)
+            if (cmbIncomeAccount.SelectedIndex == -1)
             {
-                xhn.SelectedIndex = 0;
+                cmbIncomeAccount.SelectedIndex = 0;
             }
             xei[xfi].Row["Item_no"] = ItemNo;
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
@@ -355,7 +355,7 @@ namespace LorveNia
                     xei[xfi].Row["unit_qty"] = 1;
                     // This value is overwritten at once by the product's own unit, so the product
                     // record's unit always wins.
-                    xei[xfi].Row["unit_measure"] = xhn.SelectedValue.ToString();
+                    xei[xfi].Row["unit_measure"] = cmbIncomeAccount.SelectedValue.ToString();
                     xei[xfi].Row["unit_measure"] = xed["unit_measure"];
 
                     try
@@ -405,7 +405,7 @@ namespace LorveNia
             xei[xfi].Row["Product_cost"] = Product_cost;
             xei[xfi].EndEdit();
             FrmMain.ConnectionStd.Close();
-            xjd.RefreshDataSource();
+            gcInventoryFGDetail.RefreshDataSource();
             xfp = ItemNo;
         }
 
@@ -550,10 +550,10 @@ namespace LorveNia
 
             // Both commands receive the same range, so the header and detail tables always
             // describe the same period.
-            xdp.Parameters[bv.axad(17551)].Value = StartDate;
-            xdp.Parameters[bv.axad(17541)].Value = EndDate;
-            xdo.Parameters[bv.axad(17551)].Value = StartDate;
-            xdo.Parameters[bv.axad(17541)].Value = EndDate;
+            pMyOdbcCommandSumG.Parameters[bv.axad(17551)].Value = StartDate;
+            pMyOdbcCommandSumG.Parameters[bv.axad(17541)].Value = EndDate;
+            pMyOdbcCommandGetWip.Parameters[bv.axad(17551)].Value = StartDate;
+            pMyOdbcCommandGetWip.Parameters[bv.axad(17541)].Value = EndDate;
 
             try
             {
@@ -579,14 +579,14 @@ namespace LorveNia
 
             try
             {
-                xhd.FinishedGoods.Load(xdp.ExecuteReader());
+                xhd.FinishedGoods.Load(pMyOdbcCommandSumG.ExecuteReader());
             }
             catch
             {
             }
             try
             {
-                xhd.FGDetailR.Load(xdo.ExecuteReader());
+                xhd.FGDetailR.Load(pMyOdbcCommandGetWip.ExecuteReader());
             }
             catch
             {
@@ -626,7 +626,7 @@ namespace LorveNia
             // The total is stored and then the grid refreshed, so its footer or summary shows the
             // new value.
             dTotalAmount = Quantiy;
-            xjd.RefreshDataSource();
+            gcInventoryFGDetail.RefreshDataSource();
         }
 
         #endregion

@@ -46,7 +46,7 @@ namespace LorveNia
                 this.xem.SetSplitterLocationS(this.dview.Top + this.dview.Height, this.scFGIssue);
             }
             this.xgu.Select(0, 0);
-            this.xhn.Select(0, 0);
+            this.cmbIncomeAccount.Select(0, 0);
             this.cmbAccountID.Select(0, 0);
             this.cmbWarehouse.Select(0, 0);
             this.cmbDeferralAccountID.Select(0, 0);
@@ -190,7 +190,7 @@ namespace LorveNia
                     this.xek.orv.DataSource = this.xgk;
                 }
                 Rectangle cellRect = FrmMain.GetCellRect(this.xje, this.xje.FocusedRowHandle, this.xje.FocusedColumn);
-                this.popup.Show(this.xjd, cellRect);
+                this.popup.Show(this.gcInventoryFGDetail, cellRect);
             }
         }
 
@@ -234,7 +234,7 @@ namespace LorveNia
 
         private void SetGridEnabled(bool enabled)
         {
-            this.xjd.Enabled = enabled;
+            this.gcInventoryFGDetail.Enabled = enabled;
         }
 
         private void Grid_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
@@ -410,10 +410,10 @@ namespace LorveNia
                 this.xje.UpdateCurrentRow();
                 this.BindingContext[this.xei].AddNew();
                 this.BindingContext[this.xei].EndCurrentEdit();
-                this.xjd.RefreshDataSource();
+                this.gcInventoryFGDetail.RefreshDataSource();
                 this.xje.FocusedColumn = this.xjf;
                 this.xje.FocusedRowHandle++;
-                this.xjd.Focus();
+                this.gcInventoryFGDetail.Focus();
             }
             this.xje.Focus();
         }

@@ -17,8 +17,6 @@ namespace LorveNia
     public partial class FrmInventoryFG
     {
         // The commands, in FrmInventoryFG.cs's order.
-        private System.Data.Odbc.OdbcCommand xcs { get => pMyOdbcCommand_InventoryFG; set => pMyOdbcCommand_InventoryFG = value; }
-        private System.Data.Odbc.OdbcCommand xct { get => pMyOdbcCommand; set => pMyOdbcCommand = value; }
         private System.Data.Odbc.OdbcCommand xcu { get => pMyOdbcCommandSum; set => pMyOdbcCommandSum = value; }
         private System.Data.Odbc.OdbcCommand xcw { get => pMyOdbcCommandSave; set => pMyOdbcCommandSave = value; }
         private System.Data.Odbc.OdbcCommand xcx { get => pMyOdbcCommand2; set => pMyOdbcCommand2 = value; }
@@ -28,30 +26,24 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand xde { get => pMyOdbcCommandInsertSerial; set => pMyOdbcCommandInsertSerial = value; }
         private System.Data.Odbc.OdbcCommand xdg { get => pMyOdbcCommandCode; set => pMyOdbcCommandCode = value; }
         private System.Data.Odbc.OdbcCommand xdi { get => pMyOdbcCommandReadSerial; set => pMyOdbcCommandReadSerial = value; }
-        private System.Data.Odbc.OdbcCommand xdj { get => pMyOdbcCommandOtherInfo; set => pMyOdbcCommandOtherInfo = value; }
         private System.Data.Odbc.OdbcCommand xdk { get => pMyOdbcCommand3; set => pMyOdbcCommand3 = value; }
         private System.Data.Odbc.OdbcCommand xdl { get => pMyOdbcCommandDeleteL; set => pMyOdbcCommandDeleteL = value; }
         private System.Data.Odbc.OdbcCommand xdm { get => pMyOdbcCommandUpdateREC; set => pMyOdbcCommandUpdateREC = value; }
         private System.Data.Odbc.OdbcCommand xdn { get => pMyOdbcCommandGetAcc; set => pMyOdbcCommandGetAcc = value; }
-        private System.Data.Odbc.OdbcCommand xdo { get => pMyOdbcCommandGetWip; set => pMyOdbcCommandGetWip = value; }
-        private System.Data.Odbc.OdbcCommand xdp { get => pMyOdbcCommandSumG; set => pMyOdbcCommandSumG = value; }
-        private System.Data.Odbc.OdbcCommand xdq { get => pMyOdbcCommandCheckProduction; set => pMyOdbcCommandCheckProduction = value; }
         private System.Data.Odbc.OdbcCommand xds { get => pMyOdbcCommandTransInMS; set => pMyOdbcCommandTransInMS = value; }
         private System.Data.Odbc.OdbcCommand xdt { get => pMyOdbcCommandTransCenAcc; set => pMyOdbcCommandTransCenAcc = value; }
         private System.Data.Odbc.OdbcCommand xdv { get => pMyOdbcCommandUpdateInv; set => pMyOdbcCommandUpdateInv = value; }
-        private System.Data.Odbc.OdbcCommand xdw { get => pMyOdbcCommandUpdateSR; set => pMyOdbcCommandUpdateSR = value; }
-        private System.Data.Odbc.OdbcCommand xdx { get => pMyOdbcCommandSumSR; set => pMyOdbcCommandSumSR = value; }
         private System.Data.Odbc.OdbcCommand xdz { get => pMyOdbcCommandSumInvCen_1; set => pMyOdbcCommandSumInvCen_1 = value; }
         private System.Data.Odbc.OdbcCommand xea { get => pMyOdbcCommandGetTrans; set => pMyOdbcCommandGetTrans = value; }
         private System.Data.Odbc.OdbcCommand xeb { get => pMyOdbcCommand4; set => pMyOdbcCommand4 = value; }
         private System.Data.Odbc.OdbcCommand xec { get => pMyOdbcCommand5; set => pMyOdbcCommand5 = value; }
 
         // The commands under the names .Toolbar and .Serials give them, joined by their parameters (xcu and xcw write the
-        // header, xdb and xdc its lines, xde to xdg the layers, xdm the perpetual journal, xdq checks a serial).
+        // header, xdb and xdc its lines, xde to xdg the layers, xdm the perpetual journal, pMyOdbcCommandCheckProduction checks a serial).
         private OdbcCommand cmdInsertHeader { get => xcu; set => xcu = value; }
         private OdbcCommand cmdUpdateHeader { get => xcw; set => xcw = value; }
         private OdbcCommand cmdSelectHeaderSysid { get => pMyOdbcCommandSale; set => pMyOdbcCommandSale = value; }
-        private OdbcCommand cmdHeaderEdit { get => xct; set => xct = value; }
+        private OdbcCommand cmdHeaderEdit { get => pMyOdbcCommand; set => pMyOdbcCommand = value; }
         private OdbcCommand cmdInsertDetail { get => xdb; set => xdb = value; }
         private OdbcCommand cmdUpdateDetail { get => xdc; set => xdc = value; }
         private OdbcCommand cmdDeleteDetail { get => pMyOdbcCommandCount; set => pMyOdbcCommandCount = value; }
@@ -59,10 +51,9 @@ namespace LorveNia
         private OdbcCommand cmdUpdateFifo { get => xdg; set => xdg = value; }
         private OdbcCommand cmdDeleteFifo { get => pMyOdbcCommandDeleteSerial; set => pMyOdbcCommandDeleteSerial = value; }
         private OdbcCommand cmdPerpetual { get => xdm; set => xdm = value; }
-        private OdbcCommand cmd { get => xdq; set => xdq = value; }
+        private OdbcCommand cmd { get => pMyOdbcCommandCheckProduction; set => pMyOdbcCommandCheckProduction = value; }
 
         // FrmInventoryFG.cs's own fields under their short names.
-        private FrmSplash xcq { get => frmSplash; set => frmSplash = value; }
         private RepAccount xcr { get => pRep; set => pRep = value; }
         private OdbcDataReader xed { get => myOdbcDataReader; set => myOdbcDataReader = value; }
         private OdbcDataReader rdrHeaderEdit { get => myOdbcDataReader; set => myOdbcDataReader = value; }
@@ -80,7 +71,7 @@ namespace LorveNia
         private DialogResult drResult { get => pResult; set => pResult = value; }
         // iWidth, iHeight: the form's width and height; xfi: the current line (dvW's position).
         private int xfi { get => liItemRow; set => liItemRow = value; }
-        // The layouts of xig and xih as the designer left them (RefreshControl).
+        // The layouts of gv and xih as the designer left them (RefreshControl).
         private System.IO.MemoryStream xmp { get => stream1; set => stream1 = value; }
 
         // The unit popup's grid (popupDataGridUM) under the names the pieces give its parts.
@@ -109,9 +100,8 @@ namespace LorveNia
         // tool tip (.Load:43-46, 297) as FrmInventoryReq's Load does adao (FrmInventoryReq.Load.cs:74-80, 353), which its twin
         // ResetComboSelections clears in the same place (FrmInventoryFG.GridEditors.cs:48-55, FrmInventoryReq.ItemEntry.cs:321-328), and
         // cmbPriceLevel has adao's designer look (blue, 250 wide drop-down, no tab stop, no binding; FrmInventoryFG.Components.cs:1225-1236,
-        // FrmInventoryReq.Designer.cs:1284-1292). xhn, which the Load fills with a list as FrmInventoryReq's adaf, is a header combo
+        // FrmInventoryReq.Designer.cs:1284-1292). cmbIncomeAccount, which the Load fills with a list as FrmInventoryReq's adaf, is a header combo
         // with the header combos' edit handlers: the one left besides lkeLocationX (below), cmbIncomeAccount (weaker).
-        private ComboBox xhn { get => cmbIncomeAccount; set => cmbIncomeAccount = value; }
         private ComboBox cboStatus { get => cmbAccountID; set => cmbAccountID = value; }
         private ComboBox xhu { get => cmbPriceLevel; set => cmbPriceLevel = value; }
         private ComboBox cboReport { get => cmbPriceLevel; set => cmbPriceLevel = value; }
@@ -144,21 +134,16 @@ namespace LorveNia
         private DataView dvAttachment { get => dvInventorySerialQ; set => dvInventorySerialQ = value; }
         private DataView xlc { get => dvInventorySO; set => dvInventorySO = value; }
         private DataView dvCost { get => dvInventorySO; set => dvInventorySO = value; }
-        private DataView xjz { get => dvInventoryOrderR; set => dvInventoryOrderR = value; }
         private DataView xka { get => dvInventoryOrderDetailR; set => dvInventoryOrderDetailR = value; }
-        private DevExpress.XtraGrid.GridControl xjd { get => gcInventoryFGDetail; set => gcInventoryFGDetail = value; }
         private DevExpress.XtraGrid.GridControl gridDetail { get => gcInventoryFGDetail; set => gcInventoryFGDetail = value; }
         private DevExpress.XtraGrid.GridControl gridList { get => dtgList; set => dtgList = value; }
         private DevExpress.XtraGrid.GridControl xkw { get => dgv; set => dgv = value; }
         private GridView xje { get => gvInventoryFGDetail; set => gvInventoryFGDetail = value; }
         private GridView gridViewDetail { get => gvInventoryFGDetail; set => gvInventoryFGDetail = value; }
-        private GridView xig { get => gv; set => gv = value; }
         private GridView xih { get => gridView1; set => gridView1 = value; }
         private GridView gridViewList { get => gridView1; set => gridView1 = value; }
-        private GridView xkc { get => gvSerialQ; set => gvSerialQ = value; }
         private GridView GridView1 { get => gvSerialQ; set => gvSerialQ = value; }
         private GridView xkx { get => gvw; set => gvw = value; }
-        private GridView xlu { get => gvSerial; set => gvSerial = value; }
         private CustomGridView xmh { get => (CustomGridView)gridView2; set => gridView2 = value; }
         // The lookups the load fills (their lists) and captions.
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xjb { get => repositoryItemLookUpEdit1; set => repositoryItemLookUpEdit1 = value; }

@@ -23,11 +23,11 @@ namespace LorveNia
 
 			FrmMain.SetGridViewFont(xek.gridView1);
 			FrmMain.SetGridViewFont(xje);
-			FrmMain.SetGridViewFont(xig);
+			FrmMain.SetGridViewFont(gv);
 			FrmMain.SetGridViewFont(xih);
-			FrmMain.SetGridViewFont(xlu);
+			FrmMain.SetGridViewFont(gvSerial);
 			FrmMain.SetGridViewFont(xkx);
-			FrmMain.SetGridViewFont(xkc);
+			FrmMain.SetGridViewFont(gvSerialQ);
 
 			if (FrmMain.pbIsParallel)
 			{
@@ -46,10 +46,10 @@ namespace LorveNia
 			xhu.DataSource = sReportModule;
 
 			string selected = "";
-			xcs.Connection = FrmMain.ConnectionStd;
-			xct.Connection = FrmMain.ConnectionStd;
+			pMyOdbcCommand_InventoryFG.Connection = FrmMain.ConnectionStd;
+			pMyOdbcCommand.Connection = FrmMain.ConnectionStd;
 			FrmSplash.piProgress = 30;
-			xcq.Refresh();
+			frmSplash.Refresh();
 			selected = xem.GetLastNumber(CurrRD.axad(71288));
 			if (FrmMain.pbIsJob)
 			{
@@ -73,13 +73,13 @@ namespace LorveNia
 			FrmMain.SetComboBoxData(CurrRD.axad(35239), xgo);
 			FrmMain.SetComboBoxData(CurrRD.axad(34906), xgp);
 
-			// Each clone gives a lookup its own list object, because xhn, riSerialLocation, cmbSerialLocation, lkeExpenseAccount and xki
+			// Each clone gives a lookup its own list object, because cmbIncomeAccount, riSerialLocation, cmbSerialLocation, lkeExpenseAccount and xki
 			// are bound below. cmbSerialLocation and lkeExpenseAccount share xfz.
 			xfy = (ArrayList)xfx.Clone();
 			xfz = (ArrayList)xfx.Clone();
 			xga = (ArrayList)xfx.Clone();
 
-			xhn.DataSource = xfx;
+			cmbIncomeAccount.DataSource = xfx;
 			cmbSerialLocation.DataSource = xfz;
 			cmbDeferralAccountID.DataSource = xgb;
 			cmbPaymentMethod.DataSource = xgc;
@@ -106,7 +106,7 @@ namespace LorveNia
 			xlf.Value = FrmMain.pdDate;
 
 			FrmSplash.piProgress = 40;
-			xcq.Refresh();
+			frmSplash.Refresh();
 
 			// The reads below need an open connection. It is opened only if closed and closed
 			// after the inventory load.
@@ -115,8 +115,8 @@ namespace LorveNia
 				FrmMain.ConnectionStd.Open();
 			}
 
-			xcs.CommandText = CurrRD.axad(501966);
-			xed = xcs.ExecuteReader();
+			pMyOdbcCommand_InventoryFG.CommandText = CurrRD.axad(501966);
+			xed = pMyOdbcCommand_InventoryFG.ExecuteReader();
 			while (xed.Read())
 			{
 				// A row that throws while being read or added is skipped, and the loop goes on
@@ -137,14 +137,14 @@ namespace LorveNia
 			// FrmMain.pszFalse.
 			if (FrmMain.psLanguage == CurrRD.axad(4583))
 			{
-				xcs.CommandText = CurrRD.axad(814992) + FrmMain.pszFalse + CurrRD.axad(29698);
+				pMyOdbcCommand_InventoryFG.CommandText = CurrRD.axad(814992) + FrmMain.pszFalse + CurrRD.axad(29698);
 			}
 			else
 			{
-				xcs.CommandText = CurrRD.axad(814667) + FrmMain.pszFalse + CurrRD.axad(29698);
+				pMyOdbcCommand_InventoryFG.CommandText = CurrRD.axad(814667) + FrmMain.pszFalse + CurrRD.axad(29698);
 			}
 
-			xed = xcs.ExecuteReader();
+			xed = pMyOdbcCommand_InventoryFG.ExecuteReader();
 			// i counts every row read, including ones whose add threw, so ar matches the position
 			// in xgh only while no row fails. If no code equals selected, ar stays 0 and the first
 			// entry is selected.
@@ -180,13 +180,13 @@ namespace LorveNia
 
 			lkeIncomeAccount.DataSource = xgg;
 			FrmSplash.piProgress = 70;
-			xcq.Refresh();
+			frmSplash.Refresh();
 			xfq = FrmMain.GetControl(CurrRD.axad(17597));
 			xfr = FrmMain.GetAccountName(xfq);
 			FrmSplash.piProgress = 80;
-			xcq.Refresh();
-			xcs.CommandText = CurrRD.axad(814642);
-			xed = xcs.ExecuteReader();
+			frmSplash.Refresh();
+			pMyOdbcCommand_InventoryFG.CommandText = CurrRD.axad(814642);
+			xed = pMyOdbcCommand_InventoryFG.ExecuteReader();
 			while (xed.Read())
 			{
 				lkeLocationX.Items.Add(xed[0]);
@@ -208,14 +208,14 @@ namespace LorveNia
 			FrmMain.ConnectionStd.Close();
 
 
-			xcq.Refresh();
+			frmSplash.Refresh();
 			Cursor.Current = Cursors.Default;
 			// EnableIJButtons(false) below runs with bRecordLoaded already true. The buttons are turned back
 			// on only when xha holds entries.
 			bRecordLoaded = true;
 			EnableIJButtons(false);
 
-			xjd.DataSource = xei;
+			gcInventoryFGDetail.DataSource = xei;
 			if (xha.Count > 0)
 			{
 				EnableIJButtons(true);
@@ -228,15 +228,15 @@ namespace LorveNia
 			apFGList.BringToFront();
 			GetTransaction();
 			FrmSplash.piProgress = 100;
-			xcq.Refresh();
+			frmSplash.Refresh();
 			// The colors are stored only after loading is done, so later code can go back to these
 			// defaults.
 			iLeft = BackColor;
 			iTop = checkBox1.BackColor;
 			iRefreshToolbar_Text = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach;
 			RefreshToolbar(iRefreshToolbar_Text);
-			// xcq is disposed here, so it must not be refreshed again after this line.
-			xcq.Dispose();
+			// frmSplash is disposed here, so it must not be refreshed again after this line.
+			frmSplash.Dispose();
 
 
 			xgu.Select();

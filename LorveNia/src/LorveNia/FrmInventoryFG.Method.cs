@@ -220,7 +220,7 @@ namespace LorveNia
             {
                 pMyOdbcCommandTrackingSerial.Transaction = FrmMain.pTransaction;
                 xdi.Transaction = FrmMain.pTransaction;
-                xdj.Transaction = FrmMain.pTransaction;
+                pMyOdbcCommandOtherInfo.Transaction = FrmMain.pTransaction;
                 xdl.Transaction = FrmMain.pTransaction;
                 // xey is cleared only when there is at least one line. With no lines the commands
                 // keep their previous transaction.
@@ -451,7 +451,7 @@ namespace LorveNia
             bNewRecord = false; xen = false; bGridEdited = false;
             // The grid is unbound during the reload and rebound afterwards, so it does not react
             // to the intermediate table state.
-            xjd.DataSource = null;
+            gcInventoryFGDetail.DataSource = null;
             xgu.Select();
             if (xha.Count == 0)
             {
@@ -470,7 +470,7 @@ namespace LorveNia
             {
                 FrmInventoryFG_LoadInventory(xgu.Text);
             }
-            xjd.DataSource = xei;
+            gcInventoryFGDetail.DataSource = xei;
             bNewRecord = false; xen = false; bGridEdited = false; bSaved = true;
 
             bHeaderChanged = false;
@@ -537,30 +537,30 @@ namespace LorveNia
                     // Three statements delete the document's records by its id, which is put into
                     // each one after a substring is replaced. Each failure is only shown to the
                     // user, and the following statements and the row removal still run.
-                    xct.CommandText = bv.axad(825761) + xha[pRow].Row[bv.axad(19073)].ToString().Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
+                    pMyOdbcCommand.CommandText = bv.axad(825761) + xha[pRow].Row[bv.axad(19073)].ToString().Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
                     try
                     {
-                        xct.ExecuteNonQuery();
+                        pMyOdbcCommand.ExecuteNonQuery();
                     }
                     catch (Exception Err)
                     {
                         MessageBox.Show(Err.Message, FrmMain.psTitle, MessageBoxButtons.OK,
                             MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     }
-                    xct.CommandText = bv.axad(825457) + xha[pRow].Row[bv.axad(19073)].ToString().Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
+                    pMyOdbcCommand.CommandText = bv.axad(825457) + xha[pRow].Row[bv.axad(19073)].ToString().Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
                     try
                     {
-                        xct.ExecuteNonQuery();
+                        pMyOdbcCommand.ExecuteNonQuery();
                     }
                     catch (Exception Err)
                     {
                         MessageBox.Show(Err.Message, FrmMain.psTitle, MessageBoxButtons.OK,
                             MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     }
-                    xct.CommandText = bv.axad(825359) + xha[pRow].Row[bv.axad(19073)].ToString().Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
+                    pMyOdbcCommand.CommandText = bv.axad(825359) + xha[pRow].Row[bv.axad(19073)].ToString().Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
                     try
                     {
-                        xct.ExecuteNonQuery();
+                        pMyOdbcCommand.ExecuteNonQuery();
                     }
                     catch (Exception Err)
                     {
@@ -571,7 +571,7 @@ namespace LorveNia
                     // The connection is closed after the three statements even if it was already
                     // open before this method ran.
                     FrmMain.ConnectionStd.Close();
-                    xjd.DataSource = null;
+                    gcInventoryFGDetail.DataSource = null;
                     xgu.Select();
                     if (xha.Count == 0)
                     {
@@ -588,7 +588,7 @@ namespace LorveNia
                     {
                         FrmInventoryFG_LoadInventory(xgu.Text);
                     }
-                    xjd.DataSource = xei;
+                    gcInventoryFGDetail.DataSource = xei;
                     bNewRecord = false; xen = false; bGridEdited = false; bSaved = true;
                     bHeaderChanged = false;
                     bDetailChanged = false;
@@ -606,13 +606,13 @@ namespace LorveNia
         {
             bGridEdited = false;
             bSaved = false;
-            xlu.Focus();
-            xlu.SelectRow(xlu.FocusedRowHandle);
+            gvSerial.Focus();
+            gvSerial.SelectRow(gvSerial.FocusedRowHandle);
             BindingContext[xhg].RemoveAt(BindingContext[xhg].Position);
-            xlu.Focus();
+            gvSerial.Focus();
             if (xhg.Count > 0)
             {
-                xlu.SelectRow(0);
+                gvSerial.SelectRow(0);
             }
             if (bNewRecord == false && xen == false)
             {
@@ -629,13 +629,13 @@ namespace LorveNia
         {
             bGridEdited = false;
             bSaved = false;
-            xkc.Focus();
-            xkc.SelectRow(xkc.FocusedRowHandle);
+            gvSerialQ.Focus();
+            gvSerialQ.SelectRow(gvSerialQ.FocusedRowHandle);
             BindingContext[xie].RemoveAt(BindingContext[xie].Position);
-            xkc.Focus();
+            gvSerialQ.Focus();
             if (xie.Count > 0)
             {
-                xkc.SelectRow(0);
+                gvSerialQ.SelectRow(0);
             }
             if (bNewRecord == false && xen == false)
             {
@@ -718,17 +718,17 @@ namespace LorveNia
 
         /// <summary>
         /// On closing, all five layouts are saved to the registry. Otherwise the current layouts of
-        /// xig and xih are copied to memory streams first, before the saved registry layouts are
+        /// gv and xih are copied to memory streams first, before the saved registry layouts are
         /// applied, so that ResetLayout_Click can go back to them.
         /// </summary>
         private void RefreshControl(Boolean pClosing)
         {
             if (pClosing == true)
             {
-                xig.SaveLayoutToRegistry(bv.axad(36935) + this.Text + xig.Name);
+                gv.SaveLayoutToRegistry(bv.axad(36935) + this.Text + gv.Name);
                 xih.SaveLayoutToRegistry(bv.axad(36935) + this.Text + xih.Name);
                 xje.SaveLayoutToRegistry(bv.axad(36935) + this.Text + xje.Name);
-                xlu.SaveLayoutToRegistry(bv.axad(36935) + this.Text + xlu.Name);
+                gvSerial.SaveLayoutToRegistry(bv.axad(36935) + this.Text + gvSerial.Name);
                 xmh.SaveLayoutToRegistry(bv.axad(36935) + this.Text + xmh.Name);
             }
             else
@@ -736,16 +736,16 @@ namespace LorveNia
                 // Each stream is rewound before and after writing, so the next reader starts at
                 // the beginning.
                 stream.Seek(0, SeekOrigin.Begin);
-                xig.SaveLayoutToStream(stream);
+                gv.SaveLayoutToStream(stream);
                 stream.Seek(0, SeekOrigin.Begin);
                 xmp.Seek(0, SeekOrigin.Begin);
                 xih.SaveLayoutToStream(xmp);
                 xmp.Seek(0, SeekOrigin.Begin);
 
-                xig.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + xig.Name);
+                gv.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + gv.Name);
                 xih.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + xih.Name);
                 xje.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + xje.Name);
-                xlu.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + xlu.Name);
+                gvSerial.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + gvSerial.Name);
                 xmh.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + xmh.Name);
             }
         }
@@ -782,7 +782,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Reloads the layouts of xig and xih that were captured in RefreshControl before the registry layouts
+        /// Reloads the layouts of gv and xih that were captured in RefreshControl before the registry layouts
         /// were applied.
         /// </summary>
         private void ResetLayout_Click(object sender, EventArgs e)
@@ -791,7 +791,7 @@ namespace LorveNia
             object menu = item.Tag;
 
             stream.Seek(0, SeekOrigin.Begin);
-            xig.RestoreLayoutFromStream(stream);
+            gv.RestoreLayoutFromStream(stream);
             stream.Seek(0, SeekOrigin.Begin);
             xmp.Seek(0, SeekOrigin.Begin);
             xih.RestoreLayoutFromStream(xmp);

@@ -196,7 +196,7 @@ namespace LorveNia
             xlf.Value = DateTime.Today;
             xlh.Focus();
 
-            xfo = xhn.SelectedValue.ToString();
+            xfo = cmbIncomeAccount.SelectedValue.ToString();
             xfm = (double)(xei[this.BindingContext[xei].Position]["product_qty"]);
             xfp = xei[this.BindingContext[xei].Position]["part_id"].ToString().Trim();
             xhg.RowFilter = "part_id = " + "\'" + xfp.Replace("\'", "\'\'") + "" + "\'";
@@ -286,9 +286,9 @@ namespace LorveNia
         {
             // Edit grid before validation
 
-            xlu.CloseEditor();
+            gvSerial.CloseEditor();
             // The open grid edit is committed first so the cell being typed in is checked too.
-            xlu.UpdateCurrentRow();
+            gvSerial.UpdateCurrentRow();
 
             // Delete blank row
 
@@ -343,15 +343,15 @@ namespace LorveNia
             for (I = 0; I <= xhg.Count - 1; I++)
             {
                 psLot_id = xhg[I]["serial_id"].ToString().Trim();
-                xdq.Parameters["serial_id"].Value = psLot_id;
-                xdq.Parameters["lotserial_refid"].Value = xhg[I]["lotserial_refid"];
+                pMyOdbcCommandCheckProduction.Parameters["serial_id"].Value = psLot_id;
+                pMyOdbcCommandCheckProduction.Parameters["lotserial_refid"].Value = xhg[I]["lotserial_refid"];
 
                 psUnit_id = "";
                 try
                 {
                     // A lookup error or a missing row leaves psUnit_id empty, which never matches
                     // a non-empty part.
-                    psUnit_id = (string)(xdq.ExecuteScalar());
+                    psUnit_id = (string)(pMyOdbcCommandCheckProduction.ExecuteScalar());
                 }
                 catch
                 {
@@ -492,7 +492,7 @@ namespace LorveNia
             }
             xfj = 0;
 
-            xjd.Focus();
+            gcInventoryFGDetail.Focus();
         }
 
         private void btnSearch_Click(Object e, System.EventArgs g)
@@ -593,8 +593,8 @@ namespace LorveNia
         /// </summary>
         private void pdlist_Click(Object e, System.EventArgs g)
         {
-            xkc.CloseEditor();
-            xkc.UpdateCurrentRow();
+            gvSerialQ.CloseEditor();
+            gvSerialQ.UpdateCurrentRow();
 
             bool lblnOK;
             lblnOK = CheckMaterials();
@@ -980,8 +980,8 @@ namespace LorveNia
 
             if (yy > 0)
             {
-                xdx.Transaction = FrmMain.pTransaction;
-                xdw.Transaction = FrmMain.pTransaction;
+                pMyOdbcCommandSumSR.Transaction = FrmMain.pTransaction;
+                pMyOdbcCommandUpdateSR.Transaction = FrmMain.pTransaction;
             }
 
 
@@ -1005,13 +1005,13 @@ namespace LorveNia
                     continue;
                 }
 
-                xdx.Parameters["part_id"].Value = xie[I]["part_id"];
-                xdx.Parameters["qty_location_id"].Value = xie[I]["qty_location_id"];
-                xdx.Parameters["price_unit_id"].Value = xie[I]["price_unit_id"];
-                xdx.Parameters["lotserial_id"].Value = xie[I]["lotserial_id"];
-                // The reader is closed before xdw or xdv runs, since both share the same
+                pMyOdbcCommandSumSR.Parameters["part_id"].Value = xie[I]["part_id"];
+                pMyOdbcCommandSumSR.Parameters["qty_location_id"].Value = xie[I]["qty_location_id"];
+                pMyOdbcCommandSumSR.Parameters["price_unit_id"].Value = xie[I]["price_unit_id"];
+                pMyOdbcCommandSumSR.Parameters["lotserial_id"].Value = xie[I]["lotserial_id"];
+                // The reader is closed before pMyOdbcCommandUpdateSR or xdv runs, since both share the same
                 // connection and transaction.
-                xed = xdx.ExecuteReader();
+                xed = pMyOdbcCommandSumSR.ExecuteReader();
 
                 pdNew = 0;
                 pnJobQty = 0;
@@ -1052,14 +1052,14 @@ namespace LorveNia
                 {
                     // update onhand
 
-                    xdw.Parameters["qty_amt"].Value = pdNew + pdused;
-                    xdw.Parameters["date_id"].Value = pnJobQty;
+                    pMyOdbcCommandUpdateSR.Parameters["qty_amt"].Value = pdNew + pdused;
+                    pMyOdbcCommandUpdateSR.Parameters["date_id"].Value = pnJobQty;
 
                     try
                     {
                         if (bTransactionOk)
                         {
-                            xdw.ExecuteNonQuery();
+                            pMyOdbcCommandUpdateSR.ExecuteNonQuery();
                         }
                     }
                     catch (Exception Ex)

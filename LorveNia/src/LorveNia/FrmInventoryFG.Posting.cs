@@ -265,17 +265,17 @@ namespace LorveNia
             int piPos;
             try { xjy.Tables["InventoryH"].Clear(); } catch {}
             try { xjy.Tables["InventoryD"].Clear(); } catch {}
-            this.BindingContext[xjz].AddNew();
-            piRow = this.BindingContext[xjz].Position;
+            this.BindingContext[dvInventoryOrderR].AddNew();
+            piRow = this.BindingContext[dvInventoryOrderR].Position;
             piPos = this.BindingContext[xha].Position;
-            xjz[piRow]["TRANSID"] = xha[piPos]["TRANSID"];
-            xjz[piRow]["J_DATE"] = xha[piPos]["J_DATE"];
-            xjz[piRow]["J_PACKET"] = FrmMain.GetDescription(xha[piPos]["J_PACKET"].ToString().Trim(), xgf);
-            xjz[piRow]["J_COMMENT"] = FrmMain.GetDescription(xha[piPos]["J_DIALOG"].ToString().Trim(), xge);
-            xjz[piRow]["J_ACCOUNT"] = FrmMain.GetDescription(xha[piPos]["J_ACCOUNT"].ToString().Trim(), xgd);
-            xjz[piRow]["J_MOVEMENT"] = xha[piPos]["J_MOVEMENT"];
-            xjz[piRow]["J_PRINTLINE"] = xha[piPos]["J_PRINTLINE"];
-            xjz[piRow].EndEdit();
+            dvInventoryOrderR[piRow]["TRANSID"] = xha[piPos]["TRANSID"];
+            dvInventoryOrderR[piRow]["J_DATE"] = xha[piPos]["J_DATE"];
+            dvInventoryOrderR[piRow]["J_PACKET"] = FrmMain.GetDescription(xha[piPos]["J_PACKET"].ToString().Trim(), xgf);
+            dvInventoryOrderR[piRow]["J_COMMENT"] = FrmMain.GetDescription(xha[piPos]["J_DIALOG"].ToString().Trim(), xge);
+            dvInventoryOrderR[piRow]["J_ACCOUNT"] = FrmMain.GetDescription(xha[piPos]["J_ACCOUNT"].ToString().Trim(), xgd);
+            dvInventoryOrderR[piRow]["J_MOVEMENT"] = xha[piPos]["J_MOVEMENT"];
+            dvInventoryOrderR[piRow]["J_PRINTLINE"] = xha[piPos]["J_PRINTLINE"];
+            dvInventoryOrderR[piRow].EndEdit();
             for (int cc = 0; cc < xei.Count; cc++)
             {
                 psSerial = xei[cc]["I_SERIAL"].ToString();
@@ -615,9 +615,9 @@ namespace LorveNia
             double pfStock2 = 0;
             int piLineId = 0;
             bool blNew = true;
-            xdj.Parameters["I_SERIAL"].Value = psSerial;
-            xdj.Parameters["WH_ID"].Value = psWH;
-            xed = xdj.ExecuteReader();
+            pMyOdbcCommandOtherInfo.Parameters["I_SERIAL"].Value = psSerial;
+            pMyOdbcCommandOtherInfo.Parameters["WH_ID"].Value = psWH;
+            xed = pMyOdbcCommandOtherInfo.ExecuteReader();
             if (xed.Read())
             {
                 try
