@@ -11,11 +11,11 @@ namespace LorveNia
             this.adbb = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.adbo = new DevExpress.XtraGrid.Columns.GridColumn();
             this.adbp = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.adbq = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.NetAmtR = new DevExpress.XtraGrid.Columns.GridColumn();
             this.adbr = new DevExpress.XtraGrid.Columns.GridColumn();
             this.adbs = new DevExpress.XtraGrid.Columns.GridColumn();
             this.adbu = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            this.adbt = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.NetAmtZ = new DevExpress.XtraGrid.Columns.GridColumn();
             this.addh = new DevExpress.XtraGrid.Columns.GridColumn();
             this.addi = new DevExpress.XtraGrid.Columns.GridColumn();
             this.adba = new DevExpress.XtraGrid.GridControl();
@@ -112,7 +112,7 @@ namespace LorveNia
             this.adcs = new System.Data.DataView();
             this.adej = new DevExpress.XtraGrid.Columns.GridColumn();
             this.adek = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            this.adel = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.TaxAmt = new DevExpress.XtraGrid.Columns.GridColumn();
             this.adem = new DevExpress.XtraGrid.Columns.GridColumn();
             this.aden = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.adeo = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -133,7 +133,7 @@ namespace LorveNia
             this.adcy = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.adcz = new DevExpress.XtraGrid.Columns.GridColumn();
             this.adda = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            this.addb = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.DiscAmt = new DevExpress.XtraGrid.Columns.GridColumn();
             this.addc = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.adaz = new System.Windows.Forms.Button();
             this.addn = new LorveNia.AccPanel();
@@ -148,7 +148,7 @@ namespace LorveNia
             this.addv = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.adec = new System.Data.DataView();
             this.addw = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.addx = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.BaseAmt = new DevExpress.XtraGrid.Columns.GridColumn();
             this.addy = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.addz = new DevExpress.XtraGrid.Columns.GridColumn();
             this.adad = new System.Windows.Forms.TabPage();
@@ -252,10 +252,10 @@ namespace LorveNia
             this.adbb.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.adbo,
             this.adbp,
-            this.adbq,
+            this.NetAmtR,
             this.adbr,
             this.adbs,
-            this.adbt,
+            this.NetAmtZ,
             this.addh,
             this.addi});
             this.adbb.GridControl = this.adba;
@@ -281,16 +281,16 @@ namespace LorveNia
             this.adbp.VisibleIndex = 1;
             this.adbp.Width = 175;
             // 
-            // 欄位物件 - adbq
+            // 欄位物件 - NetAmtR
             // 
-            this.adbq.Caption = "出貨倉庫";
-            this.adbq.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.adbq.FieldName = "OutWarehouse";
-            this.adbq.ImageAlignment = System.Drawing.StringAlignment.Far;
-            this.adbq.Name = "adbq";
-            this.adbq.Visible = true;
-            this.adbq.VisibleIndex = 2;
-            this.adbq.Width = 35;
+            this.NetAmtR.Caption = "出貨倉庫";
+            this.NetAmtR.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.NetAmtR.FieldName = "OutWarehouse";
+            this.NetAmtR.ImageAlignment = System.Drawing.StringAlignment.Far;
+            this.NetAmtR.Name = "adbq";
+            this.NetAmtR.Visible = true;
+            this.NetAmtR.VisibleIndex = 2;
+            this.NetAmtR.Width = 35;
             // 
             // 欄位物件 - adbr
             // 
@@ -324,16 +324,16 @@ namespace LorveNia
             this.adbu.NullText = "";
             this.adbu.ValueMember = "CurrID";
             // 
-            // 欄位物件 - adbt
+            // 欄位物件 - NetAmtZ
             // 
-            this.adbt.Caption = "單據類別";
-            this.adbt.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.adbt.FieldName = "RequisitionType";
-            this.adbt.ImageAlignment = System.Drawing.StringAlignment.Far;
-            this.adbt.Name = "adbt";
-            this.adbt.Visible = true;
-            this.adbt.VisibleIndex = 5;
-            this.adbt.Width = 36;
+            this.NetAmtZ.Caption = "單據類別";
+            this.NetAmtZ.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.NetAmtZ.FieldName = "RequisitionType";
+            this.NetAmtZ.ImageAlignment = System.Drawing.StringAlignment.Far;
+            this.NetAmtZ.Name = "adbt";
+            this.NetAmtZ.Visible = true;
+            this.NetAmtZ.VisibleIndex = 5;
+            this.NetAmtZ.Width = 36;
             // 
             // 欄位物件 - addh
             // 
@@ -1352,7 +1352,7 @@ namespace LorveNia
             this.adeg.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.adeh,
             this.adej,
-            this.adel,
+            this.TaxAmt,
             this.adem,
             this.adeo,
             this.adep,
@@ -1434,18 +1434,18 @@ namespace LorveNia
             this.adek.NullText = "";
             this.adek.ValueMember = "ID";
             // 
-            // 欄位物件 - adel
+            // 欄位物件 - TaxAmt
             // 
-            this.adel.Caption = "數量";
-            this.adel.FieldName = "Qty";
-            this.adel.Name = "adel";
-            this.adel.OptionsColumn.AllowFocus = false;
-            this.adel.OptionsColumn.ReadOnly = true;
-            this.adel.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.TaxAmt.Caption = "數量";
+            this.TaxAmt.FieldName = "Qty";
+            this.TaxAmt.Name = "adel";
+            this.TaxAmt.OptionsColumn.AllowFocus = false;
+            this.TaxAmt.OptionsColumn.ReadOnly = true;
+            this.TaxAmt.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Custom, "Qty", "{0:#,###,###,##0.00}", "{0:#,##0}")});
-            this.adel.Visible = true;
-            this.adel.VisibleIndex = 3;
-            this.adel.Width = 107;
+            this.TaxAmt.Visible = true;
+            this.TaxAmt.VisibleIndex = 3;
+            this.TaxAmt.Width = 107;
             // 
             // 欄位物件 - adem
             // 
@@ -1577,7 +1577,7 @@ namespace LorveNia
             this.adcv,
             this.adcx,
             this.adcz,
-            this.addb});
+            this.DiscAmt});
             this.adcu.GridControl = this.adct;
             this.adcu.Name = "adcu";
             this.adcu.OptionsNavigation.EnterMoveNextColumn = true;
@@ -1654,16 +1654,16 @@ namespace LorveNia
             this.adda.ValueMember = "ID";
             this.adda.EditValueChanged += new System.EventHandler(this.DetailEditing);
             // 
-            // 欄位物件 - addb
+            // 欄位物件 - DiscAmt
             // 
-            this.addb.Caption = "匯率";
-            this.addb.ColumnEdit = this.addc;
-            this.addb.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.addb.FieldName = "Rate";
-            this.addb.ImageAlignment = System.Drawing.StringAlignment.Far;
-            this.addb.Name = "addb";
-            this.addb.Visible = true;
-            this.addb.VisibleIndex = 3;
+            this.DiscAmt.Caption = "匯率";
+            this.DiscAmt.ColumnEdit = this.addc;
+            this.DiscAmt.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.DiscAmt.FieldName = "Rate";
+            this.DiscAmt.ImageAlignment = System.Drawing.StringAlignment.Far;
+            this.DiscAmt.Name = "addb";
+            this.DiscAmt.Visible = true;
+            this.DiscAmt.VisibleIndex = 3;
             // 
             // 控制器物件 - addc
             // 
@@ -1746,7 +1746,7 @@ namespace LorveNia
             this.adds,
             this.addu,
             this.addw,
-            this.addx,
+            this.BaseAmt,
             this.addz,
             this.adea});
             styleFormatCondition1.Appearance.BackColor = System.Drawing.Color.Red;
@@ -1831,19 +1831,19 @@ namespace LorveNia
             this.addw.OptionsColumn.AllowFocus = false;
             this.addw.OptionsColumn.ReadOnly = true;
             // 
-            // 欄位物件 - addx
+            // 欄位物件 - BaseAmt
             // 
-            this.addx.Caption = "數量";
-            this.addx.ColumnEdit = this.addy;
-            this.addx.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.addx.FieldName = "Qty";
-            this.addx.ImageAlignment = System.Drawing.StringAlignment.Far;
-            this.addx.Name = "addx";
-            this.addx.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.BaseAmt.Caption = "數量";
+            this.BaseAmt.ColumnEdit = this.addy;
+            this.BaseAmt.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.BaseAmt.FieldName = "Qty";
+            this.BaseAmt.ImageAlignment = System.Drawing.StringAlignment.Far;
+            this.BaseAmt.Name = "addx";
+            this.BaseAmt.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.addx.Visible = true;
-            this.addx.VisibleIndex = 2;
-            this.addx.Width = 187;
+            this.BaseAmt.Visible = true;
+            this.BaseAmt.VisibleIndex = 2;
+            this.BaseAmt.Width = 187;
             // 
             // 控制器物件 - addy
             // 

@@ -73,10 +73,8 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn adbn { get => gridColumn11; set => gridColumn11 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn adbo { get => gridColumn12; set => gridColumn12 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn adbp { get => gridColumn13; set => gridColumn13 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn adbq { get => NetAmtR; set => NetAmtR = value; }
         private DevExpress.XtraGrid.Columns.GridColumn adbr { get => gridColumn14; set => gridColumn14 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn adbs { get => gridColumn15; set => gridColumn15 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn adbt { get => NetAmtZ; set => NetAmtZ = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit adbu { get => repositoryItemLookUpEdit1; set => repositoryItemLookUpEdit1 = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit adbv { get => repositoryItemLookUpEdit2; set => repositoryItemLookUpEdit2 = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit adbw { get => repositoryItemLookUpEdit3; set => repositoryItemLookUpEdit3 = value; }
@@ -110,7 +108,6 @@ namespace LorveNia
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit adcy { get => repositoryItemLookUpEdit7; set => repositoryItemLookUpEdit7 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn adcz { get => gridColumn22; set => gridColumn22 = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit adda { get => repositoryItemLookUpEdit8; set => repositoryItemLookUpEdit8 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn addb { get => DiscAmt; set => DiscAmt = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit addc { get => repositoryItemTextEdit5; set => repositoryItemTextEdit5 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn addd { get => gridColumn23; set => gridColumn23 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn adde { get => gridColumn24; set => gridColumn24 = value; }
@@ -132,7 +129,6 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn addu { get => gridColumn28; set => gridColumn28 = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit addv { get => repositoryItemLookUpEdit9; set => repositoryItemLookUpEdit9 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn addw { get => gridColumn29; set => gridColumn29 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn addx { get => BaseAmt; set => BaseAmt = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit addy { get => repositoryItemTextEdit7; set => repositoryItemTextEdit7 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn addz { get => NetAmt; set => NetAmt = value; }
         private DevExpress.XtraGrid.Columns.GridColumn adea { get => gridColumn30; set => gridColumn30 = value; }
@@ -146,7 +142,6 @@ namespace LorveNia
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit adei { get => repositoryItemLookUpEdit10; set => repositoryItemLookUpEdit10 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn adej { get => gridColumn32; set => gridColumn32 = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit adek { get => repositoryItemLookUpEdit11; set => repositoryItemLookUpEdit11 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn adel { get => TaxAmt; set => TaxAmt = value; }
         private DevExpress.XtraGrid.Columns.GridColumn adem { get => gridColumn33; set => gridColumn33 = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit aden { get => repositoryItemCheckEdit2; set => repositoryItemCheckEdit2 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn adeo { get => gridColumn34; set => gridColumn34 = value; }
@@ -177,7 +172,6 @@ namespace LorveNia
         private System.Windows.Forms.PictureBox adfn { get => pictureBox1; set => pictureBox1 = value; }
 
         // Fields that the other pieces name by short names, joined by their one type and use.
-        private FrmSplash acts { get => _FrmSplash; set => _FrmSplash = value; }
         private RepAccount actt { get => _objAccount; set => _objAccount = value; }
         private System.Data.Odbc.OdbcDataReader acwi { get => _odrTable; set => _odrTable = value; }
         private System.Data.DataRowView acwo { get => _drvSearchRow; set => _drvSearchRow = value; }
@@ -193,14 +187,11 @@ namespace LorveNia
             public GridView ory => p.viewPopup;
         }
         private GeneralPurpose acwr { get => GenPur; set => GenPur = value; }
-        private GridCheckMarksSQ acws { get => _GroupCheckQR; set => _GroupCheckQR = value; }
 
         // Fields the other pieces use by short names; those the constructor also reads join its fields
         // (the ones it tracks positions and sizes with); the rest have their type from their use.
         private int acxt { get => _intSelectedTab; set => _intSelectedTab = value; }
         private int acxu { get => _intCurrentRow; set => _intCurrentRow = value; }
-        private int acxw { get => _intCurrentRowR; set => _intCurrentRowR = value; }
-        private int acxx { get => _intCurrentRowRR; set => _intCurrentRowRR = value; }
         private OdbcCommand actu = new OdbcCommand(), actv = new OdbcCommand(), actw = new OdbcCommand(), actx = new OdbcCommand(), acty = new OdbcCommand(), actz = new OdbcCommand(), acua = new OdbcCommand(), acub = new OdbcCommand();
         private OdbcCommand acuc = new OdbcCommand(), acuh = new OdbcCommand(), acui = new OdbcCommand(), acuj = new OdbcCommand(), acuk = new OdbcCommand(), acum = new OdbcCommand(), acun = new OdbcCommand(), acup = new OdbcCommand();
         private OdbcCommand acur = new OdbcCommand(), acus = new OdbcCommand(), acut = new OdbcCommand(), acuu = new OdbcCommand(), acuv = new OdbcCommand(), acux = new OdbcCommand(), acva = new OdbcCommand(), acvb = new OdbcCommand();

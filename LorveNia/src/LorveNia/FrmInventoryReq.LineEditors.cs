@@ -850,7 +850,7 @@ public partial class FrmInventoryReq : MDIForm
     private void OnResetSerialClick(object e, EventArgs g)
     {
         this.ResetSerialRows(this.acyd);
-        this.acws.pbIsSelectAll = false;
+        this._GroupCheckQR.pbIsSelectAll = false;
     }
 
     /// <summary>
@@ -920,7 +920,7 @@ public partial class FrmInventoryReq : MDIForm
     {
         object value = this.acwn[this.BindingContext[this.acwn].Position]["Item"];
         this.LoadSerialList(value);
-        GridCheckMarksSQ gridCheckMarksSQ = this.acws;
+        GridCheckMarksSQ gridCheckMarksSQ = this._GroupCheckQR;
         gridCheckMarksSQ.pbIsEdit = false;
         this.acxv = 4;
         FrmMain.pdTimeStamp = this.acwr.GetTimeStamp();
@@ -1000,7 +1000,7 @@ public partial class FrmInventoryReq : MDIForm
         // AcceptChanges makes the loaded rows count as unchanged rather than added.
         this.aczu.InventorySerialQDetail.AcceptChanges();
         this.addq.DataSource = this.adeb;
-        this.acws.pbIsSelectAll = true;
+        this._GroupCheckQR.pbIsSelectAll = true;
     }
 
     private bool ApplySerialSelection()
@@ -1013,29 +1013,29 @@ public partial class FrmInventoryReq : MDIForm
 
         // The serial Reference is looked up in adec. When found, the row takes that serial's full
         // available quantity.
-        int num = this.adec.Find(this.adeb[this.acxx]["Reference"]);
+        int num = this.adec.Find(this.adeb[this._intCurrentRowRR]["Reference"]);
         if (num != -1)
         {
-            this.adeb[this.acxx]["FromLocation"] = this.adec[num]["FromLocation"];
-            this.adeb[this.acxx]["OrderNo"] = this.adec[num]["OrderNo"];
-            this.adeb[this.acxx]["Selected"] = false;
-            this.adeb[this.acxx]["Modify"] = true;
-            this.adeb[this.acxx]["Qty"] = this.adec[num]["QtyAvailable"];
-            this.adeb[this.acxx]["QtyAvailable"] = this.adec[num]["QtyAvailable"];
-            this.adeb[this.acxx].EndEdit();
+            this.adeb[this._intCurrentRowRR]["FromLocation"] = this.adec[num]["FromLocation"];
+            this.adeb[this._intCurrentRowRR]["OrderNo"] = this.adec[num]["OrderNo"];
+            this.adeb[this._intCurrentRowRR]["Selected"] = false;
+            this.adeb[this._intCurrentRowRR]["Modify"] = true;
+            this.adeb[this._intCurrentRowRR]["Qty"] = this.adec[num]["QtyAvailable"];
+            this.adeb[this._intCurrentRowRR]["QtyAvailable"] = this.adec[num]["QtyAvailable"];
+            this.adeb[this._intCurrentRowRR].EndEdit();
             result = true;
         }
         else
         {
             // An unmatched reference leaves the row marked as Selected and shows the not-found
             // message.
-            this.adeb[this.acxx]["Selected"] = true;
+            this.adeb[this._intCurrentRowRR]["Selected"] = true;
             this.acwr.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Reocord_Founded);
         }
 
         if (this.adeb.Count == 0)
         {
-            this.acxx = -1;
+            this._intCurrentRowRR = -1;
         }
 
         return result;
@@ -1051,9 +1051,9 @@ public partial class FrmInventoryReq : MDIForm
             return;
         }
 
-        if (this.acws.pbIsEdit)
+        if (this._GroupCheckQR.pbIsEdit)
         {
-            this.acwu = this.acws.pbIsEdit;
+            this.acwu = this._GroupCheckQR.pbIsEdit;
         }
 
         if (this.acww || this.acwu)

@@ -37,8 +37,8 @@ namespace LorveNia
             if (this.acxt == 1)
             {
                 // In mode 1 the check-mark helper is bound to the grid and its columns. In the
-                // other mode an empty helper is created, so acws is never null.
-                this.acws = new GridCheckMarksSQ(this.addr, Conversions.ToString(36219), "At", Conversions.ToString(70930), this.addt, this.adds, this.adeb);
+                // other mode an empty helper is created, so _GroupCheckQR is never null.
+                this._GroupCheckQR = new GridCheckMarksSQ(this.addr, Conversions.ToString(36219), "At", Conversions.ToString(70930), this.addt, this.adds, this.adeb);
             }
             else
             {
@@ -46,7 +46,7 @@ namespace LorveNia
                 // edited when acxt is not 1.
                 this.adds.Visible = false;
                 this.adds.OptionsColumn.ReadOnly = true;
-                this.acws = new GridCheckMarksSQ();
+                this._GroupCheckQR = new GridCheckMarksSQ();
             }
             this._GroupCheckR = new GridCheckMarksSR(this.adeg, Conversions.ToString(36219), this.aden, this.adem, this.aczx);
             FrmMain.SetGridViewFont(this.adfc);
@@ -93,7 +93,7 @@ namespace LorveNia
             // followed by a Refresh so the splash repaints while loading is still blocking the
             // thread.
             FrmSplash.piProgress = 30;
-            this.acts.Refresh();
+            this._FrmSplash.Refresh();
             if (FrmMain.pbIsJob)
             {
                 this.acwr.SetComboBoxData(Conversions.ToString(30124), this.acys);
@@ -141,7 +141,7 @@ namespace LorveNia
             this.actu.CommandText = Conversions.ToString(501966);
 
             FrmSplash.piProgress = 40;
-            this.acts.Refresh();
+            this._FrmSplash.Refresh();
             // The connection is opened only when it is closed, so a connection already open
             // elsewhere is reused rather than opened twice.
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
@@ -173,7 +173,7 @@ namespace LorveNia
             this.adah.DataSource = this.acyx;
 
             FrmSplash.piProgress = 70;
-            this.acts.Refresh();
+            this._FrmSplash.Refresh();
             this.acye = FrmMain.GetControl(Conversions.ToString(17597));
             this.acyf = FrmMain.GetAccountName(this.acye);
 
@@ -194,7 +194,7 @@ namespace LorveNia
             }
             this.acwi.Close();
             FrmSplash.piProgress = 80;
-            this.acts.Refresh();
+            this._FrmSplash.Refresh();
 
             try
             {
@@ -238,7 +238,7 @@ namespace LorveNia
             // The shared connection is closed once all lookups and tables are loaded. Later code
             // that queries must open it again.
             FrmMain.ConnectionStd.Close();
-            this.acts.Refresh();
+            this._FrmSplash.Refresh();
             Cursor.Current = Cursors.Default;
             // acxd is set before SetGridEnabled and the grid bindings run, so code that checks it sees
             // loading as finished.
@@ -257,13 +257,13 @@ namespace LorveNia
             this.aczk.BringToFront();
             this.SetLastReport();
             FrmSplash.piProgress = 100;
-            this.acts.Refresh();
+            this._FrmSplash.Refresh();
             this._defaultStatusColor = this.BackColor;
             this._changeStatusColor = this.checkBox1.BackColor;
             this._enmRefreshToolbarText = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach;
             this.RefreshToolbar(this._enmRefreshToolbarText);
-            // The splash form is disposed here, so acts must not be refreshed after this point.
-            this.acts.Dispose();
+            // The splash form is disposed here, so _FrmSplash must not be refreshed after this point.
+            this._FrmSplash.Dispose();
             this.aczl.Select();
             // The size handler is attached only after setup. Layout changes made during loading
             // therefore do not trigger it.
@@ -381,10 +381,10 @@ namespace LorveNia
             // and stay consistent when the word list changes.
             this.adbo.Caption = this.adcc.Caption;
             this.adbp.Caption = this.adcd.Caption;
-            this.adbq.Caption = this.adcf.Caption;
+            this.NetAmtR.Caption = this.adcf.Caption;
             this.adbr.Caption = FrmMain.GetWord(Conversions.ToString(47448));
             this.adbs.Caption = this.adcm.Caption;
-            this.adbt.Caption = FrmMain.GetWord(Conversions.ToString(31175));
+            this.NetAmtZ.Caption = FrmMain.GetWord(Conversions.ToString(31175));
             this.addh.Caption = this.addd.Caption;
             this.addi.Caption = this.adde.Caption;
             this.adfg.Caption = FrmMain.GetWord(Conversions.ToString(506329));
@@ -395,7 +395,7 @@ namespace LorveNia
             this.acwp.orx.Caption = FrmMain.GetWord(Conversions.ToString(30988));
             this.adeh.Caption = FrmMain.GetWord(Conversions.ToString(47482));
             this.adej.Caption = FrmMain.GetWord(Conversions.ToString(31098));
-            this.adel.Caption = FrmMain.GetWord(Conversions.ToString(47448));
+            this.TaxAmt.Caption = FrmMain.GetWord(Conversions.ToString(47448));
             this.adeo.Caption = FrmMain.GetWord(Conversions.ToString(47484));
             this.adep.Caption = FrmMain.GetWord(Conversions.ToString(31221));
             this.adfi.Caption = FrmMain.GetWord(Conversions.ToString(47438));
@@ -407,10 +407,10 @@ namespace LorveNia
             this.adcv.Caption = FrmMain.GetWord(Conversions.ToString(47438));
             this.adcx.Caption = FrmMain.GetWord(Conversions.ToString(47424));
             this.adcz.Caption = FrmMain.GetWord(Conversions.ToString(31098));
-            this.addb.Caption = FrmMain.GetWord(Conversions.ToString(31076));
+            this.DiscAmt.Caption = FrmMain.GetWord(Conversions.ToString(31076));
             this.addu.Caption = this.adeh.Caption;
             this.addw.Caption = this.adej.Caption;
-            this.addx.Caption = FrmMain.GetWord(Conversions.ToString(31076));
+            this.BaseAmt.Caption = FrmMain.GetWord(Conversions.ToString(31076));
             this.addz.Caption = FrmMain.GetWord(Conversions.ToString(71391));
             this.addo.Text = FrmMain.GetWord(Conversions.ToString(47478));
             this.addp.Text = this.adaz.Text;

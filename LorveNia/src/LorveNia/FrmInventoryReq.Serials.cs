@@ -807,25 +807,25 @@ namespace LorveNia
 
             // DataView.Find searches on the view's sort key, so adcs must be sorted on the serial
             // column.
-            int index = adcs.Find(aczx[acxw][bv.axad(33428)]);
+            int index = adcs.Find(aczx[_intCurrentRowR][bv.axad(33428)]);
             if (index == -1)
             {
                 // An empty serial returns quietly. Only a serial that was typed but not found
                 // shows a message.
-                if (!string.IsNullOrEmpty(aczx[acxw][bv.axad(33428)].ToString()))
+                if (!string.IsNullOrEmpty(aczx[_intCurrentRowR][bv.axad(33428)].ToString()))
                 {
                     acwr.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Reocord_Founded);
                 }
                 return;
             }
 
-            aczx[acxw][bv.axad(36886)] = adcs[index][bv.axad(36886)];
-            aczx[acxw][bv.axad(33032)] = adcs[index][bv.axad(33032)];
-            aczx[acxw][bv.axad(18279)] = adcs[index][bv.axad(18279)];
-            aczx[acxw][bv.axad(36120)] = adcs[index][bv.axad(36120)];
-            aczx[acxw][bv.axad(17979)] = adcs[index][bv.axad(17979)];
-            aczx[acxw][bv.axad(36219)] = true;
-            aczx[acxw].EndEdit();
+            aczx[_intCurrentRowR][bv.axad(36886)] = adcs[index][bv.axad(36886)];
+            aczx[_intCurrentRowR][bv.axad(33032)] = adcs[index][bv.axad(33032)];
+            aczx[_intCurrentRowR][bv.axad(18279)] = adcs[index][bv.axad(18279)];
+            aczx[_intCurrentRowR][bv.axad(36120)] = adcs[index][bv.axad(36120)];
+            aczx[_intCurrentRowR][bv.axad(17979)] = adcs[index][bv.axad(17979)];
+            aczx[_intCurrentRowR][bv.axad(36219)] = true;
+            aczx[_intCurrentRowR].EndEdit();
             adeg.UpdateCurrentRow();
             // A blank row is added, and focus moves down to it so the next serial can be scanned
             // straight away.
