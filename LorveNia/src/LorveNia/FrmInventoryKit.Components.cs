@@ -598,7 +598,7 @@ namespace LorveNia
             this.btxtKitItemNo.TabIndex = 44;
             this.btxtKitItemNo.Click += new System.EventHandler(this.btxtKitItemNo_Click);
             this.btxtKitItemNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.btxtKitItemNo_KeyDown);
-            this.btxtKitItemNo.Validating += new System.ComponentModel.CancelEventHandler(this.btxtINVOICENO_Validating);
+            this.btxtKitItemNo.Validating += new System.ComponentModel.CancelEventHandler(this.btxtKitItemNo_Validating);
             // 
             // lblDescription
             // 

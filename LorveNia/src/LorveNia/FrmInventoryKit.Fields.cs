@@ -133,7 +133,7 @@ namespace LorveNia
 		// .Save reloads dlz.Inventory and finds the saved item in dmb.
 		private dsInventory dlz => dsInventory1;
 		private System.Data.DataView dma => dvInventoryKit;
-		// The kit item list the header binds: .InvoiceNo moves it to the item typed in btxtKitItemNo (bound to its ITEMNO), .Save finds the saved item in it.
+		// The kit item list the header binds: .KitItemNo moves it to the item typed in btxtKitItemNo (bound to its ITEMNO), .Save finds the saved item in it.
 		private System.Data.DataView dmb => dvInventoryKitItems;
 		private System.Data.DataView dmc = new System.Data.DataView();
 		private System.Data.DataView dmd;
@@ -218,7 +218,7 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand selectPeriodCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand selectToolsCmd = new System.Data.Odbc.OdbcCommand();
 		private string szLastReport;
-		// The current kit's code that the code box gets back before the popup (.Events) and after a lookup (.InvoiceNo, szReclassItemID), as
+		// The current kit's code that the code box gets back before the popup (.Events) and after a lookup (.KitItemNo, szReclassItemID), as
 		// FrmInventoryAdj's number box gets asck back.
 		private string szReportType;
 		// The date ProcessKit posts (.Events:233), where FrmInventoryDis's twin ProcessListTransferWhs posts xuu: the save's

@@ -16,7 +16,7 @@ namespace LorveNia
 	//tao cong thuc kit -> assembly
 	public partial class FrmInventoryKit : MDIForm
 	{
-		private void btxtINVOICENO_Validating(object sender, CancelEventArgs e)
+		private void btxtKitItemNo_Validating(object sender, CancelEventArgs e)
 		{
 			int id = FrmMain.GetRecordPosition(dmb, bv.HMNetLib.NetLib.KM2039, btxtKitItemNo.Text);
 			// Read the typed number before this line puts the previous text back; the lookup must
