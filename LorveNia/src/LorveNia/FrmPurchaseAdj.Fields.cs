@@ -193,21 +193,21 @@ namespace LorveNia
 		private string ankj, ankk, txtInventory, txtVAT, txtOutputSales, txtSalesDiscount, txtCash, txtADS, txtTotalTitle, txtSalesDepartmentTitle, txtOutputSalesTitle, txtADSTitle, txtSalesDiscountTitle, txtCashTitle, ankf, ankg, ankh, anki, anjx, anka, anjy, ankb, ankc, ankd, anjz, anke;
 		private MemoryStream anqv = new MemoryStream();
 		private DataView arlTerm = new DataView(), arlTaxCode = new DataView(), anqt = new DataView(), anmh = new DataView();
-		// The list the toolbar's delete counts on the entry tab before DeleteRecord (.4's DeleteDetailRow) removes its current
+		// The list the toolbar's delete counts on the entry tab before DeleteRecord (.Save's DeleteDetailRow) removes its current
 		// row: the lines anmr.
 		private DataView dvPosted { get { return anmr; } }
 		private ComboBox cboLocalDepartmentID = new ComboBox(), anqr = new ComboBox();
-		// The tab that the toolbar's delete and EditRecord ask for (.3: "index 0 deletes from dvPosted, index 1 from
+		// The tab that the toolbar's delete and EditRecord ask for (.FormLoad: "index 0 deletes from dvPosted, index 1 from
 		// bindingSource2", "the save/restore toolbar is enabled only on the first tab"), as TabControl_SelectedIndexChanged
-		// and the closing ask anlu (.4:588, 659): the designer's one TabControl.
+		// and the closing ask anlu (.Save:588, 659): the designer's one TabControl.
 		private TabControl FultiViewerPosted { get { return TabControl1; } }
 		// The toolbar state the Load sets (toolBar) and the steps go back to after a save, a new record, the first tab.
 		private LorveNiaEnum.RefreshToolbarText aniy { get { return toolBar; } }
 		private Color colorDefault;
-		// The Load restores cboDocumentUpdate's state and the closing saves anqm's (.3:237, .4:587), as FrmPurchaseOrderRG1C's
+		// The Load restores cboDocumentUpdate's state and the closing saves anqm's (.FormLoad:237, .Save:587), as FrmPurchaseOrderRG1C's
 		// Load restores aekr under the key this closing saves (FrmPurchaseOrderRG1C.2.cs:396), whose LoadLabel sets aekr's text
 		// in the slot where this one sets cboDocumentUpdate's, keeping "the checkbox text set in the designer" when there is no
-		// word (FrmPurchaseOrderRG1C.3.cs:149-155, .3:314-316): one check box, the designer's only one, CheckBoxPending.
+		// word (FrmPurchaseOrderRG1C.3.cs:149-155, .FormLoad:314-316): one check box, the designer's only one, CheckBoxPending.
 		private CheckBox cboDocumentUpdate { get { return CheckBoxPending; } }
 		private CheckBox anqm { get { return cboDocumentUpdate; } }
 		private GridColumn gridViewSpecFieldsID = new GridColumn(), gridViewSpecFieldsDiscount = new GridColumn(), gridViewSpecFieldsAmount = new GridColumn(), gridViewSpecFieldsVAT = new GridColumn(), gridViewSpecFieldsNetAmount = new GridColumn(), gridViewSpecFieldsWarehouse = new GridColumn(), gridViewSpecFieldsBranch = new GridColumn(), gridViewSpecFieldsAvailableJob = new GridColumn(), gridViewSpecFieldsJob = new GridColumn(), gridViewSpecFieldsTitle = new GridColumn(), gridViewSpecFieldsBarcode = new GridColumn(), gridViewSpecFieldsQty = new GridColumn(), gridViewSpecFieldsUOM = new GridColumn(), gridViewSpecFieldsCost = new GridColumn(), gridViewOptionGridID = new GridColumn(), gridViewOptionGridDiscount = new GridColumn(), gridViewOptionGridAmount = new GridColumn(), gridViewOptionGridVAT = new GridColumn(), gridViewOptionGridNetAmount = new GridColumn(), gridViewOptionGridWarehouse = new GridColumn(), gridViewOptionGridBranch = new GridColumn(), gridViewOptionGridAvailableJob = new GridColumn(), gridViewOptionGridJob = new GridColumn(), gridViewOptionGridAccount = new GridColumn(), gridViewOptionGridProject = new GridColumn(), gridViewOptionGridAvailableProject = new GridColumn(), gridViewOptionGridPriceCategory = new GridColumn(), gridViewDetailType = new GridColumn(), gridViewDetailLotNo = new GridColumn(), gridViewDetailDepartment = new GridColumn(), gridViewDetailLocation = new GridColumn(), gridViewDetailItemParent = new GridColumn(), gridViewDetailItemDescription = new GridColumn(), gridViewDetailTaxCode = new GridColumn(), gridViewDetailPaymentTerms = new GridColumn(), gridViewDetailOrderSource = new GridColumn(), gridViewDetailReferenceNo = new GridColumn(), gridViewDetailCompany = new GridColumn(), gridViewDetailGarage = new GridColumn(), gridViewDetailCostCenter = new GridColumn(), gridViewDetailModel = new GridColumn(), gridViewDetailSalesID = new GridColumn(), gridViewTypeID = new GridColumn(), anpr = new GridColumn(), anpt = new GridColumn(), anpm = new GridColumn(), anpo = new GridColumn();
@@ -216,7 +216,7 @@ namespace LorveNia
 		private GridView gridViewSpecFields = new GridView(), gridViewOptionGrid = new GridView(), gridViewDetail = new GridView();
 		private XtraReport frmSync = new XtraReport();
 		private TextBox anmv = new TextBox();
-		// The panel the Load brings to front (.3:211): the designer's one panel, AccPanel1 (the entry tab's).
+		// The panel the Load brings to front (.FormLoad:211): the designer's one panel, AccPanel1 (the entry tab's).
 		private Panel panel1 { get { return AccPanel1; } }
 		private LorveNiaEnum.RefreshToolbarText toolBar;
 		private ArrayList comboBox1List = new ArrayList();

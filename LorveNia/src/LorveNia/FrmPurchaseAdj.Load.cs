@@ -120,7 +120,7 @@ namespace LorveNia
 			this.SaveData();
 		}
 
-		// The toolbar's delete runs DeleteRecord on the entry tab and DeleteRecordPosted on the second (.3:562-588): .4's two
+		// The toolbar's delete runs DeleteRecord on the entry tab and DeleteRecordPosted on the second (.FormLoad:562-588): .Save's two
 		// delete steps, which nothing else calls, by the grids they focus in the first-commit designer: DeleteDetailRow's
 		// GridView3 (anpf) is on TabPage1's GridControl2, DeleteMasterRow's GridControl1 (anna, annb) on TabPage2.
 		private void DeleteRecord() { this.DeleteDetailRow(); }
