@@ -3,12 +3,12 @@ namespace LorveNia
 {
     public partial class FrmPurchaseCan
     {
-        // .4's name of the save's period number, which .7's UpdateTransactionAmount reads as nin (its dQty column),
+        // .Cancel's name of the save's period number, which .Ledger's UpdateTransactionAmount reads as nin (its dQty column),
         // as FrmSalesInvoiceCan's save keeps GetAccountPeriod in mmi for its balance column.
         private int AccountPeriod { get { return this.nin; } set { this.nin = value; } }
-        // .4's Confirm is the twin FrmSalesInvoiceCan's SetChangedState line for line (FrmSalesInvoiceCan.3.cs:67):
+        // .Cancel's Confirm is the twin FrmSalesInvoiceCan's SetChangedState line for line (FrmSalesInvoiceCan.3.cs:67):
         // its two flags are the ones the twin sets there (mmc false, mly true), which the twin's CheckSaveChanges
-        // and ResetForm read and reset as .5's ConfirmSaveChanges and ClearForm do nih and nid (and mlz, nie); its
+        // and ResetForm read and reset as .Records's ConfirmSaveChanges and ClearForm do nih and nid (and mlz, nie); its
         // status test is the twin's test of its tab control's page (mof, nkw here) and its confirm label the
         // twin's mom, label4 in both classes' declaration order (nld here). The save clears IsCanceled where the
         // twin's clears mmc.
@@ -20,7 +20,7 @@ namespace LorveNia
         private bool IsCanceled { get { return this.nih; } set { this.nih = value; } }
         private bool IsConfirming { get { return this.nid; } set { this.nid = value; } }
         private bool IsFirst;
-        // The .4 piece's name of the save's go-on flag, which the other pieces call nig.
+        // The .Cancel piece's name of the save's go-on flag, which the other pieces call nig.
         private bool IsSavingToSP { get { return this.nig; } set { this.nig = value; } }
         private bool IsViewOnly;
         private GeneralPurpose LorveNiaMessageBox = new GeneralPurpose();
@@ -78,7 +78,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcDataReader OdbcReader { get { return this.nhv; } set { this.nhv = value; } }
         // The document amount FormUpdate stores in the header's column 97854, a Double in ntn's OdbcCommand2.
         private double OrderID;
-        // .4's names of the toolbar state, the toolbar handler's colour and its delete choice are the ones the Load and
+        // .Cancel's names of the toolbar state, the toolbar handler's colour and its delete choice are the ones the Load and
         // ShowMainPanel set (nhx, nhy, nio), as the twin's save ends on mls, its toolbar handler restores mlt and
         // switches on mmj, which its Load and mwl set at the same places.
         private LorveNia.LorveNiaEnum.RefreshToolbarText RefreshText => this.nhx;
@@ -90,12 +90,12 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker TxtOrderDate => this.dateTimePicker1;
         private System.Windows.Forms.TextBox TxtOrderNo => this.textBox1;
         private System.Windows.Forms.DateTimePicker TxtReceiveDate = new System.Windows.Forms.DateTimePicker();
-        // FormUpdate fills 17979, 49854 and 40268 of it: ntn's OdbcCommand45 (nhn), which .7's UpdatePurchaseOrderMain runs.
+        // FormUpdate fills 17979, 49854 and 40268 of it: ntn's OdbcCommand45 (nhn), which .Ledger's UpdatePurchaseOrderMain runs.
         private System.Data.Odbc.OdbcCommand UpdateCommand_Temp { get { return this.nhn; } }
-        // .4's names of the save's views and grid: the header row it reads at the binding position is nlh
-        // (Purchase, read so by .5), as the twin FrmSalesInvoiceCan's save reads moy (Sales); the lines
+        // .Cancel's names of the save's views and grid: the header row it reads at the binding position is nlh
+        // (Purchase, read so by .Records), as the twin FrmSalesInvoiceCan's save reads moy (Sales); the lines
         // it walks and unbinds from grdItems during the save are nhz (PurchaseDetail), which ClearForm
-        // likewise unbinds from noq and puts back; .7's nno, read at the binding position for the
+        // likewise unbinds from noq and puts back; .Ledger's nno, read at the binding position for the
         // document's number and date, is the same header (the twin's NewTransaction reads moy there).
         private System.Data.DataView aCANItemsView { get { return this.nhz; } }
         private System.Windows.Forms.TextBox cbCodec = new System.Windows.Forms.TextBox();
@@ -106,28 +106,28 @@ namespace LorveNia
         private System.Windows.Forms.TextBox cbUnit2 = new System.Windows.Forms.TextBox();
         private System.Data.Odbc.OdbcCommand cmDOPrintList = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cmSelectIESub = new System.Data.Odbc.OdbcCommand();
-        // .8's serial balance read and stock-out update are the two commands ntn sets up one after the other
+        // .StockOut's serial balance read and stock-out update are the two commands ntn sets up one after the other
         // and no other piece runs: OdbcCommand36 (item first, then three codes) and OdbcCommand35 (two
-        // quantities and the row's number, its text chosen by the document type as .8's new and edit steps).
+        // quantities and the row's number, its text chosen by the document type as .StockOut's new and edit steps).
         private System.Data.Odbc.OdbcCommand cmSiO { get { return this.OdbcCommand36; } }
         private System.Data.Odbc.OdbcCommand cmUpDO { get { return this.OdbcCommand35; } }
         private System.Windows.Forms.TabControl cmbStatus => this.tabControl1;
-        // Weak: .4's linked-order close fills only the row number; of ntn's three commands with that one
+        // Weak: .Cancel's linked-order close fills only the row number; of ntn's three commands with that one
         // parameter (39, 42, 49), OdbcCommand49 is the one set up right before OdbcCommand50, which the same
         // step runs next (cmdUpdateLinkedOrder).
         private System.Data.Odbc.OdbcCommand cmdCloseLinkedOrder { get { return this.OdbcCommand49; } }
-        // The commands only .4 runs are ntn's that no other piece runs, each by the parameter list its step
+        // The commands only .Cancel runs are ntn's that no other piece runs, each by the parameter list its step
         // fills: OdbcCommand28 the order line insert (the same twenty-one), OdbcCommand43 the quantity update
         // (50447 and the row number), OdbcCommand10 the condition update (employee, 110836, date, row number;
         // its 36219 preset), OdbcCommand50 the linked order update (employee, date, row number; 36219 preset),
         // OdbcCommand30 the credit-note line update (305216, date, 63693, 53548).
         private System.Data.Odbc.OdbcCommand cmdInsertOrderItem { get { return this.OdbcCommand28; } }
-        // .4's balance read and write are the pair .7's UpdateTransactionAmount runs the same way (the read's
+        // .Cancel's balance read and write are the pair .Ledger's UpdateTransactionAmount runs the same way (the read's
         // text built with the period column, no parameters; then the write): ngk (OdbcCommand16, no text nor
-        // parameters in ntn) and ngm; the reader .4 reads it with is .7's nhv.
+        // parameters in ntn) and ngm; the reader .Cancel reads it with is .Ledger's nhv.
         private System.Data.Odbc.OdbcCommand cmdSelectAccountBalance { get { return this.ngk; } }
-        // The seven commands .4's stock steps enlist in the save's transaction are the seven that
-        // .6's Stock/FirstCostDiff and .7's UpdatePO run without enlisting them (UpdatePO enlists ngi).
+        // The seven commands .Cancel's stock steps enlist in the save's transaction are the seven that
+        // .Stock's Stock/FirstCostDiff and .Ledger's UpdatePO run without enlisting them (UpdatePO enlists ngi).
         private System.Data.Odbc.OdbcCommand cmdSelectItemsLocal { get { return this.ngf; } }
         // Weak: the open quantity read fills only the row number before OdbcCommand43 updates it; ntn sets
         // OdbcCommand42 up right after OdbcCommand43.
@@ -138,9 +138,9 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cmdStockInServing { get { return this.ngq; } }
         private System.Data.Odbc.OdbcCommand cmdStockOut { get { return this.ngg; } }
         private System.Data.Odbc.OdbcCommand cmdStockOutServing { get { return this.ngp; } }
-        // The balance update whose text .4 builds from the period column: ntn's OdbcCommand18 (ngm), the one
+        // The balance update whose text .Cancel builds from the period column: ntn's OdbcCommand18 (ngm), the one
         // command with that list (employee, period, total, year balances, date, row number) and no text,
-        // which .7's UpdateTransactionAmount likewise gives its text before running it.
+        // which .Ledger's UpdateTransactionAmount likewise gives its text before running it.
         private System.Data.Odbc.OdbcCommand cmdUpdateAccountBalance { get { return this.ngm; } }
         private System.Data.Odbc.OdbcCommand cmdUpdateCondition { get { return this.OdbcCommand10; } }
         // Weak: the credit-note header update fills only the row number; OdbcCommand39 is the one of ntn's
@@ -156,7 +156,7 @@ namespace LorveNia
         private System.Data.DataRowView currentHeader;
         private System.Data.Odbc.OdbcDataReader dbrReader;
         private DevExpress.XtraGrid.Views.Grid.GridView dgvProductList = new DevExpress.XtraGrid.Views.Grid.GridView();
-        // .8's own set for the expense serials: GetInventoryExpenseDetail alone fills it and shows it (dvIESub on grIESub).
+        // .StockOut's own set for the expense serials: GetInventoryExpenseDetail alone fills it and shows it (dvIESub on grIESub).
         private dsInventory dsingexp = new dsInventory();
         private System.Data.DataTable dtDOListTransection = new System.Data.DataTable();
         private System.Windows.Forms.DateTimePicker dtpDateFrom1 = new System.Windows.Forms.DateTimePicker();
@@ -166,12 +166,12 @@ namespace LorveNia
         private System.Data.DataView dvViewExp = new System.Data.DataView();
         private DevExpress.XtraGrid.GridControl grIESub = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraGrid.GridControl grdItems { get { return this.noq; } }
-        // .8's name of the save's go-on flag (nig): its writes run only while it is set, its failures clear it.
+        // .StockOut's name of the save's go-on flag (nig): its writes run only while it is set, its failures clear it.
         private bool iAdd { get { return this.nig; } set { this.nig = value; } }
-        // .4's save searches it by the line's item (4542) for the item's unit, as the twin's save searches mox,
-        // the one item view its cost steps also search: .6's nlg.
+        // .Cancel's save searches it by the line's item (4542) for the item's unit, as the twin's save searches mox,
+        // the one item view its cost steps also search: .Stock's nlg.
         private System.Data.DataView itemSearchView { get { return this.nlg; } }
-        // .8's size step (the twin's bInvoice_Validated) sets the list page's splitter under lbStock: the twin's
+        // .StockOut's size step (the twin's bInvoice_Validated) sets the list page's splitter under lbStock: the twin's
         // mue there is its list page's from-date caption (label35, lbFromDate), here label34 (nra below, which
         // LoadLabel gives the from word 11360 as the twin gives mue 4762); spcContainer is the one split container.
         private System.Windows.Forms.Label lbStock => this.label34;
@@ -180,7 +180,7 @@ namespace LorveNia
         private int md_Width { get { return this.Iwidth; } }
         private System.Data.Odbc.OdbcCommand nfx = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand nfy = new System.Data.Odbc.OdbcCommand();
-        // The short command names of .5, .6 and .7 are the OdbcCommandN that .3's ntn sets up, in their
+        // The short command names of .Records, .Stock and .Ledger are the OdbcCommandN that .Commands's ntn sets up, in their
         // declaration order (nfz = OdbcCommand5, ...): each step fills the parameters ntn gives the
         // command (ngg the type-dependent list of OdbcCommand12, nhi/nhj the three of 40/41, ...).
         private System.Data.Odbc.OdbcCommand nfz { get { return this.OdbcCommand5; } }
@@ -306,7 +306,7 @@ namespace LorveNia
         // dsInventory1, dsAccount1: nlf, nll and nnn stand at their places in the member order), as the twin
         // FrmSalesInvoiceCan's moo, mpc and mre are its designer's.
         private dsCommon nlf => this.dsCommon1;
-        // The item view that .6's cost steps search by item (as the twin's mox, dvStockLog on Inventory): its
+        // The item view that .Stock's cost steps search by item (as the twin's mox, dvStockLog on Inventory): its
         // table would be nll.Inventory, but nothing names the key it is sorted on (the Load reads only iCode,
         // which the data set's Inventory lacks), so it stays without a table.
         private System.Data.DataView nlg = new System.Data.DataView();
@@ -368,7 +368,7 @@ namespace LorveNia
         private System.Windows.Forms.Button noa => this.button3;
         private System.Windows.Forms.TabPage nob => this.tabPage3;
         // ClearForm empties the lines' table and then noc's: the header (nlh, Purchase), as the sibling
-        // FrmPurchaseCanPO's RestoreRecord clears PurchaseDetail and then Purchase; .7 runs it when a loaded
+        // FrmPurchaseCanPO's RestoreRecord clears PurchaseDetail and then Purchase; .Ledger runs it when a loaded
         // header has no lines.
         private System.Data.DataView noc { get { return this.nlh; } }
         private System.Data.DataView nod = new System.Data.DataView();
@@ -502,8 +502,8 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox tcMain = new System.Windows.Forms.ComboBox();
         private System.Drawing.Color tmpColor => this.nhy;
         private System.Windows.Forms.TextBox txtCur = new System.Windows.Forms.TextBox();
-        // .4's document number box (the save runs only when it holds a number, and writes it) is the number
-        // box the user fills and the lookup and .7's save steps read: nle.
+        // .Cancel's document number box (the save runs only when it holds a number, and writes it) is the number
+        // box the user fills and the lookup and .Ledger's save steps read: nle.
         private System.Windows.Forms.TextBox txtDONo { get { return this.nle; } }
         private System.Windows.Forms.TextBox txtRefCode = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtRefName = new System.Windows.Forms.TextBox();

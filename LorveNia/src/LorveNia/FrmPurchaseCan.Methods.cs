@@ -33,8 +33,8 @@ namespace LorveNia
             this.ShowMainPanel();
         }
 
-        // The size step the Load hooks is .8's FrmPurchaseCan_MaximumSizeChanged, which nothing else calls: the twin
-        // FrmSalesInvoiceCan's Load hooks at the same place .5's bInvoice_Validated, the same body (sizes when the
+        // The size step the Load hooks is .StockOut's FrmPurchaseCan_MaximumSizeChanged, which nothing else calls: the twin
+        // FrmSalesInvoiceCan's Load hooks at the same place .Records's bInvoice_Validated, the same body (sizes when the
         // font has been changed, the list's splitter under its date caption, the combos' text unselected), which
         // its piece likewise declares right before WndProc.
         private void Form5_SizeChanged(object sender, EventArgs e) { this.FrmPurchaseCan_MaximumSizeChanged(sender, e); }
@@ -48,8 +48,8 @@ namespace LorveNia
             }
         }
 
-        // nvm is .7's Rollback_Transaction (the short names follow the pieces' member order: nty is
-        // .5's first method, nut .6's first, nvm the seventeenth of .7), which .6's catches call.
+        // nvm is .Ledger's Rollback_Transaction (the short names follow the pieces' member order: nty is
+        // .Records's first method, nut .Stock's first, nvm the seventeenth of .Ledger), which .Stock's catches call.
         private void nvm(string message) { this.Rollback_Transaction(message); }
 
         private void MessageCommitTransection(string message)
@@ -99,15 +99,15 @@ namespace LorveNia
     {
         private void nug(string documentNo) { this.LoadPurchase(documentNo); }
         private void nuh(string poNo) { this.LoadPurchaseOrder(poNo); }
-        // By the same member order: nwb is .8's GetInventoryExpenseDetail, nvo .7's ListInventory, nvp .7's
-        // RefreshGL, ntp .4's Confirm, nua .5's ClearForm, nur .5's ShowMainPanel.
+        // By the same member order: nwb is .StockOut's GetInventoryExpenseDetail, nvo .Ledger's ListInventory, nvp .Ledger's
+        // RefreshGL, ntp .Cancel's Confirm, nua .Records's ClearForm, nur .Records's ShowMainPanel.
         private void nwb(string documentNo) { this.GetInventoryExpenseDetail(documentNo); }
         private void nvo(string documentNo) { this.ListInventory(documentNo); }
         private void nvp(string documentNo) { this.RefreshGL(documentNo); }
         private void ntp() { this.Confirm(); }
         private void nua() { this.ClearForm(); }
-        // ntq is FrmPurchaseCAN.4's FormUpdate, the save (.4's ten methods are nto..ntx, between .3's ntn
-        // and .5's nty), as FrmSalesInvoiceCan's CheckSaveChanges saves through multibatchsave.
+        // ntq is FrmPurchaseCan.Cancel's FormUpdate, the save (.Cancel's ten methods are nto..ntx, between .Commands's ntn
+        // and .Records's nty), as FrmSalesInvoiceCan's CheckSaveChanges saves through multibatchsave.
         private void ntq() { this.FormUpdate(); }
         private void nur() { this.ShowMainPanel(); }
 
@@ -115,37 +115,37 @@ namespace LorveNia
         private void ClearLocks() { this.aCANItemsView.RowFilter = ""; this.itemSearchView.RowFilter = ""; }
         private void Confirm_Update() { this.IsConfirming = false; }
         // The toolbar's Restore and the save's end run MovingNext_First where the twin's toolbar handler and save run
-        // ResetForm (FrmSalesInvoiceCan.3.cs:33, :432), whose body is .5's ClearForm; the twin's Delete removes a
-        // serial line (mmj 2, vDGridCellDelete) or a stock line (3, vMasterDel) where .4 runs IntDel_Record and
-        // IntDelete_Record: .5's DeleteSerialGridRow and DeleteListGridRow, the same bodies, which .5 declares
+        // ResetForm (FrmSalesInvoiceCan.3.cs:33, :432), whose body is .Records's ClearForm; the twin's Delete removes a
+        // serial line (mmj 2, vDGridCellDelete) or a stock line (3, vMasterDel) where .Cancel runs IntDel_Record and
+        // IntDelete_Record: .Records's DeleteSerialGridRow and DeleteListGridRow, the same bodies, which .Records declares
         // right before ClearForm as .3 of the twin declares its two right before ResetForm.
         private void MovingNext_First() { this.ClearForm(); }
-        // .8's stock-out by serial is FrmSalesInvoiceCan's DeductStock (the balance check, the message, the
+        // .StockOut's stock-out by serial is FrmSalesInvoiceCan's DeductStock (the balance check, the message, the
         // update by the row's number) and its _Back RestoreStock (only the row's presence checked); the twin's
         // save runs them at these places: third step of the new path and second of the third, second of the edit path.
         private void Insert_tSales_OrderItems() { this.UpdateDataOut(); }
         // The save's accounting step (run when FrmMain.pbIsUpdateAC), on the new path and on the edit
-        // path: .7's ledger reversal, over the document's orders and over the one document.
+        // path: .Ledger's ledger reversal, over the document's orders and over the one document.
         private void Update_Invoice() { this.SaveLedger(); }
         private void Update_Invoice2() { this.SaveLedger1(); }
-        // The stock card of the document (the InventoryCS rows ListInventory loads into nnz) is stamped by .7's
+        // The stock card of the document (the InventoryCS rows ListInventory loads into nnz) is stamped by .Ledger's
         // UpdateSerialNo; FormUpdate has already moved the stock itself (UpdateStockOut) before this step.
         private void Update_stock_Card() { this.UpdateSerialNo(); }
-        // The supplier's balance by the document amount: .7's UpdateTransactionAmount, at the place and with the
+        // The supplier's balance by the document amount: .Ledger's UpdateTransactionAmount, at the place and with the
         // shape of FrmSalesInvoiceCan's mww(amount, account) (three balances, the period's column, by voucher id).
         private void UpdateInventory(double amount, string account) { this.UpdateTransactionAmount(amount, account); }
         private void UpdateInventoryEdit() { this.UpdateDataOut_Back(); }
-        // After the balance step the twin runs mwx and mwy, declared right after mww as .7 declares
+        // After the balance step the twin runs mwx and mwy, declared right after mww as .Ledger declares
         // UpdateCancelTransaction and UpdateCoreLcation right after UpdateTransactionAmount.
         private void UpdateTable_aiv_invoice() { this.UpdateCancelTransaction(); }
         // FrmSalesInvoiceCan's save runs here UpdateInventoryDocs, or ApplyDeliveryQtyToSalesDetail and
-        // UpdateSalesDetailQty, before its mlj: their twins in .7 are UpdatePurchaseOrderMain, DeletePOSub and
+        // UpdateSalesDetailQty, before its mlj: their twins in .Ledger are UpdatePurchaseOrderMain, DeletePOSub and
         // UpdateRetunedQty, before UpdateCommand_Temp.
         private void UpdateTable_aiv_invoice2() { this.UpdatePurchaseOrderMain(); }
         private void Update_tSales_Order_Series() { this.UpdateCoreLcation(); }
         private void UpdateTemp() { this.DeletePOSub(); }
         private void UpdateTempItems() { this.UpdateRetunedQty(); }
-        // .4's stock steps are .6's and .7's under their word names (same parameter lists): the new
+        // .Cancel's stock steps are .Stock's and .Ledger's under their word names (same parameter lists): the new
         // path's FirstCostDiff and lot Stock fill OdbcCommand12's list that ntn gives for every type but
         // 2, the edit path's Stock the one it gives for type 2; UpdatePO reads OdbcCommand13 by item
         // and location, as UpdateStockOut passes them.
