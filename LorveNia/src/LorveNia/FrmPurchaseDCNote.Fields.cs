@@ -43,12 +43,12 @@ namespace LorveNia
         private System.Drawing.Color cBackColor;
         private System.Drawing.Color cDefaultBackColor => checkboxColor;
         private GeneralPurpose cGenPur = new GeneralPurpose();
-        // .3's and .4's number box (txtNoteNo, cboDocNo) is the designer's number combo cboRef, where FrmSalesDCNote's
+        // .Save's and .FieldEvents's number box (txtNoteNo, cboDocNo) is the designer's number combo cboRef, where FrmSalesDCNote's
         // same steps read its zpl (txt_refnbr, "cboRefNbr" at the same place): the toolbar's save and delete (.2:112, 122),
         // the add (.2:300-304), the save (.2:337, 473, 562), the cancel (.2:881, 907), AutoGenNumber and CheckChangeCode
         // (.3:232, 292).
         private System.Windows.Forms.ComboBox cboDocNo => this.cboRef;
-        // .3's edit, .4's tab and status steps and .2's Load and resize read the form's tab control under four names
+        // .Save's edit, .FieldEvents's tab and status steps and .FormLoad's Load and resize read the form's tab control under four names
         // (cboMode, tabControl1, cmbPrintStyle, csk): the designer's tabHeaderArea, where FrmSalesDCNote's same steps
         // read its zph (Name "tabControl1", the same three-page tab control): EditRecord (.2:251), the closing (.2:1007),
         // RefreshButtonStatus and ChangeLabelText (.3:135, 165), the Load's 1-then-0 toggle before its line tabs'
@@ -72,7 +72,7 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker cldBillDate2 = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker cldDeliveryDate = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker cldDueDate = new System.Windows.Forms.DateTimePicker();
-        // .2's Load fills these as FrmPurchaseCanPO's Load fills its designer's combos and rate box at the same places
+        // .FormLoad's Load fills these as FrmPurchaseCanPO's Load fills its designer's combos and rate box at the same places
         // (FrmPurchaseCanPO.cs:2534, 2544-2549, 2567-2570, 2611-2612, 2691-2692): cboHeader1-4 in groupBox2 with the
         // currency 96524, allocation, sub-job 30124 and item 29784 lists, cboOther1-2 in groupBox4 with the sale type
         // 30117 and bank account lists, cboDelivery's five statuses in grpDelivery, txtHeader8 (editable with currencies,
@@ -85,7 +85,7 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox cmbSaleType => this.cboTotalUnit;
         private System.Windows.Forms.ComboBox cmbStatus => this.cboShopAddress;
         private System.Windows.Forms.ComboBox cmbSubJob => this.cboTaxOption3;
-        // The save's commands (.3, .5) are the commands .2's showCombo gives the connection, text and
+        // The save's commands (.Save, .Journal) are the commands .FormLoad's showCombo gives the connection, text and
         // parameters: each takes there exactly the parameters its step fills. cmdDetail (SaveAdvT) is
         // odbcCommand1, cmdDeliveryNote (Update_Outstanding) odbcCommand3, cmdItemRead (Save_ItemCost's
         // reader, the item key alone) odbcCommandLoadVatCode, cmdItemCost odbcCommand4, cph/cpi/cpj
@@ -204,27 +204,27 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cpo = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cpp = new System.Data.Odbc.OdbcCommand();
         // The list refresh's (btnRefresh, LoadPurchaseReport) report lines and headers are the two two-date commands
-        // .2's showCombo sets up and no other step runs (17551, 17541): as FrmSalesDCNote's refresh (zyy) reads its
+        // .FormLoad's showCombo sets up and no other step runs (17551, 17541): as FrmSalesDCNote's refresh (zyy) reads its
         // header list through zmm and its lines through zml, set up header first, cpr is odbcCommand10 (set up
         // first) and cpq odbcCommand9. The refresh fills them under other names (@BeginDate, @EndDate), so it stops there.
         private System.Data.Odbc.OdbcCommand cpq { get => odbcCommand9; set => odbcCommand9 = value; }
         private System.Data.Odbc.OdbcCommand cpr { get => odbcCommand10; set => odbcCommand10 = value; }
         private System.Data.Odbc.OdbcCommand cps = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader cpt;
-        // .5's note lines and header are .3's: the ledger lines (CreateJournal) read the line account
+        // .Journal's note lines and header are .Save's: the ledger lines (CreateJournal) read the line account
         // (19815) that SaveAdvT writes from dvDetail, and the header's account, department and location
         // (97968, 20400, 18393) that the save sets and writes on dvHeader.
         private System.Data.DataView cpy { get => dvDetail; set => dvDetail = value; }
         private System.Data.DataRowView cpz;
         private GeneralPurpose cqa = new GeneralPurpose();
-        // The editing flag read beside cqc (.5/.6's edit steps): Record_Edit's mbEditRecord, as FrmSalesDCNote's zmx.
+        // The editing flag read beside cqc (.Journal/.Details's edit steps): Record_Edit's mbEditRecord, as FrmSalesDCNote's zmx.
         private bool cqb => mbEditRecord;
-        // The new-record flag (.6's number dialogs, .5/.6's edit steps): Record_Add's mbNewRecord, as
+        // The new-record flag (.Details's number dialogs, .Journal/.Details's edit steps): Record_Add's mbNewRecord, as
         // FrmSalesDCNote's zmy (set by its add, read by its number dialogs and beside zmx in the same steps).
         private bool cqc => mbNewRecord;
         private bool cqe;
-        // .5's save flag: cleared by SaveLog on a failed write and tested before each of .5's writes,
-        // as .3's mbSaveOk is by ErrorRollBack and .3's writes.
+        // .Journal's save flag: cleared by SaveLog on a failed write and tested before each of .Journal's writes,
+        // as .Save's mbSaveOk is by ErrorRollBack and .Save's writes.
         private bool cqh { get => mbSaveOk; set => mbSaveOk = value; }
         private bool cqj;
         private bool cqk;
@@ -234,8 +234,8 @@ namespace LorveNia
         private int cqq => initialHeight;
         private int cqr => initialWidth;
         private int cqt => this.BindingContext[this.cpy].Position;
-        // The account period of the note's date, whose balance column .5's UpdateAccountBalance
-        // updates: the period .3's save reads for the date (miPeriodCheck) and checks before writing.
+        // The account period of the note's date, whose balance column .Journal's UpdateAccountBalance
+        // updates: the period .Save's save reads for the date (miPeriodCheck) and checks before writing.
         private int cqv { get => miPeriodCheck; set => miPeriodCheck = value; }
         private double cqw;
         private double cqy;
@@ -254,23 +254,23 @@ namespace LorveNia
         private string crn;
         private string cro;
         private string crp;
-        // .6's resize steps hide csk while the size changes and show it again after (ResizeEnd, Activated, the
+        // .Details's resize steps hide csk while the size changes and show it again after (ResizeEnd, Activated, the
         // delayed ShowTabs of a move), as FrmPurchaseRT's do with its tab control: the designer's form-filling
         // tab control.
         private System.Windows.Forms.TabControl csk => this.tabHeaderArea;
         // The number combo's menu (contextMenuRef on cboRef) has the two items that FrmPurchaseRT's and
         // FrmSalesDCNote's number menus have, captioned with the same words (48842, 48844: lblField32 and
-        // lblField33 in LoadLabel); .6's last- and missing-number dialogs take their titles from them (czc,
+        // lblField33 in LoadLabel); .Details's last- and missing-number dialogs take their titles from them (czc,
         // czd) and write the chosen number into the number combo (cso).
         private System.Windows.Forms.ComboBox cso => this.cboRef;
         private System.Windows.Forms.TextBox csp = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox csu = new System.Windows.Forms.TextBox();
         private System.Data.DataView csx { get => dvHeader; set => dvHeader = value; }
         private System.Data.DataView csy = new System.Data.DataView();
-        // Left its own: .6's steps that fill it read the other model's tables and columns (PURCHASE_2,
+        // Left its own: .Details's steps that fill it read the other model's tables and columns (PURCHASE_2,
         // PURCHASEDETAIL_2, PNU, UN) and clear the lines before that query, which finds nothing here.
         private dsInventory ctb = new dsInventory();
-        // One check box under three names: .5's ctd and .2's lblAddNewCusomer are .3/.4's chkTaxOnTotal, as
+        // One check box under three names: .Journal's ctd and .FormLoad's lblAddNewCusomer are .Save/.FieldEvents's chkTaxOnTotal, as
         // FrmSalesDCNote's zqa stands in all three places (ReCalculateTotal .3:848, LoadLabel .cs:302/305, AddNewRecord
         // .2:309, CalculateTotal .3:678).
         private System.Windows.Forms.CheckBox ctd => this.chkTaxOnTotal;
@@ -295,10 +295,10 @@ namespace LorveNia
         private System.Windows.Forms.TextBox cvi = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.DateTimePicker cvq => this.dtpEndDate;
         private System.Windows.Forms.DateTimePicker cvr => this.dtpStartDate;
-        // The note's ledger lines that .5's CreateJournal adds and SaveJournal writes: the designer's
+        // The note's ledger lines that .Journal's CreateJournal adds and SaveJournal writes: the designer's
         // view of dsAccount1.GLTran, which nothing else uses.
         private System.Data.DataView cvt { get => dvGLTran; set => dvGLTran = value; }
-        // The grid .6's SetGridEnabled turns on and off: the designer's lines grid, as FrmSalesDCNote's zzu
+        // The grid .Details's SetGridEnabled turns on and off: the designer's lines grid, as FrmSalesDCNote's zzu
         // turns its lines grid (ztv, DetailGridControl) on and off.
         private DevExpress.XtraGrid.GridControl cwz => this.grdInvoiceDetail;
         private DevExpress.XtraGrid.Views.Grid.GridView cxa = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -321,9 +321,9 @@ namespace LorveNia
         private LorveNia.LorveNiaEnum.RefreshToolbarText defaultToolbarText => sRefreshButtonText;
         private System.Data.DataRowView drvCurrent;
         private System.Data.DataRowView drvHeader;
-        // .4's note lines and header (ResetForm clears them, QuerySaveData counts the lines, SumCalculate and the
+        // .FieldEvents's note lines and header (ResetForm clears them, QuerySaveData counts the lines, SumCalculate and the
         // number steps write their amount, discount, tax and number columns 18336, 16512, 17250, 16555, 17172,
-        // 40268, 18157) are .3's dvDetail and dvHeader, which read and write the same columns.
+        // 40268, 18157) are .Save's dvDetail and dvHeader, which read and write the same columns.
         private System.Data.DataView dsData => this.dvDetail;
         private System.Data.DataView dsDocument => this.dvHeader;
         private System.Data.DataView dsLookup = new System.Data.DataView();
@@ -371,7 +371,7 @@ namespace LorveNia
         private System.Data.DataView dvVendorList;
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider errProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
         private GeneralPurpose formHelper = new GeneralPurpose();
-        // The lines grid (.3's save, .4's reset and totals), the second line page's grid and the list grid (the
+        // The lines grid (.Save's save, .FieldEvents's reset and totals), the second line page's grid and the list grid (the
         // toolbar's print, preview and sheet), where FrmSalesDCNote's same steps use ztv (DetailGridControl: SaveRecord
         // .2:435/555, CancelRecord .2:883/909, CalculateTotal .3:719), zva (DetailSOGridControl, .3:720) and zsv
         // (detailGridControl, under the list page zse's caption, .2:153, 169, 197).
@@ -384,7 +384,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.GridControl gridControlSummary => this.grdInvoiceDetailSerial;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView8 = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Views.Grid.GridView gridView9 = new DevExpress.XtraGrid.Views.Grid.GridView();
-        // .4's layout step is FrmSalesDCNote's SaveRestoreGridLayout line for line (.3:35-60: zsx, zsw, ztw, zvb, the
+        // .FieldEvents's layout step is FrmSalesDCNote's SaveRestoreGridLayout line for line (.3:35-60: zsx, zsw, ztw, zvb, the
         // first two kept as defaults): the list grid's main and level views, the lines view and the second page's view.
         // The save's and delete's lines view (gvDetail) is the delete's ztw (.2:847-857).
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewData => this.gridViewReturnDetail;
@@ -409,7 +409,7 @@ namespace LorveNia
         private System.Windows.Forms.Label lblAddressId;
         private System.Windows.Forms.Label lblCity;
         private System.Windows.Forms.Label lblDescription;
-        // .4's totals (TextBoxClear, SumCalculate; FrmSalesDCNote's ClearTotals and CalculateTotal write its ztp, zto, ztn,
+        // .FieldEvents's totals (TextBoxClear, SumCalculate; FrmSalesDCNote's ClearTotals and CalculateTotal write its ztp, zto, ztn,
         // ztm at the same places, .3:189-192, 704-718) are the designer's total strip: the value labels under the
         // captions Tax, Discount, Subtotal and Total.
         private System.Windows.Forms.Label lblDiscountAmount => this.lblDiscountValue;
@@ -424,7 +424,7 @@ namespace LorveNia
         // date's (48700, zsj, beside the due date picker) lblState and the document date's (48698, zsb, beside
         // the picker above it) lblPostDate.
         private System.Windows.Forms.Label lblField1 => this.lblReferenceNo;
-        // .2's Load and LoadLabel are FrmPurchaseCanPO's line for line (FrmPurchaseCanPO.cs:2502-2512, 2698-2743, the
+        // .FormLoad's Load and LoadLabel are FrmPurchaseCanPO's line for line (FrmPurchaseCanPO.cs:2502-2512, 2698-2743, the
         // same words in the same order), whose designer lays out the same pages: its lblHeader1-11 in groupBox2, lblOther1-4
         // in groupBox4, lblRemark on the page, lblDelivery in grpDelivery, the total captions lblSummary1-4, grpDelivery
         // and chkHeader are at the places of the designer's labels, captions, group box and check box that these are.
@@ -503,9 +503,9 @@ namespace LorveNia
         private System.Windows.Forms.Label lblVendor;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit locationRepositoryItemLookUpEdit = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private GeneralPurpose mGeneral = new GeneralPurpose();
-        // .3's names for .5's discount (cqy) and tax (cqz) totals: the save writes them to the header
+        // .Save's names for .Journal's discount (cqy) and tax (cqz) totals: the save writes them to the header
         // beside the total and the tax to the party row (17172), where FrmSalesDCNote's save writes its
-        // discount (znu) and VAT (znv), which its totals step zeroes with the total as .5's does.
+        // discount (znu) and VAT (znv), which its totals step zeroes with the total as .Journal's does.
         private double mRecNo { get => cqz; set => cqz = value; }
         private double mTransNo { get => cqy; set => cqy = value; }
         private bool mbDetailChanged;
@@ -519,7 +519,7 @@ namespace LorveNia
         private bool mbShowError;
         private bool mbToolbarActive;
         private System.Drawing.Color mcBackColor => cBackColor;
-        // .3's names for .5's note total (cqw) and exchange rate (crc). The save refuses a zero total,
+        // .Save's names for .Journal's note total (cqw) and exchange rate (crc). The save refuses a zero total,
         // writes it to the header and the party row, keeps it (mdLastAccPeriod) and passes it to the
         // vendor's balance (Update_Vendor), and keeps the rate non-zero, at the places where
         // FrmSalesDCNote's save does the same with its total (zns, kept as znt; zyl) and rate (zny).
@@ -620,7 +620,7 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox txtNoteNo => this.cboRef;
         private System.Windows.Forms.TextBox txtPriceClassId;
         private System.Windows.Forms.TextBox txtRefNbr;
-        // .3's remark (the header's and the party row's) is .4's tbxRemark, which TextBoxClear empties: FrmSalesDCNote's zrt
+        // .Save's remark (the header's and the party row's) is .FieldEvents's tbxRemark, which TextBoxClear empties: FrmSalesDCNote's zrt
         // in the same three places (UpdateMovement .2:619, UpdateMember .2:790, ClearTotals .3:195).
         private System.Windows.Forms.TextBox txtRemark => this.tbxRemark;
         private System.Windows.Forms.TextBox txtShipAddr;

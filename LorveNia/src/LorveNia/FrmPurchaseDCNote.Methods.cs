@@ -51,15 +51,15 @@ namespace LorveNia
         private void cboRef_Validating(object sender, CancelEventArgs e) { this.tbxDocumentNoValidating(sender, e); }
         private void TabPage_Paint(object sender, PaintEventArgs e) { this.generalPurpose.PaintTab(sender, e); }
         private void DatePicker_DropDown(object sender, EventArgs e) { this.NoAction(sender, e); }
-        // The tab control's Click runs .4's tab step (tabControl1_SelectedIndexChanged), as FrmSalesDCNote's designer wires
-        // its zph's Click to zxd, .3's RefreshButtonStatus by the declaration order (zwz, zxa, zxb, zxc, zxd, zxe, zxf =
+        // The tab control's Click runs .FieldEvents's tab step (tabControl1_SelectedIndexChanged), as FrmSalesDCNote's designer wires
+        // its zph's Click to zxd, .Save's RefreshButtonStatus by the declaration order (zwz, zxa, zxb, zxc, zxd, zxe, zxf =
         // SaveRestoreGridLayout ... ClearTotals), the same step line for line.
         private void tabHeaderArea_Click(object sender, EventArgs e) { this.tabControl1_SelectedIndexChanged(sender, e); }
         private void gridViewInvoiceDetail_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { this.GridView_CustomDrawCell(sender, e); }
         private void FrmPurchaseDCNote_Activated(object sender, EventArgs e) { this.RefreshFormState(); }
         private void FrmPurchaseDCNote_Shown(object sender, EventArgs e) { this.RefreshFormState(); }
         private void FrmPurchaseDCNote_ResizeEnd(object sender, EventArgs e) { this.ResetSize(sender, e); }
-        // .6's Form_SizeChanged is the Move step of the twins: FrmPurchaseOrderHis's designer wires its same-bodied
+        // .Details's Form_SizeChanged is the Move step of the twins: FrmPurchaseOrderHis's designer wires its same-bodied
         // Form_SizeChanged to Move, FrmPurchaseRT's Move runs thisNumber (the same delayed show of the tabs).
         private void FrmPurchaseDCNote_Move(object sender, EventArgs e) { this.Form_SizeChanged(sender, e); }
         // FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
@@ -67,7 +67,7 @@ namespace LorveNia
         private void menuItemNew_Click(object sender, EventArgs e) { this.Record_Add(); }
         private void menuItemEdit_Click(object sender, EventArgs e) { this.Record_Edit(); }
         private void btnRefresh_Click(object sender, EventArgs e) { this.LoadPurchaseReport(); this.dak(); }
-        // .5's click step of the query button (declared after SaveLog, as FrmSalesDCNote's zyv follows zyu).
+        // .Journal's click step of the query button (declared after SaveLog, as FrmSalesDCNote's zyv follows zyu).
         private void btnVendorQuery_Click(object sender, EventArgs e) { this.ctlButtonOK_Click(sender, e); }
         private void dataView2_PositionChanged(object sender, EventArgs e) { this.GridViewDocFocusRowChanged(); }
         private void dataView3_PositionChanged(object sender, EventArgs e) { this.GridViewDocFocusRowChanged(); }
@@ -83,7 +83,7 @@ namespace LorveNia
         private void CheckThenSaveChange() { this.QuerySaveData(); }
         private void StartEditing() { if (!this.IsAddNew && !this.IsEdit) this.Record_Edit(); }
         private bool Validate_NewNumber() { return this.SearchValidateDocNoRe(); }
-        // The pieces' names for .4's TextBoxClear and .6's SetGridEnabled, as FrmSalesDCNote runs its ClearTotals
+        // The pieces' names for .FieldEvents's TextBoxClear and .Details's SetGridEnabled, as FrmSalesDCNote runs its ClearTotals
         // (zxf) and its lines grid's switch (zzu) in the same places: the Load (zxf, zzu(false)), edit and
         // add (zzu(true)) and the cancel (zzu(false), zxf).
         private void PrepareForm() { this.TextBoxClear(); }
@@ -94,12 +94,12 @@ namespace LorveNia
         // Turns the designer-wired editor handlers on or off while records load.
         private void AssignAllActionAndEventHandler(bool assign) { this.IsFormReady = assign; }
 
-        // .3's name, in the New step, for .4's TextBoxClear: FrmSalesDCNote's add step, the same step
+        // .Save's name, in the New step, for .FieldEvents's TextBoxClear: FrmSalesDCNote's add step, the same step
         // line for line, clears its totals (zxf, ClearTotals) right after enabling its lines (zzu), as
-        // .4's ResetForm runs TextBoxClear after EnableControls.
+        // .FieldEvents's ResetForm runs TextBoxClear after EnableControls.
         private void SetColumnVechicleSite() { this.TextBoxClear(); }
 
-        // .3's name for .5's SaveLog: the save flag cleared, the transaction rolled back, the error shown.
+        // .Save's name for .Journal's SaveLog: the save flag cleared, the transaction rolled back, the error shown.
         private void ErrorRollBack(string message) { this.SaveLog(message); }
 
         // Runs cmd in the open transaction once for each row of view, each parameter taking the
@@ -120,7 +120,7 @@ namespace LorveNia
         }
 
         // Once per save, right after the rate is made non-zero: the lines' net amounts, contra amounts and
-        // costs in the home currency (.5's CalculateNet, which adds to each line's cost and so runs once),
+        // costs in the home currency (.Journal's CalculateNet, which adds to each line's cost and so runs once),
         // which the ledger lines (CreateJournal) post; FrmSalesDCNote's save converts its totals by its
         // rate at the same place (zyf).
         private void Save_PurchaseD() { this.CalculateNet(); }
