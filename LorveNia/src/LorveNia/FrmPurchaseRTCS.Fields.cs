@@ -157,12 +157,12 @@ namespace LorveNia
         private System.Windows.Forms.TextBox ahco => txtPayment1;
         private System.Windows.Forms.TextBox ahcp => txtPayment2;
         // The header's dates: ahdi, ahdj are FrmPurchaseRT's aasg, aash (its AddNew sets both, its period check and the
-        // due-date step read aasg, its save writes 57324, 98009, 32655 from aasg, aash, aath as -Code.cs:733-736 from
+        // due-date step read aasg, its save writes 57324, 98009, 32655 from aasg, aash, aath as FrmPurchaseRTCS.Save.cs:733-736 from
         // ahdi, ahdj, ahee); aasg sits at (131,96) tab 5 as dtpDueDate, aash at (131,39) tab 2 as dtpDate, aath at
         // (261,68) tab 4 without tab stop as dtpReceiveDate, with the same handlers (the designer's names mislead).
         private System.Windows.Forms.DateTimePicker ahdi => dtpDueDate;
         private System.Windows.Forms.DateTimePicker ahdj => dtpDate;
-        // The print step's rows, its print-all box and its layout list: FrmPurchaseRT's twin step (.7) fills aasi
+        // The print step's rows, its print-all box and its layout list: FrmPurchaseRT's twin step (FrmPurchaseRT.PrintData) fills aasi
         // (POReport), reads aasj and aask, which sit in the detail splitter's second panel as the designer's
         // chkDetailOption and cboDetailOption sit here (third and fifth control, same sizes).
         private System.Data.DataView ahdk => dvPOReport;
@@ -175,7 +175,7 @@ namespace LorveNia
         /// <summary>The serial grid's rows (the designer's dvInventorySerial), under the names the pieces use.</summary>
         private System.Data.DataView ahdo => dvInventorySerial;
         private System.Windows.Forms.ComboBox ahdq => cboTax;
-        // The rate box ahpg writes, as FrmPurchaseRT's GetExchangeRate writes aasp (FrmPurchaseRT.10.cs:809), at its place.
+        // The rate box ahpg writes, as FrmPurchaseRT's GetExchangeRate writes aasp (FrmPurchaseRT.Post.cs:809), at its place.
         private System.Windows.Forms.TextBox ahdr => txtTaxRate;
         private System.Windows.Forms.CheckBox ahds => chkTaxOption;
         /// <summary>The list the save puts on its first entry when none is chosen (FrmPurchaseRT's cboCurrencyCode aasr, same
@@ -187,10 +187,10 @@ namespace LorveNia
         private System.Windows.Forms.ListBox ahdw => lstVendorAddress;
         private System.Windows.Forms.ComboBox ahea => cboAddressSelect;
         private System.Data.DataView ahec = new System.Data.DataView();
-        // ahee is aath (7.cs's DocDate_ValueChanged sets it from ahdi as FrmPurchaseRT.7.cs:215 sets aath from aasg).
+        // ahee is aath (.Amounts's DocDate_ValueChanged sets it from ahdi as FrmPurchaseRT.PrintData.cs:215 sets aath from aasg).
         private System.Windows.Forms.DateTimePicker ahee => dtpReceiveDate;
         private AccPanel aheg => panelCS;
-        // .10's cost rows stay its own: its steps read another model's columns (f_DefaultCost, f_Account_id, f_ItemNumber,
+        // .Ledger's cost rows stay its own: its steps read another model's columns (f_DefaultCost, f_Account_id, f_ItemNumber,
         // f_Serial) that InventoryCS lacks, and btnCSClose's check (ahps -> ahpt) removes every row whose f_DefaultCost it
         // can't read, so on the cost grid's rows (dvInventoryCS) closing the panel would drop them all.
         private System.Data.DataView aheh = new System.Data.DataView();
@@ -199,8 +199,8 @@ namespace LorveNia
         /// <summary>The lines GetData_Processing loads (PurchaseDetailR) that tbRefresh_Click and AddSelect copy and show in
         /// ahgw: the designer's dvPurchaseDetailR, as FrmSalesRTCS's twin step copies akdb (SalesDetail1) shown in akfm.</summary>
         private System.Data.DataView ahem => dvPurchaseDetailR;
-        /// <summary>The print's data set: .8 loads its PurchaseDetailR and walks the rows as aheo (dsInventoryRData's
-        /// PurchaseDetailR), beside the header rows it adds to ahep, and .7 gives it to the report, as FrmPurchaseRT's
+        /// <summary>The print's data set: .Serials loads its PurchaseDetailR and walks the rows as aheo (dsInventoryRData's
+        /// PurchaseDetailR), beside the header rows it adds to ahep, and .Amounts gives it to the report, as FrmPurchaseRT's
         /// print gives its designer's dsInventoryR (aatv): the designer's dsInventoryRData.</summary>
         private dsInventoryR ahen => dsInventoryRData;
         /// <summary>The printed return's lines and header (the designer's dvReportPurchaseDetailR and dvReportPurchaseR over
@@ -221,7 +221,7 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker ahgq => dtpHistoryTo;
         private System.Windows.Forms.DateTimePicker ahgu => dtpHistoryFrom;
         private DevExpress.XtraGrid.GridControl ahgw => gridHistory;
-        // The totals .6 writes, where frmPurchaseRT.6.cs:893-906 writes aawd..aawg (total, other, discount, tax).
+        // The totals .FieldEvents writes, where FrmPurchaseRT.FieldEvents.cs:893-906 writes aawd..aawg (total, other, discount, tax).
         private System.Windows.Forms.Label ahhi => lblSummaryValue4;
         private System.Windows.Forms.Label ahhj => lblSummaryValue2;
         private System.Windows.Forms.Label ahhk => lblSummaryValue1;
@@ -244,7 +244,7 @@ namespace LorveNia
         /// <summary>The serial grid and its view (the designer's gridSerial, gvSerial).</summary>
         private DevExpress.XtraGrid.GridControl ahkl => gridSerial;
         private DevExpress.XtraGrid.Views.Grid.GridView ahkm => gvSerial;
-        // The serial grid's first column, as FrmPurchaseRT's same step focuses Item (aazl, 9.cs:456).
+        // The serial grid's first column, as FrmPurchaseRT's same step focuses Item (aazl, FrmPurchaseRT.Serials.cs:456).
         private DevExpress.XtraGrid.Columns.GridColumn ahkn => colSerialNo;
         // The last- and missing-number dialogs take their titles from the number menu's items that open them
         // (toolStripMenuItem1 -> tbSaveAS, toolStripMenuItem2 -> tbSearch), as FrmSalesRTCS's dialog takes its
@@ -260,7 +260,7 @@ namespace LorveNia
         private System.Windows.Forms.Button btnCSClose;
         private System.Windows.Forms.Button btnHistoryRefresh;
         // Designer.cs's LoadLabel captions, with the same words, the controls FrmPurchaseRT's LoadLabel captions
-        // (designer.cs:203-300: 96422 aawh, 32296 aaqu, ...): the designer's controls at their places.
+        // (FrmPurchaseRT.FormLoad.cs:203-300: 96422 aawh, 32296 aaqu, ...): the designer's controls at their places.
         private System.Windows.Forms.Label btnQuit => lblSummaryHeader4;
         private System.Windows.Forms.Button btnReference;
         private System.Windows.Forms.CheckBox btnSearchAccuLinx => chkFlag2;
@@ -271,7 +271,7 @@ namespace LorveNia
         private System.Windows.Forms.Button btnVendorInfo;
         private string cbExchangeRate;
         private string cbZone;
-        // The Load (FrmPurchaseRTCS.Designer.cs) is FrmPurchaseRT's (FrmPurchaseRT.designer.cs abar) line for line; the
+        // The Load (FrmPurchaseRTCS.FormLoad.cs) is FrmPurchaseRT's (FrmPurchaseRT.FormLoad.cs abar) line for line; the
         // names it gives the controls FrmPurchaseRT's Load sets are the designer's controls at their places and sizes:
         // aasr, aasy, aaqf, aarp, aask (cboAccLinkSales, cboPeriod, cboSalesRefNo, cboSalesRep, cboSalesVendor), aata,
         // aatb, aato, aats (dateEdit3, 1, 4, 2), aaqv (groupControl4), aaqo (htBillRefTo), aaqa (tabControl1), aaqd
@@ -290,7 +290,7 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox cboSalesRefNo => cboPurchaseNo;
         private System.Windows.Forms.ComboBox cboSalesRep => cboPayment4;
         private System.Windows.Forms.ComboBox cboSalesVendor => cboDetailOption;
-        /// <summary>The number list whose text LoadPurchaseDetail reloads (.6 calls it with ahbh, the designer's cboPurchaseNo).</summary>
+        /// <summary>The number list whose text LoadPurchaseDetail reloads (.FieldEvents calls it with ahbh, the designer's cboPurchaseNo).</summary>
         private System.Windows.Forms.ComboBox cboTableNumber => cboPurchaseNo;
         private System.Windows.Forms.ComboBox cboTax;
         private System.Windows.Forms.CheckBox chkDetailOption;
@@ -467,7 +467,7 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker dtpDueDate;
         private System.Windows.Forms.DateTimePicker dtpHistoryFrom;
         private System.Windows.Forms.DateTimePicker dtpHistoryTo;
-        // .5's load shows the record's dates under its own names, by the save's columns: 98009 ahdj, 57324 ahdi.
+        // .Records's load shows the record's dates under its own names, by the save's columns: 98009 ahdj, 57324 ahdi.
         private System.Windows.Forms.DateTimePicker dtpPostDate => ahdj;
         private System.Windows.Forms.DateTimePicker dtpPurchaseDate => ahdi;
         private System.Windows.Forms.DateTimePicker dtpReceiveDate;

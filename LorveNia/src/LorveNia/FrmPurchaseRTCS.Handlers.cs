@@ -1,5 +1,5 @@
-// The handlers that the designer (FrmPurchaseRTCS.2.cs) wires to the line grids' editors, joined to the
-// pieces' handlers of the same work (piece 12 holds them unwired).
+// The handlers that the designer (FrmPurchaseRTCS.Controls.Designer.cs) wires to the line grids' editors, joined to the
+// pieces' handlers of the same work (.ItemDetail holds them unwired).
 using System;
 
 namespace LorveNia
@@ -56,7 +56,7 @@ namespace LorveNia
         private void repoSerialLookUp_Enter(object sender, EventArgs e) { gridViewS_FormEditorClosing(sender, e); }
         private void repoSerialLookUp_Leave(object sender, EventArgs e) { gridViewS_MouseUp(sender, e); }
         private void btnSerialClose_Click(object sender, EventArgs e) { ControlPanel(); }
-        // The void check box, where FrmPurchaseRT wires aasl's PrintCheckBox_CheckedChanged (abdb): .6's
+        // The void check box, where FrmPurchaseRT wires aasl's PrintCheckBox_CheckedChanged (abdb): .FieldEvents's
         // cbTaxOnTotal_Leave, its body line for line (the print warning on ahdn), and the tabs' click
         // (TabControl_SelectedIndexChanged).
         private void chkVoid_CheckedChanged(object sender, EventArgs e) { cbTaxOnTotal_Leave(sender, e); }
@@ -73,15 +73,15 @@ namespace LorveNia
         // wires its reference box, txtCompanyRef, in the same place to its text boxes' KeyPress).
         private void txtReference_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { TextBox_KeyPress(sender, e); }
         // The constructor's wiring: a move of the returns list (viewGroup) loads the return, as FrmPurchaseRT's
-        // same hook (OnpositionChangedCM) runs NumberComboBox_Changed, whose twin is .6's cbInvoices_Changed;
+        // same hook (OnpositionChangedCM) runs NumberComboBox_Changed, whose twin is .FieldEvents's cbInvoices_Changed;
         // the unit list's keys and double click take the focused unit as the unit picker's do (FrmPurchaseRT's
         // mscPopupContainerQ_KeyDown and _DoubleClick).
         private void M_OnChangeEx(object sender, EventArgs e) { cbInvoices_Changed(sender, e); }
         private void grdForum_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { gridView1_KeyDown(sender, e); }
         private void grdForum_DoubleClick(object sender, EventArgs e) { button1_Click(sender, e); }
         // The buttons beside the reference box and the vendor list, in the places of FrmSalesRTCS's akcv and
-        // akdi (its designer wires akpn, NewDocument_Click, and akqj, tbxReceiptNo_Leave): piece 12's
-        // btnGetNewNumber_Click (the reference box gets a new number) and piece 11's tbRefresh_Click (the
+        // akdi (its designer wires akpn, NewDocument_Click, and akqj, tbxReceiptNo_Leave): .ItemDetail's
+        // btnGetNewNumber_Click (the reference box gets a new number) and .Toolbar's tbRefresh_Click (the
         // lines of the current document are loaded), the same steps line for line.
         private void btnReference_Click(object sender, EventArgs e) { btnGetNewNumber_Click(sender, e); }
         private void btnVendorFind_Click(object sender, EventArgs e) { tbRefresh_Click(sender, e); }

@@ -50,7 +50,7 @@ namespace LorveNia
         /// <summary>Opening a date's calendar counts as the user's touch of the date, as its keys do
         /// (ahpi, which FrmPurchaseRT wires to its dates' DropDown as txtCi_enter).</summary>
         private void DatePicker_DropDown(object sender, EventArgs e) { ahpi(sender, e); }
-        // The dates' handlers in the slots of FrmPurchaseRT's (2.cs:1250-1299): Date_Changed stands where abdj (DocDateChanged)
+        // The dates' handlers in the slots of FrmPurchaseRT's (FrmPurchaseRT.Controls.Designer.cs:1250-1299): Date_Changed stands where abdj (DocDateChanged)
         // does, on the first date's ValueChanged (ahdi) and the second's Leave; dtpDate_ValueChanged where abcq (the flag step,
         // iLocationLeave's body) does, on the second and third dates' ValueChanged.
         private void Date_Changed(object sender, EventArgs e) { DocDate_ValueChanged(sender, e); }
@@ -66,7 +66,7 @@ namespace LorveNia
         private void FrmPurchaseRTCS_BackColorChanged(object sender, EventArgs e) { FrmPurchaseRTCS_LoadEvent(sender, e); }
         /// <summary>Activation and entry run the tab step (the toolbar of the shown tab), show the tabs again
         /// and put the cursor in the number box, as FrmPurchaseRT's activation handler abat does (its abbu,
-        /// TabControl_SelectedIndexChanged, is .5's tabMain_SelectedIndexChanged).</summary>
+        /// TabControl_SelectedIndexChanged, is .Records's tabMain_SelectedIndexChanged).</summary>
         private void FrmPurchaseRTCS_Activated(object sender, EventArgs e)
         {
             tabMain_SelectedIndexChanged(sender, e);
@@ -74,7 +74,7 @@ namespace LorveNia
                 ahbc.Visible = true;
             ahbh.Select();
         }
-        // The form's Shown, ResizeEnd and Move, joined to piece 11's handlers that FrmPurchaseRT wires to
+        // The form's Shown, ResizeEnd and Move, joined to .Toolbar's handlers that FrmPurchaseRT wires to
         // the same events (TabControl_GotFocus, TabControl_VisibleChanged, thisNumber).
         private void FrmPurchaseRTCS_Shown(object sender, EventArgs e) { tbReport_Click(sender, e); }
         private void FrmPurchaseRTCS_ResizeEnd(object sender, EventArgs e) { tbReport_MouseHover(sender, e); }
@@ -82,7 +82,7 @@ namespace LorveNia
         // The number box's key and mouse set agyk, which lets its change restore the record (cbInvoices_Enter).
         private void cboPurchaseNo_KeyDown(object sender, KeyEventArgs e) { ahpk(sender, e); }
         private void cboPurchaseNo_MouseDown(object sender, MouseEventArgs e) { ahpj(sender, e); }
-        // Word names of the Designer.cs and -Code.cs pieces for the other pieces' members.
+        // Word names of the FormLoad.cs and Save.cs pieces for the other pieces' members.
         private void SetToolbarState(LorveNiaEnum.RefreshToolbarText state) { ChangeRefreshText(state); }
         /// <summary>Restore: the pending edit is cancelled and the stored record shown again.</summary>
         private void RefreshDataInScreen() { CancelChanges(); }
@@ -91,7 +91,7 @@ namespace LorveNia
         // The designer's handlers of the order number list, the serial grid and the line grid, joined to
         // the pieces' handlers of the same controls' work.
         // The list's SelectedIndexChanged stands where FrmPurchaseRT wires aaqf's abcd (NumberComboBox_Leave, whose
-        // twin is .6's cbInvoices_Enter, in the same place of .6's order): a pending edit is restored first.
+        // twin is .FieldEvents's cbInvoices_Enter, in the same place of .FieldEvents's order): a pending edit is restored first.
         private void cboPurchaseNo_SelectedIndexChanged(object sender, EventArgs e) { cbInvoices_Enter(sender, e); }
         private void cboPurchaseNo_KeyPress(object sender, KeyPressEventArgs e) { cbInvoices_KeyPress(sender, e); }
         private void cboPurchaseNo_Validating(object sender, System.ComponentModel.CancelEventArgs e) { cbInvoices_Validating(sender, e); }

@@ -8,7 +8,7 @@ namespace LorveNia
     public partial class FrmPurchaseRTCS
     {
         /// <summary>Before the toolbar moves to another record, a pending change is saved or dropped as
-        /// the user answers (piece 5's RestoreRecord, FrmPurchaseRT's PromptSaveChanges).</summary>
+        /// the user answers (.Records's RestoreRecord, FrmPurchaseRT's PromptSaveChanges).</summary>
         private void StopEvent() { RestoreRecord(); }
 
         /// <summary>The record count in the status bar after an add or a delete.</summary>
@@ -27,7 +27,7 @@ namespace LorveNia
         /// <summary>The totals of the lines after a rate change or a reload.</summary>
         private void SumValue() { SubTotal(); }
 
-        // The steps of the load and of add and edit under the Designer.cs and -Code.cs pieces' names, as
+        // The steps of the load and of add and edit under the FormLoad.cs and Save.cs pieces' names, as
         // FrmPurchaseRT's load and AddRecord call theirs (abgh, abbw, abby, abbx, abdk, abbn, abbq, abfj).
         /// <summary>The line grid is enabled while a record is shown, disabled with none.</summary>
         private void RecordView(bool enabled) { SetItemDetailEnabled(enabled); }
@@ -44,7 +44,7 @@ namespace LorveNia
         /// <summary>A resize lays the controls out again, as the screen's VisibleChanged does.</summary>
         private void FormSizeChanged(object sender, System.EventArgs e) { FrmPurchaseRTCS_VisibleChanged(sender, e); }
 
-        // The save's steps under the -Code.cs piece's names, as FrmPurchaseRT's SaveRecord calls its own
+        // The save's steps under the Save.cs piece's names, as FrmPurchaseRT's SaveRecord calls its own
         // (abcf ReserveNumber, abdg CalculateTotals, abdh RefreshData, abbb SaveHeader, abbe
         // UpdateLinkedEntries, abfd saveParent, abbf InsertLedgerEntry, abbg InsertDetailHistory, abek
         // PostRT, abbc SaveDetails): the number is checked for a new record, the totals and amounts are

@@ -1,4 +1,4 @@
-// The unit picker of the line grids (piece 12 fills and reads it): a grid of units with an OK button,
+// The unit picker of the line grids (.ItemDetail fills and reads it): a grid of units with an OK button,
 // shown in a drop-down under the focused cell.
 using System.Windows.Forms;
 using DevExpress.XtraGrid;

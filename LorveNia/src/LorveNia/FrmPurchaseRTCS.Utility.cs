@@ -1,4 +1,4 @@
-// LorveNiaUtility.GeneralPurpose: the named constants FrmPurchaseRTCS.8.cs reads under that name, which
+// LorveNiaUtility.GeneralPurpose: the named constants FrmPurchaseRTCS.Serials.cs reads under that name, which
 // no file holds. The unit document types of a line (a set, its child lines, their parent line) and the
 // empty string the messages put between their words; values from the names and their uses.
 namespace LorveNiaUtility

@@ -531,7 +531,7 @@ namespace LorveNia
         }
 
 
-#if false // repeats FrmPurchaseRTCS_VisibleChanged of FrmPurchaseRTCS.11.cs, which is kept
+#if false // repeats FrmPurchaseRTCS_VisibleChanged of FrmPurchaseRTCS.Toolbar.cs, which is kept
         #region Visible Function
 
         private void FrmPurchaseRTCS_VisibleChanged(object sender, System.EventArgs e)
