@@ -4,10 +4,10 @@ namespace LorveNia
 {
     public partial class FrmPurchaseRT
     {
-        // .9's print step (PrintData_Fill, DSFull) is .8's Query_Trn_Current over every document: it adds the print
+        // .Serials's print step (PrintData_Fill, DSFull) is .PrintPages's Query_Trn_Current over every document: it adds the print
         // headers to aatx (PurchaseR of aatv, which it clears as dsInventoryR1) for the documents (aaqo) with the
         // vendor's address (aatm), then walks the printed lines (aatw, aatv's PurchaseDetailR) and finds their item
-        // in aaqn. .9's serial steps are FrmPurchaseRTCS's ShowSerialDetail and SetSerialAppendRow: the current
+        // in aaqn. .Serials's serial steps are FrmPurchaseRTCS's ShowSerialDetail and SetSerialAppendRow: the current
         // document's vendor (aaqo), the current line (aamn), the vendor's serials InventoryDataView loads into
         // InventorySerial1 (aayu) and the batch grid's serials (aasm).
         private System.Data.DataView ARPayment => aaqn;
@@ -38,7 +38,7 @@ namespace LorveNia
         // (17, 32 parameters), aakp the line update by id (16, 33), aakq the document's lines by number (2, the one text parameter between 16 and
         // 1; weaker: its readers fill it under another model's name, memo_no), aakr the item read by code (1), aakv
         // and aakx the header insert and update (4, 6: 53, 55), aakw the stock line (5, 31), aalb the flags update
-        // by id (36, 7); .10's cost steps: aalc the item's cost read (19), aald (9, 10), aale/aalf/aalg the return
+        // by id (36, 7); .Post's cost steps: aalc the item's cost read (19), aald (9, 10), aale/aalf/aalg the return
         // log read, insert and update (10, 11, 12), aalk/aall/aalm/aaln the PurchaseDetailLog reads by product,
         // product and document, and id (20, 22, 23, 24), aalo (32), aalj (18); aalq the ledger line (14, built by
         // SetInsertCommand as FrmPeriodBFPurchase's same step's tkq is; it gets nothing for the name given), aamd
@@ -445,9 +445,9 @@ namespace LorveNia
         private int bModifyOpt;
         private System.Collections.ArrayList branchAddressCollection = new System.Collections.ArrayList();
         // The combos that Resize (abfj) clears the selection of: where FrmPurchaseRTCS's same step
-        // (FrmPurchaseRTCS.11.cs:185-189) selects ahdm and ahea, the designer's report list cboDetailOption and
+        // (FrmPurchaseRTCS.Toolbar.cs:185-189) selects ahdm and ahea, the designer's report list cboDetailOption and
         // address list cboAddressSelect, this one selects cboVendor and cboCurrency: the report list aask (at
-        // (540,15), 135 wide, the list .12's designReport reads as FrmPurchaseRTCS.11.cs:357 reads ahdm) and the
+        // (540,15), 135 wide, the list .ItemLookup's designReport reads as FrmPurchaseRTCS.Toolbar.cs:357 reads ahdm) and the
         // address list aasy (at (143,17), 149 wide, as cboAddressSelect).
         private System.Windows.Forms.ComboBox cboCurrency => aasy;
         private System.Windows.Forms.ComboBox cboLocation = new System.Windows.Forms.ComboBox();
@@ -506,7 +506,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cusCommand8 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cusCommand9 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader dr;
-        /// <summary>The data set .9's serial steps load (InventorySerial, InventorySerial1): the designer's aaqs, whose
+        /// <summary>The data set .Serials's serial steps load (InventorySerial, InventorySerial1): the designer's aaqs, whose
         /// views aasm and aayu they read, as FrmPurchaseRTCS's twin steps load ahbu (dsInventoryData).</summary>
         private dsInventory dsInvenotry => aaqs;
         /// <summary>The button beside the vendor (aast, btnFilter_click) shows one of the two at the same place: the
@@ -526,7 +526,7 @@ namespace LorveNia
         private bool mbAmend;
         private bool mbCiReady;
         private bool mbDataChange;
-        // .11's txtCi_* flags are the form's, as FrmPurchaseRTCS's same handlers (ahph..ahpk, FrmPurchaseRTCS.10.cs:263-
+        // .Validation's txtCi_* flags are the form's, as FrmPurchaseRTCS's same handlers (ahph..ahpk, FrmPurchaseRTCS.Ledger.cs:263-
         // 301) set and read agyi, agyj, agyk where these set and read mbDataChanged, mdsRows, mdbEditFinish: aanc (set
         // beside every EditRecord call, as agyi beside ahlt's), aand (the dates' flag, as agyj) and aane (as agyk).
         private bool mbDataChanged { get => aanc; set => aanc = value; }
@@ -536,7 +536,7 @@ namespace LorveNia
         // The new-record flag the number dialogs (getNumber, getNumberGR) and the edit steps read: aamu, which
         // AddRecord sets and the save/restore clears (FrmPurchaseRTCS's same steps read agya, its isAdding).
         private bool mbModified => aamu;
-        // The save's success flag that piece 11's writes check and its Show_ErrorMessage (abew) clears: aana, which
+        // The save's success flag that .Validation's writes check and its Show_ErrorMessage (abew) clears: aana, which
         // SaveRecord sets and checks, as FrmSalesRTCS's same step (RollbackWithMessage, akpe) clears ajvy and
         // FrmPurchaseRTCS's (ahpp) agyg.
         private bool mbTransSucceed { get => aana; set => aana = value; }

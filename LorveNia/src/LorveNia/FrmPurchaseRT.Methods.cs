@@ -1,6 +1,6 @@
 // Members of FrmPurchaseRT that its pieces call and no piece holds, written from their callers. The short
-// names follow the declaration order of the original class: abaq (.2, the designer piece), then the pieces
-// .designer, .3, .4, .5, 2.Designer, .6, .7, .8, .9, .10, .11, .12, .13 in that order (public, static and
+// names follow the declaration order of the original class: abaq (.Controls.Designer, the designer piece), then the pieces
+// .FormLoad, .Commands, .Toolbar, .Save, .Records, .FieldEvents, .PrintData, .PrintPages, .Serials, .Post, .Validation, .ItemLookup, .LineCalc in that order (public, static and
 // override methods keep their names); InitCommands is abau, SaveRecord abaz, LoadVoucher abbw,
 // CalculateTotals abdg, RTLogCost abei, setGridEnabled abgh, as their callers need.
 using System.Windows.Forms;
@@ -14,7 +14,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView GridView => aazk;
         private DevExpress.XtraGrid.Columns.GridColumn Item => aazl;
 
-        // A failed save step: .11's Show_ErrorMessage, abew by the declaration order (after abev, .11's Activated),
+        // A failed save step: .Validation's Show_ErrorMessage, abew by the declaration order (after abev, .Validation's Activated),
         // the step FrmSalesRTCS's same save calls at the commit (akpe, RollbackWithMessage) and FrmPurchaseRTCS's
         // UpdateDT at RTLogCost's writes (LogMessage, ahpp).
         private void LogEorro(string msg) { Show_ErrorMessage(msg); }
@@ -113,10 +113,10 @@ namespace LorveNia
         private void Calculation() { RefreshData(); }
         private void RefreshTotal() { Summary(); }
         private void EditValue() { CalculateTotals(); }
-        // Process's print data by tab and choice: DSFull (tab 0, every document) .9's PrintData_Fill; DSNotFull
-        // (tab 0, the document on screen) .8's Query_Trn_Current; DSPartial (another tab, the document chosen
-        // in aatg) .8's Query_Trn_Detail; the two fill aatv's PurchaseR/PurchaseDetailR, which Process hands
-        // to the report. DataFull (another tab, report on aasi) is .8's SendDocument, which fills aasi for the
+        // Process's print data by tab and choice: DSFull (tab 0, every document) .Serials's PrintData_Fill; DSNotFull
+        // (tab 0, the document on screen) .PrintPages's Query_Trn_Current; DSPartial (another tab, the document chosen
+        // in aatg) .PrintPages's Query_Trn_Detail; the two fill aatv's PurchaseR/PurchaseDetailR, which Process hands
+        // to the report. DataFull (another tab, report on aasi) is .PrintPages's SendDocument, which fills aasi for the
         // document chosen in aatg, as DataNotFull does for tab 0's documents.
         private void DSFull() { PrintData_Fill(); }
         private void DSNotFull() { Query_Trn_Current(); }
@@ -139,8 +139,8 @@ namespace LorveNia
         // A move in the returns list loads the return (NumberComboBox_Changed, abcb), as FrmSalesRTCS's same hook runs
         // akmr (SaleId_Changed, .7:457, abcb's body line for line); the number list's SelectedIndexChanged is abcd.
         private void OnpositionChangedCM(object sender, System.EventArgs e) { NumberComboBox_Changed(sender, e); }
-        // The handlers the designer wires by short name, by the declaration order of .6 (abcb..abcg the number list's,
-        // abcq..abcu the lists' and dates', abdj .7's DocDateChanged); the word names of .6 swap "ListCombo" and
+        // The handlers the designer wires by short name, by the declaration order of .FieldEvents (abcb..abcg the number list's,
+        // abcq..abcu the lists' and dates', abdj .PrintData's DocDateChanged); the word names of .FieldEvents swap "ListCombo" and
         // "DatePicker": the lists run abcr/abcs/abct (the aanf flag), the dates abcu and abcq/abdj (the aand flag),
         // as FrmSalesRTCS's lists run ComboBox_KeyDown/_SelectedIndexChanged/_MouseDown and its dates DateValue_KeyDown
         // and OnDateValueChanged (.7:598-645, .8:173), and its number list SaleId_Modified (akmt, = abcd).
@@ -156,7 +156,7 @@ namespace LorveNia
         private GridCheckMarksSR _sel;
         private GridCheckMarksSR sel => _sel ?? (_sel = new GridCheckMarksSR(aazk, "Reconcile", aazr, aazq, InventorySerialDataView));
 
-        /// <summary>The edit format of the amount boxes ("A") of the .11 piece: the program's number format.</summary>
+        /// <summary>The edit format of the amount boxes ("A") of the .Validation piece: the program's number format.</summary>
         private sealed class EditFormat { internal string EditFormatString => FrmMain.pszNumberF0; }
         private sealed class FormInfo
         {
@@ -165,18 +165,18 @@ namespace LorveNia
         }
         private readonly FormInfo mInfo = new FormInfo();
 
-        // The .11 piece's activation steps.
+        // The .Validation piece's activation steps.
         private void controls_gotFocus() { RefreshToolbar(aamk); }
         private void controls_lostFocus() { BindingContext[aaqo].EndCurrentEdit(); }
         private void permit_validating() { mbCiReady = !mbReadOnly; }
-        // txtCi_edit (aben) is FrmPurchaseRTCS's ahph line for line (FrmPurchaseRTCS.10.cs:263-281): where it writes the
-        // chosen value to its row and calls ahpg (GetExchangeRate's twin, FrmPurchaseRTCS.10.cs:243), this calls
+        // txtCi_edit (aben) is FrmPurchaseRTCS's ahph line for line (FrmPurchaseRTCS.Ledger.cs:263-281): where it writes the
+        // chosen value to its row and calls ahpg (GetExchangeRate's twin, FrmPurchaseRTCS.Ledger.cs:243), this calls
         // credit_validating: GetExchangeRate (abem).
         private void credit_validating(string code) { GetExchangeRate(code); }
 
         private void abel(double quantity, string productCode) { UpdateToPT(quantity, productCode); }
 
-        // Handlers that the designer piece (.2) wires, joined to the pieces' handlers for the same controls.
+        // Handlers that the designer piece (.Controls.Designer) wires, joined to the pieces' handlers for the same controls.
         private void abbu(object s, System.EventArgs e) { TabControl_SelectedIndexChanged(s, e); }
         private void abeq(object s, KeyEventArgs e) { txtCi_keyDown(s, e); }
         private void abep(object s, MouseEventArgs e) { txtCi_mouseEnter(s, e); }

@@ -220,8 +220,8 @@ namespace LorveNia
             this.gridColumn40 = new GridColumn();
             this.repositoryItemTextEdit9 = new RepositoryItemTextEdit();
             this.xtraTabPage2 = new DevExpress.XtraTab.XtraTabPage();
-            // GetDetail's grid (piece 11) is likely the tax panel's aayv (it reloads mDataSet.InventoryCS, aatk's table),
-            // but it binds it to piece 11's own mdsDetx, which stays loose: on aayv it would take the panel's rows off.
+            // GetDetail's grid (.Validation) is likely the tax panel's aayv (it reloads mDataSet.InventoryCS, aatk's table),
+            // but it binds it to .Validation's own mdsDetx, which stays loose: on aayv it would take the panel's rows off.
             this.gridControl5 = new GridControl();
             this.gridView6 = new GridView();
             this.gridColumn41 = new GridColumn();
