@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace LorveNia
 {
     // The designer piece of FrmPurchaseReq: it creates the controls and components that
-    // FrmPurchaseReq.cs declares and those the pieces .2 to .6 use, typed from their uses.
+    // FrmPurchaseReq.cs declares and those the pieces .FormLoad to .GridEvents use, typed from their uses.
     public partial class FrmPurchaseReq
     {
         private System.Windows.Forms.Label lblCategory;
@@ -96,10 +96,10 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn colSequence;
         private DevExpress.XtraGrid.Columns.GridColumn colStatus;
         private DevExpress.XtraGrid.Columns.GridColumn colUnit;
-        // The lines' code, quantity and unit columns under .6's names, at FrmInventoryReq's adcc, adcf and the unit
+        // The lines' code, quantity and unit columns under .GridEvents's names, at FrmInventoryReq's adcc, adcf and the unit
         // column: the new line's focus goes to tdh where ProcessItemCode's goes to the code column, the quantity
-        // steps read tdk where OnQtyValidated reads adcf (.12:25 / .6:409) and the cell drawing tests tdk where
-        // gridView1_CustomDrawCell tests adcf (.11:587 / .6:114), the unit popup's choice goes to tdp.
+        // steps read tdk where OnQtyValidated reads adcf (.12:25 / .GridEvents:409) and the cell drawing tests tdk where
+        // gridView1_CustomDrawCell tests adcf (.11:587 / .GridEvents:114), the unit popup's choice goes to tdp.
         private DevExpress.XtraGrid.Columns.GridColumn tdh => colCode;
         private DevExpress.XtraGrid.Columns.GridColumn tdk => colQuantity;
         private DevExpress.XtraGrid.Columns.GridColumn tdm;
@@ -608,8 +608,8 @@ namespace LorveNia
             this.grvWaitBy.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn1, this.gridColumn2, this.gridColumn3, this.gridColumn4 });
             // The lines' item lookup on the code column, as FrmInventoryReq's designer sets adfb over adco with its
             // view adfc (the code, name and quantity columns) and wires it to the pieces' lookup steps (Designer.cs:
-            // 1038, 1048-1081): its Load sets adfc's font where .2 sets gridViewMain's, its item code step reads adco
-            // where .6 reads tdr, its new-value step reads adfc's search text where .6 reads tej's.
+            // 1038, 1048-1081): its Load sets adfc's font where .FormLoad sets gridViewMain's, its item code step reads adco
+            // where .GridEvents reads tdr, its new-value step reads adfc's search text where .GridEvents reads tej's.
             this.colCode.ColumnEdit = this.gridMain;
             this.gridMain.DataSource = this.tdr;
             this.gridMain.DisplayMember = "ProductNum";

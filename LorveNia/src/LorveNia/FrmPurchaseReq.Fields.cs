@@ -7,17 +7,17 @@ using System.Windows.Forms;
 
 namespace LorveNia
 {
-    // Names that the pieces .2 to .6 use and no piece declares: the commands, lists, flags and
+    // Names that the pieces .FormLoad to .GridEvents use and no piece declares: the commands, lists, flags and
     // positions of the requisition screen, typed from their uses.
     public partial class FrmPurchaseReq
     {
-        // Commands of the header, the lines and the serial rows (.2 InitializeCommands, .3 saves).
+        // Commands of the header, the lines and the serial rows (.FormLoad InitializeCommands, .Toolbar saves).
         private OdbcCommand cmdQuery = new OdbcCommand(), cmdQuery2 = new OdbcCommand(), cmdCheck = new OdbcCommand(), cmdDelete = new OdbcCommand();
         private OdbcCommand cmdInsert = new OdbcCommand(), cmdUpdate = new OdbcCommand(), cmdInsertDetail = new OdbcCommand(), cmdUpdateDetail = new OdbcCommand();
         private OdbcCommand cmdDetail = new OdbcCommand(), cmdDetailDelete = new OdbcCommand(), cmd4Update = new OdbcCommand(), cmdHeader = new OdbcCommand();
         private OdbcCommand cmdHeader4Insert = new OdbcCommand(), cmdHeader4Update = new OdbcCommand();
         private OdbcCommand cmdSelectByCode = new OdbcCommand(), cmdSelectById = new OdbcCommand(), cmdSelectByNo = new OdbcCommand();
-        // .3's save reads the new header's key back by its number and save stamp (cmdCheck's two parameters, as
+        // .Toolbar's save reads the new header's key back by its number and save stamp (cmdCheck's two parameters, as
         // FrmPurchaseOrder's save reads aewa back by number and stamp), reads the stored stamp and user by the
         // header's id (the one id command that no step runs, as FrmPurchaseOrder's stamp check runs aewj), and
         // writes a serial row's status flag and id (cmdUpdateFlag, flag first and id second).
@@ -26,9 +26,9 @@ namespace LorveNia
         private OdbcCommand cmdSNQ => cmdUpdateFlag;
         private OdbcCommand cmdSelectList = new OdbcCommand(), cmdSelectPeriod1 = new OdbcCommand(), cmdSelectPeriod2 = new OdbcCommand(), cmdSelectPeriod3 = new OdbcCommand();
         private OdbcCommand cmdSelectRecent = new OdbcCommand(), cmdUpdateFlag = new OdbcCommand();
-        // Commands of the report and search pieces (.4, .5).
+        // Commands of the report and search pieces (.LoadData, .Report).
         private OdbcCommand syo = new OdbcCommand(), syp = new OdbcCommand(), sys = new OdbcCommand();
-        // The requisition's lines by its number (.5 fills the one number parameter 19073, cmdSelectByNo's), a line's
+        // The requisition's lines by its number (.Report fills the one number parameter 19073, cmdSelectByNo's), a line's
         // descriptions by the code typed (the one code command, 4542), and the last-numbers picker (the recent list,
         // whose date the set-up gives, as FrmPurchaseOrderRG1's ShowLastNumber reads its recent-date selects).
         private OdbcCommand syi => cmdSelectByNo;
@@ -42,7 +42,7 @@ namespace LorveNia
         private DialogResult dr;
         private Hashtable htAdd = new Hashtable();
 
-        // Lookup lists: each grid editor and lookup gets its own list (.2 Load).
+        // Lookup lists: each grid editor and lookup gets its own list (.FormLoad Load).
         private ArrayList formatList = new ArrayList(), formatListCopy = new ArrayList(), projectList = new ArrayList(), projectListDetail = new ArrayList();
         private ArrayList unitList = new ArrayList(), unitListA = new ArrayList(), unitListB = new ArrayList(), unitListSearch = new ArrayList();
         private ArrayList categoryList = new ArrayList(), categoryListDetail = new ArrayList(), categoryListSearch = new ArrayList(), categoryListApproval = new ArrayList();
@@ -51,7 +51,7 @@ namespace LorveNia
         private ArrayList tai = new ArrayList(), tao = new ArrayList(), tap = new ArrayList(), taq = new ArrayList();
         private ArrayList tas = new ArrayList(), tat = new ArrayList(), tau = new ArrayList(), taw = new ArrayList();
 
-        // Layout streams of the grids (.4 SaveLayoutNow).
+        // Layout streams of the grids (.LoadData SaveLayoutNow).
         private System.IO.MemoryStream tgc = new System.IO.MemoryStream(), tgd = new System.IO.MemoryStream();
 
         // State of the record and of the form.
@@ -62,33 +62,33 @@ namespace LorveNia
         private string edtNumber2Retrieve, FindDocNo, formatKey, tab, tac, tad, tge;
         private Color approveBackColor, formBackColor;
         private Color syy { get => approveBackColor; }
-        // The form's colour taken once the Load is done (.2), put back by each toolbar action (.3).
+        // The form's colour taken once the Load is done (.FormLoad), put back by each toolbar action (.Toolbar).
         private Color clrBack { get => formBackColor; set => formBackColor = value; }
         private LorveNiaEnum.RefreshToolbarText toolbarState;
-        // The toolbar state the Load sets (.2 toolbarState), which a save, a restore (.3) and the
-        // entry page (.4) go back to.
+        // The toolbar state the Load sets (.FormLoad toolbarState), which a save, a restore (.Toolbar) and the
+        // entry page (.LoadData) go back to.
         private LorveNiaEnum.RefreshToolbarText eDefaultToolbar { get => toolbarState; set => toolbarState = value; }
         private LorveNiaEnum.RefreshToolbarText syw { get => toolbarState; set => toolbarState = value; }
-        // The list is loaded (.2 loaded); .4 checks it as szl before reading the lines of the
+        // The list is loaded (.FormLoad loaded); .LoadData checks it as szl before reading the lines of the
         // requisition chosen in the list.
         private bool szl { get => loaded; set => loaded = value; }
         // The form's size as the designer gave it (FrmPurchaseReq.cs originalWidth and
-        // originalHeight), which .2 (savedWidth, savedHeight) and .4, .5 (szw, szv) save and read.
+        // originalHeight), which .FormLoad (savedWidth, savedHeight) and .LoadData, .Report (szw, szv) save and read.
         private int savedWidth { get => originalWidth; set => originalWidth = value; }
         private int savedHeight { get => originalHeight; set => originalHeight = value; }
         private int szw { get => originalWidth; set => originalWidth = value; }
         private int szv { get => originalHeight; set => originalHeight = value; }
 
 
-        // The pieces .4 to .6 name the record's states szf (new), szd (modify), sze (serial rows
-        // changed) and szk (the transaction goes on); .3 names them StatusNew, StatusModify,
+        // The pieces .LoadData to .GridEvents name the record's states szf (new), szd (modify), sze (serial rows
+        // changed) and szk (the transaction goes on); .Toolbar names them StatusNew, StatusModify,
         // ptSerialDirty and DoTransaction.
         private bool szf { get => StatusNew; set => StatusNew = value; }
         private bool szd { get => StatusModify; set => StatusModify = value; }
         private bool sze { get => ptSerialDirty; set => ptSerialDirty = value; }
         private bool DoTransaction { get => szk; set => szk = value; }
 
-        // The unit popup (popupGrid, shown through popup) under the short names of .6.
+        // The unit popup (popupGrid, shown through popup) under the short names of .GridEvents.
         private class UMNames
         {
             readonly PopupDataGridUM p;
@@ -103,37 +103,37 @@ namespace LorveNia
         private void FilterPopup_DoubleClick(object sender, EventArgs e) { goOnUnitPopupClick(sender, e); }
 
         // Steps that the pieces call under two names: joined to the piece that holds the work.
-        private void tgm() { Edit(); }                                   // .3 Edit: the record goes into modify mode
-        private void Error(string message) { RollbackWithMessage(message); } // .5: stops the transaction
-        private void LoadRequest(string pszRef) { LoadDataRequiement(pszRef); } // .4: the lines of one requisition
-        private void thh() { LoadDataResults(); }                        // .4: the search page's lists
+        private void tgm() { Edit(); }                                   // .Toolbar Edit: the record goes into modify mode
+        private void Error(string message) { RollbackWithMessage(message); } // .Report: stops the transaction
+        private void LoadRequest(string pszRef) { LoadDataRequiement(pszRef); } // .LoadData: the lines of one requisition
+        private void thh() { LoadDataResults(); }                        // .LoadData: the search page's lists
         private void tgn() { LoadDataResults(); }
-        private void thf() { ShowStatus(); }                             // .4: the record count of the page shown
-        private void tia() { RefreshMiscCombo(); }                       // .4: fills tas for the current line
-        private string tiv(string code) { return FindDescription(code); } // .5: the item's description, empty if none
-        private void tif() { FillDesignDataFromDatabase(); }             // .5: report data, parent/child layout, entry page
-        private void tih() { FillDesignDataFromList(); }                 // .5: the same from the search page's list
-        private void tie() { LoadReportRowsFromDatabase(); }             // .5: report rows, flat layout, entry page
-        private void tig() { LoadReportRowsFromList(); }                 // .5: the same from the search page's list
-        // .6: the unit popup. The short names follow the member order (tia RefreshMiscCombo, tid PrintReport, tie-tih .5's
-        // report rows, tiv FindDescription, tiy-tja .5's button/key/key-press handlers, tjb .6's first method), and
+        private void thf() { ShowStatus(); }                             // .LoadData: the record count of the page shown
+        private void tia() { RefreshMiscCombo(); }                       // .LoadData: fills tas for the current line
+        private string tiv(string code) { return FindDescription(code); } // .Report: the item's description, empty if none
+        private void tif() { FillDesignDataFromDatabase(); }             // .Report: report data, parent/child layout, entry page
+        private void tih() { FillDesignDataFromList(); }                 // .Report: the same from the search page's list
+        private void tie() { LoadReportRowsFromDatabase(); }             // .Report: report rows, flat layout, entry page
+        private void tig() { LoadReportRowsFromList(); }                 // .Report: the same from the search page's list
+        // .GridEvents: the unit popup. The short names follow the member order (tia RefreshMiscCombo, tid PrintReport, tie-tih .Report's
+        // report rows, tiv FindDescription, tiy-tja .Report's button/key/key-press handlers, tjb .GridEvents's first method), and
         // the handlers open it as FrmPurchaseOrderRG1's acml/acmm open acmo and FrmPurchaseRT's unitButtonEdit_* showMeasurePopup.
         private void tjb() { goShowUnitPopup(); }
         private void reportItem_Click() { PrintReport(); }
-        private void FrmPurchaseReq_SizeChanged(object sender, EventArgs e) { ResizeAndFocus(sender, e); } // .5
-        private void OnFormActivated(object sender, EventArgs e) { StartDelayedShow(sender, e); }        // .5
+        private void FrmPurchaseReq_SizeChanged(object sender, EventArgs e) { ResizeAndFocus(sender, e); } // .Report
+        private void OnFormActivated(object sender, EventArgs e) { StartDelayedShow(sender, e); }        // .Report
 
 
-        // The report list of the format combo (.2 formatList, .5 tag), the copy it is pointed at
+        // The report list of the format combo (.FormLoad formatList, .Report tag), the copy it is pointed at
         // while the list is refilled (formatListCopy, tah), and the report type key (formatKey,
-        // tae); .3 passes the two lists to DeleteReport as psFormName and psMenuFile.
+        // tae); .Toolbar passes the two lists to DeleteReport as psFormName and psMenuFile.
         private ArrayList tag { get => formatList; set => formatList = value; }
         private ArrayList tah { get => formatListCopy; set => formatListCopy = value; }
         private ArrayList psFormName { get => formatList; set => formatList = value; }
         private ArrayList psMenuFile { get => formatListCopy; set => formatListCopy = value; }
         private string tae { get => formatKey; set => formatKey = value; }
 
-        // The .2 piece's item search is the unit popup (popupGrid): its view, grid, code and name columns, as
+        // The .FormLoad piece's item search is the unit popup (popupGrid): its view, grid, code and name columns, as
         // FrmInventoryReq's same Load lines use acwp's ory, orv, orw, orx (FrmInventoryReq.2.cs:53-56, 394-395).
         private class ItemSearchPanel
         {
@@ -146,7 +146,7 @@ namespace LorveNia
         }
         private ItemSearchPanel itemSearch { get { return new ItemSearchPanel(popupGrid); } }
 
-        /// <summary>Keeps taa, the position in the requisitions that .4 writes back to, equal to dvLookUP's.</summary>
+        /// <summary>Keeps taa, the position in the requisitions that .LoadData writes back to, equal to dvLookUP's.</summary>
         private void dvLookUP_PositionChanged(object sender, EventArgs e)
         {
             this.taa = this.BindingContext[dvLookUP].Position;
@@ -156,38 +156,38 @@ namespace LorveNia
         // record into modify mode (Edit, tgm) fire while the lists are filled.
         private bool IsLocked => isLoading;
 
-        // Before leaving (closing) a record with unsaved lines, the question of .3 RecordMove.
+        // Before leaving (closing) a record with unsaved lines, the question of .Toolbar RecordMove.
         private void tgw() { RecordMove(); }
-        // A new number is checked (and taken) before the first save (.4 UpdateVoucherNumber).
+        // A new number is checked (and taken) before the first save (.LoadData UpdateVoucherNumber).
         private bool Verify() { return UpdateVoucherNumber(); }
         // After a restore or a delete the lines of the number shown are read again.
         private void CheckEditNumber(string number) { LoadRequest(number); }
-        // The record count in the status bar follows the change at once (.4 ShowStatus).
+        // The record count in the status bar follows the change at once (.LoadData ShowStatus).
         private void TmrRefresh_Tick() { ShowStatus(); }
-        // The Load's last layout step: .4's SaveLayoutNow(false) (the default layouts kept, the saved ones applied),
+        // The Load's last layout step: .LoadData's SaveLayoutNow(false) (the default layouts kept, the saved ones applied),
         // as FrmInventoryReq's Load runs adhb(false), SaveVuItem, in that place (FrmInventoryReq.2.cs:273; SaveVuItem,
         // .6:98, is SaveLayoutNow line for line).
         private void SetModified(bool modified) { SaveLayoutNow(modified); }
 
-        // The lines grid opened or closed: .6's goEnableGrid (tdf), where FrmInventoryReq runs adkx, SetGridEnabled on
+        // The lines grid opened or closed: .GridEvents's goEnableGrid (tdf), where FrmInventoryReq runs adkx, SetGridEnabled on
         // its lines grid (Load .2:248/252, AddRecord .4:364, save .4:638, restore and delete .5:655/801); goEnableGrid
-        // stands in SetGridEnabled's place in the member order (each before the lines' cell drawing, .6:91 / .11:568).
+        // stands in SetGridEnabled's place in the member order (each before the lines' cell drawing, .GridEvents:91 / .11:568).
         private void SetNavigationEnabled(bool enabled) { goEnableGrid(enabled); }
         private void SetEnable(bool enable) { goEnableGrid(enable); }
 
-        // The last report chosen in the format combo: .4's LoadLastReport, as FrmInventoryReq's Load runs adie,
+        // The last report chosen in the format combo: .LoadData's LoadLastReport, as FrmInventoryReq's Load runs adie,
         // SetLastReport, in that place (FrmInventoryReq.2.cs:258; SetLastReport, .6:778, is LoadLastReport line for line).
         private void UpdateButtons() { LoadLastReport(); }
 
-        // .4's AddDocument: tib by member order (tia RefreshMiscCombo, tib AddDocument), the same signature and the
+        // .LoadData's AddDocument: tib by member order (tia RefreshMiscCombo, tib AddDocument), the same signature and the
         // same step (the current line filled from the code typed or scanned; RefreshMiscCombo reads that line's
-        // DocNo). It reads through .4's syl, whose set-up no file gives, as .4's LoadDataRequiement reads syi.
+        // DocNo). It reads through .LoadData's syl, whose set-up no file gives, as .LoadData's LoadDataRequiement reads syi.
         private void tib(string sItemID) { AddDocument(sItemID); }
 
-        // The toolbar of the requisition takes the shared colour step of .3 (RefreshColor).
+        // The toolbar of the requisition takes the shared colour step of .Toolbar (RefreshColor).
         private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshColor(toolbarText); }
         private void tgx(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshColor(toolbarText); }
-        // Report editing is the designer of .5 (DesignReport).
+        // Report editing is the designer of .Report (DesignReport).
         private void ReportEdit() { DesignReport(); }
     }
 }
