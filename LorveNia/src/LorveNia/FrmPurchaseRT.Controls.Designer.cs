@@ -1018,9 +1018,9 @@ namespace LorveNia{
 			this.aaqa.Size = new System.Drawing.Size(703, 449);
 			this.aaqa.TabIndex = 0;
 			this.aaqa.TabStop = false;
-			// abbu runs on Click of the tab control itself. Changing the selected tab by keyboard
+			// TabControl_Click runs on Click of the tab control itself. Changing the selected tab by keyboard
 			// does not raise Click.
-			this.aaqa.Click += new System.EventHandler(this.abbu);
+			this.aaqa.Click += new System.EventHandler(this.TabControl_Click);
 			// 
 			// aaqb
 			// 
@@ -1182,10 +1182,10 @@ namespace LorveNia{
 			// false and are reached only with the mouse.
 			this.aaqf.TabIndex = 0;
 			this.aaqf.ValueMember = "PurchaseNumber";
-			this.aaqf.SelectedIndexChanged += new System.EventHandler(this.abcd);
-			this.aaqf.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abeq);
+			this.aaqf.SelectedIndexChanged += new System.EventHandler(this.NumberComboBox_SelectedIndexChanged);
+			this.aaqf.KeyDown += new System.Windows.Forms.KeyEventHandler(this.NumberComboBox_KeyDown);
 			this.aaqf.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumberComboBox_KeyPress);
-			this.aaqf.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abep);
+			this.aaqf.MouseDown += new System.Windows.Forms.MouseEventHandler(this.NumberComboBox_MouseDown);
 			this.aaqf.Validating += new System.ComponentModel.CancelEventHandler(this.NumberComboBox_Validating);
 			// 
 			// aazf
@@ -1246,10 +1246,10 @@ namespace LorveNia{
 			this.aasg.TabIndex = 5;
 			this.aasg.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
 			// ValueChanged is hooked after Value is set at line 1176, so the starting value does
-			// not call abdj. aath and aash follow the same order with abcq.
+			// not call abdj. aath and aash follow the same order with DateTimePicker_ValueChanged.
 			this.aasg.ValueChanged += new System.EventHandler(this.abdj);
-			this.aasg.DropDown += new System.EventHandler(this.abeo);
-			this.aasg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcu);
+			this.aasg.DropDown += new System.EventHandler(this.DateTimePicker_DropDown);
+			this.aasg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateTimePicker_KeyDown);
 			this.aasg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			// 
 			// checkBox1
@@ -1276,10 +1276,10 @@ namespace LorveNia{
 			this.aath.TabIndex = 4;
 			this.aath.TabStop = false;
 			this.aath.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-			// aath and aash share abcq, so either date changing runs the same code.
-			this.aath.ValueChanged += new System.EventHandler(this.abcq);
-			this.aath.DropDown += new System.EventHandler(this.abeo);
-			this.aath.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcu);
+			// aath and aash share DateTimePicker_ValueChanged, so either date changing runs the same code.
+			this.aath.ValueChanged += new System.EventHandler(this.DateTimePicker_ValueChanged);
+			this.aath.DropDown += new System.EventHandler(this.DateTimePicker_DropDown);
+			this.aath.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateTimePicker_KeyDown);
 			this.aath.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			// 
 			// aash
@@ -1290,9 +1290,9 @@ namespace LorveNia{
 			this.aash.Size = new System.Drawing.Size(126, 26);
 			this.aash.TabIndex = 2;
 			this.aash.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-			this.aash.ValueChanged += new System.EventHandler(this.abcq);
-			this.aash.DropDown += new System.EventHandler(this.abeo);
-			this.aash.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcu);
+			this.aash.ValueChanged += new System.EventHandler(this.DateTimePicker_ValueChanged);
+			this.aash.DropDown += new System.EventHandler(this.DateTimePicker_DropDown);
+			this.aash.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateTimePicker_KeyDown);
 			this.aash.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			// abdj is wired to both aasg.ValueChanged and aash.Leave. It therefore runs when the
 			// next-order date changes and also whenever focus leaves the posting date picker.
@@ -1315,7 +1315,7 @@ namespace LorveNia{
 			this.aaql.Size = new System.Drawing.Size(126, 26);
 			this.aaql.TabIndex = 3;
 			this.aaql.Text = "txtCompanyRef";
-			this.aaql.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abco);
+			this.aaql.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
 			this.aaql.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcn);
 			// 
 			// aasu
@@ -1386,7 +1386,7 @@ namespace LorveNia{
 			// UseVisualStyleBackColor false is what lets the BackColor at line 1292 show on this
 			// flat button.
 			this.aast.UseVisualStyleBackColor = false;
-			this.aast.Click += new System.EventHandler(this.abet);
+			this.aast.Click += new System.EventHandler(this.FilterButton_Click);
 			// 
 			// aass
 			// 
@@ -1559,12 +1559,12 @@ namespace LorveNia{
 			// description.
 			this.aazx.View = this.aazy;
 			this.aazx.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.itemLookUp_ProcessNewValue);
-			this.aazx.QueryCloseUp += new System.ComponentModel.CancelEventHandler(this.abgu);
+			this.aazx.QueryCloseUp += new System.ComponentModel.CancelEventHandler(this.itemLookUp_QueryCloseUp);
 			this.aazx.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.itemLookUp_CloseUp);
-			this.aazx.Popup += new System.EventHandler(this.abgs);
+			this.aazx.Popup += new System.EventHandler(this.itemLookUp_Popup);
 			this.aazx.EditValueChanged += new System.EventHandler(this.itemLookUp_EditValueChanged);
-			this.aazx.DoubleClick += new System.EventHandler(this.abgv);
-			this.aazx.Enter += new System.EventHandler(this.abgo);
+			this.aazx.DoubleClick += new System.EventHandler(this.itemLookUp_DoubleClick);
+			this.aazx.Enter += new System.EventHandler(this.itemLookUp_Enter);
 			this.aazx.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.itemLookUp_KeyPress);
 			this.aazx.Validating += new System.ComponentModel.CancelEventHandler(this.itemLookUp_Validating);
 			// 
@@ -1777,7 +1777,7 @@ namespace LorveNia{
 			this.aaxd.Name = "repositoryItemPButtonEdit1";
 			this.aaxd.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.unitButtonEdit_ButtonClick);
 			this.aaxd.EditValueChanged += new System.EventHandler(this.abgk);
-			this.aaxd.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abgb);
+			this.aaxd.KeyDown += new System.Windows.Forms.KeyEventHandler(this.UnitButtonEdit_KeyDown);
 			this.aaxd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.unitButtonEdit_KeyPress);
 			// 
 			// aaxe
@@ -2015,7 +2015,7 @@ namespace LorveNia{
 			this.aaxx.Name = "repositoryItemPButtonEdit1";
 			this.aaxx.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.unitButtonEdit_ButtonClick);
 			this.aaxx.EditValueChanged += new System.EventHandler(this.abgk);
-			this.aaxx.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abgb);
+			this.aaxx.KeyDown += new System.Windows.Forms.KeyEventHandler(this.UnitButtonEdit_KeyDown);
 			this.aaxx.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.unitButtonEdit_KeyPress);
 			// 
 			// aaxy
@@ -2421,7 +2421,7 @@ namespace LorveNia{
 			this.aazk.OptionsView.ShowFooter = true;
 			this.aazk.OptionsView.ShowGroupPanel = false;
 			this.aazk.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.GridView_RowCellStyle);
-			this.aazk.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.abec);
+			this.aazk.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.SerialView_CustomSummaryCalculate);
 			// 
 			// aazl
 			// 
@@ -2430,7 +2430,7 @@ namespace LorveNia{
 			this.aazl.FieldName = "SerialLotNo";
 			this.aazl.Name = "aazl";
 			// A Custom summary computes nothing itself. The footer value for this column exists
-			// only if the CustomSummaryCalculate handler abec (line 2292) supplies it. The Tag
+			// only if the CustomSummaryCalculate handler SerialView_CustomSummaryCalculate (line 2292) supplies it. The Tag
 			// value "1" travels with the summary item, and code can read it from there.
 			this.aazl.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
 			this.aazl.SummaryItem.Tag = "1";
@@ -2503,7 +2503,7 @@ namespace LorveNia{
 			this.aazp.OptionsColumn.AllowFocus = false;
 			this.aazp.OptionsColumn.ReadOnly = true;
 			this.aazp.SummaryItem.DisplayFormat = "{0:n2}";
-			// This summary is also Custom, and abec must produce it. Its Tag is "Total: ". The
+			// This summary is also Custom, and SerialView_CustomSummaryCalculate must produce it. Its Tag is "Total: ". The
 			// {0:n2} format renders a result of 7 as "7.00" under an en-US current culture.
 			this.aazp.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
 			this.aazp.SummaryItem.Tag = "Total: ";
@@ -2530,7 +2530,7 @@ namespace LorveNia{
 			// Unchecked makes a DBNull Reconcile cell draw as an empty box instead of the grey
 			// indeterminate state.
 			this.aazr.NullStyle = DevExpress.XtraEditors.Controls.StyleIndeterminate.Unchecked;
-			this.aazr.EditValueChanged += new System.EventHandler(this.abed);
+			this.aazr.EditValueChanged += new System.EventHandler(this.SerialCheck_EditValueChanged);
 			// 
 			// aazs
 			// 
@@ -2729,8 +2729,8 @@ namespace LorveNia{
 			this.aaqc.TabIndex = 1;
 			this.aaqc.Text = "xtraTabPage2";
 			this.aaqc.UseVisualStyleBackColor = true;
-			// The Paint handler abeu is shared by aaqc, aasv, aasz and aatn, but not by aaqb.
-			this.aaqc.Paint += new System.Windows.Forms.PaintEventHandler(this.abeu);
+			// The Paint handler TabPage_Paint is shared by aaqc, aasv, aasz and aatn, but not by aaqb.
+			this.aaqc.Paint += new System.Windows.Forms.PaintEventHandler(this.TabPage_Paint);
 			// 
 			// aasf
 			// 
@@ -2752,8 +2752,8 @@ namespace LorveNia{
 			this.aarq.Name = "txtRemarks";
 			this.aarq.Size = new System.Drawing.Size(497, 33);
 			this.aarq.TabIndex = 9;
-			this.aarq.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abco);
-			this.aarq.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcm);
+			this.aarq.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+			this.aarq.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
 			// 
 			// groupBox4
 			// 
@@ -2826,14 +2826,14 @@ namespace LorveNia{
 			this.aarp.Size = new System.Drawing.Size(130, 26);
 			this.aarp.TabIndex = 3;
 			this.aarp.ValueMember = "CostCode";
-			// abcs is shared with aaro, aare, aard and aasr, so it runs for every one of these
-			// lookup combos. aaso uses aben instead (line 2904).
-			this.aarp.SelectedIndexChanged += new System.EventHandler(this.abcs);
-			this.aarp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcr);
-			// abcp takes KeyPress for these combos and for the three DateTimePickers. abcr and
-			// abct cover KeyDown and MouseDown on the combos.
+			// ComboBox_SelectedIndexChanged is shared with aaro, aare, aard and aasr, so it runs for every one of these
+			// lookup combos. aaso uses CurrencyComboBox_SelectedIndexChanged instead (line 2904).
+			this.aarp.SelectedIndexChanged += new System.EventHandler(this.ComboBox_SelectedIndexChanged);
+			this.aarp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ComboBox_KeyDown);
+			// abcp takes KeyPress for these combos and for the three DateTimePickers. ComboBox_KeyDown and
+			// ComboBox_MouseDown cover KeyDown and MouseDown on the combos.
 			this.aarp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
-			this.aarp.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abct);
+			this.aarp.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ComboBox_MouseDown);
 			// 
 			// aaro
 			// 
@@ -2845,10 +2845,10 @@ namespace LorveNia{
 			this.aaro.Size = new System.Drawing.Size(130, 26);
 			this.aaro.TabIndex = 2;
 			this.aaro.ValueMember = "CostCode";
-			this.aaro.SelectedIndexChanged += new System.EventHandler(this.abcs);
-			this.aaro.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcr);
+			this.aaro.SelectedIndexChanged += new System.EventHandler(this.ComboBox_SelectedIndexChanged);
+			this.aaro.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ComboBox_KeyDown);
 			this.aaro.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
-			this.aaro.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abct);
+			this.aaro.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ComboBox_MouseDown);
 			// 
 			// aarn
 			// 
@@ -2858,10 +2858,10 @@ namespace LorveNia{
 			this.aarn.Size = new System.Drawing.Size(130, 26);
 			this.aarn.TabIndex = 1;
 			this.aarn.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.aarn.TextChanged += new System.EventHandler(this.abcj);
-			this.aarn.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abco);
-			this.aarn.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcm);
-			this.aarn.Validated += new System.EventHandler(this.abcl);
+			this.aarn.TextChanged += new System.EventHandler(this.DecimalTextBox_TextChanged);
+			this.aarn.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+			this.aarn.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
+			this.aarn.Validated += new System.EventHandler(this.AmountTextBox_Validated);
 			// 
 			// aarm
 			// 
@@ -2871,10 +2871,10 @@ namespace LorveNia{
 			this.aarm.Size = new System.Drawing.Size(130, 26);
 			this.aarm.TabIndex = 0;
 			this.aarm.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.aarm.TextChanged += new System.EventHandler(this.abcj);
-			this.aarm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abco);
-			this.aarm.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcm);
-			this.aarm.Validated += new System.EventHandler(this.abcl);
+			this.aarm.TextChanged += new System.EventHandler(this.DecimalTextBox_TextChanged);
+			this.aarm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+			this.aarm.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
+			this.aarm.Validated += new System.EventHandler(this.AmountTextBox_Validated);
 			// 
 			// aaqv
 			// 
@@ -2913,7 +2913,7 @@ namespace LorveNia{
 			this.aasy.TabIndex = 0;
 			this.aasy.TabStop = false;
 			this.aasy.Text = "comboBox1";
-			this.aasy.SelectedIndexChanged += new System.EventHandler(this.abdl);
+			this.aasy.SelectedIndexChanged += new System.EventHandler(this.AddressSource_SelectedIndexChanged);
 			// 
 			// aarl
 			// 
@@ -2922,8 +2922,8 @@ namespace LorveNia{
 			this.aarl.Name = "txtPostcode";
 			this.aarl.Size = new System.Drawing.Size(275, 26);
 			this.aarl.TabIndex = 6;
-			this.aarl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abco);
-			this.aarl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcm);
+			this.aarl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+			this.aarl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
 			// 
 			// aark
 			// 
@@ -2932,8 +2932,8 @@ namespace LorveNia{
 			this.aark.Name = "txtCountry";
 			this.aark.Size = new System.Drawing.Size(109, 26);
 			this.aark.TabIndex = 5;
-			this.aark.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abco);
-			this.aark.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcm);
+			this.aark.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+			this.aark.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
 			// 
 			// aarj
 			// 
@@ -2942,8 +2942,8 @@ namespace LorveNia{
 			this.aarj.Name = "txtState";
 			this.aarj.Size = new System.Drawing.Size(166, 26);
 			this.aarj.TabIndex = 4;
-			this.aarj.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abco);
-			this.aarj.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcm);
+			this.aarj.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+			this.aarj.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
 			// 
 			// aari
 			// 
@@ -2952,8 +2952,8 @@ namespace LorveNia{
 			this.aari.Name = "txtcity";
 			this.aari.Size = new System.Drawing.Size(275, 26);
 			this.aari.TabIndex = 3;
-			this.aari.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abco);
-			this.aari.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcm);
+			this.aari.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+			this.aari.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
 			// 
 			// aarh
 			// 
@@ -2962,8 +2962,8 @@ namespace LorveNia{
 			this.aarh.Name = "txtStreet";
 			this.aarh.Size = new System.Drawing.Size(275, 26);
 			this.aarh.TabIndex = 2;
-			this.aarh.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abco);
-			this.aarh.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcm);
+			this.aarh.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+			this.aarh.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
 			// 
 			// aarg
 			// 
@@ -2972,8 +2972,8 @@ namespace LorveNia{
 			this.aarg.Name = "TextBox4";
 			this.aarg.Size = new System.Drawing.Size(275, 26);
 			this.aarg.TabIndex = 1;
-			this.aarg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abco);
-			this.aarg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcm);
+			this.aarg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+			this.aarg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
 			// 
 			// aarf
 			// 
@@ -2982,8 +2982,8 @@ namespace LorveNia{
 			this.aarf.Name = "TextBox3";
 			this.aarf.Size = new System.Drawing.Size(275, 26);
 			this.aarf.TabIndex = 0;
-			this.aarf.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abco);
-			this.aarf.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcm);
+			this.aarf.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+			this.aarf.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
 			// 
 			// groupBox2
 			// 
@@ -3048,11 +3048,11 @@ namespace LorveNia{
 			// value. This also applies to txtCompanyRef at line 1241 and comboBox1 at line 2756.
 			this.aasp.Text = "textBox5";
 			this.aasp.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.aasp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abco);
+			this.aasp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
 			this.aasp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abci);
 			// The box is ReadOnly and skipped by Tab, yet it still raises KeyPress and Validated
-			// if it gains focus by mouse, so abci and abch can still run.
-			this.aasp.Validated += new System.EventHandler(this.abch);
+			// if it gains focus by mouse, so abci and RateTextBox_Validated can still run.
+			this.aasp.Validated += new System.EventHandler(this.RateTextBox_Validated);
 			// 
 			// aaso
 			// 
@@ -3066,10 +3066,10 @@ namespace LorveNia{
 			this.aaso.Size = new System.Drawing.Size(130, 26);
 			this.aaso.TabIndex = 8;
 			this.aaso.ValueMember = "CostCode";
-			this.aaso.SelectedIndexChanged += new System.EventHandler(this.aben);
-			this.aaso.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcr);
+			this.aaso.SelectedIndexChanged += new System.EventHandler(this.CurrencyComboBox_SelectedIndexChanged);
+			this.aaso.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ComboBox_KeyDown);
 			this.aaso.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
-			this.aaso.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abct);
+			this.aaso.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ComboBox_MouseDown);
 			// 
 			// aasn
 			// 
@@ -3191,10 +3191,10 @@ namespace LorveNia{
 			this.aare.Size = new System.Drawing.Size(130, 26);
 			this.aare.TabIndex = 7;
 			this.aare.ValueMember = "CostCode";
-			this.aare.SelectedIndexChanged += new System.EventHandler(this.abcs);
-			this.aare.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcr);
+			this.aare.SelectedIndexChanged += new System.EventHandler(this.ComboBox_SelectedIndexChanged);
+			this.aare.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ComboBox_KeyDown);
 			this.aare.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
-			this.aare.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abct);
+			this.aare.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ComboBox_MouseDown);
 			// 
 			// aard
 			// 
@@ -3206,10 +3206,10 @@ namespace LorveNia{
 			this.aard.Size = new System.Drawing.Size(130, 26);
 			this.aard.TabIndex = 6;
 			this.aard.ValueMember = "CostCode";
-			this.aard.SelectedIndexChanged += new System.EventHandler(this.abcs);
-			this.aard.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcr);
+			this.aard.SelectedIndexChanged += new System.EventHandler(this.ComboBox_SelectedIndexChanged);
+			this.aard.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ComboBox_KeyDown);
 			this.aard.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
-			this.aard.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abct);
+			this.aard.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ComboBox_MouseDown);
 			// 
 			// aasr
 			// 
@@ -3223,15 +3223,15 @@ namespace LorveNia{
 			this.aasr.Size = new System.Drawing.Size(130, 26);
 			this.aasr.TabIndex = 5;
 			this.aasr.ValueMember = "CostCode";
-			this.aasr.SelectedIndexChanged += new System.EventHandler(this.abcs);
-			this.aasr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abcr);
+			this.aasr.SelectedIndexChanged += new System.EventHandler(this.ComboBox_SelectedIndexChanged);
+			this.aasr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ComboBox_KeyDown);
 			this.aasr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
-			this.aasr.MouseDown += new System.Windows.Forms.MouseEventHandler(this.abct);
+			this.aasr.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ComboBox_MouseDown);
 			// 
 			// aarc
 			// 
 			this.aarc.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "Freight", true));
-			// Freight is bound to the current Purchase row. abcj on TextChanged also serves aarm
+			// Freight is bound to the current Purchase row. DecimalTextBox_TextChanged on TextChanged also serves aarm
 			// and aarn, so it runs for the date boxes as well.
 			this.aarc.Location = new System.Drawing.Point(155, 201);
 			this.aarc.Name = "txtFreight";
@@ -3239,9 +3239,9 @@ namespace LorveNia{
 			this.aarc.TabIndex = 6;
 			this.aarc.TabStop = false;
 			this.aarc.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.aarc.TextChanged += new System.EventHandler(this.abcj);
-			this.aarc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abco);
-			this.aarc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcm);
+			this.aarc.TextChanged += new System.EventHandler(this.DecimalTextBox_TextChanged);
+			this.aarc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+			this.aarc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
 			// 
 			// aarb
 			// 
@@ -3252,10 +3252,10 @@ namespace LorveNia{
 			this.aarb.TabIndex = 4;
 			this.aarb.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.aarb.Enter += new System.EventHandler(this.abfp);
-			this.aarb.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abco);
-			this.aarb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcm);
+			this.aarb.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+			this.aarb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
 			this.aarb.Leave += new System.EventHandler(this.abfq);
-			this.aarb.Validated += new System.EventHandler(this.abcl);
+			this.aarb.Validated += new System.EventHandler(this.AmountTextBox_Validated);
 			// 
 			// aara
 			// 
@@ -3265,11 +3265,11 @@ namespace LorveNia{
 			this.aara.Size = new System.Drawing.Size(130, 26);
 			this.aara.TabIndex = 3;
 			this.aara.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			// abck is shared by aara, aaqy and the read-only aaqw, so a vendor position change
+			// IntegerTextBox_TextChanged is shared by aara, aaqy and the read-only aaqw, so a vendor position change
 			// that alters aaqw.Text also runs it.
-			this.aara.TextChanged += new System.EventHandler(this.abck);
-			this.aara.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abco);
-			this.aara.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcm);
+			this.aara.TextChanged += new System.EventHandler(this.IntegerTextBox_TextChanged);
+			this.aara.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+			this.aara.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
 			// 
 			// aaqz
 			// 
@@ -3279,9 +3279,9 @@ namespace LorveNia{
 			this.aaqz.Size = new System.Drawing.Size(130, 26);
 			this.aaqz.TabIndex = 2;
 			this.aaqz.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.aaqz.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abco);
-			this.aaqz.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcm);
-			this.aaqz.Validated += new System.EventHandler(this.abcl);
+			this.aaqz.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+			this.aaqz.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
+			this.aaqz.Validated += new System.EventHandler(this.AmountTextBox_Validated);
 			// 
 			// aaqy
 			// 
@@ -3291,9 +3291,9 @@ namespace LorveNia{
 			this.aaqy.Size = new System.Drawing.Size(130, 26);
 			this.aaqy.TabIndex = 1;
 			this.aaqy.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.aaqy.TextChanged += new System.EventHandler(this.abck);
-			this.aaqy.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abco);
-			this.aaqy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcm);
+			this.aaqy.TextChanged += new System.EventHandler(this.IntegerTextBox_TextChanged);
+			this.aaqy.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+			this.aaqy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
 			// 
 			// aaqx
 			// 
@@ -3302,8 +3302,8 @@ namespace LorveNia{
 			this.aaqx.Name = "txtTerminal";
 			this.aaqx.Size = new System.Drawing.Size(184, 26);
 			this.aaqx.TabIndex = 0;
-			this.aaqx.KeyDown += new System.Windows.Forms.KeyEventHandler(this.abco);
-			this.aaqx.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcm);
+			this.aaqx.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+			this.aaqx.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
 			// 
 			// aaqw
 			// 
@@ -3315,7 +3315,7 @@ namespace LorveNia{
 			this.aaqw.TabIndex = 0;
 			this.aaqw.TabStop = false;
 			this.aaqw.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.aaqw.TextChanged += new System.EventHandler(this.abck);
+			this.aaqw.TextChanged += new System.EventHandler(this.IntegerTextBox_TextChanged);
 			// 
 			// aasv
 			// 
@@ -3327,7 +3327,7 @@ namespace LorveNia{
 			this.aasv.TabIndex = 2;
 			this.aasv.Text = "xtraTabPage3";
 			this.aasv.UseVisualStyleBackColor = true;
-			this.aasv.Paint += new System.Windows.Forms.PaintEventHandler(this.abeu);
+			this.aasv.Paint += new System.Windows.Forms.PaintEventHandler(this.TabPage_Paint);
 			// 
 			// aatz
 			// 
@@ -3389,7 +3389,7 @@ namespace LorveNia{
 			this.aasz.TabIndex = 3;
 			this.aasz.Text = "xtraTabPage4";
 			this.aasz.UseVisualStyleBackColor = true;
-			this.aasz.Paint += new System.Windows.Forms.PaintEventHandler(this.abeu);
+			this.aasz.Paint += new System.Windows.Forms.PaintEventHandler(this.TabPage_Paint);
 			// 
 			// splitContainerControl2
 			// 
@@ -3478,7 +3478,7 @@ namespace LorveNia{
 			this.aatn.TabIndex = 4;
 			this.aatn.Text = "xtraTabPage5";
 			this.aatn.UseVisualStyleBackColor = true;
-			this.aatn.Paint += new System.Windows.Forms.PaintEventHandler(this.abeu);
+			this.aatn.Paint += new System.Windows.Forms.PaintEventHandler(this.TabPage_Paint);
 			// 
 			// splitContainerControl3
 			// 
@@ -3523,8 +3523,8 @@ namespace LorveNia{
 			this.aaty.TabIndex = 70;
 			this.aaty.Text = "Show Detail";
 			this.aaty.UseVisualStyleBackColor = true;
-			// Toggling Show Detail calls abfy.
-			this.aaty.CheckedChanged += new System.EventHandler(this.abfy);
+			// Toggling Show Detail calls FilterCheckBox_CheckedChanged.
+			this.aaty.CheckedChanged += new System.EventHandler(this.FilterCheckBox_CheckedChanged);
 			// 
 			// aatp
 			// 
@@ -3583,8 +3583,8 @@ namespace LorveNia{
 			this.aavq.TabIndex = 0;
 			this.aavq.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.aavr});
-			// Double-clicking the history grid calls abap.
-			this.aavq.DoubleClick += new System.EventHandler(this.abap);
+			// Double-clicking the history grid calls PurchaseGrid_DoubleClick.
+			this.aavq.DoubleClick += new System.EventHandler(this.PurchaseGrid_DoubleClick);
 			// 
 			// aatu
 			// 
@@ -3816,24 +3816,24 @@ namespace LorveNia{
 			this.aapz.SetShowHelp(this, true);
 			this.Tag = "PORT";
 			this.Text = "RALTAZA Purchase Order Entry";
-			// abat runs on both Activated and Enter (line 3633). Switching to this MDI child can
-			// raise both, so abat may run twice in a row and should tolerate repeats.
-			this.Activated += new System.EventHandler(this.abat);
+			// FrmPurchaseRT_Activated runs on both Activated and Enter (line 3633). Switching to this MDI child can
+			// raise both, so FrmPurchaseRT_Activated may run twice in a row and should tolerate repeats.
+			this.Activated += new System.EventHandler(this.FrmPurchaseRT_Activated);
 			// Closing takes a CancelEventArgs, so abbp can keep the form open by setting Cancel.
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmPurchaseRT_Closing);
-			this.Load += new System.EventHandler(this.abar);
-			// Shown is raised once, after Load (abar, line 3629) has finished and the form is
+			this.Load += new System.EventHandler(this.FrmPurchaseRT_Load);
+			// Shown is raised once, after Load (FrmPurchaseRT_Load, line 3629) has finished and the form is
 			// first displayed.
-			this.Shown += new System.EventHandler(this.abfl);
+			this.Shown += new System.EventHandler(this.FrmPurchaseRT_Shown);
 			// ResizeEnd fires once when the user finishes dragging, whether the form was moved or
-			// resized. Move (abfm, line 3634) fires on every position step during the drag.
-			this.ResizeEnd += new System.EventHandler(this.abfk);
+			// resized. Move (FrmPurchaseRT_Move, line 3634) fires on every position step during the drag.
+			this.ResizeEnd += new System.EventHandler(this.FrmPurchaseRT_ResizeEnd);
 			// This handler is attached after BackColor was set at line 3615, so that assignment
-			// does not raise abaw. Only later changes do. Moving this line above line 3615 would
-			// run abaw during construction, before the controls are fully initialised.
-			this.BackColorChanged += new System.EventHandler(this.abaw);
-			this.Enter += new System.EventHandler(this.abat);
-			this.Move += new System.EventHandler(this.abfm);
+			// does not raise FrmPurchaseRT_BackColorChanged. Only later changes do. Moving this line above line 3615 would
+			// run FrmPurchaseRT_BackColorChanged during construction, before the controls are fully initialised.
+			this.BackColorChanged += new System.EventHandler(this.FrmPurchaseRT_BackColorChanged);
+			this.Enter += new System.EventHandler(this.FrmPurchaseRT_Activated);
+			this.Move += new System.EventHandler(this.FrmPurchaseRT_Move);
 			((System.ComponentModel.ISupportInitialize)(this.aauc)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaub)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aasw)).EndInit();

@@ -568,7 +568,7 @@ namespace LorveNia
         private AccPanel panel2 => aaqe;
         private System.Windows.Forms.ListBox pnlFilter => aasu;
         private AccPanel pnlMat = new AccPanel();
-        /// <summary>The list whose choice txtCi_edit reads: the combo that raises it (aaso's SelectedIndexChanged -> aben).</summary>
+        /// <summary>The list whose choice txtCi_edit reads: the combo that raises it (aaso's SelectedIndexChanged -> CurrencyComboBox_SelectedIndexChanged).</summary>
         private System.Windows.Forms.ComboBox psdPO => aaso;
         private System.Collections.ArrayList rateCollection = new System.Collections.ArrayList();
         private GeneralPurpose tableAdapterManager = new GeneralPurpose();

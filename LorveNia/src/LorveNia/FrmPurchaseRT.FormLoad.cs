@@ -4,7 +4,7 @@ namespace LorveNia
 {
     public partial class FrmPurchaseRT : MDIForm
     {
-        private void abar(object e, System.EventArgs g)
+        private void FrmPurchaseRT_Load(object e, System.EventArgs g)
         {
             aams = new GridCheckMarksSR(aazk, bv.axad(36219), aazr, aazq, aasm);
             aawh.BackColor = FrmMain.pcButtonColor; aawi.BackColor = FrmMain.pcButtonColor; aawj.BackColor = FrmMain.pcButtonColor; aawk.BackColor = FrmMain.pcButtonColor;
@@ -398,9 +398,9 @@ namespace LorveNia
             if (FrmMain.pbFontChange) { aamr.ControlsSizeSave(this, aans, aanr); }
         }
 
-        private void abat(object e, System.EventArgs g)
+        private void FrmPurchaseRT_Activated(object e, System.EventArgs g)
         {
-            abbu(e, g);
+            TabControl_Click(e, g);
             if (abam && !FrmMain.pbIsMaximized) { abam = false; abfj(e, g); }
 
             if (aaqa.Visible == false)

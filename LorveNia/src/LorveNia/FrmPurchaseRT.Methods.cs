@@ -39,11 +39,11 @@ namespace LorveNia
         private void abbf(string reference, string account, string description) { InsertLedgerEntry(reference, account, description); }
         private void abax() { EditRecord(); }
         private void BeginEditMode() { EditRecord(); }
-        private void abco(object s, KeyEventArgs e) { EditField_KeyDown(s, e); }
-        private void abcm(object s, KeyPressEventArgs e) { EditField_KeyPress(s, e); }
+        private void TextBox_KeyDown(object s, KeyEventArgs e) { EditField_KeyDown(s, e); }
+        private void TextBox_KeyPress(object s, KeyPressEventArgs e) { EditField_KeyPress(s, e); }
         private void abcn(object s, KeyPressEventArgs e) { EditCombo_KeyPress(s, e); }
-        private void abct(object s, MouseEventArgs e) { DatePicker_MouseDown(s, e); }
-        private void abeu(object s, PaintEventArgs e) { FrmAdmSalesInvoice_PaintTab(s, e); }
+        private void ComboBox_MouseDown(object s, MouseEventArgs e) { DatePicker_MouseDown(s, e); }
+        private void TabPage_Paint(object s, PaintEventArgs e) { FrmAdmSalesInvoice_PaintTab(s, e); }
         private string abde(string text) { return LookupItem(text); }
         private void abdg() { CalculateTotals(); }
 
@@ -63,9 +63,9 @@ namespace LorveNia
         private void abgj(object s, System.EventArgs e) { qtyEdit_EditValueChanged(s, e); }
         private void abgk(object s, System.EventArgs e) { gvPOD_CellValueChanged(s, e); }
         private void abgw(object s, System.EventArgs e) { quantityEdit_Leave(s, e); }
-        private void abgv(object s, System.EventArgs e) { dgPurchase_Click(s, e); }
-        private void abgu(object s, System.ComponentModel.CancelEventArgs e) { itemLookUp_QueryPopUp(s, e); }
-        private void abgb(object s, KeyEventArgs e) { unitButtonEdit_KeyUp(s, e); }
+        private void itemLookUp_DoubleClick(object s, System.EventArgs e) { dgPurchase_Click(s, e); }
+        private void itemLookUp_QueryCloseUp(object s, System.ComponentModel.CancelEventArgs e) { itemLookUp_QueryPopUp(s, e); }
+        private void UnitButtonEdit_KeyDown(object s, KeyEventArgs e) { unitButtonEdit_KeyUp(s, e); }
         private void abdm() { Process(); }
         private void abfv() { designReport(); }
         private void abgh(bool enabled) { setGridEnabled(enabled); }
@@ -137,17 +137,17 @@ namespace LorveNia
         private string aaou => FrmMain.GetAccountName(aaoq);
         private string aaow => FrmMain.GetAccountName(aaov);
         // A move in the returns list loads the return (NumberComboBox_Changed, abcb), as FrmSalesRTCS's same hook runs
-        // akmr (SaleId_Changed, .7:457, abcb's body line for line); the number list's SelectedIndexChanged is abcd.
+        // akmr (SaleId_Changed, .7:457, abcb's body line for line); the number list's SelectedIndexChanged is NumberComboBox_SelectedIndexChanged.
         private void OnpositionChangedCM(object sender, System.EventArgs e) { NumberComboBox_Changed(sender, e); }
-        // The handlers the designer wires by short name, by the declaration order of .FieldEvents (abcb..abcg the number list's,
-        // abcq..abcu the lists' and dates', abdj .PrintData's DocDateChanged); the word names of .FieldEvents swap "ListCombo" and
-        // "DatePicker": the lists run abcr/abcs/abct (the aanf flag), the dates abcu and abcq/abdj (the aand flag),
-        // as FrmSalesRTCS's lists run ComboBox_KeyDown/_SelectedIndexChanged/_MouseDown and its dates DateValue_KeyDown
-        // and OnDateValueChanged (.7:598-645, .8:173), and its number list SaleId_Modified (akmt, = abcd).
-        private void abcd(object s, System.EventArgs e) { NumberComboBox_Leave(s, e); }
-        private void abcr(object s, KeyEventArgs e) { DatePicker_KeyDown(s, e); }
-        private void abcs(object s, System.EventArgs e) { DatePicker_ValueChanged(s, e); }
-        private void abcu(object s, KeyEventArgs e) { ListCombo_KeyDown(s, e); }
+        // The designer's list, date and number-list handlers. The bodies' names in .FieldEvents are swapped: the lists
+        // (ComboBox_*) run the DatePicker_* bodies, which use the aanf flag, and the dates (DateTimePicker_*) run the
+        // ListCombo_* bodies, which use the aand flag; abdj runs .PrintData's DocDateChanged. FrmSalesRTCS's lists and
+        // dates run ComboBox_KeyDown/_SelectedIndexChanged/_MouseDown and DateValue_KeyDown/OnDateValueChanged with the
+        // same flags, and its number list SaleId_Modified (akmt) as NumberComboBox_SelectedIndexChanged here.
+        private void NumberComboBox_SelectedIndexChanged(object s, System.EventArgs e) { NumberComboBox_Leave(s, e); }
+        private void ComboBox_KeyDown(object s, KeyEventArgs e) { DatePicker_KeyDown(s, e); }
+        private void ComboBox_SelectedIndexChanged(object s, System.EventArgs e) { DatePicker_ValueChanged(s, e); }
+        private void DateTimePicker_KeyDown(object s, KeyEventArgs e) { ListCombo_KeyDown(s, e); }
         private void abdj(object s, System.EventArgs e) { DocDateChanged(s, e); }
         private void mscPopupContainerQ_KeyDown(object sender, KeyEventArgs e) { dataGridUMComboBox_KeyUp(sender, e); }
         private void mscPopupContainerQ_DoubleClick(object sender, System.EventArgs e) { newItemDataGridUM_Click(sender, e); }
@@ -169,7 +169,7 @@ namespace LorveNia
         private void controls_gotFocus() { RefreshToolbar(aamk); }
         private void controls_lostFocus() { BindingContext[aaqo].EndCurrentEdit(); }
         private void permit_validating() { mbCiReady = !mbReadOnly; }
-        // txtCi_edit (aben) is FrmPurchaseRTCS's ahph line for line (FrmPurchaseRTCS.Ledger.cs:263-281): where it writes the
+        // txtCi_edit (CurrencyComboBox_SelectedIndexChanged) is FrmPurchaseRTCS's ahph line for line (FrmPurchaseRTCS.Ledger.cs:263-281): where it writes the
         // chosen value to its row and calls ahpg (GetExchangeRate's twin, FrmPurchaseRTCS.Ledger.cs:243), this calls
         // credit_validating: GetExchangeRate (abem).
         private void credit_validating(string code) { GetExchangeRate(code); }
@@ -177,11 +177,11 @@ namespace LorveNia
         private void abel(double quantity, string productCode) { UpdateToPT(quantity, productCode); }
 
         // Handlers that the designer piece (.Controls.Designer) wires, joined to the pieces' handlers for the same controls.
-        private void abbu(object s, System.EventArgs e) { TabControl_SelectedIndexChanged(s, e); }
-        private void abeq(object s, KeyEventArgs e) { txtCi_keyDown(s, e); }
-        private void abep(object s, MouseEventArgs e) { txtCi_mouseEnter(s, e); }
-        private void abeo(object s, System.EventArgs e) { txtCi_enter(s, e); }
-        private void abcq(object s, System.EventArgs e) { ListCombo_SelectedIndexChanged(s, e); }
+        private void TabControl_Click(object s, System.EventArgs e) { TabControl_SelectedIndexChanged(s, e); }
+        private void NumberComboBox_KeyDown(object s, KeyEventArgs e) { txtCi_keyDown(s, e); }
+        private void NumberComboBox_MouseDown(object s, MouseEventArgs e) { txtCi_mouseEnter(s, e); }
+        private void DateTimePicker_DropDown(object s, System.EventArgs e) { txtCi_enter(s, e); }
+        private void DateTimePicker_ValueChanged(object s, System.EventArgs e) { ListCombo_SelectedIndexChanged(s, e); }
         private void abdb(object s, System.EventArgs e) { PrintCheckBox_CheckedChanged(s, e); }
         private void abhi(object s, System.EventArgs e) { dgvDetail_grdAccount_TextChanged(s, e); }
         private void abgy(object s, System.EventArgs e) { dgvDetail_grdUnit_TextChanged(s, e); }
@@ -192,36 +192,36 @@ namespace LorveNia
         private void abhf(object s, System.EventArgs e) { dgvDetail_grdSdct_TextChanged(s, e); }
         private void abhg(object s, System.EventArgs e) { ggvQuote_grdSdct_TextChanged(s, e); }
         private void abdt(object s, System.EventArgs e) { AddNewRecord(); }
-        private void abec(object s, DevExpress.Data.CustomSummaryEventArgs e) { GridView_CustomSummary(s, e); }
+        private void SerialView_CustomSummaryCalculate(object s, DevExpress.Data.CustomSummaryEventArgs e) { GridView_CustomSummary(s, e); }
         private void abea(object s, System.EventArgs e) { ControllerPanel_Show(); }
         private void abez(object s, System.EventArgs e) { GridView1_CellValueChanged(s, e); }
-        private void abch(object s, System.EventArgs e) { RateTextBox_Leave(s, e); }
+        private void RateTextBox_Validated(object s, System.EventArgs e) { RateTextBox_Leave(s, e); }
         private void abci(object s, KeyPressEventArgs e) { RateTextBox_KeyPress(s, e); }
-        private void abcl(object s, System.EventArgs e) { AmountTextBox_Leave(s, e); }
-        private void abdl(object s, System.EventArgs e) { AddressSourceChanged(s, e); }
-        private void aben(object s, System.EventArgs e) { txtCi_edit(s, e); }
-        private void abfy(object s, System.EventArgs e) { cbFilter_CheckedChanged(s, e); }
+        private void AmountTextBox_Validated(object s, System.EventArgs e) { AmountTextBox_Leave(s, e); }
+        private void AddressSource_SelectedIndexChanged(object s, System.EventArgs e) { AddressSourceChanged(s, e); }
+        private void CurrencyComboBox_SelectedIndexChanged(object s, System.EventArgs e) { txtCi_edit(s, e); }
+        private void FilterCheckBox_CheckedChanged(object s, System.EventArgs e) { cbFilter_CheckedChanged(s, e); }
         private void abfs(object s, System.EventArgs e) { FrmAdmSalesInvoice_Deactivate(s, e); }
-        private void abap(object s, System.EventArgs e) { addDetailFromPurchase(); }
-        private void abfl(object s, System.EventArgs e) { TabControl_GotFocus(s, e); }
-        private void abfk(object s, System.EventArgs e) { TabControl_VisibleChanged(s, e); }
-        private void abfm(object s, System.EventArgs e) { thisNumber(s, e); }
-        private void abgo(object s, System.EventArgs e) { itemLookUp_TextChanged(s, e); }
-        private void abed(object s, System.EventArgs e) { GridView_FocusedRowChanged(s, e); }
+        private void PurchaseGrid_DoubleClick(object s, System.EventArgs e) { addDetailFromPurchase(); }
+        private void FrmPurchaseRT_Shown(object s, System.EventArgs e) { TabControl_GotFocus(s, e); }
+        private void FrmPurchaseRT_ResizeEnd(object s, System.EventArgs e) { TabControl_VisibleChanged(s, e); }
+        private void FrmPurchaseRT_Move(object s, System.EventArgs e) { thisNumber(s, e); }
+        private void itemLookUp_Enter(object s, System.EventArgs e) { itemLookUp_TextChanged(s, e); }
+        private void SerialCheck_EditValueChanged(object s, System.EventArgs e) { GridView_FocusedRowChanged(s, e); }
         private void abgx(object s, System.EventArgs e) { convertQuantityEdit_Leave(s, e); }
         private void abff(object s, System.EventArgs e) { btnNumber_click(s, e); }
         private void abfh(object s, System.EventArgs e) { btnNumberGR_click(s, e); }
-        private void abet(object s, System.EventArgs e) { btnFilter_click(s, e); }
+        private void FilterButton_Click(object s, System.EventArgs e) { btnFilter_click(s, e); }
         private void abev(object s, System.EventArgs e) { FrmAdmSalesInvoice_Activated(s, e); }
-        private void abgs(object s, System.EventArgs e) { itemLookUp_Click(s, e); }
+        private void itemLookUp_Popup(object s, System.EventArgs e) { itemLookUp_Click(s, e); }
         private void abdy(object s, DevExpress.XtraEditors.Controls.ClosedEventArgs e) { gridView2_CloseEditor(s, e); }
         private void abgl(object s, System.EventArgs e) { gvPOD_CellValueChanging(s, e); }
         private void abdz(object s, System.EventArgs e) { GridView_ShowingEditor(s, e); }
         private void abdx(object s, System.EventArgs e) { DetailQty_Validated(s, e); }
-        private void abcj(object s, System.EventArgs e) { DecimalTextBox_Leave(s, e); }
-        private void abck(object s, System.EventArgs e) { IntegerTextBox_Leave(s, e); }
+        private void DecimalTextBox_TextChanged(object s, System.EventArgs e) { DecimalTextBox_Leave(s, e); }
+        private void IntegerTextBox_TextChanged(object s, System.EventArgs e) { IntegerTextBox_Leave(s, e); }
         private void abfp(object s, System.EventArgs e) { txtDisPerc1_Enter(s, e); }
         private void abfq(object s, System.EventArgs e) { txtDisPerc1_Leave(s, e); }
-        private void abaw(object s, System.EventArgs e) { OnToolBarButtonClick(s, e); }
+        private void FrmPurchaseRT_BackColorChanged(object s, System.EventArgs e) { OnToolBarButtonClick(s, e); }
     }
 }

@@ -271,7 +271,7 @@ namespace LorveNia
         private System.Windows.Forms.Button btnVendorInfo;
         private string cbExchangeRate;
         private string cbZone;
-        // The Load (FrmPurchaseRTCS.FormLoad.cs) is FrmPurchaseRT's (FrmPurchaseRT.FormLoad.cs abar) line for line; the
+        // The Load (FrmPurchaseRTCS.FormLoad.cs) is FrmPurchaseRT's (FrmPurchaseRT.FormLoad.cs FrmPurchaseRT_Load) line for line; the
         // names it gives the controls FrmPurchaseRT's Load sets are the designer's controls at their places and sizes:
         // aasr, aasy, aaqf, aarp, aask (cboAccLinkSales, cboPeriod, cboSalesRefNo, cboSalesRep, cboSalesVendor), aata,
         // aatb, aato, aats (dateEdit3, 1, 4, 2), aaqv (groupControl4), aaqo (htBillRefTo), aaqa (tabControl1), aaqd

@@ -51,7 +51,7 @@ namespace LorveNia
         /// (ahpi, which FrmPurchaseRT wires to its dates' DropDown as txtCi_enter).</summary>
         private void DatePicker_DropDown(object sender, EventArgs e) { ahpi(sender, e); }
         // The dates' handlers in the slots of FrmPurchaseRT's (FrmPurchaseRT.Controls.Designer.cs:1250-1299): Date_Changed stands where abdj (DocDateChanged)
-        // does, on the first date's ValueChanged (ahdi) and the second's Leave; dtpDate_ValueChanged where abcq (the flag step,
+        // does, on the first date's ValueChanged (ahdi) and the second's Leave; dtpDate_ValueChanged where DateTimePicker_ValueChanged (the flag step,
         // iLocationLeave's body) does, on the second and third dates' ValueChanged.
         private void Date_Changed(object sender, EventArgs e) { DocDate_ValueChanged(sender, e); }
         private void dtpDate_ValueChanged(object sender, EventArgs e) { iLocationLeave(sender, e); }
@@ -65,7 +65,7 @@ namespace LorveNia
         /// OnToolBarButtonClick to BackColorChanged.</summary>
         private void FrmPurchaseRTCS_BackColorChanged(object sender, EventArgs e) { FrmPurchaseRTCS_LoadEvent(sender, e); }
         /// <summary>Activation and entry run the tab step (the toolbar of the shown tab), show the tabs again
-        /// and put the cursor in the number box, as FrmPurchaseRT's activation handler abat does (its abbu,
+        /// and put the cursor in the number box, as FrmPurchaseRT's activation handler FrmPurchaseRT_Activated does (its TabControl_Click,
         /// TabControl_SelectedIndexChanged, is .Records's tabMain_SelectedIndexChanged).</summary>
         private void FrmPurchaseRTCS_Activated(object sender, EventArgs e)
         {
@@ -90,7 +90,7 @@ namespace LorveNia
         private FrmSplash wait => newFrm;
         // The designer's handlers of the order number list, the serial grid and the line grid, joined to
         // the pieces' handlers of the same controls' work.
-        // The list's SelectedIndexChanged stands where FrmPurchaseRT wires aaqf's abcd (NumberComboBox_Leave, whose
+        // The list's SelectedIndexChanged stands where FrmPurchaseRT wires aaqf's NumberComboBox_SelectedIndexChanged (NumberComboBox_Leave, whose
         // twin is .FieldEvents's cbInvoices_Enter, in the same place of .FieldEvents's order): a pending edit is restored first.
         private void cboPurchaseNo_SelectedIndexChanged(object sender, EventArgs e) { cbInvoices_Enter(sender, e); }
         private void cboPurchaseNo_KeyPress(object sender, KeyPressEventArgs e) { cbInvoices_KeyPress(sender, e); }
