@@ -514,7 +514,7 @@ namespace LorveNia
         /// vendor info button shows its ahdu and ahdw.</summary>
         private System.Windows.Forms.TextBox gpbFilter => aass;
         /// <summary>The view the tax panel's Close (aatl -> abez -> GridView1_CellValueChanged) commits: its grid aayv's view
-        /// aayw, as FrmPurchaseRTCS's twin step (ahps, on btnCSClose) commits gvCS.</summary>
+        /// aayw, as FrmPurchaseRTCS's twin step (CloseCsPanel, on btnCSClose) commits gvCS.</summary>
         private DevExpress.XtraGrid.Views.Grid.GridView grdVw => aayw;
         private double iSerialAmount;
         private int iSerialCounter;
@@ -538,7 +538,7 @@ namespace LorveNia
         private bool mbModified => aamu;
         // The save's success flag that .Validation's writes check and its Show_ErrorMessage (abew) clears: aana, which
         // SaveRecord sets and checks, as FrmSalesRTCS's same step (RollbackWithMessage, akpe) clears ajvy and
-        // FrmPurchaseRTCS's (ahpp) agyg.
+        // FrmPurchaseRTCS's (RollbackWithMessage) agyg.
         private bool mbTransSucceed { get => aana; set => aana = value; }
         private double mdDisPercOld;
         private double mdExchangeRate;

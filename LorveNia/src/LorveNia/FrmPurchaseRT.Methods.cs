@@ -1,8 +1,6 @@
-// Members of FrmPurchaseRT that its pieces call and no piece holds, written from their callers. The short
-// names follow the declaration order of the original class: abaq (.Controls.Designer, the designer piece), then the pieces
-// .FormLoad, .Commands, .Toolbar, .Save, .Records, .FieldEvents, .PrintData, .PrintPages, .Serials, .Post, .Validation, .ItemLookup, .LineCalc in that order (public, static and
-// override methods keep their names); InitCommands is abau, SaveRecord abaz, LoadVoucher abbw,
-// CalculateTotals abdg, RTLogCost abei, setGridEnabled abgh, as their callers need.
+// Members of FrmPurchaseRT that its pieces call and no piece holds, written from their callers. Many join
+// a short name the pieces call to the piece method that does the work (InitCommands is abau, SaveRecord abaz,
+// LoadVoucher abbw, CalculateTotals abdg, RTLogCost abei, setGridEnabled abgh).
 using System.Windows.Forms;
 
 namespace LorveNia
@@ -16,7 +14,7 @@ namespace LorveNia
 
         // A failed save step: .Validation's Show_ErrorMessage, abew by the declaration order (after abev, .Validation's Activated),
         // the step FrmSalesRTCS's same save calls at the commit (akpe, RollbackWithMessage) and FrmPurchaseRTCS's
-        // UpdateDT at RTLogCost's writes (LogMessage, ahpp).
+        // UpdateDT at RTLogCost's writes (LogMessage, RollbackWithMessage).
         private void LogEorro(string msg) { Show_ErrorMessage(msg); }
 
         // Short names the designer-side pieces call, joined to the word-named methods of the other pieces.
@@ -170,7 +168,7 @@ namespace LorveNia
         private void controls_lostFocus() { BindingContext[aaqo].EndCurrentEdit(); }
         private void permit_validating() { mbCiReady = !mbReadOnly; }
         // txtCi_edit (CurrencyComboBox_SelectedIndexChanged) is FrmPurchaseRTCS's ahph line for line (FrmPurchaseRTCS.Ledger.cs:263-281): where it writes the
-        // chosen value to its row and calls ahpg (GetExchangeRate's twin, FrmPurchaseRTCS.Ledger.cs:243), this calls
+        // chosen value to its row and calls its GetExchangeRate (FrmPurchaseRTCS.Ledger.cs:243), this calls
         // credit_validating: GetExchangeRate (abem).
         private void credit_validating(string code) { GetExchangeRate(code); }
 

@@ -35,8 +35,8 @@ namespace LorveNia
         /// bill's, without the balances (InsertGLControlPosting).</summary>
         private void CreateTransactionBillRecord() { InsertGLControlPosting(); }
 
-        /// <summary>The bill's ledger lines (ahpe) after its journal, when the accounts are updated.</summary>
-        private void UpdateAccountBill() { ahpe(); }
+        /// <summary>The bill's ledger lines (PostLedgerLines) after its journal, when the accounts are updated.</summary>
+        private void UpdateAccountBill() { PostLedgerLines(); }
 
         /// <summary>The cost rows (the toolbar's DeleteFixedAsset deletes one) come off the stock
         /// balances of their item, location and lot (PostInventory).</summary>
@@ -44,7 +44,7 @@ namespace LorveNia
 
         /// <summary>
         /// A bill already on file keeps the voucher it was made under: the steps after this one write
-        /// agzk with its rows. A failure stops the save as the save's other steps do (ahpp).
+        /// agzk with its rows. A failure stops the save as the save's other steps do (RollbackWithMessage).
         /// </summary>
         private void ReadPOBill()
         {
@@ -54,7 +54,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                ahpp(ex.Message);
+                RollbackWithMessage(ex.Message);
             }
         }
 

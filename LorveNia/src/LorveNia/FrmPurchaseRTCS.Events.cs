@@ -28,7 +28,7 @@ namespace LorveNia
 			// Cleared only after the guard passes; a rejected call leaves agyd set.
 			agyd = false;
 		}
-		private void ahrw(object sender, System.EventArgs e)
+		private void ShowLineDetail(object sender, System.EventArgs e)
 		{
 			string value = "";
 			try {
@@ -40,7 +40,7 @@ namespace LorveNia
 				return;
 			}
 			if (value == bv.axad(33090)) {
-				ahpr();
+				ShowCsPanel();
 				return;
 			}
 			if (value == bv.axad(33088) || value == bv.axad(33145)) {

@@ -102,7 +102,7 @@ namespace LorveNia
 					}
 					else
 					{
-						ahpg(szCurrency);
+						GetExchangeRate(szCurrency);
 					}
 
 					iActNo = ahbv.Find(ahbr[position][bv.axad(64448)].ToString());

@@ -122,7 +122,7 @@ namespace LorveNia
         // stretch (ahbh/aaqf, ahbn/aaql, ahcd/aarb, ahdn/aasl, ahdq/aaso, ahdt/aasr, ahea/aasy, ahkl/aazj): the designer
         // controls below stand where FrmPurchaseRT's of the same order stand, same places, sizes and handlers. The three
         // panels of the first page (aaqd, aaqe, aatj: FrmPurchaseRT's ControllerPanel, panel2 and AddDetail's panel, which
-        // its steps bring to the front where ControlPanel, ShowSerialDetail and ahpr bring ahbf, ahbg, aheg; the load
+        // its steps bring to the front where ControlPanel, ShowSerialDetail and ShowCsPanel bring ahbf, ahbg, aheg; the load
         // brings aaqd up where Designer.cs brings tabPageSearch, panelMain).
         private AccPanel ahbf => panelMain;
         private AccPanel ahbg => panelSerial;
@@ -145,7 +145,7 @@ namespace LorveNia
         /// <summary>The tax-on-total box that a new return takes from FrmMain.pbTaxOnTotal and the totals read: the designer's
         /// chkFlag2, where FrmPurchaseRT's AddNew and totals use its chkClosed (aaqu, same place and size).</summary>
         private System.Windows.Forms.CheckBox ahbw => chkFlag2;
-        // ahpl's amount boxes, FrmPurchaseRT's Summary's (aaqw, aaqz, aarb, aarc, aarm, aarn: same places, bindings' kind
+        // FormatAmountBoxes's amount boxes, FrmPurchaseRT's Summary's (aaqw, aaqz, aarb, aarc, aarm, aarn: same places, bindings' kind
         // and handlers).
         private System.Windows.Forms.TextBox ahby => txtInfo01;
         private System.Windows.Forms.TextBox ahcb => txtInfo04;
@@ -175,13 +175,13 @@ namespace LorveNia
         /// <summary>The serial grid's rows (the designer's dvInventorySerial), under the names the pieces use.</summary>
         private System.Data.DataView ahdo => dvInventorySerial;
         private System.Windows.Forms.ComboBox ahdq => cboTax;
-        // The rate box ahpg writes, as FrmPurchaseRT's GetExchangeRate writes aasp (FrmPurchaseRT.Post.cs:809), at its place.
+        // The rate box GetExchangeRate writes, as FrmPurchaseRT's GetExchangeRate writes aasp (FrmPurchaseRT.Post.cs:809), at its place.
         private System.Windows.Forms.TextBox ahdr => txtTaxRate;
         private System.Windows.Forms.CheckBox ahds => chkTaxOption;
         /// <summary>The list the save puts on its first entry when none is chosen (FrmPurchaseRT's cboCurrencyCode aasr, same
         /// step): the designer's cboInfo08, at its place and size.</summary>
         private System.Windows.Forms.ComboBox ahdt => cboInfo08;
-        /// <summary>The vendor info button (ahpn) shows one of the two at the vendor's place: the designer's
+        /// <summary>The vendor info button (ToggleVendorInfo) shows one of the two at the vendor's place: the designer's
         /// hidden text box (the document's description, ahdu) or the vendor's address list (ahdw).</summary>
         private System.Windows.Forms.TextBox ahdu => txtHidden;
         private System.Windows.Forms.ListBox ahdw => lstVendorAddress;
@@ -191,7 +191,7 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker ahee => dtpReceiveDate;
         private AccPanel aheg => panelCS;
         // .Ledger's cost rows stay its own: its steps read another model's columns (f_DefaultCost, f_Account_id, f_ItemNumber,
-        // f_Serial) that InventoryCS lacks, and btnCSClose's check (ahps -> ahpt) removes every row whose f_DefaultCost it
+        // f_Serial) that InventoryCS lacks, and btnCSClose's check (CloseCsPanel -> CheckCsRows) removes every row whose f_DefaultCost it
         // can't read, so on the cost grid's rows (dvInventoryCS) closing the panel would drop them all.
         private System.Data.DataView aheh = new System.Data.DataView();
         /// <summary>The vendors the print steps take the address from (the designer's dvVendor2, as FrmPurchaseRT's aatm).</summary>
@@ -238,7 +238,7 @@ namespace LorveNia
         private AccLookUpEdit ahjv => lookUpVendor;
         /// <summary>The vendor's serials that LoadInventorySerialR loads into InventorySerial1 (the designer's dvInventorySerial1).</summary>
         private System.Data.DataView ahjw => dvInventorySerial1;
-        // ahpq unbinds ahjx and binds it to aheh (above, its own): the cost grid gridCS would lose dvInventoryCS.
+        // LoadInventoryCs unbinds ahjx and binds it to aheh (above, its own): the cost grid gridCS would lose dvInventoryCS.
         private DevExpress.XtraGrid.GridControl ahjx = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraGrid.Views.Grid.GridView ahjy => gvCS;
         /// <summary>The serial grid and its view (the designer's gridSerial, gvSerial).</summary>

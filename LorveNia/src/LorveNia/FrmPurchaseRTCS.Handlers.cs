@@ -48,8 +48,8 @@ namespace LorveNia
         private void txtInfo06_Leave(object sender, EventArgs e) { ExchangeRate_Leave(sender, e); }
         private void cboAddressSelect_SelectedIndexChanged(object sender, EventArgs e) { FrmPurchaseRTCS_AfterFind(sender, e); }
         private void cboTax_SelectedIndexChanged(object sender, EventArgs e) { ahph(sender, e); }
-        private void btnVendorInfo_Click(object sender, EventArgs e) { ahpn(sender, e); }
-        private void btnCSClose_Click(object sender, EventArgs e) { ahps(sender, e); }
+        private void btnVendorInfo_Click(object sender, EventArgs e) { ToggleVendorInfo(sender, e); }
+        private void btnCSClose_Click(object sender, EventArgs e) { CloseCsPanel(sender, e); }
         // The serial grid's editor and panel (gridView2_CloseEditor, GridView_ShowingEditor,
         // DetailQty_Validated, ControllerPanel_Show).
         private void repoSerialLookUp_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e) { gridViewS_EditFormClosed(sender, e); }
@@ -67,7 +67,7 @@ namespace LorveNia
         private void toolStripMenuItem1_Click(object sender, EventArgs e) { tbSaveAS_Click(sender, e); }
         private void toolStripMenuItem2_Click(object sender, EventArgs e) { tbSearch_Click(sender, e); }
         private void btnSerialAction_Click(object sender, EventArgs e) { ShowSerialDetail(); }
-        private void repoDetailText03_DoubleClick(object sender, EventArgs e) { ahrw(sender, e); }
+        private void repoDetailText03_DoubleClick(object sender, EventArgs e) { ShowLineDetail(sender, e); }
         private void repoSerialLookUp_EditValueChanged(object sender, EventArgs e) { gdvItemDetail_CellValueChanging(sender, e); }
     // The reference box: a key begins the edit as the header's other text boxes do (FrmPurchaseRT
         // wires its reference box, txtCompanyRef, in the same place to its text boxes' KeyPress).

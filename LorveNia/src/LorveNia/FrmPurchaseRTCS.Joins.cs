@@ -1,7 +1,4 @@
-// Names the pieces of FrmPurchaseRTCS call under another spelling, joined to the pieces' methods. The
-// obfuscated names follow the declaration order of the original class, piece by piece (3: ahlw; 4: ahlx to
-// ahmd; 5: ahme to ahmu; 6: ahmv to ahob; 7: ahoc to ahoh; 8: ahoi to ahoz; 9: ahpa to ahpd; 10: ahpe to
-// ahpx; 11 and 12 from ahpy, WndProc keeping its name; Events: ahrv, ahrw).
+// Names the pieces of FrmPurchaseRTCS call under another spelling, joined to the pieces' methods.
 using System;
 using System.Windows.Forms;
 
@@ -23,13 +20,13 @@ namespace LorveNia
         private void ahri(object sender, EventArgs e) { Control_SetEdit(sender, e); }
             /// <summary>The save's running success flag under the word pieces' name.</summary>
         private bool saveSucceeded { get { return agyg; } set { agyg = value; } }
-        // A failed statement of the save, under the word pieces' names: ahpp clears agyg, rolls back and
+        // A failed statement of the save, under the word pieces' names: RollbackWithMessage clears agyg, rolls back and
         // shows the message (as the sibling screens join their WriteErrLog to the same step).
-        private void LogMessage(string message) { ahpp(message); }
-        private void InsertErrorLog(string message) { ahpp(message); }
-        private void WriteErrLog(string message) { ahpp(message); }
-        private void ShowErrorMessage(string message) { ahpp(message); }
-        private void MessageStore(string message) { ahpp(message); }
+        private void LogMessage(string message) { RollbackWithMessage(message); }
+        private void InsertErrorLog(string message) { RollbackWithMessage(message); }
+        private void WriteErrLog(string message) { RollbackWithMessage(message); }
+        private void ShowErrorMessage(string message) { RollbackWithMessage(message); }
+        private void MessageStore(string message) { RollbackWithMessage(message); }
 
         // The designer's shared handlers, joined to the pieces' handlers that do the same work (the
         // sibling FrmSalesRTCS holds the same shared handlers with these bodies): outside add (agya) and
@@ -57,7 +54,7 @@ namespace LorveNia
         private void dtpDate_ValueChanged(object sender, EventArgs e) { iLocationLeave(sender, e); }
         private void SaveCurrentEdit() { NewRecord(); }
         private void Amount_Validated(object sender, EventArgs e) { DecimalFormat_Validated(sender, e); }
-        private void TabPage_Paint(object sender, PaintEventArgs e) { ahpo(sender, e); }
+        private void TabPage_Paint(object sender, PaintEventArgs e) { PaintTabPage(sender, e); }
         private void gvDetail_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { DetailView_PopupMenuShowing(sender, e); }
         private void ReportView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { ListView_PopupMenuShowing(sender, e); }
         /// <summary>The toolbar's signal: FrmMain changes the active screen's BackColor (twice) for a

@@ -12,7 +12,7 @@ namespace LorveNia
         /// Posts the ledger lines for the return: a debit for agzh and one for agzf when each is
         /// positive, then one credit for agzb.
         /// </summary>
-        void ahpe()
+        void PostLedgerLines()
         {
             double dInvenSum = 0;
             string tConvert = "";
@@ -112,12 +112,12 @@ namespace LorveNia
                 agwl.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    // Skipped once ahpp has cleared agyg after an earlier failure.
+                    // Skipped once RollbackWithMessage has cleared agyg after an earlier failure.
                     if (agyg) agwl.ExecuteNonQuery();
                 }
                 catch (System.Exception what)
                 {
-                    ahpp(what.Message);
+                    RollbackWithMessage(what.Message);
                 }
             }
 
@@ -141,13 +141,13 @@ namespace LorveNia
                 }
                 catch (System.Exception what)
                 {
-                    ahpp(what.Message);
+                    RollbackWithMessage(what.Message);
                 }
             }
 
             // agzb = total amount
             string tCr = "";
-            // This read has no try around it, so an exception here propagates out of ahpe before
+            // This read has no try around it, so an exception here propagates out of PostLedgerLines before
             // the credit line is posted.
             tCr = agxw["f_Currency"].ToString();
             agwl.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
@@ -177,7 +177,7 @@ namespace LorveNia
             }
             catch (System.Exception what)
             {
-                ahpp(what.Message);
+                RollbackWithMessage(what.Message);
             }
         }
 
@@ -185,7 +185,7 @@ namespace LorveNia
         /// Subtracts e from account g's period, opening and closing balances in tcoa, inside
         /// FrmMain.pTransaction.
         /// </summary>
-        void ahpf(double e, string g)
+        void DeductAccountBalance(double e, string g)
         {
             double s = 0;
             double dBegin = 0, dEnd = 0;
@@ -239,12 +239,12 @@ namespace LorveNia
                 }
                 catch (System.Exception what)
                 {
-                    ahpp(what.Message);
+                    RollbackWithMessage(what.Message);
                 }
             }
         }
 
-        void ahpg(string e)
+        void GetExchangeRate(string e)
         {
             // Parsing the short date string drops the time of day, so the rate is looked up for
             // the date alone.
@@ -282,7 +282,7 @@ namespace LorveNia
                 if (!string.IsNullOrEmpty(tPtr) && this.BindingContext[ahbq].Position != -1)
                 {
                     this.ahbq[this.BindingContext[this.ahbq].Position]["f_Type"] = tPtr;
-                    this.ahpg(tPtr);
+                    this.GetExchangeRate(tPtr);
                 }
             }
         }
@@ -305,7 +305,7 @@ namespace LorveNia
         /// <summary>
         /// Rewrites six amount boxes in the pSales format; text that doesn't parse becomes 0.
         /// </summary>
-        void ahpl()
+        void FormatAmountBoxes()
         {
             double dValue = 0;
 
@@ -370,7 +370,7 @@ namespace LorveNia
             this.ahcp.Text = dValue.ToString(FrmMain.pSales);
         }
 
-        bool ahpm()
+        bool CheckDetailAccounts()
         {
             bool isValid = true;
             string s = "";
@@ -439,7 +439,7 @@ namespace LorveNia
             return isValid;
         }
 
-        void ahpn(object e, System.EventArgs g)
+        void ToggleVendorInfo(object e, System.EventArgs g)
         {
             if (this.ahdu.Visible)
             {
@@ -453,12 +453,12 @@ namespace LorveNia
             }
         }
 
-        void ahpo(object e, PaintEventArgs g)
+        void PaintTabPage(object e, PaintEventArgs g)
         {
             this.agxx.PaintTab(e, g);
         }
 
-        void ahpp(string e)
+        void RollbackWithMessage(string e)
         {
             // Clearing agyg makes every later "if (agyg)" in this save skip its ExecuteNonQuery.
             // After the first failure nothing more is written, and the rollback below stands.
@@ -480,7 +480,7 @@ namespace LorveNia
             System.Windows.Forms.MessageBoxDefaultButton.Button1);
         }
 
-        void ahpq(string e)
+        void LoadInventoryCs(string e)
         {
             // The grid is detached while the table is cleared and reloaded, and reattached to aheh
             // at the end.
@@ -515,12 +515,12 @@ namespace LorveNia
             // The connection is closed even if it was already open when this ran.
             FrmMain.ConnectionStd.Close();
             ahjx.DataSource = aheh;
-            // Loaded rows are marked Unchanged. ahpx relies on this to rewrite them through agwz
+            // Loaded rows are marked Unchanged. SaveCsRows relies on this to rewrite them through agwz
             // instead of inserting them again.
             ahbu.InventoryCS.AcceptChanges();
         }
 
-        void ahpr()
+        void ShowCsPanel()
         {
             agyy = 3;
             ahmk(LorveNiaEnum.RefreshToolbarText.LE);
@@ -548,12 +548,12 @@ namespace LorveNia
             }
         }
 
-        void ahps(object e, System.EventArgs g)
+        void CloseCsPanel(object e, System.EventArgs g)
         {
             // Pending grid edits are committed first so the sums below include them.
             this.ahjy.CloseEditor();
             bool isU = this.ahjy.UpdateCurrentRow();
-            bool isCan = this.ahpt();
+            bool isCan = this.CheckCsRows();
             if (isCan)
             {
                 double dSum = 0;
@@ -596,7 +596,7 @@ namespace LorveNia
             }
         }
 
-        bool ahpt()
+        bool CheckCsRows()
         {
             bool isValid = true;
             string s = "";
@@ -660,7 +660,7 @@ namespace LorveNia
         /// Every PO or NS row needs an order number; all offending rows are reported, not just the
         /// first.
         /// </summary>
-        bool ahpu()
+        bool CheckOrderNumbers()
         {
             bool isValid = true;
 
@@ -694,7 +694,7 @@ namespace LorveNia
         /// Checks returned amounts against the order; ConnectionStd is opened if closed and is
         /// always closed at the end.
         /// </summary>
-        bool ahpv()
+        bool CheckOrderQuantities()
         {
             bool isUpdated = true;
 
@@ -748,7 +748,7 @@ namespace LorveNia
             return isUpdated;
         }
 
-        bool ahpw()
+        bool DeleteJpRows()
         {
             bool isValid = true;
 
@@ -821,13 +821,13 @@ namespace LorveNia
             return isValid;
         }
 
-        void ahpx()
+        void SaveCsRows()
         {
 
             bool isDeleted = ahdn.Checked;
             int cRow;
 
-            // Clears the item filter left by ahpr or ahpw, so every item's serial rows are saved
+            // Clears the item filter left by ShowCsPanel or DeleteJpRows, so every item's serial rows are saved
             // and not just the last filtered one.
             aheh.RowFilter = "";
             // Rows are written by state. Deleted rows are removed by cashid, added rows go through
@@ -851,7 +851,7 @@ namespace LorveNia
                 }
                 catch (System.Exception what)
                 {
-                    ahpp(what.Message);
+                    RollbackWithMessage(what.Message);
                 }
             }
 
@@ -879,7 +879,7 @@ namespace LorveNia
                 }
                 catch (System.Exception what)
                 {
-                    ahpp(what.Message);
+                    RollbackWithMessage(what.Message);
                 }
             }
 
@@ -908,7 +908,7 @@ namespace LorveNia
                 }
                 catch (System.Exception what)
                 {
-                    ahpp(what.Message);
+                    RollbackWithMessage(what.Message);
                 }
             }
 
@@ -937,7 +937,7 @@ namespace LorveNia
                 }
                 catch (System.Exception what)
                 {
-                    ahpp(what.Message);
+                    RollbackWithMessage(what.Message);
                 }
             }
             // Restores the normal view; any other state filter would hide rows from the grid.

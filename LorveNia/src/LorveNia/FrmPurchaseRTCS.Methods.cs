@@ -22,8 +22,8 @@ namespace LorveNia
         private void PrintPreviewRecord() { ShowReport(); }
         /// <summary>Opens the report designer on the selected report.</summary>
         private void CreateUserReport() { tbCreate_Click_Processing(); }
-        /// <summary>A failed statement of the save, reported as ahpp reports the save's others.</summary>
-        private void Catch(string message) { ahpp(message); }
+        /// <summary>A failed statement of the save, reported as RollbackWithMessage reports the save's others.</summary>
+        private void Catch(string message) { RollbackWithMessage(message); }
         /// <summary>The totals of the lines after a rate change or a reload.</summary>
         private void SumValue() { SubTotal(); }
 
@@ -56,7 +56,7 @@ namespace LorveNia
         private void CalRecordDiscount() { SetAmounts(); }
         private void UpdateRecord() { InsertHeader(); }
         private void SaveRecordDetail() { InsertEqPaymentM(); }
-        private void DeleteFinanceRecords() { ahpx(); }
+        private void DeleteFinanceRecords() { SaveCsRows(); }
         private void CreateTransactionBillDetail(string key, string book, string reference) { InsertContraEntry(key, book, reference); }
         private void InsertTransactionBillTotal(string key) { InsertBookEntry(key); }
         private void UpdateAccount() { PostJournal(); }
@@ -64,19 +64,19 @@ namespace LorveNia
         // The load's command set-up (FrmPurchaseRT's InitCommands, InitializeReceiptCommands).
         private void function_next() { InitializeCommands(); }
         private void LoadLookupData() { InitializeBillCommands(); }
-        /// <summary>The bill's amount comes off its account's balances (ahpf), in the place of
+        /// <summary>The bill's amount comes off its account's balances (DeductAccountBalance), in the place of
         /// FrmPurchaseRT's UpdateToPT(amount, code) in its save.</summary>
-        private void UpdateBillAmount(double amount, string account) { ahpf(amount, account); }
+        private void UpdateBillAmount(double amount, string account) { DeductAccountBalance(amount, account); }
         /// <summary>The amount boxes are shown again in the amount format after the save (FrmPurchaseRT's Summary).</summary>
-        private void InquiryRecord() { ahpl(); }
+        private void InquiryRecord() { FormatAmountBoxes(); }
         /// <summary>The save's first check of the lines (FrmPurchaseRT's isInputValid).</summary>
-        private bool CheckCreditor() { return ahpm(); }
+        private bool CheckCreditor() { return CheckDetailAccounts(); }
         // Piece 5's steps, as FrmPurchaseRT's same steps call theirs: a line or serial deletion outside add
         // and edit begins the edit (abax EditRecord); the tab change works the totals out again (abdg) and
         // shows the amounts (aber Summary).
         private void AddReconClearRow() { NewRecord(); }
         private void CalcAmount() { SubTotal(); }
-        private void FirstTextData() { ahpl(); }
+        private void FirstTextData() { FormatAmountBoxes(); }
         // Piece 12's steps: a cell change works the totals out again (FrmPurchaseRT's cell handlers call
         // CalculateTotals); the toolbar state; the unit list of an item (LoadUnitChoices fills ahap).
         private void CalculateSummary() { SubTotal(); }
@@ -85,15 +85,15 @@ namespace LorveNia
         private System.Collections.ArrayList adsUnitCodeSet => ahap;
         // The save's checks of the lines, as FrmPurchaseRT's SaveRecord makes its own after isInputValid:
         // the serial rows against the quantities (SaveDetail), the returned amounts against the order
-        // (isInputValidQty), the order number of every PO or NS line (isInputValidMas; ahpt, before ahpu
+        // (isInputValidQty), the order number of every PO or NS line (isInputValidMas; CheckCsRows, before CheckOrderNumbers
         // in the pieces' order, is isInputValidMat's twin, btnCSClose's check).
-        private bool CheckAll() { return ahpw(); }
-        private bool CheckCreditorAccountDebit() { return ahpv(); }
-        private bool CheckAllTaInvoice() { return ahpu(); }
+        private bool CheckAll() { return DeleteJpRows(); }
+        private bool CheckCreditorAccountDebit() { return CheckOrderQuantities(); }
+        private bool CheckAllTaInvoice() { return CheckOrderNumbers(); }
         // The record's serial rows and cost rows, loaded after its lines, as FrmPurchaseRT's LoadVoucher
         // loads them (InventorySerial, GetDetail).
         private void FindVoucherAndSetTitle(string documentNo) { LoadInventorySerial(documentNo); }
-        private void LoadSerialData(string documentNo) { ahpq(documentNo); }
+        private void LoadSerialData(string documentNo) { LoadInventoryCs(documentNo); }
         /// <summary>The toolbar returns to its state after the list is reloaded.</summary>
         private void MReports(LorveNiaEnum.RefreshToolbarText state) { ChangeRefreshText(state); }
 
@@ -137,7 +137,7 @@ namespace LorveNia
 
         // The stock steps of the save, in the places of FrmPurchaseRT's UpdateStock and the two steps it
         // calls per line (RTLogCost, RTJournal; pieces 9 and 10 keep FrmPurchaseRT's order: UpdateDT,
-        // UpdateDTBySeq, SetCost, PostJournal, ahpf, ahpg as RTLogCost, RTJournal, PostRT, UpdateToPT,
+        // UpdateDTBySeq, SetCost, PostJournal, DeductAccountBalance, GetExchangeRate as RTLogCost, RTJournal, PostRT, UpdateToPT,
         // GetExchangeRate): each line's quantity comes off its receipt rows and its cost is recorded.
         private void InsertTransactionBill() { InsertGLPosting(); }
         private void ProcessGLPosting(double quantity, double altQuantity, string stockCode, string transaction, int sequence) { UpdateDT(quantity, altQuantity, stockCode, transaction, sequence); }
