@@ -6,7 +6,7 @@ public partial class FrmPurchaseCan {
     /// same commands would give each one a second set of parameters. It should run once per form
     /// instance.
     /// </summary>
-    private void ntn() {
+    private void InitializeCommands() {
         this.OdbcCommand5.Connection = FrmMain.ConnectionStd;
         this.OdbcCommand6.Connection = FrmMain.ConnectionStd;
         this.OdbcCommand7.Connection = FrmMain.ConnectionStd;

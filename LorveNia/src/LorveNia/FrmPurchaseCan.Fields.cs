@@ -76,7 +76,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand OdbcCommand9 = new System.Data.Odbc.OdbcCommand();
         private GeneralPurpose OdbcCommandGroup = new GeneralPurpose();
         private System.Data.Odbc.OdbcDataReader OdbcReader { get { return this.nhv; } set { this.nhv = value; } }
-        // The document amount FormUpdate stores in the header's column 97854, a Double in ntn's OdbcCommand2.
+        // The document amount FormUpdate stores in the header's column 97854, a Double in InitializeCommands's OdbcCommand2.
         private double OrderID;
         // .Cancel's names of the toolbar state, the toolbar handler's colour and its delete choice are the ones the Load and
         // ShowMainPanel set (nhx, nhy, nio), as the twin's save ends on mls, its toolbar handler restores mlt and
@@ -90,7 +90,7 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker TxtOrderDate => this.dateTimePicker1;
         private System.Windows.Forms.TextBox TxtOrderNo => this.textBox1;
         private System.Windows.Forms.DateTimePicker TxtReceiveDate = new System.Windows.Forms.DateTimePicker();
-        // FormUpdate fills 17979, 49854 and 40268 of it: ntn's OdbcCommand45 (nhn), which .Ledger's UpdatePurchaseOrderMain runs.
+        // FormUpdate fills 17979, 49854 and 40268 of it: InitializeCommands's OdbcCommand45 (nhn), which .Ledger's UpdatePurchaseOrderMain runs.
         private System.Data.Odbc.OdbcCommand UpdateCommand_Temp { get { return this.nhn; } }
         // .Cancel's names of the save's views and grid: the header row it reads at the binding position is nlh
         // (Purchase, read so by .Records), as the twin FrmSalesInvoiceCan's save reads moy (Sales); the lines
@@ -106,17 +106,17 @@ namespace LorveNia
         private System.Windows.Forms.TextBox cbUnit2 = new System.Windows.Forms.TextBox();
         private System.Data.Odbc.OdbcCommand cmDOPrintList = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cmSelectIESub = new System.Data.Odbc.OdbcCommand();
-        // .StockOut's serial balance read and stock-out update are the two commands ntn sets up one after the other
+        // .StockOut's serial balance read and stock-out update are the two commands InitializeCommands sets up one after the other
         // and no other piece runs: OdbcCommand36 (item first, then three codes) and OdbcCommand35 (two
         // quantities and the row's number, its text chosen by the document type as .StockOut's new and edit steps).
         private System.Data.Odbc.OdbcCommand cmSiO { get { return this.OdbcCommand36; } }
         private System.Data.Odbc.OdbcCommand cmUpDO { get { return this.OdbcCommand35; } }
         private System.Windows.Forms.TabControl cmbStatus => this.tabControl1;
-        // Weak: .Cancel's linked-order close fills only the row number; of ntn's three commands with that one
+        // Weak: .Cancel's linked-order close fills only the row number; of InitializeCommands's three commands with that one
         // parameter (39, 42, 49), OdbcCommand49 is the one set up right before OdbcCommand50, which the same
         // step runs next (cmdUpdateLinkedOrder).
         private System.Data.Odbc.OdbcCommand cmdCloseLinkedOrder { get { return this.OdbcCommand49; } }
-        // The commands only .Cancel runs are ntn's that no other piece runs, each by the parameter list its step
+        // The commands only .Cancel runs are InitializeCommands's that no other piece runs, each by the parameter list its step
         // fills: OdbcCommand28 the order line insert (the same twenty-one), OdbcCommand43 the quantity update
         // (50447 and the row number), OdbcCommand10 the condition update (employee, 110836, date, row number;
         // its 36219 preset), OdbcCommand50 the linked order update (employee, date, row number; 36219 preset),
@@ -124,12 +124,12 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cmdInsertOrderItem { get { return this.OdbcCommand28; } }
         // .Cancel's balance read and write are the pair .Ledger's UpdateTransactionAmount runs the same way (the read's
         // text built with the period column, no parameters; then the write): ngk (OdbcCommand16, no text nor
-        // parameters in ntn) and ngm; the reader .Cancel reads it with is .Ledger's nhv.
+        // parameters in InitializeCommands) and ngm; the reader .Cancel reads it with is .Ledger's nhv.
         private System.Data.Odbc.OdbcCommand cmdSelectAccountBalance { get { return this.ngk; } }
         // The seven commands .Cancel's stock steps enlist in the save's transaction are the seven that
         // .Stock's Stock/FirstCostDiff and .Ledger's UpdatePO run without enlisting them (UpdatePO enlists ngi).
         private System.Data.Odbc.OdbcCommand cmdSelectItemsLocal { get { return this.ngf; } }
-        // Weak: the open quantity read fills only the row number before OdbcCommand43 updates it; ntn sets
+        // Weak: the open quantity read fills only the row number before OdbcCommand43 updates it; InitializeCommands sets
         // OdbcCommand42 up right after OdbcCommand43.
         private System.Data.Odbc.OdbcCommand cmdSelectOrderItemQty { get { return this.OdbcCommand42; } }
         private System.Data.Odbc.OdbcCommand cmdSelectStockCard { get { return this.ngh; } }
@@ -138,12 +138,12 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cmdStockInServing { get { return this.ngq; } }
         private System.Data.Odbc.OdbcCommand cmdStockOut { get { return this.ngg; } }
         private System.Data.Odbc.OdbcCommand cmdStockOutServing { get { return this.ngp; } }
-        // The balance update whose text .Cancel builds from the period column: ntn's OdbcCommand18 (ngm), the one
+        // The balance update whose text .Cancel builds from the period column: InitializeCommands's OdbcCommand18 (ngm), the one
         // command with that list (employee, period, total, year balances, date, row number) and no text,
         // which .Ledger's UpdateTransactionAmount likewise gives its text before running it.
         private System.Data.Odbc.OdbcCommand cmdUpdateAccountBalance { get { return this.ngm; } }
         private System.Data.Odbc.OdbcCommand cmdUpdateCondition { get { return this.OdbcCommand10; } }
-        // Weak: the credit-note header update fills only the row number; OdbcCommand39 is the one of ntn's
+        // Weak: the credit-note header update fills only the row number; OdbcCommand39 is the one of InitializeCommands's
         // commands with that single parameter that no other step runs (42 and 49 above).
         private System.Data.Odbc.OdbcCommand cmdUpdateCreditNote { get { return this.OdbcCommand39; } }
         private System.Data.Odbc.OdbcCommand cmdUpdateCreditNoteItem { get { return this.OdbcCommand30; } }
@@ -180,8 +180,8 @@ namespace LorveNia
         private int md_Width { get { return this.Iwidth; } }
         private System.Data.Odbc.OdbcCommand nfx = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand nfy = new System.Data.Odbc.OdbcCommand();
-        // The short command names of .Records, .Stock and .Ledger are the OdbcCommandN that .Commands's ntn sets up, in their
-        // declaration order (nfz = OdbcCommand5, ...): each step fills the parameters ntn gives the
+        // The short command names of .Records, .Stock and .Ledger are the OdbcCommandN that .Commands's InitializeCommands sets up, in their
+        // declaration order (nfz = OdbcCommand5, ...): each step fills the parameters InitializeCommands gives the
         // command (ngg the type-dependent list of OdbcCommand12, nhi/nhj the three of 40/41, ...).
         private System.Data.Odbc.OdbcCommand nfz { get { return this.OdbcCommand5; } }
         private System.Data.Odbc.OdbcCommand nga { get { return this.OdbcCommand6; } }

@@ -106,7 +106,7 @@ namespace LorveNia
         private void nvp(string documentNo) { this.RefreshGL(documentNo); }
         private void ntp() { this.Confirm(); }
         private void nua() { this.ClearForm(); }
-        // ntq is FrmPurchaseCan.Cancel's FormUpdate, the save (.Cancel's ten methods are nto..ntx, between .Commands's ntn
+        // ntq is FrmPurchaseCan.Cancel's FormUpdate, the save (.Cancel's ten methods are nto..ntx, between .Commands's InitializeCommands
         // and .Records's nty), as FrmSalesInvoiceCan's CheckSaveChanges saves through multibatchsave.
         private void ntq() { this.FormUpdate(); }
         private void nur() { this.ShowMainPanel(); }
@@ -146,7 +146,7 @@ namespace LorveNia
         private void UpdateTemp() { this.DeletePOSub(); }
         private void UpdateTempItems() { this.UpdateRetunedQty(); }
         // .Cancel's stock steps are .Stock's and .Ledger's under their word names (same parameter lists): the new
-        // path's FirstCostDiff and lot Stock fill OdbcCommand12's list that ntn gives for every type but
+        // path's FirstCostDiff and lot Stock fill OdbcCommand12's list that InitializeCommands gives for every type but
         // 2, the edit path's Stock the one it gives for type 2; UpdatePO reads OdbcCommand13 by item
         // and location, as UpdateStockOut passes them.
         private void UpdateStockCard(double quantity, double altQuantity, double price, string itemNo, string itemType) { this.FirstCostDiff(quantity, altQuantity, price, itemNo, itemType); }
