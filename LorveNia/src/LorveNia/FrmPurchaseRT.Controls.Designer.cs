@@ -49,7 +49,7 @@ using ICSharpCode.SharpZipLib.Zip;
 namespace LorveNia{	
 	public partial class FrmPurchaseRT : MDIForm
 	{
-		private void abaq()
+		private void InitializeComponent()
 		{
 			// The container has to exist before line 122, because the context menu aazf is built
 			// with it. Components placed in aazg are disposed together with it, so aazf is

@@ -186,11 +186,11 @@ namespace LorveNia
 
             if (!FrmMain.pbIsCost) { aaum.Visible = false; aaup.Visible = false; }
 
-            if (!FrmMain.pbIsUpdateAC) { abas(); }
+            if (!FrmMain.pbIsUpdateAC) { DisableRestrictedControls(); }
             aanl = false;
         }
 
-        private void abas()
+        private void DisableRestrictedControls()
         {
             aasr.Enabled = false;
             aarp.Enabled = false;

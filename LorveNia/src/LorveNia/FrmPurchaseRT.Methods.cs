@@ -71,8 +71,8 @@ namespace LorveNia
         private void abeg(string vouNo) { InventorySerial(vouNo); }
         private void abfj(object s, System.EventArgs e) { FrmPurchaseRT_Resize(s, e); }
     
-        // The constructor's DefineCommand is the designer piece's abaq, with the objects of FrmPurchaseRT.cs.
-        private void DefineCommand() { abaq(); CreateQueryParts(); }
+        // The constructor's DefineCommand is the designer piece's InitializeComponent, with the objects of FrmPurchaseRT.cs.
+        private void DefineCommand() { InitializeComponent(); CreateQueryParts(); }
         private void abau() { InitCommands(); }
         private void abav() { InitializeReceiptCommands(); }
         private void abdk() { LoadLastReport(); }

@@ -1,5 +1,5 @@
 // The objects that FrmPurchaseRT.cs declares and its constructor uses (the query tab's grids and views,
-// the column formats, gridView7's group sums), which the designer piece (abaq) does not create.
+// the column formats, gridView7's group sums), which the designer piece (InitializeComponent) does not create.
 namespace LorveNia
 {
     using System.Data;
@@ -31,7 +31,7 @@ namespace LorveNia
             this.label5 = new Label();
             this.textBox1 = new TextBox();
             // FrmPurchaseRT.cs's data set members (beside textBox1 and the data views, as FrmPurchaseDCNote.cs's, which
-            // its designer creates and fills) are the designer piece's aaqm and aaqs, which abaq has just created.
+            // its designer creates and fills) are the designer piece's aaqm and aaqs, which InitializeComponent has just created.
             this.dsCommon1 = this.aaqm;
             this.dataView1 = new DataView();
             // The list whose position change the constructor hooks (OnpositionChangedCM) is the returns list aaqo:
