@@ -3,14 +3,14 @@ namespace LorveNia
     public partial class FrmPurchaseReq
     {
         /// <summary>Carries the form and its maximized flag to the thread that runs ShowTabControlDelayed.</summary>
-        private sealed class x
+        private sealed class DelayedShowWorker
         {
-            public FrmPurchaseReq tkd;
-            public bool tkc;
+            public FrmPurchaseReq Target;
+            public bool Maximized;
 
-            public void tke()
+            public void Run()
             {
-                tkd.ShowTabControlDelayed(tkc);
+                Target.ShowTabControlDelayed(Maximized);
             }
         }
     }

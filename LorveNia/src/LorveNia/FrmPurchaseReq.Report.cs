@@ -583,20 +583,20 @@ namespace LorveNia
         /// </summary>
         private void StartDelayedShow(object sender, EventArgs e)
         {
-            x worker = new x();
-            worker.tkd = this;
+            DelayedShowWorker worker = new DelayedShowWorker();
+            worker.Target = this;
             // Nothing is done if the window is already maximized and a delayed show is pending.
             if (FrmMain.pbIsMaximized && this.tgf)
             {
                 return;
             }
             this.tgf = false;
-            worker.tkc = false;
+            worker.Maximized = false;
             if (this.WindowState == FormWindowState.Maximized)
             {
-                worker.tkc = true;
+                worker.Maximized = true;
             }
-            new Thread(new ThreadStart(worker.tke)).Start();
+            new Thread(new ThreadStart(worker.Run)).Start();
         }
 
         private void ShowTabControlDelayed(bool restored)
