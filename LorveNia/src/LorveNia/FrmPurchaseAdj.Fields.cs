@@ -150,24 +150,13 @@ namespace LorveNia
 		// Names the pieces use that no piece declares.
 		private int ArrSizeHeigt { get { return pnFormHeight; } }
 		private int ArrSizeWidth { get { return pnFormWidth; } }
-		private int anjl { get { return pnFormHeight; } }
-		private int anjm { get { return pnFormWidth; } }
-		private DataView anmr { get { return dvPurchaseDetail; } }
-		private DataView anja { get { return dvPurchaseEx; } }
 		private GridView anpf { get { return GridView3; } }
-		private DataView anmd { get { return dvPurchase; } }
 		private DataView bindingSource1 { get { return dvPurchase; } }
 		private GridView annb { get { return GridView2; } }
 		private GeneralPurpose objCalleZoGlobal { get { return pobjGeneralPurpose; } }
 		private GeneralPurpose anjc { get { return pobjGeneralPurpose; } }
 		private FrmSplash pnlWait { get { return poFrmSplash; } }
-		private TextBox anmj { get { return TextRef1; } }
-		private DataView anmx { get { return dvPrinterLayout; } }
 		private GridControl anna { get { return GridControl1; } }
-		private DateTimePicker anmp { get { return DateP; } }
-		private TextBox anmw { get { return TextAdjNbr; } }
-		private ComboBox anmu { get { return ComboBoxVendID; } }
-		private DataView anmc { get { return dvVend; } }
 		private GridView anof { get { return GridView4; } }
 		private dsCommon frmMainReport2 { get { return dsCommon1; } }
 		private ToolTip toolTip1 { get { return poToolTip; } }
@@ -176,7 +165,6 @@ namespace LorveNia
 		private ComboBox txtVendorID { get { return ComboBoxVendID; } }
 		private DbProviderClass dataHelper { get { return poDbProvider; } }
 		private DateTimePicker dtpDate { get { return DateP; } }
-		private DataView anms { get { return dvDisc; } }
 		private DbCommand oleDbCmd1;
 		private RepositoryItemLookUpEdit repositoryItemLookUpEditAvailableProject = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditTaxCode = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditTerms = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditAvailableProject1 = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditPriceCategory = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditAccount = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditFiscalYear = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditSalesID = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditType = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditBusinessTitle = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditBusinessTitle1 = new RepositoryItemLookUpEdit();
 		private bool anjh, anjj, anje, anjd, anjg, blnToolbarToggle, blnShow, blnPrint, anji, blnRec, blnEdit;
@@ -194,22 +182,19 @@ namespace LorveNia
 		private MemoryStream anqv = new MemoryStream();
 		private DataView arlTerm = new DataView(), arlTaxCode = new DataView(), anqt = new DataView(), anmh = new DataView();
 		// The list the toolbar's delete counts on the entry tab before DeleteRecord (.Save's DeleteDetailRow) removes its current
-		// row: the lines anmr.
-		private DataView dvPosted { get { return anmr; } }
+		// row: the lines dvPurchaseDetail.
+		private DataView dvPosted { get { return dvPurchaseDetail; } }
 		private ComboBox cboLocalDepartmentID = new ComboBox(), anqr = new ComboBox();
 		// The tab that the toolbar's delete and EditRecord ask for (.FormLoad: "index 0 deletes from dvPosted, index 1 from
 		// bindingSource2", "the save/restore toolbar is enabled only on the first tab"), as TabControl_SelectedIndexChanged
 		// and the closing ask anlu (.Save:588, 659): the designer's one TabControl.
 		private TabControl FultiViewerPosted { get { return TabControl1; } }
-		// The toolbar state the Load sets (toolBar) and the steps go back to after a save, a new record, the first tab.
-		private LorveNiaEnum.RefreshToolbarText aniy { get { return toolBar; } }
 		private Color colorDefault;
-		// The Load restores cboDocumentUpdate's state and the closing saves anqm's (.FormLoad:237, .Save:587), as FrmPurchaseOrderRG1C's
+		// The Load restores cboDocumentUpdate's state and the closing saves cboDocumentUpdate's (.FormLoad:237, .Save:587), as FrmPurchaseOrderRG1C's
 		// Load restores aekr under the key this closing saves (FrmPurchaseOrderRG1C.2.cs:396), whose LoadLabel sets aekr's text
 		// in the slot where this one sets cboDocumentUpdate's, keeping "the checkbox text set in the designer" when there is no
 		// word (FrmPurchaseOrderRG1C.3.cs:149-155, .FormLoad:314-316): one check box, the designer's only one, CheckBoxPending.
 		private CheckBox cboDocumentUpdate { get { return CheckBoxPending; } }
-		private CheckBox anqm { get { return cboDocumentUpdate; } }
 		private GridColumn gridViewSpecFieldsID = new GridColumn(), gridViewSpecFieldsDiscount = new GridColumn(), gridViewSpecFieldsAmount = new GridColumn(), gridViewSpecFieldsVAT = new GridColumn(), gridViewSpecFieldsNetAmount = new GridColumn(), gridViewSpecFieldsWarehouse = new GridColumn(), gridViewSpecFieldsBranch = new GridColumn(), gridViewSpecFieldsAvailableJob = new GridColumn(), gridViewSpecFieldsJob = new GridColumn(), gridViewSpecFieldsTitle = new GridColumn(), gridViewSpecFieldsBarcode = new GridColumn(), gridViewSpecFieldsQty = new GridColumn(), gridViewSpecFieldsUOM = new GridColumn(), gridViewSpecFieldsCost = new GridColumn(), gridViewOptionGridID = new GridColumn(), gridViewOptionGridDiscount = new GridColumn(), gridViewOptionGridAmount = new GridColumn(), gridViewOptionGridVAT = new GridColumn(), gridViewOptionGridNetAmount = new GridColumn(), gridViewOptionGridWarehouse = new GridColumn(), gridViewOptionGridBranch = new GridColumn(), gridViewOptionGridAvailableJob = new GridColumn(), gridViewOptionGridJob = new GridColumn(), gridViewOptionGridAccount = new GridColumn(), gridViewOptionGridProject = new GridColumn(), gridViewOptionGridAvailableProject = new GridColumn(), gridViewOptionGridPriceCategory = new GridColumn(), gridViewDetailType = new GridColumn(), gridViewDetailLotNo = new GridColumn(), gridViewDetailDepartment = new GridColumn(), gridViewDetailLocation = new GridColumn(), gridViewDetailItemParent = new GridColumn(), gridViewDetailItemDescription = new GridColumn(), gridViewDetailTaxCode = new GridColumn(), gridViewDetailPaymentTerms = new GridColumn(), gridViewDetailOrderSource = new GridColumn(), gridViewDetailReferenceNo = new GridColumn(), gridViewDetailCompany = new GridColumn(), gridViewDetailGarage = new GridColumn(), gridViewDetailCostCenter = new GridColumn(), gridViewDetailModel = new GridColumn(), gridViewDetailSalesID = new GridColumn(), gridViewTypeID = new GridColumn(), anpr = new GridColumn(), anpt = new GridColumn(), anpm = new GridColumn(), anpo = new GridColumn();
 		private Label anml = new Label(), labelTotalTitle = new Label(), labelSalesDepartment = new Label(), labelOutputSales = new Label(), labelCash = new Label(), labelADS = new Label(), labelSalesDiscount = new Label(), labelDate = new Label();
 		private Button btnUseRecurring = new Button(), btnSaveRecurring = new Button();

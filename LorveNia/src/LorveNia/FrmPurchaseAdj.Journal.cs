@@ -14,8 +14,8 @@ namespace LorveNia
         // Adds one line to the journal view
         private void AddJournalRow(DateTime datPosted, object oAccountCode, object oAccountName, string sReference, double dCredit, double dDebit)
         {
-            this.BindingContext[anmx].AddNew();
-            anjb = (DataRowView)this.BindingContext[anmx].Current;
+            this.BindingContext[dvPrinterLayout].AddNew();
+            anjb = (DataRowView)this.BindingContext[dvPrinterLayout].Current;
             anjb[StringTable.Get(61266)] = StringTable.Get(96524);
             anjb[StringTable.Get(49763)] = datPosted;
             anjb[StringTable.Get(61259)] = oAccountCode;
@@ -24,34 +24,34 @@ namespace LorveNia
             anjb[StringTable.Get(61281)] = dCredit;
             anjb[StringTable.Get(61289)] = dDebit;
             anjb[StringTable.Get(42904)] = ankj;
-            // anmd must hold at least one row. Its first row's two values are copied onto every
+            // dvPurchase must hold at least one row. Its first row's two values are copied onto every
             // journal line.
-            anjb[StringTable.Get(20400)] = anmd[0][StringTable.Get(20400)];
-            anjb[StringTable.Get(18393)] = anmd[0][StringTable.Get(18393)];
+            anjb[StringTable.Get(20400)] = dvPurchase[0][StringTable.Get(20400)];
+            anjb[StringTable.Get(18393)] = dvPurchase[0][StringTable.Get(18393)];
             anjb.EndEdit();
         }
 
         // Builds the debit entries of the journal from the item lines, grouped by account code
         private void AddDebitEntries()
         {
-            if (anmx.Count > 0)
+            if (dvPrinterLayout.Count > 0)
             {
                 try
                 {
                     // Rebuilds the journal from scratch on every call so repeated runs don't
                     // duplicate lines. AcceptChanges drops the removed rows instead of leaving
                     // them pending as deletions.
-                    anmx.Table.Clear();
+                    dvPrinterLayout.Table.Clear();
                 }
                 catch
                 {
                 }
-                anmx.Table.AcceptChanges();
+                dvPrinterLayout.Table.AcceptChanges();
             }
 
             double dDebit = 0;
             double dTax = 0;
-            DateTime datPosted = anmp.Value.Date;
+            DateTime datPosted = DateP.Value.Date;
             bool bFound;
             // Room for ten distinct account codes at first; the arrays grow when more are found.
             // Empty slots hold null, and a trimmed code is never null, so they never match. An
@@ -62,9 +62,9 @@ namespace LorveNia
             int iRow;
             int jRow;
 
-            for (iRow = 0; iRow < anja.Count; iRow++)
+            for (iRow = 0; iRow < dvPurchaseEx.Count; iRow++)
             {
-                string sAccountCode = anja[iRow][StringTable.Get(19815)].ToString().Trim();
+                string sAccountCode = dvPurchaseEx[iRow][StringTable.Get(19815)].ToString().Trim();
                 bFound = false;
                 for (jRow = 0; jRow < sDebitSort.Length; jRow++)
                 {
@@ -75,7 +75,7 @@ namespace LorveNia
                         {
                             // When the amount can't be cast (e.g. DBNull) the total stays as it
                             // was. For a new slot, the code is still recorded with 0.
-                            dDebitSort[jRow] += (double)anja[iRow][StringTable.Get(85916)];
+                            dDebitSort[jRow] += (double)dvPurchaseEx[iRow][StringTable.Get(85916)];
                         }
                         catch
                         {
@@ -94,13 +94,13 @@ namespace LorveNia
                     sDebitSort[iDebitSort] = sAccountCode;
                     try
                     {
-                        dDebitSort[iDebitSort] = (double)anja[iRow][StringTable.Get(85916)];
+                        dDebitSort[iDebitSort] = (double)dvPurchaseEx[iRow][StringTable.Get(85916)];
                     }
                     catch
                     {
                     }
                 }
-                dTax += (double)anja[iRow][StringTable.Get(18322)];
+                dTax += (double)dvPurchaseEx[iRow][StringTable.Get(18322)];
             }
 
             for (iRow = 0; iRow <= iDebitSort; iRow++)
@@ -108,7 +108,7 @@ namespace LorveNia
                 dDebit += dDebitSort[iRow];
             }
 
-            string sReference = anmj.Text;
+            string sReference = TextRef1.Text;
 
             // Perpetual mode writes one debit per account code plus a tax line only when tax is
             // positive. It returns early so the single-line path below doesn't run.
@@ -141,15 +141,15 @@ namespace LorveNia
             double dTotal = 0;
             double dLine = 0;
             double dTax = 0;
-            DateTime datPosted = anmp.Value.Date;
+            DateTime datPosted = DateP.Value.Date;
             int iRow;
 
-            for (iRow = 0; iRow < anmr.Count; iRow++)
+            for (iRow = 0; iRow < dvPurchaseDetail.Count; iRow++)
             {
                 dLine = 0;
                 try
                 {
-                    dLine = (double)anmr[iRow][StringTable.Get(17172)];
+                    dLine = (double)dvPurchaseDetail[iRow][StringTable.Get(17172)];
                 }
                 catch
                 {
@@ -157,13 +157,13 @@ namespace LorveNia
                 dTotal += dLine;
             }
 
-            anmr.RowFilter = StringTable.Get(880075);
-            for (iRow = 0; iRow < anmr.Count; iRow++)
+            dvPurchaseDetail.RowFilter = StringTable.Get(880075);
+            for (iRow = 0; iRow < dvPurchaseDetail.Count; iRow++)
             {
                 dLine = 0;
                 try
                 {
-                    dLine = (double)anmr[iRow][StringTable.Get(17172)];
+                    dLine = (double)dvPurchaseDetail[iRow][StringTable.Get(17172)];
                 }
                 catch
                 {
@@ -172,9 +172,9 @@ namespace LorveNia
             }
             // The filter is cleared before grouping so the loop below sees every detail line, not
             // only the filtered ones.
-            anmr.RowFilter = "";
+            dvPurchaseDetail.RowFilter = "";
 
-            string sReference = anmj.Text;
+            string sReference = TextRef1.Text;
 
             // Both lines here go in the debit column (credit 0). Example: total 500 with 120 on
             // filtered rows gives 380 on anjy and 120 on ankc. A part that is zero or negative
@@ -195,18 +195,18 @@ namespace LorveNia
             int iCreditSort = -1;
             int jRow;
 
-            for (iRow = 0; iRow < anmr.Count; iRow++)
+            for (iRow = 0; iRow < dvPurchaseDetail.Count; iRow++)
             {
-                string sCode = anmr[iRow][StringTable.Get(113606)].ToString().Trim();
+                string sCode = dvPurchaseDetail[iRow][StringTable.Get(113606)].ToString().Trim();
 
                 dTax = 0;
                 // Depending on the line's type field, the added amount comes from one of two
                 // columns. An unreadable value counts as 0.
-                if (anmr[iRow][StringTable.Get(113662)].ToString() == StringTable.Get(877128))
+                if (dvPurchaseDetail[iRow][StringTable.Get(113662)].ToString() == StringTable.Get(877128))
                 {
                     try
                     {
-                        dTax = (double)anmr[iRow][StringTable.Get(93467)];
+                        dTax = (double)dvPurchaseDetail[iRow][StringTable.Get(93467)];
                     }
                     catch
                     {
@@ -216,7 +216,7 @@ namespace LorveNia
                 {
                     try
                     {
-                        dTax = (double)anmr[iRow][StringTable.Get(18336)];
+                        dTax = (double)dvPurchaseDetail[iRow][StringTable.Get(18336)];
                     }
                     catch
                     {
@@ -225,7 +225,7 @@ namespace LorveNia
                 dLine = 0;
                 try
                 {
-                    dLine = (double)anmr[iRow][StringTable.Get(17172)];
+                    dLine = (double)dvPurchaseDetail[iRow][StringTable.Get(17172)];
                 }
                 catch
                 {
@@ -283,12 +283,12 @@ namespace LorveNia
             // of anio. The user and time-stamp parameters are set separately for each row.
             int[] iFields = { 61266, 49763, 61259, 61249, 61311, 61281, 61289, 42904, 20400, 18393 };
 
-            for (int iRow = 0; iRow < anmx.Count; iRow++)
+            for (int iRow = 0; iRow < dvPrinterLayout.Count; iRow++)
             {
                 anio.Parameters[StringTable.Get(36834)].Value = FrmMain.psEmployee_id;
                 foreach (int iField in iFields)
                 {
-                    anio.Parameters[StringTable.Get(iField)].Value = anmx[iRow].Row[StringTable.Get(iField)];
+                    anio.Parameters[StringTable.Get(iField)].Value = dvPrinterLayout[iRow].Row[StringTable.Get(iField)];
                 }
                 anio.Parameters[StringTable.Get(36750)].Value = FrmMain.pdTimeStamp;
                 try
@@ -315,9 +315,9 @@ namespace LorveNia
             int iRow;
             int jRow;
 
-            for (iRow = 0; iRow < anmr.Count; iRow++)
+            for (iRow = 0; iRow < dvPurchaseDetail.Count; iRow++)
             {
-                string sCode = anmr[iRow][StringTable.Get(113606)].ToString().Trim();
+                string sCode = dvPurchaseDetail[iRow][StringTable.Get(113606)].ToString().Trim();
                 bFound = false;
                 for (jRow = 0; jRow < sCodeSort.Length; jRow++)
                 {
@@ -326,7 +326,7 @@ namespace LorveNia
                         bFound = true;
                         // Per-code amount is the sum of two columns, unrounded, unlike the credit
                         // grouping.
-                        dAmountSort[jRow] += (double)anmr[iRow][StringTable.Get(18336)] + (double)anmr[iRow][StringTable.Get(93467)];
+                        dAmountSort[jRow] += (double)dvPurchaseDetail[iRow][StringTable.Get(18336)] + (double)dvPurchaseDetail[iRow][StringTable.Get(93467)];
                         break;
                     }
                 }
@@ -339,14 +339,14 @@ namespace LorveNia
                         Array.Resize(ref dAmountSort, dAmountSort.Length * 2);
                     }
                     sCodeSort[iCodeSort] = sCode;
-                    dAmountSort[iCodeSort] = (double)anmr[iRow][StringTable.Get(18336)] + (double)anmr[iRow][StringTable.Get(93467)];
+                    dAmountSort[iCodeSort] = (double)dvPurchaseDetail[iRow][StringTable.Get(18336)] + (double)dvPurchaseDetail[iRow][StringTable.Get(93467)];
                 }
             }
 
             // A period of 0 means the order date lies outside the accounting periods. Clearing
             // anjh then skips all later writes, and no balance is touched. Otherwise the column
             // name is the prefix plus the number, e.g. period 3 gives prefix + "3".
-            int iPeriod = FrmMain.GetAccountPeriod(anmp.Value);
+            int iPeriod = FrmMain.GetAccountPeriod(DateP.Value);
             string sPeriodField;
             if (iPeriod != 0)
             {
@@ -444,13 +444,13 @@ namespace LorveNia
 
         private void lblReference_DoubleClick(object sender, EventArgs e)
         {
-            if (anmj.Visible)
+            if (TextRef1.Visible)
             {
-                anmj.Visible = false;
+                TextRef1.Visible = false;
                 anml.Visible = true;
                 return;
             }
-            anmj.Visible = true;
+            TextRef1.Visible = true;
             anml.Visible = false;
         }
 
@@ -478,8 +478,8 @@ namespace LorveNia
 
         private void lblBuyer_DoubleClick(System.Object sender, System.EventArgs e)
         {
-            if (!string.IsNullOrEmpty(anmu.Text.Trim()))
-                lbBuyer_Select(anmu.Text);
+            if (!string.IsNullOrEmpty(ComboBoxVendID.Text.Trim()))
+                lbBuyer_Select(ComboBoxVendID.Text);
         }
 
         // Prepares the accounts and builds the whole journal
@@ -488,7 +488,7 @@ namespace LorveNia
             // Order matters: ankj must be set before any AddJournalRow, the account reads must
             // come before the entries, and AddDebitEntries must run first because it clears the
             // journal view, which would wipe any credit lines added earlier.
-            this.ankj = anmw.Text;
+            this.ankj = TextAdjNbr.Text;
             ReadSettings();
             CalculateTotals();
             ReadPurchaseAccounts();
@@ -503,7 +503,7 @@ namespace LorveNia
         {
             if (FrmMain.pbFontChange)
             {
-                anjc.ControlsSizeGet(this, anjm, anjl);
+                anjc.ControlsSizeGet(this, pnFormWidth, pnFormHeight);
             }
             anmv.Select(0, 0);
         }
@@ -574,14 +574,14 @@ namespace LorveNia
             if (anjg)
             {
                 string sValue = GetEditedText(column);
-                // anjn is a row index into anmr. Nothing is written when it is past the last row.
-                if (anjn < anmr.Count)
+                // anjn is a row index into dvPurchaseDetail. Nothing is written when it is past the last row.
+                if (anjn < dvPurchaseDetail.Count)
                 {
                     int iFound = dvLookup.Find(sValue);
                     if (iFound != -1)
-                        anmr[anjn][sTargetField] = dvLookup[iFound][StringTable.Get(17250)];
+                        dvPurchaseDetail[anjn][sTargetField] = dvLookup[iFound][StringTable.Get(17250)];
                     else
-                        anmr[anjn][sTargetField] = 0;
+                        dvPurchaseDetail[anjn][sTargetField] = 0;
                     CalculateTotals();
                 }
             }
@@ -603,20 +603,20 @@ namespace LorveNia
                 catch
                 {
                 }
-                if (anjn < anmr.Count)
+                if (anjn < dvPurchaseDetail.Count)
                 {
-                    anmr[anjn][sEditedField] = dValue;
+                    dvPurchaseDetail[anjn][sEditedField] = dValue;
                     try
                     {
-                        dOther = (double)anmr[anjn][sOtherField];
+                        dOther = (double)dvPurchaseDetail[anjn][sOtherField];
                     }
                     catch
                     {
                     }
                     // Amount is the other factor times the edited one, rounded. Example: 3 × 2.50
                     // gives 7.50. An unreadable other factor gives 0.
-                    anmr[anjn][StringTable.Get(18336)] = Math.Round(dOther * dValue, FrmMain.piDecimal, FrmMain.pMRound);
-                    anmr[anjn].EndEdit();
+                    dvPurchaseDetail[anjn][StringTable.Get(18336)] = Math.Round(dOther * dValue, FrmMain.piDecimal, FrmMain.pMRound);
+                    dvPurchaseDetail[anjn].EndEdit();
                 }
                 CalculateTotals();
             }
@@ -625,7 +625,7 @@ namespace LorveNia
 
         private void repCode_EditValueChanged(object sender, EventArgs e)
         {
-            SetLineFromLookup(anpr, anms, StringTable.Get(113609));
+            SetLineFromLookup(anpr, dvDisc, StringTable.Get(113609));
         }
 
         private void repAccount_EditValueChanged(object sender, EventArgs e)

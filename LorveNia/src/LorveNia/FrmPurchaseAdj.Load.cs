@@ -53,17 +53,17 @@ namespace LorveNia
 			this.annb.CloseEditor();
 			this.anpf.CloseEditor();
 			this.BindingContext[this.bindingSource1].EndCurrentEdit();
-			this.BindingContext[this.anmr].EndCurrentEdit();
+			this.BindingContext[this.dvPurchaseDetail].EndCurrentEdit();
 		}
 
 		/// <summary>Sums the amount of the detail lines into the total box.</summary>
 		private void CalculateTotals()
 		{
 			double total = 0;
-			for (int i = 0; i < this.anmr.Count; i++)
+			for (int i = 0; i < this.dvPurchaseDetail.Count; i++)
 			{
 				double amount;
-				if (double.TryParse(this.anmr[i].Row[StringTable.Get(36619)].ToString(), out amount)) total += amount;
+				if (double.TryParse(this.dvPurchaseDetail[i].Row[StringTable.Get(36619)].ToString(), out amount)) total += amount;
 			}
 			this.TextControl.Text = total.ToString(FrmMain.pszNumberF0);
 		}
@@ -71,14 +71,14 @@ namespace LorveNia
 		/// <summary>Empties the entry fields; with clearGrids the detail and journal tables too.</summary>
 		private void ClearData(bool clearGrids)
 		{
-			this.anmw.Text = "";
-			this.anmj.Text = "";
+			this.TextAdjNbr.Text = "";
+			this.TextRef1.Text = "";
 			this.TextTerms.Text = "";
 			this.TextControl.Text = "";
 			if (clearGrids)
 			{
-				try { this.anmr.Table.Clear(); } catch { }
-				try { this.anmx.Table.Clear(); } catch { }
+				try { this.dvPurchaseDetail.Table.Clear(); } catch { }
+				try { this.dvPrinterLayout.Table.Clear(); } catch { }
 			}
 			this.anje = false;
 			this.anjd = false;
@@ -88,7 +88,7 @@ namespace LorveNia
 		/// <summary>Shows the posted or the pending list, as the selected tab (FultiViewerPosted) says.</summary>
 		private void PostedFultiViewer()
 		{
-			this.GridControl1.DataSource = this.FultiViewerPosted.SelectedIndex == 1 ? this.bindingSource2 : this.anja;
+			this.GridControl1.DataSource = this.FultiViewerPosted.SelectedIndex == 1 ? this.bindingSource2 : this.dvPurchaseEx;
 		}
 
 		private void ShowColumns(bool show)
@@ -108,8 +108,8 @@ namespace LorveNia
 
 		private void RestoreRecord()
 		{
-			this.anmd.Table.RejectChanges();
-			this.anmr.Table.RejectChanges();
+			this.dvPurchase.Table.RejectChanges();
+			this.dvPurchaseDetail.Table.RejectChanges();
 			this.anjj = false;
 			this.SetRefreshTB(this.toolBar);
 		}
@@ -130,7 +130,7 @@ namespace LorveNia
 		private void PopulateRecurring()
 		{
 			if (this.intPosition < 0 || this.intPosition >= this.bindingSource1.Count) return;
-			this.anmw.Text = this.bindingSource1[this.intPosition].Row[0].ToString();
+			this.TextAdjNbr.Text = this.bindingSource1[this.intPosition].Row[0].ToString();
 			this.CalculateTotals();
 		}
 

@@ -25,32 +25,32 @@ namespace LorveNia
 
             // DataView.Find searches by the Sort key and ignores filtered-out rows. The filter is
             // cleared and the sort set so UpdateProductCost can find any product.
-            anmc.RowFilter = "";
-            anmc.Sort = bv.axad(4542);
+            dvVend.RowFilter = "";
+            dvVend.Sort = bv.axad(4542);
 
-            int intMasterPos = this.BindingContext[anmd].Position;
-            if (string.IsNullOrEmpty(anmd[intMasterPos]["p_id"].ToString()))
+            int intMasterPos = this.BindingContext[dvPurchase].Position;
+            if (string.IsNullOrEmpty(dvPurchase[intMasterPos]["p_id"].ToString()))
             {
                 if (FrmMain.pbDepartmentNo)
                 {
-                    anmd[intMasterPos]["p_id"] = FrmMain.pszDepartmentNo;
+                    dvPurchase[intMasterPos]["p_id"] = FrmMain.pszDepartmentNo;
                 }
                 else
                 {
-                    anmd[intMasterPos]["p_id"] = FrmMain.pszLocation;
+                    dvPurchase[intMasterPos]["p_id"] = FrmMain.pszLocation;
                 }
-                anmd[intMasterPos].EndEdit();
+                dvPurchase[intMasterPos].EndEdit();
             }
 
             // Pushes pending grid edits into the rows before their values are read.
-            BindingContext[anmd].EndCurrentEdit();
-            BindingContext[anja].EndCurrentEdit();
+            BindingContext[dvPurchase].EndCurrentEdit();
+            BindingContext[dvPurchaseEx].EndCurrentEdit();
 
-            ankk = anmu.Text;
+            ankk = ComboBoxVendID.Text;
 
             // Both checks return before any connection or transaction is opened, so nothing needs
             // undoing.
-            if (string.IsNullOrEmpty(anmw.Text))
+            if (string.IsNullOrEmpty(TextAdjNbr.Text))
             {
                 anjc.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Reference_Voucher_no);
                 return;
@@ -66,7 +66,7 @@ namespace LorveNia
 
             // Values are captured once so every command in this save uses the same voucher and
             // date.
-            ankj = anmw.Text;
+            ankj = TextAdjNbr.Text;
             anjq = anjp;
 
             // One timestamp is shared by every command in this save.
@@ -83,9 +83,9 @@ namespace LorveNia
 
             // Example: voucher "V1" and text "Adj" become "V1 : Adj" or "Adj : V1".
             if (FrmMain.pbIsNoDescription)
-                anmj.Text = anmw.Text + " : " + anmj.Text;
+                TextRef1.Text = TextAdjNbr.Text + " : " + TextRef1.Text;
             else
-                anmj.Text = anmj.Text + " : " + anmw.Text;
+                TextRef1.Text = TextRef1.Text + " : " + TextAdjNbr.Text;
 
             if (anjh)
                 SaveCommand();
@@ -115,27 +115,27 @@ namespace LorveNia
                 catch (Exception ex)
                 {
                     AbortChanges(ex.Message);
-                    anmd[this.BindingContext[anmd].Position].Row.RejectChanges();
+                    dvPurchase[this.BindingContext[dvPurchase].Position].Row.RejectChanges();
                 }
             }
             else
             {
-                anmd[this.BindingContext[anmd].Position].Row.RejectChanges();
+                dvPurchase[this.BindingContext[dvPurchase].Position].Row.RejectChanges();
             }
 
             // The connection is closed whether the save committed or not.
             FrmMain.ConnectionStd.Close();
 
-            anna.DataSource = anja;
+            anna.DataSource = dvPurchaseEx;
 
             // Only a successful save clears the three tables and resets the change flags.
             if (anjh)
             {
-                try { anmd.Table.Clear(); }
+                try { dvPurchase.Table.Clear(); }
                 catch { }
-                try { anja.Table.Clear(); }
+                try { dvPurchaseEx.Table.Clear(); }
                 catch { }
-                try { anmr.Table.Clear(); }
+                try { dvPurchaseDetail.Table.Clear(); }
                 catch { }
 
                 UpdateStatus();
@@ -147,7 +147,7 @@ namespace LorveNia
 
                 anji = true;
 
-                SetRefreshTB(aniy);
+                SetRefreshTB(toolBar);
 
                 SendKeys.Flush();
             }
@@ -161,21 +161,21 @@ namespace LorveNia
 
             // The time part is dropped so each row's date is midnight of its day. An unreadable or
             // null date becomes today.
-            for (i = 0; i < anmr.Count; i++)
+            for (i = 0; i < dvPurchaseDetail.Count; i++)
             {
                 try
                 {
-                    transDate = (DateTime)anmr[i][bv.axad(41169)];
+                    transDate = (DateTime)dvPurchaseDetail[i][bv.axad(41169)];
                 }
                 catch
                 {
                     transDate = DateTime.Today;
                 }
-                anmr[i][bv.axad(41169)] = DateTime.Parse(transDate.ToShortDateString());
-                anmr[i].EndEdit();
+                dvPurchaseDetail[i][bv.axad(41169)] = DateTime.Parse(transDate.ToShortDateString());
+                dvPurchaseDetail[i].EndEdit();
             }
 
-            int count = BindingContext[anmr].Count;
+            int count = BindingContext[dvPurchaseDetail].Count;
             if (count > 0)
             {
                 aniu.Transaction = FrmMain.pTransaction;
@@ -183,26 +183,26 @@ namespace LorveNia
 
             for (i = 0; i < count; i++)
             {
-                aniu.Parameters[bv.axad(53548)].Value = anmr[i][bv.axad(53548)];
-                aniu.Parameters[bv.axad(41169)].Value = anmr[i][bv.axad(41169)];
-                aniu.Parameters[bv.axad(4525)].Value = anmr[i][bv.axad(4525)];
+                aniu.Parameters[bv.axad(53548)].Value = dvPurchaseDetail[i][bv.axad(53548)];
+                aniu.Parameters[bv.axad(41169)].Value = dvPurchaseDetail[i][bv.axad(41169)];
+                aniu.Parameters[bv.axad(4525)].Value = dvPurchaseDetail[i][bv.axad(4525)];
                 aniu.Parameters[bv.axad(40268)].Value = ankk;
-                aniu.Parameters[bv.axad(36619)].Value = anmr[i][bv.axad(36619)];
-                aniu.Parameters[bv.axad(18336)].Value = anmr[i][bv.axad(18336)];
-                aniu.Parameters[bv.axad(17172)].Value = anmr[i][bv.axad(17172)];
-                aniu.Parameters[bv.axad(16723)].Value = anmr[i][bv.axad(16723)];
-                aniu.Parameters[bv.axad(17250)].Value = anmr[i][bv.axad(17250)];
-                aniu.Parameters[bv.axad(113444)].Value = anmr[i][bv.axad(113444)];
-                aniu.Parameters[bv.axad(113618)].Value = anmr[i][bv.axad(113618)];
-                aniu.Parameters[bv.axad(113609)].Value = anmr[i][bv.axad(113609)];
-                aniu.Parameters[bv.axad(93467)].Value = anmr[i][bv.axad(93467)];
-                aniu.Parameters[bv.axad(18157)].Value = anmr[i][bv.axad(18157)];
-                aniu.Parameters[bv.axad(113606)].Value = anmr[i][bv.axad(113606)];
-                aniu.Parameters[bv.axad(113662)].Value = anmr[i][bv.axad(113662)];
-                aniu.Parameters[bv.axad(63739)].Value = anmr[i][bv.axad(63739)];
-                aniu.Parameters[bv.axad(16761)].Value = anmr[i][bv.axad(16761)];
-                aniu.Parameters[bv.axad(49854)].Value = anmu.Text;
-                aniu.Parameters[bv.axad(4542)].Value = anmr[i][bv.axad(4542)];
+                aniu.Parameters[bv.axad(36619)].Value = dvPurchaseDetail[i][bv.axad(36619)];
+                aniu.Parameters[bv.axad(18336)].Value = dvPurchaseDetail[i][bv.axad(18336)];
+                aniu.Parameters[bv.axad(17172)].Value = dvPurchaseDetail[i][bv.axad(17172)];
+                aniu.Parameters[bv.axad(16723)].Value = dvPurchaseDetail[i][bv.axad(16723)];
+                aniu.Parameters[bv.axad(17250)].Value = dvPurchaseDetail[i][bv.axad(17250)];
+                aniu.Parameters[bv.axad(113444)].Value = dvPurchaseDetail[i][bv.axad(113444)];
+                aniu.Parameters[bv.axad(113618)].Value = dvPurchaseDetail[i][bv.axad(113618)];
+                aniu.Parameters[bv.axad(113609)].Value = dvPurchaseDetail[i][bv.axad(113609)];
+                aniu.Parameters[bv.axad(93467)].Value = dvPurchaseDetail[i][bv.axad(93467)];
+                aniu.Parameters[bv.axad(18157)].Value = dvPurchaseDetail[i][bv.axad(18157)];
+                aniu.Parameters[bv.axad(113606)].Value = dvPurchaseDetail[i][bv.axad(113606)];
+                aniu.Parameters[bv.axad(113662)].Value = dvPurchaseDetail[i][bv.axad(113662)];
+                aniu.Parameters[bv.axad(63739)].Value = dvPurchaseDetail[i][bv.axad(63739)];
+                aniu.Parameters[bv.axad(16761)].Value = dvPurchaseDetail[i][bv.axad(16761)];
+                aniu.Parameters[bv.axad(49854)].Value = ComboBoxVendID.Text;
+                aniu.Parameters[bv.axad(4542)].Value = dvPurchaseDetail[i][bv.axad(4542)];
 
                 // A failed row is reported and the loop goes on. anjh is not changed here.
                 try
@@ -225,7 +225,7 @@ namespace LorveNia
             double unitFactor;
             int i;
 
-            for (i = 0; i < anmr.Count; i++)
+            for (i = 0; i < dvPurchaseDetail.Count; i++)
             {
                 adjustment = 0;
                 amount = 0;
@@ -234,13 +234,13 @@ namespace LorveNia
 
                 // A null or non-double cell makes the unboxing cast throw. The default stays: 0,
                 // or 1 for unitFactor.
-                try { amount = (double)anmr[i][bv.axad(18336)]; }
+                try { amount = (double)dvPurchaseDetail[i][bv.axad(18336)]; }
                 catch { }
-                try { newAmount = (double)anmr[i][bv.axad(93467)]; }
+                try { newAmount = (double)dvPurchaseDetail[i][bv.axad(93467)]; }
                 catch { }
-                try { adjustment = (double)anmr[i][bv.axad(17172)]; }
+                try { adjustment = (double)dvPurchaseDetail[i][bv.axad(17172)]; }
                 catch { }
-                try { unitFactor = (double)anmr[i][bv.axad(16723)]; }
+                try { unitFactor = (double)dvPurchaseDetail[i][bv.axad(16723)]; }
                 catch { }
 
                 anir.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
@@ -263,28 +263,28 @@ namespace LorveNia
 
                     // For rows whose column matches this value, only the adjustment is sent rather
                     // than the adjusted amount.
-                    if (anmr[i][bv.axad(113662)].ToString() == bv.axad(877128))
+                    if (dvPurchaseDetail[i][bv.axad(113662)].ToString() == bv.axad(877128))
                         anir.Parameters[bv.axad(63532)].Value = adjustment;
                     else
                         anir.Parameters[bv.axad(63532)].Value = amount + adjustment;
                 }
 
-                anir.Parameters[bv.axad(17172)].Value = anmr[i][bv.axad(17172)];
-                anir.Parameters[bv.axad(4525)].Value = anmr[i][bv.axad(4525)];
+                anir.Parameters[bv.axad(17172)].Value = dvPurchaseDetail[i][bv.axad(17172)];
+                anir.Parameters[bv.axad(4525)].Value = dvPurchaseDetail[i][bv.axad(4525)];
                 // This parameter takes its value from a different column key than its own.
-                anir.Parameters[bv.axad(18157)].Value = anmr[i][bv.axad(113606)];
+                anir.Parameters[bv.axad(18157)].Value = dvPurchaseDetail[i][bv.axad(113606)];
                 anir.Parameters[bv.axad(42904)].Value = ankj;
                 anir.Parameters[bv.axad(63704)].Value = true;
                 anir.Parameters[bv.axad(36219)].Value = true;
                 anir.Parameters[bv.axad(63697)].Value = false;
                 anir.Parameters[bv.axad(63693)].Value = ankk;
-                anir.Parameters[bv.axad(53548)].Value = anmr[i][bv.axad(53548)];
-                anir.Parameters[bv.axad(41169)].Value = anmr[i][bv.axad(41169)];
-                anir.Parameters[bv.axad(32655)].Value = anmp.Value.Date;
-                anir.Parameters[bv.axad(57223)].Value = anmp.Value.Date;
+                anir.Parameters[bv.axad(53548)].Value = dvPurchaseDetail[i][bv.axad(53548)];
+                anir.Parameters[bv.axad(41169)].Value = dvPurchaseDetail[i][bv.axad(41169)];
+                anir.Parameters[bv.axad(32655)].Value = DateP.Value.Date;
+                anir.Parameters[bv.axad(57223)].Value = DateP.Value.Date;
                 anir.Parameters[bv.axad(33350)].Value = 0;
                 anir.Parameters[bv.axad(57324)].Value = DBNull.Value;
-                anir.Parameters[bv.axad(63739)].Value = anmr[i][bv.axad(63739)];
+                anir.Parameters[bv.axad(63739)].Value = dvPurchaseDetail[i][bv.axad(63739)];
                 anir.Parameters[bv.axad(18279)].Value = FrmMain.pszLocation;
                 anir.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
 
@@ -299,29 +299,29 @@ namespace LorveNia
                 }
             }
 
-            anmr.RowFilter = "";
+            dvPurchaseDetail.RowFilter = "";
         }
 
         private void DeleteSalesInvoice()
         {
             int i;
 
-            if (anja.Count > 0)
+            if (dvPurchaseEx.Count > 0)
             {
                 anic.Transaction = FrmMain.pTransaction;
             }
 
-            for (i = 0; i < anja.Count; i++)
+            for (i = 0; i < dvPurchaseEx.Count; i++)
             {
                 anic.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                anic.Parameters[bv.axad(33032)].Value = anja[i][bv.axad(33032)];
-                anic.Parameters[bv.axad(93545)].Value = anja[i][bv.axad(93545)];
-                anic.Parameters[bv.axad(93467)].Value = anja[i][bv.axad(93467)];
-                anic.Parameters[bv.axad(93462)].Value = anja[i][bv.axad(93462)];
-                anic.Parameters[bv.axad(93452)].Value = anja[i][bv.axad(93452)];
-                anic.Parameters[bv.axad(60844)].Value = anja[i][bv.axad(60844)];
+                anic.Parameters[bv.axad(33032)].Value = dvPurchaseEx[i][bv.axad(33032)];
+                anic.Parameters[bv.axad(93545)].Value = dvPurchaseEx[i][bv.axad(93545)];
+                anic.Parameters[bv.axad(93467)].Value = dvPurchaseEx[i][bv.axad(93467)];
+                anic.Parameters[bv.axad(93462)].Value = dvPurchaseEx[i][bv.axad(93462)];
+                anic.Parameters[bv.axad(93452)].Value = dvPurchaseEx[i][bv.axad(93452)];
+                anic.Parameters[bv.axad(60844)].Value = dvPurchaseEx[i][bv.axad(60844)];
                 anic.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-                anic.Parameters[bv.axad(36886)].Value = anja[i][bv.axad(36886)];
+                anic.Parameters[bv.axad(36886)].Value = dvPurchaseEx[i][bv.axad(36886)];
 
                 try
                 {
@@ -340,7 +340,7 @@ namespace LorveNia
             double amount = 0;
             int i;
 
-            int count = this.BindingContext[anja].Count;
+            int count = this.BindingContext[dvPurchaseEx].Count;
             // UpdateProductCost runs both anii and anij, so both need the transaction.
             if (count > 0)
             {
@@ -352,7 +352,7 @@ namespace LorveNia
             {
                 try
                 {
-                    amount = (double)anja[i][bv.axad(85916)];
+                    amount = (double)dvPurchaseEx[i][bv.axad(85916)];
                 }
                 catch
                 {
@@ -362,7 +362,7 @@ namespace LorveNia
                 // Rows with a zero or unreadable amount leave the product cost untouched.
                 if (amount != 0 && anjh)
                 {
-                    UpdateProductCost(amount, anja[i][bv.axad(4542)].ToString());
+                    UpdateProductCost(amount, dvPurchaseEx[i][bv.axad(4542)].ToString());
                 }
             }
         }
@@ -379,12 +379,12 @@ namespace LorveNia
 
             // The cost method comes from the product row. A missing product, an unparsable value
             // or the value 4 all fall back to FrmMain.piCost.
-            int index = anmc.Find(productId);
+            int index = dvVend.Find(productId);
             if (index != -1)
             {
                 try
                 {
-                    costMethod = int.Parse(anmc[index][bv.axad(64282)].ToString().Trim());
+                    costMethod = int.Parse(dvVend[index][bv.axad(64282)].ToString().Trim());
                 }
                 catch
                 {
@@ -485,13 +485,13 @@ namespace LorveNia
             anpf.Focus();
             anpf.SelectRow(anpf.FocusedRowHandle);
 
-            int position = this.BindingContext[anmr].Position;
-            this.BindingContext[anmr].RemoveAt(position);
+            int position = this.BindingContext[dvPurchaseDetail].Position;
+            this.BindingContext[dvPurchaseDetail].RemoveAt(position);
             anpf.Focus();
 
             // After a removal the first remaining row is selected, and the form is marked as
             // changed.
-            if (this.BindingContext[anmr].Count > 0)
+            if (this.BindingContext[dvPurchaseDetail].Count > 0)
                 anpf.SelectRow(0);
 
             anjj = true;
@@ -502,10 +502,10 @@ namespace LorveNia
             anna.Focus();
             annb.SelectRow(annb.FocusedRowHandle);
 
-            this.BindingContext[anja].RemoveAt(this.BindingContext[anja].Position);
+            this.BindingContext[dvPurchaseEx].RemoveAt(this.BindingContext[dvPurchaseEx].Position);
             annb.Focus();
 
-            if (this.BindingContext[anja].Count > 0)
+            if (this.BindingContext[dvPurchaseEx].Count > 0)
             {
                 annb.SelectRow(0);
                 annb.CloseEditor();
@@ -522,16 +522,16 @@ namespace LorveNia
             anna.DataSource = null;
 
             // Clear failures are ignored so the form still resets.
-            try { anmd.Table.Clear(); }
+            try { dvPurchase.Table.Clear(); }
             catch { }
-            try { anja.Table.Clear(); }
+            try { dvPurchaseEx.Table.Clear(); }
             catch { }
-            try { anmr.Table.Clear(); }
+            try { dvPurchaseDetail.Table.Clear(); }
             catch { }
 
             ShowColumns(false);
             UpdateStatus();
-            anna.DataSource = anja;
+            anna.DataSource = dvPurchaseEx;
 
             anje = false;
             anjd = false;
@@ -539,7 +539,7 @@ namespace LorveNia
 
             ClearData(false);
 
-            SetRefreshTB(aniy);
+            SetRefreshTB(toolBar);
         }
         #endregion
 
@@ -547,7 +547,7 @@ namespace LorveNia
         {
             if (anjj)
             {
-                if (this.BindingContext[anja].Count != 0)
+                if (this.BindingContext[dvPurchaseEx].Count != 0)
                 {
                     if (anje || anjd)
                     {
@@ -583,8 +583,8 @@ namespace LorveNia
         #region [FormClose]
         private void MyFormClose(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            anjc.SaveFormState(this, anjm, anjl);
-            anjc.SaveCheckBox(this.Text + bv.axad(780365), anqm);
+            anjc.SaveFormState(this, pnFormWidth, pnFormHeight);
+            anjc.SaveCheckBox(this.Text + bv.axad(780365), cboDocumentUpdate);
             anlu.SelectedIndex = 0;
 
             // Layouts are written before PromptSaveChanges, which may clear the grids through
@@ -670,7 +670,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        SetRefreshTB(aniy);
+                        SetRefreshTB(toolBar);
                     }
                     break;
                 case 1:
@@ -679,7 +679,7 @@ namespace LorveNia
                     // control reloads anls after it is updated.
                     ArrayList list = (ArrayList)anls.Clone();
                     anqr.DataSource = list;
-                    anjc.SetComboBoxItemDetail(anja, anls);
+                    anjc.SetComboBoxItemDetail(dvPurchaseEx, anls);
                     anqr.DataSource = anls;
                     break;
             }
