@@ -226,8 +226,6 @@ namespace LorveNia
         private bool nih;
         private bool nii;
         private bool nij;
-        private int nik { get { return this.Iheight; } }
-        private int nil { get { return this.Iwidth; } }
         private int nim;
         private int nin;
         private int nio;
@@ -287,7 +285,7 @@ namespace LorveNia
         private System.Collections.ArrayList nku = new System.Collections.ArrayList();
         // The short names from nkw to noo are the controls the class declares (FrmPurchaseCan.cs, tabControl1 to
         // label32) in their declaration order, leaving out those the pieces name by their own names (groupBox2,
-        // groupBox4, checkBox1): nlf, nll and nnn fall on dsCommon1, dsInventory1 and dsAccount1, and each name's use
+        // groupBox4, checkBox1, dsInventory1, dsAccount1): nlf falls on dsCommon1, and each name's use
         // fits its place as FrmPurchaseCanPO's same steps (the same Load, LoadLabel and FormatNumbers) show theirs:
         // the Load colours groupBox2, nln, groupBox4 as the twin groupBox2, grpDelivery, groupBox4; nlo, nlr, nlt,
         // nlu, nme, nmf are formatted as txtHeader1, 4, 6, 7, txtOther1, 2 (textBox2, 5, 7, 8, 16, 17); nmj, nmk take
@@ -296,23 +294,20 @@ namespace LorveNia
         private System.Windows.Forms.TabControl nkw => this.tabControl1;
         private System.Windows.Forms.TabPage nkx => this.tabPage1;
         private System.Windows.Forms.TabPage nky => this.tabPage2;
-        private LorveNia.AccPanel nkz => this.accPanel1;
         private System.Windows.Forms.Label nla => this.label1;
         private System.Windows.Forms.Label nlb => this.label2;
         private System.Windows.Forms.Label nlc => this.label3;
         private System.Windows.Forms.Label nld => this.label4;
         private System.Windows.Forms.TextBox nle => this.textBox1;
-        // The data sets the pieces load under short names are the ones the class declares (dsCommon1,
-        // dsInventory1, dsAccount1: nlf, nll and nnn stand at their places in the member order), as the twin
-        // FrmSalesInvoiceCan's moo, mpc and mre are its designer's.
+        // The data set the pieces load as nlf is the class's dsCommon1, as the twin FrmSalesInvoiceCan's moo is its
+        // designer's.
         private dsCommon nlf => this.dsCommon1;
         // The item view that .Stock's cost steps search by item (as the twin's mox, dvStockLog on Inventory): its
-        // table would be nll.Inventory, but nothing names the key it is sorted on (the Load reads only iCode,
+        // table would be dsInventory1.Inventory, but nothing names the key it is sorted on (the Load reads only iCode,
         // which the data set's Inventory lacks), so it stays without a table.
         private System.Data.DataView nlg = new System.Data.DataView();
         private System.Data.DataView nlh = new System.Data.DataView();
         private System.Data.DataView nli = new System.Data.DataView();
-        private dsInventory nll => this.dsInventory1;
         private System.Data.DataView nlm = new System.Data.DataView();
         private System.Windows.Forms.GroupBox nln => this.groupBox3;
         private System.Windows.Forms.TextBox nlo => this.textBox2;
@@ -344,7 +339,6 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox nmz => this.comboBox5;
         private System.Windows.Forms.Label nna => this.label20;
         private System.Windows.Forms.ComboBox nnc => this.comboBox6;
-        private LorveNia.AccPanel nnf => this.accPanel2;
         private System.Windows.Forms.Button nng => this.button1;
         private System.Data.DataView nnh = new System.Data.DataView();
         private System.Windows.Forms.TextBox nni => this.textBox20;
@@ -352,7 +346,6 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox nnk => this.comboBox7;
         private System.Windows.Forms.Button nnl => this.button2;
         private System.Windows.Forms.CheckBox nnm => this.checkBox2;
-        private dsAccount nnn => this.dsAccount1;
         private System.Data.DataView nno { get { return this.nlh; } }
         private System.Windows.Forms.TextBox nnp => this.textBox21;
         private System.Windows.Forms.TextBox nnq => this.textBox22;
@@ -363,7 +356,6 @@ namespace LorveNia
         private System.Windows.Forms.Label nnv => this.label23;
         private System.Windows.Forms.Label nnw => this.label24;
         private System.Windows.Forms.TextBox nnx => this.textBox24;
-        private LorveNia.AccPanel nny => this.accPanel3;
         private System.Data.DataView nnz = new System.Data.DataView();
         private System.Windows.Forms.Button noa => this.button3;
         private System.Windows.Forms.TabPage nob => this.tabPage3;

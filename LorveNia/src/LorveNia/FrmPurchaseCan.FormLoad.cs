@@ -18,8 +18,8 @@ namespace LorveNia
         private void Form5_Load(object sender, System.EventArgs e)
         {
             // The tax table is cloned, not shared, so edits bound through nrn never reach
-            // nnn.TaxData, the shared copy other forms may read.
-            nib = nnn.TaxData.Clone();
+            // dsAccount1.TaxData, the shared copy other forms may read.
+            nib = dsAccount1.TaxData.Clone();
             nrn.Table = nib;
 
             noo.BackColor = FrmMain.pcButtonColor;
@@ -66,11 +66,11 @@ namespace LorveNia
             {
                 case 1:
                     this.nlb.Text = FrmMain.GetWord("438");
-                    nkv.SetHelpKeyword(this, "08.03.03_Purchase_Transaction.htm");
+                    helpProvider1.SetHelpKeyword(this, "08.03.03_Purchase_Transaction.htm");
                     break;
                 case 2:
                     this.nlb.Text = FrmMain.GetWord("29779");
-                    nkv.SetHelpKeyword(this, "10.02.03_Sales_Query.htm");
+                    helpProvider1.SetHelpKeyword(this, "10.02.03_Sales_Query.htm");
                     break;
                 case 3:
                     // Tab index 3 is removed only for types 3 and 4. The index is position-based,
@@ -85,7 +85,7 @@ namespace LorveNia
                     this.nnv.Visible = false;
                     this.nnq.Visible = false;
                     this.nof.Visible = false;
-                    nkv.SetHelpKeyword(this, "08.03.04_Purchase_Return_Query.htm");
+                    helpProvider1.SetHelpKeyword(this, "08.03.04_Purchase_Return_Query.htm");
                     break;
                 case 4:
                     // Type 4 hides more controls than type 3, including nns, whose date is still
@@ -102,14 +102,14 @@ namespace LorveNia
                     this.nnq.Visible = false;
                     this.nnx.Visible = false;
                     this.nof.Visible = false;
-                    nkv.SetHelpKeyword(this, "08.03.04_Purchase_Return_Query.htm");
+                    helpProvider1.SetHelpKeyword(this, "08.03.04_Purchase_Return_Query.htm");
                     break;
             }
             nfx.Connection = FrmMain.ConnectionStd;
             nfy.Connection = FrmMain.ConnectionStd;
 
             FrmSplash.piProgress = 30;
-            nfu.Refresh();
+            fSplash.Refresh();
 
             string s = FrmMain.GetWord("17158");
             // Each entry is the localized prefix with a fixed suffix. Code elsewhere that reads
@@ -192,14 +192,14 @@ namespace LorveNia
             InitLookUps();
 
             FrmSplash.piProgress = 40;
-            nfu.Refresh();
+            fSplash.Refresh();
 
             // The shared connection may already be open from another form, so it is opened only
             // when closed. It is closed again further down even if it was open on entry.
             if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed) FrmMain.ConnectionStd.Open();
 
             FrmSplash.piProgress = 60;
-            nfu.Refresh();
+            fSplash.Refresh();
 
             // Both language branches currently send the same SQL. Only accounts whose Editable
             // equals FrmMain.pszFalse are loaded, grouped by NGroup.
@@ -221,7 +221,7 @@ namespace LorveNia
             nhv.Close();
 
             FrmSplash.piProgress = 70;
-            nfu.Refresh();
+            fSplash.Refresh();
 
             // Control account codes are fetched first, and their names are then resolved from
             // those codes. A code that is missing passes straight into GetAccountName.
@@ -242,22 +242,22 @@ namespace LorveNia
             njg = FrmMain.GetAccountName(njc);
 
             FrmSplash.piProgress = 75;
-            nfu.Refresh();
+            fSplash.Refresh();
 
             nlv.DataSource = njy;
             nmh.DataSource = njz;
             //----
             nfx.CommandText = "SELECT * FROM LastPrice ORDER BY LastPrice.PrKey;";
             try {
-                nll.LastPrice.Load(nfx.ExecuteReader());
+                dsInventory1.LastPrice.Load(nfx.ExecuteReader());
             }catch{}
 
             FrmSplash.piProgress = 80;
-            nfu.Refresh();
+            fSplash.Refresh();
 
             nfx.CommandText = "SELECT iCode FROM Inventory Where InType = " + FrmMain.pszFalse + " ORDER BY PrKey;";
             try{
-                nll.Inventory.Load(nfx.ExecuteReader());
+                dsInventory1.Inventory.Load(nfx.ExecuteReader());
             }catch{}
 
             nfx.CommandText = "SELECT * FROM TaxTable ORDER BY PrKey;";
@@ -289,22 +289,22 @@ namespace LorveNia
             // Every toolbar action is disabled until the user loads records; Style applies this
             // state using the back color saved just before it.
             nhx = LorveNiaEnum.RefreshToolbarText.DisableAll;
-            nfu.Refresh();
+            fSplash.Refresh();
 
             Cursor.Current = Cursors.Default;
 
             Me();
 
-            this.nkz.BringToFront();
+            this.accPanel1.BringToFront();
 
             FrmSplash.piProgress = 100;
-            nfu.Refresh();
+            fSplash.Refresh();
 
             nhy = this.BackColor;
             Style(nhx);
-            // The splash screen is disposed only after progress reaches 100. Calling nfu.Refresh
+            // The splash screen is disposed only after progress reaches 100. Calling fSplash.Refresh
             // after this line would touch a disposed object.
-            nfu.Dispose();
+            fSplash.Dispose();
 
             // The handler is attached after the saved form state is restored, then run once by
             // hand when the main window is maximized, so the layout fits from the start.
@@ -481,7 +481,7 @@ namespace LorveNia
             // change the measured sizes.
             if (FrmMain.pbFontChange)
             {
-                this.nic.ControlsSizeSave(this, nil, nik);
+                this.nic.ControlsSizeSave(this, Iwidth, Iheight);
             }
         }
         #endregion

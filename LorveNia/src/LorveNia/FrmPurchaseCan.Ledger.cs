@@ -166,7 +166,7 @@ namespace LorveNia
             // The date window runs from the start of the order date to the start of the next day,
             // so any time on that date matches.
             nhi.Parameters[@"dTransDate2"].Value = DT.AddDays(1);
-            try{nnn.GLTran.Load(nhi.ExecuteReader());}catch{}
+            try{dsAccount1.GLTran.Load(nhi.ExecuteReader());}catch{}
             // nij stays true when matching ledger rows already exist; those rows are then updated
             // by voucher id. It turns false only when nhj loads without throwing, and that path
             // swaps the amounts and inserts new rows.
@@ -176,7 +176,7 @@ namespace LorveNia
                 nhj.Parameters[@"sPONo"].Value = sPONo;
                 nhj.Parameters[@"dTransDate"].Value = DT;
                 nhj.Parameters[@"dTransDate2"].Value = DT.AddDays(1);
-                try{nnn.GLTran.Load(nhj.ExecuteReader());nij = false;}
+                try{dsAccount1.GLTran.Load(nhj.ExecuteReader());nij = false;}
                 catch{}
             }
             ArrayList TempArray = new ArrayList();
@@ -193,11 +193,11 @@ namespace LorveNia
                     nhi.Parameters[@"sPONo"].Value = sPONo;
                     nhi.Parameters[@"dTransDate"].Value = DT;
                     nhi.Parameters[@"dTransDate2"].Value = DT.AddDays(1);
-                    try{ nnn.GLTran.Load(nhi.ExecuteReader());}catch{}
+                    try{ dsAccount1.GLTran.Load(nhi.ExecuteReader());}catch{}
                     nhj.Parameters[@"sPONo"].Value = sPONo;
                     nhj.Parameters[@"dTransDate"].Value = DT;
                     nhj.Parameters[@"dTransDate2"].Value = DT.AddDays(1);
-                    try{nnn.GLTran.Load(nhj.ExecuteReader());}catch{}
+                    try{dsAccount1.GLTran.Load(nhj.ExecuteReader());}catch{}
                 }
             }
             // The filter is cleared so that other code reading ntg sees every row again.
@@ -237,14 +237,14 @@ namespace LorveNia
             nhi.Parameters[@"sPONo"].Value = SDocNo;
             nhi.Parameters[@"dTransDate"].Value = DT;
             nhi.Parameters[@"dTransDate2"].Value = DT.AddDays(1);
-            try{nnn.GLTran.Load(nhi.ExecuteReader());}catch {}
+            try{dsAccount1.GLTran.Load(nhi.ExecuteReader());}catch {}
             nij = true;
             if (nod.Count == 0)
             {
                 nhj.Parameters[@"sPONo"].Value = SDocNo;
                 nhj.Parameters[@"dTransDate"].Value = DT;
                 nhj.Parameters[@"dTransDate2"].Value = DT.AddDays(1);
-                try{nnn.GLTran.Load(nhj.ExecuteReader());nij = false;}
+                try{dsAccount1.GLTran.Load(nhj.ExecuteReader());nij = false;}
                 catch{}
             }
             if (nod.Count == 0)
@@ -419,11 +419,11 @@ namespace LorveNia
                     {
                         // The detail log is reloaded for each receipt row, so the allocation below
                         // sees only that receipt's lines.
-                        nll.PurchaseDetailLog.Clear();
+                        dsInventory1.PurchaseDetailLog.Clear();
                     }
                     nfz.Parameters[@"sTranNo"].Value = nhz[i][@"sTranNo"];
                     nfz.Parameters[@"sDocNo"].Value = nhz[i][@"sDocNo"];
-                    try{ nll.PurchaseDetailLog.Load(nfz.ExecuteReader());}catch{}
+                    try{ dsInventory1.PurchaseDetailLog.Load(nfz.ExecuteReader());}catch{}
                 }
                 catch (Exception E)
                 {
@@ -488,11 +488,11 @@ namespace LorveNia
             {
                 if (nnh.Count > 0)
                 {
-                    nll.PurchaseDetailLog.Clear();
+                    dsInventory1.PurchaseDetailLog.Clear();
                 }
                 nga.Transaction = FrmMain.pTransaction;
                 nga.Parameters[@"sTranNo"].Value = nnu.Text;
-                nll.PurchaseDetailLog.Load(nga.ExecuteReader());
+                dsInventory1.PurchaseDetailLog.Load(nga.ExecuteReader());
             }
             catch (Exception E)
             {
@@ -590,20 +590,20 @@ namespace LorveNia
             {
                 if (nnz.Count > 0)
                 {
-                    nll.InventoryCS.Clear();
+                    dsInventory1.InventoryCS.Clear();
                 }
             }
             catch{}
             nhc.Parameters[@"sRefNo"].Value = temp;
-            try{nll.InventoryCS.Load(nhc.ExecuteReader());}catch{}
+            try{dsInventory1.InventoryCS.Load(nhc.ExecuteReader());}catch{}
             nqj.DataSource = nnz;
-            nll.InventoryCS.AcceptChanges();
+            dsInventory1.InventoryCS.AcceptChanges();
         }
 
         private void RefreshGL(String sId)
         {
-            try{ nll.PurchaseEx.Clear();}catch{}
-            try{ nll.PurchaseExGL.Clear();}catch{}
+            try{ dsInventory1.PurchaseEx.Clear();}catch{}
+            try{ dsInventory1.PurchaseExGL.Clear();}catch{}
             nhf.Parameters[@"sId"].Value = sId;
             nhg.Parameters[@"sId"].Value = sId;
             // The connection is opened only if closed, and it is always closed after the loads,
@@ -612,16 +612,16 @@ namespace LorveNia
             {
                 FrmMain.ConnectionStd.Open();
             }
-            try{ nll.PurchaseEx.Load(nhf.ExecuteReader());}catch{}
-            try{ nll.PurchaseExGL.Load(nhg.ExecuteReader());}catch{}
+            try{ dsInventory1.PurchaseEx.Load(nhf.ExecuteReader());}catch{}
+            try{ dsInventory1.PurchaseExGL.Load(nhg.ExecuteReader());}catch{}
             FrmMain.ConnectionStd.Close();
-            nll.PurchaseEx.AcceptChanges();
+            dsInventory1.PurchaseEx.AcceptChanges();
         }
 
         private void ShowHeader()
         {
             nuc(LorveNiaEnum.RefreshToolbarText.DisableAll);
-            nny.BringToFront();
+            accPanel3.BringToFront();
         }
 
         private void BtnCash_Click(object sender, System.EventArgs e)

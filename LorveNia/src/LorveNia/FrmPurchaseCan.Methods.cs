@@ -8,10 +8,6 @@ namespace LorveNia
 {
     public partial class FrmPurchaseCan
     {
-        // The splash and help provider that the constructor makes are the ones the Load code names.
-        private FrmSplash nfu { get { return this.fSplash; } }
-        private HelpProvider nkv { get { return this.helpProvider1; } }
-
         private void Style(RefreshToolbarText t) { this.RefreshToolbar(t); }
         private void Refreshtoolbar(RefreshToolbarText t) { this.RefreshToolbar(t); }
         private void SetRefreshLevel(RefreshToolbarText t) { this.RefreshToolbar(t); }

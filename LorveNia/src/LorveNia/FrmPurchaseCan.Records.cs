@@ -134,7 +134,7 @@ namespace LorveNia
         /// </summary>
         private void FrmPurchaseCan_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            nic.SaveFormState(this, nil, nik);
+            nic.SaveFormState(this, Iwidth, Iheight);
             ConfirmSaveChanges();
             this.nie = false;
             this.nid = false; this.nih = false;
@@ -197,21 +197,21 @@ namespace LorveNia
             // from being cleared.
             try
             {
-                this.nnn.TaxData.Clear();
+                this.dsAccount1.TaxData.Clear();
             }
             catch
             {
             }
             try
             {
-                this.nll.PurchaseDetail.Clear();
+                this.dsInventory1.PurchaseDetail.Clear();
             }
             catch
             {
             }
             try
             {
-                this.nll.Purchase.Clear();
+                this.dsInventory1.Purchase.Clear();
             }
             catch
             {
@@ -276,7 +276,7 @@ namespace LorveNia
             }
             try
             {
-                this.nnn.TaxData.Load(taxCommand.ExecuteReader());
+                this.dsAccount1.TaxData.Load(taxCommand.ExecuteReader());
             }
             catch
             {
@@ -315,7 +315,7 @@ namespace LorveNia
                 }
                 try
                 {
-                    this.nll.PurchaseDetail.Load(ngu.ExecuteReader());
+                    this.dsInventory1.PurchaseDetail.Load(ngu.ExecuteReader());
                 }
                 catch { }
 
@@ -329,7 +329,7 @@ namespace LorveNia
                     }
                     try
                     {
-                        this.nll.Purchase.Load(ngv.ExecuteReader());
+                        this.dsInventory1.Purchase.Load(ngv.ExecuteReader());
                     }
                     catch { }
 
@@ -400,7 +400,7 @@ namespace LorveNia
             {
                 if (this.nhz.Count > 0)
                 {
-                    this.nll.PurchaseDetail.Clear();
+                    this.dsInventory1.PurchaseDetail.Clear();
                 }
             }
             catch
@@ -410,7 +410,7 @@ namespace LorveNia
             {
                 if (this.nlh.Count > 0)
                 {
-                    this.nll.Purchase.Clear();
+                    this.dsInventory1.Purchase.Clear();
                 }
             }
             catch
@@ -423,7 +423,7 @@ namespace LorveNia
             }
             try
             {
-                this.nll.PurchaseDetail.Load(ngu.ExecuteReader());
+                this.dsInventory1.PurchaseDetail.Load(ngu.ExecuteReader());
             }
             catch { }
             FrmMain.ConnectionStd.Close();
@@ -446,7 +446,7 @@ namespace LorveNia
                 }
                 try
                 {
-                    this.nll.Purchase.Load(ngv.ExecuteReader());
+                    this.dsInventory1.Purchase.Load(ngv.ExecuteReader());
                 }
                 catch { }
                 FrmMain.ConnectionStd.Close();
@@ -854,7 +854,7 @@ namespace LorveNia
         private void ShowSearchPanel()
         {
             this.RefreshToolbar(RefreshToolbarText.DisableAll);
-            nnf.BringToFront();
+            accPanel2.BringToFront();
         }
 
         private void ShowMainPanel_Click(object sender, EventArgs e)
@@ -868,7 +868,7 @@ namespace LorveNia
         private void ShowMainPanel()
         {
             this.nio = 0;
-            this.nkz.BringToFront();
+            this.accPanel1.BringToFront();
             if ((nie | nid))
             {
                 RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
@@ -888,7 +888,7 @@ namespace LorveNia
             {
                 if (nmy.Count > 0)
                 {
-                    nll.InventorySerial.Clear();
+                    dsInventory1.InventorySerial.Clear();
                 }
             }
             catch { }
@@ -896,7 +896,7 @@ namespace LorveNia
             ngb.Parameters["@iPONo"].Value = documentNo;
             try
             {
-                this.nll.InventorySerial.Load(this.ngb.ExecuteReader());
+                this.dsInventory1.InventorySerial.Load(this.ngb.ExecuteReader());
             }
             catch { }
             // Each loaded serial is flagged nNew. The flags are then accepted, so they do not
@@ -906,7 +906,7 @@ namespace LorveNia
                 this.nmy[row]["nNew"] = true;
                 this.nmy[row].EndEdit();
             }
-            this.nll.InventorySerial.AcceptChanges();
+            this.dsInventory1.InventorySerial.AcceptChanges();
             this.nqc.DataSource = this.nmy;
         }
     }

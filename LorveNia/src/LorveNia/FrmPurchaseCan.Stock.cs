@@ -479,7 +479,7 @@ namespace LorveNia
                 // merge them with this product's lots.
                 if (nnh.Count > 0)
                 {
-                    nll.PurchaseDetailLog.Clear();
+                    dsInventory1.PurchaseDetailLog.Clear();
                 }
 
                 this.ngn.Parameters[bv.axad(4542)].Value = psProduct_id;
@@ -488,7 +488,7 @@ namespace LorveNia
                 {
                     // A failed load is ignored, which leaves no lots. ldQtyRemain then stays at
                     // pdQty and the shortage check rolls back, unless zero stock is allowed.
-                    nll.PurchaseDetailLog.Load(ngn.ExecuteReader());
+                    dsInventory1.PurchaseDetailLog.Load(ngn.ExecuteReader());
                 }
                 catch
                 {
