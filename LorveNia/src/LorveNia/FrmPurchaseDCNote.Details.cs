@@ -21,7 +21,7 @@ namespace LorveNia
             }
             try
             {
-                if (this.cpy.Count > 0)
+                if (this.dvDetail.Count > 0)
                 {
                     this.ctb.PurchaseDetail.Clear();
                 }
@@ -73,13 +73,13 @@ namespace LorveNia
             {
             }
             this.cpt.Close();
-            if (this.cpy.Count > 0)
+            if (this.dvDetail.Count > 0)
             {
-                int position = this.BindingContext[this.cpy].Position;
-                this.cpp.Parameters["PNU"].Value = this.cpy[position]["PNU"];
-                this.cpz = (DataRowView) this.BindingContext[this.csx].Current;
+                int position = this.BindingContext[this.dvDetail].Position;
+                this.cpp.Parameters["PNU"].Value = this.dvDetail[position]["PNU"];
+                this.cpz = (DataRowView) this.BindingContext[this.dvHeader].Current;
                 this.cpt = this.cpp.ExecuteReader();
-                // Every reader row is written into the same current csx row, so when several rows
+                // Every reader row is written into the same current dvHeader row, so when several rows
                 // come back, the last one's values are the ones that stay.
                 while (this.cpt.Read())
                 {
@@ -132,17 +132,17 @@ namespace LorveNia
             this.dbn();
             // Accepting changes marks the loaded rows as unchanged, so the copy from the database
             // is not seen as user edits.
-            this.cpy.Table.AcceptChanges();
-            this.csx.Table.AcceptChanges();
-            this.cpy.Sort = "UN";
+            this.dvDetail.Table.AcceptChanges();
+            this.dvHeader.Table.AcceptChanges();
+            this.dvDetail.Sort = "UN";
         }
 
         private void LoadPurchaseReport()
         {
             // Taking only the date part and adding a day to the end makes the range cover the
             // whole last day. Example: 1 to 3 becomes from 1 at 00:00 up to 4 at 00:00.
-            DateTime time1 = DateTime.Parse(this.cvr.Value.ToShortDateString());
-            DateTime time2 = DateTime.Parse(this.cvq.Value.ToShortDateString());
+            DateTime time1 = DateTime.Parse(this.dtpStartDate.Value.ToShortDateString());
+            DateTime time2 = DateTime.Parse(this.dtpEndDate.Value.ToShortDateString());
             time2 = time2.AddDays(1.0);
             this.cpr.Parameters["@BeginDate"].Value = time1;
             this.cpr.Parameters["@EndDate"].Value = time2;
@@ -221,15 +221,15 @@ namespace LorveNia
             FrmMain.ConnectionStd.Close();
             using (FrmLastNumber number = new FrmLastNumber())
             {
-                number.Text = this.czc.Text;
+                number.Text = this.menuItemEdit.Text;
                 number.ListBoxLastNumber.DataSource = list;
                 number.ShowDialog(this);
-                // A picked number is put into cso only when cqc is set. A last number goes through
+                // A picked number is put into cboRef only when mbNewRecord is set. A last number goes through
                 // cqa.AddNumber, while a missing number is used as it stands.
-                if (this.cqc && !string.IsNullOrEmpty(number.szNumber))
+                if (this.mbNewRecord && !string.IsNullOrEmpty(number.szNumber))
                 {
-                    this.cso.ResetText();
-                    this.cso.SelectedText = this.cqa.AddNumber(number.szNumber);
+                    this.cboRef.ResetText();
+                    this.cboRef.SelectedText = this.cqa.AddNumber(number.szNumber);
                 }
             }
         }
@@ -247,13 +247,13 @@ namespace LorveNia
             Cursor.Current = Cursors.Default;
             using (FrmLastNumber number = new FrmLastNumber())
             {
-                number.Text = this.czd.Text;
+                number.Text = this.menuItemNew.Text;
                 number.ListBoxLastNumber.DataSource = missingList;
                 number.ShowDialog(this);
-                if (this.cqc && !string.IsNullOrEmpty(number.szNumber))
+                if (this.mbNewRecord && !string.IsNullOrEmpty(number.szNumber))
                 {
-                    this.cso.ResetText();
-                    this.cso.SelectedText = number.szNumber;
+                    this.cboRef.ResetText();
+                    this.cboRef.SelectedText = number.szNumber;
                 }
             }
         }
@@ -266,13 +266,13 @@ namespace LorveNia
             {
                 return;
             }
-            // csk is hidden while the size changes and shown again in Form_ResizeEnd,
+            // tabHeaderArea is hidden while the size changes and shown again in Form_ResizeEnd,
             // Form_Activated or ShowTabs.
-            this.csk.Visible = false;
-            this.cqa.ControlsSizeGet(this, this.cqr, this.cqq);
+            this.tabHeaderArea.Visible = false;
+            this.cqa.ControlsSizeGet(this, this.initialWidth, this.initialHeight);
             // Collapsing each box's selection to the start keeps the boxes from showing text as
             // highlighted after the layout changes.
-            this.cso.Select(0, 0);
+            this.cboRef.Select(0, 0);
             this.csp.Select(0, 0);
             this.cuw.Select(0, 0);
             this.ctm.Select(0, 0);
@@ -285,14 +285,14 @@ namespace LorveNia
 
         private void Form_ResizeEnd(object sender, EventArgs e)
         {
-            this.csk.Visible = true;
+            this.tabHeaderArea.Visible = true;
         }
 
         private void Form_Activated(object sender, EventArgs e)
         {
             this.Form_Resize(sender, e);
-            this.csk.Visible = true;
-            this.cso.Select();
+            this.tabHeaderArea.Visible = true;
+            this.cboRef.Select();
         }
 
         protected override void WndProc(ref Message m)
@@ -346,7 +346,7 @@ namespace LorveNia
             {
                 // An exception from Invoke, such as one raised when the control no longer has a
                 // handle, is ignored.
-                this.csk.Invoke(new MethodInvoker(this.ShowTabs));
+                this.tabHeaderArea.Invoke(new MethodInvoker(this.ShowTabs));
             }
             catch (Exception)
             {
@@ -355,12 +355,12 @@ namespace LorveNia
 
         private void ShowTabs()
         {
-            this.csk.Visible = true;
+            this.tabHeaderArea.Visible = true;
         }
 
         private void SetGridEnabled(bool enabled)
         {
-            this.cwz.Enabled = enabled;
+            this.grdInvoiceDetail.Enabled = enabled;
         }
 
         private void GridView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
@@ -369,9 +369,9 @@ namespace LorveNia
             string s = "";
             try
             {
-                // CFTYPE is read from row cqt of cpy rather than from the row being drawn. Only
+                // CFTYPE is read from row cqt of dvDetail rather than from the row being drawn. Only
                 // the focused row's cxf cell is coloured.
-                s = this.cpy[this.cqt]["CFTYPE"].ToString();
+                s = this.dvDetail[this.cqt]["CFTYPE"].ToString();
             }
             catch (Exception)
             {
@@ -395,8 +395,8 @@ namespace LorveNia
 
         private void Field_Changed(object sender, EventArgs e)
         {
-            // Edits made while neither cqc nor cqb is set call czq and set cqj.
-            if (!this.cqc && !this.cqb)
+            // Edits made while neither mbNewRecord nor mbEditRecord is set call czq and set cqj.
+            if (!this.mbNewRecord && !this.mbEditRecord)
             {
                 this.czq();
                 this.cqj = true;
@@ -405,7 +405,7 @@ namespace LorveNia
 
         private void Field_Edited(object sender, EventArgs e)
         {
-            if (!this.cqc && !this.cqb)
+            if (!this.mbNewRecord && !this.mbEditRecord)
             {
                 this.czq();
                 this.cqj = true;
@@ -416,12 +416,12 @@ namespace LorveNia
 
         /// <summary>
         /// Runs only once per edit: Field_Edited sets cqe, and this handler clears it at the end,
-        /// so a later validation without a new edit changes nothing. It also needs cqc or cqb to be
+        /// so a later validation without a new edit changes nothing. It also needs mbNewRecord or mbEditRecord to be
         /// set.
         /// </summary>
         private void QuantityColumn_Validated(object sender, EventArgs e)
         {
-            if ((this.cqc || this.cqb) && this.cqe)
+            if ((this.mbNewRecord || this.mbEditRecord) && this.cqe)
             {
                 bool flag = true;
                 double num = 0.0;
@@ -439,7 +439,7 @@ namespace LorveNia
                 {
                     text = this.cxa.GetFocusedRowCellDisplayText(this.cyz).ToString();
                 }
-                int position = this.BindingContext[this.cpy].Position;
+                int position = this.BindingContext[this.dvDetail].Position;
                 try
                 {
                     // double.TryParse does not throw, so flag stays true here; text that does not
@@ -452,14 +452,14 @@ namespace LorveNia
                 }
                 try
                 {
-                    num3 = (double) this.cpy[position].Row["Price"];
+                    num3 = (double) this.dvDetail[position].Row["Price"];
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    num2 = (double) this.cpy[position].Row["Cmpprice"];
+                    num2 = (double) this.dvDetail[position].Row["Cmpprice"];
                 }
                 catch (Exception)
                 {
@@ -469,7 +469,7 @@ namespace LorveNia
                 // value.
                 if ((flag && (num != 0.0)) && (position != -1))
                 {
-                    this.cpy[position].Row["Quantity"] = num;
+                    this.dvDetail[position].Row["Quantity"] = num;
                     if (num3 != 0.0)
                     {
                         num -= num2;
@@ -477,11 +477,11 @@ namespace LorveNia
                         // FrmMain.piDecimal places with FrmMain.pMRound. Example: Price 10,
                         // Quantity 5, Cmpprice 3 gives 10 * 2 = 20. The rounding is done in
                         // decimal so that binary double noise does not decide where a half rounds.
-                        this.cpy[position].Row["Dif"] = Convert.ToDouble(Math.Round(Convert.ToDecimal(num3 * num), FrmMain.piDecimal, FrmMain.pMRound));
+                        this.dvDetail[position].Row["Dif"] = Convert.ToDouble(Math.Round(Convert.ToDecimal(num3 * num), FrmMain.piDecimal, FrmMain.pMRound));
                     }
                 }
                 // EndEdit commits the row before dbn runs, so dbn sees the new values.
-                this.cpy[position].EndEdit();
+                this.dvDetail[position].EndEdit();
                 this.dbn();
                 this.cqe = false;
             }
@@ -496,7 +496,7 @@ namespace LorveNia
                 double num3 = 0.0;
                 double num4 = 0.0;
                 double num2 = 0.0;
-                int position = this.BindingContext[this.cpy].Position;
+                int position = this.BindingContext[this.dvDetail].Position;
                 if (position != -1)
                 {
                     string text = "";
@@ -520,21 +520,21 @@ namespace LorveNia
                     }
                     try
                     {
-                        num3 = (double) this.cpy[position].Row["Quantity"];
+                        num3 = (double) this.dvDetail[position].Row["Quantity"];
                     }
                     catch (Exception)
                     {
                     }
                     try
                     {
-                        num4 = (double) this.cpy[position].Row["Price"];
+                        num4 = (double) this.dvDetail[position].Row["Price"];
                     }
                     catch (Exception)
                     {
                     }
                     try
                     {
-                        num2 = (double) this.cpy[position].Row["Cmpprice"];
+                        num2 = (double) this.dvDetail[position].Row["Cmpprice"];
                     }
                     catch (Exception)
                     {
@@ -553,7 +553,7 @@ namespace LorveNia
                         {
                             num5 = num;
                         }
-                        this.cpy[position].Row["Dif"] = num5;
+                        this.dvDetail[position].Row["Dif"] = num5;
                     }
                     this.dbn();
                 }
@@ -597,11 +597,11 @@ namespace LorveNia
 
         private void ApplyDiscountPercentage(string text)
         {
-            if ((this.cqc || this.cqb) && this.cqe)
+            if ((this.mbNewRecord || this.mbEditRecord) && this.cqe)
             {
                 bool flag = true;
                 double num1 = 0.0;
-                int position = this.BindingContext[this.cpy].Position;
+                int position = this.BindingContext[this.dvDetail].Position;
                 try
                 {
                     // Text that does not parse yields 0, so the percentage is set to 0 rather than
@@ -614,8 +614,8 @@ namespace LorveNia
                 }
                 if (flag)
                 {
-                    this.cpy[position].Row["DISCOUNTPERCENTAGE"] = num1;
-                    this.cpy[position].EndEdit();
+                    this.dvDetail[position].Row["DISCOUNTPERCENTAGE"] = num1;
+                    this.dvDetail[position].EndEdit();
                     this.dbn();
                 }
                 this.cqe = false;
@@ -657,7 +657,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Unlike the percentage and BDISCOUNT handlers, this one does not check cqc, cqb or cqe
+        /// Unlike the percentage and BDISCOUNT handlers, this one does not check mbNewRecord, mbEditRecord or cqe
         /// before writing, but it still clears cqe.
         /// </summary>
         private void ApplyDiscount(string text)
@@ -666,7 +666,7 @@ namespace LorveNia
             double num2 = 0.0;
             double num3 = 0.0;
             double num4 = 0.0;
-            int position = this.BindingContext[this.cpy].Position;
+            int position = this.BindingContext[this.dvDetail].Position;
             try
             {
                 double.TryParse(text, out num2);
@@ -679,14 +679,14 @@ namespace LorveNia
             {
                 try
                 {
-                    num3 = (double) this.cpy[position].Row["DISCOUNTPERCENTAGE"];
+                    num3 = (double) this.dvDetail[position].Row["DISCOUNTPERCENTAGE"];
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    num4 = (double) this.cpy[position].Row["Dif"];
+                    num4 = (double) this.dvDetail[position].Row["Dif"];
                 }
                 catch (Exception)
                 {
@@ -696,10 +696,10 @@ namespace LorveNia
                 // 250 is 25, so typing 25 keeps 10%, while typing 30 clears it.
                 if (Math.Round((num3 / 100.0) * num4, 2) != num2)
                 {
-                    this.cpy[position].Row["DISCOUNTPERCENTAGE"] = 0;
+                    this.dvDetail[position].Row["DISCOUNTPERCENTAGE"] = 0;
                 }
-                this.cpy[position].Row["DISCOUNT"] = num2;
-                this.cpy[position].EndEdit();
+                this.dvDetail[position].Row["DISCOUNT"] = num2;
+                this.dvDetail[position].EndEdit();
                 this.dbn();
             }
             this.cqe = false;
@@ -741,11 +741,11 @@ namespace LorveNia
 
         private void ApplyBDiscount(string text)
         {
-            if ((this.cqc || this.cqb) && this.cqe)
+            if ((this.mbNewRecord || this.mbEditRecord) && this.cqe)
             {
                 bool flag = true;
                 double num1 = 0.0;
-                int position = this.BindingContext[this.cpy].Position;
+                int position = this.BindingContext[this.dvDetail].Position;
                 try
                 {
                     // Text that does not parse stores 0 in BDISCOUNT.
@@ -757,8 +757,8 @@ namespace LorveNia
                 }
                 if (flag)
                 {
-                    this.cpy[position].Row["BDISCOUNT"] = num1;
-                    this.cpy[position].EndEdit();
+                    this.dvDetail[position].Row["BDISCOUNT"] = num1;
+                    this.dvDetail[position].EndEdit();
                     this.dbn();
                 }
                 this.cqe = false;

@@ -49,7 +49,7 @@ namespace LorveNia
         // (.3:232, 292).
         private System.Windows.Forms.ComboBox cboDocNo => this.cboRef;
         // .Save's edit, .FieldEvents's tab and status steps and .FormLoad's Load and resize read the form's tab control under four names
-        // (cboMode, tabControl1, cmbPrintStyle, csk): the designer's tabHeaderArea, where FrmSalesDCNote's same steps
+        // (cboMode, tabControl1, cmbPrintStyle, tabHeaderArea): the designer's tabHeaderArea, where FrmSalesDCNote's same steps
         // read its zph (Name "tabControl1", the same three-page tab control): EditRecord (.2:251), the closing (.2:1007),
         // RefreshButtonStatus and ChangeLabelText (.3:135, 165), the Load's 1-then-0 toggle before its line tabs'
         // (.cs:213) and the resize's showing it again (.cs:402, .5:858).
@@ -211,32 +211,15 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cpr { get => odbcCommand10; set => odbcCommand10 = value; }
         private System.Data.Odbc.OdbcCommand cps = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader cpt;
-        // .Journal's note lines and header are .Save's: the ledger lines (CreateJournal) read the line account
-        // (19815) that SaveAdvT writes from dvDetail, and the header's account, department and location
-        // (97968, 20400, 18393) that the save sets and writes on dvHeader.
-        private System.Data.DataView cpy { get => dvDetail; set => dvDetail = value; }
         private System.Data.DataRowView cpz;
         private GeneralPurpose cqa = new GeneralPurpose();
-        // The editing flag read beside cqc (.Journal/.Details's edit steps): Record_Edit's mbEditRecord, as FrmSalesDCNote's zmx.
-        private bool cqb => mbEditRecord;
-        // The new-record flag (.Details's number dialogs, .Journal/.Details's edit steps): Record_Add's mbNewRecord, as
-        // FrmSalesDCNote's zmy (set by its add, read by its number dialogs and beside zmx in the same steps).
-        private bool cqc => mbNewRecord;
         private bool cqe;
-        // .Journal's save flag: cleared by SaveLog on a failed write and tested before each of .Journal's writes,
-        // as .Save's mbSaveOk is by ErrorRollBack and .Save's writes.
-        private bool cqh { get => mbSaveOk; set => mbSaveOk = value; }
         private bool cqj;
         private bool cqk;
         private bool cql;
         private bool cqm;
         private bool cqp;
-        private int cqq => initialHeight;
-        private int cqr => initialWidth;
-        private int cqt => this.BindingContext[this.cpy].Position;
-        // The account period of the note's date, whose balance column .Journal's UpdateAccountBalance
-        // updates: the period .Save's save reads for the date (miPeriodCheck) and checks before writing.
-        private int cqv { get => miPeriodCheck; set => miPeriodCheck = value; }
+        private int cqt => this.BindingContext[this.dvDetail].Position;
         private double cqw;
         private double cqy;
         private double cqz;
@@ -245,35 +228,17 @@ namespace LorveNia
         private double crc;
         private string crf;
         private string crg;
-        private string crh => pszAccountEDI;
         private string cri;
         private string crj;
-        private string crk => pszAccountEDIDesc;
-        private string crl => pszAccountBankCharge;
-        private string crm => pszAccountBankDesc;
         private string crn;
         private string cro;
         private string crp;
-        // .Details's resize steps hide csk while the size changes and show it again after (ResizeEnd, Activated, the
-        // delayed ShowTabs of a move), as FrmPurchaseRT's do with its tab control: the designer's form-filling
-        // tab control.
-        private System.Windows.Forms.TabControl csk => this.tabHeaderArea;
-        // The number combo's menu (contextMenuRef on cboRef) has the two items that FrmPurchaseRT's and
-        // FrmSalesDCNote's number menus have, captioned with the same words (48842, 48844: lblField32 and
-        // lblField33 in LoadLabel); .Details's last- and missing-number dialogs take their titles from them (czc,
-        // czd) and write the chosen number into the number combo (cso).
-        private System.Windows.Forms.ComboBox cso => this.cboRef;
         private System.Windows.Forms.TextBox csp = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox csu = new System.Windows.Forms.TextBox();
-        private System.Data.DataView csx { get => dvHeader; set => dvHeader = value; }
         private System.Data.DataView csy = new System.Data.DataView();
         // Left its own: .Details's steps that fill it read the other model's tables and columns (PURCHASE_2,
         // PURCHASEDETAIL_2, PNU, UN) and clear the lines before that query, which finds nothing here.
         private dsInventory ctb = new dsInventory();
-        // One check box under three names: .Journal's ctd and .FormLoad's lblAddNewCusomer are .Save/.FieldEvents's chkTaxOnTotal, as
-        // FrmSalesDCNote's zqa stands in all three places (ReCalculateTotal .3:848, LoadLabel .cs:302/305, AddNewRecord
-        // .2:309, CalculateTotal .3:678).
-        private System.Windows.Forms.CheckBox ctd => this.chkTaxOnTotal;
         private System.Windows.Forms.TextBox ctf = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox cti = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox ctk = new System.Windows.Forms.TextBox();
@@ -293,14 +258,6 @@ namespace LorveNia
         private System.Windows.Forms.TextBox cuz = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.DateTimePicker cve = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.TextBox cvi = new System.Windows.Forms.TextBox();
-        private System.Windows.Forms.DateTimePicker cvq => this.dtpEndDate;
-        private System.Windows.Forms.DateTimePicker cvr => this.dtpStartDate;
-        // The note's ledger lines that .Journal's CreateJournal adds and SaveJournal writes: the designer's
-        // view of dsAccount1.GLTran, which nothing else uses.
-        private System.Data.DataView cvt { get => dvGLTran; set => dvGLTran = value; }
-        // The grid .Details's SetGridEnabled turns on and off: the designer's lines grid, as FrmSalesDCNote's zzu
-        // turns its lines grid (ztv, DetailGridControl) on and off.
-        private DevExpress.XtraGrid.GridControl cwz => this.grdInvoiceDetail;
         private DevExpress.XtraGrid.Views.Grid.GridView cxa = new DevExpress.XtraGrid.Views.Grid.GridView();
         private System.Windows.Forms.TextBox cxf = new System.Windows.Forms.TextBox();
         private DevExpress.XtraGrid.Columns.GridColumn cxl = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -312,8 +269,6 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn cyi = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn cyn = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn cyz = new DevExpress.XtraGrid.Columns.GridColumn();
-        private System.Windows.Forms.ToolStripMenuItem czc => this.menuItemEdit;
-        private System.Windows.Forms.ToolStripMenuItem czd => this.menuItemNew;
         private bool czi;
         private double dTotalAmount;
         private double dTotalDiscount;
@@ -333,7 +288,7 @@ namespace LorveNia
         private System.Data.DataView dsTax = new System.Data.DataView();
         private System.Windows.Forms.DateTimePicker dtpDate;
         // The document page's date range (Start Date, End Date beside its refresh button), which the Load
-        // sets to the 30 days ending on the working date and LoadPurchaseReport reads as cvr and cvq, as
+        // sets to the 30 days ending on the working date and LoadPurchaseReport reads as dtpStartDate and dtpEndDate, as
         // FrmSalesDCNote's list range (zsm, zsl) is its designer's pickers.
         private System.Windows.Forms.DateTimePicker dtpDateFrom => this.dtpStartDate;
         private System.Windows.Forms.DateTimePicker dtpDateTo => this.dtpEndDate;
@@ -357,7 +312,7 @@ namespace LorveNia
         private System.Data.DataView dvInventorySerial;
         private System.Data.DataView dvInvoiceNbrCodes;
         // The item view that Save_ItemCost finds by item code and reads the cost method (64282) from: the
-        // designer's dvInventory (Inventory sorted on InventoryCode), as FrmPurchaseAdj's anmc (dvVend).
+        // designer's dvInventory (Inventory sorted on InventoryCode), as FrmPurchaseAdj's dvVend.
         private System.Data.DataView dvItem => this.dvInventory;
         private System.Data.DataView dvPOReport;
         private System.Data.DataView dvPrint = new System.Data.DataView();

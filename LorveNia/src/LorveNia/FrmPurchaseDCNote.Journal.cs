@@ -24,7 +24,7 @@ namespace LorveNia
             cqy = 0;
             cqz = 0;
 
-            for (int i = 0; i < cpy.Count; i++)
+            for (int i = 0; i < dvDetail.Count; i++)
             {
                 lngAmount = 0;
                 lngDiscount = 0;
@@ -33,21 +33,21 @@ namespace LorveNia
 
                 try
                 {
-                    lngAmount = (double)cpy[i]["Item_Amount"];
+                    lngAmount = (double)dvDetail[i]["Item_Amount"];
                 }
                 catch
                 {
                 }
                 try
                 {
-                    lngDiscount = (double)cpy[i]["Item_Discount"];
+                    lngDiscount = (double)dvDetail[i]["Item_Discount"];
                 }
                 catch
                 {
                 }
                 try
                 {
-                    lngTaxPercent = (double)cpy[i]["tax_percent"];
+                    lngTaxPercent = (double)dvDetail[i]["tax_percent"];
                 }
                 catch
                 {
@@ -66,7 +66,7 @@ namespace LorveNia
                     {
                         try
                         {
-                            lngDisc = (double)cpy[i]["Item_DiscAmount"];
+                            lngDisc = (double)dvDetail[i]["Item_DiscAmount"];
                         }
                         catch
                         {
@@ -89,14 +89,14 @@ namespace LorveNia
             //for the final amount after round off
             try
             {
-                lngGrandTotalAmount2 = (double)csx[this.BindingContext[csx].Position]["total_amount"];
+                lngGrandTotalAmount2 = (double)dvHeader[this.BindingContext[dvHeader].Position]["total_amount"];
             }
             catch
             {
             }
             try
             {
-                lngtax2 = (double)csx[this.BindingContext[csx].Position]["tax"];
+                lngtax2 = (double)dvHeader[this.BindingContext[dvHeader].Position]["tax"];
                 lngGrandTotalAmount2 = lngGrandTotalAmount2 + lngtax2;
             }
             catch
@@ -106,7 +106,7 @@ namespace LorveNia
             lngTaxPercent = 0;
             try
             {
-                lngTaxPercent = (double)csx[this.BindingContext[csx].Position]["tax_percent"];
+                lngTaxPercent = (double)dvHeader[this.BindingContext[dvHeader].Position]["tax_percent"];
             }
             catch
             {
@@ -116,9 +116,9 @@ namespace LorveNia
             lngGrandTotalAmount = Convert.ToDouble(Math.Round(Convert.ToDecimal((lngGrandTotalAmount - lngTotalDisc) * crc), FrmMain.piDecimal, FrmMain.pMRound));
             cra = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngGrandTotalAmount2 * crc), FrmMain.piDecimal, FrmMain.pMRound));
 
-            // When ctd is checked, tax comes from the header rate applied to the item total, not
+            // When chkTaxOnTotal is checked, tax comes from the header rate applied to the item total, not
             // from the per-item taxes.
-            if (ctd.Checked)
+            if (chkTaxOnTotal.Checked)
             {
                 if (checkBox1.Checked)
                 {
@@ -160,21 +160,21 @@ namespace LorveNia
             double lngCost;
             double lngQty;
 
-            for (int i = 0; i < cpy.Count; i++)
+            for (int i = 0; i < dvDetail.Count; i++)
             {
                 lngAmount = 0;
                 lngDiscount = 0;
                 lngDisc = 0;
                 try
                 {
-                    lngAmount = (double)cpy[i]["Item_Amount"];
+                    lngAmount = (double)dvDetail[i]["Item_Amount"];
                 }
                 catch
                 {
                 }
                 try
                 {
-                    lngDiscount = (double)cpy[i]["Item_Discount"];
+                    lngDiscount = (double)dvDetail[i]["Item_Discount"];
                 }
                 catch
                 {
@@ -182,7 +182,7 @@ namespace LorveNia
                 try
                 {
                     // A row whose tax_percent cannot be read uses a zero rate.
-                    lngTaxPercent = (double)cpy[i]["tax_percent"];
+                    lngTaxPercent = (double)dvDetail[i]["tax_percent"];
                 }
                 catch
                 {
@@ -202,7 +202,7 @@ namespace LorveNia
                     {
                         try
                         {
-                            lngDisc = (double)cpy[i]["Item_DiscAmount"];
+                            lngDisc = (double)dvDetail[i]["Item_DiscAmount"];
                         }
                         catch
                         {
@@ -231,22 +231,22 @@ namespace LorveNia
                     try
                     {
                         // A missing quantity becomes 0, and no per-unit cost is then added.
-                        lngQty = (double)cpy[i]["qty"];
+                        lngQty = (double)dvDetail[i]["qty"];
                     }
                     catch
                     {
                         lngQty = 0;
                     }
 
-                    lngTotal = (double)cpy[i]["Item_Cost"];
-                    lngContra = (double)cpy[i][bv.axad(50447)];
+                    lngTotal = (double)dvDetail[i]["Item_Cost"];
+                    lngContra = (double)dvDetail[i][bv.axad(50447)];
                     // Cost per unit uses piDecimalC and default rounding, unlike money amounts
                     // that use piDecimal with pMRound.
                     lngCost = lngQty != 0 ? Math.Round(lngTemp / lngQty, FrmMain.piDecimalC) : 0;
 
                     // Adds the per-unit adjustment to the existing item cost rather than replacing
                     // it.
-                    cpy[i]["Item_Cost"] = lngCost + lngTotal;
+                    dvDetail[i]["Item_Cost"] = lngCost + lngTotal;
                     if (lngContra > 0)
                     {
                         // Contra is taken off the item amount so that Amount + ContraAmt always
@@ -258,10 +258,10 @@ namespace LorveNia
                         lngContraAmt = 0;
                     }
 
-                    cpy[i]["ContraAmt"] = lngContraAmt;
-                    cpy[i]["Amount"] = lngTemp - lngContraAmt;
+                    dvDetail[i]["ContraAmt"] = lngContraAmt;
+                    dvDetail[i]["Amount"] = lngTemp - lngContraAmt;
 
-                    cpy[i].EndEdit();
+                    dvDetail[i].EndEdit();
                 }
             }
         }
@@ -270,7 +270,7 @@ namespace LorveNia
         {
             // Changes mark the form dirty only after focus has been taken and no load or bind is
             // in progress.
-            if (!cqc && !cqb && cqk)
+            if (!mbNewRecord && !mbEditRecord && cqk)
             {
                 czq();
                 cqj = true;
@@ -279,18 +279,18 @@ namespace LorveNia
 
         private void CreateJournal()
         {
-            if (cvt.Count > 0)
+            if (dvGLTran.Count > 0)
             {
                 try
                 {
                     // Clearing can throw on a bound table; AcceptChanges still runs so no pending
                     // deletes remain before new lines are added.
-                    cvt.Table.Clear();
+                    dvGLTran.Table.Clear();
                 }
                 catch
                 {
                 }
-                cvt.Table.AcceptChanges();
+                dvGLTran.Table.AcceptChanges();
             }
 
             double lngTotal = 0;
@@ -302,19 +302,19 @@ namespace LorveNia
             string[] lstrAccount = new string[10];
             int lnAccCount = -1;
 
-            for (int i = 0; i < cpy.Count; i++)
+            for (int i = 0; i < dvDetail.Count; i++)
             {
                 lFound = false;
                 for (int j = 0; j < lstrAccount.Length; j++)
                 {
                     // Groups items by account so each account gets one journal line; the first
                     // match wins and the search stops.
-                    if (lstrAccount[j] == cpy[i][bv.axad(19815)].ToString().Trim())
+                    if (lstrAccount[j] == dvDetail[i][bv.axad(19815)].ToString().Trim())
                     {
                         lFound = true;
                         try
                         {
-                            lngAccAmount[j] += (double)cpy[i]["Amount"];
+                            lngAccAmount[j] += (double)dvDetail[i]["Amount"];
                         }
                         catch
                         {
@@ -330,17 +330,17 @@ namespace LorveNia
                         Array.Resize(ref lstrAccount, lstrAccount.Length * 2);
                         Array.Resize(ref lngAccAmount, lngAccAmount.Length * 2);
                     }
-                    lstrAccount[lnAccCount] = cpy[i][bv.axad(19815)].ToString().Trim();
+                    lstrAccount[lnAccCount] = dvDetail[i][bv.axad(19815)].ToString().Trim();
                     try
                     {
-                        lngAccAmount[lnAccCount] = (double)cpy[i]["Amount"];
+                        lngAccAmount[lnAccCount] = (double)dvDetail[i]["Amount"];
                     }
                     catch
                     {
                     }
                 }
                 // Read without a guard, so a null ContraAmt on any item throws here.
-                lngContraTotal += (double)cpy[i]["ContraAmt"];
+                lngContraTotal += (double)dvDetail[i]["ContraAmt"];
             }
 
             for (int i = 0; i <= lnAccCount; i++)
@@ -376,7 +376,7 @@ namespace LorveNia
                 {
                     for (int i = 0; i <= lnAccCount; i++)
                     {
-                        AddAccountEntry(ldDate, lstrAccount[i], crl, crm, lstrDesc, 0, lngAccAmount[i]);
+                        AddAccountEntry(ldDate, lstrAccount[i], pszAccountBankCharge, pszAccountBankDesc, lstrDesc, 0, lngAccAmount[i]);
                     }
                     if (lngContraTotal != 0)
                     {
@@ -393,24 +393,24 @@ namespace LorveNia
                 }
                 try
                 {
-                    lstrPayable = (string)csx[0][bv.axad(97968)];
+                    lstrPayable = (string)dvHeader[0][bv.axad(97968)];
                 }
                 catch
                 {
                 }
-                AddAccountEntry(ldDate, lstrPayable, crh, crk, lstrDesc, cqw, 0);
+                AddAccountEntry(ldDate, lstrPayable, pszAccountEDI, pszAccountEDIDesc, lstrDesc, cqw, 0);
                 // Returning here keeps the negative-total branch below from also posting.
                 return;
             }
 
             try
             {
-                lstrPayable = (string)csx[0][bv.axad(97968)];
+                lstrPayable = (string)dvHeader[0][bv.axad(97968)];
             }
             catch
             {
             }
-            AddAccountEntry(ldDate, lstrPayable, crh, crk, lstrDesc, 0, cqw * -1);
+            AddAccountEntry(ldDate, lstrPayable, pszAccountEDI, pszAccountEDIDesc, lstrDesc, 0, cqw * -1);
             if (cqz != 0)
             {
                 AddJournalEntry(ldDate, crg, crj, lstrDesc, cqz * -1, 0);
@@ -420,7 +420,7 @@ namespace LorveNia
             {
                 for (int i = 0; i <= lnAccCount; i++)
                 {
-                    AddAccountEntry(ldDate, lstrAccount[i], crl, crm, lstrDesc, lngAccAmount[i] * -1, 0);
+                    AddAccountEntry(ldDate, lstrAccount[i], pszAccountBankCharge, pszAccountBankDesc, lstrDesc, lngAccAmount[i] * -1, 0);
                 }
                 if (lngContraTotal != 0)
                 {
@@ -445,8 +445,8 @@ namespace LorveNia
 
         private void AddJournalEntry(DateTime ldDate, string lstrAccount, object lstrAccountName, string lstrDesc, double lngDebit, double lngCredit)
         {
-            this.BindingContext[cvt].AddNew();
-            cpz = (DataRowView)this.BindingContext[cvt].Current;
+            this.BindingContext[dvGLTran].AddNew();
+            cpz = (DataRowView)this.BindingContext[dvGLTran].Current;
             // Each journal line copies the two key fields from the first header row, not from the
             // current position.
             cpz[bv.axad(61266)] = bv.axad(96524);
@@ -457,8 +457,8 @@ namespace LorveNia
             cpz[bv.axad(61281)] = lngDebit;
             cpz[bv.axad(61289)] = lngCredit;
             cpz[bv.axad(42904)] = crp;
-            cpz[bv.axad(20400)] = csx[0][bv.axad(20400)];
-            cpz[bv.axad(18393)] = csx[0][bv.axad(18393)];
+            cpz[bv.axad(20400)] = dvHeader[0][bv.axad(20400)];
+            cpz[bv.axad(18393)] = dvHeader[0][bv.axad(18393)];
             cpz.EndEdit();
         }
 
@@ -471,18 +471,18 @@ namespace LorveNia
             };
 
             // Parameters are refilled per row and the same command is reused; after the first
-            // failure cqh is false, so later rows are skipped.
-            for (int i = 0; i < cvt.Count; i++)
+            // failure mbSaveOk is false, so later rows are skipped.
+            for (int i = 0; i < dvGLTran.Count; i++)
             {
                 cpi.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
                 foreach (string lstrColumn in lstrColumns)
                 {
-                    cpi.Parameters[lstrColumn].Value = cvt[i].Row[lstrColumn];
+                    cpi.Parameters[lstrColumn].Value = dvGLTran[i].Row[lstrColumn];
                 }
                 cpi.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (cqh)
+                    if (mbSaveOk)
                     {
                         cpi.ExecuteNonQuery();
                     }
@@ -501,9 +501,9 @@ namespace LorveNia
             double lngPeriodAmount = 0;
             int lnRecord_id = 0;
             bool lNotFound = true;
-            // The period column name is built from cqv, so the balance read and update both target
+            // The period column name is built from miPeriodCheck, so the balance read and update both target
             // one period.
-            string lstrPeriod = bv.axad(93775) + cqv.ToString();
+            string lstrPeriod = bv.axad(93775) + miPeriodCheck.ToString();
             // Quotes are doubled because the account id is placed in the SQL text directly.
             string lstrAccount = lstrAccount_id == null ? "" : lstrAccount_id.Replace("'", "''");
 
@@ -561,7 +561,7 @@ namespace LorveNia
             cpj.Parameters[bv.axad(36886)].Value = lnRecord_id;
             try
             {
-                if (cqh)
+                if (mbSaveOk)
                 {
                     cpj.ExecuteNonQuery();
                 }
@@ -574,7 +574,7 @@ namespace LorveNia
 
         private void ComboCurrencyOnSelectedIndexChanged(object s, System.EventArgs e)
         {
-            if (!cqc && !cqb && cqk)
+            if (!mbNewRecord && !mbEditRecord && cqk)
             {
                 czq();
                 cqj = true;
@@ -624,7 +624,7 @@ namespace LorveNia
 
         private void ExRateComboCurrencyOnSelectedIndexChanged(object s, System.EventArgs e)
         {
-            if (!cqc && !cqb && cqm)
+            if (!mbNewRecord && !mbEditRecord && cqm)
             {
                 czq();
                 cqj = true;
@@ -721,9 +721,9 @@ namespace LorveNia
         }
         private void SaveLog(string e)
         {
-            // Clearing cqh stops every later write in this save, and the rollback undoes the
+            // Clearing mbSaveOk stops every later write in this save, and the rollback undoes the
             // earlier ones.
-            cqh = false;
+            mbSaveOk = false;
             try
             {
                 FrmMain.pTransaction.Rollback();
