@@ -12,7 +12,7 @@ namespace LorveNia
 
         #region Helpers
         /// <summary>
-        /// Recomputes agzb, agzf, agzh and agzi from the lines in agxv and the current ahbq row.
+        /// Recomputes agzb, agzf, agzh and agzi from the lines in dvPurchaseDetail and the current dvPurchase row.
         /// checkBox1 decides whether tax is added on top of amounts or taken out of tax-inclusive
         /// ones.
         /// </summary>
@@ -25,7 +25,7 @@ namespace LorveNia
             agzb = 0;
             agzd = 0;
             agzf = 0;
-            for (int ii = 0; ii < agxv.Count; ii++)
+            for (int ii = 0; ii < dvPurchaseDetail.Count; ii++)
             {
                 dbExclude = 0;
                 dbR1 = 0;
@@ -35,17 +35,17 @@ namespace LorveNia
                 {
                     // A cast throws on DBNull or on a value that is not a boxed double, and the
                     // empty catch then leaves the field at zero.
-                    dbExclude = (double)agxv[ii]["mOtherAmount"];
+                    dbExclude = (double)dvPurchaseDetail[ii]["mOtherAmount"];
                 }
                 catch { }
                 try
                 {
-                    dbR2 = (double)agxv[ii]["mAmtBefDiscount"];
+                    dbR2 = (double)dvPurchaseDetail[ii]["mAmtBefDiscount"];
                 }
                 catch { }
                 try
                 {
-                    dbR3 = (double)agxv[ii]["mTaxRate"];
+                    dbR3 = (double)dvPurchaseDetail[ii]["mTaxRate"];
                 }
                 catch { }
                 // Lines with a zero mOtherAmount are skipped, so their discount and tax never
@@ -64,7 +64,7 @@ namespace LorveNia
                     {
                         try
                         {
-                            dbR1 = (double)agxv[ii]["mDAmount"];
+                            dbR1 = (double)dvPurchaseDetail[ii]["mDAmount"];
                         }
                         catch
                         {
@@ -88,14 +88,14 @@ namespace LorveNia
             }
             try
             {
-                ldTAmt = (double)ahbq[this.BindingContext[ahbq].Position]["mTaxAmtFC"];
+                ldTAmt = (double)dvPurchase[this.BindingContext[dvPurchase].Position]["mTaxAmtFC"];
             }
             catch
             {
             }
             try
             {
-                ldAfterTax = (double)ahbq[this.BindingContext[ahbq].Position]["mAmtAfterTax"];
+                ldAfterTax = (double)dvPurchase[this.BindingContext[dvPurchase].Position]["mAmtAfterTax"];
                 // If mTaxAmtFC cannot be read, ldTAmt holds only mAmtAfterTax. If mAmtAfterTax
                 // cannot be read, the addition is skipped.
                 ldTAmt += ldAfterTax;
@@ -109,7 +109,7 @@ namespace LorveNia
             try
             {
                 dbR3 =
-                    (double)ahbq[this.BindingContext[ahbq].Position]["mTaxRate"];
+                    (double)dvPurchase[this.BindingContext[dvPurchase].Position]["mTaxRate"];
             }
             catch
             {
@@ -166,14 +166,14 @@ namespace LorveNia
             if (!agya && !_fDuringSetting)
                 return;
             int intDays = 0;
-            int intR = this.BindingContext[ahbq].Position;
+            int intR = this.BindingContext[dvPurchase].Position;
             // With no current row or an unparsable value the day count stays 0, so the due date
             // equals the document date.
             if (intR != -1)
             {
                 try
                 {
-                    intDays = int.Parse(ahbq[intR][bv.axad(20122)].ToString());
+                    intDays = int.Parse(dvPurchase[intR][bv.axad(20122)].ToString());
                 }
                 catch
                 {
@@ -188,27 +188,27 @@ namespace LorveNia
         private void SelectLastReport()
         {
             string strReport = "";
-            if (ahdm.Items.Count <= 0)
+            if (cboDetailOption.Items.Count <= 0)
                 return;
             strReport = agxx.GetLastReport(this.Text + bv.axad(85031));
             // FindString returns the first item starting with the saved text, ignoring case. When
             // nothing matches, the first report is used.
-            ahdm.SelectedIndex = ahdm.FindString(strReport);
-            if (ahdm.SelectedIndex == -1)
+            cboDetailOption.SelectedIndex = cboDetailOption.FindString(strReport);
+            if (cboDetailOption.SelectedIndex == -1)
             {
-                ahdm.SelectedIndex = 0;
+                cboDetailOption.SelectedIndex = 0;
             }
         }
         /// <summary>
-        /// Copies terms, shipment name, segment, cost centre and accounts from the selected ahbr
-        /// entry into the current document row. ahea.SelectedIndex chooses how that entry's
+        /// Copies terms, shipment name, segment, cost centre and accounts from the selected dvVendor
+        /// entry into the current document row. cboAddressSelect.SelectedIndex chooses how that entry's
         /// mReportNo is looked up.
         /// </summary>
         private void FrmPurchaseRTCS_AfterFind(object sender, System.EventArgs e)
         {
-            // Returning when either list is empty ensures that both ahbr[intR] and the current
-            // ahbq row exist below.
-            if (!agyh | ahbq.Count == 0 | ahbr.Count == 0)
+            // Returning when either list is empty ensures that both dvVendor[intR] and the current
+            // dvPurchase row exist below.
+            if (!agyh | dvPurchase.Count == 0 | dvVendor.Count == 0)
                 return;
             if (!agya && !_fDuringSetting)
                 SaveCurrentEdit();
@@ -216,28 +216,28 @@ namespace LorveNia
             agyi = false;
             OdbcCommand cmd = new OdbcCommand();
             cmd.Connection = FrmMain.ConnectionStd;
-            int intR = this.BindingContext[ahbr].Position;
-            agxw = (DataRowView)this.BindingContext[ahbq].Current;
+            int intR = this.BindingContext[dvVendor].Position;
+            agxw = (DataRowView)this.BindingContext[dvPurchase].Current;
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd.Open();
-            switch (ahea.SelectedIndex)
+            switch (cboAddressSelect.SelectedIndex)
             {
-                // Case 0 copies straight from the ahbr row; cases 1 to 4 look the values up
+                // Case 0 copies straight from the dvVendor row; cases 1 to 4 look the values up
                 // through ODBC.
                 case 0:
-                    agxw["mDescription"] = ahbr[intR]["mDescription"];
-                    agxw["mTerms"] = ahbr[intR]["mTerms"];
-                    agxw["mShipment"] = ahbr[intR]["mShipment"];
-                    agxw["mSegment"] = ahbr[intR]["mSegment"];
-                    agxw["mCostCentre"] = ahbr[intR]["mCostCentre"];
-                    agxw["mSalesAc"] = ahbr[intR]["mSalesAc"];
-                    agxw["mARAccount"] = ahbr[intR]["mARAccount"];
+                    agxw["mDescription"] = dvVendor[intR]["mDescription"];
+                    agxw["mTerms"] = dvVendor[intR]["mTerms"];
+                    agxw["mShipment"] = dvVendor[intR]["mShipment"];
+                    agxw["mSegment"] = dvVendor[intR]["mSegment"];
+                    agxw["mCostCentre"] = dvVendor[intR]["mCostCentre"];
+                    agxw["mSalesAc"] = dvVendor[intR]["mSalesAc"];
+                    agxw["mARAccount"] = dvVendor[intR]["mARAccount"];
                     break;
                 case 1:
                     cmd.CommandText = "SELECT  Customer.mDescription, Customer.mTerms, Customer.mName, Customer.mActive, Customer.mAddr1, Customer.mAddr2, Customer.mAddr3, Customer.mAddr4, Customer.mContact, Customer.mSalesName, Customer.mSegment, Customer.mCostCentre, Customer.mJobNo, Customer.mSalesAc, Customer.mARAccount FROM Customer WHERE Customer.mAccNo = ?";
                     // ODBC placeholders are positional, so the parameter name is ignored and only
                     // the order of '?' and added parameters matters.
-                    cmd.Parameters.AddWithValue("mAccNo", ahbr[intR]["mReportNo"].ToString().Trim());
+                    cmd.Parameters.AddWithValue("mAccNo", dvVendor[intR]["mReportNo"].ToString().Trim());
                     agxo = cmd.ExecuteReader();
                     // Only the first matching row is used, and with no match the document keeps
                     // its earlier values. A failure part way through leaves the fields assigned
@@ -262,7 +262,7 @@ namespace LorveNia
                 case 2:
                     // This case matches on customer name and blanks the description.
                     cmd.CommandText = "SELECT '' AS mDescription, Customer.mTerms, Customer.mName, Customer.mActive, Customer.mAddr1, Customer.mAddr2, Customer.mAddr3, Customer.mAddr4, Customer.mContact, Customer.mSalesName, Customer.mSegment, Customer.mCostCentre, Customer.mJobNo, Customer.mSalesAc, Customer.mARAccount FROM Customer WHERE Customer.mName = ?";
-                    cmd.Parameters.AddWithValue("mName", ahbr[intR]["mReportNo"].ToString().Trim());
+                    cmd.Parameters.AddWithValue("mName", dvVendor[intR]["mReportNo"].ToString().Trim());
                     agxo = cmd.ExecuteReader();
                     if (agxo.Read())
                     {
@@ -285,7 +285,7 @@ namespace LorveNia
                     // customer that SalesAc.mSalesName points to. Case 4 matches on
                     // SalesAc.mDescription instead.
                     cmd.CommandText = "SELECT SalesAc.mDescription, Customer.mTerms, Customer.mName, Customer.mActive, Customer.mAddr1, Customer.mAddr2, Customer.mAddr3, Customer.mAddr4, Customer.mContact, SalesAc.mSalesName, SalesAc.mSegment, SalesAc.mCostCentre, SalesAc.mJobNo, SalesAc.mSalesAc, SalesAc.mARAccount FROM SalesAc INNER JOIN Customer ON SalesAc.mSalesName = Customer.mAccNo WHERE (SalesAc.mAccNo = ?)";
-                    cmd.Parameters.AddWithValue("mAccNo", ahbr[intR]["mReportNo"].ToString().Trim());
+                    cmd.Parameters.AddWithValue("mAccNo", dvVendor[intR]["mReportNo"].ToString().Trim());
                     agxo = cmd.ExecuteReader();
                     if (agxo.Read())
                     {
@@ -305,7 +305,7 @@ namespace LorveNia
                     break;
                 case 4:
                     cmd.CommandText = "SELECT SalesAc.mDescription, Customer.mTerms, Customer.mName, Customer.mActive, Customer.mAddr1, Customer.mAddr2, Customer.mAddr3, Customer.mAddr4, Customer.mContact, SalesAc.mSalesName, SalesAc.mSegment, SalesAc.mCostCentre, SalesAc.mJobNo, SalesAc.mSalesAc, SalesAc.mARAccount FROM SalesAc INNER JOIN Customer ON SalesAc.mSalesName = Customer.mAccNo WHERE (SalesAc.mDescription = ?)";
-                    cmd.Parameters.AddWithValue("mDescription", ahbr[intR]["mReportNo"].ToString().Trim());
+                    cmd.Parameters.AddWithValue("mDescription", dvVendor[intR]["mReportNo"].ToString().Trim());
                     agxo = cmd.ExecuteReader();
                     if (agxo.Read())
                     {
@@ -332,24 +332,24 @@ namespace LorveNia
         }
         private void ShowReport()
         {
-            if (ahdm.SelectedIndex == -1)
+            if (cboDetailOption.SelectedIndex == -1)
                 return;
             Cursor lCursor = Cursors.WaitCursor;
             Cursor.Current = lCursor;
             // ahlg holds the name of the last built report, so the layout is rebuilt only when the
             // selection changes. Saving it here makes it the default for SelectLastReport.
-            if (ahlg != ahdm.Text)
+            if (ahlg != cboDetailOption.Text)
             {
-                ahlg = ahdm.Text;
-                agxx.SaveLastReport(this.Text + bv.axad(85031), ahdm.Text);
+                ahlg = cboDetailOption.Text;
+                agxx.SaveLastReport(this.Text + bv.axad(85031), cboDetailOption.Text);
                 agvo = new XtraReport();
-                agxx.CreateReport(agvo, int.Parse(ahdm.SelectedValue.ToString()));
+                agxx.CreateReport(agvo, int.Parse(cboDetailOption.SelectedValue.ToString()));
             }
-            // The report's Tag selects between the detail layout bound to ahen and the total
-            // layout bound to ahdk.
+            // The report's Tag selects between the detail layout bound to dsInventoryRData and the total
+            // layout bound to dvPOReport.
             if (agvo.Tag.ToString() == bv.axad(64388))
             {
-                if (ahdl.Checked)
+                if (chkDetailOption.Checked)
                 {
                     SetReportWithAmountAfterTax();
                 }
@@ -357,13 +357,13 @@ namespace LorveNia
                 {
                     SetReportWithAmountBfTax();
                 }
-                agvo.DataSource = ahen;
+                agvo.DataSource = dsInventoryRData;
                 agvo.DataMember = bv.axad(112001);
             }
             else
             {
                 SetReportTotal();
-                agvo.DataSource = ahdk;
+                agvo.DataSource = dvPOReport;
             }
             ReportPrintTool rpt = new ReportPrintTool(agvo);
             // Passing false builds all pages before the dialog opens.
@@ -381,8 +381,8 @@ namespace LorveNia
             rpt.Dispose();
         }
         /// <summary>
-        /// Fills ahdk for the current document, or for every document when ahdl is checked. Each
-        /// ahdk row holds up to FrmMain.piReportLine numbered line columns. When those run out, the
+        /// Fills dvPOReport for the current document, or for every document when chkDetailOption is checked. Each
+        /// dvPOReport row holds up to FrmMain.piReportLine numbered line columns. When those run out, the
         /// row gets mSerial and a continuation row with the same header and addresses takes over.
         /// </summary>
         private void SetReportTotal()
@@ -422,22 +422,22 @@ namespace LorveNia
             {
                 // Rows from an earlier run are cleared so they are not printed again. A failure
                 // here is ignored.
-                ahbu.Tables[bv.axad(110900)].Clear();
+                dsInventoryData.Tables[bv.axad(110900)].Clear();
             }
             catch
             {
             }
             intC = 1;
-            // When ahdl is checked every document in ahbq is printed; otherwise only the current
+            // When chkDetailOption is checked every document in dvPurchase is printed; otherwise only the current
             // one.
-            if (ahdl.Checked)
+            if (chkDetailOption.Checked)
             {
-                intEnd = ahbq.Count - 1;
+                intEnd = dvPurchase.Count - 1;
                 intStart = 0;
             }
             else
             {
-                intEnd = this.BindingContext[ahbq].Position;
+                intEnd = this.BindingContext[dvPurchase].Position;
                 intStart = intEnd;
             }
             double dbl;
@@ -449,24 +449,24 @@ namespace LorveNia
                 {
                     intC++;
                 }
-                this.BindingContext[ahdk].AddNew();
-                intR = this.BindingContext[ahdk].Position;
-                intTmp = ahej.Find(ahbq[ipr]["mReportNo"]);
-                FrmMain.SetCompanyAddress(ahdk[intR].Row);
-                ahdk[intR]["mAccNo"] = ahbq[ipr]["mAccNo"];
-                ahdk[intR]["mAccSystem"] = ahbq[ipr]["mAccSystem"];
-                ahdk[intR]["mReportNo"] = ahbq[ipr]["mReportNo"];
-                ahdk[intR]["mDocDate"] = ahbq[ipr]["mDocDate"];
-                ahdk[intR]["mAccountID"] = ahbq[ipr]["mAccountID"];
+                this.BindingContext[dvPOReport].AddNew();
+                intR = this.BindingContext[dvPOReport].Position;
+                intTmp = dvVendor2.Find(dvPurchase[ipr]["mReportNo"]);
+                FrmMain.SetCompanyAddress(dvPOReport[intR].Row);
+                dvPOReport[intR]["mAccNo"] = dvPurchase[ipr]["mAccNo"];
+                dvPOReport[intR]["mAccSystem"] = dvPurchase[ipr]["mAccSystem"];
+                dvPOReport[intR]["mReportNo"] = dvPurchase[ipr]["mReportNo"];
+                dvPOReport[intR]["mDocDate"] = dvPurchase[ipr]["mDocDate"];
+                dvPOReport[intR]["mAccountID"] = dvPurchase[ipr]["mAccountID"];
                 if ((intTmp != -1))
                 {
-                    FrmMain.SetCustomerAddress(ahdk[intR].Row, ahej[intTmp].Row);
+                    FrmMain.SetCustomerAddress(dvPOReport[intR].Row, dvVendor2[intTmp].Row);
                 }
-                FrmMain.SetShipAddress(ahdk[intR].Row, ahbq[ipr].Row);
-                agvt.Parameters["mAccNo"].Value = ahbq[ipr]["mAccNo"];
-                cmd.Parameters["mAccNo"].Value = ahbq[ipr]["mAccNo"];
-                cmdAdj.Parameters["mAccNo"].Value = ahbq[ipr]["mAccNo"];
-                cmdTax.Parameters["mAccNo"].Value = ahbq[ipr]["mAccNo"];
+                FrmMain.SetShipAddress(dvPOReport[intR].Row, dvPurchase[ipr].Row);
+                agvt.Parameters["mAccNo"].Value = dvPurchase[ipr]["mAccNo"];
+                cmd.Parameters["mAccNo"].Value = dvPurchase[ipr]["mAccNo"];
+                cmdAdj.Parameters["mAccNo"].Value = dvPurchase[ipr]["mAccNo"];
+                cmdTax.Parameters["mAccNo"].Value = dvPurchase[ipr]["mAccNo"];
                 intCount = int.Parse(cmd.ExecuteScalar().ToString());
                 intRead = 1;
                 agxo = agvt.ExecuteReader();
@@ -487,10 +487,10 @@ namespace LorveNia
                     strDiscCol = "mDAmount" + intLine.ToString();
                     strAmtCol = "mOtherAmount" + intLine.ToString();
                     strOtherCol = bv.axad(17936) + intLine.ToString();
-                    ahdk[intR][strDescCol] = agxo["mDescription"];
-                    ahdk[intR][strLineCol] = agxo[bv.axad(4525)];
+                    dvPOReport[intR][strDescCol] = agxo["mDescription"];
+                    dvPOReport[intR][strLineCol] = agxo[bv.axad(4525)];
                     strUnitDesc = FrmMain.GetDescription(agxo[bv.axad(18387)].ToString().Trim(), ahat);
-                    ahdk[intR][strUnitCol] = strUnitDesc;
+                    dvPOReport[intR][strUnitCol] = strUnitDesc;
                     try
                     {
                         dbl = double.Parse(agxo[bv.axad(16602)].ToString());
@@ -499,7 +499,7 @@ namespace LorveNia
                     {
                         dbl = 0.0;
                     }
-                    ahdk[intR][strQtyCol] = dbl.ToString(FrmMain.pszNumberF0) + " " + ahdk[intR][strUnitCol].ToString().Trim();
+                    dvPOReport[intR][strQtyCol] = dbl.ToString(FrmMain.pszNumberF0) + " " + dvPOReport[intR][strUnitCol].ToString().Trim();
                     dblQtyTotal += dbl;
                     try
                     {
@@ -509,7 +509,7 @@ namespace LorveNia
                     {
                         dbl = 0.0;
                     }
-                    ahdk[intR][strPriceCol] = dbl.ToString(FrmMain.pszNumberF000);
+                    dvPOReport[intR][strPriceCol] = dbl.ToString(FrmMain.pszNumberF000);
                     try
                     {
                         dblDisc = double.Parse(agxo["mDAmount"].ToString());
@@ -519,7 +519,7 @@ namespace LorveNia
                         dblDisc = 0.0;
                     }
                     dblDiscTotal += dblDisc;
-                    ahdk[intR][strDiscCol] = dblDisc.ToString(bv.axad(18363));
+                    dvPOReport[intR][strDiscCol] = dblDisc.ToString(bv.axad(18363));
                     try
                     {
                         dblAmount = double.Parse(agxo["mOtherAmount"].ToString());
@@ -532,26 +532,26 @@ namespace LorveNia
                     // dblNet sums these.
                     dblAmount -= dblDisc;
                     dblNet += dblAmount;
-                    ahdk[intR][strAmtCol] = dblAmount.ToString(bv.axad(18363));
+                    dvPOReport[intR][strAmtCol] = dblAmount.ToString(bv.axad(18363));
                     if (intLine == FrmMain.piReportLine && (agxo["mJobType"].ToString().Trim() == bv.axad(18222) || agxo["mJobType"].ToString().Trim() == bv.axad(33090)))
                     {
-                        ahdk[intR].EndEdit();
-                        ahdk[intR]["mSerial"] = intC;
-                        ahdk[intR].EndEdit();
+                        dvPOReport[intR].EndEdit();
+                        dvPOReport[intR]["mSerial"] = intC;
+                        dvPOReport[intR].EndEdit();
                         intC++;
-                        this.BindingContext[ahdk].AddNew();
-                        intR = this.BindingContext[ahdk].Position;
-                        FrmMain.SetCompanyAddress(ahdk[intR].Row);
-                        ahdk[intR]["mAccNo"] = ahbq[ipr]["mAccNo"];
-                        ahdk[intR]["mAccSystem"] = ahbq[ipr]["mAccSystem"];
-                        ahdk[intR]["mReportNo"] = ahbq[ipr]["mReportNo"];
-                        ahdk[intR]["mDocDate"] = ahbq[ipr]["mDocDate"];
-                        ahdk[intR]["mAccountID"] = ahbq[ipr]["mAccountID"];
+                        this.BindingContext[dvPOReport].AddNew();
+                        intR = this.BindingContext[dvPOReport].Position;
+                        FrmMain.SetCompanyAddress(dvPOReport[intR].Row);
+                        dvPOReport[intR]["mAccNo"] = dvPurchase[ipr]["mAccNo"];
+                        dvPOReport[intR]["mAccSystem"] = dvPurchase[ipr]["mAccSystem"];
+                        dvPOReport[intR]["mReportNo"] = dvPurchase[ipr]["mReportNo"];
+                        dvPOReport[intR]["mDocDate"] = dvPurchase[ipr]["mDocDate"];
+                        dvPOReport[intR]["mAccountID"] = dvPurchase[ipr]["mAccountID"];
                         if ((intTmp != -1))
                         {
-                            FrmMain.SetCustomerAddress(ahdk[intR].Row, ahej[intTmp].Row);
+                            FrmMain.SetCustomerAddress(dvPOReport[intR].Row, dvVendor2[intTmp].Row);
                         }
-                        FrmMain.SetShipAddress(ahdk[intR].Row, ahbq[ipr].Row);
+                        FrmMain.SetShipAddress(dvPOReport[intR].Row, dvPurchase[ipr].Row);
                         intLine = 0;
                     }
                     if (agxo["mJobType"].ToString().Trim() == bv.axad(18222))
@@ -575,7 +575,7 @@ namespace LorveNia
                                 strLine = strLine + ", " + dbReader["mTaxRate"].ToString().Trim();
                             }
                             strLineCol = bv.axad(4525) + intLine.ToString();
-                            ahdk[intR][strLineCol] = strLine;
+                            dvPOReport[intR][strLineCol] = strLine;
                             intT++;
                             if (intT == FrmMain.piSerial)
                             {
@@ -584,23 +584,23 @@ namespace LorveNia
                             }
                             if (intLine == FrmMain.piReportLine)
                             {
-                                ahdk[intR].EndEdit();
-                                ahdk[intR]["mSerial"] = intC;
-                                ahdk[intR].EndEdit();
+                                dvPOReport[intR].EndEdit();
+                                dvPOReport[intR]["mSerial"] = intC;
+                                dvPOReport[intR].EndEdit();
                                 intC++;
-                                this.BindingContext[ahdk].AddNew();
-                                intR = this.BindingContext[ahdk].Position;
-                                FrmMain.SetCompanyAddress(ahdk[intR].Row);
-                                ahdk[intR]["mAccNo"] = ahbq[ipr]["mAccNo"];
-                                ahdk[intR]["mAccSystem"] = ahbq[ipr]["mAccSystem"];
-                                ahdk[intR]["mReportNo"] = ahbq[ipr]["mReportNo"];
-                                ahdk[intR]["mDocDate"] = ahbq[ipr]["mDocDate"];
-                                ahdk[intR]["mAccountID"] = ahbq[ipr]["mAccountID"];
+                                this.BindingContext[dvPOReport].AddNew();
+                                intR = this.BindingContext[dvPOReport].Position;
+                                FrmMain.SetCompanyAddress(dvPOReport[intR].Row);
+                                dvPOReport[intR]["mAccNo"] = dvPurchase[ipr]["mAccNo"];
+                                dvPOReport[intR]["mAccSystem"] = dvPurchase[ipr]["mAccSystem"];
+                                dvPOReport[intR]["mReportNo"] = dvPurchase[ipr]["mReportNo"];
+                                dvPOReport[intR]["mDocDate"] = dvPurchase[ipr]["mDocDate"];
+                                dvPOReport[intR]["mAccountID"] = dvPurchase[ipr]["mAccountID"];
                                 if ((intTmp != -1))
                                 {
-                                    FrmMain.SetCustomerAddress(ahdk[intR].Row, ahej[intTmp].Row);
+                                    FrmMain.SetCustomerAddress(dvPOReport[intR].Row, dvVendor2[intTmp].Row);
                                 }
-                                FrmMain.SetShipAddress(ahdk[intR].Row, ahbq[ipr].Row);
+                                FrmMain.SetShipAddress(dvPOReport[intR].Row, dvPurchase[ipr].Row);
                                 intLine = 1;
                             }
                         }
@@ -650,26 +650,26 @@ namespace LorveNia
                             }
                             strLine = strLine + bv.axad(58855) + dbl.ToString(bv.axad(59240)) + " " + strUnitDesc;
                             strLineCol = bv.axad(4525) + intLine.ToString();
-                            ahdk[intR][strLineCol] = strLine;
+                            dvPOReport[intR][strLineCol] = strLine;
                             if (intLine == FrmMain.piReportLine)
                             {
-                                ahdk[intR].EndEdit();
-                                ahdk[intR]["mSerial"] = intC;
-                                ahdk[intR].EndEdit();
+                                dvPOReport[intR].EndEdit();
+                                dvPOReport[intR]["mSerial"] = intC;
+                                dvPOReport[intR].EndEdit();
                                 intC++;
-                                this.BindingContext[ahdk].AddNew();
-                                intR = this.BindingContext[ahdk].Position;
-                                FrmMain.SetCompanyAddress(ahdk[intR].Row);
-                                ahdk[intR]["mAccNo"] = ahbq[ipr]["mAccNo"];
-                                ahdk[intR]["mAccSystem"] = ahbq[ipr]["mAccSystem"];
-                                ahdk[intR]["mReportNo"] = ahbq[ipr]["mReportNo"];
-                                ahdk[intR]["mDocDate"] = ahbq[ipr]["mDocDate"];
-                                ahdk[intR]["mAccountID"] = ahbq[ipr]["mAccountID"];
+                                this.BindingContext[dvPOReport].AddNew();
+                                intR = this.BindingContext[dvPOReport].Position;
+                                FrmMain.SetCompanyAddress(dvPOReport[intR].Row);
+                                dvPOReport[intR]["mAccNo"] = dvPurchase[ipr]["mAccNo"];
+                                dvPOReport[intR]["mAccSystem"] = dvPurchase[ipr]["mAccSystem"];
+                                dvPOReport[intR]["mReportNo"] = dvPurchase[ipr]["mReportNo"];
+                                dvPOReport[intR]["mDocDate"] = dvPurchase[ipr]["mDocDate"];
+                                dvPOReport[intR]["mAccountID"] = dvPurchase[ipr]["mAccountID"];
                                 if ((intTmp != -1))
                                 {
-                                    FrmMain.SetCustomerAddress(ahdk[intR].Row, ahej[intTmp].Row);
+                                    FrmMain.SetCustomerAddress(dvPOReport[intR].Row, dvVendor2[intTmp].Row);
                                 }
-                                FrmMain.SetShipAddress(ahdk[intR].Row, ahbq[ipr].Row);
+                                FrmMain.SetShipAddress(dvPOReport[intR].Row, dvPurchase[ipr].Row);
                                 // Set to 0 because the increment just below makes it 1 on the new
                                 // row.
                                 intLine = 0;
@@ -692,19 +692,19 @@ namespace LorveNia
                             dbl = 0.0;
                         }
                         dblOtherQty += dbl;
-                        // When the item's unit matches the unit stored in ahbp, the description
+                        // When the item's unit matches the unit stored in dvInventory, the description
                         // from the other unit column is shown; otherwise the stored unit's own
                         // description is used.
-                        intFound = ahbp.Find(agxo["mDescription"]);
+                        intFound = dvInventory.Find(agxo["mDescription"]);
                         if (intFound != -1)
                         {
-                            if (agxo[bv.axad(18387)].ToString().Trim() == ahbp[intFound][bv.axad(18387)].ToString().Trim())
+                            if (agxo[bv.axad(18387)].ToString().Trim() == dvInventory[intFound][bv.axad(18387)].ToString().Trim())
                             {
-                                ahdk[intR][strOtherCol] = dbl.ToString(FrmMain.pszNumberF0) + " " + FrmMain.GetDescription(ahbp[intFound][bv.axad(58779)].ToString().Trim(), ahat);
+                                dvPOReport[intR][strOtherCol] = dbl.ToString(FrmMain.pszNumberF0) + " " + FrmMain.GetDescription(dvInventory[intFound][bv.axad(58779)].ToString().Trim(), ahat);
                             }
                             else
                             {
-                                ahdk[intR][strOtherCol] = dbl.ToString(FrmMain.pszNumberF0) + " " + FrmMain.GetDescription(ahbp[intFound][bv.axad(18387)].ToString().Trim(), ahat);
+                                dvPOReport[intR][strOtherCol] = dbl.ToString(FrmMain.pszNumberF0) + " " + FrmMain.GetDescription(dvInventory[intFound][bv.axad(18387)].ToString().Trim(), ahat);
                             }
                         }
                     }
@@ -713,23 +713,23 @@ namespace LorveNia
                     // last detail line adds no empty row.
                     if (intLine == FrmMain.piReportLine & intCount > intRead)
                     {
-                        ahdk[intR].EndEdit();
-                        ahdk[intR]["mSerial"] = intC;
-                        ahdk[intR].EndEdit();
+                        dvPOReport[intR].EndEdit();
+                        dvPOReport[intR]["mSerial"] = intC;
+                        dvPOReport[intR].EndEdit();
                         intC++;
-                        this.BindingContext[ahdk].AddNew();
-                        intR = this.BindingContext[ahdk].Position;
-                        FrmMain.SetCompanyAddress(ahdk[intR].Row);
-                        ahdk[intR]["mAccNo"] = ahbq[ipr]["mAccNo"];
-                        ahdk[intR]["mAccSystem"] = ahbq[ipr]["mAccSystem"];
-                        ahdk[intR]["mReportNo"] = ahbq[ipr]["mReportNo"];
-                        ahdk[intR]["mDocDate"] = ahbq[ipr]["mDocDate"];
-                        ahdk[intR]["mAccountID"] = ahbq[ipr]["mAccountID"];
+                        this.BindingContext[dvPOReport].AddNew();
+                        intR = this.BindingContext[dvPOReport].Position;
+                        FrmMain.SetCompanyAddress(dvPOReport[intR].Row);
+                        dvPOReport[intR]["mAccNo"] = dvPurchase[ipr]["mAccNo"];
+                        dvPOReport[intR]["mAccSystem"] = dvPurchase[ipr]["mAccSystem"];
+                        dvPOReport[intR]["mReportNo"] = dvPurchase[ipr]["mReportNo"];
+                        dvPOReport[intR]["mDocDate"] = dvPurchase[ipr]["mDocDate"];
+                        dvPOReport[intR]["mAccountID"] = dvPurchase[ipr]["mAccountID"];
                         if ((intTmp != -1))
                         {
-                            FrmMain.SetCustomerAddress(ahdk[intR].Row, ahej[intTmp].Row);
+                            FrmMain.SetCustomerAddress(dvPOReport[intR].Row, dvVendor2[intTmp].Row);
                         }
-                        FrmMain.SetShipAddress(ahdk[intR].Row, ahbq[ipr].Row);
+                        FrmMain.SetShipAddress(dvPOReport[intR].Row, dvPurchase[ipr].Row);
                         intLine = 0;
                     }
                     intLine++;
@@ -740,7 +740,7 @@ namespace LorveNia
                 {
                     // A missing or non-boolean flag counts as false, so the document discount is
                     // subtracted.
-                    fIncluded = (bool)ahbq[ipr][bv.axad(16780)];
+                    fIncluded = (bool)dvPurchase[ipr][bv.axad(16780)];
                 }
                 catch
                 {
@@ -750,14 +750,14 @@ namespace LorveNia
                 dblAmount = 0.0;
                 try
                 {
-                    dblDisc = (double)ahbq[ipr][bv.axad(97846)];
+                    dblDisc = (double)dvPurchase[ipr][bv.axad(97846)];
                 }
                 catch
                 {
                 }
                 try
                 {
-                    dblAmount = (double)ahbq[ipr][bv.axad(97826)];
+                    dblAmount = (double)dvPurchase[ipr][bv.axad(97826)];
                 }
                 catch
                 {
@@ -773,16 +773,16 @@ namespace LorveNia
                 }
                 // Totals are written only to the last row of the document, which may be a
                 // continuation row.
-                ahdk[intR]["mTaxAmtFC"] = ahbq[ipr]["mTaxAmtFC"];
-                ahdk[intR][bv.axad(97846)] = ahbq[ipr][bv.axad(97846)];
-                ahdk[intR][bv.axad(97826)] = ahbq[ipr][bv.axad(97826)];
-                ahdk[intR][bv.axad(58762)] = dblNet;
-                ahdk[intR][bv.axad(97854)] = ahbq[ipr][bv.axad(97854)];
-                ahdk[intR]["mSerial"] = intC;
-                ahdk[intR][bv.axad(58461)] = agxx.StrNumber(ahbq[ipr][bv.axad(97854)].ToString().Trim(), ahbq[ipr][bv.axad(16761)]);
-                ahdk[intR][bv.axad(58443)] = dblQtyTotal;
-                ahdk[intR][bv.axad(58439)] = dblOtherQty;
-                ahdk[intR].EndEdit();
+                dvPOReport[intR]["mTaxAmtFC"] = dvPurchase[ipr]["mTaxAmtFC"];
+                dvPOReport[intR][bv.axad(97846)] = dvPurchase[ipr][bv.axad(97846)];
+                dvPOReport[intR][bv.axad(97826)] = dvPurchase[ipr][bv.axad(97826)];
+                dvPOReport[intR][bv.axad(58762)] = dblNet;
+                dvPOReport[intR][bv.axad(97854)] = dvPurchase[ipr][bv.axad(97854)];
+                dvPOReport[intR]["mSerial"] = intC;
+                dvPOReport[intR][bv.axad(58461)] = agxx.StrNumber(dvPurchase[ipr][bv.axad(97854)].ToString().Trim(), dvPurchase[ipr][bv.axad(16761)]);
+                dvPOReport[intR][bv.axad(58443)] = dblQtyTotal;
+                dvPOReport[intR][bv.axad(58439)] = dblOtherQty;
+                dvPOReport[intR].EndEdit();
             }
             FrmMain.ConnectionStd.Close();
         }

@@ -13,14 +13,14 @@ namespace LorveNia
         /// </summary>
         private bool CheckNumberBill()
         {
-            bool onFile = agxx.CheckExisting(2, ahbn.Text) || agxx.CheckExisting(7, ahbn.Text);
+            bool onFile = agxx.CheckExisting(2, txtReference.Text) || agxx.CheckExisting(7, txtReference.Text);
             if (onFile != ahes.Checked)
             {
                 return true;
             }
             agxx.SendMessageBox(ahes.Checked ? LorveNiaEnum.ErrorMessage.Existing_Reference_Voucher_No
                                              : LorveNiaEnum.ErrorMessage.No_Reference_Voucher_no);
-            ahbn.Focus();
+            txtReference.Focus();
             return false;
         }
 
@@ -50,7 +50,7 @@ namespace LorveNia
         {
             try
             {
-                agzk = ahbq[this.BindingContext[ahbq].Position][StringTable.Get(93552)].ToString().Trim();
+                agzk = dvPurchase[this.BindingContext[dvPurchase].Position][StringTable.Get(93552)].ToString().Trim();
             }
             catch (Exception ex)
             {
@@ -101,7 +101,7 @@ namespace LorveNia
         /// screen and its print and preview show it as it was written.</summary>
         private void RefreshPrintPreview(string documentNo)
         {
-            ahbh.SelectedIndex = ahbh.FindStringExact(documentNo);
+            cboPurchaseNo.SelectedIndex = cboPurchaseNo.FindStringExact(documentNo);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace LorveNia
 			if (!((agya || agxz) && agyd)) {
 				return;
 			}
-			int position = this.BindingContext[agxv].Position;
+			int position = this.BindingContext[dvPurchaseDetail].Position;
 			try {
 				// TryParse does not throw; unparsable text is reported through its result and
 				// nothing is stored.
@@ -21,8 +21,8 @@ namespace LorveNia
 				parsed = false;
 			}
 			if (parsed) {
-				agxv[position].Row[bv.axad(17250)] = value;
-				agxv[position].EndEdit();
+				dvPurchaseDetail[position].Row[bv.axad(17250)] = value;
+				dvPurchaseDetail[position].EndEdit();
 				ahob();
 			}
 			// Cleared only after the guard passes; a rejected call leaves agyd set.
@@ -32,7 +32,7 @@ namespace LorveNia
 		{
 			string value = "";
 			try {
-				value = agxv[this.BindingContext[agxv].Position][bv.axad(33108)].ToString().Trim();
+				value = dvPurchaseDetail[this.BindingContext[dvPurchaseDetail].Position][bv.axad(33108)].ToString().Trim();
 			} catch {
 			}
 			if (value == bv.axad(18222)) {

@@ -13,8 +13,8 @@ namespace LorveNia
 		private void ShowSourceDocument()
 		{
 			// & binds tighter than |, so this returns when agye is false while agya is true, or
-			// when ahbq has no rows.
-			if (!agye & agya | ahbq.Count == 0)
+			// when dvPurchase has no rows.
+			if (!agye & agya | dvPurchase.Count == 0)
 				return;
 
 			// The change flag is cleared while the source data is copied and put back afterwards,
@@ -22,7 +22,7 @@ namespace LorveNia
 			bool previousChanged = agyi;
 			agyi = false;
 
-			int position = this.BindingContext[ahbr].Position;
+			int position = this.BindingContext[dvVendor].Position;
 
 			ahdw.Items.Clear();
 			if (position != -1)
@@ -31,42 +31,42 @@ namespace LorveNia
 				// that list entry.
 				try
 				{
-					if (!string.IsNullOrEmpty(ahbr[position][bv.axad(64258)].ToString().Trim()))
+					if (!string.IsNullOrEmpty(dvVendor[position][bv.axad(64258)].ToString().Trim()))
 					{
-						ahdw.Items.Add(ahbr[position][bv.axad(64258)].ToString().Trim().TrimEnd());
-						ahdu.Text = FrmMain.GetWord(bv.axad(590476)) + bv.axad(63511) + ahbr[position][bv.axad(64258)].ToString().Trim();
+						ahdw.Items.Add(dvVendor[position][bv.axad(64258)].ToString().Trim().TrimEnd());
+						ahdu.Text = FrmMain.GetWord(bv.axad(590476)) + bv.axad(63511) + dvVendor[position][bv.axad(64258)].ToString().Trim();
 					}
 				}
 				catch { }
 				try
 				{
-					if (!string.IsNullOrEmpty(ahbr[position][bv.axad(64318)].ToString().Trim()))
+					if (!string.IsNullOrEmpty(dvVendor[position][bv.axad(64318)].ToString().Trim()))
 					{
-						ahdw.Items.Add(ahbr[position][bv.axad(64318)].ToString().Trim().TrimEnd());
+						ahdw.Items.Add(dvVendor[position][bv.axad(64318)].ToString().Trim().TrimEnd());
 					}
 				}
 				catch { }
 				try
 				{
-					if (!string.IsNullOrEmpty(ahbr[position][bv.axad(64308)].ToString().Trim()))
+					if (!string.IsNullOrEmpty(dvVendor[position][bv.axad(64308)].ToString().Trim()))
 					{
-						ahdw.Items.Add(ahbr[position][bv.axad(64308)].ToString().Trim().TrimEnd());
+						ahdw.Items.Add(dvVendor[position][bv.axad(64308)].ToString().Trim().TrimEnd());
 					}
 				}
 				catch { }
 				try
 				{
-					if (!string.IsNullOrEmpty(ahbr[position][bv.axad(64290)].ToString().Trim()))
+					if (!string.IsNullOrEmpty(dvVendor[position][bv.axad(64290)].ToString().Trim()))
 					{
-						ahdw.Items.Add(ahbr[position][bv.axad(64290)].ToString().Trim().TrimEnd());
+						ahdw.Items.Add(dvVendor[position][bv.axad(64290)].ToString().Trim().TrimEnd());
 					}
 				}
 				catch { }
 				try
 				{
-					if (!string.IsNullOrEmpty(ahbr[position][bv.axad(64292)].ToString().Trim()))
+					if (!string.IsNullOrEmpty(dvVendor[position][bv.axad(64292)].ToString().Trim()))
 					{
-						ahdw.Items.Add(ahbr[position][bv.axad(64292)].ToString().Trim().TrimEnd() + bv.axad(64479) + ahbr[position][bv.axad(64464)].ToString().Trim().TrimEnd());
+						ahdw.Items.Add(dvVendor[position][bv.axad(64292)].ToString().Trim().TrimEnd() + bv.axad(64479) + dvVendor[position][bv.axad(64464)].ToString().Trim().TrimEnd());
 					}
 				}
 				catch { }
@@ -76,23 +76,23 @@ namespace LorveNia
 
 				// Header fields are copied only in agya mode, or in agxz mode when the change came
 				// from the source editor itself.
-				if (agya | (agxz && ahjv.EditorContainsFocus))
+				if (agya | (agxz && lookUpVendor.EditorContainsFocus))
 				{
-					agxw = (DataRowView)this.BindingContext[ahbq].Current;
-					agxw[bv.axad(18157)] = ahbr[position][bv.axad(18157)];
-					agxw[bv.axad(20148)] = ahbr[position][bv.axad(20148)];
-					agxw[bv.axad(20099)] = ahbr[position][bv.axad(20099)];
-					agxw[bv.axad(16512)] = ahbr[position][bv.axad(16512)];
-					agxw[bv.axad(20122)] = ahbr[position][bv.axad(20122)];
-					agxw[bv.axad(20221)] = ahbr[position][bv.axad(20221)];
-					agxw[bv.axad(64495)] = ahbr[position][bv.axad(64495)];
-					agxw[bv.axad(97968)] = ahbr[position][bv.axad(19628)];
-					agxw[bv.axad(16780)] = ahbr[position][bv.axad(16780)];
-					agxw[bv.axad(16761)] = ahbr[position][bv.axad(16761)];
+					agxw = (DataRowView)this.BindingContext[dvPurchase].Current;
+					agxw[bv.axad(18157)] = dvVendor[position][bv.axad(18157)];
+					agxw[bv.axad(20148)] = dvVendor[position][bv.axad(20148)];
+					agxw[bv.axad(20099)] = dvVendor[position][bv.axad(20099)];
+					agxw[bv.axad(16512)] = dvVendor[position][bv.axad(16512)];
+					agxw[bv.axad(20122)] = dvVendor[position][bv.axad(20122)];
+					agxw[bv.axad(20221)] = dvVendor[position][bv.axad(20221)];
+					agxw[bv.axad(64495)] = dvVendor[position][bv.axad(64495)];
+					agxw[bv.axad(97968)] = dvVendor[position][bv.axad(19628)];
+					agxw[bv.axad(16780)] = dvVendor[position][bv.axad(16780)];
+					agxw[bv.axad(16761)] = dvVendor[position][bv.axad(16761)];
 
 					int iActNo;
 					string szCurrency = "";
-					try { szCurrency = ahbr[position][bv.axad(16761)].ToString().Trim(); }
+					try { szCurrency = dvVendor[position][bv.axad(16761)].ToString().Trim(); }
 					catch { }
 					if (string.IsNullOrEmpty(szCurrency))
 					{
@@ -105,38 +105,38 @@ namespace LorveNia
 						GetExchangeRate(szCurrency);
 					}
 
-					iActNo = ahbv.Find(ahbr[position][bv.axad(64448)].ToString());
+					iActNo = dvTaxTable.Find(dvVendor[position][bv.axad(64448)].ToString());
 					if (iActNo != -1)
 					{
-						agxw[bv.axad(17250)] = ahbv[iActNo][bv.axad(17250)];
+						agxw[bv.axad(17250)] = dvTaxTable[iActNo][bv.axad(17250)];
 					}
 
-					agxw[bv.axad(20372)] = ahbr[position][bv.axad(64258)];
-					agxw[bv.axad(20449)] = ahbr[position][bv.axad(64318)];
-					agxw[bv.axad(20466)] = ahbr[position][bv.axad(64308)];
-					agxw[bv.axad(20431)] = ahbr[position][bv.axad(64290)];
-					agxw[bv.axad(20443)] = ahbr[position][bv.axad(64292)];
-					agxw[bv.axad(20277)] = ahbr[position][bv.axad(64464)];
-					agxw[bv.axad(20225)] = ahbr[position][bv.axad(64452)];
+					agxw[bv.axad(20372)] = dvVendor[position][bv.axad(64258)];
+					agxw[bv.axad(20449)] = dvVendor[position][bv.axad(64318)];
+					agxw[bv.axad(20466)] = dvVendor[position][bv.axad(64308)];
+					agxw[bv.axad(20431)] = dvVendor[position][bv.axad(64290)];
+					agxw[bv.axad(20443)] = dvVendor[position][bv.axad(64292)];
+					agxw[bv.axad(20277)] = dvVendor[position][bv.axad(64464)];
+					agxw[bv.axad(20225)] = dvVendor[position][bv.axad(64452)];
 
-					ahcd.Text = ahbr[position][bv.axad(20221)].ToString().Trim();
+					ahcd.Text = dvVendor[position][bv.axad(20221)].ToString().Trim();
 					// These two boxes are set before SubTotal, because SubTotal reads them to
 					// choose how tax and discount are computed.
-					ahds.Checked = (bool)ahbr[position][bv.axad(64495)];
-					checkBox1.Checked = (bool)ahbr[position][bv.axad(16780)];
+					chkTaxOption.Checked = (bool)dvVendor[position][bv.axad(64495)];
+					checkBox1.Checked = (bool)dvVendor[position][bv.axad(16780)];
 
 					// The row edit is committed before the totals are recalculated from the bound
 					// rows.
 					agxw.EndEdit();
 
-					ahea.SelectedIndex = 0;
+					cboAddressSelect.SelectedIndex = 0;
 
 					SubTotal();
 				}
 
 				// Serials are reloaded for every valid source row, even when no header fields were
 				// copied.
-				LoadInventorySerials(ahbr[position][bv.axad(18157)]);
+				LoadInventorySerials(dvVendor[position][bv.axad(18157)]);
 			}
 
 			agyi = previousChanged;
@@ -153,15 +153,15 @@ namespace LorveNia
 				FrmMain.ConnectionStd.Open();
 			}
 
-			if (ahbu.InventorySerial1.Rows.Count > 0)
+			if (dsInventoryData.InventorySerial1.Rows.Count > 0)
 			{
-				ahbu.InventorySerial1.Clear();
+				dsInventoryData.InventorySerial1.Clear();
 			}
 
 			agvv.Parameters[bv.axad(18157)].Value = key;
 			try
 			{
-				ahbu.InventorySerial1.Load(agvv.ExecuteReader());
+				dsInventoryData.InventorySerial1.Load(agvv.ExecuteReader());
 			}
 			catch { }
 
@@ -172,7 +172,7 @@ namespace LorveNia
 		{
 			if (agyh)
 			{
-				ahmt(ahbh.Text);
+				ahmt(cboPurchaseNo.Text);
 			}
 		}
 
@@ -202,11 +202,11 @@ namespace LorveNia
 
 		private void CheckDocNo()
 		{
-			string szDocNo = ahbh.Text.Trim();
+			string szDocNo = cboPurchaseNo.Text.Trim();
 			if (string.IsNullOrEmpty(szDocNo))
 			{
 				agxx.SendMessageBox(LorveNiaEnum.ErrorMessage.Empty_Code);
-				ahbh.Select();
+				cboPurchaseNo.Select();
 				return;
 			}
 
@@ -218,7 +218,7 @@ namespace LorveNia
 					// write nor save the number again.
 					agzl = szDocNo;
 
-					agxw = (DataRowView)this.BindingContext[ahbq].Current;
+					agxw = (DataRowView)this.BindingContext[dvPurchase].Current;
 					agxw.BeginEdit();
 					agxw[bv.axad(40268)] = szDocNo;
 					agxw[bv.axad(16780)] = FrmMain.pbExclusive;
@@ -242,14 +242,14 @@ namespace LorveNia
 			else
 			{
 				agxx.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
-				ahbh.Select();
+				cboPurchaseNo.Select();
 
 				// On a duplicate, the next number is proposed in row agyz, and agzl is reset so
 				// the next validation checks again.
 				ahaa = agxx.AddNumber(ahaa);
 
-				ahbq[agyz][bv.axad(40268)] = ahaa;
-				this.BindingContext[ahbq].Position = agyz;
+				dvPurchase[agyz][bv.axad(40268)] = ahaa;
+				this.BindingContext[dvPurchase].Position = agyz;
 
 				agzl = string.Empty;
 			}
@@ -261,13 +261,13 @@ namespace LorveNia
 		/// </summary>
 		private bool CheckChangeDocNo()
 		{
-			string szDocNo = ahbh.Text.Trim();
+			string szDocNo = cboPurchaseNo.Text.Trim();
 			if (!agxx.CheckExisting(2, szDocNo))
 			{
 				if (string.IsNullOrEmpty(agzl))
 				{
 					agzl = szDocNo;
-					agxw = (DataRowView)this.BindingContext[ahbq].Current;
+					agxw = (DataRowView)this.BindingContext[dvPurchase].Current;
 					agxw.BeginEdit();
 					agxw[bv.axad(40268)] = szDocNo;
 					agxw.EndEdit();
@@ -282,7 +282,7 @@ namespace LorveNia
 			else
 			{
 				agxx.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
-				ahbh.Select();
+				cboPurchaseNo.Select();
 
 				agzl = string.Empty;
 				return false;
@@ -499,7 +499,7 @@ namespace LorveNia
 
 		private void SourceEdit_EditValueChanged(object sender, EventArgs e)
 		{
-			if (ahjv.EditorContainsFocus)
+			if (lookUpVendor.EditorContainsFocus)
 			{
 				if (!agya && !agxz)
 				{
@@ -507,9 +507,9 @@ namespace LorveNia
 				}
 			}
 
-			if (ahjv.EditorContainsFocus)
+			if (lookUpVendor.EditorContainsFocus)
 			{
-				SelectSourceDocument(ahjv.EditValue);
+				SelectSourceDocument(lookUpVendor.EditValue);
 			}
 		}
 
@@ -520,11 +520,11 @@ namespace LorveNia
 
 		private void SelectSourceDocument(object key)
 		{
-			// ShowSourceDocument writes into the current ahbq row, so nothing is done while ahbq
+			// ShowSourceDocument writes into the current dvPurchase row, so nothing is done while dvPurchase
 			// is empty.
-			if (ahbq.Count > 0)
+			if (dvPurchase.Count > 0)
 			{
-				this.BindingContext[ahbr].Position = ahbr.Find(key);
+				this.BindingContext[dvVendor].Position = dvVendor.Find(key);
 				ShowSourceDocument();
 			}
 		}
@@ -592,7 +592,7 @@ namespace LorveNia
 		private void CheckBox_Leave(object sender, EventArgs e)
 		{
 			CheckBox m = (CheckBox)sender;
-			m.BackColor = agxu;
+			m.BackColor = pcChkColor;
 		}
 
 		private void FillUnitList()
@@ -600,15 +600,15 @@ namespace LorveNia
 			string szFirstUnit = "";
 			string szSecondUnit = "";
 
-			int position = this.BindingContext[agxv].Position;
+			int position = this.BindingContext[dvPurchaseDetail].Position;
 
 			// The filter is cleared so Find searches every unit row.
-			ahbp.RowFilter = "";
-			int index = ahbp.Find(agxv[position][bv.axad(4542)].ToString().Trim());
+			dvInventory.RowFilter = "";
+			int index = dvInventory.Find(dvPurchaseDetail[position][bv.axad(4542)].ToString().Trim());
 			if (index != -1)
 			{
-				szFirstUnit = ahbp[index][bv.axad(18387)].ToString().Trim();
-				szSecondUnit = ahbp[index][bv.axad(58779)].ToString().Trim();
+				szFirstUnit = dvInventory[index][bv.axad(18387)].ToString().Trim();
+				szSecondUnit = dvInventory[index][bv.axad(58779)].ToString().Trim();
 			}
 
 			ahap.Clear();
@@ -632,7 +632,7 @@ namespace LorveNia
 			agzd = 0d;
 			agzf = 0d;
 
-			for (int Num = 0; Num < agxv.Count; Num++)
+			for (int Num = 0; Num < dvPurchaseDetail.Count; Num++)
 			{
 				double dItemAmount = 0d;
 				double dItemQty = 0d;
@@ -645,22 +645,22 @@ namespace LorveNia
 				// instead of stopping the loop.
 				try
 				{
-					dItemAmount = (double)agxv[Num][bv.axad(18336)];
+					dItemAmount = (double)dvPurchaseDetail[Num][bv.axad(18336)];
 				}
 				catch { }
 				try
 				{
-					dItemQty = (double)agxv[Num][bv.axad(16602)];
+					dItemQty = (double)dvPurchaseDetail[Num][bv.axad(16602)];
 				}
 				catch { }
 				try
 				{
-					dItemDP = (double)agxv[Num][bv.axad(16512)];
+					dItemDP = (double)dvPurchaseDetail[Num][bv.axad(16512)];
 				}
 				catch { }
 				try
 				{
-					dTaxRate = (double)agxv[Num][bv.axad(17250)];
+					dTaxRate = (double)dvPurchaseDetail[Num][bv.axad(17250)];
 				}
 				catch { }
 
@@ -670,10 +670,10 @@ namespace LorveNia
 				{
 					agzb += dItemAmount;
 
-					// With ahds checked, tax is taken from the full line amount and the discount
+					// With chkTaxOption checked, tax is taken from the full line amount and the discount
 					// comes afterwards. Otherwise the discount comes first and tax is taken from
 					// the discounted amount.
-					if (ahds.Checked)
+					if (chkTaxOption.Checked)
 					{
 						if (dTaxRate != 0d)
 						{
@@ -712,7 +712,7 @@ namespace LorveNia
 							// is used as it is.
 							try
 							{
-								dDiscAmt = (double)agxv[Num][bv.axad(16555)];
+								dDiscAmt = (double)dvPurchaseDetail[Num][bv.axad(16555)];
 							}
 							catch { }
 						}
@@ -725,11 +725,11 @@ namespace LorveNia
 						{
 							if (dItemDP != 0d)
 							{
-								agxv[Num][bv.axad(16555)] = dDiscAmt;
+								dvPurchaseDetail[Num][bv.axad(16555)] = dDiscAmt;
 							}
-							agxv[Num][bv.axad(17172)] = dTaxAmt;
+							dvPurchaseDetail[Num][bv.axad(17172)] = dTaxAmt;
 
-							agxv[Num].EndEdit();
+							dvPurchaseDetail[Num].EndEdit();
 						}
 					}
 					else
@@ -742,7 +742,7 @@ namespace LorveNia
 						{
 							try
 							{
-								dDiscAmt = (double)agxv[Num][bv.axad(16555)];
+								dDiscAmt = (double)dvPurchaseDetail[Num][bv.axad(16555)];
 							}
 							catch { }
 						}
@@ -768,11 +768,11 @@ namespace LorveNia
 						{
 							if (dItemDP != 0d)
 							{
-								agxv[Num][bv.axad(16555)] = dDiscAmt;
+								dvPurchaseDetail[Num][bv.axad(16555)] = dDiscAmt;
 							}
-							agxv[Num][bv.axad(17172)] = dTaxAmt;
+							dvPurchaseDetail[Num][bv.axad(17172)] = dTaxAmt;
 
-							agxv[Num].EndEdit();
+							dvPurchaseDetail[Num].EndEdit();
 						}
 					}
 
@@ -781,25 +781,25 @@ namespace LorveNia
 					// and 10 tax at quantity 4 gives 100 / 4 = 25.
 					if (checkBox1.Checked)
 					{
-						agxv[Num][bv.axad(63631)] = dItemAmount - dDiscAmt;
-						agxv[Num][bv.axad(33032)] = Math.Round((dItemAmount - dDiscAmt) / dItemQty, FrmMain.piDecimal, FrmMain.pMRound);
+						dvPurchaseDetail[Num][bv.axad(63631)] = dItemAmount - dDiscAmt;
+						dvPurchaseDetail[Num][bv.axad(33032)] = Math.Round((dItemAmount - dDiscAmt) / dItemQty, FrmMain.piDecimal, FrmMain.pMRound);
 					}
 					else
 					{
-						agxv[Num][bv.axad(63631)] = dItemAmount - dDiscAmt - dTaxAmt;
-						agxv[Num][bv.axad(33032)] = Math.Round((dItemAmount - dDiscAmt - dTaxAmt) / dItemQty, FrmMain.piDecimal, FrmMain.pMRound);
+						dvPurchaseDetail[Num][bv.axad(63631)] = dItemAmount - dDiscAmt - dTaxAmt;
+						dvPurchaseDetail[Num][bv.axad(33032)] = Math.Round((dItemAmount - dDiscAmt - dTaxAmt) / dItemQty, FrmMain.piDecimal, FrmMain.pMRound);
 					}
 				}
 			}
 
 			try
 			{
-				dOtherAmount = (double)ahbq[this.BindingContext[ahbq].Position][bv.axad(20351)];
+				dOtherAmount = (double)dvPurchase[this.BindingContext[dvPurchase].Position][bv.axad(20351)];
 			}
 			catch { }
 			try
 			{
-				dExtraTax = (double)ahbq[this.BindingContext[ahbq].Position][bv.axad(97922)];
+				dExtraTax = (double)dvPurchase[this.BindingContext[dvPurchase].Position][bv.axad(97922)];
 			}
 			catch { }
 
@@ -811,7 +811,7 @@ namespace LorveNia
 				double dTotalTaxRate = 0d;
 				try
 				{
-					dTotalTaxRate = (double)ahbq[this.BindingContext[ahbq].Position][bv.axad(17250)];
+					dTotalTaxRate = (double)dvPurchase[this.BindingContext[dvPurchase].Position][bv.axad(17250)];
 				}
 				catch { }
 
@@ -829,8 +829,8 @@ namespace LorveNia
 			// Extra tax is added in every case, after any recalculation on the total.
 			agzf += dExtraTax;
 
-			ahhl.Text = agzf.ToString(bv.axad(18363));
-			ahhj.Text = dOtherAmount.ToString(bv.axad(18363));
+			lblSummaryValue3.Text = agzf.ToString(bv.axad(18363));
+			lblSummaryValue2.Text = dOtherAmount.ToString(bv.axad(18363));
 
 			if (checkBox1.Checked)
 			{
@@ -844,8 +844,8 @@ namespace LorveNia
 				agzb = Convert.ToDouble(Math.Round(Convert.ToDecimal(agzb - agzd + dOtherAmount), FrmMain.piDecimal, FrmMain.pMRound));
 			}
 
-			ahhk.Text = agzd.ToString(bv.axad(18363));
-			ahhi.Text = agzb.ToString(bv.axad(18363));
+			lblSummaryValue1.Text = agzd.ToString(bv.axad(18363));
+			lblSummaryValue4.Text = agzb.ToString(bv.axad(18363));
 		}
 	}
 }

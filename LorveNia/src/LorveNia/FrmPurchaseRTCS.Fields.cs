@@ -44,11 +44,6 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand agxj = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agxk = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader agxo;
-        private System.Drawing.Color agxt => pcBackColor;
-        private System.Drawing.Color agxu => pcChkColor;
-        // The purchase returns and their lines (the designer's dvPurchase, dvPurchaseDetail) and the vendors
-        // (dvVendor, the vendor list's rows), under the pieces' names.
-        private System.Data.DataView agxv => dvPurchaseDetail;
         private System.Data.DataRowView agxw;
         private GeneralPurpose agxx = new GeneralPurpose();
         private GeneralPurpose general => agxx;
@@ -85,7 +80,7 @@ namespace LorveNia
         private int agyt => gnWidth;
         private int agyu;
         private int agyv;
-        private int agyx => this.BindingContext[this.ahdo].Position;
+        private int agyx => this.BindingContext[this.dvInventorySerial].Position;
         private int agyy;
         private int agyz;
         private int agza;
@@ -105,7 +100,6 @@ namespace LorveNia
         private string agzy;
         private string agzz;
         private string ahaa;
-        private string ahab => strAppCode;
         private System.Windows.Forms.DialogResult ahac;
         private System.Collections.ArrayList ahad = new System.Collections.ArrayList();
         private System.Collections.ArrayList ahae = new System.Collections.ArrayList();
@@ -118,30 +112,8 @@ namespace LorveNia
         private System.Collections.ArrayList ahba = new System.Collections.ArrayList();
         /// <summary>The screen's tabs (the designer's tabControl).</summary>
         private System.Windows.Forms.TabControl ahbc => tabControl;
-        // The pieces' short names follow the original declaration order, as FrmPurchaseRT's do, 4344 names apart in this
-        // stretch (ahbh/aaqf, ahbn/aaql, ahcd/aarb, ahdn/aasl, ahdq/aaso, ahdt/aasr, ahea/aasy, ahkl/aazj): the designer
-        // controls below stand where FrmPurchaseRT's of the same order stand, same places, sizes and handlers. The three
-        // panels of the first page (aaqd, aaqe, aatj: FrmPurchaseRT's ControllerPanel, panel2 and AddDetail's panel, which
-        // its steps bring to the front where ControlPanel, ShowSerialDetail and ShowCsPanel bring ahbf, ahbg, aheg; the load
-        // brings aaqd up where Designer.cs brings tabPageSearch, panelMain).
-        private AccPanel ahbf => panelMain;
-        private AccPanel ahbg => panelSerial;
-        /// <summary>The purchase return number list (the designer's cboPurchaseNo).</summary>
-        private System.Windows.Forms.ComboBox ahbh => cboPurchaseNo;
-        /// <summary>The bill (reference) number box beside the number list: the designer's txtReference, where FrmSalesRTCS's
-        /// save checks its reference number box ajzq (same place and size) under the same CheckExisting guard.</summary>
-        private System.Windows.Forms.TextBox ahbn => txtReference;
-        /// <summary>The item view the line, posting and print steps find by item code (the designer's dvInventory,
-        /// Inventory sorted on the code; FrmPurchaseRT's twin steps use aaqn, its view at the same place).</summary>
-        private System.Data.DataView ahbp => dvInventory;
-        private System.Data.DataView ahbq => dvPurchase;
-        private System.Data.DataView ahbr => dvVendor;
-        /// <summary>The designer's dsInventoryData, under the names the pieces use (ahbu, dsPurchase).</summary>
-        private dsInventory ahbu => dsInventoryData;
+        /// <summary>The designer's dsInventoryData, under the name the pieces use (dsPurchase).</summary>
         private dsInventory dsPurchase => dsInventoryData;
-        /// <summary>The tax codes the vendor's tax code (64448) is found in (the designer's dvTaxTable, as FrmPurchaseRT's
-        /// aaqt in its twin step).</summary>
-        private System.Data.DataView ahbv => dvTaxTable;
         /// <summary>The tax-on-total box that a new return takes from FrmMain.pbTaxOnTotal and the totals read: the designer's
         /// chkFlag2, where FrmPurchaseRT's AddNew and totals use its chkClosed (aaqu, same place and size).</summary>
         private System.Windows.Forms.CheckBox ahbw => chkFlag2;
@@ -151,7 +123,7 @@ namespace LorveNia
         private System.Windows.Forms.TextBox ahcb => txtInfo04;
         // The vendor step's boxes are the designer's where FrmPurchaseRT's same step (ShowSupplier) sets its own (txtPostingDate
         // aarb, cboPaymentTerm aaso, chkTaxIncl aasq, comboBox1 aasy), same places, sizes and bound columns; the handlers the
-        // designer wires on them read them under these names (ExchangeRate_Enter/Leave ahcd, ahph ahdq, AfterFind ahea).
+        // designer wires on them read them under these names (ExchangeRate_Enter/Leave ahcd, ahph ahdq, AfterFind cboAddressSelect).
         private System.Windows.Forms.TextBox ahcd => txtInfo06;
         private System.Windows.Forms.TextBox ahce => txtInfo07;
         private System.Windows.Forms.TextBox ahco => txtPayment1;
@@ -162,22 +134,13 @@ namespace LorveNia
         // (261,68) tab 4 without tab stop as dtpReceiveDate, with the same handlers (the designer's names mislead).
         private System.Windows.Forms.DateTimePicker ahdi => dtpDueDate;
         private System.Windows.Forms.DateTimePicker ahdj => dtpDate;
-        // The print step's rows, its print-all box and its layout list: FrmPurchaseRT's twin step (FrmPurchaseRT.PrintData) fills aasi
-        // (POReport), reads aasj and aask, which sit in the detail splitter's second panel as the designer's
-        // chkDetailOption and cboDetailOption sit here (third and fifth control, same sizes).
-        private System.Data.DataView ahdk => dvPOReport;
-        private System.Windows.Forms.CheckBox ahdl => chkDetailOption;
-        private System.Windows.Forms.ComboBox ahdm => cboDetailOption;
         /// <summary>The bill flag the save reads (bill number required, 57337, lcrdcard, the saved bill leaving the list):
         /// the designer's red chkVoid, at the place, size and colour of FrmPurchaseRT's aasl, which its twin save reads
         /// the same way (FrmSalesRTCS's akbz); LoadLabel captions it as labelControl42 with aasl's words (48888, 48882).</summary>
         private System.Windows.Forms.CheckBox ahdn => chkVoid;
-        /// <summary>The serial grid's rows (the designer's dvInventorySerial), under the names the pieces use.</summary>
-        private System.Data.DataView ahdo => dvInventorySerial;
         private System.Windows.Forms.ComboBox ahdq => cboTax;
         // The rate box GetExchangeRate writes, as FrmPurchaseRT's GetExchangeRate writes aasp (FrmPurchaseRT.Post.cs:809), at its place.
         private System.Windows.Forms.TextBox ahdr => txtTaxRate;
-        private System.Windows.Forms.CheckBox ahds => chkTaxOption;
         /// <summary>The list the save puts on its first entry when none is chosen (FrmPurchaseRT's cboCurrencyCode aasr, same
         /// step): the designer's cboInfo08, at its place and size.</summary>
         private System.Windows.Forms.ComboBox ahdt => cboInfo08;
@@ -185,67 +148,21 @@ namespace LorveNia
         /// hidden text box (the document's description, ahdu) or the vendor's address list (ahdw).</summary>
         private System.Windows.Forms.TextBox ahdu => txtHidden;
         private System.Windows.Forms.ListBox ahdw => lstVendorAddress;
-        private System.Windows.Forms.ComboBox ahea => cboAddressSelect;
         private System.Data.DataView ahec = new System.Data.DataView();
         // ahee is aath (.Amounts's DocDate_ValueChanged sets it from ahdi as FrmPurchaseRT.PrintData.cs:215 sets aath from aasg).
         private System.Windows.Forms.DateTimePicker ahee => dtpReceiveDate;
-        private AccPanel aheg => panelCS;
         // .Ledger's cost rows stay its own: its steps read another model's columns (f_DefaultCost, f_Account_id, f_ItemNumber,
         // f_Serial) that InventoryCS lacks, and btnCSClose's check (CloseCsPanel -> CheckCsRows) removes every row whose f_DefaultCost it
         // can't read, so on the cost grid's rows (dvInventoryCS) closing the panel would drop them all.
         private System.Data.DataView aheh = new System.Data.DataView();
-        /// <summary>The vendors the print steps take the address from (the designer's dvVendor2, as FrmPurchaseRT's aatm).</summary>
-        private System.Data.DataView ahej => dvVendor2;
-        /// <summary>The lines GetData_Processing loads (PurchaseDetailR) that tbRefresh_Click and AddSelect copy and show in
-        /// ahgw: the designer's dvPurchaseDetailR, as FrmSalesRTCS's twin step copies akdb (SalesDetail1) shown in akfm.</summary>
-        private System.Data.DataView ahem => dvPurchaseDetailR;
-        /// <summary>The print's data set: .Serials loads its PurchaseDetailR and walks the rows as aheo (dsInventoryRData's
-        /// PurchaseDetailR), beside the header rows it adds to ahep, and .Amounts gives it to the report, as FrmPurchaseRT's
-        /// print gives its designer's dsInventoryR (aatv): the designer's dsInventoryRData.</summary>
-        private dsInventoryR ahen => dsInventoryRData;
-        /// <summary>The printed return's lines and header (the designer's dvReportPurchaseDetailR and dvReportPurchaseR over
-        /// dsInventoryRData, as FrmPurchaseRT's aatw and aatx in its twin step).</summary>
-        private System.Data.DataView aheo => dvReportPurchaseDetailR;
-        private System.Data.DataView ahep => dvReportPurchaseR;
         /// <summary>The check box tbRefresh_Click reads (checked, the lines go under the current number): the designer's
         /// chkOption1, checked by design and read nowhere else, in the place of FrmSalesRTCS's akdh in its twin step.</summary>
         private System.Windows.Forms.CheckBox aher => chkOption1;
         /// <summary>The header box whose caption joins the document description and which, checked, skips the account
         /// lines: FrmSalesRTCS's akdg (same statements), at the place of the designer's chkOption2.</summary>
         private System.Windows.Forms.CheckBox ahes => chkOption2;
-        // The fifth list the resize clears, after comboBox12, as FrmPurchaseRT_Resize clears cboLocation: the list beside
-        // comboBox12 (FrmPurchaseRT's aaua, the short name of this order there).
-        private System.Windows.Forms.ComboBox ahev => cboInvRDescription;
-        // The dates GetDataByDate (the History tab's step, CollectItemInDepartment) loads PurchaseDetailR between:
-        // the History tab's from (left) and to pickers.
-        private System.Windows.Forms.DateTimePicker ahgq => dtpHistoryTo;
-        private System.Windows.Forms.DateTimePicker ahgu => dtpHistoryFrom;
-        private DevExpress.XtraGrid.GridControl ahgw => gridHistory;
-        // The totals .FieldEvents writes, where FrmPurchaseRT.FieldEvents.cs:893-906 writes aawd..aawg (total, other, discount, tax).
-        private System.Windows.Forms.Label ahhi => lblSummaryValue4;
-        private System.Windows.Forms.Label ahhj => lblSummaryValue2;
-        private System.Windows.Forms.Label ahhk => lblSummaryValue1;
-        private System.Windows.Forms.Label ahhl => lblSummaryValue3;
-        /// <summary>The lines' tabs a new return turns to the first page of (FrmPurchaseRT's aawl): the designer's
-        /// xtraTabControlDetail.</summary>
-        private DevExpress.XtraTab.XtraTabControl ahhq => xtraTabControlDetail;
-        /// <summary>The lines grid the save and tbRefresh_Click detach and rebind (the designer's gridDetail, the first grid
-        /// over dvPurchaseDetail, as FrmSalesRTCS's twin steps do with akgh).</summary>
-        private DevExpress.XtraGrid.GridControl ahhr => gridDetail;
-        /// <summary>The line grid's view (the designer's gvDetail).</summary>
-        private DevExpress.XtraGrid.Views.Grid.GridView ahhs => gvDetail;
-        /// <summary>The vendor (creditor) list (the designer's lookUpVendor).</summary>
-        private AccLookUpEdit ahjv => lookUpVendor;
-        /// <summary>The vendor's serials that LoadInventorySerialR loads into InventorySerial1 (the designer's dvInventorySerial1).</summary>
-        private System.Data.DataView ahjw => dvInventorySerial1;
         // LoadInventoryCs unbinds ahjx and binds it to aheh (above, its own): the cost grid gridCS would lose dvInventoryCS.
         private DevExpress.XtraGrid.GridControl ahjx = new DevExpress.XtraGrid.GridControl();
-        private DevExpress.XtraGrid.Views.Grid.GridView ahjy => gvCS;
-        /// <summary>The serial grid and its view (the designer's gridSerial, gvSerial).</summary>
-        private DevExpress.XtraGrid.GridControl ahkl => gridSerial;
-        private DevExpress.XtraGrid.Views.Grid.GridView ahkm => gvSerial;
-        // The serial grid's first column, as FrmPurchaseRT's same step focuses Item (aazl, FrmPurchaseRT.Serials.cs:456).
-        private DevExpress.XtraGrid.Columns.GridColumn ahkn => colSerialNo;
         // The last- and missing-number dialogs take their titles from the number menu's items that open them
         // (toolStripMenuItem1 -> tbSaveAS, toolStripMenuItem2 -> tbSearch), as FrmSalesRTCS's dialog takes its
         // title from lastNumberToolStripMenuItem1.
@@ -259,7 +176,7 @@ namespace LorveNia
         private bool bIsChangeDocument;
         private System.Windows.Forms.Button btnCSClose;
         private System.Windows.Forms.Button btnHistoryRefresh;
-        // Designer.cs's LoadLabel captions, with the same words, the controls FrmPurchaseRT's LoadLabel captions
+        // .FormLoad's LoadLabel captions, with the same words, the controls FrmPurchaseRT's LoadLabel captions
         // (FrmPurchaseRT.FormLoad.cs:203-300: 96422 aawh, 32296 aaqu, ...): the designer's controls at their places.
         private System.Windows.Forms.Label btnQuit => lblSummaryHeader4;
         private System.Windows.Forms.Button btnReference;
@@ -290,7 +207,7 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox cboSalesRefNo => cboPurchaseNo;
         private System.Windows.Forms.ComboBox cboSalesRep => cboPayment4;
         private System.Windows.Forms.ComboBox cboSalesVendor => cboDetailOption;
-        /// <summary>The number list whose text LoadPurchaseDetail reloads (.FieldEvents calls it with ahbh, the designer's cboPurchaseNo).</summary>
+        /// <summary>The number list whose text LoadPurchaseDetail reloads (.FieldEvents calls it with the designer's cboPurchaseNo).</summary>
         private System.Windows.Forms.ComboBox cboTableNumber => cboPurchaseNo;
         private System.Windows.Forms.ComboBox cboTax;
         private System.Windows.Forms.CheckBox chkDetailOption;
@@ -444,7 +361,7 @@ namespace LorveNia
         private System.Windows.Forms.ContextMenuStrip contextMenuPurchase;
         private int controlPositionList => gnHeight;
         private int controlSizeList => gnWidth;
-        // Designer.cs's load sets dateTransaction, dateDue, dateShippingDate where FrmPurchaseRT's sets aasg, aash, aath.
+        // .FormLoad's load sets dateTransaction, dateDue, dateShippingDate where FrmPurchaseRT's sets aasg, aash, aath.
         private System.Windows.Forms.DateTimePicker dateDue => dtpDate;
         private System.Windows.Forms.DateTimePicker dateEdit1 => dtpTaxTo;
         private System.Windows.Forms.DateTimePicker dateEdit2 => dtpHistoryTo;
@@ -452,9 +369,9 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker dateEdit4 => dtpHistoryFrom;
         private System.Windows.Forms.DateTimePicker dateShippingDate => dtpReceiveDate;
         private System.Windows.Forms.DateTimePicker dateTransaction => dtpDueDate;
-        // Designer.cs's load builds its check marks on the serial grid as FrmPurchaseRT's builds aams on aazk with aazr,
+        // .FormLoad's load builds its check marks on the serial grid as FrmPurchaseRT's builds aams on aazk with aazr,
         // aazq and aasm (the serial grid's check editor and column and the serial rows).
-        private System.Data.DataView deleteToolStripMenuItem1 => ahdo;
+        private System.Data.DataView deleteToolStripMenuItem1 => dvInventorySerial;
         private System.Windows.Forms.DialogResult dialogResult { get { return ahac; } set { ahac = value; } }
         private System.Windows.Forms.DateTimePicker dptSRTDate = new System.Windows.Forms.DateTimePicker();
         /// <summary>The Load's items, stock, locations and documents: the designer's dsInventoryData, whose dvInventory,
@@ -859,21 +776,16 @@ namespace LorveNia
         private LorveNia.LorveNiaEnum.RefreshToolbarText toolbarState { get { return journalStatus; } set { journalStatus = value; } }
         /// <summary>Lets FrmPurchaseRTCS_VisibleChanged reset the layout while ahlj is set.</summary>
         private bool agyr;
-        /// <summary>The check marks of the serial grid (gvSerial's select column over ahdo), as FrmPurchaseRT builds its own.</summary>
+        /// <summary>The check marks of the serial grid (gvSerial's select column over dvInventorySerial), as FrmPurchaseRT builds its own.</summary>
         private LorveNia.GridCheckMarksSR _agxy;
-        private LorveNia.GridCheckMarksSR agxy => _agxy ?? (_agxy = new LorveNia.GridCheckMarksSR(gvSerial, colSerialSelect.FieldName, repoSerialCheck, colSerialSelect, ahdo));
-        // The ledger's fall-back accounts (id and name) of the postings of pieces 9 and 10.
-        private string agzo => cnPurchaseRTC;
-        private string agzp => cbExchangeRate;
-        private string agzq => cbZone;
-        private string agzr => cnTerm;
-        private string agzs => FrmMain.GetAccountName(agzo);
-        private string agzt => FrmMain.GetAccountName(agzp);
-        private string agzu => FrmMain.GetAccountName(agzq);
-        private string agzv => FrmMain.GetAccountName(agzr);
-        private string agzw => cnFreight;
-        private string agzx => FrmMain.GetAccountName(agzw);
-        /// <summary>The designer's dsCommonData under the name the Designer.cs piece uses.</summary>
+        private LorveNia.GridCheckMarksSR agxy => _agxy ?? (_agxy = new LorveNia.GridCheckMarksSR(gvSerial, colSerialSelect.FieldName, repoSerialCheck, colSerialSelect, dvInventorySerial));
+        // The names of the ledger's fall-back accounts in the .Stock and .Ledger postings.
+        private string agzs => FrmMain.GetAccountName(cnPurchaseRTC);
+        private string agzt => FrmMain.GetAccountName(cbExchangeRate);
+        private string agzu => FrmMain.GetAccountName(cbZone);
+        private string agzv => FrmMain.GetAccountName(cnTerm);
+        private string agzx => FrmMain.GetAccountName(cnFreight);
+        /// <summary>The designer's dsCommonData under the name the .FormLoad piece uses.</summary>
         private dsCommon dsCommon => dsCommonData;
         /// <summary>The search list of codes, its code and description columns (LoadLabel captions them),
         /// as FrmPurchaseOrder's lookUpPanel1.</summary>

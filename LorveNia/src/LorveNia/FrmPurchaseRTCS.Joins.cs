@@ -69,7 +69,7 @@ namespace LorveNia
             tabMain_SelectedIndexChanged(sender, e);
             if (ahbc.Visible == false)
                 ahbc.Visible = true;
-            ahbh.Select();
+            cboPurchaseNo.Select();
         }
         // The form's Shown, ResizeEnd and Move, joined to .Toolbar's handlers that FrmPurchaseRT wires to
         // the same events (TabControl_GotFocus, TabControl_VisibleChanged, thisNumber).

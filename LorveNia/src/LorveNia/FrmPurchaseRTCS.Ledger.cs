@@ -26,19 +26,19 @@ namespace LorveNia
             int iArray = -1;
 
             // Sum inventory items
-            for (int k = 0; k < agxv.Count; k++)
+            for (int k = 0; k < dvPurchaseDetail.Count; k++)
             {
                 bool isDup = false;
                 for (int j = 0; j < sArray.Length; j++)
                 {
                     // Unused slots are null and never equal a trimmed id, so the scan falls
                     // through and a new slot is taken.
-                    if (sArray[j] == agxv[k]["f_Account_id"].ToString().Trim())
+                    if (sArray[j] == dvPurchaseDetail[k]["f_Account_id"].ToString().Trim())
                     {
                         isDup = true;
                         // A value that is not a boxed double, DBNull included, throws on the cast
                         // and adds nothing.
-                        try { dArray[j] += (double)agxv[k]["f_TotalAmount"]; }
+                        try { dArray[j] += (double)dvPurchaseDetail[k]["f_TotalAmount"]; }
                         catch { }
                         break;
                     }
@@ -52,8 +52,8 @@ namespace LorveNia
                         Array.Resize(ref sArray, sArray.Length * 2);
                         Array.Resize(ref dArray, dArray.Length * 2);
                     }
-                    sArray[iArray] = agxv[k]["f_Account_id"].ToString().Trim();
-                    try { dArray[iArray] = (double)agxv[k]["f_TotalAmount"]; }
+                    sArray[iArray] = dvPurchaseDetail[k]["f_Account_id"].ToString().Trim();
+                    try { dArray[iArray] = (double)dvPurchaseDetail[k]["f_TotalAmount"]; }
                     catch { }
                 }
             }
@@ -79,7 +79,7 @@ namespace LorveNia
             dInvenSum = dOtherSum;// For Keeping Balance
 
             // The debit account is the currency code from agxw when one is set; otherwise it is
-            // agzr with the name agzv.
+            // cnTerm with the name agzv.
             if (agzh > 0)
             {
                 agwl.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
@@ -95,7 +95,7 @@ namespace LorveNia
                 }
                 if (string.IsNullOrEmpty(tConvert))
                 {
-                    agwl.Parameters["@f_AccountID"].Value = agzr;
+                    agwl.Parameters["@f_AccountID"].Value = cnTerm;
                     agwl.Parameters["@f_AccountName"].Value = agzv;
                 }
                 else
@@ -126,7 +126,7 @@ namespace LorveNia
                 agwl.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
                 agwl.Parameters["@f_Module"].Value = "PUR";
                 agwl.Parameters["@f_Date"].Value = dt;
-                agwl.Parameters["@f_AccountID"].Value = agzp;
+                agwl.Parameters["@f_AccountID"].Value = cbExchangeRate;
                 agwl.Parameters["@f_AccountName"].Value = agzt;
                 agwl.Parameters["@f_Remark"].Value = sRemark;
                 agwl.Parameters["@f_DAmount"].Value = agzf;
@@ -155,7 +155,7 @@ namespace LorveNia
             agwl.Parameters["@f_Date"].Value = dt;
             if (string.IsNullOrEmpty(tCr))
             {
-                agwl.Parameters["@f_AccountID"].Value = agzq;
+                agwl.Parameters["@f_AccountID"].Value = cbZone;
                 agwl.Parameters["@f_AccountName"].Value = agzu;
             }
             else
@@ -279,9 +279,9 @@ namespace LorveNia
                 string tPtr;
                 tPtr = ahdq.SelectedValue.ToString();
                 // Position -1 means the binding has no current row, so nothing is written.
-                if (!string.IsNullOrEmpty(tPtr) && this.BindingContext[ahbq].Position != -1)
+                if (!string.IsNullOrEmpty(tPtr) && this.BindingContext[dvPurchase].Position != -1)
                 {
-                    this.ahbq[this.BindingContext[this.ahbq].Position]["f_Type"] = tPtr;
+                    this.dvPurchase[this.BindingContext[this.dvPurchase].Position]["f_Type"] = tPtr;
                     this.GetExchangeRate(tPtr);
                 }
             }
@@ -376,15 +376,15 @@ namespace LorveNia
             string s = "";
 
             // Clear Inventory RowFilter
-            ahbp.RowFilter = "";
+            dvInventory.RowFilter = "";
             // Walks backwards because rows without an account id are removed inside the loop; a
             // forward walk would skip the row after each removal. The filter is cleared first so
             // Find searches every row.
-            for (int i = this.agxv.Count - 1; i >= 0; i--)
+            for (int i = this.dvPurchaseDetail.Count - 1; i >= 0; i--)
             {
                 try
                 {
-                    s = agxv[i].Row["f_Account_id"].ToString().Trim();
+                    s = dvPurchaseDetail[i].Row["f_Account_id"].ToString().Trim();
                 }
                 catch
                 {
@@ -394,7 +394,7 @@ namespace LorveNia
                 if (!string.IsNullOrEmpty(s))
                 {
                     // Find returns -1 when no row has this key.
-                    int r = this.ahbp.Find(s);
+                    int r = this.dvInventory.Find(s);
                     if (r == -1)
                     {
                         System.Windows.Forms.MessageBox.Show(FrmMain.GetWord("AccountNotFound") + " : " + s + "'",
@@ -407,13 +407,13 @@ namespace LorveNia
 
                     // GS and NS rows must carry a non-zero discount; a missing or non-double value
                     // counts as zero.
-                    if (agxv[i].Row["f_Module"].ToString().Trim() == "GS"
-                        || agxv[i].Row["f_Module"].ToString().Trim() == "NS")
+                    if (dvPurchaseDetail[i].Row["f_Module"].ToString().Trim() == "GS"
+                        || dvPurchaseDetail[i].Row["f_Module"].ToString().Trim() == "NS")
                     {
                         double dAmount;
                         try
                         {
-                            dAmount = (double)agxv[i].Row["f_Discount"];
+                            dAmount = (double)dvPurchaseDetail[i].Row["f_Discount"];
                         }
                         catch
                         {
@@ -433,7 +433,7 @@ namespace LorveNia
                 else
                 {
                     // Mean No.:0 and Description Rows
-                    this.BindingContext[this.agxv].RemoveAt(i);
+                    this.BindingContext[this.dvPurchaseDetail].RemoveAt(i);
                 }
             }
             return isValid;
@@ -489,9 +489,9 @@ namespace LorveNia
             // Clear Before Load
             try
             {
-                if (this.ahbu.InventoryCS.Rows.Count > 0)
+                if (this.dsInventoryData.InventoryCS.Rows.Count > 0)
                 {
-                    this.ahbu.InventoryCS.Clear();
+                    this.dsInventoryData.InventoryCS.Clear();
                 }
             }
             catch
@@ -506,7 +506,7 @@ namespace LorveNia
             try
             {
                 // A failed load is swallowed and leaves the table empty.
-                this.ahbu.InventoryCS.Load(agxa.ExecuteReader());
+                this.dsInventoryData.InventoryCS.Load(agxa.ExecuteReader());
             }
             catch
             {
@@ -517,25 +517,25 @@ namespace LorveNia
             ahjx.DataSource = aheh;
             // Loaded rows are marked Unchanged. SaveCsRows relies on this to rewrite them through agwz
             // instead of inserting them again.
-            ahbu.InventoryCS.AcceptChanges();
+            dsInventoryData.InventoryCS.AcceptChanges();
         }
 
         void ShowCsPanel()
         {
             agyy = 3;
             ahmk(LorveNiaEnum.RefreshToolbarText.LE);
-            aheg.BringToFront();
+            panelCS.BringToFront();
 
             // Every new serial row takes this item's account id, its price and the document
             // reference as defaults.
-            agzn = agxv[this.BindingContext[this.agxv].Position]["f_Account_id"].ToString().Trim();
+            agzn = dvPurchaseDetail[this.BindingContext[this.dvPurchaseDetail].Position]["f_Account_id"].ToString().Trim();
 
             aheh.Table.Columns["f_Supplier_id"].DefaultValue = "';CAS';";
             aheh.Table.Columns["f_DefaultCost"].DefaultValue = 0;
             aheh.Table.Columns["f_Account_id"].DefaultValue = agzn;
             aheh.Table.Columns["f_Price"].DefaultValue =
-                this.agxv[this.BindingContext[this.agxv].Position]["f_Price"].ToString().Trim();
-            aheh.Table.Columns["f_Doc_ref"].DefaultValue = this.ahbh.Text;
+                this.dvPurchaseDetail[this.BindingContext[this.dvPurchaseDetail].Position]["f_Price"].ToString().Trim();
+            aheh.Table.Columns["f_Doc_ref"].DefaultValue = this.cboPurchaseNo.Text;
 
             // Quotes are doubled so the id stays inside the RowFilter literal.
             aheh.RowFilter = "f_ItemNumber = '" + agzn.Replace("'", "''") + "'";
@@ -551,8 +551,8 @@ namespace LorveNia
         void CloseCsPanel(object e, System.EventArgs g)
         {
             // Pending grid edits are committed first so the sums below include them.
-            this.ahjy.CloseEditor();
-            bool isU = this.ahjy.UpdateCurrentRow();
+            this.gvCS.CloseEditor();
+            bool isU = this.gvCS.UpdateCurrentRow();
             bool isCan = this.CheckCsRows();
             if (isCan)
             {
@@ -577,19 +577,19 @@ namespace LorveNia
                 // the local amount is 0.
                 if (dSum != 0)
                 {
-                    int ptr = this.BindingContext[agxv].Position;
+                    int ptr = this.BindingContext[dvPurchaseDetail].Position;
                     try
                     {
-                        dUM = (double)agxv[ptr]["f_ExchangeRate"];
+                        dUM = (double)dvPurchaseDetail[ptr]["f_ExchangeRate"];
                     }
                     catch
                     {
                     }
-                    agxv[ptr]["f_DefaultCost"] = dSum;
-                    agxv[ptr]["f_LocalAmount"] =
+                    dvPurchaseDetail[ptr]["f_DefaultCost"] = dSum;
+                    dvPurchaseDetail[ptr]["f_LocalAmount"] =
                        System.Math.Round(dSum * dUM, FrmMain.piDecimal, FrmMain.pMRound);
 
-                    agxv[ptr].EndEdit();
+                    dvPurchaseDetail[ptr].EndEdit();
                     this.ahob();
                 }
                 this.ahox();
@@ -664,21 +664,21 @@ namespace LorveNia
         {
             bool isValid = true;
 
-            for (int i = 0; i < agxv.Count; i++)
+            for (int i = 0; i < dvPurchaseDetail.Count; i++)
             {
-                string sM = agxv[i]["f_Module"].ToString();
+                string sM = dvPurchaseDetail[i]["f_Module"].ToString();
                 bool isPO = sM == "PO";
                 bool isNS = sM == "NS";
                 if (isPO || isNS)
                 {
                     // DBNull converts to an empty string, so a missing order number fails this
                     // check.
-                    if (string.IsNullOrEmpty(agxv[i]["f_ORDERNO"].ToString()))
+                    if (string.IsNullOrEmpty(dvPurchaseDetail[i]["f_ORDERNO"].ToString()))
                     {
                         isValid = false;
 
                         System.Windows.Forms.MessageBox.Show(FrmMain.GetWord("OrderNoNotNull")
-                            + "\n" + "\n" + "ItemNumber" + "= " + agxv[i]["f_Account_id"].ToString() + " !",
+                            + "\n" + "\n" + "ItemNumber" + "= " + dvPurchaseDetail[i]["f_Account_id"].ToString() + " !",
                             FrmMain.psTitle,
                             System.Windows.Forms.MessageBoxButtons.OK,
                             System.Windows.Forms.MessageBoxIcon.Exclamation,
@@ -703,14 +703,14 @@ namespace LorveNia
             {
                 FrmMain.ConnectionStd.Open();
             }
-            for (int i = 0; i < agxv.Count; i++)
+            for (int i = 0; i < dvPurchaseDetail.Count; i++)
             {
-                string sM = agxv[i]["f_Module"].ToString();
+                string sM = dvPurchaseDetail[i]["f_Module"].ToString();
                 bool isPOorNS = sM == "PO" || sM == "NS";
                 if (isPOorNS)
                 {
-                    agwp.Parameters["f_Account_id"].Value = agxv[i]["f_Account_id"];
-                    agwp.Parameters["f_ORDERNO"].Value = agxv[i]["f_ORDERNO"];
+                    agwp.Parameters["f_Account_id"].Value = dvPurchaseDetail[i]["f_Account_id"];
+                    agwp.Parameters["f_ORDERNO"].Value = dvPurchaseDetail[i]["f_ORDERNO"];
                     try
                     {
                         // A failed or null scalar is swallowed and leaves dQty at 0.
@@ -725,7 +725,7 @@ namespace LorveNia
                     double dCost;
                     try
                     {
-                        dCost = (double)agxv[i]["f_DefaultCost"];
+                        dCost = (double)dvPurchaseDetail[i]["f_DefaultCost"];
                     }
                     catch
                     {
@@ -735,7 +735,7 @@ namespace LorveNia
                     {
                         isUpdated = false;
                         System.Windows.Forms.MessageBox.Show(FrmMain.GetWord("QtyMoreThanOrder")
-                            + "\n" + "\n" + "ItemNumber" + "= " + agxv[i]["f_Account_id"].ToString() + " !",
+                            + "\n" + "\n" + "ItemNumber" + "= " + dvPurchaseDetail[i]["f_Account_id"].ToString() + " !",
                             FrmMain.psTitle,
                             System.Windows.Forms.MessageBoxButtons.OK,
                             System.Windows.Forms.MessageBoxIcon.Exclamation,
@@ -753,14 +753,14 @@ namespace LorveNia
             bool isValid = true;
 
             double d, d1, d2;
-            for (int i = 0; i < agxv.Count; i++)
+            for (int i = 0; i < dvPurchaseDetail.Count; i++)
             {
-                bool isJP = agxv[i]["f_Module"].ToString() == "JP";
+                bool isJP = dvPurchaseDetail[i]["f_Module"].ToString() == "JP";
                 if (isJP)
                 {
                     try
                     {
-                        d = (double)agxv[i]["f_DefaultCost"];
+                        d = (double)dvPurchaseDetail[i]["f_DefaultCost"];
                     }
                     catch
                     {
@@ -770,7 +770,7 @@ namespace LorveNia
                     // A zero or non-double f_DefaultCost skips the serial check for that row.
                     if (d > 0)
                     {
-                        string sItem = agxv[i]["f_Account_id"].ToString();
+                        string sItem = dvPurchaseDetail[i]["f_Account_id"].ToString();
                         aheh.RowFilter = "f_ItemNumber = '" + sItem.Replace("'", "''") + "'";
                         for (int j = 0; j < aheh.Count; j++)
                         {
@@ -804,10 +804,10 @@ namespace LorveNia
 
             // DataView.Find needs Sort set on the searched column; it is cleared again before
             // returning.
-            ahbu.Tables["InventoryCS"].DefaultView.Sort = "f_Account_id";
+            dsInventoryData.Tables["InventoryCS"].DefaultView.Sort = "f_Account_id";
             for (int i = 0; i < aheh.Count; i++)
             {
-                int item = ahbu.Tables["InventoryCS"].DefaultView.Find(aheh[i]["f_Account_id"]);
+                int item = dsInventoryData.Tables["InventoryCS"].DefaultView.Find(aheh[i]["f_Account_id"]);
                 if (item == -1)
                 {
                     // Deletes serial rows whose f_Account_id has no match in InventoryCS. i = -1
@@ -817,7 +817,7 @@ namespace LorveNia
                 }
             }
 
-            ahbu.Tables["InventoryCS"].DefaultView.Sort = "";
+            dsInventoryData.Tables["InventoryCS"].DefaultView.Sort = "";
             return isValid;
         }
 

@@ -136,7 +136,7 @@ namespace LorveNia
         private void CollectItemInDepartment() { GetDataByDate(); }
 
         // The stock steps of the save, in the places of FrmPurchaseRT's UpdateStock and the two steps it
-        // calls per line (RTLogCost, RTJournal; pieces 9 and 10 keep FrmPurchaseRT's order: UpdateDT,
+        // calls per line (RTLogCost, RTJournal; .Stock and .Ledger keep FrmPurchaseRT's order: UpdateDT,
         // UpdateDTBySeq, SetCost, PostJournal, DeductAccountBalance, GetExchangeRate as RTLogCost, RTJournal, PostRT, UpdateToPT,
         // GetExchangeRate): each line's quantity comes off its receipt rows and its cost is recorded.
         private void InsertTransactionBill() { InsertGLPosting(); }

@@ -171,27 +171,27 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Applies pending changes in agxv in three passes: deleted, then added, then modified
+        /// Applies pending changes in dvPurchaseDetail in three passes: deleted, then added, then modified
         /// rows. Row states are not accepted here, so a second call repeats the same writes. The
         /// view is left showing current rows.
         /// </summary>
         void InsertDetail()//                  : void,        Method,   For Insert into Database Table
         {
             //delete
-            agxv.RowStateFilter = DataViewRowState.Deleted;
+            dvPurchaseDetail.RowStateFilter = DataViewRowState.Deleted;
 
             // The transaction is assigned only when the pass has rows. With none, the loop does
             // not run.
-            if (agxv.Count > 0)
+            if (dvPurchaseDetail.Count > 0)
             {
                 agvr.Transaction = FrmMain.pTransaction;
             }
 
-            for (int irow = 0; irow < agxv.Count; irow++)
+            for (int irow = 0; irow < dvPurchaseDetail.Count; irow++)
             {
                 // Under the Deleted filter the view returns each row's original version, so irecid
                 // can still be read from a removed row.
-                agvr.Parameters["@irecid"].Value = agxv[irow]["irecid"];
+                agvr.Parameters["@irecid"].Value = dvPurchaseDetail[irow]["irecid"];
 
                 try
                 {
@@ -207,51 +207,51 @@ namespace LorveNia
             }
 
             //insert
-            agxv.RowStateFilter = DataViewRowState.Added;
+            dvPurchaseDetail.RowStateFilter = DataViewRowState.Added;
 
-            if (agxv.Count > 0)
+            if (dvPurchaseDetail.Count > 0)
             {
                 agvq.Transaction = FrmMain.pTransaction;
             }
 
-            for (int irow = 0; irow < agxv.Count; irow++)
+            for (int irow = 0; irow < dvPurchaseDetail.Count; irow++)
             {
                 agvq.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
-                agvq.Parameters[bv.axad(18336)].Value = agxv[irow][bv.axad(18336)];
-                agvq.Parameters[bv.axad(33032)].Value = agxv[irow][bv.axad(33032)];
-                agvq.Parameters[bv.axad(4525)].Value = agxv[irow][bv.axad(4525)];
-                agvq.Parameters[bv.axad(16512)].Value = agxv[irow][bv.axad(16512)];
-                agvq.Parameters[bv.axad(16555)].Value = agxv[irow][bv.axad(16555)];
-                agvq.Parameters[bv.axad(19815)].Value = agxv[irow][bv.axad(19815)];
-                agvq.Parameters["@cprodcde"].Value = agxv[irow]["cprodcde"];
-                agvq.Parameters[bv.axad(53514)].Value = agxv[irow][bv.axad(53514)];
-                agvq.Parameters[bv.axad(53507)].Value = agxv[irow][bv.axad(53507)];
-                agvq.Parameters["@cdistid"].Value = agxv[irow]["cdistid"];
+                agvq.Parameters[bv.axad(18336)].Value = dvPurchaseDetail[irow][bv.axad(18336)];
+                agvq.Parameters[bv.axad(33032)].Value = dvPurchaseDetail[irow][bv.axad(33032)];
+                agvq.Parameters[bv.axad(4525)].Value = dvPurchaseDetail[irow][bv.axad(4525)];
+                agvq.Parameters[bv.axad(16512)].Value = dvPurchaseDetail[irow][bv.axad(16512)];
+                agvq.Parameters[bv.axad(16555)].Value = dvPurchaseDetail[irow][bv.axad(16555)];
+                agvq.Parameters[bv.axad(19815)].Value = dvPurchaseDetail[irow][bv.axad(19815)];
+                agvq.Parameters["@cprodcde"].Value = dvPurchaseDetail[irow]["cprodcde"];
+                agvq.Parameters[bv.axad(53514)].Value = dvPurchaseDetail[irow][bv.axad(53514)];
+                agvq.Parameters[bv.axad(53507)].Value = dvPurchaseDetail[irow][bv.axad(53507)];
+                agvq.Parameters["@cdistid"].Value = dvPurchaseDetail[irow]["cdistid"];
                 // Lines take their due date from ahdi, while the header's due date comes from
                 // ahdj.
                 agvq.Parameters["@dduedate"].Value = ahdi.Value.Date;
                 agvq.Parameters["@cvencode"].Value = agxw["cvencode"];
                 // Lines are always written with lcashsale false, whatever ahdn holds.
                 agvq.Parameters["@lcashsale"].Value = false;
-                agvq.Parameters["@ncurramt"].Value = agxv[irow]["ncurramt"];
-                agvq.Parameters["@nprice"].Value = agxv[irow]["nprice"];
-                agvq.Parameters[bv.axad(18874)].Value = agxv[irow][bv.axad(18322)];
+                agvq.Parameters["@ncurramt"].Value = dvPurchaseDetail[irow]["ncurramt"];
+                agvq.Parameters["@nprice"].Value = dvPurchaseDetail[irow]["nprice"];
+                agvq.Parameters[bv.axad(18874)].Value = dvPurchaseDetail[irow][bv.axad(18322)];
                 // New lines start with zero in these two parameters, whereas the update pass sends
                 // the row's stored values.
                 agvq.Parameters[bv.axad(93508)].Value = 0;
-                agvq.Parameters[bv.axad(18322)].Value = agxv[irow][bv.axad(18322)];
+                agvq.Parameters[bv.axad(18322)].Value = dvPurchaseDetail[irow][bv.axad(18322)];
                 agvq.Parameters[bv.axad(93552)].Value = agzk;
                 agvq.Parameters[bv.axad(50447)].Value = 0;
-                agvq.Parameters[bv.axad(17250)].Value = agxv[irow][bv.axad(17250)];
-                agvq.Parameters[bv.axad(17172)].Value = agxv[irow][bv.axad(17172)];
-                agvq.Parameters["@cpunit"].Value = agxv[irow]["cpunit"];
-                agvq.Parameters["@lbaseratio"].Value = agxv[irow]["lbaseratio"];
-                agvq.Parameters[bv.axad(18361)].Value = agxv[irow][bv.axad(18361)];
-                agvq.Parameters["@ctxtype"].Value = agxv[irow]["ctxtype"];
-                agvq.Parameters[bv.axad(18393)].Value = agxv[irow][bv.axad(18393)];
-                agvq.Parameters["@cqstrunit"].Value = agxv[irow]["cqstrunit"];
-                agvq.Parameters[bv.axad(53712)].Value = agxv[irow][bv.axad(53712)];
-                agvq.Parameters["@nbaseamt"].Value = agxv[irow]["nbaseamt"];
+                agvq.Parameters[bv.axad(17250)].Value = dvPurchaseDetail[irow][bv.axad(17250)];
+                agvq.Parameters[bv.axad(17172)].Value = dvPurchaseDetail[irow][bv.axad(17172)];
+                agvq.Parameters["@cpunit"].Value = dvPurchaseDetail[irow]["cpunit"];
+                agvq.Parameters["@lbaseratio"].Value = dvPurchaseDetail[irow]["lbaseratio"];
+                agvq.Parameters[bv.axad(18361)].Value = dvPurchaseDetail[irow][bv.axad(18361)];
+                agvq.Parameters["@ctxtype"].Value = dvPurchaseDetail[irow]["ctxtype"];
+                agvq.Parameters[bv.axad(18393)].Value = dvPurchaseDetail[irow][bv.axad(18393)];
+                agvq.Parameters["@cqstrunit"].Value = dvPurchaseDetail[irow]["cqstrunit"];
+                agvq.Parameters[bv.axad(53712)].Value = dvPurchaseDetail[irow][bv.axad(53712)];
+                agvq.Parameters["@nbaseamt"].Value = dvPurchaseDetail[irow]["nbaseamt"];
                 agvq.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
 
                 try
@@ -268,48 +268,48 @@ namespace LorveNia
             }
 
             //update
-            agxv.RowStateFilter = DataViewRowState.ModifiedCurrent;
+            dvPurchaseDetail.RowStateFilter = DataViewRowState.ModifiedCurrent;
 
-            if (agxv.Count > 0)
+            if (dvPurchaseDetail.Count > 0)
             {
                 agvs.Transaction = FrmMain.pTransaction;
             }
 
-            for (int irow = 0; irow < agxv.Count; irow++)
+            for (int irow = 0; irow < dvPurchaseDetail.Count; irow++)
             {
                 agvs.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
-                agvs.Parameters[bv.axad(18336)].Value = agxv[irow][bv.axad(18336)];
-                agvs.Parameters[bv.axad(33032)].Value = agxv[irow][bv.axad(33032)];
-                agvs.Parameters[bv.axad(4525)].Value = agxv[irow][bv.axad(4525)];
-                agvs.Parameters[bv.axad(16512)].Value = agxv[irow][bv.axad(16512)];
-                agvs.Parameters[bv.axad(16555)].Value = agxv[irow][bv.axad(16555)];
-                agvs.Parameters[bv.axad(19815)].Value = agxv[irow][bv.axad(19815)];
-                agvs.Parameters["@cprodcde"].Value = agxv[irow]["cprodcde"];
-                agvs.Parameters[bv.axad(53514)].Value = agxv[irow][bv.axad(53514)];
-                agvs.Parameters[bv.axad(53507)].Value = agxv[irow][bv.axad(53507)];
-                agvs.Parameters["@cdistid"].Value = agxv[irow]["cdistid"];
+                agvs.Parameters[bv.axad(18336)].Value = dvPurchaseDetail[irow][bv.axad(18336)];
+                agvs.Parameters[bv.axad(33032)].Value = dvPurchaseDetail[irow][bv.axad(33032)];
+                agvs.Parameters[bv.axad(4525)].Value = dvPurchaseDetail[irow][bv.axad(4525)];
+                agvs.Parameters[bv.axad(16512)].Value = dvPurchaseDetail[irow][bv.axad(16512)];
+                agvs.Parameters[bv.axad(16555)].Value = dvPurchaseDetail[irow][bv.axad(16555)];
+                agvs.Parameters[bv.axad(19815)].Value = dvPurchaseDetail[irow][bv.axad(19815)];
+                agvs.Parameters["@cprodcde"].Value = dvPurchaseDetail[irow]["cprodcde"];
+                agvs.Parameters[bv.axad(53514)].Value = dvPurchaseDetail[irow][bv.axad(53514)];
+                agvs.Parameters[bv.axad(53507)].Value = dvPurchaseDetail[irow][bv.axad(53507)];
+                agvs.Parameters["@cdistid"].Value = dvPurchaseDetail[irow]["cdistid"];
                 agvs.Parameters["@dduedate"].Value = ahdi.Value.Date;
                 agvs.Parameters["@cvencode"].Value = agxw["cvencode"];
                 agvs.Parameters["@lcashsale"].Value = false;
-                agvs.Parameters["@ncurramt"].Value = agxv[irow]["ncurramt"];
-                agvs.Parameters["@nprice"].Value = agxv[irow]["nprice"];
-                agvs.Parameters[bv.axad(18874)].Value = agxv[irow][bv.axad(18874)];
-                agvs.Parameters[bv.axad(18322)].Value = agxv[irow][bv.axad(18322)];
-                agvs.Parameters[bv.axad(93508)].Value = agxv[irow][bv.axad(93508)];
+                agvs.Parameters["@ncurramt"].Value = dvPurchaseDetail[irow]["ncurramt"];
+                agvs.Parameters["@nprice"].Value = dvPurchaseDetail[irow]["nprice"];
+                agvs.Parameters[bv.axad(18874)].Value = dvPurchaseDetail[irow][bv.axad(18874)];
+                agvs.Parameters[bv.axad(18322)].Value = dvPurchaseDetail[irow][bv.axad(18322)];
+                agvs.Parameters[bv.axad(93508)].Value = dvPurchaseDetail[irow][bv.axad(93508)];
                 agvs.Parameters[bv.axad(93552)].Value = agzk;
-                agvs.Parameters[bv.axad(50447)].Value = agxv[irow][bv.axad(50447)];
-                agvs.Parameters[bv.axad(17250)].Value = agxv[irow][bv.axad(17250)];
-                agvs.Parameters[bv.axad(17172)].Value = agxv[irow][bv.axad(17172)];
-                agvs.Parameters["@cpunit"].Value = agxv[irow]["cpunit"];
-                agvs.Parameters["@lbaseratio"].Value = agxv[irow]["lbaseratio"];
-                agvs.Parameters[bv.axad(18361)].Value = agxv[irow][bv.axad(18361)];
-                agvs.Parameters["@ctxtype"].Value = agxv[irow]["ctxtype"];
-                agvs.Parameters[bv.axad(18393)].Value = agxv[irow][bv.axad(18393)];
-                agvs.Parameters["@cqstrunit"].Value = agxv[irow]["cqstrunit"];
-                agvs.Parameters[bv.axad(53712)].Value = agxv[irow][bv.axad(53712)];
-                agvs.Parameters["@nbaseamt"].Value = agxv[irow]["nbaseamt"];
+                agvs.Parameters[bv.axad(50447)].Value = dvPurchaseDetail[irow][bv.axad(50447)];
+                agvs.Parameters[bv.axad(17250)].Value = dvPurchaseDetail[irow][bv.axad(17250)];
+                agvs.Parameters[bv.axad(17172)].Value = dvPurchaseDetail[irow][bv.axad(17172)];
+                agvs.Parameters["@cpunit"].Value = dvPurchaseDetail[irow]["cpunit"];
+                agvs.Parameters["@lbaseratio"].Value = dvPurchaseDetail[irow]["lbaseratio"];
+                agvs.Parameters[bv.axad(18361)].Value = dvPurchaseDetail[irow][bv.axad(18361)];
+                agvs.Parameters["@ctxtype"].Value = dvPurchaseDetail[irow]["ctxtype"];
+                agvs.Parameters[bv.axad(18393)].Value = dvPurchaseDetail[irow][bv.axad(18393)];
+                agvs.Parameters["@cqstrunit"].Value = dvPurchaseDetail[irow]["cqstrunit"];
+                agvs.Parameters[bv.axad(53712)].Value = dvPurchaseDetail[irow][bv.axad(53712)];
+                agvs.Parameters["@nbaseamt"].Value = dvPurchaseDetail[irow]["nbaseamt"];
                 agvs.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
-                agvs.Parameters["@irecid"].Value = agxv[irow]["irecid"];
+                agvs.Parameters["@irecid"].Value = dvPurchaseDetail[irow]["irecid"];
 
                 try
                 {
@@ -325,13 +325,13 @@ namespace LorveNia
             }
 
             // Puts the view back to current rows so the bound grid shows every line again.
-            agxv.RowStateFilter = DataViewRowState.CurrentRows;
+            dvPurchaseDetail.RowStateFilter = DataViewRowState.CurrentRows;
         }
 
         /// <summary>
         /// Posts each current line to the ledger and the balance table. It skips lines with tax
         /// type "None", lines with an amount of zero or less, and, for "txab-code-purchase" and
-        /// "Inc" lines, products not found in ahbp.
+        /// "Inc" lines, products not found in dvInventory.
         /// </summary>
         void InsertGLPosting()//                                                                 : void, Method, For Insert GL Posting Orders
         {
@@ -340,11 +340,11 @@ namespace LorveNia
             string sProduct = "";
 
             // show ALL records in a DataView
-            agxv.RowStateFilter = DataViewRowState.CurrentRows;
+            dvPurchaseDetail.RowStateFilter = DataViewRowState.CurrentRows;
 
-            // The count comes from the binding manager of agxv after the filter change, so it
+            // The count comes from the binding manager of dvPurchaseDetail after the filter change, so it
             // covers current rows only.
-            int iRowCount = this.BindingContext[agxv].Count;
+            int iRowCount = this.BindingContext[dvPurchaseDetail].Count;
 
             if (iRowCount > 0)
             {
@@ -363,7 +363,7 @@ namespace LorveNia
 
             for (int irow = 0; irow < iRowCount; irow++)
             {
-                string sBranch = agxv[irow]["cdistid"].ToString();
+                string sBranch = dvPurchaseDetail[irow]["cdistid"].ToString();
 
                 // A line with no branch is posted to FrmMain.pszLocation.
                 if (string.IsNullOrEmpty(sBranch))
@@ -377,14 +377,14 @@ namespace LorveNia
                 {
                     // The multiplier comes from the text of nbaseamt. "2" gives 2, while "1.5" or
                     // an empty value fails to parse and gives -1.
-                    iMultiply = int.Parse(agxv[irow]["nbaseamt"].ToString());
+                    iMultiply = int.Parse(dvPurchaseDetail[irow]["nbaseamt"].ToString());
                 }
                 catch
                 {
                     iMultiply = -1;
                 }
 
-                string sTax = agxv[irow]["ctxtype"].ToString().Trim();
+                string sTax = dvPurchaseDetail[irow]["ctxtype"].ToString().Trim();
 
                 if (sTax == "None")
                     continue;
@@ -394,21 +394,21 @@ namespace LorveNia
                     // sNature is not reset per row, so a row whose tax type is neither "Add" nor
                     // "Inc" reuses the value left by an earlier row. For "Inc" rows it is set but
                     // not used, since they take the branch at line 372.
-                    sNature = agxv[irow]["cqstrunit"].ToString();
+                    sNature = dvPurchaseDetail[irow]["cqstrunit"].ToString();
                 }
 
                 try
                 {
                     // A value that is not a boxed double, including DBNull, falls to 0, and the
                     // row is then skipped at line 359.
-                    dCur = (double)agxv[irow]["ncurramt"];
+                    dCur = (double)dvPurchaseDetail[irow]["ncurramt"];
                 }
                 catch
                 {
                     dCur = 0;
                 }
 
-                sProduct = agxv[irow]["cprodcde"].ToString();
+                sProduct = dvPurchaseDetail[irow]["cprodcde"].ToString();
 
                 // Zero, negative and unreadable amounts get neither a ledger posting nor a balance
                 // update.
@@ -417,9 +417,9 @@ namespace LorveNia
 
                 double fac = 0;
 
-                if ((bool)agxv[irow]["lbaseratio"])
+                if ((bool)dvPurchaseDetail[irow]["lbaseratio"])
                 {
-                    fac = FrmMain.GetBaseUnit(sProduct, agxv[irow]["cpunit"].ToString().Trim());
+                    fac = FrmMain.GetBaseUnit(sProduct, dvPurchaseDetail[irow]["cpunit"].ToString().Trim());
                 }
 
                 // The factor is applied only when positive. For example, 3 units with a factor of
@@ -431,23 +431,23 @@ namespace LorveNia
                 {
                     try
                     {
-                        dAmt = (double)agxv[irow]["nprice"];
+                        dAmt = (double)dvPurchaseDetail[irow]["nprice"];
                     }
                     catch
                     {
                         dAmt = 0;
                     }
 
-                    int idproduct = ahbp.Find(sProduct);
+                    int idproduct = dvInventory.Find(sProduct);
 
-                    // Products missing from ahbp are skipped without any posting.
+                    // Products missing from dvInventory are skipped without any posting.
                     if (idproduct == -1)
                         continue;
 
-                    // When the line's unit matches the product's unit in ahbp, amount and price go
+                    // When the line's unit matches the product's unit in dvInventory, amount and price go
                     // in that order. Otherwise they are swapped, both for the ledger and for the
                     // balance table.
-                    if (agxv[irow]["cpunit"].ToString().Trim() == ahbp[idproduct]["cpunit"].ToString().Trim())
+                    if (dvPurchaseDetail[irow]["cpunit"].ToString().Trim() == dvInventory[idproduct]["cpunit"].ToString().Trim())
                     {
                         if (agyg)
                             ProcessGLPosting(dCur, dAmt, sProduct, "", iMultiply);
@@ -483,7 +483,7 @@ namespace LorveNia
             }
 
             // Only RowFilter is cleared here. RowStateFilter stays at CurrentRows.
-            agxv.RowFilter = "";
+            dvPurchaseDetail.RowFilter = "";
         }
 
         /// <summary>
@@ -496,9 +496,9 @@ namespace LorveNia
             double dAmt = 0, dPrice = 0;
 
             // show ALL records in a DataView
-            agxv.RowStateFilter = DataViewRowState.CurrentRows;
+            dvPurchaseDetail.RowStateFilter = DataViewRowState.CurrentRows;
 
-            int iRowCount = this.BindingContext[agxv].Count;
+            int iRowCount = this.BindingContext[dvPurchaseDetail].Count;
 
             if (iRowCount > 0)
             {
@@ -512,37 +512,37 @@ namespace LorveNia
 
                 try
                 {
-                    iMult = int.Parse(agxv[irow]["nbaseamt"].ToString());
+                    iMult = int.Parse(dvPurchaseDetail[irow]["nbaseamt"].ToString());
                 }
                 catch
                 {
                     iMult = -1;
                 }
 
-                string sTax = agxv[irow]["ctxtype"].ToString().Trim();
+                string sTax = dvPurchaseDetail[irow]["ctxtype"].ToString().Trim();
 
                 if (sTax == "None")
                     continue;
 
                 try
                 {
-                    dAmt = (double)agxv[irow]["ncurramt"];
+                    dAmt = (double)dvPurchaseDetail[irow]["ncurramt"];
                 }
                 catch
                 {
                     dAmt = 0;
                 }
 
-                string sProduct = agxv[irow]["cprodcde"].ToString();
+                string sProduct = dvPurchaseDetail[irow]["cprodcde"].ToString();
 
                 if (!(dAmt > 0))
                     continue;
 
                 double dFactor = 0;
 
-                if ((bool)agxv[irow]["lbaseratio"])
+                if ((bool)dvPurchaseDetail[irow]["lbaseratio"])
                 {
-                    dFactor = FrmMain.GetBaseUnit(sProduct, agxv[irow]["cpunit"].ToString().Trim());
+                    dFactor = FrmMain.GetBaseUnit(sProduct, dvPurchaseDetail[irow]["cpunit"].ToString().Trim());
                 }
 
                 // Example: 5 units with a factor of 10 are passed as 50.
@@ -553,19 +553,19 @@ namespace LorveNia
                 {
                     try
                     {
-                        dPrice = (double)agxv[irow]["nprice"];
+                        dPrice = (double)dvPurchaseDetail[irow]["nprice"];
                     }
                     catch
                     {
                         dPrice = 0;
                     }
 
-                    int idproduct = ahbp.Find(sProduct);
+                    int idproduct = dvInventory.Find(sProduct);
 
                     if (idproduct == -1)
                         continue;
 
-                    if (agxv[irow]["cpunit"].ToString().Trim() == ahbp[idproduct]["cpunit"].ToString().Trim())
+                    if (dvPurchaseDetail[irow]["cpunit"].ToString().Trim() == dvInventory[idproduct]["cpunit"].ToString().Trim())
                     {
                         if (agyg)
                             ProcessGLControl(dAmt, sProduct, iMult);
@@ -585,29 +585,29 @@ namespace LorveNia
                 }
             }
 
-            agxv.RowFilter = "";
+            dvPurchaseDetail.RowFilter = "";
         }
 
         /// <summary>
         /// Writes the vendor, the cash flag and the shared timestamp to each referenced document
-        /// listed in ahdo.
+        /// listed in dvInventorySerial.
         /// </summary>
         void InsertEqPaymentM()//                                      : void, Method, For Update Referenced Documents
         {
-            // The row filter is cleared first so that every row in ahdo is written, not just those
+            // The row filter is cleared first so that every row in dvInventorySerial is written, not just those
             // matching an earlier filter.
-            ahdo.RowFilter = "";
+            dvInventorySerial.RowFilter = "";
 
-            if (ahdo.Count > 0)
+            if (dvInventorySerial.Count > 0)
             {
                 agwe.Transaction = FrmMain.pTransaction;
             }
 
-            for (int irow = 0; irow < ahdo.Count; irow++)
+            for (int irow = 0; irow < dvInventorySerial.Count; irow++)
             {
                 agwe.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
                 agwe.Parameters[bv.axad(314254)].Value = agxw["cvencode"];
-                agwe.Parameters[bv.axad(50454)].Value = ahdo[irow][bv.axad(50454)];
+                agwe.Parameters[bv.axad(50454)].Value = dvInventorySerial[irow][bv.axad(50454)];
 
                 // Both flags always take the checkbox's value.
                 if (ahdn.Checked)
@@ -622,7 +622,7 @@ namespace LorveNia
                 }
 
                 agwe.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
-                agwe.Parameters["@irecid"].Value = ahdo[irow]["irecid"];
+                agwe.Parameters["@irecid"].Value = dvInventorySerial[irow]["irecid"];
 
                 try
                 {
@@ -684,7 +684,7 @@ namespace LorveNia
 
         /// <summary>
         /// Writes the main book entry under book agzm, with the positive agzf amount, the reference
-        /// from ahbn and no ap date.
+        /// from txtReference and no ap date.
         /// </summary>
         void InsertBookEntry(string sKey)//                                                 : void, Method, For Insert Book Entry
         {
@@ -701,7 +701,7 @@ namespace LorveNia
             agwt.Parameters[bv.axad(63704)].Value = true;
             agwt.Parameters["@lcashsale"].Value = true;
             agwt.Parameters[bv.axad(63697)].Value = false;
-            agwt.Parameters[bv.axad(63693)].Value = ahbn.Text;
+            agwt.Parameters[bv.axad(63693)].Value = txtReference.Text;
             agwt.Parameters[bv.axad(53548)].Value = sKey;
             agwt.Parameters[bv.axad(41169)].Value = ahdi.Value.Date;
             agwt.Parameters[bv.axad(57223)].Value = ahdj.Value.Date;

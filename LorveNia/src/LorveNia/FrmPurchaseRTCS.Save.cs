@@ -66,31 +66,31 @@ namespace LorveNia
 
             agyb = false;
             agyj = false;
-            this.BackColor = agxt;
+            this.BackColor = pcBackColor;
             agvm.Clear();
             switch (FrmMain.pToolBar)
             {
                 case LorveNiaEnum.TableMovementText.MoveFirst:
                     StopEvent();
-                    this.BindingContext[ahbq].Position = 0;
+                    this.BindingContext[dvPurchase].Position = 0;
                     break;
                 case LorveNiaEnum.TableMovementText.MovePrevious:
                     StopEvent();
-                    this.BindingContext[ahbq].Position = this.BindingContext[ahbq].Position - 1;
+                    this.BindingContext[dvPurchase].Position = this.BindingContext[dvPurchase].Position - 1;
                     break;
                 case LorveNiaEnum.TableMovementText.MoveNext:
                     StopEvent();
-                    this.BindingContext[ahbq].Position = this.BindingContext[ahbq].Position + 1;
+                    this.BindingContext[dvPurchase].Position = this.BindingContext[dvPurchase].Position + 1;
                     break;
                 case LorveNiaEnum.TableMovementText.MoveLast:
                     StopEvent();
-                    this.BindingContext[ahbq].Position = this.BindingContext[ahbq].Count - 1;
+                    this.BindingContext[dvPurchase].Position = this.BindingContext[dvPurchase].Count - 1;
                     break;
                 case LorveNiaEnum.TableMovementText.RecordAdd:
                     StopEvent();
                     // Both hold the position from before the new row is added.
-                    agyu = this.BindingContext[ahbq].Position;
-                    agyv = this.BindingContext[ahbq].Position;
+                    agyu = this.BindingContext[dvPurchase].Position;
+                    agyv = this.BindingContext[dvPurchase].Position;
                     AddNew();
                     GetExitText();
                     break;
@@ -99,7 +99,7 @@ namespace LorveNia
                     RefreshDataInScreen();
                     break;
                 case LorveNiaEnum.TableMovementText.RecordSave:
-                    if (!string.IsNullOrEmpty(ahbh.Text))
+                    if (!string.IsNullOrEmpty(cboPurchaseNo.Text))
                     {
                         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                         SaveRecord();
@@ -107,9 +107,9 @@ namespace LorveNia
                     }
                     break;
                 case LorveNiaEnum.TableMovementText.RecordDelete:
-                    // The plain delete prompt is used while adding or editing, or when ahbh lacks
+                    // The plain delete prompt is used while adding or editing, or when cboPurchaseNo lacks
                     // focus. Otherwise the set-transactions prompt is shown.
-                    if (agya || agxz || this.ahbh.Focused == false)
+                    if (agya || agxz || this.cboPurchaseNo.Focused == false)
                     {
                         ahac = agxx.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record);
                     }
@@ -139,20 +139,20 @@ namespace LorveNia
                     break;
                 case LorveNiaEnum.TableMovementText.Print:
                     agyq = true;
-                    if (ahbq.Count > 0)
+                    if (dvPurchase.Count > 0)
                     {
                         PrintPreviewRecord();
                     }
                     break;
                 case LorveNiaEnum.TableMovementText.Preview:
                     agyq = false;
-                    if (ahbq.Count > 0)
+                    if (dvPurchase.Count > 0)
                     {
                         PrintPreviewRecord();
                     }
                     break;
                 case LorveNiaEnum.TableMovementText.ReportEdit:
-                    if (this.ahbc.SelectedIndex == 0 && this.ahdm.SelectedIndex != -1)
+                    if (this.ahbc.SelectedIndex == 0 && this.cboDetailOption.SelectedIndex != -1)
                     {
                         CreateUserReport();
                     }
@@ -164,7 +164,7 @@ namespace LorveNia
                     }
 
                     // The last remaining report is kept.
-                    if (this.ahdm.Items.Count <= 1)
+                    if (this.cboDetailOption.Items.Count <= 1)
                     {
                         return; // 'can't delete last one
                     }
@@ -175,7 +175,7 @@ namespace LorveNia
                         return;
                     }
 
-                    agxx.DeleteReport(ahad, ahae, this.ahdm);
+                    agxx.DeleteReport(ahad, ahae, this.cboDetailOption);
                     break;
             }
         }
@@ -188,7 +188,7 @@ namespace LorveNia
         {
             if (ahla) return;
             if (!agyh) return;
-            int oldRecord = ahbq.Count;
+            int oldRecord = dvPurchase.Count;
             if (oldRecord == 0)
             {
                 agxx.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Record_Found);
@@ -207,7 +207,7 @@ namespace LorveNia
             agyi = false;
             agyf = true;
             agxz = true;
-            agyv = this.BindingContext[ahbq].Position;
+            agyv = this.BindingContext[dvPurchase].Position;
 
             if (this.ahbc.SelectedIndex == 0)
             {
@@ -227,13 +227,13 @@ namespace LorveNia
             agya = true;
             agzj = 1;
             // Detail tables are emptied so the new header starts with no lines.
-            ahbu.PurchaseDetail.Clear();
-            ahbu.InventorySerial.Clear();
-            ahbu.InventoryCS.Clear();
+            dsInventoryData.PurchaseDetail.Clear();
+            dsInventoryData.InventorySerial.Clear();
+            dsInventoryData.InventoryCS.Clear();
             agzl = string.Empty;
 
-            this.BindingContext[ahbq].AddNew();
-            agyz = this.BindingContext[ahbq].Position;
+            this.BindingContext[dvPurchase].AddNew();
+            agyz = this.BindingContext[dvPurchase].Position;
 
             if (FrmMain.pbDepartmentNo)
             {
@@ -244,9 +244,9 @@ namespace LorveNia
                 ahaa = agxx.GetNewNumberLo(5);
             }
             // ResetText empties the box so SelectedText inserts only the new number.
-            ahbh.ResetText();
-            ahbh.SelectedText = ahaa;
-            ahbh.Select();
+            cboPurchaseNo.ResetText();
+            cboPurchaseNo.SelectedText = ahaa;
+            cboPurchaseNo.Select();
 
             ahdw.Items.Clear();
 
@@ -254,7 +254,7 @@ namespace LorveNia
             this.ahdi.Value = FrmMain.pdDate;
             this.ahdj.Value = FrmMain.pdDate;
 
-            this.ahhq.SelectedTabPageIndex = 0;
+            this.xtraTabControlDetail.SelectedTabPageIndex = 0;
 
             RecordView(true);
 
@@ -270,49 +270,49 @@ namespace LorveNia
             // edit is ended, so the checks below see them.
             agyf = false;
 
-            ((DevExpress.XtraGrid.Views.Base.BaseView)ahhs).CloseEditor();
-            ((DevExpress.XtraGrid.Views.Base.BaseView)ahhs).UpdateCurrentRow();
-            ahbh.Select();
+            ((DevExpress.XtraGrid.Views.Base.BaseView)gvDetail).CloseEditor();
+            ((DevExpress.XtraGrid.Views.Base.BaseView)gvDetail).UpdateCurrentRow();
+            cboPurchaseNo.Select();
 
-            this.BindingContext[ahbq].EndCurrentEdit();
+            this.BindingContext[dvPurchase].EndCurrentEdit();
 
             if (agya && !CheckAddBill())
             {
                 return;
             }
 
-            // Clearing the filter makes every row of ahbp visible to the checks and writes that
+            // Clearing the filter makes every row of dvInventory visible to the checks and writes that
             // follow.
-            ahbp.RowFilter = "";
+            dvInventory.RowFilter = "";
 
-            string wspNo = ahbn.Text;
-            string sNewComment = ahbn.Text.Trim() + " -> Save ";
-            agzz = ahbn.Text.Trim();
+            string wspNo = txtReference.Text;
+            string sNewComment = txtReference.Text.Trim() + " -> Save ";
+            agzz = txtReference.Text.Trim();
             agyg = true;
 
             // An empty department column is filled from the department number or the location,
             // depending on the numbering mode.
-            if (string.IsNullOrEmpty(ahbq[this.BindingContext[ahbq].Position][StringTable.Get(20400)].ToString()))
+            if (string.IsNullOrEmpty(dvPurchase[this.BindingContext[dvPurchase].Position][StringTable.Get(20400)].ToString()))
             {
                 if (FrmMain.pbDepartmentNo)
                 {
-                    ahbq[this.BindingContext[ahbq].Position][StringTable.Get(20400)] = FrmMain.pszDepartmentNo;
+                    dvPurchase[this.BindingContext[dvPurchase].Position][StringTable.Get(20400)] = FrmMain.pszDepartmentNo;
                 }
                 else
                 {
-                    ahbq[this.BindingContext[ahbq].Position][StringTable.Get(20400)] = FrmMain.pszLocation;
+                    dvPurchase[this.BindingContext[dvPurchase].Position][StringTable.Get(20400)] = FrmMain.pszLocation;
                 }
-                ahbq[this.BindingContext[ahbq].Position].EndEdit();
+                dvPurchase[this.BindingContext[dvPurchase].Position].EndEdit();
             }
 
             int iWspNO;
-            iWspNO = this.BindingContext[ahbq].Position;
+            iWspNO = this.BindingContext[dvPurchase].Position;
             if (agya)
             {
                 FrmMain.ShowMessageBox(this, ahdn.Text);
             }
 
-            agzm = ahbq[iWspNO][StringTable.Get(18157)].ToString();
+            agzm = dvPurchase[iWspNO][StringTable.Get(18157)].ToString();
             agza = FrmMain.GetAccountPeriod(ahdi.Value);
 
             // A result of 0 means the date lies in no account period. The save stops before
@@ -329,25 +329,25 @@ namespace LorveNia
             }
 
             // A creditor is required only when adding a record.
-            if (ahjv.ItemIndex == -1 && agya)
+            if (lookUpVendor.ItemIndex == -1 && agya)
             {
                 string szValidate = FrmMain.GetWord("Please insert creditor for this record");
-                agvm.SetError(ahjv, szValidate);
+                agvm.SetError(lookUpVendor, szValidate);
                 System.Windows.Forms.MessageBox.Show(szValidate, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK,
                                                          System.Windows.Forms.MessageBoxIcon.Exclamation,
                                                          System.Windows.Forms.MessageBoxDefaultButton.Button1);
-                ahjv.Focus();
+                lookUpVendor.Focus();
                 return;
             }
 
-            if (ahdn.Checked && string.IsNullOrEmpty(ahbn.Text))
+            if (ahdn.Checked && string.IsNullOrEmpty(txtReference.Text))
             {
                 string szValidate = FrmMain.GetWord("Please insert bill no");
-                agvm.SetError(ahbn, szValidate);
+                agvm.SetError(txtReference, szValidate);
                 System.Windows.Forms.MessageBox.Show(szValidate, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK,
                                                          System.Windows.Forms.MessageBoxIcon.Exclamation,
                                                          System.Windows.Forms.MessageBoxDefaultButton.Button1);
-                ahbn.Focus();
+                txtReference.Focus();
                 return;
             }
 
@@ -355,20 +355,20 @@ namespace LorveNia
             // kinds 2 and 7 before it is recorded as the last number.
             if (ahdn.Checked && ahes.Checked)
             {
-                if (agxx.CheckExisting(2, ahbn.Text) == false && agxx.CheckExisting(7, ahbn.Text) == false)
+                if (agxx.CheckExisting(2, txtReference.Text) == false && agxx.CheckExisting(7, txtReference.Text) == false)
                 {
                     // Save change
-                    agxx.SaveLastNumberDep("dbBilMax", "bill_no_max", ahbn.Text);
+                    agxx.SaveLastNumberDep("dbBilMax", "bill_no_max", txtReference.Text);
                 }
 
                 else
                 {
                     string szValidate = FrmMain.GetWord("This Bill No already exists");
-                    agvm.SetError(ahbn, szValidate);
+                    agvm.SetError(txtReference, szValidate);
                     System.Windows.Forms.MessageBox.Show(szValidate, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK,
                                                          System.Windows.Forms.MessageBoxIcon.Exclamation,
                                                          System.Windows.Forms.MessageBoxDefaultButton.Button1);
-                    ahbn.Focus();
+                    txtReference.Focus();
                     return;
                 }
             }
@@ -381,8 +381,8 @@ namespace LorveNia
             }
 
             // This runs again so the selection set just above is committed before the checks.
-            this.BindingContext[ahbq].EndCurrentEdit();
-            this.BindingContext[agxv].EndCurrentEdit();
+            this.BindingContext[dvPurchase].EndCurrentEdit();
+            this.BindingContext[dvPurchaseDetail].EndCurrentEdit();
 
 
             if (CheckCreditor().Equals(false))
@@ -412,15 +412,15 @@ namespace LorveNia
             }
 
             // The grid is detached for the rest of the save. The invalid-amount exit and the
-            // normal end both reattach agxv.
-            ahhr.DataSource = null;
+            // normal end both reattach dvPurchaseDetail.
+            gridDetail.DataSource = null;
 
             string szOldWsp_No = "";
             try
             {
                 // Any failure reading this column leaves szOldWsp_No empty. An empty value has no
-                // account name, so agzq is written in below.
-                szOldWsp_No = ahbq[iWspNO][StringTable.Get(97968)].ToString().Trim();
+                // account name, so cbZone is written in below.
+                szOldWsp_No = dvPurchase[iWspNO][StringTable.Get(97968)].ToString().Trim();
             }
             catch
             {
@@ -429,22 +429,22 @@ namespace LorveNia
 
             if (string.IsNullOrEmpty(FrmMain.GetAccountName(szOldWsp_No)))
             {
-                ahbq[iWspNO][StringTable.Get(97968)] = agzq;
+                dvPurchase[iWspNO][StringTable.Get(97968)] = cbZone;
             }
 
-            ahbq[iWspNO][StringTable.Get(97826)] = agzd;
-            ahbq[iWspNO][StringTable.Get(97854)] = agzb;
-            ahbq[iWspNO][StringTable.Get(97846)] = agzf;
+            dvPurchase[iWspNO][StringTable.Get(97826)] = agzd;
+            dvPurchase[iWspNO][StringTable.Get(97854)] = agzb;
+            dvPurchase[iWspNO][StringTable.Get(97846)] = agzf;
             // For a new record saved by a non-supervisor under department numbering, this
             // overrides the department or location filled in earlier.
             if (agya && (FrmMain.pbDepartmentNo && !FrmMain.pbIsSupervisor))
             {
-                ahbq[iWspNO][StringTable.Get(20400)] = FrmMain.pszDepartmentNo;
+                dvPurchase[iWspNO][StringTable.Get(20400)] = FrmMain.pszDepartmentNo;
             }
 
-            ahbq[iWspNO].EndEdit();
+            dvPurchase[iWspNO].EndEdit();
             ChangeNumberUsed();
-            agzy = ahbq[iWspNO][StringTable.Get(40268)].ToString().Trim();
+            agzy = dvPurchase[iWspNO][StringTable.Get(40268)].ToString().Trim();
 
 
 
@@ -467,7 +467,7 @@ namespace LorveNia
             // A total of zero or below stops the save before any transaction is opened.
             if (agzb <= 0)
             {
-                ahhr.DataSource = agxv;
+                gridDetail.DataSource = dvPurchaseDetail;
                 agxx.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Amount);
                 return;
             }
@@ -484,7 +484,7 @@ namespace LorveNia
 
 
 
-            agxw = (System.Data.DataRowView)this.BindingContext[ahbq].Current;
+            agxw = (System.Data.DataRowView)this.BindingContext[dvPurchase].Current;
 
 
             if (agya)
@@ -520,11 +520,11 @@ namespace LorveNia
                     // and description "Stock", the result is "B1 -> Stock" or "Stock -> B1".
                     if (FrmMain.pbIsNoDescription)
                     {
-                        ahdu.Text = ahbn.Text + " -> " + ahdu.Text;
+                        ahdu.Text = txtReference.Text + " -> " + ahdu.Text;
                     }
                     else
                     {
-                        ahdu.Text = ahdu.Text + " -> " + ahbn.Text;
+                        ahdu.Text = ahdu.Text + " -> " + txtReference.Text;
                     }
 
                     if (ahes.Checked)
@@ -533,7 +533,7 @@ namespace LorveNia
 
                         if (agyg == true)
                         {
-                            InsertTransactionBillAccountSet(wspNo, ahbh.Text, agzk, "");
+                            InsertTransactionBillAccountSet(wspNo, cboPurchaseNo.Text, agzk, "");
                         }
 
                         agwl.Transaction = FrmMain.pTransaction;
@@ -541,7 +541,7 @@ namespace LorveNia
 
                         if (agyg == true)
                         {
-                            CreateTransactionBillDetail(wspNo, agzm, ahbq[iWspNO][StringTable.Get(40268)].ToString());
+                            CreateTransactionBillDetail(wspNo, agzm, dvPurchase[iWspNO][StringTable.Get(40268)].ToString());
                         }
 
                         if (agyg == true)
@@ -559,17 +559,17 @@ namespace LorveNia
 
                         if (agyg == true)
                         {
-                            UpdateAssetDocumentNo(ahbn.Text, agzm, StringTable.Get(71447), true);
+                            UpdateAssetDocumentNo(txtReference.Text, agzm, StringTable.Get(71447), true);
                         }
 
                         if (agyg == true)
                         {
-                            GetUpdateAssetDocumentNoEntry(ahbn.Text, StringTable.Get(71447));
+                            GetUpdateAssetDocumentNoEntry(txtReference.Text, StringTable.Get(71447));
                         }
 
                         if (agyg == true)
                         {
-                            InsertTransactionBillAccountSet(sNewComment, ahbn.Text, " -> Save ", ahbn.Text);
+                            InsertTransactionBillAccountSet(sNewComment, txtReference.Text, " -> Save ", txtReference.Text);
                         }
 
                         if (agyg && FrmMain.pbIsUpdateAC)
@@ -594,7 +594,7 @@ namespace LorveNia
 
                         if (agyg == true)
                         {
-                            InsertTransactionBillAccountSet(wspNo, ahbh.Text, agzk, "");
+                            InsertTransactionBillAccountSet(wspNo, cboPurchaseNo.Text, agzk, "");
 
                         }
 
@@ -603,7 +603,7 @@ namespace LorveNia
 
                         if (agyg == true)
                         {
-                            CreateTransactionBillDetail(wspNo, agzm, ahbq[iWspNO][StringTable.Get(40268)].ToString());
+                            CreateTransactionBillDetail(wspNo, agzm, dvPurchase[iWspNO][StringTable.Get(40268)].ToString());
                         }
 
                         if (agyg == true)
@@ -639,8 +639,8 @@ namespace LorveNia
                 {
                     FrmMain.pTransaction.Commit();
 
-                    ahbq[iWspNO][StringTable.Get(36750)] = FrmMain.pdTimeStamp;
-                    ahbq[iWspNO].EndEdit();
+                    dvPurchase[iWspNO][StringTable.Get(36750)] = FrmMain.pdTimeStamp;
+                    dvPurchase[iWspNO].EndEdit();
 
                 }
                 catch (System.Exception e)
@@ -651,7 +651,7 @@ namespace LorveNia
                     // place.
                     if (agya == false)
                     {
-                        ahbq[this.BindingContext[ahbq].Position].Row.RejectChanges();
+                        dvPurchase[this.BindingContext[dvPurchase].Position].Row.RejectChanges();
                     }
 
                 }
@@ -660,41 +660,41 @@ namespace LorveNia
             {
                 if (agya == false)
                 {
-                    ahbq[this.BindingContext[ahbq].Position].Row.RejectChanges();
+                    dvPurchase[this.BindingContext[dvPurchase].Position].Row.RejectChanges();
                 }
             }
 
             // The connection is closed whether or not the commit happened.
             FrmMain.ConnectionStd.Close();
 
-            ahhr.DataSource = agxv;
+            gridDetail.DataSource = dvPurchaseDetail;
             if (agyg == false)
             {
                 return;
             }
 
-            // Saved bill records leave the list. ahbh is then moved to whichever row became
+            // Saved bill records leave the list. cboPurchaseNo is then moved to whichever row became
             // current, if any.
             if (ahdn.Checked)
             {
-                int currentPos = this.BindingContext[ahbq].Position;
-                this.BindingContext[ahbq].RemoveAt(currentPos);
-                currentPos = this.BindingContext[ahbq].Position;
+                int currentPos = this.BindingContext[dvPurchase].Position;
+                this.BindingContext[dvPurchase].RemoveAt(currentPos);
+                currentPos = this.BindingContext[dvPurchase].Position;
 
                 if (currentPos >= 0)
                 {
-                    ahbh.SelectedIndex = currentPos;
+                    cboPurchaseNo.SelectedIndex = currentPos;
                 }
             }
             // A row removed above is only marked deleted until AcceptChanges drops it from the
             // table.
-            ahbq.Table.AcceptChanges();
+            dvPurchase.Table.AcceptChanges();
 
-            if (ahbq.Count == 0)
+            if (dvPurchase.Count == 0)
             {
                 try
                 {
-                    agxv.Table.Clear();
+                    dvPurchaseDetail.Table.Clear();
                 }
                 catch
                 { }
@@ -706,7 +706,7 @@ namespace LorveNia
             }
             else
             {
-                RefreshPrintPreview(ahbh.Text);
+                RefreshPrintPreview(cboPurchaseNo.Text);
                 InquiryRecord();
             }
             // These flags return the form to browse state. They are reached only after a
@@ -724,7 +724,7 @@ namespace LorveNia
             SetToolbarState(agxs);
 
             System.Windows.Forms.SendKeys.Flush();
-            ahbh.Select();
+            cboPurchaseNo.Select();
         }
 
         void AddRecord()

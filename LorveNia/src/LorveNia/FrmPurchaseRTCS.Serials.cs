@@ -22,14 +22,14 @@ namespace LorveNia
 
             try
             {
-                ahen.Tables[FrmMain.ptd_StkD].Clear();
+                dsInventoryRData.Tables[FrmMain.ptd_StkD].Clear();
             }
             catch
             {
             }
             try
             {
-                ahen.Tables[FrmMain.ptd_StkH].Clear();
+                dsInventoryRData.Tables[FrmMain.ptd_StkH].Clear();
             }
             catch
             {
@@ -39,130 +39,130 @@ namespace LorveNia
             // Sum Total
             #region SUM Total
 
-            this.BindingContext[ahep].AddNew();
-            int ldt_MA = (this.BindingContext[ahep].Position);
-            int ls_Current = (this.BindingContext[ahbq].Position);
+            this.BindingContext[dvReportPurchaseR].AddNew();
+            int ldt_MA = (this.BindingContext[dvReportPurchaseR].Position);
+            int ls_Current = (this.BindingContext[dvPurchase].Position);
 
-            FrmMain.SetCompanyAddress(ahep[ldt_MA].Row);
+            FrmMain.SetCompanyAddress(dvReportPurchaseR[ldt_MA].Row);
 
-            int ldt_CustomerVendorHelp = ahej.Find(ahbq[ls_Current][FrmMain.picCustomerVendorCode]);
+            int ldt_CustomerVendorHelp = dvVendor2.Find(dvPurchase[ls_Current][FrmMain.picCustomerVendorCode]);
             if (ldt_CustomerVendorHelp != -1)
             {
-                FrmMain.SetVendorAddressS(ahep[ldt_MA].Row, ahej[ldt_CustomerVendorHelp].Row);
+                FrmMain.SetVendorAddressS(dvReportPurchaseR[ldt_MA].Row, dvVendor2[ldt_CustomerVendorHelp].Row);
             }
 
             try
             {
                 // Transfer amount equals amount before VAT minus charge. Example: 1000 - 50 = 950.
                 // If either value can't be cast to double, it stays 0.
-                ld_AmountBeforeVAT = (double)ahbq[ls_Current][FrmMain.picAmountBeforeVAT] - (double)ahbq[ls_Current][FrmMain.picChargeAmount];
+                ld_AmountBeforeVAT = (double)dvPurchase[ls_Current][FrmMain.picAmountBeforeVAT] - (double)dvPurchase[ls_Current][FrmMain.picChargeAmount];
             }
             catch
             {
             }
 
-            ahep[ldt_MA][FrmMain.picARAPRefNo] = ahbq[ls_Current][FrmMain.picARAPRefNo];
-            ahep[ldt_MA][FrmMain.picDocDate] = ahbq[ls_Current][FrmMain.picDocDate];
-            ahep[ldt_MA][FrmMain.pic_DocumentNo] = ahbq[ls_Current][FrmMain.pic_DocumentNo];
-            ahep[ldt_MA][FrmMain.pic_CustomerVendorName] = ahbq[ls_Current][FrmMain.pic_CustomerVendorName];
-            ahep[ldt_MA][FrmMain.picVATType] = ahbq[ls_Current][FrmMain.picVATType];
-            ahep[ldt_MA][FrmMain.picChargeAmount] = ahbq[ls_Current][FrmMain.picChargeAmount];
-            ahep[ldt_MA][FrmMain.pic_VatPercentage] = ahbq[ls_Current][FrmMain.pic_VatPercentage];
-            ahep[ldt_MA][FrmMain.picVATTotalAmount] = ahbq[ls_Current][FrmMain.picVATTotalAmount];
-            ahep[ldt_MA][FrmMain.picNetTotalAmount] = ahbq[ls_Current][FrmMain.picNetTotalAmount];
-            ahep[ldt_MA][FrmMain.picTransferAmount] = ld_AmountBeforeVAT;
-            ahep[ldt_MA][FrmMain.picAmountBeforeVAT] = ahbq[ls_Current][FrmMain.picAmountBeforeVAT];
-            ahep[ldt_MA][FrmMain.picDueDate] = ahbq[ls_Current][FrmMain.picDueDate];
-            ahep[ldt_MA][FrmMain.picCreditDays] = ahbq[ls_Current][FrmMain.picCreditDays];
-            ahep[ldt_MA][FrmMain.pic_ChargeTotalAmount] = agzf;
+            dvReportPurchaseR[ldt_MA][FrmMain.picARAPRefNo] = dvPurchase[ls_Current][FrmMain.picARAPRefNo];
+            dvReportPurchaseR[ldt_MA][FrmMain.picDocDate] = dvPurchase[ls_Current][FrmMain.picDocDate];
+            dvReportPurchaseR[ldt_MA][FrmMain.pic_DocumentNo] = dvPurchase[ls_Current][FrmMain.pic_DocumentNo];
+            dvReportPurchaseR[ldt_MA][FrmMain.pic_CustomerVendorName] = dvPurchase[ls_Current][FrmMain.pic_CustomerVendorName];
+            dvReportPurchaseR[ldt_MA][FrmMain.picVATType] = dvPurchase[ls_Current][FrmMain.picVATType];
+            dvReportPurchaseR[ldt_MA][FrmMain.picChargeAmount] = dvPurchase[ls_Current][FrmMain.picChargeAmount];
+            dvReportPurchaseR[ldt_MA][FrmMain.pic_VatPercentage] = dvPurchase[ls_Current][FrmMain.pic_VatPercentage];
+            dvReportPurchaseR[ldt_MA][FrmMain.picVATTotalAmount] = dvPurchase[ls_Current][FrmMain.picVATTotalAmount];
+            dvReportPurchaseR[ldt_MA][FrmMain.picNetTotalAmount] = dvPurchase[ls_Current][FrmMain.picNetTotalAmount];
+            dvReportPurchaseR[ldt_MA][FrmMain.picTransferAmount] = ld_AmountBeforeVAT;
+            dvReportPurchaseR[ldt_MA][FrmMain.picAmountBeforeVAT] = dvPurchase[ls_Current][FrmMain.picAmountBeforeVAT];
+            dvReportPurchaseR[ldt_MA][FrmMain.picDueDate] = dvPurchase[ls_Current][FrmMain.picDueDate];
+            dvReportPurchaseR[ldt_MA][FrmMain.picCreditDays] = dvPurchase[ls_Current][FrmMain.picCreditDays];
+            dvReportPurchaseR[ldt_MA][FrmMain.pic_ChargeTotalAmount] = agzf;
             // Header totals come from agzb and agzf, not from the purchase row. Example: agzb 1200
             // and agzf 200 give a net of 1000.
-            ahep[ldt_MA][FrmMain.pic_NetAmountTotal] = agzb - agzf;
-            ahep[ldt_MA][FrmMain.pic_AmountTotal] = agzb;
-            ahep[ldt_MA][FrmMain.picCustomerVendorShortName] = FrmMain.GetDescription(ahbq[ls_Current][FrmMain.picCustomerVendorShortName].ToString().Trim(), ahao);
-            ahep[ldt_MA][FrmMain.picCurrencyCode] = FrmMain.GetDescription(ahbq[ls_Current][FrmMain.picCurrencyCode].ToString().Trim(), ahav);
+            dvReportPurchaseR[ldt_MA][FrmMain.pic_NetAmountTotal] = agzb - agzf;
+            dvReportPurchaseR[ldt_MA][FrmMain.pic_AmountTotal] = agzb;
+            dvReportPurchaseR[ldt_MA][FrmMain.picCustomerVendorShortName] = FrmMain.GetDescription(dvPurchase[ls_Current][FrmMain.picCustomerVendorShortName].ToString().Trim(), ahao);
+            dvReportPurchaseR[ldt_MA][FrmMain.picCurrencyCode] = FrmMain.GetDescription(dvPurchase[ls_Current][FrmMain.picCurrencyCode].ToString().Trim(), ahav);
             // The transfer-amount text is built from ld_AmountBeforeVAT, while the net-amount text
             // on the next field uses agzb.
-            ahep[ldt_MA][FrmMain.pic_TransferAmountStr] = agxx.StrNumber(ld_AmountBeforeVAT.ToString(FrmMain.pszNumberF2), ahbq[ls_Current][FrmMain.picCurrencyCode]);
+            dvReportPurchaseR[ldt_MA][FrmMain.pic_TransferAmountStr] = agxx.StrNumber(ld_AmountBeforeVAT.ToString(FrmMain.pszNumberF2), dvPurchase[ls_Current][FrmMain.picCurrencyCode]);
 
-            ahep[ldt_MA][FrmMain.pic_TransferNetAmountStr] = agxx.StrNumber(agzb.ToString(FrmMain.pszNumberF2), ahbq[ls_Current][FrmMain.picCurrencyCode]);
+            dvReportPurchaseR[ldt_MA][FrmMain.pic_TransferNetAmountStr] = agxx.StrNumber(agzb.ToString(FrmMain.pszNumberF2), dvPurchase[ls_Current][FrmMain.picCurrencyCode]);
 
-            ahep[ldt_MA][FrmMain.pic_DepartmentCode] = ahbq[ls_Current][FrmMain.pic_DepartmentCode];
-            ahep[ldt_MA][FrmMain.picLocationCode] = FrmMain.GetDescription(ahbq[ls_Current][FrmMain.picLocationCode].ToString().Trim(), ahaj);
-            ahep[ldt_MA][FrmMain.pic_LocationName] = ahbq[ls_Current][FrmMain.pic_LocationName];
-            ahep[ldt_MA][FrmMain.pic_PriceLevel] = ahbq[ls_Current][FrmMain.pic_PriceLevel];
-            ahep[ldt_MA][FrmMain.pic_Remark] = ahbq[ls_Current][FrmMain.pic_Remark];
-            ahep[ldt_MA][FrmMain.pic_ShipName] = ahbq[ls_Current][FrmMain.pic_ShipName];
-            ahep[ldt_MA][FrmMain.pic_ShipAddress] = ahbq[ls_Current][FrmMain.pic_ShipAddress];
-            ahep[ldt_MA][FrmMain.pic_ShipTelephone] = ahbq[ls_Current][FrmMain.pic_ShipTelephone];
+            dvReportPurchaseR[ldt_MA][FrmMain.pic_DepartmentCode] = dvPurchase[ls_Current][FrmMain.pic_DepartmentCode];
+            dvReportPurchaseR[ldt_MA][FrmMain.picLocationCode] = FrmMain.GetDescription(dvPurchase[ls_Current][FrmMain.picLocationCode].ToString().Trim(), ahaj);
+            dvReportPurchaseR[ldt_MA][FrmMain.pic_LocationName] = dvPurchase[ls_Current][FrmMain.pic_LocationName];
+            dvReportPurchaseR[ldt_MA][FrmMain.pic_PriceLevel] = dvPurchase[ls_Current][FrmMain.pic_PriceLevel];
+            dvReportPurchaseR[ldt_MA][FrmMain.pic_Remark] = dvPurchase[ls_Current][FrmMain.pic_Remark];
+            dvReportPurchaseR[ldt_MA][FrmMain.pic_ShipName] = dvPurchase[ls_Current][FrmMain.pic_ShipName];
+            dvReportPurchaseR[ldt_MA][FrmMain.pic_ShipAddress] = dvPurchase[ls_Current][FrmMain.pic_ShipAddress];
+            dvReportPurchaseR[ldt_MA][FrmMain.pic_ShipTelephone] = dvPurchase[ls_Current][FrmMain.pic_ShipTelephone];
 
-            FrmMain.SetShipAddress(ahep[ldt_MA].Row, ahbq[ls_Current].Row);
-            ahep[ldt_MA].EndEdit();
+            FrmMain.SetShipAddress(dvReportPurchaseR[ldt_MA].Row, dvPurchase[ls_Current].Row);
+            dvReportPurchaseR[ldt_MA].EndEdit();
 
             #endregion
 
             int li_Current = 0;
 
             #region CreateDetail
-            while (li_Current < agxv.Count)
+            while (li_Current < dvPurchaseDetail.Count)
             {
-                this.BindingContext[aheo].AddNew();
+                this.BindingContext[dvReportPurchaseDetailR].AddNew();
                 // ldt_MA is reused for the detail position, since the header row was already
                 // committed by EndEdit.
-                ldt_MA = this.BindingContext[aheo].Position;
-                int li_StockHelp = ahbp.Find(agxv[li_Current][FrmMain.pic_StockCode]);
+                ldt_MA = this.BindingContext[dvReportPurchaseDetailR].Position;
+                int li_StockHelp = dvInventory.Find(dvPurchaseDetail[li_Current][FrmMain.pic_StockCode]);
 
                 // A base unit name is set only for set and child document types, and only when the
-                // stock is found in ahbp. It is the stock's base unit when the line uses the
+                // stock is found in dvInventory. It is the stock's base unit when the line uses the
                 // stock's own unit, and otherwise the stock's unit.
-                if (agxv[li_Current][FrmMain.pic_DocType].ToString().Trim() == LorveNiaUtility.GeneralPurpose.UnitDocTypeSetText
-                    || agxv[li_Current][FrmMain.pic_DocType].ToString().Trim() == LorveNiaUtility.GeneralPurpose.UnitDocTypeChildText)
+                if (dvPurchaseDetail[li_Current][FrmMain.pic_DocType].ToString().Trim() == LorveNiaUtility.GeneralPurpose.UnitDocTypeSetText
+                    || dvPurchaseDetail[li_Current][FrmMain.pic_DocType].ToString().Trim() == LorveNiaUtility.GeneralPurpose.UnitDocTypeChildText)
                 {
                     if (li_StockHelp != -1)
                     {
-                        if (agxv[li_Current][FrmMain.pic_UnitCode].ToString().Trim() == ahbp[li_StockHelp][FrmMain.pic_UnitCode].ToString().Trim())
+                        if (dvPurchaseDetail[li_Current][FrmMain.pic_UnitCode].ToString().Trim() == dvInventory[li_StockHelp][FrmMain.pic_UnitCode].ToString().Trim())
                         {
-                            aheo[ldt_MA][FrmMain.pic_BaseUnitCode] = FrmMain.GetDescription(ahbp[li_StockHelp][FrmMain.pic_BaseUnitCode].ToString().Trim(), ahat);
+                            dvReportPurchaseDetailR[ldt_MA][FrmMain.pic_BaseUnitCode] = FrmMain.GetDescription(dvInventory[li_StockHelp][FrmMain.pic_BaseUnitCode].ToString().Trim(), ahat);
                         }
                         else
                         {
-                            aheo[ldt_MA][FrmMain.pic_BaseUnitCode] = FrmMain.GetDescription(ahbp[li_StockHelp][FrmMain.pic_UnitCode].ToString().Trim(), ahat);
+                            dvReportPurchaseDetailR[ldt_MA][FrmMain.pic_BaseUnitCode] = FrmMain.GetDescription(dvInventory[li_StockHelp][FrmMain.pic_UnitCode].ToString().Trim(), ahat);
                         }
                     }
                 }
 
-                string ls_UnitName = FrmMain.GetDescription(agxv[li_Current][FrmMain.pic_UnitCode].ToString().Trim(), ahat);
-                aheo[ldt_MA][FrmMain.pic_UnitCode] = ls_UnitName;
-                aheo[ldt_MA][FrmMain.pic_StockName] = agxv[li_Current][FrmMain.pic_StockName];
+                string ls_UnitName = FrmMain.GetDescription(dvPurchaseDetail[li_Current][FrmMain.pic_UnitCode].ToString().Trim(), ahat);
+                dvReportPurchaseDetailR[ldt_MA][FrmMain.pic_UnitCode] = ls_UnitName;
+                dvReportPurchaseDetailR[ldt_MA][FrmMain.pic_StockName] = dvPurchaseDetail[li_Current][FrmMain.pic_StockName];
 
                 try
                 {
                     // A quantity that can't be parsed is shown as 0 followed by
                     // pszQtyUnitSeparator and the unit name.
-                    ld_TransferQty = double.Parse(agxv[li_Current][FrmMain.pic_TransferQty].ToString());
+                    ld_TransferQty = double.Parse(dvPurchaseDetail[li_Current][FrmMain.pic_TransferQty].ToString());
                 }
                 catch
                 {
                     ld_TransferQty = 0;
                 }
-                aheo[ldt_MA][FrmMain.pic_TransferQtyStr] = ld_TransferQty.ToString(FrmMain.pszNumberF0) + FrmMain.pszQtyUnitSeparator + ls_UnitName;
+                dvReportPurchaseDetailR[ldt_MA][FrmMain.pic_TransferQtyStr] = ld_TransferQty.ToString(FrmMain.pszNumberF0) + FrmMain.pszQtyUnitSeparator + ls_UnitName;
 
-                aheo[ldt_MA][FrmMain.picARAPRefNo] = ahbq[ls_Current][FrmMain.picARAPRefNo];
-                aheo[ldt_MA][FrmMain.pic_StockCode] = agxv[li_Current][FrmMain.pic_StockCode];
-                aheo[ldt_MA][FrmMain.pic_LineNo] = agxv[li_Current][FrmMain.pic_LineNo];
-                aheo[ldt_MA][FrmMain.pic_TransferQty] = agxv[li_Current][FrmMain.pic_TransferQty];
-                aheo[ldt_MA][FrmMain.picQty] = agxv[li_Current][FrmMain.picQty];
-                aheo[ldt_MA][FrmMain.pic_UnitPrice] = agxv[li_Current][FrmMain.pic_UnitPrice];
-                aheo[ldt_MA][FrmMain.pic_Amount] = agxv[li_Current][FrmMain.pic_Amount];
+                dvReportPurchaseDetailR[ldt_MA][FrmMain.picARAPRefNo] = dvPurchase[ls_Current][FrmMain.picARAPRefNo];
+                dvReportPurchaseDetailR[ldt_MA][FrmMain.pic_StockCode] = dvPurchaseDetail[li_Current][FrmMain.pic_StockCode];
+                dvReportPurchaseDetailR[ldt_MA][FrmMain.pic_LineNo] = dvPurchaseDetail[li_Current][FrmMain.pic_LineNo];
+                dvReportPurchaseDetailR[ldt_MA][FrmMain.pic_TransferQty] = dvPurchaseDetail[li_Current][FrmMain.pic_TransferQty];
+                dvReportPurchaseDetailR[ldt_MA][FrmMain.picQty] = dvPurchaseDetail[li_Current][FrmMain.picQty];
+                dvReportPurchaseDetailR[ldt_MA][FrmMain.pic_UnitPrice] = dvPurchaseDetail[li_Current][FrmMain.pic_UnitPrice];
+                dvReportPurchaseDetailR[ldt_MA][FrmMain.pic_Amount] = dvPurchaseDetail[li_Current][FrmMain.pic_Amount];
 
                 if (li_StockHelp != -1)
                 {
-                    aheo[ldt_MA][FrmMain.pic_StockBarcode] = ahbp[li_StockHelp][FrmMain.pic_Barcode];
-                    aheo[ldt_MA][FrmMain.pic_StockNameEng] = ahbp[li_StockHelp][FrmMain.pic_StockNameEN];
-                    aheo[ldt_MA][FrmMain.pic_StockGroupCode] = ahbp[li_StockHelp][FrmMain.pic_StockGroupCode];
+                    dvReportPurchaseDetailR[ldt_MA][FrmMain.pic_StockBarcode] = dvInventory[li_StockHelp][FrmMain.pic_Barcode];
+                    dvReportPurchaseDetailR[ldt_MA][FrmMain.pic_StockNameEng] = dvInventory[li_StockHelp][FrmMain.pic_StockNameEN];
+                    dvReportPurchaseDetailR[ldt_MA][FrmMain.pic_StockGroupCode] = dvInventory[li_StockHelp][FrmMain.pic_StockGroupCode];
                 }
 
-                aheo[ldt_MA].EndEdit();
+                dvReportPurchaseDetailR[ldt_MA].EndEdit();
                 li_Current = li_Current + 1;
             }
 
@@ -175,14 +175,14 @@ namespace LorveNia
             #region Delete dsAmount
             try
             {
-                ahen.Tables[FrmMain.ptd_StkD].Clear();
+                dsInventoryRData.Tables[FrmMain.ptd_StkD].Clear();
             }
             catch
             {
             }
             try
             {
-                ahen.Tables[FrmMain.ptd_StkH].Clear();
+                dsInventoryRData.Tables[FrmMain.ptd_StkH].Clear();
             }
             catch
             {
@@ -193,24 +193,24 @@ namespace LorveNia
             double ld_AmountTotal = 0;
 
             #region CreateHead
-            // One header is built for every row of ahbq, not only the current one.
-            for (int i = 0; i < ahbq.Count; i++)
+            // One header is built for every row of dvPurchase, not only the current one.
+            for (int i = 0; i < dvPurchase.Count; i++)
             {
-                this.BindingContext[ahep].AddNew();
-                int ls_Current = (this.BindingContext[ahep].Position);
+                this.BindingContext[dvReportPurchaseR].AddNew();
+                int ls_Current = (this.BindingContext[dvReportPurchaseR].Position);
 
-                FrmMain.SetCompanyAddress(ahep[ls_Current].Row);
+                FrmMain.SetCompanyAddress(dvReportPurchaseR[ls_Current].Row);
 
-                int ldt_CustomerVendorHelp = ahej.Find(ahbq[i][FrmMain.picCustomerVendorCode]);
+                int ldt_CustomerVendorHelp = dvVendor2.Find(dvPurchase[i][FrmMain.picCustomerVendorCode]);
                 if (ldt_CustomerVendorHelp != -1)
                 {
-                    FrmMain.SetVendorAddressS(ahep[ls_Current].Row, ahej[ldt_CustomerVendorHelp].Row);
+                    FrmMain.SetVendorAddressS(dvReportPurchaseR[ls_Current].Row, dvVendor2[ldt_CustomerVendorHelp].Row);
                 }
                 try
                 {
-                    ld_AmountTotal = (double)ahbq[i][FrmMain.picAmountBeforeVAT];
+                    ld_AmountTotal = (double)dvPurchase[i][FrmMain.picAmountBeforeVAT];
                     ld_AmountBeforeVAT = ld_AmountTotal
-                    - (double)ahbq[i][FrmMain.picChargeAmount];
+                    - (double)dvPurchase[i][FrmMain.picChargeAmount];
                 }
                 catch
                 {
@@ -219,43 +219,43 @@ namespace LorveNia
                 }
 
                 #region Copy From Stock To Bill
-                ahep[ls_Current][FrmMain.picARAPRefNo] = ahbq[i][FrmMain.picARAPRefNo];
-                ahep[ls_Current][FrmMain.picDocDate] = ahbq[i][FrmMain.picDocDate];
-                ahep[ls_Current][FrmMain.pic_DocumentNo] = ahbq[i][FrmMain.pic_DocumentNo];
-                ahep[ls_Current][FrmMain.pic_CustomerVendorName] = ahbq[i][FrmMain.pic_CustomerVendorName];
-                ahep[ls_Current][FrmMain.picVATType] = ahbq[i][FrmMain.picVATType];
-                ahep[ls_Current][FrmMain.picChargeAmount] = ahbq[i][FrmMain.picChargeAmount];
-                ahep[ls_Current][FrmMain.pic_VatPercentage] = ahbq[i][FrmMain.pic_VatPercentage];
-                ahep[ls_Current][FrmMain.picVATTotalAmount] = ahbq[i][FrmMain.picVATTotalAmount];
-                ahep[ls_Current][FrmMain.picNetTotalAmount] = ahbq[i][FrmMain.picNetTotalAmount];
-                ahep[ls_Current][FrmMain.picTransferAmount] = ld_AmountBeforeVAT;
-                ahep[ls_Current][FrmMain.picAmountBeforeVAT] = ahbq[i][FrmMain.picAmountBeforeVAT];
-                ahep[ls_Current][FrmMain.picDueDate] = ahbq[i][FrmMain.picDueDate];
-                ahep[ls_Current][FrmMain.picCreditDays] = ahbq[i][FrmMain.picCreditDays];
-                ahep[ls_Current][FrmMain.pic_ChargeTotalAmount] = ahbq[i][FrmMain.picChargeAmount];
-                ahep[ls_Current][FrmMain.pic_NetAmountTotal] = ld_AmountBeforeVAT;
-                ahep[ls_Current][FrmMain.pic_AmountTotal] = ahbq[i][FrmMain.picAmountBeforeVAT];
-                ahep[ls_Current][FrmMain.picCustomerVendorShortName] = FrmMain.GetDescription
-                    (ahbq[i][FrmMain.picCustomerVendorShortName].ToString().Trim(), ahao);
-                ahep[ls_Current][FrmMain.picCurrencyCode] = FrmMain.GetDescription
-                    (ahbq[i][FrmMain.picCurrencyCode].ToString().Trim(), ahav);
-                ahep[ls_Current][FrmMain.pic_TransferAmountStr] =
-                    agxx.StrNumber(ld_AmountBeforeVAT.ToString(FrmMain.pszNumberF2), ahbq[i][FrmMain.picCurrencyCode]);
-                ahep[ls_Current][FrmMain.pic_TransferNetAmountStr] =
-                    agxx.StrNumber(ld_AmountTotal.ToString(FrmMain.pszNumberF2), ahbq[i][FrmMain.picCurrencyCode]);
+                dvReportPurchaseR[ls_Current][FrmMain.picARAPRefNo] = dvPurchase[i][FrmMain.picARAPRefNo];
+                dvReportPurchaseR[ls_Current][FrmMain.picDocDate] = dvPurchase[i][FrmMain.picDocDate];
+                dvReportPurchaseR[ls_Current][FrmMain.pic_DocumentNo] = dvPurchase[i][FrmMain.pic_DocumentNo];
+                dvReportPurchaseR[ls_Current][FrmMain.pic_CustomerVendorName] = dvPurchase[i][FrmMain.pic_CustomerVendorName];
+                dvReportPurchaseR[ls_Current][FrmMain.picVATType] = dvPurchase[i][FrmMain.picVATType];
+                dvReportPurchaseR[ls_Current][FrmMain.picChargeAmount] = dvPurchase[i][FrmMain.picChargeAmount];
+                dvReportPurchaseR[ls_Current][FrmMain.pic_VatPercentage] = dvPurchase[i][FrmMain.pic_VatPercentage];
+                dvReportPurchaseR[ls_Current][FrmMain.picVATTotalAmount] = dvPurchase[i][FrmMain.picVATTotalAmount];
+                dvReportPurchaseR[ls_Current][FrmMain.picNetTotalAmount] = dvPurchase[i][FrmMain.picNetTotalAmount];
+                dvReportPurchaseR[ls_Current][FrmMain.picTransferAmount] = ld_AmountBeforeVAT;
+                dvReportPurchaseR[ls_Current][FrmMain.picAmountBeforeVAT] = dvPurchase[i][FrmMain.picAmountBeforeVAT];
+                dvReportPurchaseR[ls_Current][FrmMain.picDueDate] = dvPurchase[i][FrmMain.picDueDate];
+                dvReportPurchaseR[ls_Current][FrmMain.picCreditDays] = dvPurchase[i][FrmMain.picCreditDays];
+                dvReportPurchaseR[ls_Current][FrmMain.pic_ChargeTotalAmount] = dvPurchase[i][FrmMain.picChargeAmount];
+                dvReportPurchaseR[ls_Current][FrmMain.pic_NetAmountTotal] = ld_AmountBeforeVAT;
+                dvReportPurchaseR[ls_Current][FrmMain.pic_AmountTotal] = dvPurchase[i][FrmMain.picAmountBeforeVAT];
+                dvReportPurchaseR[ls_Current][FrmMain.picCustomerVendorShortName] = FrmMain.GetDescription
+                    (dvPurchase[i][FrmMain.picCustomerVendorShortName].ToString().Trim(), ahao);
+                dvReportPurchaseR[ls_Current][FrmMain.picCurrencyCode] = FrmMain.GetDescription
+                    (dvPurchase[i][FrmMain.picCurrencyCode].ToString().Trim(), ahav);
+                dvReportPurchaseR[ls_Current][FrmMain.pic_TransferAmountStr] =
+                    agxx.StrNumber(ld_AmountBeforeVAT.ToString(FrmMain.pszNumberF2), dvPurchase[i][FrmMain.picCurrencyCode]);
+                dvReportPurchaseR[ls_Current][FrmMain.pic_TransferNetAmountStr] =
+                    agxx.StrNumber(ld_AmountTotal.ToString(FrmMain.pszNumberF2), dvPurchase[i][FrmMain.picCurrencyCode]);
 
-                ahep[ls_Current][FrmMain.pic_DepartmentCode] = ahbq[i][FrmMain.pic_DepartmentCode];
-                ahep[ls_Current][FrmMain.picLocationCode] = FrmMain.GetDescription
-                    (ahbq[i][FrmMain.picLocationCode].ToString().Trim(), ahaj);
-                ahep[ls_Current][FrmMain.pic_LocationName] = ahbq[i][FrmMain.pic_LocationName];
-                ahep[ls_Current][FrmMain.pic_PriceLevel] = ahbq[i][FrmMain.pic_PriceLevel];
-                ahep[ls_Current][FrmMain.pic_Remark] = ahbq[i][FrmMain.pic_Remark];
-                ahep[ls_Current][FrmMain.pic_ShipName] = ahbq[i][FrmMain.pic_ShipName];
-                ahep[ls_Current][FrmMain.pic_ShipAddress] = ahbq[i][FrmMain.pic_ShipAddress];
-                ahep[ls_Current][FrmMain.pic_ShipTelephone] = ahbq[i][FrmMain.pic_ShipTelephone];
+                dvReportPurchaseR[ls_Current][FrmMain.pic_DepartmentCode] = dvPurchase[i][FrmMain.pic_DepartmentCode];
+                dvReportPurchaseR[ls_Current][FrmMain.picLocationCode] = FrmMain.GetDescription
+                    (dvPurchase[i][FrmMain.picLocationCode].ToString().Trim(), ahaj);
+                dvReportPurchaseR[ls_Current][FrmMain.pic_LocationName] = dvPurchase[i][FrmMain.pic_LocationName];
+                dvReportPurchaseR[ls_Current][FrmMain.pic_PriceLevel] = dvPurchase[i][FrmMain.pic_PriceLevel];
+                dvReportPurchaseR[ls_Current][FrmMain.pic_Remark] = dvPurchase[i][FrmMain.pic_Remark];
+                dvReportPurchaseR[ls_Current][FrmMain.pic_ShipName] = dvPurchase[i][FrmMain.pic_ShipName];
+                dvReportPurchaseR[ls_Current][FrmMain.pic_ShipAddress] = dvPurchase[i][FrmMain.pic_ShipAddress];
+                dvReportPurchaseR[ls_Current][FrmMain.pic_ShipTelephone] = dvPurchase[i][FrmMain.pic_ShipTelephone];
                 #endregion
-                FrmMain.SetShipAddress(ahep[ls_Current].Row, ahbq[i].Row);
-                ahep[ls_Current].EndEdit();
+                FrmMain.SetShipAddress(dvReportPurchaseR[ls_Current].Row, dvPurchase[i].Row);
+                dvReportPurchaseR[ls_Current].EndEdit();
             }
             #endregion
 
@@ -267,7 +267,7 @@ namespace LorveNia
             }
             try
             {
-                ahen.PurchaseDetailR.Load(agxk.ExecuteReader());
+                dsInventoryRData.PurchaseDetailR.Load(agxk.ExecuteReader());
             }
             catch { }
             FrmMain.ConnectionStd.Close();
@@ -277,30 +277,30 @@ namespace LorveNia
             string ls_UnitName;
             int li_Current = 0;
 
-            while (li_Current < aheo.Count)
+            while (li_Current < dvReportPurchaseDetailR.Count)
             {
                 // The unit code column is overwritten with its description, so the code is no
                 // longer in these rows afterwards.
-                ls_UnitName = FrmMain.GetDescription(aheo[li_Current][FrmMain.pic_UnitCode].ToString().Trim(), ahat);
-                aheo[li_Current][FrmMain.pic_UnitCode] = ls_UnitName;
+                ls_UnitName = FrmMain.GetDescription(dvReportPurchaseDetailR[li_Current][FrmMain.pic_UnitCode].ToString().Trim(), ahat);
+                dvReportPurchaseDetailR[li_Current][FrmMain.pic_UnitCode] = ls_UnitName;
                 try
                 {
-                    ld_TransferQty = double.Parse(aheo[li_Current][FrmMain.pic_TransferQty].ToString());
+                    ld_TransferQty = double.Parse(dvReportPurchaseDetailR[li_Current][FrmMain.pic_TransferQty].ToString());
                 }
                 catch
                 {
                     ld_TransferQty = 0;
                 }
-                aheo[li_Current][FrmMain.pic_TransferQtyStr] = ld_TransferQty.ToString(FrmMain.pszNumberF0) + FrmMain.pszQtyUnitSeparator + ls_UnitName;
+                dvReportPurchaseDetailR[li_Current][FrmMain.pic_TransferQtyStr] = ld_TransferQty.ToString(FrmMain.pszNumberF0) + FrmMain.pszQtyUnitSeparator + ls_UnitName;
 
-                li_StockHelp = ahbp.Find(aheo[li_Current][FrmMain.pic_StockCode]);
+                li_StockHelp = dvInventory.Find(dvReportPurchaseDetailR[li_Current][FrmMain.pic_StockCode]);
                 if (li_StockHelp != -1)
                 {
-                    aheo[li_Current][FrmMain.pic_StockBarcode] = ahbp[li_StockHelp][FrmMain.pic_Barcode];
-                    aheo[li_Current][FrmMain.pic_StockNameEng] = ahbp[li_StockHelp][FrmMain.pic_StockNameEN];
-                    aheo[li_Current][FrmMain.pic_StockGroupCode] = ahbp[li_StockHelp][FrmMain.pic_StockGroupCode];
+                    dvReportPurchaseDetailR[li_Current][FrmMain.pic_StockBarcode] = dvInventory[li_StockHelp][FrmMain.pic_Barcode];
+                    dvReportPurchaseDetailR[li_Current][FrmMain.pic_StockNameEng] = dvInventory[li_StockHelp][FrmMain.pic_StockNameEN];
+                    dvReportPurchaseDetailR[li_Current][FrmMain.pic_StockGroupCode] = dvInventory[li_StockHelp][FrmMain.pic_StockGroupCode];
                 }
-                aheo[li_Current].EndEdit();
+                dvReportPurchaseDetailR[li_Current].EndEdit();
                 li_Current = li_Current + 1;
             }
         }
@@ -311,11 +311,11 @@ namespace LorveNia
             double dt_TransferQty = 0;
             string dt_StockCode;
 
-            for (int i = 0; i < agxv.Count; i++)
+            for (int i = 0; i < dvPurchaseDetail.Count; i++)
             {
                 // Only parent document lines are checked against the serial count. The doc type is
                 // compared without trimming here.
-                if ((this.agxv[i][FrmMain.pic_DocType].ToString() == LorveNiaUtility.GeneralPurpose.UnitDocTypeParentText))
+                if ((this.dvPurchaseDetail[i][FrmMain.pic_DocType].ToString() == LorveNiaUtility.GeneralPurpose.UnitDocTypeParentText))
                 {
                     // Check Qty
                     try
@@ -323,11 +323,11 @@ namespace LorveNia
                         // With ConvertQty the return quantity is scaled to base units and rounded
                         // to a whole number, since each base unit needs one serial. Example: 2 at
                         // a rate of 12 needs 24 serial rows.
-                        dt_TransferQty = (double)agxv[i][FrmMain.pic_TransferQty];
+                        dt_TransferQty = (double)dvPurchaseDetail[i][FrmMain.pic_TransferQty];
 
-                        if ((bool)agxv[i][FrmMain.pic_ConvertQty] == true)
+                        if ((bool)dvPurchaseDetail[i][FrmMain.pic_ConvertQty] == true)
                         {
-                            double l_Rate = FrmMain.GetBaseUnit(agxv[i][FrmMain.pic_StockCode].ToString(), agxv[i][FrmMain.pic_UnitCode].ToString());
+                            double l_Rate = FrmMain.GetBaseUnit(dvPurchaseDetail[i][FrmMain.pic_StockCode].ToString(), dvPurchaseDetail[i][FrmMain.pic_UnitCode].ToString());
                             dt_TransferQty = Convert.ToDouble(Math.Round(
                                 Convert.ToDecimal(dt_TransferQty * l_Rate),
                                 0, FrmMain.pMRound));
@@ -345,15 +345,15 @@ namespace LorveNia
                         continue;
                     }
 
-                    dt_StockCode = agxv[i][FrmMain.pic_StockCode].ToString();
+                    dt_StockCode = dvPurchaseDetail[i][FrmMain.pic_StockCode].ToString();
                     // Single quotes are doubled so a stock code containing one can't break the
                     // RowFilter expression. The filter stays on the last checked stock code after
                     // this method returns.
-                    ahdo.RowFilter = FrmMain.pic_StockCode + " = '" + dt_StockCode.Replace("'", "''") + "'";
+                    dvInventorySerial.RowFilter = FrmMain.pic_StockCode + " = '" + dt_StockCode.Replace("'", "''") + "'";
 
                     // On a mismatch the loop goes on, so every wrong line shows its own warning
                     // before false is returned.
-                    if (dt_TransferQty != double.Parse(ahdo.Count.ToString()))
+                    if (dt_TransferQty != double.Parse(dvInventorySerial.Count.ToString()))
                     {
                         lb_Result = false;
 
@@ -367,10 +367,10 @@ namespace LorveNia
         }
         private void LoadInventorySerial(string ps_DocNo)
         {
-            ahkl.DataSource = null;
+            gridSerial.DataSource = null;
             try
             {
-                ahbu.InventorySerial.Clear();
+                dsInventoryData.InventorySerial.Clear();
             }
             catch { }
             agwb.Parameters[FrmMain.picARAPRefNo].Value = ps_DocNo;
@@ -381,14 +381,14 @@ namespace LorveNia
             }
             try
             {
-                ahbu.InventorySerial.Load(agwb.ExecuteReader());
+                dsInventoryData.InventorySerial.Load(agwb.ExecuteReader());
             }
             catch { }
             FrmMain.ConnectionStd.Close();
 
             // Loaded rows are marked unchanged, so only edits made after the load show as changes.
-            ahbu.InventorySerial.AcceptChanges();
-            ahkl.DataSource = ahdo;
+            dsInventoryData.InventorySerial.AcceptChanges();
+            gridSerial.DataSource = dvInventorySerial;
             agxy.pbIsSelectAll = true;
         }
         private void LoadInventorySerialR(object DocNoR)
@@ -397,14 +397,14 @@ namespace LorveNia
             {
                 FrmMain.ConnectionStd.Open();
             }
-            ahbu.InventorySerial1.Clear();
+            dsInventoryData.InventorySerial1.Clear();
             // The caller passes the customer or vendor code of the current purchase row into this
             // parameter.
             agvv.Parameters[FrmMain.picCustomerVendorCode].Value = DocNoR;
 
             try
             {
-                ahbu.InventorySerial1.Load(agvv.ExecuteReader());
+                dsInventoryData.InventorySerial1.Load(agvv.ExecuteReader());
             }
             catch { }
             FrmMain.ConnectionStd.Close();
@@ -413,27 +413,27 @@ namespace LorveNia
         {
             // Deletes run from the last row back, because each deleted row leaves the view and
             // would shift the indexes ahead of it.
-            int li_POS = ahdo.Count - 1;
+            int li_POS = dvInventorySerial.Count - 1;
             while (li_POS >= 0)
             {
-                ahdo[li_POS].Delete();
+                dvInventorySerial[li_POS].Delete();
                 li_POS--;
             }
 
             int li_Current;
-            for (int i = 0; i < ahjw.Count; i++)
+            for (int i = 0; i < dvInventorySerial1.Count; i++)
             {
-                // Every row from ahjw is copied into the filtered ahdo view. The stock code comes
+                // Every row from dvInventorySerial1 is copied into the filtered dvInventorySerial view. The stock code comes
                 // from the column default set in ShowSerialDetail.
-                this.BindingContext[ahdo].AddNew();
-                li_Current = this.BindingContext[ahdo].Position;
-                ahdo[li_Current][FrmMain.pic_SerialRefDocNo] = ahjw[i][FrmMain.pic_SerialRefDocNo];
-                ahdo[li_Current][FrmMain.pic_SerialNo] = ahjw[i][FrmMain.pic_SerialNo];
-                ahdo[li_Current][FrmMain.pic_LotNo] = ahjw[i][FrmMain.pic_LotNo];
-                ahdo[li_Current][FrmMain.pic_WarehouseCode] = ahjw[i][FrmMain.pic_WarehouseCode];
-                ahdo[li_Current][FrmMain.pic_ShelfCode] = ahjw[i][FrmMain.pic_ShelfCode];
-                ahdo[li_Current][FrmMain.pic_ExpireDate] = ahjw[i][FrmMain.pic_ExpireDate];
-                ahdo[li_Current].EndEdit();
+                this.BindingContext[dvInventorySerial].AddNew();
+                li_Current = this.BindingContext[dvInventorySerial].Position;
+                dvInventorySerial[li_Current][FrmMain.pic_SerialRefDocNo] = dvInventorySerial1[i][FrmMain.pic_SerialRefDocNo];
+                dvInventorySerial[li_Current][FrmMain.pic_SerialNo] = dvInventorySerial1[i][FrmMain.pic_SerialNo];
+                dvInventorySerial[li_Current][FrmMain.pic_LotNo] = dvInventorySerial1[i][FrmMain.pic_LotNo];
+                dvInventorySerial[li_Current][FrmMain.pic_WarehouseCode] = dvInventorySerial1[i][FrmMain.pic_WarehouseCode];
+                dvInventorySerial[li_Current][FrmMain.pic_ShelfCode] = dvInventorySerial1[i][FrmMain.pic_ShelfCode];
+                dvInventorySerial[li_Current][FrmMain.pic_ExpireDate] = dvInventorySerial1[i][FrmMain.pic_ExpireDate];
+                dvInventorySerial[li_Current].EndEdit();
             }
 
             // Setting agxz makes SaveSerial recalculate and keeps the Save, Restore and Delete
@@ -443,19 +443,19 @@ namespace LorveNia
 
         private void ShowSerialDetail()
         {
-            LoadInventorySerialR(ahbq[this.BindingContext[ahbq].Position][FrmMain.picCustomerVendorCode]);
+            LoadInventorySerialR(dvPurchase[this.BindingContext[dvPurchase].Position][FrmMain.picCustomerVendorCode]);
             agyy = 2;
             agxy.pbIsEdit = false;
             ahmk(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
-            ahbg.BringToFront();
+            panelSerial.BringToFront();
             // agzg and agzn hold the current line's unit price and stock code for SaveSerial and
             // SetSerialAppendRow.
-            agzg = (double)agxv[this.BindingContext[agxv].Position][FrmMain.pic_UnitPrice];
-            agzn = agxv[this.BindingContext[agxv].Position][FrmMain.pic_StockCode].ToString();
-            // New rows added to ahdo take this stock code as a default, so they stay inside the
+            agzg = (double)dvPurchaseDetail[this.BindingContext[dvPurchaseDetail].Position][FrmMain.pic_UnitPrice];
+            agzn = dvPurchaseDetail[this.BindingContext[dvPurchaseDetail].Position][FrmMain.pic_StockCode].ToString();
+            // New rows added to dvInventorySerial take this stock code as a default, so they stay inside the
             // filter set on the next line.
-            ahdo.Table.Columns[FrmMain.pic_StockCode].DefaultValue = agzn;
-            ahdo.RowFilter = FrmMain.pic_StockCode + " = '" + agzn.Replace("'", "''") + "'";
+            dvInventorySerial.Table.Columns[FrmMain.pic_StockCode].DefaultValue = agzn;
+            dvInventorySerial.RowFilter = FrmMain.pic_StockCode + " = '" + agzn.Replace("'", "''") + "'";
         }
 
         private void chk_CheckedChanged(object sender, EventArgs e)
@@ -465,8 +465,8 @@ namespace LorveNia
         }
         private void gridViewS_Click(object sender, EventArgs e)
         {
-            this.ahkm.PostEditor();
-            this.ahkm.UpdateTotalSummary();
+            this.gvSerial.PostEditor();
+            this.gvSerial.UpdateTotalSummary();
             this.ahri(sender, e);
         }
         private void gridViewS_CustomRowCellStyle(object sender, RowCellStyleEventArgs e)
@@ -540,8 +540,8 @@ namespace LorveNia
         {
             if (agyc)
             {
-                ahkm.CloseEditor();
-                ahkm.UpdateCurrentRow();
+                gvSerial.CloseEditor();
+                gvSerial.UpdateCurrentRow();
                 agyc = false;
                 GridViewS_Leave();
             }
@@ -559,8 +559,8 @@ namespace LorveNia
             bool lb_InEdit = agyc;
             if (lb_InEdit)
             {
-                ahkm.CloseEditor();
-                ahkm.UpdateCurrentRow();
+                gvSerial.CloseEditor();
+                gvSerial.UpdateCurrentRow();
                 agyc = false;
                 GridViewS_Leave();
             }
@@ -574,29 +574,29 @@ namespace LorveNia
 
                 double ld_Qty = 0;
                 double ld_Rate = 0;
-                // The quantity is the number of serial rows left in ahdo, which is filtered to the
+                // The quantity is the number of serial rows left in dvInventorySerial, which is filtered to the
                 // current stock code in ShowSerialDetail. With ConvertQty the count is turned back
                 // into the line's unit, the reverse of CheckStockTransferQty. Example: 30 serials
                 // at a rate of 12 give 2.5 when piDecimal allows it.
-                ld_Qty = ahdo.Count;
-                int li_Current = this.BindingContext[agxv].Position;
-                if ((bool)agxv[li_Current][FrmMain.pic_ConvertQty])
+                ld_Qty = dvInventorySerial.Count;
+                int li_Current = this.BindingContext[dvPurchaseDetail].Position;
+                if ((bool)dvPurchaseDetail[li_Current][FrmMain.pic_ConvertQty])
                 {
-                    ld_Rate = FrmMain.GetBaseUnit(agxv[li_Current][FrmMain.pic_StockCode].ToString(), agxv[li_Current][FrmMain.pic_UnitCode].ToString());
+                    ld_Rate = FrmMain.GetBaseUnit(dvPurchaseDetail[li_Current][FrmMain.pic_StockCode].ToString(), dvPurchaseDetail[li_Current][FrmMain.pic_UnitCode].ToString());
                     ld_Qty = Convert.ToDouble(Math.Round(Convert.ToDecimal(ld_Qty / ld_Rate), FrmMain.piDecimal, FrmMain.pMRound));
                 }
                 if (ld_Qty != 0)
                 {
                     // The amount uses the unit price captured in agzg when the serial panel was
                     // opened, rounded to piDecimal with pMRound.
-                    agxv[li_Current][FrmMain.pic_Amount] = Math.Round(ld_Qty * agzg, FrmMain.piDecimal, FrmMain.pMRound);
+                    dvPurchaseDetail[li_Current][FrmMain.pic_Amount] = Math.Round(ld_Qty * agzg, FrmMain.piDecimal, FrmMain.pMRound);
                 }
                 else
                 {
-                    agxv[li_Current][FrmMain.pic_Amount] = 0;
+                    dvPurchaseDetail[li_Current][FrmMain.pic_Amount] = 0;
                 }
-                agxv[li_Current][FrmMain.pic_TransferQty] = ld_Qty;
-                agxv[li_Current].EndEdit();
+                dvPurchaseDetail[li_Current][FrmMain.pic_TransferQty] = ld_Qty;
+                dvPurchaseDetail[li_Current].EndEdit();
                 ahob();
             }
             ControlPanel();
@@ -606,16 +606,16 @@ namespace LorveNia
         {
             // Commits the cell being edited so the last typed or scanned serial is in the row
             // before the checks below read it.
-            ahkm.CloseEditor();
-            ahkm.UpdateCurrentRow();
+            gvSerial.CloseEditor();
+            gvSerial.UpdateCurrentRow();
 
             string ls_SerialNo;
             string ls_SerialNoCurrent = "";
-            for (int i = ahdo.Count - 1; i >= 0; i--)
+            for (int i = dvInventorySerial.Count - 1; i >= 0; i--)
             {
                 try
                 {
-                    ls_SerialNo = ahdo[i][FrmMain.pic_SerialNo].ToString().Trim();
+                    ls_SerialNo = dvInventorySerial[i][FrmMain.pic_SerialNo].ToString().Trim();
                 }
                 catch
                 {
@@ -624,9 +624,9 @@ namespace LorveNia
                 // Rows are walked from the end because a deleted row drops out of the view and
                 // shifts the ones after it. A row is kept only when its trimmed serial is
                 // non-blank and Select is true.
-                if (string.IsNullOrEmpty(ls_SerialNo) | !(bool)ahdo[i][FrmMain.pic_Select])
+                if (string.IsNullOrEmpty(ls_SerialNo) | !(bool)dvInventorySerial[i][FrmMain.pic_Select])
                 {
-                    ahdo[i].Delete();
+                    dvInventorySerial[i].Delete();
                 }
             }
 
@@ -635,13 +635,13 @@ namespace LorveNia
             // deletes the second B. Comparison is on trimmed text, so "B " and "B" count as
             // duplicates.
             ls_SerialNo = FrmMain.pszSerialNoStart;
-            ahdo.Sort = FrmMain.pic_SerialNo;
-            for (int i = ahdo.Count - 1; i >= 0; i--)
+            dvInventorySerial.Sort = FrmMain.pic_SerialNo;
+            for (int i = dvInventorySerial.Count - 1; i >= 0; i--)
             {
-                ls_SerialNoCurrent = ahdo[i][FrmMain.pic_SerialNo].ToString().Trim();
+                ls_SerialNoCurrent = dvInventorySerial[i][FrmMain.pic_SerialNo].ToString().Trim();
                 if (ls_SerialNo == ls_SerialNoCurrent)
                 {
-                    ahdo[i].Delete();
+                    dvInventorySerial[i].Delete();
                 }
                 else
                 {
@@ -649,7 +649,7 @@ namespace LorveNia
                 }
             }
             // Clearing the sort puts the remaining rows back in their original order.
-            ahdo.Sort = "";
+            dvInventorySerial.Sort = "";
         }
 
         #endregion
@@ -658,7 +658,7 @@ namespace LorveNia
         {
             // agyy is 0 for this panel and 2 for the serial panel opened in ShowSerialDetail.
             agyy = 0;
-            ahbf.BringToFront();
+            panelMain.BringToFront();
             // While serial changes are pending (agya or agxz), only Save, Restore and Delete stay
             // enabled. Otherwise the toolbar returns to agxs.
             if (agya || agxz)
@@ -670,7 +670,7 @@ namespace LorveNia
                 ahmk(agxs);
             }
 
-            this.ahhs.Focus();
+            this.gvDetail.Focus();
         }
 
         #endregion
@@ -678,41 +678,41 @@ namespace LorveNia
 
         private void GridViewS_Leave()
         {
-            if (ahdo.Count == 0)
+            if (dvInventorySerial.Count == 0)
             {
                 return;
             }
 
-            // agyx is the index of the ahdo row being filled. An unknown serial leaves the row as
+            // agyx is the index of the dvInventorySerial row being filled. An unknown serial leaves the row as
             // it is. The message is shown only when something was actually entered.
-            int li_Find = ahjw.Find(ahdo[agyx][FrmMain.pic_SerialNo]);
+            int li_Find = dvInventorySerial1.Find(dvInventorySerial[agyx][FrmMain.pic_SerialNo]);
             if (li_Find == -1)
             {
-                if (!string.IsNullOrEmpty(ahdo[agyx][FrmMain.pic_SerialNo].ToString()))
+                if (!string.IsNullOrEmpty(dvInventorySerial[agyx][FrmMain.pic_SerialNo].ToString()))
                 {
                     agxx.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Reocord_Founded);
                 }
                 return;
             }
 
-            ahdo[agyx][FrmMain.pic_SerialRefDocNo] = ahjw[li_Find][FrmMain.pic_SerialRefDocNo];
-            ahdo[agyx][FrmMain.pic_LotNo] = ahjw[li_Find][FrmMain.pic_LotNo];
-            ahdo[agyx][FrmMain.pic_WarehouseCode] = ahjw[li_Find][FrmMain.pic_WarehouseCode];
-            ahdo[agyx][FrmMain.pic_ShelfCode] = ahjw[li_Find][FrmMain.pic_ShelfCode];
-            ahdo[agyx][FrmMain.pic_ExpireDate] = ahjw[li_Find][FrmMain.pic_ExpireDate];
-            // A serial found in ahjw is marked selected, so RemoveBlankSerial and the summaries
+            dvInventorySerial[agyx][FrmMain.pic_SerialRefDocNo] = dvInventorySerial1[li_Find][FrmMain.pic_SerialRefDocNo];
+            dvInventorySerial[agyx][FrmMain.pic_LotNo] = dvInventorySerial1[li_Find][FrmMain.pic_LotNo];
+            dvInventorySerial[agyx][FrmMain.pic_WarehouseCode] = dvInventorySerial1[li_Find][FrmMain.pic_WarehouseCode];
+            dvInventorySerial[agyx][FrmMain.pic_ShelfCode] = dvInventorySerial1[li_Find][FrmMain.pic_ShelfCode];
+            dvInventorySerial[agyx][FrmMain.pic_ExpireDate] = dvInventorySerial1[li_Find][FrmMain.pic_ExpireDate];
+            // A serial found in dvInventorySerial1 is marked selected, so RemoveBlankSerial and the summaries
             // count it.
-            ahdo[agyx][FrmMain.pic_Select] = true;
-            ahdo[agyx].EndEdit();
-            ahkm.UpdateCurrentRow();
-            // A blank row is appended and focus moves down into column ahkn, so the next scan
+            dvInventorySerial[agyx][FrmMain.pic_Select] = true;
+            dvInventorySerial[agyx].EndEdit();
+            gvSerial.UpdateCurrentRow();
+            // A blank row is appended and focus moves down into column colSerialNo, so the next scan
             // lands in an empty row.
-            this.BindingContext[ahdo].AddNew();
-            this.BindingContext[ahdo].EndCurrentEdit();
-            ahkl.RefreshDataSource();
-            ahkm.FocusedColumn = ahkn;
-            ahkm.FocusedRowHandle = ahkm.FocusedRowHandle + 1;
-            ahkl.Focus();
+            this.BindingContext[dvInventorySerial].AddNew();
+            this.BindingContext[dvInventorySerial].EndCurrentEdit();
+            gridSerial.RefreshDataSource();
+            gvSerial.FocusedColumn = colSerialNo;
+            gvSerial.FocusedRowHandle = gvSerial.FocusedRowHandle + 1;
+            gridSerial.Focus();
         }
 
         #endregion

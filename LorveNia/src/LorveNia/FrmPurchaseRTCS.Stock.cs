@@ -79,12 +79,12 @@ namespace LorveNia
             agxo.Close();
             // The item's own Pur_Cost_Method wins. An unknown item or an unreadable value falls
             // back to FrmMain.piCost.
-            int iRow = ahbp.Find(sStock_id);
+            int iRow = dvInventory.Find(sStock_id);
             if (iRow != -1)
             {
                 try
                 {
-                    iCostMethod = int.Parse(ahbp[iRow]["Pur_Cost_Method"].ToString().Trim());
+                    iCostMethod = int.Parse(dvInventory[iRow]["Pur_Cost_Method"].ToString().Trim());
                 }
                 catch
                 {
@@ -110,7 +110,7 @@ namespace LorveNia
                 // The log is cleared before Load so rows from an earlier item are not walked
                 // again. When ahec has no rows, nothing is cleared.
                 if (ahec.Count > 0)
-                    ahbu.PurchaseDetailLog.Clear();
+                    dsInventoryData.PurchaseDetailLog.Clear();
                 // Receipt rows are chosen by the first key given. That is the transaction number,
                 // then the transaction sequence (-1 means none), and otherwise every row of the
                 // item.
@@ -134,7 +134,7 @@ namespace LorveNia
                 {
                     // A failed Load is ignored, and the walk below runs on whatever rows are
                     // present.
-                    ahbu.PurchaseDetailLog.Load(agxo);
+                    dsInventoryData.PurchaseDetailLog.Load(agxo);
                 }
                 catch
                 {
@@ -673,12 +673,12 @@ namespace LorveNia
             double dCostingAmount;
             double dQty;
             if (ahec.Count > 0)
-                ahbu.PurchaseDetailLog.Clear();
+                dsInventoryData.PurchaseDetailLog.Clear();
             agwp.Parameters["Transaction_SEQ"].Value = iTrans_SEQ;
             agxo = agwp.ExecuteReader();
             try
             {
-                ahbu.PurchaseDetailLog.Load(agxo);
+                dsInventoryData.PurchaseDetailLog.Load(agxo);
             }
             catch
             {
@@ -847,25 +847,25 @@ namespace LorveNia
             double dSum = 0;
             string sVatAccount;
             DateTime dDate = ahdi.Value.Date;
-            // There is room for ten distinct accounts taken from agxv at first; the arrays grow
+            // There is room for ten distinct accounts taken from dvPurchaseDetail at first; the arrays grow
             // when more are found.
             double[] dAmounts = new double[10];
             string[] sAccounts = new string[10];
             string sRef = ahdu.Text;
             int iLast = -1;
-            for (int i = 0; i < agxv.Count; i++)
+            for (int i = 0; i < dvPurchaseDetail.Count; i++)
             {
                 bool bFound = false;
                 for (int j = 0; j < sAccounts.Length; j++)
                 {
                     // Unused slots are null and a trimmed string never is, so only filled slots
                     // can match. Rows with the same account are summed into one slot.
-                    if (sAccounts[j] == agxv[i][bv.axad(19815)].ToString().Trim())
+                    if (sAccounts[j] == dvPurchaseDetail[i][bv.axad(19815)].ToString().Trim())
                     {
                         bFound = true;
                         try
                         {
-                            dAmounts[j] += (double)agxv[i][bv.axad(63631)];
+                            dAmounts[j] += (double)dvPurchaseDetail[i][bv.axad(63631)];
                         }
                         catch
                         {
@@ -881,11 +881,11 @@ namespace LorveNia
                         Array.Resize(ref sAccounts, sAccounts.Length * 2);
                         Array.Resize(ref dAmounts, dAmounts.Length * 2);
                     }
-                    sAccounts[iLast] = agxv[i][bv.axad(19815)].ToString().Trim();
+                    sAccounts[iLast] = dvPurchaseDetail[i][bv.axad(19815)].ToString().Trim();
                     try
                     {
                         // A new account keeps its slot even when its amount can't be read.
-                        dAmounts[iLast] = (double)agxv[i][bv.axad(63631)];
+                        dAmounts[iLast] = (double)dvPurchaseDetail[i][bv.axad(63631)];
                     }
                     catch
                     {
@@ -915,10 +915,10 @@ namespace LorveNia
             agwl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
             agwl.Parameters[bv.axad(61266)].Value = bv.axad(96524);
             agwl.Parameters[bv.axad(49763)].Value = dDate;
-            // An empty account on agxw falls back to agzq and agzu.
+            // An empty account on agxw falls back to cbZone and agzu.
             if (string.IsNullOrEmpty(sAccount))
             {
-                agwl.Parameters[bv.axad(61259)].Value = agzq;
+                agwl.Parameters[bv.axad(61259)].Value = cbZone;
                 agwl.Parameters[bv.axad(61249)].Value = agzu;
             }
             else
@@ -946,7 +946,7 @@ namespace LorveNia
             // the agzh and agzf lines go out.
             if (!ahes.Checked)
             {
-                // Perpetual posting writes one line per account. Otherwise a single line to agzo
+                // Perpetual posting writes one line per account. Otherwise a single line to cnPurchaseRTC
                 // carries the whole dNet.
                 if (FrmMain.pbPerpetual)
                 {
@@ -955,10 +955,10 @@ namespace LorveNia
                         agwl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
                         agwl.Parameters[bv.axad(61266)].Value = bv.axad(96524);
                         agwl.Parameters[bv.axad(49763)].Value = dDate;
-                        // A blank account on the detail rows falls back to agzw and agzx.
+                        // A blank account on the detail rows falls back to cnFreight and agzx.
                         if (string.IsNullOrEmpty(sAccounts[k]))
                         {
-                            agwl.Parameters[bv.axad(61259)].Value = agzw;
+                            agwl.Parameters[bv.axad(61259)].Value = cnFreight;
                             agwl.Parameters[bv.axad(61249)].Value = agzx;
                         }
                         else
@@ -989,7 +989,7 @@ namespace LorveNia
                     agwl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
                     agwl.Parameters[bv.axad(61266)].Value = bv.axad(96524);
                     agwl.Parameters[bv.axad(49763)].Value = dDate;
-                    agwl.Parameters[bv.axad(61259)].Value = agzo;
+                    agwl.Parameters[bv.axad(61259)].Value = cnPurchaseRTC;
                     agwl.Parameters[bv.axad(61249)].Value = agzs;
                     agwl.Parameters[bv.axad(61311)].Value = sRef;
                     agwl.Parameters[bv.axad(61281)].Value = dSum;
@@ -1009,7 +1009,7 @@ namespace LorveNia
                     }
                 }
             }
-            // agzh is posted only when above zero. It goes to the account on agxw, or to agzr when
+            // agzh is posted only when above zero. It goes to the account on agxw, or to cnTerm when
             // that is blank or can't be read.
             if (agzh > 0.0)
             {
@@ -1026,7 +1026,7 @@ namespace LorveNia
                 }
                 if (string.IsNullOrEmpty(sVatAccount))
                 {
-                    agwl.Parameters[bv.axad(61259)].Value = agzr;
+                    agwl.Parameters[bv.axad(61259)].Value = cnTerm;
                     agwl.Parameters[bv.axad(61249)].Value = agzv;
                 }
                 else
@@ -1051,13 +1051,13 @@ namespace LorveNia
                     LogMessage(ex4.Message);
                 }
             }
-            // agzf is posted only when above zero, and always to agzp.
+            // agzf is posted only when above zero, and always to cbExchangeRate.
             if (agzf > 0.0)
             {
                 agwl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
                 agwl.Parameters[bv.axad(61266)].Value = bv.axad(96524);
                 agwl.Parameters[bv.axad(49763)].Value = dDate;
-                agwl.Parameters[bv.axad(61259)].Value = agzp;
+                agwl.Parameters[bv.axad(61259)].Value = cbExchangeRate;
                 agwl.Parameters[bv.axad(61249)].Value = agzt;
                 agwl.Parameters[bv.axad(61311)].Value = sRef;
                 agwl.Parameters[bv.axad(61281)].Value = agzf;

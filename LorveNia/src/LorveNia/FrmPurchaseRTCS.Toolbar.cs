@@ -130,14 +130,14 @@ namespace LorveNia
                 fReplace.Text = this.ahkz.Text;
                 fReplace.ListBoxLastNumber.DataSource = qq;
                 fReplace.ShowDialog(this);
-                // The chosen number is applied only when agya is set. An empty choice leaves ahbh
+                // The chosen number is applied only when agya is set. An empty choice leaves cboPurchaseNo
                 // unchanged.
                 if (agya)
                 {
                     if (!string.IsNullOrEmpty(fReplace.szNumber))
                     {
-                        ahbh.ResetText();
-                        ahbh.SelectedText = agxx.AddNumber(fReplace.szNumber);
+                        cboPurchaseNo.ResetText();
+                        cboPurchaseNo.SelectedText = agxx.AddNumber(fReplace.szNumber);
                     }
                 }
             }
@@ -165,8 +165,8 @@ namespace LorveNia
                 {
                     if (!string.IsNullOrEmpty(fReplace.szNumber))
                     {
-                        ahbh.ResetText();
-                        ahbh.SelectedText = fReplace.szNumber;
+                        cboPurchaseNo.ResetText();
+                        cboPurchaseNo.SelectedText = fReplace.szNumber;
                     }
                 }
             }
@@ -182,11 +182,11 @@ namespace LorveNia
             this.ahbc.Visible = false;
             agxx.ControlsSizeGet(this, agyt, agys);
             // Select(0, 0) clears the highlighted text these combos keep after focus changes.
-            this.ahbh.Select(0, 0);
-            this.ahdm.Select(0, 0);
-            this.ahea.Select(0, 0);
+            this.cboPurchaseNo.Select(0, 0);
+            this.cboDetailOption.Select(0, 0);
+            this.cboAddressSelect.Select(0, 0);
             this.comboBox12.Select(0, 0);
-            this.ahev.Select(0, 0);
+            this.cboInvRDescription.Select(0, 0);
         }
 
         void tbReport_MouseHover(object sender, EventArgs e)
@@ -200,7 +200,7 @@ namespace LorveNia
             // is shown.
             FrmPurchaseRTCS_VisibleChanged(sender, e);
             ahbc.Visible = true;
-            ahbh.Select();
+            cboPurchaseNo.Select();
         }
 
         protected override void WndProc(ref Message m)
@@ -280,10 +280,10 @@ namespace LorveNia
                 // Non-numeric text leaves the lines as they are.
                 if (double.TryParse(ahcd.Text, out dRate) && System.Math.Round(agze, FrmMain.piDecimalC) != System.Math.Round(dRate, FrmMain.piDecimalC))
                 {
-                    for (int i = 0; i < agxv.Count; i++)
+                    for (int i = 0; i < dvPurchaseDetail.Count; i++)
                     {
-                        agxv[i]["Field01"] = dRate;
-                        agxv[i].EndEdit();
+                        dvPurchaseDetail[i]["Field01"] = dRate;
+                        dvPurchaseDetail[i].EndEdit();
                     }
                     SumValue();
                 }
@@ -294,22 +294,22 @@ namespace LorveNia
 
         void SelectLotNumber()
         {
-            int iPos = BindingContext[agxv].Position;
+            int iPos = BindingContext[dvPurchaseDetail].Position;
             string sReference = "";
             DateTime dExpiryDate = System.DateTime.Today;
             using (FrmLotNumber fDialog = new FrmLotNumber())
             {
                 // seq must hold a boxed int, or the cast throws.
-                fDialog.LoadData(agxv[iPos]["stock_code"].ToString(), (int)agxv[iPos]["seq"]);
+                fDialog.LoadData(dvPurchaseDetail[iPos]["stock_code"].ToString(), (int)dvPurchaseDetail[iPos]["seq"]);
                 fDialog.ShowDialog(this);
                 sReference = fDialog.szReference;
                 dExpiryDate = fDialog.dtExpiryDate;
                 // Lot and expiry are written only when the dialog reports a selection.
                 if (fDialog.bSelect)
                 {
-                    agxv[iPos]["lot_unit_put"] = sReference;
-                    agxv[iPos]["expiry_date"] = dExpiryDate;
-                    agxv[iPos].EndEdit();
+                    dvPurchaseDetail[iPos]["lot_unit_put"] = sReference;
+                    dvPurchaseDetail[iPos]["expiry_date"] = dExpiryDate;
+                    dvPurchaseDetail[iPos].EndEdit();
                     if (!agya && !agxz)
                     {
                         RunNumber();
@@ -321,8 +321,8 @@ namespace LorveNia
         private void GetDataByDate()
         {
             // The round trip through the short date string drops the time of day.
-            System.DateTime dDateBgn = System.DateTime.Parse(ahgu.Value.ToShortDateString());
-            System.DateTime dDateEnd = System.DateTime.Parse(ahgq.Value.ToShortDateString());
+            System.DateTime dDateBgn = System.DateTime.Parse(dtpHistoryFrom.Value.ToShortDateString());
+            System.DateTime dDateEnd = System.DateTime.Parse(dtpHistoryTo.Value.ToShortDateString());
             // The end becomes midnight after the chosen day, so any time on that day falls before
             // it.
             dDateEnd = dDateEnd.AddDays(1);
@@ -330,7 +330,7 @@ namespace LorveNia
             agxh.Parameters["@DateEnd"].Value = dDateEnd;
             try
             {
-                ahbu.PurchaseDetailR.Clear();
+                dsInventoryData.PurchaseDetailR.Clear();
             }
             catch
             {
@@ -342,7 +342,7 @@ namespace LorveNia
             try
             {
                 // A failed load is swallowed and leaves PurchaseDetailR empty.
-                ahbu.PurchaseDetailR.Load(agxh.ExecuteReader());
+                dsInventoryData.PurchaseDetailR.Load(agxh.ExecuteReader());
             }
             catch
             {
@@ -355,13 +355,13 @@ namespace LorveNia
             this.ahlg = "";
             Cursor.Current = Cursors.WaitCursor;
             agvo = new DevExpress.XtraReports.UI.XtraReport();
-            agxx.CreateReport(agvo, int.Parse(this.ahdm.SelectedValue.ToString()));
+            agxx.CreateReport(agvo, int.Parse(this.cboDetailOption.SelectedValue.ToString()));
             // Clone copies only the schema, so the designer sees the fields without any rows.
-            DataTable accpayable000 = this.ahdk.Table.Clone();
+            DataTable accpayable000 = this.dvPOReport.Table.Clone();
             agvo.DataSource = accpayable000;
             ReportDesigner zzz = new ReportDesigner();
-            zzz.iID = int.Parse(this.ahdm.SelectedValue.ToString());
-            zzz.szRepType = ahab;
+            zzz.iID = int.Parse(this.cboDetailOption.SelectedValue.ToString());
+            zzz.szRepType = strAppCode;
             zzz.xrDesignPanel.OpenReport(agvo);
             try
             {
@@ -384,18 +384,18 @@ namespace LorveNia
             {
                 return;
             }
-            if (ahdm.SelectedIndex == -1)
+            if (cboDetailOption.SelectedIndex == -1)
             {
                 return;
             }
             // The combo is pointed at ahae before ahad is cleared, so it is never bound to a list
             // being emptied.
-            ahdm.DataSource = ahae;
+            cboDetailOption.DataSource = ahae;
             ahad.Clear();
-            agxx.SetComboBoxRep(ahab, ahad);
-            ahdm.DataSource = ahad;
+            agxx.SetComboBoxRep(strAppCode, ahad);
+            cboDetailOption.DataSource = ahad;
             // FindString returns -1 when the name is absent, which leaves nothing selected.
-            ahdm.SelectedIndex = ahdm.FindString(reportName);
+            cboDetailOption.SelectedIndex = cboDetailOption.FindString(reportName);
         }
 
         void rtReportDesigner_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e)
@@ -409,35 +409,35 @@ namespace LorveNia
 
         void tbRefresh_Click(object sender, System.EventArgs e)
         {
-            int q = this.BindingContext[ahbr].Position;
+            int q = this.BindingContext[dvVendor].Position;
             // -1 means no return document is current.
             if (q == -1)
             {
                 return;
             }
             // The grids are detached while their tables change and rebound at the end.
-            ahhr.DataSource = null;
-            ahgw.DataSource = null;
+            gridDetail.DataSource = null;
+            gridHistory.DataSource = null;
             Cursor.Current = Cursors.WaitCursor;
-            string u = ahbr[this.BindingContext[ahbr].Position]["DocNo"].ToString();
+            string u = dvVendor[this.BindingContext[dvVendor].Position]["DocNo"].ToString();
             if (agya)
             {
                 try
                 {
-                    ahbu.PurchaseDetail.Clear();
+                    dsInventoryData.PurchaseDetail.Clear();
                 }
                 catch
                 {
                 }
                 // AcceptChanges drops the pending deletions, so cleared rows are not saved.
-                ahbu.PurchaseDetail.AcceptChanges();
+                dsInventoryData.PurchaseDetail.AcceptChanges();
             }
             else
             {
                 // Rows are removed from the end so the remaining indexes stay valid.
-                for (int i = agxv.Count - 1; i >= 0; i--)
+                for (int i = dvPurchaseDetail.Count - 1; i >= 0; i--)
                 {
-                    this.BindingContext[agxv].RemoveAt(i);
+                    this.BindingContext[dvPurchaseDetail].RemoveAt(i);
                 }
             }
             GetData_Processing(u);
@@ -445,7 +445,7 @@ namespace LorveNia
             // is saved and posted.
             if (aher.Checked)
             {
-                AddSelect("", ahbh.Text);
+                AddSelect("", cboPurchaseNo.Text);
                 if (!agya & !agxz)
                 {
                     RunNumber();
@@ -456,8 +456,8 @@ namespace LorveNia
                 SaveData_Processing(u);
             }
             SumValue();
-            ahhr.DataSource = agxv;
-            ahgw.DataSource = ahem;
+            gridDetail.DataSource = dvPurchaseDetail;
+            gridHistory.DataSource = dvPurchaseDetailR;
             Cursor.Current = Cursors.Default;
         }
 
@@ -466,7 +466,7 @@ namespace LorveNia
             agxi.Parameters["DocNo"].Value = docno;
             try
             {
-                ahbu.PurchaseDetailR.Clear();
+                dsInventoryData.PurchaseDetailR.Clear();
             }
             catch
             {
@@ -477,7 +477,7 @@ namespace LorveNia
             }
             try
             {
-                ahbu.PurchaseDetailR.Load(agxi.ExecuteReader());
+                dsInventoryData.PurchaseDetailR.Load(agxi.ExecuteReader());
             }
             catch
             {
@@ -487,30 +487,30 @@ namespace LorveNia
 
         void AddSelect(string getItem0000, string getDocument00000)
         {
-            ahhr.DataSource = null;
+            gridDetail.DataSource = null;
             if (string.IsNullOrEmpty(getItem0000))
             {
-                ahem.RowFilter = "qty <>0";
+                dvPurchaseDetailR.RowFilter = "qty <>0";
             }
             else
             {
                 // Quotes are doubled so a code containing an apostrophe does not break the filter
                 // expression.
-                ahem.RowFilter = "DataSource ='" + getItem0000.Replace("'", "''") + "'";
+                dvPurchaseDetailR.RowFilter = "DataSource ='" + getItem0000.Replace("'", "''") + "'";
             }
-            ahem.Sort = "DocNo ASC";
+            dvPurchaseDetailR.Sort = "DocNo ASC";
             int trackcount = 0;
             double x_amount = 0;
             double dbamount0 = 0;
             double unitprice000 = 0;
-            for (int ssise = 0; ssise < ahem.Count; ssise++)
+            for (int ssise = 0; ssise < dvPurchaseDetailR.Count; ssise++)
             {
-                this.BindingContext[agxv].AddNew();
+                this.BindingContext[dvPurchaseDetail].AddNew();
                 // After AddNew, the position is the index of the new row.
-                trackcount = this.BindingContext[agxv].Position;
+                trackcount = this.BindingContext[dvPurchaseDetail].Position;
                 try
                 {
-                    unitprice000 = (double)ahem[ssise]["UnitPrice"];
+                    unitprice000 = (double)dvPurchaseDetailR[ssise]["UnitPrice"];
                 }
                 catch
                 {
@@ -518,7 +518,7 @@ namespace LorveNia
                 }
                 try
                 {
-                    x_amount = (double)ahem[ssise]["quantity"];
+                    x_amount = (double)dvPurchaseDetailR[ssise]["quantity"];
                 }
                 catch
                 {
@@ -535,38 +535,38 @@ namespace LorveNia
                 {
                     dbamount0 = 0;
                 }
-                agxv[trackcount]["stock_code"] = ahem[ssise]["stock_code"];
-                agxv[trackcount]["Uom"] = "SET";
-                agxv[trackcount]["description"] = ahem[ssise]["description"];
-                agxv[trackcount]["Quantity"] = ahem[ssise]["quantity"];
-                agxv[trackcount]["oc_unit_price"] = ahem[ssise]["oc_unit_price"];
-                agxv[trackcount]["UnitPrice"] = ahem[ssise]["UnitPrice"];
-                agxv[trackcount]["Amount"] = dbamount0;
-                agxv[trackcount]["project_code"] = ahem[ssise]["project_code"];
-                agxv[trackcount]["Aver_Cost"] = ahem[ssise]["Aver_Cost"];
-                agxv[trackcount]["re_job_no"] = ahem[ssise]["re_job_no"];
-                agxv[trackcount]["Field02"] = ahem[ssise]["Field02"];
-                agxv[trackcount]["Field03"] = ahem[ssise]["Field03"];
+                dvPurchaseDetail[trackcount]["stock_code"] = dvPurchaseDetailR[ssise]["stock_code"];
+                dvPurchaseDetail[trackcount]["Uom"] = "SET";
+                dvPurchaseDetail[trackcount]["description"] = dvPurchaseDetailR[ssise]["description"];
+                dvPurchaseDetail[trackcount]["Quantity"] = dvPurchaseDetailR[ssise]["quantity"];
+                dvPurchaseDetail[trackcount]["oc_unit_price"] = dvPurchaseDetailR[ssise]["oc_unit_price"];
+                dvPurchaseDetail[trackcount]["UnitPrice"] = dvPurchaseDetailR[ssise]["UnitPrice"];
+                dvPurchaseDetail[trackcount]["Amount"] = dbamount0;
+                dvPurchaseDetail[trackcount]["project_code"] = dvPurchaseDetailR[ssise]["project_code"];
+                dvPurchaseDetail[trackcount]["Aver_Cost"] = dvPurchaseDetailR[ssise]["Aver_Cost"];
+                dvPurchaseDetail[trackcount]["re_job_no"] = dvPurchaseDetailR[ssise]["re_job_no"];
+                dvPurchaseDetail[trackcount]["Field02"] = dvPurchaseDetailR[ssise]["Field02"];
+                dvPurchaseDetail[trackcount]["Field03"] = dvPurchaseDetailR[ssise]["Field03"];
                 // DataSource takes the target document number, and RecordSource keeps the line's
                 // source.
-                agxv[trackcount]["DataSource"] = getDocument00000;
-                agxv[trackcount]["oc_item_code"] = ahem[ssise]["oc_item_code"];
-                agxv[trackcount]["lot_unit_put"] = ahem[ssise]["lot_unit_put"];
-                agxv[trackcount]["job_no"] = ahem[ssise]["job_no"];
-                agxv[trackcount]["item_no"] = ahem[ssise]["seq"];
-                agxv[trackcount]["RecordSource"] = ahem[ssise]["DataSource"];
-                agxv[trackcount].EndEdit();
+                dvPurchaseDetail[trackcount]["DataSource"] = getDocument00000;
+                dvPurchaseDetail[trackcount]["oc_item_code"] = dvPurchaseDetailR[ssise]["oc_item_code"];
+                dvPurchaseDetail[trackcount]["lot_unit_put"] = dvPurchaseDetailR[ssise]["lot_unit_put"];
+                dvPurchaseDetail[trackcount]["job_no"] = dvPurchaseDetailR[ssise]["job_no"];
+                dvPurchaseDetail[trackcount]["item_no"] = dvPurchaseDetailR[ssise]["seq"];
+                dvPurchaseDetail[trackcount]["RecordSource"] = dvPurchaseDetailR[ssise]["DataSource"];
+                dvPurchaseDetail[trackcount].EndEdit();
             }
-            ahhr.DataSource = agxv;
+            gridDetail.DataSource = dvPurchaseDetail;
         }
 
         void SaveData_Processing(string docno)
         {
             System.Collections.ArrayList lc = new System.Collections.ArrayList();
-            ahem.RowFilter = "";
+            dvPurchaseDetailR.RowFilter = "";
             // Each distinct DataSource over all lines becomes its own document. No sources means
             // an empty transaction is committed.
-            FrmMain.GetDistinct(ahem, "DataSource", lc);
+            FrmMain.GetDistinct(dvPurchaseDetailR, "DataSource", lc);
             string ddd = "";
             string ssl = "";
             string ids = "";
@@ -579,7 +579,7 @@ namespace LorveNia
             FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
             agvy.Transaction = FrmMain.pTransaction;
             agvq.Transaction = FrmMain.pTransaction;
-            ids = ahbh.Text;
+            ids = cboPurchaseNo.Text;
             for (int i = 0; i < lc.Count; i++)
             {
                 ddd = lc[i].ToString();
@@ -587,15 +587,15 @@ namespace LorveNia
                 {
                     // The detail table is emptied per source so each document carries only its own
                     // lines.
-                    ahbu.PurchaseDetail.Clear();
+                    dsInventoryData.PurchaseDetail.Clear();
                 }
                 catch
                 {
                 }
-                ahbu.PurchaseDetail.AcceptChanges();
+                dsInventoryData.PurchaseDetail.AcceptChanges();
                 if (i == 0)
                 {
-                    // The first source keeps the number typed in ahbh. Each later source takes a
+                    // The first source keeps the number typed in cboPurchaseNo. Each later source takes a
                     // fresh number.
                     ssl = ids;
                     CldInfo1(ssl, docno, agzk, false);
@@ -645,7 +645,7 @@ namespace LorveNia
             }
             try
             {
-                ahbu.Purchase.Clear();
+                dsInventoryData.Purchase.Clear();
             }
             catch
             {
@@ -656,15 +656,15 @@ namespace LorveNia
             }
             try
             {
-                ahbu.Purchase.Load(agxj.ExecuteReader());
+                dsInventoryData.Purchase.Load(agxj.ExecuteReader());
             }
             catch
             {
             }
             FrmMain.ConnectionStd.Close();
             // The list is reloaded and the number the user started with is reselected.
-            ahbh.SelectedIndex = ahbh.FindStringExact(ids);
-            ahhr.DataSource = agxv;
+            cboPurchaseNo.SelectedIndex = cboPurchaseNo.FindStringExact(ids);
+            gridDetail.DataSource = dvPurchaseDetail;
             MReports(agxs);
         }
 
