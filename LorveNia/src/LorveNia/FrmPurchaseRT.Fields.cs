@@ -119,8 +119,6 @@ namespace LorveNia
         private int aano;
         private int aanp;
         private int aanq;
-        private int aanr => _FormHeight;
-        private int aans => _FormWidth;
         private int aant;
         private int aanu;
         private int aanv => this.BindingContext[this.aamn].Position;
@@ -445,9 +443,9 @@ namespace LorveNia
         private int bModifyOpt;
         private System.Collections.ArrayList branchAddressCollection = new System.Collections.ArrayList();
         // The combos that Resize (abfj) clears the selection of: where FrmPurchaseRTCS's same step
-        // (FrmPurchaseRTCS.Toolbar.cs:185-189) selects ahdm and ahea, the designer's report list cboDetailOption and
+        // (FrmPurchaseRTCS.Toolbar.cs:185-189) selects the designer's report list cboDetailOption and
         // address list cboAddressSelect, this one selects cboVendor and cboCurrency: the report list aask (at
-        // (540,15), 135 wide, the list .ItemLookup's designReport reads as FrmPurchaseRTCS.Toolbar.cs:357 reads ahdm) and the
+        // (540,15), 135 wide, the list .ItemLookup's designReport reads as FrmPurchaseRTCS.Toolbar.cs:357 reads cboDetailOption) and the
         // address list aasy (at (143,17), 149 wide, as cboAddressSelect).
         private System.Windows.Forms.ComboBox cboCurrency => aasy;
         private System.Windows.Forms.ComboBox cboLocation = new System.Windows.Forms.ComboBox();
@@ -507,7 +505,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cusCommand9 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader dr;
         /// <summary>The data set .Serials's serial steps load (InventorySerial, InventorySerial1): the designer's aaqs, whose
-        /// views aasm and aayu they read, as FrmPurchaseRTCS's twin steps load ahbu (dsInventoryData).</summary>
+        /// views aasm and aayu they read, as FrmPurchaseRTCS's twin steps load dsInventoryData.</summary>
         private dsInventory dsInvenotry => aaqs;
         /// <summary>The button beside the vendor (aast, btnFilter_click) shows one of the two at the same place: the
         /// designer's hidden description box (aass) or the vendor's address list (aasu), as FrmPurchaseRTCS's
@@ -574,7 +572,7 @@ namespace LorveNia
         private GeneralPurpose tableAdapterManager = new GeneralPurpose();
         private string temp_po_no;
         // The number box that the number menu's dialogs write the chosen number into, that Resize and Shown
-        // select: the number combo aaqf, which the menu opens from (FrmPurchaseRTCS's same steps write ahbh,
+        // select: the number combo aaqf, which the menu opens from (FrmPurchaseRTCS's same steps write
         // its number combo cboPurchaseNo).
         private System.Windows.Forms.ComboBox txtDWno => aaqf;
         private System.Windows.Forms.TextBox txtDisComp = new System.Windows.Forms.TextBox();

@@ -395,7 +395,7 @@ namespace LorveNia
             aaza.AppearanceDropDown.Font = (System.Drawing.Font)FrmMain.pfFont; 
             aazc.AppearanceDropDown.Font = (System.Drawing.Font)FrmMain.pfFont;
 
-            if (FrmMain.pbFontChange) { aamr.ControlsSizeSave(this, aans, aanr); }
+            if (FrmMain.pbFontChange) { aamr.ControlsSizeSave(this, _FormWidth, _FormHeight); }
         }
 
         private void FrmPurchaseRT_Activated(object e, System.EventArgs g)

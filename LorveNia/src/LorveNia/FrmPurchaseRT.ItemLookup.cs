@@ -279,7 +279,7 @@ namespace LorveNia
 			{
 				r = FrmMain.GetCellRect(aaxq, ((ColumnView)aaxq).FocusedRowHandle, ((ColumnView)aaxq).FocusedColumn);
 			}
-			aamq.Show(aawm, r);
+			mscPopup.Show(aawm, r);
 		}
 
 		private void dataGridUMComboBox_KeyUp(object sender, KeyEventArgs e)
@@ -294,7 +294,7 @@ namespace LorveNia
 				case (int)System.Windows.Forms.Keys.F4:
 					// F4 closes the popup without setting a unit, and focus always goes back to
 					// the first tab's grid.
-					aamq.Close();
+					mscPopup.Close();
 					((ColumnView)aawn).Focus();
 					break;
 			}
@@ -311,14 +311,14 @@ namespace LorveNia
 			if (i == 0)
 			{
 				((ColumnView)aawn).SetFocusedRowCellValue(aaxc, ((ColumnView)aamp.ory).GetFocusedRowCellValue(aamp.orw));
-				aamq.Close();
+				mscPopup.Close();
 				((ColumnView)aawn).Focus();
 				((ColumnView)aawn).FocusedColumn = aaxc;
 			}
 			else
 			{
 				((ColumnView)aaxq).SetFocusedRowCellValue(aaxw, ((ColumnView)aamp.ory).GetFocusedRowCellValue(aamp.orw));
-				aamq.Close();
+				mscPopup.Close();
 				((ColumnView)aaxq).Focus();
 				((ColumnView)aaxq).FocusedColumn = aaxw;
 			}

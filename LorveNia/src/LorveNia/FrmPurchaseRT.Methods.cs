@@ -123,12 +123,10 @@ namespace LorveNia
         private void Amend_toTable() { AmendToTable(); }
         private void Save_Click(object sender, System.EventArgs e) { SaveRecord(); }
         private LorveNiaEnum.RefreshToolbarText iToolbarText => aamk;
-        private int aanx => miPanel;
         private bool mbFormLoaded => aanb;
         // The editing flag read beside mbModified (aamu): aamt, which the first edit sets and the save clears, as
         // FrmPurchaseRTCS's same steps read agxz beside agya.
         private bool mbReadOnly => aamt;
-        private Popup aamq => mscPopup;
         private string aaor => FrmMain.GetAccountName(aaon);
         private string aaos => FrmMain.GetAccountName(aaoo);
         private string aaot => FrmMain.GetAccountName(aaop);

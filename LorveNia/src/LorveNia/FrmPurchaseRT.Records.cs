@@ -314,8 +314,8 @@ namespace LorveNia
         {
             GeneralPurpose m = aamr;
             FrmPurchaseRT frmPurchaseRT = this;
-            int sizemode = aans;
-            int sizefrm = aanr;
+            int sizemode = _FormWidth;
+            int sizefrm = _FormHeight;
             m.SaveFormState(frmPurchaseRT, sizemode, sizefrm);
             GeneralPurpose g = aamr;
             string AppName = this.Text + " Grid";

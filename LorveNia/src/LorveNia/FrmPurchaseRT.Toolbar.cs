@@ -137,7 +137,7 @@ namespace LorveNia
 					{
 						// Only the values 0, 2 and 3 delete anything. Any other value skips
 						// deletion but still refreshes the toolbar below.
-						switch (this.aanx)
+						switch (this.miPanel)
 						{
 							case 0:
 							{
