@@ -96,14 +96,11 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn colSequence;
         private DevExpress.XtraGrid.Columns.GridColumn colStatus;
         private DevExpress.XtraGrid.Columns.GridColumn colUnit;
-        // The lines' code, quantity and unit columns under .GridEvents's names, at FrmInventoryReq's adcc, adcf and the unit
-        // column: the new line's focus goes to tdh where ProcessItemCode's goes to the code column, the quantity
-        // steps read tdk where OnQtyValidated reads adcf (.12:25 / .GridEvents:409) and the cell drawing tests tdk where
-        // gridView1_CustomDrawCell tests adcf (.11:587 / .GridEvents:114), the unit popup's choice goes to tdp.
-        private DevExpress.XtraGrid.Columns.GridColumn tdh => colCode;
-        private DevExpress.XtraGrid.Columns.GridColumn tdk => colQuantity;
+        // The lines' code, quantity and unit columns stand at FrmInventoryReq's adcc, adcf and the unit
+        // column: the new line's focus goes to colCode where ProcessItemCode's goes to the code column, the quantity
+        // steps read colQuantity where OnQtyValidated reads adcf (.12:25 / .GridEvents:409) and the cell drawing tests colQuantity where
+        // gridView1_CustomDrawCell tests adcf (.11:587 / .GridEvents:114), the unit popup's choice goes to colUnit.
         private DevExpress.XtraGrid.Columns.GridColumn tdm;
-        private DevExpress.XtraGrid.Columns.GridColumn tdp => colUnit;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repApprovalCategory;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repApprovalLocation;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repApprovalProject;
@@ -131,54 +128,37 @@ namespace LorveNia
         // The pieces name some of FrmPurchaseReq.cs's controls under other names; these join them.
         private System.Windows.Forms.HelpProvider helpProvider { get => helpProvider1; set => helpProvider1 = value; }
         private System.Windows.Forms.TabControl tba { get => tabControl1; set => tabControl1 = value; }
-        private DevExpress.XtraTab.XtraTabControl ter { get => xtraTabControl1; set => xtraTabControl1 = value; }
-        private DevExpress.XtraEditors.SplitContainerControl tde { get => splitContainerControl1; set => splitContainerControl1 = value; }
         private AccPanel tch { get => panel1; set => panel1 = value; }
         // The requisition's lines: grid, view and data view, and the position in them.
         private DevExpress.XtraGrid.GridControl GridControl1 { get => dgDetail; set => dgDetail = value; }
-        private DevExpress.XtraGrid.GridControl tdf { get => dgDetail; set => dgDetail = value; }
         private DevExpress.XtraGrid.Views.Grid.GridView gridView6 { get => dgvDetail; set => dgvDetail = value; }
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewDetail { get => dgvDetail; set => dgvDetail = value; }
-        private DevExpress.XtraGrid.Views.Grid.GridView tdg { get => dgvDetail; set => dgvDetail = value; }
         private System.Data.DataView tblHeader2 { get => dvDetailEdit; set => dvDetailEdit = value; }
-        private System.Data.DataView teq { get => dvDetailEdit; set => dvDetailEdit = value; }
-        private int szz { get => detailEditPosition; set => detailEditPosition = value; }
         // The requisitions (headers) and the position in them, kept by dvLookUP_PositionChanged.
         private System.Data.DataView tblHeader { get => dvLookUP; set => dvLookUP = value; }
-        private System.Data.DataView tep { get => dvLookUP; set => dvLookUP = value; }
         // The search page: its period, its two grids and their views.
         private System.Windows.Forms.DateTimePicker dtpFrom { get => dtpStartDate; set => dtpStartDate = value; }
-        private System.Windows.Forms.DateTimePicker tce { get => dtpStartDate; set => dtpStartDate = value; }
         private System.Windows.Forms.DateTimePicker dtpTo { get => dtpEndDate; set => dtpEndDate = value; }
-        private System.Windows.Forms.DateTimePicker tcf { get => dtpEndDate; set => dtpEndDate = value; }
         private DevExpress.XtraGrid.GridControl GridView1 { get => dgBill; set => dgBill = value; }
         private DevExpress.XtraGrid.GridControl GridView2 { get => dgReference; set => dgReference = value; }
-        private DevExpress.XtraGrid.Views.Grid.GridView tcj { get => dgvBill; set => dgvBill = value; }
         private DevExpress.XtraGrid.Views.Grid.GridView tck { get => gridView1; set => gridView1 = value; }
-        private CustomGridView tej { get => gridViewMain; set => gridViewMain = value; }
         // The header's dates: the requisition date and the date it is required by.
         private System.Windows.Forms.DateTimePicker edtDate { get => dtpDate; set => dtpDate = value; }
-        private System.Windows.Forms.DateTimePicker tbm { get => dtpDate; set => dtpDate = value; }
         private System.Windows.Forms.DateTimePicker edtDueDate { get => dateTimePicker1; set => dateTimePicker1 = value; }
         private System.Windows.Forms.DateTimePicker dtpRequired { get => dateTimePicker1; set => dateTimePicker1 = value; }
         private System.Windows.Forms.DateTimePicker tbt { get => dateTimePicker1; set => dateTimePicker1 = value; }
         // The requisition number and the header's lookups.
         private System.Windows.Forms.ComboBox edtNumber { get => cboRequestNo; set => cboRequestNo = value; }
-        private System.Windows.Forms.ComboBox tbd { get => cboRequestNo; set => cboRequestNo = value; }
         private System.Windows.Forms.ComboBox edtDocNo { get => cboRequestNo; set => cboRequestNo = value; }
         private System.Windows.Forms.ComboBox lookupProject { get => cboProject; set => cboProject = value; }
         private System.Windows.Forms.ComboBox lookupRequester { get => cboUserName; set => cboUserName = value; }
         // The report format combo and its lists.
         private System.Windows.Forms.ComboBox cboFormat { get => cboForm; set => cboForm = value; }
-        private System.Windows.Forms.ComboBox tca { get => cboForm; set => cboForm = value; }
         private System.Windows.Forms.ComboBox BarItem { get => cboForm; set => cboForm = value; }
         private System.Windows.Forms.ComboBox BarArrangeKey { get => cboForm; set => cboForm = value; }
-        private System.Windows.Forms.PictureBox tfv { get => picAttach; set => picAttach = value; }
         // The datasets.
         private dsInventory dataSetMain { get => dsInventory; set => dsInventory = value; }
         private dsInventory dsPurchaseReq { get => dsInventory; set => dsInventory = value; }
-        private dsInventory tbl { get => dsInventory; set => dsInventory = value; }
-        private dsInventoryR tds { get => dsInventoryR; set => dsInventoryR = value; }
 
         private void InitializeComponent()
         {
@@ -609,7 +589,7 @@ namespace LorveNia
             // The lines' item lookup on the code column, as FrmInventoryReq's designer sets adfb over adco with its
             // view adfc (the code, name and quantity columns) and wires it to the pieces' lookup steps (Designer.cs:
             // 1038, 1048-1081): its Load sets adfc's font where .FormLoad sets gridViewMain's, its item code step reads adco
-            // where .GridEvents reads tdr, its new-value step reads adfc's search text where .GridEvents reads tej's.
+            // where .GridEvents reads tdr, its new-value step reads adfc's search text where .GridEvents reads gridViewMain's.
             this.colCode.ColumnEdit = this.gridMain;
             this.gridMain.DataSource = this.tdr;
             this.gridMain.DisplayMember = "ProductNum";

@@ -32,8 +32,6 @@ namespace LorveNia
         // descriptions by the code typed (the one code command, 4542), and the last-numbers picker (the recent list,
         // whose date the set-up gives, as FrmPurchaseOrderRG1's ShowLastNumber reads its recent-date selects).
         private OdbcCommand syi => cmdSelectByNo;
-        private OdbcCommand syl => cmdSelectByCode;
-        private OdbcCommand syq => cmdSelectRecent;
         private OdbcDataReader reader, syu, SqlReaderStamp;
 
         private GeneralPurpose gpOC = new GeneralPurpose(), szc = new GeneralPurpose();
@@ -68,16 +66,13 @@ namespace LorveNia
         // The toolbar state the Load sets (.FormLoad toolbarState), which a save, a restore (.Toolbar) and the
         // entry page (.LoadData) go back to.
         private LorveNiaEnum.RefreshToolbarText eDefaultToolbar { get => toolbarState; set => toolbarState = value; }
-        private LorveNiaEnum.RefreshToolbarText syw { get => toolbarState; set => toolbarState = value; }
         // The list is loaded (.FormLoad loaded); .LoadData checks it as szl before reading the lines of the
         // requisition chosen in the list.
         private bool szl { get => loaded; set => loaded = value; }
         // The form's size as the designer gave it (FrmPurchaseReq.cs originalWidth and
-        // originalHeight), which .FormLoad (savedWidth, savedHeight) and .LoadData, .Report (szw, szv) save and read.
+        // originalHeight), which .FormLoad (savedWidth, savedHeight) and .LoadData, .Report (originalWidth, originalHeight) save and read.
         private int savedWidth { get => originalWidth; set => originalWidth = value; }
         private int savedHeight { get => originalHeight; set => originalHeight = value; }
-        private int szw { get => originalWidth; set => originalWidth = value; }
-        private int szv { get => originalHeight; set => originalHeight = value; }
 
 
         // The pieces .LoadData to .GridEvents name the record's states szf (new), szd (modify), sze (serial rows
@@ -98,7 +93,6 @@ namespace LorveNia
             internal DevExpress.XtraGrid.Columns.GridColumn orw { get { return p.colId; } }
         }
         private UMNames sza { get { return new UMNames(popupGrid); } }
-        private Popup szb { get { return popup; } }
         private void FilterPopup_KeyDown(object sender, KeyEventArgs e) { goOnUnitPopupKeyDown(sender, e); }
         private void FilterPopup_DoubleClick(object sender, EventArgs e) { goOnUnitPopupClick(sender, e); }
 
@@ -169,7 +163,7 @@ namespace LorveNia
         // .6:98, is SaveLayoutNow line for line).
         private void SetModified(bool modified) { SaveLayoutNow(modified); }
 
-        // The lines grid opened or closed: .GridEvents's goEnableGrid (tdf), where FrmInventoryReq runs adkx, SetGridEnabled on
+        // The lines grid opened or closed: .GridEvents's goEnableGrid (dgDetail), where FrmInventoryReq runs adkx, SetGridEnabled on
         // its lines grid (Load .2:248/252, AddRecord .4:364, save .4:638, restore and delete .5:655/801); goEnableGrid
         // stands in SetGridEnabled's place in the member order (each before the lines' cell drawing, .GridEvents:91 / .11:568).
         private void SetNavigationEnabled(bool enabled) { goEnableGrid(enabled); }
@@ -181,7 +175,7 @@ namespace LorveNia
 
         // .LoadData's AddDocument: tib by member order (tia RefreshMiscCombo, tib AddDocument), the same signature and the
         // same step (the current line filled from the code typed or scanned; RefreshMiscCombo reads that line's
-        // DocNo). It reads through .LoadData's syl, whose set-up no file gives, as .LoadData's LoadDataRequiement reads syi.
+        // DocNo). It reads through .LoadData's cmdSelectByCode, whose set-up no file gives, as .LoadData's LoadDataRequiement reads syi.
         private void tib(string sItemID) { AddDocument(sItemID); }
 
         // The toolbar of the requisition takes the shared colour step of .Toolbar (RefreshColor).

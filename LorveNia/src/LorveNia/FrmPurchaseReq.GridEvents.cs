@@ -18,20 +18,20 @@ namespace LorveNia
 
         private void goShowUnitPopup()
         {
-            int nRow = this.BindingContext[this.teq].Position;
+            int nRow = this.BindingContext[this.dvDetailEdit].Position;
             if (nRow == -1)
                 return;
 
             // Set items list their own units, the two special line types use the shared tas list,
             // and any other line lists the units for the value in its unit column.
-            bool bIsSet = (bool)this.teq[nRow][bv.axad(53722)];
+            bool bIsSet = (bool)this.dvDetailEdit[nRow][bv.axad(53722)];
             if (bIsSet)
             {
-                string sItemID = this.teq[nRow][bv.axad(4542)].ToString();
+                string sItemID = this.dvDetailEdit[nRow][bv.axad(4542)].ToString();
                 FrmMain.SetDataGridComboUnitSetMany(sItemID, this.tat);
                 this.sza.orv.DataSource = this.tat;
             }
-            else if (this.teq[nRow][bv.axad(33108)].ToString().Trim() == bv.axad(64356) || this.teq[nRow][bv.axad(33108)].ToString().Trim() == bv.axad(33145))
+            else if (this.dvDetailEdit[nRow][bv.axad(33108)].ToString().Trim() == bv.axad(64356) || this.dvDetailEdit[nRow][bv.axad(33108)].ToString().Trim() == bv.axad(33145))
             {
                 this.tia();
                 this.sza.orv.DataSource = this.tas;
@@ -39,13 +39,13 @@ namespace LorveNia
             else
             {
                 this.tau.Clear();
-                FrmMain.SetComboBoxDataUN(this.teq[nRow][bv.axad(18387)].ToString(), this.tau);
+                FrmMain.SetComboBoxDataUN(this.dvDetailEdit[nRow][bv.axad(18387)].ToString(), this.tau);
                 this.sza.orv.DataSource = this.tau;
             }
 
             // The popup is placed over the focused cell so it lines up with the grid.
-            Rectangle rect = FrmMain.GetCellRect(this.tdg, this.tdg.FocusedRowHandle, this.tdg.FocusedColumn);
-            this.szb.Show(this.tdf, rect);
+            Rectangle rect = FrmMain.GetCellRect(this.dgvDetail, this.dgvDetail.FocusedRowHandle, this.dgvDetail.FocusedColumn);
+            this.popup.Show(this.dgDetail, rect);
         }
 
         private void goOnUnitPopupKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -58,8 +58,8 @@ namespace LorveNia
                     this.goSelectUnit();
                     return;
                 case 115: //F4
-                    this.szb.Close();
-                    this.tdg.Focus();
+                    this.popup.Close();
+                    this.dgvDetail.Focus();
                     break;
                 default:
                     break;
@@ -75,10 +75,10 @@ namespace LorveNia
         {
             // The chosen unit is written before the popup closes, while its focused row is still
             // available.
-            this.tdg.SetFocusedRowCellValue(this.tdp, this.sza.ory.GetFocusedRowCellValue(this.sza.orw));
-            this.szb.Close();
-            this.tdg.Focus();
-            this.tdg.FocusedColumn = this.tdp;
+            this.dgvDetail.SetFocusedRowCellValue(this.colUnit, this.sza.ory.GetFocusedRowCellValue(this.sza.orw));
+            this.popup.Close();
+            this.dgvDetail.Focus();
+            this.dgvDetail.FocusedColumn = this.colUnit;
             // tgm runs and szo is set only when neither szf nor szd is set, the same guard used in
             // the other edit handlers.
             if (!this.szf && !this.szd)
@@ -90,7 +90,7 @@ namespace LorveNia
 
         private void goEnableGrid(bool bEnable)
         {
-            this.tdf.Enabled = bEnable;
+            this.dgDetail.Enabled = bEnable;
         }
 
         private void goOnCustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
@@ -101,7 +101,7 @@ namespace LorveNia
             {
                 // If the focused index is invalid, the exception is swallowed and the status stays
                 // empty, so no colour is applied.
-                sStatus = this.teq[this.szz][bv.axad(33108)].ToString();
+                sStatus = this.dvDetailEdit[this.detailEditPosition][bv.axad(33108)].ToString();
             }
             catch
             {
@@ -111,7 +111,7 @@ namespace LorveNia
             // default appearance.
             if (e.RowHandle != view.FocusedRowHandle)
                 return;
-            if (e.Column.Name != this.tdk.Name)
+            if (e.Column.Name != this.colQuantity.Name)
                 return;
 
             if (sStatus == bv.axad(18222))
@@ -150,7 +150,7 @@ namespace LorveNia
             bool bNextLine = false;
             bool bNotFound = true;
 
-            if (this.szz == -1)
+            if (this.detailEditPosition == -1)
                 return;
 
             string sItemID = sCode;
@@ -182,12 +182,12 @@ namespace LorveNia
                 if (nFound != -1)
                     sCode = this.tdr[nFound][bv.axad(4542)].ToString();
                 this.tdr.Sort = sSort;
-                this.teq[this.szz][bv.axad(4542)] = sCode;
-                this.teq[this.szz][bv.axad(17936)] = sLot;
+                this.dvDetailEdit[this.detailEditPosition][bv.axad(4542)] = sCode;
+                this.dvDetailEdit[this.detailEditPosition][bv.axad(17936)] = sLot;
                 // The date was checked above; a scan whose last six characters do not match the
                 // format stops before the row is changed.
-                this.teq[this.szz][bv.axad(17979)] = dDate;
-                this.teq[this.szz].EndEdit();
+                this.dvDetailEdit[this.detailEditPosition][bv.axad(17979)] = dDate;
+                this.dvDetailEdit[this.detailEditPosition].EndEdit();
                 sItemID = sCode;
                 if (FrmMain.pbIsPOSNextLine)
                     bNextLine = true;
@@ -235,25 +235,25 @@ namespace LorveNia
                 this.tib(sItemID);
                 if (!string.IsNullOrEmpty(setDetail.ItemID))
                 {
-                    this.teq[this.szz][bv.axad(18387)] = setDetail.UnitOfMeasure;
-                    this.teq[this.szz].EndEdit();
+                    this.dvDetailEdit[this.detailEditPosition][bv.axad(18387)] = setDetail.UnitOfMeasure;
+                    this.dvDetailEdit[this.detailEditPosition].EndEdit();
                 }
             }
 
             if (bNextLine)
             {
-                this.tdg.UpdateCurrentRow();
+                this.dgvDetail.UpdateCurrentRow();
                 // A new line is added only for structured scans, and only when the POS next-line
                 // option is on. The row handle is moved forward by one so that typing continues on
-                // the fresh line in the tdh column.
-                this.BindingContext[this.teq].AddNew();
-                this.BindingContext[this.teq].EndCurrentEdit();
-                this.tdf.RefreshDataSource();
-                this.tdg.FocusedColumn = this.tdh;
-                this.tdg.FocusedRowHandle = this.tdg.FocusedRowHandle + 1;
-                this.tdf.Focus();
+                // the fresh line in the colCode column.
+                this.BindingContext[this.dvDetailEdit].AddNew();
+                this.BindingContext[this.dvDetailEdit].EndCurrentEdit();
+                this.dgDetail.RefreshDataSource();
+                this.dgvDetail.FocusedColumn = this.colCode;
+                this.dgvDetail.FocusedRowHandle = this.dgvDetail.FocusedRowHandle + 1;
+                this.dgDetail.Focus();
             }
-            this.tdg.Focus();
+            this.dgvDetail.Focus();
         }
 
         private void goOnItemLookUpLeave(object sender, System.EventArgs e)
@@ -276,9 +276,9 @@ namespace LorveNia
             catch
             {
             }
-            this.tdg.PostEditor();
-            this.tdg.CloseEditor();
-            this.tdg.UpdateCurrentRow();
+            this.dgvDetail.PostEditor();
+            this.dgvDetail.CloseEditor();
+            this.dgvDetail.UpdateCurrentRow();
             this.tib(sValue);
             // The key is sent twice, presumably to move focus past the lookup cell and on to the
             // next one.
@@ -309,9 +309,9 @@ namespace LorveNia
 
             if (!string.IsNullOrEmpty(sValue))
             {
-                this.tdg.PostEditor();
-                this.tdg.CloseEditor();
-                this.tdg.UpdateCurrentRow();
+                this.dgvDetail.PostEditor();
+                this.dgvDetail.CloseEditor();
+                this.dgvDetail.UpdateCurrentRow();
                 this.tib(sValue);
                 SendKeys.Send(bv.axad(64415));
                 if (!this.szf && !this.szd)
@@ -366,7 +366,7 @@ namespace LorveNia
                 this.goProcessItemCode(sValue);
                 SendKeys.Send(bv.axad(64415));
             }
-            else if (!string.IsNullOrEmpty(this.tej.SearchText) && !string.IsNullOrEmpty(this.tiv(this.tej.SearchText)))
+            else if (!string.IsNullOrEmpty(this.gridViewMain.SearchText) && !string.IsNullOrEmpty(this.tiv(this.gridViewMain.SearchText)))
             {
                 this.szr = false;
             }
@@ -379,7 +379,7 @@ namespace LorveNia
         private void goOnItemLookUpQueryPopUp(object sender, CancelEventArgs e)
         {
             if (FrmMain.pbIsOnlineInv)
-                this.szc.GetInventoryPIx(this.tbl.Inventory);
+                this.szc.GetInventoryPIx(this.dsInventory.Inventory);
         }
 
         private void goIgnoreEvent(object sender, System.EventArgs e)
@@ -402,7 +402,7 @@ namespace LorveNia
             string sValue = "";
             try
             {
-                sValue = this.tdg.EditingValue.ToString();
+                sValue = this.dgvDetail.EditingValue.ToString();
             }
             catch
             {
@@ -411,20 +411,20 @@ namespace LorveNia
             // that does not parse leaves the quantity at 0, which clears the quantity and the
             // amount below.
             if (string.IsNullOrEmpty(sValue))
-                sValue = this.tdg.GetFocusedRowCellDisplayText(this.tdk);
+                sValue = this.dgvDetail.GetFocusedRowCellDisplayText(this.colQuantity);
 
-            int nRow = this.szz;
+            int nRow = this.detailEditPosition;
             double.TryParse(sValue, out dQty);
             try
             {
-                dPrice = (double)this.teq[nRow].Row[bv.axad(84158)];
+                dPrice = (double)this.dvDetailEdit[nRow].Row[bv.axad(84158)];
             }
             catch
             {
             }
             try
             {
-                dQty2 = (double)this.teq[nRow].Row[bv.axad(16636)];
+                dQty2 = (double)this.dvDetailEdit[nRow].Row[bv.axad(16636)];
             }
             catch
             {
@@ -434,11 +434,11 @@ namespace LorveNia
             {
                 if (nRow != -1)
                 {
-                    this.teq[nRow].Row[bv.axad(16602)] = dQty;
+                    this.dvDetailEdit[nRow].Row[bv.axad(16602)] = dQty;
                     if (dPrice != 0d)
-                        this.teq[nRow].Row[bv.axad(18336)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(dQty * dPrice), FrmMain.piDecimal, FrmMain.pMRound));
+                        this.dvDetailEdit[nRow].Row[bv.axad(18336)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(dQty * dPrice), FrmMain.piDecimal, FrmMain.pMRound));
 
-                    string sType = this.teq[nRow].Row[bv.axad(33108)].ToString().Trim();
+                    string sType = this.dvDetailEdit[nRow].Row[bv.axad(33108)].ToString().Trim();
                     // The alternate quantity is derived only for these two line types, and only
                     // while it is still 0, so a value the user entered is not overwritten. When
                     // the row's unit equals the item's base unit, the quantity is multiplied by
@@ -446,7 +446,7 @@ namespace LorveNia
                     // and 24 other units give 2.
                     if ((sType == bv.axad(64356) || sType == bv.axad(33145)) && dQty2 == 0d)
                     {
-                        int nItem = this.tbi.Find(this.teq[nRow].Row[bv.axad(4542)].ToString());
+                        int nItem = this.tbi.Find(this.dvDetailEdit[nRow].Row[bv.axad(4542)].ToString());
                         if (nItem != -1)
                         {
                             try
@@ -458,10 +458,10 @@ namespace LorveNia
                             }
                             if (dRate != 0d)
                             {
-                                if (this.teq[nRow][bv.axad(18387)].ToString().Trim() == this.tbi[nItem][bv.axad(18387)].ToString().Trim())
-                                    this.teq[nRow].Row[bv.axad(16636)] = Math.Round(dQty * dRate, 5);
+                                if (this.dvDetailEdit[nRow][bv.axad(18387)].ToString().Trim() == this.tbi[nItem][bv.axad(18387)].ToString().Trim())
+                                    this.dvDetailEdit[nRow].Row[bv.axad(16636)] = Math.Round(dQty * dRate, 5);
                                 else
-                                    this.teq[nRow].Row[bv.axad(16636)] = Math.Round(dQty / dRate, 5);
+                                    this.dvDetailEdit[nRow].Row[bv.axad(16636)] = Math.Round(dQty / dRate, 5);
                             }
                         }
                     }
@@ -471,13 +471,13 @@ namespace LorveNia
             {
                 // This branch does not check nRow, so when no row is focused (nRow is -1) the
                 // indexer fails.
-                this.teq[nRow].Row[bv.axad(16602)] = 0;
-                this.teq[nRow].Row[bv.axad(18336)] = 0;
+                this.dvDetailEdit[nRow].Row[bv.axad(16602)] = 0;
+                this.dvDetailEdit[nRow].Row[bv.axad(18336)] = 0;
             }
 
             // When the quantity column is the first visible column, the row is left in edit mode.
-            if (this.tdk.VisibleIndex != 0)
-                this.teq[nRow].EndEdit();
+            if (this.colQuantity.VisibleIndex != 0)
+                this.dvDetailEdit[nRow].EndEdit();
             this.szh = false;
         }
 
@@ -494,26 +494,26 @@ namespace LorveNia
             string sValue = "";
             try
             {
-                sValue = this.tdg.EditingValue.ToString();
+                sValue = this.dgvDetail.EditingValue.ToString();
             }
             catch
             {
             }
             if (string.IsNullOrEmpty(sValue))
-                sValue = this.tdg.GetFocusedRowCellDisplayText(this.tdm);
+                sValue = this.dgvDetail.GetFocusedRowCellDisplayText(this.tdm);
 
-            int nRow = this.szz;
+            int nRow = this.detailEditPosition;
             double.TryParse(sValue, out dQty2);
             try
             {
-                dQty = (double)this.teq[nRow].Row[bv.axad(16602)];
+                dQty = (double)this.dvDetailEdit[nRow].Row[bv.axad(16602)];
             }
             catch
             {
             }
             try
             {
-                dPrice = (double)this.teq[nRow].Row[bv.axad(84158)];
+                dPrice = (double)this.dvDetailEdit[nRow].Row[bv.axad(84158)];
             }
             catch
             {
@@ -524,14 +524,14 @@ namespace LorveNia
             // reset to 0 instead.
             if (dQty2 == 0d || dQty != 0d)
             {
-                this.teq[nRow].Row[bv.axad(16636)] = 0;
+                this.dvDetailEdit[nRow].Row[bv.axad(16636)] = 0;
             }
             else if (nRow != -1)
             {
-                string sType = this.teq[nRow].Row[bv.axad(33108)].ToString().Trim();
+                string sType = this.dvDetailEdit[nRow].Row[bv.axad(33108)].ToString().Trim();
                 if (sType == bv.axad(64356) || sType == bv.axad(33145))
                 {
-                    int nItem = this.tbi.Find(this.teq[nRow].Row[bv.axad(4542)].ToString());
+                    int nItem = this.tbi.Find(this.dvDetailEdit[nRow].Row[bv.axad(4542)].ToString());
                     if (nItem != -1)
                     {
                         try
@@ -543,20 +543,20 @@ namespace LorveNia
                         }
                         if (dRate != 0d)
                         {
-                            if (this.teq[nRow][bv.axad(18387)].ToString().Trim() == this.tbi[nItem][bv.axad(18387)].ToString().Trim())
+                            if (this.dvDetailEdit[nRow][bv.axad(18387)].ToString().Trim() == this.tbi[nItem][bv.axad(18387)].ToString().Trim())
                                 dQty = Math.Round(dQty2 / dRate, 5);
                             else
                                 dQty = Math.Round(dQty2 * dRate, 5);
                         }
-                        this.teq[nRow].Row[bv.axad(16602)] = dQty;
+                        this.dvDetailEdit[nRow].Row[bv.axad(16602)] = dQty;
                         if (dPrice != 0d)
-                            this.teq[nRow].Row[bv.axad(18336)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(dQty * dPrice), FrmMain.piDecimal, FrmMain.pMRound));
+                            this.dvDetailEdit[nRow].Row[bv.axad(18336)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(dQty * dPrice), FrmMain.piDecimal, FrmMain.pMRound));
                     }
                 }
-                this.teq[nRow].Row[bv.axad(16636)] = dQty2;
+                this.dvDetailEdit[nRow].Row[bv.axad(16636)] = dQty2;
             }
 
-            this.teq[nRow].EndEdit();
+            this.dvDetailEdit[nRow].EndEdit();
             this.szh = false;
         }
 

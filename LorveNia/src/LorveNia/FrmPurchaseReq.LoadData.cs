@@ -30,7 +30,7 @@ namespace LorveNia
         private void REPORTINVENTORY_Closing(object sender, CancelEventArgs e)
         {
             szq = true;
-            szc.SaveFormState(this, szw, szv);
+            szc.SaveFormState(this, originalWidth, originalHeight);
             szc.SaveGridSize(Text + bv.axad(71282), szu, szt);
             SaveLayoutNow(true);
             tgw();
@@ -53,9 +53,9 @@ namespace LorveNia
             if (_b)
             {
                 tck.SaveLayoutToRegistry("Software\\" + FrmMain.psTitle + "\\" + Text + tck.Name);
-                tcj.SaveLayoutToRegistry("Software\\" + FrmMain.psTitle + "\\" + Text + tcj.Name);
-                tdg.SaveLayoutToRegistry("Software\\" + FrmMain.psTitle + "\\" + Text + tdg.Name);
-                tej.SaveLayoutToRegistry("Software\\" + FrmMain.psTitle + "\\" + Text + tej.Name);
+                dgvBill.SaveLayoutToRegistry("Software\\" + FrmMain.psTitle + "\\" + Text + dgvBill.Name);
+                dgvDetail.SaveLayoutToRegistry("Software\\" + FrmMain.psTitle + "\\" + Text + dgvDetail.Name);
+                gridViewMain.SaveLayoutToRegistry("Software\\" + FrmMain.psTitle + "\\" + Text + gridViewMain.Name);
             }
             else
             {
@@ -65,14 +65,14 @@ namespace LorveNia
                 tck.SaveLayoutToStream(tgc);
                 tgc.Seek(0, SeekOrigin.Begin);
                 tgd.Seek(0, SeekOrigin.Begin);
-                tcj.SaveLayoutToStream(tgd);
+                dgvBill.SaveLayoutToStream(tgd);
                 tgd.Seek(0, SeekOrigin.Begin);
                 // The registry restore must come after the stream copy; swapping the order would
                 // store the user's layout as the default instead of the designer one.
                 tck.RestoreLayoutFromRegistry("Software\\" + FrmMain.psTitle + "\\" + Text + tck.Name);
-                tcj.RestoreLayoutFromRegistry("Software\\" + FrmMain.psTitle + "\\" + Text + tcj.Name);
-                tdg.RestoreLayoutFromRegistry("Software\\" + FrmMain.psTitle + "\\" + Text + tdg.Name);
-                tej.RestoreLayoutFromRegistry("Software\\" + FrmMain.psTitle + "\\" + Text + tej.Name);
+                dgvBill.RestoreLayoutFromRegistry("Software\\" + FrmMain.psTitle + "\\" + Text + dgvBill.Name);
+                dgvDetail.RestoreLayoutFromRegistry("Software\\" + FrmMain.psTitle + "\\" + Text + dgvDetail.Name);
+                gridViewMain.RestoreLayoutFromRegistry("Software\\" + FrmMain.psTitle + "\\" + Text + gridViewMain.Name);
             }
         }
         /// <summary>
@@ -117,7 +117,7 @@ namespace LorveNia
             tck.RestoreLayoutFromStream(tgc);
             tgc.Seek(0, SeekOrigin.Begin);
             tgd.Seek(0, SeekOrigin.Begin);
-            tcj.RestoreLayoutFromStream(tgd);
+            dgvBill.RestoreLayoutFromStream(tgd);
             tgd.Seek(0, SeekOrigin.Begin);
         }
 
@@ -139,7 +139,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        tgx(syw);
+                        tgx(toolbarState);
                     }
                     break;
                 case 1:
@@ -165,10 +165,10 @@ namespace LorveNia
             switch (iIndex)
             {
                 case 0:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " : " + tep.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " : " + dvLookUP.Count.ToString(FrmMain.pszNumberF);
                     break;
                 case 1:
-                    if (ter.SelectedTabPageIndex == 0)
+                    if (xtraTabControl1.SelectedTabPageIndex == 0)
                     {
                         FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " : " + tcc.Count.ToString(FrmMain.pszNumberF);
                     }
@@ -190,22 +190,22 @@ namespace LorveNia
             szm = false;
             szn = false;
             szo = false;
-            int _iPosition = BindingContext[tep].Position;
+            int _iPosition = BindingContext[dvLookUP].Position;
             if (_iPosition != -1)
             {
                 // Date read failures are ignored, so a record with a null date keeps the pickers'
                 // previous values.
                 try
                 {
-                    tbm.Value = (DateTime)tep[_iPosition][bv.axad(36002)];
-                    tbt.Value = (DateTime)tep[_iPosition]["requestedDate"];
+                    dtpDate.Value = (DateTime)dvLookUP[_iPosition][bv.axad(36002)];
+                    tbt.Value = (DateTime)dvLookUP[_iPosition]["requestedDate"];
                 }
                 catch
                 {
                 }
                 try
                 {
-                    tbl.PurchaseReqDetail.Clear();
+                    dsInventory.PurchaseReqDetail.Clear();
                 }
                 catch
                 {
@@ -219,7 +219,7 @@ namespace LorveNia
                 }
                 try
                 {
-                    tbl.PurchaseReqDetail.Load(syi.ExecuteReader());
+                    dsInventory.PurchaseReqDetail.Load(syi.ExecuteReader());
                 }
                 catch
                 {
@@ -227,13 +227,13 @@ namespace LorveNia
                 FrmMain.ConnectionStd.Close();
                 // AcceptChanges marks the freshly loaded lines as unchanged, so a later save does
                 // not treat them as new rows.
-                if (teq.Count > 0)
+                if (dvDetailEdit.Count > 0)
                 {
-                    teq.Table.AcceptChanges();
-                    teq.Sort = "LineItem";
+                    dvDetailEdit.Table.AcceptChanges();
+                    dvDetailEdit.Sort = "LineItem";
                 }
             }
-            tfv.Visible = szc.CheckAttached(pszRef, "Requisition");
+            picAttach.Visible = szc.CheckAttached(pszRef, "Requisition");
             Cursor.Current = Cursors.Default;
         }
         /// <summary>
@@ -244,9 +244,9 @@ namespace LorveNia
         /// </summary>
         private void LoadDataResults()
         {
-            DateTime _dtb = tce.Value;
+            DateTime _dtb = dtpStartDate.Value;
             DateTime _dtbStart = DateTime.Parse(_dtb.ToShortDateString());
-            DateTime _dte = tcf.Value;
+            DateTime _dte = dtpEndDate.Value;
             DateTime _dteEnd = DateTime.Parse(_dte.ToShortDateString());
             _dteEnd = _dteEnd.AddDays(1);
             syp.Parameters["@Date1"].Value = _dtbStart;
@@ -259,9 +259,9 @@ namespace LorveNia
             // errors between them.
             try
             {
-                tbl.RequisitionDetailR.Clear();
-                tbl.RequisitionR.Clear();
-                tds.PurchaseReqDetail1.Clear();
+                dsInventory.RequisitionDetailR.Clear();
+                dsInventory.RequisitionR.Clear();
+                dsInventoryR.PurchaseReqDetail1.Clear();
             }
             catch
             {
@@ -275,7 +275,7 @@ namespace LorveNia
             // loading.
             try
             {
-                tbl.RequisitionR.Load(syp.ExecuteReader());
+                dsInventory.RequisitionR.Load(syp.ExecuteReader());
             }
             catch
             {
@@ -283,7 +283,7 @@ namespace LorveNia
             }
             try
             {
-                tbl.RequisitionDetailR.Load(syo.ExecuteReader());
+                dsInventory.RequisitionDetailR.Load(syo.ExecuteReader());
             }
             catch
             {
@@ -291,7 +291,7 @@ namespace LorveNia
             }
             try
             {
-                tds.PurchaseReqDetail1.Load(sys.ExecuteReader());
+                dsInventoryR.PurchaseReqDetail1.Load(sys.ExecuteReader());
             }
             catch
             {
@@ -305,9 +305,9 @@ namespace LorveNia
         /// </summary>
         private void purchaseReqBindingSource_CurrentChanged(object sender, EventArgs e)
         {
-            if (szl && tep.Count > 0)
+            if (szl && dvLookUP.Count > 0)
             {
-                LoadDataRequiement(tep[BindingContext[tep].Position]["QuotNo"].ToString().Trim());
+                LoadDataRequiement(dvLookUP[BindingContext[dvLookUP].Position]["QuotNo"].ToString().Trim());
             }
         }
         private void textVchNo_KeyPress(object sender, KeyPressEventArgs e)
@@ -343,11 +343,11 @@ namespace LorveNia
         /// </summary>
         private void SaveVoucherNumber()
         {
-            string _pszVNNow = tbd.Text.Trim();
+            string _pszVNNow = cboRequestNo.Text.Trim();
             if (string.IsNullOrEmpty(_pszVNNow))
             {
                 szc.SendMessageBox(LorveNiaEnum.ErrorMessage.Empty_Code);
-                tbd.Select();
+                cboRequestNo.Select();
                 return;
             }
             if (szc.CheckExisting(55, _pszVNNow) == false)
@@ -357,7 +357,7 @@ namespace LorveNia
                 if (string.IsNullOrEmpty(tab))
                 {
                     tab = _pszVNNow;
-                    syz = (DataRowView)BindingContext[tep].Current;
+                    syz = (DataRowView)BindingContext[dvLookUP].Current;
                     syz.BeginEdit();
                     syz["QuotNo"] = _pszVNNow;
                     syz["requestedBy"] = FrmMain.psEmployee_id;
@@ -375,10 +375,10 @@ namespace LorveNia
                 return;
             }
             szc.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
-            tbd.Select();
+            cboRequestNo.Select();
             tad = szc.AddNumber(tad);
-            tep[taa]["QuotNo"] = tad;
-            BindingContext[tep].Position = taa;
+            dvLookUP[taa]["QuotNo"] = tad;
+            BindingContext[dvLookUP].Position = taa;
             tab = string.Empty;
         }
 
@@ -389,7 +389,7 @@ namespace LorveNia
         /// </summary>
         private bool UpdateVoucherNumber()
         {
-            string _pszVNNow = tbd.Text.Trim();
+            string _pszVNNow = cboRequestNo.Text.Trim();
             while (true)
             {
                 if (szc.CheckExisting(55, _pszVNNow) == false)
@@ -397,7 +397,7 @@ namespace LorveNia
                     if (string.IsNullOrEmpty(tab))
                     {
                         tab = _pszVNNow;
-                        syz = (DataRowView)BindingContext[tep].Current;
+                        syz = (DataRowView)BindingContext[dvLookUP].Current;
                         syz.BeginEdit();
                         syz["QuotNo"] = _pszVNNow;
                         syz.EndEdit();
@@ -415,10 +415,10 @@ namespace LorveNia
                 else
                 {
                     szc.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
-                    tbd.Select();
+                    cboRequestNo.Select();
                     tad = szc.AddNumber(tad);
-                    tep[taa]["QuotNo"] = tad;
-                    BindingContext[tep].Position = taa;
+                    dvLookUP[taa]["QuotNo"] = tad;
+                    BindingContext[dvLookUP].Position = taa;
                     tab = string.Empty;
                     return false;
                 }
@@ -557,9 +557,9 @@ namespace LorveNia
         {
             string _sActive = "";
             string _sDeclare = "";
-            int _iPosition = BindingContext[teq].Position;
+            int _iPosition = BindingContext[dvDetailEdit].Position;
             tbi.RowFilter = "";
-            int _index = tbi.Find(teq[_iPosition]["DocNo"].ToString().Trim());
+            int _index = tbi.Find(dvDetailEdit[_iPosition]["DocNo"].ToString().Trim());
             if (_index != -1)
             {
                 _sActive = tbi[_index]["MiscField1"].ToString().Trim();
@@ -576,7 +576,7 @@ namespace LorveNia
         /// </summary>
         private void AddDocument(string _pszDocNumber)
         {
-            DataRow _r = teq[szz].Row;
+            DataRow _r = dvDetailEdit[detailEditPosition].Row;
             string _pszDocField = "DocNo";
             string _pszDocValue = _pszDocNumber;
             _r[_pszDocField] = _pszDocValue;
@@ -586,8 +586,8 @@ namespace LorveNia
                 OdbcConnection _Conn1 = FrmMain.ConnectionStd;
                 _Conn1.Open();
             }
-            syl.Parameters["DocNo"].Value = _pszDocNumber;
-            syu = syl.ExecuteReader();
+            cmdSelectByCode.Parameters["DocNo"].Value = _pszDocNumber;
+            syu = cmdSelectByCode.ExecuteReader();
             while (syu.Read())
             {
                 try
@@ -596,50 +596,50 @@ namespace LorveNia
                     // the Thai/English option the English text is always used.
                     if (FrmMain.pbIsNoPOSODesc)
                     {
-                        teq[szz].Row["Description"] = syu["Description"];
-                        teq[szz].Row["Description1"] = syu["description"];
+                        dvDetailEdit[detailEditPosition].Row["Description"] = syu["Description"];
+                        dvDetailEdit[detailEditPosition].Row["Description1"] = syu["description"];
                     }
                     else if (FrmMain.pbIsEngThai)
                     {
                         if (FrmMain.psLanguage == "TH")
                         {
-                            teq[szz].Row["Description"] = syu["description_th"];
+                            dvDetailEdit[detailEditPosition].Row["Description"] = syu["description_th"];
                         }
                         else
                         {
-                            teq[szz].Row["Description"] = syu["description_eng"];
+                            dvDetailEdit[detailEditPosition].Row["Description"] = syu["description_eng"];
                         }
                     }
                     else
                     {
-                        teq[szz].Row["Description"] = syu["description_eng"];
+                        dvDetailEdit[detailEditPosition].Row["Description"] = syu["description_eng"];
                     }
-                    teq[szz].Row[bv.axad(16602)] = 1;
-                    teq[szz].Row["Location"] = FrmMain.pszLocation;
+                    dvDetailEdit[detailEditPosition].Row[bv.axad(16602)] = 1;
+                    dvDetailEdit[detailEditPosition].Row["Location"] = FrmMain.pszLocation;
 
                     syu["AccDec"].ToString().Trim();
-                    teq[szz].Row["AccDec"] = syu["AccDec"];
+                    dvDetailEdit[detailEditPosition].Row["AccDec"] = syu["AccDec"];
 
                     try
                     {
-                        teq[szz].Row["MiscField1"] = syu["MiscField5"].ToString();
+                        dvDetailEdit[detailEditPosition].Row["MiscField1"] = syu["MiscField5"].ToString();
                     }
                     catch
                     {
                         MiscTable _misc = new MiscTable();
                         _misc = (MiscTable)tas[0];
-                        teq[szz].Row["MiscField1"] = _misc.Code;
+                        dvDetailEdit[detailEditPosition].Row["MiscField1"] = _misc.Code;
                     }
                     try
                     {
-                        teq[szz].Row[bv.axad(53722)] = (bool)syu[bv.axad(53722)];
+                        dvDetailEdit[detailEditPosition].Row[bv.axad(53722)] = (bool)syu[bv.axad(53722)];
                     }
                     catch
                     {
-                        teq[szz].Row[bv.axad(53722)] = false;
+                        dvDetailEdit[detailEditPosition].Row[bv.axad(53722)] = false;
                     }
 
-                    teq[szz].Row["requestedDate"] = tbt.Value.Date;
+                    dvDetailEdit[detailEditPosition].Row["requestedDate"] = tbt.Value.Date;
 
                 }
                 catch (Exception Err)
@@ -649,9 +649,9 @@ namespace LorveNia
             }
             syu.Close();
             // EndEdit commits the line before the grid refresh so the grid shows the new values.
-            teq[szz].EndEdit();
+            dvDetailEdit[detailEditPosition].EndEdit();
             FrmMain.ConnectionStd.Close();
-            tdf.RefreshDataSource();
+            dgDetail.RefreshDataSource();
         }
 
         /// <summary>
@@ -661,32 +661,32 @@ namespace LorveNia
         private void LoadLastReport()
         {
             string _sLastReport = "";
-            if (tca.Items.Count > 0)
+            if (cboForm.Items.Count > 0)
             {
                 _sLastReport = szc.GetLastReport(Text + "Report");
-                tca.SelectedIndex = tca.FindString(_sLastReport);
-                if (tca.SelectedIndex == -1)
+                cboForm.SelectedIndex = cboForm.FindString(_sLastReport);
+                if (cboForm.SelectedIndex == -1)
                 {
-                    tca.SelectedIndex = 0;
+                    cboForm.SelectedIndex = 0;
                 }
             }
         }
 
         private void PrintReport()
         {
-            if (tca.SelectedIndex == -1)
+            if (cboForm.SelectedIndex == -1)
             {
                 return;
             }
             Cursor.Current = Cursors.WaitCursor;
             // The report is rebuilt only when the selection has changed; otherwise the cached
             // report is used again.
-            if (tge != tca.Text)
+            if (tge != cboForm.Text)
             {
-                tge = tca.Text;
-                szc.SaveLastReport(Text + "Report", tca.Text);
+                tge = cboForm.Text;
+                szc.SaveLastReport(Text + "Report", cboForm.Text);
                 syc = new RepAccount();
-                szc.CreateReport(syc, int.Parse(tca.SelectedValue.ToString()));
+                szc.CreateReport(syc, int.Parse(cboForm.SelectedValue.ToString()));
             }
             // A report tagged "New" binds to the typed dataset member, and any other report binds
             // to the other source. On each branch the data is prepared for whichever tab is
@@ -701,7 +701,7 @@ namespace LorveNia
                 {
                     tih();
                 }
-                syc.DataSource = tds;
+                syc.DataSource = dsInventoryR;
                 syc.DataMember = "PurchaseRequisition2";
             }
             else

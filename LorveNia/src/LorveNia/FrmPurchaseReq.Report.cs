@@ -25,21 +25,21 @@ namespace LorveNia
             cmdMaxline.Parameters.Add(bv.axad(18031), OdbcType.NVarChar, 15);
 
             // This value is replaced by the AddNew position before it is read.
-            int rows = this.teq.Count;
+            int rows = this.dvDetailEdit.Count;
             double totalQuantity = 0.0;
-            if (this.tbl.Tables[bv.axad(58688)].Rows.Count > 0)
+            if (this.dsInventory.Tables[bv.axad(58688)].Rows.Count > 0)
             {
                 try
                 {
                     // Clearing first keeps rows from an earlier print out of this one.
-                    this.tbl.Tables[bv.axad(58688)].Clear();
+                    this.dsInventory.Tables[bv.axad(58688)].Clear();
                 }
                 catch
                 {
                 }
             }
             int page = 1;
-            int lastRow = this.BindingContext[this.tep].Position;
+            int lastRow = this.BindingContext[this.dvLookUP].Position;
             // Runs exactly once, for the current requisition only; the loop form keeps designLoop
             // as the row index used throughout.
             for (int designLoop = lastRow; designLoop <= lastRow; designLoop++)
@@ -47,15 +47,15 @@ namespace LorveNia
                 // AddNew moves the binding position to the new row, so Position gives its index.
                 this.BindingContext[this.tbn].AddNew();
                 rows = this.BindingContext[this.tbn].Position;
-                this.tbn[rows][bv.axad(4345)] = this.tep[designLoop][bv.axad(19073)];
-                this.tbn[rows][bv.axad(4334)] = this.tep[designLoop][bv.axad(36002)];
-                this.tbn[rows][bv.axad(18436)] = FrmMain.GetDescription(this.tep[designLoop][bv.axad(113806)].ToString().Trim(), this.tao);
-                this.tbn[rows][bv.axad(85885)] = FrmMain.GetDescription(this.tep[designLoop][bv.axad(18393)].ToString().Trim(), this.taq);
-                this.tbn[rows][bv.axad(20400)] = FrmMain.GetDescription(this.tep[designLoop][bv.axad(20400)].ToString().Trim(), this.tap);
-                this.tbn[rows][bv.axad(18393)] = FrmMain.GetDescription(this.tep[designLoop][bv.axad(18279)].ToString().Trim(), this.tai);
-                this.tbn[rows][bv.axad(19669)] = this.tep[designLoop][bv.axad(33656)];
-                this.syi.Parameters[bv.axad(19073)].Value = this.tep[designLoop][bv.axad(19073)];
-                cmdMaxline.Parameters[bv.axad(18031)].Value = this.tep[designLoop][bv.axad(19073)];
+                this.tbn[rows][bv.axad(4345)] = this.dvLookUP[designLoop][bv.axad(19073)];
+                this.tbn[rows][bv.axad(4334)] = this.dvLookUP[designLoop][bv.axad(36002)];
+                this.tbn[rows][bv.axad(18436)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(113806)].ToString().Trim(), this.tao);
+                this.tbn[rows][bv.axad(85885)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(18393)].ToString().Trim(), this.taq);
+                this.tbn[rows][bv.axad(20400)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(20400)].ToString().Trim(), this.tap);
+                this.tbn[rows][bv.axad(18393)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(18279)].ToString().Trim(), this.tai);
+                this.tbn[rows][bv.axad(19669)] = this.dvLookUP[designLoop][bv.axad(33656)];
+                this.syi.Parameters[bv.axad(19073)].Value = this.dvLookUP[designLoop][bv.axad(19073)];
+                cmdMaxline.Parameters[bv.axad(18031)].Value = this.dvLookUP[designLoop][bv.axad(19073)];
                 // The scalar is the line count for this requisition and is compared with lineNo to
                 // decide whether a new page is needed; a null or non-numeric result throws here.
                 int maxLine = int.Parse(cmdMaxline.ExecuteScalar().ToString());
@@ -128,12 +128,12 @@ namespace LorveNia
                             page++;
                             this.BindingContext[this.tbn].AddNew();
                             rows = this.BindingContext[this.tbn].Position;
-                            this.tbn[rows][bv.axad(4345)] = this.tep[designLoop][bv.axad(19073)];
-                            this.tbn[rows][bv.axad(4334)] = this.tep[designLoop][bv.axad(36002)];
-                            this.tbn[rows][bv.axad(18436)] = FrmMain.GetDescription(this.tep[designLoop][bv.axad(113806)].ToString().Trim(), this.tao);
-                            this.tbn[rows][bv.axad(85885)] = FrmMain.GetDescription(this.tep[designLoop][bv.axad(18393)].ToString().Trim(), this.taq);
-                            this.tbn[rows][bv.axad(20400)] = FrmMain.GetDescription(this.tep[designLoop][bv.axad(20400)].ToString().Trim(), this.tap);
-                            this.tbn[rows][bv.axad(18393)] = FrmMain.GetDescription(this.tep[designLoop][bv.axad(18279)].ToString().Trim(), this.tai);
+                            this.tbn[rows][bv.axad(4345)] = this.dvLookUP[designLoop][bv.axad(19073)];
+                            this.tbn[rows][bv.axad(4334)] = this.dvLookUP[designLoop][bv.axad(36002)];
+                            this.tbn[rows][bv.axad(18436)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(113806)].ToString().Trim(), this.tao);
+                            this.tbn[rows][bv.axad(85885)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(18393)].ToString().Trim(), this.taq);
+                            this.tbn[rows][bv.axad(20400)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(20400)].ToString().Trim(), this.tap);
+                            this.tbn[rows][bv.axad(18393)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(18279)].ToString().Trim(), this.tai);
                             // Reset to 0 because the column++ below brings it to 1 for the first
                             // line of the new page.
                             column = 0;
@@ -148,9 +148,9 @@ namespace LorveNia
                 // The totals and page number go on the final row, so only the last page carries
                 // them.
                 this.tbn[rows][bv.axad(59236)] = totalQuantity;
-                this.tbn[rows][bv.axad(18120)] = this.tep[designLoop][bv.axad(113893)];
+                this.tbn[rows][bv.axad(18120)] = this.dvLookUP[designLoop][bv.axad(113893)];
                 this.tbn[rows][bv.axad(58857)] = page;
-                this.tbn[rows][bv.axad(58461)] = this.szc.StrNumber(this.tep[designLoop][bv.axad(113893)].ToString().Trim());
+                this.tbn[rows][bv.axad(58461)] = this.szc.StrNumber(this.dvLookUP[designLoop][bv.axad(113893)].ToString().Trim());
                 try
                 {
                     this.tbn[rows].EndEdit();
@@ -173,45 +173,45 @@ namespace LorveNia
         {
             try
             {
-                this.tds.Tables[bv.axad(743180)].Clear();
+                this.dsInventoryR.Tables[bv.axad(743180)].Clear();
             }
             catch
             {
             }
             try
             {
-                this.tds.Tables[bv.axad(743255)].Clear();
+                this.dsInventoryR.Tables[bv.axad(743255)].Clear();
             }
             catch
             {
             }
             this.BindingContext[this.tdt].AddNew();
             int rows = this.BindingContext[this.tdt].Position;
-            int current = this.BindingContext[this.tep].Position;
-            this.tdt[rows][bv.axad(19073)] = this.tep[current][bv.axad(19073)];
-            this.tdt[rows][bv.axad(36002)] = this.tep[current][bv.axad(36002)];
-            this.tdt[rows][bv.axad(16655)] = this.tep[current][bv.axad(16655)];
-            this.tdt[rows][bv.axad(113806)] = FrmMain.GetDescription(this.tep[current][bv.axad(113806)].ToString().Trim(), this.tao);
-            this.tdt[rows][bv.axad(85885)] = FrmMain.GetDescription(this.tep[current][bv.axad(18393)].ToString().Trim(), this.taq);
-            this.tdt[rows][bv.axad(20400)] = FrmMain.GetDescription(this.tep[current][bv.axad(20400)].ToString().Trim(), this.tap);
-            this.tdt[rows][bv.axad(33656)] = this.tep[current][bv.axad(33656)];
-            this.tdt[rows][bv.axad(18279)] = FrmMain.GetDescription(this.tep[current][bv.axad(18279)].ToString().Trim(), this.tai);
+            int current = this.BindingContext[this.dvLookUP].Position;
+            this.tdt[rows][bv.axad(19073)] = this.dvLookUP[current][bv.axad(19073)];
+            this.tdt[rows][bv.axad(36002)] = this.dvLookUP[current][bv.axad(36002)];
+            this.tdt[rows][bv.axad(16655)] = this.dvLookUP[current][bv.axad(16655)];
+            this.tdt[rows][bv.axad(113806)] = FrmMain.GetDescription(this.dvLookUP[current][bv.axad(113806)].ToString().Trim(), this.tao);
+            this.tdt[rows][bv.axad(85885)] = FrmMain.GetDescription(this.dvLookUP[current][bv.axad(18393)].ToString().Trim(), this.taq);
+            this.tdt[rows][bv.axad(20400)] = FrmMain.GetDescription(this.dvLookUP[current][bv.axad(20400)].ToString().Trim(), this.tap);
+            this.tdt[rows][bv.axad(33656)] = this.dvLookUP[current][bv.axad(33656)];
+            this.tdt[rows][bv.axad(18279)] = FrmMain.GetDescription(this.dvLookUP[current][bv.axad(18279)].ToString().Trim(), this.tai);
             this.tdt[rows].EndEdit();
-            for (int index = 0; index < this.teq.Count; index++)
+            for (int index = 0; index < this.dvDetailEdit.Count; index++)
             {
                 this.BindingContext[this.tdu].AddNew();
                 rows = this.BindingContext[this.tdu].Position;
-                this.tdu[rows][bv.axad(19073)] = this.tep[current][bv.axad(19073)];
-                this.tdu[rows][bv.axad(4542)] = this.teq[index][bv.axad(4542)];
-                this.tdu[rows][bv.axad(4525)] = this.teq[index][bv.axad(4525)];
-                string unit = FrmMain.GetDescription(this.teq[index][bv.axad(18387)].ToString().Trim(), this.taw);
+                this.tdu[rows][bv.axad(19073)] = this.dvLookUP[current][bv.axad(19073)];
+                this.tdu[rows][bv.axad(4542)] = this.dvDetailEdit[index][bv.axad(4542)];
+                this.tdu[rows][bv.axad(4525)] = this.dvDetailEdit[index][bv.axad(4525)];
+                string unit = FrmMain.GetDescription(this.dvDetailEdit[index][bv.axad(18387)].ToString().Trim(), this.taw);
                 this.tdu[rows][bv.axad(18387)] = unit;
-                this.tdu[rows][bv.axad(17936)] = this.teq[index][bv.axad(17936)];
-                this.tdu[rows][bv.axad(16655)] = this.teq[index][bv.axad(16655)];
+                this.tdu[rows][bv.axad(17936)] = this.dvDetailEdit[index][bv.axad(17936)];
+                this.tdu[rows][bv.axad(16655)] = this.dvDetailEdit[index][bv.axad(16655)];
                 double quantity;
                 try
                 {
-                    quantity = double.Parse(this.teq[index][bv.axad(16602)].ToString());
+                    quantity = double.Parse(this.dvDetailEdit[index][bv.axad(16602)].ToString());
                 }
                 catch
                 {
@@ -221,8 +221,8 @@ namespace LorveNia
                 // so the report shows a blank cell instead of 0.
                 if (quantity > 0.0)
                 {
-                    this.tdu[rows][bv.axad(16602)] = this.teq[index][bv.axad(16602)];
-                    this.tdu[rows][bv.axad(16636)] = this.teq[index][bv.axad(16636)];
+                    this.tdu[rows][bv.axad(16602)] = this.dvDetailEdit[index][bv.axad(16602)];
+                    this.tdu[rows][bv.axad(16636)] = this.dvDetailEdit[index][bv.axad(16636)];
                 }
                 else
                 {
@@ -240,11 +240,11 @@ namespace LorveNia
         private void LoadReportRowsFromList()
         {
             FrmMain.SetReportLines(this.syc);
-            if (this.tbl.Tables[bv.axad(58688)].Rows.Count > 0)
+            if (this.dsInventory.Tables[bv.axad(58688)].Rows.Count > 0)
             {
                 try
                 {
-                    this.tbl.Tables[bv.axad(58688)].Clear();
+                    this.dsInventory.Tables[bv.axad(58688)].Clear();
                 }
                 catch
                 {
@@ -356,14 +356,14 @@ namespace LorveNia
         {
             try
             {
-                this.tds.Tables[bv.axad(743180)].Clear();
+                this.dsInventoryR.Tables[bv.axad(743180)].Clear();
             }
             catch
             {
             }
             try
             {
-                this.tds.Tables[bv.axad(743255)].Clear();
+                this.dsInventoryR.Tables[bv.axad(743255)].Clear();
             }
             catch
             {
@@ -456,7 +456,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Fills the picker with the values returned by syq; the reader and connection are closed
+        /// Fills the picker with the values returned by cmdSelectRecent; the reader and connection are closed
         /// before the modal dialog opens.
         /// </summary>
         private void ShowLastNumbers()
@@ -466,7 +466,7 @@ namespace LorveNia
             {
                 FrmMain.ConnectionStd.Open();
             }
-            this.syu = this.syq.ExecuteReader();
+            this.syu = this.cmdSelectRecent.ExecuteReader();
             while (this.syu.Read())
             {
                 try
@@ -484,14 +484,14 @@ namespace LorveNia
                 dialog.Text = this.tec.Text;
                 dialog.ListBoxLastNumber.DataSource = numbers;
                 dialog.ShowDialog(this);
-                // The chosen number is copied into tbd only when szf is set and a number was
-                // picked; cancelling leaves tbd unchanged.
+                // The chosen number is copied into cboRequestNo only when szf is set and a number was
+                // picked; cancelling leaves cboRequestNo unchanged.
                 if (this.szf && !string.IsNullOrEmpty(dialog.szNumber))
                 {
-                    this.tbd.ResetText();
+                    this.cboRequestNo.ResetText();
                     // Last-used numbers go through AddNumber, while missing numbers are inserted
                     // unchanged.
-                    this.tbd.SelectedText = this.szc.AddNumber(dialog.szNumber);
+                    this.cboRequestNo.SelectedText = this.szc.AddNumber(dialog.szNumber);
                 }
             }
         }
@@ -515,8 +515,8 @@ namespace LorveNia
                 dialog.ShowDialog(this);
                 if (this.szf && !string.IsNullOrEmpty(dialog.szNumber))
                 {
-                    this.tbd.ResetText();
-                    this.tbd.SelectedText = dialog.szNumber;
+                    this.cboRequestNo.ResetText();
+                    this.cboRequestNo.SelectedText = dialog.szNumber;
                 }
             }
         }
@@ -532,16 +532,16 @@ namespace LorveNia
             // The tab control is hidden while controls are resized and is shown again later,
             // either here or by the delayed thread.
             this.tba.Visible = false;
-            this.szc.ControlsSizeGet(this, this.szw, this.szv);
-            this.szc.SetSplitterLocationS(this.tch.Top + this.tch.Height, this.tde);
+            this.szc.ControlsSizeGet(this, this.originalWidth, this.originalHeight);
+            this.szc.SetSplitterLocationS(this.tch.Top + this.tch.Height, this.splitContainerControl1);
             // Putting each caret at position 0 clears text selections that the resize can leave
             // behind.
-            this.tbd.Select(0, 0);
+            this.cboRequestNo.Select(0, 0);
             this.tbu.Select(0, 0);
             this.tbv.Select(0, 0);
             this.tbw.Select(0, 0);
             this.tbx.Select(0, 0);
-            this.tca.Select(0, 0);
+            this.cboForm.Select(0, 0);
             this.tfx.Select(0, 0);
             this.teg.Select(0, 0);
         }
@@ -555,7 +555,7 @@ namespace LorveNia
         {
             this.Form_Resize(sender, e);
             this.tba.Visible = true;
-            this.tbd.Select();
+            this.cboRequestNo.Select();
         }
 
         protected override void WndProc(ref Message m)
@@ -651,16 +651,16 @@ namespace LorveNia
             Cursor.Current = Cursors.WaitCursor;
             INDataSet dataSet = new INDataSet();
             this.syc = new RepAccount();
-            if (this.tca.SelectedIndex != -1)
+            if (this.cboForm.SelectedIndex != -1)
             {
-                this.szc.CreateReport(this.syc, int.Parse(this.tca.SelectedValue.ToString()));
+                this.szc.CreateReport(this.syc, int.Parse(this.cboForm.SelectedValue.ToString()));
             }
             DataTable table;
             if (this.syc.Tag.ToString() == bv.axad(64388))
             {
-                table = this.tds.Tables[bv.axad(743255)].Clone();
+                table = this.dsInventoryR.Tables[bv.axad(743255)].Clone();
                 dataSet.Tables.Add(table);
-                table = this.tds.Tables[bv.axad(743180)].Clone();
+                table = this.dsInventoryR.Tables[bv.axad(743180)].Clone();
                 dataSet.Tables.Add(table);
                 // The header table is the parent, joined to the detail table on the same key
                 // column; both clones must keep that column or adding the relation throws.
@@ -678,9 +678,9 @@ namespace LorveNia
             }
             ReportDesigner designer = new ReportDesigner();
             // The selected value is parsed only when something is selected, as in the check above.
-            if (this.tca.SelectedIndex != -1)
+            if (this.cboForm.SelectedIndex != -1)
             {
-                designer.iID = int.Parse(this.tca.SelectedValue.ToString());
+                designer.iID = int.Parse(this.cboForm.SelectedValue.ToString());
             }
             designer.szRepType = this.tae;
             designer.xrDesignPanel.OpenReport(this.syc);
@@ -707,11 +707,11 @@ namespace LorveNia
             }
             // The combo is pointed at another source while tag is cleared and refilled, so it
             // never stays bound to a list that is changing.
-            this.tca.DataSource = this.tah;
+            this.cboForm.DataSource = this.tah;
             this.tag.Clear();
             this.szc.SetComboBoxRep(this.tae, this.tag);
-            this.tca.DataSource = this.tag;
-            this.tca.SelectedIndex = this.tca.FindString(reportName);
+            this.cboForm.DataSource = this.tag;
+            this.cboForm.SelectedIndex = this.cboForm.FindString(reportName);
         }
 
         private void ReportButton_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
