@@ -121,7 +121,7 @@ namespace LorveNia
 		}
 
 		// The toolbar's delete runs DeleteRecord on the entry tab and DeleteRecordPosted on the second (.FormLoad:562-588): .Save's two
-		// delete steps, which nothing else calls, by the grids they focus in the first-commit designer: DeleteDetailRow's
+		// delete steps, which nothing else calls, by the grids they focus: DeleteDetailRow's
 		// GridView3 (anpf) is on TabPage1's GridControl2, DeleteMasterRow's GridControl1 (anna, annb) on TabPage2.
 		private void DeleteRecord() { this.DeleteDetailRow(); }
 		private void DeleteRecordPosted() { this.DeleteMasterRow(); }
