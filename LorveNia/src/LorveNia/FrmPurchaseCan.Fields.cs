@@ -10,7 +10,7 @@ namespace LorveNia
         // its two flags are the ones the twin sets there (mmc false, mly true), which the twin's CheckSaveChanges
         // and ResetForm read and reset as .Records's ConfirmSaveChanges and ClearForm do nih and nid (and mlz, nie); its
         // status test is the twin's test of its tab control's page (mof, nkw here) and its confirm label the
-        // twin's mom, label4 in both classes' declaration order (nld here). The save clears IsCanceled where the
+        // twin's mom, label4 (nld here). The save clears IsCanceled where the
         // twin's clears mmc.
         private System.Windows.Forms.Label ConfirmText => this.label4;
         private GeneralPurpose GP = new GeneralPurpose();
@@ -180,8 +180,8 @@ namespace LorveNia
         private int md_Width { get { return this.Iwidth; } }
         private System.Data.Odbc.OdbcCommand nfx = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand nfy = new System.Data.Odbc.OdbcCommand();
-        // The short command names of .Records, .Stock and .Ledger are the OdbcCommandN that .Commands's InitializeCommands sets up, in their
-        // declaration order (nfz = OdbcCommand5, ...): each step fills the parameters InitializeCommands gives the
+        // The short command names of .Records, .Stock and .Ledger are the OdbcCommandN that .Commands's InitializeCommands sets up
+        // (nfz = OdbcCommand5, ...): each step fills the parameters InitializeCommands gives the
         // command (ngg the type-dependent list of OdbcCommand12, nhi/nhj the three of 40/41, ...).
         private System.Data.Odbc.OdbcCommand nfz { get { return this.OdbcCommand5; } }
         private System.Data.Odbc.OdbcCommand nga { get { return this.OdbcCommand6; } }
@@ -284,7 +284,7 @@ namespace LorveNia
         private System.Collections.ArrayList nkt = new System.Collections.ArrayList();
         private System.Collections.ArrayList nku = new System.Collections.ArrayList();
         // The short names from nkw to noo are the controls the class declares (FrmPurchaseCan.cs, tabControl1 to
-        // label32) in their declaration order, leaving out those the pieces name by their own names (groupBox2,
+        // label32), leaving out those the pieces name by their own names (groupBox2,
         // groupBox4, checkBox1, dsInventory1, dsAccount1): nlf falls on dsCommon1, and each name's use
         // fits its place as FrmPurchaseCanPO's same steps (the same Load, LoadLabel and FormatNumbers) show theirs:
         // the Load colours groupBox2, nln, groupBox4 as the twin groupBox2, grpDelivery, groupBox4; nlo, nlr, nlt,
@@ -424,7 +424,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn nqp = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit nqq = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private DevExpress.XtraGrid.Columns.GridColumn nqr = new DevExpress.XtraGrid.Columns.GridColumn();
-        // The list page, in declaration order as the twin's (tabPage3 mtz, splitContainerControl1 mua, dateTimePicker3
+        // The list page, as the twin's (tabPage3 mtz, splitContainerControl1 mua, dateTimePicker3
         // mub, label34 muc, dateTimePicker4 mud, label35 mue): LoadLabel captions the fourth tab page after the
         // other three (nqu) and then the from and to captions (nra, nqy), and the Load puts the from date three
         // months back (nqz) and the to date on the working date (nqx), as the twin's SetValue and LoadLabel do.

@@ -44,8 +44,7 @@ namespace LorveNia
             }
         }
 
-        // nvm is .Ledger's Rollback_Transaction (the short names follow the pieces' member order: nty is
-        // .Records's first method, nut .Stock's first, nvm the seventeenth of .Ledger), which .Stock's catches call.
+        // nvm is .Ledger's Rollback_Transaction, which .Stock's catches call.
         private void nvm(string message) { this.Rollback_Transaction(message); }
 
         private void MessageCommitTransection(string message)
@@ -95,15 +94,14 @@ namespace LorveNia
     {
         private void nug(string documentNo) { this.LoadPurchase(documentNo); }
         private void nuh(string poNo) { this.LoadPurchaseOrder(poNo); }
-        // By the same member order: nwb is .StockOut's GetInventoryExpenseDetail, nvo .Ledger's ListInventory, nvp .Ledger's
+        // nwb is .StockOut's GetInventoryExpenseDetail, nvo .Ledger's ListInventory, nvp .Ledger's
         // RefreshGL, ntp .Cancel's Confirm, nua .Records's ClearForm, nur .Records's ShowMainPanel.
         private void nwb(string documentNo) { this.GetInventoryExpenseDetail(documentNo); }
         private void nvo(string documentNo) { this.ListInventory(documentNo); }
         private void nvp(string documentNo) { this.RefreshGL(documentNo); }
         private void ntp() { this.Confirm(); }
         private void nua() { this.ClearForm(); }
-        // ntq is FrmPurchaseCan.Cancel's FormUpdate, the save (.Cancel's ten methods are nto..ntx, between .Commands's InitializeCommands
-        // and .Records's nty), as FrmSalesInvoiceCan's CheckSaveChanges saves through multibatchsave.
+        // ntq is .Cancel's FormUpdate, the save, as FrmSalesInvoiceCan's CheckSaveChanges saves through multibatchsave.
         private void ntq() { this.FormUpdate(); }
         private void nur() { this.ShowMainPanel(); }
 
