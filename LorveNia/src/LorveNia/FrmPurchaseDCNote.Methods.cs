@@ -52,8 +52,7 @@ namespace LorveNia
         private void TabPage_Paint(object sender, PaintEventArgs e) { this.generalPurpose.PaintTab(sender, e); }
         private void DatePicker_DropDown(object sender, EventArgs e) { this.NoAction(sender, e); }
         // The tab control's Click runs .FieldEvents's tab step (tabControl1_SelectedIndexChanged), as FrmSalesDCNote's designer wires
-        // its zph's Click to zxd, .Save's RefreshButtonStatus by the declaration order (zwz, zxa, zxb, zxc, zxd, zxe, zxf =
-        // SaveRestoreGridLayout ... ClearTotals), the same step line for line.
+        // its zph's Click to zxd, RefreshButtonStatus, the same step line for line.
         private void tabHeaderArea_Click(object sender, EventArgs e) { this.tabControl1_SelectedIndexChanged(sender, e); }
         private void gridViewInvoiceDetail_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { this.GridView_CustomDrawCell(sender, e); }
         private void FrmPurchaseDCNote_Activated(object sender, EventArgs e) { this.RefreshFormState(); }
@@ -67,7 +66,7 @@ namespace LorveNia
         private void menuItemNew_Click(object sender, EventArgs e) { this.Record_Add(); }
         private void menuItemEdit_Click(object sender, EventArgs e) { this.Record_Edit(); }
         private void btnRefresh_Click(object sender, EventArgs e) { this.LoadPurchaseReport(); this.dak(); }
-        // .Journal's click step of the query button (declared after SaveLog, as FrmSalesDCNote's zyv follows zyu).
+        // The query button's click runs .Journal's click step, as FrmSalesDCNote's query button runs zyv.
         private void btnVendorQuery_Click(object sender, EventArgs e) { this.ctlButtonOK_Click(sender, e); }
         private void dataView2_PositionChanged(object sender, EventArgs e) { this.GridViewDocFocusRowChanged(); }
         private void dataView3_PositionChanged(object sender, EventArgs e) { this.GridViewDocFocusRowChanged(); }
