@@ -12,7 +12,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView GridView => aazk;
         private DevExpress.XtraGrid.Columns.GridColumn Item => aazl;
 
-        // A failed save step: .Validation's Show_ErrorMessage, abew by the declaration order (after abev, .Validation's Activated),
+        // A failed save step: .Validation's Show_ErrorMessage (abew),
         // the step FrmSalesRTCS's same save calls at the commit (akpe, RollbackWithMessage) and FrmPurchaseRTCS's
         // UpdateDT at RTLogCost's writes (LogMessage, RollbackWithMessage).
         private void LogEorro(string msg) { Show_ErrorMessage(msg); }
@@ -56,7 +56,7 @@ namespace LorveNia
         private PopParts aamp => _aamp ?? (_aamp = new PopParts { orv = mscPopupContainer.gridPopup, ory = mscPopupContainer.viewPopup, orw = mscPopupContainer.colId, orx = mscPopupContainer.colName });
         /// <summary>The splash form that Load refreshes while it fills the screen and disposes at the end.</summary>
         private FrmSplash aakk = new FrmSplash();
-        /// <summary>Hidden strings of one decompiled piece; like bv.axad they give an empty string.</summary>
+        /// <summary>Hidden strings of one piece; like bv.axad they give an empty string.</summary>
         private static class acs { internal static string S(int id) { return bv.axad(id); } }
         private void abgj(object s, System.EventArgs e) { qtyEdit_EditValueChanged(s, e); }
         private void abgk(object s, System.EventArgs e) { gvPOD_CellValueChanged(s, e); }
