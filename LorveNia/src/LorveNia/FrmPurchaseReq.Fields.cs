@@ -109,9 +109,7 @@ namespace LorveNia
         private void tih() { FillDesignDataFromList(); }                 // .Report: the same from the search page's list
         private void tie() { LoadReportRowsFromDatabase(); }             // .Report: report rows, flat layout, entry page
         private void tig() { LoadReportRowsFromList(); }                 // .Report: the same from the search page's list
-        // .GridEvents: the unit popup. The short names follow the member order (tia RefreshMiscCombo, tid PrintReport, tie-tih .Report's
-        // report rows, tiv FindDescription, tiy-tja .Report's button/key/key-press handlers, tjb .GridEvents's first method), and
-        // the handlers open it as FrmPurchaseOrderRG1's acml/acmm open acmo and FrmPurchaseRT's unitButtonEdit_* showMeasurePopup.
+        // .GridEvents: the unit popup; the handlers open it as FrmPurchaseOrderRG1's acml/acmm open acmo and FrmPurchaseRT's unitButtonEdit_* showMeasurePopup.
         private void tjb() { goShowUnitPopup(); }
         private void reportItem_Click() { PrintReport(); }
         private void FrmPurchaseReq_SizeChanged(object sender, EventArgs e) { ResizeAndFocus(sender, e); } // .Report
@@ -164,8 +162,7 @@ namespace LorveNia
         private void SetModified(bool modified) { SaveLayoutNow(modified); }
 
         // The lines grid opened or closed: .GridEvents's goEnableGrid (dgDetail), where FrmInventoryReq runs adkx, SetGridEnabled on
-        // its lines grid (Load .2:248/252, AddRecord .4:364, save .4:638, restore and delete .5:655/801); goEnableGrid
-        // stands in SetGridEnabled's place in the member order (each before the lines' cell drawing, .GridEvents:91 / .11:568).
+        // its lines grid (Load .2:248/252, AddRecord .4:364, save .4:638, restore and delete .5:655/801).
         private void SetNavigationEnabled(bool enabled) { goEnableGrid(enabled); }
         private void SetEnable(bool enable) { goEnableGrid(enable); }
 
@@ -173,7 +170,7 @@ namespace LorveNia
         // SetLastReport, in that place (FrmInventoryReq.2.cs:258; SetLastReport, .6:778, is LoadLastReport line for line).
         private void UpdateButtons() { LoadLastReport(); }
 
-        // .LoadData's AddDocument: tib by member order (tia RefreshMiscCombo, tib AddDocument), the same signature and the
+        // .LoadData's AddDocument: tib, the same signature and the
         // same step (the current line filled from the code typed or scanned; RefreshMiscCombo reads that line's
         // DocNo). It reads through .LoadData's cmdSelectByCode, whose set-up no file gives, as .LoadData's LoadDataRequiement reads syi.
         private void tib(string sItemID) { AddDocument(sItemID); }
