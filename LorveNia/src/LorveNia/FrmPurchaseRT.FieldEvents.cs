@@ -504,7 +504,7 @@ namespace LorveNia
 			}
 		}
 
-		private void ListCombo_SelectedIndexChanged(object sender, EventArgs e)
+		private void HeaderDate_ValueChanged(object sender, EventArgs e)
 		{
 			if (!this.aamu)
 			{
@@ -516,19 +516,19 @@ namespace LorveNia
 			}
 		}
 
-		private void DatePicker_KeyDown(object sender, KeyEventArgs e)
+		private void HeaderList_KeyDown(object sender, KeyEventArgs e)
 		{
 			Keys keyCode = e.KeyCode;
 			if (keyCode == Keys.Return)
 			{
 				SendKeys.Send(bv.axad(64415));
 			}
-			// aanf is set only by keys or the mouse, so value changes before any user input do not
+			// aanf is set only by keys or the mouse, so selection changes before any user input do not
 			// call abax.
 			this.aanf = true;
 		}
 
-		private void DatePicker_ValueChanged(object sender, EventArgs e)
+		private void HeaderList_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (!this.aamu)
 			{
@@ -540,12 +540,12 @@ namespace LorveNia
 			}
 		}
 
-		private void DatePicker_MouseDown(object sender, MouseEventArgs e)
+		private void HeaderList_MouseDown(object sender, MouseEventArgs e)
 		{
 			this.aanf = true;
 		}
 
-		private void ListCombo_KeyDown(object sender, KeyEventArgs e)
+		private void HeaderDate_KeyDown(object sender, KeyEventArgs e)
 		{
 			Keys keyCode = e.KeyCode;
 			if (keyCode != Keys.Return)
@@ -563,7 +563,7 @@ namespace LorveNia
 			{
 				base.ProcessTabKey(true);
 			}
-			// aand is set only here, so selection changes before any key in the list do not call
+			// aand is set only here, so value changes before any key in the date do not call
 			// abax.
 			this.aand = true;
 		}

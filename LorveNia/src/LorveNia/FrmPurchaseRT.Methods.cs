@@ -40,7 +40,7 @@ namespace LorveNia
         private void TextBox_KeyDown(object s, KeyEventArgs e) { EditField_KeyDown(s, e); }
         private void TextBox_KeyPress(object s, KeyPressEventArgs e) { EditField_KeyPress(s, e); }
         private void abcn(object s, KeyPressEventArgs e) { EditCombo_KeyPress(s, e); }
-        private void ComboBox_MouseDown(object s, MouseEventArgs e) { DatePicker_MouseDown(s, e); }
+        private void ComboBox_MouseDown(object s, MouseEventArgs e) { HeaderList_MouseDown(s, e); }
         private void TabPage_Paint(object s, PaintEventArgs e) { FrmAdmSalesInvoice_PaintTab(s, e); }
         private string abde(string text) { return LookupItem(text); }
         private void abdg() { CalculateTotals(); }
@@ -135,15 +135,15 @@ namespace LorveNia
         // A move in the returns list loads the return (NumberComboBox_Changed, abcb), as FrmSalesRTCS's same hook runs
         // akmr (SaleId_Changed, .7:457, abcb's body line for line); the number list's SelectedIndexChanged is NumberComboBox_SelectedIndexChanged.
         private void OnpositionChangedCM(object sender, System.EventArgs e) { NumberComboBox_Changed(sender, e); }
-        // The designer's list, date and number-list handlers. The bodies' names in .FieldEvents are swapped: the lists
-        // (ComboBox_*) run the DatePicker_* bodies, which use the aanf flag, and the dates (DateTimePicker_*) run the
-        // ListCombo_* bodies, which use the aand flag; abdj runs .PrintData's DocDateChanged. FrmSalesRTCS's lists and
+        // The designer's list, date and number-list handlers: the lists (ComboBox_*) run .FieldEvents's HeaderList_*
+        // bodies, which use the aanf flag, and the dates (DateTimePicker_*) run its HeaderDate_* bodies, which use the
+        // aand flag; abdj runs .PrintData's DocDateChanged. FrmSalesRTCS's lists and
         // dates run ComboBox_KeyDown/_SelectedIndexChanged/_MouseDown and DateValue_KeyDown/OnDateValueChanged with the
         // same flags, and its number list SaleId_Modified (akmt) as NumberComboBox_SelectedIndexChanged here.
         private void NumberComboBox_SelectedIndexChanged(object s, System.EventArgs e) { NumberComboBox_Leave(s, e); }
-        private void ComboBox_KeyDown(object s, KeyEventArgs e) { DatePicker_KeyDown(s, e); }
-        private void ComboBox_SelectedIndexChanged(object s, System.EventArgs e) { DatePicker_ValueChanged(s, e); }
-        private void DateTimePicker_KeyDown(object s, KeyEventArgs e) { ListCombo_KeyDown(s, e); }
+        private void ComboBox_KeyDown(object s, KeyEventArgs e) { HeaderList_KeyDown(s, e); }
+        private void ComboBox_SelectedIndexChanged(object s, System.EventArgs e) { HeaderList_SelectedIndexChanged(s, e); }
+        private void DateTimePicker_KeyDown(object s, KeyEventArgs e) { HeaderDate_KeyDown(s, e); }
         private void abdj(object s, System.EventArgs e) { DocDateChanged(s, e); }
         private void mscPopupContainerQ_KeyDown(object sender, KeyEventArgs e) { dataGridUMComboBox_KeyUp(sender, e); }
         private void mscPopupContainerQ_DoubleClick(object sender, System.EventArgs e) { newItemDataGridUM_Click(sender, e); }
@@ -177,7 +177,7 @@ namespace LorveNia
         private void NumberComboBox_KeyDown(object s, KeyEventArgs e) { txtCi_keyDown(s, e); }
         private void NumberComboBox_MouseDown(object s, MouseEventArgs e) { txtCi_mouseEnter(s, e); }
         private void DateTimePicker_DropDown(object s, System.EventArgs e) { txtCi_enter(s, e); }
-        private void DateTimePicker_ValueChanged(object s, System.EventArgs e) { ListCombo_SelectedIndexChanged(s, e); }
+        private void DateTimePicker_ValueChanged(object s, System.EventArgs e) { HeaderDate_ValueChanged(s, e); }
         private void abdb(object s, System.EventArgs e) { PrintCheckBox_CheckedChanged(s, e); }
         private void abhi(object s, System.EventArgs e) { dgvDetail_grdAccount_TextChanged(s, e); }
         private void abgy(object s, System.EventArgs e) { dgvDetail_grdUnit_TextChanged(s, e); }
