@@ -244,10 +244,8 @@ namespace LorveNia
         /// </summary>
         private void LoadDataResults()
         {
-            DateTime _dtb = dtpStartDate.Value;
-            DateTime _dtbStart = DateTime.Parse(_dtb.ToShortDateString());
-            DateTime _dte = dtpEndDate.Value;
-            DateTime _dteEnd = DateTime.Parse(_dte.ToShortDateString());
+            DateTime _dtbStart = DateTime.Parse(dtpStartDate.Value.ToShortDateString());
+            DateTime _dteEnd = DateTime.Parse(dtpEndDate.Value.ToShortDateString());
             _dteEnd = _dteEnd.AddDays(1);
             syp.Parameters["@Date1"].Value = _dtbStart;
             syp.Parameters["@Date2"].Value = _dteEnd;
@@ -578,13 +576,10 @@ namespace LorveNia
         {
             DataRow _r = dvDetailEdit[detailEditPosition].Row;
             string _pszDocField = "DocNo";
-            string _pszDocValue = _pszDocNumber;
-            _r[_pszDocField] = _pszDocValue;
-            ConnectionState _cs1 = FrmMain.ConnectionStd.State;
-            if (_cs1 == ConnectionState.Closed)
+            _r[_pszDocField] = _pszDocNumber;
+            if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
             {
-                OdbcConnection _Conn1 = FrmMain.ConnectionStd;
-                _Conn1.Open();
+                FrmMain.ConnectionStd.Open();
             }
             cmdSelectByCode.Parameters["DocNo"].Value = _pszDocNumber;
             syu = cmdSelectByCode.ExecuteReader();
