@@ -1135,10 +1135,8 @@ namespace LorveNia
             FrmMain.SetComboBoxData("Unit", unitList);
             repUnitCS.DataSource = unitList;
             repWarehouseCS.DataSource = warehouseList;
-            var _with2 = repUnitCSC;
-            _with2.DataSource = unitList;
-            var _with3 = repWarehouseCSC;
-            _with3.DataSource = warehouseList;
+            repUnitCSC.DataSource = unitList;
+            repWarehouseCSC.DataSource = warehouseList;
             SettingOurCommand();
             savedBackColor = BackColor;
             toolbarState = LorveNiaEnum.RefreshToolbarText.DisableAll;
@@ -1271,8 +1269,7 @@ namespace LorveNia
             GeneralPurpose pObj = generalPurpose;
             var _with1 = this;
             int Paramete1 = initialWidth;
-            int Paramete2 = initialHeight;
-            pObj.SaveFormState(_with1, Paramete1, Paramete2);
+            pObj.SaveFormState(_with1, Paramete1, initialHeight);
             this.FormSetting(true);
             FrmMain.pbMenu = true;
             FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionPurchaseCSRTA2;
@@ -1331,8 +1328,7 @@ namespace LorveNia
         {
             var dxMenuItem = sender as DevExpress.Utils.Menu.DXMenuItem;
             var gridViewGroupPanelMenu = dxMenuItem.Tag;
-            int tabSelectedIndex = tabMain.SelectedIndex;
-            switch (tabSelectedIndex)
+            switch (tabMain.SelectedIndex)
             {
                 case 0:
                     layoutCS.Seek(0L, System.IO.SeekOrigin.Begin);
@@ -1429,8 +1425,7 @@ namespace LorveNia
 
         private void FrmPurchaseRTCSC_Move(object sender, System.EventArgs e)
         {
-            bool pbIsMaxSnapShot = FrmMain.pbIsMaximized;
-            if (pbIsMaxSnapShot == true)
+            if (FrmMain.pbIsMaximized == true)
             {
                 if (isMoving)
                     return;
@@ -1556,8 +1551,7 @@ namespace LorveNia
         
         private void PageChangeEvent()
         {
-            int intPageIndex = tabMain.SelectedIndex;
-            switch (intPageIndex)
+            switch (tabMain.SelectedIndex)
             {
                 case 0:
                     FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + dvTaxDataR.Count.ToString(FrmMain.pszNumberF);
