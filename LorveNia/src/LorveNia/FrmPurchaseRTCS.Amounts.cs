@@ -334,8 +334,7 @@ namespace LorveNia
         {
             if (cboDetailOption.SelectedIndex == -1)
                 return;
-            Cursor lCursor = Cursors.WaitCursor;
-            Cursor.Current = lCursor;
+            Cursor.Current = Cursors.WaitCursor;
             // ahlg holds the name of the last built report, so the layout is rebuilt only when the
             // selection changes. Saving it here makes it the default for SelectLastReport.
             if (ahlg != cboDetailOption.Text)

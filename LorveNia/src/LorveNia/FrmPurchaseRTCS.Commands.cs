@@ -27,15 +27,9 @@ namespace LorveNia
             // Every command shares FrmMain.ConnectionStd, so each sees the others' uncommitted
             // work on it. While a local transaction is open on that connection, a command's
             // Transaction property must be set to it before execution, or the command throws.
-            OdbcCommand insertDetailCommand = this.cmdInsertInvoiceDetail;
-            OdbcConnection insertDetailConnection = FrmMain.ConnectionStd;
-            insertDetailCommand.Connection = insertDetailConnection;
-            OdbcCommand replaceDetailCommand = this.cmdReplaceInvoiceDetail;
-            OdbcConnection replaceDetailConnection = FrmMain.ConnectionStd;
-            replaceDetailCommand.Connection = replaceDetailConnection;
-            OdbcCommand deleteDetailCommand = this.cmdDeleteInvoiceDetail;
-            OdbcConnection deleteDetailConnection = FrmMain.ConnectionStd;
-            deleteDetailCommand.Connection = deleteDetailConnection;
+            this.cmdInsertInvoiceDetail.Connection = FrmMain.ConnectionStd;
+            this.cmdReplaceInvoiceDetail.Connection = FrmMain.ConnectionStd;
+            this.cmdDeleteInvoiceDetail.Connection = FrmMain.ConnectionStd;
             this.cmdVendorControlAccount.Connection = FrmMain.ConnectionStd;
             this.cmdStockAccountByDescription.Connection = FrmMain.ConnectionStd;
             this.cmdJournalMonth.Connection = FrmMain.ConnectionStd;

@@ -537,8 +537,7 @@ namespace LorveNia
         private void FrmPurchaseRTCS_VisibleChanged(object sender, System.EventArgs e)
         {
             RefreshFormLayout(sender, e);
-            Boolean blValue = this.pbIsMaximized;
-            if (blValue && !FrmMain.pbIsMaximized)
+            if (this.pbIsMaximized && !FrmMain.pbIsMaximized)
             {
                 this.pbIsMaximized = false;
                 FormSizeChanged(sender, e);

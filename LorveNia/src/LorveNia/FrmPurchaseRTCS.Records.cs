@@ -203,8 +203,7 @@ public partial class FrmPurchaseRTCS: MDIForm {
    private void DeleteSerialRow(){
 		this.trackChanges=false;
         gvSerial.Focus();
-        int k=gvSerial.FocusedRowHandle;
-        gvSerial.SelectRow(k);
+        gvSerial.SelectRow(gvSerial.FocusedRowHandle);
         this.BindingContext[dvSerial].RemoveAt(this.BindingContext[dvSerial].Position);
         gvSerial.Focus();
 		if (dvSerial.Count >0)
@@ -217,8 +216,7 @@ public partial class FrmPurchaseRTCS: MDIForm {
    private void DeleteInventoryCsRow(){
 		this.trackChanges=false;
         gvInventoryCs.Focus();
-        int g=gvInventoryCs.FocusedRowHandle;
-        gvInventoryCs.SelectRow(g);
+        gvInventoryCs.SelectRow(gvInventoryCs.FocusedRowHandle);
         this.BindingContext[dvInventoryCs].RemoveAt(this.BindingContext[dvInventoryCs].Position);
         gvInventoryCs.Focus();
 		if (dvInventoryCs.Count >0)

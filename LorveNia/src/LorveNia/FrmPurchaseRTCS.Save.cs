@@ -188,8 +188,7 @@ namespace LorveNia
         {
             if (ahla) return;
             if (!agyh) return;
-            int oldRecord = dvPurchase.Count;
-            if (oldRecord == 0)
+            if (dvPurchase.Count == 0)
             {
                 agxx.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Record_Found);
                 System.Windows.Forms.DialogResult returnThis = agxx.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new);

@@ -556,8 +556,7 @@ namespace LorveNia
 
         private void gridViewS_MouseUp(object sender, EventArgs e)
         {
-            bool lb_InEdit = agyc;
-            if (lb_InEdit)
+            if (agyc)
             {
                 gvSerial.CloseEditor();
                 gvSerial.UpdateCurrentRow();

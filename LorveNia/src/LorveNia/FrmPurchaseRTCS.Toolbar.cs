@@ -105,8 +105,7 @@ namespace LorveNia
             System.Collections.ArrayList qq = new System.Collections.ArrayList();
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
             {
-                OdbcConnection cn = FrmMain.ConnectionStd;
-                cn.Open();
+                FrmMain.ConnectionStd.Open();
             }
             // Each row's first column is trimmed and listed. Rows that throw while being read are
             // dropped.
