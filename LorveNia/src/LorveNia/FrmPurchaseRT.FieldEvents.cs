@@ -242,8 +242,7 @@ namespace LorveNia
 
 		private void NumberComboBox_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char keyChar = e.KeyChar;
-			if (keyChar == '\r')
+			if (e.KeyChar == '\r')
 			{
 				base.ProcessTabKey(true);
 			}

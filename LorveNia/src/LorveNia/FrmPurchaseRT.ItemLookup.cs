@@ -20,8 +20,7 @@ namespace LorveNia
 			// 3rd to the 5th loads rows from the 3rd 00:00 up to, but not including, the 6th
 			// 00:00.
 			DateTime DFrom = System.DateTime.Parse(dFrom.ToShortDateString());
-			DateTime dTo = aats.Value;
-			DateTime DTo = DateTime.Parse(dTo.ToShortDateString());
+			DateTime DTo = DateTime.Parse(aats.Value.ToShortDateString());
 			DTo = DTo.AddDays(1);
 			aame.Parameters[bv.axad(17551)].Value = DFrom;
 			aame.Parameters[bv.axad(17541)].Value = DTo;
@@ -120,8 +119,7 @@ namespace LorveNia
 			PODataSet dsPO = new PODataSet();
 			aakl = new XtraReport();
 			GeneralPurpose oGeneralPurpose = aamr;
-			XtraReport oXtraReport = aakl;
-			oGeneralPurpose.CreateReport(oXtraReport, (int.Parse(aask.SelectedValue.ToString())));
+			oGeneralPurpose.CreateReport(aakl, (int.Parse(aask.SelectedValue.ToString())));
 			DataTable dt;
 			if (aakl.Tag.ToString() == bv.axad(64388))
 			{
@@ -168,8 +166,7 @@ namespace LorveNia
 
 		private void resetReportList(string szNewName)
 		{
-			int iTabIndex = aaqa.SelectedIndex;
-			if (iTabIndex == 0)
+			if (aaqa.SelectedIndex == 0)
 			{
 				int iCbRLIndex = aask.SelectedIndex;
 				int iRow = -1;
@@ -307,8 +304,7 @@ namespace LorveNia
 
 		private void setMeasure()
 		{
-			int i = aawl.SelectedTabPageIndex;
-			if (i == 0)
+			if (aawl.SelectedTabPageIndex == 0)
 			{
 				((ColumnView)aawn).SetFocusedRowCellValue(aaxc, ((ColumnView)aamp.ory).GetFocusedRowCellValue(aamp.orw));
 				mscPopup.Close();

@@ -392,8 +392,7 @@ namespace LorveNia
         }
         private void DataNotFull()
         {
-            XtraReport rpt = aakl;
-            FrmMain.SetReportLines(rpt);
+            FrmMain.SetReportLines(aakl);
             string lsWord1 = FrmMain.GetWord(bv.axad(47438));
             string lsWord2 = FrmMain.GetWord(bv.axad(47424));
             string lsDesc = "";

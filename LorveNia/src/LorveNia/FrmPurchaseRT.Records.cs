@@ -315,13 +315,11 @@ namespace LorveNia
             GeneralPurpose m = aamr;
             FrmPurchaseRT frmPurchaseRT = this;
             int sizemode = _FormWidth;
-            int sizefrm = _FormHeight;
-            m.SaveFormState(frmPurchaseRT, sizemode, sizefrm);
+            m.SaveFormState(frmPurchaseRT, sizemode, _FormHeight);
             GeneralPurpose g = aamr;
             string AppName = this.Text + " Grid";
             int Fontsize = aanp;
-            int ColumnCount = aano;
-            g.SaveGridSize(AppName, Fontsize, ColumnCount);
+            g.SaveGridSize(AppName, Fontsize, aano);
             bool Cancel;
             Cancel = true;
             this.SaveGridLayouts(Cancel);

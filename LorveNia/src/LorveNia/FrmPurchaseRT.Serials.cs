@@ -540,11 +540,9 @@ namespace LorveNia
                 }
 
                 OdbcParameter com = comInventory.Parameters["DocNo"];
-                String docNoVal = docNo;
-                com.Value = docNoVal;
+                com.Value = docNo;
 
-                System.Data.ConnectionState InventoryState = FrmMain.ConnectionStd.State;
-                if (InventoryState == ConnectionState.Closed)
+                if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                 {
                     FrmMain.ConnectionStd.Open();
                 }

@@ -267,8 +267,7 @@ namespace LorveNia
             bModifyOpt = 3;
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.AddDetail);
 
-            AccPanel MP = this.pnlMat;
-            MP.BringToFront();
+            this.pnlMat.BringToFront();
 
             //insert one row
             temp_po_no = mdsMas[this.BindingContext[mdsMas].Position]["po_no"].ToString().Trim();
