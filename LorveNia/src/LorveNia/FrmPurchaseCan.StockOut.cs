@@ -300,8 +300,7 @@ namespace LorveNia
 		}
 		private void btRefresh_Click(Object eventSender, System.EventArgs eventArgs)
 		{
-			System.Windows.Forms.Cursor CursorInProgress = Cursors.WaitCursor;
-			Cursor.Current = CursorInProgress;
+			Cursor.Current = Cursors.WaitCursor;
 			Refreshs();
 			Cursor.Current = Cursors.Default;
 		}
@@ -311,8 +310,7 @@ namespace LorveNia
 			// Round-tripping through the short date string drops the time of day, so the range
 			// starts at midnight.
 			DateTime ldt = DateTime.Parse(dtpFromDate.ToShortDateString());
-			DateTime loc = dtpDateTo1.Value;
-			DateTime rs = DateTime.Parse(loc.ToShortDateString());
+			DateTime rs = DateTime.Parse(dtpDateTo1.Value.ToShortDateString());
 			// Adding a day makes the until date exclusive and covers the whole last day; e.g. 1 to
 			// 5 queries from midnight of the 1st up to midnight of the 6th.
 			rs = rs.AddDays(1);
@@ -361,8 +359,7 @@ namespace LorveNia
 		}
 		private void GetInventoryExpenseDetail(string sRefCode)
 		{
-			DevExpress.XtraGrid.GridControl gridIESub = grIESub;
-			gridIESub.DataSource = null;
+			grIESub.DataSource = null;
 			try
 			{
 			if (dvIESub.Count > 0)
