@@ -679,8 +679,7 @@ namespace LorveNia
             {
                 GridView grdLocalC = gvDetail;
                 grdLocalC.Focus();
-                int liIndex = grdLocalC.FocusedRowHandle;
-                grdLocalC.SelectRow(liIndex);
+                grdLocalC.SelectRow(grdLocalC.FocusedRowHandle);
                 BindingContext[dvDetail].RemoveAt(BindingContext[dvDetail].Position);
                 Record_Edit();
 

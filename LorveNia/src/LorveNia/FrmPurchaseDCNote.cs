@@ -432,8 +432,7 @@ namespace LorveNia
 					break;
 				}
 			}
-			bool result = base.ProcessCmdKey(ref msg, keyData);
-			return result;
+			return base.ProcessCmdKey(ref msg, keyData);
 		}
 		/// <summary>
 		/// The two memory streams are created in the constructor and owned by this form, so they
