@@ -2995,8 +2995,7 @@ namespace LorveNia
             // Keep these three lines matched with the constructor, which sets the same options
             // from the initial check state.
             PivotGridOptionsChartDataSource aa = pivotGridControl1.OptionsChartDataSource;
-            bool b = chkReverse.Checked;
-            aa.ProvideDataByColumns = b;
+            aa.ProvideDataByColumns = chkReverse.Checked;
             pivotGridControl1.OptionsChartDataSource.ProvideColumnGrandTotals = chkReverse.Checked;
             pivotGridControl1.OptionsChartDataSource.ProvideRowGrandTotals = !chkReverse.Checked;
         }
