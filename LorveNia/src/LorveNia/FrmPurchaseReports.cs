@@ -874,8 +874,7 @@ namespace LorveNia
          // without loading data.
          DataTable dtTemp = bsiItem.Table.Clone();
 
-         DataTableCollection dtCol = dsTemp.Tables;
-         dtCol.Add(dtTemp);
+         dsTemp.Tables.Add(dtTemp);
 
          repInventory.DataSource = dsTemp;
          repInventory.DataMember = dtTemp.TableName;
