@@ -167,7 +167,7 @@ namespace LorveNia
 		private DateTimePicker dtpDate { get { return DateP; } }
 		private DbCommand oleDbCmd1;
 		private RepositoryItemLookUpEdit repositoryItemLookUpEditAvailableProject = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditTaxCode = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditTerms = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditAvailableProject1 = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditPriceCategory = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditAccount = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditFiscalYear = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditSalesID = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditType = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditBusinessTitle = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditBusinessTitle1 = new RepositoryItemLookUpEdit();
-		private bool anjh, anjj, anje, anjd, anjg, blnToolbarToggle, blnShow, blnPrint, anji, blnRec, blnEdit;
+		private bool saveSucceeded, anjj, anje, anjd, anjg, blnToolbarToggle, blnShow, blnPrint, anji, blnRec, blnEdit;
 		private DbDataReader aniw;
 		private DataRowView anjb;
 		// The save's commands (SaveData and its steps): no file sets them up.

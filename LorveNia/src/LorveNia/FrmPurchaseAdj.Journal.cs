@@ -293,7 +293,7 @@ namespace LorveNia
                 anio.Parameters[StringTable.Get(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (anjh)
+                    if (saveSucceeded)
                     {
                         anio.ExecuteNonQuery();
                     }
@@ -344,7 +344,7 @@ namespace LorveNia
             }
 
             // A period of 0 means the order date lies outside the accounting periods. Clearing
-            // anjh then skips all later writes, and no balance is touched. Otherwise the column
+            // saveSucceeded then skips all later writes, and no balance is touched. Otherwise the column
             // name is the prefix plus the number, e.g. period 3 gives prefix + "3".
             int iPeriod = FrmMain.GetAccountPeriod(DateP.Value);
             string sPeriodField;
@@ -355,7 +355,7 @@ namespace LorveNia
             else
             {
                 anjc.SendMessageBox(ErrorMessage.Order_date_is_out_of_the_accounting_period);
-                anjh = false;
+                saveSucceeded = false;
                 return;
             }
 
@@ -426,7 +426,7 @@ namespace LorveNia
                 anip.Parameters[StringTable.Get(36886)].Value = iRecId;
                 try
                 {
-                    if (anjh)
+                    if (saveSucceeded)
                     {
                         anip.ExecuteNonQuery();
                     }
@@ -463,9 +463,9 @@ namespace LorveNia
 
         private void AbortChanges(string message)
         {
-            // Clears anjh first so callers skip their remaining writes. Rollback errors, such as a
+            // Clears saveSucceeded first so callers skip their remaining writes. Rollback errors, such as a
             // transaction that is already rolled back, are ignored so the message is still shown.
-            anjh = false;
+            saveSucceeded = false;
             try
             {
                 FrmMain.pTransaction.Rollback();

@@ -15,13 +15,13 @@ namespace LorveNia
         #region [SaveData]
 
         /// <summary>
-        /// anjh is the success flag for the whole save. Each step runs only while it stays true.
+        /// saveSucceeded is the success flag for the whole save. Each step runs only while it stays true.
         /// Commit happens only if it survives; otherwise the current master row's changes are
         /// rejected.
         /// </summary>
         private void SaveData()
         {
-            anjh = true;
+            saveSucceeded = true;
 
             // DataView.Find searches by the Sort key and ignores filtered-out rows. The filter is
             // cleared and the sort set so UpdateProductCost can find any product.
@@ -87,7 +87,7 @@ namespace LorveNia
             else
                 TextRef1.Text = TextRef1.Text + " : " + TextAdjNbr.Text;
 
-            if (anjh)
+            if (saveSucceeded)
                 SaveCommand();
 
             anio.Transaction = FrmMain.pTransaction;
@@ -95,18 +95,18 @@ namespace LorveNia
 
             // The steps run in this order on the one transaction opened above. InsertSalesInvoice
             // may already roll it back through UpdateProductCost.
-            if (anjh)
+            if (saveSucceeded)
                 InsertSalesInvoice();
-            if (anjh)
+            if (saveSucceeded)
                 DeleteSalesInvoice();
-            if (anjh)
+            if (saveSucceeded)
                 InsertLNWDetail();
-            if (anjh)
+            if (saveSucceeded)
                 PostJournalEntries();
-            if (anjh && FrmMain.pbIsUpdateAC)
+            if (saveSucceeded && FrmMain.pbIsUpdateAC)
                 UpdateAccountBalances();
 
-            if (anjh)
+            if (saveSucceeded)
             {
                 try
                 {
@@ -129,7 +129,7 @@ namespace LorveNia
             anna.DataSource = dvPurchaseEx;
 
             // Only a successful save clears the three tables and resets the change flags.
-            if (anjh)
+            if (saveSucceeded)
             {
                 try { dvPurchase.Table.Clear(); }
                 catch { }
@@ -204,10 +204,10 @@ namespace LorveNia
                 aniu.Parameters[bv.axad(49854)].Value = ComboBoxVendID.Text;
                 aniu.Parameters[bv.axad(4542)].Value = dvPurchaseDetail[i][bv.axad(4542)];
 
-                // A failed row is reported and the loop goes on. anjh is not changed here.
+                // A failed row is reported and the loop goes on. saveSucceeded is not changed here.
                 try
                 {
-                    if (anjh)
+                    if (saveSucceeded)
                         aniu.ExecuteNonQuery();
                 }
                 catch (Exception ex)
@@ -290,7 +290,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (anjh)
+                    if (saveSucceeded)
                         anir.ExecuteNonQuery();
                 }
                 catch (Exception ex)
@@ -325,7 +325,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (anjh)
+                    if (saveSucceeded)
                         anic.ExecuteNonQuery();
                 }
                 catch (Exception ex)
@@ -360,7 +360,7 @@ namespace LorveNia
                 }
 
                 // Rows with a zero or unreadable amount leave the product cost untouched.
-                if (amount != 0 && anjh)
+                if (amount != 0 && saveSucceeded)
                 {
                     UpdateProductCost(amount, dvPurchaseEx[i][bv.axad(4542)].ToString());
                 }
@@ -416,12 +416,12 @@ namespace LorveNia
             }
             aniw.Close();
 
-            // No matching row: anjh goes false and the transaction is rolled back here. Later
-            // steps in SaveData and the execute below are all gated on anjh, so nothing more runs
+            // No matching row: saveSucceeded goes false and the transaction is rolled back here. Later
+            // steps in SaveData and the execute below are all gated on saveSucceeded, so nothing more runs
             // on the ended transaction.
             if (rowId == -1)
             {
-                anjh = false;
+                saveSucceeded = false;
                 FrmMain.pTransaction.Rollback();
                 MessageBox.Show(FrmMain.GetWord(bv.axad(98884)) + bv.axad(59194) + productId + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
@@ -471,7 +471,7 @@ namespace LorveNia
 
             try
             {
-                if (anjh)
+                if (saveSucceeded)
                     anij.ExecuteNonQuery();
             }
             catch (Exception ex)
