@@ -20,8 +20,8 @@ namespace LorveNia
         private bool IsCanceled { get { return this.nih; } set { this.nih = value; } }
         private bool IsConfirming { get { return this.nid; } set { this.nid = value; } }
         private bool IsFirst;
-        // The .Cancel piece's name of the save's go-on flag, which the other pieces call nig.
-        private bool IsSavingToSP { get { return this.nig; } set { this.nig = value; } }
+        // The .Cancel piece's name of the save's go-on flag, which the other pieces call saveSucceeded.
+        private bool IsSavingToSP { get { return this.saveSucceeded; } set { this.saveSucceeded = value; } }
         private bool IsViewOnly;
         private GeneralPurpose LorveNiaMessageBox = new GeneralPurpose();
         private System.Data.Odbc.OdbcCommand OdbcCommand1 = new System.Data.Odbc.OdbcCommand();
@@ -166,8 +166,8 @@ namespace LorveNia
         private System.Data.DataView dvViewExp = new System.Data.DataView();
         private DevExpress.XtraGrid.GridControl grIESub = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraGrid.GridControl grdItems { get { return this.noq; } }
-        // .StockOut's name of the save's go-on flag (nig): its writes run only while it is set, its failures clear it.
-        private bool iAdd { get { return this.nig; } set { this.nig = value; } }
+        // .StockOut's name of the save's go-on flag (saveSucceeded): its writes run only while it is set, its failures clear it.
+        private bool iAdd { get { return this.saveSucceeded; } set { this.saveSucceeded = value; } }
         // .Cancel's save searches it by the line's item (4542) for the item's unit, as the twin's save searches mox,
         // the one item view its cost steps also search: .Stock's nlg.
         private System.Data.DataView itemSearchView { get { return this.nlg; } }
@@ -222,7 +222,7 @@ namespace LorveNia
         private GeneralPurpose nic = new GeneralPurpose();
         private bool nid;
         private bool nie;
-        private bool nig;
+        private bool saveSucceeded;
         private bool nih;
         private bool nii;
         private bool nij;

@@ -58,7 +58,7 @@ namespace LorveNia
                 ngj.Parameters[@"siSupId"].Value = sDcN;
                 ngj.Parameters[@"iVoucherId"].Value = VoucherId;
                 try {
-                    if (nig == true){
+                    if (saveSucceeded == true){
                         ngj.ExecuteNonQuery();}
                 } catch (Exception E) {Rollback_Transaction(E.Message);}
                 return;
@@ -75,7 +75,7 @@ namespace LorveNia
             ngi.Parameters[@"sDocNo"].Value = sParentItemCodeId;
             ngi.Parameters[@"siSupId"].Value = sDcN;
             try {
-                if (nig == true){
+                if (saveSucceeded == true){
                     ngi.ExecuteNonQuery();}
             } catch (Exception E) {Rollback_Transaction(E.Message);}
         }
@@ -127,7 +127,7 @@ namespace LorveNia
             nho.Parameters[@"mCashAmt"].Value = nle.Text;
             try
             {
-                if (nig == true)
+                if (saveSucceeded == true)
                 {
                     nho.ExecuteNonQuery();
                 }
@@ -299,7 +299,7 @@ namespace LorveNia
                 ngl.Parameters[@"sParentItemCodeId"].Value = nod[i].Row[@"sParentItemCodeId"];
                 ngl.Parameters[@"iDateUser"].Value = FrmMain.pdTimeStamp;
                 try {
-                    if (nig == true)
+                    if (saveSucceeded == true)
                     {
                         ngl.ExecuteNonQuery();
                     }
@@ -313,7 +313,7 @@ namespace LorveNia
             {
                 nhu.Parameters[@"iVoucherId"].Value = nod[i].Row[@"iVoucherId"];
                 try {
-                    if (nig == true)
+                    if (saveSucceeded == true)
                     {
                         nhu.ExecuteNonQuery();
                     }
@@ -376,7 +376,7 @@ namespace LorveNia
             }
             ngm.Parameters[@"iDateUser"].Value = FrmMain.pdTimeStamp;
             ngm.Parameters[@"iVoucherId"].Value = VoucherId;
-            try{if (nig == true){ngm.ExecuteNonQuery();}}
+            try{if (saveSucceeded == true){ngm.ExecuteNonQuery();}}
             catch (Exception E){Rollback_Transaction(E.Message);}
         }
 
@@ -387,7 +387,7 @@ namespace LorveNia
             ngx.Parameters[@"bitLatest_Version"].Value = true;
             ngx.Parameters[@"iDateUser"].Value = FrmMain.pdTimeStamp;
             ngx.Parameters[@"iVoucherId"].Value = nia[@"iVoucherId"];
-            try{ if (nig == true){ngx.ExecuteNonQuery();}}
+            try{ if (saveSucceeded == true){ngx.ExecuteNonQuery();}}
             catch (Exception E){Rollback_Transaction(E.Message);}
         }
 
@@ -398,7 +398,7 @@ namespace LorveNia
             {
                 ngz.Parameters[@"iDateUser"].Value = FrmMain.pdTimeStamp;
                 ngz.Parameters[@"iVoucherId"].Value = nhz[i][@"iVoucherId"];
-                try{ if (nig == true){ngz.ExecuteNonQuery();}}
+                try{ if (saveSucceeded == true){ngz.ExecuteNonQuery();}}
                 catch (Exception E) { Rollback_Transaction(E.Message);}
             }
         }
@@ -474,7 +474,7 @@ namespace LorveNia
                             nha.Parameters[@"mReceiveAmt"].Value = UsedAmt;
                             nha.Parameters[@"iDateUser"].Value = FrmMain.pdTimeStamp;
                             nha.Parameters[@"iVoucherId"].Value = nnh[j][@"iVoucherId"];
-                            try{if (nig == true){nha.ExecuteNonQuery();}}
+                            try{if (saveSucceeded == true){nha.ExecuteNonQuery();}}
                             catch (Exception E){Rollback_Transaction(E.Message);}
                         }
                     }
@@ -507,7 +507,7 @@ namespace LorveNia
                 nhm.Parameters[@"mStockReturn"].Value = nnh[i][@"mReceiveAmt"];
                 // The order line id is used as the voucher key of the row to update.
                 nhm.Parameters[@"iVoucherId"].Value = int.Parse(nnh[i][@"lPOrderId"].ToString());
-                try{if (nig == true){nhm.ExecuteNonQuery();}}
+                try{if (saveSucceeded == true){nhm.ExecuteNonQuery();}}
                 catch (Exception E){Rollback_Transaction(E.Message);}
             }
         }
@@ -524,7 +524,7 @@ namespace LorveNia
                 {
                     LastDocNo = nnh[i][@"sParentItemCodeId"].ToString();
                     nhn.Parameters[@"sTranNo"].Value = nnh[i][@"sParentItemCodeId"];
-                    try{if (nig == true){nhn.ExecuteNonQuery();}}
+                    try{if (saveSucceeded == true){nhn.ExecuteNonQuery();}}
                     catch (Exception E){Rollback_Transaction(E.Message);}
                 }
             }
@@ -537,9 +537,9 @@ namespace LorveNia
 
         private void Rollback_Transaction(string Error)
         {
-            // Clearing nig stops every later ExecuteNonQuery in this run, because each one is
-            // gated on nig. Further steps then become no-ops.
-            nig = false;
+            // Clearing saveSucceeded stops every later ExecuteNonQuery in this run, because each one is
+            // gated on saveSucceeded. Further steps then become no-ops.
+            saveSucceeded = false;
             try
             {
                 // A rollback that throws is ignored, so the error message is still shown.
@@ -642,7 +642,7 @@ namespace LorveNia
                 nhb.Parameters[@"lEmployee_ID"].Value = FrmMain.psEmployee_id;
                 nhb.Parameters[@"iDateUser"].Value = FrmMain.pdTimeStamp;
                 nhb.Parameters[@"iVoucherId"].Value = nnz[i][@"iVoucherId"];
-                try{ if (nig == true){nhb.ExecuteNonQuery();}}
+                try{ if (saveSucceeded == true){nhb.ExecuteNonQuery();}}
                 catch (Exception E) { Rollback_Transaction(E.Message);}
             }
         }

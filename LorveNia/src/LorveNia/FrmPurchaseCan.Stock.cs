@@ -31,7 +31,7 @@ namespace LorveNia
             // Reverses one purchase line's effect on the stock row of a product that has no lots.
             // It picks the cost method, reads the current stock row, derives a new unit cost, then
             // runs one update whose SQL and parameters depend on the method. It writes nothing
-            // once nig is false.
+            // once saveSucceeded is false.
             double ldSpecialCost = 0;
             double ldCost = 0;
             double ldLastCost = 0;
@@ -144,12 +144,12 @@ namespace LorveNia
             }
             nhv.Close();
 
-            // With no stock row there is nothing to reverse. nig is cleared so every later
+            // With no stock row there is nothing to reverse. saveSucceeded is cleared so every later
             // ExecuteNonQuery in this save is skipped, including the one at the end of this
             // method. The method still runs to the end.
             if (liChange == -1)
             {
-                nig = false;
+                saveSucceeded = false;
                 FrmMain.pTransaction.Rollback();
                 System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(98884)) + bv.axad(59194) + psProduct_id + bv.axad(5791), FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
             }
@@ -349,14 +349,14 @@ namespace LorveNia
             {
                 // Skipped once an earlier step has rolled back. The transaction is gone, so a
                 // write would fail or land outside it.
-                if (nig == true)
+                if (saveSucceeded == true)
                 {
                     this.ngg.ExecuteNonQuery();
                 }
             }
             catch (Exception x)
             {
-                // Errors go to nvm (Rollback_Transaction), which clears nig, rolls back and shows
+                // Errors go to nvm (Rollback_Transaction), which clears saveSucceeded, rolls back and shows
                 // them; they are not rethrown.
                 nvm(x.Message);
             }
@@ -564,7 +564,7 @@ namespace LorveNia
 
                             try
                             {
-                                if (nig == true)
+                                if (saveSucceeded == true)
                                 {
                                     liChange = ngp.ExecuteNonQuery();
                                 }
@@ -577,7 +577,7 @@ namespace LorveNia
                             //---------- Condition for change Qty out zero ----------
                             if (liChange == 0)
                             {
-                                while (liChange == 0 && nig == true)
+                                while (liChange == 0 && saveSucceeded == true)
                                 {
                                     //Update qty out again
                                     ngq.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
@@ -616,7 +616,7 @@ namespace LorveNia
                                     ngp.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
                                     try
                                     {
-                                        if (nig == true)
+                                        if (saveSucceeded == true)
                                         {
                                             liChange = ngp.ExecuteNonQuery();
                                         }
@@ -626,9 +626,9 @@ namespace LorveNia
                                         nvm(x.Message);
                                     }
 
-                                    if (nig == true && liChange == 0)
+                                    if (saveSucceeded == true && liChange == 0)
                                     {
-                                        nig = false;
+                                        saveSucceeded = false;
                                         FrmMain.pTransaction.Rollback();
                                         System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct_id, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                     }
@@ -656,7 +656,7 @@ namespace LorveNia
 
                             try
                             {
-                                if (nig == true)
+                                if (saveSucceeded == true)
                                 {
                                     liChange = ngp.ExecuteNonQuery();
                                 }
@@ -669,7 +669,7 @@ namespace LorveNia
                             //---------- Condition for change Qty out zero ----------
                             if (liChange == 0)
                             {
-                                while (liChange == 0 && nig == true)
+                                while (liChange == 0 && saveSucceeded == true)
                                 {
                                     //Update qty out again
                                     ngq.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
@@ -708,7 +708,7 @@ namespace LorveNia
                                     ngp.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
                                     try
                                     {
-                                        if (nig == true)
+                                        if (saveSucceeded == true)
                                         {
                                             liChange = ngp.ExecuteNonQuery();
                                         }
@@ -718,9 +718,9 @@ namespace LorveNia
                                         nvm(x.Message);
                                     }
 
-                                    if (nig == true && liChange == 0)
+                                    if (saveSucceeded == true && liChange == 0)
                                     {
-                                        nig = false;
+                                        saveSucceeded = false;
                                         FrmMain.pTransaction.Rollback();
                                         System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct_id, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                     }
@@ -755,7 +755,7 @@ namespace LorveNia
                     // using the partial total.
                     if (ldQtyRemain > 0 & FrmMain.pbZeroStock == false & psStyleNo != bv.axad(18218))
                     {
-                        nig = false;
+                        saveSucceeded = false;
                         FrmMain.pTransaction.Rollback();
                         System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct_id, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     }
@@ -814,7 +814,7 @@ namespace LorveNia
 
                         try
                         {
-                            if (nig == true)
+                            if (saveSucceeded == true)
                             {
                                 liChange = ngg.ExecuteNonQuery();
                             }
@@ -826,9 +826,9 @@ namespace LorveNia
 
                         // An update that affects no stock row is treated like a shortage:
                         // everything is rolled back and the product is reported.
-                        if (nig == true && liChange == 0)
+                        if (saveSucceeded == true && liChange == 0)
                         {
-                            nig = false;
+                            saveSucceeded = false;
                             FrmMain.pTransaction.Rollback();
                             System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct_id, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                         }
@@ -877,7 +877,7 @@ namespace LorveNia
 
                             try
                             {
-                                if (nig == true)
+                                if (saveSucceeded == true)
                                 {
                                     liChange = ngp.ExecuteNonQuery();
                                 }
@@ -890,7 +890,7 @@ namespace LorveNia
                             //---------- Condition for change Qty out zero ----------
                             if (liChange == 0)
                             {
-                                while (liChange == 0 && nig == true)
+                                while (liChange == 0 && saveSucceeded == true)
                                 {
                                     //Update qty out again
                                     ngq.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
@@ -927,7 +927,7 @@ namespace LorveNia
                                     ngp.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
                                     try
                                     {
-                                        if (nig == true)
+                                        if (saveSucceeded == true)
                                         {
                                             liChange = ngp.ExecuteNonQuery();
                                         }
@@ -937,9 +937,9 @@ namespace LorveNia
                                         nvm(x.Message);
                                     }
 
-                                    if (nig == true && liChange == 0)
+                                    if (saveSucceeded == true && liChange == 0)
                                     {
-                                        nig = false;
+                                        saveSucceeded = false;
                                         FrmMain.pTransaction.Rollback();
                                         System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct_id, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                     }
@@ -965,7 +965,7 @@ namespace LorveNia
 
                             try
                             {
-                                if (nig == true)
+                                if (saveSucceeded == true)
                                 {
                                     liChange = ngp.ExecuteNonQuery();
                                 }
@@ -978,7 +978,7 @@ namespace LorveNia
                             //---------- Condition for change Qty out zero ----------
                             if (liChange == 0)
                             {
-                                while (liChange == 0 && nig == true)
+                                while (liChange == 0 && saveSucceeded == true)
                                 {
                                     //Update qty out again
                                     ngq.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
@@ -1015,7 +1015,7 @@ namespace LorveNia
                                     ngp.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
                                     try
                                     {
-                                        if (nig == true)
+                                        if (saveSucceeded == true)
                                         {
                                             liChange = ngp.ExecuteNonQuery();
                                         }
@@ -1025,9 +1025,9 @@ namespace LorveNia
                                         nvm(x.Message);
                                     }
 
-                                    if (nig == true && liChange == 0)
+                                    if (saveSucceeded == true && liChange == 0)
                                     {
-                                        nig = false;
+                                        saveSucceeded = false;
                                         FrmMain.pTransaction.Rollback();
                                         System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct_id, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                     }
@@ -1055,7 +1055,7 @@ namespace LorveNia
                     // back.
                     if (ldQtyRemain > 0)
                     {
-                        nig = false;
+                        saveSucceeded = false;
                         FrmMain.pTransaction.Rollback();
                         System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct_id, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     }
@@ -1093,7 +1093,7 @@ namespace LorveNia
 
                         try
                         {
-                            if (nig == true)
+                            if (saveSucceeded == true)
                             {
                                 liChange = ngg.ExecuteNonQuery();
                             }
@@ -1103,9 +1103,9 @@ namespace LorveNia
                             nvm(x.Message);
                         }
 
-                        if (nig == true && liChange == 0)
+                        if (saveSucceeded == true && liChange == 0)
                         {
-                            nig = false;
+                            saveSucceeded = false;
                             FrmMain.pTransaction.Rollback();
                             System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct_id, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                         }
@@ -1285,7 +1285,7 @@ namespace LorveNia
                     //Execute
                     try
                     {
-                        if (nig == true)
+                        if (saveSucceeded == true)
                         {
                             liChange = ngg.ExecuteNonQuery();
                         }
@@ -1297,9 +1297,9 @@ namespace LorveNia
 
                     // No row updated means the stock row is missing or did not match. That is
                     // handled as a failure and the whole save is rolled back.
-                    if (nig == true && liChange == 0)
+                    if (saveSucceeded == true && liChange == 0)
                     {
-                        nig = false;
+                        saveSucceeded = false;
                         FrmMain.pTransaction.Rollback();
                         System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct_id, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     }
@@ -1334,7 +1334,7 @@ namespace LorveNia
                     //Execute
                     try
                     {
-                        if (nig == true)
+                        if (saveSucceeded == true)
                         {
                             liChange = ngg.ExecuteNonQuery();
                         }
@@ -1344,9 +1344,9 @@ namespace LorveNia
                         nvm(x.Message);
                     }
 
-                    if (nig == true && liChange == 0)
+                    if (saveSucceeded == true && liChange == 0)
                     {
-                        nig = false;
+                        saveSucceeded = false;
                         FrmMain.pTransaction.Rollback();
                         System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct_id, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     }
