@@ -91,7 +91,7 @@ namespace LorveNia
         private void PostPurchase(string documentNo, string voucherNo)
         {
             InsertDetail();
-            if (agyg)
+            if (saveSucceeded)
             {
                 SaveInventoryTransactions("", documentNo, voucherNo, "");
             }

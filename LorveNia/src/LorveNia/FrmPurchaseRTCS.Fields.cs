@@ -54,7 +54,7 @@ namespace LorveNia
         private bool agyd;
         private bool agye;
         private bool agyf;
-        private bool agyg;
+        private bool saveSucceeded;
         private bool agyh;
         private bool agyi;
         private bool agyj;
@@ -725,7 +725,6 @@ namespace LorveNia
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit22 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit23 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private DevExpress.XtraGrid.Columns.GridColumn runToolStripMenuItem => colSerialSelect;
-        // saveSucceeded (the word pieces' name of agyg) is joined in FrmPurchaseRTCS.Joins.cs.
         private int savedHeight => gnHeight;
         private int savedWidth => gnWidth;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerDetail;

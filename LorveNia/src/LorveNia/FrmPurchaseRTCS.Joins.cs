@@ -18,9 +18,7 @@ namespace LorveNia
         private void ahox() { RemoveBlankSerial(); }
         private void ahql() { SelectLotNumber(); }
         private void ahri(object sender, EventArgs e) { Control_SetEdit(sender, e); }
-            /// <summary>The save's running success flag under the word pieces' name.</summary>
-        private bool saveSucceeded { get { return agyg; } set { agyg = value; } }
-        // A failed statement of the save, under the word pieces' names: RollbackWithMessage clears agyg, rolls back and
+        // A failed statement of the save, under the word pieces' names: RollbackWithMessage clears saveSucceeded, rolls back and
         // shows the message (as the sibling screens join their WriteErrLog to the same step).
         private void LogMessage(string message) { RollbackWithMessage(message); }
         private void InsertErrorLog(string message) { RollbackWithMessage(message); }

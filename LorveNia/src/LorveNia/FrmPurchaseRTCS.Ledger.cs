@@ -112,8 +112,8 @@ namespace LorveNia
                 agwl.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    // Skipped once RollbackWithMessage has cleared agyg after an earlier failure.
-                    if (agyg) agwl.ExecuteNonQuery();
+                    // Skipped once RollbackWithMessage has cleared saveSucceeded after an earlier failure.
+                    if (saveSucceeded) agwl.ExecuteNonQuery();
                 }
                 catch (System.Exception what)
                 {
@@ -137,7 +137,7 @@ namespace LorveNia
                 agwl.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (agyg) agwl.ExecuteNonQuery();
+                    if (saveSucceeded) agwl.ExecuteNonQuery();
                 }
                 catch (System.Exception what)
                 {
@@ -173,7 +173,7 @@ namespace LorveNia
 
             try
             {
-                if (agyg) agwl.ExecuteNonQuery();
+                if (saveSucceeded) agwl.ExecuteNonQuery();
             }
             catch (System.Exception what)
             {
@@ -235,7 +235,7 @@ namespace LorveNia
                 agwm.Parameters["cashid"].Value = cashID;
                 try
                 {
-                    if (agyg) agwm.ExecuteNonQuery();
+                    if (saveSucceeded) agwm.ExecuteNonQuery();
                 }
                 catch (System.Exception what)
                 {
@@ -460,9 +460,9 @@ namespace LorveNia
 
         void RollbackWithMessage(string e)
         {
-            // Clearing agyg makes every later "if (agyg)" in this save skip its ExecuteNonQuery.
+            // Clearing saveSucceeded makes every later "if (saveSucceeded)" in this save skip its ExecuteNonQuery.
             // After the first failure nothing more is written, and the rollback below stands.
-            this.agyg = false;
+            this.saveSucceeded = false;
 
             try
             {
@@ -847,7 +847,7 @@ namespace LorveNia
                 agwx.Parameters["cashid"].Value = aheh[i]["cashid"];
                 try
                 {
-                    if (agyg) agwx.ExecuteNonQuery();
+                    if (saveSucceeded) agwx.ExecuteNonQuery();
                 }
                 catch (System.Exception what)
                 {
@@ -875,7 +875,7 @@ namespace LorveNia
                 agwy.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (agyg) agwy.ExecuteNonQuery();
+                    if (saveSucceeded) agwy.ExecuteNonQuery();
                 }
                 catch (System.Exception what)
                 {
@@ -904,7 +904,7 @@ namespace LorveNia
                 agwz.Parameters["cashid"].Value = aheh[i]["cashid"];
                 try
                 {
-                    if (agyg) agwz.ExecuteNonQuery();
+                    if (saveSucceeded) agwz.ExecuteNonQuery();
                 }
                 catch (System.Exception what)
                 {
@@ -933,7 +933,7 @@ namespace LorveNia
                 agwz.Parameters["cashid"].Value = aheh[i]["cashid"];
                 try
                 {
-                    if (agyg) agwz.ExecuteNonQuery();
+                    if (saveSucceeded) agwz.ExecuteNonQuery();
                 }
                 catch (System.Exception what)
                 {

@@ -12,7 +12,7 @@ namespace LorveNia
         /// <summary>
         /// Checks the stored header's timestamp against the one loaded into agxw. If they match,
         /// the header is written through agwa. If they differ, the user is shown the employee id
-        /// from the stored row, agyg is cleared, the shared transaction is rolled back and the
+        /// from the stored row, saveSucceeded is cleared, the shared transaction is rolled back and the
         /// details are cleared.
         /// </summary>
         void InsertHeader()//                                                                  : void,     Method, UPDATE Header
@@ -124,22 +124,22 @@ namespace LorveNia
             agwa.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
             agwa.Parameters["@irecid"].Value = agxw["irecid"];
 
-            // On a match the method returns here. It does not roll back, even when agyg was
+            // On a match the method returns here. It does not roll back, even when saveSucceeded was
             // already false and nothing is written.
             if (st1 == st2)
             {
                 try
                 {
-                    // Every write in this file runs only while agyg is true, so once it is false
+                    // Every write in this file runs only while saveSucceeded is true, so once it is false
                     // the remaining writes of the same save are skipped.
-                    if (agyg)
+                    if (saveSucceeded)
                     {
                         agwa.ExecuteNonQuery();
                     }
                 }
                 catch (Exception ex)
                 {
-                    // A failed write is only logged. agyg is left as it is, so later steps still
+                    // A failed write is only logged. saveSucceeded is left as it is, so later steps still
                     // run.
                     InsertErrorLog(ex.Message);
                 }
@@ -158,9 +158,9 @@ namespace LorveNia
 
             try
             {
-                // agyg is cleared before the rollback so later steps skip their writes even if
+                // saveSucceeded is cleared before the rollback so later steps skip their writes even if
                 // Rollback throws. Its exception is swallowed.
-                agyg = false;
+                saveSucceeded = false;
                 FrmMain.pTransaction.Rollback();
             }
             catch
@@ -195,7 +195,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (agyg)
+                    if (saveSucceeded)
                     {
                         agvr.ExecuteNonQuery();
                     }
@@ -256,7 +256,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (agyg)
+                    if (saveSucceeded)
                     {
                         agvq.ExecuteNonQuery();
                     }
@@ -313,7 +313,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (agyg)
+                    if (saveSucceeded)
                     {
                         agvs.ExecuteNonQuery();
                     }
@@ -449,22 +449,22 @@ namespace LorveNia
                     // balance table.
                     if (dvPurchaseDetail[irow]["cpunit"].ToString().Trim() == dvInventory[idproduct]["cpunit"].ToString().Trim())
                     {
-                        if (agyg)
+                        if (saveSucceeded)
                             ProcessGLPosting(dCur, dAmt, sProduct, "", iMultiply);
 
-                        // agyg is checked again after posting, so the balance table is not updated
-                        // once agyg has been cleared.
-                        if (!agyg)
+                        // saveSucceeded is checked again after posting, so the balance table is not updated
+                        // once saveSucceeded has been cleared.
+                        if (!saveSucceeded)
                             continue;
 
                         UpdateBalanceTable(dCur, dAmt, sBranch, sProduct);
                     }
                     else
                     {
-                        if (agyg)
+                        if (saveSucceeded)
                             ProcessGLPosting(dAmt, dCur, sProduct, "", iMultiply);
 
-                        if (!agyg)
+                        if (!saveSucceeded)
                             continue;
 
                         UpdateBalanceTable(dAmt, dCur, sBranch, sProduct);
@@ -472,10 +472,10 @@ namespace LorveNia
                 }
                 else
                 {
-                    if (agyg)
+                    if (saveSucceeded)
                         ProcessGLPosting(dCur, 0, sProduct, sNature, iMultiply);
 
-                    if (!agyg)
+                    if (!saveSucceeded)
                         continue;
 
                     UpdateBalanceTable(dCur, 0, sBranch, sProduct);
@@ -567,20 +567,20 @@ namespace LorveNia
 
                     if (dvPurchaseDetail[irow]["cpunit"].ToString().Trim() == dvInventory[idproduct]["cpunit"].ToString().Trim())
                     {
-                        if (agyg)
+                        if (saveSucceeded)
                             ProcessGLControl(dAmt, sProduct, iMult);
                     }
                     else
                     {
                         // When the units differ, the price is passed instead of the amount, and
                         // the base-unit factor is not applied to it.
-                        if (agyg)
+                        if (saveSucceeded)
                             ProcessGLControl(dPrice, sProduct, iMult);
                     }
                 }
                 else
                 {
-                    if (agyg)
+                    if (saveSucceeded)
                         ProcessGLControl(dAmt, sProduct, iMult);
                 }
             }
@@ -626,7 +626,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (agyg)
+                    if (saveSucceeded)
                     {
                         agwe.ExecuteNonQuery();
                     }
@@ -671,7 +671,7 @@ namespace LorveNia
 
             try
             {
-                if (agyg)
+                if (saveSucceeded)
                 {
                     agwt.ExecuteNonQuery();
                 }
@@ -715,7 +715,7 @@ namespace LorveNia
 
             try
             {
-                if (agyg)
+                if (saveSucceeded)
                 {
                     agwt.ExecuteNonQuery();
                 }

@@ -287,7 +287,7 @@ namespace LorveNia
             string wspNo = txtReference.Text;
             string sNewComment = txtReference.Text.Trim() + " -> Save ";
             agzz = txtReference.Text.Trim();
-            agyg = true;
+            saveSucceeded = true;
 
             // An empty department column is filled from the department number or the location,
             // depending on the numbering mode.
@@ -499,19 +499,19 @@ namespace LorveNia
             }
 
 
-            if (agyg == true)
+            if (saveSucceeded == true)
             {
                 SaveRecordDetail();
             }
 
-            if (agyg == true)
+            if (saveSucceeded == true)
             {
                 DeleteFinanceRecords();
             }
 
             #region   Add bill ti record In TRANSACTION_BILL table
 
-            if (agyg == true)
+            if (saveSucceeded == true)
             {
                 if (ahdn.Checked)
                 {
@@ -530,7 +530,7 @@ namespace LorveNia
                     {
                         InsertTransactionBill();
 
-                        if (agyg == true)
+                        if (saveSucceeded == true)
                         {
                             InsertTransactionBillAccountSet(wspNo, cboPurchaseNo.Text, agzk, "");
                         }
@@ -538,17 +538,17 @@ namespace LorveNia
                         agwl.Transaction = FrmMain.pTransaction;
                         agwt.Transaction = FrmMain.pTransaction;
 
-                        if (agyg == true)
+                        if (saveSucceeded == true)
                         {
                             CreateTransactionBillDetail(wspNo, agzm, dvPurchase[iWspNO][StringTable.Get(40268)].ToString());
                         }
 
-                        if (agyg == true)
+                        if (saveSucceeded == true)
                         {
                             InsertTransactionBillTotal(sNewComment);
                         }
 
-                        if (agyg == true)
+                        if (saveSucceeded == true)
                         {
                             UpdateFixedAsset();
                         }
@@ -556,42 +556,42 @@ namespace LorveNia
                         agvq.Transaction = FrmMain.pTransaction;
                         agvy.Transaction = FrmMain.pTransaction;
 
-                        if (agyg == true)
+                        if (saveSucceeded == true)
                         {
                             UpdateAssetDocumentNo(txtReference.Text, agzm, StringTable.Get(71447), true);
                         }
 
-                        if (agyg == true)
+                        if (saveSucceeded == true)
                         {
                             GetUpdateAssetDocumentNoEntry(txtReference.Text, StringTable.Get(71447));
                         }
 
-                        if (agyg == true)
+                        if (saveSucceeded == true)
                         {
                             InsertTransactionBillAccountSet(sNewComment, txtReference.Text, " -> Save ", txtReference.Text);
                         }
 
-                        if (agyg && FrmMain.pbIsUpdateAC)
+                        if (saveSucceeded && FrmMain.pbIsUpdateAC)
                         {
                             UpdateAccount();
                         }
 
-                        if (agyg && FrmMain.pbIsUpdateAC)
+                        if (saveSucceeded && FrmMain.pbIsUpdateAC)
                         {
                             UpdateAccountBill();
                         }
                     }
                     else
                     {
-                        // ReadPOBill runs whatever agyg holds. The steps after it are gated.
+                        // ReadPOBill runs whatever saveSucceeded holds. The steps after it are gated.
                         ReadPOBill();
-                        if (agyg == true)
+                        if (saveSucceeded == true)
                         {
                             CreateTransactionBillRecord();
 
                         }
 
-                        if (agyg == true)
+                        if (saveSucceeded == true)
                         {
                             InsertTransactionBillAccountSet(wspNo, cboPurchaseNo.Text, agzk, "");
 
@@ -600,28 +600,28 @@ namespace LorveNia
                         agwl.Transaction = FrmMain.pTransaction;
                         agwt.Transaction = FrmMain.pTransaction;
 
-                        if (agyg == true)
+                        if (saveSucceeded == true)
                         {
                             CreateTransactionBillDetail(wspNo, agzm, dvPurchase[iWspNO][StringTable.Get(40268)].ToString());
                         }
 
-                        if (agyg == true)
+                        if (saveSucceeded == true)
                         {
                             UpdateFixedAsset();
                         }
 
-                        if (agyg && FrmMain.pbIsUpdateAC)
+                        if (saveSucceeded && FrmMain.pbIsUpdateAC)
                         {
                             UpdateAccount();
                         }
 
-                        if (agyg == true)
+                        if (saveSucceeded == true)
                         {
                             UpdateBillAmount(agzb, agzm);
                         }
                     }
                 }
-                // Runs whenever the outer check passed, even if a bill step above cleared agyg.
+                // Runs whenever the outer check passed, even if a bill step above cleared saveSucceeded.
                 SaveRecordExtra();
             }
             #endregion
@@ -630,9 +630,9 @@ namespace LorveNia
 
 
 
-            // The commit happens only if every step kept agyg set. Otherwise nothing is committed,
+            // The commit happens only if every step kept saveSucceeded set. Otherwise nothing is committed,
             // and closing the connection below rolls the pending transaction back.
-            if ((agyg == true))
+            if ((saveSucceeded == true))
             {
                 try
                 {
@@ -667,7 +667,7 @@ namespace LorveNia
             FrmMain.ConnectionStd.Close();
 
             gridDetail.DataSource = dvPurchaseDetail;
-            if (agyg == false)
+            if (saveSucceeded == false)
             {
                 return;
             }
@@ -746,7 +746,7 @@ namespace LorveNia
                 20443, 97922, 57232, 19620, 20277, 16723, 17250, 16814, 49854, 20148
             };
             // This loop sits outside the try below. A name missing from agvy.Parameters throws to
-            // the caller instead of clearing agyg.
+            // the caller instead of clearing saveSucceeded.
             foreach (int column in copiedColumns)
             {
                 string columnName = StringTable.Get(column);
@@ -765,23 +765,23 @@ namespace LorveNia
             try
             {
                 // A failure earlier in this save skips the insert.
-                if (agyg)
+                if (saveSucceeded)
                 {
                     agvy.ExecuteNonQuery();
                     agvx.Parameters[StringTable.Get(40268)].Value = agxw[StringTable.Get(40268)];
                     agvx.Parameters[StringTable.Get(36750)].Value = FrmMain.pdTimeStamp;
                     // If agvx finds no row, ExecuteScalar returns null and the ToString call
                     // throws. A non-numeric value makes int.Parse throw. Both land in the catch
-                    // and clear agyg.
+                    // and clear saveSucceeded.
                     agxw[StringTable.Get(36886)] = int.Parse(agvx.ExecuteScalar().ToString());
                     agxw.EndEdit();
                 }
             }
             catch (System.Exception e)
             {
-                // Clearing agyg makes SaveRecord skip every remaining write step and the commit.
+                // Clearing saveSucceeded makes SaveRecord skip every remaining write step and the commit.
                 ShowErrorMessage(e.Message);
-                agyg = false;
+                saveSucceeded = false;
             }
         }
     }

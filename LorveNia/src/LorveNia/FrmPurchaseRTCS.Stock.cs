@@ -14,7 +14,7 @@ namespace LorveNia
         /// Takes the returned quantity dSub of one stock item off its earlier receipt rows and adds
         /// up the cost of what was taken. It then writes the new amount, FOB and cost figures back
         /// for the item. Cost methods 0, 1 and 3 take from the first row onward; any other method
-        /// takes from the last row backward. No write is made once agyg is false, and a shortfall
+        /// takes from the last row backward. No write is made once saveSucceeded is false, and a shortfall
         /// rolls back FrmMain.pTransaction.
         /// </summary>
         private void UpdateDT(double dSub, double dSubM, string sStock_id, string sTrans, int iTrans_SEQ)
@@ -195,9 +195,9 @@ namespace LorveNia
                             agwr.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
                             try
                             {
-                                // agyg gates every write here, and once it is false nothing more
+                                // saveSucceeded gates every write here, and once it is false nothing more
                                 // reaches the database.
-                                if (agyg)
+                                if (saveSucceeded)
                                     iRows = agwr.ExecuteNonQuery();
                             }
                             catch (Exception ex2)
@@ -207,10 +207,10 @@ namespace LorveNia
                             // No row was changed, so the row's current Amount and Costing_Amount
                             // are read again through agwq. The update is then repeated with the
                             // quantity open now, up to dRemain. If that changes no row either,
-                            // the transaction is rolled back and agyg is cleared.
+                            // the transaction is rolled back and saveSucceeded is cleared.
                             if (iRows == 0)
                             {
-                                while (iRows == 0 && agyg)
+                                while (iRows == 0 && saveSucceeded)
                                 {
                                     agwq.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
                                     agxo = agwq.ExecuteReader();
@@ -242,7 +242,7 @@ namespace LorveNia
                                     agwr.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
                                     try
                                     {
-                                        if (agyg)
+                                        if (saveSucceeded)
                                             iRows = agwr.ExecuteNonQuery();
                                     }
                                     catch (Exception ex3)
@@ -250,9 +250,9 @@ namespace LorveNia
                                         LogMessage(ex3.Message);
                                     }
 
-                                    if (agyg && iRows == 0)
+                                    if (saveSucceeded && iRows == 0)
                                     {
-                                        agyg = false;
+                                        saveSucceeded = false;
                                         FrmMain.pTransaction.Rollback();
                                         MessageBox.Show(FrmMain.GetWord("This item") + " Quantity > 0 and Stock_id=" + sStock_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     }
@@ -279,7 +279,7 @@ namespace LorveNia
                         agwr.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
                         try
                         {
-                            if (agyg)
+                            if (saveSucceeded)
                                 iRows = agwr.ExecuteNonQuery();
                         }
                         catch (Exception ex4)
@@ -287,7 +287,7 @@ namespace LorveNia
                             LogMessage(ex4.Message);
                         }
                         if (iRows == 0)
-                            while (iRows == 0 && agyg)
+                            while (iRows == 0 && saveSucceeded)
                             {
                                 agwq.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
                                 agxo = agwq.ExecuteReader();
@@ -320,7 +320,7 @@ namespace LorveNia
                                 agwr.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
                                 try
                                 {
-                                    if (agyg)
+                                    if (saveSucceeded)
                                         iRows = agwr.ExecuteNonQuery();
                                 }
                                 catch (Exception ex5)
@@ -328,9 +328,9 @@ namespace LorveNia
                                     LogMessage(ex5.Message);
                                 }
 
-                                if (agyg && iRows == 0)
+                                if (saveSucceeded && iRows == 0)
                                 {
-                                    agyg = false;
+                                    saveSucceeded = false;
                                     FrmMain.pTransaction.Rollback();
                                     MessageBox.Show(FrmMain.GetWord("This item") + " Quantity > 0 and Stock_id=" + sStock_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                 }
@@ -356,7 +356,7 @@ namespace LorveNia
                     // back; a failing rollback is ignored.
                     if (dRemain > 0.0 & !FrmMain.pbZeroStock)
                     {
-                        agyg = false;
+                        saveSucceeded = false;
                         try
                         {
                             FrmMain.pTransaction.Rollback();
@@ -412,7 +412,7 @@ namespace LorveNia
                         agwg.Parameters[bv.axad(4542)].Value = sStock_id;
                         try
                         {
-                            if (agyg)
+                            if (saveSucceeded)
                                 iRows = agwg.ExecuteNonQuery();
                         }
                         catch (Exception ex6)
@@ -423,9 +423,9 @@ namespace LorveNia
                         // FrmMain.pbZeroStock is set.
                         if (iRows == 0 & !FrmMain.pbZeroStock)
                         {
-                            agyg = false;
+                            saveSucceeded = false;
                             FrmMain.pTransaction.Rollback();
-                            agyg = false;
+                            saveSucceeded = false;
                             MessageBox.Show(FrmMain.GetWord("This item") + " Quantity > 0 and Stock_id=" + sStock_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         }
                     }
@@ -464,7 +464,7 @@ namespace LorveNia
                             agwr.Parameters["Transaction_SEQ"].Value = ahec[j]["Transaction_SEQ"];
                             try
                             {
-                                if (agyg)
+                                if (saveSucceeded)
                                     iRows = agwr.ExecuteNonQuery();
                             }
                             catch (Exception ex7)
@@ -473,7 +473,7 @@ namespace LorveNia
                             }
                             if (iRows == 0)
                             {
-                                while (iRows == 0 && agyg)
+                                while (iRows == 0 && saveSucceeded)
                                 {
                                     agwq.Parameters["Transaction_SEQ"].Value = ahec[j]["Transaction_SEQ"];
                                     agxo = agwq.ExecuteReader();
@@ -505,7 +505,7 @@ namespace LorveNia
                                     agwr.Parameters["Transaction_SEQ"].Value = ahec[j]["Transaction_SEQ"];
                                     try
                                     {
-                                        if (agyg)
+                                        if (saveSucceeded)
                                             iRows = agwr.ExecuteNonQuery();
                                     }
                                     catch (Exception ex8)
@@ -513,9 +513,9 @@ namespace LorveNia
                                         LogMessage(ex8.Message);
                                     }
 
-                                    if (agyg && iRows == 0)
+                                    if (saveSucceeded && iRows == 0)
                                     {
-                                        agyg = false;
+                                        saveSucceeded = false;
                                         FrmMain.pTransaction.Rollback();
                                         MessageBox.Show(FrmMain.GetWord("This item") + " Quantity > 0 and Stock_id=" + sStock_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     }
@@ -536,7 +536,7 @@ namespace LorveNia
                         agwr.Parameters["Transaction_SEQ"].Value = ahec[j]["Transaction_SEQ"];
                         try
                         {
-                            if (agyg)
+                            if (saveSucceeded)
                                 iRows = agwr.ExecuteNonQuery();
                         }
                         catch (Exception ex9)
@@ -544,7 +544,7 @@ namespace LorveNia
                             LogMessage(ex9.Message);
                         }
                         if (iRows == 0)
-                            while (iRows == 0 && agyg)
+                            while (iRows == 0 && saveSucceeded)
                             {
                                 agwq.Parameters["Transaction_SEQ"].Value = ahec[j]["Transaction_SEQ"];
                                 agxo = agwq.ExecuteReader();
@@ -576,7 +576,7 @@ namespace LorveNia
                                 agwr.Parameters["Transaction_SEQ"].Value = ahec[j]["Transaction_SEQ"];
                                 try
                                 {
-                                    if (agyg)
+                                    if (saveSucceeded)
                                         iRows = agwr.ExecuteNonQuery();
                                 }
                                 catch (Exception ex10)
@@ -584,9 +584,9 @@ namespace LorveNia
                                     LogMessage(ex10.Message);
                                 }
 
-                                if (agyg && iRows == 0)
+                                if (saveSucceeded && iRows == 0)
                                 {
-                                    agyg = false;
+                                    saveSucceeded = false;
                                     FrmMain.pTransaction.Rollback();
                                     MessageBox.Show(FrmMain.GetWord("This item") + " Quantity > 0 and Stock_id=" + sStock_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                 }
@@ -609,7 +609,7 @@ namespace LorveNia
                     // This path has no pbZeroStock exception, so any shortfall rolls back.
                     if (dRemain > 0.0)
                     {
-                        agyg = false;
+                        saveSucceeded = false;
                         FrmMain.pTransaction.Rollback();
                         MessageBox.Show(FrmMain.GetWord("This item") + " Quantity > 0 and Stock_id=" + sStock_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     }
@@ -638,7 +638,7 @@ namespace LorveNia
                         agwg.Parameters[bv.axad(4542)].Value = sStock_id;
                         try
                         {
-                            if (agyg)
+                            if (saveSucceeded)
                                 iRows = agwg.ExecuteNonQuery();
                         }
                         catch (Exception ex11)
@@ -647,9 +647,9 @@ namespace LorveNia
                         }
                         // This is checked only while writes are still allowed, so a rollback made
                         // earlier is not repeated.
-                        if (agyg && iRows == 0)
+                        if (saveSucceeded && iRows == 0)
                         {
-                            agyg = false;
+                            saveSucceeded = false;
                             FrmMain.pTransaction.Rollback();
                             MessageBox.Show(FrmMain.GetWord("This item") + " Quantity > 0 and Stock_id=" + sStock_id, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         }
@@ -709,7 +709,7 @@ namespace LorveNia
                         agwr.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
                         try
                         {
-                            if (agyg)
+                            if (saveSucceeded)
                                 agwr.ExecuteNonQuery();
                         }
                         catch (Exception ex)
@@ -720,7 +720,7 @@ namespace LorveNia
                         // message again.
                         continue;
                     }
-                    agyg = false;
+                    saveSucceeded = false;
                     try
                     {
                         FrmMain.pTransaction.Rollback();
@@ -806,7 +806,7 @@ namespace LorveNia
                 agwj.Parameters["Transaction_SEQ"].Value = iSeq;
                 try
                 {
-                    if (agyg)
+                    if (saveSucceeded)
                         agwj.ExecuteNonQuery();
                 }
                 catch (Exception ex2)
@@ -828,7 +828,7 @@ namespace LorveNia
             agwi.Parameters[bv.axad(18279)].Value = sTrans;
             try
             {
-                if (agyg)
+                if (saveSucceeded)
                     agwi.ExecuteNonQuery();
             }
             catch (Exception ex3)
@@ -935,7 +935,7 @@ namespace LorveNia
             agwl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
             try
             {
-                if (agyg)
+                if (saveSucceeded)
                     agwl.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -975,7 +975,7 @@ namespace LorveNia
                         agwl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                         try
                         {
-                            if (agyg)
+                            if (saveSucceeded)
                                 agwl.ExecuteNonQuery();
                         }
                         catch (Exception ex2)
@@ -1000,7 +1000,7 @@ namespace LorveNia
                     agwl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                     try
                     {
-                        if (agyg)
+                        if (saveSucceeded)
                             agwl.ExecuteNonQuery();
                     }
                     catch (Exception ex3)
@@ -1043,7 +1043,7 @@ namespace LorveNia
                 agwl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (agyg)
+                    if (saveSucceeded)
                         agwl.ExecuteNonQuery();
                 }
                 catch (Exception ex4)
@@ -1068,7 +1068,7 @@ namespace LorveNia
                 agwl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (agyg)
+                    if (saveSucceeded)
                         agwl.ExecuteNonQuery();
                 }
                 catch (Exception ex5)

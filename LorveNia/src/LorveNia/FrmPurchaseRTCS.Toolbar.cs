@@ -79,9 +79,9 @@ namespace LorveNia
                 agxb.Parameters["seq"].Value = iSeqD;
                 try
                 {
-                    // The update runs only while agyg is set, which SaveData_Processing does
+                    // The update runs only while saveSucceeded is set, which SaveData_Processing does
                     // before opening the transaction.
-                    if (agyg)
+                    if (saveSucceeded)
                     {
                         agxb.ExecuteNonQuery();
                     }
@@ -573,7 +573,7 @@ namespace LorveNia
             {
                 FrmMain.ConnectionStd.Open();
             }
-            agyg = true;
+            saveSucceeded = true;
             // Headers, lines and stock postings share this one transaction.
             FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
             agvy.Transaction = FrmMain.pTransaction;
@@ -618,19 +618,19 @@ namespace LorveNia
                     {
                         agxx.SaveLastNumberLo(5, ssl);
                     }
-                    if (agyg)
+                    if (saveSucceeded)
                     {
                         CldInfo1(ssl, docno, agzk, false);
                     }
                 }
                 // The header is written before its lines are added and posted.
                 AddSelect(ddd, ssl);
-                if (agyg)
+                if (saveSucceeded)
                 {
                     PostPurchase(ssl, agzk);
                 }
             }
-            if (agyg)
+            if (saveSucceeded)
             {
                 try
                 {
@@ -733,7 +733,7 @@ namespace LorveNia
             {
                 // Failures are logged and not rethrown, so the transaction carries on with the
                 // other documents.
-                if (agyg)
+                if (saveSucceeded)
                 {
                     agvy.ExecuteNonQuery();
                 }
