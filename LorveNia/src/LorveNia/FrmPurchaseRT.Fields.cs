@@ -103,7 +103,7 @@ namespace LorveNia
         private bool aamx;
         private bool aamy;
         private bool aamz;
-        private bool aana;
+        private bool mbTransSucceed;
         private bool aanb;
         private bool aanc;
         private bool aand;
@@ -534,10 +534,6 @@ namespace LorveNia
         // The new-record flag the number dialogs (getNumber, getNumberGR) and the edit steps read: aamu, which
         // AddRecord sets and the save/restore clears (FrmPurchaseRTCS's same steps read agya, its isAdding).
         private bool mbModified => aamu;
-        // The save's success flag that .Validation's writes check and its Show_ErrorMessage (abew) clears: aana, which
-        // SaveRecord sets and checks, as FrmSalesRTCS's same step (RollbackWithMessage, akpe) clears ajvy and
-        // FrmPurchaseRTCS's (RollbackWithMessage) agyg.
-        private bool mbTransSucceed { get => aana; set => aana = value; }
         private double mdDisPercOld;
         private double mdExchangeRate;
         private bool mdbEditFinish { get => aane; set => aane = value; }

@@ -11,7 +11,7 @@ namespace LorveNia {
         /// cost of what was released. It then records quantity and cost in the return log. The
         /// layers are walked front to back for cost methods 0, 1 and 3, and back to front for any
         /// other method. When stock runs short or the log update changes no row, the shared
-        /// transaction is rolled back and aana is cleared.
+        /// transaction is rolled back and mbTransSucceed is cleared.
         /// </summary>
         private void RTLogCost(double adStockReturn, double adTotalCost, string asProductCode, string asRTNum, int aiDataSet)
         {
@@ -143,19 +143,19 @@ namespace LorveNia {
                             aalo.Parameters[LorveNiaEnum.USEDQTY.enumDescription()].Value = adRemain;
                             aalo.Parameters[LorveNiaEnum.StockQuantity.enumDescription()].Value = adRemain;
                             aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
-                            // Every write is gated on aana. Once a rollback clears it, later
+                            // Every write is gated on mbTransSucceed. Once a rollback clears it, later
                             // writes are skipped. A skipped or failed write leaves iAffectedRow at
                             // its previous value.
-                            try { if (aana) iAffectedRow = aalo.ExecuteNonQuery(); }
+                            try { if (mbTransSucceed) iAffectedRow = aalo.ExecuteNonQuery(); }
                             catch (Exception ex) { LogEorro(ex.Message); }
                             if (iAffectedRow == 0)
                             {
                                 // Zero affected rows means the update found nothing to change. The
                                 // layer's Quantity and UsedQty are read again and the update is
                                 // retried with the fresh free quantity, capped at adRemain. If that
-                                // changes no row either, the transaction is rolled back and aana
+                                // changes no row either, the transaction is rolled back and mbTransSucceed
                                 // is cleared.
-                                while (iAffectedRow == 0 && aana)
+                                while (iAffectedRow == 0 && mbTransSucceed)
                                 {
                                     aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                     aami = aaln.ExecuteReader();
@@ -173,12 +173,12 @@ namespace LorveNia {
                                     aalo.Parameters[LorveNiaEnum.USEDQTY.enumDescription()].Value = adQtyStockOut;
                                     aalo.Parameters[LorveNiaEnum.StockQuantity.enumDescription()].Value = adQtyStockOut;
                                     aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
-                                    try { if (aana) iAffectedRow = aalo.ExecuteNonQuery(); }
+                                    try { if (mbTransSucceed) iAffectedRow = aalo.ExecuteNonQuery(); }
                                     catch (Exception ex) { LogEorro(ex.Message); }
 
-                                    if (aana && iAffectedRow == 0)
+                                    if (mbTransSucceed && iAffectedRow == 0)
                                     {
-                                        aana = false;
+                                        mbTransSucceed = false;
                                         FrmMain.pTransaction.Rollback();
                                         MessageBox.Show(FrmMain.GetWord(LorveNiaEnum.DefaultMessage.No_Qty.enumDescription()) + ":" + asProductCode, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     }
@@ -198,11 +198,11 @@ namespace LorveNia {
                         aalo.Parameters[LorveNiaEnum.USEDQTY.enumDescription()].Value = adQtyStockOut;
                         aalo.Parameters[LorveNiaEnum.StockQuantity.enumDescription()].Value = adQtyStockOut;
                         aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
-                        try { if (aana) iAffectedRow = aalo.ExecuteNonQuery(); }
+                        try { if (mbTransSucceed) iAffectedRow = aalo.ExecuteNonQuery(); }
                         catch (Exception ex) { LogEorro(ex.Message); }
                         if (iAffectedRow == 0)
                         {
-                            while (iAffectedRow == 0 && aana)
+                            while (iAffectedRow == 0 && mbTransSucceed)
                             {
                                 aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                 aami = aaln.ExecuteReader();
@@ -220,12 +220,12 @@ namespace LorveNia {
                                 aalo.Parameters[LorveNiaEnum.USEDQTY.enumDescription()].Value = adQtyStockOut;
                                 aalo.Parameters[LorveNiaEnum.StockQuantity.enumDescription()].Value = adQtyStockOut;
                                 aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
-                                try { if (aana) iAffectedRow = aalo.ExecuteNonQuery(); }
+                                try { if (mbTransSucceed) iAffectedRow = aalo.ExecuteNonQuery(); }
                                 catch (Exception ex) { LogEorro(ex.Message); }
 
-                                if (aana && iAffectedRow == 0)
+                                if (mbTransSucceed && iAffectedRow == 0)
                                 {
-                                    aana = false;
+                                    mbTransSucceed = false;
                                     FrmMain.pTransaction.Rollback();
                                     MessageBox.Show(FrmMain.GetWord(LorveNiaEnum.DefaultMessage.No_Qty.enumDescription()) + ":" + asProductCode, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                 }
@@ -244,11 +244,11 @@ namespace LorveNia {
                         if (adRemain <= 0) break;
                     }
                     // A shortage is tolerated only when FrmMain.pbZeroStock allows stock to go
-                    // below zero. Otherwise the transaction is rolled back, aana is cleared so
+                    // below zero. Otherwise the transaction is rolled back, mbTransSucceed is cleared so
                     // later writes are skipped, and any rollback error is swallowed.
                     if (adRemain > 0 & !FrmMain.pbZeroStock)
                     {
-                        aana = false;
+                        mbTransSucceed = false;
                         try { FrmMain.pTransaction.Rollback(); }
                         catch { }
                         MessageBox.Show(FrmMain.GetWord(LorveNiaEnum.DefaultMessage.No_Qty.enumDescription()) + ":" + asProductCode, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -290,13 +290,13 @@ namespace LorveNia {
                         aald.Parameters[LorveNiaEnum.StockOut.enumDescription()].Value = adStockReturn;
                         aald.Parameters[LorveNiaEnum.TIMESTAMP.enumDescription()].Value = FrmMain.pdTimeStamp;
                         aald.Parameters[LorveNiaEnum.SOURCEPRODUCTCODE.enumDescription()].Value = asProductCode;
-                        try { if (aana) iAffectedRow = aald.ExecuteNonQuery(); }
+                        try { if (mbTransSucceed) iAffectedRow = aald.ExecuteNonQuery(); }
                         catch (Exception ex) { LogEorro(ex.Message); }
                         if (iAffectedRow == 0 & !FrmMain.pbZeroStock)
                         {
-                            aana = false;
+                            mbTransSucceed = false;
                             FrmMain.pTransaction.Rollback();
-                            aana = false;
+                            mbTransSucceed = false;
                             MessageBox.Show(FrmMain.GetWord(LorveNiaEnum.DefaultMessage.No_Qty.enumDescription()) + ":" + asProductCode, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         }
                     }
@@ -326,11 +326,11 @@ namespace LorveNia {
                             aalo.Parameters[LorveNiaEnum.USEDQTY.enumDescription()].Value = adRemain;
                             aalo.Parameters[LorveNiaEnum.StockQuantity.enumDescription()].Value = adRemain;
                             aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
-                            try { if (aana) iAffectedRow = aalo.ExecuteNonQuery(); }
+                            try { if (mbTransSucceed) iAffectedRow = aalo.ExecuteNonQuery(); }
                             catch (Exception ex) { LogEorro(ex.Message); }
                             if (iAffectedRow == 0)
                             {
-                                while (iAffectedRow == 0 && aana)
+                                while (iAffectedRow == 0 && mbTransSucceed)
                                 {
                                     aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                     aami = aaln.ExecuteReader();
@@ -348,12 +348,12 @@ namespace LorveNia {
                                     aalo.Parameters[LorveNiaEnum.USEDQTY.enumDescription()].Value = adQtyStockOut;
                                     aalo.Parameters[LorveNiaEnum.StockQuantity.enumDescription()].Value = adQtyStockOut;
                                     aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
-                                    try { if (aana) iAffectedRow = aalo.ExecuteNonQuery(); }
+                                    try { if (mbTransSucceed) iAffectedRow = aalo.ExecuteNonQuery(); }
                                     catch (Exception ex) { LogEorro(ex.Message); }
 
-                                    if (aana && iAffectedRow == 0)
+                                    if (mbTransSucceed && iAffectedRow == 0)
                                     {
-                                        aana = false;
+                                        mbTransSucceed = false;
                                         FrmMain.pTransaction.Rollback();
                                         MessageBox.Show(FrmMain.GetWord(LorveNiaEnum.DefaultMessage.No_Qty.enumDescription()) + ":" + asProductCode, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     }
@@ -369,11 +369,11 @@ namespace LorveNia {
                         aalo.Parameters[LorveNiaEnum.USEDQTY.enumDescription()].Value = adQtyStockOut;
                         aalo.Parameters[LorveNiaEnum.StockQuantity.enumDescription()].Value = adQtyStockOut;
                         aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
-                        try { if (aana) iAffectedRow = aalo.ExecuteNonQuery(); }
+                        try { if (mbTransSucceed) iAffectedRow = aalo.ExecuteNonQuery(); }
                         catch (Exception ex) { LogEorro(ex.Message); }
                         if (iAffectedRow == 0)
                         {
-                            while (iAffectedRow == 0 && aana)
+                            while (iAffectedRow == 0 && mbTransSucceed)
                             {
                                 aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                 aami = aaln.ExecuteReader();
@@ -391,12 +391,12 @@ namespace LorveNia {
                                 aalo.Parameters[LorveNiaEnum.USEDQTY.enumDescription()].Value = adQtyStockOut;
                                 aalo.Parameters[LorveNiaEnum.StockQuantity.enumDescription()].Value = adQtyStockOut;
                                 aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
-                                try { if (aana) iAffectedRow = aalo.ExecuteNonQuery(); }
+                                try { if (mbTransSucceed) iAffectedRow = aalo.ExecuteNonQuery(); }
                                 catch (Exception ex) { LogEorro(ex.Message); }
 
-                                if (aana && iAffectedRow == 0)
+                                if (mbTransSucceed && iAffectedRow == 0)
                                 {
-                                    aana = false;
+                                    mbTransSucceed = false;
                                     FrmMain.pTransaction.Rollback();
                                     MessageBox.Show(FrmMain.GetWord(LorveNiaEnum.DefaultMessage.No_Qty.enumDescription()) + ":" + asProductCode, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                 }
@@ -411,7 +411,7 @@ namespace LorveNia {
                     // In this branch any shortfall rolls back, whatever FrmMain.pbZeroStock says.
                     if (adRemain > 0)
                     {
-                        aana = false;
+                        mbTransSucceed = false;
                         FrmMain.pTransaction.Rollback();
                         MessageBox.Show(FrmMain.GetWord(LorveNiaEnum.DefaultMessage.No_Qty.enumDescription()) + ":" + asProductCode, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     }
@@ -439,13 +439,13 @@ namespace LorveNia {
                         aald.Parameters[LorveNiaEnum.StockOut.enumDescription()].Value = adStockReturn;
                         aald.Parameters[LorveNiaEnum.TIMESTAMP.enumDescription()].Value = FrmMain.pdTimeStamp;
                         aald.Parameters[LorveNiaEnum.SOURCEPRODUCTCODE.enumDescription()].Value = asProductCode;
-                        try { if (aana) iAffectedRow = aald.ExecuteNonQuery(); }
+                        try { if (mbTransSucceed) iAffectedRow = aald.ExecuteNonQuery(); }
                         catch (Exception ex) { LogEorro(ex.Message); }
-                        // Checking aana first keeps a write that was skipped after an earlier
+                        // Checking mbTransSucceed first keeps a write that was skipped after an earlier
                         // rollback from triggering a second rollback.
-                        if (aana && iAffectedRow == 0)
+                        if (mbTransSucceed && iAffectedRow == 0)
                         {
-                            aana = false;
+                            mbTransSucceed = false;
                             FrmMain.pTransaction.Rollback();
                             MessageBox.Show(FrmMain.GetWord(LorveNiaEnum.DefaultMessage.No_Qty.enumDescription()) + ":" + asProductCode, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         }
@@ -517,7 +517,7 @@ namespace LorveNia {
                 aalg.Parameters[LorveNiaEnum.SourceDocumentNumber.enumDescription()].Value = asRTNum;
                 aalg.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aiDataset;
 
-                try { if (aana) aalg.ExecuteNonQuery(); }
+                try { if (mbTransSucceed) aalg.ExecuteNonQuery(); }
                 catch (Exception ex) { LogEorro(ex.Message); }
                 return;
             }
@@ -535,7 +535,7 @@ namespace LorveNia {
             aalf.Parameters[LorveNiaEnum.SourceDocumentNumber.enumDescription()].Value = asRTNum;
             try
             {
-                if (aana) aalf.ExecuteNonQuery();
+                if (mbTransSucceed) aalf.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -649,7 +649,7 @@ namespace LorveNia {
             aali.Parameters[LorveNiaEnum.planprojectid.enumDescription()].Value = aamo[LorveNiaEnum.planprojectid.enumDescription()];
             aali.Parameters[LorveNiaEnum.plandepartmentcode.enumDescription()].Value = aamo[LorveNiaEnum.plandepartmentcode.enumDescription()];
             aali.Parameters[LorveNiaEnum.TIMESTAMP.enumDescription()].Value = FrmMain.pdTimeStamp;
-            try { if (aana) aali.ExecuteNonQuery(); }
+            try { if (mbTransSucceed) aali.ExecuteNonQuery(); }
             catch (Exception ex)
             {
                 LogEorro(ex.Message);
@@ -684,7 +684,7 @@ namespace LorveNia {
                     aali.Parameters[LorveNiaEnum.planprojectid.enumDescription()].Value = aamo[LorveNiaEnum.planprojectid.enumDescription()];
                     aali.Parameters[LorveNiaEnum.plandepartmentcode.enumDescription()].Value = aamo[LorveNiaEnum.plandepartmentcode.enumDescription()];
                     aali.Parameters[LorveNiaEnum.TIMESTAMP.enumDescription()].Value = FrmMain.pdTimeStamp;
-                    try { if (aana) aali.ExecuteNonQuery(); }
+                    try { if (mbTransSucceed) aali.ExecuteNonQuery(); }
                     catch (Exception ex)
                     {
                         LogEorro(ex.Message);
@@ -705,7 +705,7 @@ namespace LorveNia {
                 aali.Parameters[LorveNiaEnum.planprojectid.enumDescription()].Value = aamo[LorveNiaEnum.planprojectid.enumDescription()];
                 aali.Parameters[LorveNiaEnum.plandepartmentcode.enumDescription()].Value = aamo[LorveNiaEnum.plandepartmentcode.enumDescription()];
                 aali.Parameters[LorveNiaEnum.TIMESTAMP.enumDescription()].Value = FrmMain.pdTimeStamp;
-                try { if (aana) aali.ExecuteNonQuery(); }
+                try { if (mbTransSucceed) aali.ExecuteNonQuery(); }
                 catch (Exception ex)
                 {
                     LogEorro(ex.Message);
@@ -742,7 +742,7 @@ namespace LorveNia {
                 aali.Parameters[LorveNiaEnum.planprojectid.enumDescription()].Value = aamo[LorveNiaEnum.planprojectid.enumDescription()];
                 aali.Parameters[LorveNiaEnum.plandepartmentcode.enumDescription()].Value = aamo[LorveNiaEnum.plandepartmentcode.enumDescription()];
                 aali.Parameters[LorveNiaEnum.TIMESTAMP.enumDescription()].Value = FrmMain.pdTimeStamp;
-                try { if (aana) aali.ExecuteNonQuery(); }
+                try { if (mbTransSucceed) aali.ExecuteNonQuery(); }
                 catch (Exception ex)
                 {
                     LogEorro(ex.Message);
@@ -762,7 +762,7 @@ namespace LorveNia {
                 aali.Parameters[LorveNiaEnum.planprojectid.enumDescription()].Value = aamo[LorveNiaEnum.planprojectid.enumDescription()];
                 aali.Parameters[LorveNiaEnum.plandepartmentcode.enumDescription()].Value = aamo[LorveNiaEnum.plandepartmentcode.enumDescription()];
                 aali.Parameters[LorveNiaEnum.TIMESTAMP.enumDescription()].Value = FrmMain.pdTimeStamp;
-                try { if (aana) aali.ExecuteNonQuery(); }
+                try { if (mbTransSucceed) aali.ExecuteNonQuery(); }
                 catch (Exception ex)
                 {
                     LogEorro(ex.Message);
@@ -823,7 +823,7 @@ namespace LorveNia {
             aalj.Parameters[LorveNiaEnum.StockIn.enumDescription()].Value = adStockCost - adStockInQty;
             aalj.Parameters[LorveNiaEnum.TIMESTAMP.enumDescription()].Value = FrmMain.pdTimeStamp;
             aalj.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = iMAIN_ID;
-            try { if (aana) aalj.ExecuteNonQuery(); }
+            try { if (mbTransSucceed) aalj.ExecuteNonQuery(); }
             catch (Exception ex)
             {
                 LogEorro(ex.Message);

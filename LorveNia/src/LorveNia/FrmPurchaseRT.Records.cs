@@ -56,7 +56,7 @@ namespace LorveNia
                 aamc.Parameters["@memoID_D"].Value = aaqo[position].Row["vouNo"];
                 aamh.Parameters["@vouno"].Value = aaqo[position].Row["vouNo"];
                 aamb.Parameters["memoID"].Value = aaqo[position].Row["memoID"];
-                aana = true;
+                mbTransSucceed = true;
                 try
                 {
                     aamc.ExecuteNonQuery();
@@ -67,7 +67,7 @@ namespace LorveNia
                 }
                 try
                 {
-                    if (aana) aamh.ExecuteNonQuery();
+                    if (mbTransSucceed) aamh.ExecuteNonQuery();
                 }
                 catch (System.Exception ee)
                 {
@@ -75,7 +75,7 @@ namespace LorveNia
                 }
                 try
                 {
-                    if (aana)
+                    if (mbTransSucceed)
                     {
                         aamb.ExecuteNonQuery();
                         this.BindingContext[aaqo].RemoveAt(position);
@@ -85,7 +85,7 @@ namespace LorveNia
                 {
                     this.abew(ee.Message);
                 }
-                if (aana)
+                if (mbTransSucceed)
                 {
                     try { FrmMain.pTransaction.Commit(); }
                     catch (System.Exception ee)
@@ -95,7 +95,7 @@ namespace LorveNia
                         
                 }
                 FrmMain.ConnectionStd.Close();
-                if (!aana) return;
+                if (!mbTransSucceed) return;
 
                 aawm.DataSource = null;
 

@@ -8,7 +8,7 @@ namespace LorveNia
 	{
 		/// <summary>
 		/// Reads the stored stamp for this document and writes the header only if it still matches
-		/// the one loaded with the form. A mismatch shows a warning, turns aana off and rolls back.
+		/// the one loaded with the form. A mismatch shows a warning, turns mbTransSucceed off and rolls back.
 		/// </summary>
 		private void SaveHeader()
 		{
@@ -118,9 +118,9 @@ namespace LorveNia
 			{
 				try
 				{
-					// aana gates every write in this save. Once it is false, later statements are
+					// mbTransSucceed gates every write in this save. Once it is false, later statements are
 					// skipped.
-					if (this.aana)
+					if (this.mbTransSucceed)
 					{
 						this.aakx.ExecuteNonQuery();
 					}
@@ -136,11 +136,11 @@ namespace LorveNia
 			{
 				// Names lastEditor, the value read with the server stamp.
 				System.Windows.Forms.MessageBox.Show(FrmMain.GetWord(bv.axad(63548)) + bv.axad(63537) + lastEditor, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-				// aana is cleared before the rollback, so later steps write nothing even if the
+				// mbTransSucceed is cleared before the rollback, so later steps write nothing even if the
 				// rollback throws. Rollback errors are swallowed.
 				try
 				{
-					this.aana = false;
+					this.mbTransSucceed = false;
 					FrmMain.pTransaction.Rollback();
 				}
 				catch
@@ -169,7 +169,7 @@ namespace LorveNia
 				this.aako.Parameters[(bv.axad(36886))].Value = this.aamn[row][(bv.axad(36886))];
 				try
 				{
-					if (this.aana)
+					if (this.mbTransSucceed)
 					{
 						this.aako.ExecuteNonQuery();
 					}
@@ -241,7 +241,7 @@ namespace LorveNia
 				this.aakn.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
 				try
 				{
-					if (this.aana)
+					if (this.mbTransSucceed)
 					{
 						this.aakn.ExecuteNonQuery();
 					}
@@ -294,7 +294,7 @@ namespace LorveNia
 				this.aakp.Parameters[(bv.axad(36886))].Value = this.aamn[row][(bv.axad(36886))];
 				try
 				{
-					if (this.aana)
+					if (this.mbTransSucceed)
 					{
 						this.aakp.ExecuteNonQuery();
 					}
@@ -407,22 +407,22 @@ namespace LorveNia
 								// passed in their stored order. Otherwise the two are swapped.
 								if (this.aamn[row][(bv.axad(18387))].ToString().Trim() == this.aaqn[found][(bv.axad(18387))].ToString().Trim())
 								{
-									if (this.aana)
+									if (this.mbTransSucceed)
 									{
 										this.abei(quantity, altQuantity, itemCode, serial, lineNumber);
 									}
-									if (this.aana)
+									if (this.mbTransSucceed)
 									{
 										this.abej(quantity, altQuantity, location, itemCode);
 									}
 								}
 								else
 								{
-									if (this.aana)
+									if (this.mbTransSucceed)
 									{
 										this.abei(altQuantity, quantity, itemCode, serial, lineNumber);
 									}
-									if (this.aana)
+									if (this.mbTransSucceed)
 									{
 										this.abej(altQuantity, quantity, location, itemCode);
 									}
@@ -432,11 +432,11 @@ namespace LorveNia
 						else
 						{
 							// Single-unit items pass 0 as the second quantity.
-							if (this.aana)
+							if (this.mbTransSucceed)
 							{
 								this.abei(quantity, 0, itemCode, serial, lineNumber);
 							}
-							if (this.aana)
+							if (this.mbTransSucceed)
 							{
 								this.abej(quantity, 0, location, itemCode);
 							}
@@ -475,7 +475,7 @@ namespace LorveNia
 				this.aalb.Parameters[(bv.axad(36886))].Value = this.aasm[row][(bv.axad(36886))];
 				try
 				{
-					if (this.aana)
+					if (this.mbTransSucceed)
 					{
 						this.aalb.ExecuteNonQuery();
 					}
@@ -513,7 +513,7 @@ namespace LorveNia
 				this.aalb.Parameters[(bv.axad(36886))].Value = this.aasm[row][(bv.axad(36886))];
 				try
 				{
-					if (this.aana)
+					if (this.mbTransSucceed)
 					{
 						this.aalb.ExecuteNonQuery();
 					}
@@ -555,7 +555,7 @@ namespace LorveNia
 			this.aalq.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
 			try
 			{
-				if (this.aana)
+				if (this.mbTransSucceed)
 				{
 					this.aalq.ExecuteNonQuery();
 				}
@@ -666,7 +666,7 @@ namespace LorveNia
 					this.aakw.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
 					try
 					{
-						if (this.aana)
+						if (this.mbTransSucceed)
 						{
 							this.aakw.ExecuteNonQuery();
 						}

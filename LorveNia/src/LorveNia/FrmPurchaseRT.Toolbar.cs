@@ -293,9 +293,9 @@ namespace LorveNia
 			// unfiltered view.
 			this.aaqn.RowFilter = "";
 			string memo = this.aaql.Text;
-			// aana is the success flag. Each later step runs only while it is still true, and the
+			// mbTransSucceed is the success flag. Each later step runs only while it is still true, and the
 			// commit happens only if it stays true to the end.
-			this.aana = true;
+			this.mbTransSucceed = true;
 			// This is captured here because aamu is reset after saving, but abbl must still know
 			// whether the row was new.
 			bool wasNew = this.aamu;
@@ -449,15 +449,15 @@ namespace LorveNia
 				this.aakx.Transaction = FrmMain.pTransaction;
 				this.abbb();
 			}
-			if (this.aana)
+			if (this.mbTransSucceed)
 			{
 				this.abbe();
 			}
-			if (this.aana)
+			if (this.mbTransSucceed)
 			{
 				this.abfd();
 			}
-			if (this.aana)
+			if (this.mbTransSucceed)
 			{
 				if (this.aasl.Checked)
 				{
@@ -472,33 +472,33 @@ namespace LorveNia
 						this.aass.Text = this.aass.Text + bv.axad(63511) + this.aaql.Text;
 					}
 					this.abbd();
-					if (this.aana)
+					if (this.mbTransSucceed)
 					{
 						this.abfe();
 					}
-					if (this.aana)
+					if (this.mbTransSucceed)
 					{
 						this.abbg(memo);
 					}
 					// These commands must be enlisted before abbf, abek and abel use them.
 					this.aali.Transaction = FrmMain.pTransaction;
 					this.aalq.Transaction = FrmMain.pTransaction;
-					if (this.aana)
+					if (this.mbTransSucceed)
 					{
 						this.abbf(memo, this.aaol, this.aaqo[position][bv.axad(40268)].ToString());
 					}
-					if (this.aana && FrmMain.pbIsUpdateAC)
+					if (this.mbTransSucceed && FrmMain.pbIsUpdateAC)
 					{
 						this.abek();
 					}
-					if (this.aana)
+					if (this.mbTransSucceed)
 					{
 						this.abel(this.aaoa, this.aaol);
 					}
 				}
 				this.abbc();
 			}
-			if (this.aana)
+			if (this.mbTransSucceed)
 			{
 				try
 				{
@@ -524,7 +524,7 @@ namespace LorveNia
 			}
 			FrmMain.ConnectionStd.Close();
 			this.aawm.DataSource = this.aamn;
-			if (this.aana)
+			if (this.mbTransSucceed)
 			{
 				if (this.aasl.Checked)
 				{
@@ -651,7 +651,7 @@ namespace LorveNia
 			this.aakv.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
 			try
 			{
-				if (this.aana)
+				if (this.mbTransSucceed)
 				{
 					this.aakv.ExecuteNonQuery();
 					// The new row's key is looked up by this value together with the timestamp
