@@ -31,7 +31,6 @@ namespace LorveNia
         // The requisition's lines by its number (.Report fills the one number parameter 19073, cmdSelectByNo's), a line's
         // descriptions by the code typed (the one code command, 4542), and the last-numbers picker (the recent list,
         // whose date the set-up gives, as FrmPurchaseOrderRG1's ShowLastNumber reads its recent-date selects).
-        private OdbcCommand syi => cmdSelectByNo;
         private OdbcDataReader reader, syu, SqlReaderStamp;
 
         private GeneralPurpose gpOC = new GeneralPurpose(), szc = new GeneralPurpose();
@@ -55,7 +54,7 @@ namespace LorveNia
         // State of the record and of the form.
         private bool bFirstTime, bIsReportThere, hasChanges, isLoading = true, loaded, ptDirty, ptNextDay, ptSerialDirty, resizePending;
         private bool Stage, StatusEdit, StatusModify, StatusNew, StatusNormal;
-        private bool szh, szi, szj, szk, szm, szn, szo, szp, szq, szr, szs, tgf;
+        private bool szh, szi, szj, DoTransaction, szm, szn, szo, szp, szq, szr, szs, tgf;
         private int iCurrentPosition, iHeaderPosition, iNewPosition, szt, szu, taa;
         private string edtNumber2Retrieve, FindDocNo, formatKey, tab, tac, tad, tge;
         private Color approveBackColor, formBackColor;
@@ -66,22 +65,11 @@ namespace LorveNia
         // The toolbar state the Load sets (.FormLoad toolbarState), which a save, a restore (.Toolbar) and the
         // entry page (.LoadData) go back to.
         private LorveNiaEnum.RefreshToolbarText eDefaultToolbar { get => toolbarState; set => toolbarState = value; }
-        // The list is loaded (.FormLoad loaded); .LoadData checks it as szl before reading the lines of the
-        // requisition chosen in the list.
-        private bool szl { get => loaded; set => loaded = value; }
         // The form's size as the designer gave it (FrmPurchaseReq.cs originalWidth and
         // originalHeight), which .FormLoad (savedWidth, savedHeight) and .LoadData, .Report (originalWidth, originalHeight) save and read.
         private int savedWidth { get => originalWidth; set => originalWidth = value; }
         private int savedHeight { get => originalHeight; set => originalHeight = value; }
 
-
-        // The pieces .LoadData to .GridEvents name the record's states szf (new), szd (modify), sze (serial rows
-        // changed) and szk (the transaction goes on); .Toolbar names them StatusNew, StatusModify,
-        // ptSerialDirty and DoTransaction.
-        private bool szf { get => StatusNew; set => StatusNew = value; }
-        private bool szd { get => StatusModify; set => StatusModify = value; }
-        private bool sze { get => ptSerialDirty; set => ptSerialDirty = value; }
-        private bool DoTransaction { get => szk; set => szk = value; }
 
         // The unit popup (popupGrid, shown through popup) under the short names of .GridEvents.
         private class UMNames
@@ -117,13 +105,11 @@ namespace LorveNia
 
 
         // The report list of the format combo (.FormLoad formatList, .Report tag), the copy it is pointed at
-        // while the list is refilled (formatListCopy, tah), and the report type key (formatKey,
-        // tae); .Toolbar passes the two lists to DeleteReport as psFormName and psMenuFile.
+        // while the list is refilled (formatListCopy), and the report type key
+        // (formatKey); .Toolbar passes the two lists to DeleteReport as psFormName and psMenuFile.
         private ArrayList tag { get => formatList; set => formatList = value; }
-        private ArrayList tah { get => formatListCopy; set => formatListCopy = value; }
         private ArrayList psFormName { get => formatList; set => formatList = value; }
         private ArrayList psMenuFile { get => formatListCopy; set => formatListCopy = value; }
-        private string tae { get => formatKey; set => formatKey = value; }
 
         // The .FormLoad piece's item search is the unit popup (popupGrid): its view, grid, code and name columns, as
         // FrmInventoryReq's same Load lines use acwp's ory, orv, orw, orx (FrmInventoryReq.2.cs:53-56, 394-395).
@@ -172,7 +158,7 @@ namespace LorveNia
 
         // .LoadData's AddDocument: tib, the same signature and the
         // same step (the current line filled from the code typed or scanned; RefreshMiscCombo reads that line's
-        // DocNo). It reads through .LoadData's cmdSelectByCode, whose set-up no file gives, as .LoadData's LoadDataRequiement reads syi.
+        // DocNo). It reads through .LoadData's cmdSelectByCode, whose set-up no file gives, as .LoadData's LoadDataRequiement reads cmdSelectByNo.
         private void tib(string sItemID) { AddDocument(sItemID); }
 
         // The toolbar of the requisition takes the shared colour step of .Toolbar (RefreshColor).

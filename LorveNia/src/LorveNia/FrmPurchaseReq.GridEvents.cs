@@ -79,9 +79,9 @@ namespace LorveNia
             this.popup.Close();
             this.dgvDetail.Focus();
             this.dgvDetail.FocusedColumn = this.colUnit;
-            // tgm runs and szo is set only when neither szf nor szd is set, the same guard used in
+            // tgm runs and szo is set only when neither StatusNew nor StatusModify is set, the same guard used in
             // the other edit handlers.
-            if (!this.szf && !this.szd)
+            if (!this.StatusNew && !this.StatusModify)
             {
                 this.tgm();
                 this.szo = true;
@@ -126,7 +126,7 @@ namespace LorveNia
 
         private void goOnCellEditing(object sender, System.EventArgs e)
         {
-            if (!this.szf && !this.szd)
+            if (!this.StatusNew && !this.StatusModify)
             {
                 this.tgm();
                 this.szo = true;
@@ -138,7 +138,7 @@ namespace LorveNia
 
         private void goOnDataChanged(object sender, System.EventArgs e)
         {
-            if (!this.szf && !this.szd)
+            if (!this.StatusNew && !this.StatusModify)
             {
                 this.tgm();
                 this.szo = true;
@@ -260,7 +260,7 @@ namespace LorveNia
         {
             // szr is set by a key press, a click or a popup close-up. The row is committed and the
             // item applied only after one of those.
-            if (this.szr && !this.szf && !this.szd)
+            if (this.szr && !this.StatusNew && !this.StatusModify)
                 this.tgm();
 
             if (!this.szr)
@@ -314,7 +314,7 @@ namespace LorveNia
                 this.dgvDetail.UpdateCurrentRow();
                 this.tib(sValue);
                 SendKeys.Send(bv.axad(64415));
-                if (!this.szf && !this.szd)
+                if (!this.StatusNew && !this.StatusModify)
                     this.tgm();
             }
             this.szs = false;
@@ -393,10 +393,10 @@ namespace LorveNia
             double dRate = 0d;
             double dPrice = 0d;
 
-            // Quantities are recalculated only while szf or szd is set and a cell edit has been
+            // Quantities are recalculated only while StatusNew or StatusModify is set and a cell edit has been
             // marked by szh. Otherwise this returns, so programmatic changes do not recurse
             // through this handler.
-            if ((!this.szf && !this.szd) || !this.szh)
+            if ((!this.StatusNew && !this.StatusModify) || !this.szh)
                 return;
 
             string sValue = "";
@@ -488,7 +488,7 @@ namespace LorveNia
             double dRate = 0d;
             double dPrice = 0d;
 
-            if ((!this.szf && !this.szd) || !this.szh)
+            if ((!this.StatusNew && !this.StatusModify) || !this.szh)
                 return;
 
             string sValue = "";
@@ -572,7 +572,7 @@ namespace LorveNia
                 return;
 
             this.goScanItem(this.tdx.Text);
-            if (!this.szf && !this.szd)
+            if (!this.StatusNew && !this.StatusModify)
             {
                 this.tgm();
                 this.szo = true;
@@ -628,8 +628,8 @@ namespace LorveNia
 
         private void goOnReload(object sender, System.EventArgs e)
         {
-            // A reload is skipped while sze is set.
-            if (!this.sze)
+            // A reload is skipped while ptSerialDirty is set.
+            if (!this.ptSerialDirty)
                 this.tgn();
         }
 

@@ -132,7 +132,7 @@ namespace LorveNia
             switch (iIndex)
             {
                 case 0:
-                    boolEdit = szf || szd;
+                    boolEdit = StatusNew || StatusModify;
                     if (boolEdit)
                     {
                         tgx(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
@@ -143,7 +143,7 @@ namespace LorveNia
                     }
                     break;
                 case 1:
-                    if (sze)
+                    if (ptSerialDirty)
                     {
                         tgx(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                     }
@@ -210,7 +210,7 @@ namespace LorveNia
                 catch
                 {
                 }
-                syi.Parameters["QuotNo"].Value = pszRef;
+                cmdSelectByNo.Parameters["QuotNo"].Value = pszRef;
                 // The shared connection may already be open when another method left it that way;
                 // it is opened only when closed and always closed again afterwards.
                 if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
@@ -219,7 +219,7 @@ namespace LorveNia
                 }
                 try
                 {
-                    dsInventory.PurchaseReqDetail.Load(syi.ExecuteReader());
+                    dsInventory.PurchaseReqDetail.Load(cmdSelectByNo.ExecuteReader());
                 }
                 catch
                 {
@@ -303,7 +303,7 @@ namespace LorveNia
         /// </summary>
         private void purchaseReqBindingSource_CurrentChanged(object sender, EventArgs e)
         {
-            if (szl && dvLookUP.Count > 0)
+            if (loaded && dvLookUP.Count > 0)
             {
                 LoadDataRequiement(dvLookUP[BindingContext[dvLookUP].Position]["QuotNo"].ToString().Trim());
             }
@@ -317,7 +317,7 @@ namespace LorveNia
             }
             // An existing requisition number cannot be retyped while adding once a number has been
             // accepted.
-            if (szf && !string.IsNullOrEmpty(tab))
+            if (StatusNew && !string.IsNullOrEmpty(tab))
             {
                 szc.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
                 e.Handled = true;
@@ -326,7 +326,7 @@ namespace LorveNia
 
         private void textSite_LostFocus(object sender, EventArgs e)
         {
-            if ((szd || szf) && szj)
+            if ((StatusModify || StatusNew) && szj)
             {
                 tgw();
             }
@@ -429,7 +429,7 @@ namespace LorveNia
         /// </summary>
         private void textVchNo_Validating(object sender, CancelEventArgs e)
         {
-            if (szf && !szi)
+            if (StatusNew && !szi)
             {
                 SaveVoucherNumber();
             }
@@ -438,7 +438,7 @@ namespace LorveNia
         {
             // Outside add or edit mode, typing into the number field starts a lookup and marks
             // that a change was seen.
-            if (!szf && !szd && e.KeyCode == Keys.Delete)
+            if (!StatusNew && !StatusModify && e.KeyCode == Keys.Delete)
             {
                 tgm();
                 szo = true;
@@ -456,7 +456,7 @@ namespace LorveNia
 
         private void textVchNo_KeyPress_1(object sender, KeyPressEventArgs e)
         {
-            if (szf || szd)
+            if (StatusNew || StatusModify)
             {
                 return;
             }
@@ -481,7 +481,7 @@ namespace LorveNia
         }
         private void textVchNo_Leave(object sender, EventArgs e)
         {
-            if (!szf && !szd && szm)
+            if (!StatusNew && !StatusModify && szm)
             {
                 tgm();
                 szo = true;
@@ -499,7 +499,7 @@ namespace LorveNia
             }
             else if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up)
             {
-                if (!szf && !szd)
+                if (!StatusNew && !StatusModify)
                 {
                     tgm();
                     szo = true;
@@ -527,7 +527,7 @@ namespace LorveNia
         }
         private void checkBox1_Leave(object sender, EventArgs e)
         {
-            if (!szf && !szd && szn)
+            if (!StatusNew && !StatusModify && szn)
             {
                 tgm();
             }

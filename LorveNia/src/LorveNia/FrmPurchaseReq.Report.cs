@@ -54,12 +54,12 @@ namespace LorveNia
                 this.tbn[rows][bv.axad(20400)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(20400)].ToString().Trim(), this.tap);
                 this.tbn[rows][bv.axad(18393)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(18279)].ToString().Trim(), this.tai);
                 this.tbn[rows][bv.axad(19669)] = this.dvLookUP[designLoop][bv.axad(33656)];
-                this.syi.Parameters[bv.axad(19073)].Value = this.dvLookUP[designLoop][bv.axad(19073)];
+                this.cmdSelectByNo.Parameters[bv.axad(19073)].Value = this.dvLookUP[designLoop][bv.axad(19073)];
                 cmdMaxline.Parameters[bv.axad(18031)].Value = this.dvLookUP[designLoop][bv.axad(19073)];
                 // The scalar is the line count for this requisition and is compared with lineNo to
                 // decide whether a new page is needed; a null or non-numeric result throws here.
                 int maxLine = int.Parse(cmdMaxline.ExecuteScalar().ToString());
-                this.syu = this.syi.ExecuteReader();
+                this.syu = this.cmdSelectByNo.ExecuteReader();
                 int lineNo = 1;
                 int column = 1;
                 while (this.syu.Read())
@@ -434,12 +434,12 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// szk is cleared before the rollback; a rollback that fails, for example with no active
+        /// DoTransaction is cleared before the rollback; a rollback that fails, for example with no active
         /// transaction, is ignored so the message is still shown.
         /// </summary>
         private void RollbackWithMessage(string message)
         {
-            this.szk = false;
+            this.DoTransaction = false;
             try
             {
                 FrmMain.pTransaction.Rollback();
@@ -484,9 +484,9 @@ namespace LorveNia
                 dialog.Text = this.tec.Text;
                 dialog.ListBoxLastNumber.DataSource = numbers;
                 dialog.ShowDialog(this);
-                // The chosen number is copied into cboRequestNo only when szf is set and a number was
+                // The chosen number is copied into cboRequestNo only when StatusNew is set and a number was
                 // picked; cancelling leaves cboRequestNo unchanged.
-                if (this.szf && !string.IsNullOrEmpty(dialog.szNumber))
+                if (this.StatusNew && !string.IsNullOrEmpty(dialog.szNumber))
                 {
                     this.cboRequestNo.ResetText();
                     // Last-used numbers go through AddNumber, while missing numbers are inserted
@@ -513,7 +513,7 @@ namespace LorveNia
                 dialog.Text = this.ted.Text;
                 dialog.ListBoxLastNumber.DataSource = numbers;
                 dialog.ShowDialog(this);
-                if (this.szf && !string.IsNullOrEmpty(dialog.szNumber))
+                if (this.StatusNew && !string.IsNullOrEmpty(dialog.szNumber))
                 {
                     this.cboRequestNo.ResetText();
                     this.cboRequestNo.SelectedText = dialog.szNumber;
@@ -682,7 +682,7 @@ namespace LorveNia
             {
                 designer.iID = int.Parse(this.cboForm.SelectedValue.ToString());
             }
-            designer.szRepType = this.tae;
+            designer.szRepType = this.formatKey;
             designer.xrDesignPanel.OpenReport(this.syc);
             try
             {
@@ -707,9 +707,9 @@ namespace LorveNia
             }
             // The combo is pointed at another source while tag is cleared and refilled, so it
             // never stays bound to a list that is changing.
-            this.cboForm.DataSource = this.tah;
+            this.cboForm.DataSource = this.formatListCopy;
             this.tag.Clear();
-            this.szc.SetComboBoxRep(this.tae, this.tag);
+            this.szc.SetComboBoxRep(this.formatKey, this.tag);
             this.cboForm.DataSource = this.tag;
             this.cboForm.SelectedIndex = this.cboForm.FindString(reportName);
         }
