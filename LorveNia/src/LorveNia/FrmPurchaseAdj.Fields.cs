@@ -154,7 +154,6 @@ namespace LorveNia
 		private DataView bindingSource1 { get { return dvPurchase; } }
 		private GridView annb { get { return GridView2; } }
 		private GeneralPurpose objCalleZoGlobal { get { return pobjGeneralPurpose; } }
-		private GeneralPurpose anjc { get { return pobjGeneralPurpose; } }
 		private FrmSplash pnlWait { get { return poFrmSplash; } }
 		private GridControl anna { get { return GridControl1; } }
 		private GridView anof { get { return GridView4; } }

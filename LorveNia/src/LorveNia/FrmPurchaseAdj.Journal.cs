@@ -354,7 +354,7 @@ namespace LorveNia
             }
             else
             {
-                anjc.SendMessageBox(ErrorMessage.Order_date_is_out_of_the_accounting_period);
+                pobjGeneralPurpose.SendMessageBox(ErrorMessage.Order_date_is_out_of_the_accounting_period);
                 saveSucceeded = false;
                 return;
             }
@@ -457,7 +457,7 @@ namespace LorveNia
         // This function is to paint the tab
         private void Form_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
-            anjc.PaintTab(sender, e);
+            pobjGeneralPurpose.PaintTab(sender, e);
             return;
         }
 
@@ -503,7 +503,7 @@ namespace LorveNia
         {
             if (FrmMain.pbFontChange)
             {
-                anjc.ControlsSizeGet(this, pnFormWidth, pnFormHeight);
+                pobjGeneralPurpose.ControlsSizeGet(this, pnFormWidth, pnFormHeight);
             }
             anmv.Select(0, 0);
         }

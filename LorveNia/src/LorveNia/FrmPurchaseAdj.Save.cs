@@ -52,7 +52,7 @@ namespace LorveNia
             // undoing.
             if (string.IsNullOrEmpty(TextAdjNbr.Text))
             {
-                anjc.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Reference_Voucher_no);
+                pobjGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Reference_Voucher_no);
                 return;
             }
 
@@ -70,7 +70,7 @@ namespace LorveNia
             anjq = anjp;
 
             // One timestamp is shared by every command in this save.
-            FrmMain.pdTimeStamp = anjc.GetTimeStamp();
+            FrmMain.pdTimeStamp = pobjGeneralPurpose.GetTimeStamp();
 
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd.Open();
@@ -551,7 +551,7 @@ namespace LorveNia
                 {
                     if (anje || anjd)
                     {
-                        ankl = anjc.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
+                        ankl = pobjGeneralPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
                         if (ankl == DialogResult.No)
                             NewData();
                         else
@@ -568,7 +568,7 @@ namespace LorveNia
 
         private void SetRefreshTB(LorveNiaEnum.RefreshToolbarText pbEnable)
         {
-            anjc.RefreshColor(this, pbEnable, "");
+            pobjGeneralPurpose.RefreshColor(this, pbEnable, "");
         }
 
         private void RepaintParentForm()
@@ -583,8 +583,8 @@ namespace LorveNia
         #region [FormClose]
         private void MyFormClose(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            anjc.SaveFormState(this, pnFormWidth, pnFormHeight);
-            anjc.SaveCheckBox(this.Text + bv.axad(780365), cboDocumentUpdate);
+            pobjGeneralPurpose.SaveFormState(this, pnFormWidth, pnFormHeight);
+            pobjGeneralPurpose.SaveCheckBox(this.Text + bv.axad(780365), cboDocumentUpdate);
             anlu.SelectedIndex = 0;
 
             // Layouts are written before PromptSaveChanges, which may clear the grids through
@@ -679,7 +679,7 @@ namespace LorveNia
                     // control reloads anls after it is updated.
                     ArrayList list = (ArrayList)anls.Clone();
                     anqr.DataSource = list;
-                    anjc.SetComboBoxItemDetail(dvPurchaseEx, anls);
+                    pobjGeneralPurpose.SetComboBoxItemDetail(dvPurchaseEx, anls);
                     anqr.DataSource = anls;
                     break;
             }
