@@ -1246,8 +1246,8 @@ namespace LorveNia{
 			this.aasg.TabIndex = 5;
 			this.aasg.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
 			// ValueChanged is hooked after Value is set at line 1176, so the starting value does
-			// not call abdj. aath and aash follow the same order with DateTimePicker_ValueChanged.
-			this.aasg.ValueChanged += new System.EventHandler(this.abdj);
+			// not call DocumentDate_Changed. aath and aash follow the same order with DateTimePicker_ValueChanged.
+			this.aasg.ValueChanged += new System.EventHandler(this.DocumentDate_Changed);
 			this.aasg.DropDown += new System.EventHandler(this.DateTimePicker_DropDown);
 			this.aasg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateTimePicker_KeyDown);
 			this.aasg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
@@ -1294,9 +1294,9 @@ namespace LorveNia{
 			this.aash.DropDown += new System.EventHandler(this.DateTimePicker_DropDown);
 			this.aash.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateTimePicker_KeyDown);
 			this.aash.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
-			// abdj is wired to both aasg.ValueChanged and aash.Leave. It therefore runs when the
+			// DocumentDate_Changed is wired to both aasg.ValueChanged and aash.Leave. It therefore runs when the
 			// next-order date changes and also whenever focus leaves the posting date picker.
-			this.aash.Leave += new System.EventHandler(this.abdj);
+			this.aash.Leave += new System.EventHandler(this.DocumentDate_Changed);
 			// 
 			// aaqh
 			// 

@@ -137,14 +137,14 @@ namespace LorveNia
         private void OnpositionChangedCM(object sender, System.EventArgs e) { NumberComboBox_Changed(sender, e); }
         // The designer's list, date and number-list handlers: the lists (ComboBox_*) run .FieldEvents's HeaderList_*
         // bodies, which use the aanf flag, and the dates (DateTimePicker_*) run its HeaderDate_* bodies, which use the
-        // aand flag; abdj runs .PrintData's DocDateChanged. FrmSalesRTCS's lists and
+        // aand flag; DocumentDate_Changed runs .PrintData's DocDateChanged. FrmSalesRTCS's lists and
         // dates run ComboBox_KeyDown/_SelectedIndexChanged/_MouseDown and DateValue_KeyDown/OnDateValueChanged with the
         // same flags, and its number list SaleId_Modified (akmt) as NumberComboBox_SelectedIndexChanged here.
         private void NumberComboBox_SelectedIndexChanged(object s, System.EventArgs e) { NumberComboBox_Leave(s, e); }
         private void ComboBox_KeyDown(object s, KeyEventArgs e) { HeaderList_KeyDown(s, e); }
         private void ComboBox_SelectedIndexChanged(object s, System.EventArgs e) { HeaderList_SelectedIndexChanged(s, e); }
         private void DateTimePicker_KeyDown(object s, KeyEventArgs e) { HeaderDate_KeyDown(s, e); }
-        private void abdj(object s, System.EventArgs e) { DocDateChanged(s, e); }
+        private void DocumentDate_Changed(object s, System.EventArgs e) { DocDateChanged(s, e); }
         private void mscPopupContainerQ_KeyDown(object sender, KeyEventArgs e) { dataGridUMComboBox_KeyUp(sender, e); }
         private void mscPopupContainerQ_DoubleClick(object sender, System.EventArgs e) { newItemDataGridUM_Click(sender, e); }
 

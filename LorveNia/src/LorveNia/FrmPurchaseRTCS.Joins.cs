@@ -45,7 +45,7 @@ namespace LorveNia
         /// <summary>Opening a date's calendar counts as the user's touch of the date, as its keys do
         /// (ahpi, which FrmPurchaseRT wires to its dates' DropDown as txtCi_enter).</summary>
         private void DatePicker_DropDown(object sender, EventArgs e) { ahpi(sender, e); }
-        // The dates' handlers in the slots of FrmPurchaseRT's (FrmPurchaseRT.Controls.Designer.cs:1250-1299): Date_Changed stands where abdj (DocDateChanged)
+        // The dates' handlers in the slots of FrmPurchaseRT's (FrmPurchaseRT.Controls.Designer.cs:1250-1299): Date_Changed stands where DocumentDate_Changed (DocDateChanged)
         // does, on the first date's ValueChanged (ahdi) and the second's Leave; dtpDate_ValueChanged where DateTimePicker_ValueChanged (the flag step,
         // iLocationLeave's body) does, on the second and third dates' ValueChanged.
         private void Date_Changed(object sender, EventArgs e) { DocDate_ValueChanged(sender, e); }
