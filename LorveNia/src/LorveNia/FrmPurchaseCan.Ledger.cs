@@ -555,29 +555,29 @@ namespace LorveNia
             // reference first.
             if (nim == 3)
             {
-                nuh(nle.Text);
+                LoadPurchaseOrder(nle.Text);
                 if (nhz.Count == 0)
                 {
                     nic.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_ReceiveNo);
                     return;
                 }
-                ntp();
+                Confirm();
                 return;
             }
             string temp = nle.Text;
-            nug(temp);
+            LoadPurchase(temp);
             if (nno.Count == 0)
             {
                 nic.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Invoice_No_OR_Tax_Reference_No);
                 return;
             }
-            // When receipt rows already exist, the existing-receipt path runs instead of nua.
+            // When receipt rows already exist, the existing-receipt path runs instead of ClearForm.
             if (nhz.Count != 0)
             {
-                ntp();
+                Confirm();
                 return;
             }
-            nua();
+            ClearForm();
         }
 
         private void ListInventory(string temp)
@@ -620,13 +620,13 @@ namespace LorveNia
 
         private void ShowHeader()
         {
-            nuc(LorveNiaEnum.RefreshToolbarText.DisableAll);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
             accPanel3.BringToFront();
         }
 
         private void BtnCash_Click(object sender, System.EventArgs e)
         {
-            nur();
+            ShowMainPanel();
         }
 
         private void UpdateSerialNo()

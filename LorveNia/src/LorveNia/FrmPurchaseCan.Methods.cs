@@ -11,7 +11,6 @@ namespace LorveNia
         private void Style(RefreshToolbarText t) { this.RefreshToolbar(t); }
         private void Refreshtoolbar(RefreshToolbarText t) { this.RefreshToolbar(t); }
         private void SetRefreshLevel(RefreshToolbarText t) { this.RefreshToolbar(t); }
-        private void nuc(RefreshToolbarText t) { this.RefreshToolbar(t); }
 
         // The lookups show the Description of their MiscTable/AccTable lists and give back the Code.
         private void InitLookUps()
@@ -37,15 +36,12 @@ namespace LorveNia
 
         private void ShowRecords(object sender, EventArgs e)
         {
-            this.nuh(this.nle.Text);
+            this.LoadPurchaseOrder(this.nle.Text);
             if (this.nhz.Count > 0)
             {
-                this.ntp();
+                this.Confirm();
             }
         }
-
-        // nvm is .Ledger's Rollback_Transaction, which .Stock's catches call.
-        private void nvm(string message) { this.Rollback_Transaction(message); }
 
         private void MessageCommitTransection(string message)
         {
@@ -89,22 +85,9 @@ namespace LorveNia
     using System.Data.Odbc;
     using System.Windows.Forms;
 
-    // The look-up, load and save steps that the pieces call under their short names.
+    // The load and save steps that the pieces call under other names.
     public partial class FrmPurchaseCan
     {
-        private void nug(string documentNo) { this.LoadPurchase(documentNo); }
-        private void nuh(string poNo) { this.LoadPurchaseOrder(poNo); }
-        // nwb is .StockOut's GetInventoryExpenseDetail, nvo .Ledger's ListInventory, nvp .Ledger's
-        // RefreshGL, ntp .Cancel's Confirm, nua .Records's ClearForm, nur .Records's ShowMainPanel.
-        private void nwb(string documentNo) { this.GetInventoryExpenseDetail(documentNo); }
-        private void nvo(string documentNo) { this.ListInventory(documentNo); }
-        private void nvp(string documentNo) { this.RefreshGL(documentNo); }
-        private void ntp() { this.Confirm(); }
-        private void nua() { this.ClearForm(); }
-        // ntq is .Cancel's FormUpdate, the save, as FrmSalesInvoiceCan's CheckSaveChanges saves through multibatchsave.
-        private void ntq() { this.FormUpdate(); }
-        private void nur() { this.ShowMainPanel(); }
-
         private void BeginUpdate() { Cursor.Current = Cursors.WaitCursor; }
         private void ClearLocks() { this.aCANItemsView.RowFilter = ""; this.itemSearchView.RowFilter = ""; }
         private void Confirm_Update() { this.IsConfirming = false; }

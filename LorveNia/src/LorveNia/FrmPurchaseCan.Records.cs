@@ -86,7 +86,7 @@ namespace LorveNia
 
         /// <summary>
         /// Asks only when there are unsaved changes (nih), at least one row, and the form is in add
-        /// or edit mode. No clears the form. Any other answer runs ntq.
+        /// or edit mode. No clears the form. Any other answer runs FormUpdate.
         /// </summary>
         private void ConfirmSaveChanges()
         {
@@ -104,7 +104,7 @@ namespace LorveNia
                         }
                         else
                         {
-                            ntq();
+                            FormUpdate();
                         }
                     }
                     else
@@ -353,9 +353,9 @@ namespace LorveNia
                     this.ntf.DataSource = this.nku;
                 }
                 LoadSerials(this.nle.Text);
-                nwb(this.nle.Text);
-                nvo(this.nle.Text);
-                nvp(this.nle.Text);
+                GetInventoryExpenseDetail(this.nle.Text);
+                ListInventory(this.nle.Text);
+                RefreshGL(this.nle.Text);
                 CalculateTotals();
                 // Accepting changes here marks the freshly loaded and recalculated rows as
                 // unchanged, so later edits are the only pending changes.
@@ -466,7 +466,7 @@ namespace LorveNia
                     }
                 }
                 LoadSerials(this.nhz[p]["iBILLNO"].ToString().Trim());
-                nvo(this.nhz[p]["iBILLNO"].ToString().Trim());
+                ListInventory(this.nhz[p]["iBILLNO"].ToString().Trim());
                 CalculateTotals();
                 this.nhz.Table.AcceptChanges();
                 this.nlh.Table.AcceptChanges();

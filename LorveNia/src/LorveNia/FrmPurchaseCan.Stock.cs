@@ -356,9 +356,9 @@ namespace LorveNia
             }
             catch (Exception x)
             {
-                // Errors go to nvm (Rollback_Transaction), which clears saveSucceeded, rolls back and shows
+                // Errors go to Rollback_Transaction, which clears saveSucceeded, rolls back and shows
                 // them; they are not rethrown.
-                nvm(x.Message);
+                Rollback_Transaction(x.Message);
             }
         }
 
@@ -571,7 +571,7 @@ namespace LorveNia
                             }
                             catch (Exception x)
                             {
-                                nvm(x.Message);
+                                Rollback_Transaction(x.Message);
                             }
 
                             //---------- Condition for change Qty out zero ----------
@@ -623,7 +623,7 @@ namespace LorveNia
                                     }
                                     catch (Exception x)
                                     {
-                                        nvm(x.Message);
+                                        Rollback_Transaction(x.Message);
                                     }
 
                                     if (saveSucceeded == true && liChange == 0)
@@ -663,7 +663,7 @@ namespace LorveNia
                             }
                             catch (Exception x)
                             {
-                                nvm(x.Message);
+                                Rollback_Transaction(x.Message);
                             }
 
                             //---------- Condition for change Qty out zero ----------
@@ -715,7 +715,7 @@ namespace LorveNia
                                     }
                                     catch (Exception x)
                                     {
-                                        nvm(x.Message);
+                                        Rollback_Transaction(x.Message);
                                     }
 
                                     if (saveSucceeded == true && liChange == 0)
@@ -821,7 +821,7 @@ namespace LorveNia
                         }
                         catch (Exception x)
                         {
-                            nvm(x.Message);
+                            Rollback_Transaction(x.Message);
                         }
 
                         // An update that affects no stock row is treated like a shortage:
@@ -884,7 +884,7 @@ namespace LorveNia
                             }
                             catch (Exception x)
                             {
-                                nvm(x.Message);
+                                Rollback_Transaction(x.Message);
                             }
 
                             //---------- Condition for change Qty out zero ----------
@@ -934,7 +934,7 @@ namespace LorveNia
                                     }
                                     catch (Exception x)
                                     {
-                                        nvm(x.Message);
+                                        Rollback_Transaction(x.Message);
                                     }
 
                                     if (saveSucceeded == true && liChange == 0)
@@ -972,7 +972,7 @@ namespace LorveNia
                             }
                             catch (Exception x)
                             {
-                                nvm(x.Message);
+                                Rollback_Transaction(x.Message);
                             }
 
                             //---------- Condition for change Qty out zero ----------
@@ -1022,7 +1022,7 @@ namespace LorveNia
                                     }
                                     catch (Exception x)
                                     {
-                                        nvm(x.Message);
+                                        Rollback_Transaction(x.Message);
                                     }
 
                                     if (saveSucceeded == true && liChange == 0)
@@ -1100,7 +1100,7 @@ namespace LorveNia
                         }
                         catch (Exception x)
                         {
-                            nvm(x.Message);
+                            Rollback_Transaction(x.Message);
                         }
 
                         if (saveSucceeded == true && liChange == 0)
@@ -1292,7 +1292,7 @@ namespace LorveNia
                     }
                     catch (Exception x)
                     {
-                        nvm(x.Message);
+                        Rollback_Transaction(x.Message);
                     }
 
                     // No row updated means the stock row is missing or did not match. That is
@@ -1341,7 +1341,7 @@ namespace LorveNia
                     }
                     catch (Exception x)
                     {
-                        nvm(x.Message);
+                        Rollback_Transaction(x.Message);
                     }
 
                     if (saveSucceeded == true && liChange == 0)
