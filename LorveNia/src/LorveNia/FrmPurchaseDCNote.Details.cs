@@ -186,7 +186,7 @@ namespace LorveNia
         private void RefreshButton_Click(object sender, EventArgs e)
         {
             this.LoadPurchaseReport();
-            this.dak();
+            this.UpdateStatusBar();
         }
 
         private void TabControl_Paint(object sender, PaintEventArgs e)

@@ -738,7 +738,7 @@ namespace LorveNia
             // Nothing happens when csu is blank.
             if (!String.IsNullOrEmpty(csu.Text))
             {
-                dcd(csu.Text);
+                LoadNoteDetails(csu.Text);
             }
         }
     }

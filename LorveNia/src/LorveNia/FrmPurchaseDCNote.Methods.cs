@@ -65,7 +65,7 @@ namespace LorveNia
         private void FrmPurchaseDCNote_BackColorChanged(object sender, EventArgs e) { this.Toolbar_Clicked(sender, e); }
         private void menuItemNew_Click(object sender, EventArgs e) { this.Record_Add(); }
         private void menuItemEdit_Click(object sender, EventArgs e) { this.Record_Edit(); }
-        private void btnRefresh_Click(object sender, EventArgs e) { this.LoadPurchaseReport(); this.dak(); }
+        private void btnRefresh_Click(object sender, EventArgs e) { this.LoadPurchaseReport(); this.UpdateStatusBar(); }
         // The query button's click runs .Journal's click step, as FrmSalesDCNote's query button runs zyv.
         private void btnVendorQuery_Click(object sender, EventArgs e) { this.ctlButtonOK_Click(sender, e); }
         private void dataView2_PositionChanged(object sender, EventArgs e) { this.GridViewDocFocusRowChanged(); }
@@ -140,11 +140,7 @@ namespace LorveNia
     {
         // An edit marks the record changed: only save, restore and delete stay on the toolbar.
         private void czq() { this.FormStateChange(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete); }
-        // Loads the note whose number the query box holds.
-        private void dcd(string noteNo) { this.LoadNoteDetails(noteNo); }
         // After a load the totals are worked out again from the loaded rows.
         private void dbn() { this.Calculate_Total(); this.Refresh_Footer(); }
-        // After the report rows load, the status bar shows the new position.
-        private void dak() { this.UpdateStatusBar(); }
     }
 }
