@@ -23,7 +23,7 @@ namespace LorveNia
 			if (parsed) {
 				dvPurchaseDetail[position].Row[bv.axad(17250)] = value;
 				dvPurchaseDetail[position].EndEdit();
-				ahob();
+				SubTotal();
 			}
 			// Cleared only after the guard passes; a rejected call leaves agyd set.
 			agyd = false;
@@ -36,7 +36,7 @@ namespace LorveNia
 			} catch {
 			}
 			if (value == bv.axad(18222)) {
-				ahoo();
+				ShowSerialDetail();
 				return;
 			}
 			if (value == bv.axad(33090)) {
@@ -44,7 +44,7 @@ namespace LorveNia
 				return;
 			}
 			if (value == bv.axad(33088) || value == bv.axad(33145)) {
-				ahql();
+				SelectLotNumber();
 			}
 		}
 	}

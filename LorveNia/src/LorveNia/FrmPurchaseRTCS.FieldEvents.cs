@@ -172,7 +172,7 @@ namespace LorveNia
 		{
 			if (agyh)
 			{
-				ahmt(cboPurchaseNo.Text);
+				LoadPurchaseDetail(cboPurchaseNo.Text);
 			}
 		}
 
@@ -196,7 +196,7 @@ namespace LorveNia
 		{
 			if ((agxz | agya) & agyf & agyk)
 			{
-				ahmj();
+				RestoreRecord();
 			}
 		}
 
@@ -296,7 +296,7 @@ namespace LorveNia
 				CheckDocNo();
 			}
 
-			// agyk is cleared after every validation, so cbInvoices_Enter calls ahmj only until
+			// agyk is cleared after every validation, so cbInvoices_Enter calls RestoreRecord only until
 			// the box has been left once.
 			agyk = false;
 		}
@@ -321,7 +321,7 @@ namespace LorveNia
 			{
 				if (e.KeyChar != (char)13 && e.KeyChar != (char)27)
 				{
-					ahlt();
+					NewRecord();
 					agyi = true;
 				}
 			}
@@ -393,7 +393,7 @@ namespace LorveNia
 
 			if (e.KeyChar != '\r' && e.KeyChar != (char)27)
 			{
-				ahlt();
+				NewRecord();
 				agyi = true;
 			}
 		}
@@ -407,7 +407,7 @@ namespace LorveNia
 
 			if (e.KeyChar != '\r' && e.KeyChar != (char)27)
 			{
-				ahlt();
+				NewRecord();
 				agyi = true;
 			}
 		}
@@ -416,7 +416,7 @@ namespace LorveNia
 		{
 			if (!agya && !agxz & e.KeyCode == Keys.Delete)
 			{
-				ahlt();
+				NewRecord();
 				agyi = true;
 				return;
 			}
@@ -441,7 +441,7 @@ namespace LorveNia
 
 			if (e.KeyChar != '\r' && e.KeyChar != (char)27)
 			{
-				ahlt();
+				NewRecord();
 				agyi = true;
 			}
 		}
@@ -450,7 +450,7 @@ namespace LorveNia
 		{
 			if (!agya && !agxz & agyj)
 			{
-				ahlt();
+				NewRecord();
 				agyi = true;
 			}
 		}
@@ -469,7 +469,7 @@ namespace LorveNia
 		{
 			if (!agya && !agxz & agyl)
 			{
-				ahlt();
+				NewRecord();
 				agyi = true;
 			}
 		}
@@ -489,7 +489,7 @@ namespace LorveNia
 			{
 				if (!agya && !agxz)
 				{
-					ahlt();
+					NewRecord();
 					agyi = true;
 				}
 			}
@@ -503,7 +503,7 @@ namespace LorveNia
 			{
 				if (!agya && !agxz)
 				{
-					ahlt();
+					NewRecord();
 				}
 			}
 
@@ -550,7 +550,7 @@ namespace LorveNia
 		{
 			if (!agya && !agxz & agym)
 			{
-				ahlt();
+				NewRecord();
 			}
 
 			// The change flag is set on every leave, but totals are recomputed only if the box was
@@ -567,7 +567,7 @@ namespace LorveNia
 		{
 			if (!agya && !agxz & agym)
 			{
-				ahlt();
+				NewRecord();
 			}
 
 			agyi = true;

@@ -56,7 +56,7 @@ namespace LorveNia
         private void repoSerialLookUp_Enter(object sender, EventArgs e) { gridViewS_FormEditorClosing(sender, e); }
         private void repoSerialLookUp_Leave(object sender, EventArgs e) { gridViewS_MouseUp(sender, e); }
         private void btnSerialClose_Click(object sender, EventArgs e) { ControlPanel(); }
-        // The void check box, where FrmPurchaseRT wires aasl's PrintCheckBox_CheckedChanged (abdb): .FieldEvents's
+        // The void check box, where FrmPurchaseRT wires aasl's PrintCheckBox_CheckedChanged: .FieldEvents's
         // cbTaxOnTotal_Leave, its body line for line (the print warning on ahdn), and the tabs' click
         // (TabControl_SelectedIndexChanged).
         private void chkVoid_CheckedChanged(object sender, EventArgs e) { cbTaxOnTotal_Leave(sender, e); }

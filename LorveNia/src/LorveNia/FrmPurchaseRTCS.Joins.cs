@@ -7,17 +7,7 @@ namespace LorveNia
     public partial class FrmPurchaseRTCS
     {
         /// <summary>Outside add and edit, a change to a field begins the edit of the current record.</summary>
-        private void ahlt() { NewRecord(); }
         private void Transaction_Edit() { NewRecord(); }
-        private void ahmj() { RestoreRecord(); }
-        private void ahmk(LorveNiaEnum.RefreshToolbarText state) { ChangeRefreshText(state); }
-        private void ahmt(string tableNumber) { LoadPurchaseDetail(tableNumber); }
-        private void ahob() { SubTotal(); }
-        private void ahoc() { SetAmounts(); }
-        private void ahoo() { ShowSerialDetail(); }
-        private void ahox() { RemoveBlankSerial(); }
-        private void ahql() { SelectLotNumber(); }
-        private void ahri(object sender, EventArgs e) { Control_SetEdit(sender, e); }
         // A failed statement of the save, under the word pieces' names: RollbackWithMessage clears saveSucceeded, rolls back and
         // shows the message (as the sibling screens join their WriteErrLog to the same step).
         private void LogMessage(string message) { RollbackWithMessage(message); }
@@ -28,7 +18,7 @@ namespace LorveNia
 
         // The designer's shared handlers, joined to the pieces' handlers that do the same work (the
         // sibling FrmSalesRTCS holds the same shared handlers with these bodies): outside add (agya) and
-        // edit (agxz) a user's key, choice or check begins the edit (ahlt) and marks the record changed
+        // edit (agxz) a user's key, choice or check begins the edit (NewRecord) and marks the record changed
         // (agyi); Enter and Down move to the next control, Up to the previous; a choice or check counts as
         // the user's only after a key or click on it set its flag (agyl for lists, agym for check boxes,
         // agyj for dates).

@@ -269,7 +269,7 @@ namespace LorveNia
             bool isUpdated = !agya && !agxz;
             if (isUpdated & agyj)
             {
-                ahlt();
+                NewRecord();
 
                 agyi = true;
             }
@@ -523,7 +523,7 @@ namespace LorveNia
         void ShowCsPanel()
         {
             agyy = 3;
-            ahmk(LorveNiaEnum.RefreshToolbarText.LE);
+            ChangeRefreshText(LorveNiaEnum.RefreshToolbarText.LE);
             panelCS.BringToFront();
 
             // Every new serial row takes this item's account id, its price and the document
@@ -590,9 +590,9 @@ namespace LorveNia
                        System.Math.Round(dSum * dUM, FrmMain.piDecimal, FrmMain.pMRound);
 
                     dvPurchaseDetail[ptr].EndEdit();
-                    this.ahob();
+                    this.SubTotal();
                 }
-                this.ahox();
+                this.RemoveBlankSerial();
             }
         }
 

@@ -1,6 +1,6 @@
 // Steps the toolbar handler (FrmPurchaseRTCS_LoadEvent) and the other pieces call under names no piece
 // holds, joined to the pieces' members of the same work, in the order FrmPurchaseRT's handler calls its
-// own (abbm, abbv, abbh, abbi, abbj, abdm, abfv).
+// own (PromptSaveChanges, UpdateRecordCount, DeleteRecord, DeleteSerialRow, DeleteExtraRow, Process, designReport).
 using System.Windows.Forms;
 
 namespace LorveNia
@@ -28,7 +28,7 @@ namespace LorveNia
         private void SumValue() { SubTotal(); }
 
         // The steps of the load and of add and edit under the FormLoad.cs and Save.cs pieces' names, as
-        // FrmPurchaseRT's load and AddRecord call theirs (abgh, abbw, abby, abbx, abdk, abbn, abbq, abfj).
+        // FrmPurchaseRT's load and AddRecord call theirs (setGridEnabled, LoadVoucher, ShowSupplier, ClearTotals, LoadLastReport, RefreshToolbar, SaveGridLayouts, FrmPurchaseRT_Resize).
         /// <summary>The line grid is enabled while a record is shown, disabled with none.</summary>
         private void RecordView(bool enabled) { SetItemDetailEnabled(enabled); }
         private void ViewIsEnable(bool enabled) { SetItemDetailEnabled(enabled); }
@@ -45,9 +45,9 @@ namespace LorveNia
         private void FormSizeChanged(object sender, System.EventArgs e) { FrmPurchaseRTCS_VisibleChanged(sender, e); }
 
         // The save's steps under the Save.cs piece's names, as FrmPurchaseRT's SaveRecord calls its own
-        // (abcf ReserveNumber, abdg CalculateTotals, abdh RefreshData, abbb SaveHeader, abbe
-        // UpdateLinkedEntries, abfd saveParent, abbf InsertLedgerEntry, abbg InsertDetailHistory, abek
-        // PostRT, abbc SaveDetails): the number is checked for a new record, the totals and amounts are
+        // (ReserveNumber, CalculateTotals, RefreshData, SaveHeader,
+        // UpdateLinkedEntries, saveParent, InsertLedgerEntry, InsertDetailHistory,
+        // PostRT, SaveDetails): the number is checked for a new record, the totals and amounts are
         // worked out again, the header is updated through agwa, the referenced documents are written,
         // the serial/cost rows are written by state, the contra and main book entries (agwt), the
         // return's journal, and the pending line changes.
@@ -72,8 +72,8 @@ namespace LorveNia
         /// <summary>The save's first check of the lines (FrmPurchaseRT's isInputValid).</summary>
         private bool CheckCreditor() { return CheckDetailAccounts(); }
         // Piece 5's steps, as FrmPurchaseRT's same steps call theirs: a line or serial deletion outside add
-        // and edit begins the edit (abax EditRecord); the tab change works the totals out again (abdg) and
-        // shows the amounts (aber Summary).
+        // and edit begins the edit (EditRecord); the tab change works the totals out again (CalculateTotals) and
+        // shows the amounts (Summary).
         private void AddReconClearRow() { NewRecord(); }
         private void CalcAmount() { SubTotal(); }
         private void FirstTextData() { FormatAmountBoxes(); }

@@ -13,7 +13,7 @@ namespace LorveNia
         #region Process Method
         private void SumStdInventoryR()
         {
-            ahoc();
+            SetAmounts();
 
             double ld_AmountBeforeVAT = 0;
             double ld_TransferQty;
@@ -170,7 +170,7 @@ namespace LorveNia
         }
         private void SumStdInventoryH()
         {
-            ahoc();
+            SetAmounts();
 
             #region Delete dsAmount
             try
@@ -446,7 +446,7 @@ namespace LorveNia
             LoadInventorySerialR(dvPurchase[this.BindingContext[dvPurchase].Position][FrmMain.picCustomerVendorCode]);
             agyy = 2;
             agxy.pbIsEdit = false;
-            ahmk(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+            ChangeRefreshText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             panelSerial.BringToFront();
             // agzg and agzn hold the current line's unit price and stock code for SaveSerial and
             // SetSerialAppendRow.
@@ -467,7 +467,7 @@ namespace LorveNia
         {
             this.gvSerial.PostEditor();
             this.gvSerial.UpdateTotalSummary();
-            this.ahri(sender, e);
+            this.Control_SetEdit(sender, e);
         }
         private void gridViewS_CustomRowCellStyle(object sender, RowCellStyleEventArgs e)
         {
@@ -596,7 +596,7 @@ namespace LorveNia
                 }
                 dvPurchaseDetail[li_Current][FrmMain.pic_TransferQty] = ld_Qty;
                 dvPurchaseDetail[li_Current].EndEdit();
-                ahob();
+                SubTotal();
             }
             ControlPanel();
         }
@@ -662,11 +662,11 @@ namespace LorveNia
             // enabled. Otherwise the toolbar returns to agxs.
             if (agya || agxz)
             {
-                ahmk(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                ChangeRefreshText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
             else
             {
-                ahmk(agxs);
+                ChangeRefreshText(agxs);
             }
 
             this.gvDetail.Focus();
