@@ -1202,14 +1202,14 @@ namespace LorveNia{
 			this.abac.Size = new System.Drawing.Size(226, 24);
 			this.abac.Text = "Change Shipping Method";
 			// Both menu items act on the purchase chosen in aaqf, the only control that uses aazf.
-			this.abac.Click += new System.EventHandler(this.abff);
+			this.abac.Click += new System.EventHandler(this.btnNumber_click);
 			// 
 			// aazw
 			// 
 			this.aazw.Name = "toolStripMenuItem2";
 			this.aazw.Size = new System.Drawing.Size(226, 24);
 			this.aazw.Text = "Add Shipping Method";
-			this.aazw.Click += new System.EventHandler(this.abfh);
+			this.aazw.Click += new System.EventHandler(this.btnNumberGR_click);
 			// 
 			// aaqu
 			// 
@@ -1221,7 +1221,7 @@ namespace LorveNia{
 			this.aaqu.TabStop = false;
 			this.aaqu.Text = "Closed";
 			// aaqu, checkBox1 and aasq share abda, abdc, abcy, abdd and abcz, so these handlers
-			// serve several flags. aasl reuses the last four but has abdb for CheckedChanged.
+			// serve several flags. aasl reuses the last four but has PrintCheckBox_CheckedChanged for CheckedChanged.
 			this.aaqu.CheckedChanged += new System.EventHandler(this.OptionCheckBox_CheckedChanged);
 			this.aaqu.Enter += new System.EventHandler(this.CheckBox_Enter);
 			this.aaqu.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OptionCheckBox_KeyPress);
@@ -1316,7 +1316,7 @@ namespace LorveNia{
 			this.aaql.TabIndex = 3;
 			this.aaql.Text = "txtCompanyRef";
 			this.aaql.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
-			this.aaql.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abcn);
+			this.aaql.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditCombo_KeyPress);
 			// 
 			// aasu
 			// 
@@ -1341,7 +1341,7 @@ namespace LorveNia{
 			this.aasl.TabIndex = 0;
 			this.aasl.TabStop = false;
 			this.aasl.Text = "Enable Freight";
-			this.aasl.CheckedChanged += new System.EventHandler(this.abdb);
+			this.aasl.CheckedChanged += new System.EventHandler(this.PrintCheckBox_CheckedChanged);
 			this.aasl.Enter += new System.EventHandler(this.CheckBox_Enter);
 			this.aasl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OptionCheckBox_KeyPress);
 			this.aasl.Leave += new System.EventHandler(this.CheckBox_Leave);
@@ -1631,10 +1631,10 @@ namespace LorveNia{
 			// 
 			this.aawq.AutoHeight = false;
 			this.aawq.Name = "repositoryItemPTextEdit1";
-			// abgk is the shared EditValueChanged handler for the text, button, lookup and date
+			// gvPOD_CellValueChanged is the shared EditValueChanged handler for the text, button, lookup and date
 			// editors in both purchase grids and in the tax grid. A change there reaches all of
 			// them.
-			this.aawq.EditValueChanged += new System.EventHandler(this.abgk);
+			this.aawq.EditValueChanged += new System.EventHandler(this.gvPOD_CellValueChanged);
 			// 
 			// aawr
 			// 
@@ -1654,9 +1654,9 @@ namespace LorveNia{
 			// 
 			this.aaws.AutoHeight = false;
 			this.aaws.Name = "repositoryItemPTextEdit4";
-			this.aaws.EditValueChanged += new System.EventHandler(this.abgj);
-			this.aaws.DoubleClick += new System.EventHandler(this.abhi);
-			this.aaws.Leave += new System.EventHandler(this.abgw);
+			this.aaws.EditValueChanged += new System.EventHandler(this.qtyEdit_EditValueChanged);
+			this.aaws.DoubleClick += new System.EventHandler(this.dgvDetail_grdAccount_TextChanged);
+			this.aaws.Leave += new System.EventHandler(this.quantityEdit_Leave);
 			// 
 			// aawt
 			// 
@@ -1676,11 +1676,11 @@ namespace LorveNia{
 			// 
 			this.aawu.AutoHeight = false;
 			this.aawu.Name = "repositoryItemPTextEdit5";
-			// One handler, abgj, takes EditValueChanged for all the numeric editors: aaws, aawu,
+			// One handler, qtyEdit_EditValueChanged, takes EditValueChanged for all the numeric editors: aaws, aawu,
 			// aaww, aawz, aaxb, aaxh, aaxt, aaxv and aayb. Each editor has its own Leave handler,
-			// so per-field logic belongs in those, and abgj changes affect every numeric column.
-			this.aawu.EditValueChanged += new System.EventHandler(this.abgj);
-			this.aawu.Leave += new System.EventHandler(this.abgx);
+			// so per-field logic belongs in those, and qtyEdit_EditValueChanged changes affect every numeric column.
+			this.aawu.EditValueChanged += new System.EventHandler(this.qtyEdit_EditValueChanged);
+			this.aawu.Leave += new System.EventHandler(this.convertQuantityEdit_Leave);
 			// 
 			// aawv
 			// 
@@ -1701,8 +1701,8 @@ namespace LorveNia{
 			// 
 			this.aaww.AutoHeight = false;
 			this.aaww.Name = "repositoryItemPTextEdit6";
-			this.aaww.EditValueChanged += new System.EventHandler(this.abgj);
-			this.aaww.Leave += new System.EventHandler(this.abgy);
+			this.aaww.EditValueChanged += new System.EventHandler(this.qtyEdit_EditValueChanged);
+			this.aaww.Leave += new System.EventHandler(this.dgvDetail_grdUnit_TextChanged);
 			// 
 			// aawx
 			// 
@@ -1737,8 +1737,8 @@ namespace LorveNia{
 			// 
 			this.aawz.AutoHeight = false;
 			this.aawz.Name = "repositoryItemPTextEdit9";
-			this.aawz.EditValueChanged += new System.EventHandler(this.abgj);
-			this.aawz.Leave += new System.EventHandler(this.abgz);
+			this.aawz.EditValueChanged += new System.EventHandler(this.qtyEdit_EditValueChanged);
+			this.aawz.Leave += new System.EventHandler(this.dgvDetail_grdUnit_TextChanged_1);
 			// 
 			// aaxa
 			// 
@@ -1756,8 +1756,8 @@ namespace LorveNia{
 			// 
 			this.aaxb.AutoHeight = false;
 			this.aaxb.Name = "repositoryItemPTextEdit11";
-			this.aaxb.EditValueChanged += new System.EventHandler(this.abgj);
-			this.aaxb.Leave += new System.EventHandler(this.abhc);
+			this.aaxb.EditValueChanged += new System.EventHandler(this.qtyEdit_EditValueChanged);
+			this.aaxb.Leave += new System.EventHandler(this.dgvDetail_grdRate_TextChanged);
 			// 
 			// aaxc
 			// 
@@ -1776,7 +1776,7 @@ namespace LorveNia{
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 			this.aaxd.Name = "repositoryItemPButtonEdit1";
 			this.aaxd.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.unitButtonEdit_ButtonClick);
-			this.aaxd.EditValueChanged += new System.EventHandler(this.abgk);
+			this.aaxd.EditValueChanged += new System.EventHandler(this.gvPOD_CellValueChanged);
 			this.aaxd.KeyDown += new System.Windows.Forms.KeyEventHandler(this.UnitButtonEdit_KeyDown);
 			this.aaxd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.unitButtonEdit_KeyPress);
 			// 
@@ -1801,7 +1801,7 @@ namespace LorveNia{
 			this.aaxf.Name = "repositoryItemPLookUpEdit1";
 			this.aaxf.NullText = "";
 			this.aaxf.ValueMember = "CostCode";
-			this.aaxf.EditValueChanged += new System.EventHandler(this.abgk);
+			this.aaxf.EditValueChanged += new System.EventHandler(this.gvPOD_CellValueChanged);
 			// 
 			// aaxg
 			// 
@@ -1819,8 +1819,8 @@ namespace LorveNia{
 			// 
 			this.aaxh.AutoHeight = false;
 			this.aaxh.Name = "repositoryItemPTextEdit13";
-			this.aaxh.EditValueChanged += new System.EventHandler(this.abgj);
-			this.aaxh.Leave += new System.EventHandler(this.abhf);
+			this.aaxh.EditValueChanged += new System.EventHandler(this.qtyEdit_EditValueChanged);
+			this.aaxh.Leave += new System.EventHandler(this.dgvDetail_grdSdct_TextChanged);
 			// 
 			// aaxi
 			// 
@@ -1861,7 +1861,7 @@ namespace LorveNia{
 			this.aaxl.Name = "repositoryItemPDateEdit1";
 			this.aaxl.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-			this.aaxl.EditValueChanged += new System.EventHandler(this.abgk);
+			this.aaxl.EditValueChanged += new System.EventHandler(this.gvPOD_CellValueChanged);
 			// 
 			// aaxm
 			// 
@@ -1876,7 +1876,7 @@ namespace LorveNia{
 			// 
 			this.aaxn.AutoHeight = false;
 			this.aaxn.Name = "repositoryItemPTextEdit15";
-			this.aaxn.EditValueChanged += new System.EventHandler(this.abgk);
+			this.aaxn.EditValueChanged += new System.EventHandler(this.gvPOD_CellValueChanged);
 			// 
 			// aaxo
 			// 
@@ -1968,8 +1968,8 @@ namespace LorveNia{
 			// 
 			this.aaxt.AutoHeight = false;
 			this.aaxt.Name = "repositoryItemPTextEdit17";
-			this.aaxt.EditValueChanged += new System.EventHandler(this.abgj);
-			this.aaxt.Leave += new System.EventHandler(this.abha);
+			this.aaxt.EditValueChanged += new System.EventHandler(this.qtyEdit_EditValueChanged);
+			this.aaxt.Leave += new System.EventHandler(this.ggvQuote_grdUnit_TextChanged);
 			// 
 			// aaxu
 			// 
@@ -1989,8 +1989,8 @@ namespace LorveNia{
 			// 
 			this.aaxv.AutoHeight = false;
 			this.aaxv.Name = "repositoryItemPTextEdit18";
-			this.aaxv.EditValueChanged += new System.EventHandler(this.abgj);
-			this.aaxv.Leave += new System.EventHandler(this.abhd);
+			this.aaxv.EditValueChanged += new System.EventHandler(this.qtyEdit_EditValueChanged);
+			this.aaxv.Leave += new System.EventHandler(this.ggvQuote_grdRate_TextChanged);
 			// 
 			// aaxw
 			// 
@@ -2014,7 +2014,7 @@ namespace LorveNia{
 			// names.
 			this.aaxx.Name = "repositoryItemPButtonEdit1";
 			this.aaxx.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.unitButtonEdit_ButtonClick);
-			this.aaxx.EditValueChanged += new System.EventHandler(this.abgk);
+			this.aaxx.EditValueChanged += new System.EventHandler(this.gvPOD_CellValueChanged);
 			this.aaxx.KeyDown += new System.Windows.Forms.KeyEventHandler(this.UnitButtonEdit_KeyDown);
 			this.aaxx.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.unitButtonEdit_KeyPress);
 			// 
@@ -2041,7 +2041,7 @@ namespace LorveNia{
 			this.aaxz.Name = "repositoryItemPLookUpEdit2";
 			this.aaxz.NullText = "";
 			this.aaxz.ValueMember = "CostCode";
-			this.aaxz.EditValueChanged += new System.EventHandler(this.abgk);
+			this.aaxz.EditValueChanged += new System.EventHandler(this.gvPOD_CellValueChanged);
 			// 
 			// aaya
 			// 
@@ -2061,8 +2061,8 @@ namespace LorveNia{
 			// 
 			this.aayb.AutoHeight = false;
 			this.aayb.Name = "repositoryItemPTextEdit20";
-			this.aayb.EditValueChanged += new System.EventHandler(this.abgj);
-			this.aayb.Leave += new System.EventHandler(this.abhg);
+			this.aayb.EditValueChanged += new System.EventHandler(this.qtyEdit_EditValueChanged);
+			this.aayb.Leave += new System.EventHandler(this.ggvQuote_grdSdct_TextChanged);
 			// 
 			// aayc
 			// 
@@ -2144,7 +2144,7 @@ namespace LorveNia{
 			this.aayi.Name = "repositoryItemPDateEdit2";
 			this.aayi.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-			this.aayi.EditValueChanged += new System.EventHandler(this.abgk);
+			this.aayi.EditValueChanged += new System.EventHandler(this.gvPOD_CellValueChanged);
 			// 
 			// aayj
 			// 
@@ -2161,7 +2161,7 @@ namespace LorveNia{
 			// 
 			this.aayk.AutoHeight = false;
 			this.aayk.Name = "repositoryItemPTextEdit24";
-			this.aayk.EditValueChanged += new System.EventHandler(this.abgk);
+			this.aayk.EditValueChanged += new System.EventHandler(this.gvPOD_CellValueChanged);
 			// 
 			// aayl
 			// 
@@ -2186,7 +2186,7 @@ namespace LorveNia{
 			this.aaym.Name = "repositoryItemPLookUpEdit3";
 			this.aaym.NullText = "";
 			this.aaym.ValueMember = "CostCode";
-			this.aaym.EditValueChanged += new System.EventHandler(this.abgk);
+			this.aaym.EditValueChanged += new System.EventHandler(this.gvPOD_CellValueChanged);
 			// 
 			// aayn
 			// 
@@ -2211,7 +2211,7 @@ namespace LorveNia{
 			this.aayo.Name = "repositoryItemPLookUpEdit4";
 			this.aayo.NullText = "";
 			this.aayo.ValueMember = "CostCode";
-			this.aayo.EditValueChanged += new System.EventHandler(this.abgk);
+			this.aayo.EditValueChanged += new System.EventHandler(this.gvPOD_CellValueChanged);
 			// 
 			// aawj
 			// 
@@ -2457,10 +2457,10 @@ namespace LorveNia{
 			this.aazm.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
 			this.aazm.ShowHeader = false;
 			this.aazm.ValueMember = "SerialLotNo";
-			this.aazm.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.abdy);
-			this.aazm.EditValueChanged += new System.EventHandler(this.abgl);
-			this.aazm.Enter += new System.EventHandler(this.abdz);
-			this.aazm.Leave += new System.EventHandler(this.abdx);
+			this.aazm.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.gridView2_CloseEditor);
+			this.aazm.EditValueChanged += new System.EventHandler(this.gvPOD_CellValueChanging);
+			this.aazm.Enter += new System.EventHandler(this.GridView_ShowingEditor);
+			this.aazm.Leave += new System.EventHandler(this.DetailQty_Validated);
 			// 
 			// aayu
 			// 
@@ -2636,7 +2636,7 @@ namespace LorveNia{
 			this.aayy.Name = "repositoryItemPLookUpEdit7";
 			this.aayy.NullText = "";
 			this.aayy.ValueMember = "CostCode";
-			this.aayy.EditValueChanged += new System.EventHandler(this.abgk);
+			this.aayy.EditValueChanged += new System.EventHandler(this.gvPOD_CellValueChanged);
 			// 
 			// aayz
 			// 
@@ -2659,7 +2659,7 @@ namespace LorveNia{
 			this.aaza.Name = "repositoryItemPLookUpEdit8";
 			this.aaza.NullText = "";
 			this.aaza.ValueMember = "CostCode";
-			this.aaza.EditValueChanged += new System.EventHandler(this.abgk);
+			this.aaza.EditValueChanged += new System.EventHandler(this.gvPOD_CellValueChanged);
 			// 
 			// aazb
 			// 
@@ -2682,7 +2682,7 @@ namespace LorveNia{
 			this.aazc.Name = "repositoryItemPLookUpEdit9";
 			this.aazc.NullText = "";
 			this.aazc.ValueMember = "CostCode";
-			this.aazc.EditValueChanged += new System.EventHandler(this.abgk);
+			this.aazc.EditValueChanged += new System.EventHandler(this.gvPOD_CellValueChanged);
 			// 
 			// aazd
 			// 
@@ -2699,7 +2699,7 @@ namespace LorveNia{
 			// 
 			this.aaze.AutoHeight = false;
 			this.aaze.Name = "repositoryItemPTextEdit29";
-			this.aaze.EditValueChanged += new System.EventHandler(this.abgk);
+			this.aaze.EditValueChanged += new System.EventHandler(this.gvPOD_CellValueChanged);
 			// 
 			// aatl
 			// 
@@ -2712,8 +2712,8 @@ namespace LorveNia{
 			this.aatl.TabStop = false;
 			this.aatl.Text = "Close";
 			this.aatl.UseVisualStyleBackColor = false;
-			// The Close button on the tax panel calls abez.
-			this.aatl.Click += new System.EventHandler(this.abez);
+			// The Close button on the tax panel calls GridView1_CellValueChanged.
+			this.aatl.Click += new System.EventHandler(this.GridView1_CellValueChanged);
 			// 
 			// aaqc
 			// 
@@ -3049,9 +3049,9 @@ namespace LorveNia{
 			this.aasp.Text = "textBox5";
 			this.aasp.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.aasp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
-			this.aasp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.abci);
+			this.aasp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.RateTextBox_KeyPress);
 			// The box is ReadOnly and skipped by Tab, yet it still raises KeyPress and Validated
-			// if it gains focus by mouse, so abci and RateTextBox_Validated can still run.
+			// if it gains focus by mouse, so RateTextBox_KeyPress and RateTextBox_Validated can still run.
 			this.aasp.Validated += new System.EventHandler(this.RateTextBox_Validated);
 			// 
 			// aaso
@@ -3251,10 +3251,10 @@ namespace LorveNia{
 			this.aarb.Size = new System.Drawing.Size(63, 26);
 			this.aarb.TabIndex = 4;
 			this.aarb.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.aarb.Enter += new System.EventHandler(this.abfp);
+			this.aarb.Enter += new System.EventHandler(this.txtDisPerc1_Enter);
 			this.aarb.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
 			this.aarb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
-			this.aarb.Leave += new System.EventHandler(this.abfq);
+			this.aarb.Leave += new System.EventHandler(this.txtDisPerc1_Leave);
 			this.aarb.Validated += new System.EventHandler(this.AmountTextBox_Validated);
 			// 
 			// aara
@@ -3438,8 +3438,8 @@ namespace LorveNia{
 			this.aatf.TabIndex = 0;
 			this.aatf.TabStop = false;
 			this.aatf.UseVisualStyleBackColor = false;
-			// The button next to dtpTo calls abev.
-			this.aatf.Click += new System.EventHandler(this.abev);
+			// The button next to dtpTo calls FrmAdmSalesInvoice_Activated.
+			this.aatf.Click += new System.EventHandler(this.FrmAdmSalesInvoice_Activated);
 			// 
 			// aata
 			// 
@@ -3550,9 +3550,9 @@ namespace LorveNia{
 			this.aatq.TabIndex = 66;
 			this.aatq.TabStop = false;
 			this.aatq.UseVisualStyleBackColor = false;
-			// The refresh button calls abfs, and the date range comes from aato and aats beside
+			// The refresh button calls FrmAdmSalesInvoice_Deactivate, and the date range comes from aato and aats beside
 			// it.
-			this.aatq.Click += new System.EventHandler(this.abfs);
+			this.aatq.Click += new System.EventHandler(this.FrmAdmSalesInvoice_Deactivate);
 			// 
 			// aato
 			// 

@@ -121,7 +121,7 @@ namespace LorveNia
 					}
 					else
 					{
-						this.abem(currencyCode);
+						this.GetExchangeRate(currencyCode);
 					}
 					// -1 means no match, and the field keeps its previous value.
 					int num = this.aaqt.Find(this.aaqp[position][bv.axad(64448)].ToString());
@@ -236,7 +236,7 @@ namespace LorveNia
 		{
 			if (this.aanb)
 			{
-				this.abbw(this.aaqf.Text);
+				this.LoadVoucher(this.aaqf.Text);
 			}
 		}
 
@@ -261,7 +261,7 @@ namespace LorveNia
 		{
 			if ((this.aamt || this.aamu) && this.aamz && this.aane)
 			{
-				this.abbm();
+				this.PromptSaveChanges();
 			}
 		}
 
@@ -380,7 +380,7 @@ namespace LorveNia
 			{
 				if (e.KeyChar != '\r' && e.KeyChar != (char)27)
 				{
-					this.abax();
+					this.EditRecord();
 					this.aanc = true;
 				}
 			}
@@ -447,13 +447,13 @@ namespace LorveNia
 
 		private void EditField_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			// Any key except Enter or Escape, while neither aamu nor aamt is set, calls abax and
+			// Any key except Enter or Escape, while neither aamu nor aamt is set, calls EditRecord and
 			// sets aanc.
 			if (!this.aamu && !this.aamt)
 			{
 				if (e.KeyChar != '\r' && e.KeyChar != (char)27)
 				{
-					this.abax();
+					this.EditRecord();
 					this.aanc = true;
 				}
 			}
@@ -465,7 +465,7 @@ namespace LorveNia
 			{
 				if (e.KeyChar != '\r' && e.KeyChar != (char)27)
 				{
-					this.abax();
+					this.EditRecord();
 					this.aanc = true;
 				}
 			}
@@ -476,7 +476,7 @@ namespace LorveNia
 			// Delete counts as an edit too. Down and Enter move focus forward; Up moves it back.
 			if (!this.aamu && !this.aamt && e.KeyCode == Keys.Delete)
 			{
-				this.abax();
+				this.EditRecord();
 				this.aanc = true;
 				return;
 			}
@@ -497,7 +497,7 @@ namespace LorveNia
 			{
 				if (e.KeyChar != '\r' && e.KeyChar != (char)27)
 				{
-					this.abax();
+					this.EditRecord();
 					this.aanc = true;
 				}
 			}
@@ -509,7 +509,7 @@ namespace LorveNia
 			{
 				if (!this.aamt&&this.aand)
 				{
-					this.abax();
+					this.EditRecord();
 					this.aanc = true;
 				}
 			}
@@ -523,7 +523,7 @@ namespace LorveNia
 				SendKeys.Send(bv.axad(64415));
 			}
 			// aanf is set only by keys or the mouse, so selection changes before any user input do not
-			// call abax.
+			// call EditRecord.
 			this.aanf = true;
 		}
 
@@ -533,7 +533,7 @@ namespace LorveNia
 			{
 				if (!this.aamt && this.aanf)
 				{
-					this.abax();
+					this.EditRecord();
 					this.aanc = true;
 				}
 			}
@@ -553,7 +553,7 @@ namespace LorveNia
 				{
 					if (!this.aamu && !this.aamt)
 					{
-						this.abax();
+						this.EditRecord();
 						this.aanc = true;
 					}
 				}
@@ -563,7 +563,7 @@ namespace LorveNia
 				base.ProcessTabKey(true);
 			}
 			// aand is set only here, so value changes before any key in the date do not call
-			// abax.
+			// EditRecord.
 			this.aand = true;
 		}
 
@@ -573,7 +573,7 @@ namespace LorveNia
 			// are ignored.
 			if (this.aayp.EditorContainsFocus && !this.aamu && !this.aamt)
 			{
-				this.abax();
+				this.EditRecord();
 			}
 			if (this.aayp.EditorContainsFocus)
 			{
@@ -613,7 +613,7 @@ namespace LorveNia
 		{
 			if (!this.aamu && !this.aamt && this.aang)
 			{
-				this.abax();
+				this.EditRecord();
 			}
 			this.aanc = true;
 			if (this.aang)
@@ -626,7 +626,7 @@ namespace LorveNia
 		{
 			if (!this.aamu && !this.aamt && this.aang)
 			{
-				this.abax();
+				this.EditRecord();
 			}
 			this.aanc = true;
 			if (this.aang)

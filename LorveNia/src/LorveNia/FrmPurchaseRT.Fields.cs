@@ -29,7 +29,7 @@ namespace LorveNia
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider aakj = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
         private DevExpress.XtraReports.UI.XtraReport aakl = new DevExpress.XtraReports.UI.XtraReport();
         private System.Data.Odbc.OdbcCommand aakm = new System.Data.Odbc.OdbcCommand();
-        // The save's, cost and print steps' commands are InitCommands' (abau, run by the Load) under the short names:
+        // The save's, cost and print steps' commands are InitCommands' (run by the Load) under the short names:
         // each step fills that set-up's parameter list (the hidden ids' types, in the order the sibling set-ups with
         // those ids add them: FrmPurchaseDCNote's showCombo, FrmPeriodBFPurchase's pSetupDB), and the short names
         // follow InitCommands' connection order (cusCommand17, 16, 21, 2, 1, 27, 4, 5, 6, .., 36, 8, 19, 9, 10, 11,
@@ -442,7 +442,7 @@ namespace LorveNia
         private bool abam;
         private int bModifyOpt;
         private System.Collections.ArrayList branchAddressCollection = new System.Collections.ArrayList();
-        // The combos that Resize (abfj) clears the selection of: where FrmPurchaseRTCS's same step
+        // The combos that Resize (FrmPurchaseRT_Resize) clears the selection of: where FrmPurchaseRTCS's same step
         // (FrmPurchaseRTCS.Toolbar.cs:185-189) selects the designer's report list cboDetailOption and
         // address list cboAddressSelect, this one selects cboVendor and cboCurrency: the report list aask (at
         // (540,15), 135 wide, the list .ItemLookup's designReport reads as FrmPurchaseRTCS.Toolbar.cs:357 reads cboDetailOption) and the
@@ -511,7 +511,7 @@ namespace LorveNia
         /// designer's hidden description box (aass) or the vendor's address list (aasu), as FrmPurchaseRTCS's
         /// vendor info button shows its ahdu and ahdw.</summary>
         private System.Windows.Forms.TextBox gpbFilter => aass;
-        /// <summary>The view the tax panel's Close (aatl -> abez -> GridView1_CellValueChanged) commits: its grid aayv's view
+        /// <summary>The view the tax panel's Close (aatl -> GridView1_CellValueChanged) commits: its grid aayv's view
         /// aayw, as FrmPurchaseRTCS's twin step (CloseCsPanel, on btnCSClose) commits gvCS.</summary>
         private DevExpress.XtraGrid.Views.Grid.GridView grdVw => aayw;
         private double iSerialAmount;
@@ -526,7 +526,7 @@ namespace LorveNia
         private bool mbDataChange;
         // .Validation's txtCi_* flags are the form's, as FrmPurchaseRTCS's same handlers (ahph..ahpk, FrmPurchaseRTCS.Ledger.cs:263-
         // 301) set and read agyi, agyj, agyk where these set and read mbDataChanged, mdsRows, mdbEditFinish: aanc (set
-        // beside every EditRecord call, as agyi beside ahlt's), aand (the dates' flag, as agyj) and aane (as agyk).
+        // beside every EditRecord call, as agyi beside NewRecord's), aand (the dates' flag, as agyj) and aane (as agyk).
         private bool mbDataChanged { get => aanc; set => aanc = value; }
         private bool mbDisPercEdit;
         private bool mbFocus;
@@ -539,7 +539,7 @@ namespace LorveNia
         private bool mdbEditFinish { get => aane; set => aane = value; }
         // Piece 11's order list, its lines and its order view stay its own: its steps read another model's columns
         // (po_no, cn_type, tax_rate, qty_rcv, comp_cd, branch_cd) that none of this screen's tables has, and its
-        // line check (the save's abes) removes every row without a po_no, so on the screen's lines (aamn) a save
+        // line check (the save's isInputValid) removes every row without a po_no, so on the screen's lines (aamn) a save
         // would drop them all.
         private System.Data.DataView mdsDetx = new System.Data.DataView();
         private System.Data.DataView mdsFaci = new System.Data.DataView();
@@ -573,7 +573,7 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox txtDWno => aaqf;
         private System.Windows.Forms.TextBox txtDisComp = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtDisCompRM = new System.Windows.Forms.TextBox();
-        // The box whose Enter and Leave the designer wires to txtDisPerc1_Enter/_Leave (abfp, abfq on aarb); the
+        // The box whose Enter and Leave the designer wires to txtDisPerc1_Enter/_Leave (on aarb); the
         // third of Summary's six boxes, as FrmPurchaseRTCS's ahcd (txtInfo06, at the same place) and FrmSalesRTCS's
         // tbxDetailLineAmt (akag) in their same steps.
         private System.Windows.Forms.TextBox txtDisPerc1 => aarb;

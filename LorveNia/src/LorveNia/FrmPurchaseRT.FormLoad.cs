@@ -96,8 +96,8 @@ namespace LorveNia
             aaza.DataSource = aapy;
             aazc.DataSource = aapg; 
 
-            abau();
-            abav();
+            InitCommands();
+            InitializeReceiptCommands();
 
             FrmSplash.piProgress = 40; aakk.Refresh();
             if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed) { FrmMain.ConnectionStd.Open(); }
@@ -160,16 +160,16 @@ namespace LorveNia
 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 
-            if (aaqo.Count > 0) { aaqf.SelectedIndex = 0; abgh(true); abbw(aaqf.Text); abby(); }
-            else { abbx(); abgh(false); aasg.Value = FrmMain.pdDate; aash.Value = FrmMain.pdDate; aath.Value = FrmMain.pdDate; }
+            if (aaqo.Count > 0) { aaqf.SelectedIndex = 0; setGridEnabled(true); LoadVoucher(aaqf.Text); ShowSupplier(); }
+            else { ClearTotals(); setGridEnabled(false); aasg.Value = FrmMain.pdDate; aash.Value = FrmMain.pdDate; aath.Value = FrmMain.pdDate; }
 
             aaqd.BringToFront();
-            abdk();
+            LoadLastReport();
 
             FrmSplash.piProgress = 100; aakk.Refresh();
 
             aaml = BackColor; aamm = checkBox1.BackColor; aamk = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrint;
-            abbn(aamk);
+            RefreshToolbar(aamk);
 
             aakk.Dispose(); aanb = true;
 
@@ -180,9 +180,9 @@ namespace LorveNia
             aamr.GetFormState(this);aamr.SetCustomGridSize(Text + bv.axad(71282), aazx);
 
             aakl.DesignerLoaded += new DevExpress.XtraReports.UserDesigner.DesignerLoadedEventHandler(xrxtraReport3_DesignerLoaded);
-            abbq(false);
+            SaveGridLayouts(false);
 
-            if (FrmMain.pbIsMaximized) { abfj(this, new System.EventArgs()); }
+            if (FrmMain.pbIsMaximized) { FrmPurchaseRT_Resize(this, new System.EventArgs()); }
 
             if (!FrmMain.pbIsCost) { aaum.Visible = false; aaup.Visible = false; }
 
@@ -401,7 +401,7 @@ namespace LorveNia
         private void FrmPurchaseRT_Activated(object e, System.EventArgs g)
         {
             TabControl_Click(e, g);
-            if (abam && !FrmMain.pbIsMaximized) { abam = false; abfj(e, g); }
+            if (abam && !FrmMain.pbIsMaximized) { abam = false; FrmPurchaseRT_Resize(e, g); }
 
             if (aaqa.Visible == false)
                 aaqa.Visible = true;

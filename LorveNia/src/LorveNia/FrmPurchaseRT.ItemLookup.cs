@@ -98,16 +98,16 @@ namespace LorveNia
 			// Links the return header to the purchase that the copied line came from.
 			aaqo[iPurcRT][bv.axad(98000)] = aatu[iPurchase][bv.axad(40268)];
 			aaqo[iPurcRT].EndEdit();
-			abdg();
-			// abax runs only when neither aamu nor aamt is set. Otherwise the toolbar is limited
+			CalculateTotals();
+			// EditRecord runs only when neither aamu nor aamt is set. Otherwise the toolbar is limited
 			// to save, restore and delete.
 			if (aamu || aamt)
 			{
-				abbn(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+				RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
 			}
 			else
 			{
-				abax();
+				EditRecord();
 			}
 			aanc = true;
 		}
@@ -243,7 +243,7 @@ namespace LorveNia
 			{
 				return;
 			}
-			// The unit list has three sources: the unit set of a combined item, the abdf list for
+			// The unit list has three sources: the unit set of a combined item, the LoadUnitChoices list for
 			// the two item types tested below, or the units that match column 18387.
 			bool pbIsCombine = (bool)(aamn[iRow][bv.axad(53722)]);
 			if (pbIsCombine)
@@ -256,7 +256,7 @@ namespace LorveNia
 			{
 				if ((aamn[iRow][bv.axad(33108)].ToString().Trim() == bv.axad(64356)) || (aamn[iRow][bv.axad(33108)].ToString().Trim() == bv.axad(33145)))
 				{
-					abdf();
+					LoadUnitChoices();
 					aamp.orv.DataSource = aapn;
 				}
 				else
@@ -320,7 +320,7 @@ namespace LorveNia
 			}
 			if (!aamu && !aamt)
 			{
-				abax();
+				EditRecord();
 				aanc = true;
 			}
 		}
@@ -371,7 +371,7 @@ namespace LorveNia
 		{
 			if (!aamu && !aamt)
 			{
-				abax();
+				EditRecord();
 				aanc = true;
 			}
 			aamx = true;
@@ -381,7 +381,7 @@ namespace LorveNia
 		{
 			if (!aamu && !aamt)
 			{
-				abax();
+				EditRecord();
 				aanc = true;
 			}
 		}
@@ -390,7 +390,7 @@ namespace LorveNia
 		{
 			if (!aamu && !aamt)
 			{
-				// Setting aamt here stops abax from running again in CellValueChanged while the
+				// Setting aamt here stops EditRecord from running again in CellValueChanged while the
 				// same edit is still in progress.
 				aamt = true;
 				aanc = true;
@@ -452,13 +452,13 @@ namespace LorveNia
 			}
 			// The item is looked up in order: directly, through GetItemID, and then through
 			// GetItemIDManyUnits. Only the last of these also supplies the unit.
-			if (string.IsNullOrEmpty(abde(sItemID)))
+			if (string.IsNullOrEmpty(LookupItem(sItemID)))
 			{
 				sCode = FrmMain.GetItemID(sItemID);
 				if (!string.IsNullOrEmpty(sCode))
 				{
 					sItemID = sCode;
-					if (!string.IsNullOrEmpty(abde(sItemID)))
+					if (!string.IsNullOrEmpty(LookupItem(sItemID)))
 					{
 						bNotFound = false;
 					}
@@ -469,7 +469,7 @@ namespace LorveNia
 					if (!string.IsNullOrEmpty(oItemSet.ItemID))
 					{
 						sItemID = oItemSet.ItemID;
-						if (!string.IsNullOrEmpty(abde(sItemID)))
+						if (!string.IsNullOrEmpty(LookupItem(sItemID)))
 						{
 							bNotFound = false;
 						}
@@ -486,7 +486,7 @@ namespace LorveNia
 			}
 			else
 			{
-				abdi(sItemID);
+				DefaultData(sItemID);
 				if (!string.IsNullOrEmpty(oItemSet.ItemID))
 				{
 					aamn[aanv][bv.axad(18387)] = oItemSet.UnitOfMeasure;
@@ -512,13 +512,13 @@ namespace LorveNia
 		{
 			if (aanm && !aamu && !aamt)
 			{
-				abax();
+				EditRecord();
 			}
 			if (!aanm)
 			{
 				return;
 			}
-			// aann is cleared so that Validating does not call abdi a second time for the same
+			// aann is cleared so that Validating does not call DefaultData a second time for the same
 			// value.
 			aann = false;
 			CustomGridLookUpEdit cglItem = sender as CustomGridLookUpEdit;
@@ -533,7 +533,7 @@ namespace LorveNia
 			((ColumnView)aawn).PostEditor();
 			((ColumnView)aawn).CloseEditor();
 			((ColumnView)aawn).UpdateCurrentRow();
-			abdi(sValue);
+			DefaultData(sValue);
 			SendKeys.Send(bv.axad(64415));
 			SendKeys.Send(bv.axad(64415));
 			aanm = false;
@@ -566,11 +566,11 @@ namespace LorveNia
 				((ColumnView)aawn).PostEditor();
 				((ColumnView)aawn).CloseEditor();
 				((ColumnView)aawn).UpdateCurrentRow();
-				abdi(sValue);
+				DefaultData(sValue);
 				SendKeys.Send(bv.axad(64415));
 				if (!aamu && !aamt)
 				{
-					abax();
+					EditRecord();
 				}
 			}
 			aann = false;
@@ -619,7 +619,7 @@ namespace LorveNia
 				setItemByCode(sValue);
 				SendKeys.Send(bv.axad(64415));
 			}
-			else if (!string.IsNullOrEmpty(aazy.SearchText) && !string.IsNullOrEmpty(abde(aazy.SearchText)))
+			else if (!string.IsNullOrEmpty(aazy.SearchText) && !string.IsNullOrEmpty(LookupItem(aazy.SearchText)))
 			{
 				aanm = false;
 			}
@@ -739,7 +739,7 @@ namespace LorveNia
 			if (aawr.VisibleIndex != 0)
 			{
 				aamn[iRow].EndEdit();
-				abdg();
+				CalculateTotals();
 			}
 			aamx = false;
 		}
@@ -829,7 +829,7 @@ namespace LorveNia
 				}
 				aamn[iRow].Row[bv.axad(16636)] = dConvertQty;
 				aamn[iRow].EndEdit();
-				abdg();
+				CalculateTotals();
 			}
 			aamx = false;
 		}

@@ -1,6 +1,5 @@
-// Members of FrmPurchaseRT that its pieces call and no piece holds, written from their callers. Many join
-// a short name the pieces call to the piece method that does the work (InitCommands is abau, SaveRecord abaz,
-// LoadVoucher abbw, CalculateTotals abdg, RTLogCost abei, setGridEnabled abgh).
+// Members of FrmPurchaseRT that its pieces call and no piece holds, written from their callers: names the pieces
+// call joined to the piece method that does the work, and the objects the pieces use.
 using System.Windows.Forms;
 
 namespace LorveNia
@@ -12,38 +11,18 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView GridView => aazk;
         private DevExpress.XtraGrid.Columns.GridColumn Item => aazl;
 
-        // A failed save step: .Validation's Show_ErrorMessage (abew),
+        // A failed save step: .Validation's Show_ErrorMessage,
         // the step FrmSalesRTCS's same save calls at the commit (akpe, RollbackWithMessage) and FrmPurchaseRTCS's
         // UpdateDT at RTLogCost's writes (LogMessage, RollbackWithMessage).
         private void LogEorro(string msg) { Show_ErrorMessage(msg); }
 
-        // Short names the designer-side pieces call, joined to the word-named methods of the other pieces.
-        private void abew(string msg) { Show_ErrorMessage(msg); }
-        private void abbn(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
+        // Names the designer-side pieces call, joined to the word-named methods of the other pieces.
         private void ChangeState(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
-        private void abbm() { PromptSaveChanges(); }
-        private void abbk() { CancelChanges(); }
-        private void abbh() { DeleteRecord(); }
-        private void abbi() { DeleteSerialRow(); }
-        private void abbj() { DeleteExtraRow(); }
-        private void abbv() { UpdateRecordCount(); }
-        private void abbw(string vouNo) { LoadVoucher(vouNo); }
-        private void abbx() { ClearTotals(); }
-        private void abaz() { SaveRecord(); }
-        private void abbb() { SaveHeader(); }
-        private void abbe() { UpdateLinkedEntries(); }
-        private void abfd() { saveParent(); }
-        private void abbg(string memo) { InsertDetailHistory(memo); }
-        private void abbf(string reference, string account, string description) { InsertLedgerEntry(reference, account, description); }
-        private void abax() { EditRecord(); }
         private void BeginEditMode() { EditRecord(); }
         private void TextBox_KeyDown(object s, KeyEventArgs e) { EditField_KeyDown(s, e); }
         private void TextBox_KeyPress(object s, KeyPressEventArgs e) { EditField_KeyPress(s, e); }
-        private void abcn(object s, KeyPressEventArgs e) { EditCombo_KeyPress(s, e); }
         private void ComboBox_MouseDown(object s, MouseEventArgs e) { HeaderList_MouseDown(s, e); }
         private void TabPage_Paint(object s, PaintEventArgs e) { FrmAdmSalesInvoice_PaintTab(s, e); }
-        private string abde(string text) { return LookupItem(text); }
-        private void abdg() { CalculateTotals(); }
 
         /// <summary>The unit popup's parts under the short names the designer pieces use.</summary>
         private sealed class PopParts
@@ -58,45 +37,13 @@ namespace LorveNia
         private FrmSplash aakk = new FrmSplash();
         /// <summary>Hidden strings of one piece; like bv.axad they give an empty string.</summary>
         private static class acs { internal static string S(int id) { return bv.axad(id); } }
-        private void abgj(object s, System.EventArgs e) { qtyEdit_EditValueChanged(s, e); }
-        private void abgk(object s, System.EventArgs e) { gvPOD_CellValueChanged(s, e); }
-        private void abgw(object s, System.EventArgs e) { quantityEdit_Leave(s, e); }
         private void itemLookUp_DoubleClick(object s, System.EventArgs e) { dgPurchase_Click(s, e); }
         private void itemLookUp_QueryCloseUp(object s, System.ComponentModel.CancelEventArgs e) { itemLookUp_QueryPopUp(s, e); }
         private void UnitButtonEdit_KeyDown(object s, KeyEventArgs e) { unitButtonEdit_KeyUp(s, e); }
-        private void abdm() { Process(); }
-        private void abfv() { designReport(); }
-        private void abgh(bool enabled) { setGridEnabled(enabled); }
         private dsInventory mDataSet => aaqs;
-        private void abeg(string vouNo) { InventorySerial(vouNo); }
-        private void abfj(object s, System.EventArgs e) { FrmPurchaseRT_Resize(s, e); }
     
         // The constructor's DefineCommand is the designer piece's InitializeComponent, with the objects of FrmPurchaseRT.cs.
         private void DefineCommand() { InitializeComponent(); CreateQueryParts(); }
-        private void abau() { InitCommands(); }
-        private void abav() { InitializeReceiptCommands(); }
-        private void abdk() { LoadLastReport(); }
-        private void abbq(bool save) { SaveGridLayouts(save); }
-        private void abby() { ShowSupplier(); }
-        private void abex(string vouNo) { GetDetail(vouNo); }
-        private void abem(string currency) { GetExchangeRate(currency); }
-        private void abdf() { LoadUnitChoices(); }
-        private void abdi(string itemCode) { DefaultData(itemCode); }
-        private void abdh() { RefreshData(); }
-        private bool abcf() { return ReserveNumber(); }
-        private bool abes() { return isInputValid(); }
-        private bool abds() { return SaveDetail(); }
-        private bool abfc() { return isInputValidQty(); }
-        private bool abfb() { return isInputValidMas(); }
-        private void abbd() { UpdateStock(); }
-        private void abbc() { SaveDetails(); }
-        private void abei(double quantity, double altQuantity, string itemCode, string serial, int lineNumber) { RTLogCost(quantity, altQuantity, itemCode, serial, lineNumber); }
-        private void abej(double quantity, double altQuantity, string location, string itemCode) { RTJournal(quantity, altQuantity, location, itemCode); }
-        private void abfe() { saveChildLS(); }
-        private void abek() { PostRT(); }
-        private void abbl() { CancelHeaderEdit(); }
-        private void aber() { Summary(); }
-        private void abft() { retrievingData(); }
         private void dgvDetail_ComputeAndUpdate() { CalculateTotals(); }
         private void dgvDetail_ItemCodeEnter() { showMeasurePopup(); }
         private void dgvRTDetail_GoWeightScale() { showMeasurePopup(); }
@@ -167,10 +114,9 @@ namespace LorveNia
         private void permit_validating() { mbCiReady = !mbReadOnly; }
         // txtCi_edit (CurrencyComboBox_SelectedIndexChanged) is FrmPurchaseRTCS's ahph line for line (FrmPurchaseRTCS.Ledger.cs:263-281): where it writes the
         // chosen value to its row and calls its GetExchangeRate (FrmPurchaseRTCS.Ledger.cs:243), this calls
-        // credit_validating: GetExchangeRate (abem).
+        // credit_validating: GetExchangeRate.
         private void credit_validating(string code) { GetExchangeRate(code); }
 
-        private void abel(double quantity, string productCode) { UpdateToPT(quantity, productCode); }
 
         // Handlers that the designer piece (.Controls.Designer) wires, joined to the pieces' handlers for the same controls.
         private void TabControl_Click(object s, System.EventArgs e) { TabControl_SelectedIndexChanged(s, e); }
@@ -178,46 +124,24 @@ namespace LorveNia
         private void NumberComboBox_MouseDown(object s, MouseEventArgs e) { txtCi_mouseEnter(s, e); }
         private void DateTimePicker_DropDown(object s, System.EventArgs e) { txtCi_enter(s, e); }
         private void DateTimePicker_ValueChanged(object s, System.EventArgs e) { HeaderDate_ValueChanged(s, e); }
-        private void abdb(object s, System.EventArgs e) { PrintCheckBox_CheckedChanged(s, e); }
-        private void abhi(object s, System.EventArgs e) { dgvDetail_grdAccount_TextChanged(s, e); }
-        private void abgy(object s, System.EventArgs e) { dgvDetail_grdUnit_TextChanged(s, e); }
-        private void abgz(object s, System.EventArgs e) { dgvDetail_grdUnit_TextChanged_1(s, e); }
-        private void abha(object s, System.EventArgs e) { ggvQuote_grdUnit_TextChanged(s, e); }
-        private void abhc(object s, System.EventArgs e) { dgvDetail_grdRate_TextChanged(s, e); }
-        private void abhd(object s, System.EventArgs e) { ggvQuote_grdRate_TextChanged(s, e); }
-        private void abhf(object s, System.EventArgs e) { dgvDetail_grdSdct_TextChanged(s, e); }
-        private void abhg(object s, System.EventArgs e) { ggvQuote_grdSdct_TextChanged(s, e); }
         private void abdt(object s, System.EventArgs e) { AddNewRecord(); }
         private void SerialView_CustomSummaryCalculate(object s, DevExpress.Data.CustomSummaryEventArgs e) { GridView_CustomSummary(s, e); }
         private void abea(object s, System.EventArgs e) { ControllerPanel_Show(); }
-        private void abez(object s, System.EventArgs e) { GridView1_CellValueChanged(s, e); }
         private void RateTextBox_Validated(object s, System.EventArgs e) { RateTextBox_Leave(s, e); }
-        private void abci(object s, KeyPressEventArgs e) { RateTextBox_KeyPress(s, e); }
         private void AmountTextBox_Validated(object s, System.EventArgs e) { AmountTextBox_Leave(s, e); }
         private void AddressSource_SelectedIndexChanged(object s, System.EventArgs e) { AddressSourceChanged(s, e); }
         private void CurrencyComboBox_SelectedIndexChanged(object s, System.EventArgs e) { txtCi_edit(s, e); }
         private void FilterCheckBox_CheckedChanged(object s, System.EventArgs e) { cbFilter_CheckedChanged(s, e); }
-        private void abfs(object s, System.EventArgs e) { FrmAdmSalesInvoice_Deactivate(s, e); }
         private void PurchaseGrid_DoubleClick(object s, System.EventArgs e) { addDetailFromPurchase(); }
         private void FrmPurchaseRT_Shown(object s, System.EventArgs e) { TabControl_GotFocus(s, e); }
         private void FrmPurchaseRT_ResizeEnd(object s, System.EventArgs e) { TabControl_VisibleChanged(s, e); }
         private void FrmPurchaseRT_Move(object s, System.EventArgs e) { thisNumber(s, e); }
         private void itemLookUp_Enter(object s, System.EventArgs e) { itemLookUp_TextChanged(s, e); }
         private void SerialCheck_EditValueChanged(object s, System.EventArgs e) { GridView_FocusedRowChanged(s, e); }
-        private void abgx(object s, System.EventArgs e) { convertQuantityEdit_Leave(s, e); }
-        private void abff(object s, System.EventArgs e) { btnNumber_click(s, e); }
-        private void abfh(object s, System.EventArgs e) { btnNumberGR_click(s, e); }
         private void FilterButton_Click(object s, System.EventArgs e) { btnFilter_click(s, e); }
-        private void abev(object s, System.EventArgs e) { FrmAdmSalesInvoice_Activated(s, e); }
         private void itemLookUp_Popup(object s, System.EventArgs e) { itemLookUp_Click(s, e); }
-        private void abdy(object s, DevExpress.XtraEditors.Controls.ClosedEventArgs e) { gridView2_CloseEditor(s, e); }
-        private void abgl(object s, System.EventArgs e) { gvPOD_CellValueChanging(s, e); }
-        private void abdz(object s, System.EventArgs e) { GridView_ShowingEditor(s, e); }
-        private void abdx(object s, System.EventArgs e) { DetailQty_Validated(s, e); }
         private void DecimalTextBox_TextChanged(object s, System.EventArgs e) { DecimalTextBox_Leave(s, e); }
         private void IntegerTextBox_TextChanged(object s, System.EventArgs e) { IntegerTextBox_Leave(s, e); }
-        private void abfp(object s, System.EventArgs e) { txtDisPerc1_Enter(s, e); }
-        private void abfq(object s, System.EventArgs e) { txtDisPerc1_Leave(s, e); }
         private void FrmPurchaseRT_BackColorChanged(object s, System.EventArgs e) { OnToolBarButtonClick(s, e); }
     }
 }

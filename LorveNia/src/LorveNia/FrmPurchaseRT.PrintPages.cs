@@ -575,7 +575,7 @@ namespace LorveNia
         /// </summary>
         private void Query_Trn_Current()
         {
-            abdh();
+            RefreshData();
 
             double dSumOut = 0;
             double dQuantity = 0;

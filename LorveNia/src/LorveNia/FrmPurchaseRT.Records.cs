@@ -27,11 +27,11 @@ namespace LorveNia
                     this.BindingContext[aamn].RemoveAt(position);
                     if (!aamu && !aamt) { 
 
-                        abax();
+                        EditRecord();
                     }
                     aanc = true;
                     aamz = true;
-                    abdg();
+                    CalculateTotals();
                     if (this.BindingContext[aamn].Count > 0)
                     {
                         aawn.SelectRow(0);
@@ -63,7 +63,7 @@ namespace LorveNia
                 }
                 catch (System.Exception ee)
                 {
-                    this.abew(ee.Message);
+                    this.Show_ErrorMessage(ee.Message);
                 }
                 try
                 {
@@ -71,7 +71,7 @@ namespace LorveNia
                 }
                 catch (System.Exception ee)
                 {
-                    this.abew(ee.Message);
+                    this.Show_ErrorMessage(ee.Message);
                 }
                 try
                 {
@@ -83,14 +83,14 @@ namespace LorveNia
                 }
                 catch (System.Exception ee)
                 {
-                    this.abew(ee.Message);
+                    this.Show_ErrorMessage(ee.Message);
                 }
                 if (mbTransSucceed)
                 {
                     try { FrmMain.pTransaction.Commit(); }
                     catch (System.Exception ee)
                     {
-                        this.abew(ee.Message);
+                        this.Show_ErrorMessage(ee.Message);
                     }
                         
                 }
@@ -108,14 +108,14 @@ namespace LorveNia
                     }
                     catch { }
 
-                    abgh(false);
+                    setGridEnabled(false);
 
                     ClearTotals();
                 }
                 else
                 {
                     LoadVoucher(aaqf.Text);
-                    abby();
+                    ShowSupplier();
                 }
 
                 aawm.DataSource = aamn;
@@ -148,7 +148,7 @@ namespace LorveNia
             {
                 if (!aamt)
                 {
-                    abax();
+                    EditRecord();
                 }
             }
             aanc = true;
@@ -171,7 +171,7 @@ namespace LorveNia
             {
                 if (!aamt)
                 {
-                    abax();
+                    EditRecord();
                 }
             }
             aanc = true;
@@ -232,7 +232,7 @@ namespace LorveNia
 
 
 
-                abgh(false);
+                setGridEnabled(false);
             }
             else
             {
@@ -249,7 +249,7 @@ namespace LorveNia
             aanf = false;
             aang = false;
             aanb = true;
-            aber();
+            Summary();
             RefreshToolbar(aamk);
         }
         private void CancelHeaderEdit()
@@ -286,7 +286,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        abaz();
+                        SaveRecord();
                     }
 
                 }
@@ -480,7 +480,7 @@ namespace LorveNia
                     if (aamu || aamt)
                     {
                         RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
-                        abdg();
+                        CalculateTotals();
                     }
                     else
                     {
@@ -489,7 +489,7 @@ namespace LorveNia
                     break;
                 case 1:
                     RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
-                    aber();
+                    Summary();
                     break;
                 case 2:
                     RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
@@ -509,7 +509,7 @@ namespace LorveNia
                     }
                     else
                         break;
-                    abft();
+                    retrievingData();
                     break;
             }
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -554,7 +554,7 @@ namespace LorveNia
             }
             this.BindingContext[aaqp].Position = aaqp.Find(aayp.EditValue);
 
-            abby();
+            ShowSupplier();
             try
             {
                 aasg.Value = (System.DateTime)aaqo[trIndex]["memoDate"];
@@ -619,11 +619,11 @@ namespace LorveNia
                     }
                 }
 
-                abdg();
+                CalculateTotals();
                 aamn.Table.AcceptChanges();
                 aamn.Sort = "memoID";
-                abeg(VouNo);
-                abex(VouNo);
+                InventorySerial(VouNo);
+                GetDetail(VouNo);
             }
             else
             {

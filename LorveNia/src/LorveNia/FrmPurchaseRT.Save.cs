@@ -127,9 +127,9 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					// A failed statement is passed to abew and the method carries on. It does not
+					// A failed statement is passed to Show_ErrorMessage and the method carries on. It does not
 					// throw.
-					this.abew(ex.Message);
+					this.Show_ErrorMessage(ex.Message);
 				}
 			}
 			else
@@ -146,7 +146,7 @@ namespace LorveNia
 				catch
 				{
 				}
-				this.abbk();
+				this.CancelChanges();
 			}
 		}
 		/// <summary>
@@ -176,7 +176,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.abew(ex.Message);
+					this.Show_ErrorMessage(ex.Message);
 				}
 			}
 			// Inserts each added row.
@@ -248,7 +248,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.abew(ex.Message);
+					this.Show_ErrorMessage(ex.Message);
 				}
 			}
 			// ModifiedCurrent covers changed rows only. Unchanged rows are not rewritten.
@@ -301,14 +301,14 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.abew(ex.Message);
+					this.Show_ErrorMessage(ex.Message);
 				}
 			}
 			// Restores the normal view for the steps that follow.
 			this.aamn.RowStateFilter = DataViewRowState.CurrentRows;
 		}
 		/// <summary>
-		/// Posts stock movements for every current line through abei and abej. Each line is
+		/// Posts stock movements for every current line through RTLogCost and RTJournal. Each line is
 		/// converted to base units where the row asks for it.
 		/// </summary>
 		private void UpdateStock()
@@ -409,22 +409,22 @@ namespace LorveNia
 								{
 									if (this.mbTransSucceed)
 									{
-										this.abei(quantity, altQuantity, itemCode, serial, lineNumber);
+										this.RTLogCost(quantity, altQuantity, itemCode, serial, lineNumber);
 									}
 									if (this.mbTransSucceed)
 									{
-										this.abej(quantity, altQuantity, location, itemCode);
+										this.RTJournal(quantity, altQuantity, location, itemCode);
 									}
 								}
 								else
 								{
 									if (this.mbTransSucceed)
 									{
-										this.abei(altQuantity, quantity, itemCode, serial, lineNumber);
+										this.RTLogCost(altQuantity, quantity, itemCode, serial, lineNumber);
 									}
 									if (this.mbTransSucceed)
 									{
-										this.abej(altQuantity, quantity, location, itemCode);
+										this.RTJournal(altQuantity, quantity, location, itemCode);
 									}
 								}
 							}
@@ -434,11 +434,11 @@ namespace LorveNia
 							// Single-unit items pass 0 as the second quantity.
 							if (this.mbTransSucceed)
 							{
-								this.abei(quantity, 0, itemCode, serial, lineNumber);
+								this.RTLogCost(quantity, 0, itemCode, serial, lineNumber);
 							}
 							if (this.mbTransSucceed)
 							{
-								this.abej(quantity, 0, location, itemCode);
+								this.RTJournal(quantity, 0, location, itemCode);
 							}
 						}
 					}
@@ -482,7 +482,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.abew(ex.Message);
+					this.Show_ErrorMessage(ex.Message);
 				}
 			}
 			// CurrentRows also includes unchanged rows, so every remaining link is rewritten.
@@ -520,7 +520,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.abew(ex.Message);
+					this.Show_ErrorMessage(ex.Message);
 				}
 			}
 		}
@@ -562,7 +562,7 @@ namespace LorveNia
 			}
 			catch (Exception ex)
 			{
-				this.abew(ex.Message);
+				this.Show_ErrorMessage(ex.Message);
 			}
 		}
 		/// <summary>
@@ -673,7 +673,7 @@ namespace LorveNia
 					}
 					catch (Exception ex)
 					{
-						this.abew(ex.Message);
+						this.Show_ErrorMessage(ex.Message);
 					}
 				}
 				row++;

@@ -86,35 +86,35 @@ namespace LorveNia
 			switch (FrmMain.pToolBar)
 			{
 				case LorveNiaEnum.TableMovementText.MoveFirst:
-					this.abbm();
+					this.PromptSaveChanges();
 					// Out-of-range positions are clamped by the CurrencyManager. Moving previous
 					// from row 0, or next from the last row, leaves the position unchanged.
 					this.BindingContext[this.aaqo].Position = 0;
 					break;
 				case LorveNiaEnum.TableMovementText.MovePrevious:
-					this.abbm();
+					this.PromptSaveChanges();
 					this.BindingContext[this.aaqo].Position = this.BindingContext[this.aaqo].Position - 1;
 					break;
 				case LorveNiaEnum.TableMovementText.MoveNext:
-					this.abbm();
+					this.PromptSaveChanges();
 					this.BindingContext[this.aaqo].Position = this.BindingContext[this.aaqo].Position + 1;
 					break;
 				case LorveNiaEnum.TableMovementText.MoveLast:
-					this.abbm();
+					this.PromptSaveChanges();
 					this.BindingContext[this.aaqo].Position = this.BindingContext[this.aaqo].Count - 1;
 					break;
 				case LorveNiaEnum.TableMovementText.RecordAdd:
-					this.abbm();
+					this.PromptSaveChanges();
 					// The position is recorded before AddRecord calls AddNew, so a later restore
 					// can return to the row that was current.
 					this.aant = this.BindingContext[this.aaqo].Position;
 					this.aanu = this.BindingContext[this.aaqo].Position;
 					this.AddRecord();
-					this.abbv();
+					this.UpdateRecordCount();
 					break;
 				case LorveNiaEnum.TableMovementText.RecordRestore:
 					this.aamz = false;
-					this.abbk();
+					this.CancelChanges();
 					break;
 				case LorveNiaEnum.TableMovementText.RecordSave:
 					if (string.IsNullOrEmpty(this.aaqf.Text) == false)
@@ -141,43 +141,43 @@ namespace LorveNia
 						{
 							case 0:
 							{
-								this.abbh();
+								this.DeleteRecord();
 								break;
 							}
 							case 2:
 							{
-								this.abbi();
+								this.DeleteSerialRow();
 								break;
 							}
 							case 3:
 							{
-								this.abbj();
+								this.DeleteExtraRow();
 								break;
 							}
 						}
 					}
-					this.abbv();
+					this.UpdateRecordCount();
 					break;
 				case LorveNiaEnum.TableMovementText.Print:
 					this.aank = true;
-					// Print and Preview share abdm and differ only in aank. Output runs on tab 0
+					// Print and Preview share Process and differ only in aank. Output runs on tab 0
 					// with rows in aaqo, or on tab 3 with rows in aatg.
 					if ((this.aaqa.SelectedIndex == 0 && this.aaqo.Count > 0) || (this.aaqa.SelectedIndex == 3 && this.aatg.Count > 0))
 					{
-						this.abdm();
+						this.Process();
 					}
 					break;
 				case LorveNiaEnum.TableMovementText.Preview:
 					this.aank = false;
 					if ((this.aaqa.SelectedIndex == 0 && this.aaqo.Count > 0) || (this.aaqa.SelectedIndex == 3 && this.aatg.Count > 0))
 					{
-						this.abdm();
+						this.Process();
 					}
 					break;
 				case LorveNiaEnum.TableMovementText.ReportEdit:
 					if (this.aaqa.SelectedIndex == 0 && this.aask.SelectedIndex != -1)
 					{
-						this.abfv();
+						this.designReport();
 					}
 					break;
 				case LorveNiaEnum.TableMovementText.ReportDelete:
@@ -211,7 +211,7 @@ namespace LorveNia
 			}
 			if (this.aaqo.Count != 0)
 			{
-				this.abgh(true);
+				this.setGridEnabled(true);
 				this.aanc = false;
 				this.aamz = true;
 				this.aamt = true;
@@ -227,19 +227,19 @@ namespace LorveNia
 				}
 				else
 				{
-					this.abbk();
+					this.CancelChanges();
 					return;
 				}
 			}
 			this.aanu = this.BindingContext[this.aaqo].Position;
 			if (this.aaqa.SelectedIndex == 0)
 			{
-				this.abbn(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+				this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
 			}
 		}
 		private void AddRecord()
 		{
-			this.abgh(true);
+			this.setGridEnabled(true);
 			// aanb stays false until setup ends, so EditRecord returns early while the new row is
 			// being filled.
 			this.aanb = false;
@@ -271,10 +271,10 @@ namespace LorveNia
 			this.aasg.Value = FrmMain.pdDate;
 			this.aash.Value = FrmMain.pdDate;
 			this.aawl.SelectedTabPageIndex = 0;
-			this.abgh(true);
-			this.abbx();
+			this.setGridEnabled(true);
+			this.ClearTotals();
 			this.aanb = true;
-			this.abbn(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+			this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
 		}
 		private void SaveRecord()
 		{
@@ -285,7 +285,7 @@ namespace LorveNia
 			this.aawn.UpdateCurrentRow();
 			this.aaqf.Select();
 			this.BindingContext[this.aaqo].EndCurrentEdit();
-			if (this.aamu && this.abcf() == false)
+			if (this.aamu && this.ReserveNumber() == false)
 			{
 				return;
 			}
@@ -296,7 +296,7 @@ namespace LorveNia
 			// mbTransSucceed is the success flag. Each later step runs only while it is still true, and the
 			// commit happens only if it stays true to the end.
 			this.mbTransSucceed = true;
-			// This is captured here because aamu is reset after saving, but abbl must still know
+			// This is captured here because aamu is reset after saving, but CancelHeaderEdit must still know
 			// whether the row was new.
 			bool wasNew = this.aamu;
 			if (string.IsNullOrEmpty(this.aaqo[this.BindingContext[this.aaqo].Position][bv.axad(20400)].ToString()))
@@ -322,7 +322,7 @@ namespace LorveNia
 				this.aakj.SetError(this.aasp, message);
 				System.Windows.Forms.MessageBox.Show(message, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 				this.aaqa.SelectedIndex = 1;
-				this.abbn(LorveNiaEnum.RefreshToolbarText.DisableAll);
+				this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
 				this.aasp.Focus();
 				return;
 			}
@@ -358,19 +358,19 @@ namespace LorveNia
 			}
 			this.BindingContext[this.aaqo].EndCurrentEdit();
 			this.BindingContext[this.aamn].EndCurrentEdit();
-			if (this.abes() == false)
+			if (this.isInputValid() == false)
 			{
 				return;
 			}
-			if (this.abds() == false)
+			if (this.SaveDetail() == false)
 			{
 				return;
 			}
-			if (this.abfc() == false)
+			if (this.isInputValidQty() == false)
 			{
 				return;
 			}
-			if (this.abfb() == false)
+			if (this.isInputValidMas() == false)
 			{
 				return;
 			}
@@ -400,7 +400,7 @@ namespace LorveNia
 				this.aaqo[position][bv.axad(20400)] = FrmMain.pszDepartmentNo;
 			}
 			this.aaqo[position].EndEdit();
-			this.abdg();
+			this.CalculateTotals();
 			this.aaox = this.aaqo[position][bv.axad(40268)].ToString().Trim();
 			int length = this.aaox.Length;
 			// The value is capped at 15 characters; for example, a 20-character value keeps its
@@ -414,7 +414,7 @@ namespace LorveNia
 			{
 				this.aaoi = 1;
 			}
-			this.abdh();
+			this.RefreshData();
 			// Zero or negative totals are rejected before any connection or transaction is opened.
 			if (this.aaoa <= 0)
 			{
@@ -447,15 +447,15 @@ namespace LorveNia
 			else
 			{
 				this.aakx.Transaction = FrmMain.pTransaction;
-				this.abbb();
+				this.SaveHeader();
 			}
 			if (this.mbTransSucceed)
 			{
-				this.abbe();
+				this.UpdateLinkedEntries();
 			}
 			if (this.mbTransSucceed)
 			{
-				this.abfd();
+				this.saveParent();
 			}
 			if (this.mbTransSucceed)
 			{
@@ -471,32 +471,32 @@ namespace LorveNia
 					{
 						this.aass.Text = this.aass.Text + bv.axad(63511) + this.aaql.Text;
 					}
-					this.abbd();
+					this.UpdateStock();
 					if (this.mbTransSucceed)
 					{
-						this.abfe();
+						this.saveChildLS();
 					}
 					if (this.mbTransSucceed)
 					{
-						this.abbg(memo);
+						this.InsertDetailHistory(memo);
 					}
-					// These commands must be enlisted before abbf, abek and abel use them.
+					// These commands must be enlisted before InsertLedgerEntry, PostRT and UpdateToPT use them.
 					this.aali.Transaction = FrmMain.pTransaction;
 					this.aalq.Transaction = FrmMain.pTransaction;
 					if (this.mbTransSucceed)
 					{
-						this.abbf(memo, this.aaol, this.aaqo[position][bv.axad(40268)].ToString());
+						this.InsertLedgerEntry(memo, this.aaol, this.aaqo[position][bv.axad(40268)].ToString());
 					}
 					if (this.mbTransSucceed && FrmMain.pbIsUpdateAC)
 					{
-						this.abek();
+						this.PostRT();
 					}
 					if (this.mbTransSucceed)
 					{
-						this.abel(this.aaoa, this.aaol);
+						this.UpdateToPT(this.aaoa, this.aaol);
 					}
 				}
-				this.abbc();
+				this.SaveDetails();
 			}
 			if (this.mbTransSucceed)
 			{
@@ -509,7 +509,7 @@ namespace LorveNia
 				}
 				catch (System.Exception ex)
 				{
-					this.abew(ex.Message);
+					this.Show_ErrorMessage(ex.Message);
 					// On failure, only rows that already existed are reverted in memory. A new row
 					// keeps its values so the entry can be retried.
 					if (this.aamu == false)
@@ -557,17 +557,17 @@ namespace LorveNia
 					catch
 					{
 					}
-					this.abbx();
-					this.abgh(false);
+					this.ClearTotals();
+					this.setGridEnabled(false);
 					this.aasl.Checked = false;
 				}
 				else
 				{
 					if (wasNew)
 					{
-						this.abbl();
+						this.CancelHeaderEdit();
 					}
-					this.aber();
+					this.Summary();
 				}
 				this.aamu = false;
 				this.aamt = false;
@@ -578,7 +578,7 @@ namespace LorveNia
 				this.aanf = false;
 				this.aang = false;
 				this.aanb = true;
-				this.abbn(this.aamk);
+				this.RefreshToolbar(this.aamk);
 				// Keystrokes queued during the save are processed before focus returns to the
 				// number field.
 				System.Windows.Forms.SendKeys.Flush();
@@ -667,7 +667,7 @@ namespace LorveNia
 			}
 			catch (System.Exception ex)
 			{
-				this.abew(ex.Message);
+				this.Show_ErrorMessage(ex.Message);
 			}
 		}
 	}
