@@ -70,7 +70,6 @@ namespace LorveNia
         private int savedWidth { get => originalWidth; set => originalWidth = value; }
         private int savedHeight { get => originalHeight; set => originalHeight = value; }
 
-
         // The unit popup (popupGrid, shown through popup) under the short names of .GridEvents.
         private class UMNames
         {
@@ -85,24 +84,11 @@ namespace LorveNia
         private void FilterPopup_DoubleClick(object sender, EventArgs e) { goOnUnitPopupClick(sender, e); }
 
         // Steps that the pieces call under two names: joined to the piece that holds the work.
-        private void tgm() { Edit(); }                                   // .Toolbar Edit: the record goes into modify mode
         private void Error(string message) { RollbackWithMessage(message); } // .Report: stops the transaction
         private void LoadRequest(string pszRef) { LoadDataRequiement(pszRef); } // .LoadData: the lines of one requisition
-        private void thh() { LoadDataResults(); }                        // .LoadData: the search page's lists
-        private void tgn() { LoadDataResults(); }
-        private void thf() { ShowStatus(); }                             // .LoadData: the record count of the page shown
-        private void tia() { RefreshMiscCombo(); }                       // .LoadData: fills tas for the current line
-        private string tiv(string code) { return FindDescription(code); } // .Report: the item's description, empty if none
-        private void tif() { FillDesignDataFromDatabase(); }             // .Report: report data, parent/child layout, entry page
-        private void tih() { FillDesignDataFromList(); }                 // .Report: the same from the search page's list
-        private void tie() { LoadReportRowsFromDatabase(); }             // .Report: report rows, flat layout, entry page
-        private void tig() { LoadReportRowsFromList(); }                 // .Report: the same from the search page's list
-        // .GridEvents: the unit popup; the handlers open it as FrmPurchaseOrderRG1's acml/acmm open acmo and FrmPurchaseRT's unitButtonEdit_* showMeasurePopup.
-        private void tjb() { goShowUnitPopup(); }
         private void reportItem_Click() { PrintReport(); }
         private void FrmPurchaseReq_SizeChanged(object sender, EventArgs e) { ResizeAndFocus(sender, e); } // .Report
         private void OnFormActivated(object sender, EventArgs e) { StartDelayedShow(sender, e); }        // .Report
-
 
         // The report list of the format combo (.FormLoad formatList, .Report tag), the copy it is pointed at
         // while the list is refilled (formatListCopy), and the report type key
@@ -131,11 +117,9 @@ namespace LorveNia
         }
 
         // A form that is still loading takes no edit: the grid and field handlers that put the
-        // record into modify mode (Edit, tgm) fire while the lists are filled.
+        // record into modify mode (Edit) fire while the lists are filled.
         private bool IsLocked => isLoading;
 
-        // Before leaving (closing) a record with unsaved lines, the question of .Toolbar RecordMove.
-        private void tgw() { RecordMove(); }
         // A new number is checked (and taken) before the first save (.LoadData UpdateVoucherNumber).
         private bool Verify() { return UpdateVoucherNumber(); }
         // After a restore or a delete the lines of the number shown are read again.
@@ -156,14 +140,8 @@ namespace LorveNia
         // SetLastReport, in that place (FrmInventoryReq.2.cs:258; SetLastReport, .6:778, is LoadLastReport line for line).
         private void UpdateButtons() { LoadLastReport(); }
 
-        // .LoadData's AddDocument: tib, the same signature and the
-        // same step (the current line filled from the code typed or scanned; RefreshMiscCombo reads that line's
-        // DocNo). It reads through .LoadData's cmdSelectByCode, whose set-up no file gives, as .LoadData's LoadDataRequiement reads cmdSelectByNo.
-        private void tib(string sItemID) { AddDocument(sItemID); }
-
         // The toolbar of the requisition takes the shared colour step of .Toolbar (RefreshColor).
         private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshColor(toolbarText); }
-        private void tgx(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshColor(toolbarText); }
         // Report editing is the designer of .Report (DesignReport).
         private void ReportEdit() { DesignReport(); }
     }

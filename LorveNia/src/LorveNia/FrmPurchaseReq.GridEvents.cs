@@ -33,7 +33,7 @@ namespace LorveNia
             }
             else if (this.dvDetailEdit[nRow][bv.axad(33108)].ToString().Trim() == bv.axad(64356) || this.dvDetailEdit[nRow][bv.axad(33108)].ToString().Trim() == bv.axad(33145))
             {
-                this.tia();
+                this.RefreshMiscCombo();
                 this.sza.orv.DataSource = this.tas;
             }
             else
@@ -79,11 +79,11 @@ namespace LorveNia
             this.popup.Close();
             this.dgvDetail.Focus();
             this.dgvDetail.FocusedColumn = this.colUnit;
-            // tgm runs and szo is set only when neither StatusNew nor StatusModify is set, the same guard used in
+            // Edit runs and szo is set only when neither StatusNew nor StatusModify is set, the same guard used in
             // the other edit handlers.
             if (!this.StatusNew && !this.StatusModify)
             {
-                this.tgm();
+                this.Edit();
                 this.szo = true;
             }
         }
@@ -128,7 +128,7 @@ namespace LorveNia
         {
             if (!this.StatusNew && !this.StatusModify)
             {
-                this.tgm();
+                this.Edit();
                 this.szo = true;
             }
             // This marks that a user edit is in progress; the quantity handlers act only while it
@@ -140,7 +140,7 @@ namespace LorveNia
         {
             if (!this.StatusNew && !this.StatusModify)
             {
-                this.tgm();
+                this.Edit();
                 this.szo = true;
             }
         }
@@ -193,7 +193,7 @@ namespace LorveNia
                     bNextLine = true;
             }
 
-            // This is created before the lookups so that the check after tib sees an empty ItemID
+            // This is created before the lookups so that the check after AddDocument sees an empty ItemID
             // unless the many-units lookup below matched. Only that path overwrites the row's
             // unit.
             ItemSetDetail setDetail = new ItemSetDetail();
@@ -201,15 +201,15 @@ namespace LorveNia
                 return;
 
             // The resolution order is: the code as typed, then the mapping from GetItemID, then
-            // the many-units lookup. Each candidate still has to pass tiv before the row accepts
+            // the many-units lookup. Each candidate still has to pass FindDescription before the row accepts
             // it.
-            if (string.IsNullOrEmpty(this.tiv(sItemID)))
+            if (string.IsNullOrEmpty(this.FindDescription(sItemID)))
             {
                 sCode = FrmMain.GetItemID(sItemID);
                 if (!string.IsNullOrEmpty(sCode))
                 {
                     sItemID = sCode;
-                    if (!string.IsNullOrEmpty(this.tiv(sItemID)))
+                    if (!string.IsNullOrEmpty(this.FindDescription(sItemID)))
                         bNotFound = false;
                 }
                 else
@@ -218,7 +218,7 @@ namespace LorveNia
                     if (!string.IsNullOrEmpty(setDetail.ItemID))
                     {
                         sItemID = setDetail.ItemID;
-                        if (!string.IsNullOrEmpty(this.tiv(sItemID)))
+                        if (!string.IsNullOrEmpty(this.FindDescription(sItemID)))
                             bNotFound = false;
                     }
                 }
@@ -232,7 +232,7 @@ namespace LorveNia
             }
             else
             {
-                this.tib(sItemID);
+                this.AddDocument(sItemID);
                 if (!string.IsNullOrEmpty(setDetail.ItemID))
                 {
                     this.dvDetailEdit[this.detailEditPosition][bv.axad(18387)] = setDetail.UnitOfMeasure;
@@ -261,7 +261,7 @@ namespace LorveNia
             // szr is set by a key press, a click or a popup close-up. The row is committed and the
             // item applied only after one of those.
             if (this.szr && !this.StatusNew && !this.StatusModify)
-                this.tgm();
+                this.Edit();
 
             if (!this.szr)
                 return;
@@ -279,7 +279,7 @@ namespace LorveNia
             this.dgvDetail.PostEditor();
             this.dgvDetail.CloseEditor();
             this.dgvDetail.UpdateCurrentRow();
-            this.tib(sValue);
+            this.AddDocument(sValue);
             // The key is sent twice, presumably to move focus past the lookup cell and on to the
             // next one.
             SendKeys.Send(bv.axad(64415));
@@ -312,10 +312,10 @@ namespace LorveNia
                 this.dgvDetail.PostEditor();
                 this.dgvDetail.CloseEditor();
                 this.dgvDetail.UpdateCurrentRow();
-                this.tib(sValue);
+                this.AddDocument(sValue);
                 SendKeys.Send(bv.axad(64415));
                 if (!this.StatusNew && !this.StatusModify)
-                    this.tgm();
+                    this.Edit();
             }
             this.szs = false;
         }
@@ -366,7 +366,7 @@ namespace LorveNia
                 this.goProcessItemCode(sValue);
                 SendKeys.Send(bv.axad(64415));
             }
-            else if (!string.IsNullOrEmpty(this.gridViewMain.SearchText) && !string.IsNullOrEmpty(this.tiv(this.gridViewMain.SearchText)))
+            else if (!string.IsNullOrEmpty(this.gridViewMain.SearchText) && !string.IsNullOrEmpty(this.FindDescription(this.gridViewMain.SearchText)))
             {
                 this.szr = false;
             }
@@ -574,7 +574,7 @@ namespace LorveNia
             this.goScanItem(this.tdx.Text);
             if (!this.StatusNew && !this.StatusModify)
             {
-                this.tgm();
+                this.Edit();
                 this.szo = true;
             }
         }
@@ -586,7 +586,7 @@ namespace LorveNia
             if (string.IsNullOrEmpty(sItemID))
                 return;
 
-            if (string.IsNullOrEmpty(this.tiv(sItemID)))
+            if (string.IsNullOrEmpty(this.FindDescription(sItemID)))
             {
                 sItemID = FrmMain.GetItemID(sItemID);
                 if (!string.IsNullOrEmpty(sItemID))
@@ -605,7 +605,7 @@ namespace LorveNia
             }
             else
             {
-                this.tib(sItemID);
+                this.AddDocument(sItemID);
                 this.tdx.Text = "";
             }
             this.tdx.Focus();
@@ -630,12 +630,12 @@ namespace LorveNia
         {
             // A reload is skipped while ptSerialDirty is set.
             if (!this.ptSerialDirty)
-                this.tgn();
+                this.LoadDataResults();
         }
 
         private void goOnPageChanged(object sender, TabPageChangedEventArgs e)
         {
-            this.thf();
+            this.ShowStatus();
         }
 
         #endregion goMyEvents

@@ -33,7 +33,7 @@ namespace LorveNia
             szc.SaveFormState(this, originalWidth, originalHeight);
             szc.SaveGridSize(Text + bv.axad(71282), szu, szt);
             SaveLayoutNow(true);
-            tgw();
+            RecordMove();
             FrmMain.pbMenu = true;
             FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionPurchaseReq;
             FrmMain.pTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAll;
@@ -135,21 +135,21 @@ namespace LorveNia
                     boolEdit = StatusNew || StatusModify;
                     if (boolEdit)
                     {
-                        tgx(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                        RefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                     }
                     else
                     {
-                        tgx(toolbarState);
+                        RefreshColor(toolbarState);
                     }
                     break;
                 case 1:
                     if (ptSerialDirty)
                     {
-                        tgx(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                        RefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                     }
                     else
                     {
-                        tgx(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcelAttach);
+                        RefreshColor(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcelAttach);
                     }
                     break;
             }
@@ -328,7 +328,7 @@ namespace LorveNia
         {
             if ((StatusModify || StatusNew) && szj)
             {
-                tgw();
+                RecordMove();
             }
         }
 
@@ -440,7 +440,7 @@ namespace LorveNia
             // that a change was seen.
             if (!StatusNew && !StatusModify && e.KeyCode == Keys.Delete)
             {
-                tgm();
+                Edit();
                 szo = true;
                 return;
             }
@@ -464,7 +464,7 @@ namespace LorveNia
             {
                 return;
             }
-            tgm();
+            Edit();
             szo = true;
         }
         /// <summary>
@@ -483,7 +483,7 @@ namespace LorveNia
         {
             if (!StatusNew && !StatusModify && szm)
             {
-                tgm();
+                Edit();
                 szo = true;
             }
         }
@@ -501,7 +501,7 @@ namespace LorveNia
             {
                 if (!StatusNew && !StatusModify)
                 {
-                    tgm();
+                    Edit();
                     szo = true;
                 }
             }
@@ -529,7 +529,7 @@ namespace LorveNia
         {
             if (!StatusNew && !StatusModify && szn)
             {
-                tgm();
+                Edit();
             }
             if (szn)
             {
@@ -690,11 +690,11 @@ namespace LorveNia
             {
                 if (tba.SelectedIndex == 0)
                 {
-                    tif();
+                    FillDesignDataFromDatabase();
                 }
                 else
                 {
-                    tih();
+                    FillDesignDataFromList();
                 }
                 syc.DataSource = dsInventoryR;
                 syc.DataMember = "PurchaseRequisition2";
@@ -703,11 +703,11 @@ namespace LorveNia
             {
                 if (tba.SelectedIndex == 0)
                 {
-                    tie();
+                    LoadReportRowsFromDatabase();
                 }
                 else
                 {
-                    tig();
+                    LoadReportRowsFromList();
                 }
                 syc.DataSource = tbn;
             }

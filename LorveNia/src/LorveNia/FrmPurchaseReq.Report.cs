@@ -429,8 +429,8 @@ namespace LorveNia
 
         private void Reload_Click(object sender, EventArgs e)
         {
-            this.thh();
-            this.thf();
+            this.LoadDataResults();
+            this.ShowStatus();
         }
 
         /// <summary>
@@ -716,7 +716,7 @@ namespace LorveNia
 
         private void ReportButton_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            this.tjb();
+            this.goShowUnitPopup();
         }
 
         private void ReportCombo_KeyDown(object sender, KeyEventArgs e)
@@ -724,7 +724,7 @@ namespace LorveNia
             // Any key other than Enter, Tab, Up or Down does the same as the button.
             if (e.KeyCode != Keys.Return && e.KeyCode != Keys.Tab && e.KeyCode != Keys.Up && e.KeyCode != Keys.Down)
             {
-                this.tjb();
+                this.goShowUnitPopup();
             }
         }
 
