@@ -129,7 +129,7 @@ namespace LorveNia
                 this.cvi.Refresh();
             }
             FrmMain.ConnectionStd.Close();
-            this.dbn();
+            this.RecalculateTotals();
             // Accepting changes marks the loaded rows as unchanged, so the copy from the database
             // is not seen as user edits.
             this.dvDetail.Table.AcceptChanges();
@@ -395,10 +395,10 @@ namespace LorveNia
 
         private void Field_Changed(object sender, EventArgs e)
         {
-            // Edits made while neither mbNewRecord nor mbEditRecord is set call czq and set cqj.
+            // Edits made while neither mbNewRecord nor mbEditRecord is set call MarkEdited and set cqj.
             if (!this.mbNewRecord && !this.mbEditRecord)
             {
-                this.czq();
+                this.MarkEdited();
                 this.cqj = true;
             }
         }
@@ -407,7 +407,7 @@ namespace LorveNia
         {
             if (!this.mbNewRecord && !this.mbEditRecord)
             {
-                this.czq();
+                this.MarkEdited();
                 this.cqj = true;
             }
             // cqe marks a pending edit that the column Validated handlers consume and then clear.
@@ -480,9 +480,9 @@ namespace LorveNia
                         this.dvDetail[position].Row["Dif"] = Convert.ToDouble(Math.Round(Convert.ToDecimal(num3 * num), FrmMain.piDecimal, FrmMain.pMRound));
                     }
                 }
-                // EndEdit commits the row before dbn runs, so dbn sees the new values.
+                // EndEdit commits the row before RecalculateTotals runs, so RecalculateTotals sees the new values.
                 this.dvDetail[position].EndEdit();
-                this.dbn();
+                this.RecalculateTotals();
                 this.cqe = false;
             }
         }
@@ -555,7 +555,7 @@ namespace LorveNia
                         }
                         this.dvDetail[position].Row["Dif"] = num5;
                     }
-                    this.dbn();
+                    this.RecalculateTotals();
                 }
                 this.cqe = false;
             }
@@ -616,7 +616,7 @@ namespace LorveNia
                 {
                     this.dvDetail[position].Row["DISCOUNTPERCENTAGE"] = num1;
                     this.dvDetail[position].EndEdit();
-                    this.dbn();
+                    this.RecalculateTotals();
                 }
                 this.cqe = false;
             }
@@ -700,7 +700,7 @@ namespace LorveNia
                 }
                 this.dvDetail[position].Row["DISCOUNT"] = num2;
                 this.dvDetail[position].EndEdit();
-                this.dbn();
+                this.RecalculateTotals();
             }
             this.cqe = false;
         }
@@ -759,7 +759,7 @@ namespace LorveNia
                 {
                     this.dvDetail[position].Row["BDISCOUNT"] = num1;
                     this.dvDetail[position].EndEdit();
-                    this.dbn();
+                    this.RecalculateTotals();
                 }
                 this.cqe = false;
             }

@@ -272,7 +272,7 @@ namespace LorveNia
             // in progress.
             if (!mbNewRecord && !mbEditRecord && cqk)
             {
-                czq();
+                MarkEdited();
                 cqj = true;
             }
         }
@@ -576,7 +576,7 @@ namespace LorveNia
         {
             if (!mbNewRecord && !mbEditRecord && cqk)
             {
-                czq();
+                MarkEdited();
                 cqj = true;
             }
             if (cqk)
@@ -626,7 +626,7 @@ namespace LorveNia
         {
             if (!mbNewRecord && !mbEditRecord && cqm)
             {
-                czq();
+                MarkEdited();
                 cqj = true;
             }
             if (cqm)

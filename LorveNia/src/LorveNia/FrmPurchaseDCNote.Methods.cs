@@ -139,8 +139,8 @@ namespace LorveNia
     public partial class FrmPurchaseDCNote
     {
         // An edit marks the record changed: only save, restore and delete stay on the toolbar.
-        private void czq() { this.FormStateChange(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete); }
+        private void MarkEdited() { this.FormStateChange(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete); }
         // After a load the totals are worked out again from the loaded rows.
-        private void dbn() { this.Calculate_Total(); this.Refresh_Footer(); }
+        private void RecalculateTotals() { this.Calculate_Total(); this.Refresh_Footer(); }
     }
 }
