@@ -524,7 +524,7 @@ namespace LorveNia
         private bool mbAmend;
         private bool mbCiReady;
         private bool mbDataChange;
-        // .Validation's txtCi_* flags are the form's, as FrmPurchaseRTCS's same handlers (ahph..ahpk, FrmPurchaseRTCS.Ledger.cs:263-
+        // .Validation's txtCi_* flags are the form's, as FrmPurchaseRTCS's same handlers (ApplyCurrencyChoice and ahpi..ahpk, FrmPurchaseRTCS.Ledger.cs:263-
         // 301) set and read agyi, agyj, agyk where these set and read mbDataChanged, mdsRows, mdbEditFinish: aanc (set
         // beside every EditRecord call, as agyi beside NewRecord's), aand (the dates' flag, as agyj) and aane (as agyk).
         private bool mbDataChanged { get => aanc; set => aanc = value; }

@@ -112,7 +112,7 @@ namespace LorveNia
         private void controls_gotFocus() { RefreshToolbar(aamk); }
         private void controls_lostFocus() { BindingContext[aaqo].EndCurrentEdit(); }
         private void permit_validating() { mbCiReady = !mbReadOnly; }
-        // txtCi_edit (CurrencyComboBox_SelectedIndexChanged) is FrmPurchaseRTCS's ahph line for line (FrmPurchaseRTCS.Ledger.cs:263-281): where it writes the
+        // txtCi_edit (CurrencyComboBox_SelectedIndexChanged) is FrmPurchaseRTCS's ApplyCurrencyChoice line for line (FrmPurchaseRTCS.Ledger.cs:263-281): where it writes the
         // chosen value to its row and calls its GetExchangeRate (FrmPurchaseRTCS.Ledger.cs:243), this calls
         // credit_validating: GetExchangeRate.
         private void credit_validating(string code) { GetExchangeRate(code); }

@@ -123,7 +123,7 @@ namespace LorveNia
         private System.Windows.Forms.TextBox ahcb => txtInfo04;
         // The vendor step's boxes are the designer's where FrmPurchaseRT's same step (ShowSupplier) sets its own (txtPostingDate
         // aarb, cboPaymentTerm aaso, chkTaxIncl aasq, comboBox1 aasy), same places, sizes and bound columns; the handlers the
-        // designer wires on them read them under these names (ExchangeRate_Enter/Leave ahcd, ahph ahdq, AfterFind cboAddressSelect).
+        // designer wires on them read them under these names (ExchangeRate_Enter/Leave ahcd, ApplyCurrencyChoice ahdq, AfterFind cboAddressSelect).
         private System.Windows.Forms.TextBox ahcd => txtInfo06;
         private System.Windows.Forms.TextBox ahce => txtInfo07;
         private System.Windows.Forms.TextBox ahco => txtPayment1;

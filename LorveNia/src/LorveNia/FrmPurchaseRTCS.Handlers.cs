@@ -47,7 +47,7 @@ namespace LorveNia
         private void txtInfo06_Enter(object sender, EventArgs e) { ExchangeRate_Enter(sender, e); }
         private void txtInfo06_Leave(object sender, EventArgs e) { ExchangeRate_Leave(sender, e); }
         private void cboAddressSelect_SelectedIndexChanged(object sender, EventArgs e) { FrmPurchaseRTCS_AfterFind(sender, e); }
-        private void cboTax_SelectedIndexChanged(object sender, EventArgs e) { ahph(sender, e); }
+        private void cboTax_SelectedIndexChanged(object sender, EventArgs e) { ApplyCurrencyChoice(sender, e); }
         private void btnVendorInfo_Click(object sender, EventArgs e) { ToggleVendorInfo(sender, e); }
         private void btnCSClose_Click(object sender, EventArgs e) { CloseCsPanel(sender, e); }
         // The serial grid's editor and panel (gridView2_CloseEditor, GridView_ShowingEditor,

@@ -264,7 +264,7 @@ namespace LorveNia
             this.ahdr.Refresh();
         }
 
-        void ahph(object e, EventArgs g)
+        void ApplyCurrencyChoice(object e, EventArgs g)
         {
             bool isUpdated = !agya && !agxz;
             if (isUpdated & agyj)
