@@ -14,7 +14,7 @@ namespace LorveNia
     using System.Drawing;
     using System.Windows.Forms;
 
-    // The short names of the pieces .3, .5 and .6 (another decompile of the same class) joined to the
+    // The short names of the pieces .Load, .Totals and .ListPanel (another decompile of the same class) joined to the
     // fields of FrmPurchaseOrderRG2C.cs. The short names run in the class's declaration order, as the
     // fields do in FrmPurchaseOrderRG2C.cs once its initialised fields are put back in their places
     // (ErrorProvider, splash, provider, commands, ..., the lists, then the designer's objects). The

@@ -5,8 +5,8 @@ namespace LorveNia
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    // The handler names that the designer piece .2 and FrmPurchaseOrderRG2C.cs wire, and the short
-    // method names of the pieces .3, .5 and .6, joined to the pieces' methods. Paired by event,
+    // The handler names that the designer piece .Designer and FrmPurchaseOrderRG2C.cs wire, and the short
+    // method names of the pieces .Load, .Totals and .ListPanel, joined to the pieces' methods. Paired by event,
     // signature and declaration order, as the sibling FrmPurchaseOrderRG2's designer wires the same
     // controls and its short names run in the same order.
     public partial class FrmPurchaseOrderRG2C

@@ -8,11 +8,11 @@ namespace LorveNia
     using System.Data.Odbc;
     using System.Windows.Forms;
 
-    // The names of the piece .4 (another decompile, its own names) joined to the class's members.
+    // The names of the piece .SaveDelete (another decompile, its own names) joined to the class's members.
     // Paired with the sibling FrmPurchaseOrderRG2, whose pieces hold the same steps in the same
     // order (SaveData/SaveAndNew, DelSubRow/Delete, OnClose/fmm_FormClosing, SaveLayout/SaveGridLayout,
     // DataControlState/tabControl1_SelectedIndexChanged, FetchDetail/LookupDataMain, ...), and with
-    // the handlers of the piece .5 that do what .4's handlers do (a key press marks the record as
+    // the handlers of the piece .Totals that do what .SaveDelete's handlers do (a key press marks the record as
     // edited: aian and ahtk there, CancelAdjustment and _Save here, both under the edit flag).
     public partial class FrmPurchaseOrderRG2C
     {
@@ -47,7 +47,7 @@ namespace LorveNia
         private int _LocationX { get { return originalWidth; } }
         private int _LocationY { get { return originalHeight; } }
 
-        // Names of .4 that no other piece shows under another name (the sibling keeps them as its
+        // Names of .SaveDelete that no other piece shows under another name (the sibling keeps them as its
         // own fields too).
         private bool _Edit, bAdd, _Delete, _Save2, _Update, _KeyChanged;
         private int dAccPeriod;
@@ -65,7 +65,7 @@ namespace LorveNia
         private class SearchList { internal GridView ResultView = new GridView(); }
         private SearchList searchControl = new SearchList();
 
-        // The methods .4 calls by its own names.
+        // The methods .SaveDelete calls by its own names.
         private void CalculationGridSub() { CalculateTotals(); }
         private void CancelAdjustment() { aian(); }
         private void ProcessChange() { AmountFormat(); }
