@@ -42,7 +42,7 @@ namespace LorveNia
         private ArrayList wee = new ArrayList(), wef = new ArrayList();
         private DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo wjo;
 
-        // Names of the piece .3 (another decompile) joined to the designer's objects.
+        // Names of the piece .SaveData (another decompile) joined to the designer's objects.
         private GeneralPurpose gf => wcf;
         private DataView dtTb0 => weu;
         private DataView dvItems => wcb;
@@ -58,8 +58,8 @@ namespace LorveNia
         private ListBox lbItemNote => wgw;
         private ButtonEdit cBbs => wjd;
         private bool bSaveOK, bTextChanged, dDel, dNew, dRestore, dSave;
-        // .3's edit flags are the pieces' own: its key press step (TextControlKeyPress, .3:904-917) is .4's
-        // EditField_KeyPress (.4:56-64) with bSaveFlag for wcg and bAddFlag for wcl, and its SaveNew reads
+        // .SaveData's edit flags are the pieces' own: its key press step (TextControlKeyPress, .SaveData:904-917) is .Totals's
+        // EditField_KeyPress (.Totals:56-64) with bSaveFlag for wcg and bAddFlag for wcl, and its SaveNew reads
         // bAddFlag, bSaveFlag and sets bRefresh where FrmPurchaseOrderRG2C's same step (AskSaveChanges) reads
         // _Save, _EditMode and sets bStart (ahtk, ahte, ahtj; aian sets them as TrackValueChanged sets wcl, wcg
         // and reads wck).

@@ -112,9 +112,9 @@ namespace LorveNia
         private void wmt(object s, MouseEventArgs e) { grdMain_MouseDown(s, e); }
         private void wmu(object s, MouseEventArgs e) { grdMain_MouseMove(s, e); }
 
-        // Methods the piece .3 calls by its own names, joined to the pieces' methods.
+        // Methods the piece .SaveData calls by its own names, joined to the pieces' methods.
         private void SubTotal() { CalculateTotals(); }
-        // The edit step of a key press and of a removed line (.3:462, 916): TrackValueChanged (wjv), as .4's
+        // The edit step of a key press and of a removed line (.SaveData:462, 916): TrackValueChanged (wjv), as .Totals's
         // EditField_KeyPress calls it in the same place and FrmPurchaseOrderRG2C's same steps call aian.
         private void SaveSubTotal() { TrackValueChanged(); }
         private void RefreshDetail() { pCalSum(); }
