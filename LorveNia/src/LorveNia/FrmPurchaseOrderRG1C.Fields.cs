@@ -457,12 +457,12 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker dtpTaxDate = new System.Windows.Forms.DateTimePicker();
         private System.Data.DataView dvData = new System.Data.DataView();
         private System.Data.DataView dvDetail = new System.Data.DataView();
-        // .8's order, vendor and tax views are the designer's: the order view the pieces position (adzz; aelj is
-        // only the order popup's list), the one vendor view (aeas, found by vendor as .11 and .12 find it) and the
-        // one tax view (aeae, found by tax code as .14 finds it).
+        // .Document's order, vendor and tax views are the designer's: the order view the pieces position (adzz; aelj is
+        // only the order popup's list), the one vendor view (aeas, found by vendor as .ReportData and .Serials find it) and the
+        // one tax view (aeae, found by tax code as .LineEdits finds it).
         private System.Data.DataView dvHeader => adzz;
         private System.Data.DataView dvInvoiceDetail = new System.Data.DataView();
-        // .13's order header (the bank detail's journal number and total, read at the form's position) is the same order view.
+        // .Verify's order header (the bank detail's journal number and total, read at the form's position) is the same order view.
         private System.Data.DataView dvPOHeader => adzz;
         private System.Data.DataView dvTaxStatus => aeae;
         private System.Data.DataView dvTextSingleRow = new System.Data.DataView();
@@ -505,7 +505,7 @@ namespace LorveNia
         private System.Windows.Forms.TextBox pctInformations = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox pctLower = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox pctSearch = new System.Windows.Forms.TextBox();
-        // .8's pnlControl, whose Selecting handler sets the toolbar for the chosen tab, is the same main tab control.
+        // .Document's pnlControl, whose Selecting handler sets the toolbar for the chosen tab, is the same main tab control.
         private System.Windows.Forms.TabControl pnlControl => adzu;
         private System.Windows.Forms.TextBox refTerbilang = new System.Windows.Forms.TextBox();
         private DevExpress.XtraGrid.GridControl rleItemCode = new DevExpress.XtraGrid.GridControl();
@@ -517,7 +517,7 @@ namespace LorveNia
         private string szReportName;
         private string szTableRep => adyi;
         private DevExpress.XtraTab.XtraTabControl tabDetail = new DevExpress.XtraTab.XtraTabControl();
-        // .13's layout steps hide and show the main tab control and its report list refresh asks for its first tab, as
+        // .Verify's layout steps hide and show the main tab control and its report list refresh asks for its first tab, as
         // FrmPurchaseOrder's twin steps do with afab and FrmPurchaseOrderRG1's with abpv.
         private System.Windows.Forms.TabControl tctDetails => adzu;
         private System.Windows.Forms.TextBox teNote = new System.Windows.Forms.TextBox();

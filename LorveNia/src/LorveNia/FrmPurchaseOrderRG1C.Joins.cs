@@ -56,7 +56,7 @@ namespace LorveNia
         private void ValidChk() { calTax(); }
         private void LoadSpecialUnit() { filterData(); }
         private void Checking_PONo() { CountBankDetail(); }
-        // The document load reloads the order's serials, bills and extras (.9's getSerial, getGroup, getPurchaseEx:
+        // The document load reloads the order's serials, bills and extras (.Calculate's getSerial, getGroup, getPurchaseEx:
         // aeqn-aeqp, in that order), as FrmPurchaseOrderRG1's load runs acik, acil and acim with the order number.
         private void RebuildCollection(string docNumber) { getSerial(docNumber); }
         private void GetHeaderSL(string docNumber) { getGroup(docNumber); }
