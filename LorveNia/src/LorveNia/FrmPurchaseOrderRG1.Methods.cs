@@ -102,10 +102,11 @@ namespace LorveNia
         private double sTaxRate;
 
         // Short names the pieces call for their word-named methods. The short names follow the declaration
-        // order of the original class, piece by piece (4: acfw to acfz; 5: acga to acgc; 6, 7: acgd to acgn;
-        // 8: acgo to ache; 9: achf to acic; 10: acid to acir; 11: acis to acjc; 12: acjd, acje; 13: acjf to
-        // acjt; 14: acju to acka; 15: ackb to ackm; 16: ackn to aclp; 17: aclq to acmj; 18: acmk to acnm;
-        // 19: acnn to acop; 20: acoq to acpk), each run ending where the next piece's first name begins.
+        // order of the original class, piece by piece (Toolbar: acfw to acfz; HeaderDetail: acga to acgc; SaveLines,
+        // SaveVoucher: acgd to acgn; DeleteRestore: acgo to ache; LoadOrder: achf to acic; Receipt: acid to acir;
+        // CostAllocation: acis to acjc; Print: acjd, acje; Serials: acjf to acjt; StockCost: acju to acka; Ledger: ackb
+        // to ackm; ConvertDetail: ackn to aclp; ItemLoad: aclq to acmj; LineEdits: acmk to acnm; Discounts: acnn to
+        // acop; NumberDrop: acoq to acpk), each run ending where the next piece's first name begins.
         private void acfz() { SaveData(); }
         private void acgo() { DeleteRecord(); }
         private void acgp() { DeleteSerialRow(); }
@@ -119,7 +120,7 @@ namespace LorveNia
         private void acje(bool e) { FillPurchaseOrderReport(e); }
         private void acgu(LorveNiaEnum.RefreshToolbarText value) { RefreshToolbar(value); }
 
-        /// <summary>A failed posting step (the .15 piece's word name for ackr): the save is rolled back.</summary>
+        /// <summary>A failed posting step (the .Ledger piece's word name for ackr): the save is rolled back.</summary>
         private void ShowError(string message) { RollbackTransaction(message); }
         private void ackr(string message) { RollbackTransaction(message); }
     
