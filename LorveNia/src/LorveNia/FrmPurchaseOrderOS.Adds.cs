@@ -1,5 +1,5 @@
-// The short names FrmPurchaseOrderOS.4.cs uses for members of the other pieces. Its layout step, which
-// it named FrmPurchaseOrderOS_Load as .2 names the Load, is FrmPurchaseOrderOS_Layout (the twin
+// The short names FrmPurchaseOrderOS.Search.cs uses for members of the other pieces. Its layout step, which
+// it named FrmPurchaseOrderOS_Load as .FormLoad names the Load, is FrmPurchaseOrderOS_Layout (the twin
 // FrmSalesInvoiceOS's SalesInvoiceFrm_Layout). Its ShowData and btnFind_Click are the twin's LoadPeriodData
 // and sdtpTrans_ValueChanged line for line, whose dates and three dated commands are the Load's From/To dates
 // and PrepareCommands' dated commands (below).
@@ -11,7 +11,7 @@ namespace LorveNia
 {
     public partial class FrmPurchaseOrderOS : MDIForm
     {
-        // The .4 piece's short names for members of the other pieces.
+        // The .Search piece's short names for members of the other pieces.
         private bool wxa { get { return boolResize; } set { boolResize = value; } }
         private void wxs() { ShowRecordCount(); }
         private string wnx { get { return reportType; } }

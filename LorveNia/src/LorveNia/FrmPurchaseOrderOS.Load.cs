@@ -89,7 +89,7 @@ namespace LorveNia
 			this.TabControl_SelectedIndexChanged(sender, e);
 		}
 
-		// The toolbar's Report Edit opens the chosen report in the designer and refreshes the list: .4's PrintInvoice,
+		// The toolbar's Report Edit opens the chosen report in the designer and refreshes the list: .Search's PrintInvoice,
 		// the twin's ReportDesign line for line (FrmSalesInvoiceOS.2.cs), which the twin's Report Edit runs.
 		private void EditReport()
 		{
@@ -128,8 +128,8 @@ namespace LorveNia
 			this.ShowRecordCount();
 		}
 
-		// The Search button beside the From and To dates loads that range: .4's btnFind_Click, which the twin's
-		// button at the same place runs (FrmSalesInvoiceOS's BtnCopyFromOS_Click, .2's sdtpTrans_ValueChanged).
+		// The Search button beside the From and To dates loads that range: .Search's btnFind_Click, which the twin's
+		// button at the same place runs (FrmSalesInvoiceOS's BtnCopyFromOS_Click, .FormLoad's sdtpTrans_ValueChanged).
 		private void util1ViewSearch_Click(object sender, EventArgs e)
 		{
 			this.btnFind_Click(sender, e);
