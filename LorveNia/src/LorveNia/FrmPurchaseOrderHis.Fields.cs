@@ -260,7 +260,7 @@ namespace LorveNia
 		private Label qkc { get { return lblLocation; } }
 		private Label qkd { get { return lblUnits; } }
 		// The report combo (the twin's gxl, cboTax, in its footer at (531, 29): FrmSalesInvoiceHis.4.cs:626-661 as
-		// .3's report steps here): the footer's combo at (537, 29).
+		// .TotalsReport's report steps here): the footer's combo at (537, 29).
 		private ComboBox qib { get { return cmbFooter; } }
 		// The header's check box right of the dates re-sorts the list (SortOption_CheckedChanged), where the twin's
 		// SortSales reads gye (chkNtrPo, FrmSalesInvoiceHis.6.cs:124) at the same place of its header.
