@@ -1,5 +1,5 @@
 // Fields of FrmPurchaseOrder that the code uses and no piece declares; types from their uses. The word
-// names of the load piece (.2) that stand for the obfuscated fields of the other pieces are joined to them.
+// names of the load piece (.Load) that stand for the obfuscated fields of the other pieces are joined to them.
 namespace LorveNia
 {
     public partial class FrmPurchaseOrder
@@ -130,8 +130,8 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox afcp = new System.Windows.Forms.ComboBox();
         private System.Windows.Forms.ComboBox afcq = new System.Windows.Forms.ComboBox();
         private System.Data.DataView afcs = new System.Data.DataView();
-        // The third tab's count is the last-price view's (FrmPurchaseOrderRG1's count reads abth, which its twin of .9's
-        // price step clears before loading POLastPrice, where .9 clears dvPOLastPrice).
+        // The third tab's count is the last-price view's (FrmPurchaseOrderRG1's count reads abth, which its twin of .EntryPanel's
+        // price step clears before loading POLastPrice, where .EntryPanel clears dvPOLastPrice).
         private System.Data.DataView afcw => dvPOLastPrice;
         private System.Windows.Forms.DataGrid afda => dgtPOEntry;
         private System.Data.DataView afdh = new System.Data.DataView();
@@ -224,7 +224,7 @@ namespace LorveNia
         private System.Windows.Forms.CheckBox chkApproved = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.CheckBox chkPOExpire = new System.Windows.Forms.CheckBox();
         private System.Data.Odbc.OdbcCommand cmPO = new System.Data.Odbc.OdbcCommand();
-        // The order panel's set lines (.9's FilterPOInventory: InventoryCS loaded, then its deleted, added and changed
+        // The order panel's set lines (.EntryPanel's FilterPOInventory: InventoryCS loaded, then its deleted, added and changed
         // rows written) go through InitializeCommands' InventoryCS commands, which no other step runs: aewf the select
         // (65331, as FrmPurchaseRTCS's agxa loads InventoryCS), aewc the delete by id, aewd the insert (user first;
         // order number, flag, quantity and stamp last, as the step fills them) and aewe the update with the id last.
@@ -233,7 +233,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cmPOInventory1 => this.aewd;
         private System.Data.Odbc.OdbcCommand cmPOInventory2 => this.aewe;
         private System.Data.Odbc.OdbcCommand cmPOOrderNumber = new System.Data.Odbc.OdbcCommand();
-        // .9's poReadInventory loads InventoryR by the working date and InventoryLocationR, as FrmPurchaseOrderRG1's aclx
+        // .EntryPanel's poReadInventory loads InventoryR by the working date and InventoryLocationR, as FrmPurchaseOrderRG1's aclx
         // does through its designer's 884358 (one date) and 877615 (no parameter) selects: here aewk and aewl, which no
         // other step runs.
         private System.Data.Odbc.OdbcCommand cmPOReadInventory => this.aewk;
@@ -435,7 +435,7 @@ namespace LorveNia
         private string pbRepType => bv.axad(96524);
         private bool pendingResize;
         private bool poAddNew;
-        // .9's design size for ControlsSizeGet is the form size the constructor keeps, as .2's call passes it.
+        // .EntryPanel's design size for ControlsSizeGet is the form size the constructor keeps, as .Load's call passes it.
         private int poControlFont => intFormHeight;
         private int poControlSize => intFormWidth;
         private string poCurOrderNumber;
@@ -469,7 +469,7 @@ namespace LorveNia
         private FrmSplash splash => oFrmSplash;
         private DevExpress.XtraEditors.SplitContainerControl splitCsm = new DevExpress.XtraEditors.SplitContainerControl();
         private System.Windows.Forms.TabControl tabMain => afab;
-        // .9's panel steps hide and show the main tab control (FrmPurchaseOrderRG1's twin steps: abpv).
+        // .EntryPanel's panel steps hide and show the main tab control (FrmPurchaseOrderRG1's twin steps: abpv).
         private System.Windows.Forms.TabControl tabStrip => afab;
         private LorveNia.LorveNiaEnum.RefreshToolbarText toolbarState;
         private System.Windows.Forms.TextBox txtExchangeRate = new System.Windows.Forms.TextBox();

@@ -1,7 +1,8 @@
 // Names that the pieces of FrmPurchaseOrder call under another spelling: joined to the pieces'
 // declared methods and fields (same signature, same job), and methods written from their callers. The
-// short names follow the declaration order of the original class: FrmPurchaseOrder_Load (.2) is aflm,
-// and the methods of .2 to .10 follow in file order (overrides and static methods keep their names),
+// short names follow the declaration order of the original class: FrmPurchaseOrder_Load (.Load) is aflm,
+// and the methods of .Load, .Commands, .Toolbar, .SaveDelete, .Document, .Report, .PrintData, .EntryPanel and
+// .References follow in that order and in file order (overrides and static methods keep their names),
 // which puts LoadDocument at afmm, ApplyCurrency at afny and RefItemPrice at afpx, as their callers need.
 using System;
 using System.Windows.Forms;
@@ -20,11 +21,11 @@ namespace LorveNia
         private void afls() { ProductOrderAdd(); }
         private void RefreshTotal() { CalculateTotals(); }
         private void calcTotalPO() { CalculateTotals(); }
-        // The report builders of MakeReport are .8's bodies by member order (.7's MakeReport afnt, CreatePurchInvRpt2(bool)
-        // afnu, then .8's three afnv-afnx before ApplyCurrency at afny), as FrmPurchaseOrderRG1's report step runs acje
+        // The report builders of MakeReport are .PrintData's bodies by member order (.Report's MakeReport afnt, CreatePurchInvRpt2(bool)
+        // afnu, then .PrintData's three afnv-afnx before ApplyCurrency at afny), as FrmPurchaseOrderRG1's report step runs acje
         // (the current order, with pictures when asked), acjf (every order, when all are checked) and acjg (the size matrix).
         private void CreatePurchInvRpt(bool pSent) { PreparePrintData(pSent); }
-        // After a sheet is saved the view gets a new template sheet (.12's BuildWorkbook: the captions in the cells whose
+        // After a sheet is saved the view gets a new template sheet (.DetailGrid's BuildWorkbook: the captions in the cells whose
         // text ImportFromWorkbook checks and blanks); RefreshWorkbook1 already ran for the totals before the save.
         private void RefreshWorkbook(bool reload) { BuildWorkbook(); }
         private void ShowMessageTransRollback(string message) { errorPO(message); }
@@ -50,7 +51,7 @@ namespace LorveNia
             internal GridColumn ee { get { return p.ee; } }
             internal System.Windows.Forms.TextBox ek { get { return p.ek; } }
         }
-        /// <summary>A grid with its view and first three columns, as the lookups of the .2 piece use it.</summary>
+        /// <summary>A grid with its view and first three columns, as the lookups of the .Load piece use it.</summary>
         private class LookUpPanel
         {
             internal readonly GridControl Grid = new GridControl();
@@ -60,7 +61,7 @@ namespace LorveNia
             internal GridColumn NameColumn { get { return SecondColumn; } }
             internal LookUpPanel() { Grid.MainView = View; View.Columns.AddRange(new[] { FirstColumn, SecondColumn, ThirdColumn }); }
         }
-        /// <summary>A lookup editor's settings, as the .2 piece reaches them.</summary>
+        /// <summary>A lookup editor's settings, as the .Load piece reaches them.</summary>
         private class LookUpEditor
         {
             internal readonly DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit Repository = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
@@ -88,9 +89,9 @@ namespace LorveNia
         private bool loadedPO;
         private System.Collections.ArrayList lstPORep = new System.Collections.ArrayList();
     
-        // The word names of the toolbar piece (.4), joined to the methods of the other pieces.
+        // The word names of the toolbar piece (.Toolbar), joined to the methods of the other pieces.
         // The moves and Add first ask to save, where FrmSalesOrder's same toolbar step runs zfb (RestoreForError,
-        // .3.cs:42-67) and this screen's number lookups run afmc (AskSaveChanges, .12.cs:101, :309).
+        // FrmSalesOrder.3.cs:42-67) and this screen's number lookups run afmc (AskSaveChanges, .DetailGrid.cs:101, :309).
         private void ProductOrderEnable() { AskSaveChanges(); }
         private void ProductOrderEnable(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void ProductOrderClear() { ClearTotals(); }
@@ -132,7 +133,7 @@ namespace LorveNia
         private void InitializeLists() { InitializeCommands(); }
         private void UpdateActiveForm(object sender, EventArgs e) { TabControl_SelectedIndexChanged(sender, e); }
         private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { ledVendor_GetReportProperty(sender, e); }
-        // .10's last three handlers (button, key-up, key-press: afpy-afqa after RefItemPrice at afpx) open .11's afqb, the
+        // .References's last three handlers (button, key-up, key-press: afpy-afqa after RefItemPrice at afpx) open .LineEdits's afqb, the
         // unit popup, as FrmPurchaseOrderRG1's acml/acmm/acmn open acmo and FrmPurchaseRT's unitButtonEdit_* showMeasurePopup.
         private void ShowOrderedByLookUp() { afqb(); }
         private void ComputeOrder() { CalculateTotals(); }
@@ -232,7 +233,7 @@ namespace LorveNia
         private int aeyh => poCurrentPanel;
         // No edit begins while the form is closing.
         private bool afky => aexh;
-        // The set grid of the order panel (dgtPOEntry over dvPOEntry) under the short names of the .5 piece.
+        // The set grid of the order panel (dgtPOEntry over dvPOEntry) under the short names of the .SaveDelete piece.
         private System.Data.DataView afcz => dvPOEntry;
         private void afpw(string itemCode) { RefItem(itemCode); }
     }
