@@ -116,8 +116,8 @@ namespace LorveNia
             // The toolbar step, on the event FrmMain raises for a command, as FrmPurchaseOrderRG1's designer wires its own.
             this.BackColorChanged += new System.EventHandler(this.FrmGeneralForm_ToolBarButtonClick);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmPurchaseOrderRG1C_FormClosing);
-            this.aecq.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.aetp);
-            this.aecq.DoubleClick += new System.EventHandler(this.aeuf);
+            this.aecq.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DetailView_CustomDrawCell);
+            this.aecq.DoubleClick += new System.EventHandler(this.DetailView_DoubleClick);
             this.ResumeLayout(false);
         }
     }

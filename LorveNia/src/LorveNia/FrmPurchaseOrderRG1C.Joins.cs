@@ -8,10 +8,10 @@ namespace LorveNia
 {
     public partial class FrmPurchaseOrderRG1C
     {
-        // The obfuscated names follow the declaration order of the original class: the pieces hold
-        // its methods file by file (4: aeok; 5: aeol to aeop; 6: aeoq to aeou; 7: aeov to aepi; 8: aepj
-        // to aeqg; 9: aeqh to aeqw; 10: aeqx to aere; 11: aerf, aerg; 12: aerh to aers; 13: to aeto;
-        // 14: aetp to aeuo; 15: aeup to aevf). The counts of 8 to 11 land exactly on 12's first name.
+        // The short names run in the order of the methods of the pieces (Commands: aeok; Toolbar: aeol to
+        // aeop; Save: aeoq to aeou; SaveDelete: aeov to aepi; Document: aepj to aeqg; Calculate: aeqh to aeqw;
+        // ReportDetail: aeqx to aere; ReportData: aerf, aerg; Serials: aerh to aers; Verify: to aeto;
+        // LineEdits: DetailView_CustomDrawCell to aeuo; FindPanel: aeup to aevf).
         private void aeok() { InitializeCommands(); }
         private void aeom() { CmdNew_AddProcedure(); }
         private void aeoo() { CmdSave_AddProcedure(); }

@@ -24,7 +24,7 @@ namespace LorveNia
     public partial class FrmPurchaseOrderRG1C : MDIForm
     {
         #region Warp Code
-        private void aetp(object sender, RowCellCustomDrawEventArgs e)
+        private void DetailView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
             GridView view = sender as GridView;
             string transType = "";
@@ -593,7 +593,7 @@ namespace LorveNia
             this.adwa = false;
         }
 
-        private void aeuf(object sender, EventArgs e)
+        private void DetailView_DoubleClick(object sender, EventArgs e)
         {
             string transType = "";
             try
