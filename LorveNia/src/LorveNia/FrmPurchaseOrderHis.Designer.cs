@@ -1252,8 +1252,8 @@ namespace LorveNia
             this.txtMemo.Name = "txtMemo";
             this.txtMemo.Size = new System.Drawing.Size(499, 34);
             this.txtMemo.TabIndex = 9;
-            this.txtMemo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.qpf);
-            this.txtMemo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.qpe);
+            this.txtMemo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtMemo_KeyDown);
+            this.txtMemo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMemo_KeyPress);
             // 
             // groupBox4
             // 

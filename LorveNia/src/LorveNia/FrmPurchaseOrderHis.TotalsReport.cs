@@ -838,7 +838,7 @@ namespace LorveNia
 		/// Any key except Enter (13) or Escape (27) marks the form as edited, but only while qea is
 		/// false.
 		/// </summary>
-		private void qpe(object sender, KeyPressEventArgs e)
+		private void txtMemo_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			if (this.qea == false)
 			{
@@ -854,7 +854,7 @@ namespace LorveNia
 		/// Delete does not raise KeyPress, so it is caught separately here to mark the form as
 		/// edited.
 		/// </summary>
-		private void qpf(object sender, KeyEventArgs e)
+		private void txtMemo_KeyDown(object sender, KeyEventArgs e)
 		{
 			if (this.qea == false & e.KeyCode == Keys.Delete)
 			{
