@@ -447,7 +447,7 @@ namespace LorveNia
             this.afew.TopRowChanged += new System.EventHandler(this.DetailView_TopRowChanged);
             this.afew.PopupMenuShowing += new PopupMenuShowingEventHandler(this.ColumnMenu_PopupMenuShowing);
             this.afja.PopupMenuShowing += new PopupMenuShowingEventHandler(this.GroupPanelMenu_PopupMenuShowing);
-            this.afew.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.afqg);
+            this.afew.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DetailView_CustomDrawCell);
             this.afev.DragDrop += new DragEventHandler(this.DetailGrid_DragDrop);
             this.afev.DragOver += new DragEventHandler(this.DetailGrid_DragOver);
             this.afew.MouseDown += new MouseEventHandler(this.DetailView_MouseDown);

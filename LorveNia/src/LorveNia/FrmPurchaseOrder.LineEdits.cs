@@ -119,7 +119,7 @@ namespace LorveNia
 		/// Only the focused row's affa cell is tinted, and the colour follows the item type of row
 		/// aeyg.
 		/// </summary>
-		private void afqg(object sender, RowCellCustomDrawEventArgs e)
+		private void DetailView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
 		{
 			GridView gridView = sender as GridView;
 			string itemType = "";
