@@ -270,7 +270,7 @@ namespace LorveNia
 		// The lines' column the cell drawing tints: the third column, Quantity, as the twin's gzy (colQuantity;
 		// FrmSalesInvoiceHis.6.cs:410).
 		private GridColumn qkn { get { return colLineQuantity; } }
-		// The six boxes qpg formats, where the twin's hen formats gwa, gwd, gwf, gwg, gwq, gwr (FrmSalesInvoiceHis.5.cs:713;
+		// The six boxes FormatAmountBoxes formats, where the twin's hen formats gwa, gwd, gwf, gwg, gwq, gwr (FrmSalesInvoiceHis.5.cs:713;
 		// its Billing group's boxes at y 23, 109, 166, 197 and its Vehicle group's at y 21, 50): the same places of the
 		// Info and Deliver groups.
 		private TextBox qgq { get { return txtCost; } }

@@ -264,7 +264,7 @@ namespace LorveNia
             if (qea == true)
             {
                 RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
-                qoy();
+                RecalculateTotals();
             } else
             {
                 RefreshToolbar(qdt);
@@ -416,7 +416,7 @@ namespace LorveNia
                 {
                 }
                 FrmMain.ConnectionDb.Close();
-                qoy();
+                RecalculateTotals();
                 // When the whole-number part of the database total differs from the value on
                 // screen, the checkbox is flipped and the recalculation is rerun. If that still
                 // does not match, the checkbox and the figures are put back the way they were. For
@@ -431,11 +431,11 @@ namespace LorveNia
                     {
                         checkBox1.Checked = true;
                     }
-                    qoy();
+                    RecalculateTotals();
                     if (Math.Floor(total) != Math.Floor(qem))
                     {
                         checkBox1.Checked = wasChecked;
-                        qoy();
+                        RecalculateTotals();
                     }
                 }
             }

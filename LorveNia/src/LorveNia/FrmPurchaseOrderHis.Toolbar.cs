@@ -97,7 +97,7 @@ namespace LorveNia
                         // one detail row; otherwise Print and Preview do nothing on tab 0.
                         if (qgi.Count > 0 && qdw.Count > 0)
                         {
-                            qpb();
+                            PrintReport();
                         }
                     }
                     else if (qfv.SelectedIndex == 2)
@@ -118,7 +118,7 @@ namespace LorveNia
                     {
                         if (qgi.Count > 0 && qdw.Count > 0)
                         {
-                            qpb();
+                            PrintReport();
                         }
                     }
                     else if (qfv.SelectedIndex == 2)
@@ -214,7 +214,7 @@ namespace LorveNia
             qec = true;
             qea = true;
             qel = BindingContext[qgi].Position;
-            qoy();
+            RecalculateTotals();
             RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
         }
 
@@ -268,7 +268,7 @@ namespace LorveNia
             // the save.
             SendKeys.Flush();
             qfz.Select();
-            qpg();
+            FormatAmountBoxes();
             RefreshToolbar(qdt);
         }
 
@@ -294,7 +294,7 @@ namespace LorveNia
             qee = false;
             qec = true;
             qeg = false;
-            qpg();
+            FormatAmountBoxes();
             RefreshToolbar(qdt);
         }
 
@@ -461,7 +461,7 @@ namespace LorveNia
                     if (qea)
                     {
                         RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
-                        qoy();
+                        RecalculateTotals();
                     }
                     else
                     {
@@ -472,7 +472,7 @@ namespace LorveNia
 
                 case 1:
                     RefreshToolbar(RefreshToolbarText.DisableAll);
-                    qpg();
+                    FormatAmountBoxes();
                     break;
 
                 case 2:
@@ -689,7 +689,7 @@ namespace LorveNia
             qdw.Table.AcceptChanges();
             qiz.Items.Clear();
             qdw.Sort = "IVCDIVCDRef";
-            qoz();
+            RecalculateLineAmounts();
         }
 
         private void LoadVendorInfo()

@@ -20,7 +20,7 @@ namespace LorveNia
 		/// then copies each parent row's quantity, scaled by a conversion factor, into rows whose
 		/// link column holds the parent's item number.
 		/// </summary>
-		private void qoy()
+		private void RecalculateTotals()
 		{
 			double savedTax = 0;
 			double charges = 0;
@@ -211,11 +211,11 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Like qoy, but first rewrites each line's amount as quantity times unit price, rounded,
+		/// Like RecalculateTotals, but first rewrites each line's amount as quantity times unit price, rounded,
 		/// and it does not snap qeo to the stored tax. An empty grid (lastRow -1) skips the line
 		/// loop, leaving only the charges.
 		/// </summary>
-		private void qoz()
+		private void RecalculateLineAmounts()
 		{
 			int lastRow = this.BindingContext[this.qdw].Count - 1;
 			double charges = 0;
@@ -278,7 +278,7 @@ namespace LorveNia
 						this.qem += amount;
 						if (discountRate != 0)
 						{
-							// This rounds the double directly, where qoy rounds through decimal,
+							// This rounds the double directly, where RecalculateTotals rounds through decimal,
 							// so a midpoint value can round differently between the two methods.
 							amountDiscount = Math.Round(amount * discountRate / 100, FrmMain.piDecimal, FrmMain.pMRound);
 						}
@@ -399,7 +399,7 @@ namespace LorveNia
 		/// Restores the report layout last used on this form. If it is no longer listed, the first
 		/// entry is chosen; an empty list selects nothing.
 		/// </summary>
-		private void qpa()
+		private void RestoreLastReport()
 		{
 			string lastReport = "";
 			int itemCount = this.qib.Items.Count;
@@ -414,7 +414,7 @@ namespace LorveNia
 			}
 		}
 
-		private void qpb()
+		private void PrintReport()
 		{
 			Cursor waitCursor = Cursors.WaitCursor;
 			Cursor.Current = waitCursor;
@@ -428,29 +428,29 @@ namespace LorveNia
 				this.qdg = new DevExpress.XtraReports.UI.XtraReport();
 				this.qdz.CreateReport(this.qdg, int.Parse(this.qib.SelectedValue.ToString()));
 			}
-			// The report's Tag decides its shape: two tags use the line-per-row dataset (qpd),
-			// while the others use the paged dataset (qpc). The boolean says whether item pictures
+			// The report's Tag decides its shape: two tags use the line-per-row dataset (FillLineReport),
+			// while the others use the paged dataset (FillPagedReport). The boolean says whether item pictures
 			// are loaded.
 			if (this.qdg.Tag.ToString() == bv.axad(64398) | this.qdg.Tag.ToString() == bv.axad(64388))
 			{
-				this.qpd(false);
+				this.FillLineReport(false);
 				this.qdg.DataSource = this.qjc;
 				this.qdg.DataMember = bv.axad(112001);
 			}
 			else if (this.qdg.Tag.ToString() == bv.axad(85029) | this.qdg.Tag.ToString() == bv.axad(85200))
 			{
-				this.qpd(true);
+				this.FillLineReport(true);
 				this.qdg.DataSource = this.qjc;
 				this.qdg.DataMember = bv.axad(112001);
 			}
 			else if (this.qdg.Tag.ToString() == bv.axad(85233))
 			{
-				this.qpc(true);
+				this.FillPagedReport(true);
 				this.qdg.DataSource = this.qia;
 			}
 			else
 			{
-				this.qpc(false);
+				this.FillPagedReport(false);
 				this.qdg.DataSource = this.qia;
 			}
 			ReportPrintTool ReportPrintTool1 = new ReportPrintTool(this.qdg);
@@ -472,7 +472,7 @@ namespace LorveNia
 		/// in numbered columns suffixed 1..n, so a long order spreads over several rows, each with
 		/// a page number. The loop over itExc runs exactly once.
 		/// </summary>
-		private void qpc(bool e)
+		private void FillPagedReport(bool e)
 		{
 			XtraReport report = this.qdg;
 			FrmMain.SetReportLines(report);
@@ -699,7 +699,7 @@ namespace LorveNia
 		/// Fills qjc with one header row in qjb and one row in qjd per grid line, all on a single
 		/// page. Both tables are cleared first, so repeated prints do not stack rows.
 		/// </summary>
-		private void qpd(bool e)
+		private void FillLineReport(bool e)
 		{
 			double subT2 = 0;
 			double qty = 0;
@@ -867,7 +867,7 @@ namespace LorveNia
 		/// Normalises six entry boxes into the amount format. Unparseable or empty text becomes 0,
 		/// so a bad entry is silently replaced with a formatted zero.
 		/// </summary>
-		private void qpg()
+		private void FormatAmountBoxes()
 		{
 			double amt;
 			try
