@@ -233,7 +233,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cmPOInventory1 => this.aewd;
         private System.Data.Odbc.OdbcCommand cmPOInventory2 => this.aewe;
         private System.Data.Odbc.OdbcCommand cmPOOrderNumber = new System.Data.Odbc.OdbcCommand();
-        // .EntryPanel's poReadInventory loads InventoryR by the working date and InventoryLocationR, as FrmPurchaseOrderRG1's aclx
+        // .EntryPanel's poReadInventory loads InventoryR by the working date and InventoryLocationR, as FrmPurchaseOrderRG1's LoadItems
         // does through its designer's 884358 (one date) and 877615 (no parameter) selects: here aewk and aewl, which no
         // other step runs.
         private System.Data.Odbc.OdbcCommand cmPOReadInventory => this.aewk;

@@ -21,7 +21,7 @@ namespace LorveNia
 		/// The popup's source depends on the row: the unit set for a set item, aezk for the two
 		/// listed item types, otherwise the units of the row's own unit key.
 		/// </summary>
-		private void afqb()
+		private void ShowUnitPopup()
 		{
 			int position = BindingContext[aewx].Position;
 			if (position == -1)
@@ -63,13 +63,13 @@ namespace LorveNia
 		/// Key value 13 is Enter and confirms the unit; 115 is F4 and closes the popup without a
 		/// choice.
 		/// </summary>
-		private void afqc(object sender, KeyEventArgs e)
+		private void UnitPopup_KeyDown(object sender, KeyEventArgs e)
 		{
 			int num = e.KeyValue;
 			switch (num)
 			{
 			case 13:
-				afqe();
+				SelectUnit();
 				return;
 			case 115:
 				aexa.Close();
@@ -80,14 +80,14 @@ namespace LorveNia
 
 		private void afqd(object sender, EventArgs e)
 		{
-			afqe();
+			SelectUnit();
 		}
 
 		/// <summary>
 		/// The chosen unit goes to the focused row of whichever tab is shown: afew/affg on tab 0,
 		/// affu/affy otherwise.
 		/// </summary>
-		private void afqe()
+		private void SelectUnit()
 		{
 			if (afeu.SelectedTabPageIndex == 0)
 			{
@@ -110,7 +110,7 @@ namespace LorveNia
 			}
 		}
 
-		private void afqf(bool enabled)
+		private void SetDetailGridEnabled(bool enabled)
 		{
 			this.afev.Enabled = enabled;
 		}
@@ -177,7 +177,7 @@ namespace LorveNia
 		/// Needs inventory mode, a row and a nonempty item key. It switches to tab 2 and positions
 		/// afcs on that item.
 		/// </summary>
-		private void afqj(object sender, EventArgs e)
+		private void ShowItemInventory(object sender, EventArgs e)
 		{
 			if (!FrmMain.pbIsInventory)
 			{
@@ -206,7 +206,7 @@ namespace LorveNia
 		/// Commits only the last row, and only when its 4525 field is filled while its 4542 field
 		/// is still empty.
 		/// </summary>
-		private void afqk(object sender, EventArgs e)
+		private void CommitTextLine(object sender, EventArgs e)
 		{
 			int position = BindingContext[aewx].Position;
 			if (position == -1 || position != aewx.Count - 1)
@@ -230,7 +230,7 @@ namespace LorveNia
 		/// split into item code, lot text and a six-character date. The resolved item is then
 		/// applied through afpw, or a message is shown when no lookup finds it.
 		/// </summary>
-		private void afql(string sItemData)
+		private void ApplyScannedItem(string sItemData)
 		{
 			bool flag = false;
 			bool flag2 = true;
@@ -346,7 +346,7 @@ namespace LorveNia
 
 		/// <summary>
 		/// aexy marks a user-driven change in the lookup editor. It is reset after the value is
-		/// applied so that setting Text in afqp does not trigger it again.
+		/// applied so that setting Text in ItemLookup_CloseUp does not trigger it again.
 		/// </summary>
 		private void afqm(object sender, EventArgs e)
 		{
@@ -418,7 +418,7 @@ namespace LorveNia
 		/// <summary>
 		/// The popup's size is saved so it can be reopened at the same dimensions.
 		/// </summary>
-		private void afqp(object sender, CloseUpEventArgs e)
+		private void ItemLookup_CloseUp(object sender, CloseUpEventArgs e)
 		{
 			Control gluecontrol = (sender as IPopupControl).PopupWindow;
 			if (gluecontrol != null)
@@ -447,7 +447,7 @@ namespace LorveNia
 		/// <summary>
 		/// e.Handled is set so the editor does not add the typed value itself.
 		/// </summary>
-		private void afqs(object sender, ProcessNewValueEventArgs e)
+		private void ItemLookup_ProcessNewValue(object sender, ProcessNewValueEventArgs e)
 		{
 			CustomGridLookUpEdit glue = sender as CustomGridLookUpEdit;
 			string text = "";
@@ -460,7 +460,7 @@ namespace LorveNia
 			}
 			if (!string.IsNullOrEmpty(text))
 			{
-				this.afql(text);
+				this.ApplyScannedItem(text);
 				SendKeys.Send(bv.axad(64415));
 			}
 			else if (!string.IsNullOrEmpty(this.afin.SearchText) && !string.IsNullOrEmpty(this.afnn(this.afin.SearchText)))
@@ -755,7 +755,7 @@ namespace LorveNia
 			{
 				text = this.afew.GetFocusedRowCellDisplayText(this.affe).ToString();
 			}
-			this.afra(text);
+			this.ApplyDiscountPercent(text);
 		}
 
 		private void afqz(object sender, EventArgs e)
@@ -772,13 +772,13 @@ namespace LorveNia
 			{
 				text = this.affu.GetFocusedRowCellDisplayText(this.affw).ToString();
 			}
-			this.afra(text);
+			this.ApplyDiscountPercent(text);
 		}
 
 		/// <summary>
 		/// Stores the entered percentage as typed, then lets afnp recompute the line.
 		/// </summary>
-		private void afra(string strValue)
+		private void ApplyDiscountPercent(string strValue)
 		{
 			bool flag = true;
 			double num = 0.0;
@@ -822,7 +822,7 @@ namespace LorveNia
 			{
 				text = this.afew.GetFocusedRowCellDisplayText(this.afff).ToString();
 			}
-			this.afrd(text);
+			this.ApplyDiscountAmount(text);
 		}
 
 		private void afrc(object sender, EventArgs e)
@@ -839,14 +839,14 @@ namespace LorveNia
 			{
 				text = this.affu.GetFocusedRowCellDisplayText(this.affx).ToString();
 			}
-			this.afrd(text);
+			this.ApplyDiscountAmount(text);
 		}
 
 		/// <summary>
 		/// A discount amount that no longer equals percent x amount / 100 (rounded to 2 places)
 		/// clears the percentage. For example, 10% of 250 keeps 25 but clears when 30 is entered.
 		/// </summary>
-		private void afrd(string strValue)
+		private void ApplyDiscountAmount(string strValue)
 		{
 			bool flag = true;
 			double num = 0.0;

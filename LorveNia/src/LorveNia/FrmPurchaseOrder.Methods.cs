@@ -23,7 +23,7 @@ namespace LorveNia
         private void calcTotalPO() { CalculateTotals(); }
         // The report builders of MakeReport are .PrintData's bodies by member order (.Report's MakeReport afnt, CreatePurchInvRpt2(bool)
         // afnu, then .PrintData's three afnv-afnx before ApplyCurrency at afny), as FrmPurchaseOrderRG1's report step runs acje
-        // (the current order, with pictures when asked), acjf (every order, when all are checked) and acjg (the size matrix).
+        // (the current order, with pictures when asked), FillMultiOrderReport (every order, when all are checked) and acjg (the size matrix).
         private void CreatePurchInvRpt(bool pSent) { PreparePrintData(pSent); }
         // After a sheet is saved the view gets a new template sheet (.DetailGrid's BuildWorkbook: the captions in the cells whose
         // text ImportFromWorkbook checks and blanks); RefreshWorkbook1 already ran for the totals before the save.
@@ -81,7 +81,7 @@ namespace LorveNia
         private DbProviderClass aevn { get { return dbFactory; } }
         private string afnn(string itemCode) { return GetItemCost(itemCode); }
         private void afnp() { CalculateTotals(); }
-        private void gridView_KeyDownPopUM(object sender, System.Windows.Forms.KeyEventArgs e) { afqc(sender, e); }
+        private void gridView_KeyDownPopUM(object sender, System.Windows.Forms.KeyEventArgs e) { UnitPopup_KeyDown(sender, e); }
         private void gridView_DoubleClickPopUM(object sender, EventArgs e) { afqd(sender, e); }
         private void gridView_KeyDownPopPOSO(object sender, System.Windows.Forms.KeyEventArgs e) { NumberPopup_KeyDown(sender, e); }
         private void gridView_DoubleClickPopPOSO(object sender, EventArgs e) { NumberPopup_DoubleClick(sender, e); }
@@ -101,7 +101,7 @@ namespace LorveNia
         private void ProductOrderPrintPreview() { MakeReport(); }
         private void ProductOrderSaveDetails() { POSave(); }
         /// <summary>The detail grid is editable while an order is shown; CancelMaster and a delete that empties the list lock it.</summary>
-        private void ProductOrderFields(bool enabled = true) { afqf(enabled); }
+        private void ProductOrderFields(bool enabled = true) { SetDetailGridEnabled(enabled); }
         private bool TotalsForGrid() { return ValidateDetails(); }
         private void TotalsChangeCurrency() { if (afcl.SelectedValue != null) ApplyCurrency(afcl.SelectedValue.ToString()); }
         private void aflu() { ProductOrderSave(); }
@@ -133,14 +133,14 @@ namespace LorveNia
         private void InitializeLists() { InitializeCommands(); }
         private void UpdateActiveForm(object sender, EventArgs e) { TabControl_SelectedIndexChanged(sender, e); }
         private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { ledVendor_GetReportProperty(sender, e); }
-        // .References's last three handlers (button, key-up, key-press: afpy-afqa after RefItemPrice at afpx) open .LineEdits's afqb, the
-        // unit popup, as FrmPurchaseOrderRG1's acml/acmm/acmn open acmo and FrmPurchaseRT's unitButtonEdit_* showMeasurePopup.
-        private void ShowOrderedByLookUp() { afqb(); }
+        // .References's last three handlers (button, key-up, key-press: afpy-afqa after RefItemPrice at afpx) open .LineEdits's ShowUnitPopup, the
+        // unit popup, as FrmPurchaseOrderRG1's Unit_ButtonClick/Unit_KeyDown/Unit_KeyPress open ShowUnitPopup and FrmPurchaseRT's unitButtonEdit_* showMeasurePopup.
+        private void ShowOrderedByLookUp() { ShowUnitPopup(); }
         private void ComputeOrder() { CalculateTotals(); }
         private void SetModified(bool modified) { aexn = modified; }
-        private void SetEditMode(bool editing) { afqf(editing); }
+        private void SetEditMode(bool editing) { SetDetailGridEnabled(editing); }
         private void SetupView() { SaveRestoreLayout(false); }
-        private void ClearForm() { ClearTotals(); afqf(false); }
+        private void ClearForm() { ClearTotals(); SetDetailGridEnabled(false); }
         /// <summary>The last report chosen on this form and the record count, once the load is done.</summary>
         private void AfterLoad() { GetSelectedReport(); ShowRecordCount(); }
         /// <summary>The detail columns are rebuilt from the saved layouts when a reload was flagged.</summary>

@@ -242,7 +242,7 @@ namespace LorveNia
                     aewx.Table.Clear();
                 }
                 catch { }
-                afqf(false);
+                SetDetailGridEnabled(false);
                 afmn();
                 aeyq = "";
             }
@@ -383,7 +383,7 @@ namespace LorveNia
                                 aewx.Table.Clear();
                             }
                             catch { }
-                            afqf(false);
+                            SetDetailGridEnabled(false);
                             afmn();
                             aeyq = "";
                         }
