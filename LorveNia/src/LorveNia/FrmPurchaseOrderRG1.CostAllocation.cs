@@ -288,7 +288,7 @@ namespace LorveNia
         /// remainder on the first row. abkp needs at least one row, because row 0 is always edited
         /// at the end.
         /// </summary>
-        private void acit()
+        private void SpreadAllocations()
         {
             double firstSum = 0;
             double secondSum = 0;
@@ -481,7 +481,7 @@ namespace LorveNia
         /// abkp in proportion to quantity and adds each share to the line cost. A zero amount
         /// changes nothing, not even the converted quantities.
         /// </summary>
-        private void aciu(double extraAmount)
+        private void SpreadExtraCost(double extraAmount)
         {
             if (extraAmount == 0)
             {
@@ -567,10 +567,10 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Does the same quantity conversion as aciu without spreading a cost. Rows not found in
+        /// Does the same quantity conversion as SpreadExtraCost without spreading a cost. Rows not found in
         /// abqg are skipped, and a zero factor counts as 1.
         /// </summary>
-        private void aciv()
+        private void ConvertQuantities()
         {
             double factor = 1;
             double quantity;
@@ -616,7 +616,7 @@ namespace LorveNia
         /// Adds the five allocated columns to each line's cost and recomputes the unit cost. It
         /// adds onto the current cost, so each call raises the cost again by the same allocations.
         /// </summary>
-        private void aciw()
+        private void AddAllocatedCosts()
         {
             for (int j = 0; (j < abkp.Count); j += 1)
             {
@@ -713,7 +713,7 @@ namespace LorveNia
         /// description picks which of the five columns receives the amount, and the same amount is
         /// also added to the cost and unit cost.
         /// </summary>
-        private void acix()
+        private void PostChargeRows()
         {
             string description = "";
             string productKey = "";
@@ -883,7 +883,7 @@ namespace LorveNia
         /// Restores the report chosen last time, under a key made of the form title plus a suffix
         /// that depends on abmb. acjc saves under the same two keys.
         /// </summary>
-        private void aciz()
+        private void RestoreLastReport()
         {
             string lastReport;
             if (absd.Items.Count > 0)
@@ -920,7 +920,7 @@ namespace LorveNia
         /// Returns false if any checked row's quantity differs from its count of rows in absq. Each
         /// mismatch shows its own message and checking goes on, so several messages can appear.
         /// </summary>
-        private bool acjb()
+        private bool CheckSerialCounts()
         {
             bool result = true;
             double quantity;
@@ -1004,7 +1004,7 @@ namespace LorveNia
             {
                 if (absc.Checked)
                 {
-                    acjf();
+                    FillMultiOrderReport();
                 }
                 else
                 {

@@ -185,13 +185,13 @@ namespace LorveNia
                             catch
                             {
                             }
-                            achh();
+                            ClearTotals();
                             abnf = "";
                         }
                         else
                         {
-                            achf(acco.Text);
-                            achi();
+                            LoadCurrentOrder(acco.Text);
+                            FillSupplierAddresses();
                         }
                         abkz = false;
                         abky = false;
@@ -321,13 +321,13 @@ namespace LorveNia
                 catch
                 {
                 }
-                acms(false);
-                achh();
+                SetDetailGridEnabled(false);
+                ClearTotals();
                 abnf = "";
             }
             else
             {
-                achf(acco.Text);
+                LoadCurrentOrder(acco.Text);
             }
             acco.Select();
             abvp.DataSource = abkp;
@@ -594,10 +594,10 @@ namespace LorveNia
                     ackm();
                     break;
                 case "ackk":
-                    // aclx runs only while abta is empty.
+                    // LoadItems runs only while abta is empty.
                     if (abta.Count == 0)
                     {
-                        aclx();
+                        LoadItems();
                     }
                     RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     break;

@@ -256,7 +256,7 @@ namespace LorveNia
             //%
             if (flag == "0")
             {
-                acjh();
+                ShowSerialPanel();
                 return;
             }
             if (flag == "1")
@@ -267,10 +267,10 @@ namespace LorveNia
             // จำนวนเงิน
             if (flag == "2")
             {
-                acjr();
+                ShowSerialQuantityPanel();
                 return;
             }
-            // Any flag other than "0", "1" or "2" opens tab 2 and loads abta through aclx only
+            // Any flag other than "0", "1" or "2" opens tab 2 and loads abta through LoadItems only
             // when it is still empty.
             abpv.SelectedIndex = 2;
             string key = "";
@@ -280,7 +280,7 @@ namespace LorveNia
             }
             if (abta.Count == 0)
             {
-                aclx();
+                LoadItems();
             }
             this.BindingContext[abta].Position = abta.Find(key);
         }

@@ -138,7 +138,7 @@ namespace LorveNia
         }
 
 
-        private void aclu()
+        private void SaveRecurring()
         {
             // Recurring entries are saved only when the order has at least one line.
             if (abkp.Count > 0)
@@ -154,7 +154,7 @@ namespace LorveNia
             }
         }
 
-        private void aclv()
+        private void OpenHeldOrder()
         {
             //OpenPOHold
             abty.Focus();
@@ -168,10 +168,10 @@ namespace LorveNia
             }
             // An empty reference, as when the dialog closes without a choice, loads nothing.
             if (!string.IsNullOrEmpty(szRef))
-                aclw(szRef);
+                LoadHeldOrder(szRef);
         }
 
-        private void aclw(string reference)
+        private void LoadHeldOrder(string reference)
         {
             //Load Hold Purchase Order
             if (FrmMain.ConnectionDb.State == System.Data.ConnectionState.Closed)
@@ -242,15 +242,15 @@ namespace LorveNia
             // abli ends up true.
             if (abli == true)
             {
-                this.achj();
-                this.achl(reference);
+                this.FillSupplierTerms();
+                this.AppendOrderLines(reference);
                 this.acio();
                 return;
             }
             abli = true;
         }
 
-        private void aclx()
+        private void LoadItems()
         {
             //LoadItem
             int i = abql.Inventory.Rows.Count;
@@ -297,7 +297,7 @@ namespace LorveNia
             string s = abuf.Text;
             Cursor oCurrCursor = Cursors.WaitCursor;
             Cursor.Current = oCurrCursor;
-            this.aclx();
+            this.LoadItems();
             Cursor.Current = Cursors.Default;
             // The previous entry is selected again by its exact text after the item reload.
             abuf.SelectedIndex = abuf.FindStringExact(s);
@@ -559,7 +559,7 @@ namespace LorveNia
             }
         }
 
-        private void acme(System.Object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e)
+        private void Report_DesignerLoaded(System.Object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e)
         {
             DevExpress.XtraReports.UserDesigner.XRDesignPanel d = e.DesignerHost.GetService(typeof(DevExpress.XtraReports.UserDesigner.XRDesignPanel)) as DevExpress.XtraReports.UserDesigner.XRDesignPanel;
 
@@ -580,7 +580,7 @@ namespace LorveNia
             }
         }
 
-        private void acmg()
+        private void LoadVendors()
         {
             //Load Vendor
             abkx.GetVendorTable(abqf.Vendor);

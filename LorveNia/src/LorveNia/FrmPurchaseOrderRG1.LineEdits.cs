@@ -18,7 +18,7 @@ namespace LorveNia
 
     public partial class FrmPurchaseOrderRG1 : MDIForm
     {
-        private void acmk(string itemId)
+        private void FillLineFromItem(string itemId)
         {
             this.abkp[this.abmc].Row["Item_ID"] = itemId;
             this.abkp[this.abmc].Row[bv.axad(53507)] = bv.axad(96524);
@@ -101,34 +101,34 @@ namespace LorveNia
             this.abkp[this.abmc].EndEdit();
             this.abkk.Close();
             FrmMain.ConnectionStd.Close();
-            // The code is kept so acne can restore the lookup text when the popup closes without a
+            // The code is kept so ItemLookup_CloseUp can restore the lookup text when the popup closes without a
             // pick.
             this.abne = itemId;
             this.abvp.RefreshDataSource();
             this.abwn.RefreshDataSource();
         }
 
-        private void acml(object sender, ButtonPressedEventArgs e)
+        private void Unit_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            this.acmo();
+            this.ShowUnitPopup();
         }
 
-        private void acmm(object sender, KeyEventArgs e)
+        private void Unit_KeyDown(object sender, KeyEventArgs e)
         {
             // Any key except Enter, Tab, Up and Down opens the unit picker.
             if (((e.KeyCode != Keys.Return) && (e.KeyCode != Keys.Tab)) && ((e.KeyCode != Keys.Up) && (e.KeyCode != Keys.Down)))
             {
-                this.acmo();
+                this.ShowUnitPopup();
             }
         }
 
-        private void acmn(object sender, KeyPressEventArgs e)
+        private void Unit_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Typed characters are swallowed, so a unit can only be chosen from the picker.
             e.Handled = true;
         }
 
-        private void acmo()
+        private void ShowUnitPopup()
         {
             int num2 = this.BindingContext[this.abkp].Position;
             if (num2 == -1)
@@ -172,7 +172,7 @@ namespace LorveNia
             this.abks.Show(this.abvp, cellRect);
         }
 
-        private void acmp(object sender, KeyEventArgs e)
+        private void UnitPopup_KeyDown(object sender, KeyEventArgs e)
         {
             int keyValue = e.KeyValue;
             // Enter (13) commits the focused unit. F4 (115) closes the picker and returns to the
@@ -186,19 +186,19 @@ namespace LorveNia
             }
             else
             {
-                this.acmr();
+                this.SelectUnit();
                 return;
             }
             this.abks.Close();
             this.abvq.Focus();
         }
 
-        private void acmq(object sender, EventArgs e)
+        private void UnitPopup_DoubleClick(object sender, EventArgs e)
         {
-            this.acmr();
+            this.SelectUnit();
         }
 
-        private void acmr()
+        private void SelectUnit()
         {
             if (this.abvo.SelectedTabPageIndex == 0)
             {
@@ -224,12 +224,12 @@ namespace LorveNia
             this.abli = true;
         }
 
-        private void acms(bool enabled)
+        private void SetDetailGridEnabled(bool enabled)
         {
             this.abvp.Enabled = enabled;
         }
 
-        private void acmt(object sender, RowCellCustomDrawEventArgs e)
+        private void DetailView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
             GridView view = sender as GridView;
             string str = "";
@@ -294,7 +294,7 @@ namespace LorveNia
             this.ablc = true;
         }
 
-        private void acmx(object sender, EventArgs e)
+        private void ShowItemInventory(object sender, EventArgs e)
         {
             // This applies only with inventory enabled. The item list is loaded on first use, then
             // tab 2 is shown with the line's item selected.
@@ -305,7 +305,7 @@ namespace LorveNia
                 {
                     if (this.abta.Count == 0)
                     {
-                        this.aclx();
+                        this.LoadItems();
                     }
                     this.abpv.SelectedIndex = 2;
                     this.acgu(LorveNiaEnum.RefreshToolbarText.DisableAll);
@@ -314,7 +314,7 @@ namespace LorveNia
             }
         }
 
-        private void acmy(object sender, EventArgs e)
+        private void CommitTextLine(object sender, EventArgs e)
         {
             int position = this.BindingContext[this.abkp].Position;
             // This acts only on the last line. A description typed without an item code is
@@ -340,7 +340,7 @@ namespace LorveNia
             this.abld = true;
         }
 
-        private void acna(string itemCode)
+        private void ApplyScannedItem(string itemCode)
         {
             bool flag = false;
             bool flag2 = true;
@@ -527,7 +527,7 @@ namespace LorveNia
             }
         }
 
-        private void acne(object sender, CloseUpEventArgs e)
+        private void ItemLookup_CloseUp(object sender, CloseUpEventArgs e)
         {
             Control control = (sender as DevExpress.Utils.Win.IPopupControl).PopupWindow;
             if (control != null)
@@ -561,7 +561,7 @@ namespace LorveNia
             this.ablu = true;
         }
 
-        private void acni(object sender, ProcessNewValueEventArgs e)
+        private void ItemLookup_ProcessNewValue(object sender, ProcessNewValueEventArgs e)
         {
             CustomGridLookUpEdit edit = sender as CustomGridLookUpEdit;
             string str = "";
@@ -576,7 +576,7 @@ namespace LorveNia
             // search text that resolves through acij clears ablu so acnb does not reapply it.
             if (!string.IsNullOrEmpty(str))
             {
-                this.acna(str);
+                this.ApplyScannedItem(str);
                 SendKeys.Send("{TAB}");
             }
             else if (!string.IsNullOrEmpty(this.acef.SearchText) && !string.IsNullOrEmpty(this.acij(this.acef.SearchText)))
@@ -767,7 +767,7 @@ namespace LorveNia
                     }
                 }
                 // The row is committed and acio is called only when the abvu column is not at
-                // visible index 0, which is the same test acmk uses before defaulting quantities
+                // visible index 0, which is the same test FillLineFromItem uses before defaulting quantities
                 // to 1.
                 if (this.abvu.VisibleIndex != 0)
                 {

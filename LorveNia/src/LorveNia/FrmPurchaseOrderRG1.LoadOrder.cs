@@ -21,7 +21,7 @@ namespace LorveNia
         /// line amounts and refreshes dependent data. With no current header (position -1) nothing
         /// is loaded, but abse is re-enabled and ackm still runs.
         /// </summary>
-        private void achf(string orderNo)
+        private void LoadCurrentOrder(string orderNo)
         {
             Cursor waitCursor;
             waitCursor = Cursors.WaitCursor;
@@ -47,7 +47,7 @@ namespace LorveNia
                 if (supplierIndex != -1)
                 {
                     this.BindingContext[abqi].Position = supplierIndex;
-                    achi();
+                    FillSupplierAddresses();
                 }
                 else
                 {
@@ -301,7 +301,7 @@ namespace LorveNia
                 {
                     // With no lines, the totals are reset and a single blank line is added so the
                     // grid has a row to edit.
-                    achh();
+                    ClearTotals();
                     this.BindingContext[abkp].AddNew();
                 }
 
@@ -318,7 +318,7 @@ namespace LorveNia
         /// Removes every loaded header whose order number has no match in InventoryDistinct. It
         /// opens ConnectionStd if it is closed and always closes it on exit.
         /// </summary>
-        private void achg()
+        private void RemoveUnmatchedHeaders()
         {
             System.Data.ConnectionState state;
             state = FrmMain.ConnectionStd.State;
@@ -377,7 +377,7 @@ namespace LorveNia
         /// Resets the four totals to zero in the shared numeric format and empties the address
         /// list.
         /// </summary>
-        private void achh()
+        private void ClearTotals()
         {
             int zero;
             zero = 0;
@@ -393,7 +393,7 @@ namespace LorveNia
         /// with the supplier editor focused, it also copies the supplier's defaults into the
         /// current header. abli is held false during the fill and restored on exit.
         /// </summary>
-        private void achi()
+        private void FillSupplierAddresses()
         {
             // Returns before abli is touched, so the early exit needs no restore.
             if ((abqh.Count == 0))
@@ -549,10 +549,10 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Same address fill as achi. In edit mode it sets the order date to FrmMain.pdDate plus
+        /// Same address fill as FillSupplierAddresses. In edit mode it sets the order date to FrmMain.pdDate plus
         /// the supplier's term days instead of copying header fields.
         /// </summary>
-        private void achj()
+        private void FillSupplierTerms()
         {
             if ((abqh.Count == 0))
             {
@@ -656,7 +656,7 @@ namespace LorveNia
         /// Rebuilds the header and lines from the selected supplier's record. It opens both
         /// connections as needed and closes both on exit. abli ends true.
         /// </summary>
-        private void achk()
+        private void RebuildFromSupplier()
         {
             abli = false;
             string orderNo = "";
@@ -821,9 +821,9 @@ namespace LorveNia
         /// <summary>
         /// Appends the lines of orderNo to the current order, tagged with abna. The quantity goes
         /// into three columns and 93508 starts at 0. Amounts are then recalculated with the same
-        /// rounding as in achf.
+        /// rounding as in LoadCurrentOrder.
         /// </summary>
-        private void achl(string orderNo)
+        private void AppendOrderLines(string orderNo)
         {
             try
             {
@@ -932,7 +932,7 @@ namespace LorveNia
         {
             if ((ablh == true))
             {
-                achf(acco.Text);
+                LoadCurrentOrder(acco.Text);
             }
 
         }

@@ -103,9 +103,9 @@ namespace LorveNia
 
         // Short names the pieces call for their word-named methods. The short names follow the declaration
         // order of the original class, piece by piece (Toolbar: acfw to acfz; HeaderDetail: acga to acgc; SaveLines,
-        // SaveVoucher: acgd to acgn; DeleteRestore: acgo to ache; LoadOrder: achf to acic; Receipt: acid to acir;
-        // CostAllocation: acis to acjc; Print: acjd, acje; Serials: acjf to acjt; StockCost: acju to acka; Ledger: ackb
-        // to ackm; ConvertDetail: ackn to aclp; ItemLoad: aclq to acmj; LineEdits: acmk to acnm; Discounts: acnn to
+        // SaveVoucher: SaveTransactionRows to RemoveTransactionRow; DeleteRestore: acgo to ache; LoadOrder: LoadCurrentOrder to acic; Receipt: acid to BookReceipt;
+        // CostAllocation: acis to acjc; Print: acjd, acje; Serials: FillMultiOrderReport to CheckSerialQuantities; StockCost: acju to acka; Ledger: ackb
+        // to ackm; ConvertDetail: ackn to aclp; ItemLoad: aclq to acmj; LineEdits: FillLineFromItem to acnm; Discounts: acnn to
         // acop; NumberDrop: acoq to acpk), each run ending where the next piece's first name begins.
         private void acfz() { SaveData(); }
         private void acgo() { DeleteRecord(); }
@@ -153,13 +153,13 @@ namespace LorveNia
         private void UpdateDepo() { SumBankDetail(); }
         private void ShowDetail() { AddNewRecord(); }
         private void New() { AddNewRecord(); }
-        private void EnableNew(bool enabled) { acms(enabled); }
-        private void LoadMenuItem2() { acmg(); }
-        private void LoadPurchase2() { achg(); }
-        private void LoadData() { aciz(); }
+        private void EnableNew(bool enabled) { SetDetailGridEnabled(enabled); }
+        private void LoadMenuItem2() { LoadVendors(); }
+        private void LoadPurchase2() { RemoveUnmatchedHeaders(); }
+        private void LoadData() { RestoreLastReport(); }
         private void SetFormState(LorveNiaEnum.RefreshToolbarText state) { RefreshToolbar(state); }
         private void Form_ResizeEnd(object sender, System.EventArgs e) { FormSizeChanged(sender, e); }
-        private void rpPO_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { acme(sender, e); }
+        private void rpPO_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { Report_DesignerLoaded(sender, e); }
         private void SaveLayout(bool save) { SaveOrRestoreLayouts(save); }
         private void SelectFirstTab() { abpv.SelectedIndex = 0; }
         // The activation step's first call: the main tab's step, as FrmPurchaseOrder's same activation step
@@ -172,12 +172,12 @@ namespace LorveNia
         private void CheckButtonAllByPersonPermission() { RefreshToolbar(abkm); }
         /// <summary>A stale update (another user saved the order) closes the form after the rollback.</summary>
         private void CloseForm() { Close(); }
-        private void LoadSelectedOrder() { achk(); }
+        private void LoadSelectedOrder() { RebuildFromSupplier(); }
         private void RefreshView() { ache(); }
         /// <summary>The current order moved: its lines are loaded, outside add mode.</summary>
-        private void POSummaryTable_Position_Changed(object sender, System.EventArgs e) { if (!abkz && ablh) achk(); }
-        private void popUpDataGridUM1_KeyDown(object sender, KeyEventArgs e) { acmp(sender, e); }
-        private void popUpDataGridUM1_DoubleClick(object sender, System.EventArgs e) { acmq(sender, e); }
+        private void POSummaryTable_Position_Changed(object sender, System.EventArgs e) { if (!abkz && ablh) RebuildFromSupplier(); }
+        private void popUpDataGridUM1_KeyDown(object sender, KeyEventArgs e) { UnitPopup_KeyDown(sender, e); }
+        private void popUpDataGridUM1_DoubleClick(object sender, System.EventArgs e) { UnitPopup_DoubleClick(sender, e); }
         private void popUpDataGridDepo2_KeyDown(object sender, KeyEventArgs e) { OnCustomerPopupKeyDown(sender, e); }
         private void popUpDataGridDepo2_DoubleClick(object sender, System.EventArgs e) { OnCustomerPopupDoubleClick(sender, e); }
         /// <summary>Shows the order named, or the current one, with its lines.</summary>
@@ -185,7 +185,7 @@ namespace LorveNia
         {
             int position = string.IsNullOrEmpty(documentNo) ? -1 : FrmMain.GetRecordPosition(abqh, bv.axad(40268), documentNo);
             if (position != -1) BindingContext[abqh].Position = position;
-            if (BindingContext[abqh].Position != -1) achk();
+            if (BindingContext[abqh].Position != -1) RebuildFromSupplier();
         }
         // The item lookup of the header, the allocation lists of abxq (department, person, job, asset and
         // the fifth kind), the posting command, the payable account and the exchange combo's click flag.

@@ -49,7 +49,7 @@ namespace LorveNia {
 				abxl.Focus();
 				// ablr is cleared below, so this choice is made only once.
 				if (this.ablr) {
-					this.achi();
+					this.FillSupplierAddresses();
 					this.acma();
 				} else {
 					this.ackq (0);
@@ -245,7 +245,7 @@ namespace LorveNia {
 				return;
 			}
 			if (!this.acpd(sItemID)) {
-				this.acmk(sItemID);
+				this.FillLineFromItem(sItemID);
 				this.acio();
 			}
 			acck.Text = "";
@@ -255,7 +255,7 @@ namespace LorveNia {
 		{
 			double sItemCste = 0;
 			// When the item is not in the list, a new row is added and its position is kept in
-			// abmc so acmk can fill it. The caller then gets false.
+			// abmc so FillLineFromItem can fill it. The caller then gets false.
 			int iRwHdl = accj.Find(ItemID);
 			if (iRwHdl == -1) {
 				this.BindingContext[abkp].AddNew();

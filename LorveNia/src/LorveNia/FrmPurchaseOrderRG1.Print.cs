@@ -661,7 +661,7 @@ namespace LorveNia
         /// </summary>
         private void FillPurchaseOrderReport(bool e)
         {
-            acip();
+            RecalculateReceiptTotals();
 
             double NetAmount = 0d;
             double Qty = 0d;

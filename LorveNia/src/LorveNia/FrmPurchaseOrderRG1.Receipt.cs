@@ -427,7 +427,7 @@ namespace LorveNia
                 catch
                 {
                 }
-                // Same snap as in acir: a stored TAXAMTINCLUSIVE less than 1.0 away from abmk
+                // Same snap as in BookReceipt: a stored TAXAMTINCLUSIVE less than 1.0 away from abmk
                 // replaces it.
                 if (((taxInclusive > this.abmk) && ((taxInclusive - this.abmk) < 1.0)) | ((taxInclusive < this.abmk) && ((this.abmk - taxInclusive) < 1.0)))
                 {
@@ -455,7 +455,7 @@ namespace LorveNia
         /// Recomputes abmg, abmk, abmw and abmx multiplied by abmy, for TransType 1 and -16 rows
         /// only, and writes nothing back to the rows.
         /// </summary>
-        private void acip()
+        private void RecalculateReceiptTotals()
         {
             double lineAmt = 0.0;
             double netAmt = 0.0;
@@ -624,10 +624,10 @@ namespace LorveNia
 
         /// <summary>
         /// Returns the order value multiplied by abmy, less TaxAmt1 and, when checkBox1 is
-        /// unchecked, less the tax held in the amounts. acir uses it as the total that line costs
+        /// unchecked, less the tax held in the amounts. BookReceipt uses it as the total that line costs
         /// must reach. With no rows it returns 0.
         /// </summary>
-        private double aciq()
+        private double GetReceiptCostTarget()
         {
             int lastIndex = this.BindingContext[this.abkp].Count - 1;
             double totalAmt = 0.0;
@@ -737,7 +737,7 @@ namespace LorveNia
         /// line tax and costs. It then adds to the header R_ totals and rebuilds the order totals.
         /// A second run on the same rows adds SC_Amt and the R_ amounts again.
         /// </summary>
-        private void acir()
+        private void BookReceipt()
         {
             double costPrice = 0.0;
             double taxInclusive = 0.0;
@@ -836,7 +836,7 @@ namespace LorveNia
                     scPrice = 0.0;
                 }
                 // amtBDisc becomes the stored AmtBDisc plus this receipt's SC_Amt and is written
-                // back to AmtBDisc, so each run of acir adds SC_Amt again. Example:
+                // back to AmtBDisc, so each run of BookReceipt adds SC_Amt again. Example:
                 // QuantityReceived 10, AmtBDisc 4, SC_Amt 3 give ReceivedQty 7 and OutstandingQty
                 // 3, with ReceivedAmt 7 times SC_Price.
                 amtBDisc += scAmt;
@@ -985,13 +985,13 @@ namespace LorveNia
                             // row at lastIndex it leaves that remainder out.
                             this.abkp[j]["UnitCost"] = Convert.ToDouble(Math.Round(Convert.ToDecimal(lineCost / scAmt), FrmMain.piDecimalC, FrmMain.pMRound));
                             // Each lineCost is rounded to piDecimalC on its own, so abml can drift
-                            // from the total aciq works out, and the gap goes onto the row at
-                            // lastIndex. Example: three lines of 33.33 sum to 99.99 while aciq
+                            // from the total GetReceiptCostTarget works out, and the gap goes onto the row at
+                            // lastIndex. Example: three lines of 33.33 sum to 99.99 while GetReceiptCostTarget
                             // returns 100.00, so that row's LineCost becomes 33.34. lastIndex was
                             // counted before the TransType filter was set.
                             if (j == lastIndex)
                             {
-                                double totalCost = this.aciq();
+                                double totalCost = this.GetReceiptCostTarget();
                                 if (this.abml != totalCost)
                                 {
                                     lineCost += totalCost - this.abml;
@@ -1060,7 +1060,7 @@ namespace LorveNia
             }
             // R_Tax_Amt and R_AdjustmentValue accumulate: each call adds the amounts read above to
             // what is already stored. taxAmt and adjustment then carry these running totals into
-            // aciu and the order total.
+            // SpreadExtraCost and the order total.
             try
             {
                 taxAmt += (double) this.abqh[position]["R_Tax_Amt"];
@@ -1114,8 +1114,8 @@ namespace LorveNia
             {
                 this.abmk = taxInclusive;
             }
-            // aciu receives taxAmt after R_Tax_Amt has been added to it.
-            this.aciu(taxAmt);
+            // SpreadExtraCost receives taxAmt after R_Tax_Amt has been added to it.
+            this.SpreadExtraCost(taxAmt);
             if (this.checkBox1.Checked)
             {
                 this.abmg = Convert.ToDouble(Math.Round(Convert.ToDecimal((this.abmg - this.abmi) - this.abmn + this.abmk + taxAmt + adjustment), FrmMain.piDecimal, FrmMain.pMRound));

@@ -11,7 +11,7 @@ namespace LorveNia
         /// added rows, then modified rows. The view's state filter is switched for each pass and
         /// set back to CurrentRows at the end.
         /// </summary>
-        private void acgd()
+        private void SaveTransactionRows()
         {
             int rowCount;
             int i;
@@ -168,7 +168,7 @@ namespace LorveNia
         /// Applies abkp's changes in four passes: delete, insert, update, and then one extra
         /// command run for every current row.
         /// </summary>
-        private void acge()
+        private void SaveStockRows()
         {
             DataView dataView = abkp;
             // dataView and abkp are the same object, so this filter also governs abkp.Count below.
@@ -394,7 +394,7 @@ namespace LorveNia
         /// Works out stock and cost movements for the abkp rows that match the row filter. Each
         /// row's quantity and cost are passed to acjz and acka, after any unit conversion.
         /// </summary>
-        private void acgf()
+        private void PostStockMovements()
         {
             double quantity;
             int foundIndex;

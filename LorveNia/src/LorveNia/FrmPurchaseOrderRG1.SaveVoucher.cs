@@ -12,10 +12,10 @@ namespace LorveNia
         /// selected in abqh. The rate and tax basis come in as strings and go into their parameters
         /// unchanged.
         /// </summary>
-        private void acgj(string taxBasis, string exchangeRate, string localExchangeRate)
+        private void SaveHeaderVoucher(string taxBasis, string exchangeRate, string localExchangeRate)
         {
             FrmPurchaseOrderRG1 form = this;
-            // abkq keeps this row after the method returns. acgk, acgl and acgh read columns from
+            // abkq keeps this row after the method returns. SaveTransactionVouchers, SaveStockVouchers and acgh read columns from
             // it, so this method has to run before them or they use whatever row abkq held
             // earlier.
             DataRowView current = (DataRowView) base.BindingContext[this.abqh].Current;
@@ -88,7 +88,7 @@ namespace LorveNia
         /// Writes one abis row for each row visible in abto under the caller's RowFilter. The
         /// filter is cleared at the end, so the caller has to set it again before a second call.
         /// </summary>
-        private void acgk()
+        private void SaveTransactionVouchers()
         {
             double exTaxAmount = 0.0;
             double grossAmount = 0.0;
@@ -178,14 +178,14 @@ namespace LorveNia
                 this.abis.Parameters[global::bv.axad(63704)].Value = true;
                 this.abis.Parameters[global::bv.axad(36219)].Value = true;
                 this.abis.Parameters[global::bv.axad(63697)].Value = false;
-                // This comes from abkq, which acgj fills, so every line carries the header's
+                // This comes from abkq, which SaveHeaderVoucher fills, so every line carries the header's
                 // value.
                 this.abis.Parameters[global::bv.axad(63693)].Value = this.abkq[global::bv.axad(40268)];
                 this.abis.Parameters[global::bv.axad(53548)].Value = this.abto[row][global::bv.axad(53548)];
                 this.abis.Parameters[global::bv.axad(41169)].Value = this.abto[row][global::bv.axad(41169)];
                 this.abis.Parameters[global::bv.axad(32655)].Value = this.abtd.Value.Date;
                 this.abis.Parameters[global::bv.axad(57223)].Value = this.abtl.Value.Date;
-                // Lines always get 0 and DBNull here, whatever abxn shows. Only the header in acgj
+                // Lines always get 0 and DBNull here, whatever abxn shows. Only the header in SaveHeaderVoucher
                 // can carry abmh and the absa date.
                 this.abis.Parameters[global::bv.axad(33350)].Value = 0;
                 this.abis.Parameters[global::bv.axad(57324)].Value = DBNull.Value;
@@ -211,7 +211,7 @@ namespace LorveNia
         /// <summary>
         /// Writes each abkp row with a non-zero quantity through abid, tagging it with voucherNo.
         /// </summary>
-        private void acgl(string voucherNo)
+        private void SaveStockVouchers(string voucherNo)
         {
             double quantity = 0.0;
             bool calculate;
@@ -297,7 +297,7 @@ namespace LorveNia
                 this.abid.Parameters[global::bv.axad(4542)].Value = this.abkp[row][global::bv.axad(4542)];
                 this.abid.Parameters[global::bv.axad(53514)].Value = this.abkp[row][global::bv.axad(53514)];
                 this.abid.Parameters[global::bv.axad(18279)].Value = this.abkp[row][global::bv.axad(18279)];
-                // Every line takes the absa date, even when the header in acgj sent DBNull because
+                // Every line takes the absa date, even when the header in SaveHeaderVoucher sent DBNull because
                 // abxn had no selection.
                 this.abid.Parameters[global::bv.axad(98009)].Value = this.absa.Value.Date;
                 this.abid.Parameters[global::bv.axad(40268)].Value = this.abkq[global::bv.axad(40268)];
@@ -384,7 +384,7 @@ namespace LorveNia
         /// <summary>
         /// Removes the focused row from abto and moves the selection to the first remaining row.
         /// </summary>
-        private void acgn()
+        private void RemoveTransactionRow()
         {
             // Both flags are cleared while the row is removed and the selection moves. They are
             // set back only at the end, and no finally block restores them if something throws in

@@ -23,7 +23,7 @@ namespace LorveNia
         /// Fills the multi-order report: one abua row per abqh row, each followed by its detail
         /// rows loaded into PurchaseDetailR. A second pass then formats every abuc row.
         /// </summary>
-        private void acjf()
+        private void FillMultiOrderReport()
         {
             // Both report tables are cleared first because DataTable.Load below adds rows, so a
             // second run would otherwise stack onto the first. A failed Clear is ignored.
@@ -169,7 +169,7 @@ namespace LorveNia
         /// </summary>
         private void acjg()
         {
-            acip();
+            RecalculateReceiptTotals();
 
             // Only checked rows take part. The code needs at least one, because abkp[0] is read
             // below without a count check.
@@ -409,7 +409,7 @@ namespace LorveNia
         /// Opens the serial-entry panel (abme 2) for abkp's current row. Standard_Cost must be a
         /// double there, or the cast throws.
         /// </summary>
-        private void acjh()
+        private void ShowSerialPanel()
         {
             abme = 2;
             AccPanel lpanelsFind = abpz;
@@ -448,7 +448,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Acts only on the first call after acjh. Later changes reach the defaults through acjm,
+        /// Acts only on the first call after ShowSerialPanel. Later changes reach the defaults through acjm,
         /// acjn and acjo.
         /// </summary>
         private void acji(object sender, System.EventArgs e)
@@ -474,7 +474,7 @@ namespace LorveNia
         /// </summary>
         private void acjj(object sender, System.EventArgs e)
         {
-            if (acjk())
+            if (CheckSerialsExist())
             {
                 if (abkz | abky)
                 {
@@ -513,7 +513,7 @@ namespace LorveNia
         /// Checks the serials in absq and returns false if any exists in the database. Every clash
         /// is reported, not just the first.
         /// </summary>
-        private bool acjk()
+        private bool CheckSerialsExist()
         {
             // Commits any cell still in edit so its value takes part in the check.
             acbo.CloseEditor(); acbo.UpdateCurrentRow();
@@ -726,7 +726,7 @@ namespace LorveNia
         /// Opens the serial-with-quantity panel (abme 4) for abkp's current row. acfh is not reset
         /// here.
         /// </summary>
-        private void acjr()
+        private void ShowSerialQuantityPanel()
         {
             abme = 4;
             AccPanel lpanelsFind = acag;
@@ -756,7 +756,7 @@ namespace LorveNia
 
         private void acjs(object sender, System.EventArgs e)
         {
-            if (acjt())
+            if (CheckSerialQuantities())
             {
                 if (abkz | abky)
                 {
@@ -800,7 +800,7 @@ namespace LorveNia
         /// Checks the rows in acap. Rows with no serial, or with a zero or unparsable quantity, are
         /// dropped. Duplicates are reported, not deleted.
         /// </summary>
-        private bool acjt()
+        private bool CheckSerialQuantities()
         {
             acal.CloseEditor(); acal.UpdateCurrentRow();
 

@@ -295,18 +295,18 @@ namespace LorveNia
                 abkp[i].EndEdit();
             }
 
-            acir();
+            BookReceipt();
             acis();
-            // acir and acis always run. The remaining four run only when abto has rows.
+            // BookReceipt and acis always run. The remaining four run only when abto has rows.
             if (abto.Count <= 0)
             {
                 return;
             }
 
-            aciv();
-            acit();
-            aciw();
-            acix();
+            ConvertQuantities();
+            SpreadAllocations();
+            AddAllocatedCosts();
+            PostChargeRows();
         }
 
         /// <summary>

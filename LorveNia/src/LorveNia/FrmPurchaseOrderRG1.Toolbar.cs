@@ -111,7 +111,7 @@ namespace LorveNia
                     }
                     break;
                 case LorveNiaEnum.TableMovementText.RecordDelete:
-                    // On the abtn tab the delete applies to abto rows through acgn. On every other
+                    // On the abtn tab the delete applies to abto rows through RemoveTransactionRow. On every other
                     // tab it applies to the order list.
                     if (this.abpv.SelectedTab == this.abtn)
                     {
@@ -124,7 +124,7 @@ namespace LorveNia
 
                         if (this.aboa == System.Windows.Forms.DialogResult.Yes)
                         {
-                            acgn();
+                            RemoveTransactionRow();
                         }
                     }
                     else
@@ -175,7 +175,7 @@ namespace LorveNia
                 case LorveNiaEnum.TableMovementText.RecurringSave:
                     if (!string.IsNullOrEmpty(this.acco.Text))
                     {
-                        aclu();
+                        SaveRecurring();
                     }
                     break;
                 case LorveNiaEnum.TableMovementText.RecurringUse:
@@ -183,7 +183,7 @@ namespace LorveNia
                     // and SaveData clears it.
                     if (!string.IsNullOrEmpty(this.acco.Text) && this.abkz)
                     {
-                        aclv();
+                        OpenHeldOrder();
                     }
                     break;
                 case LorveNiaEnum.TableMovementText.Print:
@@ -284,7 +284,7 @@ namespace LorveNia
                 return;
             }
 
-            acms(true);
+            SetDetailGridEnabled(true);
             this.abli = false;
             this.ablf = true;
             this.abky = true;
@@ -322,9 +322,9 @@ namespace LorveNia
 
         private void AddNewRecord()
         {
-            acms(true);
+            SetDetailGridEnabled(true);
 
-            // ablh stays false while the fields are reset and is set true only after achh(), so
+            // ablh stays false while the fields are reset and is set true only after ClearTotals(), so
             // the whole setup runs with it off.
             this.ablh = false;
 
@@ -338,7 +338,7 @@ namespace LorveNia
 
             this.acco.Select();
 
-            // abmy 1.0 is the default. SaveData calls acip only when abmy differs from 1.0, and it
+            // abmy 1.0 is the default. SaveData calls RecalculateReceiptTotals only when abmy differs from 1.0, and it
             // refuses a filled 16761 field while abmy is 1.0.
             this.abmy = 1.0;
 
@@ -389,7 +389,7 @@ namespace LorveNia
 
             this.abxn.SelectedIndex = 0;
 
-            // Child tables are emptied before achh(), so the new order starts with no lines,
+            // Child tables are emptied before ClearTotals(), so the new order starts with no lines,
             // serials, expenses or payables.
             this.abql.PurchaseDetail.Clear();
 
@@ -401,7 +401,7 @@ namespace LorveNia
 
             this.abql.PurchaseEx.Clear();
 
-            achh();
+            ClearTotals();
 
             this.ablh = true;
 
@@ -675,7 +675,7 @@ namespace LorveNia
                 return;
             }
 
-            if (this.abse.Checked && !acjb())
+            if (this.abse.Checked && !CheckSerialCounts())
             {
                 this.ablh = true;
                 return;
@@ -776,7 +776,7 @@ namespace LorveNia
             this.abns = this.abty.Text;
             this.abmh = this.abmg;
 
-            // A zero abmy is treated as 1.0, so acip does not run for it.
+            // A zero abmy is treated as 1.0, so RecalculateReceiptTotals does not run for it.
             if (this.abmy == 0.0)
             {
                 this.abmy = 1.0;
@@ -784,7 +784,7 @@ namespace LorveNia
 
             if (this.abmy != 1.0)
             {
-                acip();
+                RecalculateReceiptTotals();
             }
 
             // The timestamp is taken before the transaction and written to the row only after the
@@ -834,15 +834,15 @@ namespace LorveNia
 
                 if (this.ablg)
                 {
-                    acgd();
+                    SaveTransactionRows();
                 }
 
                 if (this.abse.Checked)
                 {
-                    acgf();
+                    PostStockMovements();
                     aclb();
-                    acge();
-                    acgl(this.abnw);
+                    SaveStockRows();
+                    SaveStockVouchers(this.abnw);
 
                     // The posting commands abip and abis are joined to the transaction only when
                     // abmb is 1 or 3.
@@ -862,7 +862,7 @@ namespace LorveNia
                             this.absw.Text = this.absw.Text + bv.axad(63511) + this.abqe.Text;
                         }
 
-                        acgj(this.abnw, this.abnd, this.abqh[num][bv.axad(40268)].ToString());
+                        SaveHeaderVoucher(this.abnw, this.abnd, this.abqh[num][bv.axad(40268)].ToString());
 
                         // acof runs only for abmb 1 when an abxn choice other than the first is
                         // selected.
@@ -886,7 +886,7 @@ namespace LorveNia
                         {
                             if (this.ablg)
                             {
-                                acgk();
+                                SaveTransactionVouchers();
                             }
 
                             if (this.ablg)
@@ -985,11 +985,11 @@ namespace LorveNia
                 catch
                 {
                 }
-                achh();
+                ClearTotals();
 
                 this.abnf = "";
 
-                acms(false);
+                SetDetailGridEnabled(false);
 
                 this.abse.Checked = false;
             }

@@ -426,7 +426,7 @@ namespace LorveNia
         }
 
         // The unit popup (PopUpUM, over the unit list adza): Enter or a double-click puts the focused unit
-        // into the current line, F4 closes it, as RG1's acmp, acmq and acmr.
+        // into the current line, F4 closes it, as RG1's UnitPopup_KeyDown, UnitPopup_DoubleClick and SelectUnit.
         private void GridView_KeyDown(object sender, KeyEventArgs e)
         {
             int keyValue = e.KeyValue;
