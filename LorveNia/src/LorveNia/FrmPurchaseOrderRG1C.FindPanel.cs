@@ -156,7 +156,7 @@ namespace LorveNia
             // Display the find
             aene.Text = adxt;
 
-            aepg();
+            AskSaveChanges();
             advu.ek.Text = "";
 
             FrmMain.PopupDataGridShow(advu.eg, advv, aene, strText, _CS.NoName, _CS.fosAC);
@@ -355,7 +355,7 @@ namespace LorveNia
                 return;
             if (intPos == -1)
                 return;
-            aepg();
+            AskSaveChanges();
             this.BindingContext[adzz].Position = intPos;
         }
         #region GridEvent for DragDrop

@@ -107,8 +107,8 @@ namespace LorveNia
         private void ErrWriter(string message) { aesf(message); }
         private void StatusCountFunc() { StatusBarUpdate(); }
         // Word names of the stock moves (quantity, units, cost or location, order id).
-        private void PosToLocation(double quantity, double units, double unitCost, string poId) { aerr(quantity, units, unitCost, poId); }
-        private void IncPhysical(double quantity, double units, string locationId, string poId) { aers(quantity, units, locationId, poId); }
+        private void PosToLocation(double quantity, double units, double unitCost, string poId) { PostItemCost(quantity, units, unitCost, poId); }
+        private void IncPhysical(double quantity, double units, string locationId, string poId) { PostItemStock(quantity, units, locationId, poId); }
         private SpreadsheetGear.Windows.Forms.WorkbookView aekx = new SpreadsheetGear.Windows.Forms.WorkbookView();
         // Designer names of handlers joined by signature: the report designer's load, the order load.
         private void aeta(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { ConnChanged(sender, e); }

@@ -9,8 +9,8 @@ namespace LorveNia
     public partial class FrmPurchaseOrderRG1C
     {
         // The short names run in the order of the methods of the pieces (Commands: aeok; Toolbar: aeol to
-        // aeop; Save: aeoq to aeou; SaveDelete: aeov to aepi; Document: aepj to aeqg; Calculate: aeqh to aeqw;
-        // ReportDetail: aeqx to aere; ReportData: aerf, aerg; Serials: aerh to aers; Verify: to aeto;
+        // aeop; Save: aeoq to aeou; SaveDelete: SavePurchaseExtras to FlashParentForm; Document: aepj to aeqg; Calculate: aeqh to aeqw;
+        // ReportDetail: aeqx to aere; ReportData: aerf, aerg; Serials: FillPrintTables to PostItemStock; Verify: to aeto;
         // LineEdits: DetailView_CustomDrawCell to aeuo; FindPanel: aeup to aevf).
         private void aeok() { InitializeCommands(); }
         private void aeom() { CmdNew_AddProcedure(); }
@@ -52,7 +52,7 @@ namespace LorveNia
         /// <summary>Outside add and edit, a change to a field begins the edit of the current order.</summary>
         private void MarkChanged() { CmdNew_AddProcedure(); }
         private void CheckAmount() { CmdNew_AddProcedure(); }
-        private void CheckUse() { aepg(); }
+        private void CheckUse() { AskSaveChanges(); }
         private void ValidChk() { calTax(); }
         private void LoadSpecialUnit() { filterData(); }
         private void Checking_PONo() { CountBankDetail(); }
@@ -61,8 +61,8 @@ namespace LorveNia
         private void RebuildCollection(string docNumber) { getSerial(docNumber); }
         private void GetHeaderSL(string docNumber) { getGroup(docNumber); }
         private void ChkDisplayCollection(string docNumber, string refDocNumber) { getPurchaseEx(docNumber, refDocNumber); }
-        private void SetToolBarMenu() { aeph(advk); }
-        private void SetToolBarMenu(LorveNiaEnum.RefreshToolbarText state) { aeph(state); }
+        private void SetToolBarMenu() { RefreshToolbar(advk); }
+        private void SetToolBarMenu(LorveNiaEnum.RefreshToolbarText state) { RefreshToolbar(state); }
         private LorveNiaEnum.RefreshToolbarText ilToolBar => advk;
         private string strUserCode => FrmMain.psEmployee_id;
         private DbProviderClass dbHelper => DbProvider;

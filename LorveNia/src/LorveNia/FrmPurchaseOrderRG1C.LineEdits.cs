@@ -607,7 +607,7 @@ namespace LorveNia
             // here.
             if (transType == "PO")
             {
-                this.aeri();
+                this.ShowSerialEntry();
             }
             else if (transType == "BILL")
             {

@@ -319,7 +319,7 @@ namespace LorveNia
             adsz.Refresh();
             advl = BackColor;
             advm = checkBox1.BackColor;
-            aeph(advk);
+            RefreshToolbar(advk);
             // The tab index is switched to 1 and back to 0 on both tab controls. This makes each
             // first page be selected again after the other page was active, which can run
             // page-change handling for both pages.

@@ -530,7 +530,7 @@ namespace LorveNia
             if (adta.Tag.ToString() == bv.axad(64388))
             {
                 if (this.aefb.Checked)
-                    aerh();
+                    FillPrintTables();
                 else
                     aerg();
                 adta.DataSource = aeau;

@@ -32,7 +32,7 @@ namespace LorveNia
 {
     public partial class FrmPurchaseOrderRG1C : MDIForm
     {
-        private void aeov()
+        private void SavePurchaseExtras()
         {
             // The checkbox state is read once, so every inserted and updated row gets the same
             // flag value.
@@ -180,10 +180,10 @@ namespace LorveNia
         /// Writes a single price-history row for the current header. The cost fields come from the
         /// form's stored values, not from grid rows.
         /// </summary>
-        private void aeow(string reference, string documentNo, string orderId)
+        private void SavePriceHistoryRow(string reference, string documentNo, string orderId)
         {
             FrmPurchaseOrderRG1C form = this;
-            // advo holds the current header row. aeox and aeoy read the order key and other fields
+            // advo holds the current header row. SavePriceRows and SaveStockLines read the order key and other fields
             // from it later, so this method has to run before them.
             DataRowView current = (DataRowView)this.BindingContext[this.adzz].Current;
             form.advo = current;
@@ -191,7 +191,7 @@ namespace LorveNia
             this.adub.Parameters[bv.axad(18336)].Value = this.adww;
             this.adub.Parameters[bv.axad(17172)].Value = this.adwz;
             this.adub.Parameters[bv.axad(36619)].Value = this.adwx;
-            // The same stored value (adww) fills two parameters here. aeox fills those two
+            // The same stored value (adww) fills two parameters here. SavePriceRows fills those two
             // separately.
             this.adub.Parameters[bv.axad(63532)].Value = this.adww;
             this.adub.Parameters[bv.axad(4525)].Value = this.aefj.Text;
@@ -237,7 +237,7 @@ namespace LorveNia
         /// Writes one price row per line in aeam. The price is rounded to FrmMain.piDecimal places
         /// with FrmMain.pMRound.
         /// </summary>
-        private void aeox()
+        private void SavePriceRows()
         {
             double addOn = 0;
             double cost = 0;
@@ -363,7 +363,7 @@ namespace LorveNia
         /// Writes the stock-movement lines for the order. Each row must have a nonzero quantity to
         /// be written.
         /// </summary>
-        private void aeoy(string reference)
+        private void SaveStockLines(string reference)
         {
             int count = 0;
             count = this.BindingContext[advn].Count;
@@ -497,7 +497,7 @@ namespace LorveNia
         /// Updates the source lines referenced by the order's lines. Five quantity parameters are
         /// all set to the same line quantity.
         /// </summary>
-        private void aeoz()
+        private void UpdateSourceLines()
         {
             this.advc.Transaction = FrmMain.pTransaction;
             this.advn.RowFilter = bv.axad(63734);
@@ -539,7 +539,7 @@ namespace LorveNia
         /// change handlers raised by RemoveAt and the focus moves do not act, then they are set
         /// again.
         /// </summary>
-        private void aepa()
+        private void RemoveDetailRow()
         {
             FrmPurchaseOrderRG1C form = this;
             form.adwh = false;
@@ -578,7 +578,7 @@ namespace LorveNia
         /// removed, and nothing reaches the database. Otherwise the whole current order is deleted
         /// in one transaction.
         /// </summary>
-        private void aepb()
+        private void DeleteRecord()
         {
             bool headerFocused = aene.Focused;
             if (!headerFocused)
@@ -730,7 +730,7 @@ namespace LorveNia
                 adwk = false;
                 adwg = true;
                 aene.Select();
-                this.aeph(this.advk);
+                this.RefreshToolbar(this.advk);
             }
             // Rebinding happens whatever the outcome, so the grid is never left unbound.
             aecp.DataSource = advn;
@@ -738,9 +738,9 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Removes the current aeag row, with the same guard-flag pattern as aepa.
+        /// Removes the current aeag row, with the same guard-flag pattern as RemoveDetailRow.
         /// </summary>
-        private void aepc()
+        private void RemoveSerialRow()
         {
             this.adwh = false;
             this.adwe = false;
@@ -767,9 +767,9 @@ namespace LorveNia
         }
         /// <summary>
         /// Removes the current aear row. The row becomes Deleted and is sent to the database by
-        /// aeov on save.
+        /// SavePurchaseExtras on save.
         /// </summary>
-        private void aepd()
+        private void RemoveExtraRow()
         {
             this.adwh = false;
             this.adwe = false;
@@ -799,7 +799,7 @@ namespace LorveNia
         /// Cancels the pending edit and discards the current row's changes, then reloads or resets
         /// the form.
         /// </summary>
-        private void aepe()
+        private void CancelEdit()
         {
             this.adwh = false;
             this.aene.Select();
@@ -873,9 +873,9 @@ namespace LorveNia
             this.adwj = false;
             this.adwk = false;
             this.adwg = true;
-            this.aeph(this.advk);
+            this.RefreshToolbar(this.advk);
         }
-        private void aepf()
+        private void CancelHeaderEdit()
         {
             this.adwh = false;
             this.adwi = false;
@@ -902,7 +902,7 @@ namespace LorveNia
         /// When leaving with lines in an add or edit state, the user is asked whether to save. No
         /// cancels the changes; any other answer saves.
         /// </summary>
-        private void aepg()
+        private void AskSaveChanges()
         {
             bool canEdit = false;
             canEdit = this.adwh;
@@ -920,7 +920,7 @@ namespace LorveNia
                         if ((this.adyk == DialogResult.No))
                         {
                             this.adwe = false;
-                            this.aepe();
+                            this.CancelEdit();
                         }
                         else
                         {
@@ -929,7 +929,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        this.aepe();
+                        this.CancelEdit();
                     }
                 }
             }
@@ -937,7 +937,7 @@ namespace LorveNia
             this.adwe = false;
             this.adwg = true;
         }
-        private void aeph(LorveNiaEnum.RefreshToolbarText refreshText)
+        private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText refreshText)
         {
             this.advw.RefreshColor(this, refreshText, bv.axad(96524));
         }
@@ -946,7 +946,7 @@ namespace LorveNia
         /// The parent's back color is changed and then restored to its original value, so the
         /// visible color does not change.
         /// </summary>
-        private void aepi()
+        private void FlashParentForm()
         {
             Color original = this.ParentForm.BackColor;
             this.ParentForm.BackColor = Color.AliceBlue;

@@ -13,7 +13,7 @@ namespace LorveNia
         /// order, with each order's detail rows loaded into PurchaseDetailR. Each Clear is wrapped
         /// in a try so that a missing table does not stop the preparation.
         /// </summary>
-        private void aerh()
+        private void FillPrintTables()
         {
             double remaining = 0;
             double quantity = 0;
@@ -142,12 +142,12 @@ namespace LorveNia
         /// Switches the screen into serial entry mode (adwu = 2). It sets column defaults so that
         /// every new serial row belongs to the currently selected order and receipt.
         /// </summary>
-        private void aeri()
+        private void ShowSerialEntry()
         {
             adwu = 2;
-            aeph(RefreshToolbarText.DisableAllExceptSaveRestore);
+            RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
             adzw.BringToFront();
-            // The unit cost of the selected order row is captured here. aerk later uses it to
+            // The unit cost of the selected order row is captured here. ConfirmSerials later uses it to
             // price the received quantity.
             adxk = (double)advn[
                     this.BindingContext[advn].Position]["clmns27"];
@@ -168,13 +168,13 @@ namespace LorveNia
             // becomes 'O''K'.
             aeag.RowFilter = "po_id = '" + adxs.Replace("'", "''") + "'";
             // The location and date defaults are not applied yet. They are set on the first edit
-            // or add in aerj or aerm.
+            // or add in ApplySerialDefaults or AddSerialRun.
             aenx = false;
         }
-        private void aerj(Object e, EventArgs g)
+        private void ApplySerialDefaults(Object e, EventArgs g)
         {
             // The location and date defaults are applied only once per serial entry session, until
-            // aeri clears the flag.
+            // ShowSerialEntry clears the flag.
             if(aenx)
                 return;
             aenx = true;
@@ -189,9 +189,9 @@ namespace LorveNia
         /// Confirms the serial list. The received quantity is the number of remaining serial rows,
         /// and the order's clmns31 amount is recomputed from it.
         /// </summary>
-        private void aerk(Object e, EventArgs g)
+        private void ConfirmSerials(Object e, EventArgs g)
         {
-            bool isValid = aerl();
+            bool isValid = CheckSerials();
             if(!isValid)
                 return;
             if(advy | advx) {
@@ -222,14 +222,14 @@ namespace LorveNia
                 advn[position].EndEdit();
                 aeqs();
             }
-            aerp();
+            CloseSerialEntry();
         }
         /// <summary>
         /// Cleans and checks the serial rows, and returns false if any serial is already recorded
         /// for the same order. CloseEditor and UpdateCurrentRow commit the grid's pending edit
         /// first, so the row being typed is included.
         /// </summary>
-        private bool aerl()
+        private bool CheckSerials()
         {
             aema.CloseEditor();
             aema.UpdateCurrentRow();
@@ -296,7 +296,7 @@ namespace LorveNia
         /// Adds a run of consecutive serials, starting at aelv and counting aelr rows. Nothing is
         /// added unless both fields are filled.
         /// </summary>
-        private void aerm(Object e, EventArgs g)
+        private void AddSerialRun(Object e, EventArgs g)
         {
             if(String.IsNullOrEmpty(aelv.Text) |
                     String.IsNullOrEmpty(aelr.Text))
@@ -337,10 +337,10 @@ namespace LorveNia
             }
             aelv.Text = serial;
         }
-        private void aern(Object e, EventArgs g)
+        private void SerialLocation_Changed(Object e, EventArgs g)
         {
             // The location default follows the combo box only after the session defaults have been
-            // applied. Until then, aerj or aerm will pick up the current value.
+            // applied. Until then, ApplySerialDefaults or AddSerialRun will pick up the current value.
             if(aenx) {
                 try
                 {
@@ -352,7 +352,7 @@ namespace LorveNia
                 }
             }
         }
-        private void aero(Object e, EventArgs g)
+        private void SerialDate_Changed(Object e, EventArgs g)
         {
             if(aenx) {
                 aeag.Table.Columns["clmns22"].DefaultValue =
@@ -362,13 +362,13 @@ namespace LorveNia
         /// <summary>
         /// Leaves serial entry mode (adwu = 0) and restores the toolbar that fits the current mode.
         /// </summary>
-        private void aerp()
+        private void CloseSerialEntry()
         {
             aecn.BringToFront();
             if(advy | advx)
-                aeph(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             else
-                aeph(advk);
+                RefreshToolbar(advk);
             adwu = 0;
             aecq.Focus();
         }
@@ -390,7 +390,7 @@ namespace LorveNia
         /// clmns22. When the item is not found, or the stored value cannot be parsed or is 4, the
         /// method falls back to FrmMain.piCost.
         /// </summary>
-        private void aerr(double quantity, double units, double unitCost, string poId)
+        private void PostItemCost(double quantity, double units, double unitCost, string poId)
         {
             double standardCost = 0;
             double currentCost = 0;
@@ -654,7 +654,7 @@ namespace LorveNia
         /// Adds the received quantity to the stock row for the item at the given location. The row
         /// is updated through adtw if it exists and inserted through adtv if it does not.
         /// </summary>
-        private void aers(double quantity, double units, string locationId, string poId)
+        private void PostItemStock(double quantity, double units, string locationId, string poId)
         {
             double stockQuantity = 0;
             double stockUnits = 0;

@@ -2,7 +2,7 @@
 // original class), written from their callers and from the steps of the sibling FrmPurchaseOrderRG1 in the
 // same places: aert, aeru and aerv are RG1's ackb, ackc and acke (SaveGLEntries, SaveWastageGLEntries,
 // UpdateWastageBooks), aesc its ackn (ValidateItems), aese(int) its ackq (LoadAddress); aesh is the bill
-// panel that the line grid's double-click opens for BILL lines, as aeri opens the serial panel for PO
+// panel that the line grid's double-click opens for BILL lines, as ShowSerialEntry opens the serial panel for PO
 // lines. The GL lines go through adty, which the save joins to the transaction for them, with the
 // parameter ids, accounts and flags of RG1's posting: the order's date and memo, adyf as the document,
 // the current order (advo) for department and project, adwf as the running success flag, aesf on failure.
@@ -393,9 +393,9 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Switches the screen into bill mode (adwu = 3, whose delete aepd removes aear rows): the bill
-        /// lines of the linked invoice (aear) come to the front for the selected BILL line, as aeri
-        /// brings the serial panel for a PO line; aerp leaves the mode.
+        /// Switches the screen into bill mode (adwu = 3, whose delete RemoveExtraRow removes aear rows): the bill
+        /// lines of the linked invoice (aear) come to the front for the selected BILL line, as ShowSerialEntry
+        /// brings the serial panel for a PO line; CloseSerialEntry leaves the mode.
         /// </summary>
         private void aesh()
         {
@@ -405,7 +405,7 @@ namespace LorveNia
                 return;
             }
             this.adwu = 3;
-            this.aeph(RefreshToolbarText.DisableAllExceptSaveRestore);
+            this.RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
             this.aecd.BringToFront();
             this.aece.Focus();
             if (this.aear.Count > 0)

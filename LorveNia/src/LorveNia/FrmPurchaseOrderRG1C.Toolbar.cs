@@ -49,28 +49,28 @@ namespace LorveNia
             switch (FrmMain.pToolBar)
             {
                 case LorveNiaEnum.TableMovementText.MoveFirst:
-                    aepg();
+                    AskSaveChanges();
                     this.BindingContext[this.adzz].Position = 0;
                     break;
 
                 case LorveNiaEnum.TableMovementText.MovePrevious:
-                    aepg();
+                    AskSaveChanges();
                     // No bounds check is made here; the binding manager is left to keep the
                     // position within 0 to Count - 1.
                     this.BindingContext[this.adzz].Position = this.BindingContext[this.adzz].Position - 1;
                     break;
                 case LorveNiaEnum.TableMovementText.MoveNext:
-                    aepg();
+                    AskSaveChanges();
                     this.BindingContext[this.adzz].Position = this.BindingContext[this.adzz].Position + 1;
                     break;
                 case LorveNiaEnum.TableMovementText.MoveLast:
-                    aepg();
+                    AskSaveChanges();
                     // On an empty list Count - 1 is -1.
                     this.BindingContext[this.adzz].Position = this.BindingContext[this.adzz].Count - 1;
                     break;
                     
                 case LorveNiaEnum.TableMovementText.RecordAdd:
-                    aepg();
+                    AskSaveChanges();
                     try
                     {
                         // Pending detail edits are committed before the add; if that throws, the
@@ -93,7 +93,7 @@ namespace LorveNia
                 case LorveNiaEnum.TableMovementText.RecordRestore:
                     this.adwe = false;
                     if (this.adzu.SelectedIndex != 0) this.adzu.SelectedIndex = 0;
-                    aepe();
+                    CancelEdit();
                     break;
 
                 case LorveNiaEnum.TableMovementText.RecordSave:
@@ -117,7 +117,7 @@ namespace LorveNia
 
                         if (this.adyk == DialogResult.Yes)
                         {
-                            aepa();
+                            RemoveDetailRow();
                         }
 
                     }
@@ -138,15 +138,15 @@ namespace LorveNia
                             switch (this.adwu)
                             {
                                 case 0:
-                                    aepb();
+                                    DeleteRecord();
                                     break;
 
                                 case 2:
-                                    aepc();
+                                    RemoveSerialRow();
                                     break;
 
                                 case 3:
-                                    aepd();
+                                    RemoveExtraRow();
                                     break;
                             }
                         }
@@ -263,7 +263,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    aepe();
+                    CancelEdit();
                 }
                 return;
             }
@@ -271,11 +271,11 @@ namespace LorveNia
             if (this.adzu.SelectedIndex == 0)
             {
                 // The master tab also keeps the Recur button enabled; the detail tab does not.
-                aeph(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
             }
             else if (this.adzu.SelectedIndex == 1)
             {
-                aeph(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
         }
 
@@ -329,7 +329,7 @@ namespace LorveNia
                 
             aept();
             this.adwg = true;
-            aeph(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
         }
 
         private void CmdSave_AddProcedure()
@@ -599,7 +599,7 @@ namespace LorveNia
                 aeou();
                 if (this.adwf)
                 {
-                    aeov();
+                    SavePurchaseExtras();
                 }
                 if (this.adwf)
                 {
@@ -624,11 +624,11 @@ namespace LorveNia
                     aeor(true);
                     if (this.adwf)
                     {
-                        aeoz();
+                        UpdateSourceLines();
                     }
                     if (this.adwf)
                     {
-                        aeoy(this.adyj);
+                        SaveStockLines(this.adyj);
                     }
 
                     // Tax, stock and serial entries are posted only when this mode is 1.
@@ -636,7 +636,7 @@ namespace LorveNia
                     {
                         this.adty.Transaction = FrmMain.pTransaction;
                         this.adub.Transaction = FrmMain.pTransaction;
-                        aeow(this.adyj, this.adxr, this.adzz[BindingPosition][bv.axad(40268)].ToString());
+                        SavePriceHistoryRow(this.adyj, this.adxr, this.adzz[BindingPosition][bv.axad(40268)].ToString());
                         if (this.adwf & FrmMain.pbIsUpdateAC)
                         {
                             aert();
@@ -646,7 +646,7 @@ namespace LorveNia
                         {
                             if (this.adwf)
                             {
-                                aeox();
+                                SavePriceRows();
                             }
                             if (this.adwf)
                             {
@@ -684,12 +684,12 @@ namespace LorveNia
                 catch (Exception ex)
                 {
                     aesf(ex.Message);
-                    aepe();
+                    CancelEdit();
                 }
             }
             else
             {
-                aepe();
+                CancelEdit();
             }
 
             // The connection is closed whether the save worked or not.
@@ -739,7 +739,7 @@ namespace LorveNia
             else if (Inserting)
             {
                 // New orders get this step after saving; updated orders do not.
-                aepf();
+                CancelHeaderEdit();
             }
 
             this.advy = false;
@@ -751,7 +751,7 @@ namespace LorveNia
             this.adwk = false;
 
             // Refresh the MDI Parent toolbar
-            aeph(this.advk);
+            RefreshToolbar(this.advk);
 
             //Need to clear the Toolbar mouse hover tint manually.
             //This need to be done after the toolbar events has been
