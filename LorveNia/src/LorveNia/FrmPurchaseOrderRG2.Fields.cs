@@ -61,7 +61,7 @@ namespace LorveNia
         // .SaveData's edit flags are the pieces' own: its key press step (TextControlKeyPress, .SaveData:904-917) is .Totals's
         // EditField_KeyPress (.Totals:56-64) with bSaveFlag for wcg and bAddFlag for wcl, and its SaveNew reads
         // bAddFlag, bSaveFlag and sets bRefresh where FrmPurchaseOrderRG2C's same step (AskSaveChanges) reads
-        // _Save, _EditMode and sets bStart (ahtk, ahte, ahtj; aian sets them as TrackValueChanged sets wcl, wcg
+        // _Save, _EditMode and sets bStart (ahtk, ahte, ahtj; MarkRecordEdited sets them as TrackValueChanged sets wcl, wcg
         // and reads wck).
         private bool bSaveFlag { get => wcg; set => wcg = value; }
         private bool bAddFlag { get => wcl; set => wcl = value; }

@@ -115,7 +115,7 @@ namespace LorveNia
         // Methods the piece .SaveData calls by its own names, joined to the pieces' methods.
         private void SubTotal() { CalculateTotals(); }
         // The edit step of a key press and of a removed line (.SaveData:462, 916): TrackValueChanged (wjv), as .Totals's
-        // EditField_KeyPress calls it in the same place and FrmPurchaseOrderRG2C's same steps call aian.
+        // EditField_KeyPress calls it in the same place and FrmPurchaseOrderRG2C's same steps call MarkRecordEdited.
         private void SaveSubTotal() { TrackValueChanged(); }
         private void RefreshDetail() { pCalSum(); }
         private void SaveOnHand() { CalculateLocalTotals(); }

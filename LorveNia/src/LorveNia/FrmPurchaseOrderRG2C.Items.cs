@@ -13,8 +13,8 @@ namespace LorveNia
     {
         // The designer's handlers.
         private void Form_Load(object s, EventArgs e) { LoadProgram(s, e); }
-        private void Form_Activated(object s, EventArgs e) { aiak(s, e); }
-        private void Form_BackColorChanged(object s, EventArgs e) { aiam(s, e); }
+        private void Form_Activated(object s, EventArgs e) { ActivateForm(s, e); }
+        private void Form_BackColorChanged(object s, EventArgs e) { RunToolbarCommand(s, e); }
         private void Form_Closing(object s, CancelEventArgs e) { fmm_FormClosing(s, e); }
         private void Form_Shown(object s, EventArgs e) { InquiryResize(s, e); }
         private void Form_ResizeEnd(object s, EventArgs e) { ListResize(s, e); }

@@ -13,7 +13,7 @@ namespace LorveNia
     // order (SaveData/SaveAndNew, DelSubRow/Delete, OnClose/fmm_FormClosing, SaveLayout/SaveGridLayout,
     // DataControlState/tabControl1_SelectedIndexChanged, FetchDetail/LookupDataMain, ...), and with
     // the handlers of the piece .Totals that do what .SaveDelete's handlers do (a key press marks the record as
-    // edited: aian and ahtk there, CancelAdjustment and _Save here, both under the edit flag).
+    // edited: MarkRecordEdited and ahtk there, CancelAdjustment and _Save here, both under the edit flag).
     public partial class FrmPurchaseOrderRG2C
     {
         // The views and objects of the designer.
@@ -67,7 +67,7 @@ namespace LorveNia
 
         // The methods .SaveDelete calls by its own names.
         private void CalculationGridSub() { CalculateTotals(); }
-        private void CancelAdjustment() { aian(); }
+        private void CancelAdjustment() { MarkRecordEdited(); }
         private void ProcessChange() { AmountFormat(); }
         private void EditMode(bool b) { SetGridEditable(b); }
         private void ErrorMsgWWN(string s) { SaveError(s); }

@@ -342,7 +342,7 @@ namespace LorveNia
             if (ahte == true)
                 return;
 
-            aian();
+            MarkRecordEdited();
         }
 
         private void OnDetailsDragOver(object sender, System.Windows.Forms.DragEventArgs e)
@@ -407,7 +407,7 @@ namespace LorveNia
                 return;
 
             if (ahte == false)
-                aian();
+                MarkRecordEdited();
 
             ahtk = true;
 
@@ -427,7 +427,7 @@ namespace LorveNia
             // A date change while not editing starts editing, but only once the form allows it.
             if (!ahte & ahtl)
             {
-                aian();
+                MarkRecordEdited();
                 ahtk = true;
             }
 

@@ -27,7 +27,7 @@ namespace LorveNia
     public partial class FrmPurchaseOrderRG2C : MDIForm
     {
         /// <summary>
-        /// Order matters here. Commands are created before aial sets their text, the connection is
+        /// Order matters here. Commands are created before PrepareCommands sets their text, the connection is
         /// open only for the lookups, and ahtj is set only after the data and toolbar are ready.
         /// </summary>
         private void LoadProgram(object sender, EventArgs e)
@@ -123,7 +123,7 @@ namespace LorveNia
             // Must run after ahsf and ahsg are created above, because it sets their CommandText.
             // If it ran earlier, the customer queries would be set on command objects that are
             // then replaced.
-            aial();
+            PrepareCommands();
 
             ahxf.Value = FrmMain.pdDate;
             ahxg.Value = FrmMain.pdDate;
@@ -224,7 +224,7 @@ namespace LorveNia
             FrmSplash.piProgress = 100;
             ahsc.Refresh();
 
-            // Captured after setup so aiam can put this BackColor back after each toolbar action.
+            // Captured after setup so RunToolbarCommand can put this BackColor back after each toolbar action.
             ahsx = this.BackColor;
             ahsy = checkBox1.BackColor;
             ahsw = LorveNiaEnum.RefreshToolbarText.DisableAllExceptNavigatorAttach;
@@ -236,7 +236,7 @@ namespace LorveNia
             ahvb.SelectedIndex = 1;
             // Going to 1 and back to 0 makes the selection really change, so page 0's change
             // handling runs even if it was already selected. ahtj is set just before, so code
-            // guarded by it, such as aian, no longer returns early.
+            // guarded by it, such as MarkRecordEdited, no longer returns early.
             ahvb.SelectedIndex = 0;
             ahxy.SelectedTabPageIndex = 1;
             ahxy.SelectedTabPageIndex = 0;
@@ -251,10 +251,10 @@ namespace LorveNia
             aiax(false);
             if (FrmMain.pbIsMaximized)
                 aicv(this, new EventArgs());
-            // Without pbIsUpdateAC, aiaj disables the ahxm and ahwo lookups and hides the ahzh
+            // Without pbIsUpdateAC, HideAccountUpdateControls disables the ahxm and ahwo lookups and hides the ahzh
             // column.
             if (!FrmMain.pbIsUpdateAC)
-                aiaj();
+                HideAccountUpdateControls();
 
             // The hh format is a 12-hour clock with no AM/PM marker, so 13:05:09 and 01:05:09 both
             // show as 01:05:09.
@@ -263,7 +263,7 @@ namespace LorveNia
             ahtg = false;
         }
 
-        private void aiaj()
+        private void HideAccountUpdateControls()
         {
             ahxm.Enabled = false;
             ahwo.Enabled = false;
@@ -380,7 +380,7 @@ namespace LorveNia
                 ahtd.ControlsSizeSave(this, ahtq, ahtp);
         }
 
-        private void aiak(object sender, EventArgs e)
+        private void ActivateForm(object sender, EventArgs e)
         {
             aibb(sender, e);
             // aiaf works once. The first call made while the form is not maximized clears it and
@@ -397,7 +397,7 @@ namespace LorveNia
                 ahvb.Visible = true;
         }
 
-        private void aial()
+        private void PrepareCommands()
         {
             // These commands use ConnectionStd, while the lookups in LoadProgram run on
             // ConnectionDb.
@@ -496,7 +496,7 @@ namespace LorveNia
         /// and the next call clears it and runs the toolbar action, so anything else that sets ahtf
         /// changes which call does the work.
         /// </summary>
-        private void aiam(object sender, EventArgs e)
+        private void RunToolbarCommand(object sender, EventArgs e)
         {
             if (ahtf)
             {
@@ -592,7 +592,7 @@ namespace LorveNia
         /// Returns early while aiad is set, when there are no records, or before LoadProgram has
         /// set ahtj. Otherwise it marks the record as being edited.
         /// </summary>
-        private void aian()
+        private void MarkRecordEdited()
         {
             if (aiad) return;
 

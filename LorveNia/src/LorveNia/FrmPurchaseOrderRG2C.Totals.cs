@@ -55,7 +55,7 @@ namespace LorveNia
         {
             if (!ahte && e.KeyChar != '\r' && e.KeyChar != '\u001b')
             {
-                aian();
+                MarkRecordEdited();
                 ahtk = true;
             }
         }
@@ -64,7 +64,7 @@ namespace LorveNia
         {
             if (!ahte && e.KeyChar != '\r' && e.KeyChar != '\u001b')
             {
-                aian();
+                MarkRecordEdited();
                 ahtk = true;
             }
         }
@@ -73,7 +73,7 @@ namespace LorveNia
         {
             if (!ahte && e.KeyCode == Keys.Delete)
             {
-                aian();
+                MarkRecordEdited();
                 ahtk = true;
             }
             else if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Return)
@@ -90,7 +90,7 @@ namespace LorveNia
         {
             if (!ahte && e.KeyChar != '\r' && e.KeyChar != '\u001b')
             {
-                aian();
+                MarkRecordEdited();
                 ahtk = true;
             }
         }
@@ -108,7 +108,7 @@ namespace LorveNia
         {
             if (!ahte && ahtl)
             {
-                aian();
+                MarkRecordEdited();
                 ahtk = true;
             }
         }
@@ -126,7 +126,7 @@ namespace LorveNia
         {
             if (!ahte && ahtn)
             {
-                aian();
+                MarkRecordEdited();
                 ahtk = true;
             }
         }
@@ -151,7 +151,7 @@ namespace LorveNia
             {
                 if (!ahte)
                 {
-                    aian();
+                    MarkRecordEdited();
                     ahtk = true;
                 }
             }
@@ -176,7 +176,7 @@ namespace LorveNia
         {
             if (!ahte && ahto)
             {
-                aian();
+                MarkRecordEdited();
             }
             ahtk = true;
             if (ahto)
@@ -518,7 +518,7 @@ namespace LorveNia
         {
             if (!ahte && ahtl)
             {
-                aian();
+                MarkRecordEdited();
                 ahtk = true;
             }
             // Keeps ahxg from falling before ahxf by snapping it to ahxf's date.
@@ -836,7 +836,7 @@ namespace LorveNia
                 ahtk = true;
                 if (!ahte)
                 {
-                    aian();
+                    MarkRecordEdited();
                 }
             }
         }
