@@ -40,13 +40,13 @@ namespace LorveNia
             // non-null at that point.
             if (bIsGridFocus && wco)
             {
-                wls(wjj.SelectedValue.ToString());
+                ApplyCurrency(wjj.SelectedValue.ToString());
             }
             if (!wco) { return; }
             wcl = true;
             if (!wcg) 
             {
-                wjv();
+                TrackValueChanged();
             }
         }
         private void pGenEdit(object sender, EventArgs e)
@@ -120,7 +120,7 @@ namespace LorveNia
             if (weu.Count <= 0) { return; }
             if (!wcg)
             {
-                wjv();
+                TrackValueChanged();
             }
             wcl = true;
             if (FrmMain.pbDepartmentNo)
@@ -164,7 +164,7 @@ namespace LorveNia
             wcb.RowFilter = _sFilter;
             if (!wcg)
             {
-                wjv();
+                TrackValueChanged();
             }
         }
         #endregion ShortCut
@@ -176,14 +176,14 @@ namespace LorveNia
         /// </summary>
         private void pCreditDateCalc(object sender, EventArgs e)
         {
-            // Uses non-short-circuit &, so both flags are always evaluated; wjv() is only entered
+            // Uses non-short-circuit &, so both flags are always evaluated; TrackValueChanged() is only entered
             // when wcg is false and wcm is true.
             if (!wcg & wcm)
             {
-                wjv();
+                TrackValueChanged();
                 wcl = true;
             }
-            // If wjv() did not set wcg, nothing is recalculated.
+            // If TrackValueChanged() did not set wcg, nothing is recalculated.
             if (!wcg) { return; }
             int _iDays = 0;
             int _iPosition = BindingContext[weu].Position;
@@ -312,7 +312,7 @@ namespace LorveNia
 
         private void cboSearch_SelectedIndexChanged(object sender, EventArgs e)
         {
-            wlm();
+            CalculateTotals();
         }
 
         private void grdMain_TopRowChanged(object sender, EventArgs e)
@@ -332,7 +332,7 @@ namespace LorveNia
         {
             String _value = wjd.Text;
             wjd.Text = wdd;
-            wkb();
+            SaveNew();
             wcd.ek.Text = "";
             FrmMain.PopupDataGridShow(wcd.eg, wce, wjd, _value, "purchaseorder", "5");
         }
@@ -414,7 +414,7 @@ namespace LorveNia
         FrmMain.GridControlDragDrop(sender, e, whk, "purchaseorder");
         if (!wcg)
         {
-            wjv();
+            TrackValueChanged();
         }
     }
     private void grdMain_MouseDown(object sender, MouseEventArgs e)

@@ -235,14 +235,14 @@ namespace LorveNia
             // populate data to controls
             if (weu.Count > 0)
             {
-                wll(false);
-                wkl(wjd.Text);
-                wkn();
+                SetGridEditable(false);
+                FetchDetail(wjd.Text);
+                SearchEntryItem();
             }
             else
             {
-                wkm();
-                wll(false);
+                ClearText();
+                SetGridEditable(false);
                 wgm.Value = FrmMain.pdDate;
                 wgn.Value = FrmMain.pdDate;
                 whd.Value = FrmMain.pdDate;
@@ -255,7 +255,7 @@ namespace LorveNia
             wbz = BackColor;
             wca = checkBox1.BackColor;
             wby = LorveNiaEnum.RefreshToolbarText.DisableAllExceptNavigatorAttach;
-            wkc(wby);
+            RefreshToolbarText(wby);
             // The splash form is disposed here, so wbh must not be refreshed after this point.
             wbh.Dispose();
             // TrackValueChanged ignores changes until this flag is set, so the loading above marks
@@ -271,17 +271,17 @@ namespace LorveNia
             whi.SelectedTabPageIndex = 0;
 
             // event to resize the grid
-            SizeChanged += wmc;
+            SizeChanged += pFormLayout;
 
             // retain current control state
             wcf.GetFormState(this);
             wcf.SetGridSize(Text + " - ", wce);
-            wkf(false);
+            SaveLayout(false);
 
             // set current screen to maximize
             if (FrmMain.pbIsMaximized)
             {
-                wmc(this, new EventArgs());
+                pFormLayout(this, new EventArgs());
             }
 
             // Without update rights, the document type and number pickers are disabled and column
@@ -433,7 +433,7 @@ namespace LorveNia
         ///<Summary>Refresh form when activated</Summary>
         private void FormActivated(object e, System.EventArgs g)
         {
-            wkj(e, g);
+            DataControlState(e, g);
 
             if (wjn)
             {
@@ -442,7 +442,7 @@ namespace LorveNia
                 if (!FrmMain.pbIsMaximized)
                 {
                     wjn = false;
-                    wmc(e, g);
+                    pFormLayout(e, g);
                 }
             }
 
@@ -548,28 +548,28 @@ namespace LorveNia
                         // Position is set through the binding context, and it stays within 0 to
                         // Count - 1, so moving before the first or past the last order stays at
                         // the end.
-                        wkb();
+                        SaveNew();
                         BindingContext[weu].Position = 0;
                         break;
                     }
 
                 case LorveNiaEnum.TableMovementText.MovePrevious:
                     {
-                        wkb();
+                        SaveNew();
                         BindingContext[weu].Position = BindingContext[weu].Position - 1;
                         break;
                     }
 
                 case LorveNiaEnum.TableMovementText.MoveNext:
                     {
-                        wkb();
+                        SaveNew();
                         BindingContext[weu].Position = BindingContext[weu].Position + 1;
                         break;
                     }
 
                 case LorveNiaEnum.TableMovementText.MoveLast:
                     {
-                        wkb();
+                        SaveNew();
                         BindingContext[weu].Position = BindingContext[weu].Count - 1;
                         break;
                     }
@@ -577,7 +577,7 @@ namespace LorveNia
                 case LorveNiaEnum.TableMovementText.RecordRestore:
                     {
                         wci = false;
-                        wjz();
+                        DelRow();
                         break;
                     }
 
@@ -594,7 +594,7 @@ namespace LorveNia
                             }
                             // save to database
                             Cursor.Current = Cursors.WaitCursor;
-                            wjw();
+                            SaveData();
                             Cursor.Current = Cursors.Default;
                         }
 
@@ -618,7 +618,7 @@ namespace LorveNia
                         }
                         if (wdr == DialogResult.Yes)
                         {
-                            wka();
+                            DelSubRow();
                         }
 
                         break;
@@ -676,16 +676,16 @@ namespace LorveNia
                 weu[wct]["POORDERBASETOTAL"] = 0;
             }
 
-            wlm();
+            CalculateTotals();
 
             // change application toolbar condition
             if (weh.SelectedIndex == 0)
             {
-                wkc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
             else
             {
-                wkc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
             }
         }
     }

@@ -56,10 +56,10 @@ namespace LorveNia
         private void EditField_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // Enter and Escape do not count as edits. Any other key marks the form as changed
-            // through wjv and wcl.
+            // through TrackValueChanged and wcl.
             if (!wcg && e.KeyChar != '\r' && e.KeyChar != (char)27)
             {
-                wjv();
+                TrackValueChanged();
                 wcl = true;
             }
         }
@@ -68,7 +68,7 @@ namespace LorveNia
         {
             if (!wcg && e.KeyChar != '\r' && e.KeyChar != (char)27)
             {
-                wjv();
+                TrackValueChanged();
                 wcl = true;
             }
         }
@@ -77,7 +77,7 @@ namespace LorveNia
         {
             if (!wcg && e.KeyCode == System.Windows.Forms.Keys.Delete)
             {
-                wjv();
+                TrackValueChanged();
                 wcl = true;
             }
             else if (e.KeyCode == System.Windows.Forms.Keys.Down || e.KeyCode == System.Windows.Forms.Keys.Return)
@@ -96,7 +96,7 @@ namespace LorveNia
         {
             if (!wcg && e.KeyChar != '\r' && e.KeyChar != (char)27)
             {
-                wjv();
+                TrackValueChanged();
                 wcl = true;
             }
         }
@@ -116,7 +116,7 @@ namespace LorveNia
         {
             if (!wcg && wcm)
             {
-                wjv();
+                TrackValueChanged();
                 wcl = true;
             }
         }
@@ -134,7 +134,7 @@ namespace LorveNia
         {
             if (!wcg && wco)
             {
-                wjv();
+                TrackValueChanged();
                 wcl = true;
             }
         }
@@ -159,7 +159,7 @@ namespace LorveNia
             {
                 if (!wcg)
                 {
-                    wjv();
+                    TrackValueChanged();
                     wcl = true;
                 }
             }
@@ -186,7 +186,7 @@ namespace LorveNia
             // recalculates the totals.
             if (!wcg && wcp)
             {
-                wjv();
+                TrackValueChanged();
             }
             wcl = true;
             if (wcp)
@@ -611,7 +611,7 @@ namespace LorveNia
         {
             if (!wcg && wcm)
             {
-                wjv();
+                TrackValueChanged();
                 wcl = true;
             }
             // An end date earlier than the start date is pulled back to the start date, so the
@@ -625,7 +625,7 @@ namespace LorveNia
 
         /// <summary>
         /// Writes one journal line through wbp. It runs only when wcj is set. A failure is reported
-        /// through wlx and is not rethrown, so later lines still post.
+        /// through pDelete and is not rethrown, so later lines still post.
         /// </summary>
         private void PostJournalLine(System.DateTime entryDate, string accountId, object accountName, string reference, object credit, object debit)
         {
@@ -650,7 +650,7 @@ namespace LorveNia
             }
             catch (System.Exception ex)
             {
-                wlx(ex.Message);
+                pDelete(ex.Message);
             }
         }
 
@@ -855,7 +855,7 @@ namespace LorveNia
                 }
                 catch (System.Exception ex)
                 {
-                    wlx(ex.Message);
+                    pDelete(ex.Message);
                 }
             }
         }
@@ -864,7 +864,7 @@ namespace LorveNia
         {
             if (!wcg && wcm)
             {
-                wjv();
+                TrackValueChanged();
                 wcl = true;
             }
             if (wcm)

@@ -239,7 +239,7 @@ namespace LorveNia
             this.weh.TabStop = false;
             // A Click on a TabControl fires when a tab header is clicked, not when a page's
             // contents are clicked.
-            this.weh.Click += new global::System.EventHandler(this.wkj);
+            this.weh.Click += new global::System.EventHandler(this.DataControlState);
             // 
             // wei
             // 
@@ -322,8 +322,8 @@ namespace LorveNia
             this.wjd.TabIndex = 0;
             // Both a click and a key press on the number field have their own handlers, so a
             // keyboard change can run code that a mouse click does not.
-            this.wjd.Click += new global::System.EventHandler(this.wml);
-            this.wjd.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wmq);
+            this.wjd.Click += new global::System.EventHandler(this.txtSearch_TextChanged);
+            this.wjd.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.pPopupDataGridMaterialKeyDown);
             // 
             // weu
             // 
@@ -355,16 +355,16 @@ namespace LorveNia
             this.wgn.Size = new global::System.Drawing.Size(118, 26);
             this.wgn.TabIndex = 2;
             // This is only the initial value. ValueChanged is hooked on the next line, after the
-            // value is set, so this assignment does not run wmb. Moving the hookup above the
+            // value is set, so this assignment does not run pCreditDateCalc. Moving the hookup above the
             // assignment would make the handler run during construction, before data is loaded.
             this.wgn.Value = new DateTime(2006, 4, 27, 0, 0, 0, 0);
-            // wgn runs wmb when its value changes and wlo when focus leaves. The picker on line
-            // 367 calls wlo on every change, so the two pickers refresh at different moments.
-            this.wgn.ValueChanged += new global::System.EventHandler(this.wmb);
-            this.wgn.DropDown += new global::System.EventHandler(this.wlu);
-            this.wgn.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wlf);
-            this.wgn.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wky);
-            this.wgn.Leave += new global::System.EventHandler(this.wlo);
+            // wgn runs pCreditDateCalc when its value changes and OrderDate_ValueChanged when focus leaves. The picker on line
+            // 367 calls OrderDate_ValueChanged on every change, so the two pickers refresh at different moments.
+            this.wgn.ValueChanged += new global::System.EventHandler(this.pCreditDateCalc);
+            this.wgn.DropDown += new global::System.EventHandler(this.pGenEdit);
+            this.wgn.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.DatePicker_KeyDown);
+            this.wgn.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField3_KeyPress);
+            this.wgn.Leave += new global::System.EventHandler(this.OrderDate_ValueChanged);
             // 
             // wgu
             // 
@@ -383,12 +383,12 @@ namespace LorveNia
             this.whd.TabIndex = 58;
             this.whd.TabStop = false;
             // The design-time value is set before ValueChanged is hooked, so building the form
-            // does not run wla.
+            // does not run Combo_SelectedIndexChanged.
             this.whd.Value = new DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.whd.ValueChanged += new global::System.EventHandler(this.wla);
-            this.whd.DropDown += new global::System.EventHandler(this.wlu);
-            this.whd.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wlf);
-            this.whd.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wky);
+            this.whd.ValueChanged += new global::System.EventHandler(this.Combo_SelectedIndexChanged);
+            this.whd.DropDown += new global::System.EventHandler(this.pGenEdit);
+            this.whd.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.DatePicker_KeyDown);
+            this.whd.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField3_KeyPress);
             // 
             // wgm
             // 
@@ -398,12 +398,12 @@ namespace LorveNia
             this.wgm.Size = new global::System.Drawing.Size(126, 26);
             this.wgm.TabIndex = 4;
             // The value is set before the handler is hooked for the same reason as the other
-            // pickers. Here the change handler is wlo, the same one wgn runs on Leave.
+            // pickers. Here the change handler is OrderDate_ValueChanged, the same one wgn runs on Leave.
             this.wgm.Value = new DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.wgm.ValueChanged += new global::System.EventHandler(this.wlo);
-            this.wgm.DropDown += new global::System.EventHandler(this.wlu);
-            this.wgm.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wlf);
-            this.wgm.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wky);
+            this.wgm.ValueChanged += new global::System.EventHandler(this.OrderDate_ValueChanged);
+            this.wgm.DropDown += new global::System.EventHandler(this.pGenEdit);
+            this.wgm.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.DatePicker_KeyDown);
+            this.wgm.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField3_KeyPress);
             // 
             // whb
             // 
@@ -418,7 +418,7 @@ namespace LorveNia
             this.whb.TabIndex = 51;
             this.whb.TabStop = false;
             this.whb.UseVisualStyleBackColor = false;
-            this.whb.Click += new global::System.EventHandler(this.wma);
+            this.whb.Click += new global::System.EventHandler(this.pFilterDocNo);
             // 
             // wgv
             // 
@@ -433,7 +433,7 @@ namespace LorveNia
             this.wgv.TabIndex = 0;
             this.wgv.TabStop = false;
             this.wgv.UseVisualStyleBackColor = false;
-            this.wgv.Click += new global::System.EventHandler(this.wlw);
+            this.wgv.Click += new global::System.EventHandler(this.pbSoTerm_Click);
             // 
             // wel
             // 
@@ -450,11 +450,11 @@ namespace LorveNia
             this.wel.TabStop = false;
             this.wel.ValueMember = "Ship";
             // The handler is hooked after DataSource and DisplayMember are set, so filling the
-            // list here does not run wlr.
-            this.wel.SelectedIndexChanged += new global::System.EventHandler(this.wlr);
-            this.wel.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkz);
-            this.wel.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wky);
-            this.wel.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.wle);
+            // list here does not run Supplier_Changed.
+            this.wel.SelectedIndexChanged += new global::System.EventHandler(this.Supplier_Changed);
+            this.wel.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
+            this.wel.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField3_KeyPress);
+            this.wel.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.Combo_MouseDown);
             // 
             // wev
             // 
@@ -476,8 +476,8 @@ namespace LorveNia
             this.wer.Name = "pOTitleEdit";
             this.wer.Size = new global::System.Drawing.Size(126, 26);
             this.wer.TabIndex = 3;
-            this.wer.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wer.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkw);
+            this.wer.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wer.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField2_KeyPress);
             // 
             // wha
             // 
@@ -540,7 +540,7 @@ namespace LorveNia
             this.wgx.TabIndex = 48;
             this.wgx.TabStop = false;
             this.wgx.UseVisualStyleBackColor = false;
-            this.wgx.Click += new global::System.EventHandler(this.wly);
+            this.wgx.Click += new global::System.EventHandler(this.pGenSave);
             // 
             // weo
             // 
@@ -571,8 +571,8 @@ namespace LorveNia
             // replaced by the Name column, and a null Name shows as empty because formatting is
             // on.
             this.wgy.Text = "productName";
-            this.wgy.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wgy.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkv);
+            this.wgy.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wgy.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField_KeyPress);
             // 
             // splitContainerControl2
             // 
@@ -646,10 +646,10 @@ namespace LorveNia
             this.whj.TabIndex = 0;
             this.whj.ViewCollection.AddRange(new global::DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.whk});
-            // Dropping onto the grid is handled by wmr and wms. AllowDrop is not set in this
+            // Dropping onto the grid is handled by grdMain_DragDrop and grdMain_DragOver. AllowDrop is not set in this
             // method, so these events only fire once it is turned on elsewhere.
-            this.whj.DragDrop += new global::System.Windows.Forms.DragEventHandler(this.wmr);
-            this.whj.DragOver += new global::System.Windows.Forms.DragEventHandler(this.wms);
+            this.whj.DragDrop += new global::System.Windows.Forms.DragEventHandler(this.grdMain_DragDrop);
+            this.whj.DragOver += new global::System.Windows.Forms.DragEventHandler(this.grdMain_DragOver);
             // 
             // whk
             // 
@@ -685,10 +685,10 @@ namespace LorveNia
             // the total without any error.
             this.whk.OptionsView.ShowFooter = true;
             this.whk.OptionsView.ShowGroupPanel = false;
-            this.whk.TopRowChanged += new global::System.EventHandler(this.wmk);
-            this.whk.PopupMenuShowing += new global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.wkg);
-            this.whk.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.wmt);
-            this.whk.MouseMove += new global::System.Windows.Forms.MouseEventHandler(this.wmu);
+            this.whk.TopRowChanged += new global::System.EventHandler(this.grdMain_TopRowChanged);
+            this.whk.PopupMenuShowing += new global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.PopupMenuOrder);
+            this.whk.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.grdMain_MouseDown);
+            this.whk.MouseMove += new global::System.Windows.Forms.MouseEventHandler(this.grdMain_MouseMove);
             // 
             // whl
             // 
@@ -952,7 +952,7 @@ namespace LorveNia
             this.wic.OptionsSelection.EnableAppearanceFocusedRow = false;
             this.wic.OptionsView.RowAutoHeight = true;
             this.wic.OptionsView.ShowGroupPanel = false;
-            this.wic.PopupMenuShowing += new global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.wkg);
+            this.wic.PopupMenuShowing += new global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.PopupMenuOrder);
             // 
             // wid
             // 
@@ -1224,7 +1224,7 @@ namespace LorveNia
             // wfa
             // 
             this.wfa.BackColor = global::System.Drawing.Color.Transparent;
-            // This check box and checkBox1 are disabled and share the wli, wlj, wlg, wlk and wlh
+            // This check box and checkBox1 are disabled and share the CheckBox_CheckedChanged, CheckBox_Enter, CheckBox_KeyPress, CheckBox_Leave and CheckBox_MouseDown
             // handlers with wgs on line 1589. A change to those handlers affects all three.
             this.wfa.DataBindings.Add(new global::System.Windows.Forms.Binding("Checked", this.weu, "Inheritance", true));
             this.wfa.Enabled = false;
@@ -1234,18 +1234,18 @@ namespace LorveNia
             this.wfa.TabIndex = 0;
             this.wfa.TabStop = false;
             this.wfa.UseVisualStyleBackColor = false;
-            this.wfa.CheckedChanged += new global::System.EventHandler(this.wli);
-            this.wfa.Enter += new global::System.EventHandler(this.wlj);
-            this.wfa.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wlg);
-            this.wfa.Leave += new global::System.EventHandler(this.wlk);
-            this.wfa.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.wlh);
+            this.wfa.CheckedChanged += new global::System.EventHandler(this.CheckBox_CheckedChanged);
+            this.wfa.Enter += new global::System.EventHandler(this.CheckBox_Enter);
+            this.wfa.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.CheckBox_KeyPress);
+            this.wfa.Leave += new global::System.EventHandler(this.CheckBox_Leave);
+            this.wfa.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.CheckBox_MouseDown);
             // 
             // wiu
             // 
             this.wiu.BackColor = global::System.Drawing.SystemColors.Window;
             this.wiu.BorderStyle = global::System.Windows.Forms.BorderStyle.FixedSingle;
             // The item-count box is bound to Detail and is editable, unlike the read-only total
-            // boxes next to it. wmj runs only after the typed value passes validation.
+            // boxes next to it. cboSearch_SelectedIndexChanged runs only after the typed value passes validation.
             this.wiu.DataBindings.Add(new global::System.Windows.Forms.Binding("Text", this.weu, "Detail", true));
             this.wiu.Location = new global::System.Drawing.Point(206, 31);
             this.wiu.Name = "numberOfItemsBox";
@@ -1254,9 +1254,9 @@ namespace LorveNia
             this.wiu.TabStop = false;
             this.wiu.TextAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
             this.wiu.WordWrap = false;
-            this.wiu.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wiu.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkv);
-            this.wiu.Validated += new global::System.EventHandler(this.wmj);
+            this.wiu.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wiu.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField_KeyPress);
+            this.wiu.Validated += new global::System.EventHandler(this.cboSearch_SelectedIndexChanged);
             // 
             // checkBox1
             // 
@@ -1269,11 +1269,11 @@ namespace LorveNia
             this.checkBox1.TabIndex = 0;
             this.checkBox1.TabStop = false;
             this.checkBox1.UseVisualStyleBackColor = false;
-            this.checkBox1.CheckedChanged += new global::System.EventHandler(this.wli);
-            this.checkBox1.Enter += new global::System.EventHandler(this.wlj);
-            this.checkBox1.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wlg);
-            this.checkBox1.Leave += new global::System.EventHandler(this.wlk);
-            this.checkBox1.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.wlh);
+            this.checkBox1.CheckedChanged += new global::System.EventHandler(this.CheckBox_CheckedChanged);
+            this.checkBox1.Enter += new global::System.EventHandler(this.CheckBox_Enter);
+            this.checkBox1.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.CheckBox_KeyPress);
+            this.checkBox1.Leave += new global::System.EventHandler(this.CheckBox_Leave);
+            this.checkBox1.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.CheckBox_MouseDown);
             // 
             // wiv
             // 
@@ -1350,9 +1350,9 @@ namespace LorveNia
             this.wej.Size = new global::System.Drawing.Size(693, 415);
             this.wej.TabIndex = 1;
             this.wej.Text = "xOthers";
-            // The second page runs wmi whenever it repaints, so anything done there repeats on
+            // The second page runs tabMain_Paint whenever it repaints, so anything done there repeats on
             // every paint.
-            this.wej.Paint += new global::System.Windows.Forms.PaintEventHandler(this.wmi);
+            this.wej.Paint += new global::System.Windows.Forms.PaintEventHandler(this.tabMain_Paint);
             // 
             // wgl
             // 
@@ -1374,8 +1374,8 @@ namespace LorveNia
             this.wfw.Name = "remark2Edit";
             this.wfw.Size = new global::System.Drawing.Size(194, 50);
             this.wfw.TabIndex = 9;
-            this.wfw.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wfw.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkv);
+            this.wfw.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wfw.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField_KeyPress);
             // 
             // groupBox4
             // 
@@ -1409,10 +1409,10 @@ namespace LorveNia
             this.wjf.Size = new global::System.Drawing.Size(128, 26);
             this.wjf.TabIndex = 37;
             this.wjf.Value = new DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.wjf.DropDown += new global::System.EventHandler(this.wlu);
-            this.wjf.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wlf);
-            this.wjf.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wky);
-            this.wjf.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.wle);
+            this.wjf.DropDown += new global::System.EventHandler(this.pGenEdit);
+            this.wjf.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.DatePicker_KeyDown);
+            this.wjf.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField3_KeyPress);
+            this.wjf.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.Combo_MouseDown);
             // 
             // wjg
             // 
@@ -1431,8 +1431,8 @@ namespace LorveNia
             this.wjh.Name = "creditDaysEdit";
             this.wjh.Size = new global::System.Drawing.Size(128, 26);
             this.wjh.TabIndex = 35;
-            this.wjh.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wjh.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkv);
+            this.wjh.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wjh.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField_KeyPress);
             // 
             // wji
             // 
@@ -1495,10 +1495,10 @@ namespace LorveNia
             this.wfv.Size = new global::System.Drawing.Size(128, 26);
             this.wfv.TabIndex = 3;
             this.wfv.ValueMember = "Department4";
-            this.wfv.SelectedIndexChanged += new global::System.EventHandler(this.wlc);
-            this.wfv.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wlb);
-            this.wfv.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wky);
-            this.wfv.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.wld);
+            this.wfv.SelectedIndexChanged += new global::System.EventHandler(this.OtherCombo_SelectedIndexChanged);
+            this.wfv.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.OtherCombo_KeyDown);
+            this.wfv.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField3_KeyPress);
+            this.wfv.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.OtherCombo_MouseDown);
             // 
             // wfu
             // 
@@ -1511,10 +1511,10 @@ namespace LorveNia
             this.wfu.Size = new global::System.Drawing.Size(128, 26);
             this.wfu.TabIndex = 2;
             this.wfu.ValueMember = "Department3";
-            this.wfu.SelectedIndexChanged += new global::System.EventHandler(this.wlc);
-            this.wfu.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wlb);
-            this.wfu.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wky);
-            this.wfu.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.wld);
+            this.wfu.SelectedIndexChanged += new global::System.EventHandler(this.OtherCombo_SelectedIndexChanged);
+            this.wfu.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.OtherCombo_KeyDown);
+            this.wfu.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField3_KeyPress);
+            this.wfu.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.OtherCombo_MouseDown);
             // 
             // wft
             // 
@@ -1524,10 +1524,10 @@ namespace LorveNia
             this.wft.Size = new global::System.Drawing.Size(128, 26);
             this.wft.TabIndex = 1;
             this.wft.TextAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
-            this.wft.TextChanged += new global::System.EventHandler(this.wks);
-            this.wft.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wft.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkv);
-            this.wft.Validated += new global::System.EventHandler(this.wku);
+            this.wft.TextChanged += new global::System.EventHandler(this.CheckText);
+            this.wft.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wft.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField_KeyPress);
+            this.wft.Validated += new global::System.EventHandler(this.DecimalTextBox_Leave);
             // 
             // wfs
             // 
@@ -1537,10 +1537,10 @@ namespace LorveNia
             this.wfs.Size = new global::System.Drawing.Size(128, 26);
             this.wfs.TabIndex = 0;
             this.wfs.TextAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
-            this.wfs.TextChanged += new global::System.EventHandler(this.wks);
-            this.wfs.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wfs.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkv);
-            this.wfs.Validated += new global::System.EventHandler(this.wku);
+            this.wfs.TextChanged += new global::System.EventHandler(this.CheckText);
+            this.wfs.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wfs.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField_KeyPress);
+            this.wfs.Validated += new global::System.EventHandler(this.DecimalTextBox_Leave);
             // 
             // wfb
             // 
@@ -1568,8 +1568,8 @@ namespace LorveNia
             this.wfr.Name = "phone4Edit";
             this.wfr.Size = new global::System.Drawing.Size(275, 26);
             this.wfr.TabIndex = 6;
-            this.wfr.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wfr.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkv);
+            this.wfr.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wfr.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField_KeyPress);
             // 
             // wfq
             // 
@@ -1579,8 +1579,8 @@ namespace LorveNia
             this.wfq.Name = "fax1Edit";
             this.wfq.Size = new global::System.Drawing.Size(109, 26);
             this.wfq.TabIndex = 5;
-            this.wfq.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wfq.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkv);
+            this.wfq.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wfq.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField_KeyPress);
             // 
             // wfp
             // 
@@ -1590,8 +1590,8 @@ namespace LorveNia
             this.wfp.Name = "phone3Edit";
             this.wfp.Size = new global::System.Drawing.Size(166, 26);
             this.wfp.TabIndex = 4;
-            this.wfp.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wfp.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkv);
+            this.wfp.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wfp.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField_KeyPress);
             // 
             // wfo
             // 
@@ -1601,8 +1601,8 @@ namespace LorveNia
             this.wfo.Name = "fax3Edit";
             this.wfo.Size = new global::System.Drawing.Size(275, 26);
             this.wfo.TabIndex = 3;
-            this.wfo.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wfo.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkv);
+            this.wfo.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wfo.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField_KeyPress);
             // 
             // wfn
             // 
@@ -1612,8 +1612,8 @@ namespace LorveNia
             this.wfn.Name = "fax1_Edit";
             this.wfn.Size = new global::System.Drawing.Size(275, 26);
             this.wfn.TabIndex = 2;
-            this.wfn.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wfn.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkv);
+            this.wfn.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wfn.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField_KeyPress);
             // 
             // wfm
             // 
@@ -1623,8 +1623,8 @@ namespace LorveNia
             this.wfm.Name = "conNameEdit";
             this.wfm.Size = new global::System.Drawing.Size(275, 26);
             this.wfm.TabIndex = 1;
-            this.wfm.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wfm.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkv);
+            this.wfm.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wfm.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField_KeyPress);
             // 
             // wfl
             // 
@@ -1634,8 +1634,8 @@ namespace LorveNia
             this.wfl.Name = "sexAddEdit";
             this.wfl.Size = new global::System.Drawing.Size(275, 26);
             this.wfl.TabIndex = 0;
-            this.wfl.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wfl.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkv);
+            this.wfl.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wfl.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField_KeyPress);
             // 
             // groupBox2
             // 
@@ -1682,10 +1682,10 @@ namespace LorveNia
             this.wjj.Size = new global::System.Drawing.Size(130, 26);
             this.wjj.TabIndex = 22;
             this.wjj.ValueMember = "Department1";
-            this.wjj.SelectedIndexChanged += new global::System.EventHandler(this.wlt);
-            this.wjj.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wlb);
-            this.wjj.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wky);
-            this.wjj.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.wld);
+            this.wjj.SelectedIndexChanged += new global::System.EventHandler(this.pGenNew);
+            this.wjj.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.OtherCombo_KeyDown);
+            this.wjj.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField3_KeyPress);
+            this.wjj.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.OtherCombo_MouseDown);
             // 
             // wgs
             // 
@@ -1697,11 +1697,11 @@ namespace LorveNia
             this.wgs.TabIndex = 0;
             this.wgs.TabStop = false;
             this.wgs.Text = "_GSTRegisNo";
-            this.wgs.CheckedChanged += new global::System.EventHandler(this.wli);
-            this.wgs.Enter += new global::System.EventHandler(this.wlj);
-            this.wgs.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wlg);
-            this.wgs.Leave += new global::System.EventHandler(this.wlk);
-            this.wgs.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.wlh);
+            this.wgs.CheckedChanged += new global::System.EventHandler(this.CheckBox_CheckedChanged);
+            this.wgs.Enter += new global::System.EventHandler(this.CheckBox_Enter);
+            this.wgs.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.CheckBox_KeyPress);
+            this.wgs.Leave += new global::System.EventHandler(this.CheckBox_Leave);
+            this.wgs.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.CheckBox_MouseDown);
             // 
             // wgr
             // 
@@ -1716,9 +1716,9 @@ namespace LorveNia
             // DiscGroup value once a row is current.
             this.wgr.Text = "99999999";
             this.wgr.TextAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
-            this.wgr.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wgr.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkr);
-            this.wgr.Validated += new global::System.EventHandler(this.wkq);
+            this.wgr.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wgr.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.TextControlKeyPress);
+            this.wgr.Validated += new global::System.EventHandler(this.CheckCurrency);
             // 
             // wgq
             // 
@@ -1840,10 +1840,10 @@ namespace LorveNia
             this.wfk.Size = new global::System.Drawing.Size(130, 26);
             this.wfk.TabIndex = 7;
             this.wfk.ValueMember = "CityID";
-            this.wfk.SelectedIndexChanged += new global::System.EventHandler(this.wlc);
-            this.wfk.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wlb);
-            this.wfk.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wky);
-            this.wfk.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.wld);
+            this.wfk.SelectedIndexChanged += new global::System.EventHandler(this.OtherCombo_SelectedIndexChanged);
+            this.wfk.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.OtherCombo_KeyDown);
+            this.wfk.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField3_KeyPress);
+            this.wfk.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.OtherCombo_MouseDown);
             // 
             // wfj
             // 
@@ -1855,10 +1855,10 @@ namespace LorveNia
             this.wfj.Size = new global::System.Drawing.Size(130, 26);
             this.wfj.TabIndex = 6;
             this.wfj.ValueMember = "Department2";
-            this.wfj.SelectedIndexChanged += new global::System.EventHandler(this.wlc);
-            this.wfj.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wlb);
-            this.wfj.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wky);
-            this.wfj.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.wld);
+            this.wfj.SelectedIndexChanged += new global::System.EventHandler(this.OtherCombo_SelectedIndexChanged);
+            this.wfj.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.OtherCombo_KeyDown);
+            this.wfj.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField3_KeyPress);
+            this.wfj.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.OtherCombo_MouseDown);
             // 
             // wgt
             // 
@@ -1872,10 +1872,10 @@ namespace LorveNia
             this.wgt.Size = new global::System.Drawing.Size(130, 26);
             this.wgt.TabIndex = 5;
             this.wgt.ValueMember = "AreaID";
-            this.wgt.SelectedIndexChanged += new global::System.EventHandler(this.wlc);
-            this.wgt.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wlb);
-            this.wgt.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wky);
-            this.wgt.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.wld);
+            this.wgt.SelectedIndexChanged += new global::System.EventHandler(this.OtherCombo_SelectedIndexChanged);
+            this.wgt.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.OtherCombo_KeyDown);
+            this.wgt.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField3_KeyPress);
+            this.wgt.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.OtherCombo_MouseDown);
             // 
             // wfi
             // 
@@ -1889,7 +1889,7 @@ namespace LorveNia
             this.wfi.TabIndex = 6;
             this.wfi.TabStop = false;
             this.wfi.TextAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
-            this.wfi.TextChanged += new global::System.EventHandler(this.wks);
+            this.wfi.TextChanged += new global::System.EventHandler(this.CheckText);
             // 
             // wfh
             // 
@@ -1899,10 +1899,10 @@ namespace LorveNia
             this.wfh.Size = new global::System.Drawing.Size(63, 26);
             this.wfh.TabIndex = 4;
             this.wfh.TextAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
-            this.wfh.TextChanged += new global::System.EventHandler(this.wks);
-            this.wfh.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wfh.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkv);
-            this.wfh.Validated += new global::System.EventHandler(this.wku);
+            this.wfh.TextChanged += new global::System.EventHandler(this.CheckText);
+            this.wfh.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wfh.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField_KeyPress);
+            this.wfh.Validated += new global::System.EventHandler(this.DecimalTextBox_Leave);
             // 
             // wfg
             // 
@@ -1912,12 +1912,12 @@ namespace LorveNia
             this.wfg.Size = new global::System.Drawing.Size(130, 26);
             this.wfg.TabIndex = 3;
             this.wfg.TextAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
-            // Credit amount, ship address and the vendor key box run wkt on TextChanged, while
-            // most other fields run wks. Moving a field between the two groups changes what runs
+            // Credit amount, ship address and the vendor key box run IntegerTextBox_Leave on TextChanged, while
+            // most other fields run CheckText. Moving a field between the two groups changes what runs
             // on each keystroke.
-            this.wfg.TextChanged += new global::System.EventHandler(this.wkt);
-            this.wfg.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wfg.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkv);
+            this.wfg.TextChanged += new global::System.EventHandler(this.IntegerTextBox_Leave);
+            this.wfg.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wfg.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField_KeyPress);
             // 
             // wff
             // 
@@ -1927,10 +1927,10 @@ namespace LorveNia
             this.wff.Size = new global::System.Drawing.Size(130, 26);
             this.wff.TabIndex = 2;
             this.wff.TextAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
-            this.wff.TextChanged += new global::System.EventHandler(this.wks);
-            this.wff.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wff.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkv);
-            this.wff.Validated += new global::System.EventHandler(this.wku);
+            this.wff.TextChanged += new global::System.EventHandler(this.CheckText);
+            this.wff.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wff.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField_KeyPress);
+            this.wff.Validated += new global::System.EventHandler(this.DecimalTextBox_Leave);
             // 
             // wfe
             // 
@@ -1940,9 +1940,9 @@ namespace LorveNia
             this.wfe.Size = new global::System.Drawing.Size(130, 26);
             this.wfe.TabIndex = 1;
             this.wfe.TextAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
-            this.wfe.TextChanged += new global::System.EventHandler(this.wkt);
-            this.wfe.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wfe.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkv);
+            this.wfe.TextChanged += new global::System.EventHandler(this.IntegerTextBox_Leave);
+            this.wfe.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wfe.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField_KeyPress);
             // 
             // wfd
             // 
@@ -1951,8 +1951,8 @@ namespace LorveNia
             this.wfd.Name = "numberEdit";
             this.wfd.Size = new global::System.Drawing.Size(184, 26);
             this.wfd.TabIndex = 0;
-            this.wfd.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.wkx);
-            this.wfd.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.wkv);
+            this.wfd.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.Field_KeyDown);
+            this.wfd.KeyPress += new global::System.Windows.Forms.KeyPressEventHandler(this.EditField_KeyPress);
             // 
             // wfc
             // 
@@ -1964,7 +1964,7 @@ namespace LorveNia
             this.wfc.TabIndex = 0;
             this.wfc.TabStop = false;
             this.wfc.TextAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
-            this.wfc.TextChanged += new global::System.EventHandler(this.wkt);
+            this.wfc.TextChanged += new global::System.EventHandler(this.IntegerTextBox_Leave);
             // 
             // wgp
             // 
@@ -2052,18 +2052,18 @@ namespace LorveNia
             this.weg.SetShowHelp(this, true);
             this.Tag = "";
             this.Text = "xTransaction Entry";
-            // Activated and Enter both run wjs, so the handler can run twice when the MDI child
+            // Activated and Enter both run FormActivated, so the handler can run twice when the MDI child
             // gets focus. It must tolerate being called again.
-            this.Activated += new global::System.EventHandler(this.wjs);
-            this.Closing += new global::System.ComponentModel.CancelEventHandler(this.wke);
-            // Load runs before Shown, so wjq sees the form before it is visible, and wme runs
+            this.Activated += new global::System.EventHandler(this.FormActivated);
+            this.Closing += new global::System.ComponentModel.CancelEventHandler(this.OnClose);
+            // Load runs before Shown, so FrmPurchaseOrderRG2_Load sees the form before it is visible, and FrmPurchaseOrderEntryRG_Load runs
             // after the first display.
-            this.Load += new global::System.EventHandler(this.wjq);
-            this.Shown += new global::System.EventHandler(this.wme);
-            this.ResizeEnd += new global::System.EventHandler(this.wmd);
-            this.BackColorChanged += new global::System.EventHandler(this.wju);
-            this.Enter += new global::System.EventHandler(this.wjs);
-            this.Move += new global::System.EventHandler(this.wmf);
+            this.Load += new global::System.EventHandler(this.FrmPurchaseOrderRG2_Load);
+            this.Shown += new global::System.EventHandler(this.FrmPurchaseOrderEntryRG_Load);
+            this.ResizeEnd += new global::System.EventHandler(this.pTabShow);
+            this.BackColorChanged += new global::System.EventHandler(this.ToolBarClick);
+            this.Enter += new global::System.EventHandler(this.FormActivated);
+            this.Move += new global::System.EventHandler(this.pGridFind);
             ((global::System.ComponentModel.ISupportInitialize)(this.wcb)).EndInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.wey)).EndInit();
             // Layout is resumed from the inside out and without an immediate pass. The group boxes
