@@ -5,8 +5,8 @@ namespace LorveNia
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    // The handler names that the designer piece .Designer and FrmPurchaseOrderRG2C.cs wire, and the short
-    // method names of the pieces .Load, .Totals and .ListPanel, joined to the pieces' methods. Paired by event,
+    // The handler names that the designer piece .Designer and FrmPurchaseOrderRG2C.cs wire, joined to
+    // the methods of the pieces .Load, .Totals and .ListPanel. Paired by event,
     // signature and declaration order, as the sibling FrmPurchaseOrderRG2's designer wires the same
     // controls and its short names run in the same order.
     public partial class FrmPurchaseOrderRG2C
@@ -64,22 +64,5 @@ namespace LorveNia
         private void dataView4_PositionChanged(object s, EventArgs e) { cboLot_TextChanged(s, e); }
         private void popupGridView_KeyDown(object s, KeyEventArgs e) { OnKeyDown_List(s, e); }
         private void popupGrid_DoubleClick(object s, EventArgs e) { ListSelect(s, e); }
-
-        // The short method names.
-        private void aiao() { SaveAndNew(); }
-        private void aiar() { SaveAndCancel(); }
-        private void aias() { Delete(); }
-        private void aiat() { AskSaveChanges(); }
-        private void aiau(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbarColor(t); }
-        private void aiax(bool b) { SaveGridLayout(b); }
-        private void aibb(object s, EventArgs e) { tabControl1_SelectedIndexChanged(s, e); }
-        private void aibd(string s) { LookupDataMain(s); }
-        private void aibe() { ResetDetailPaySup(); }
-        private void aibf() { FillAddressList(); }
-        private void aicd(bool b) { SetGridEditable(b); }
-        private void aicf() { CalculateTotals(); }
-        private void aicr(string s) { SaveError(s); }
-        private void aicv(object s, EventArgs e) { ControlResize(s, e); }
-        private void aidd(bool b) { isLeftNavigationMaximized(b); }
     }
 }

@@ -129,7 +129,7 @@ namespace LorveNia
             ahtj = false;
 
             ListLoad(ahzj.Checked);
-            aibd(ahzu.Text);
+            LookupDataMain(ahzu.Text);
 
             ahtj = true;
         }
@@ -193,7 +193,7 @@ namespace LorveNia
             // The search box is set to a fixed value while the popup opens, and the text typed
             // before is passed on as the initial filter.
             ahzu.Text = ahtz;
-            aiat();
+            AskSaveChanges();
             ahtb.ek.Text = "";
 
             FrmMain.PopupDataGridShow(ahtb.eg, ahtc, ahzu, pszFind, bv.axad(40268), bv.axad(4342));
@@ -274,7 +274,7 @@ namespace LorveNia
 
         private void OnClick_Action(object sender, System.EventArgs e)
         {
-            aicf();
+            CalculateTotals();
         }
         #endregion
 

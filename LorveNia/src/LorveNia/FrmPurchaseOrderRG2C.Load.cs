@@ -195,7 +195,7 @@ namespace LorveNia
             catch { }
             FrmMain.ConnectionDb.Close();
 
-            aidd(false);
+            isLeftNavigationMaximized(false);
             ahvo.Sort = "JobNo";
 
             ahsc.Refresh();
@@ -207,14 +207,14 @@ namespace LorveNia
             // blank and all three date pickers reset to the working date.
             if (ahvo.Count > 0)
             {
-                aicd(false);
-                aibd(ahzu.Text);
-                aibf();
+                SetGridEditable(false);
+                LookupDataMain(ahzu.Text);
+                FillAddressList();
             }
             else
             {
-                aibe();
-                aicd(false);
+                ResetDetailPaySup();
+                SetGridEditable(false);
 
                 ahxf.Value = FrmMain.pdDate;
                 ahxg.Value = FrmMain.pdDate;
@@ -228,7 +228,7 @@ namespace LorveNia
             ahsx = this.BackColor;
             ahsy = checkBox1.BackColor;
             ahsw = LorveNiaEnum.RefreshToolbarText.DisableAllExceptNavigatorAttach;
-            aiau(ahsw);
+            RefreshToolbarColor(ahsw);
             // ahsc is disposed here, so no later step may refresh it.
             ahsc.Dispose();
 
@@ -241,16 +241,16 @@ namespace LorveNia
             ahxy.SelectedTabPageIndex = 1;
             ahxy.SelectedTabPageIndex = 0;
 
-            // Subscribed only now so resizes during setup do not call aicv. The maximized case is
+            // Subscribed only now so resizes during setup do not call ControlResize. The maximized case is
             // then applied once by hand below.
-            this.SizeChanged += new EventHandler(aicv);
+            this.SizeChanged += new EventHandler(ControlResize);
             ahtd.GetFormState(this);
 
             ahtd.SetGridSize(this.Text + ": ", ahtc);
 
-            aiax(false);
+            SaveGridLayout(false);
             if (FrmMain.pbIsMaximized)
-                aicv(this, new EventArgs());
+                ControlResize(this, new EventArgs());
             // Without pbIsUpdateAC, HideAccountUpdateControls disables the ahxm and ahwo lookups and hides the ahzh
             // column.
             if (!FrmMain.pbIsUpdateAC)
@@ -382,15 +382,15 @@ namespace LorveNia
 
         private void ActivateForm(object sender, EventArgs e)
         {
-            aibb(sender, e);
+            tabControl1_SelectedIndexChanged(sender, e);
             // aiaf works once. The first call made while the form is not maximized clears it and
-            // applies aicv a single time.
+            // applies ControlResize a single time.
             if (aiaf)
             {
                 if (!FrmMain.pbIsMaximized)
                 {
                     aiaf = false;
-                    aicv(sender, e);
+                    ControlResize(sender, e);
                 }
             }
             if (!ahvb.Visible)
@@ -511,7 +511,7 @@ namespace LorveNia
                 switch (FrmMain.pToolBar)
                 {
                     case LorveNiaEnum.TableMovementText.MoveFirst:
-                        aiat();
+                        AskSaveChanges();
 
                         // CurrencyManager clamps Position to 0..Count-1, so Previous on the first
                         // record and Next on the last leave the position unchanged.
@@ -519,26 +519,26 @@ namespace LorveNia
 
                         break;
                     case LorveNiaEnum.TableMovementText.MovePrevious:
-                        aiat();
+                        AskSaveChanges();
 
                         this.BindingContext[ahvo].Position = this.BindingContext[ahvo].Position - 1;
 
                         break;
                     case LorveNiaEnum.TableMovementText.MoveNext:
-                        aiat();
+                        AskSaveChanges();
 
                         this.BindingContext[ahvo].Position = this.BindingContext[ahvo].Position + 1;
 
                         break;
                     case LorveNiaEnum.TableMovementText.MoveLast:
-                        aiat();
+                        AskSaveChanges();
 
                         this.BindingContext[ahvo].Position = this.BindingContext[ahvo].Count - 1;
 
                         break;
                     case LorveNiaEnum.TableMovementText.RecordRestore:
                         ahth = false;
-                        aiar();
+                        SaveAndCancel();
 
                         break;
                     case LorveNiaEnum.TableMovementText.RecordSave:
@@ -553,7 +553,7 @@ namespace LorveNia
 
                             Cursor.Current = Cursors.WaitCursor;
 
-                            aiao();
+                            SaveAndNew();
 
                             Cursor.Current = Cursors.Default;
                         }
@@ -562,7 +562,7 @@ namespace LorveNia
                     case LorveNiaEnum.TableMovementText.RecordDelete:
                         ahul = ahtd.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record);
                         if (ahul == DialogResult.Yes)
-                            aias();
+                            Delete();
 
                         break;
                     case LorveNiaEnum.TableMovementText.Attach:
@@ -601,13 +601,13 @@ namespace LorveNia
             ahtk = false;
             ahth = true;
             ahte = true;
-            aicf();
+            CalculateTotals();
 
             // On tab 0 delete stays enabled. On any other tab only save and restore are offered.
             if (ahvb.SelectedIndex == 0)
-                aiau(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             else
-                aiau(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
         }
     }
 }

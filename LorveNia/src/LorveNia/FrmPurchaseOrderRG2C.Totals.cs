@@ -531,7 +531,7 @@ namespace LorveNia
 
         /// <summary>
         /// Fills the shared journal command and runs it only when ahti is set. A failure is passed
-        /// to aicr and not rethrown, so later lines still post.
+        /// to SaveError and not rethrown, so later lines still post.
         /// </summary>
         private void PostJournalLine(DateTime date, string accountId, string accountName, string reference, object credit, object debit)
         {
@@ -556,7 +556,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                aicr(ex.Message);
+                SaveError(ex.Message);
             }
         }
 
@@ -757,7 +757,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                aicr(ex.Message);
+                SaveError(ex.Message);
             }
         }
 
