@@ -15,7 +15,7 @@ namespace LorveNia
     {
         /// <summary>
         /// Pressing Enter moves focus forward. Pressing the up or down arrow while not in add or
-        /// edit mode calls aeom and marks the form as changed.
+        /// edit mode calls CmdNew_AddProcedure and marks the form as changed.
         /// </summary>
         private void this_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
@@ -30,7 +30,7 @@ namespace LorveNia
             {
                 if ((!(advy)) && (!(advx)))
                 {
-                    aeom();
+                    CmdNew_AddProcedure();
                     adwh = true;
                 }
             }
@@ -63,7 +63,7 @@ namespace LorveNia
         {
             if (!(advy) && !(advx) && (adwk))
             {
-                aeom();
+                CmdNew_AddProcedure();
             }
 
             adwh = true;
@@ -773,9 +773,9 @@ namespace LorveNia
                 adwz = dMoneyTotalJ;
             }
 
-            // aeqy must run before this point, because adxc and adxb, as set at that point, are
+            // GenDetailR must run before this point, because adxc and adxb, as set at that point, are
             // used in the totals below.
-            aeqy();
+            GenDetailR();
             if ((checkBox1.Checked))
             {
                 adww = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(adww - adwy - adxc + adwz), FrmMain.piDecimal, FrmMain.pMRound));
@@ -887,7 +887,7 @@ namespace LorveNia
         {
             if (!(advy) && !(advx) && (adwk))
             {
-                aeom();
+                CmdNew_AddProcedure();
             }
 
             adwh = true;

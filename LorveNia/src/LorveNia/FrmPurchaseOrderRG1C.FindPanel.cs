@@ -363,7 +363,7 @@ namespace LorveNia
         {
             FrmMain.GridControlDragDrop(sender, e, aecq, _CS.DOCUMENTKEY);
             if (advy == false && advx == false)
-                aeom();
+                CmdNew_AddProcedure();
         }
         private void fouggData_DragOver(object sender, System.Windows.Forms.DragEventArgs e)
         {
@@ -432,7 +432,7 @@ namespace LorveNia
                         {
                             // not new
                             if (advy == false && advx == false)
-                                aeom();
+                                CmdNew_AddProcedure();
                             // adwh is set before the header row changes.
                             adwh = true;
 

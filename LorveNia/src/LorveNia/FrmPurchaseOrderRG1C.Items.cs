@@ -111,8 +111,6 @@ namespace LorveNia
         private void IncPhysical(double quantity, double units, string locationId, string poId) { PostItemStock(quantity, units, locationId, poId); }
         private SpreadsheetGear.Windows.Forms.WorkbookView aekx = new SpreadsheetGear.Windows.Forms.WorkbookView();
         // Designer names of handlers joined by signature: the report designer's load, the order load.
-        private void aeta(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { ConnChanged(sender, e); }
-        private void aeps(string docNumber) { LoadDocument(docNumber); }
         private System.Data.Odbc.OdbcCommand adty = new System.Data.Odbc.OdbcCommand();
     }
 }

@@ -232,19 +232,19 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Runs on every activation. The layout refresh aesr runs at most once, and only while the
+		/// Runs on every activation. The layout refresh UpdateNewSize runs at most once, and only while the
 		/// form is not maximized; the tab area is shown after it.
 		/// </summary>
 		private void FrmPurchaseOrderRG1C_Activated(object sender, EventArgs e)
 		{
-			this.aepq(sender, e);
-			// The flag is cleared before calling aesr, so a re-entrant activation during the
+			this.pnlControl_Selecting(sender, e);
+			// The flag is cleared before calling UpdateNewSize, so a re-entrant activation during the
 			// refresh does not run it again. While the form is maximized the refresh stays
 			// pending.
 			if (this.aeny && !FrmMain.pbIsMaximized)
 			{
 				this.aeny = false;
-				this.aesr(sender, e);
+				this.UpdateNewSize(sender, e);
 			}
 			// Shown only after the pending refresh has had its chance to run.
 			if (!this.adzu.Visible)

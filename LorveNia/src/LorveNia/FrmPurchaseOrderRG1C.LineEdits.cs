@@ -65,7 +65,7 @@ namespace LorveNia
             // flags is set.
             if ((!this.advy) && (!this.advx))
             {
-                this.aeom();
+                this.CmdNew_AddProcedure();
                 this.adwh = true;
             }
         }
@@ -74,7 +74,7 @@ namespace LorveNia
         {
             if ((!this.advy) && (!this.advx))
             {
-                this.aeom();
+                this.CmdNew_AddProcedure();
                 this.adwh = true;
             }
             // This marks a quantity edit so that the matching value-changed handler will act on
@@ -86,7 +86,7 @@ namespace LorveNia
         {
             if ((!this.advy) && (!this.advx))
             {
-                this.aeom();
+                this.CmdNew_AddProcedure();
                 this.adwh = true;
             }
             // This marks a charge-line edit, which the charge handlers below require before they
@@ -232,7 +232,7 @@ namespace LorveNia
             if (this.aecu.VisibleIndex != 0)
             {
                 this.advn[row].EndEdit();
-                this.aeqs();
+                this.calTax2();
             }
             // The edit flag is cleared on every path that gets past the guard, so the next edit
             // must set it again before this handler acts.
@@ -327,7 +327,7 @@ namespace LorveNia
                 }
                 this.advn[row].Row["FrQty"] = secondQty;
                 this.advn[row].EndEdit();
-                this.aeqs();
+                this.calTax2();
             }
             this.adwa = false;
         }
@@ -388,7 +388,7 @@ namespace LorveNia
             }
             this.advn[row].EndEdit();
             this.aenv = true;
-            this.aeqs();
+            this.calTax2();
             this.adwa = false;
         }
 
@@ -447,7 +447,7 @@ namespace LorveNia
             {
                 this.advn[row].Row["SDisc1"] = percent;
                 this.advn[row].EndEdit();
-                this.aeqs();
+                this.calTax2();
             }
             this.adwa = false;
         }
@@ -527,7 +527,7 @@ namespace LorveNia
                 this.advn[row].Row["DiscAmt"] = discountAmount;
                 this.advn[row].EndEdit();
                 this.aenv = true;
-                this.aeqs();
+                this.calTax2();
             }
             this.adwa = false;
         }
@@ -588,7 +588,7 @@ namespace LorveNia
                 this.advn[row].Row["Amount"] = amount;
                 this.advn[row].EndEdit();
                 this.aenv = true;
-                this.aeqs();
+                this.calTax2();
             }
             this.adwa = false;
         }
@@ -646,7 +646,7 @@ namespace LorveNia
                     {
                         this.aeam[this.adwt]["Rate"] = 0;
                     }
-                    this.aeqw();
+                    this.calMisc();
                 }
             }
             this.adwc = false;
@@ -679,7 +679,7 @@ namespace LorveNia
                     {
                         this.aeam[this.adwt]["Amount"] = 0;
                     }
-                    this.aeqw();
+                    this.calMisc();
                 }
             }
             this.adwc = false;
@@ -728,7 +728,7 @@ namespace LorveNia
                     this.aeam[this.adwt].EndEdit();
                 }
                 // Totals are recalculated even when the row index is outside the charge list.
-                this.aeqw();
+                this.calMisc();
             }
             this.adwc = false;
         }
@@ -771,7 +771,7 @@ namespace LorveNia
                     this.aeam[this.adwt]["Centavos"] = Math.Round(qty * cost, FrmMain.piDecimal, FrmMain.pMRound);
                     this.aeam[this.adwt].EndEdit();
                 }
-                this.aeqw();
+                this.calMisc();
             }
             this.adwc = false;
         }
@@ -780,7 +780,7 @@ namespace LorveNia
         {
             if ((!this.advy) && (!this.advx))
             {
-                this.aeom();
+                this.CmdNew_AddProcedure();
                 this.adwh = true;
             }
             // The editor is closed and the row is committed so that the typed value reaches the
@@ -831,19 +831,19 @@ namespace LorveNia
             // swallowed above.
             FrmMain.ConnectionStd.Close();
             this.aejx.DataSource = this.aelc;
-            this.aepr();
+            this.StatusBarUpdate();
         }
 
         private void aeun(object sender, EventArgs e)
         {
-            this.aeqs();
+            this.calTax2();
         }
 
         private void aeuo(object sender, EventArgs e)
         {
             Cursor cursor = Cursors.WaitCursor;
             Cursor.Current = cursor;
-            this.aeup();
+            this.fosabUpdate();
             // The wait cursor is set again after the call rather than restored to the default.
             Cursor.Current = Cursors.WaitCursor;
         }

@@ -178,7 +178,7 @@ namespace LorveNia
             {
             }
             aenb.DataSource = adzs;
-            aeok();
+            InitializeCommands();
             FrmSplash.piProgress = 40;
             adsz.Refresh();
             // The shared connection is opened here only when closed and is closed again after the
@@ -290,8 +290,8 @@ namespace LorveNia
             // screen is set up for a new order with aefc enabled.
             if (adzz.Count > 0)
             {
-                aeto(true);
-                aeps(aene.Text);
+                SetDetailEnabled(true);
+                LoadDocument(aene.Text);
             }
             else
             {
@@ -299,8 +299,8 @@ namespace LorveNia
                 aefl.Value = FrmMain.pdDate;
                 aefg.Value = FrmMain.pdDate;
                 aefe.Value = FrmMain.pdDate;
-                aept();
-                aeto(false);
+                NewDetail();
+                SetDetailEnabled(false);
                 aefc.Enabled = true;
             }
             // The same GetPeriodSE instance is processed twice: the first call supplies the start
@@ -314,7 +314,7 @@ namespace LorveNia
             // The wait cursor is set before the work that follows and set again further down; it
             // is reset to Default only at the end of load.
             Cursor.Current = Cursors.WaitCursor;
-            aerc();
+            SelectLastReport();
             FrmSplash.piProgress = 90;
             adsz.Refresh();
             advl = BackColor;
@@ -330,7 +330,7 @@ namespace LorveNia
             aeco.SelectedTabPageIndex = 0;
             // The resize handler is attached only after the layout is built. When the main form is
             // maximized it is also called directly below, because no SizeChanged event may follow.
-            SizeChanged += new EventHandler(aesr);
+            SizeChanged += new EventHandler(UpdateNewSize);
             advw.GetFormState(this);
             FrmSplash.piProgress = 99;
             adsz.Refresh();
@@ -338,11 +338,11 @@ namespace LorveNia
             advw.SetGridSize(this.Text + bv.axad(48651), advt);
             advw.SetGridSize(this.Text + bv.axad(48660), advv);
             adta.DesignerLoaded +=
-                new DevExpress.XtraReports.UserDesigner.DesignerLoadedEventHandler(aeta);
-            aepk(false);
+                new DevExpress.XtraReports.UserDesigner.DesignerLoadedEventHandler(ConnChanged);
+            Gv_ChangeLayout(false);
             if (FrmMain.pbIsMaximized)
             {
-                aesr(this, new EventArgs());
+                UpdateNewSize(this, new EventArgs());
             }
             // Without cost rights the cost columns are hidden and also taken out of the
             // customization form, so the user cannot show them again.

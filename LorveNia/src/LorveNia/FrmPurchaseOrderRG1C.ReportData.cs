@@ -561,7 +561,7 @@ namespace LorveNia
         /// </summary>
         private void BuildFormReportData()
         {
-            this.aeqt();
+            this.calMoney();
             double netTotal = 0.0;
             double qty = 0.0;
             int orderPosition, headerIndex, detailIndex, vendorIndex, promoIndex;

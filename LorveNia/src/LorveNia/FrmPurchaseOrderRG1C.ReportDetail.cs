@@ -419,7 +419,7 @@ namespace LorveNia
         {
             if ((advy == false) & (advx == false) & (adwi == true))
             {
-                aeom();
+                CmdNew_AddProcedure();
                 adwh = true;
             }
         }
@@ -532,13 +532,13 @@ namespace LorveNia
                 if (this.aefb.Checked)
                     FillPrintTables();
                 else
-                    aerg();
+                    BuildFormReportData();
                 adta.DataSource = aeau;
                 adta.DataMember = bv.axad(112001);
             }
             else
             {
-                aerf();
+                BuildPagedReportData();
                 adta.DataSource = aeaf;
             }
 

@@ -550,25 +550,25 @@ namespace LorveNia
             this.BindingContext[this.aeam].RemoveAt(position);
             this.aebn.Focus();
 
-            // When rows remain, the first is selected and aeqw runs; with none left, the text box
+            // When rows remain, the first is selected and calMisc runs; with none left, the text box
             // is cleared.
             if ((this.BindingContext[this.aeam].Count > 0))
             {
                 this.aebn.SelectRow(0);
-                this.aeqw();
+                this.calMisc();
             }
             else
             {
                 this.aeks.Text = "";
             }
-            // aeom runs only when the form is neither adding nor editing.
+            // CmdNew_AddProcedure runs only when the form is neither adding nor editing.
             if (((this.advy)
                         || (this.advx)))
             {
             }
             else
             {
-                this.aeom();
+                this.CmdNew_AddProcedure();
             }
             this.adwh = true;
             this.adwe = true;
@@ -615,11 +615,11 @@ namespace LorveNia
                     }
                     else
                     {
-                        this.aeom();
+                        this.CmdNew_AddProcedure();
                     }
                     this.adwh = true;
                     this.adwe = true;
-                    this.aeqs();
+                    this.calTax2();
                     return;
                 }
             }
@@ -713,13 +713,13 @@ namespace LorveNia
                     catch
                     {
                     }
-                    this.aept();
+                    this.NewDetail();
                     adxt = "";
                 }
                 else
                 {
-                    this.aeps(this.aene.Text);
-                    this.aepu();
+                    this.LoadDocument(this.aene.Text);
+                    this.GetVendorInfo();
                 }
                 advy = false;
                 advx = false;
@@ -760,7 +760,7 @@ namespace LorveNia
             }
             else
             {
-                this.aeom();
+                this.CmdNew_AddProcedure();
             }
             this.adwh = true;
             this.adwe = true;
@@ -789,7 +789,7 @@ namespace LorveNia
             }
             else
             {
-                this.aeom();
+                this.CmdNew_AddProcedure();
             }
             this.adwh = true;
             this.adwe = true;
@@ -855,13 +855,13 @@ namespace LorveNia
                 catch
                 {
                 }
-                this.aeto(false);
-                this.aept();
+                this.SetDetailEnabled(false);
+                this.NewDetail();
                 adxt = "";
             }
             else
             {
-                this.aeps(this.aene.Text);
+                this.LoadDocument(this.aene.Text);
             }
             this.aene.Select();
             this.aecp.DataSource = this.advn;
@@ -924,7 +924,7 @@ namespace LorveNia
                         }
                         else
                         {
-                            this.aeoo();
+                            this.CmdSave_AddProcedure();
                         }
                     }
                     else

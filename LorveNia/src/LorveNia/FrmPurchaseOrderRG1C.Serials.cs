@@ -220,7 +220,7 @@ namespace LorveNia
                 }
                 advn[position]["clmns17"] = quantity;
                 advn[position].EndEdit();
-                aeqs();
+                calTax2();
             }
             CloseSerialEntry();
         }
@@ -329,10 +329,10 @@ namespace LorveNia
                 // last one added, so the next run continues from there.
                 serial = advw.AddNumber(serial);
             }
-            // Outside the advy and advx modes, the change is applied immediately through aeom and
+            // Outside the advy and advx modes, the change is applied immediately through CmdNew_AddProcedure and
             // marked in adwh.
             if(!(advy | advx)) {
-                aeom();
+                CmdNew_AddProcedure();
                 adwh = true;
             }
             aelv.Text = serial;
@@ -373,17 +373,17 @@ namespace LorveNia
             aecq.Focus();
         }
         /// <summary>
-        /// Nothing after aeqw runs when aeam has no rows.
+        /// Nothing after calMisc runs when aeam has no rows.
         /// </summary>
         private void aerq()
         {
             aeqv();
-            aeqw();
+            calMisc();
             if(aeam.Count <= 0)
                 return;
-            aeqx();
-            aeqz();
-            aera();
+            GenDetailRSum();
+            GenDetailRQty();
+            RebuildDetailS();
         }
         /// <summary>
         /// Posts a receipt to the item's cost record in POD, using the item's cost method from

@@ -380,7 +380,7 @@ namespace LorveNia
             }
             if (!this.advy && !this.advx)
             {
-                this.aeom();
+                this.CmdNew_AddProcedure();
                 this.adwh = true;
             }
             bool handlersOn = this.adwi;
@@ -389,7 +389,7 @@ namespace LorveNia
             this.advw.GetAddress(addressIndex, this.advo);
             this.advo.EndEdit();
             this.adwi = handlersOn;
-            this.aeqs();
+            this.calTax2();
         }
 
         /// <summary>
@@ -417,7 +417,7 @@ namespace LorveNia
         /// <summary>The stored version of the order is shown again (after a refused save).</summary>
         private void ShowC1()
         {
-            this.aeps(this.aene.Text);
+            this.LoadDocument(this.aene.Text);
         }
 
         private void dvMaster_PositionChanged(object sender, EventArgs e)

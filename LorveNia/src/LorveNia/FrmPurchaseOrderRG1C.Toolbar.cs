@@ -87,7 +87,7 @@ namespace LorveNia
                     this.adwq = this.BindingContext[this.adzz].Position;
                    
                     CmdAdd_Procedure();
-                    aepr();
+                    StatusBarUpdate();
                     break;
 
                 case LorveNiaEnum.TableMovementText.RecordRestore:
@@ -154,7 +154,7 @@ namespace LorveNia
 
                     // Runs after every delete click, including a cancelled prompt or an empty
                     // list.
-                    aepr();
+                    StatusBarUpdate();
 
                     break;
 
@@ -167,7 +167,7 @@ namespace LorveNia
                         // On the master tab an order is printed only when at least one exists; the
                         // detail tab prints nothing.
                         if (this.adzz.Count > 0)
-                            aere();
+                            ReportCombo_Update();
                     }
                     else if (this.adzu.SelectedIndex == 2)
                     {
@@ -181,7 +181,7 @@ namespace LorveNia
                     if (this.adzu.SelectedIndex == 0)
                     {
                         if (this.adzz.Count > 0)
-                            aere();
+                            ReportCombo_Update();
                     }
                     else if (this.adzu.SelectedIndex == 2)
                     {
@@ -201,7 +201,7 @@ namespace LorveNia
                     {
                         break;
                     }
-                    aesy();
+                    RunReport();
                     break;
 
                 case LorveNiaEnum.TableMovementText.ReportDelete:
@@ -248,7 +248,7 @@ namespace LorveNia
             // screen is restored.
             if (this.adzz.Count != 0)
             {
-                aeto(true);
+                SetDetailEnabled(true);
                 this.adwh = false;
                 this.adwe = true;
                 this.advx = true;
@@ -282,7 +282,7 @@ namespace LorveNia
         private void CmdAdd_Procedure()
         {
             // Editing is enabled before AddNew so the new row's bound controls can be written to.
-            aeto(true);
+            SetDetailEnabled(true);
             // This flag is off for the whole reset and turned back on at the end, so anything that
             // checks it skips work while the form is cleared.
             this.adwg = false;
@@ -320,14 +320,14 @@ namespace LorveNia
             this.aefe.Value = FrmMain.pdDate;
             this.aeco.SelectedTabPageIndex = 0;
  
-            aeto(true);
+            SetDetailEnabled(true);
             
             // Clear Grid
             this.aead.PurchaseDetail.Clear();
             this.aead.InventorySerial.Clear();
             this.aead.InventoryCS.Clear();
                 
-            aept();
+            NewDetail();
             this.adwg = true;
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
         }
@@ -345,7 +345,7 @@ namespace LorveNia
             this.BindingContext[this.adzz].EndCurrentEdit();
             // On a new order the first validation routine can stop the save before any field is
             // changed.
-            if (this.advy && !aeuy())
+            if (this.advy && !fosAfterEnterFind())
             {
                 return;
             }
@@ -420,7 +420,7 @@ namespace LorveNia
 
             // When the first amount is positive, the second routine must pass and the discount
             // total must not be negative.
-            if ((this.adxb > 0) && (aetf() == false | this.adww < 0))
+            if ((this.adxb > 0) && (VerifyBankDetail() == false | this.adww < 0))
             {
                 Message = FrmMain.GetWord(bv.axad(63593));
                 this.adsy.SetError(this.aekq, Message);
@@ -473,26 +473,26 @@ namespace LorveNia
                 return;
             }
 
-            if (!aerd())
+            if (!CheckDetailCount())
             {
                 this.adwg = true;
                 return;
             }
 
-            if (!aesk())
+            if (!VerifyDetailDataBeforeSave())
             {
                 this.adwg = true;
                 return;
             }
 
-            if (!aesm())
+            if (!VerifyBeforeSave())
             {
                 this.adwg = true;
                 return;
             }
 
             // Totals are worked out again here so the check below sees current figures.
-            aeqs();
+            calTax2();
 
             // A total of zero or less is refused.
             if (this.adww <= 0)
@@ -548,7 +548,7 @@ namespace LorveNia
 
             this.adzz[BindingPosition].EndEdit();
             // Totals are worked out again after the computed fields are written back into the row.
-            aeqs();
+            calTax2();
 
             FrmMain.StringDateOnly(this.aefm.Value);
             this.adyf = this.aene.Text;
@@ -562,7 +562,7 @@ namespace LorveNia
 
             if (this.adxl != 1.000)
             {
-                aeqt();
+                calMoney();
             }
 
             // Time stamping,
@@ -589,21 +589,21 @@ namespace LorveNia
             }
             else
             {
-                aeoq();
+                SaveHeader();
             }
 
             // Each step is tried only while the flag is still true; the first failure skips every
             // step after it.
             if (this.adwf)
             {
-                aeou();
+                SaveProductGroups();
                 if (this.adwf)
                 {
                     SavePurchaseExtras();
                 }
                 if (this.adwf)
                 {
-                    aeos();
+                    SaveSchedule();
                 }
 
                 if (this.aefk.Checked)
@@ -619,9 +619,9 @@ namespace LorveNia
                         this.aefj.Text = this.aefj.Text + bv.axad(63511) + this.aefn.Text;
                     }
 
-                    aeot();
-                    aesl();
-                    aeor(true);
+                    UpdateLocations();
+                    SaveTrxCashJournal();
+                    SaveDetail(true);
                     if (this.adwf)
                     {
                         UpdateSourceLines();
@@ -660,13 +660,13 @@ namespace LorveNia
 
                         if (this.adxb > 0 & this.adwf)
                         {
-                            aetg();
+                            SaveBankDetail();
                         }
                     }
                 }
                 else
                 {
-                    aeor(false);
+                    SaveDetail(false);
                 }
             }
 
@@ -730,10 +730,10 @@ namespace LorveNia
 
                 catch { }
 
-                aept();
+                NewDetail();
                 this.adxt = "";
 
-                aeto(false);
+                SetDetailEnabled(false);
                 this.aefk.Checked = false;
             }
             else if (Inserting)
