@@ -122,7 +122,7 @@ namespace LorveNia
 
             if (abky == false & abkz == false)
             {
-                acfx();
+                RefreshBoundManager();
             }
 
             // abli is false while GetAddress fills the current row and the edit is committed.
@@ -136,7 +136,7 @@ namespace LorveNia
 
             abli = true;
 
-            ackm();
+            FormatAmounts();
         }
         #endregion
 
@@ -170,7 +170,7 @@ namespace LorveNia
 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 
-            ache();
+            UpdateRecordCountStatus();
         }
 
         private void LoadLastPrice(string itemNumber)
@@ -223,7 +223,7 @@ namespace LorveNia
 
             if (abkz == false & abky == false)
             {
-                acfx();
+                RefreshBoundManager();
             }
 
             abli = true;
@@ -261,7 +261,7 @@ namespace LorveNia
         {
             if (abky == false & ablj == true)
             {
-                acfx();
+                RefreshBoundManager();
                 abli = true;
             }
 
@@ -299,7 +299,7 @@ namespace LorveNia
         {
             abme = 3;
 
-            acgu(LorveNiaEnum.RefreshToolbarText.EditButton);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.EditButton);
 
             abtt.BringToFront();
 
@@ -756,7 +756,7 @@ namespace LorveNia
 
                         if (!abkz && !abky)
                         {
-                            acfx();
+                            RefreshBoundManager();
                         }
                     }
                 }
@@ -815,7 +815,7 @@ namespace LorveNia
 
                         if (!abky)
                         {
-                            acfx();
+                            RefreshBoundManager();
                         }
                     }
                 }
@@ -1071,7 +1071,7 @@ namespace LorveNia
 
             if (!abkz && !abky)
             {
-                acfx();
+                RefreshBoundManager();
                 abli = true;
             }
 

@@ -870,11 +870,11 @@ namespace LorveNia
 
         private void aciy(object sender, System.EventArgs e)
         {
-            // acfx runs only when abkz and abky are both false and ablj is true; abli is set after
+            // RefreshBoundManager runs only when abkz and abky are both false and ablj is true; abli is set after
             // it.
             if (!this.abkz && !this.abky && ablj)
             {
-                acfx();
+                RefreshBoundManager();
                 this.abli = true;
             }
         }
@@ -909,10 +909,10 @@ namespace LorveNia
 
         private void acja(object sender, System.EventArgs e)
         {
-            // ackq is called only when abqh has rows.
+            // LoadAddress is called only when abqh has rows.
             if (abqh.Count > 0)
             {
-                ackq(abtc.SelectedIndex);
+                LoadAddress(abtc.SelectedIndex);
             }
         }
 
@@ -1008,7 +1008,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    acje(false);
+                    FillPurchaseOrderReport(false);
                 }
 
                 abhp.DataSource = abub;
@@ -1017,7 +1017,7 @@ namespace LorveNia
             else if ((abhp.Tag.ToString() == bv.axad(85029)
                   | abhp.Tag.ToString() == bv.axad(85200)))
             {
-                acje(true);
+                FillPurchaseOrderReport(true);
                 abhp.DataSource = abub;
                 abhp.DataMember = bv.axad(112001);
             }
@@ -1029,12 +1029,12 @@ namespace LorveNia
             }
             else if ((abhp.Tag.ToString() == bv.axad(85233)))
             {
-                acjd(true);
+                GetPurchaseOrderPrint(true);
                 abhp.DataSource = absb;
             }
             else
             {
-                acjd(false);
+                GetPurchaseOrderPrint(false);
                 abhp.DataSource = absb;
             }
 

@@ -65,7 +65,7 @@ namespace LorveNia
                         }
                         if (!(abkz || abky))
                         {
-                            acfx();
+                            RefreshBoundManager();
                         }
                     }
                 }
@@ -119,7 +119,7 @@ namespace LorveNia
                     }
                     catch (System.Exception ex)
                     {
-                        ackr(ex.Message);
+                        RollbackTransaction(ex.Message);
                     }
                     // Each later step runs only while ablg is still true, so once ablg is cleared
                     // the remaining deletes, the commit and the header cleanup below are skipped.
@@ -132,7 +132,7 @@ namespace LorveNia
                     }
                     catch (System.Exception ex)
                     {
-                        ackr(ex.Message);
+                        RollbackTransaction(ex.Message);
                     }
                     try
                     {
@@ -143,7 +143,7 @@ namespace LorveNia
                     }
                     catch (System.Exception ex)
                     {
-                        ackr(ex.Message);
+                        RollbackTransaction(ex.Message);
                     }
                     try
                     {
@@ -157,7 +157,7 @@ namespace LorveNia
                     }
                     catch (System.Exception ex)
                     {
-                        ackr(ex.Message);
+                        RollbackTransaction(ex.Message);
                     }
                     if (ablg)
                     {
@@ -167,7 +167,7 @@ namespace LorveNia
                         }
                         catch (System.Exception ex)
                         {
-                            ackr(ex.Message);
+                            RollbackTransaction(ex.Message);
                         }
                     }
                     // The connection is closed whether or not the commit ran.
@@ -216,7 +216,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Removes the focused serial row from absq and selects the first remaining row. acfx runs
+        /// Removes the focused serial row from absq and selects the first remaining row. RefreshBoundManager runs
         /// only when neither abkz nor abky is set. Both flags are false during the removal and true
         /// afterwards.
         /// </summary>
@@ -234,7 +234,7 @@ namespace LorveNia
             }
             if (!(abkz || abky))
             {
-                acfx();
+                RefreshBoundManager();
             }
             abli = true;
             ablf = true;
@@ -257,7 +257,7 @@ namespace LorveNia
             }
             if (!(abkz || abky))
             {
-                acfx();
+                RefreshBoundManager();
             }
             abli = true;
             ablf = true;
@@ -339,7 +339,7 @@ namespace LorveNia
             ablk = false;
             abll = false;
             ablh = true;
-            ackm();
+            FormatAmounts();
             RefreshToolbar(abkm);
             if (abmb == 2)
             {
@@ -373,7 +373,7 @@ namespace LorveNia
 
         /// <summary>
         /// Runs only when abli is set and abkp has lines. With abkz or abky set the user chooses:
-        /// No restores the record, any other answer calls acfz. Without them the record is restored
+        /// No restores the record, any other answer calls SaveData. Without them the record is restored
         /// at once. ablf and ablh are always reset at the end.
         /// </summary>
         private void ConfirmPendingChanges()
@@ -392,7 +392,7 @@ namespace LorveNia
                         }
                         else
                         {
-                            acfz();
+                            SaveData();
                         }
                     }
                     else
@@ -591,7 +591,7 @@ namespace LorveNia
                     {
                         RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     }
-                    ackm();
+                    FormatAmounts();
                     break;
                 case "ackk":
                     // LoadItems runs only while abta is empty.

@@ -261,7 +261,7 @@ namespace LorveNia
             }
             if (flag == "1")
             {
-                ackx();
+                ShowConvertDetail();
                 return;
             }
             // จำนวนเงิน
@@ -495,11 +495,11 @@ namespace LorveNia
         void OnAccountTypeChanged(object sender, System.EventArgs e)
         {
             UpdateAccountControls();
-            // Controls are refreshed first; acfx and abli follow only when neither abkz nor abky
+            // Controls are refreshed first; RefreshBoundManager and abli follow only when neither abkz nor abky
             // is set and ablj is.
             if (!(abkz | abky) && ablj)
             {
-                acfx();
+                RefreshBoundManager();
                 abli = true;
             }
         }
@@ -646,9 +646,9 @@ namespace LorveNia
                 }
                 catch (System.Exception ex)
                 {
-                    // The error goes to ackr and is not rethrown, so the line command below still
+                    // The error goes to RollbackTransaction and is not rethrown, so the line command below still
                     // runs after a header failure.
-                    ackr(ex.Message);
+                    RollbackTransaction(ex.Message);
                 }
             }
             abjt.Transaction = FrmMain.pTransaction;
@@ -670,7 +670,7 @@ namespace LorveNia
             }
             catch (System.Exception ex)
             {
-                ackr(ex.Message);
+                RollbackTransaction(ex.Message);
             }
         }
 
@@ -686,12 +686,12 @@ namespace LorveNia
                 }
                 else
                 {
-                    acfx();
+                    RefreshBoundManager();
                     abli = true;
                 }
             }
             // Closing the editor and updating the row push the cell value into the bound row even
-            // when the flags above skip acfx.
+            // when the flags above skip RefreshBoundManager.
             abvq.CloseEditor();
             abvq.UpdateCurrentRow();
         }
@@ -723,7 +723,7 @@ namespace LorveNia
             // abnf before the popup opens.
             string searchText = acco.Text;
             acco.Text = abnf;
-            acgt();
+            ConfirmPendingChanges();
             abkv.ek.Text = "";
             FrmMain.PopupDataGridShow(abkv.eg, abkw, acco, searchText, "cust_code", "cust_name_1");
         }

@@ -301,7 +301,7 @@ namespace LorveNia
             Cursor.Current = Cursors.Default;
             // The previous entry is selected again by its exact text after the item reload.
             abuf.SelectedIndex = abuf.FindStringExact(s);
-            this.ache();
+            this.UpdateRecordCountStatus();
         }
 
         private void aclz(System.Object sender, System.EventArgs e)
@@ -319,7 +319,7 @@ namespace LorveNia
                 abta.RowFilter = "fStockOnHand>0";
                 abug.Text = FrmMain.GetWord("Show All");
             }
-            this.ache();
+            this.UpdateRecordCountStatus();
         }
 
         private void acma()

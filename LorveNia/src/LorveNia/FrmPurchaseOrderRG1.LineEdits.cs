@@ -214,13 +214,13 @@ namespace LorveNia
                 this.abwo.Focus();
                 this.abwo.FocusedColumn = this.abws;
             }
-            // Totals are recalculated through acfx only outside the abkz and abky modes. abli is
+            // Totals are recalculated through RefreshBoundManager only outside the abkz and abky modes. abli is
             // raised at the same time.
             if (this.abkz || this.abky)
             {
                 return;
             }
-            this.acfx();
+            this.RefreshBoundManager();
             this.abli = true;
         }
 
@@ -270,7 +270,7 @@ namespace LorveNia
         {
             if (!this.abkz && !this.abky)
             {
-                this.acfx();
+                this.RefreshBoundManager();
                 this.abli = true;
             }
         }
@@ -288,7 +288,7 @@ namespace LorveNia
         {
             if (!this.abkz && !this.abky)
             {
-                this.acfx();
+                this.RefreshBoundManager();
                 this.abli = true;
             }
             this.ablc = true;
@@ -308,7 +308,7 @@ namespace LorveNia
                         this.LoadItems();
                     }
                     this.abpv.SelectedIndex = 2;
-                    this.acgu(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     this.BindingContext[this.abta].Position = this.abta.Find(str);
                 }
             }
@@ -334,7 +334,7 @@ namespace LorveNia
         {
             if (!this.abkz && !this.abky)
             {
-                this.acfx();
+                this.RefreshBoundManager();
                 this.abli = true;
             }
             this.abld = true;
@@ -459,13 +459,13 @@ namespace LorveNia
 
         private void acnb(object sender, EventArgs e)
         {
-            // The handler acts only after a key or selection raised ablu. acfx may run first, so
+            // The handler acts only after a key or selection raised ablu. RefreshBoundManager may run first, so
             // ablu is checked again before the item is applied.
             if (this.ablu)
             {
                 if (!this.abkz && !this.abky)
                 {
-                    this.acfx();
+                    this.RefreshBoundManager();
                 }
                 if (this.ablu)
                 {
@@ -520,7 +520,7 @@ namespace LorveNia
                     SendKeys.Send("{TAB}");
                     if (!this.abkz && !this.abky)
                     {
-                        this.acfx();
+                        this.RefreshBoundManager();
                     }
                 }
                 this.ablv = false;

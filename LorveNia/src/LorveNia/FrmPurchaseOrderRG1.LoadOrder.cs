@@ -19,14 +19,14 @@ namespace LorveNia
         /// <summary>
         /// Loads the header at the current abqh position and the lines of orderNo. It recalculates
         /// line amounts and refreshes dependent data. With no current header (position -1) nothing
-        /// is loaded, but abse is re-enabled and ackm still runs.
+        /// is loaded, but abse is re-enabled and FormatAmounts still runs.
         /// </summary>
         private void LoadCurrentOrder(string orderNo)
         {
             Cursor waitCursor;
             waitCursor = Cursors.WaitCursor;
             Cursor.Current = waitCursor;
-            // The edit-tracking flags are cleared first. achx only calls acfx when ablj is true,
+            // The edit-tracking flags are cleared first. achx only calls RefreshBoundManager when ablj is true,
             // so values set during the load are not treated as a pending edit.
             ablj = false;
             abll = false;
@@ -308,7 +308,7 @@ namespace LorveNia
             }
 
             abse.Enabled = true;
-            ackm();
+            FormatAmounts();
             // acey is shown only when CheckAttached reports an attachment for this order.
             acey.Visible = abkx.CheckAttached(orderNo, Crypto.axad(96524));
             Cursor.Current = Cursors.Default;
@@ -525,7 +525,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        acki(currency);
+                        SetExchangeRate(currency);
                     }
 
                     rateIndex = abqm.Find(((string)(abqi[i][Crypto.axad(64448)])));
@@ -998,11 +998,11 @@ namespace LorveNia
                 if ((abky != true))
                 {
                     // Any key other than Enter (13) or Escape (27), typed while neither mode is
-                    // on, starts an edit through acfx and sets abli.
+                    // on, starts an edit through RefreshBoundManager and sets abli.
                     if (((e.KeyChar != 13)
                                 & (e.KeyChar != 27)))
                     {
-                        acfx();
+                        RefreshBoundManager();
                         abli = true;
                     }
 
@@ -1032,7 +1032,7 @@ namespace LorveNia
                         if ((abky != true))
                         {
                             // continue here exits the do-while(false) block, so Enter and Escape
-                            // never reach acfx.
+                            // never reach RefreshBoundManager.
                             if ((e.KeyChar == 13))
                             {
                                 continue;
@@ -1043,7 +1043,7 @@ namespace LorveNia
                                 continue;
                             }
 
-                            acfx();
+                            RefreshBoundManager();
                             abli = true;
                         }
 
@@ -1075,7 +1075,7 @@ namespace LorveNia
                                 continue;
                             }
 
-                            acfx();
+                            RefreshBoundManager();
                             abli = true;
                         }
 
@@ -1107,7 +1107,7 @@ namespace LorveNia
                                 continue;
                             }
 
-                            acfx();
+                            RefreshBoundManager();
                             abli = true;
                         }
 
@@ -1132,7 +1132,7 @@ namespace LorveNia
             if (((canDelete == true)
                         & (e.KeyCode == Keys.Delete)))
             {
-                acfx();
+                RefreshBoundManager();
                 abli = true;
                 return;
             }
@@ -1183,7 +1183,7 @@ namespace LorveNia
                                 continue;
                             }
 
-                            acfx();
+                            RefreshBoundManager();
                             abli = true;
                         }
 
@@ -1204,7 +1204,7 @@ namespace LorveNia
                 System.Windows.Forms.SendKeys.Send(Crypto.axad(64415));
             }
 
-            // Any key marks the field as touched. achx on leaving only calls acfx when this flag
+            // Any key marks the field as touched. achx on leaving only calls RefreshBoundManager when this flag
             // is set.
             ablj = true;
         }
@@ -1222,7 +1222,7 @@ namespace LorveNia
             if (((canUpdate == true)
                         && (ablj == true)))
             {
-                acfx();
+                RefreshBoundManager();
                 abli = true;
             }
 
@@ -1251,7 +1251,7 @@ namespace LorveNia
             if (((canUpdate == true)
                         && (ablk == true)))
             {
-                acfx();
+                RefreshBoundManager();
                 abli = true;
             }
 
@@ -1287,7 +1287,7 @@ namespace LorveNia
                     {
                         if ((abky != true))
                         {
-                            acfx();
+                            RefreshBoundManager();
                             abli = true;
                         }
 

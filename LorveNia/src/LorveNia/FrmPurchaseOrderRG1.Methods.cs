@@ -101,54 +101,12 @@ namespace LorveNia
         private int bookPeriod => abmf;
         private double sTaxRate;
 
-        // Short names the pieces call for their word-named methods. The short names follow the declaration
-        // order of the original class, piece by piece (Toolbar: acfw to acfz; HeaderDetail: acga to acgc; SaveLines,
-        // SaveVoucher: SaveTransactionRows to RemoveTransactionRow; DeleteRestore: acgo to ache; LoadOrder: LoadCurrentOrder to acic; Receipt: acid to BookReceipt;
-        // CostAllocation: acis to acjc; Print: acjd, acje; Serials: FillMultiOrderReport to CheckSerialQuantities; StockCost: acju to acka; Ledger: ackb
-        // to ackm; ConvertDetail: ackn to aclp; ItemLoad: aclq to acmj; LineEdits: FillLineFromItem to acnm; Discounts: acnn to
-        // acop; NumberDrop: acoq to acpk), each run ending where the next piece's first name begins.
-        private void acfz() { SaveData(); }
-        private void acgo() { DeleteRecord(); }
-        private void acgp() { DeleteSerialRow(); }
-        private void acgq() { DeleteSubDetailRow(); }
-        private void acgr() { RestoreRecord(); }
-        private void acgs() { CancelEditing(); }
-        private void acgt() { ConfirmPendingChanges(); }
-        private void acjz(double quantity, double cost, double price, string itemCode) { UpdateItemCost(quantity, cost, price, itemCode); }
-        private void acka(double quantity, double cost, string warehouse, string itemCode) { UpdateItemStock(quantity, cost, warehouse, itemCode); }
-        private void acjd(bool e) { GetPurchaseOrderPrint(e); }
-        private void acje(bool e) { FillPurchaseOrderReport(e); }
-        private void acgu(LorveNiaEnum.RefreshToolbarText value) { RefreshToolbar(value); }
-
-        /// <summary>A failed posting step (the .Ledger piece's word name for ackr): the save is rolled back.</summary>
+        /// <summary>A failed posting step (the .Ledger piece's word name for RollbackTransaction): the save is rolled back.</summary>
         private void ShowError(string message) { RollbackTransaction(message); }
-        private void ackr(string message) { RollbackTransaction(message); }
     
         // Names the pieces call under another spelling, joined to the pieces' methods.
         /// <summary>Outside add and edit, a change to a field begins the edit of the current order.</summary>
-        private void acfx() { RefreshBoundManager(); }
-        private void ache() { UpdateRecordCountStatus(); }
-        private void ackm() { FormatAmounts(); }
         private void CalculateTotals() { acio(); }
-        private void ackq(int addressIndex) { LoadAddress(addressIndex); }
-        private void acjw() { RemoveSerialRow(); }
-        private bool acoe() { return ValidateAccount(); }
-        private bool ackn() { return ValidateItems(); }
-        private bool acjx() { return ValidateSerialQuantities(); }
-        private bool acla() { return ValidateConvertQuantity(); }
-        private bool aclc() { return ValidateVendorReference(); }
-        private void acjy() { RecalculateLineAmounts(); }
-        private void acga() { CopyHeader(); }
-        private void acgb() { UpdateHeader(); }
-        private void acgc() { InsertDetail(); }
-        private void aclb() { SaveConvertDetail(); }
-        private void acof(string documentNumber) { SaveAccountEntry(documentNumber); }
-        private void ackb() { SaveGLEntries(); }
-        private void ackd(double amount, string key) { UpdateProductBook(amount, key); }
-        private void acke() { UpdateWastageBooks(); }
-        private void ackc() { SaveWastageGLEntries(); }
-        private void ackx() { ShowConvertDetail(); }
-        private void acki(string currency) { SetExchangeRate(currency); }
         private void Follow_Controls() { HideQuotationFields(); }
         private void UpdateDepo() { SumBankDetail(); }
         private void ShowDetail() { AddNewRecord(); }
@@ -173,7 +131,7 @@ namespace LorveNia
         /// <summary>A stale update (another user saved the order) closes the form after the rollback.</summary>
         private void CloseForm() { Close(); }
         private void LoadSelectedOrder() { RebuildFromSupplier(); }
-        private void RefreshView() { ache(); }
+        private void RefreshView() { UpdateRecordCountStatus(); }
         /// <summary>The current order moved: its lines are loaded, outside add mode.</summary>
         private void POSummaryTable_Position_Changed(object sender, System.EventArgs e) { if (!abkz && ablh) RebuildFromSupplier(); }
         private void popUpDataGridUM1_KeyDown(object sender, KeyEventArgs e) { UnitPopup_KeyDown(sender, e); }

@@ -52,7 +52,7 @@ namespace LorveNia {
 					this.FillSupplierAddresses();
 					this.acma();
 				} else {
-					this.ackq (0);
+					this.LoadAddress (0);
 				}
 				this.ablr = false;
 				this.able = true;
@@ -110,7 +110,7 @@ namespace LorveNia {
 			acco.Text = abnf;
 			if (iRwPs != this.BindingContext[abqh].Position) {
 				if (iRwPs != -1) {
-					acgt ();
+					ConfirmPendingChanges ();
 					this.BindingContext[abqh].Position = iRwPs;
 				}
 			}
@@ -136,7 +136,7 @@ namespace LorveNia {
 				return;
 			}
 			if (!this.abkz && !this.abky) {
-				this.acfx();
+				this.RefreshBoundManager();
 			}
 			// abli is false only while supplier fields are copied.
 			abli = false;
@@ -155,7 +155,7 @@ namespace LorveNia {
 		{
 			FrmMain.GridControlDragDrop(sender, e, abvq, bv.axad(33650));
 			if (!abkz && !abky) {
-				this.acfx();
+				this.RefreshBoundManager();
 			}
 		}
 		private void acow(object sender, System.Windows.Forms.DragEventArgs e)
@@ -197,7 +197,7 @@ namespace LorveNia {
 		{
 			FrmMain.GridViewInsertItem(this.abvq, acfj, abkp.Table, bv.axad(33650));
 			if (!this.abkz && !this.abky) {
-				this.acfx();
+				this.RefreshBoundManager();
 			}
 		}
 		private void acpa(object sender, System.EventArgs e)
@@ -213,7 +213,7 @@ namespace LorveNia {
 			}
 			this.acpc(acck.Text);
 			if (!this.abkz && !this.abky) {
-				this.acfx();
+				this.RefreshBoundManager();
 				this.abli = true;
 			}
 		}
@@ -296,7 +296,7 @@ namespace LorveNia {
 			prcDate2 = prcDate2.AddDays(1);
 			abhu.Parameters[bv.axad(17551)].Value = prcDate1;
 			abhu.Parameters[bv.axad(17541)].Value = prcDate2;
-			// Errors from clearing or loading are swallowed. The table may stay empty and ache
+			// Errors from clearing or loading are swallowed. The table may stay empty and UpdateRecordCountStatus
 			// still runs.
 			try {
 				abub.PurchaseDetail.Clear();
@@ -310,7 +310,7 @@ namespace LorveNia {
 			} catch {
 			}
 			FrmMain.ConnectionDb.Close();
-			ache();
+			UpdateRecordCountStatus();
 		}
 		private void acpg(object sender, System.EventArgs e)
 		{
@@ -348,7 +348,7 @@ namespace LorveNia {
 			// AddNew appends at the end, so a greater position means at least one row was added.
 			if (iNewRw > prcCur) {
 				if (!this.abkz && !this.abky) {
-					this.acfx ();
+					this.RefreshBoundManager ();
 				}
 			}
 			FrmMain.ConnectionStd.Close();
@@ -417,27 +417,27 @@ namespace LorveNia {
 			abie.Transaction = FrmMain.pTransaction;
 			SQLcommand1.Transaction = FrmMain.pTransaction;
 			SQLcommand2.Transaction = FrmMain.pTransaction;
-			this.acgb();
-			this.acgc();
+			this.UpdateHeader();
+			this.InsertDetail();
 			try {
 				if (this.ablg) {
 					SQLcommand1.ExecuteNonQuery();
 				}
 			} catch (Exception ex) {
-				this.ackr(ex.Message);
+				this.RollbackTransaction(ex.Message);
 			}
 			try {
 				if (this.ablg) {
 					SQLcommand2.ExecuteNonQuery();
 				}
 			} catch (Exception ex) {
-				this.ackr(ex.Message);
+				this.RollbackTransaction(ex.Message);
 			}
 			if (this.ablg) {
 				try {
 					FrmMain.pTransaction.Commit();
 				} catch (Exception ex) {
-					this.ackr(ex.Message);
+					this.RollbackTransaction(ex.Message);
 				}
 			}
 			FrmMain.ConnectionStd.Close();

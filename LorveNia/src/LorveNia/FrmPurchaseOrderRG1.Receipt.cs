@@ -29,14 +29,14 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Totals are recomputed only once a key or mouse press has set abll, and acfx runs only
+        /// Totals are recomputed only once a key or mouse press has set abll, and RefreshBoundManager runs only
         /// when neither abkz nor abky is set.
         /// </summary>
         private void acif(object sender, EventArgs e)
         {
             if (!this.abkz && !this.abky && this.abll)
             {
-                this.acfx();
+                this.RefreshBoundManager();
             }
             if (this.abll)
             {
@@ -49,7 +49,7 @@ namespace LorveNia
         {
             if (!this.abkz && !this.abky && this.abll)
             {
-                this.acfx();
+                this.RefreshBoundManager();
             }
             this.abli = true;
             if (this.abll)

@@ -67,9 +67,9 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    // A failed row is passed to ackr and the loop moves on to the next row.
+                    // A failed row is passed to RollbackTransaction and the loop moves on to the next row.
                     // Nothing here stops the later passes or undoes earlier writes.
-                    ackr(exception.Message);
+                    RollbackTransaction(exception.Message);
                 }
             }
             abto.RowStateFilter = DataViewRowState.Added;
@@ -112,7 +112,7 @@ namespace LorveNia
                 }
                 catch (Exception exception1)
                 {
-                    ackr(exception1.Message);
+                    RollbackTransaction(exception1.Message);
                 }
             }
             abto.RowStateFilter = DataViewRowState.ModifiedCurrent;
@@ -157,7 +157,7 @@ namespace LorveNia
                 }
                 catch (Exception exception2)
                 {
-                    ackr(exception2.Message);
+                    RollbackTransaction(exception2.Message);
                 }
             }
             // Restores the unfiltered view for the rest of the form.
@@ -191,7 +191,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    ackr(exception.Message);
+                    RollbackTransaction(exception.Message);
                 }
             }
 
@@ -287,7 +287,7 @@ namespace LorveNia
                 }
                 catch (Exception exception1)
                 {
-                    ackr(exception1.Message);
+                    RollbackTransaction(exception1.Message);
                 }
             }
             abkp.RowStateFilter = DataViewRowState.ModifiedCurrent;
@@ -360,7 +360,7 @@ namespace LorveNia
                 }
                 catch (Exception exception2)
                 {
-                    ackr(exception2.Message);
+                    RollbackTransaction(exception2.Message);
                 }
             }
             // CurrentRows includes unchanged rows, so this command runs for every row that has not
@@ -385,14 +385,14 @@ namespace LorveNia
                 }
                 catch (Exception exception3)
                 {
-                    ackr(exception3.Message);
+                    RollbackTransaction(exception3.Message);
                 }
             }
         }
 
         /// <summary>
         /// Works out stock and cost movements for the abkp rows that match the row filter. Each
-        /// row's quantity and cost are passed to acjz and acka, after any unit conversion.
+        /// row's quantity and cost are passed to UpdateItemCost and UpdateItemStock, after any unit conversion.
         /// </summary>
         private void PostStockMovements()
         {
@@ -454,9 +454,9 @@ namespace LorveNia
                     itemCode = abkp[i][bv.axad(4542)].ToString();
                     if (string.IsNullOrEmpty(itemCode))
                     {
-                        // A row with an empty item code is reported through ackr but is not
+                        // A row with an empty item code is reported through RollbackTransaction but is not
                         // skipped.
-                        ackr(string.Concat(FrmMain.GetWord(bv.axad(85301)), bv.axad(85091), abvu.Caption, bv.axad(4589), quantity.ToString()));
+                        RollbackTransaction(string.Concat(FrmMain.GetWord(bv.axad(85301)), bv.axad(85091), abvu.Caption, bv.axad(4589), quantity.ToString()));
                     }
                     // The cast expects this column to hold a bool.
                     if ((bool)abkp[i][bv.axad(53722)])
@@ -480,15 +480,15 @@ namespace LorveNia
                     {
                         if (ablg)
                         {
-                            acjz(quantity, 0, unitCost, itemCode);
+                            UpdateItemCost(quantity, 0, unitCost, itemCode);
                         }
-                        // ablg is read again after acjz, so acka runs only if ablg is still set at
+                        // ablg is read again after UpdateItemCost, so UpdateItemStock runs only if ablg is still set at
                         // this point.
                         if (!ablg)
                         {
                             continue;
                         }
-                        acka(quantity, 0, location, itemCode);
+                        UpdateItemStock(quantity, 0, location, itemCode);
                     }
                     else
                     {
@@ -513,13 +513,13 @@ namespace LorveNia
                         {
                             if (ablg)
                             {
-                                acjz(quantity, otherQuantity, unitCost, itemCode);
+                                UpdateItemCost(quantity, otherQuantity, unitCost, itemCode);
                             }
                             if (!ablg)
                             {
                                 continue;
                             }
-                            acka(quantity, otherQuantity, location, itemCode);
+                            UpdateItemStock(quantity, otherQuantity, location, itemCode);
                         }
                         else
                         {
@@ -531,18 +531,18 @@ namespace LorveNia
                             {
                                 if (unitCost != 0 && otherQuantity != 0)
                                 {
-                                    acjz(otherQuantity, quantity, Math.Round(unitCost * quantity / otherQuantity, FrmMain.piDecimalC), itemCode);
+                                    UpdateItemCost(otherQuantity, quantity, Math.Round(unitCost * quantity / otherQuantity, FrmMain.piDecimalC), itemCode);
                                 }
                                 else
                                 {
-                                    acjz(otherQuantity, quantity, 0, itemCode);
+                                    UpdateItemCost(otherQuantity, quantity, 0, itemCode);
                                 }
                             }
                             if (!ablg)
                             {
                                 continue;
                             }
-                            acka(otherQuantity, quantity, location, itemCode);
+                            UpdateItemStock(otherQuantity, quantity, location, itemCode);
                         }
                     }
                 }
@@ -596,7 +596,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    ackr(exception.Message);
+                    RollbackTransaction(exception.Message);
                 }
             }
             absq.RowStateFilter = DataViewRowState.Added;
@@ -632,7 +632,7 @@ namespace LorveNia
                 }
                 catch (Exception exception1)
                 {
-                    ackr(exception1.Message);
+                    RollbackTransaction(exception1.Message);
                 }
             }
             absq.RowStateFilter = DataViewRowState.ModifiedCurrent;
@@ -671,7 +671,7 @@ namespace LorveNia
                 }
                 catch (Exception exception2)
                 {
-                    ackr(exception2.Message);
+                    RollbackTransaction(exception2.Message);
                 }
             }
             // Restores the normal view of absq.

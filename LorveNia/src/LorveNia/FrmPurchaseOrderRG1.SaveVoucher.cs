@@ -71,7 +71,7 @@ namespace LorveNia
             try
             {
                 // When ablg is false, every parameter is still filled but nothing is sent. A
-                // failing command only passes its message to ackr, and the method returns
+                // failing command only passes its message to RollbackTransaction, and the method returns
                 // normally.
                 if (this.ablg)
                 {
@@ -80,7 +80,7 @@ namespace LorveNia
             }
             catch (Exception exception)
             {
-                this.ackr(exception.Message);
+                this.RollbackTransaction(exception.Message);
             }
         }
 
@@ -201,7 +201,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    this.ackr(exception.Message);
+                    this.RollbackTransaction(exception.Message);
                 }
                 row++;
             }
@@ -341,7 +341,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    this.ackr(exception.Message);
+                    this.RollbackTransaction(exception.Message);
                 }
             }
         }
@@ -372,7 +372,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    this.ackr(exception.Message);
+                    this.RollbackTransaction(exception.Message);
                 }
                 index++;
             }
@@ -407,10 +407,10 @@ namespace LorveNia
             {
                 this.abtq.Text = "";
             }
-            // acfx runs only when both abkz and abky are false.
+            // RefreshBoundManager runs only when both abkz and abky are false.
             if (!this.abkz && !this.abky)
             {
-                this.acfx();
+                this.RefreshBoundManager();
             }
             this.abli = true;
             this.ablf = true;
@@ -459,7 +459,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    this.ackr(exception.Message);
+                    this.RollbackTransaction(exception.Message);
                 }
             }
             this.acap.RowStateFilter = DataViewRowState.Added;
@@ -492,7 +492,7 @@ namespace LorveNia
                 }
                 catch (Exception exception2)
                 {
-                    this.ackr(exception2.Message);
+                    this.RollbackTransaction(exception2.Message);
                 }
             }
             // This includes the rows edited in the first loop, as well as rows the user changed.
@@ -523,7 +523,7 @@ namespace LorveNia
                 }
                 catch (Exception exception3)
                 {
-                    this.ackr(exception3.Message);
+                    this.RollbackTransaction(exception3.Message);
                 }
             }
             // With modify set, rows with no pending change are also sent through abke, so every
@@ -556,7 +556,7 @@ namespace LorveNia
                     }
                     catch (Exception exception4)
                     {
-                        this.ackr(exception4.Message);
+                        this.RollbackTransaction(exception4.Message);
                     }
                 }
             }
@@ -594,7 +594,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    this.ackr(exception.Message);
+                    this.RollbackTransaction(exception.Message);
                 }
             }
             this.abtv.RowStateFilter = DataViewRowState.Added;
@@ -623,7 +623,7 @@ namespace LorveNia
                 }
                 catch (Exception exception2)
                 {
-                    this.ackr(exception2.Message);
+                    this.RollbackTransaction(exception2.Message);
                 }
             }
             this.abtv.RowStateFilter = DataViewRowState.ModifiedCurrent;
@@ -653,7 +653,7 @@ namespace LorveNia
                 }
                 catch (Exception exception3)
                 {
-                    this.ackr(exception3.Message);
+                    this.RollbackTransaction(exception3.Message);
                 }
             }
             // Unlike in acgh, this pass does not depend on modify: every unchanged row is always
@@ -685,7 +685,7 @@ namespace LorveNia
                 }
                 catch (Exception exception4)
                 {
-                    this.ackr(exception4.Message);
+                    this.RollbackTransaction(exception4.Message);
                 }
             }
             this.abtv.RowStateFilter = DataViewRowState.CurrentRows;

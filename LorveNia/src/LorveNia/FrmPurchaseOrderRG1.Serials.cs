@@ -414,7 +414,7 @@ namespace LorveNia
             abme = 2;
             AccPanel lpanelsFind = abpz;
 
-            acgu(LorveNiaEnum.RefreshToolbarText.Restore);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.Restore);
 
             lpanelsFind.BringToFront();
 
@@ -640,7 +640,7 @@ namespace LorveNia
 
             if (!(abkz | abky))
             {
-                acfx();
+                RefreshBoundManager();
 
                 abli = true;
             }
@@ -687,11 +687,11 @@ namespace LorveNia
 
             if (abkz | abky)
             {
-                acgu(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
             else
             {
-                acgu(abkm);
+                RefreshToolbar(abkm);
             }
 
             abme = 0;
@@ -730,7 +730,7 @@ namespace LorveNia
         {
             abme = 4;
             AccPanel lpanelsFind = acag;
-            acgu(LorveNiaEnum.RefreshToolbarText.Restore);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.Restore);
             lpanelsFind.BringToFront();
 
             abmv = (double)abkp[this.BindingContext[abkp].Position]["Standard_Cost"];

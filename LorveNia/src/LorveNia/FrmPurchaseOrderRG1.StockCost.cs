@@ -127,7 +127,7 @@ namespace LorveNia
 
             if (!abkz && !abky)
             {
-                acfx();
+                RefreshBoundManager();
                 abli = true;
             }
 
@@ -160,7 +160,7 @@ namespace LorveNia
 
             if (!abkz && !abky)
             {
-                acfx();
+                RefreshBoundManager();
             }
 
             abli = true;
@@ -564,7 +564,7 @@ namespace LorveNia
             abik.Parameters[bv.axad(36886)].Value = num6;
             try
             {
-                // Nothing is written once ablg is false. Errors go to ackr rather than being
+                // Nothing is written once ablg is false. Errors go to RollbackTransaction rather than being
                 // thrown.
                 if (ablg)
                 {
@@ -573,7 +573,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                ackr(ex.Message);
+                RollbackTransaction(ex.Message);
             }
         }
 
@@ -656,7 +656,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    ackr(ex.Message);
+                    RollbackTransaction(ex.Message);
                 }
 
                 return;
@@ -683,7 +683,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                ackr(ex.Message);
+                RollbackTransaction(ex.Message);
             }
         }
     }

@@ -45,13 +45,13 @@ namespace LorveNia
             {
                 case LorveNiaEnum.TableMovementText.MoveFirst:
 
-                    acgt();
+                    ConfirmPendingChanges();
 
                     this.BindingContext[this.abqh].Position = 0;
                     break;
                 case LorveNiaEnum.TableMovementText.MovePrevious:
 
-                    acgt();
+                    ConfirmPendingChanges();
 
                     // CurrencyManager keeps the position within 0..Count-1, so Previous on the
                     // first row or Next on the last row leaves it where it is.
@@ -59,19 +59,19 @@ namespace LorveNia
                     break;
                 case LorveNiaEnum.TableMovementText.MoveNext:
 
-                    acgt();
+                    ConfirmPendingChanges();
 
                     this.BindingContext[this.abqh].Position = this.BindingContext[this.abqh].Position + 1;
                     break;
                 case LorveNiaEnum.TableMovementText.MoveLast:
 
-                    acgt();
+                    ConfirmPendingChanges();
 
                     this.BindingContext[this.abqh].Position = this.BindingContext[this.abqh].Count - 1;
                     break;
                 case LorveNiaEnum.TableMovementText.RecordAdd:
 
-                    acgt();
+                    ConfirmPendingChanges();
 
                     try
                     {
@@ -87,7 +87,7 @@ namespace LorveNia
                     // The position is read before AddNew moves the current row to the new record.
                     this.abma = this.BindingContext[this.abqh].Position;
                     AddNewRecord();
-                    ache();
+                    UpdateRecordCountStatus();
                     break;
                 case LorveNiaEnum.TableMovementText.RecordRestore:
                     this.ablf = false;
@@ -95,7 +95,7 @@ namespace LorveNia
                     {
                         this.abpv.SelectedIndex = 0;
                     }
-                    acgr();
+                    RestoreRecord();
                     break;
                 case LorveNiaEnum.TableMovementText.RecordSave:
                     if (!string.IsNullOrEmpty(this.acco.Text))
@@ -151,25 +151,25 @@ namespace LorveNia
                             switch (this.abme)
                             {
                                 case 0:
-                                    acgo();
+                                    DeleteRecord();
                                     break;
                                 case 2:
-                                    acgp();
+                                    DeleteSerialRow();
                                     break;
                                 case 3:
-                                    acgq();
+                                    DeleteSubDetailRow();
                                     break;
                                 case 4:
-                                    acjw();
+                                    RemoveSerialRow();
                                     break;
                                 default:
                                     break;
                             }
                         }
                     }
-                    // ache runs whatever the answer to the prompt, but not when an empty list
+                    // UpdateRecordCountStatus runs whatever the answer to the prompt, but not when an empty list
                     // returned above.
-                    ache();
+                    UpdateRecordCountStatus();
                     break;
 
                 case LorveNiaEnum.TableMovementText.RecurringSave:
@@ -264,7 +264,7 @@ namespace LorveNia
             int num = this.abqh.Count;
 
             // With no rows, abmb 2 returns without a message. Otherwise the user chooses between a
-            // new record and acgr.
+            // new record and RestoreRecord.
             if (num == 0)
             {
                 if (this.abmb == 2)
@@ -279,7 +279,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    acgr();
+                    RestoreRecord();
                 }
                 return;
             }
@@ -308,15 +308,15 @@ namespace LorveNia
             // unchanged.
             if (this.abpv.SelectedIndex == 0)
             {
-                acgu(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
             }
             else if (this.abpv.SelectedIndex == 1)
             {
-                acgu(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
             }
             else if (this.abpv.SelectedTab == this.abtn)
             {
-                acgu(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
         }
 
@@ -405,7 +405,7 @@ namespace LorveNia
 
             this.ablh = true;
 
-            acgu(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
         }
 
         private void SaveData()
@@ -432,7 +432,7 @@ namespace LorveNia
             // ablh stays false from here until the connection is closed or the save stops early.
             this.ablh = false;
             // abkz is cleared before the follow-up for new records, so its value is kept here for
-            // acgs and for disabling abxl.
+            // CancelEditing and for disabling abxl.
             bool flag = this.abkz;
             this.abnw = this.abqe.Text;
             this.ablg = true;
@@ -663,13 +663,13 @@ namespace LorveNia
 
             // Each validator that returns false ends the save. The three that follow this one run
             // only with abse checked.
-            if (!acoe())
+            if (!ValidateAccount())
             {
                 this.ablh = true;
                 return;
             }
 
-            if (!ackn())
+            if (!ValidateItems())
             {
                 this.ablh = true;
                 return;
@@ -681,19 +681,19 @@ namespace LorveNia
                 return;
             }
 
-            if (this.abse.Checked && !acjx())
+            if (this.abse.Checked && !ValidateSerialQuantities())
             {
                 this.ablh = true;
                 return;
             }
 
-            if (this.abse.Checked && !acla())
+            if (this.abse.Checked && !ValidateConvertQuantity())
             {
                 this.ablh = true;
                 return;
             }
 
-            if (!aclc())
+            if (!ValidateVendorReference())
             {
                 this.ablh = true;
                 return;
@@ -730,7 +730,7 @@ namespace LorveNia
 
             if (this.abse.Checked)
             {
-                acjy();
+                RecalculateLineAmounts();
             }
 
             string text = "";
@@ -802,21 +802,21 @@ namespace LorveNia
 
             this.abie.Transaction = FrmMain.pTransaction;
 
-            // New records are inserted through acga, with abic and abji joined to the transaction.
-            // Existing records are updated through acgb.
+            // New records are inserted through CopyHeader, with abic and abji joined to the transaction.
+            // Existing records are updated through UpdateHeader.
             if (this.abkz)
             {
                 this.abic.Transaction = FrmMain.pTransaction;
                 this.abji.Transaction = FrmMain.pTransaction;
-                acga();
+                CopyHeader();
             }
             else
             {
-                acgb();
+                UpdateHeader();
             }
 
             // ablg is set true before validation, and every later step runs only while it is still
-            // true. If it is false when the steps end, the transaction is not committed and acgr
+            // true. If it is false when the steps end, the transaction is not committed and RestoreRecord
             // runs instead.
             if (this.ablg)
             {
@@ -840,7 +840,7 @@ namespace LorveNia
                 if (this.abse.Checked)
                 {
                     PostStockMovements();
-                    aclb();
+                    SaveConvertDetail();
                     SaveStockRows();
                     SaveStockVouchers(this.abnw);
 
@@ -864,21 +864,21 @@ namespace LorveNia
 
                         SaveHeaderVoucher(this.abnw, this.abnd, this.abqh[num][bv.axad(40268)].ToString());
 
-                        // acof runs only for abmb 1 when an abxn choice other than the first is
+                        // SaveAccountEntry runs only for abmb 1 when an abxn choice other than the first is
                         // selected.
                         if (this.abmb == 1 && this.abxn.SelectedIndex > 0 && this.ablg)
                         {
-                            acof(this.abnw);
+                            SaveAccountEntry(this.abnw);
                         }
 
                         if (this.ablg && FrmMain.pbIsUpdateAC)
                         {
-                            ackb();
+                            SaveGLEntries();
                         }
 
                         if (this.ablg)
                         {
-                            ackd(this.abmg, this.abnd);
+                            UpdateProductBook(this.abmg, this.abnd);
                         }
 
                         // The abto steps run only when abto has rows.
@@ -891,12 +891,12 @@ namespace LorveNia
 
                             if (this.ablg)
                             {
-                                acke();
+                                UpdateWastageBooks();
                             }
 
                             if (this.ablg && FrmMain.pbIsUpdateAC)
                             {
-                                ackc();
+                                SaveWastageGLEntries();
                             }
                         }
 
@@ -908,7 +908,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    acgc();
+                    InsertDetail();
                 }
             }
 
@@ -924,16 +924,16 @@ namespace LorveNia
                 }
                 catch (System.Exception ex2)
                 {
-                    // A failed commit is reported through ackr and the record is reloaded with
-                    // acgr.
-                    ackr(ex2.Message);
+                    // A failed commit is reported through RollbackTransaction and the record is reloaded with
+                    // RestoreRecord.
+                    RollbackTransaction(ex2.Message);
 
-                    acgr();
+                    RestoreRecord();
                 }
             }
             else
             {
-                acgr();
+                RestoreRecord();
             }
 
             // This runs on both the commit path and the non-commit path, so the connection is
@@ -995,12 +995,12 @@ namespace LorveNia
             }
             else
             {
-                // acgs runs only for a record that was new when the save started.
+                // CancelEditing runs only for a record that was new when the save started.
                 if (flag)
                 {
-                    acgs();
+                    CancelEditing();
                 }
-                ackm();
+                FormatAmounts();
             }
 
             // abxl is enabled for new records and disabled after their first save, so it can be
@@ -1018,7 +1018,7 @@ namespace LorveNia
             this.ablk = false;
             this.abll = false;
 
-            acgu(this.abkm);
+            RefreshToolbar(this.abkm);
             // SendKeys.Flush processes the messages already queued before focus returns to the
             // number box.
             SendKeys.Flush();
