@@ -13,7 +13,6 @@ namespace LorveNia
     {
         // The .Search piece's short names for members of the other pieces.
         private bool wxa { get { return boolResize; } set { boolResize = value; } }
-        private void wxs() { ShowRecordCount(); }
         private string wnx { get { return reportType; } }
         private System.Collections.ArrayList woa { get { return cmReport; } }
         private System.Collections.ArrayList wob { get { return alCmReport; } }
@@ -39,7 +38,6 @@ namespace LorveNia
         // the period as its vw does (LoadPeriodData, here ShowData) and select, after the report combo, the box at
         // the twin's nz's place (141, 14).
         private bool wnn, wnp;
-        private void wxv() { ShowData(); }
         private ComboBox wrg => statusComboBox;
     }
 }

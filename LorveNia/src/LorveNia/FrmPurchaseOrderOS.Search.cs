@@ -81,7 +81,7 @@ namespace LorveNia
         private void btnFind_Click(object sender, EventArgs e)
         {
             ShowData();
-            wxs();
+            ShowRecordCount();
         }
 
         #region ShowData
@@ -157,8 +157,8 @@ namespace LorveNia
         private void dtpFrom_ValueChanged(object sender, EventArgs e)
         {
             if (wnn)
-                wxv();
-            wxs();
+                ShowData();
+            ShowRecordCount();
         }
 
         private void FrmPurchaseOrderOS_Layout(object sender, EventArgs e)
@@ -302,7 +302,7 @@ namespace LorveNia
 
         private void txtTradeDiscount_Leave(object sender, EventArgs e)
         {
-            wxs();
+            ShowRecordCount();
         }
     }
 }
