@@ -41,7 +41,7 @@ namespace LorveNia
                 {
                     aewx[newRow].Row[bv.axad(17250)] = num;
                     aewx[newRow].EndEdit();
-                    afnp();
+                    CalculateTotals();
                 }
 
                 aexi = false;
@@ -59,10 +59,10 @@ namespace LorveNia
             {
             }
 
-            // For this value afoo is shown instead of the product tab.
+            // For this value addEntryPO is shown instead of the product tab.
             if (text == bv.axad(33090))
             {
-                afoo();
+                addEntryPO();
                 return;
             }
 
@@ -72,10 +72,10 @@ namespace LorveNia
             if (BindingContext[aewx].Position != -1)
                 text = Convert.ToString(aewx[BindingContext[aewx].Position][bv.axad(4542)]).Trim();
 
-            // afpg runs only when afcs is empty, before the search. Find gives -1 when the product
+            // poReadInventory runs only when afcs is empty, before the search. Find gives -1 when the product
             // is absent.
             if (afcs.Count == 0)
-                afpg(false);
+                poReadInventory(false);
             BindingContext[afcs].Position = afcs.Find(text);
         }
 
@@ -92,13 +92,13 @@ namespace LorveNia
 
         private void ShowNumberPopup()
         {
-            // The typed text becomes the popup filter. The box is put back to aeyq before afmc
+            // The typed text becomes the popup filter. The box is put back to aeyq before AskSaveChanges
             // runs.
             if (!aexf)
             {
                 string filter = afia.Text;
                 afia.Text = aeyq;
-                afmc();
+                AskSaveChanges();
 
                 aexb.ek.Text = "";
 
@@ -246,12 +246,12 @@ namespace LorveNia
 
                 if (aexv)
                 {
-                    afmo();
-                    afpp();
+                    FillSupplierDetails();
+                    SelectItem();
                 }
                 else
                 {
-                    afof(0);
+                    ApplyAddress(0);
                 }
 
                 // aexv holds for a single assignment only.
@@ -306,7 +306,7 @@ namespace LorveNia
 
                 if (recordPosition != BindingContext[afal].Position && recordPosition != -1)
                 {
-                    afmc();
+                    AskSaveChanges();
                     BindingContext[afal].Position = recordPosition;
                 }
             }
@@ -340,7 +340,7 @@ namespace LorveNia
             {
                 if (!aexf && !aexe)
                 {
-                    afls();
+                    ProductOrderAdd();
                 }
 
                 // aexn stays false while the vendor fields are copied and becomes true only after
@@ -465,7 +465,7 @@ namespace LorveNia
 
             if (!aexf && !aexe)
             {
-                afls();
+                ProductOrderAdd();
             }
 
             afle = false;
@@ -532,7 +532,7 @@ namespace LorveNia
 
             if (!aexf && !aexe)
             {
-                afls();
+                ProductOrderAdd();
             }
         }
 
@@ -547,7 +547,7 @@ namespace LorveNia
 
             if (position != -1)
             {
-                // num stays -1 when no component is added, so afls runs only when at least one
+                // num stays -1 when no component is added, so ProductOrderAdd runs only when at least one
                 // line was appended.
                 int num = -1;
                 DbParameter dbParameter = aewo.Parameters[bv.axad(4542)];
@@ -587,7 +587,7 @@ namespace LorveNia
                 {
                     if (!aexf && !aexe)
                     {
-                        afls();
+                        ProductOrderAdd();
                     }
                 }
 
@@ -626,7 +626,7 @@ namespace LorveNia
                 {
                     if (!aexf && !aexe)
                     {
-                        afls();
+                        ProductOrderAdd();
                     }
 
                     aexn = true;
@@ -688,7 +688,7 @@ namespace LorveNia
             try
             {
                 // Load errors are swallowed, so after a failure the table stays cleared or part
-                // filled. afml still runs.
+                // filled. ShowRecordCount still runs.
                 afdk.PurchaseDetail.Load(aevq.ExecuteReader());
             }
             catch
@@ -696,7 +696,7 @@ namespace LorveNia
             }
 
             FrmMain.ConnectionDb.Close();
-            afml();
+            ShowRecordCount();
         }
 
         private void Workbook_KeyDown(object sender, KeyEventArgs e)

@@ -95,7 +95,7 @@ namespace LorveNia
 					CalculateTotals();
 					// Loaded lines are marked unchanged so they are not treated as pending edits.
 					aewx.Table.AcceptChanges();
-					afon(docNo);
+					FilterPOInventory(docNo);
 				} else {
 					ClearTotals();
 					// With no lines, totals are zeroed and one blank line is added to edit.
@@ -189,7 +189,7 @@ namespace LorveNia
 						afcl.SelectedIndex = 0;
 						aewy[bv.axad(16723)] = 1;
 					} else {
-						afny(code);
+						ApplyCurrency(code);
 					}
 					nonVatPos = afaq.Find(afam[pos][bv.axad(64448)].ToString());
 					if (nonVatPos != -1) {
@@ -356,7 +356,7 @@ namespace LorveNia
 			if (!this.aexf & !this.aexe) {
 				// Enter (13) and Escape (27) do not count as edits.
 				if (!(e.KeyChar == 13 | e.KeyChar == 27)) {
-					this.afls();
+					this.ProductOrderAdd();
 					this.aexn = true;
 				}
 			}
@@ -370,7 +370,7 @@ namespace LorveNia
 			this.aexu = true;
 			if (!this.aexf & !this.aexe) {
 				if (!(e.KeyChar == 13 | e.KeyChar == 27)) {
-					this.afls();
+					this.ProductOrderAdd();
 					this.aexn = true;
 				}
 			}
@@ -380,7 +380,7 @@ namespace LorveNia
 		{
 			if (!this.aexf & !this.aexe) {
 				if (!(e.KeyChar == 13 | e.KeyChar == 27)) {
-					this.afls();
+					this.ProductOrderAdd();
 					this.aexn = true;
 				}
 			}
@@ -389,7 +389,7 @@ namespace LorveNia
 		private void Field_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if (!this.aexf & !this.aexe & e.KeyCode == Keys.Delete) {
-				this.afls();
+				this.ProductOrderAdd();
 				this.aexn = true;
 				return;
 			}
@@ -406,7 +406,7 @@ namespace LorveNia
 		private void Field_DeleteKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if (!this.aexf & !this.aexe & e.KeyCode == Keys.Delete) {
-				this.afls();
+				this.ProductOrderAdd();
 				this.aexn = true;
 			}
 		}
@@ -415,7 +415,7 @@ namespace LorveNia
 		{
 			if (!this.aexf & !this.aexe) {
 				if (!(e.KeyChar == 13 | e.KeyChar == 27)) {
-					this.afls();
+					this.ProductOrderAdd();
 					this.aexn = true;
 				}
 			}
@@ -451,7 +451,7 @@ namespace LorveNia
 			// Only changes after a key or mouse action in this grid count, because aexp is set
 			// only there.
 			if (!this.aexf & !this.aexe & this.aexp) {
-				this.afls();
+				this.ProductOrderAdd();
 				this.aexn = true;
 			}
 		}
@@ -470,7 +470,7 @@ namespace LorveNia
 				default:
 					if (e.KeyCode == Keys.Down | e.KeyCode == Keys.Up) {
 						if (!this.aexf & !this.aexe) {
-							this.afls();
+							this.ProductOrderAdd();
 							this.aexn = true;
 						}
 					}
@@ -485,7 +485,7 @@ namespace LorveNia
 			// reloaded only on a user choice.
 			if (this.afgr.EditorContainsFocus) {
 				if (!this.aexf & !this.aexe) {
-					this.afls();
+					this.ProductOrderAdd();
 				}
 			}
 			if (this.afgr.EditorContainsFocus) {
@@ -530,7 +530,7 @@ namespace LorveNia
 			// Programmatic Checked changes are ignored, because aexq is set only by a key or mouse
 			// action on the box.
 			if (!this.aexf & !this.aexe & this.aexq) {
-				this.afls();
+				this.ProductOrderAdd();
 			}
 			if (this.aexq) {
 				this.aexn = true;

@@ -38,7 +38,7 @@ namespace LorveNia
 			}
 			else if (aewx[position][bv.axad(33108)].ToString().Trim() == bv.axad(64356) || aewx[position][bv.axad(33108)].ToString().Trim() == bv.axad(33145))
 			{
-				afno();
+				LoadUnits();
 				aewz.orv.DataSource = aezk;
 			}
 			else
@@ -105,7 +105,7 @@ namespace LorveNia
 			}
 			if (!aexf && !aexe)
 			{
-				afls();
+				ProductOrderAdd();
 				aexn = true;
 			}
 		}
@@ -158,7 +158,7 @@ namespace LorveNia
 		{
 			if (!aexf && !aexe)
 			{
-				afls();
+				ProductOrderAdd();
 				aexn = true;
 			}
 		}
@@ -167,7 +167,7 @@ namespace LorveNia
 		{
 			if (!aexf && !aexe)
 			{
-				afls();
+				ProductOrderAdd();
 				aexn = true;
 			}
 			this.aexi = true;
@@ -198,7 +198,7 @@ namespace LorveNia
 				return;
 			}
 			this.afab.SelectedIndex = 2;
-			this.afmd(LorveNiaEnum.RefreshToolbarText.DisableAll);
+			this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
 			BindingContext[this.afcs].Position = this.afcs.Find(text);
 		}
 
@@ -228,7 +228,7 @@ namespace LorveNia
 		/// <summary>
 		/// Handles a scanned or typed item value for row aeyg. Input longer than 20 characters is
 		/// split into item code, lot text and a six-character date. The resolved item is then
-		/// applied through afpw, or a message is shown when no lookup finds it.
+		/// applied through RefItem, or a message is shown when no lookup finds it.
 		/// </summary>
 		private void ApplyScannedItem(string sItemData)
 		{
@@ -286,13 +286,13 @@ namespace LorveNia
 			}
 			// Three lookups are tried in order: the text as given, FrmMain.GetItemID, then
 			// FrmMain.GetItemIDManyUnits. flag2 stays true only if every one fails.
-			if (string.IsNullOrEmpty(this.afnn(text)))
+			if (string.IsNullOrEmpty(this.GetItemCost(text)))
 			{
 				sItemData = FrmMain.GetItemID(text);
 				if (!string.IsNullOrEmpty(sItemData))
 				{
 					text = sItemData;
-					if (!string.IsNullOrEmpty(this.afnn(text)))
+					if (!string.IsNullOrEmpty(this.GetItemCost(text)))
 					{
 						flag2 = false;
 					}
@@ -303,7 +303,7 @@ namespace LorveNia
 					if (!string.IsNullOrEmpty(itemSetDetail.ItemID))
 					{
 						text = itemSetDetail.ItemID;
-						if (!string.IsNullOrEmpty(this.afnn(text)))
+						if (!string.IsNullOrEmpty(this.GetItemCost(text)))
 						{
 							flag2 = false;
 						}
@@ -320,7 +320,7 @@ namespace LorveNia
 			}
 			else
 			{
-				this.afpw(text);
+				this.RefItem(text);
 				// The unit of measure is overwritten only when the item was found through the
 				// many-units lookup.
 				if (!string.IsNullOrEmpty(itemSetDetail.ItemID))
@@ -352,7 +352,7 @@ namespace LorveNia
 		{
 			if (aexy && !aexf && !aexe)
 			{
-				afls();
+				ProductOrderAdd();
 			}
 			if (!aexy)
 			{
@@ -371,7 +371,7 @@ namespace LorveNia
 			afew.PostEditor();
 			afew.CloseEditor();
 			afew.UpdateCurrentRow();
-			this.afpw(text);
+			this.RefItem(text);
 			SendKeys.Send(bv.axad(64415));
 			SendKeys.Send(bv.axad(64415));
 			aexy = false;
@@ -405,11 +405,11 @@ namespace LorveNia
 				afew.PostEditor();
 				afew.CloseEditor();
 				afew.UpdateCurrentRow();
-				this.afpw(text);
+				this.RefItem(text);
 				SendKeys.Send(bv.axad(64415));
 				if (!aexf && !aexe)
 				{
-					this.afls();
+					this.ProductOrderAdd();
 				}
 			}
 			aexz = false;
@@ -463,7 +463,7 @@ namespace LorveNia
 				this.ApplyScannedItem(text);
 				SendKeys.Send(bv.axad(64415));
 			}
-			else if (!string.IsNullOrEmpty(this.afin.SearchText) && !string.IsNullOrEmpty(this.afnn(this.afin.SearchText)))
+			else if (!string.IsNullOrEmpty(this.afin.SearchText) && !string.IsNullOrEmpty(this.GetItemCost(this.afin.SearchText)))
 			{
 				this.aexy = false;
 			}
@@ -581,11 +581,11 @@ namespace LorveNia
 				aewx[position].Row[bv.axad(16602)] = 0;
 				aewx[position].Row[bv.axad(18336)] = 0;
 			}
-			// The commit and afnp are skipped when affa is the first visible column.
+			// The commit and CalculateTotals are skipped when affa is the first visible column.
 			if (this.affa.VisibleIndex != 0)
 			{
 				this.aewx[position].EndEdit();
-				this.afnp();
+				this.CalculateTotals();
 			}
 			aexi = false;
 		}
@@ -677,7 +677,7 @@ namespace LorveNia
 				}
 				aewx[position].Row[bv.axad(16636)] = num2;
 				aewx[position].EndEdit();
-				this.afnp();
+				this.CalculateTotals();
 			}
 			aexi = false;
 		}
@@ -737,7 +737,7 @@ namespace LorveNia
 				aewx[position].Row[bv.axad(18336)] = 0;
 			}
 			aewx[position].EndEdit();
-			this.afnp();
+			this.CalculateTotals();
 			aexi = false;
 		}
 
@@ -776,7 +776,7 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Stores the entered percentage as typed, then lets afnp recompute the line.
+		/// Stores the entered percentage as typed, then lets CalculateTotals recompute the line.
 		/// </summary>
 		private void ApplyDiscountPercent(string strValue)
 		{
@@ -803,7 +803,7 @@ namespace LorveNia
 			{
 				aewx[position].Row[bv.axad(16512)] = num;
 				aewx[position].EndEdit();
-				this.afnp();
+				this.CalculateTotals();
 			}
 			aexi = false;
 		}
@@ -883,7 +883,7 @@ namespace LorveNia
 				}
 				aewx[position].Row[bv.axad(16555)] = num2;
 				aewx[position].EndEdit();
-				this.afnp();
+				this.CalculateTotals();
 			}
 			aexi = false;
 		}
@@ -902,7 +902,7 @@ namespace LorveNia
 			{
 				text = this.afew.GetFocusedRowCellDisplayText(this.affk).ToString();
 			}
-			this.afrg(text);
+			this.SetDetailValue(text);
 		}
 
 		private void afrf(object sender, EventArgs e)
@@ -919,7 +919,7 @@ namespace LorveNia
 			{
 				text = this.affu.GetFocusedRowCellDisplayText(this.afgc).ToString();
 			}
-			this.afrg(text);
+			this.SetDetailValue(text);
 		}
 	}
 }

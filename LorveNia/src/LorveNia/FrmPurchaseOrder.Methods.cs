@@ -1,9 +1,5 @@
 // Names that the pieces of FrmPurchaseOrder call under another spelling: joined to the pieces'
-// declared methods and fields (same signature, same job), and methods written from their callers. The
-// short names follow the declaration order of the original class: FrmPurchaseOrder_Load (.Load) is aflm,
-// and the methods of .Load, .Commands, .Toolbar, .SaveDelete, .Document, .Report, .PrintData, .EntryPanel and
-// .References follow in that order and in file order (overrides and static methods keep their names),
-// which puts LoadDocument at afmm, ApplyCurrency at afny and RefItemPrice at afpx, as their callers need.
+// declared methods and fields (same signature, same job), and methods written from their callers.
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
@@ -15,14 +11,11 @@ namespace LorveNia
     public partial class FrmPurchaseOrder
     {
         private LorveNiaEnum.RefreshToolbarText poToolbarText { get { return aewu; } set { aewu = value; } }
-        private void afmd(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void ToolbarRefresh(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void refreshToolbarPO(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
-        private void afls() { ProductOrderAdd(); }
         private void RefreshTotal() { CalculateTotals(); }
         private void calcTotalPO() { CalculateTotals(); }
-        // The report builders of MakeReport are .PrintData's bodies by member order (.Report's MakeReport afnt, CreatePurchInvRpt2(bool)
-        // afnu, then .PrintData's three afnv-afnx before ApplyCurrency at afny), as FrmPurchaseOrderRG1's report step runs acje
+        // The report builders of MakeReport are .PrintData's first three methods, as FrmPurchaseOrderRG1's report step runs acje
         // (the current order, with pictures when asked), FillMultiOrderReport (every order, when all are checked) and acjg (the size matrix).
         private void CreatePurchInvRpt(bool pSent) { PreparePrintData(pSent); }
         // After a sheet is saved the view gets a new template sheet (.DetailGrid's BuildWorkbook: the captions in the cells whose
@@ -79,8 +72,6 @@ namespace LorveNia
         private System.Data.DataTable historyData = new System.Data.DataTable();
         private Popup gridMain { get { return popup1; } }
         private DbProviderClass aevn { get { return dbFactory; } }
-        private string afnn(string itemCode) { return GetItemCost(itemCode); }
-        private void afnp() { CalculateTotals(); }
         private void gridView_KeyDownPopUM(object sender, System.Windows.Forms.KeyEventArgs e) { UnitPopup_KeyDown(sender, e); }
         private void gridView_DoubleClickPopUM(object sender, EventArgs e) { afqd(sender, e); }
         private void gridView_KeyDownPopPOSO(object sender, System.Windows.Forms.KeyEventArgs e) { NumberPopup_KeyDown(sender, e); }
@@ -91,7 +82,7 @@ namespace LorveNia
     
         // The word names of the toolbar piece (.Toolbar), joined to the methods of the other pieces.
         // The moves and Add first ask to save, where FrmSalesOrder's same toolbar step runs zfb (RestoreForError,
-        // FrmSalesOrder.3.cs:42-67) and this screen's number lookups run afmc (AskSaveChanges, .DetailGrid.cs:101, :309).
+        // FrmSalesOrder.3.cs:42-67) and this screen's number lookups run AskSaveChanges (.DetailGrid.cs:101, :309).
         private void ProductOrderEnable() { AskSaveChanges(); }
         private void ProductOrderEnable(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void ProductOrderClear() { ClearTotals(); }
@@ -104,21 +95,6 @@ namespace LorveNia
         private void ProductOrderFields(bool enabled = true) { SetDetailGridEnabled(enabled); }
         private bool TotalsForGrid() { return ValidateDetails(); }
         private void TotalsChangeCurrency() { if (afcl.SelectedValue != null) ApplyCurrency(afcl.SelectedValue.ToString()); }
-        private void aflu() { ProductOrderSave(); }
-        private void afmc() { AskSaveChanges(); }
-        private void afmm(string docNo) { LoadDocument(docNo); }
-        private void afmn() { ClearTotals(); }
-        private void afml() { ShowRecordCount(); }
-        private void afno() { LoadUnits(); }
-        private void afny(string currency) { ApplyCurrency(currency); }
-        private void afmo() { FillSupplierDetails(); }
-        private void afpp() { SelectItem(); }
-        private void afpg(bool changeType) { poReadInventory(changeType); }
-        private void afoo() { addEntryPO(); }
-        private void afon(string docNo) { FilterPOInventory(docNo); }
-        private void afrg(string value) { SetDetailValue(value); }
-        private void afof(int addressIndex) { ApplyAddress(addressIndex); }
-        private void afoc() { FormatAmountBoxes(); }
         /// <summary>A line dropped from the history grid: its item and price are filled into the new row.</summary>
         private void afpx(string productNo, double amount, double quantity, DateTime orderDate, string exchangeRateNo, string serialNo)
         {
@@ -224,7 +200,6 @@ namespace LorveNia
 
         /// <summary>After a new order is saved its row's pending edit is dropped, as FrmPurchaseRT does after a new return (CancelHeaderEdit).</summary>
         private void ProductOrderDisable() { CancelMasterEdit(); }
-        private void afnq() { Calculator(); }
         // Column values of the lot check in intColSwitchLoop, and the group summary format.
         private const string strWordKey = "PurchaseOrder";
         private const string strLine = "{0:";
@@ -235,6 +210,5 @@ namespace LorveNia
         private bool afky => aexh;
         // The set grid of the order panel (dgtPOEntry over dvPOEntry) under the short names of the .SaveDelete piece.
         private System.Data.DataView afcz => dvPOEntry;
-        private void afpw(string itemCode) { RefItem(itemCode); }
     }
 }

@@ -14,7 +14,7 @@ namespace LorveNia
 		/// </summary>
 		private void PreparePrintData(bool loadPictures)
 		{
-			this.afnq();
+			this.Calculator();
 			double num7 = 0.0;
 			double num5 = 0.0;
 			int index;
@@ -309,7 +309,7 @@ namespace LorveNia
 
 		private void PrepareColumnPrintData()
 		{
-			this.afnq();
+			this.Calculator();
 			int num = 0;
 			double num2 = 0.0;
 			double num4 = 0.0;
@@ -552,7 +552,7 @@ namespace LorveNia
 			this.aexn = true;
 			if (!this.aexf && !this.aexe)
 			{
-				this.afls();
+				this.ProductOrderAdd();
 			}
 		}
 
@@ -570,7 +570,7 @@ namespace LorveNia
 			this.aexn = true;
 			if (!this.aexf && !this.aexe)
 			{
-				this.afls();
+				this.ProductOrderAdd();
 			}
 		}
 
@@ -764,7 +764,7 @@ namespace LorveNia
 			bool flag2 = this.aexe;
 			if (!flag & !flag2)
 			{
-				this.afls();
+				this.ProductOrderAdd();
 			}
 			// aexn is held false while the row is edited, and the edit is committed before the
 			// amount boxes are reformatted.

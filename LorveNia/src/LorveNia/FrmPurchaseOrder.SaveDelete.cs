@@ -234,7 +234,7 @@ namespace LorveNia
             }
 
             // With no master rows left, the lines table is emptied and the related state is reset.
-            // Otherwise afmm reloads using afia's text.
+            // Otherwise LoadDocument reloads using afia's text.
             if (afal.Count == 0)
             {
                 try
@@ -243,12 +243,12 @@ namespace LorveNia
                 }
                 catch { }
                 SetDetailGridEnabled(false);
-                afmn();
+                ClearTotals();
                 aeyq = "";
             }
             else
             {
-                afmm(afia.Text);
+                LoadDocument(afia.Text);
             }
             afia.Select();
             afev.DataSource = aewx;
@@ -262,7 +262,7 @@ namespace LorveNia
             aexm = true;
             SendKeys.Flush();
             afia.Select();
-            afoc();
+            FormatAmountBoxes();
             RefreshToolbar(aewu);
         }
 
@@ -302,7 +302,7 @@ namespace LorveNia
             {
                 if (!aexf && !aexe)
                 {
-                    afls();
+                    ProductOrderAdd();
                 }
                 afew.Focus();
                 afew.SelectRow(afew.FocusedRowHandle);
@@ -319,7 +319,7 @@ namespace LorveNia
                 // aexn marks unsaved changes, which AskSaveChanges checks on close.
                 aexn = true;
                 aexk = true;
-                afnp();
+                CalculateTotals();
             }
             else
             {
@@ -384,12 +384,12 @@ namespace LorveNia
                             }
                             catch { }
                             SetDetailGridEnabled(false);
-                            afmn();
+                            ClearTotals();
                             aeyq = "";
                         }
                         else
                         {
-                            afmm(afia.Text);
+                            LoadDocument(afia.Text);
                         }
                         aexf = false;
                         aexe = false;
@@ -416,7 +416,7 @@ namespace LorveNia
         {
             if (!aexf && !aexe)
             {
-                afls();
+                ProductOrderAdd();
             }
             afda.Focus();
             afda.Select(afda.CurrentRowIndex);
@@ -448,7 +448,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        aflu();
+                        ProductOrderSave();
                     }
                 }
                 else
@@ -598,7 +598,7 @@ namespace LorveNia
                 if (aexf | aexe)
                 {
                     RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
-                    afnp();
+                    CalculateTotals();
                 }
                 else
                 {
@@ -615,14 +615,14 @@ namespace LorveNia
                 {
                     RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                 }
-                afoc();
+                FormatAmountBoxes();
             }
             else if (tabName == bv.axad(18755))
             {
-                // afpg(false) runs only when afcs is empty.
+                // poReadInventory(false) runs only when afcs is empty.
                 if (afcs.Count == 0)
                 {
-                    afpg(false);
+                    poReadInventory(false);
                 }
                 RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
             }
