@@ -35,7 +35,7 @@ namespace LorveNia
         {
             wbh.Show();
             Application.DoEvents();
-            wjp();
+            InitializeComponent();
             // The designer size that ControlsSizeSave/ControlsSizeGet scale the controls from.
             wcs = Width;
             wcr = Height;

@@ -19,7 +19,7 @@ namespace LorveNia
         /// each is released at the end. Adding a control outside that bracket makes it lay out and
         /// bind one property at a time.
         /// </summary>
-        private void wjp()
+        private void InitializeComponent()
         {
             // Images and the form icon are looked up in the form's resource file by key, such as
             // "ivLink.Image" or "$this.Icon". If a key is renamed on one side only, GetObject
