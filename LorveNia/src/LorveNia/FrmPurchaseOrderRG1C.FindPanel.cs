@@ -289,7 +289,7 @@ namespace LorveNia
                 adxt = adxp;
                 advw.SaveLastNumberDep("PU1PO", _CS.DOCUMENTKEY, strPONo);
                 ((Control)this.aefc).Focus();
-                aese(0);
+                LoadAddress(0);
                 // Marks the number as entered so later validation does not check it again.
                 adwd = true;
                 return;

@@ -87,11 +87,11 @@ namespace LorveNia
         private bool bEditData, bCloseWindow;
 
         /// <summary>
-        /// A failed command (RG1's ackr, RollbackTransaction): adwf is cleared first, so the later save
+        /// A failed command (as RG1's RollbackTransaction): adwf is cleared first, so the later save
         /// steps skip their statements and the save is not committed; the transaction is rolled back
         /// (a failing rollback is ignored) and the message shown.
         /// </summary>
-        private void aesf(string message)
+        private void RollbackTransaction(string message)
         {
             this.adwf = false;
             try
@@ -103,8 +103,8 @@ namespace LorveNia
             }
             MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
         }
-        private void ShowDatabaseError(string message) { aesf(message); }
-        private void ErrWriter(string message) { aesf(message); }
+        private void ShowDatabaseError(string message) { RollbackTransaction(message); }
+        private void ErrWriter(string message) { RollbackTransaction(message); }
         private void StatusCountFunc() { StatusBarUpdate(); }
         // Word names of the stock moves (quantity, units, cost or location, order id).
         private void PosToLocation(double quantity, double units, double unitCost, string poId) { PostItemCost(quantity, units, unitCost, poId); }

@@ -1,5 +1,5 @@
 // Names the pieces of FrmPurchaseOrderRG1C call under another spelling, joined to the pieces' methods.
-// The steps no piece holds (aert to aesj) are in FrmPurchaseOrderRG1C.Steps.cs, InitializeComponent in
+// The steps no piece holds (SaveGLEntries to aesj) are in FrmPurchaseOrderRG1C.Steps.cs, InitializeComponent in
 // FrmPurchaseOrderRG1C.Designer.cs.
 using System;
 using System.Windows.Forms;

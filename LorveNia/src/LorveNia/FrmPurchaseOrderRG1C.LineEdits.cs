@@ -611,7 +611,7 @@ namespace LorveNia
             }
             else if (transType == "BILL")
             {
-                this.aesh();
+                this.ShowBillEntry();
             }
         }
 

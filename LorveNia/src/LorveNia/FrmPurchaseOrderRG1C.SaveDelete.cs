@@ -72,9 +72,9 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    // A failed command is not rethrown. aesf receives the message, and the loop
+                    // A failed command is not rethrown. RollbackTransaction receives the message, and the loop
                     // goes on to the next row.
-                    this.aesf(ex.Message);
+                    this.RollbackTransaction(ex.Message);
                 }
             }
             aear.RowStateFilter = DataViewRowState.Added;
@@ -105,7 +105,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.aesf(ex.Message);
+                    this.RollbackTransaction(ex.Message);
                 }
             }
             aear.RowStateFilter = DataViewRowState.ModifiedCurrent;
@@ -135,7 +135,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.aesf(ex.Message);
+                    this.RollbackTransaction(ex.Message);
                 }
             }
             // Unchanged rows are written back too, through the same update command, so every line
@@ -168,7 +168,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.aesf(ex.Message);
+                    this.RollbackTransaction(ex.Message);
                 }
             }
             // The filter is put back to CurrentRows so the bound grid shows live rows again.
@@ -230,7 +230,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                this.aesf(ex.Message);
+                this.RollbackTransaction(ex.Message);
             }
         }
         /// <summary>
@@ -351,7 +351,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.aesf(ex.Message);
+                    this.RollbackTransaction(ex.Message);
                 }
 
             }
@@ -489,7 +489,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.aesf(ex.Message);
+                    this.RollbackTransaction(ex.Message);
                 }
             }
         }
@@ -526,7 +526,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.aesf(ex.Message);
+                    this.RollbackTransaction(ex.Message);
                 }
             }
             // The filter is cleared so the grid shows every line again.
@@ -650,7 +650,7 @@ namespace LorveNia
 
             this.adut.Parameters[bv.axad(36886)].Value = this.adzz[position].Row[bv.axad(36886)];
             // adwf is set true before the first command so that a failure sets it false through
-            // aesf and blocks the later commands and the commit.
+            // RollbackTransaction and blocks the later commands and the commit.
             this.adwf = true;
             try
             {
@@ -659,7 +659,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                this.aesf(ex.Message);
+                this.RollbackTransaction(ex.Message);
             }
             try
             {
@@ -670,7 +670,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                this.aesf(ex.Message);
+                this.RollbackTransaction(ex.Message);
             }
             try
             {
@@ -683,7 +683,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                this.aesf(ex.Message);
+                this.RollbackTransaction(ex.Message);
             }
             // Commit only when every step succeeded. Otherwise the transaction is left uncommitted
             // and closing the connection discards the work.
@@ -695,7 +695,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.aesf(ex.Message);
+                    this.RollbackTransaction(ex.Message);
                 }
             }
             FrmMain.ConnectionStd.Close();

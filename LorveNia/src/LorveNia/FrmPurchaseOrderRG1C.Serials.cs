@@ -647,7 +647,7 @@ namespace LorveNia
                 }
             }
             catch(Exception ex) {
-                aesf(ex.Message);
+                RollbackTransaction(ex.Message);
             }
         }
         /// <summary>
@@ -717,7 +717,7 @@ namespace LorveNia
                         adtw.ExecuteNonQuery();
                 }
                 catch(Exception ex) {
-                    aesf(ex.Message);
+                    RollbackTransaction(ex.Message);
                 }
                 return;
             }
@@ -736,7 +736,7 @@ namespace LorveNia
                     adtv.ExecuteNonQuery();
             }
             catch(Exception ex) {
-                aesf(ex.Message);
+                RollbackTransaction(ex.Message);
             }
         }
     }

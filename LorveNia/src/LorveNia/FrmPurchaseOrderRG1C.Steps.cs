@@ -1,11 +1,10 @@
-// Steps of FrmPurchaseOrderRG1C that its pieces call and no piece holds (the region aert to aesj of the
-// original class), written from their callers and from the steps of the sibling FrmPurchaseOrderRG1 in the
-// same places: aert, aeru and aerv are RG1's ackb, ackc and acke (SaveGLEntries, SaveWastageGLEntries,
-// UpdateWastageBooks), aesc its ackn (ValidateItems), aese(int) its ackq (LoadAddress); aesh is the bill
-// panel that the line grid's double-click opens for BILL lines, as ShowSerialEntry opens the serial panel for PO
+// Steps of FrmPurchaseOrderRG1C that its pieces call and no piece holds, written from their callers and
+// from the steps of the sibling FrmPurchaseOrderRG1 in the same places: SaveGLEntries,
+// SaveWastageGLEntries, UpdateWastageBooks, ValidateItems and LoadAddress(int) are RG1's steps of the same
+// names; ShowBillEntry is the bill panel that the line grid's double-click opens for BILL lines, as ShowSerialEntry opens the serial panel for PO
 // lines. The GL lines go through adty, which the save joins to the transaction for them, with the
 // parameter ids, accounts and flags of RG1's posting: the order's date and memo, adyf as the document,
-// the current order (advo) for department and project, adwf as the running success flag, aesf on failure.
+// the current order (advo) for department and project, adwf as the running success flag, RollbackTransaction on failure.
 using System;
 using System.Data;
 using System.Data.Odbc;
@@ -23,7 +22,7 @@ namespace LorveNia
         /// adyd; the tax to the tax account adxv; the total credited to the order's account (so_number,
         /// which the save sets to the payable account adxx when it names no account).
         /// </summary>
-        private void aert()
+        private void SaveGLEntries()
         {
             double[] amounts = new double[10];
             string[] accounts = new string[10];
@@ -104,7 +103,7 @@ namespace LorveNia
         /// one counter line per group (113606) of the cost (the alternate cost for rows of type
         /// 877128) plus add-on, to the payable account, which RG1 takes when no category names one.
         /// </summary>
-        private void aeru()
+        private void SaveWastageGLEntries()
         {
             double total = 0, taxPart = 0;
             for (int i = 0; i < this.aeam.Count; i++)
@@ -192,7 +191,7 @@ namespace LorveNia
         /// balance and to the received amount of the group's book row; a group with no book row is left.
         /// The update goes through cmdUpdateStockOnOrder, whose parameters are RG1's book update's.
         /// </summary>
-        private void aerv()
+        private void UpdateWastageBooks()
         {
             double[] amounts = new double[10];
             string[] groups = new string[10];
@@ -256,7 +255,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.aesf(ex.Message);
+                    this.RollbackTransaction(ex.Message);
                     return;
                 }
                 if (!hasRow)
@@ -282,7 +281,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.aesf(ex.Message);
+                    this.RollbackTransaction(ex.Message);
                 }
             }
         }
@@ -314,7 +313,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                this.aesf(ex.Message);
+                this.RollbackTransaction(ex.Message);
             }
         }
 
@@ -323,7 +322,7 @@ namespace LorveNia
         /// (adzy) does not hold, or whose unit rate is 0, is reported and refuses the save (each in its
         /// own message); a line with neither item nor amount is dropped. Walks backwards for RemoveAt.
         /// </summary>
-        private bool aesc()
+        private bool ValidateItems()
         {
             bool result = true;
             for (int i = this.advn.Count - 1; i >= 0; i--)
@@ -372,7 +371,7 @@ namespace LorveNia
         /// handlers do; their flag (adwi) is held off while GetAddress fills the row and the edit is
         /// committed (and put back as it was), then the totals are worked out again.
         /// </summary>
-        private void aese(int addressIndex)
+        private void LoadAddress(int addressIndex)
         {
             if (this.adzz.Count == 0)
             {
@@ -397,7 +396,7 @@ namespace LorveNia
         /// lines of the linked invoice (aear) come to the front for the selected BILL line, as ShowSerialEntry
         /// brings the serial panel for a PO line; CloseSerialEntry leaves the mode.
         /// </summary>
-        private void aesh()
+        private void ShowBillEntry()
         {
             int position = this.BindingContext[this.advn].Position;
             if (position == -1)

@@ -467,7 +467,7 @@ namespace LorveNia
                 return;
             }
 
-            if (!aesc())
+            if (!ValidateItems())
             {
                 this.adwg = true;
                 return;
@@ -639,7 +639,7 @@ namespace LorveNia
                         SavePriceHistoryRow(this.adyj, this.adxr, this.adzz[BindingPosition][bv.axad(40268)].ToString());
                         if (this.adwf & FrmMain.pbIsUpdateAC)
                         {
-                            aert();
+                            SaveGLEntries();
                         }
 
                         if (this.aeam.Count > 0)
@@ -650,11 +650,11 @@ namespace LorveNia
                             }
                             if (this.adwf)
                             {
-                                aerv();
+                                UpdateWastageBooks();
                             }
                             if (this.adwf && FrmMain.pbIsUpdateAC)
                             {
-                                aeru();
+                                SaveWastageGLEntries();
                             }
                         }
 
@@ -683,7 +683,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    aesf(ex.Message);
+                    RollbackTransaction(ex.Message);
                     CancelEdit();
                 }
             }
@@ -837,7 +837,7 @@ namespace LorveNia
             {
                 // The handler reports the error and is expected to clear the save flag, stopping
                 // the later steps.
-                aesf(ex.Message);
+                RollbackTransaction(ex.Message);
             }
         }
 
