@@ -10,7 +10,7 @@ namespace LorveNia
         /// Enter moves focus on as Tab would. Any key sets abll, so the change handlers treat the
         /// next change as made by the user.
         /// </summary>
-        private void acid(object sender, KeyPressEventArgs e)
+        private void Field_KeyPress(object sender, KeyPressEventArgs e)
         {
             CheckBox checkBox = (CheckBox) sender;
             if (e.KeyChar == '\r')
@@ -23,7 +23,7 @@ namespace LorveNia
         /// <summary>
         /// A mouse press sets abll as well.
         /// </summary>
-        private void acie(object sender, MouseEventArgs e)
+        private void Field_MouseDown(object sender, MouseEventArgs e)
         {
             this.abll = true;
         }

@@ -555,7 +555,7 @@ namespace LorveNia
         /// Copies a value from the filtered abkp rows onto the matching absq rows by item code. It
         /// then writes absq's deletes, inserts and updates, each with the given note.
         /// </summary>
-        private void acgg(string note)
+        private void SaveSerialRows(string note)
         {
             // The checkbox is read once, so every inserted and updated row gets the same flag.
             bool isChecked = abse.Checked;

@@ -15,7 +15,7 @@ namespace LorveNia
         private void SaveHeaderVoucher(string taxBasis, string exchangeRate, string localExchangeRate)
         {
             FrmPurchaseOrderRG1 form = this;
-            // abkq keeps this row after the method returns. SaveTransactionVouchers, SaveStockVouchers and acgh read columns from
+            // abkq keeps this row after the method returns. SaveTransactionVouchers, SaveStockVouchers and SaveSerialQuantityRows read columns from
             // it, so this method has to run before them or they use whatever row abkq held
             // earlier.
             DataRowView current = (DataRowView) base.BindingContext[this.abqh].Current;
@@ -420,7 +420,7 @@ namespace LorveNia
         /// Syncs acap with abkp and then writes acap's changes through abkd (delete), abkc (insert)
         /// and abke (update). When abse is ticked, abke also rewrites the unchanged rows.
         /// </summary>
-        private void acgh(string voucherNo)
+        private void SaveSerialQuantityRows(string voucherNo)
         {
             bool modify = this.abse.Checked;
             this.abkp.RowFilter = global::bv.axad(825777);
@@ -656,7 +656,7 @@ namespace LorveNia
                     this.RollbackTransaction(exception3.Message);
                 }
             }
-            // Unlike in acgh, this pass does not depend on modify: every unchanged row is always
+            // Unlike in SaveSerialQuantityRows, this pass does not depend on modify: every unchanged row is always
             // rewritten through abjb, and the abse state is passed along as a parameter.
             this.abtv.RowStateFilter = DataViewRowState.Unchanged;
             count = base.BindingContext[this.abtv].Count;

@@ -472,7 +472,7 @@ namespace LorveNia
         /// for multi-unit items. For example, 12 serials with a unit of 6 give 2. The panel closes
         /// only when the check passes.
         /// </summary>
-        private void acjj(object sender, System.EventArgs e)
+        private void ConfirmSerials(object sender, System.EventArgs e)
         {
             if (CheckSerialsExist())
             {
@@ -595,7 +595,7 @@ namespace LorveNia
         /// Adds absf.Text rows, starting at the serial in absh and moving to the next one through
         /// AddNumber. It does nothing if either box is empty.
         /// </summary>
-        private void acjl(object sender, System.EventArgs e)
+        private void AddSerialRun(object sender, System.EventArgs e)
         {
             if ((string.IsNullOrEmpty(absh.Text) | string.IsNullOrEmpty(absf.Text)))
             {
@@ -776,7 +776,7 @@ namespace LorveNia
                     }
                     catch { }
 
-                    // Unlike acjj, any non-zero value is priced, including a negative one.
+                    // Unlike ConfirmSerials, any non-zero value is priced, including a negative one.
                     if (lnValue != 0)
                     {
                         abkp[liPosition]["TotalCost"] = System.Math.Round(lnValue * abmv, FrmMain.piDecimal, FrmMain.pMRound);

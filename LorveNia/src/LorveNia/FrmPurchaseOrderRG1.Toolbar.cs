@@ -820,11 +820,11 @@ namespace LorveNia
             // runs instead.
             if (this.ablg)
             {
-                acgg(this.abnw);
+                SaveSerialRows(this.abnw);
 
                 if (this.ablg)
                 {
-                    acgh(this.abnw);
+                    SaveSerialQuantityRows(this.abnw);
                 }
 
                 if (this.ablg)
