@@ -151,7 +151,7 @@ namespace LorveNia
                         // The worksheet is keyed by the current document number, and the same
                         // bracketed key is passed to CheckAttached in LoadOrderDetail, so both
                         // must stay identical.
-                        workSheet.LoadData(qfz.Text, (string)("[" + 96524 + "]"), true);
+                        workSheet.LoadData(qfz.Text, "[" + 96524 + "]", true);
                         workSheet.ShowDialog(this);
                     }
 
@@ -612,7 +612,7 @@ namespace LorveNia
             }
 
             // The attachment button is updated even when no order is current.
-            qni.Visible = qdz.CheckAttached(documentNo, (string)("[" + 96524 + "]"));
+            qni.Visible = qdz.CheckAttached(documentNo, "[" + 96524 + "]");
             Cursor.Current = Cursors.Default;
         }
 

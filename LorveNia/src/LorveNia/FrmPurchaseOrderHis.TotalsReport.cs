@@ -416,8 +416,7 @@ namespace LorveNia
 
 		private void PrintReport()
 		{
-			Cursor waitCursor = Cursors.WaitCursor;
-			Cursor.Current = waitCursor;
+			Cursor.Current = Cursors.WaitCursor;
 			// The report is rebuilt and the choice saved only when the selection changes.
 			// Otherwise the cached qdg is reused and only its data is refilled.
 			bool reportChanged = this.qnm != this.qib.Text;
