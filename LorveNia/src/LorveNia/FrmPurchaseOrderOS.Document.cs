@@ -238,8 +238,7 @@ namespace LorveNia
 
         private void LoadDocument(string docNo)
         {
-            Cursor waitCursor = Cursors.WaitCursor;
-            Cursor.Current = waitCursor;
+            Cursor.Current = Cursors.WaitCursor;
             int position = BindingContext[wrx].Position;
 
             // With no current order row, nothing is loaded and the totals are left as they were.
@@ -573,8 +572,7 @@ namespace LorveNia
         {
             if (wrr.SelectedIndex == -1)
                 return;
-            Cursor waitCursor = Cursors.WaitCursor;
-            Cursor.Current = waitCursor;
+            Cursor.Current = Cursors.WaitCursor;
             // The report is rebuilt only when the chosen report's text changes. Otherwise the
             // cached wmz is reused.
             if (wwz != wrr.Text)
