@@ -841,8 +841,7 @@ namespace LorveNia
 
         private void aeuo(object sender, EventArgs e)
         {
-            Cursor cursor = Cursors.WaitCursor;
-            Cursor.Current = cursor;
+            Cursor.Current = Cursors.WaitCursor;
             this.fosabUpdate();
             // The wait cursor is set again after the call rather than restored to the default.
             Cursor.Current = Cursors.WaitCursor;
