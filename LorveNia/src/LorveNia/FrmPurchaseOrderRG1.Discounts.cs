@@ -763,8 +763,7 @@ namespace LorveNia
         /// <summary>Popup</summary>
         void SelectCustomerFromPopup()
         {
-            System.Windows.Forms.Cursor cursor = System.Windows.Forms.Cursors.WaitCursor;
-            System.Windows.Forms.Cursor.Current = cursor;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             // Group rows carry no customer, so the popup closes without moving abqh.
             if (!abkv.eg.IsGroupRow(((DevExpress.XtraGrid.Views.Base.ColumnView)abkv.eg).FocusedRowHandle) && ((DevExpress.XtraGrid.Views.Base.ColumnView)abkv.eg).GetFocusedRowCellValue(abkv.ee) != null)
             {

@@ -295,8 +295,7 @@ namespace LorveNia
         private void acly(System.Object sender, System.EventArgs e)
         {
             string s = abuf.Text;
-            Cursor oCurrCursor = Cursors.WaitCursor;
-            Cursor.Current = oCurrCursor;
+            Cursor.Current = Cursors.WaitCursor;
             this.LoadItems();
             Cursor.Current = Cursors.Default;
             // The previous entry is selected again by its exact text after the item reload.
@@ -470,8 +469,7 @@ namespace LorveNia
             //Print
             System.Data.DataTable dtByGrid;
             acfg = "";
-            Cursor oCurrCursor = Cursors.WaitCursor;
-            Cursor.Current = oCurrCursor;
+            Cursor.Current = Cursors.WaitCursor;
             abhp = new XtraReport();
 
             abkx.CreateReport(abhp, Int32.Parse(absd.SelectedValue.ToString()));
