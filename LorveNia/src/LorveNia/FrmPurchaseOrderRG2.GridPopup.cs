@@ -368,8 +368,7 @@ namespace LorveNia
         }
         private void pPopupDataGridSelect()
         {
-            Cursor cWait = Cursors.WaitCursor;
-            Cursor.Current = cWait;
+            Cursor.Current = Cursors.WaitCursor;
             // Group rows carry no order value, so selecting one only closes the popup.
             if (!wcd.eg.IsGroupRow(((DevExpress.XtraGrid.Views.Base.ColumnView)wcd.eg).FocusedRowHandle) && ((DevExpress.XtraGrid.Views.Base.ColumnView)wcd.eg).GetFocusedRowCellValue(wcd.ee) != null)
             {
