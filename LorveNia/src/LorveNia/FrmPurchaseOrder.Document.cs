@@ -18,8 +18,7 @@ namespace LorveNia
 
 		private void LoadDocument(string docNo)
 		{
-			Cursor waitCursor = Cursors.WaitCursor;
-			Cursor.Current = waitCursor;
+			Cursor.Current = Cursors.WaitCursor;
 			// These flags are set only by user key and mouse handlers. Clearing them stops value
 			// changes made while loading from counting as edits or triggering recalculation.
 			aexo = false;

@@ -57,8 +57,7 @@ namespace LorveNia
         }
         private void sSearchPOSupplier_Click(object sender, System.EventArgs e)
         {
-            Cursor oCursor = Cursors.WaitCursor;
-            System.Windows.Forms.Cursor.Current = oCursor;
+            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
             FilterPOSupplier(sSearchPOSupplier.EditValue.ToString());
             System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -734,8 +733,7 @@ namespace LorveNia
             bool pbBool = (dsPO.Inventory.Rows.Count < 40000 | FrmMain.pbIsInventory | changeType);
             if (pbBool)
             {
-                System.Windows.Forms.Cursor oCursor = Cursors.WaitCursor;
-                System.Windows.Forms.Cursor.Current = oCursor;
+                System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
                 if (dsPO.InventoryLocationR.Count > 0)
                 {
@@ -790,8 +788,7 @@ namespace LorveNia
         {
             this.poReportName = "";
 
-            Cursor poCursor = Cursors.WaitCursor;
-            System.Windows.Forms.Cursor.Current = poCursor;
+            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
             this.poReport = new DevExpress.XtraReports.UI.XtraReport();
             this.generalPurpose.CreateReport(this.poReport, int.Parse(this.cboPORep.SelectedValue.ToString()));

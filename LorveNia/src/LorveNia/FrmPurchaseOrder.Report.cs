@@ -186,8 +186,7 @@ namespace LorveNia
         {
             if (afci.SelectedIndex == -1) { return; }
 
-            System.Windows.Forms.Cursor oCur = System.Windows.Forms.Cursors.WaitCursor;
-            System.Windows.Forms.Cursor.Current = oCur;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
             // The template is rebuilt and the choice saved only when the selected text changes.
             // Otherwise aevm is reused with its current layout.
