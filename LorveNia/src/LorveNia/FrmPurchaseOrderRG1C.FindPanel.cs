@@ -36,7 +36,7 @@ namespace LorveNia
             strSheetName = strCurrentTap;
             // An empty view is filled first; otherwise nothing would be copied.
             if (aelc.Count == 0)
-                aeum();
+                LoadPurchaseHistory();
             // The grid filter text is applied to the view so only visible rows are exported. A
             // filter that cannot be turned into a row filter is ignored, and the export then holds
             // every row.

@@ -59,7 +59,7 @@ namespace LorveNia
             }
         }
 
-        private void aetq(object sender, EventArgs e)
+        private void MarkEdited(object sender, EventArgs e)
         {
             // The same preparation runs in several handlers and only when neither of the two mode
             // flags is set.
@@ -406,7 +406,7 @@ namespace LorveNia
             {
                 text = this.aecq.GetFocusedRowCellDisplayText(this.aedb).ToString();
             }
-            this.aety(text);
+            this.ApplyDiscountPercent(text);
         }
 
         private void aetx(object sender, EventArgs e)
@@ -423,10 +423,10 @@ namespace LorveNia
             {
                 text = this.aedt.GetFocusedRowCellDisplayText(this.aedv).ToString();
             }
-            this.aety(text);
+            this.ApplyDiscountPercent(text);
         }
 
-        private void aety(string value)
+        private void ApplyDiscountPercent(string value)
         {
             bool parsed = true;
             double percent = 0;
@@ -466,7 +466,7 @@ namespace LorveNia
             {
                 text = this.aecq.GetFocusedRowCellDisplayText(this.aedd).ToString();
             }
-            this.aeub(text);
+            this.ApplyDiscountAmount(text);
         }
 
         private void aeua(object sender, EventArgs e)
@@ -483,10 +483,10 @@ namespace LorveNia
             {
                 text = this.aedt.GetFocusedRowCellDisplayText(this.aedx).ToString();
             }
-            this.aeub(text);
+            this.ApplyDiscountAmount(text);
         }
 
-        private void aeub(string value)
+        private void ApplyDiscountAmount(string value)
         {
             bool parsed = true;
             double amount = 0;
@@ -546,7 +546,7 @@ namespace LorveNia
             {
                 text = this.aecq.GetFocusedRowCellDisplayText(this.aedj).ToString();
             }
-            this.aeue(text);
+            this.ApplyLineAmount(text);
         }
 
         private void aeud(object sender, EventArgs e)
@@ -563,10 +563,10 @@ namespace LorveNia
             {
                 text = this.aedt.GetFocusedRowCellDisplayText(this.aeed).ToString();
             }
-            this.aeue(text);
+            this.ApplyLineAmount(text);
         }
 
-        private void aeue(string value)
+        private void ApplyLineAmount(string value)
         {
             bool parsed = true;
             double amount = 0;
@@ -776,7 +776,7 @@ namespace LorveNia
             this.adwc = false;
         }
 
-        private void aeuk(object sender, EventArgs e)
+        private void CommitDetailEdit(object sender, EventArgs e)
         {
             if ((!this.advy) && (!this.advx))
             {
@@ -789,12 +789,12 @@ namespace LorveNia
             this.aecq.UpdateCurrentRow();
         }
 
-        private void aeul(object sender, EventArgs e)
+        private void LoadPurchaseHistory_Click(object sender, EventArgs e)
         {
-            this.aeum();
+            this.LoadPurchaseHistory();
         }
 
-        private void aeum()
+        private void LoadPurchaseHistory()
         {
             // Formatting to a short date and parsing it back drops the time of day, so both bounds
             // start at midnight.
