@@ -5,7 +5,7 @@ namespace LorveNia
 {
     public partial class FrmPurchaseOrderRG1 : MDIForm
     {
-        private void acis()
+        private void TotalChargeRows()
         {
             abmq = 0;
             abmr = 0;
@@ -881,7 +881,7 @@ namespace LorveNia
 
         /// <summary>
         /// Restores the report chosen last time, under a key made of the form title plus a suffix
-        /// that depends on abmb. acjc saves under the same two keys.
+        /// that depends on abmb. PrintReport saves under the same two keys.
         /// </summary>
         private void RestoreLastReport()
         {
@@ -907,7 +907,7 @@ namespace LorveNia
         }
 
 
-        private void acja(object sender, System.EventArgs e)
+        private void AddressList_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // LoadAddress is called only when abqh has rows.
             if (abqh.Count > 0)
@@ -969,7 +969,7 @@ namespace LorveNia
             return result;
         }
 
-        private void acjc()
+        private void PrintReport()
         {
             // Does nothing when no report is selected.
             if (absd.SelectedIndex == -1)

@@ -298,7 +298,7 @@ namespace LorveNia
                 }
                 catch { }
                 if (string.IsNullOrEmpty(code)) { code = ((DevExpress.XtraGrid.Views.Base.ColumnView)abyp).GetFocusedRowCellDisplayText(abyw).ToString(); }
-                // abmd indexes into abto; an out-of-range index skips the update and the acis
+                // abmd indexes into abto; an out-of-range index skips the update and the TotalChargeRows
                 // call.
                 if (abmd < abto.Count)
                 {
@@ -314,7 +314,7 @@ namespace LorveNia
                     {
                         abto[abmd]["feedisplay_base_rate"] = 0;
                     }
-                    acis();
+                    TotalChargeRows();
                 }
             }
             // abld is cleared whether or not the handler did any work, so each arming covers one
@@ -345,7 +345,7 @@ namespace LorveNia
                     {
                         abto[abmd]["detailfeedisplay_discount_percent"] = 0;
                     }
-                    acis();
+                    TotalChargeRows();
                 }
             }
             abld = false;
@@ -385,8 +385,8 @@ namespace LorveNia
                     abto[abmd]["amount"] = System.Math.Round(baseValue * rate, FrmMain.piDecimal, FrmMain.pMRound);
                     abto[abmd].EndEdit();
                 }
-                // Unlike the code handlers, acis runs even when abmd is out of range.
-                acis();
+                // Unlike the code handlers, TotalChargeRows runs even when abmd is out of range.
+                TotalChargeRows();
             }
             abld = false;
         }
@@ -421,7 +421,7 @@ namespace LorveNia
                     abto[abmd]["amount"] = System.Math.Round(rate * baseValue, FrmMain.piDecimal, FrmMain.pMRound);
                     abto[abmd].EndEdit();
                 }
-                acis();
+                TotalChargeRows();
             }
             abld = false;
         }

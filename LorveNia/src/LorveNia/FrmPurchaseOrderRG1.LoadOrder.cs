@@ -287,14 +287,14 @@ namespace LorveNia
                     try
                     {
                         // The second argument is read from the header here rather than earlier.
-                        // Any exception in acim is swallowed so acis and the close still run.
+                        // Any exception in acim is swallowed so TotalChargeRows and the close still run.
                         acim(orderNo, abqh[j][Crypto.axad(49854)].ToString());
                     }
                     catch
                     {
                     }
 
-                    acis();
+                    TotalChargeRows();
                     FrmMain.ConnectionStd.Close();
                 }
                 else

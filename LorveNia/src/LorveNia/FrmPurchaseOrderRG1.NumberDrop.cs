@@ -9,7 +9,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 namespace LorveNia {
 	#region FrmPurchaseOrderRG1
 	public partial class FrmPurchaseOrderRG1 : MDIForm {
-		private void acoq()
+		private void AssignNewNumber()
 		{
 			string sInvoNo = acco.Text.Trim();
 			if (string.IsNullOrEmpty(sInvoNo)) {
@@ -66,7 +66,7 @@ namespace LorveNia {
 			acco.Text = abnu;
 			abnb = string.Empty;
 		}
-		private bool acor()
+		private bool TryAssignNumber()
 		{
 			string sInvoNo = acco.Text.Trim();
 			if (abkx.CheckExisting(2, sInvoNo)) {
@@ -93,11 +93,11 @@ namespace LorveNia {
 			}
 			return true;
 		}
-		private void acos(object sender, System.ComponentModel.CancelEventArgs e)
+		private void Number_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			if (this.abkz) {
 				if (!this.able) {
-					acoq();
+					AssignNewNumber();
 				}
 				return;
 			}
@@ -115,7 +115,7 @@ namespace LorveNia {
 				}
 			}
 		}
-		private void acot(object sender, System.EventArgs e)
+		private void ToggleLookup_Click(object sender, System.EventArgs e)
 		{
 			if (abtc.Visible) {
 				acbd.Visible = true;
@@ -125,7 +125,7 @@ namespace LorveNia {
 			acbd.Visible = false;
 			abtc.Visible = true;
 		}
-		private void acou(object sender, System.EventArgs e)
+		private void Lookup_EditValueChanged(object sender, System.EventArgs e)
 		{
 			if (!acbd.ContainsFocus) {
 				return;
@@ -151,18 +151,18 @@ namespace LorveNia {
 			abkq.EndEdit();
 			abli = true;
 		}
-		private void acov(object sender, System.Windows.Forms.DragEventArgs e)
+		private void DetailGrid_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
 		{
 			FrmMain.GridControlDragDrop(sender, e, abvq, bv.axad(33650));
 			if (!abkz && !abky) {
 				this.RefreshBoundManager();
 			}
 		}
-		private void acow(object sender, System.Windows.Forms.DragEventArgs e)
+		private void DetailGrid_DragOver(object sender, System.Windows.Forms.DragEventArgs e)
 		{
 			FrmMain.GridControlDragOver(sender, e);
 		}
-		private void acox(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void DetailView_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			GridView view = sender as GridView;
 			acfj = null;
@@ -175,7 +175,7 @@ namespace LorveNia {
 				acfj = hitInfo;
 			}
 		}
-		private void acoy(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void DetailView_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			GridView view = sender as GridView;
 			if ((e.Button == MouseButtons.Left) 
@@ -193,14 +193,14 @@ namespace LorveNia {
 				}
 			}
 		}
-		private void acoz(object sender, System.EventArgs e)
+		private void InsertItem_Click(object sender, System.EventArgs e)
 		{
 			FrmMain.GridViewInsertItem(this.abvq, acfj, abkp.Table, bv.axad(33650));
 			if (!this.abkz && !this.abky) {
 				this.RefreshBoundManager();
 			}
 		}
-		private void acpa(object sender, System.EventArgs e)
+		private void ResetInputLanguage(object sender, System.EventArgs e)
 		{
 			if ((Object) InputLanguage.CurrentInputLanguage != (Object) InputLanguage.DefaultInputLanguage) {
 				InputLanguage.CurrentInputLanguage = InputLanguage.DefaultInputLanguage;
@@ -211,13 +211,13 @@ namespace LorveNia {
 			if (string.IsNullOrEmpty(acck.Text)) {
 				return;
 			}
-			this.acpc(acck.Text);
+			this.AddItemByCode(acck.Text);
 			if (!this.abkz && !this.abky) {
 				this.RefreshBoundManager();
 				this.abli = true;
 			}
 		}
-		private void acpc(string Str)
+		private void AddItemByCode(string Str)
 		{
 			bool bNotFound = true;
 			string sItemID = Str;
@@ -281,13 +281,13 @@ namespace LorveNia {
 			this.acio();
 			return true;
 		}
-		private void acpe(object sender, System.EventArgs e)
+		private void LoadPurchaseHistory_Click(object sender, System.EventArgs e)
 		{
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-			this.acpf();
+			this.LoadPurchaseHistory();
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 		}
-		private void acpf()
+		private void LoadPurchaseHistory()
 		{
 			DateTime prcDate1 = DateTime.Parse(acct.Value.ToShortDateString());
 			DateTime prcDate2 = DateTime.Parse(accv.Value.ToShortDateString());
@@ -312,11 +312,11 @@ namespace LorveNia {
 			FrmMain.ConnectionDb.Close();
 			UpdateRecordCountStatus();
 		}
-		private void acpg(object sender, System.EventArgs e)
+		private void InsertSubItems_Click(object sender, System.EventArgs e)
 		{
-			this.acph();
+			this.InsertSubItems();
 		}
-		private void acph()
+		private void InsertSubItems()
 		{
 			int prcCur = this.BindingContext[abkp].Position;
 			if (prcCur == -1) {
@@ -353,11 +353,11 @@ namespace LorveNia {
 			}
 			FrmMain.ConnectionStd.Close();
 		}
-		private void acpi(object sender, System.EventArgs e)
+		private void ChangeNumber_Click(object sender, System.EventArgs e)
 		{
-			this.acpj();
+			this.ChangeNumber();
 		}
-		private void acpj()
+		private void ChangeNumber()
 		{
 			using (FrmChangeNumber frmChange = new FrmChangeNumber()) {
 				frmChange.Text = acej.Text;
@@ -383,13 +383,13 @@ namespace LorveNia {
 								abkp[i].EndEdit();
 							}
 						}
-						acpk(sOldNo, sBillNo);
+						RenumberDocument(sOldNo, sBillNo);
 					}
 					acco.Select();
 				}
 			}
 		}
-		private void acpk(string vOldNum, string vNewNum)
+		private void RenumberDocument(string vOldNum, string vNewNum)
 		{
 			OdbcCommand SQLcommand1 = new OdbcCommand();
 			OdbcCommand SQLcommand2 = new OdbcCommand();

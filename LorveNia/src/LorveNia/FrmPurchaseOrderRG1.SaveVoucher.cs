@@ -396,12 +396,12 @@ namespace LorveNia
             int position = base.BindingContext[this.abto].Position;
             base.BindingContext[this.abto].RemoveAt(position);
             this.abyp.Focus();
-            // acis is called only when rows remain. When the list is empty, abtq is blanked
+            // TotalChargeRows is called only when rows remain. When the list is empty, abtq is blanked
             // instead.
             if (base.BindingContext[this.abto].Count > 0)
             {
                 this.abyp.SelectRow(0);
-                this.acis();
+                this.TotalChargeRows();
             }
             else
             {

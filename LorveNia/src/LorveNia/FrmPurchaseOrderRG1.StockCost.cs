@@ -296,8 +296,8 @@ namespace LorveNia
             }
 
             BookReceipt();
-            acis();
-            // BookReceipt and acis always run. The remaining four run only when abto has rows.
+            TotalChargeRows();
+            // BookReceipt and TotalChargeRows always run. The remaining four run only when abto has rows.
             if (abto.Count <= 0)
             {
                 return;

@@ -189,7 +189,7 @@ namespace LorveNia
                 case LorveNiaEnum.TableMovementText.Print:
                     this.ablq = true;
                     // On the tab with this name, grid accy is printed as shown. On other tabs the
-                    // report list appears, and acjc runs only when there are orders.
+                    // report list appears, and PrintReport runs only when there are orders.
                     if (this.abpv.SelectedTab.Name == bv.axad(602270))
                     {
                         this.accy.Print();
@@ -199,7 +199,7 @@ namespace LorveNia
                         FrmMain.ShowMessageBoxRep(this, this.absd);
                         if (this.abqh.Count > 0)
                         {
-                            acjc();
+                            PrintReport();
                         }
                     }
                     break;
@@ -214,7 +214,7 @@ namespace LorveNia
                         FrmMain.ShowMessageBoxRep(this, this.absd);
                         if (this.abqh.Count > 0)
                         {
-                            acjc();
+                            PrintReport();
                         }
                     }
                     break;
@@ -422,9 +422,9 @@ namespace LorveNia
 
             this.BindingContext[this.abqh].EndCurrentEdit();
 
-            // acor runs only for new records, and a false result stops the save before any state
+            // TryAssignNumber runs only for new records, and a false result stops the save before any state
             // changes.
-            if (this.abkz && !acor())
+            if (this.abkz && !TryAssignNumber())
             {
                 return;
             }
