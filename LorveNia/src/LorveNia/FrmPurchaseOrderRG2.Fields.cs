@@ -17,16 +17,16 @@ namespace LorveNia
         private OdbcDataReader wbw;
         private ErrorProvider wbg = new ErrorProvider();
         private ToolTip wbx = new ToolTip();
-        private LorveNiaEnum.RefreshToolbarText wby;
+        private LorveNiaEnum.RefreshToolbarText dTbrRefresh;
         private System.Drawing.Color wbz, wca;
         private DataRowView wcc;
         private OrderPopup wcd = new OrderPopup();
         private Popup wce;
         private GeneralPurpose wcf = new GeneralPurpose();
-        private bool wcg, wch, wci, wcj, wck, wcl, wcm, wco, wcp, wcq, wjm, wjn;
-        private int wcr, wcs, wct, wcu;
+        private bool bSaveFlag, wch, wci, wcj, bRefresh, bAddFlag, wcm, wco, wcp, wcq, wjm, wjn;
+        private int dSizeH, dSizeW, wct, wcu;
         private int wcv => fyear;
-        private double wcw, wcy, wcz, wda, wdb, wdc;
+        private double dTotal, wcy, dTaxAmount, wda, wdb, wdc;
         private string wdd = "", wde, wdf, wdg, wdh, wdi, wdo;
         private object wdq;
         // The names of the fall-back accounts that PostJournalLine posts beside them.
@@ -45,36 +45,23 @@ namespace LorveNia
         // Names of the piece .SaveData (another decompile) joined to the designer's objects.
         private GeneralPurpose gf => wcf;
         private DataView dtTb0 => weu;
-        private DataView dvItems => wcb;
-        private DataView dvSerial => wgp;
-        private dsInventory dsItem => wey;
         private DevExpress.XtraGrid.Views.Grid.GridView dgView1 => whk;
         private DevExpress.XtraGrid.Views.Grid.GridView dgView2 => wic;
         private DevExpress.XtraGrid.Views.Grid.GridView tbgViewHeader => whk;
         private DevExpress.XtraGrid.GridControl dgItems => whj;
         private DevExpress.XtraGrid.GridControl gdGrid => whj;
-        private TabControl tabControl => weh;
         private ErrorProvider dxErrorProvider1 => wbg;
-        private ListBox lbItemNote => wgw;
         private ButtonEdit cBbs => wjd;
         private bool bSaveOK, bTextChanged, dDel, dNew, dRestore, dSave;
         // .SaveData's edit flags are the pieces' own: its key press step (TextControlKeyPress, .SaveData:904-917) is .Totals's
-        // EditField_KeyPress (.Totals:56-64) with bSaveFlag for wcg and bAddFlag for wcl, and its SaveNew reads
+        // EditField_KeyPress (.Totals:56-64) with bSaveFlag and bAddFlag, and its SaveNew reads
         // bAddFlag, bSaveFlag and sets bRefresh where FrmPurchaseOrderRG2C's same step (AskSaveChanges) reads
-        // _Save, _EditMode and sets bStart (ahtk, ahte, ahtj; MarkRecordEdited sets them as TrackValueChanged sets wcl, wcg
-        // and reads wck).
-        private bool bSaveFlag { get => wcg; set => wcg = value; }
-        private bool bAddFlag { get => wcl; set => wcl = value; }
-        private bool bRefresh { get => wck; set => wck = value; }
+        // _Save, _EditMode and sets bStart (ahtk, ahte, ahtj; MarkRecordEdited sets them as TrackValueChanged sets bAddFlag, bSaveFlag
+        // and reads bRefresh).
         private int fyear, dModuleFlag;
-        private int dSizeH => wcr;
-        private int dSizeW => wcs;
         private double dOldTotal, dRate;
-        private double dTaxAmount => wcz;
-        private double dTotal => wcw;
         private string sDepartmentId, sOldRef;
         private string dszAcc => wdh;
-        private LorveNiaEnum.RefreshToolbarText dTbrRefresh => wby;
         private DialogResult drResult;
         private DataRowView drvCurrent;
         private DataView dtTb1 = new DataView();
@@ -91,19 +78,19 @@ namespace LorveNia
         private global::System.Windows.Forms.CheckBox checkBox1, wfa, wgs, wje;
         private global::System.Windows.Forms.GroupBox groupBox2, groupBox4, wfb;
         private global::DevExpress.XtraEditors.SplitContainerControl splitContainerControl2, wja;
-        private global::System.Data.DataView wcb, wet, weu, wev, wew, wex, wez, wgo, wgp, wiz;
+        private global::System.Data.DataView dvItems, wet, weu, wev, wew, wex, wez, wgo, dvSerial, wiz;
         private global::System.Windows.Forms.HelpProvider weg;
-        private global::System.Windows.Forms.TabControl weh;
+        private global::System.Windows.Forms.TabControl tabControl;
         private global::System.Windows.Forms.TabPage wei, wej;
         private global::LorveNia.AccPanel wek;
         private global::System.Windows.Forms.ComboBox wel, wfj, wfk, wfu, wfv, wgt, wjj;
         private global::System.Windows.Forms.Label wem, wen, weo, wep, weq, wfx, wfy, wfz, wga, wgb, wgc, wgd, wge, wgf, wgg, wgh, wgi, wgj, wgk, wgl, wgq, wgz, whc, whe, whf, whg, whh, wjg, wji;
         private global::System.Windows.Forms.TextBox wer, wfc, wfd, wfe, wff, wfg, wfh, wfi, wfl, wfm, wfn, wfo, wfp, wfq, wfr, wfs, wft, wfw, wgr, wgu, wgy, wha, wit, wiu, wiv, wiw, wjh;
         private global::LorveNia.dsCommon wes;
-        private global::LorveNia.dsInventory wey;
+        private global::LorveNia.dsInventory dsItem;
         private global::System.Windows.Forms.DateTimePicker wgm, wgn, whd, wjf;
         private global::System.Windows.Forms.Button wgv, wgx, whb;
-        private global::System.Windows.Forms.ListBox wgw;
+        private global::System.Windows.Forms.ListBox lbItemNote;
         private global::DevExpress.XtraTab.XtraTabControl whi;
         private global::DevExpress.XtraGrid.GridControl whj, wib;
         private global::DevExpress.XtraGrid.Views.Grid.GridView whk, wic;

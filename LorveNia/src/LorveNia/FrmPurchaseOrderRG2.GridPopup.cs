@@ -24,13 +24,13 @@ namespace LorveNia
         #region FormEvent
         #region ShortCut
         /// <summary>
-        /// wcl is cleared first and only set again when wco is true, so an early return leaves it
+        /// bAddFlag is cleared first and only set again when wco is true, so an early return leaves it
         /// false.
         /// </summary>
         private void pGenNew(object sender, EventArgs e)
         {
             Boolean bIsGridFocus;
-            wcl = false;
+            bAddFlag = false;
             bIsGridFocus = false;
             if (wjj.Focused)
             {
@@ -43,8 +43,8 @@ namespace LorveNia
                 ApplyCurrency(wjj.SelectedValue.ToString());
             }
             if (!wco) { return; }
-            wcl = true;
-            if (!wcg) 
+            bAddFlag = true;
+            if (!bSaveFlag) 
             {
                 TrackValueChanged();
             }
@@ -80,19 +80,19 @@ namespace LorveNia
             wft.Text = _dValue.ToString("n2");
         }
         /// <summary>
-        /// Toggles between the two panels so exactly one of wgu and wgw is visible.
+        /// Toggles between the two panels so exactly one of wgu and lbItemNote is visible.
         /// </summary>
         private void pbSoTerm_Click(object sender, EventArgs e)
         {
             if (wgu.Visible == true)
             {
                 wgu.Visible = false;
-                wgw.Visible = true;
+                lbItemNote.Visible = true;
                 return;
             }else{
             wgu.Visible = true;
             }
-            wgw.Visible = false;
+            lbItemNote.Visible = false;
         }      
         /// <summary>
         /// The rollback is attempted even when no transaction is open; any failure there is ignored
@@ -118,11 +118,11 @@ namespace LorveNia
         private void pDocNoNew()
         {
             if (weu.Count <= 0) { return; }
-            if (!wcg)
+            if (!bSaveFlag)
             {
                 TrackValueChanged();
             }
-            wcl = true;
+            bAddFlag = true;
             if (FrmMain.pbDepartmentNo)
             {
                 wgy.Text = wcf.GetNewNumberDep(FrmMain.pszDepartmentNo, bv.axad(795015));
@@ -144,7 +144,7 @@ namespace LorveNia
             if (weu.Count <= 0) { return; }
             // Pending edits are discarded before the filter changes, so unsaved row changes are
             // lost here.
-            wcb.Table.RejectChanges();
+            dvItems.Table.RejectChanges();
             string _sSeparator = bv.axad(553468);
             string _sItem = "";
             string _sFilter = "";
@@ -161,8 +161,8 @@ namespace LorveNia
                     _sFilter = _sFilter + bv.axad(487579) + _sItem;
                 }
             }
-            wcb.RowFilter = _sFilter;
-            if (!wcg)
+            dvItems.RowFilter = _sFilter;
+            if (!bSaveFlag)
             {
                 TrackValueChanged();
             }
@@ -177,14 +177,14 @@ namespace LorveNia
         private void pCreditDateCalc(object sender, EventArgs e)
         {
             // Uses non-short-circuit &, so both flags are always evaluated; TrackValueChanged() is only entered
-            // when wcg is false and wcm is true.
-            if (!wcg & wcm)
+            // when bSaveFlag is false and wcm is true.
+            if (!bSaveFlag & wcm)
             {
                 TrackValueChanged();
-                wcl = true;
+                bAddFlag = true;
             }
-            // If TrackValueChanged() did not set wcg, nothing is recalculated.
-            if (!wcg) { return; }
+            // If TrackValueChanged() did not set bSaveFlag, nothing is recalculated.
+            if (!bSaveFlag) { return; }
             int _iDays = 0;
             int _iPosition = BindingContext[weu].Position;
             if (_iPosition != -1)
@@ -205,8 +205,8 @@ namespace LorveNia
             {
                 if (!wcq) { return; }
             }
-            weh.Visible = false;
-            wcf.ControlsSizeGet(this, wcs, wcr);
+            tabControl.Visible = false;
+            wcf.ControlsSizeGet(this, dSizeW, dSizeH);
             wjd.Height = wer.Height;
             wel.Select(0, 0);
             wgt.Select(0, 0);
@@ -219,7 +219,7 @@ namespace LorveNia
 
         private void pTabShow(object sender, EventArgs e)
         {
-            weh.Visible = true;
+            tabControl.Visible = true;
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace LorveNia
             {
                 // Invoke throws if the handle is gone (for example the form closed during the
                 // sleep); the exception is swallowed so the worker thread ends quietly.
-                this.weh.Invoke(new MethodInvoker(() => pGridFindInvoke()));
+                this.tabControl.Invoke(new MethodInvoker(() => pGridFindInvoke()));
             }
             catch
             {
@@ -294,14 +294,14 @@ namespace LorveNia
         }
         private void pGridFindInvoke()
         {
-            this.weh.Visible = true;
+            this.tabControl.Visible = true;
         }
         #endregion
 
         private void FrmPurchaseOrderEntryRG_Load(object sender, EventArgs e)
         {
            pFormLayout(sender, e);
-           weh.Visible = true;
+           tabControl.Visible = true;
            wjd.Select();
         }
 
@@ -411,7 +411,7 @@ namespace LorveNia
     private void grdMain_DragDrop(object sender, DragEventArgs e)
     {
         FrmMain.GridControlDragDrop(sender, e, whk, "purchaseorder");
-        if (!wcg)
+        if (!bSaveFlag)
         {
             TrackValueChanged();
         }

@@ -37,8 +37,8 @@ namespace LorveNia
             Application.DoEvents();
             InitializeComponent();
             // The designer size that ControlsSizeSave/ControlsSizeGet scale the controls from.
-            wcs = Width;
-            wcr = Height;
+            dSizeW = Width;
+            dSizeH = Height;
             wce = new Popup(wcd);
             wce.Resizable = true;
             ((DevExpress.XtraGrid.Views.Base.BaseView)wcd.eg).KeyDown += new KeyEventHandler(pPopupDataGridKeyDown);

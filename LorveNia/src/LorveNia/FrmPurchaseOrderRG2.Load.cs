@@ -190,7 +190,7 @@ namespace LorveNia
             wbh.Refresh();
 
             // cache inventory data for multi-price, multi-locatioin, multi-uom, and promotion
-            wcf.GetInventoryPI(wey.Inventory);
+            wcf.GetInventoryPI(dsItem.Inventory);
 
             // load data from database to dataset
             wbj.CommandText = "SELECT ARAP.* FROM ARAP WHERE APARTYPE = 4 AND ARAPCONTROL" + FrmMain.pszFalse;
@@ -214,7 +214,7 @@ namespace LorveNia
             }
             try
             {
-                wey.Purchase.Load(wbj.ExecuteReader());
+                dsItem.Purchase.Load(wbj.ExecuteReader());
             }
             catch
             {
@@ -254,19 +254,19 @@ namespace LorveNia
             // after an edit changes it.
             wbz = BackColor;
             wca = checkBox1.BackColor;
-            wby = LorveNiaEnum.RefreshToolbarText.DisableAllExceptNavigatorAttach;
-            RefreshToolbarText(wby);
+            dTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAllExceptNavigatorAttach;
+            RefreshToolbarText(dTbrRefresh);
             // The splash form is disposed here, so wbh must not be refreshed after this point.
             wbh.Dispose();
             // TrackValueChanged ignores changes until this flag is set, so the loading above marks
             // no record as dirty.
-            wck = true;
+            bRefresh = true;
 
             // refresh tabcontrol
-            weh.SelectedIndex = 1;
+            tabControl.SelectedIndex = 1;
             // Index 0 is the data-entry page. It must end up selected, because the save and delete
-            // cases check that weh is on index 0.
-            weh.SelectedIndex = 0;
+            // cases check that tabControl is on index 0.
+            tabControl.SelectedIndex = 0;
             whi.SelectedTabPageIndex = 1;
             whi.SelectedTabPageIndex = 0;
 
@@ -292,7 +292,7 @@ namespace LorveNia
             }
             // The format uses grouping separators and two decimals. For example, 1234567.5 shows
             // as "1,234,567.50", and zero shows as "0.00".
-            wiu.Text = wcz.ToString("###,###,###,##0.00");
+            wiu.Text = dTaxAmount.ToString("###,###,###,##0.00");
             // form ready
             wcq = false;
         }
@@ -426,7 +426,7 @@ namespace LorveNia
             // length.
             if (FrmMain.pbFontChange)
             {
-                wcf.ControlsSizeSave(this, wcs, wcr);
+                wcf.ControlsSizeSave(this, dSizeW, dSizeH);
             }
         }
 
@@ -447,9 +447,9 @@ namespace LorveNia
             }
 
             // for first loading only
-            if (!weh.Visible)
+            if (!tabControl.Visible)
             {
-                weh.Visible = true;
+                tabControl.Visible = true;
             }
         }
 
@@ -586,11 +586,11 @@ namespace LorveNia
                         // Save runs only when there is an order number.
                         if (!string.IsNullOrEmpty(wjd.Text))
                         {
-                            wcl = false;
+                            bAddFlag = false;
                             // switch to data-entry tab
-                            if (weh.SelectedIndex == 1)
+                            if (tabControl.SelectedIndex == 1)
                             {
-                                weh.SelectedIndex = 0;
+                                tabControl.SelectedIndex = 0;
                             }
                             // save to database
                             Cursor.Current = Cursors.WaitCursor;
@@ -604,15 +604,15 @@ namespace LorveNia
                 case LorveNiaEnum.TableMovementText.RecordDelete:
                     {
                         // switch to data-entry tab
-                        if (weh.SelectedIndex == 1)
+                        if (tabControl.SelectedIndex == 1)
                         {
-                            // Delete does nothing while the summary page of weh is shown.
+                            // Delete does nothing while the summary page of tabControl is shown.
                             return;
                         }
 
                         // The delete question is asked only when a value was edited or the focus
                         // is not in wjd. Otherwise the answer already held in wdr decides.
-                        if (wcg || !wjd.Focused)
+                        if (bSaveFlag || !wjd.Focused)
                         {
                             wdr = wcf.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record);
                         }
@@ -657,13 +657,13 @@ namespace LorveNia
                 return;
             }
 
-            if (weu.Count == 0 || !wck)
+            if (weu.Count == 0 || !bRefresh)
             {
                 return;
             }
-            wcl = false;
+            bAddFlag = false;
             wci = true;
-            wcg = true;
+            bSaveFlag = true;
             // The current binding position is also used as the row index into weu below.
             wct = BindingContext[weu].Position;
             if (wcu == 2)
@@ -679,7 +679,7 @@ namespace LorveNia
             CalculateTotals();
 
             // change application toolbar condition
-            if (weh.SelectedIndex == 0)
+            if (tabControl.SelectedIndex == 0)
             {
                 RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }

@@ -39,7 +39,7 @@ namespace LorveNia
 
         private void DecimalTextBox_Leave(object sender, System.EventArgs e)
         {
-            if (wcg)
+            if (bSaveFlag)
             {
                 try
                 {
@@ -56,29 +56,29 @@ namespace LorveNia
         private void EditField_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // Enter and Escape do not count as edits. Any other key marks the form as changed
-            // through TrackValueChanged and wcl.
-            if (!wcg && e.KeyChar != '\r' && e.KeyChar != (char)27)
+            // through TrackValueChanged and bAddFlag.
+            if (!bSaveFlag && e.KeyChar != '\r' && e.KeyChar != (char)27)
             {
                 TrackValueChanged();
-                wcl = true;
+                bAddFlag = true;
             }
         }
 
         private void EditField2_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (!wcg && e.KeyChar != '\r' && e.KeyChar != (char)27)
+            if (!bSaveFlag && e.KeyChar != '\r' && e.KeyChar != (char)27)
             {
                 TrackValueChanged();
-                wcl = true;
+                bAddFlag = true;
             }
         }
 
         private void Field_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            if (!wcg && e.KeyCode == System.Windows.Forms.Keys.Delete)
+            if (!bSaveFlag && e.KeyCode == System.Windows.Forms.Keys.Delete)
             {
                 TrackValueChanged();
-                wcl = true;
+                bAddFlag = true;
             }
             else if (e.KeyCode == System.Windows.Forms.Keys.Down || e.KeyCode == System.Windows.Forms.Keys.Return)
             {
@@ -94,10 +94,10 @@ namespace LorveNia
 
         private void EditField3_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (!wcg && e.KeyChar != '\r' && e.KeyChar != (char)27)
+            if (!bSaveFlag && e.KeyChar != '\r' && e.KeyChar != (char)27)
             {
                 TrackValueChanged();
-                wcl = true;
+                bAddFlag = true;
             }
         }
 
@@ -114,10 +114,10 @@ namespace LorveNia
 
         private void Combo_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (!wcg && wcm)
+            if (!bSaveFlag && wcm)
             {
                 TrackValueChanged();
-                wcl = true;
+                bAddFlag = true;
             }
         }
 
@@ -132,10 +132,10 @@ namespace LorveNia
 
         private void OtherCombo_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (!wcg && wco)
+            if (!bSaveFlag && wco)
             {
                 TrackValueChanged();
-                wcl = true;
+                bAddFlag = true;
             }
         }
 
@@ -157,10 +157,10 @@ namespace LorveNia
             }
             else if (e.KeyCode == System.Windows.Forms.Keys.Down || e.KeyCode == System.Windows.Forms.Keys.Up)
             {
-                if (!wcg)
+                if (!bSaveFlag)
                 {
                     TrackValueChanged();
-                    wcl = true;
+                    bAddFlag = true;
                 }
             }
             wcm = true;
@@ -184,11 +184,11 @@ namespace LorveNia
         {
             // Only a checkbox the user has touched, flagged by wcp, commits the header edit and
             // recalculates the totals.
-            if (!wcg && wcp)
+            if (!bSaveFlag && wcp)
             {
                 TrackValueChanged();
             }
-            wcl = true;
+            bAddFlag = true;
             if (wcp)
             {
                 // The pending header edit is committed first so that CalculateTotals reads the new
@@ -218,8 +218,8 @@ namespace LorveNia
 
         /// <summary>
         /// Recomputes the order totals from the line rows and the current header row. The gross
-        /// total goes in wcw, the discount in wcy and the tax in wcz. Each line's net value is
-        /// written back to its row. When wcg is set, the computed discount and tax are also stored
+        /// total goes in dTotal, the discount in wcy and the tax in dTaxAmount. Each line's net value is
+        /// written back to its row. When bSaveFlag is set, the computed discount and tax are also stored
         /// on the row.
         /// </summary>
         private void CalculateTotals()
@@ -230,10 +230,10 @@ namespace LorveNia
             double amount, baseAmount, discountPercent, discountAmount, taxAmount, taxPercent;
             // The totals are reset because every call rebuilds them from scratch. Without this,
             // repeated calls would keep adding to the previous results.
-            wcw = 0d;
+            dTotal = 0d;
             wcy = 0d;
-            wcz = 0d;
-            for (int i = 0; i < wcb.Count; i++)
+            dTaxAmount = 0d;
+            for (int i = 0; i < dvItems.Count; i++)
             {
                 amount = 0d;
                 discountPercent = 0d;
@@ -244,28 +244,28 @@ namespace LorveNia
                 {
                     // A missing, null or non-double cell falls to the catch and the value stays 0.
                     // A line with a zero amount is skipped entirely.
-                    amount = (double)wcb[i][bv.axad(18336)];
+                    amount = (double)dvItems[i][bv.axad(18336)];
                 }
                 catch
                 {
                 }
                 try
                 {
-                    discountPercent = (double)wcb[i][bv.axad(16512)];
+                    discountPercent = (double)dvItems[i][bv.axad(16512)];
                 }
                 catch
                 {
                 }
                 try
                 {
-                    taxPercent = (double)wcb[i][bv.axad(17250)];
+                    taxPercent = (double)dvItems[i][bv.axad(17250)];
                 }
                 catch
                 {
                 }
                 if (amount != 0d)
                 {
-                    wcw += amount;
+                    dTotal += amount;
                     // With wgs checked, tax is taken on the full line amount and the discount is
                     // applied afterwards. Without it, the discount comes off first and tax is
                     // taken on the remainder.
@@ -286,7 +286,7 @@ namespace LorveNia
                                 taxAmount = RoundAmount(amount - amount / (1d + taxPercent / 100d));
                             }
                         }
-                        wcz += taxAmount;
+                        dTaxAmount += taxAmount;
                         if (checkBox1.Checked)
                         {
                             baseAmount = amount + taxAmount;
@@ -305,22 +305,22 @@ namespace LorveNia
                         {
                             try
                             {
-                                discountAmount = (double)wcb[i][bv.axad(16555)];
+                                discountAmount = (double)dvItems[i][bv.axad(16555)];
                             }
                             catch
                             {
                             }
                         }
                         wcy += discountAmount;
-                        // Line cells are written back only while wcg is set. Otherwise the rows
+                        // Line cells are written back only while bSaveFlag is set. Otherwise the rows
                         // keep their own discount and tax values.
-                        if (wcg)
+                        if (bSaveFlag)
                         {
                             if (discountPercent != 0d)
                             {
-                                wcb[i][bv.axad(16555)] = discountAmount;
+                                dvItems[i][bv.axad(16555)] = discountAmount;
                             }
-                            wcb[i][bv.axad(17172)] = taxAmount;
+                            dvItems[i][bv.axad(17172)] = taxAmount;
                         }
                     }
                     else
@@ -333,7 +333,7 @@ namespace LorveNia
                         {
                             try
                             {
-                                discountAmount = (double)wcb[i][bv.axad(16555)];
+                                discountAmount = (double)dvItems[i][bv.axad(16555)];
                             }
                             catch
                             {
@@ -352,14 +352,14 @@ namespace LorveNia
                                 taxAmount = RoundAmount(baseAmount - baseAmount / (1d + taxPercent / 100d));
                             }
                         }
-                        wcz += taxAmount;
-                        if (wcg)
+                        dTaxAmount += taxAmount;
+                        if (bSaveFlag)
                         {
                             if (discountPercent != 0d)
                             {
-                                wcb[i][bv.axad(16555)] = discountAmount;
+                                dvItems[i][bv.axad(16555)] = discountAmount;
                             }
-                            wcb[i][bv.axad(17172)] = taxAmount;
+                            dvItems[i][bv.axad(17172)] = taxAmount;
                         }
                     }
                     // The net value is the amount minus the discount, and in the inclusive case
@@ -367,14 +367,14 @@ namespace LorveNia
                     // 100.
                     if (checkBox1.Checked)
                     {
-                        wcb[i][bv.axad(63631)] = amount - discountAmount;
+                        dvItems[i][bv.axad(63631)] = amount - discountAmount;
                     }
                     else
                     {
-                        wcb[i][bv.axad(63631)] = amount - discountAmount - taxAmount;
+                        dvItems[i][bv.axad(63631)] = amount - discountAmount - taxAmount;
                     }
                     // EndEdit commits the row edits so the bound grid reflects the new net values.
-                    wcb[i].EndEdit();
+                    dvItems[i].EndEdit();
                 }
             }
             try
@@ -416,12 +416,12 @@ namespace LorveNia
                 }
                 if (checkBox1.Checked)
                 {
-                    wcz = RoundAmount((wcw - wcy) * taxPercent / 100d);
+                    dTaxAmount = RoundAmount((dTotal - wcy) * taxPercent / 100d);
                 }
                 else
                 {
-                    baseAmount = wcw - wcy;
-                    wcz = RoundAmount(baseAmount - baseAmount / (1d + taxPercent / 100d));
+                    baseAmount = dTotal - wcy;
+                    dTaxAmount = RoundAmount(baseAmount - baseAmount / (1d + taxPercent / 100d));
                 }
             }
             try
@@ -435,11 +435,11 @@ namespace LorveNia
             // entered or saved earlier survives small rounding differences. For example, stored
             // 15.00 against computed 14.99 keeps 15.00, while stored 16.50 against 14.99 keeps
             // 14.99.
-            if ((storedTax > wcz && storedTax - wcz < 1d) || (storedTax < wcz && wcz - storedTax < 1d))
+            if ((storedTax > dTaxAmount && storedTax - dTaxAmount < 1d) || (storedTax < dTaxAmount && dTaxAmount - storedTax < 1d))
             {
-                wcz = storedTax;
+                dTaxAmount = storedTax;
             }
-            wiu.Text = wcz.ToString(bv.axad(18363));
+            wiu.Text = dTaxAmount.ToString(bv.axad(18363));
             wiv.Text = charges.ToString(bv.axad(18363));
             if (wgs.Checked)
             {
@@ -455,11 +455,11 @@ namespace LorveNia
                 double discountBase;
                 if (checkBox1.Checked)
                 {
-                    discountBase = wcw + wcz + charges;
+                    discountBase = dTotal + dTaxAmount + charges;
                 }
                 else
                 {
-                    discountBase = wcw + charges;
+                    discountBase = dTotal + charges;
                 }
                 if (discountPercent != 0d)
                 {
@@ -470,21 +470,21 @@ namespace LorveNia
             // when tax is exclusive of the amounts. For example, 200 - 20 + 18 + 5 gives 203.
             if (checkBox1.Checked)
             {
-                wcw = RoundAmount(wcw - wcy + wcz + charges);
+                dTotal = RoundAmount(dTotal - wcy + dTaxAmount + charges);
             }
             else
             {
-                wcw = RoundAmount(wcw - wcy + charges);
+                dTotal = RoundAmount(dTotal - wcy + charges);
             }
             wiw.Text = wcy.ToString(bv.axad(18363));
-            wit.Text = wcw.ToString(bv.axad(18363));
+            wit.Text = dTotal.ToString(bv.axad(18363));
             // Both grids are refreshed so they show the recalculated row values.
             whj.RefreshDataSource();
             wib.RefreshDataSource();
         }
 
         /// <summary>
-        /// Repeats the totals in home currency by multiplying with the rate wdc. It sets wcw, wcz
+        /// Repeats the totals in home currency by multiplying with the rate wdc. It sets dTotal, dTaxAmount
         /// and wda, which the journal posting reads. Line tax here is always computed on the amount
         /// after discount.
         /// </summary>
@@ -496,10 +496,10 @@ namespace LorveNia
             double amount, discountPercent, discountAmount, taxPercent;
             double charges = 0d;
             double extraCharges = 0d;
-            wcw = 0d;
+            dTotal = 0d;
             wcy = 0d;
-            wcz = 0d;
-            for (int i = 0; i < wcb.Count; i++)
+            dTaxAmount = 0d;
+            for (int i = 0; i < dvItems.Count; i++)
             {
                 amount = 0d;
                 discountPercent = 0d;
@@ -507,21 +507,21 @@ namespace LorveNia
                 taxPercent = 0d;
                 try
                 {
-                    amount = (double)wcb[i][bv.axad(18336)];
+                    amount = (double)dvItems[i][bv.axad(18336)];
                 }
                 catch
                 {
                 }
                 try
                 {
-                    discountPercent = (double)wcb[i][bv.axad(16512)];
+                    discountPercent = (double)dvItems[i][bv.axad(16512)];
                 }
                 catch
                 {
                 }
                 try
                 {
-                    taxPercent = (double)wcb[i][bv.axad(17250)];
+                    taxPercent = (double)dvItems[i][bv.axad(17250)];
                 }
                 catch
                 {
@@ -537,7 +537,7 @@ namespace LorveNia
                     {
                         try
                         {
-                            discountAmount = (double)wcb[i][bv.axad(16555)];
+                            discountAmount = (double)dvItems[i][bv.axad(16555)];
                         }
                         catch
                         {
@@ -587,32 +587,32 @@ namespace LorveNia
             {
                 // Without wfa checked, the summed per-line tax is converted. With it checked, tax
                 // is recomputed on the converted order total using the header rate.
-                wcz = RoundAmount(lineTax * wdc);
+                dTaxAmount = RoundAmount(lineTax * wdc);
             }
             else if (checkBox1.Checked)
             {
-                wcz = RoundAmount(itemTotal * taxPercent / 100d);
+                dTaxAmount = RoundAmount(itemTotal * taxPercent / 100d);
             }
             else
             {
-                wcz = RoundAmount(itemTotal - itemTotal / (1d + taxPercent / 100d));
+                dTaxAmount = RoundAmount(itemTotal - itemTotal / (1d + taxPercent / 100d));
             }
             if (checkBox1.Checked)
             {
-                wcw = RoundAmount(itemTotal + wcz + wda);
+                dTotal = RoundAmount(itemTotal + dTaxAmount + wda);
             }
             else
             {
-                wcw = RoundAmount(itemTotal + wda);
+                dTotal = RoundAmount(itemTotal + wda);
             }
         }
 
         private void OrderDate_ValueChanged(object sender, System.EventArgs e)
         {
-            if (!wcg && wcm)
+            if (!bSaveFlag && wcm)
             {
                 TrackValueChanged();
-                wcl = true;
+                bAddFlag = true;
             }
             // An end date earlier than the start date is pulled back to the start date, so the
             // range is never negative.
@@ -665,19 +665,19 @@ namespace LorveNia
             double[] amounts = new double[10];
             string[] accounts = new string[10];
             int lastIndex = -1;
-            for (int row = 0; row < wcb.Count; row++)
+            for (int row = 0; row < dvItems.Count; row++)
             {
                 bool found = false;
                 for (int k = 0; k < accounts.Length; k++)
                 {
                     // Rows with the same trimmed account id are summed into one slot. An empty
                     // account id also forms its own group.
-                    if (accounts[k] == wcb[row][bv.axad(19815)].ToString().Trim())
+                    if (accounts[k] == dvItems[row][bv.axad(19815)].ToString().Trim())
                     {
                         found = true;
                         try
                         {
-                            amounts[k] += (double)wcb[row][bv.axad(33032)];
+                            amounts[k] += (double)dvItems[row][bv.axad(33032)];
                         }
                         catch
                         {
@@ -693,10 +693,10 @@ namespace LorveNia
                         System.Array.Resize(ref accounts, accounts.Length * 2);
                         System.Array.Resize(ref amounts, amounts.Length * 2);
                     }
-                    accounts[lastIndex] = wcb[row][bv.axad(19815)].ToString().Trim();
+                    accounts[lastIndex] = dvItems[row][bv.axad(19815)].ToString().Trim();
                     try
                     {
-                        amounts[lastIndex] = (double)wcb[row][bv.axad(33032)];
+                        amounts[lastIndex] = (double)dvItems[row][bv.axad(33032)];
                     }
                     catch
                     {
@@ -751,16 +751,16 @@ namespace LorveNia
                     PostJournalLine(entryDate, chargesAccount, wfv.Text, reference, 0, wda);
                 }
             }
-            if (wcz > 0d)
+            if (dTaxAmount > 0d)
             {
                 // The wje setting chooses which of the two tax accounts receives the tax debit.
                 if (wje.Checked)
                 {
-                    PostJournalLine(entryDate, wdg, wdl, reference, 0, wcz);
+                    PostJournalLine(entryDate, wdg, wdl, reference, 0, dTaxAmount);
                 }
                 else
                 {
-                    PostJournalLine(entryDate, wdf, wdk, reference, 0, wcz);
+                    PostJournalLine(entryDate, wdf, wdk, reference, 0, dTaxAmount);
                 }
             }
             string payableAccount = "";
@@ -774,11 +774,11 @@ namespace LorveNia
             // When the header has no payable account, the fallback wdh receives the credit.
             if (string.IsNullOrEmpty(payableAccount))
             {
-                PostJournalLine(entryDate, wdh, wdm, reference, wcw, 0);
+                PostJournalLine(entryDate, wdh, wdm, reference, dTotal, 0);
             }
             else
             {
-                PostJournalLine(entryDate, payableAccount, FrmMain.GetAccountName(payableAccount), reference, wcw, 0);
+                PostJournalLine(entryDate, payableAccount, FrmMain.GetAccountName(payableAccount), reference, dTotal, 0);
             }
         }
 
@@ -862,10 +862,10 @@ namespace LorveNia
 
         private void Supplier_Changed(object sender, System.EventArgs e)
         {
-            if (!wcg && wcm)
+            if (!bSaveFlag && wcm)
             {
                 TrackValueChanged();
-                wcl = true;
+                bAddFlag = true;
             }
             if (wcm)
             {

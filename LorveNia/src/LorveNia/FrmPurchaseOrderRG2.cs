@@ -25,10 +25,10 @@ namespace LorveNia
             // "ivLink.Image" or "$this.Icon". If a key is renamed on one side only, GetObject
             // returns null and the cast leaves the button or the form without an image.
             global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(global::LorveNia.FrmPurchaseOrderRG2));
-            this.wcb = new global::System.Data.DataView();
-            this.wey = new global::LorveNia.dsInventory();
+            this.dvItems = new global::System.Data.DataView();
+            this.dsItem = new global::LorveNia.dsInventory();
             this.weg = new global::System.Windows.Forms.HelpProvider();
-            this.weh = new global::System.Windows.Forms.TabControl();
+            this.tabControl = new global::System.Windows.Forms.TabControl();
             this.wei = new global::System.Windows.Forms.TabPage();
             this.wek = new global::LorveNia.AccPanel();
             this.wja = new global::DevExpress.XtraEditors.SplitContainerControl();
@@ -47,7 +47,7 @@ namespace LorveNia
             this.wes = new global::LorveNia.dsCommon();
             this.wer = new global::System.Windows.Forms.TextBox();
             this.wha = new global::System.Windows.Forms.TextBox();
-            this.wgw = new global::System.Windows.Forms.ListBox();
+            this.lbItemNote = new global::System.Windows.Forms.ListBox();
             this.wen = new global::System.Windows.Forms.Label();
             this.weq = new global::System.Windows.Forms.Label();
             this.wgz = new global::System.Windows.Forms.Label();
@@ -158,7 +158,7 @@ namespace LorveNia
             this.wfe = new global::System.Windows.Forms.TextBox();
             this.wfd = new global::System.Windows.Forms.TextBox();
             this.wfc = new global::System.Windows.Forms.TextBox();
-            this.wgp = new global::System.Data.DataView();
+            this.dvSerial = new global::System.Data.DataView();
             this.wet = new global::System.Data.DataView();
             this.wew = new global::System.Data.DataView();
             this.wex = new global::System.Data.DataView();
@@ -166,11 +166,11 @@ namespace LorveNia
             this.wgo = new global::System.Data.DataView();
             this.wiz = new global::System.Data.DataView();
             this.wjk = new global::System.Windows.Forms.PictureBox();
-            ((global::System.ComponentModel.ISupportInitialize)(this.wcb)).BeginInit();
-            ((global::System.ComponentModel.ISupportInitialize)(this.wey)).BeginInit();
+            ((global::System.ComponentModel.ISupportInitialize)(this.dvItems)).BeginInit();
+            ((global::System.ComponentModel.ISupportInitialize)(this.dsItem)).BeginInit();
             // Layout is suspended from here until the matching ResumeLayout calls at the end, so
             // docking and sizes are worked out once and not after every Controls.Add.
-            this.weh.SuspendLayout();
+            this.tabControl.SuspendLayout();
             this.wei.SuspendLayout();
             this.wek.SuspendLayout();
             ((global::System.ComponentModel.ISupportInitialize)(this.wja)).BeginInit();
@@ -197,7 +197,7 @@ namespace LorveNia
             this.groupBox4.SuspendLayout();
             this.wfb.SuspendLayout();
             this.groupBox2.SuspendLayout();
-            ((global::System.ComponentModel.ISupportInitialize)(this.wgp)).BeginInit();
+            ((global::System.ComponentModel.ISupportInitialize)(this.dvSerial)).BeginInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.wet)).BeginInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.wew)).BeginInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.wex)).BeginInit();
@@ -209,37 +209,37 @@ namespace LorveNia
             // the end, so the form's own layout pass sees its children already settled.
             this.SuspendLayout();
             // 
-            // wcb
+            // dvItems
             // 
-            this.wcb.Table = this.wey.PurchaseDetail;
+            this.dvItems.Table = this.dsItem.PurchaseDetail;
             // 
-            // wey
+            // dsItem
             // 
-            this.wey.DataSetName = "dsInventory";
+            this.dsItem.DataSetName = "dsInventory";
             // A fixed en-US locale makes the dataset's sorting, RowFilter comparisons and string
             // conversions behave the same whatever culture the machine uses. Changing it can
             // change the order of the sorted views built on this dataset.
-            this.wey.Locale = new global::System.Globalization.CultureInfo("en-US");
+            this.dsItem.Locale = new global::System.Globalization.CultureInfo("en-US");
             // The schema travels with the dataset when it is serialized, so a receiver does not
             // need the typed dataset class to read the tables.
-            this.wey.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
+            this.dsItem.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
             // 
-            // weh
+            // tabControl
             // 
-            this.weh.Controls.Add(this.wei);
+            this.tabControl.Controls.Add(this.wei);
             // The tab order comes from the Add order: the transaction page is first and the other
             // page second. SelectedIndex 0 therefore opens on the transaction page.
-            this.weh.Controls.Add(this.wej);
-            this.weh.Dock = global::System.Windows.Forms.DockStyle.Fill;
-            this.weh.Location = new global::System.Drawing.Point(0, 0);
-            this.weh.Name = "xSystemTab";
-            this.weh.SelectedIndex = 0;
-            this.weh.Size = new global::System.Drawing.Size(701, 444);
-            this.weh.TabIndex = 0;
-            this.weh.TabStop = false;
+            this.tabControl.Controls.Add(this.wej);
+            this.tabControl.Dock = global::System.Windows.Forms.DockStyle.Fill;
+            this.tabControl.Location = new global::System.Drawing.Point(0, 0);
+            this.tabControl.Name = "xSystemTab";
+            this.tabControl.SelectedIndex = 0;
+            this.tabControl.Size = new global::System.Drawing.Size(701, 444);
+            this.tabControl.TabIndex = 0;
+            this.tabControl.TabStop = false;
             // A Click on a TabControl fires when a tab header is clicked, not when a page's
             // contents are clicked.
-            this.weh.Click += new global::System.EventHandler(this.DataControlState);
+            this.tabControl.Click += new global::System.EventHandler(this.DataControlState);
             // 
             // wei
             // 
@@ -289,7 +289,7 @@ namespace LorveNia
             this.wja.Panel1.Controls.Add(this.wel);
             this.wja.Panel1.Controls.Add(this.wer);
             this.wja.Panel1.Controls.Add(this.wha);
-            this.wja.Panel1.Controls.Add(this.wgw);
+            this.wja.Panel1.Controls.Add(this.lbItemNote);
             this.wja.Panel1.Controls.Add(this.wen);
             this.wja.Panel1.Controls.Add(this.weq);
             this.wja.Panel1.Controls.Add(this.wgz);
@@ -327,7 +327,7 @@ namespace LorveNia
             // 
             // weu
             // 
-            this.weu.Table = this.wey.Purchase;
+            this.weu.Table = this.dsItem.Purchase;
             // 
             // wem
             // 
@@ -486,19 +486,19 @@ namespace LorveNia
             this.wha.Size = new global::System.Drawing.Size(253, 26);
             this.wha.TabIndex = 50;
             // 
-            // wgw
+            // lbItemNote
             // 
-            this.wgw.Font = new global::System.Drawing.Font("PSL New Roman", 7.8F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(222)));
-            this.wgw.IntegralHeight = false;
-            this.wgw.ItemHeight = 16;
-            this.wgw.Location = new global::System.Drawing.Point(379, 40);
-            this.wgw.Name = "labelBranch";
+            this.lbItemNote.Font = new global::System.Drawing.Font("PSL New Roman", 7.8F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.lbItemNote.IntegralHeight = false;
+            this.lbItemNote.ItemHeight = 16;
+            this.lbItemNote.Location = new global::System.Drawing.Point(379, 40);
+            this.lbItemNote.Name = "labelBranch";
             // SelectionMode None makes this list box display only; clicks cannot select an item.
-            this.wgw.SelectionMode = global::System.Windows.Forms.SelectionMode.None;
-            this.wgw.Size = new global::System.Drawing.Size(253, 26);
-            this.wgw.TabIndex = 0;
-            this.wgw.TabStop = false;
-            this.wgw.UseTabStops = false;
+            this.lbItemNote.SelectionMode = global::System.Windows.Forms.SelectionMode.None;
+            this.lbItemNote.Size = new global::System.Drawing.Size(253, 26);
+            this.lbItemNote.TabIndex = 0;
+            this.lbItemNote.TabStop = false;
+            this.lbItemNote.UseTabStops = false;
             // 
             // wen
             // 
@@ -634,7 +634,7 @@ namespace LorveNia
             // 
             // whj
             // 
-            this.whj.DataSource = this.wcb;
+            this.whj.DataSource = this.dvItems;
             this.whj.Dock = global::System.Windows.Forms.DockStyle.Fill;
             this.whj.Location = new global::System.Drawing.Point(0, 0);
             this.whj.MainView = this.whk;
@@ -911,7 +911,7 @@ namespace LorveNia
             // 
             // wib
             // 
-            this.wib.DataSource = this.wcb;
+            this.wib.DataSource = this.dvItems;
             this.wib.Dock = global::System.Windows.Forms.DockStyle.Fill;
             this.wib.Location = new global::System.Drawing.Point(0, 0);
             this.wib.MainView = this.wic;
@@ -1966,10 +1966,10 @@ namespace LorveNia
             this.wfc.TextAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
             this.wfc.TextChanged += new global::System.EventHandler(this.IntegerTextBox_Leave);
             // 
-            // wgp
+            // dvSerial
             // 
-            this.wgp.AllowNew = false;
-            this.wgp.Table = this.wey.InventorySerial;
+            this.dvSerial.AllowNew = false;
+            this.dvSerial.Table = this.dsItem.InventorySerial;
             // 
             // wet
             // 
@@ -1977,7 +1977,7 @@ namespace LorveNia
             this.wet.AllowEdit = false;
             this.wet.AllowNew = false;
             this.wet.Sort = "Code";
-            this.wet.Table = this.wey.Inventory;
+            this.wet.Table = this.dsItem.Inventory;
             // 
             // wew
             // 
@@ -2011,11 +2011,11 @@ namespace LorveNia
             // 
             // wgo
             // 
-            this.wgo.Table = this.wey.POReport;
+            this.wgo.Table = this.dsItem.POReport;
             // 
             // wiz
             // 
-            this.wiz.Table = this.wey.Purchase;
+            this.wiz.Table = this.dsItem.Purchase;
             // 
             // wjk
             // 
@@ -2039,7 +2039,7 @@ namespace LorveNia
             this.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Inherit;
             this.BackColor = global::System.Drawing.SystemColors.ControlLightLight;
             this.ClientSize = new global::System.Drawing.Size(701, 444);
-            this.Controls.Add(this.weh);
+            this.Controls.Add(this.tabControl);
             // Double buffering reduces flicker when the form and its docked grids repaint.
             this.DoubleBuffered = true;
             this.Font = new global::System.Drawing.Font("PSL New Roman", 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(222)));
@@ -2064,12 +2064,12 @@ namespace LorveNia
             this.BackColorChanged += new global::System.EventHandler(this.ToolBarClick);
             this.Enter += new global::System.EventHandler(this.FormActivated);
             this.Move += new global::System.EventHandler(this.pGridFind);
-            ((global::System.ComponentModel.ISupportInitialize)(this.wcb)).EndInit();
-            ((global::System.ComponentModel.ISupportInitialize)(this.wey)).EndInit();
+            ((global::System.ComponentModel.ISupportInitialize)(this.dvItems)).EndInit();
+            ((global::System.ComponentModel.ISupportInitialize)(this.dsItem)).EndInit();
             // Layout is resumed from the inside out and without an immediate pass. The group boxes
             // then get an explicit PerformLayout, and the single form-level pass at the end
             // settles everything else.
-            this.weh.ResumeLayout(false);
+            this.tabControl.ResumeLayout(false);
             this.wei.ResumeLayout(false);
             this.wek.ResumeLayout(false);
             ((global::System.ComponentModel.ISupportInitialize)(this.wja)).EndInit();
@@ -2100,7 +2100,7 @@ namespace LorveNia
             this.wfb.PerformLayout();
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
-            ((global::System.ComponentModel.ISupportInitialize)(this.wgp)).EndInit();
+            ((global::System.ComponentModel.ISupportInitialize)(this.dvSerial)).EndInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.wet)).EndInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.wew)).EndInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.wex)).EndInit();
