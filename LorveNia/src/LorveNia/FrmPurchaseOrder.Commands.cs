@@ -29,12 +29,12 @@ namespace LorveNia
             this.aevz.Connection = FrmMain.ConnectionStd;
             this.aewa.Connection = FrmMain.ConnectionStd;
             this.aewb.Connection = FrmMain.ConnectionStd;
-            this.aewd.Connection = FrmMain.ConnectionStd;
+            this.cmPOInventory1.Connection = FrmMain.ConnectionStd;
             this.aewe.Connection = FrmMain.ConnectionStd;
-            this.aewc.Connection = FrmMain.ConnectionStd;
-            this.aewf.Connection = FrmMain.ConnectionStd;
-            this.aewk.Connection = FrmMain.ConnectionStd;
-            this.aewl.Connection = FrmMain.ConnectionStd;
+            this.cmPOInventory.Connection = FrmMain.ConnectionStd;
+            this.cmPOCS.Connection = FrmMain.ConnectionStd;
+            this.cmPOReadInventory.Connection = FrmMain.ConnectionStd;
+            this.cmPOReadLocation.Connection = FrmMain.ConnectionStd;
             this.aewg.Connection = FrmMain.ConnectionStd;
             this.aewm.Connection = FrmMain.ConnectionStd;
             this.aewh.Connection = FrmMain.ConnectionStd;
@@ -338,20 +338,20 @@ namespace LorveNia
             this.aevy.Parameters.Add(bv.axad(36886), OdbcType.Int);
             // FrmMain.pszFalse is spliced into the text, not bound, so its value ends up as
             // literal SQL.
-            this.aewf.CommandText = bv.axad(65331) + FrmMain.pszFalse + bv.axad(65452);
-            this.aewf.Parameters.Add(bv.axad(19073), OdbcType.NVarChar, 15);
-            // aewd and aewe share the same nine parameters; aewe appends one Int, which must stay
+            this.cmPOCS.CommandText = bv.axad(65331) + FrmMain.pszFalse + bv.axad(65452);
+            this.cmPOCS.Parameters.Add(bv.axad(19073), OdbcType.NVarChar, 15);
+            // cmPOInventory1 and aewe share the same nine parameters; aewe appends one Int, which must stay
             // last.
-            this.aewd.CommandText = bv.axad(65117);
-            this.aewd.Parameters.Add(bv.axad(36834), OdbcType.NVarChar, 10);
-            this.aewd.Parameters.Add(bv.axad(4542), OdbcType.NVarChar, 40);
-            this.aewd.Parameters.Add(bv.axad(36322), OdbcType.NVarChar, 15);
-            this.aewd.Parameters.Add(bv.axad(36280), OdbcType.NVarChar, 15);
-            this.aewd.Parameters.Add(bv.axad(18279), OdbcType.NVarChar, 15);
-            this.aewd.Parameters.Add(bv.axad(19073), OdbcType.NVarChar, 15);
-            this.aewd.Parameters.Add(bv.axad(36219), OdbcType.Bit);
-            this.aewd.Parameters.Add(bv.axad(16602), OdbcType.Double);
-            this.aewd.Parameters.Add(bv.axad(36750), OdbcType.DateTime);
+            this.cmPOInventory1.CommandText = bv.axad(65117);
+            this.cmPOInventory1.Parameters.Add(bv.axad(36834), OdbcType.NVarChar, 10);
+            this.cmPOInventory1.Parameters.Add(bv.axad(4542), OdbcType.NVarChar, 40);
+            this.cmPOInventory1.Parameters.Add(bv.axad(36322), OdbcType.NVarChar, 15);
+            this.cmPOInventory1.Parameters.Add(bv.axad(36280), OdbcType.NVarChar, 15);
+            this.cmPOInventory1.Parameters.Add(bv.axad(18279), OdbcType.NVarChar, 15);
+            this.cmPOInventory1.Parameters.Add(bv.axad(19073), OdbcType.NVarChar, 15);
+            this.cmPOInventory1.Parameters.Add(bv.axad(36219), OdbcType.Bit);
+            this.cmPOInventory1.Parameters.Add(bv.axad(16602), OdbcType.Double);
+            this.cmPOInventory1.Parameters.Add(bv.axad(36750), OdbcType.DateTime);
             this.aewe.CommandText = bv.axad(65272);
             this.aewe.Parameters.Add(bv.axad(36834), OdbcType.NVarChar, 10);
             this.aewe.Parameters.Add(bv.axad(4542), OdbcType.NVarChar, 40);
@@ -363,28 +363,28 @@ namespace LorveNia
             this.aewe.Parameters.Add(bv.axad(16602), OdbcType.Double);
             this.aewe.Parameters.Add(bv.axad(36750), OdbcType.DateTime);
             this.aewe.Parameters.Add(bv.axad(36886), OdbcType.Int);
-            this.aewc.CommandText = bv.axad(63755);
-            this.aewc.Parameters.Add(bv.axad(36886), OdbcType.Int);
+            this.cmPOInventory.CommandText = bv.axad(63755);
+            this.cmPOInventory.Parameters.Add(bv.axad(36886), OdbcType.Int);
             // The two database variants differ only in the prefix; the pszFalse splice and the
             // suffix are shared.
             if (FrmMain.piDatabase == 1)
             {
-                this.aewk.CommandText = bv.axad(884358) + FrmMain.pszFalse + bv.axad(51393);
+                this.cmPOReadInventory.CommandText = bv.axad(884358) + FrmMain.pszFalse + bv.axad(51393);
             }
             else
             {
-                this.aewk.CommandText = bv.axad(883706) + FrmMain.pszFalse + bv.axad(51393);
+                this.cmPOReadInventory.CommandText = bv.axad(883706) + FrmMain.pszFalse + bv.axad(51393);
             }
-            this.aewk.Parameters.Add(bv.axad(17979), OdbcType.DateTime, 0);
+            this.cmPOReadInventory.Parameters.Add(bv.axad(17979), OdbcType.DateTime, 0);
             // String == is an ordinal, case-sensitive comparison. Any language value that does not
             // match exactly gets the else text.
             if (FrmMain.psLanguage == bv.axad(4583))
             {
-                this.aewl.CommandText = bv.axad(877615);
+                this.cmPOReadLocation.CommandText = bv.axad(877615);
             }
             else
             {
-                this.aewl.CommandText = bv.axad(878200);
+                this.cmPOReadLocation.CommandText = bv.axad(878200);
             }
             this.aewm.CommandText = bv.axad(876953);
             this.aewm.Parameters.Add(bv.axad(18157), OdbcType.NVarChar, 13);

@@ -21,9 +21,8 @@ namespace LorveNia
             this.xtraReport = new DevExpress.XtraReports.UI.XtraReport();
             this.dvPOSO = new System.Data.DataView();
             this.helpProvider = new HelpProvider();
-            // FrmPurchaseOrder.cs declares the main tab control (tabControl1) and the number box (buttonCAdvCVendor) where the
-            // pieces' short names put afab and afia (declaration order: dateTimePickerCLock, buttonCAdvCVendor, dataView4,
-            // dvLocNumber are afhw, afia, afib, afic); its Escape key and line step act on them.
+            // FrmPurchaseOrder.cs declares the main tab control (tabControl1) and the number box (buttonCAdvCVendor), which
+            // the pieces name afab and txtOrderNo; its Escape key and line step act on them.
             this.tabControl1 = this.afab;
             this.pageAdvSearch = new TabPage();
             this.pageViewEdit = new TabPage();
@@ -242,7 +241,7 @@ namespace LorveNia
             this.textBoxCLock = new TextBox();
             this.toolStripMenuItem4 = new ToolStripMenuItem();
             this.gridColumn1 = new GridColumn();
-            this.buttonCAdvCVendor = this.afia;
+            this.buttonCAdvCVendor = this.txtOrderNo;
             this.dataView4 = new System.Data.DataView();
             this.dvLocNumber = new System.Data.DataView();
             this.gridColumn29 = new GridColumn();
@@ -323,13 +322,13 @@ namespace LorveNia
             this.SuspendLayout();
 
             // The views over the tables of the screen's datasets.
-            this.afal.Table = this.afap.Purchase;
-            this.aewx.Table = this.afap.PurchaseDetail;
-            this.afak.Table = this.afap.Inventory;
-            this.afel.Table = this.afap.Inventory;
-            this.afam.Table = this.afaj.Vendor;
-            this.afdh.Table = this.afaj.Vendor;
-            this.afaq.Table = this.afaj.TaxTable;
+            this.afal.Table = this.purchaseData.Purchase;
+            this.aewx.Table = this.purchaseData.PurchaseDetail;
+            this.afak.Table = this.purchaseData.Inventory;
+            this.afel.Table = this.purchaseData.Inventory;
+            this.afam.Table = this.contactData.Vendor;
+            this.afdh.Table = this.contactData.Vendor;
+            this.afaq.Table = this.contactData.TaxTable;
             this.afcg.Table = this.afdk.PurchaseDetail;
             this.afcs.Table = this.dsPO.InventoryR;
             this.afib.Table = this.afdk.PurchaseColR;
@@ -394,17 +393,17 @@ namespace LorveNia
             FlowLayoutPanel header = new FlowLayoutPanel();
             header.Dock = DockStyle.Top;
             header.AutoSize = true;
-            header.Controls.AddRange(new Control[] { this.afia, this.afgr, this.afce, this.afcf, this.afhw, this.afka, this.afkd,
+            header.Controls.AddRange(new Control[] { this.txtOrderNo, this.afgr, this.afce, this.afcf, this.afhw, this.afka, this.afkd,
                 this.afcl, this.afcm, this.afhm, this.afhl, this.afay, this.afcn, this.afar, this.checkBox1, this.afch, this.afcj,
                 this.afci, this.afcq, this.afki, this.afen, this.afep, this.afeo, this.afem });
-            this.afeu.Dock = DockStyle.Fill;
+            this.xtraTabControl.Dock = DockStyle.Fill;
             DevExpress.XtraTab.XtraTabPage linesPage = new DevExpress.XtraTab.XtraTabPage();
             DevExpress.XtraTab.XtraTabPage linesPage2 = new DevExpress.XtraTab.XtraTabPage();
             linesPage.Controls.Add(this.afev);
             linesPage2.Controls.Add(this.afft);
-            this.afeu.TabPages.AddRange(new[] { linesPage, linesPage2 });
+            this.xtraTabControl.TabPages.AddRange(new[] { linesPage, linesPage2 });
             this.panelMain.Dock = DockStyle.Fill;
-            this.panelMain.Controls.Add(this.afeu);
+            this.panelMain.Controls.Add(this.xtraTabControl);
             this.panelMain.Controls.Add(this.afda);
             this.panelMain.Controls.Add(header);
 
@@ -433,10 +432,10 @@ namespace LorveNia
             this.BackColorChanged += new System.EventHandler(this.frmproductorder_Activated);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmPurchaseOrder_Closing);
             this.afab.SelectedIndexChanged += new System.EventHandler(this.TabControl_SelectedIndexChanged);
-            this.afia.ButtonClick += new ButtonPressedEventHandler((s, e) => this.NumberButton_Click(s, e));
-            this.afia.KeyDown += new KeyEventHandler(this.Number_KeyDown);
-            this.afia.KeyPress += new KeyPressEventHandler(this.Number_KeyPress);
-            this.afia.Validating += new System.ComponentModel.CancelEventHandler(this.Number_Validating);
+            this.txtOrderNo.ButtonClick += new ButtonPressedEventHandler((s, e) => this.NumberButton_Click(s, e));
+            this.txtOrderNo.KeyDown += new KeyEventHandler(this.Number_KeyDown);
+            this.txtOrderNo.KeyPress += new KeyPressEventHandler(this.Number_KeyPress);
+            this.txtOrderNo.Validating += new System.ComponentModel.CancelEventHandler(this.Number_Validating);
             this.afgr.EditValueChanged += new System.EventHandler(this.Supplier_EditValueChanged);
             this.afgr.Closed += new ClosedEventHandler(this.Supplier_Closed);
             this.afcl.SelectedIndexChanged += new System.EventHandler(this.OnCurrencyChanged);

@@ -96,13 +96,13 @@ namespace LorveNia
             // runs.
             if (!aexf)
             {
-                string filter = afia.Text;
-                afia.Text = aeyq;
+                string filter = txtOrderNo.Text;
+                txtOrderNo.Text = aeyq;
                 AskSaveChanges();
 
                 aexb.ek.Text = "";
 
-                FrmMain.PopupDataGridShow(aexb.eg, aexc, afia, filter, bv.axad(40268), bv.axad(4342));
+                FrmMain.PopupDataGridShow(aexb.eg, aexc, txtOrderNo, filter, bv.axad(40268), bv.axad(4342));
             }
         }
 
@@ -117,14 +117,14 @@ namespace LorveNia
             if (keyCode == Keys.F4)
             {
                 aexc.Close();
-                afia.Focus();
+                txtOrderNo.Focus();
                 return;
             }
             // F4 and F6 both close without selecting.
             if (keyCode == Keys.F6)
             {
                 aexc.Close();
-                afia.Focus();
+                txtOrderNo.Focus();
             }
         }
 
@@ -147,7 +147,7 @@ namespace LorveNia
             }
 
             aexc.Close();
-            afia.Focus();
+            txtOrderNo.Focus();
             Cursor.Current = Cursors.Default;
         }
 
@@ -183,11 +183,11 @@ namespace LorveNia
 
         private void AssignNewNumber()
         {
-            string text = afia.Text.Trim();
+            string text = txtOrderNo.Text.Trim();
             if (string.IsNullOrEmpty(text))
             {
                 aexd.SendMessageBox(LorveNiaEnum.ErrorMessage.Empty_Code);
-                afia.Select();
+                txtOrderNo.Select();
                 return;
             }
 
@@ -202,11 +202,11 @@ namespace LorveNia
             if (aexd.CheckExisting(2, text))
             {
                 aexd.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
-                afia.Select();
+                txtOrderNo.Select();
                 // On a duplicate, the next number is offered and aeyu is cleared, so the following
                 // validation tries again.
                 aeyv = aexd.AddNumber(aeyv);
-                afia.Text = aeyv;
+                txtOrderNo.Text = aeyv;
                 aeyu = string.Empty;
                 return;
             }
@@ -263,11 +263,11 @@ namespace LorveNia
         {
             // Unlike AssignNewNumber, this neither cuts the text to 15 characters nor sets aexj,
             // aeyq or the two FrmMain flags.
-            string text = afia.Text.Trim();
+            string text = txtOrderNo.Text.Trim();
             if (aexd.CheckExisting(2, text))
             {
                 aexd.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
-                afia.Select();
+                txtOrderNo.Select();
                 aeyu = string.Empty;
                 return false;
             }
@@ -301,8 +301,8 @@ namespace LorveNia
             }
             else if (!aexf && !aexh)
             {
-                int recordPosition = FrmMain.GetRecordPosition(afal, bv.axad(40268), afia.Text);
-                afia.Text = aeyq;
+                int recordPosition = FrmMain.GetRecordPosition(afal, bv.axad(40268), txtOrderNo.Text);
+                txtOrderNo.Text = aeyq;
 
                 if (recordPosition != BindingContext[afal].Position && recordPosition != -1)
                 {
@@ -605,7 +605,7 @@ namespace LorveNia
             using (FrmChangeNumber frmChangeNumber = new FrmChangeNumber())
             {
                 frmChangeNumber.Text = afir.Text;
-                frmChangeNumber.fph.Text = afia.Text;
+                frmChangeNumber.fph.Text = txtOrderNo.Text;
 
                 frmChangeNumber.ShowDialog(this);
 
@@ -631,7 +631,7 @@ namespace LorveNia
 
                     aexn = true;
                     afal[BindingContext[afal].Position][bv.axad(40268)] = text2;
-                    afia.Text = text2;
+                    txtOrderNo.Text = text2;
                     aeyq = text2;
 
                     // Every detail line gets the new number as well, so the lines keep matching
@@ -645,7 +645,7 @@ namespace LorveNia
                     }
                 }
 
-                afia.Select();
+                txtOrderNo.Select();
             }
         }
 

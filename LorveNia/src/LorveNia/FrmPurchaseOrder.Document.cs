@@ -76,7 +76,7 @@ namespace LorveNia
 					afcq.Items.Clear();
 				}
 				try {
-					afap.PurchaseDetail.Clear();
+					purchaseData.PurchaseDetail.Clear();
 				} catch {
 				}
 				aevp.Parameters[bv.axad(40268)].Value = docNo;
@@ -86,7 +86,7 @@ namespace LorveNia
 					FrmMain.ConnectionDb.Open();
 				}
 				try {
-					afap.PurchaseDetail.Load(aevp.ExecuteReader());
+					purchaseData.PurchaseDetail.Load(aevp.ExecuteReader());
 				} catch {
 				}
 				FrmMain.ConnectionDb.Close();
@@ -260,7 +260,7 @@ namespace LorveNia
 			aews.Close();
 			try {
 				if (aewx.Count > 0) {
-					afap.PurchaseDetail.Clear();
+					purchaseData.PurchaseDetail.Clear();
 				}
 			} catch {
 			}
@@ -301,7 +301,7 @@ namespace LorveNia
 					aewy[bv.axad(18387)] = reader[bv.axad(18387)];
 					aewy[bv.axad(53722)] = reader[bv.axad(53722)];
 					aewy[bv.axad(53514)] = reader[bv.axad(53514)];
-					aewy[bv.axad(40268)] = afia.Text;
+					aewy[bv.axad(40268)] = txtOrderNo.Text;
 					aewy[bv.axad(18322)] = qty;
 					aewy[bv.axad(16512)] = reader[bv.axad(16512)];
 					aewy[bv.axad(16555)] = reader[bv.axad(16555)];
@@ -326,7 +326,7 @@ namespace LorveNia
 		private void DocNo_Changed(object sender, System.EventArgs e)
 		{
 			if (this.aexm) {
-				this.LoadDocument(this.afia.Text);
+				this.LoadDocument(this.txtOrderNo.Text);
 			}
 		}
 

@@ -25,22 +25,22 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand aevz = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aewa = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aewb = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aewc = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aewd = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmPOInventory = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmPOInventory1 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aewe = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aewf = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmPOCS = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aewg = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aewh = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aewi = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aewj = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aewk = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aewl = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmPOReadInventory = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmPOReadLocation = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aewm = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aewn = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aewo = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aewp = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader aews;
-        private LorveNia.LorveNiaEnum.RefreshToolbarText aewu;
+        private LorveNia.LorveNiaEnum.RefreshToolbarText poToolbarText;
         private System.Drawing.Color aewv => originalBackColor;
         private System.Drawing.Color aeww => originalCheckBackColor;
         private System.Data.DataView aewx = new System.Data.DataView();
@@ -105,11 +105,11 @@ namespace LorveNia
         private System.Windows.Forms.TabControl afab = new System.Windows.Forms.TabControl();
         private System.Windows.Forms.TextBox afaf = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox afag = new System.Windows.Forms.TextBox();
-        private dsCommon afaj = new dsCommon();
+        private dsCommon contactData = new dsCommon();
         private System.Data.DataView afak = new System.Data.DataView();
         private System.Data.DataView afal = new System.Data.DataView();
         private System.Data.DataView afam = new System.Data.DataView();
-        private dsInventory afap = new dsInventory();
+        private dsInventory purchaseData = new dsInventory();
         private System.Data.DataView afaq = new System.Data.DataView();
         private System.Windows.Forms.CheckBox afar = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.TextBox afat = new System.Windows.Forms.TextBox();
@@ -145,7 +145,7 @@ namespace LorveNia
         private System.Windows.Forms.TextBox afen = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox afeo = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox afep = new System.Windows.Forms.TextBox();
-        private DevExpress.XtraTab.XtraTabControl afeu = new DevExpress.XtraTab.XtraTabControl();
+        private DevExpress.XtraTab.XtraTabControl xtraTabControl = new DevExpress.XtraTab.XtraTabControl();
         private DevExpress.XtraGrid.GridControl afev = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraGrid.Views.Grid.GridView afew = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Columns.GridColumn afex = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -170,7 +170,7 @@ namespace LorveNia
         private DevExpress.XtraEditors.LookUpEdit afhr = new DevExpress.XtraEditors.LookUpEdit();
         private System.Data.DataView afhs = new System.Data.DataView();
         private System.Windows.Forms.DateTimePicker afhw = new System.Windows.Forms.DateTimePicker();
-        private LorveNia.ButtonEdit afia = new LorveNia.ButtonEdit();
+        private LorveNia.ButtonEdit txtOrderNo = new LorveNia.ButtonEdit();
         private System.Data.DataView afib = new System.Data.DataView();
         private System.Data.DataView afic = new System.Data.DataView();
         private DevExpress.XtraGrid.Columns.GridColumn afif = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -225,19 +225,14 @@ namespace LorveNia
         private System.Windows.Forms.CheckBox chkPOExpire = new System.Windows.Forms.CheckBox();
         private System.Data.Odbc.OdbcCommand cmPO = new System.Data.Odbc.OdbcCommand();
         // The order panel's set lines (.EntryPanel's FilterPOInventory: InventoryCS loaded, then its deleted, added and changed
-        // rows written) go through InitializeCommands' InventoryCS commands, which no other step runs: aewf the select
-        // (65331, as FrmPurchaseRTCS's agxa loads InventoryCS), aewc the delete by id, aewd the insert (user first;
+        // rows written) go through InitializeCommands' InventoryCS commands, which no other step runs: cmPOCS the select
+        // (65331, as FrmPurchaseRTCS's agxa loads InventoryCS), cmPOInventory the delete by id, cmPOInventory1 the insert (user first;
         // order number, flag, quantity and stamp last, as the step fills them) and aewe the update with the id last.
-        private System.Data.Odbc.OdbcCommand cmPOCS => this.aewf;
-        private System.Data.Odbc.OdbcCommand cmPOInventory => this.aewc;
-        private System.Data.Odbc.OdbcCommand cmPOInventory1 => this.aewd;
         private System.Data.Odbc.OdbcCommand cmPOInventory2 => this.aewe;
         private System.Data.Odbc.OdbcCommand cmPOOrderNumber = new System.Data.Odbc.OdbcCommand();
         // .EntryPanel's poReadInventory loads InventoryR by the working date and InventoryLocationR, as FrmPurchaseOrderRG1's LoadItems
-        // does through its designer's 884358 (one date) and 877615 (no parameter) selects: here aewk and aewl, which no
+        // does through its designer's 884358 (one date) and 877615 (no parameter) selects: here cmPOReadInventory and cmPOReadLocation, which no
         // other step runs.
-        private System.Data.Odbc.OdbcCommand cmPOReadInventory => this.aewk;
-        private System.Data.Odbc.OdbcCommand cmPOReadLocation => this.aewl;
         private System.Data.Common.DbCommand cmdExtra1;
         private System.Data.Common.DbCommand cmdExtra2;
         private System.Data.Common.DbCommand cmdMain;
@@ -325,7 +320,6 @@ namespace LorveNia
         private DataGridNetPlus.ColumnStyles.DataGridComboBoxColumn columnStyleB = new DataGridNetPlus.ColumnStyles.DataGridComboBoxColumn();
         private DataGridNetPlus.ColumnStyles.DataGridComboBoxColumn columnStyleC = new DataGridNetPlus.ColumnStyles.DataGridComboBoxColumn();
         private DataGridNetPlus.ColumnStyles.DataGridComboBoxColumn columnStyleD = new DataGridNetPlus.ColumnStyles.DataGridComboBoxColumn();
-        private dsCommon contactData => afaj;
         private System.Windows.Forms.TextBox dataGridItems = new System.Windows.Forms.TextBox();
         private System.Data.Odbc.OdbcDataReader dataReader;
         private System.Data.DataView detailListView = new System.Data.DataView();
@@ -445,7 +439,6 @@ namespace LorveNia
         private bool poRateChanging;
         private DevExpress.XtraReports.UI.XtraReport poReport;
         private string poReportName;
-        private dsInventory purchaseData => afap;
         private System.Data.DataView purchaseListView = new System.Data.DataView();
         private System.Data.DataTable purchaseTable = new System.Data.DataTable();
         private System.Data.DataView purchaseView => afal;
@@ -473,7 +466,6 @@ namespace LorveNia
         private System.Windows.Forms.TabControl tabStrip => afab;
         private LorveNia.LorveNiaEnum.RefreshToolbarText toolbarState;
         private System.Windows.Forms.TextBox txtExchangeRate = new System.Windows.Forms.TextBox();
-        private LorveNia.ButtonEdit txtOrderNo => afia;
         private System.Windows.Forms.TextBox txtPBonus = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtPOKeyIn = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtPOQuantity = new System.Windows.Forms.TextBox();
@@ -486,6 +478,5 @@ namespace LorveNia
         private System.Windows.Forms.TextBox txtPSuppliedVatRate = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtSearchMissingNumberPO = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtsQuickSearch = new System.Windows.Forms.TextBox();
-        private DevExpress.XtraTab.XtraTabControl xtraTabControl => afeu;
     }
 }

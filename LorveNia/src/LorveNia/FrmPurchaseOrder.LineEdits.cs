@@ -48,7 +48,7 @@ namespace LorveNia
 				aewz.orv.DataSource = aezm;
 			}
 			Rectangle cellRect;
-			if (afeu.SelectedTabPageIndex == 0)
+			if (xtraTabControl.SelectedTabPageIndex == 0)
 			{
 				cellRect = FrmMain.GetCellRect(afew, afew.FocusedRowHandle, afew.FocusedColumn);
 			}
@@ -89,7 +89,7 @@ namespace LorveNia
 		/// </summary>
 		private void SelectUnit()
 		{
-			if (afeu.SelectedTabPageIndex == 0)
+			if (xtraTabControl.SelectedTabPageIndex == 0)
 			{
 				afew.SetFocusedRowCellValue(affg, aewz.ory.GetFocusedRowCellValue(aewz.orw));
 				aexa.Close();
@@ -475,7 +475,7 @@ namespace LorveNia
 		{
 			if (FrmMain.pbIsOnlineInv)
 			{
-				this.aexd.GetInventoryPIx(this.afap.Inventory);
+				this.aexd.GetInventoryPIx(this.purchaseData.Inventory);
 			}
 		}
 

@@ -10,7 +10,6 @@ namespace LorveNia
 {
     public partial class FrmPurchaseOrder
     {
-        private LorveNiaEnum.RefreshToolbarText poToolbarText { get { return aewu; } set { aewu = value; } }
         private void ToolbarRefresh(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void refreshToolbarPO(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void RefreshTotal() { CalculateTotals(); }
@@ -133,8 +132,8 @@ namespace LorveNia
             if (position != -1) BindingContext[afal].Position = position;
             position = BindingContext[afal].Position;
             if (position == -1) return;
-            afia.Text = afal[position][bv.axad(40268)].ToString();
-            LoadDocument(afia.Text);
+            txtOrderNo.Text = afal[position][bv.axad(40268)].ToString();
+            LoadDocument(txtOrderNo.Text);
         }
 
         /// <summary>The current order moved (toolbar or list): its lines are loaded unless one is being added.</summary>

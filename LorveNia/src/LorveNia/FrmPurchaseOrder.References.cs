@@ -27,7 +27,7 @@ namespace LorveNia
 
         private void RefreshDataVendor()
         {
-            aexd.GetVendorTable(afaj.Vendor);
+            aexd.GetVendorTable(contactData.Vendor);
 
             aexo = false;
         }
@@ -270,7 +270,7 @@ namespace LorveNia
                 using (FrmRecurring objRecurring = new FrmRecurring())
                 {
                     objRecurring.LoadData(bv.axad(96524));
-                    objRecurring.AddRecord(afia.Text, afgr.Text, bv.axad(96524));
+                    objRecurring.AddRecord(txtOrderNo.Text, afgr.Text, bv.axad(96524));
                     // Set before ShowDialog so the dialog opens in save mode with the new record
                     // added.
                     objRecurring.bSave = true;
@@ -460,7 +460,7 @@ namespace LorveNia
                 // appended.
                 if (aewx.Count > 0)
                 {
-                    afap.PurchaseDetail.Clear();
+                    purchaseData.PurchaseDetail.Clear();
                 }
             }
             catch { }
@@ -492,7 +492,7 @@ namespace LorveNia
                     aewy[bv.axad(18387)] = OReader[bv.axad(18387)];
                     aewy[bv.axad(53722)] = OReader[bv.axad(53722)];
                     aewy[bv.axad(53514)] = OReader[bv.axad(53514)];
-                    aewy[bv.axad(40268)] = afia.Text;
+                    aewy[bv.axad(40268)] = txtOrderNo.Text;
                     aewy["BalanceQty"] = OReader["BalanceQty"];
                     aewy["Discount"] = OReader["Discount"];
                     aewy["DiscountAmount"] = OReader["DiscountAmount"];

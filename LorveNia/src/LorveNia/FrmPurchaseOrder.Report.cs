@@ -292,7 +292,7 @@ namespace LorveNia
             try
             {
                 // A missing table gives a null reference, which the catch ignores.
-                afap.Tables["purch_inv_item_view"].Clear();
+                purchaseData.Tables["purch_inv_item_view"].Clear();
             }
             catch { }
 

@@ -195,7 +195,7 @@ namespace LorveNia
         private void CancelMaster()
         {
             aexn = false;
-            afia.Select();
+            txtOrderNo.Select();
             // The lines grid is detached while the master row is rolled back, and reattached
             // further down.
             afev.DataSource = null;
@@ -234,7 +234,7 @@ namespace LorveNia
             }
 
             // With no master rows left, the lines table is emptied and the related state is reset.
-            // Otherwise LoadDocument reloads using afia's text.
+            // Otherwise LoadDocument reloads using txtOrderNo's text.
             if (afal.Count == 0)
             {
                 try
@@ -248,9 +248,9 @@ namespace LorveNia
             }
             else
             {
-                LoadDocument(afia.Text);
+                LoadDocument(txtOrderNo.Text);
             }
-            afia.Select();
+            txtOrderNo.Select();
             afev.DataSource = aewx;
             aexf = false;
             aexe = false;
@@ -261,9 +261,9 @@ namespace LorveNia
             aexq = false;
             aexm = true;
             SendKeys.Flush();
-            afia.Select();
+            txtOrderNo.Select();
             FormatAmountBoxes();
-            RefreshToolbar(aewu);
+            RefreshToolbar(poToolbarText);
         }
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace LorveNia
         {
             aexn = false;
             aexo = false;
-            afia.Select();
+            txtOrderNo.Select();
             afev.DataSource = null;
             if (afal.Count > 0)
             {
@@ -288,17 +288,17 @@ namespace LorveNia
                 }
                 catch { }
             }
-            afia.Select();
+            txtOrderNo.Select();
             afev.DataSource = aewx;
         }
 
         /// <summary>
-        /// Two paths. If afia lacks focus and there are lines, one line is removed in memory only.
+        /// Two paths. If txtOrderNo lacks focus and there are lines, one line is removed in memory only.
         /// Otherwise the whole current order is deleted in the database.
         /// </summary>
         private void DeleteRecord()
         {
-            if (!afia.Focused && aewx.Count > 0)
+            if (!txtOrderNo.Focused && aewx.Count > 0)
             {
                 if (!aexf && !aexe)
                 {
@@ -389,7 +389,7 @@ namespace LorveNia
                         }
                         else
                         {
-                            LoadDocument(afia.Text);
+                            LoadDocument(txtOrderNo.Text);
                         }
                         aexf = false;
                         aexe = false;
@@ -399,8 +399,8 @@ namespace LorveNia
                         aexp = false;
                         aexq = false;
                         aexm = true;
-                        afia.Select();
-                        RefreshToolbar(aewu);
+                        txtOrderNo.Select();
+                        RefreshToolbar(poToolbarText);
                     }
                     afev.DataSource = aewx;
                 }
@@ -602,7 +602,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    RefreshToolbar(aewu);
+                    RefreshToolbar(poToolbarText);
                 }
             }
             else if (tabName == bv.axad(19491))

@@ -31,8 +31,8 @@ namespace LorveNia
                 case TableMovementText.MoveLast:
                 case TableMovementText.RecordSave:
                     afab.SelectedIndex = 0;
-                    afia.Text = aeyq;
-                    afia.Select();
+                    txtOrderNo.Text = aeyq;
+                    txtOrderNo.Select();
                     break;
             }
 
@@ -78,7 +78,7 @@ namespace LorveNia
                     ProductOrderRestore();
                     return;
                 case TableMovementText.RecordSave:
-                    if ((string.IsNullOrEmpty(afia.Text)))
+                    if ((string.IsNullOrEmpty(txtOrderNo.Text)))
                         return;
                     aexn = false;
                     if (afab.SelectedIndex == 1)
@@ -91,7 +91,7 @@ namespace LorveNia
                     // The prompt wording depends on aexf, aexe and the number box focus, but aeyh
                     // chooses the delete actually run: 0 deletes the order, 3 the set, and any
                     // other value does nothing after the Yes.
-                    if ((aexf | aexe | !afia.Focused))
+                    if ((aexf | aexe | !txtOrderNo.Focused))
                         aeyx = aexd.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_record);
                     else
                         aeyx = aexd.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_set_transactions);
@@ -108,13 +108,13 @@ namespace LorveNia
                     }
                     break;
                 case TableMovementText.RecurringSave:
-                    if ((string.IsNullOrEmpty(afia.Text)))
+                    if ((string.IsNullOrEmpty(txtOrderNo.Text)))
                         return;
                     ProductOrderSaveRecurring();
                     return;
                 case TableMovementText.RecurringUse:
                     // Recurring orders can be applied only while a new order is being added.
-                    if ((string.IsNullOrEmpty(afia.Text) | !aexf))
+                    if ((string.IsNullOrEmpty(txtOrderNo.Text) | !aexf))
                         return;
                     ProductOrderUseRecurring();
                     return;
@@ -159,7 +159,7 @@ namespace LorveNia
                 case TableMovementText.Attach:
                     using (var frmworksheet = new FrmWorkSheet())
                     {
-                        frmworksheet.LoadData(afia.Text, "PO", false);
+                        frmworksheet.LoadData(txtOrderNo.Text, "PO", false);
                         frmworksheet.ShowDialog(this);
                     }
                     break;
@@ -208,7 +208,7 @@ namespace LorveNia
             aexf = true;
             aeyo = 1;
             // PurchaseDetail is cleared before the new header row is added.
-            afap.PurchaseDetail.Clear();
+            purchaseData.PurchaseDetail.Clear();
             aeyu = string.Empty;
             this.BindingContext[afal].AddNew();
             if ((FrmMain.pbDepartmentNo))
@@ -220,9 +220,9 @@ namespace LorveNia
                 aeyv = aexd.GetNewNumberLo(4);
             }
 
-            afia.ResetText();
-            afia.Text = aeyv;
-            afia.Select();
+            txtOrderNo.ResetText();
+            txtOrderNo.Text = aeyv;
+            txtOrderNo.Select();
             afcq.Items.Clear();
             afar.Checked = FrmMain.pbTaxOnTotal;
             // All dates default to FrmMain.pdDate, the lowest value the save accepts for afcf.
@@ -231,7 +231,7 @@ namespace LorveNia
             afhw.Value = FrmMain.pdDate;
             afka.Value = FrmMain.pdDate;
             afkd.Value = FrmMain.pdDate;
-            afeu.SelectedTabPageIndex = 0;
+            xtraTabControl.SelectedTabPageIndex = 0;
             ProductOrderClear();
             aexm = true;
             ProductOrderEnable(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
@@ -308,7 +308,7 @@ namespace LorveNia
             afal[lposition][bv.axad(97826)] = aeyj;
             afal[lposition][bv.axad(97854)] = aeyi;
             afal[lposition][bv.axad(97846)] = aeyl;
-            afal[lposition]["Number"] = afia.Text;
+            afal[lposition]["Number"] = txtOrderNo.Text;
             afal[lposition][bv.axad(98009)] = afce.Value.Date;
             afal[lposition][bv.axad(17979)] = afcf.Value.Date;
             afal[lposition][bv.axad(16655)] = afhw.Value.Date;
@@ -403,7 +403,7 @@ namespace LorveNia
             else
             {
                 aewx.Table.AcceptChanges();
-                afap.InventoryCS.AcceptChanges();
+                purchaseData.InventoryCS.AcceptChanges();
                 if ((lwasadd)) ProductOrderDisable();
                 ProductOrderFields();
             }
@@ -416,8 +416,8 @@ namespace LorveNia
             aexp = false;
             aexq = false;
             aexm = true;
-            afia.Select();
-            ProductOrderEnable(aewu);
+            txtOrderNo.Select();
+            ProductOrderEnable(poToolbarText);
         }
 
         void ProductOrderAddHeader()

@@ -427,7 +427,7 @@ namespace LorveNia
 
             aexf = false;
             aexe = false;
-            ToolbarRefresh(aewu);
+            ToolbarRefresh(poToolbarText);
 
             RefreshBindSourc();
             RefreshWorkbook(true);
@@ -436,7 +436,7 @@ namespace LorveNia
             if (liRow != -1)
             {
                 this.BindingContext[afal].Position = afal.Count - 1;
-                afia.Select();
+                txtOrderNo.Select();
                 this.BindingContext[afal].Position = liRow;
             }
 
@@ -537,7 +537,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Clears afal.Table and then loads afap.Purchase. A department filter applies only to a
+        /// Clears afal.Table and then loads purchaseData.Purchase. A department filter applies only to a
         /// user who is not a supervisor. Load errors are ignored, which leaves the list empty.
         /// </summary>
         private void RefreshBindSourc()
@@ -562,7 +562,7 @@ namespace LorveNia
 
             try
             {
-                afap.Purchase.Load(aevo.ExecuteReader());
+                purchaseData.Purchase.Load(aevo.ExecuteReader());
             }
             catch { }
             FrmMain.ConnectionDb.Close();
