@@ -839,7 +839,7 @@ namespace LorveNia
 
             if (FrmMain.pbFontChange)
             {
-                abkx.ControlsSizeGet(this, ablz, ably);
+                abkx.ControlsSizeGet(this, ablz, splitContainer6);
             }
 
             abkx.SetSplitterLocationS(abue.Top + abue.Height, abud);

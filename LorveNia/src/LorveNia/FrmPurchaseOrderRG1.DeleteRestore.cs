@@ -428,7 +428,7 @@ namespace LorveNia
         private void FrmPurchaseOrderRG1_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             ablb = true;
-            abkx.SaveFormState(this, ablz, ably);
+            abkx.SaveFormState(this, ablz, splitContainer6);
             abkx.SaveGridSize(this.Text + "abkw", abkw.Width, abkw.Height);
             abkx.SaveGridSize(this.Text + "abku", abku.Width, abku.Height);
             abkx.SaveCheckBox(this.Text + "abzz", abzz);

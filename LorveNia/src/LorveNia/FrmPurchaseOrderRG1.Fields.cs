@@ -121,14 +121,14 @@ namespace LorveNia
         private bool ablv;
         private int ablw;
         private int ablx;
-        private int ably;
+        private int splitContainer6;
         private int ablz;
         private int abma;
         private int abmb => piFormNo;
         private int abmc;
         private int abmd;
         private int abme;
-        private int abmf;
+        private int bookPeriod;
         private double abmg;
         private double abmh;
         private double abmi;
@@ -249,7 +249,7 @@ namespace LorveNia
         private System.Windows.Forms.TextBox abvh = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox abvi = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox abvj = new System.Windows.Forms.TextBox();
-        private DevExpress.XtraTab.XtraTabControl abvo = new DevExpress.XtraTab.XtraTabControl();
+        private DevExpress.XtraTab.XtraTabControl tabGrid = new DevExpress.XtraTab.XtraTabControl();
         private DevExpress.XtraGrid.GridControl abvp = new DevExpress.XtraGrid.GridControl();
         private DevExpress.XtraGrid.Views.Grid.GridView abvq = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Columns.GridColumn abvr = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -815,10 +815,8 @@ namespace LorveNia
         private System.Drawing.Color sBackColor;
         private System.Drawing.Color sBackColor1;
         private string sReportType;
-        private int splitContainer6 => ably;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl2 = new DevExpress.XtraEditors.SplitContainerControl();
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl3 = new DevExpress.XtraEditors.SplitContainerControl();
-        private DevExpress.XtraTab.XtraTabControl tabGrid => abvo;
         private System.Windows.Forms.TabControl tabInventory => abpv;
         private System.Windows.Forms.DateTimePicker trxDate = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.TextBox txAccountCode = new System.Windows.Forms.TextBox();

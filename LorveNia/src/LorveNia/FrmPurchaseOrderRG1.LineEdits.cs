@@ -161,7 +161,7 @@ namespace LorveNia
             Rectangle cellRect = new Rectangle();
             // The popup opens over the focused cell of the grid on the selected tab: abvq on tab
             // 0, abwo otherwise.
-            if (this.abvo.SelectedTabPageIndex == 0)
+            if (this.tabGrid.SelectedTabPageIndex == 0)
             {
                 cellRect = FrmMain.GetCellRect(this.abvq, this.abvq.FocusedRowHandle, this.abvq.FocusedColumn);
             }
@@ -200,7 +200,7 @@ namespace LorveNia
 
         private void SelectUnit()
         {
-            if (this.abvo.SelectedTabPageIndex == 0)
+            if (this.tabGrid.SelectedTabPageIndex == 0)
             {
                 this.abvq.SetFocusedRowCellValue(this.abwa, this.abkr.ory.GetFocusedRowCellValue(this.abkr.orw));
                 this.abks.Close();

@@ -44,7 +44,7 @@ namespace LorveNia
             this.abth.Table = this.abql.POLastPrice;
             // The item view that acij finds a product in (FrmPurchaseOrder's twin GetItemCost: afak, the Inventory view;
             // abqg stands where afak does in the declaration order) and the vendor view the print steps find the
-            // order's vendor in for its address (FrmPurchaseOrder's afdh, FrmPurchaseOrderRG1C's aeas).
+            // order's vendor in for its address (FrmPurchaseOrder's afdh, FrmPurchaseOrderRG1C's dvVendor).
             this.abqg.Table = this.abql.Inventory;
             this.abtz.Table = this.abqf.Vendor;
             this.abqi.Table = this.abqf.Vendor;
@@ -84,7 +84,7 @@ namespace LorveNia
             this.accy.MainView = this.accz; this.accy.DataSource = this.abto; this.accy.Dock = DockStyle.Fill;
             this.acci.Dock = DockStyle.Fill;
 
-            // The header editors flow above the lines; the lines' two views are the pages of abvo.
+            // The header editors flow above the lines; the lines' two views are the pages of tabGrid.
             FlowLayoutPanel header = new FlowLayoutPanel();
             header.Dock = DockStyle.Top;
             header.AutoSize = true;
@@ -93,15 +93,15 @@ namespace LorveNia
             DevExpress.XtraTab.XtraTabPage linesPage2 = new DevExpress.XtraTab.XtraTabPage();
             linesPage.Controls.Add(this.abvp);
             linesPage2.Controls.Add(this.abwn);
-            this.abvo.TabPages.AddRange(new[] { linesPage, linesPage2 });
-            this.abvo.Dock = DockStyle.Fill;
+            this.tabGrid.TabPages.AddRange(new[] { linesPage, linesPage2 });
+            this.tabGrid.Dock = DockStyle.Fill;
             // The serial, convert and deposit panels lie under the lines and are brought to the front by the pieces.
             this.abpz.Controls.Add(this.acak);
             foreach (Control panel in new Control[] { this.abpy, this.abpz, this.acag })
             {
                 panel.Dock = DockStyle.Fill;
             }
-            this.abpy.Controls.Add(this.abvo);
+            this.abpy.Controls.Add(this.tabGrid);
             this.abpy.Controls.Add(header);
 
             TabPage entryPage = new TabPage(), listPage = new TabPage(), productPage = new TabPage(), historyPage = new TabPage(),

@@ -98,7 +98,6 @@ namespace LorveNia
         private string vatAccountId = "", vatAccountName = "";
         private string storageLossAccountId = "", storageLossAccountName = "";
         private string receivableAccountId = "", receivableAccountName = "";
-        private int bookPeriod => abmf;
         private double sTaxRate;
 
         /// <summary>A failed posting step (the .Ledger piece's word name for RollbackTransaction): the save is rolled back.</summary>

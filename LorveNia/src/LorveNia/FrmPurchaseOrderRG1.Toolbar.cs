@@ -385,7 +385,7 @@ namespace LorveNia
 
             this.accp.Value = FrmMain.pdDate;
 
-            this.abvo.SelectedTabPageIndex = 0;
+            this.tabGrid.SelectedTabPageIndex = 0;
 
             this.abxn.SelectedIndex = 0;
 
@@ -525,8 +525,8 @@ namespace LorveNia
             // when accounts are updated and abmb is 1 or 3, and a period of 0 stops the save.
             if (FrmMain.pbIsUpdateAC && this.abmb == 1 | this.abmb == 3)
             {
-                this.abmf = FrmMain.GetAccountPeriod(this.abtl.Value);
-                if (this.abmf == 0)
+                this.bookPeriod = FrmMain.GetAccountPeriod(this.abtl.Value);
+                if (this.bookPeriod == 0)
                 {
                     message = FrmMain.GetWord(bv.axad(63506));
 

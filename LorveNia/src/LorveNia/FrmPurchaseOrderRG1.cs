@@ -167,7 +167,7 @@ namespace LorveNia
                 LoadLabel();
                 this.BackColor =FrmMain.pcSkillColor;
                 ablz = this.Width;
-                ably = this.Height;
+                splitContainer6 = this.Height;
 
                 FrmSplash.piProgress = 10;
                 abho.Refresh();
