@@ -51,8 +51,8 @@ namespace LorveNia
             this.aear.Table = this.aead.PurchaseEx;
             this.aeao.Table = this.aead.PurchaseExGL;
             this.adzy.Table = this.aead.Inventory;
-            this.aeas.Table = this.adzx.Vendor;
-            this.aeae.Table = this.adzx.TaxTable;
+            this.dvVendor.Table = this.adzx.Vendor;
+            this.dvTaxStatus.Table = this.adzx.TaxTable;
             this.aean.Table = this.adzx.MiscTable;
             this.aeaa.Table = this.adzx.Buyer;
             this.aeaf.Table = this.aeau.PurchaseR;

@@ -51,7 +51,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand advg = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader advi;
         private System.Windows.Forms.ToolTip advj = new System.Windows.Forms.ToolTip();
-        private LorveNia.LorveNiaEnum.RefreshToolbarText advk;
+        private LorveNia.LorveNiaEnum.RefreshToolbarText ilToolBar;
         private System.Drawing.Color advl;
         private System.Drawing.Color advm;
         private System.Data.DataView advn = new System.Data.DataView();
@@ -80,7 +80,7 @@ namespace LorveNia
         private int adwo;
         private int adwp;
         private int adwq;
-        private int adwr;
+        private int iFormPDSType;
         private int adws;
         private int adwt;
         private int adwu;
@@ -117,7 +117,7 @@ namespace LorveNia
         private string adyf;
         private string adyg;
         private string adyh;
-        private string adyi;
+        private string szTableRep;
         private string adyj;
         private System.Windows.Forms.DialogResult adyk;
         private System.Collections.ArrayList adyl = new System.Collections.ArrayList();
@@ -160,7 +160,7 @@ namespace LorveNia
         private System.Data.DataView adzz = new System.Data.DataView();
         private System.Data.DataView aeaa = new System.Data.DataView();
         private dsInventory aead = new dsInventory();
-        private System.Data.DataView aeae = new System.Data.DataView();
+        private System.Data.DataView dvTaxStatus = new System.Data.DataView();
         private System.Data.DataView aeaf = new System.Data.DataView();
         private System.Data.DataView aeag = new System.Data.DataView();
         private System.Windows.Forms.TextBox aeal = new System.Windows.Forms.TextBox();
@@ -169,7 +169,7 @@ namespace LorveNia
         private System.Data.DataView aeao = new System.Data.DataView();
         private System.Windows.Forms.TextBox aeaq = new System.Windows.Forms.TextBox();
         private System.Data.DataView aear = new System.Data.DataView();
-        private System.Data.DataView aeas = new System.Data.DataView();
+        private System.Data.DataView dvVendor = new System.Data.DataView();
         private System.Data.DataView aeat = new System.Data.DataView();
         private dsInventory aeau = new dsInventory();
         private System.Data.DataView aeav = new System.Data.DataView();
@@ -458,16 +458,14 @@ namespace LorveNia
         private System.Data.DataView dvData = new System.Data.DataView();
         private System.Data.DataView dvDetail = new System.Data.DataView();
         // .Document's order, vendor and tax views are the designer's: the order view the pieces position (adzz; aelj is
-        // only the order popup's list), the one vendor view (aeas, found by vendor as .ReportData and .Serials find it) and the
-        // one tax view (aeae, found by tax code as .LineEdits finds it).
+        // only the order popup's list), the one vendor view (dvVendor, found by vendor as .ReportData and .Serials find it) and the
+        // one tax view (dvTaxStatus, found by tax code as .LineEdits finds it).
         private System.Data.DataView dvHeader => adzz;
         private System.Data.DataView dvInvoiceDetail = new System.Data.DataView();
         // .Verify's order header (the bank detail's journal number and total, read at the form's position) is the same order view.
         private System.Data.DataView dvPOHeader => adzz;
-        private System.Data.DataView dvTaxStatus => aeae;
         private System.Data.DataView dvTextSingleRow = new System.Data.DataView();
         private System.Data.DataView dvTrxCash = new System.Data.DataView();
-        private System.Data.DataView dvVendor => aeas;
         private double fCurrencyFormat;
         private System.Windows.Forms.TextBox gcInvoiceDetail = new System.Windows.Forms.TextBox();
         private DevExpress.XtraGrid.Columns.GridColumn gcolUnit = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -486,7 +484,6 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView gvwJob = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Views.Grid.GridView gvwSummary = new DevExpress.XtraGrid.Views.Grid.GridView();
         private GeneralPurpose historyLogger = new GeneralPurpose();
-        private int iFormPDSType => adwr;
         private int iNoOfControl => adwp;
         private int intX => adwp;
         private int intY => adwo;
@@ -515,7 +512,6 @@ namespace LorveNia
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl2 = new DevExpress.XtraEditors.SplitContainerControl();
         private string strDocNum;
         private string szReportName;
-        private string szTableRep => adyi;
         private DevExpress.XtraTab.XtraTabControl tabDetail = new DevExpress.XtraTab.XtraTabControl();
         // .Verify's layout steps hide and show the main tab control and its report list refresh asks for its first tab, as
         // FrmPurchaseOrder's twin steps do with afab and FrmPurchaseOrderRG1's with abpv.

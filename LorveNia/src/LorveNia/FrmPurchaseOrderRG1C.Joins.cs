@@ -23,9 +23,8 @@ namespace LorveNia
         private void RebuildCollection(string docNumber) { getSerial(docNumber); }
         private void GetHeaderSL(string docNumber) { getGroup(docNumber); }
         private void ChkDisplayCollection(string docNumber, string refDocNumber) { getPurchaseEx(docNumber, refDocNumber); }
-        private void SetToolBarMenu() { RefreshToolbar(advk); }
+        private void SetToolBarMenu() { RefreshToolbar(ilToolBar); }
         private void SetToolBarMenu(LorveNiaEnum.RefreshToolbarText state) { RefreshToolbar(state); }
-        private LorveNiaEnum.RefreshToolbarText ilToolBar => advk;
         private string strUserCode => FrmMain.psEmployee_id;
         private DbProviderClass dbHelper => DbProvider;
         /// <summary>The colours kept at load (advl, advm) are put back on the form and its check box.</summary>

@@ -670,10 +670,10 @@ namespace LorveNia
                 }
                 if (this.adwt < this.aeam.Count)
                 {
-                    int index = this.aeae.Find(code);
+                    int index = this.dvTaxStatus.Find(code);
                     if (index != -1)
                     {
-                        this.aeam[this.adwt]["Amount"] = this.aeae[index]["Amount"];
+                        this.aeam[this.adwt]["Amount"] = this.dvTaxStatus[index]["Amount"];
                     }
                     else
                     {

@@ -80,10 +80,10 @@ namespace LorveNia
             {
                 aejo.ReadOnly = false;
             }
-            adwr = FrmMain.piFormNo;
+            iFormPDSType = FrmMain.piFormNo;
             // Form number 2 removes the second tab page and hides the date and option controls,
             // then moves aefd and aefe into the left positions that aefm and aefh freed.
-            if (adwr == 2)
+            if (iFormPDSType == 2)
             {
                 adzu.TabPages.RemoveAt(1);
                 aefo.Visible = false;
@@ -97,15 +97,15 @@ namespace LorveNia
                 adxo = bv.axad(35129);
                 adzt.SetHelpKeyword(this, bv.axad(868222));
             }
-            else if (adwr == 1)
+            else if (iFormPDSType == 1)
             {
                 adzt.SetHelpKeyword(this, bv.axad(743320));
                 adxo = bv.axad(35129);
             }
-            advk = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach;
+            ilToolBar = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach;
             adta = new XtraReport();
             advw.SetComboBoxRep(bv.axad(631974), adyl);
-            adyi = bv.axad(631974);
+            szTableRep = bv.axad(631974);
             // Each Clone is a shallow copy made after its source list is filled, so the copies
             // share the item objects but later adds or removes stay separate.
             adym = (System.Collections.ArrayList)adyl.Clone();
@@ -236,9 +236,9 @@ namespace LorveNia
             catch
             {
             }
-            for (int i = 0; i < aeae.Count; i++)
+            for (int i = 0; i < dvTaxStatus.Count; i++)
             {
-                adzn.Add(new MiscTable(aeae[i][bv.axad(4916)].ToString().Trim(), aeae[i][bv.axad(4525)].ToString().Trim()));
+                adzn.Add(new MiscTable(dvTaxStatus[i][bv.axad(4916)].ToString().Trim(), dvTaxStatus[i][bv.axad(4525)].ToString().Trim()));
             }
             // An entry with an empty key is inserted first, so adzl always begins with one entry
             // ahead of the rows from aean.
@@ -319,7 +319,7 @@ namespace LorveNia
             adsz.Refresh();
             advl = BackColor;
             advm = checkBox1.BackColor;
-            RefreshToolbar(advk);
+            RefreshToolbar(ilToolBar);
             // The tab index is switched to 1 and back to 0 on both tab controls. This makes each
             // first page be selected again after the other page was active, which can run
             // page-change handling for both pages.

@@ -83,7 +83,7 @@ namespace LorveNia
                 }
                 this.BindingContext[this.aeaf].AddNew();
                 rowIndex = this.BindingContext[this.aeaf].Position;
-                vendorIndex = this.aeas.Find(this.adzz[i][bv.axad(18157)]);
+                vendorIndex = this.dvVendor.Find(this.adzz[i][bv.axad(18157)]);
                 FrmMain.SetCompanyAddress(this.aeaf[rowIndex].Row);
                 this.aeaf[rowIndex][bv.axad(40268)] = this.adzz[i][bv.axad(40268)];
                 this.aeaf[rowIndex][bv.axad(99872)] = this.adzz[i][bv.axad(99872)];
@@ -102,7 +102,7 @@ namespace LorveNia
                 this.aeaf[rowIndex][bv.axad(58834)] = this.adzz[i][bv.axad(57256)];
                 if (vendorIndex != -1)
                 {
-                    FrmMain.SetCustomerAddress(this.aeaf[rowIndex].Row, this.aeas[vendorIndex].Row);
+                    FrmMain.SetCustomerAddress(this.aeaf[rowIndex].Row, this.dvVendor[vendorIndex].Row);
                 }
                 FrmMain.SetShipAddress(this.aeaf[rowIndex].Row, this.adzz[i].Row);
                 this.adtj.Parameters[bv.axad(40268)].Value = this.adzz[i][bv.axad(40268)];
@@ -296,7 +296,7 @@ namespace LorveNia
                                 this.aeaf[rowIndex][bv.axad(58834)] = this.adzz[i][bv.axad(57256)];
                                 if (vendorIndex != -1)
                                 {
-                                    FrmMain.SetCustomerAddress(this.aeaf[rowIndex].Row, this.aeas[vendorIndex].Row);
+                                    FrmMain.SetCustomerAddress(this.aeaf[rowIndex].Row, this.dvVendor[vendorIndex].Row);
                                 }
                                 FrmMain.SetShipAddress(this.aeaf[rowIndex].Row, this.adzz[i].Row);
                                 lineNo = 1;
@@ -400,7 +400,7 @@ namespace LorveNia
                                 this.aeaf[rowIndex][bv.axad(58834)] = this.adzz[i][bv.axad(57256)];
                                 if (vendorIndex != -1)
                                 {
-                                    FrmMain.SetCustomerAddress(this.aeaf[rowIndex].Row, this.aeas[vendorIndex].Row);
+                                    FrmMain.SetCustomerAddress(this.aeaf[rowIndex].Row, this.dvVendor[vendorIndex].Row);
                                 }
                                 FrmMain.SetShipAddress(this.aeaf[rowIndex].Row, this.adzz[i].Row);
                                 // Set to 1, the first slot of the new page.
@@ -480,7 +480,7 @@ namespace LorveNia
                         this.aeaf[rowIndex][bv.axad(58834)] = this.adzz[i][bv.axad(57256)];
                         if (vendorIndex != -1)
                         {
-                            FrmMain.SetCustomerAddress(this.aeaf[rowIndex].Row, this.aeas[vendorIndex].Row);
+                            FrmMain.SetCustomerAddress(this.aeaf[rowIndex].Row, this.dvVendor[vendorIndex].Row);
                         }
                         FrmMain.SetShipAddress(this.aeaf[rowIndex].Row, this.adzz[i].Row);
                         // Set to 0 because the increment below makes it 1, the first slot of the
@@ -588,10 +588,10 @@ namespace LorveNia
             headerIndex = this.BindingContext[this.aeat].Position;
             orderPosition = this.BindingContext[this.adzz].Position;
             FrmMain.SetCompanyAddress(this.aeat[headerIndex].Row);
-            vendorIndex = this.aeas.Find(this.adzz[orderPosition][bv.axad(18157)]);
+            vendorIndex = this.dvVendor.Find(this.adzz[orderPosition][bv.axad(18157)]);
             if (vendorIndex != -1)
             {
-                FrmMain.SetVendorAddressS(this.aeat[headerIndex].Row, this.aeas[vendorIndex].Row);
+                FrmMain.SetVendorAddressS(this.aeat[headerIndex].Row, this.dvVendor[vendorIndex].Row);
             }
             // netTotal stays 0 if either header value is not stored as a double.
             try

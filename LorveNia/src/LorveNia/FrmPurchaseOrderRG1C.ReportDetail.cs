@@ -426,7 +426,7 @@ namespace LorveNia
 
         /// <summary>
         /// Restores the report layout last used on this form. The storage key is the form caption
-        /// plus a suffix that depends on adwr.
+        /// plus a suffix that depends on iFormPDSType.
         /// </summary>
         private void SelectLastReport()
         {
@@ -436,7 +436,7 @@ namespace LorveNia
             if (aefa.Items.Count <= 0)
                return;
 
-            if (this.adwr == 1)
+            if (this.iFormPDSType == 1)
               lsLast = advw.GetLastReport(this.Text + bv.axad(64401));
             else
               lsLast = advw.GetLastReport(this.Text + bv.axad(64404));
@@ -515,7 +515,7 @@ namespace LorveNia
             {
                 // Saving the choice here is what SelectLastReport reads back later.
                 this.aenw = this.aefa.Text;
-                if (this.adwr == 1)
+                if (this.iFormPDSType == 1)
                   advw.SaveLastReport(this.Text + bv.axad(64401), aefa.Text);
                 else
                   advw.SaveLastReport(this.Text + bv.axad(64404), aefa.Text);

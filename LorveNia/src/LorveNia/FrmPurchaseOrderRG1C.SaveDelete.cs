@@ -452,8 +452,8 @@ namespace LorveNia
                 this.adtm.Parameters[bv.axad(36219)].Value = true;
                 this.adtm.Parameters[bv.axad(16602)].Value = this.advn[i][bv.axad(16602)];
                 this.adtm.Parameters[bv.axad(16636)].Value = this.advn[i][bv.axad(16636)];
-                // When adwr is 1, a fixed value is sent instead of adxo.
-                if ((this.adwr == 1))
+                // When iFormPDSType is 1, a fixed value is sent instead of adxo.
+                if ((this.iFormPDSType == 1))
                 {
                     this.adtm.Parameters[bv.axad(93552)].Value = bv.axad(4579);
                 }
@@ -730,7 +730,7 @@ namespace LorveNia
                 adwk = false;
                 adwg = true;
                 aene.Select();
-                this.RefreshToolbar(this.advk);
+                this.RefreshToolbar(this.ilToolBar);
             }
             // Rebinding happens whatever the outcome, so the grid is never left unbound.
             aecp.DataSource = advn;
@@ -873,7 +873,7 @@ namespace LorveNia
             this.adwj = false;
             this.adwk = false;
             this.adwg = true;
-            this.RefreshToolbar(this.advk);
+            this.RefreshToolbar(this.ilToolBar);
         }
         private void CancelHeaderEdit()
         {

@@ -39,9 +39,9 @@ namespace LorveNia
                 this.BindingContext[aeat].AddNew();
                 int position = this.BindingContext[aeat].Position;
                 FrmMain.SetCompanyAddress(aeat[position].Row);
-                int vendorIndex = aeas.Find(adzz[orderIndex]["vendor_id"]);
+                int vendorIndex = dvVendor.Find(adzz[orderIndex]["vendor_id"]);
                 if(vendorIndex != -1)
-                    FrmMain.SetVendorAddressS(aeat[position].Row, aeas[vendorIndex].Row);
+                    FrmMain.SetVendorAddressS(aeat[position].Row, dvVendor[vendorIndex].Row);
                 try
                 {
                     // This is the open amount, clmns9 minus clmns1; for example, 500 - 120 gives
@@ -368,7 +368,7 @@ namespace LorveNia
             if(advy | advx)
                 RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             else
-                RefreshToolbar(advk);
+                RefreshToolbar(ilToolBar);
             adwu = 0;
             aecq.Focus();
         }

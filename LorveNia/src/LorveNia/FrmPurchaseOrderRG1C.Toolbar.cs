@@ -432,7 +432,7 @@ namespace LorveNia
 
             // With accounting updates on and this mode set to 1, the date must fall in an open
             // accounting period (0 means none).
-            if ((FrmMain.pbIsUpdateAC == true) && (this.adwr == 1))
+            if ((FrmMain.pbIsUpdateAC == true) && (this.iFormPDSType == 1))
             {
                 this.adwv = FrmMain.GetAccountPeriod(this.aefe.Value);
                 if (this.adwv == 0)
@@ -446,7 +446,7 @@ namespace LorveNia
             }
             
             // Vouchering
-            if (this.aefk.Checked & string.IsNullOrEmpty(this.aefn.Text) && (this.adwr == 1))
+            if (this.aefk.Checked & string.IsNullOrEmpty(this.aefn.Text) && (this.iFormPDSType == 1))
             {
                 Message = FrmMain.GetWord(bv.axad(63587));
                 this.adsy.SetError(this.aefn, Message);
@@ -456,7 +456,7 @@ namespace LorveNia
             }
 
             // Check for Duplicate Tax doc#
-            if (this.aefk.Checked && (this.adwr == 1)
+            if (this.aefk.Checked && (this.iFormPDSType == 1)
                 && ((this.advw.CheckDupTax(this.aefn.Text, this.aene.Text))
                     | (this.advw.CheckDupTaxCus(this.aefn.Text, this.adxr))))
             {
@@ -632,7 +632,7 @@ namespace LorveNia
                     }
 
                     // Tax, stock and serial entries are posted only when this mode is 1.
-                    if (this.adwr == 1)
+                    if (this.iFormPDSType == 1)
                     {
                         this.adty.Transaction = FrmMain.pTransaction;
                         this.adub.Transaction = FrmMain.pTransaction;
@@ -751,7 +751,7 @@ namespace LorveNia
             this.adwk = false;
 
             // Refresh the MDI Parent toolbar
-            RefreshToolbar(this.advk);
+            RefreshToolbar(this.ilToolBar);
 
             //Need to clear the Toolbar mouse hover tint manually.
             //This need to be done after the toolbar events has been
