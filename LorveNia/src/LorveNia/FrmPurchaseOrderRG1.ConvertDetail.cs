@@ -383,7 +383,7 @@ namespace LorveNia
 
                 abkp[nPosition].EndEdit();
 
-                acio();
+                CalculateTotals();
             }
 
             acjp();
@@ -1075,7 +1075,7 @@ namespace LorveNia
                 abli = true;
             }
 
-            acio();
+            CalculateTotals();
         }
         #endregion
     }

@@ -575,7 +575,7 @@ namespace LorveNia
                     if (abkz == true || abky == true)
                     {
                         RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
-                        acio();
+                        CalculateTotals();
                     }
                     else
                     {

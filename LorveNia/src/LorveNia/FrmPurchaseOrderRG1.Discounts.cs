@@ -62,11 +62,11 @@ namespace LorveNia
                 {
                     abkp[position].Row["amount"] = 0;
                 }
-                // The row is committed before acio so the recalculation sees the new price and
+                // The row is committed before CalculateTotals so the recalculation sees the new price and
                 // amount.
                 abkp[position].EndEdit();
                 acff = true;
-                acio();
+                CalculateTotals();
                 ablc = false;
             }
         }
@@ -116,7 +116,7 @@ namespace LorveNia
                 {
                     abkp[position].Row["detailfeedisplay_amount_drop_discount"] = value;
                     abkp[position].EndEdit();
-                    acio();
+                    CalculateTotals();
                 }
                 ablc = false;
             }
@@ -187,7 +187,7 @@ namespace LorveNia
                 abkp[position].Row["detailfeedisplay_discount_amount"] = value;
                 abkp[position].EndEdit();
                 acff = true;
-                acio();
+                CalculateTotals();
             }
             ablc = false;
         }
@@ -236,7 +236,7 @@ namespace LorveNia
                     abkp[position].Row["detailfeedisplay_discount_percent"] = value;
                     abkp[position].EndEdit();
                     acff = true;
-                    acio();
+                    CalculateTotals();
                 }
                 ablc = false;
             }
@@ -698,7 +698,7 @@ namespace LorveNia
 
         void OnGoodsChanged(object sender, System.EventArgs e)
         {
-            acio();
+            CalculateTotals();
         }
 
         void OnTopRowChanged(object sender, System.EventArgs e)

@@ -130,7 +130,7 @@ namespace LorveNia
                         abkp[i].EndEdit();
                         i++;
                     }
-                    this.acio();
+                    this.CalculateTotals();
                 }
             }
             // The flag is reset on every leave, so a leave with no matching entry does nothing.
@@ -244,7 +244,7 @@ namespace LorveNia
             {
                 this.FillSupplierTerms();
                 this.AppendOrderLines(reference);
-                this.acio();
+                this.CalculateTotals();
                 return;
             }
             abli = true;
@@ -334,7 +334,7 @@ namespace LorveNia
                 return;
             abkp[i]["iInventory_ID"] = abta[maxRow]["iInventory_ID"];
             this.acmb(abta[maxRow]["iInventory_ID"].ToString());
-            this.acio();
+            this.CalculateTotals();
         }
 
         private void acmb(string inventoryId)
@@ -654,7 +654,7 @@ namespace LorveNia
                         abkp[i].EndEdit();
                     }
                 }
-                this.acio();
+                this.CalculateTotals();
 
                 // Clearing the flag makes the total spread only once per edit. The next change
                 // must set ablp again.
@@ -687,7 +687,7 @@ namespace LorveNia
                     abkp[i]["fCreditLimit"] = dblCur;
                     abkp[i].EndEdit();
                 }
-                this.acio();
+                this.CalculateTotals();
                 abmz = dblCur;
             }
         }
@@ -859,7 +859,7 @@ namespace LorveNia
             {
                 if (b3 > 0)
                 {
-                    this.acio();
+                    this.CalculateTotals();
                 }
             }
         }

@@ -135,14 +135,14 @@ namespace LorveNia
             {
                 return;
             }
-            // Closed lines with no original transaction (blank or "CT") list the units from acin.
+            // Closed lines with no original transaction (blank or "CT") list the units from FillProductComment.
             // Closed lines copied from a transaction list only their current unit. Open lines list
             // every unit of the item.
             if (!((bool) this.abkp[num2]["IsOpen"]))
             {
                 if ((this.abkp[num2]["Orig_TxnID"].ToString().Trim() == "") || (this.abkp[num2]["Orig_TxnID"].ToString().Trim() == "CT"))
                 {
-                    this.acin();
+                    this.FillProductComment();
                     this.abkr.orv.DataSource = this.abow;
                 }
                 else
@@ -398,16 +398,16 @@ namespace LorveNia
             {
                 return;
             }
-            // Lookup order: the text is tried directly through acij, then as a code resolved by
+            // Lookup order: the text is tried directly through GetProductName, then as a code resolved by
             // FrmMain.GetItemID, then through FrmMain.GetItemIDManyUnits. Only the last path also
             // supplies a unit.
-            if (string.IsNullOrEmpty(this.acij(str)))
+            if (string.IsNullOrEmpty(this.GetProductName(str)))
             {
                 itemCode = FrmMain.GetItemID(str);
                 if (!string.IsNullOrEmpty(itemCode))
                 {
                     str = itemCode;
-                    if (!string.IsNullOrEmpty(this.acij(str)))
+                    if (!string.IsNullOrEmpty(this.GetProductName(str)))
                     {
                         flag2 = false;
                     }
@@ -418,7 +418,7 @@ namespace LorveNia
                     if (!string.IsNullOrEmpty(itemSetDetail.ItemID))
                     {
                         str = itemSetDetail.ItemID;
-                        if (!string.IsNullOrEmpty(this.acij(str)))
+                        if (!string.IsNullOrEmpty(this.GetProductName(str)))
                         {
                             flag2 = false;
                         }
@@ -573,13 +573,13 @@ namespace LorveNia
             {
             }
             // A typed value goes through the full code and barcode lookup. If nothing was typed, a
-            // search text that resolves through acij clears ablu so acnb does not reapply it.
+            // search text that resolves through GetProductName clears ablu so acnb does not reapply it.
             if (!string.IsNullOrEmpty(str))
             {
                 this.ApplyScannedItem(str);
                 SendKeys.Send("{TAB}");
             }
-            else if (!string.IsNullOrEmpty(this.acef.SearchText) && !string.IsNullOrEmpty(this.acij(this.acef.SearchText)))
+            else if (!string.IsNullOrEmpty(this.acef.SearchText) && !string.IsNullOrEmpty(this.GetProductName(this.acef.SearchText)))
             {
                 this.ablu = false;
             }
@@ -766,13 +766,13 @@ namespace LorveNia
                         this.abkp[rowIndex].Row["QtyBalance"] = 0;
                     }
                 }
-                // The row is committed and acio is called only when the abvu column is not at
+                // The row is committed and CalculateTotals is called only when the abvu column is not at
                 // visible index 0, which is the same test FillLineFromItem uses before defaulting quantities
                 // to 1.
                 if (this.abvu.VisibleIndex != 0)
                 {
                     this.abkp[rowIndex].EndEdit();
-                    this.acio();
+                    this.CalculateTotals();
                 }
                 this.ablc = false;
             }
@@ -869,7 +869,7 @@ namespace LorveNia
                     // transaction, where Quantity is not derived.
                     this.abkp[rowIndex].Row["QtyOnHand"] = result;
                     this.abkp[rowIndex].EndEdit();
-                    this.acio();
+                    this.CalculateTotals();
                 }
                 this.ablc = false;
             }

@@ -267,7 +267,7 @@ namespace LorveNia
                         abkp[row].EndEdit();
                     }
 
-                    acio();
+                    CalculateTotals();
                     // Header and lines are accepted after recalculation, so the amounts and
                     // clamped quantities set during the load leave every row Unchanged.
                     this.BindingContext[abqh].EndCurrentEdit();
@@ -281,14 +281,14 @@ namespace LorveNia
                         FrmMain.ConnectionStd.Open();
                     }
 
-                    acik(orderNo);
+                    LoadSerials(orderNo);
                     acjq(orderNo);
-                    acil(orderNo);
+                    LoadSetLines(orderNo);
                     try
                     {
                         // The second argument is read from the header here rather than earlier.
-                        // Any exception in acim is swallowed so TotalChargeRows and the close still run.
-                        acim(orderNo, abqh[j][Crypto.axad(49854)].ToString());
+                        // Any exception in LoadPurchaseExtras is swallowed so TotalChargeRows and the close still run.
+                        LoadPurchaseExtras(orderNo, abqh[j][Crypto.axad(49854)].ToString());
                     }
                     catch
                     {
@@ -540,7 +540,7 @@ namespace LorveNia
                     abqu.Text = abqi[i][Crypto.axad(20221)].ToString().Trim();
                     absu.Checked = ((bool)(abqi[i][Crypto.axad(64495)]));
                     checkBox1.Checked = ((bool)(abqi[i][Crypto.axad(16780)]));
-                    acio();
+                    CalculateTotals();
                 }
 
             }
@@ -814,7 +814,7 @@ namespace LorveNia
             detailReader.Close();
             FrmMain.ConnectionDb.Close();
             FrmMain.ConnectionStd.Close();
-            acio();
+            CalculateTotals();
             abli = true;
         }
 

@@ -33,8 +33,8 @@ namespace LorveNia
             this.abqh.Table = this.abql.Purchase;
             this.abkp.Table = this.abql.PurchaseDetail;
             this.abta.Table = this.abql.InventoryR;
-            // The document load's steps empty and reload a table around the view they show (acik: InventorySerial
-            // around absq, acjq: InventorySerialQ around acap, acil: InventoryCS around abtv, acim: PurchaseEx
+            // The document load's steps empty and reload a table around the view they show (LoadSerials: InventorySerial
+            // around absq, acjq: InventorySerialQ around acap, LoadSetLines: InventoryCS around abtv, LoadPurchaseExtras: PurchaseEx
             // around abto, as FrmPurchaseOrderRG1C's getPurchaseEx loads the extras); LoadLastPrice empties abth's
             // table before it loads POLastPrice (FrmPurchaseOrder's twin step: dvPOLastPrice).
             this.absq.Table = this.abql.InventorySerial;
@@ -42,7 +42,7 @@ namespace LorveNia
             this.abtv.Table = this.abql.InventoryCS;
             this.abto.Table = this.abql.PurchaseEx;
             this.abth.Table = this.abql.POLastPrice;
-            // The item view that acij finds a product in (FrmPurchaseOrder's twin GetItemCost: afak, the Inventory view;
+            // The item view that GetProductName finds a product in (FrmPurchaseOrder's twin GetItemCost: afak, the Inventory view;
             // abqg stands where afak does in the declaration order) and the vendor view the print steps find the
             // order's vendor in for its address (FrmPurchaseOrder's afdh, FrmPurchaseOrderRG1C's dvVendor).
             this.abqg.Table = this.abql.Inventory;

@@ -104,8 +104,6 @@ namespace LorveNia
         private void ShowError(string message) { RollbackTransaction(message); }
     
         // Names the pieces call under another spelling, joined to the pieces' methods.
-        /// <summary>Outside add and edit, a change to a field begins the edit of the current order.</summary>
-        private void CalculateTotals() { acio(); }
         private void Follow_Controls() { HideQuotationFields(); }
         private void UpdateDepo() { SumBankDetail(); }
         private void ShowDetail() { AddNewRecord(); }

@@ -224,9 +224,9 @@ namespace LorveNia {
 			if (string.IsNullOrEmpty(sItemID)) {
 				return;
 			}
-			// When acij gives nothing, FrmMain.GetItemID is tried. Either success clears
+			// When GetProductName gives nothing, FrmMain.GetItemID is tried. Either success clears
 			// bNotFound.
-			if (string.IsNullOrEmpty(acij(sItemID))) {
+			if (string.IsNullOrEmpty(GetProductName(sItemID))) {
 				sItemID = FrmMain.GetItemID(sItemID);
 				if (!string.IsNullOrEmpty(sItemID)) {
 					bNotFound = false;
@@ -246,7 +246,7 @@ namespace LorveNia {
 			}
 			if (!this.acpd(sItemID)) {
 				this.FillLineFromItem(sItemID);
-				this.acio();
+				this.CalculateTotals();
 			}
 			acck.Text = "";
 			acck.Focus();
@@ -278,7 +278,7 @@ namespace LorveNia {
 			}
 			accj[iRwHdl][bv.axad(16602)] = sBegQty;
 			accj[iRwHdl].EndEdit();
-			this.acio();
+			this.CalculateTotals();
 			return true;
 		}
 		private void LoadPurchaseHistory_Click(object sender, System.EventArgs e)

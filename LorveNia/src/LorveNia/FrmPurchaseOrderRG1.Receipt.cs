@@ -41,7 +41,7 @@ namespace LorveNia
             if (this.abll)
             {
                 this.abli = true;
-                this.acio();
+                this.CalculateTotals();
             }
         }
 
@@ -63,24 +63,24 @@ namespace LorveNia
                         this.abkx.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_print_before_closing);
                     }
                 }
-                this.acio();
+                this.CalculateTotals();
             }
         }
 
-        private void acih(object sender, EventArgs e)
+        private void CheckBox_Enter(object sender, EventArgs e)
         {
             CheckBox checkBox = (CheckBox) sender;
             checkBox.BackColor = Color.AntiqueWhite;
         }
 
-        private void acii(object sender, EventArgs e)
+        private void CheckBox_Leave(object sender, EventArgs e)
         {
             CheckBox checkBox = (CheckBox) sender;
-            // Restores abko, undoing the AntiqueWhite colour set by acih.
+            // Restores abko, undoing the AntiqueWhite colour set by CheckBox_Enter.
             checkBox.BackColor = this.abko;
         }
 
-        private string acij(string productKey)
+        private string GetProductName(string productKey)
         {
             // Find sees only rows that pass RowFilter, so the filter is cleared first, and Find
             // searches abqg's sort key. When nothing is found, abne and the result are both "".
@@ -95,7 +95,7 @@ namespace LorveNia
             return this.abqg[index]["ProductName"].ToString().Trim();
         }
 
-        private void acik(string key)
+        private void LoadSerials(string key)
         {
             // Detaching the grid keeps it from redrawing for each row during Clear and Load. It is
             // reattached even when loading fails.
@@ -125,7 +125,7 @@ namespace LorveNia
             this.abql.InventorySerial.AcceptChanges();
         }
 
-        private void acil(string key)
+        private void LoadSetLines(string key)
         {
             this.abzf.DataSource = null;
             try
@@ -150,7 +150,7 @@ namespace LorveNia
             this.abql.InventoryCS.AcceptChanges();
         }
 
-        private void acim(string key, string addressKey)
+        private void LoadPurchaseExtras(string key, string addressKey)
         {
             this.abxr.DataSource = null;
             try
@@ -181,7 +181,7 @@ namespace LorveNia
             this.abql.PurchaseEx.AcceptChanges();
         }
 
-        private void acin()
+        private void FillProductComment()
         {
             string comment = "";
             string partNumber = "";
@@ -202,7 +202,7 @@ namespace LorveNia
             FrmMain.SetComboBoxDataUN(partNumber, this.abow);
         }
 
-        public void acio()
+        public void CalculateTotals()
         {
             double taxInclusive = 0.0;
             double taxAmt = 0.0;
@@ -294,7 +294,7 @@ namespace LorveNia
                             }
                         }
                         this.abmi += taxAmt1;
-                        // Rows are written back only while abkz or abky is set; otherwise acio
+                        // Rows are written back only while abkz or abky is set; otherwise CalculateTotals
                         // only totals.
                         if (this.abkz || this.abky)
                         {

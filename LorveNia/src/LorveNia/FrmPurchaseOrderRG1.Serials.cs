@@ -502,7 +502,7 @@ namespace LorveNia
                     abkp[liPosition]["Quantity"] = lnValue;
                     abkp[liPosition].EndEdit();
                     
-                    acio();
+                    CalculateTotals();
                 }
 
                 acjp();
@@ -789,7 +789,7 @@ namespace LorveNia
                     abkp[liPosition]["Quantity"] = lnValue;
                     abkp[liPosition].EndEdit();
 
-                    acio();
+                    CalculateTotals();
                 }
 
                 acjp();

@@ -459,7 +459,7 @@ namespace LorveNia
                 this.abqh[this.BindingContext[this.abqh].Position].EndEdit();
             }
 
-            acio();
+            CalculateTotals();
 
             if (this.abxn.SelectedIndex == -1)
             {
@@ -769,7 +769,7 @@ namespace LorveNia
             }
 
             this.abqh[num].EndEdit();
-            acio();
+            CalculateTotals();
 
             FrmMain.StringDateOnly(this.abrz.Value);
 

@@ -18,8 +18,8 @@ namespace LorveNia
         private void ValidChk() { calTax(); }
         private void LoadSpecialUnit() { filterData(); }
         private void Checking_PONo() { CountBankDetail(); }
-        // The document load reloads the order's serials, bills and extras (.Calculate's getSerial, getGroup, getPurchaseEx:
-        // aeqn-aeqp, in that order), as FrmPurchaseOrderRG1's load runs acik, acil and acim with the order number.
+        // The document load reloads the order's serials, bills and extras (.Calculate's getSerial, getGroup, getPurchaseEx,
+        // in that order), as FrmPurchaseOrderRG1's load runs LoadSerials, LoadSetLines and LoadPurchaseExtras with the order number.
         private void RebuildCollection(string docNumber) { getSerial(docNumber); }
         private void GetHeaderSL(string docNumber) { getGroup(docNumber); }
         private void ChkDisplayCollection(string docNumber, string refDocNumber) { getPurchaseEx(docNumber, refDocNumber); }
