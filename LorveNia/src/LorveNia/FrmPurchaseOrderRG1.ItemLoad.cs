@@ -11,7 +11,7 @@ namespace LorveNia
 {
     public partial class FrmPurchaseOrderRG1 : MDIForm
     {
-        private bool aclq()
+        private bool CheckBankDetailAmount()
         {
             //2017-10-03 Check Amount Metch BankDetail
             bool blnCheck = true;
@@ -106,7 +106,7 @@ namespace LorveNia
             abxl.Enabled = true;
         }
 
-        private void acls(System.Object sender, System.EventArgs e)
+        private void DiscountRate_Enter(System.Object sender, System.EventArgs e)
         {
             ablo = true;
             // The value on entry is kept so the leave handler can tell whether it changed.
@@ -114,7 +114,7 @@ namespace LorveNia
             double.TryParse(abqu.Text, out abmj);
         }
 
-        private void aclt(System.Object sender, System.EventArgs e)
+        private void DiscountRate_Leave(System.Object sender, System.EventArgs e)
         {
             double dd;
             if (ablo && double.TryParse(abqu.Text, out dd))
@@ -292,7 +292,7 @@ namespace LorveNia
             Cursor.Current = Cursors.Default;
         }
 
-        private void acly(System.Object sender, System.EventArgs e)
+        private void ReloadItems_Click(System.Object sender, System.EventArgs e)
         {
             string s = abuf.Text;
             Cursor.Current = Cursors.WaitCursor;
@@ -303,7 +303,7 @@ namespace LorveNia
             this.UpdateRecordCountStatus();
         }
 
-        private void aclz(System.Object sender, System.EventArgs e)
+        private void ToggleStockOnly_Click(System.Object sender, System.EventArgs e)
         {
             //Refresh
             if (abls)
@@ -321,7 +321,7 @@ namespace LorveNia
             this.UpdateRecordCountStatus();
         }
 
-        private void acma()
+        private void AssignSelectedItem()
         {
             //Item Code
             abxl.Focus();
@@ -532,12 +532,12 @@ namespace LorveNia
                 // A report saved under a new name is added to the list and selected. finally makes
                 // sure this and Dispose run even if the designer throws.
                 if (!string.IsNullOrEmpty(frm.szNewName))
-                    acmd(frm.szNewName);
+                    RefreshReportList(frm.szNewName);
                 frm.Dispose();
             }
         }
 
-        private void acmd(String reportName)
+        private void RefreshReportList(String reportName)
         {
             int Tab1 = abpv.SelectedIndex;
             if (Tab1 == 0)
@@ -567,7 +567,7 @@ namespace LorveNia
             p.SetValue(d.Report, false);
         }
 
-        private void acmf(System.Object sender, System.EventArgs e)
+        private void FrmPurchaseOrderRG1_LostFocus(System.Object sender, System.EventArgs e)
         {
             // This runs only while abxl is enabled.
             if (abxl.Enabled == true)
@@ -662,7 +662,7 @@ namespace LorveNia
             }
         }
 
-        private void acmi(System.Object sender, System.EventArgs e)
+        private void ApplyCreditLimit(System.Object sender, System.EventArgs e)
         {
             if (abkz == false && abky == false)
             {

@@ -26,7 +26,7 @@ namespace LorveNia
             Cursor waitCursor;
             waitCursor = Cursors.WaitCursor;
             Cursor.Current = waitCursor;
-            // The edit-tracking flags are cleared first. achx only calls RefreshBoundManager when ablj is true,
+            // The edit-tracking flags are cleared first. Grid_Leave only calls RefreshBoundManager when ablj is true,
             // so values set during the load are not treated as a pending edit.
             ablj = false;
             abll = false;
@@ -928,7 +928,7 @@ namespace LorveNia
         /// <summary>
         /// The order is reloaded only while ablh is set.
         /// </summary>
-        private void achm(object sender, EventArgs e)
+        private void DocNo_Changed(object sender, EventArgs e)
         {
             if ((ablh == true))
             {
@@ -937,7 +937,7 @@ namespace LorveNia
 
         }
 
-        private void achn(object sender, EventArgs e)
+        private void Amount_Leave(object sender, EventArgs e)
         {
             // Inside do { } while (false), continue jumps to the false condition and ends the
             // block. Outside edit or new mode the text is left as typed.
@@ -965,7 +965,7 @@ namespace LorveNia
             while (false);
         }
 
-        private void acho(object sender, EventArgs e)
+        private void Rate_Validated(object sender, EventArgs e)
         {
             bool editing;
             editing = abkz;
@@ -974,7 +974,7 @@ namespace LorveNia
                 editing = abky;
             }
 
-            // ablm is set by a keypress in achp and consumed here, so the rate is parsed once per
+            // ablm is set by a keypress in Rate_KeyPress and consumed here, so the rate is parsed once per
             // typed change and not on every Leave.
             if (((editing == true)
                         && (ablm == true)))
@@ -991,7 +991,7 @@ namespace LorveNia
 
         }
 
-        private void achp(object sender, KeyPressEventArgs e)
+        private void Rate_KeyPress(object sender, KeyPressEventArgs e)
         {
             if ((abkz != true))
             {
@@ -1010,7 +1010,7 @@ namespace LorveNia
 
             }
 
-            // Every key except Enter marks the rate as typed so acho will parse it.
+            // Every key except Enter marks the rate as typed so Rate_Validated will parse it.
             if ((e.KeyChar != 13))
             {
                 ablm = true;
@@ -1055,7 +1055,7 @@ namespace LorveNia
             while (false);
         }
 
-        private void achr(object sender, KeyPressEventArgs e)
+        private void Text_KeyPress(object sender, KeyPressEventArgs e)
         {
             do
             {
@@ -1119,7 +1119,7 @@ namespace LorveNia
             while (false);
         }
 
-        private void acht(object sender, KeyEventArgs e)
+        private void Field_KeyDown(object sender, KeyEventArgs e)
         {
             bool canDelete = false;
             if ((abkz != true))
@@ -1195,7 +1195,7 @@ namespace LorveNia
             while (false);
         }
 
-        private void achw(object sender, KeyEventArgs e)
+        private void Grid_KeyDown(object sender, KeyEventArgs e)
         {
             int enterKey = 13;
             // Keys.Return has the value 13, so this matches Enter.
@@ -1204,12 +1204,12 @@ namespace LorveNia
                 System.Windows.Forms.SendKeys.Send(Crypto.axad(64415));
             }
 
-            // Any key marks the field as touched. achx on leaving only calls RefreshBoundManager when this flag
+            // Any key marks the field as touched. Grid_Leave on leaving only calls RefreshBoundManager when this flag
             // is set.
             ablj = true;
         }
 
-        private void achx(object sender, EventArgs e)
+        private void Grid_Leave(object sender, EventArgs e)
         {
             bool canUpdate = false;
             if ((abkz != true))
@@ -1228,7 +1228,7 @@ namespace LorveNia
 
         }
 
-        private void achy(object sender, KeyEventArgs e)
+        private void SecondGrid_KeyDown(object sender, KeyEventArgs e)
         {
             int enterKey = 13;
             if ((((int)(e.KeyCode)) == enterKey))
@@ -1236,11 +1236,11 @@ namespace LorveNia
                 System.Windows.Forms.SendKeys.Send(Crypto.axad(64415));
             }
 
-            // Same as achw, but it sets ablk, which achz checks.
+            // Same as Grid_KeyDown, but it sets ablk, which SecondGrid_Changed checks.
             ablk = true;
         }
 
-        private void achz(object sender, EventArgs e)
+        private void SecondGrid_Changed(object sender, EventArgs e)
         {
             bool canUpdate = false;
             if ((abkz != true))
@@ -1257,18 +1257,18 @@ namespace LorveNia
 
         }
 
-        private void acia(object sender, MouseEventArgs e)
+        private void SecondGrid_MouseDown(object sender, MouseEventArgs e)
         {
             // A mouse click counts as touching the field, the same as a keypress.
             ablk = true;
         }
 
-        private void acib(object sender, MouseEventArgs e)
+        private void Grid_MouseDown(object sender, MouseEventArgs e)
         {
             ablj = true;
         }
 
-        private void acic(object sender, KeyEventArgs e)
+        private void List_KeyDown(object sender, KeyEventArgs e)
         {
             int enterKey = 13;
             if ((((int)(e.KeyCode)) == enterKey))

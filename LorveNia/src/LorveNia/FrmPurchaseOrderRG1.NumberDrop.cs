@@ -50,7 +50,7 @@ namespace LorveNia {
 				// ablr is cleared below, so this choice is made only once.
 				if (this.ablr) {
 					this.FillSupplierAddresses();
-					this.acma();
+					this.AssignSelectedItem();
 				} else {
 					this.LoadAddress (0);
 				}

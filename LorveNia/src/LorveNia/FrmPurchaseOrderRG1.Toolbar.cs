@@ -492,9 +492,9 @@ namespace LorveNia
             this.BindingContext[this.abkp].EndCurrentEdit();
             this.abnd = this.abqh[num][bv.axad(18157)].ToString();
 
-            // The | binds tighter than &&, so this reads abmm > 0.0 && (!aclq() | abmg < 0.0).
+            // The | binds tighter than &&, so this reads abmm > 0.0 && (!CheckBankDetailAmount() | abmg < 0.0).
             // Nothing is checked here when abmm is 0 or less.
-            if (this.abmm > 0.0 && !aclq() | this.abmg < 0.0)
+            if (this.abmm > 0.0 && !CheckBankDetailAmount() | this.abmg < 0.0)
             {
                 message = FrmMain.GetWord(bv.axad(63593));
 
