@@ -78,7 +78,7 @@ namespace LorveNia
 			}
 		}
 
-		private void afqd(object sender, EventArgs e)
+		private void UnitPopup_DoubleClick(object sender, EventArgs e)
 		{
 			SelectUnit();
 		}
@@ -348,7 +348,7 @@ namespace LorveNia
 		/// aexy marks a user-driven change in the lookup editor. It is reset after the value is
 		/// applied so that setting Text in ItemLookup_CloseUp does not trigger it again.
 		/// </summary>
-		private void afqm(object sender, EventArgs e)
+		private void ItemLookup_EditValueChanged(object sender, EventArgs e)
 		{
 			if (aexy && !aexf && !aexe)
 			{
@@ -385,7 +385,7 @@ namespace LorveNia
 		/// <summary>
 		/// Acts only after afqn has set aexz, and always clears aexz again.
 		/// </summary>
-		private void afqo(object sender, CancelEventArgs e)
+		private void ItemLookup_Validating(object sender, CancelEventArgs e)
 		{
 			if (!aexz)
 			{
@@ -471,7 +471,7 @@ namespace LorveNia
 			e.Handled = true;
 		}
 
-		private void afqt(object sender, CancelEventArgs e)
+		private void ItemLookup_QueryPopUp(object sender, CancelEventArgs e)
 		{
 			if (FrmMain.pbIsOnlineInv)
 			{
@@ -741,7 +741,7 @@ namespace LorveNia
 			aexi = false;
 		}
 
-		private void afqy(object sender, EventArgs e)
+		private void OnDiscountPercentEdited(object sender, EventArgs e)
 		{
 			string text = "";
 			try
@@ -758,7 +758,7 @@ namespace LorveNia
 			this.ApplyDiscountPercent(text);
 		}
 
-		private void afqz(object sender, EventArgs e)
+		private void OnDiscountPercentEditedSecondGrid(object sender, EventArgs e)
 		{
 			string text = "";
 			try
@@ -808,7 +808,7 @@ namespace LorveNia
 			aexi = false;
 		}
 
-		private void afrb(object sender, EventArgs e)
+		private void OnDiscountAmountEdited(object sender, EventArgs e)
 		{
 			string text = "";
 			try
@@ -825,7 +825,7 @@ namespace LorveNia
 			this.ApplyDiscountAmount(text);
 		}
 
-		private void afrc(object sender, EventArgs e)
+		private void OnDiscountAmountEditedSecondGrid(object sender, EventArgs e)
 		{
 			string text = "";
 			try
@@ -888,7 +888,7 @@ namespace LorveNia
 			aexi = false;
 		}
 
-		private void afre(object sender, EventArgs e)
+		private void OnDetailValueEdited(object sender, EventArgs e)
 		{
 			string text = "";
 			try
@@ -905,7 +905,7 @@ namespace LorveNia
 			this.SetDetailValue(text);
 		}
 
-		private void afrf(object sender, EventArgs e)
+		private void OnDetailValueEditedSecondGrid(object sender, EventArgs e)
 		{
 			string text = "";
 			try

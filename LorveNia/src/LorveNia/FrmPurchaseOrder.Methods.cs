@@ -72,7 +72,7 @@ namespace LorveNia
         private Popup gridMain { get { return popup1; } }
         private DbProviderClass aevn { get { return dbFactory; } }
         private void gridView_KeyDownPopUM(object sender, System.Windows.Forms.KeyEventArgs e) { UnitPopup_KeyDown(sender, e); }
-        private void gridView_DoubleClickPopUM(object sender, EventArgs e) { afqd(sender, e); }
+        private void gridView_DoubleClickPopUM(object sender, EventArgs e) { UnitPopup_DoubleClick(sender, e); }
         private void gridView_KeyDownPopPOSO(object sender, System.Windows.Forms.KeyEventArgs e) { NumberPopup_KeyDown(sender, e); }
         private void gridView_DoubleClickPopPOSO(object sender, EventArgs e) { NumberPopup_DoubleClick(sender, e); }
         private void POForm_SizeChanged(object sender, EventArgs e) { resizePOForm(sender, e); }
