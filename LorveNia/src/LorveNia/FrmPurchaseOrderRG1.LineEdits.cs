@@ -457,7 +457,7 @@ namespace LorveNia
             this.abvq.Focus();
         }
 
-        private void acnb(object sender, EventArgs e)
+        private void ItemLookup_EditValueChanged(object sender, EventArgs e)
         {
             // The handler acts only after a key or selection raised ablu. RefreshBoundManager may run first, so
             // ablu is checked again before the item is applied.
@@ -496,7 +496,7 @@ namespace LorveNia
             this.ablv = true;
         }
 
-        private void acnd(object sender, CancelEventArgs e)
+        private void ItemLookup_Validating(object sender, CancelEventArgs e)
         {
             // ablv is raised by acnc and cleared here and in the other lookup handlers, so the
             // value is applied once per edit.
@@ -573,7 +573,7 @@ namespace LorveNia
             {
             }
             // A typed value goes through the full code and barcode lookup. If nothing was typed, a
-            // search text that resolves through GetProductName clears ablu so acnb does not reapply it.
+            // search text that resolves through GetProductName clears ablu so ItemLookup_EditValueChanged does not reapply it.
             if (!string.IsNullOrEmpty(str))
             {
                 this.ApplyScannedItem(str);
@@ -588,7 +588,7 @@ namespace LorveNia
             e.Handled = true;
         }
 
-        private void acnj(object sender, CancelEventArgs e)
+        private void ItemLookup_QueryPopUp(object sender, CancelEventArgs e)
         {
             if (FrmMain.pbIsOnlineInv)
             {
