@@ -22,7 +22,7 @@ namespace LorveNia
 		// As on the other screens, the control sizes are kept after a font change.
 		private void LoadLabel()
 		{
-			if (FrmMain.pbFontChange) this.qdz.ControlsSizeSave(this, this.qek, this.qej);
+			if (FrmMain.pbFontChange) this.MyGeneralPurpose.ControlsSizeSave(this, this.miOriginalWidth, this.miOriginalHeight);
 		}
 
 		private void FrmPurchaseOrderHis_Load(object sender, EventArgs e)
@@ -33,14 +33,14 @@ namespace LorveNia
 			// (FrmSalesInvoiceHis.2.cs:196-209).
 			DateTime from = FrmMain.pdDate.AddMonths(-3);
 			from = from.AddDays((from.Day - 1) * -1);
-			this.qik.Value = from;
-			this.qin.Value = FrmMain.pdDate;
-			this.qiq.Value = this.qik.Value.Date;
-			this.qir.Value = this.qin.Value.Date;
+			this.dtpPeriod.Value = from;
+			this.dtpReference.Value = FrmMain.pdDate;
+			this.dtpTaxDataFrom.Value = this.dtpPeriod.Value.Date;
+			this.dtpTaxDataTo.Value = this.dtpReference.Value.Date;
 			this.qdu = this.BackColor;
 			this.qdt = LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrintAttach;
 			this.RefreshToolbar(this.qdt);
-			this.qdz.GetFormState(this);
+			this.MyGeneralPurpose.GetFormState(this);
 			this.StoreGridLayouts(false);
 			this.qed = true;
 			if (FrmMain.pbIsMaximized)

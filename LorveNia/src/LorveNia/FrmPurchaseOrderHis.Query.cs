@@ -35,7 +35,7 @@ namespace LorveNia
     {
         private void TabControl_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
-            qdz.PaintTab(sender, e);
+            MyGeneralPurpose.PaintTab(sender, e);
         }
 
         private void Control_Enter(object sender, System.EventArgs e)
@@ -55,16 +55,16 @@ namespace LorveNia
         {
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             LoadPurchasesByDate();
-            if (qis.Checked == true)
+            if (chkTaxInclusive.Checked == true)
             {
-                qgi.Sort = bv.axad(18157);
+                dvPurchase.Sort = bv.axad(18157);
             } else
             {
-                qgi.Sort = bv.axad(40268);
+                dvPurchase.Sort = bv.axad(40268);
             }
-            LoadOrderDetail(qfz.Text);
+            LoadOrderDetail(cmbDocNumber.Text);
             // The follow-up call runs only when at least one order row survived the load.
-            if (qgi.Count > 0)
+            if (dvPurchase.Count > 0)
             {
                 LoadVendorInfo();
             }
@@ -79,16 +79,16 @@ namespace LorveNia
         /// </summary>
         private void LoadPurchasesByDate()
         {
-            System.DateTime startDate = System.DateTime.Parse(qik.Value.ToShortDateString());
-            System.DateTime endDate = System.DateTime.Parse(qin.Value.ToShortDateString());
+            System.DateTime startDate = System.DateTime.Parse(dtpPeriod.Value.ToShortDateString());
+            System.DateTime endDate = System.DateTime.Parse(dtpReference.Value.ToShortDateString());
             endDate = endDate.AddDays(1);
             qdk.Parameters[bv.axad(17551)].Value = startDate;
             qdk.Parameters[bv.axad(17541)].Value = endDate;
             try
             {
-                if (qgm.Purchase.Rows.Count > 0)
+                if (dsInventory1.Purchase.Rows.Count > 0)
                 {
-                    qgm.Purchase.Clear();
+                    dsInventory1.Purchase.Clear();
                 }
             }
             catch
@@ -102,7 +102,7 @@ namespace LorveNia
             {
                 // A failed load is swallowed, so the table is left empty rather than an error
                 // being shown.
-                qgm.Purchase.Load(qdk.ExecuteReader());
+                dsInventory1.Purchase.Load(qdk.ExecuteReader());
             }
             catch
             {
@@ -114,25 +114,25 @@ namespace LorveNia
             string currentNumber = "";
             // Deletes through the BindingContext only work while AllowDelete is true. It is
             // switched off again once the pass is done.
-            qgi.AllowDelete = true;
+            dvPurchase.AllowDelete = true;
             // This pass drops duplicate order numbers that sit next to each other in the current
             // sort order. After each removal the index is set to -1, so the loop restarts at row 0
             // and the previous number is reset. Three equal rows in a row therefore end up as one.
             // Each removal costs a full rescan, so the loop is quadratic in the worst case.
-            for (int index = 0; index < qgi.Count; index++)
+            for (int index = 0; index < dvPurchase.Count; index++)
             {
-                currentNumber = qgi[index][bv.axad(40268)].ToString().Trim();
+                currentNumber = dvPurchase[index][bv.axad(40268)].ToString().Trim();
                 if (previousNumber == currentNumber)
                 {
                     previousNumber = "";
-                    this.BindingContext[qgi].RemoveAt(index);
+                    this.BindingContext[dvPurchase].RemoveAt(index);
                     // The continue then increments this back to 0.
                     index = -1;
                     continue;
                 }
                 previousNumber = currentNumber;
             }
-            qgi.AllowDelete = false;
+            dvPurchase.AllowDelete = false;
         }
 
         private void LoadPurchaseByNumber(string number)
@@ -140,9 +140,9 @@ namespace LorveNia
             qdl.Parameters[bv.axad(53548)].Value = number;
             try
             {
-                if (qgm.Purchase.Rows.Count > 0)
+                if (dsInventory1.Purchase.Rows.Count > 0)
                 {
-                    qgm.Purchase.Clear();
+                    dsInventory1.Purchase.Clear();
                 }
             }
             catch
@@ -154,7 +154,7 @@ namespace LorveNia
             }
             try
             {
-                qgm.Purchase.Load(qdl.ExecuteReader());
+                dsInventory1.Purchase.Load(qdl.ExecuteReader());
             }
             catch
             {
@@ -164,16 +164,16 @@ namespace LorveNia
 
         private void LoadTaxDataByDate()
         {
-            System.DateTime startDate = System.DateTime.Parse(qiq.Value.ToShortDateString());
-            System.DateTime endDate = System.DateTime.Parse(qir.Value.ToShortDateString());
+            System.DateTime startDate = System.DateTime.Parse(dtpTaxDataFrom.Value.ToShortDateString());
+            System.DateTime endDate = System.DateTime.Parse(dtpTaxDataTo.Value.ToShortDateString());
             endDate = endDate.AddDays(1);
             qdm.Parameters[bv.axad(17551)].Value = startDate;
             qdm.Parameters[bv.axad(17541)].Value = endDate;
             try
             {
-                if (qil.Count > 0)
+                if (dvTaxData.Count > 0)
                 {
-                    qil.Table.Clear();
+                    dvTaxData.Table.Clear();
                 }
             }
             catch
@@ -185,7 +185,7 @@ namespace LorveNia
             }
             try
             {
-                qit.TaxData.Load(qdm.ExecuteReader());
+                dsAccount1.TaxData.Load(qdm.ExecuteReader());
             }
             catch
             {
@@ -197,12 +197,12 @@ namespace LorveNia
         {
             // The grid is detached while the detail table is cleared and refilled, then bound
             // again afterwards.
-            qlr.DataSource = null;
+            gridSummary.DataSource = null;
             try
             {
-                if (qix.Count > 0)
+                if (dvPurchaseEx.Count > 0)
                 {
-                    qgm.PurchaseEx.Clear();
+                    dsInventory1.PurchaseEx.Clear();
                 }
             }
             catch
@@ -215,28 +215,28 @@ namespace LorveNia
             }
             try
             {
-                qgm.PurchaseEx.Load(qdn.ExecuteReader());
+                dsInventory1.PurchaseEx.Load(qdn.ExecuteReader());
             }
             catch
             {
             }
             FrmMain.ConnectionDb.Close();
-            qlr.DataSource = qix;
+            gridSummary.DataSource = dvPurchaseEx;
             // AcceptChanges marks the freshly loaded detail rows as unchanged, so they are not
             // treated as pending inserts.
-            qgm.PurchaseEx.AcceptChanges();
+            dsInventory1.PurchaseEx.AcceptChanges();
         }
 
         private void SortOption_CheckedChanged(object sender, System.EventArgs e)
         {
             if (qed == true)
             {
-                if (qis.Checked == true)
+                if (chkTaxInclusive.Checked == true)
                 {
-                    qgi.Sort = bv.axad(18157);
+                    dvPurchase.Sort = bv.axad(18157);
                 } else
                 {
-                    qgi.Sort = bv.axad(40268);
+                    dvPurchase.Sort = bv.axad(40268);
                 }
             }
         }
@@ -252,13 +252,13 @@ namespace LorveNia
         private void OpenTaxRecord_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-            qfv.SelectedIndex = 0;
-            int position = this.BindingContext[qil].Position;
+            tabControl1.SelectedIndex = 0;
+            int position = this.BindingContext[dvTaxData].Position;
             // Position -1 means the tax view has no current row, so no order is loaded.
             if (position != -1)
             {
-                LoadPurchaseByNumber(qil[position][bv.axad(63693)].ToString().Trim());
-                LoadOrderDetail(qfz.Text);
+                LoadPurchaseByNumber(dvTaxData[position][bv.axad(63693)].ToString().Trim());
+                LoadOrderDetail(cmbDocNumber.Text);
                 LoadVendorInfo();
             }
             if (qea == true)
@@ -286,30 +286,30 @@ namespace LorveNia
                     return;
                 }
             }
-            qfv.Visible = false;
-            qdz.ControlsSizeGet(this, qek, qej);
+            tabControl1.Visible = false;
+            MyGeneralPurpose.ControlsSizeGet(this, miOriginalWidth, miOriginalHeight);
             // Select(0, 0) clears any text selection the resize leaves in these boxes.
-            qfz.Select(0, 0);
-            qga.Select(0, 0);
-            qgy.Select(0, 0);
+            cmbDocNumber.Select(0, 0);
+            cmbVendor.Select(0, 0);
+            cmbTradingPartner.Select(0, 0);
             qif.Select(0, 0);
-            qhi.Select(0, 0);
-            qhj.Select(0, 0);
-            qib.Select(0, 0);
-            qih.Select(0, 0);
+            cmbTransportType.Select(0, 0);
+            cmbPaymentEmployee.Select(0, 0);
+            cmbFooter.Select(0, 0);
+            cmbReceiveEmployee.Select(0, 0);
             qic.Select(0, 0);
-            qiz.Select(0, 0);
+            cmbDocType.Select(0, 0);
         }
 
         private void Form_ResizeEnd(object sender, System.EventArgs e)
         {
-            qfv.Visible = true;
+            tabControl1.Visible = true;
         }
 
         private void Form_ResizeAndShow(object sender, System.EventArgs e)
         {
             Form_Resize(sender, e);
-            qfv.Visible = true;
+            tabControl1.Visible = true;
         }
 
         /// <summary>
@@ -366,7 +366,7 @@ namespace LorveNia
             {
                 // Invoke marshals the show back onto the UI thread. It throws if the handle is
                 // gone, for example when the form has closed, and that exception is swallowed.
-                qfv.Invoke(new MethodInvoker(ShowTabs));
+                tabControl1.Invoke(new MethodInvoker(ShowTabs));
             }
             catch
             {
@@ -375,7 +375,7 @@ namespace LorveNia
 
         private void ShowTabs()
         {
-            qfv.Visible = true;
+            tabControl1.Visible = true;
         }
 
         /// <summary>
@@ -386,12 +386,12 @@ namespace LorveNia
         {
             if (qed == true)
             {
-                qdw.RowFilter = bv.axad(642185) + qiz.Text + bv.axad(5791);
-                qdp.Parameters[bv.axad(63693)].Value = qfz.Text;
-                qdp.Parameters[bv.axad(53548)].Value = qiz.Text;
-                if (this.BindingContext[qgi].Position != -1)
+                dvPurchaseDetail.RowFilter = bv.axad(642185) + cmbDocType.Text + bv.axad(5791);
+                qdp.Parameters[bv.axad(63693)].Value = cmbDocNumber.Text;
+                qdp.Parameters[bv.axad(53548)].Value = cmbDocType.Text;
+                if (this.BindingContext[dvPurchase].Position != -1)
                 {
-                    if (qgi[this.BindingContext[qgi].Position][bv.axad(93552)].ToString() == bv.axad(318905))
+                    if (dvPurchase[this.BindingContext[dvPurchase].Position][bv.axad(93552)].ToString() == bv.axad(318905))
                     {
                         qdp.Parameters[bv.axad(63697)].Value = true;
                     } else
@@ -444,27 +444,27 @@ namespace LorveNia
         /// <summary>
         /// Adds each value that differs from the row before it. Only consecutive duplicates are
         /// skipped, so the list is distinct only if the view is sorted by this column. This needs
-        /// at least one row: qdw[0] throws when the view is empty.
+        /// at least one row: dvPurchaseDetail[0] throws when the view is empty.
         /// </summary>
         private void FillFilterCombo()
         {
-            string value = qdw[0][bv.axad(49854)].ToString();
-            qiz.Items.Add(value);
-            for (int index = 0; index < qdw.Count; index++)
+            string value = dvPurchaseDetail[0][bv.axad(49854)].ToString();
+            cmbDocType.Items.Add(value);
+            for (int index = 0; index < dvPurchaseDetail.Count; index++)
             {
-                if (qdw[index][bv.axad(49854)].ToString() != value)
+                if (dvPurchaseDetail[index][bv.axad(49854)].ToString() != value)
                 {
-                    value = qdw[index][bv.axad(49854)].ToString();
-                    qiz.Items.Add(value);
+                    value = dvPurchaseDetail[index][bv.axad(49854)].ToString();
+                    cmbDocType.Items.Add(value);
                 }
             }
-            qiz.SelectedIndex = 0;
+            cmbDocType.SelectedIndex = 0;
         }
 
         private void ShowOrder_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-            ReloadOrderDetail(qfz.Text);
+            ReloadOrderDetail(cmbDocNumber.Text);
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         }
 
@@ -479,8 +479,8 @@ namespace LorveNia
         {
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             string numberFormat = "";
-            string sheetName = qig.Text;
-            if (qil.Count == 0)
+            string sheetName = tabTaxData.Text;
+            if (dvTaxData.Count == 0)
             {
                 LoadTaxDataByDate();
             }
@@ -489,36 +489,36 @@ namespace LorveNia
                 // The grid's active filter is copied into the DataView so that only the visible
                 // tax rows are exported. If the filter cannot be converted, the export includes
                 // every row.
-                qil.RowFilter = qjh.ActiveFilterCriteria.LegacyToString();
+                dvTaxData.RowFilter = gvTaxData.ActiveFilterCriteria.LegacyToString();
             }
             catch
             {
             }
-            for (int index = 0; index < qil.Count; index++)
+            for (int index = 0; index < dvTaxData.Count; index++)
             {
                 // Rows are indexed by the loop counter, so qdy must start empty. It is cleared at
                 // the end for the next export.
                 qdy.Rows.Add();
-                qdy.Rows[index][bv.axad(63693)] = qil[index][bv.axad(63693)];
-                qdy.Rows[index][bv.axad(53548)] = qil[index][bv.axad(53548)];
-                qdy.Rows[index][bv.axad(41169)] = qil[index][bv.axad(41169)];
-                qdy.Rows[index][bv.axad(4525)] = qil[index][bv.axad(4525)];
-                qdy.Rows[index][bv.axad(42904)] = qil[index][bv.axad(42904)];
-                qdy.Rows[index][bv.axad(18157)] = qil[index][bv.axad(18157)];
-                qdy.Rows[index][bv.axad(18336)] = qil[index][bv.axad(18336)];
-                qdy.Rows[index][bv.axad(17172)] = qil[index][bv.axad(17172)];
-                qdy.Rows[index][bv.axad(36619)] = qil[index][bv.axad(36619)];
-                qdy.Rows[index][bv.axad(33350)] = qil[index][bv.axad(33350)];
+                qdy.Rows[index][bv.axad(63693)] = dvTaxData[index][bv.axad(63693)];
+                qdy.Rows[index][bv.axad(53548)] = dvTaxData[index][bv.axad(53548)];
+                qdy.Rows[index][bv.axad(41169)] = dvTaxData[index][bv.axad(41169)];
+                qdy.Rows[index][bv.axad(4525)] = dvTaxData[index][bv.axad(4525)];
+                qdy.Rows[index][bv.axad(42904)] = dvTaxData[index][bv.axad(42904)];
+                qdy.Rows[index][bv.axad(18157)] = dvTaxData[index][bv.axad(18157)];
+                qdy.Rows[index][bv.axad(18336)] = dvTaxData[index][bv.axad(18336)];
+                qdy.Rows[index][bv.axad(17172)] = dvTaxData[index][bv.axad(17172)];
+                qdy.Rows[index][bv.axad(36619)] = dvTaxData[index][bv.axad(36619)];
+                qdy.Rows[index][bv.axad(33350)] = dvTaxData[index][bv.axad(33350)];
                 qdy.Rows[index].EndEdit();
             }
-            qil.RowFilter = "";
+            dvTaxData.RowFilter = "";
             // The workbook view is locked while its workbook is replaced and formatted. The
             // finally block releases the lock even if formatting throws.
-            qjw.GetLock();
+            workbookView1.GetLock();
             try
             {
                 SpreadsheetGear.IWorkbook workbook = SpreadsheetGear.Factory.GetWorkbook();
-                qjw.ActiveWorkbook = workbook;
+                workbookView1.ActiveWorkbook = workbook;
                 SpreadsheetGear.IWorksheet worksheet = workbook.Worksheets[0];
                 worksheet.Name = sheetName;
                 SpreadsheetGear.IRange range;
@@ -538,7 +538,7 @@ namespace LorveNia
             }
             finally
             {
-                qjw.ReleaseLock();
+                workbookView1.ReleaseLock();
             }
             qdy.Clear();
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -552,12 +552,12 @@ namespace LorveNia
             {
                 // The colour comes from the status of the current binding row, not the row being
                 // drawn. It is applied only to the focused row's status column.
-                status = qdw[this.BindingContext[qdw].Position][bv.axad(33108)].ToString().Trim();
+                status = dvPurchaseDetail[this.BindingContext[dvPurchaseDetail].Position][bv.axad(33108)].ToString().Trim();
             }
             catch
             {
             }
-            if ((e.RowHandle == view.FocusedRowHandle) && (e.Column.Name == qkn.Name))
+            if ((e.RowHandle == view.FocusedRowHandle) && (e.Column.Name == colLineQuantity.Name))
             {
                 if (status == bv.axad(18222))
                 {
@@ -583,7 +583,7 @@ namespace LorveNia
         /// </summary>
         private void GridView_TopRowChanged(object sender, System.EventArgs e)
         {
-            qlc.TopRowIndex = qkk.TopRowIndex;
+            gvTax.TopRowIndex = gvLine.TopRowIndex;
         }
     }
 }

@@ -45,7 +45,7 @@ namespace LorveNia
                     // Each move first asks to save or discard a pending edit, because changing
                     // Position would otherwise commit or lose the edited row silently.
                     ConfirmPendingChanges();
-                    BindingContext[qgi].Position = 0;
+                    BindingContext[dvPurchase].Position = 0;
 
                     break;
 
@@ -53,13 +53,13 @@ namespace LorveNia
                     ConfirmPendingChanges();
                     // Position is not checked against zero here; the CurrencyManager clamps
                     // out-of-range values, so Previous on the first row stays on row 0.
-                    BindingContext[qgi].Position = BindingContext[qgi].Position - 1;
+                    BindingContext[dvPurchase].Position = BindingContext[dvPurchase].Position - 1;
 
                     break;
 
                 case TableMovementText.MoveNext:
                     ConfirmPendingChanges();
-                    BindingContext[qgi].Position = BindingContext[qgi].Position + 1;
+                    BindingContext[dvPurchase].Position = BindingContext[dvPurchase].Position + 1;
 
                     break;
 
@@ -67,7 +67,7 @@ namespace LorveNia
                     ConfirmPendingChanges();
                     // On an empty list Count - 1 is -1, which the CurrencyManager treats as no
                     // current row.
-                    BindingContext[qgi].Position = BindingContext[qgi].Count - 1;
+                    BindingContext[dvPurchase].Position = BindingContext[dvPurchase].Count - 1;
 
                     break;
 
@@ -91,22 +91,22 @@ namespace LorveNia
                     // preview (false); it is set before the tab check so every print path sees it.
                     qeh = true;
 
-                    if (qfv.SelectedIndex == 0)
+                    if (tabControl1.SelectedIndex == 0)
                     {
                         // The order report is built only when there is a header row and at least
                         // one detail row; otherwise Print and Preview do nothing on tab 0.
-                        if (qgi.Count > 0 && qdw.Count > 0)
+                        if (dvPurchase.Count > 0 && dvPurchaseDetail.Count > 0)
                         {
                             PrintReport();
                         }
                     }
-                    else if (qfv.SelectedIndex == 2)
+                    else if (tabControl1.SelectedIndex == 2)
                     {
-                        PrintGrid(qlr, true);
+                        PrintGrid(gridSummary, true);
                     }
-                    else if (qfv.SelectedIndex == 3)
+                    else if (tabControl1.SelectedIndex == 3)
                     {
-                        PrintGrid(qjg, true);
+                        PrintGrid(gridTaxData, true);
                     }
 
                     break;
@@ -114,33 +114,33 @@ namespace LorveNia
                 case TableMovementText.Preview:
                     qeh = false;
 
-                    if (qfv.SelectedIndex == 0)
+                    if (tabControl1.SelectedIndex == 0)
                     {
-                        if (qgi.Count > 0 && qdw.Count > 0)
+                        if (dvPurchase.Count > 0 && dvPurchaseDetail.Count > 0)
                         {
                             PrintReport();
                         }
                     }
-                    else if (qfv.SelectedIndex == 2)
+                    else if (tabControl1.SelectedIndex == 2)
                     {
-                        PrintGrid(qlr, false);
+                        PrintGrid(gridSummary, false);
                     }
-                    else if (qfv.SelectedIndex == 3)
+                    else if (tabControl1.SelectedIndex == 3)
                     {
-                        PrintGrid(qjg, false);
+                        PrintGrid(gridTaxData, false);
                     }
 
                     break;
 
                 case TableMovementText.Excel:
                     // Only tabs 2 and 3 hold exportable grids; on other tabs Excel does nothing.
-                    if (qfv.SelectedIndex == 2)
+                    if (tabControl1.SelectedIndex == 2)
                     {
-                        FrmMain.ShowExcel(qiw.Text, qlr, this);
+                        FrmMain.ShowExcel(tabSummary.Text, gridSummary, this);
                     }
-                    else if (qfv.SelectedIndex == 3)
+                    else if (tabControl1.SelectedIndex == 3)
                     {
-                        FrmMain.ShowExcel(qig.Text, qjg, this);
+                        FrmMain.ShowExcel(tabTaxData.Text, gridTaxData, this);
                     }
 
                     break;
@@ -151,7 +151,7 @@ namespace LorveNia
                         // The worksheet is keyed by the current document number, and the same
                         // bracketed key is passed to CheckAttached in LoadOrderDetail, so both
                         // must stay identical.
-                        workSheet.LoadData(qfz.Text, "[" + 96524 + "]", true);
+                        workSheet.LoadData(cmbDocNumber.Text, "[" + 96524 + "]", true);
                         workSheet.ShowDialog(this);
                     }
 
@@ -196,7 +196,7 @@ namespace LorveNia
             // The title band is 50 units high and spans the printable width, centred, reading for
             // example "form title : tab caption".
             RectangleF hrect = new RectangleF(0, 0, e.Graph.ClientPageSize.Width, 50);
-            e.Graph.DrawString(this.Text + " : " + qfv.SelectedTab.Text, System.Drawing.Color.Black, hrect, BorderSide.None);
+            e.Graph.DrawString(this.Text + " : " + tabControl1.SelectedTab.Text, System.Drawing.Color.Black, hrect, BorderSide.None);
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace LorveNia
         /// </summary>
         private void BeginEdit()
         {
-            if (qgi.Count == 0)
+            if (dvPurchase.Count == 0)
             {
                 return;
             }
@@ -213,7 +213,7 @@ namespace LorveNia
             qee = false;
             qec = true;
             qea = true;
-            qel = BindingContext[qgi].Position;
+            qel = BindingContext[dvPurchase].Position;
             RecalculateTotals();
             RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
         }
@@ -223,17 +223,17 @@ namespace LorveNia
             qec = false;
             qee = false;
 
-            // Forces a selection in qgx when it has items but none chosen, so the saved row never
+            // Forces a selection in cmbTradingMode when it has items but none chosen, so the saved row never
             // carries an unselected value.
-            if (qgx.SelectedIndex == -1 & qgx.Items.Count > 0)
+            if (cmbTradingMode.SelectedIndex == -1 & cmbTradingMode.Items.Count > 0)
             {
-                qgx.SelectedIndex = 0;
+                cmbTradingMode.SelectedIndex = 0;
             }
 
-            // Moving focus to qfz makes the edited control push its value into the binding before
+            // Moving focus to cmbDocNumber makes the edited control push its value into the binding before
             // EndCurrentEdit commits the row.
-            qfz.Select();
-            BindingContext[qgi].EndCurrentEdit();
+            cmbDocNumber.Select();
+            BindingContext[dvPurchase].EndCurrentEdit();
 
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
             {
@@ -242,7 +242,7 @@ namespace LorveNia
 
             // Only the tax id, post id and reference of the current row are sent; other changed
             // columns are not written by this update.
-            qdx = (DataRowView)BindingContext[qgi].Current;
+            qdx = (DataRowView)BindingContext[dvPurchase].Current;
             qdr.Parameters["IVCDPostTaxID"].Value = qdx["IVCDPostTaxID"];
             qdr.Parameters["IVCHPostID"].Value = qdx["IVCHPostID"];
             qdr.Parameters["IVCDIVCDRef"].Value = qdx["IVCDIVCDRef"];
@@ -267,7 +267,7 @@ namespace LorveNia
             // Discards Enter-to-Tab keystrokes still queued so they do not land in a field after
             // the save.
             SendKeys.Flush();
-            qfz.Select();
+            cmbDocNumber.Select();
             FormatAmountBoxes();
             RefreshToolbar(qdt);
         }
@@ -277,16 +277,16 @@ namespace LorveNia
             qee = false;
             qef = false;
 
-            if (qgi.Count > 0)
+            if (dvPurchase.Count > 0)
             {
                 // CancelCurrentEdit undoes the pending binding edit; RejectChanges then reverts
                 // values already committed to the DataRow.
-                BindingContext[qgi].CancelCurrentEdit();
+                BindingContext[dvPurchase].CancelCurrentEdit();
 
-                // Position is -1 when nothing is current, and indexing qgi with it would throw.
-                if (BindingContext[qgi].Position != -1)
+                // Position is -1 when nothing is current, and indexing dvPurchase with it would throw.
+                if (BindingContext[dvPurchase].Position != -1)
                 {
-                    qgi[BindingContext[qgi].Position].Row.RejectChanges();
+                    dvPurchase[BindingContext[dvPurchase].Position].Row.RejectChanges();
                 }
             }
 
@@ -307,11 +307,11 @@ namespace LorveNia
         {
             if (qee)
             {
-                if (BindingContext[qdw].Count != 0)
+                if (BindingContext[dvPurchaseDetail].Count != 0)
                 {
                     if (qea)
                     {
-                        qer = qdz.SendMessageBoxR(ErrorMessageR.Do_you_want_to_save_changes);
+                        qer = MyGeneralPurpose.SendMessageBoxR(ErrorMessageR.Do_you_want_to_save_changes);
 
                         if (qer == DialogResult.No)
                         {
@@ -336,7 +336,7 @@ namespace LorveNia
 
         private void RefreshToolbar(RefreshToolbarText toolbarState)
         {
-            qdz.RefreshColor(this, toolbarState, "");
+            MyGeneralPurpose.RefreshColor(this, toolbarState, "");
         }
 
         /// <summary>
@@ -354,7 +354,7 @@ namespace LorveNia
         {
             // Layouts are saved before pending changes are confirmed, so a save prompt or error
             // cannot stop them being stored.
-            qdz.SaveFormState(this, qek, qej);
+            MyGeneralPurpose.SaveFormState(this, miOriginalWidth, miOriginalHeight);
             StoreGridLayouts(true);
             ConfirmPendingChanges();
             FrmMain.pbMenu = true;
@@ -369,32 +369,32 @@ namespace LorveNia
         /// <summary>
         /// With true the four grid layouts go to the registry under a key built from the form
         /// caption plus grid name, so renaming the form or a grid loses its stored layout. With
-        /// false the current detail and summary layouts are first kept in qnk and qnl as the
+        /// false the current detail and summary layouts are first kept in ms and ms1 as the
         /// defaults for Reload, then the saved registry layouts are applied.
         /// </summary>
         private void StoreGridLayouts(bool toRegistry)
         {
             if (toRegistry)
             {
-                qjh.SaveLayoutToRegistry(LayoutRegistryKey + this.Text + qjh.Name);
-                qkk.SaveLayoutToRegistry(LayoutRegistryKey + this.Text + qkk.Name);
-                qlc.SaveLayoutToRegistry(LayoutRegistryKey + this.Text + qlc.Name);
-                qls.SaveLayoutToRegistry(LayoutRegistryKey + this.Text + qls.Name);
+                gvTaxData.SaveLayoutToRegistry(LayoutRegistryKey + this.Text + gvTaxData.Name);
+                gvLine.SaveLayoutToRegistry(LayoutRegistryKey + this.Text + gvLine.Name);
+                gvTax.SaveLayoutToRegistry(LayoutRegistryKey + this.Text + gvTax.Name);
+                gvSummary.SaveLayoutToRegistry(LayoutRegistryKey + this.Text + gvSummary.Name);
 
                 return;
             }
 
             // Each stream is rewound before writing and after, so the next Reload reads from the
             // start.
-            qnk.Seek(0, SeekOrigin.Begin);
-            qjh.SaveLayoutToStream(qnk);
-            qnk.Seek(0, SeekOrigin.Begin);
-            qls.SaveLayoutToStream(qnl);
-            qnl.Seek(0, SeekOrigin.Begin);
-            qjh.RestoreLayoutFromRegistry(LayoutRegistryKey + this.Text + qjh.Name);
-            qkk.RestoreLayoutFromRegistry(LayoutRegistryKey + this.Text + qkk.Name);
-            qlc.RestoreLayoutFromRegistry(LayoutRegistryKey + this.Text + qlc.Name);
-            qls.RestoreLayoutFromRegistry(LayoutRegistryKey + this.Text + qls.Name);
+            ms.Seek(0, SeekOrigin.Begin);
+            gvTaxData.SaveLayoutToStream(ms);
+            ms.Seek(0, SeekOrigin.Begin);
+            gvSummary.SaveLayoutToStream(ms1);
+            ms1.Seek(0, SeekOrigin.Begin);
+            gvTaxData.RestoreLayoutFromRegistry(LayoutRegistryKey + this.Text + gvTaxData.Name);
+            gvLine.RestoreLayoutFromRegistry(LayoutRegistryKey + this.Text + gvLine.Name);
+            gvTax.RestoreLayoutFromRegistry(LayoutRegistryKey + this.Text + gvTax.Name);
+            gvSummary.RestoreLayoutFromRegistry(LayoutRegistryKey + this.Text + gvSummary.Name);
         }
 
         private void ColumnMenu_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
@@ -426,9 +426,9 @@ namespace LorveNia
             object menu = reloadItem.Tag;
             // Restores the detail grid layout captured before registry layouts were applied. The
             // stream is rewound before and after so Reload can be used any number of times.
-            qnk.Seek(0, SeekOrigin.Begin);
-            qjh.RestoreLayoutFromStream(qnk);
-            qnk.Seek(0, SeekOrigin.Begin);
+            ms.Seek(0, SeekOrigin.Begin);
+            gvTaxData.RestoreLayoutFromStream(ms);
+            ms.Seek(0, SeekOrigin.Begin);
         }
 
         private void ColumnMenuReload_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
@@ -446,8 +446,8 @@ namespace LorveNia
         {
             DXMenuItem reloadItem = sender as DXMenuItem;
             object menu = reloadItem.Tag;
-            qls.RestoreLayoutFromStream(qnl);
-            qnl.Seek(0, SeekOrigin.Begin);
+            gvSummary.RestoreLayoutFromStream(ms1);
+            ms1.Seek(0, SeekOrigin.Begin);
         }
 
         private void TabControl_SelectedIndexChanged(object sender, EventArgs e)
@@ -455,7 +455,7 @@ namespace LorveNia
             qef = false;
             qeg = false;
 
-            switch (qfv.SelectedIndex)
+            switch (tabControl1.SelectedIndex)
             {
                 case 0:
                     if (qea)
@@ -493,27 +493,27 @@ namespace LorveNia
 
         private void ShowRecordCount()
         {
-            switch (qfv.SelectedIndex)
+            switch (tabControl1.SelectedIndex)
             {
                 case 0:
-                    // Tabs 0 to 2 all count order headers; tab 3 counts qil and tab 4 shows no
+                    // Tabs 0 to 2 all count order headers; tab 3 counts dvTaxData and tab 4 shows no
                     // count.
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " ทั้งหมด " + qgi.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " ทั้งหมด " + dvPurchase.Count.ToString(FrmMain.pszNumberF);
 
                     break;
 
                 case 1:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " ทั้งหมด " + qgi.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " ทั้งหมด " + dvPurchase.Count.ToString(FrmMain.pszNumberF);
 
                     break;
 
                 case 2:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " ทั้งหมด " + qgi.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " ทั้งหมด " + dvPurchase.Count.ToString(FrmMain.pszNumberF);
 
                     break;
 
                 case 3:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " ทั้งหมด " + qil.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " ทั้งหมด " + dvTaxData.Count.ToString(FrmMain.pszNumberF);
 
                     break;
 
@@ -530,20 +530,20 @@ namespace LorveNia
         private void LoadOrderDetail(string documentNo)
         {
             Cursor.Current = Cursors.WaitCursor;
-            int position = BindingContext[qgi].Position;
+            int position = BindingContext[dvPurchase].Position;
 
             if (position != -1)
             {
                 // The filter is cleared first so Count checks and sorting below see every loaded
                 // detail row.
-                qdw.RowFilter = "";
+                dvPurchaseDetail.RowFilter = "";
 
                 try
                 {
                     // Both dates sit in one try, so a null posting date also leaves the next check
                     // date unchanged.
-                    qio.Value = (DateTime)qgi[position]["IVCHPostingDate"];
-                    qip.Value = (DateTime)qgi[position]["IVCHNextPCheckDate"];
+                    dtpDocDate.Value = (DateTime)dvPurchase[position]["IVCHPostingDate"];
+                    dtpDueDate.Value = (DateTime)dvPurchase[position]["IVCHNextPCheckDate"];
                 }
                 catch
                 {
@@ -551,7 +551,7 @@ namespace LorveNia
 
                 try
                 {
-                    qeq = (double)qgi[position]["IVCHRate"];
+                    qeq = (double)dvPurchase[position]["IVCHRate"];
                 }
                 catch
                 {
@@ -567,7 +567,7 @@ namespace LorveNia
 
                 try
                 {
-                    qgm.PurchaseDetail.Clear();
+                    dsInventory1.PurchaseDetail.Clear();
                 }
                 catch
                 {
@@ -584,7 +584,7 @@ namespace LorveNia
 
                 try
                 {
-                    qgm.PurchaseDetail.Load(qdj.ExecuteReader());
+                    dsInventory1.PurchaseDetail.Load(qdj.ExecuteReader());
                 }
                 catch
                 {
@@ -593,43 +593,43 @@ namespace LorveNia
                 FrmMain.ConnectionDb.Close();
                 // AcceptChanges marks the freshly loaded rows unchanged so they are not seen as
                 // pending edits.
-                qdw.Table.AcceptChanges();
-                qiz.Items.Clear();
+                dvPurchaseDetail.Table.AcceptChanges();
+                cmbDocType.Items.Clear();
 
-                if (qdw.Count > 0)
+                if (dvPurchaseDetail.Count > 0)
                 {
                     FillFilterCombo();
                     // The combo is briefly bound to a copy of qfs while SetComboBoxItemDetail
                     // fills qfs, then rebound so it shows the refilled list.
                     ArrayList items = (ArrayList)qfs.Clone();
                     qne.DataSource = items;
-                    qdz.SetComboBoxItemDetail(qdw, qfs);
+                    MyGeneralPurpose.SetComboBoxItemDetail(dvPurchaseDetail, qfs);
                     qne.DataSource = qfs;
                 }
 
-                qdw.Sort = "IVCDIVCDRef";
-                LoadPurchaseDetails(qgi[position]["IVCHPostID"].ToString());
+                dvPurchaseDetail.Sort = "IVCDIVCDRef";
+                LoadPurchaseDetails(dvPurchase[position]["IVCHPostID"].ToString());
             }
 
             // The attachment button is updated even when no order is current.
-            qni.Visible = qdz.CheckAttached(documentNo, "[" + 96524 + "]");
+            picStatus.Visible = MyGeneralPurpose.CheckAttached(documentNo, "[" + 96524 + "]");
             Cursor.Current = Cursors.Default;
         }
 
         private void ReloadOrderDetail(string documentNo)
         {
-            int position = BindingContext[qgi].Position;
+            int position = BindingContext[dvPurchase].Position;
 
             if (position == -1)
             {
                 return;
             }
 
-            qdw.RowFilter = "";
+            dvPurchaseDetail.RowFilter = "";
 
             try
             {
-                qio.Value = (DateTime)qgi[position]["IVCHPostingDate"];
+                dtpDocDate.Value = (DateTime)dvPurchase[position]["IVCHPostingDate"];
             }
             catch
             {
@@ -637,7 +637,7 @@ namespace LorveNia
 
             try
             {
-                qip.Value = (DateTime)qgi[position]["IVCHNextPCheckDate"];
+                dtpDueDate.Value = (DateTime)dvPurchase[position]["IVCHNextPCheckDate"];
             }
             catch
             {
@@ -645,7 +645,7 @@ namespace LorveNia
 
             try
             {
-                qeq = (double)qgi[position]["IVCHRate"];
+                qeq = (double)dvPurchase[position]["IVCHRate"];
             }
             catch
             {
@@ -661,9 +661,9 @@ namespace LorveNia
             {
                 // Unlike LoadOrderDetail, the detail table is only cleared when the view already
                 // shows rows.
-                if (qdw.Count > 0)
+                if (dvPurchaseDetail.Count > 0)
                 {
-                    qgm.PurchaseDetail.Clear();
+                    dsInventory1.PurchaseDetail.Clear();
                 }
             }
             catch
@@ -679,16 +679,16 @@ namespace LorveNia
 
             try
             {
-                qgm.PurchaseDetail.Load(qdo.ExecuteReader());
+                dsInventory1.PurchaseDetail.Load(qdo.ExecuteReader());
             }
             catch
             {
             }
 
             FrmMain.ConnectionDb.Close();
-            qdw.Table.AcceptChanges();
-            qiz.Items.Clear();
-            qdw.Sort = "IVCDIVCDRef";
+            dvPurchaseDetail.Table.AcceptChanges();
+            cmbDocType.Items.Clear();
+            dvPurchaseDetail.Sort = "IVCDIVCDRef";
             RecalculateLineAmounts();
         }
 
@@ -698,17 +698,17 @@ namespace LorveNia
             // user edits, then restored.
             bool wasEditing = qee;
             qee = false;
-            int position = BindingContext[qgj].Position;
-            qij.Items.Clear();
+            int position = BindingContext[dvPurchase].Position;
+            lstVendorAddress.Items.Clear();
 
             if (position != -1)
             {
                 try
                 {
                     // Blank fields are skipped so the list holds only lines that have text.
-                    if (!string.IsNullOrEmpty(qgj[position]["IVCHAccName"].ToString().Trim()))
+                    if (!string.IsNullOrEmpty(dvPurchase[position]["IVCHAccName"].ToString().Trim()))
                     {
-                        qij.Items.Add(qgj[position]["IVCHAccName"].ToString().Trim().TrimEnd());
+                        lstVendorAddress.Items.Add(dvPurchase[position]["IVCHAccName"].ToString().Trim().TrimEnd());
                     }
                 }
                 catch
@@ -717,9 +717,9 @@ namespace LorveNia
 
                 try
                 {
-                    if (!string.IsNullOrEmpty(qgj[position]["IVCHAccHireName"].ToString().Trim()))
+                    if (!string.IsNullOrEmpty(dvPurchase[position]["IVCHAccHireName"].ToString().Trim()))
                     {
-                        qij.Items.Add(qgj[position]["IVCHAccHireName"].ToString().Trim().TrimEnd());
+                        lstVendorAddress.Items.Add(dvPurchase[position]["IVCHAccHireName"].ToString().Trim().TrimEnd());
                     }
                 }
                 catch
@@ -728,9 +728,9 @@ namespace LorveNia
 
                 try
                 {
-                    if (!string.IsNullOrEmpty(qgj[position]["IVCHCusStoreName"].ToString().Trim()))
+                    if (!string.IsNullOrEmpty(dvPurchase[position]["IVCHCusStoreName"].ToString().Trim()))
                     {
-                        qij.Items.Add(qgj[position]["IVCHCusStoreName"].ToString().Trim().TrimEnd());
+                        lstVendorAddress.Items.Add(dvPurchase[position]["IVCHCusStoreName"].ToString().Trim().TrimEnd());
                     }
                 }
                 catch
@@ -739,9 +739,9 @@ namespace LorveNia
 
                 try
                 {
-                    if (!string.IsNullOrEmpty(qgj[position]["IVCHAddr"].ToString().Trim()))
+                    if (!string.IsNullOrEmpty(dvPurchase[position]["IVCHAddr"].ToString().Trim()))
                     {
-                        qij.Items.Add(qgj[position]["IVCHAddr"].ToString().Trim().TrimEnd());
+                        lstVendorAddress.Items.Add(dvPurchase[position]["IVCHAddr"].ToString().Trim().TrimEnd());
                     }
                 }
                 catch
@@ -750,11 +750,11 @@ namespace LorveNia
 
                 try
                 {
-                    if (!string.IsNullOrEmpty(qgj[position]["IVCHTel"].ToString().Trim()))
+                    if (!string.IsNullOrEmpty(dvPurchase[position]["IVCHTel"].ToString().Trim()))
                     {
                         // Fax is added only when a phone number exists; a fax with no phone is not
                         // shown.
-                        qij.Items.Add(qgj[position]["IVCHTel"].ToString().Trim().TrimEnd() + " เบอร์แฟกซ์ " + qgj[position]["IVCHFax"].ToString().Trim().TrimEnd());
+                        lstVendorAddress.Items.Add(dvPurchase[position]["IVCHTel"].ToString().Trim().TrimEnd() + " เบอร์แฟกซ์ " + dvPurchase[position]["IVCHFax"].ToString().Trim().TrimEnd());
                     }
                 }
                 catch
@@ -770,7 +770,7 @@ namespace LorveNia
             // qed blocks detail reloads until the toolbar has signalled a move.
             if (qed)
             {
-                LoadOrderDetail(qfz.Text);
+                LoadOrderDetail(cmbDocNumber.Text);
             }
         }
 

@@ -28,7 +28,7 @@ namespace LorveNia
 			this.qem = 0;
 			this.qen = 0;
 			this.qeo = 0;
-			for (int row = 0; row < this.qdw.Count; row++)
+			for (int row = 0; row < this.dvPurchaseDetail.Count; row++)
 			{
 				double amount = 0;
 				double discountRate = 0;
@@ -37,21 +37,21 @@ namespace LorveNia
 				double taxRate = 0;
 				try
 				{
-					amount = (double)this.qdw[row][bv.axad(18336)];
+					amount = (double)this.dvPurchaseDetail[row][bv.axad(18336)];
 				}
 				catch
 				{
 				}
 				try
 				{
-					discountRate = (double)this.qdw[row][bv.axad(16512)];
+					discountRate = (double)this.dvPurchaseDetail[row][bv.axad(16512)];
 				}
 				catch
 				{
 				}
 				try
 				{
-					taxRate = (double)this.qdw[row][bv.axad(17250)];
+					taxRate = (double)this.dvPurchaseDetail[row][bv.axad(17250)];
 				}
 				catch
 				{
@@ -70,7 +70,7 @@ namespace LorveNia
 					{
 						try
 						{
-							amountDiscount = (double)this.qdw[row][bv.axad(16555)];
+							amountDiscount = (double)this.dvPurchaseDetail[row][bv.axad(16555)];
 						}
 						catch
 						{
@@ -103,26 +103,26 @@ namespace LorveNia
 			{
 				// Charges are the sum of two header columns on the current header row; a missing
 				// or non-double value counts as zero.
-				charges = (double)this.qgi[this.BindingContext[this.qgi].Position][bv.axad(20351)];
+				charges = (double)this.dvPurchase[this.BindingContext[this.dvPurchase].Position][bv.axad(20351)];
 			}
 			catch
 			{
 			}
 			try
 			{
-				charges += (double)this.qgi[this.BindingContext[this.qgi].Position][bv.axad(97922)];
+				charges += (double)this.dvPurchase[this.BindingContext[this.dvPurchase].Position][bv.axad(97922)];
 			}
 			catch
 			{
 			}
-			// When qgo is checked, one tax is computed on the whole order using the header rate,
+			// When chkIsTaxInclusive is checked, one tax is computed on the whole order using the header rate,
 			// and it replaces the sum of the per-line taxes.
-			if (this.qgo.Checked)
+			if (this.chkIsTaxInclusive.Checked)
 			{
 				double taxRate = 0;
 				try
 				{
-					taxRate = (double)this.qgi[this.BindingContext[this.qgi].Position][bv.axad(17250)];
+					taxRate = (double)this.dvPurchase[this.BindingContext[this.dvPurchase].Position][bv.axad(17250)];
 				}
 				catch
 				{
@@ -139,7 +139,7 @@ namespace LorveNia
 			}
 			try
 			{
-				savedTax = (double)this.qgi[this.BindingContext[this.qgi].Position][bv.axad(97846)];
+				savedTax = (double)this.dvPurchase[this.BindingContext[this.dvPurchase].Position][bv.axad(97846)];
 			}
 			catch
 			{
@@ -151,9 +151,9 @@ namespace LorveNia
 			{
 				this.qeo = savedTax;
 			}
-			this.qkd.Text = this.qeo.ToString(bv.axad(18363));
-			this.qkc.Text = this.qen.ToString(bv.axad(18363));
-			this.qkb.Text = charges.ToString(bv.axad(18363));
+			this.lblUnits.Text = this.qeo.ToString(bv.axad(18363));
+			this.lblLocation.Text = this.qen.ToString(bv.axad(18363));
+			this.lblAmount.Text = charges.ToString(bv.axad(18363));
 			this.qep = charges;
 			// Only in add-on mode is tax added to the total; in inclusive mode it is already
 			// inside the net. Example: 100 - 0 + 10 + 5 = 115 add-on, and 110 - 0 + 5 = 115
@@ -166,15 +166,15 @@ namespace LorveNia
 			{
 				this.qem = Convert.ToDouble(Math.Round(Convert.ToDecimal(this.qem - this.qen + charges), FrmMain.piDecimal, FrmMain.pMRound));
 			}
-			this.qka.Text = this.qem.ToString(bv.axad(18363));
-			for (int parent = 0; parent < this.qdw.Count; parent++)
+			this.lblTaxAmount.Text = this.qem.ToString(bv.axad(18363));
+			for (int parent = 0; parent < this.dvPurchaseDetail.Count; parent++)
 			{
 				double qty = 0;
 				double convFactor = 0;
 				itemNumber = "";
 				try
 				{
-					qty = (double)this.qdw[parent][bv.axad(16602)];
+					qty = (double)this.dvPurchaseDetail[parent][bv.axad(16602)];
 				}
 				catch
 				{
@@ -183,16 +183,16 @@ namespace LorveNia
 				// linked rows. Linked rows with a conversion factor of 0 or less, or an unreadable
 				// one, are left unchanged. Example: a quantity of 3 with a factor of 12 sets the
 				// linked quantity to 36.
-				if (this.qdw[parent][bv.axad(33108)].ToString().Trim() == bv.axad(18216) & qty > 0)
+				if (this.dvPurchaseDetail[parent][bv.axad(33108)].ToString().Trim() == bv.axad(18216) & qty > 0)
 				{
-					itemNumber = this.qdw[parent][bv.axad(4542)].ToString();
-					for (int child = 0; child < this.qdw.Count; child++)
+					itemNumber = this.dvPurchaseDetail[parent][bv.axad(4542)].ToString();
+					for (int child = 0; child < this.dvPurchaseDetail.Count; child++)
 					{
-						if (this.qdw[child][bv.axad(33428)].ToString().Trim() == itemNumber)
+						if (this.dvPurchaseDetail[child][bv.axad(33428)].ToString().Trim() == itemNumber)
 						{
 							try
 							{
-								convFactor = (double)this.qdw[child][bv.axad(53563)];
+								convFactor = (double)this.dvPurchaseDetail[child][bv.axad(53563)];
 							}
 							catch
 							{
@@ -200,9 +200,9 @@ namespace LorveNia
 							}
 							if (convFactor > 0)
 							{
-								this.qdw[child][bv.axad(16602)] = qty * convFactor;
-								this.qdw[child][bv.axad(18279)] = this.qdw[parent][bv.axad(18279)];
-								this.qdw[child].EndEdit();
+								this.dvPurchaseDetail[child][bv.axad(16602)] = qty * convFactor;
+								this.dvPurchaseDetail[child][bv.axad(18279)] = this.dvPurchaseDetail[parent][bv.axad(18279)];
+								this.dvPurchaseDetail[child].EndEdit();
 							}
 						}
 					}
@@ -217,7 +217,7 @@ namespace LorveNia
 		/// </summary>
 		private void RecalculateLineAmounts()
 		{
-			int lastRow = this.BindingContext[this.qdw].Count - 1;
+			int lastRow = this.BindingContext[this.dvPurchaseDetail].Count - 1;
 			double charges = 0;
 			string itemNumber = "";
 			this.qem = 0;
@@ -236,14 +236,14 @@ namespace LorveNia
 					double qty = 0;
 					try
 					{
-						qty = (double)this.qdw[row][bv.axad(16602)];
+						qty = (double)this.dvPurchaseDetail[row][bv.axad(16602)];
 					}
 					catch
 					{
 					}
 					try
 					{
-						unitPrice = (double)this.qdw[row][bv.axad(18361)];
+						unitPrice = (double)this.dvPurchaseDetail[row][bv.axad(18361)];
 					}
 					catch
 					{
@@ -255,20 +255,20 @@ namespace LorveNia
 					catch
 					{
 					}
-					this.qdw[row][bv.axad(18336)] = amount;
+					this.dvPurchaseDetail[row][bv.axad(18336)] = amount;
 					// The amount is written and committed before the discount and tax are read, so
 					// the row and the totals agree even when the amount is zero.
-					this.qdw[row].EndEdit();
+					this.dvPurchaseDetail[row].EndEdit();
 					try
 					{
-						discountRate = (double)this.qdw[row][bv.axad(16512)];
+						discountRate = (double)this.dvPurchaseDetail[row][bv.axad(16512)];
 					}
 					catch
 					{
 					}
 					try
 					{
-						taxRate = (double)this.qdw[row][bv.axad(17250)];
+						taxRate = (double)this.dvPurchaseDetail[row][bv.axad(17250)];
 					}
 					catch
 					{
@@ -286,7 +286,7 @@ namespace LorveNia
 						{
 							try
 							{
-								amountDiscount = (double)this.qdw[row][bv.axad(16555)];
+								amountDiscount = (double)this.dvPurchaseDetail[row][bv.axad(16555)];
 							}
 							catch
 							{
@@ -311,24 +311,24 @@ namespace LorveNia
 			}
 			try
 			{
-				charges = (double)this.qgi[this.BindingContext[this.qgi].Position][bv.axad(20351)];
+				charges = (double)this.dvPurchase[this.BindingContext[this.dvPurchase].Position][bv.axad(20351)];
 			}
 			catch
 			{
 			}
 			try
 			{
-				charges += (double)this.qgi[this.BindingContext[this.qgi].Position][bv.axad(97922)];
+				charges += (double)this.dvPurchase[this.BindingContext[this.dvPurchase].Position][bv.axad(97922)];
 			}
 			catch
 			{
 			}
-			if (this.qgo.Checked)
+			if (this.chkIsTaxInclusive.Checked)
 			{
 				double taxRate = 0;
 				try
 				{
-					taxRate = (double)this.qgi[this.BindingContext[this.qgi].Position][bv.axad(17250)];
+					taxRate = (double)this.dvPurchase[this.BindingContext[this.dvPurchase].Position][bv.axad(17250)];
 				}
 				catch
 				{
@@ -343,9 +343,9 @@ namespace LorveNia
 					this.qeo = Convert.ToDouble(Math.Round(Convert.ToDecimal(net - net / ((double)1 + (taxRate / 100))), FrmMain.piDecimal, FrmMain.pMRound));
 				}
 			}
-			this.qkd.Text = this.qeo.ToString(bv.axad(18363));
-			this.qkc.Text = this.qen.ToString(bv.axad(18363));
-			this.qkb.Text = charges.ToString(bv.axad(18363));
+			this.lblUnits.Text = this.qeo.ToString(bv.axad(18363));
+			this.lblLocation.Text = this.qen.ToString(bv.axad(18363));
+			this.lblAmount.Text = charges.ToString(bv.axad(18363));
 			this.qep = charges;
 			if (checkBox1.Checked)
 			{
@@ -355,7 +355,7 @@ namespace LorveNia
 			{
 				this.qem = Convert.ToDouble(Math.Round(Convert.ToDecimal(this.qem - this.qen + charges), FrmMain.piDecimal, FrmMain.pMRound));
 			}
-			this.qka.Text = this.qem.ToString(bv.axad(18363));
+			this.lblTaxAmount.Text = this.qem.ToString(bv.axad(18363));
 			for (int parent = 0; parent <= lastRow; parent++)
 			{
 				double qty = 0;
@@ -363,21 +363,21 @@ namespace LorveNia
 				itemNumber = "";
 				try
 				{
-					qty = (double)this.qdw[parent][bv.axad(16602)];
+					qty = (double)this.dvPurchaseDetail[parent][bv.axad(16602)];
 				}
 				catch
 				{
 				}
-				if (this.qdw[parent][bv.axad(33108)].ToString().Trim() == bv.axad(18216) & qty > 0)
+				if (this.dvPurchaseDetail[parent][bv.axad(33108)].ToString().Trim() == bv.axad(18216) & qty > 0)
 				{
-					itemNumber = this.qdw[parent][bv.axad(4542)].ToString();
+					itemNumber = this.dvPurchaseDetail[parent][bv.axad(4542)].ToString();
 					for (int child = 0; child <= lastRow; child++)
 					{
-						if (this.qdw[child][bv.axad(33428)].ToString().Trim() == itemNumber)
+						if (this.dvPurchaseDetail[child][bv.axad(33428)].ToString().Trim() == itemNumber)
 						{
 							try
 							{
-								convFactor = (double)this.qdw[child][bv.axad(53563)];
+								convFactor = (double)this.dvPurchaseDetail[child][bv.axad(53563)];
 							}
 							catch
 							{
@@ -385,9 +385,9 @@ namespace LorveNia
 							}
 							if (convFactor > 0)
 							{
-								this.qdw[child][bv.axad(16602)] = qty * convFactor;
-								this.qdw[child][bv.axad(18279)] = this.qdw[parent][bv.axad(18279)];
-								this.qdw[child].EndEdit();
+								this.dvPurchaseDetail[child][bv.axad(16602)] = qty * convFactor;
+								this.dvPurchaseDetail[child][bv.axad(18279)] = this.dvPurchaseDetail[parent][bv.axad(18279)];
+								this.dvPurchaseDetail[child].EndEdit();
 							}
 						}
 					}
@@ -402,14 +402,14 @@ namespace LorveNia
 		private void RestoreLastReport()
 		{
 			string lastReport = "";
-			int itemCount = this.qib.Items.Count;
+			int itemCount = this.cmbFooter.Items.Count;
 			if (itemCount > 0)
 			{
-				lastReport = this.qdz.GetLastReport(this.Text + bv.axad(85031));
-				this.qib.SelectedIndex = this.qib.FindString(lastReport);
-				if (this.qib.SelectedIndex == -1)
+				lastReport = this.MyGeneralPurpose.GetLastReport(this.Text + bv.axad(85031));
+				this.cmbFooter.SelectedIndex = this.cmbFooter.FindString(lastReport);
+				if (this.cmbFooter.SelectedIndex == -1)
 				{
-					this.qib.SelectedIndex = 0;
+					this.cmbFooter.SelectedIndex = 0;
 				}
 			}
 		}
@@ -419,13 +419,13 @@ namespace LorveNia
 			Cursor.Current = Cursors.WaitCursor;
 			// The report is rebuilt and the choice saved only when the selection changes.
 			// Otherwise the cached qdg is reused and only its data is refilled.
-			bool reportChanged = this.qnm != this.qib.Text;
+			bool reportChanged = this.qnm != this.cmbFooter.Text;
 			if (reportChanged)
 			{
-				this.qnm = this.qib.Text;
-				this.qdz.SaveLastReport(this.Text + bv.axad(85031), this.qib.Text);
+				this.qnm = this.cmbFooter.Text;
+				this.MyGeneralPurpose.SaveLastReport(this.Text + bv.axad(85031), this.cmbFooter.Text);
 				this.qdg = new DevExpress.XtraReports.UI.XtraReport();
-				this.qdz.CreateReport(this.qdg, int.Parse(this.qib.SelectedValue.ToString()));
+				this.MyGeneralPurpose.CreateReport(this.qdg, int.Parse(this.cmbFooter.SelectedValue.ToString()));
 			}
 			// The report's Tag decides its shape: two tags use the line-per-row dataset (FillLineReport),
 			// while the others use the paged dataset (FillPagedReport). The boolean says whether item pictures
@@ -433,24 +433,24 @@ namespace LorveNia
 			if (this.qdg.Tag.ToString() == bv.axad(64398) | this.qdg.Tag.ToString() == bv.axad(64388))
 			{
 				this.FillLineReport(false);
-				this.qdg.DataSource = this.qjc;
+				this.qdg.DataSource = this.dsInventoryR1;
 				this.qdg.DataMember = bv.axad(112001);
 			}
 			else if (this.qdg.Tag.ToString() == bv.axad(85029) | this.qdg.Tag.ToString() == bv.axad(85200))
 			{
 				this.FillLineReport(true);
-				this.qdg.DataSource = this.qjc;
+				this.qdg.DataSource = this.dsInventoryR1;
 				this.qdg.DataMember = bv.axad(112001);
 			}
 			else if (this.qdg.Tag.ToString() == bv.axad(85233))
 			{
 				this.FillPagedReport(true);
-				this.qdg.DataSource = this.qia;
+				this.qdg.DataSource = this.dvPOReport;
 			}
 			else
 			{
 				this.FillPagedReport(false);
-				this.qdg.DataSource = this.qia;
+				this.qdg.DataSource = this.dvPOReport;
 			}
 			ReportPrintTool ReportPrintTool1 = new ReportPrintTool(this.qdg);
 			((ILink)ReportPrintTool1.Report).CreateDocument(false);
@@ -467,7 +467,7 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Fills qia for the current header row. Each row holds up to FrmMain.piReportLine lines,
+		/// Fills dvPOReport for the current header row. Each row holds up to FrmMain.piReportLine lines,
 		/// in numbered columns suffixed 1..n, so a long order spreads over several rows, each with
 		/// a page number. The loop over itExc runs exactly once.
 		/// </summary>
@@ -480,49 +480,49 @@ namespace LorveNia
 			double valueTotal = 0;
 			try
 			{
-				this.qgm.Tables[bv.axad(110900)].Clear();
+				this.dsInventory1.Tables[bv.axad(110900)].Clear();
 			}
 			catch
 			{
 			}
 			int pageNo = 1;
-			int cnt = this.BindingContext[this.qgi].Position;
+			int cnt = this.BindingContext[this.dvPurchase].Position;
 			int count = cnt;
 			// The start and end are both the current position, so only the selected order is
 			// printed.
 			for (int itExc = count; itExc <= cnt; itExc = itExc + 1)
 			{
-				this.BindingContext[this.qia].AddNew();
-				int pos = this.BindingContext[this.qia].Position;
-				int pos3 = this.qgj.Find(this.qgi[itExc][bv.axad(18157)]);
-				FrmMain.SetCompanyAddress(this.qia[pos].Row);
-				this.qia[pos][bv.axad(40268)] = this.qgi[itExc][bv.axad(40268)];
-				this.qia[pos][bv.axad(99872)] = this.qdw.Count > 0 ? this.qdw[0][bv.axad(99872)] : DBNull.Value;
-				this.qia[pos][bv.axad(98009)] = this.qgi[itExc][bv.axad(98009)];
-				this.qia[pos][bv.axad(84861)] = this.qgi[itExc][bv.axad(98009)];
-				this.qia[pos][bv.axad(18157)] = this.qgi[itExc][bv.axad(18157)];
-				this.qia[pos][bv.axad(98000)] = this.qgi[itExc][bv.axad(98000)];
-				this.qia[pos][bv.axad(20148)] = this.qgi[itExc][bv.axad(20148)];
-				this.qia[pos][bv.axad(58653)] = this.qgi[itExc][bv.axad(17979)];
-				this.qia[pos][bv.axad(49854)] = this.qiz.Text;
-				this.qia[pos][bv.axad(20400)] = FrmMain.GetDescription(this.qgi[itExc][bv.axad(20400)].ToString().Trim(), this.qfa);
-				this.qia[pos][bv.axad(33737)] = this.qgi[itExc][bv.axad(33737)];
-				this.qia[pos][bv.axad(33685)] = this.qgi[itExc][bv.axad(33685)];
-				this.qia[pos][bv.axad(58659)] = this.qgi[itExc][bv.axad(57267)];
-				this.qia[pos][bv.axad(58834)] = this.qgi[itExc][bv.axad(57256)];
+				this.BindingContext[this.dvPOReport].AddNew();
+				int pos = this.BindingContext[this.dvPOReport].Position;
+				int pos3 = this.dvPurchase.Find(this.dvPurchase[itExc][bv.axad(18157)]);
+				FrmMain.SetCompanyAddress(this.dvPOReport[pos].Row);
+				this.dvPOReport[pos][bv.axad(40268)] = this.dvPurchase[itExc][bv.axad(40268)];
+				this.dvPOReport[pos][bv.axad(99872)] = this.dvPurchaseDetail.Count > 0 ? this.dvPurchaseDetail[0][bv.axad(99872)] : DBNull.Value;
+				this.dvPOReport[pos][bv.axad(98009)] = this.dvPurchase[itExc][bv.axad(98009)];
+				this.dvPOReport[pos][bv.axad(84861)] = this.dvPurchase[itExc][bv.axad(98009)];
+				this.dvPOReport[pos][bv.axad(18157)] = this.dvPurchase[itExc][bv.axad(18157)];
+				this.dvPOReport[pos][bv.axad(98000)] = this.dvPurchase[itExc][bv.axad(98000)];
+				this.dvPOReport[pos][bv.axad(20148)] = this.dvPurchase[itExc][bv.axad(20148)];
+				this.dvPOReport[pos][bv.axad(58653)] = this.dvPurchase[itExc][bv.axad(17979)];
+				this.dvPOReport[pos][bv.axad(49854)] = this.cmbDocType.Text;
+				this.dvPOReport[pos][bv.axad(20400)] = FrmMain.GetDescription(this.dvPurchase[itExc][bv.axad(20400)].ToString().Trim(), this.qfa);
+				this.dvPOReport[pos][bv.axad(33737)] = this.dvPurchase[itExc][bv.axad(33737)];
+				this.dvPOReport[pos][bv.axad(33685)] = this.dvPurchase[itExc][bv.axad(33685)];
+				this.dvPOReport[pos][bv.axad(58659)] = this.dvPurchase[itExc][bv.axad(57267)];
+				this.dvPOReport[pos][bv.axad(58834)] = this.dvPurchase[itExc][bv.axad(57256)];
 				if (pos3 != -1)
 				{
-					FrmMain.SetCustomerAddress(this.qia[pos].Row, this.qje[pos3].Row);
+					FrmMain.SetCustomerAddress(this.dvPOReport[pos].Row, this.dvVendor[pos3].Row);
 				}
-				FrmMain.SetShipAddress(this.qia[pos].Row, this.qgi[itExc].Row);
+				FrmMain.SetShipAddress(this.dvPOReport[pos].Row, this.dvPurchase[itExc].Row);
 				int rNo = 1;
 				double subT = 0;
-				int recResi = this.qdw.Count;
-				for (int row = 0; row < this.qdw.Count; row++)
+				int recResi = this.dvPurchaseDetail.Count;
+				for (int row = 0; row < this.dvPurchaseDetail.Count; row++)
 				{
 					// Rows of this type get no line columns, but they still advance rNo and
 					// rowCount, which leaves a blank numbered slot.
-					if (this.qdw[row][bv.axad(33108)].ToString().Trim() != bv.axad(64267))
+					if (this.dvPurchaseDetail[row][bv.axad(33108)].ToString().Trim() != bv.axad(64267))
 					{
 						string fName = bv.axad(4542) + rNo.ToString();
 						string fDes = bv.axad(4525) + rNo.ToString();
@@ -535,14 +535,14 @@ namespace LorveNia
 						string fValue = bv.axad(17936) + rNo.ToString();
 						string rCost = bv.axad(58821) + rNo.ToString();
 						string pic = bv.axad(4216) + rNo.ToString();
-						this.qia[pos][fName] = this.qdw[row][bv.axad(4542)];
-						this.qia[pos][fDes] = this.qdw[row][bv.axad(4525)];
-						this.qia[pos][uPrice] = FrmMain.GetDescription(this.qdw[row][bv.axad(18387)].ToString().Trim(), this.qfh);
-						this.qia[pos][itemDetail] = this.qdw[row][bv.axad(16512)];
+						this.dvPOReport[pos][fName] = this.dvPurchaseDetail[row][bv.axad(4542)];
+						this.dvPOReport[pos][fDes] = this.dvPurchaseDetail[row][bv.axad(4525)];
+						this.dvPOReport[pos][uPrice] = FrmMain.GetDescription(this.dvPurchaseDetail[row][bv.axad(18387)].ToString().Trim(), this.qfh);
+						this.dvPOReport[pos][itemDetail] = this.dvPurchaseDetail[row][bv.axad(16512)];
 						double subT2;
 						try
 						{
-							subT2 = (double)this.qdw[row][bv.axad(16602)];
+							subT2 = (double)this.dvPurchaseDetail[row][bv.axad(16602)];
 						}
 						catch
 						{
@@ -550,38 +550,38 @@ namespace LorveNia
 						}
 						if (FrmMain.pbIsQuantityOnly == true)
 						{
-							this.qia[pos][qty] = subT2.ToString(FrmMain.pszNumberF0);
+							this.dvPOReport[pos][qty] = subT2.ToString(FrmMain.pszNumberF0);
 						}
 						else
 						{
 							// The quantity is shown with its unit description unless the setting
 							// is quantity-only.
-							this.qia[pos][qty] = subT2.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + this.qia[pos][uPrice].ToString().Trim();
+							this.dvPOReport[pos][qty] = subT2.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + this.dvPOReport[pos][uPrice].ToString().Trim();
 						}
 						qtyTotal = qtyTotal + subT2;
 						try
 						{
-							subT2 = (double)this.qdw[row][bv.axad(18361)];
+							subT2 = (double)this.dvPurchaseDetail[row][bv.axad(18361)];
 						}
 						catch
 						{
 							subT2 = 0;
 						}
-						this.qia[pos][convFactor] = subT2.ToString(FrmMain.pszNumberF000);
+						this.dvPOReport[pos][convFactor] = subT2.ToString(FrmMain.pszNumberF000);
 						double amtD;
 						try
 						{
-							amtD = (double)this.qdw[row][bv.axad(16555)];
+							amtD = (double)this.dvPurchaseDetail[row][bv.axad(16555)];
 						}
 						catch
 						{
 							amtD = 0;
 						}
-						this.qia[pos][dis] = amtD.ToString(bv.axad(18363));
+						this.dvPOReport[pos][dis] = amtD.ToString(bv.axad(18363));
 						double lineAmt;
 						try
 						{
-							lineAmt = (double)this.qdw[row][bv.axad(18336)];
+							lineAmt = (double)this.dvPurchaseDetail[row][bv.axad(18336)];
 						}
 						catch
 						{
@@ -591,38 +591,38 @@ namespace LorveNia
 						// - 20 = 100.
 						lineAmt -= amtD;
 						subT = subT + lineAmt;
-						this.qia[pos][amt] = lineAmt.ToString(bv.axad(18363));
-						this.qia[pos][rCost] = rowCount.ToString();
-						if (this.qdw[row][bv.axad(33108)].ToString().Trim() == bv.axad(64356) || this.qdw[row][bv.axad(33108)].ToString().Trim() == bv.axad(33145))
+						this.dvPOReport[pos][amt] = lineAmt.ToString(bv.axad(18363));
+						this.dvPOReport[pos][rCost] = rowCount.ToString();
+						if (this.dvPurchaseDetail[row][bv.axad(33108)].ToString().Trim() == bv.axad(64356) || this.dvPurchaseDetail[row][bv.axad(33108)].ToString().Trim() == bv.axad(33145))
 						{
 							try
 							{
-								subT2 = double.Parse(this.qdw[row][bv.axad(16636)].ToString());
+								subT2 = double.Parse(this.dvPurchaseDetail[row][bv.axad(16636)].ToString());
 							}
 							catch
 							{
 								subT2 = 0;
 							}
 							valueTotal += subT2;
-							int pRow = this.qgh.Find(this.qdw[row][bv.axad(4542)]);
+							int pRow = this.dvInventory.Find(this.dvPurchaseDetail[row][bv.axad(4542)]);
 							if (pRow != -1)
 							{
-								if (this.qdw[row][bv.axad(18387)].ToString().Trim() == this.qgh[pRow][bv.axad(18387)].ToString().Trim())
+								if (this.dvPurchaseDetail[row][bv.axad(18387)].ToString().Trim() == this.dvInventory[pRow][bv.axad(18387)].ToString().Trim())
 								{
-									this.qia[pos][fValue] = subT2.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + FrmMain.GetDescription(this.qgh[pRow][bv.axad(58779)].ToString().Trim(), this.qfh);
+									this.dvPOReport[pos][fValue] = subT2.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + FrmMain.GetDescription(this.dvInventory[pRow][bv.axad(58779)].ToString().Trim(), this.qfh);
 								}
 								else
 								{
-									this.qia[pos][fValue] = subT2.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + FrmMain.GetDescription(this.qgh[pRow][bv.axad(18387)].ToString().Trim(), this.qfh);
+									this.dvPOReport[pos][fValue] = subT2.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + FrmMain.GetDescription(this.dvInventory[pRow][bv.axad(18387)].ToString().Trim(), this.qfh);
 								}
 							}
 						}
 						if (e == true)
 						{
-							this.qdq.Parameters[bv.axad(4542)].Value = this.qdw[row][bv.axad(4542)];
+							this.qdq.Parameters[bv.axad(4542)].Value = this.dvPurchaseDetail[row][bv.axad(4542)];
 							try
 							{
-								this.qia[pos][pic] = (byte[])this.qdq.ExecuteScalar();
+								this.dvPOReport[pos][pic] = (byte[])this.qdq.ExecuteScalar();
 							}
 							catch
 							{
@@ -631,34 +631,34 @@ namespace LorveNia
 						// When a page's slots are full, the current row is closed with its page
 						// number and a fresh row is opened with repeated header data. rNo is reset
 						// to 0 so that the increment below makes the next line slot 1. The date
-						// column here comes from the qio picker, not the header.
+						// column here comes from the dtpDocDate picker, not the header.
 						if (rNo == FrmMain.piReportLine & recResi > rowCount + 1)
 						{
-							this.qia[pos].EndEdit();
-							this.qia[pos][bv.axad(58857)] = pageNo;
-							this.qia[pos].EndEdit();
+							this.dvPOReport[pos].EndEdit();
+							this.dvPOReport[pos][bv.axad(58857)] = pageNo;
+							this.dvPOReport[pos].EndEdit();
 							pageNo = pageNo + 1;
-							this.BindingContext[this.qia].AddNew();
-							pos = this.BindingContext[this.qia].Position;
-							FrmMain.SetCompanyAddress(this.qia[pos].Row);
-							this.qia[pos][bv.axad(40268)] = this.qgi[itExc][bv.axad(40268)];
-							this.qia[pos][bv.axad(99872)] = this.qdw[0][bv.axad(99872)];
-							this.qia[pos][bv.axad(98009)] = this.qio.Value.Date;
-							this.qia[pos][bv.axad(18157)] = this.qgi[itExc][bv.axad(18157)];
-							this.qia[pos][bv.axad(98000)] = this.qgi[itExc][bv.axad(98000)];
-							this.qia[pos][bv.axad(20148)] = this.qgi[itExc][bv.axad(20148)];
-							this.qia[pos][bv.axad(58653)] = this.qgi[itExc][bv.axad(17979)];
-							this.qia[pos][bv.axad(49854)] = this.qiz.Text;
-							this.qia[pos][bv.axad(20400)] = FrmMain.GetDescription(this.qgi[itExc][bv.axad(20400)].ToString().Trim(), this.qfa);
-							this.qia[pos][bv.axad(33737)] = this.qgi[itExc][bv.axad(33737)];
-							this.qia[pos][bv.axad(33685)] = this.qgi[itExc][bv.axad(33685)];
-							this.qia[pos][bv.axad(58659)] = this.qgi[itExc][bv.axad(57267)];
-							this.qia[pos][bv.axad(58834)] = this.qgi[itExc][bv.axad(57256)];
+							this.BindingContext[this.dvPOReport].AddNew();
+							pos = this.BindingContext[this.dvPOReport].Position;
+							FrmMain.SetCompanyAddress(this.dvPOReport[pos].Row);
+							this.dvPOReport[pos][bv.axad(40268)] = this.dvPurchase[itExc][bv.axad(40268)];
+							this.dvPOReport[pos][bv.axad(99872)] = this.dvPurchaseDetail[0][bv.axad(99872)];
+							this.dvPOReport[pos][bv.axad(98009)] = this.dtpDocDate.Value.Date;
+							this.dvPOReport[pos][bv.axad(18157)] = this.dvPurchase[itExc][bv.axad(18157)];
+							this.dvPOReport[pos][bv.axad(98000)] = this.dvPurchase[itExc][bv.axad(98000)];
+							this.dvPOReport[pos][bv.axad(20148)] = this.dvPurchase[itExc][bv.axad(20148)];
+							this.dvPOReport[pos][bv.axad(58653)] = this.dvPurchase[itExc][bv.axad(17979)];
+							this.dvPOReport[pos][bv.axad(49854)] = this.cmbDocType.Text;
+							this.dvPOReport[pos][bv.axad(20400)] = FrmMain.GetDescription(this.dvPurchase[itExc][bv.axad(20400)].ToString().Trim(), this.qfa);
+							this.dvPOReport[pos][bv.axad(33737)] = this.dvPurchase[itExc][bv.axad(33737)];
+							this.dvPOReport[pos][bv.axad(33685)] = this.dvPurchase[itExc][bv.axad(33685)];
+							this.dvPOReport[pos][bv.axad(58659)] = this.dvPurchase[itExc][bv.axad(57267)];
+							this.dvPOReport[pos][bv.axad(58834)] = this.dvPurchase[itExc][bv.axad(57256)];
 							if (pos3 != -1)
 							{
-								FrmMain.SetCustomerAddress(this.qia[pos].Row, this.qje[pos3].Row);
+								FrmMain.SetCustomerAddress(this.dvPOReport[pos].Row, this.dvVendor[pos3].Row);
 							}
-							FrmMain.SetShipAddress(this.qia[pos].Row, this.qgi[itExc].Row);
+							FrmMain.SetShipAddress(this.dvPOReport[pos].Row, this.dvPurchase[itExc].Row);
 							rNo = 0;
 						}
 					}
@@ -670,7 +670,7 @@ namespace LorveNia
 				bool charges;
 				try
 				{
-					charges = (bool)this.qgi[itExc][bv.axad(16780)];
+					charges = (bool)this.dvPurchase[itExc][bv.axad(16780)];
 				}
 				catch
 				{
@@ -680,22 +680,22 @@ namespace LorveNia
 				{
 					subT = this.qem - this.qeo;
 				}
-				this.qia[pos][bv.axad(20351)] = this.qep;
-				this.qia[pos][bv.axad(97846)] = this.qeo;
-				this.qia[pos][bv.axad(97826)] = this.qen;
-				this.qia[pos][bv.axad(58762)] = subT;
-				this.qia[pos][bv.axad(97854)] = this.qem;
+				this.dvPOReport[pos][bv.axad(20351)] = this.qep;
+				this.dvPOReport[pos][bv.axad(97846)] = this.qeo;
+				this.dvPOReport[pos][bv.axad(97826)] = this.qen;
+				this.dvPOReport[pos][bv.axad(58762)] = subT;
+				this.dvPOReport[pos][bv.axad(97854)] = this.qem;
 				// The totals go only on the last row created, so they print on the final page.
-				this.qia[pos][bv.axad(58857)] = pageNo;
-				this.qia[pos][bv.axad(58461)] = this.qdz.StrNumber(this.qem.ToString(), this.qgi[itExc][bv.axad(16761)]);
-				this.qia[pos][bv.axad(58443)] = qtyTotal;
-				this.qia[pos][bv.axad(58439)] = valueTotal;
-				this.qia[pos].EndEdit();
+				this.dvPOReport[pos][bv.axad(58857)] = pageNo;
+				this.dvPOReport[pos][bv.axad(58461)] = this.MyGeneralPurpose.StrNumber(this.qem.ToString(), this.dvPurchase[itExc][bv.axad(16761)]);
+				this.dvPOReport[pos][bv.axad(58443)] = qtyTotal;
+				this.dvPOReport[pos][bv.axad(58439)] = valueTotal;
+				this.dvPOReport[pos].EndEdit();
 			}
 		}
 
 		/// <summary>
-		/// Fills qjc with one header row in qjb and one row in qjd per grid line, all on a single
+		/// Fills dsInventoryR1 with one header row in dvPurchaseR and one row in dvPurchaseDetailR per grid line, all on a single
 		/// page. Both tables are cleared first, so repeated prints do not stack rows.
 		/// </summary>
 		private void FillLineReport(bool e)
@@ -704,27 +704,27 @@ namespace LorveNia
 			double qty = 0;
 			try
 			{
-				this.qjc.Tables[bv.axad(112063)].Clear();
+				this.dsInventoryR1.Tables[bv.axad(112063)].Clear();
 			}
 			catch
 			{
 			}
 			try
 			{
-				this.qjc.Tables[bv.axad(112001)].Clear();
+				this.dsInventoryR1.Tables[bv.axad(112001)].Clear();
 			}
 			catch
 			{
 			}
-			this.BindingContext[this.qjb].AddNew();
-			int pos = this.BindingContext[this.qjb].Position;
-			int defPos = this.BindingContext[this.qgi].Position;
+			this.BindingContext[this.dvPurchaseR].AddNew();
+			int pos = this.BindingContext[this.dvPurchaseR].Position;
+			int defPos = this.BindingContext[this.dvPurchase].Position;
 			int vendorPos;
-			FrmMain.SetCompanyAddress(this.qjb[pos].Row);
-			vendorPos = this.qje.Find(this.qgi[defPos][bv.axad(18157)]);
+			FrmMain.SetCompanyAddress(this.dvPurchaseR[pos].Row);
+			vendorPos = this.dvVendor.Find(this.dvPurchase[defPos][bv.axad(18157)]);
 			if (vendorPos != -1)
 			{
-				FrmMain.SetVendorAddressS(this.qjb[pos].Row, this.qje[vendorPos].Row);
+				FrmMain.SetVendorAddressS(this.dvPurchaseR[pos].Row, this.dvVendor[vendorPos].Row);
 			}
 			try
 			{
@@ -735,101 +735,101 @@ namespace LorveNia
 			catch
 			{
 			}
-			this.qjb[pos][bv.axad(40268)] = this.qgi[defPos][bv.axad(40268)];
-			this.qjb[pos][bv.axad(98009)] = this.qgi[defPos][bv.axad(98009)];
+			this.dvPurchaseR[pos][bv.axad(40268)] = this.dvPurchase[defPos][bv.axad(40268)];
+			this.dvPurchaseR[pos][bv.axad(98009)] = this.dvPurchase[defPos][bv.axad(98009)];
 			// Reads row 0 of the grid; an order with no lines leaves this column empty.
-			this.qjb[pos][bv.axad(99872)] = this.qdw.Count > 0 ? this.qdw[0][bv.axad(99872)] : DBNull.Value;
-			this.qjb[pos][bv.axad(84861)] = this.qgi[defPos][bv.axad(98009)];
-			this.qjb[pos][bv.axad(49854)] = this.qiz.Text;
-			this.qjb[pos][bv.axad(4345)] = this.qgi[defPos][bv.axad(4345)];
-			this.qjb[pos][bv.axad(32867)] = this.qgi[defPos][bv.axad(32867)];
-			this.qjb[pos][bv.axad(97826)] = this.qen;
-			this.qjb[pos][bv.axad(97846)] = this.qeo;
-			this.qjb[pos][bv.axad(57232)] = this.qep;
-			this.qjb[pos][bv.axad(58762)] = subT2;
-			this.qjb[pos][bv.axad(97854)] = this.qem;
-			this.qjb[pos][bv.axad(98000)] = this.qgi[defPos][bv.axad(98000)];
-			this.qjb[pos][bv.axad(20148)] = this.qgi[defPos][bv.axad(20148)];
-			this.qjb[pos][bv.axad(58579)] = this.qeo;
-			this.qjb[pos][bv.axad(58813)] = this.qem - this.qeo;
-			this.qjb[pos][bv.axad(58568)] = this.qem;
-			this.qjb[pos][bv.axad(19620)] = FrmMain.GetDescription(this.qgi[defPos][bv.axad(19620)].ToString().Trim(), this.qfd);
-			this.qjb[pos][bv.axad(16761)] = FrmMain.GetDescription(this.qgi[defPos][bv.axad(16761)].ToString().Trim(), this.qfj);
-			this.qjb[pos][bv.axad(58614)] = this.qdz.StrNumber(subT2.ToString(bv.axad(18363)), this.qgi[defPos][bv.axad(16761)]);
-			this.qjb[pos][bv.axad(58604)] = this.qdz.StrNumber(this.qem.ToString(bv.axad(18363)), this.qgi[defPos][bv.axad(16761)]);
-			this.qjb[pos][bv.axad(16723)] = this.qgi[defPos][bv.axad(16723)];
-			this.qjb[pos][bv.axad(20400)] = FrmMain.GetDescription(this.qgi[defPos][bv.axad(20400)].ToString().Trim(), this.qfa);
-			this.qjb[pos][bv.axad(33737)] = this.qgi[defPos][bv.axad(33737)];
-			this.qjb[pos][bv.axad(33685)] = this.qgi[defPos][bv.axad(33685)];
-			this.qjb[pos][bv.axad(33542)] = this.qgi[defPos][bv.axad(33542)];
-			this.qjb[pos][bv.axad(57267)] = this.qgi[defPos][bv.axad(57267)];
-			this.qjb[pos][bv.axad(57256)] = this.qgi[defPos][bv.axad(57256)];
-			this.qjb[pos][bv.axad(57249)] = this.qgi[defPos][bv.axad(57249)];
-			FrmMain.SetShipAddress(this.qjb[pos].Row, this.qgi[defPos].Row);
-			this.qjb[pos].EndEdit();
-			for (int row = 0; row < this.qdw.Count; row++)
+			this.dvPurchaseR[pos][bv.axad(99872)] = this.dvPurchaseDetail.Count > 0 ? this.dvPurchaseDetail[0][bv.axad(99872)] : DBNull.Value;
+			this.dvPurchaseR[pos][bv.axad(84861)] = this.dvPurchase[defPos][bv.axad(98009)];
+			this.dvPurchaseR[pos][bv.axad(49854)] = this.cmbDocType.Text;
+			this.dvPurchaseR[pos][bv.axad(4345)] = this.dvPurchase[defPos][bv.axad(4345)];
+			this.dvPurchaseR[pos][bv.axad(32867)] = this.dvPurchase[defPos][bv.axad(32867)];
+			this.dvPurchaseR[pos][bv.axad(97826)] = this.qen;
+			this.dvPurchaseR[pos][bv.axad(97846)] = this.qeo;
+			this.dvPurchaseR[pos][bv.axad(57232)] = this.qep;
+			this.dvPurchaseR[pos][bv.axad(58762)] = subT2;
+			this.dvPurchaseR[pos][bv.axad(97854)] = this.qem;
+			this.dvPurchaseR[pos][bv.axad(98000)] = this.dvPurchase[defPos][bv.axad(98000)];
+			this.dvPurchaseR[pos][bv.axad(20148)] = this.dvPurchase[defPos][bv.axad(20148)];
+			this.dvPurchaseR[pos][bv.axad(58579)] = this.qeo;
+			this.dvPurchaseR[pos][bv.axad(58813)] = this.qem - this.qeo;
+			this.dvPurchaseR[pos][bv.axad(58568)] = this.qem;
+			this.dvPurchaseR[pos][bv.axad(19620)] = FrmMain.GetDescription(this.dvPurchase[defPos][bv.axad(19620)].ToString().Trim(), this.qfd);
+			this.dvPurchaseR[pos][bv.axad(16761)] = FrmMain.GetDescription(this.dvPurchase[defPos][bv.axad(16761)].ToString().Trim(), this.qfj);
+			this.dvPurchaseR[pos][bv.axad(58614)] = this.MyGeneralPurpose.StrNumber(subT2.ToString(bv.axad(18363)), this.dvPurchase[defPos][bv.axad(16761)]);
+			this.dvPurchaseR[pos][bv.axad(58604)] = this.MyGeneralPurpose.StrNumber(this.qem.ToString(bv.axad(18363)), this.dvPurchase[defPos][bv.axad(16761)]);
+			this.dvPurchaseR[pos][bv.axad(16723)] = this.dvPurchase[defPos][bv.axad(16723)];
+			this.dvPurchaseR[pos][bv.axad(20400)] = FrmMain.GetDescription(this.dvPurchase[defPos][bv.axad(20400)].ToString().Trim(), this.qfa);
+			this.dvPurchaseR[pos][bv.axad(33737)] = this.dvPurchase[defPos][bv.axad(33737)];
+			this.dvPurchaseR[pos][bv.axad(33685)] = this.dvPurchase[defPos][bv.axad(33685)];
+			this.dvPurchaseR[pos][bv.axad(33542)] = this.dvPurchase[defPos][bv.axad(33542)];
+			this.dvPurchaseR[pos][bv.axad(57267)] = this.dvPurchase[defPos][bv.axad(57267)];
+			this.dvPurchaseR[pos][bv.axad(57256)] = this.dvPurchase[defPos][bv.axad(57256)];
+			this.dvPurchaseR[pos][bv.axad(57249)] = this.dvPurchase[defPos][bv.axad(57249)];
+			FrmMain.SetShipAddress(this.dvPurchaseR[pos].Row, this.dvPurchase[defPos].Row);
+			this.dvPurchaseR[pos].EndEdit();
+			for (int row = 0; row < this.dvPurchaseDetail.Count; row++)
 			{
-				this.BindingContext[this.qjd].AddNew();
-				pos = this.BindingContext[this.qjd].Position;
+				this.BindingContext[this.dvPurchaseDetailR].AddNew();
+				pos = this.BindingContext[this.dvPurchaseDetailR].Position;
 				// Item lookups that fail (-1) leave the unit-description, picture and extra item
 				// columns empty for that line.
-				int pos2 = this.qgh.Find(this.qdw[row][bv.axad(4542)]);
-				if (this.qdw[row][bv.axad(33108)].ToString().Trim() == bv.axad(64356) || this.qdw[row][bv.axad(33108)].ToString().Trim() == bv.axad(33145))
+				int pos2 = this.dvInventory.Find(this.dvPurchaseDetail[row][bv.axad(4542)]);
+				if (this.dvPurchaseDetail[row][bv.axad(33108)].ToString().Trim() == bv.axad(64356) || this.dvPurchaseDetail[row][bv.axad(33108)].ToString().Trim() == bv.axad(33145))
 				{
 					if (pos2 != -1)
 					{
-						if (this.qdw[row][bv.axad(18387)].ToString().Trim() == this.qgh[pos2][bv.axad(18387)].ToString().Trim())
+						if (this.dvPurchaseDetail[row][bv.axad(18387)].ToString().Trim() == this.dvInventory[pos2][bv.axad(18387)].ToString().Trim())
 						{
-							this.qjd[pos][bv.axad(58779)] = FrmMain.GetDescription(this.qgh[pos2][bv.axad(58779)].ToString().Trim(), this.qfh);
+							this.dvPurchaseDetailR[pos][bv.axad(58779)] = FrmMain.GetDescription(this.dvInventory[pos2][bv.axad(58779)].ToString().Trim(), this.qfh);
 						}
 						else
 						{
-							this.qjd[pos][bv.axad(58779)] = FrmMain.GetDescription(this.qgh[pos2][bv.axad(18387)].ToString().Trim(), this.qfh);
+							this.dvPurchaseDetailR[pos][bv.axad(58779)] = FrmMain.GetDescription(this.dvInventory[pos2][bv.axad(18387)].ToString().Trim(), this.qfh);
 						}
 					}
 				}
-				string uPrice = FrmMain.GetDescription(this.qdw[row][bv.axad(18387)].ToString().Trim(), this.qfh);
-				this.qjd[pos][bv.axad(18387)] = uPrice;
-				this.qjd[pos][bv.axad(16512)] = this.qdw[row][bv.axad(16512)];
-				this.qjd[pos][bv.axad(16555)] = this.qdw[row][bv.axad(16555)];
-				this.qjd[pos][bv.axad(17936)] = this.qdw[row][bv.axad(17936)];
-				this.qjd[pos][bv.axad(17979)] = this.qdw[row][bv.axad(17979)];
+				string uPrice = FrmMain.GetDescription(this.dvPurchaseDetail[row][bv.axad(18387)].ToString().Trim(), this.qfh);
+				this.dvPurchaseDetailR[pos][bv.axad(18387)] = uPrice;
+				this.dvPurchaseDetailR[pos][bv.axad(16512)] = this.dvPurchaseDetail[row][bv.axad(16512)];
+				this.dvPurchaseDetailR[pos][bv.axad(16555)] = this.dvPurchaseDetail[row][bv.axad(16555)];
+				this.dvPurchaseDetailR[pos][bv.axad(17936)] = this.dvPurchaseDetail[row][bv.axad(17936)];
+				this.dvPurchaseDetailR[pos][bv.axad(17979)] = this.dvPurchaseDetail[row][bv.axad(17979)];
 				try
 				{
-					qty = double.Parse(this.qdw[row][bv.axad(16602)].ToString());
+					qty = double.Parse(this.dvPurchaseDetail[row][bv.axad(16602)].ToString());
 				}
 				catch
 				{
 					qty = 0;
 				}
-				this.qjd[pos][bv.axad(58552)] = qty.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + uPrice;
-				this.qjd[pos][bv.axad(40268)] = this.qgi[defPos][bv.axad(40268)];
-				this.qjd[pos][bv.axad(4542)] = this.qdw[row][bv.axad(4542)];
-				this.qjd[pos][bv.axad(4525)] = this.qdw[row][bv.axad(4525)];
-				this.qjd[pos][bv.axad(16602)] = this.qdw[row][bv.axad(16602)];
-				this.qjd[pos][bv.axad(16636)] = this.qdw[row][bv.axad(16636)];
-				this.qjd[pos][bv.axad(18361)] = this.qdw[row][bv.axad(18361)];
-				this.qjd[pos][bv.axad(18336)] = this.qdw[row][bv.axad(18336)];
+				this.dvPurchaseDetailR[pos][bv.axad(58552)] = qty.ToString(FrmMain.pszNumberF0) + bv.axad(4589) + uPrice;
+				this.dvPurchaseDetailR[pos][bv.axad(40268)] = this.dvPurchase[defPos][bv.axad(40268)];
+				this.dvPurchaseDetailR[pos][bv.axad(4542)] = this.dvPurchaseDetail[row][bv.axad(4542)];
+				this.dvPurchaseDetailR[pos][bv.axad(4525)] = this.dvPurchaseDetail[row][bv.axad(4525)];
+				this.dvPurchaseDetailR[pos][bv.axad(16602)] = this.dvPurchaseDetail[row][bv.axad(16602)];
+				this.dvPurchaseDetailR[pos][bv.axad(16636)] = this.dvPurchaseDetail[row][bv.axad(16636)];
+				this.dvPurchaseDetailR[pos][bv.axad(18361)] = this.dvPurchaseDetail[row][bv.axad(18361)];
+				this.dvPurchaseDetailR[pos][bv.axad(18336)] = this.dvPurchaseDetail[row][bv.axad(18336)];
 				if (pos2 != -1)
 				{
 					if (e == true)
 					{
-						this.qdq.Parameters[bv.axad(4542)].Value = this.qdw[row][bv.axad(4542)];
+						this.qdq.Parameters[bv.axad(4542)].Value = this.dvPurchaseDetail[row][bv.axad(4542)];
 						try
 						{
-							this.qjd[pos][bv.axad(4216)] = (byte[])this.qdq.ExecuteScalar();
+							this.dvPurchaseDetailR[pos][bv.axad(4216)] = (byte[])this.qdq.ExecuteScalar();
 						}
 						catch
 						{
 						}
 					}
-					this.qjd[pos][bv.axad(58550)] = this.qgh[pos2][bv.axad(58531)];
-					this.qjd[pos][bv.axad(59231)] = this.qgh[pos2][bv.axad(59208)];
-					this.qjd[pos][bv.axad(59201)] = this.qgh[pos2][bv.axad(59201)];
-					this.qjd[pos][bv.axad(59261)] = this.qgh[pos2][bv.axad(59261)];
-					this.qjd[pos][bv.axad(19423)] = this.qgh[pos2][bv.axad(19423)];
+					this.dvPurchaseDetailR[pos][bv.axad(58550)] = this.dvInventory[pos2][bv.axad(58531)];
+					this.dvPurchaseDetailR[pos][bv.axad(59231)] = this.dvInventory[pos2][bv.axad(59208)];
+					this.dvPurchaseDetailR[pos][bv.axad(59201)] = this.dvInventory[pos2][bv.axad(59201)];
+					this.dvPurchaseDetailR[pos][bv.axad(59261)] = this.dvInventory[pos2][bv.axad(59261)];
+					this.dvPurchaseDetailR[pos][bv.axad(19423)] = this.dvInventory[pos2][bv.axad(19423)];
 				}
-				this.qjd[pos].EndEdit();
+				this.dvPurchaseDetailR[pos].EndEdit();
 			}
 		}
 
@@ -871,58 +871,58 @@ namespace LorveNia
 			double amt;
 			try
 			{
-				amt = double.Parse(this.qgq.Text);
+				amt = double.Parse(this.txtCost.Text);
 			}
 			catch
 			{
 				amt = 0;
 			}
-			this.qgq.Text = amt.ToString(bv.axad(18363));
+			this.txtCost.Text = amt.ToString(bv.axad(18363));
 			try
 			{
-				amt = double.Parse(this.qgt.Text);
+				amt = double.Parse(this.txtGrossWeight.Text);
 			}
 			catch
 			{
 				amt = 0;
 			}
-			this.qgt.Text = amt.ToString(bv.axad(18363));
+			this.txtGrossWeight.Text = amt.ToString(bv.axad(18363));
 			try
 			{
-				amt = double.Parse(this.qgv.Text);
+				amt = double.Parse(this.txtCurrency.Text);
 			}
 			catch
 			{
 				amt = 0;
 			}
-			this.qgv.Text = amt.ToString(bv.axad(18363));
+			this.txtCurrency.Text = amt.ToString(bv.axad(18363));
 			try
 			{
-				amt = double.Parse(this.qgw.Text);
+				amt = double.Parse(this.txtTradeTerm.Text);
 			}
 			catch
 			{
 				amt = 0;
 			}
-			this.qgw.Text = amt.ToString(bv.axad(18363));
+			this.txtTradeTerm.Text = amt.ToString(bv.axad(18363));
 			try
 			{
-				amt = double.Parse(this.qhg.Text);
+				amt = double.Parse(this.txtDeliveryNo.Text);
 			}
 			catch
 			{
 				amt = 0;
 			}
-			this.qhg.Text = amt.ToString(bv.axad(18363));
+			this.txtDeliveryNo.Text = amt.ToString(bv.axad(18363));
 			try
 			{
-				amt = double.Parse(this.qhh.Text);
+				amt = double.Parse(this.txtDeliveryDate.Text);
 			}
 			catch
 			{
 				amt = 0;
 			}
-			this.qhh.Text = amt.ToString(bv.axad(18363));
+			this.txtDeliveryDate.Text = amt.ToString(bv.axad(18363));
 		}
     }
 }
