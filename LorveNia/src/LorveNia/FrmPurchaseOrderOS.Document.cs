@@ -39,8 +39,8 @@ namespace LorveNia
 
         private void PrintLink_CreateReportHeaderArea(object sender, CreateAreaEventArgs e)
         {
-            // The print header is the text of the selected wur tab, centred and 50 units high.
-            string title = wur.SelectedTabPage.Text;
+            // The print header is the text of the selected xtraTabControl1 tab, centred and 50 units high.
+            string title = xtraTabControl1.SelectedTabPage.Text;
             e.Graph.StringFormat = new BrickStringFormat(StringAlignment.Center);
             e.Graph.Font = new Font(FrmMain.pfFont.Name, 20, FontStyle.Bold);
             float left = 0F;
@@ -51,7 +51,7 @@ namespace LorveNia
 
         private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText toolbarText)
         {
-            wnl.RefreshColor(this, toolbarText, "♫");
+            gp.RefreshColor(this, toolbarText, "♫");
         }
 
         private void RefreshParentForm()
@@ -66,7 +66,7 @@ namespace LorveNia
         private void FrmPurchaseOrderOS_Closing(object sender, CancelEventArgs e)
         {
             // Layouts must be saved before Dispose, while the grids still exist.
-            wnl.SaveFormState(this, wnr, wnq);
+            gp.SaveFormState(this, pnFormIntWidth, wnq);
             ManageGridLayouts(true);
             // These FrmMain flags make the main window rebuild its menu and disable the toolbar
             // once this form is gone.
@@ -83,19 +83,19 @@ namespace LorveNia
             {
                 // Registry keys are built from the form's Text. Changing the caption means layouts
                 // saved earlier are no longer found.
-                wvw.SaveLayoutToRegistry("♫" + Text + wvw.Name);
+                prPurchaseRView.SaveLayoutToRegistry("♫" + Text + prPurchaseRView.Name);
                 wse.SaveLayoutToRegistry("♫" + Text + wse.Name);
                 wsd.SaveLayoutToRegistry("♫" + Text + wsd.Name);
                 wuu.SaveLayoutToRegistry("♫" + Text + wuu.Name);
-                wte.SaveLayoutToRegistry("♫" + Text + wte.Name);
-                wtv.SaveLayoutToRegistry("♫" + Text + wtv.Name);
+                stockView.SaveLayoutToRegistry("♫" + Text + stockView.Name);
+                scanView.SaveLayoutToRegistry("♫" + Text + scanView.Name);
             }
             else
             {
                 // The layout the grids have before the registry is read is kept in memory streams,
-                // so "Restore Layout" can return to it. Only wvw, wse and wsd get such a copy.
+                // so "Restore Layout" can return to it. Only prPurchaseRView, wse and wsd get such a copy.
                 www.Seek(0, SeekOrigin.Begin);
-                wvw.SaveLayoutToStream(www);
+                prPurchaseRView.SaveLayoutToStream(www);
                 // The stream is rewound after writing so the next restore reads from the start.
                 www.Seek(0, SeekOrigin.Begin);
                 wwx.Seek(0, SeekOrigin.Begin);
@@ -104,12 +104,12 @@ namespace LorveNia
                 wwy.Seek(0, SeekOrigin.Begin);
                 wsd.SaveLayoutToStream(wwy);
                 wwy.Seek(0, SeekOrigin.Begin);
-                wvw.RestoreLayoutFromRegistry("♫" + Text + wvw.Name);
+                prPurchaseRView.RestoreLayoutFromRegistry("♫" + Text + prPurchaseRView.Name);
                 wse.RestoreLayoutFromRegistry("♫" + Text + wse.Name);
                 wsd.RestoreLayoutFromRegistry("♫" + Text + wsd.Name);
                 wuu.RestoreLayoutFromRegistry("♫" + Text + wuu.Name);
-                wte.RestoreLayoutFromRegistry("♫" + Text + wte.Name);
-                wtv.RestoreLayoutFromRegistry("♫" + Text + wtv.Name);
+                stockView.RestoreLayoutFromRegistry("♫" + Text + stockView.Name);
+                scanView.RestoreLayoutFromRegistry("♫" + Text + scanView.Name);
             }
         }
 
@@ -131,9 +131,9 @@ namespace LorveNia
             string otherTax = "";
             try
             {
-                // The colour follows the binding's current wrw row, not the row being drawn. If it
+                // The colour follows the binding's current prDetailBindingSource row, not the row being drawn. If it
                 // cannot be read, otherTax stays empty and no colour is set.
-                otherTax = wrw[BindingContext[wrw].Position]["othertax"].ToString().Trim();
+                otherTax = prDetailBindingSource[BindingContext[prDetailBindingSource].Position]["othertax"].ToString().Trim();
             }
             catch
             {
@@ -171,13 +171,13 @@ namespace LorveNia
 
         private void RestoreLayoutItem_Click(object sender, EventArgs e)
         {
-            switch (woz.SelectedIndex)
+            switch (tabControl.SelectedIndex)
             {
-                // The tab index decides which grids are reset. Tab 2 resets only wvw. Tab 3 resets
+                // The tab index decides which grids are reset. Tab 2 resets only prPurchaseRView. Tab 3 resets
                 // wse and then wsd after the switch. Any other tab resets nothing.
                 case 2:
                     www.Seek(0, SeekOrigin.Begin);
-                    wvw.RestoreLayoutFromStream(www);
+                    prPurchaseRView.RestoreLayoutFromStream(www);
                     www.Seek(0, SeekOrigin.Begin);
                     return;
                 case 3:
@@ -195,9 +195,9 @@ namespace LorveNia
 
         private void TabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
-            switch (woz.SelectedIndex)
+            switch (tabControl.SelectedIndex)
             {
-                case 0: RefreshToolbar(wnj);
+                case 0: RefreshToolbar(updateToolbarStatus);
                     break;
                 case 1: RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     CalculateTotals();
@@ -214,13 +214,13 @@ namespace LorveNia
 
         private void ShowRecordCount()
         {
-            switch (woz.SelectedIndex)
+            switch (tabControl.SelectedIndex)
             {
                 case 0:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + wrx.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + DataView1.Count.ToString(FrmMain.pszNumberF);
                     break;
                 case 1:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + wrx.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + DataView1.Count.ToString(FrmMain.pszNumberF);
                     break;
                 case 2:
                     FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + wro.Count.ToString(FrmMain.pszNumberF);
@@ -228,7 +228,7 @@ namespace LorveNia
                 case 3:
                     // On tab 3 the count depends on the inner tab. Tab 4 leaves the status text
                     // unchanged.
-                    if (wur.SelectedTabPageIndex == 0)
+                    if (xtraTabControl1.SelectedTabPageIndex == 0)
                         FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + wry.Count.ToString(FrmMain.pszNumberF);
                     else
                         FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ": " + wvl.Count.ToString(FrmMain.pszNumberF);
@@ -239,62 +239,62 @@ namespace LorveNia
         private void LoadDocument(string docNo)
         {
             Cursor.Current = Cursors.WaitCursor;
-            int position = BindingContext[wrx].Position;
+            int position = BindingContext[DataView1].Position;
 
             // With no current order row, nothing is loaded and the totals are left as they were.
             // The attachment check below still runs for docNo.
             if (position != -1)
             {
-                try { wrk.Value = (DateTime)wrx[position]["buydate"]; }
+                try { invoiceDateDateTimePicker.Value = (DateTime)DataView1[position]["buydate"]; }
                 catch { }
-                try { wpl.PurchaseDetail.Clear(); }
+                try { _dsInventory.PurchaseDetail.Clear(); }
                 catch { }
-                wnc.Parameters["@docno"].Value = docNo;
+                cmdDocument.Parameters["@docno"].Value = docNo;
                 if (FrmMain.ConnectionDb.State == ConnectionState.Closed)
                     FrmMain.ConnectionDb.Open();
                 // Any read error is swallowed, which leaves the detail table empty. That empty
                 // table then leads to ClearTotals below.
-                try { wpl.PurchaseDetail.Load(wnc.ExecuteReader()); }
+                try { _dsInventory.PurchaseDetail.Load(cmdDocument.ExecuteReader()); }
                 catch { }
                 FrmMain.ConnectionDb.Close();
-                int count = BindingContext[wrw].Count;
+                int count = BindingContext[prDetailBindingSource].Count;
                 if (count > 0)
                 {
                     for (int i = 0; i < count; i++)
                     {
                         double quantity, unitcost;
-                        try { quantity = (double)wrw[i].Row["quantity"]; }
+                        try { quantity = (double)prDetailBindingSource[i].Row["quantity"]; }
                         catch { quantity = 0; }
-                        try { unitcost = (double)wrw[i].Row["unitcost"]; }
+                        try { unitcost = (double)prDetailBindingSource[i].Row["unitcost"]; }
                         catch { unitcost = 0; }
 
                         // This amount is quantity * unitcost / 100 rounded to 2 places, as in
                         // CalculateTotals. For example, 200 and 5 give 10.00 here.
                         if (unitcost != 0 && quantity != 0)
-                            wrw[i].Row["amount"] = Math.Round(quantity * unitcost / 100, 2);
+                            prDetailBindingSource[i].Row["amount"] = Math.Round(quantity * unitcost / 100, 2);
                         else
-                            wrw[i].Row["amount"] = 0;
-                        wrw[i].EndEdit();
+                            prDetailBindingSource[i].Row["amount"] = 0;
+                        prDetailBindingSource[i].EndEdit();
                     }
                     CalculateTotals();
                     // Changes are accepted after recomputing, so the computed amounts and the
                     // loaded order do not count as pending edits.
-                    wrw.Table.AcceptChanges();
-                    wrx.Table.AcceptChanges();
-                    wrw.Sort = "seq ASC";
+                    prDetailBindingSource.Table.AcceptChanges();
+                    DataView1.Table.AcceptChanges();
+                    prDetailBindingSource.Sort = "seq ASC";
                 }
                 else
                 {
                     ClearTotals();
                 }
             }
-            wvu.Visible = wnl.CheckAttached(docNo, "♫");
+            wvu.Visible = gp.CheckAttached(docNo, "♫");
             Cursor.Current = Cursors.Default;
         }
 
         private void LoadLookups()
         {
-            DbCommand command = wna.GetCommand();
+            DbCommand command = pDbProvider.GetCommand();
             command.Connection = FrmMain.ConnectionDb;
             if (FrmMain.piDatabase == 1)
                 command.CommandText = @"SELECT invcode FROM dbo.Inventory WHERE totalqtyonhand>0 --AND invcode IN (SELECT invcode FROM dbo.Supplierprice WHERE effstartdate<=@Date AND(effenddate IS NULL OR effenddate>=@Date) AND exceptfldag=0) AND exceptstockag=0 
@@ -302,27 +302,27 @@ namespace LorveNia
             else
                 command.CommandText = @"SELECT invcode FROM Inventory WHERE totalqtyonhand>0 --AND invcode IN (SELECT invcode FROM Supplierprice WHERE effstartdate<=@Date AND(effenddate IS NULL OR effenddate>=@Date) AND exceptfldag=0) AND exceptstockag=0 
     ORDER BY invcode";
-            wna.SetParameter(command, "@Date", DbType.DateTime, 0);
+            pDbProvider.SetParameter(command, "@Date", DbType.DateTime, 0);
             command.Parameters["@Date"].Value = FrmMain.pdDate;
             if (FrmMain.ConnectionDb.State == ConnectionState.Closed)
                 FrmMain.ConnectionDb.Open();
-            try { wpl.InventoryDistinct.Load(command.ExecuteReader()); }
+            try { _dsInventory.InventoryDistinct.Load(command.ExecuteReader()); }
             catch { }
             // DataView.Find needs Sort to be set, otherwise it throws.
-            wpl.InventoryDistinct.DefaultView.Sort = "invcode";
+            _dsInventory.InventoryDistinct.DefaultView.Sort = "invcode";
             int found = 0;
             int index = 0;
             // The loop runs backwards because RemoveAt shifts the rows after the removed one.
-            for (int r = wrx.Count - 1; r >= 0; r--)
+            for (int r = DataView1.Count - 1; r >= 0; r--)
             {
-                found = wpl.InventoryDistinct.DefaultView.Find(wrx[r]["invcode"].ToString().Trim());
+                found = _dsInventory.InventoryDistinct.DefaultView.Find(DataView1[r]["invcode"].ToString().Trim());
                 if (found == -1)
-                    this.BindingContext[wrx].RemoveAt(r);
+                    this.BindingContext[DataView1].RemoveAt(r);
             }
-            wrx.Table.AcceptChanges();
+            DataView1.Table.AcceptChanges();
             // The same table is reused as a scratch buffer for the supplier and customer queries,
             // so it is cleared between loads.
-            wpl.InventoryDistinct.Clear();
+            _dsInventory.InventoryDistinct.Clear();
             if (FrmMain.piDatabase == 1)
                 command.CommandText = @"SELECT 0 AS seq, RTRIM(supcode) AS supcode, RTRIM(supname) AS supname, address, salespersonID, RTRIM(telephone) AS telephone, RTRIM(fax) AS fax, termdays, CONVERT(numeric(18,2),salesdiscpct) AS salesdiscpct 
     FROM dbo.Supplier WHERE cancelag<>'1' AND supcode<>'' ORDER BY supcode, supname";
@@ -330,15 +330,15 @@ namespace LorveNia
                 command.CommandText = @"SELECT 0 AS seq, RTRIM(supcode) AS supcode, RTRIM(supname) AS supname, address, salespersonID, RTRIM(telephone) AS telephone, RTRIM(fax) AS fax, termdays, CAST(salesdiscpct AS DECIMAL(18,2)) AS salesdiscpct FROM Supplier 
     WHERE cancelag<>'1' AND supcode<>'' ORDER BY supcode,supname";
 
-            try { wpl.InventoryDistinct.Load(command.ExecuteReader()); }
+            try { _dsInventory.InventoryDistinct.Load(command.ExecuteReader()); }
             catch { }
 
             // Sort is cleared so the row just added stays at index Count - 1 until EndEdit.
             wrz.Sort = "";
-            wpl.InventoryDistinct.DefaultView.Sort = "supcode";
+            _dsInventory.InventoryDistinct.DefaultView.Sort = "supcode";
             for (int r = 0; r < wpi.Count; r++)
             {
-                found = wpl.InventoryDistinct.DefaultView.Find(wpi[r]["supcode"].ToString().Trim());
+                found = _dsInventory.InventoryDistinct.DefaultView.Find(wpi[r]["supcode"].ToString().Trim());
                 if (found != -1)
                 {
                     wrz.AddNew();
@@ -356,22 +356,22 @@ namespace LorveNia
             // ArrayList.Clone is shallow: wou holds the same MiscTable objects as wot.
             wou = (ArrayList)wot.Clone();
             wrl.DataSource = wot;
-            wpl.InventoryDistinct.Clear();
+            _dsInventory.InventoryDistinct.Clear();
             if (FrmMain.piDatabase == 1)
                 command.CommandText = @"SELECT 0 AS seq, RTRIM(custcode) AS custcode, RTRIM(custname) AS custname, address, areacode, RTRIM(telephone) AS telephone, salespersonID, CONVERT(numeric(18,2),salesdiscpct) AS salesdiscpct FROM dbo.Customer 
     WHERE cancelag<>'1' AND custcode<>'' ORDER BY custcode";
             else
                 command.CommandText = @"SELECT 0 AS seq, RTRIM(custcode) AS custcode, RTRIM(custname) AS custname, address, areacode, RTRIM(telephone) AS telephone, salespersonID, CAST(salesdiscpct AS DECIMAL(18,2)) AS salesdiscpct FROM Customer 
     WHERE cancelag<>'1' AND custcode<>'' ORDER BY custcode";
-            try { wpl.InventoryDistinct.Load(command.ExecuteReader()); }
+            try { _dsInventory.InventoryDistinct.Load(command.ExecuteReader()); }
             catch { }
             wnz.Clear();
             wrz.Sort = "";
             try { wrz.Table.Clear(); }
             catch { }
-            for (int r = 0; r < wpl.InventoryDistinct.DefaultView.Count; r++)
+            for (int r = 0; r < _dsInventory.InventoryDistinct.DefaultView.Count; r++)
             {
-                found = wph.Find(wpl.InventoryDistinct.DefaultView[r]["custcode"].ToString().Trim());
+                found = wph.Find(_dsInventory.InventoryDistinct.DefaultView[r]["custcode"].ToString().Trim());
                 if (found != -1)
                 {
                     wrz.AddNew();
@@ -389,7 +389,7 @@ namespace LorveNia
             // DataTable.Load adds to the existing rows, so the order list is cleared before it is
             // loaded again.
             if (wro.Count > 0)
-                wpl.SalesDetail1.Clear();
+                _dsInventory.SalesDetail1.Clear();
             if (FrmMain.piDatabase == 1)
             {
                 // Users with no department restriction, and supervisors, see every order. Everyone
@@ -417,7 +417,7 @@ namespace LorveNia
                 }
             }
 
-            try { wpl.SalesDetail1.Load(command.ExecuteReader()); }
+            try { _dsInventory.SalesDetail1.Load(command.ExecuteReader()); }
             catch { }
             FrmMain.ConnectionDb.Close();
             ShowRecordCount();
@@ -437,9 +437,9 @@ namespace LorveNia
 
         private void FilterBySupplier()
         {
-            if (wrw.Count > 0)
+            if (prDetailBindingSource.Count > 0)
             {
-                DataTable detailTable = wrw.Table;
+                DataTable detailTable = prDetailBindingSource.Table;
                 // Lines and totals are cleared first, so the screen is empty even when no supplier
                 // is selected.
                 detailTable.Clear();
@@ -449,12 +449,12 @@ namespace LorveNia
                 return;
             string filtername = "";
             filtername = "[supcode] = '" + wrl.SelectedValue.ToString() + "'";
-            wrx.RowFilter = filtername;
-            if (wrx.Count > 0)
+            DataView1.RowFilter = filtername;
+            if (DataView1.Count > 0)
             {
                 // The first order of the filtered list becomes current before its lines are
                 // loaded.
-                this.BindingContext[wrx].Position = 0;
+                this.BindingContext[DataView1].Position = 0;
                 LoadDocument(wrm.Text);
             }
         }
@@ -465,8 +465,8 @@ namespace LorveNia
             // "F" uses the current culture's default number of decimal digits.
             wsx.Text = zero.ToString("F");
             wsw.Text = zero.ToString("F");
-            wsv.Text = zero.ToString("F");
-            wsu.Text = zero.ToString("F");
+            labTerm.Text = zero.ToString("F");
+            invoiceNoLabel.Text = zero.ToString("F");
         }
 
         private void ReadOnly_KeyPress(object sender, KeyPressEventArgs e)
@@ -492,15 +492,15 @@ namespace LorveNia
             wns = 0;
             wnt = 0;
             wnu = 0;
-            for (int i = 0; i < wrw.Count; i++)
+            for (int i = 0; i < prDetailBindingSource.Count; i++)
             {
                 double quantity = 0, amount = 0, unitcost = 0, countunitcost = 0;
                 discpct = 0;
-                try { quantity = (double)wrw[i]["quantity"]; }
+                try { quantity = (double)prDetailBindingSource[i]["quantity"]; }
                 catch { }
-                try { unitcost = (double)wrw[i]["unitcost"]; }
+                try { unitcost = (double)prDetailBindingSource[i]["unitcost"]; }
                 catch { }
-                try { discpct = (double)wrw[i]["discpct"]; }
+                try { discpct = (double)prDetailBindingSource[i]["discpct"]; }
                 catch { }
                 if (quantity != 0)
                 {
@@ -513,7 +513,7 @@ namespace LorveNia
                         countunitcost = Convert.ToDouble(Math.Round(Convert.ToDecimal(quantity * unitcost / 100), FrmMain.piDecimal, FrmMain.pMRound));
                     }
                     else
-                        try { countunitcost = (double)wrw[i]["amount"]; }
+                        try { countunitcost = (double)prDetailBindingSource[i]["amount"]; }
                         catch { }
                     wnt += countunitcost;
                     if (discpct != 0)
@@ -532,21 +532,21 @@ namespace LorveNia
                     wnu += amount;
                 }
             }
-            try { total = (double)wrx[this.BindingContext[wrx].Position]["acrdamt"]; }
+            try { total = (double)DataView1[this.BindingContext[DataView1].Position]["acrdamt"]; }
             catch { }
-            try { charges = (double)wrx[this.BindingContext[wrx].Position]["charges"]; }
+            try { charges = (double)DataView1[this.BindingContext[DataView1].Position]["charges"]; }
             catch { }
             // The order's acrdamt and charges are kept apart in wnv and wnw before charges are
             // added into the displayed total.
             wnv = total;
             wnw = charges;
             total += charges;
-            // When wrh is checked, one discount from the order row replaces the per-line discounts
+            // When receivedCheckBox is checked, one discount from the order row replaces the per-line discounts
             // gathered in wnu. It is applied to the summed quantity minus the summed unit cost.
-            if (wrh.Checked)
+            if (receivedCheckBox.Checked)
             {
                 discpct = 0;
-                try { discpct = (double)wrx[this.BindingContext[wrx].Position]["discpct"]; }
+                try { discpct = (double)DataView1[this.BindingContext[DataView1].Position]["discpct"]; }
                 catch { }
                 if (checkBox1.Checked)
                     wnu = Convert.ToDouble(Math.Round(Convert.ToDecimal((wns - wnt) * discpct / 100), FrmMain.piDecimal, FrmMain.pMRound));
@@ -558,56 +558,56 @@ namespace LorveNia
             }
             wsx.Text = wnu.ToString("F");
             wsw.Text = wnt.ToString("F");
-            wsv.Text = total.ToString("F");
+            labTerm.Text = total.ToString("F");
             // The discount is added into the grand total only when checkBox1 is checked. Otherwise
             // it is treated as already included.
             if (checkBox1.Checked)
                 wns = Convert.ToDouble(Math.Round(Convert.ToDecimal(wns - wnt + wnu + total), FrmMain.piDecimal, FrmMain.pMRound));
             else
                 wns = Convert.ToDouble(Math.Round(Convert.ToDecimal(wns - wnt + total), FrmMain.piDecimal, FrmMain.pMRound));
-            wsu.Text = wns.ToString("F");
+            invoiceNoLabel.Text = wns.ToString("F");
         }
 
         private void PrintReport()
         {
-            if (wrr.SelectedIndex == -1)
+            if (cmbSpec.SelectedIndex == -1)
                 return;
             Cursor.Current = Cursors.WaitCursor;
             // The report is rebuilt only when the chosen report's text changes. Otherwise the
             // cached wmz is reused.
-            if (wwz != wrr.Text)
+            if (wwz != cmbSpec.Text)
             {
-                wwz = wrr.Text;
+                wwz = cmbSpec.Text;
                 wmz = new XtraReport();
-                wnl.CreateReport(wmz, int.Parse(wrr.SelectedValue.ToString()));
+                gp.CreateReport(wmz, int.Parse(cmbSpec.SelectedValue.ToString()));
             }
             // The report Tag picks the filter and sort. An unrecognised Tag keeps the view's
             // previous filter and sort.
             if (wmz.Tag.ToString() == "DO")
             {
-                wpl.SalesDetail1.DefaultView.RowFilter = "";
-                wpl.SalesDetail1.DefaultView.Sort = "custcode";
+                _dsInventory.SalesDetail1.DefaultView.RowFilter = "";
+                _dsInventory.SalesDetail1.DefaultView.Sort = "custcode";
             }
             else if (wmz.Tag.ToString() == "DT")
             {
-                wpl.SalesDetail1.DefaultView.RowFilter = "";
-                wpl.SalesDetail1.DefaultView.Sort = "code";
+                _dsInventory.SalesDetail1.DefaultView.RowFilter = "";
+                _dsInventory.SalesDetail1.DefaultView.Sort = "code";
             }
             else if (wmz.Tag.ToString() == "TX")
             {
-                wpl.SalesDetail1.DefaultView.RowFilter = "tax>0";
-                wpl.SalesDetail1.DefaultView.Sort = "custcode";
+                _dsInventory.SalesDetail1.DefaultView.RowFilter = "tax>0";
+                _dsInventory.SalesDetail1.DefaultView.Sort = "custcode";
             }
             else if (wmz.Tag.ToString() == "ST")
             {
-                wpl.SalesDetail1.DefaultView.RowFilter = "tax>0";
-                wpl.SalesDetail1.DefaultView.Sort = "code";
+                _dsInventory.SalesDetail1.DefaultView.RowFilter = "tax>0";
+                _dsInventory.SalesDetail1.DefaultView.Sort = "code";
             }
-            wmz.DataSource = wpl.SalesDetail1.DefaultView;
+            wmz.DataSource = _dsInventory.SalesDetail1.DefaultView;
             ReportPrintTool printTool = new ReportPrintTool(wmz);
             wmz.CreateDocument(false);
-            // wno chooses between printing through a dialog and showing a preview.
-            if (wno)
+            // boolPrint chooses between printing through a dialog and showing a preview.
+            if (boolPrint)
             {
                 Cursor.Current = Cursors.Default;
                 printTool.PrintDialog();

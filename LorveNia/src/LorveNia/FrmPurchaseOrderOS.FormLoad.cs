@@ -34,9 +34,9 @@ namespace LorveNia
     {
         private void FrmPurchaseOrderOS_Load(object sender, System.EventArgs e)
         {
-            this.gpo.GetVendorTable(this.ds.Vendor);
+            this.gp.GetVendorTable(this.ds.Vendor);
 
-            this.gpo.GetInventoryPI(this.dsp.Inventory);
+            this.gp.GetInventoryPI(this._dsInventory.Inventory);
 
             this.accDLCN.BackColor = FrmMain.pcButtonColor;
             this.accFlag.BackColor = FrmMain.pcButtonColor;
@@ -74,7 +74,7 @@ namespace LorveNia
 
             // Clone copies only the schema, so dvDetail starts as an empty view with
             // SalesDetail1's columns.
-            this.dtDetail = this.dsp.SalesDetail1.Clone();
+            this.dtDetail = this._dsInventory.SalesDetail1.Clone();
             this.dvDetail.Table = this.dtDetail;
 
             // The weight column is shown only when pbIsParallel is set.
@@ -100,7 +100,7 @@ namespace LorveNia
 
 	      // Combo Report Section;
 
-            this.gpo.SetComboBoxRep(AppliesToPOT.PMT_POA , this.cmReport);
+            this.gp.SetComboBoxRep(AppliesToPOT.PMT_POA , this.cmReport);
 	      // Kept equal to the type passed to SetComboBoxRep on the line above.
 	      reportType = AppliesToPOT.PMT_POA; 
             // Shallow copy of the report list taken after it is filled. DeleteReport receives both
@@ -124,9 +124,9 @@ namespace LorveNia
            // Combo Inventory Section ;
 
             if (FrmMain.pbIsJob)
-                this.gpo.SetComboBoxData(RepEngineText.Job, cmbLookup);
+                this.gp.SetComboBoxData(RepEngineText.Job, cmbLookup);
             else
-                this.gpo.SetComboBoxData(RepEngineText.Item, cmbLookup);
+                this.gp.SetComboBoxData(RepEngineText.Item, cmbLookup);
 
             // ArrayList.Clone is a shallow copy taken after the list is filled. ReplCmLookup is
             // bound to this copy while repLiInv is bound to cmbLookup, so later adds or removes on
@@ -243,7 +243,7 @@ namespace LorveNia
              this.cmdGeneral.CommandText = "SELECT VerKey,LineOrder,Barcode,Code,DateTime,Reference,LastPrice, InventoryPriceKey FROM LastPurPrice";
             try
             {
-                this.dsp.LastPrice.Load(this.cmdGeneral.ExecuteReader());
+                this._dsInventory.LastPrice.Load(this.cmdGeneral.ExecuteReader());
             }
             catch { }
 
@@ -280,7 +280,7 @@ namespace LorveNia
 
             try
             {
-                this.dsp.Purchase.Load(SQLcmd.ExecuteReader());
+                this._dsInventory.Purchase.Load(SQLcmd.ExecuteReader());
             }
             catch {}
 
@@ -334,7 +334,7 @@ namespace LorveNia
             this.SizeChanged += new System.EventHandler(this.FrmPurchaseOrderOS_SizeChanged);
 
             // Change Font;
-            this.gpo.GetFormState(this);
+            this.gp.GetFormState(this);
             this.LookUpPage(false);
             if (FrmMain.pbIsMaximized)
                 this.FrmPurchaseOrderOS_SizeChanged(this, new System.EventArgs());
@@ -546,7 +546,7 @@ namespace LorveNia
             // Sizes and fonts are saved only when pbFontChange is set, and only after all texts
             // are assigned.
             if (FrmMain.pbFontChange)
-                this.gpo.ControlsSizeSave(this, this.controlSizes, this.controlFonts);
+                this.gp.ControlsSizeSave(this, this.controlSizes, this.controlFonts);
         }
 
         private void FrmPurchaseOrderOS_Activated(object sender, System.EventArgs e)
@@ -709,9 +709,9 @@ namespace LorveNia
                     // report cannot be deleted, and it needs a Yes confirmation.
                     if (this.cmbViewMode.SelectedIndex == 2 && this.uCrpReports.Items.Count > 1)
                     {
-                        this.dialogResult = this.gpo.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_report);
+                        this.dialogResult = this.gp.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_report);
                         if (this.dialogResult == System.Windows.Forms.DialogResult.Yes)
-                            this.gpo.DeleteReport(this.cmReport, this.alCmReport, this.uCrpReports);
+                            this.gp.DeleteReport(this.cmReport, this.alCmReport, this.uCrpReports);
                     }
                     break;
                 case TableMovementText.Excel:

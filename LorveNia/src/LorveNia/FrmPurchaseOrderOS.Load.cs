@@ -104,7 +104,7 @@ namespace LorveNia
 		private void FrmPurchaseOrderOS_SizeChanged(object sender, EventArgs e)
 		{
 			if (FrmMain.pbIsMaximized && this.boolResize) return;
-			this.woz.Visible = true;
+			this.tabControl.Visible = true;
 		}
 
 		private void Form_ResizeEnd(object sender, EventArgs e)

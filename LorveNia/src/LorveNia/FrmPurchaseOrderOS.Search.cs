@@ -19,63 +19,63 @@ namespace LorveNia
             var cal = 0.0;
             try
             {
-                cal = double.Parse(wpo.Text);
+                cal = double.Parse(orderCodeLookUpEdit.Text);
             }
             catch
             {
                 cal = 0.0;
             }
-            wpo.Text = cal.ToString("N" + FrmMain.NumberOfDecimal);
+            orderCodeLookUpEdit.Text = cal.ToString("N" + FrmMain.NumberOfDecimal);
             try
             {
-                cal = double.Parse(wpr.Text);
+                cal = double.Parse(departmentLookUpEdit.Text);
             }
             catch
             {
                 cal = 0.0;
             }
-            wpr.Text = cal.ToString("N" + FrmMain.NumberOfDecimal);
+            departmentLookUpEdit.Text = cal.ToString("N" + FrmMain.NumberOfDecimal);
             try
             {
-                cal = double.Parse(wpt.Text);
+                cal = double.Parse(composeByLookUp.Text);
             }
             catch
             {
                 cal = 0.0;
             }
-            wpt.Text = cal.ToString("N" + FrmMain.NumberOfDecimal);
+            composeByLookUp.Text = cal.ToString("N" + FrmMain.NumberOfDecimal);
             try
             {
-                cal = double.Parse(wpu.Text);
+                cal = double.Parse(locationLookUp.Text);
             }
             catch
             {
                 cal = 0.0;
             }
-            wpu.Text = cal.ToString("N" + FrmMain.NumberOfDecimal);
+            locationLookUp.Text = cal.ToString("N" + FrmMain.NumberOfDecimal);
             try
             {
-                cal = double.Parse(wqe.Text);
+                cal = double.Parse(clothBrandTextBox.Text);
             }
             catch
             {
                 cal = 0.0;
             }
-            wqe.Text = cal.ToString("N" + FrmMain.NumberOfDecimal);
+            clothBrandTextBox.Text = cal.ToString("N" + FrmMain.NumberOfDecimal);
             try
             {
-                cal = double.Parse(wqf.Text);
+                cal = double.Parse(clothSizeTextBox.Text);
             }
             catch
             {
                 cal = 0.0;
             }
-            wqf.Text = cal.ToString("N" + FrmMain.NumberOfDecimal);
+            clothSizeTextBox.Text = cal.ToString("N" + FrmMain.NumberOfDecimal);
         }
 
         private void Tabc_DrawItem(object sender, PaintEventArgs e)
         {
-            wnl.PaintTab(sender, e);
+            gp.PaintTab(sender, e);
         }
 
         private void btnFind_Click(object sender, EventArgs e)
@@ -92,27 +92,27 @@ namespace LorveNia
         private void ShowData()
         {
             // The round trip through a short date string drops the time of day.
-            var date = DateTime.Parse(wrv.Value.ToShortDateString());
-            var date3 = DateTime.Parse(wru.Value.ToShortDateString());
+            var date = DateTime.Parse(uDateFrom.Value.ToShortDateString());
+            var date3 = DateTime.Parse(uDateTo.Value.ToShortDateString());
             // The upper bound is midnight after the chosen end day. For an end of 5 March, it is 6
             // March 00:00.
             date3 = date3.AddDays(1);
-            wnf.Parameters["@FromDate"].Value = date;
-            wnf.Parameters["@ToDate"].Value = date3;
+            cmdPurchaseList.Parameters["@FromDate"].Value = date;
+            cmdPurchaseList.Parameters["@ToDate"].Value = date3;
 
-            wne.Parameters["@FromDate"].Value = date;
-            wne.Parameters["@ToDate"].Value = date3;
+            cmdPurchase.Parameters["@FromDate"].Value = date;
+            cmdPurchase.Parameters["@ToDate"].Value = date3;
 
             try
             {
-                wpl.PurchaseDetailR.Clear();
+                _dsInventory.PurchaseDetailR.Clear();
             }
             catch
             {
             }
             try
             {
-                wpl.PurchaseR.Clear();
+                _dsInventory.PurchaseR.Clear();
             }
             catch
             {
@@ -125,25 +125,25 @@ namespace LorveNia
             {
                 // A failed load is ignored, which leaves the table empty because it was cleared
                 // above.
-                wpl.PurchaseR.Load(wnf.ExecuteReader());
+                _dsInventory.PurchaseR.Load(cmdPurchaseList.ExecuteReader());
             }
             catch
             {
             }
             try
             {
-                wpl.PurchaseDetailR.Load(wne.ExecuteReader());
+                _dsInventory.PurchaseDetailR.Load(cmdPurchase.ExecuteReader());
             }
             catch
             {
             }
             wnh.Clear();
 
-            wng.Parameters["@FromDate"].Value = date;
-            wng.Parameters["@ToDate"].Value = date3;
+            cmdOutstanding.Parameters["@FromDate"].Value = date;
+            cmdOutstanding.Parameters["@ToDate"].Value = date3;
             try
             {
-                wnh.Load(wng.ExecuteReader());
+                wnh.Load(cmdOutstanding.ExecuteReader());
             }
             catch
             {
@@ -163,27 +163,27 @@ namespace LorveNia
 
         private void FrmPurchaseOrderOS_Layout(object sender, EventArgs e)
         {
-            // Layout is skipped when wxa is set and wnp is not. SizeChanged calls this handler
+            // Layout is skipped when boolResize is set and wnp is not. SizeChanged calls this handler
             // too, so it runs on every size change.
-            if (wxa && !wnp)
+            if (boolResize && !wnp)
                 return;
-            woz.Visible = false;
-            wnl.ControlsSizeGet(this, wnr, wnq);
+            tabControl.Visible = false;
+            gp.ControlsSizeGet(this, pnFormIntWidth, wnq);
             wrl.Select(0, 0);
             wrm.Select(0, 0);
-            wrr.Select(0, 0);
-            wrg.Select(0, 0);
+            cmbSpec.Select(0, 0);
+            statusComboBox.Select(0, 0);
         }
 
         private void FrmSalesOrder_Resize(object sender, EventArgs e)
         {
-            woz.Visible = true;
+            tabControl.Visible = true;
         }
 
         private void FrmSalesOrder_SizeChanged(object sender, EventArgs e)
         {
             FrmPurchaseOrderOS_Layout(sender, e);
-            woz.Visible = true;
+            tabControl.Visible = true;
         }
 
         protected override void WndProc(ref Message m)
@@ -201,10 +201,10 @@ namespace LorveNia
 
         private void FrmSalesOrder_ResizeEnd(object sender, EventArgs e)
         {
-            // A further resize is skipped while both the maximized flag and wxa are set.
-            if (FrmMain.pbIsMaximized && wxa)
+            // A further resize is skipped while both the maximized flag and boolResize are set.
+            if (FrmMain.pbIsMaximized && boolResize)
                 return;
-            wxa = false;
+            boolResize = false;
             var isMaximized = false;
             if (WindowState == FormWindowState.Maximized)
                 isMaximized = true;
@@ -220,13 +220,13 @@ namespace LorveNia
         {
             var _ShowTabSleep = 200;
             Thread.Sleep(_ShowTabSleep);
-            // wxa is set before the tab is shown, so a later Load call sees the new state.
-            wxa = isMaximized;
+            // boolResize is set before the tab is shown, so a later Load call sees the new state.
+            boolResize = isMaximized;
             try
             {
                 // The background thread must not touch the control directly, so the change is
                 // marshalled to the UI thread. Any exception from Invoke is ignored.
-                woz.Invoke(new MethodInvoker(_ShowTabMethodInvoker));
+                tabControl.Invoke(new MethodInvoker(_ShowTabMethodInvoker));
             }
             catch
             {
@@ -235,7 +235,7 @@ namespace LorveNia
 
         private void _ShowTabMethodInvoker()
         {
-            woz.Visible = true;
+            tabControl.Visible = true;
         }
 
         #region Print Salse
@@ -247,16 +247,16 @@ namespace LorveNia
             var ds = new DataSet();
 
             wmz = new XtraReport();
-            wnl.CreateReport(wmz, int.Parse(wrr.SelectedValue.ToString()));
+            gp.CreateReport(wmz, int.Parse(cmbSpec.SelectedValue.ToString()));
             // Clone copies only the table schema, so the designer gets the columns with no rows.
-            var dt = wpl.SalesDetail1.Clone();
+            var dt = _dsInventory.SalesDetail1.Clone();
             ds.Tables.Add(dt);
             wmz.DataSource = ds;
             wmz.DataMember = dt.TableName;
             var frm = new ReportDesigner
                           {
-                              iID = int.Parse(wrr.SelectedValue.ToString()),
-                              szRepType = wnx
+                              iID = int.Parse(cmbSpec.SelectedValue.ToString()),
+                              szRepType = reportType
                           };
 
             frm.xrDesignPanel.OpenReport(wmz);
@@ -278,26 +278,26 @@ namespace LorveNia
         private void _ComboBoxReportSearch(string _ReportTitle)
         {
             // The list is rebuilt only when tab 2 is active and a report is selected.
-            int pnIndex = woz.SelectedIndex;
+            int pnIndex = tabControl.SelectedIndex;
             if (pnIndex != 2)
                 return;
-            int CombIndex = wrr.SelectedIndex;
+            int CombIndex = cmbSpec.SelectedIndex;
             if (CombIndex == -1)
                 return;
-            // The combo is bound to wob while woa is cleared and refilled.
-            wrr.DataSource = wob;
-            woa.Clear();
-            wnl.SetComboBoxRep(wnx, woa);
-            wrr.DataSource = woa;
+            // The combo is bound to alCmReport while cmReport is cleared and refilled.
+            cmbSpec.DataSource = alCmReport;
+            cmReport.Clear();
+            gp.SetComboBoxRep(reportType, cmReport);
+            cmbSpec.DataSource = cmReport;
 
             // If the title is not found, FindString gives -1 and the selection is cleared.
-            wrr.SelectedIndex = wrr.FindString(_ReportTitle);
+            cmbSpec.SelectedIndex = cmbSpec.FindString(_ReportTitle);
         }
 
         private void OUT_TimerDates_Tick(object sender, EventArgs e)
         {
-            // This keeps wtv scrolled to the same top row as wte.
-            wtv.TopRowIndex = wte.TopRowIndex;
+            // This keeps scanView scrolled to the same top row as stockView.
+            scanView.TopRowIndex = stockView.TopRowIndex;
         }
 
         private void txtTradeDiscount_Leave(object sender, EventArgs e)
