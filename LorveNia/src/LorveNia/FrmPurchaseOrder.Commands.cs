@@ -18,7 +18,7 @@ namespace LorveNia
         private void InitializeCommands()
         {
             // aevp, aevr and aevq are not in this list. Their text is chosen further down, and
-            // their parameters are added through aevn.SetParameter.
+            // their parameters are added through dbFactory.SetParameter.
             this.aevs.Connection = FrmMain.ConnectionStd;
             this.aevu.Connection = FrmMain.ConnectionStd;
             this.aevt.Connection = FrmMain.ConnectionStd;
@@ -121,16 +121,16 @@ namespace LorveNia
                     this.aevq.CommandText = bv.axad(922058);
                 }
             }
-            // These three commands get their parameters with DbType through aevn rather than with
+            // These three commands get their parameters with DbType through dbFactory rather than with
             // OdbcType directly.
-            this.aevn.SetParameter(this.aevp, bv.axad(40268), System.Data.DbType.String, 15);
-            this.aevn.SetParameter(this.aevr, bv.axad(98009), System.Data.DbType.Date, 0);
+            this.dbFactory.SetParameter(this.aevp, bv.axad(40268), System.Data.DbType.String, 15);
+            this.dbFactory.SetParameter(this.aevr, bv.axad(98009), System.Data.DbType.Date, 0);
             // The name lookup only works if SetParameter has just added a parameter under this
             // same name; otherwise the collection indexer throws. AddYears(-1) on 29 February
             // gives 28 February.
             this.aevr.Parameters[bv.axad(98009)].Value = FrmMain.pdDate.AddYears(-1);
-            this.aevn.SetParameter(this.aevq, bv.axad(17551), System.Data.DbType.DateTime, 0);
-            this.aevn.SetParameter(this.aevq, bv.axad(17541), System.Data.DbType.DateTime, 0);
+            this.dbFactory.SetParameter(this.aevq, bv.axad(17551), System.Data.DbType.DateTime, 0);
+            this.dbFactory.SetParameter(this.aevq, bv.axad(17541), System.Data.DbType.DateTime, 0);
             this.aevw.CommandText = bv.axad(924139);
             this.aevw.Parameters.Add(bv.axad(4542), OdbcType.NVarChar, 40);
             this.aevz.CommandText = bv.axad(54771);

@@ -353,9 +353,9 @@ namespace LorveNia
             this.lookUpEdit2.Repository.Columns.Add(new LookUpColumnInfo("Code", ""));
             this.lookUpEdit2.Repository.Columns.Add(new LookUpColumnInfo("Description", ""));
             this.lookUpEdit2.Repository.Columns.Add(new LookUpColumnInfo("Unit", ""));
-            this.afci.DisplayMember = "Description";
-            this.afci.ValueMember = "Code";
-            this.afci.DataSource = this.aeyy;
+            this.cboPORep.DisplayMember = "Description";
+            this.cboPORep.ValueMember = "Code";
+            this.cboPORep.DataSource = this.pbCom;
             this.afcl.DisplayMember = "Description";
             this.afcl.ValueMember = "Code";
             this.afcl.DataSource = this.listCurrency;
@@ -385,8 +385,8 @@ namespace LorveNia
             this.afiz.Dock = DockStyle.Fill;
             this.dgdInventory.DataSource = this.dvPOInventory;
             this.dgdInventory.Dock = DockStyle.Fill;
-            this.afda.DataSource = this.afcz;
-            this.afda.Dock = DockStyle.Bottom;
+            this.dgtPOEntry.DataSource = this.dvPOEntry;
+            this.dgtPOEntry.Dock = DockStyle.Bottom;
             this.workbookView1.Dock = DockStyle.Fill;
 
             // The header editors flow in a panel above the lines.
@@ -395,7 +395,7 @@ namespace LorveNia
             header.AutoSize = true;
             header.Controls.AddRange(new Control[] { this.txtOrderNo, this.afgr, this.afce, this.afcf, this.afhw, this.afka, this.afkd,
                 this.afcl, this.afcm, this.afhm, this.afhl, this.afay, this.afcn, this.afar, this.checkBox1, this.afch, this.afcj,
-                this.afci, this.afcq, this.afki, this.afen, this.afep, this.afeo, this.afem });
+                this.cboPORep, this.afcq, this.afki, this.afen, this.afep, this.afeo, this.afem });
             this.xtraTabControl.Dock = DockStyle.Fill;
             DevExpress.XtraTab.XtraTabPage linesPage = new DevExpress.XtraTab.XtraTabPage();
             DevExpress.XtraTab.XtraTabPage linesPage2 = new DevExpress.XtraTab.XtraTabPage();
@@ -404,7 +404,7 @@ namespace LorveNia
             this.xtraTabControl.TabPages.AddRange(new[] { linesPage, linesPage2 });
             this.panelMain.Dock = DockStyle.Fill;
             this.panelMain.Controls.Add(this.xtraTabControl);
-            this.panelMain.Controls.Add(this.afda);
+            this.panelMain.Controls.Add(this.dgtPOEntry);
             this.panelMain.Controls.Add(header);
 
             TabPage entryPage = new TabPage();

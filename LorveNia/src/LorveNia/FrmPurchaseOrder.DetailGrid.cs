@@ -102,7 +102,7 @@ namespace LorveNia
 
                 aexb.ek.Text = "";
 
-                FrmMain.PopupDataGridShow(aexb.eg, aexc, txtOrderNo, filter, bv.axad(40268), bv.axad(4342));
+                FrmMain.PopupDataGridShow(aexb.eg, popup1, txtOrderNo, filter, bv.axad(40268), bv.axad(4342));
             }
         }
 
@@ -116,14 +116,14 @@ namespace LorveNia
             }
             if (keyCode == Keys.F4)
             {
-                aexc.Close();
+                popup1.Close();
                 txtOrderNo.Focus();
                 return;
             }
             // F4 and F6 both close without selecting.
             if (keyCode == Keys.F6)
             {
-                aexc.Close();
+                popup1.Close();
                 txtOrderNo.Focus();
             }
         }
@@ -146,7 +146,7 @@ namespace LorveNia
                     BindingContext[afal].Position = recordPosition;
             }
 
-            aexc.Close();
+            popup1.Close();
             txtOrderNo.Focus();
             Cursor.Current = Cursors.Default;
         }
@@ -723,10 +723,10 @@ namespace LorveNia
             {
                 // The workbook set lock is released in finally, so an exception while formatting
                 // cannot leave the control locked.
-                afkl.GetLock();
+                workbookView1.GetLock();
                 try
                 {
-                    IWorksheet worksheet = afkl.ActiveWorkbook.Worksheets[0];
+                    IWorksheet worksheet = workbookView1.ActiveWorkbook.Worksheets[0];
                     worksheet.Cells.Font.Name = bv.axad(4318);
                     worksheet.Cells.Font.Size = 10.0;
 
@@ -739,7 +739,7 @@ namespace LorveNia
                 }
                 finally
                 {
-                    afkl.ReleaseLock();
+                    workbookView1.ReleaseLock();
                 }
             }
         }
@@ -779,7 +779,7 @@ namespace LorveNia
             range.NumberFormat = FrmMain.pszNumberF00;
 
             // The workbook is shown only after every cell and format is set.
-            afkl.ActiveWorkbook = workbook;
+            workbookView1.ActiveWorkbook = workbook;
         }
     }
 }

@@ -546,8 +546,8 @@ namespace LorveNia
 		private void CheckBox_Leave(object sender, System.EventArgs e)
 		{
 			System.Windows.Forms.CheckBox chk = (System.Windows.Forms.CheckBox)sender;
-			// The colour is restored to aeww, undoing the focus highlight set on enter.
-			chk.BackColor = aeww;
+			// The colour is restored to originalCheckBackColor, undoing the focus highlight set on enter.
+			chk.BackColor = originalCheckBackColor;
 		}
 
 		private string GetItemCost(string itemCode)

@@ -41,8 +41,6 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand aewp = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader aews;
         private LorveNia.LorveNiaEnum.RefreshToolbarText poToolbarText;
-        private System.Drawing.Color aewv => originalBackColor;
-        private System.Drawing.Color aeww => originalCheckBackColor;
         private System.Data.DataView aewx = new System.Data.DataView();
         private System.Data.DataRowView aewy;
         private GeneralPurpose aexd = new GeneralPurpose();
@@ -68,8 +66,6 @@ namespace LorveNia
         private bool aexz;
         private int aeya;
         private int aeyb;
-        private int aeyc => intFormHeight;
-        private int aeyd => intFormWidth;
         private int aeye;
         private int aeyf;
         private int aeyg;
@@ -87,8 +83,6 @@ namespace LorveNia
         private string aeyu;
         private string aeyv;
         private System.Windows.Forms.DialogResult aeyx;
-        private System.Collections.ArrayList aeyy => pbCom;
-        private System.Collections.ArrayList aeyz => lstPORep;
         private System.Collections.ArrayList aeze = new System.Collections.ArrayList();
         private System.Collections.ArrayList aezf = new System.Collections.ArrayList();
         private System.Collections.ArrayList aezj = new System.Collections.ArrayList();
@@ -122,7 +116,6 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker afcf = new System.Windows.Forms.DateTimePicker();
         private System.Data.DataView afcg = new System.Data.DataView();
         private System.Windows.Forms.CheckBox afch = new System.Windows.Forms.CheckBox();
-        private System.Windows.Forms.ComboBox afci => cboPORep;
         private System.Windows.Forms.CheckBox afcj = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.ComboBox afcl = new System.Windows.Forms.ComboBox();
         private System.Windows.Forms.TextBox afcm = new System.Windows.Forms.TextBox();
@@ -130,10 +123,6 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox afcp = new System.Windows.Forms.ComboBox();
         private System.Windows.Forms.ComboBox afcq = new System.Windows.Forms.ComboBox();
         private System.Data.DataView afcs = new System.Data.DataView();
-        // The third tab's count is the last-price view's (FrmPurchaseOrderRG1's count reads abth, which its twin of .EntryPanel's
-        // price step clears before loading POLastPrice, where .EntryPanel clears dvPOLastPrice).
-        private System.Data.DataView afcw => dvPOLastPrice;
-        private System.Windows.Forms.DataGrid afda => dgtPOEntry;
         private System.Data.DataView afdh = new System.Data.DataView();
         private dsInventory afdk = new dsInventory();
         private System.Data.DataView afdl = new System.Data.DataView();

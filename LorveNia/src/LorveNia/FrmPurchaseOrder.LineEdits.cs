@@ -56,7 +56,7 @@ namespace LorveNia
 			{
 				cellRect = FrmMain.GetCellRect(affu, affu.FocusedRowHandle, affu.FocusedColumn);
 			}
-			aexa.Show(afev, cellRect);
+			popup.Show(afev, cellRect);
 		}
 
 		/// <summary>
@@ -72,7 +72,7 @@ namespace LorveNia
 				SelectUnit();
 				return;
 			case 115:
-				aexa.Close();
+				popup.Close();
 				afew.Focus();
 				return;
 			}
@@ -92,14 +92,14 @@ namespace LorveNia
 			if (xtraTabControl.SelectedTabPageIndex == 0)
 			{
 				afew.SetFocusedRowCellValue(affg, aewz.ory.GetFocusedRowCellValue(aewz.orw));
-				aexa.Close();
+				popup.Close();
 				afew.Focus();
 				afew.FocusedColumn = affg;
 			}
 			else
 			{
 				affu.SetFocusedRowCellValue(affy, aewz.ory.GetFocusedRowCellValue(aewz.orw));
-				aexa.Close();
+				popup.Close();
 				affu.Focus();
 				affu.FocusedColumn = affy;
 			}

@@ -59,10 +59,7 @@ namespace LorveNia
             internal readonly DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit Repository = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         }
         private UMNames aewz { get { return new UMNames(popUM); } }
-        private Popup aexa { get { return popup; } }
         private POSONames aexb { get { return new POSONames(popPOSO); } }
-        private Popup aexc { get { return popup1; } }
-        private SpreadsheetGear.Windows.Forms.WorkbookView afkl { get { return workbookView1; } }
         private readonly LookUpPanel lookUpPanel1 = new LookUpPanel(), lookUpPanel2 = new LookUpPanel();
         private readonly LookUpEditor lookUpEdit1 = new LookUpEditor(), lookUpEdit2 = new LookUpEditor(), lookUpEdit3 = new LookUpEditor();
         private DbProviderClass dbFactory = new DbProviderClass();
@@ -70,7 +67,6 @@ namespace LorveNia
         private System.Windows.Forms.DataGridTableStyle tableStyle = new System.Windows.Forms.DataGridTableStyle();
         private System.Data.DataTable historyData = new System.Data.DataTable();
         private Popup gridMain { get { return popup1; } }
-        private DbProviderClass aevn { get { return dbFactory; } }
         private void gridView_KeyDownPopUM(object sender, System.Windows.Forms.KeyEventArgs e) { UnitPopup_KeyDown(sender, e); }
         private void gridView_DoubleClickPopUM(object sender, EventArgs e) { UnitPopup_DoubleClick(sender, e); }
         private void gridView_KeyDownPopPOSO(object sender, System.Windows.Forms.KeyEventArgs e) { NumberPopup_KeyDown(sender, e); }
@@ -203,11 +199,7 @@ namespace LorveNia
         private const string strWordKey = "PurchaseOrder";
         private const string strLine = "{0:";
         private const string strLineUnit = "}";
-        // The delete command's choice: the panel shown (0 the order summary, 3 the entry panel of the set).
-        private int aeyh => poCurrentPanel;
         // No edit begins while the form is closing.
         private bool afky => aexh;
-        // The set grid of the order panel (dgtPOEntry over dvPOEntry) under the short names of the .SaveDelete piece.
-        private System.Data.DataView afcz => dvPOEntry;
     }
 }

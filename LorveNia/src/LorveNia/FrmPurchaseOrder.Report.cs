@@ -165,15 +165,15 @@ namespace LorveNia
         {
             string _oldReport = "";
             // With an empty list nothing is selected, and MakeReport then returns at once.
-            if (afci.Items.Count > 0)
+            if (cboPORep.Items.Count > 0)
             {
                 _oldReport = aexd.GetLastReport(this.Text + "_Report");
                 // FindString matches the start of an item's text, ignoring case. No match gives
                 // −1, which falls back to the first report.
-                afci.SelectedIndex = afci.FindString(_oldReport);
-                if (afci.SelectedIndex == -1)
+                cboPORep.SelectedIndex = cboPORep.FindString(_oldReport);
+                if (cboPORep.SelectedIndex == -1)
                 {
-                    afci.SelectedIndex = 0;
+                    cboPORep.SelectedIndex = 0;
                 }
 
             }
@@ -184,18 +184,18 @@ namespace LorveNia
         /// </summary>
         private void MakeReport()
         {
-            if (afci.SelectedIndex == -1) { return; }
+            if (cboPORep.SelectedIndex == -1) { return; }
 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
             // The template is rebuilt and the choice saved only when the selected text changes.
             // Otherwise aevm is reused with its current layout.
-            if (aflb != afci.Text)
+            if (aflb != cboPORep.Text)
             {
-                aflb = afci.Text;
-                aexd.SaveLastReport(this.Text + "_Report", afci.Text);
+                aflb = cboPORep.Text;
+                aexd.SaveLastReport(this.Text + "_Report", cboPORep.Text);
                 aevm = new XtraReport();
-                aexd.CreateReport(aevm, int.Parse(afci.SelectedValue.ToString()));
+                aexd.CreateReport(aevm, int.Parse(cboPORep.SelectedValue.ToString()));
             }
             // The template's Tag picks the builder and the data source. Each builder fills its
             // table before DataSource is bound.

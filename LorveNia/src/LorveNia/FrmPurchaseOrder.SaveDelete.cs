@@ -409,7 +409,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Removes the current row of afda through its binding. Nothing is written here. The row is
+        /// Removes the current row of dgtPOEntry through its binding. Nothing is written here. The row is
         /// only marked, and aexn and aexk are set.
         /// </summary>
         private void DeleteGridRow()
@@ -418,12 +418,12 @@ namespace LorveNia
             {
                 ProductOrderAdd();
             }
-            afda.Focus();
-            afda.Select(afda.CurrentRowIndex);
-            int position = this.BindingContext[afcz].Position;
-            this.BindingContext[afcz].RemoveAt(position);
-            afda.Focus();
-            afda.Select(0);
+            dgtPOEntry.Focus();
+            dgtPOEntry.Select(dgtPOEntry.CurrentRowIndex);
+            int position = this.BindingContext[dvPOEntry].Position;
+            this.BindingContext[dvPOEntry].RemoveAt(position);
+            dgtPOEntry.Focus();
+            dgtPOEntry.Select(0);
             aexn = true;
             aexk = true;
         }
@@ -481,8 +481,8 @@ namespace LorveNia
         private void FrmPurchaseOrder_Closing(object sender, CancelEventArgs e)
         {
             aexh = true;
-            aexd.SaveFormState(this, aeyd, aeyc);
-            aexd.SaveGridSize(this.Text + bv.axad(48660), aexc.Width, aexc.Height);
+            aexd.SaveFormState(this, intFormWidth, intFormHeight);
+            aexd.SaveGridSize(this.Text + bv.axad(48660), popup1.Width, popup1.Height);
             aexd.SaveGridSize(this.Text + bv.axad(71282), aeyb, aeya);
             SaveRestoreLayout(true);
             AskSaveChanges();
@@ -662,7 +662,7 @@ namespace LorveNia
                     FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + afcs.Count.ToString(FrmMain.pszNumberF);
                     break;
                 case 3:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + afcw.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + dvPOLastPrice.Count.ToString(FrmMain.pszNumberF);
                     break;
                 case 4:
                     FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + afjt.Count.ToString(FrmMain.pszNumberF);

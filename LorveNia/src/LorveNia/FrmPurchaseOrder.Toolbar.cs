@@ -18,7 +18,7 @@ namespace LorveNia
             }
             aexg = false;
             aexo = false;
-            this.BackColor = aewv;
+            this.BackColor = originalBackColor;
             aevk.Clear();
 
             // Navigation and save first return to the first tab and put aeyq back into the number
@@ -88,7 +88,7 @@ namespace LorveNia
                     Cursor.Current = Cursors.Default;
                     return;
                 case TableMovementText.RecordDelete:
-                    // The prompt wording depends on aexf, aexe and the number box focus, but aeyh
+                    // The prompt wording depends on aexf, aexe and the number box focus, but poCurrentPanel
                     // chooses the delete actually run: 0 deletes the order, 3 the set, and any
                     // other value does nothing after the Yes.
                     if ((aexf | aexe | !txtOrderNo.Focused))
@@ -97,7 +97,7 @@ namespace LorveNia
                         aeyx = aexd.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_set_transactions);
                     if (aeyx != DialogResult.Yes)
                         return;
-                    switch (aeyh)
+                    switch (poCurrentPanel)
                     {
                         case 0:
                             ProductOrderDelete();
@@ -126,7 +126,7 @@ namespace LorveNia
                     if (afab.SelectedTab.Name == "tabgridview") afiz.Print();
                     else
                     {
-                        FrmMain.ShowMessageBoxRep(this, afci);
+                        FrmMain.ShowMessageBoxRep(this, cboPORep);
                         if (afal.Count <= 0) return;
                         ProductOrderPrintPreview();
                     }
@@ -136,21 +136,21 @@ namespace LorveNia
                     if (afab.SelectedTab.Name == "tabgridview") afiz.ShowPrintPreview();
                     else
                     {
-                        FrmMain.ShowMessageBoxRep(this, afci);
+                        FrmMain.ShowMessageBoxRep(this, cboPORep);
                         if (afal.Count <= 0) return;
                         ProductOrderPrintPreview();
                     }
                     return;
                 case TableMovementText.ReportEdit:
-                    if ((afab.SelectedIndex == 0 && afci.SelectedIndex != -1)) ProductOrderChangeReportEdit();
+                    if ((afab.SelectedIndex == 0 && cboPORep.SelectedIndex != -1)) ProductOrderChangeReportEdit();
                     break;
                 case TableMovementText.ReportDelete:
                     // The last remaining report cannot be deleted.
-                    if (afab.SelectedIndex == 0 && afci.Items.Count > 1)
+                    if (afab.SelectedIndex == 0 && cboPORep.Items.Count > 1)
                     {
                         aeyx = aexd.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_report);
                         if (aeyx == DialogResult.Yes)
-                            aexd.DeleteReport(aeyy, aeyz, afci);
+                            aexd.DeleteReport(pbCom, lstPORep, cboPORep);
                     }
                     break;
                 case TableMovementText.Excel:

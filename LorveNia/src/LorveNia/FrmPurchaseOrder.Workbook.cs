@@ -262,8 +262,8 @@ namespace LorveNia
                 {
                     // The lock is held only while the workbook is touched and is released before
                     // the modal message box.
-                    afkl.GetLock();
-                    SpreadsheetGear.IWorksheet sheet = afkl.ActiveWorkbook.Worksheets[0];
+                    workbookView1.GetLock();
+                    SpreadsheetGear.IWorksheet sheet = workbookView1.ActiveWorkbook.Worksheets[0];
                     // Find returns only the first match, searching by columns, or null when there
                     // is no match.
                     SpreadsheetGear.IRange ReplaceWholeField = sheet.Cells.Find(lsItem, null, FindLookIn.Values, LookAt.Whole, SearchOrder.ByColumns, SearchDirection.Next, false);
@@ -272,7 +272,7 @@ namespace LorveNia
                         ReplaceWholeField.Interior.Color = Color.Salmon;
                         ReplaceWholeField.Activate();
                     }
-                    afkl.ReleaseLock();
+                    workbookView1.ReleaseLock();
 
                     MessageBox.Show(bv.axad(921233) + lsItem, FrmMain.psTitle, MessageBoxButtons.OK,
                         MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -289,15 +289,15 @@ namespace LorveNia
                 liFind = afak.Find(lsItem);
                 if (liFind == -1)
                 {
-                    afkl.GetLock();
-                    SpreadsheetGear.IWorksheet sheet = afkl.ActiveWorkbook.Worksheets[0];
+                    workbookView1.GetLock();
+                    SpreadsheetGear.IWorksheet sheet = workbookView1.ActiveWorkbook.Worksheets[0];
                     SpreadsheetGear.IRange ReplaceWholeField = sheet.Cells.Find(lsItem, null, FindLookIn.Values, LookAt.Whole, SearchOrder.ByColumns, SearchDirection.Next, false);
                     if (ReplaceWholeField != null)
                     {
                         ReplaceWholeField.Interior.Color = Color.Salmon;
                         ReplaceWholeField.Activate();
                     }
-                    afkl.ReleaseLock();
+                    workbookView1.ReleaseLock();
 
                     MessageBox.Show(bv.axad(84210) + lsItem, FrmMain.psTitle, MessageBoxButtons.OK,
                         MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -313,15 +313,15 @@ namespace LorveNia
                 liFind = afam.Find(lsItem);
                 if (liFind == -1)
                 {
-                    afkl.GetLock();
-                    SpreadsheetGear.IWorksheet sheet = afkl.ActiveWorkbook.Worksheets[0];
+                    workbookView1.GetLock();
+                    SpreadsheetGear.IWorksheet sheet = workbookView1.ActiveWorkbook.Worksheets[0];
                     SpreadsheetGear.IRange ReplaceWholeField = sheet.Cells.Find(lsItem, null, FindLookIn.Values, LookAt.Whole, SearchOrder.ByColumns, SearchDirection.Next, false);
                     if (ReplaceWholeField != null)
                     {
                         ReplaceWholeField.Interior.Color = Color.Salmon;
                         ReplaceWholeField.Activate();
                     }
-                    afkl.ReleaseLock();
+                    workbookView1.ReleaseLock();
 
                     MessageBox.Show(bv.axad(84192) + lsItem, FrmMain.psTitle, MessageBoxButtons.OK,
                         MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -369,19 +369,19 @@ namespace LorveNia
             {
                 // Both paths release the lock exactly once: the catch releases it on failure, and
                 // the code after the block releases it on success.
-                afkl.GetLock();
-                ImportFromWorkbook(afkl.ActiveWorkbook, bv.axad(84106));
+                workbookView1.GetLock();
+                ImportFromWorkbook(workbookView1.ActiveWorkbook, bv.axad(84106));
             }
             catch (System.Exception ex)
             {
-                afkl.ReleaseLock();
+                workbookView1.ReleaseLock();
                 MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, 
                             MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 Cursor.Current = Cursors.Default;
                 return;
             }
             FrmMain.toolStripProgressBar1.Value = 30;
-            afkl.ReleaseLock();
+            workbookView1.ReleaseLock();
 
             // An empty sheet ends the save here. The code below also reads aflh[0], which needs at
             // least one row.
