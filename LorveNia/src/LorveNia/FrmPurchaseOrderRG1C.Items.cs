@@ -80,8 +80,6 @@ namespace LorveNia
         private Popup PopBankDetail => _popBankDetail ?? (_popBankDetail = new Popup(ucBankDetail));
         private dsCommon dsPurchaseOrder = new dsCommon();
         private System.Data.DataSet dsTrxCash = new System.Data.DataSet(), dsReport = new System.Data.DataSet();
-        /// <summary>The screen's provider (DbProvider) under its designer name.</summary>
-        private DbProviderClass adtb => DbProvider;
 
         private System.Collections.ArrayList adzo, adzm, aUnitSpecial = new System.Collections.ArrayList(), aReportTypeTemp = new System.Collections.ArrayList();
         private bool bEditData, bCloseWindow;

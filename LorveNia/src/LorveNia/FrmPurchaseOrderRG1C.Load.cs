@@ -45,9 +45,9 @@ namespace LorveNia
             aeey.ForeColor = FrmMain.pcForeColor;
             aeex.ForeColor = FrmMain.pcForeColor;
             aeew.ForeColor = FrmMain.pcForeColor;
-            adtc = adtb.GetCommand();
-            adtd = adtb.GetCommand();
-            adte = adtb.GetCommand();
+            adtc = DbProvider.GetCommand();
+            adtd = DbProvider.GetCommand();
+            adte = DbProvider.GetCommand();
             adtc.Connection = FrmMain.ConnectionDb;
             adtd.Connection = FrmMain.ConnectionDb;
             adte.Connection = FrmMain.ConnectionDb;
