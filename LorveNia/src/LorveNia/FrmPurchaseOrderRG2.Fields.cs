@@ -25,7 +25,6 @@ namespace LorveNia
         private GeneralPurpose wcf = new GeneralPurpose();
         private bool bSaveFlag, wch, wci, wcj, bRefresh, bAddFlag, wcm, wco, wcp, wcq, wjm, wjn;
         private int dSizeH, dSizeW, wct, wcu;
-        private int wcv => fyear;
         private double dTotal, wcy, dTaxAmount, wda, wdb, wdc;
         private string wdd = "", wde, wdf, wdg, wdh, wdi, wdo;
         private object wdq;

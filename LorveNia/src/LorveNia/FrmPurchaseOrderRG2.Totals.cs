@@ -784,7 +784,7 @@ namespace LorveNia
 
         /// <summary>
         /// Adds the amount to the account's period, year and balance figures. The period column
-        /// name is the prefix followed by the number in wcv. When no row is found, nothing is
+        /// name is the prefix followed by the number in fyear. When no row is found, nothing is
         /// written. It runs in the shared transaction from FrmMain.
         /// </summary>
         private void UpdateAccountBalance(double amount, string accountId)
@@ -794,7 +794,7 @@ namespace LorveNia
             double periodAmount = 0d;
             int statusValue = 0;
             bool found = false;
-            string periodColumn = bv.axad(93775) + wcv.ToString();
+            string periodColumn = bv.axad(93775) + fyear.ToString();
             // Single quotes in the id are doubled so they stay inside the SQL string literal.
             wbo.CommandText = bv.axad(93096) + periodColumn + bv.axad(92744) + (accountId ?? "").Replace("'", "''") + bv.axad(5791);
             wbo.Transaction = FrmMain.pTransaction;
