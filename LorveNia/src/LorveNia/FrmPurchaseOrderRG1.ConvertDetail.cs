@@ -228,7 +228,7 @@ namespace LorveNia
 
             abli = true;
 
-            if (abmb == 1 | abmb == 2)
+            if (piFormNo == 1 | piFormNo == 2)
             {
                 if (FrmMain.pbDepartmentNo)
                 {
@@ -243,7 +243,7 @@ namespace LorveNia
 
             else
             {
-                if (abmb == 3)
+                if (piFormNo == 3)
                 {
                     abty.Text = abkx.GetNewNumberDep("4", "0");
                 }
@@ -268,7 +268,7 @@ namespace LorveNia
             if (abky == false)
                 return;
 
-            if (abmb == 1)
+            if (piFormNo == 1)
             {
                 int nVendorCredit = 0 ;
                 int position = this.BindingContext[abqh].Position;

@@ -881,14 +881,14 @@ namespace LorveNia
 
         /// <summary>
         /// Restores the report chosen last time, under a key made of the form title plus a suffix
-        /// that depends on abmb. PrintReport saves under the same two keys.
+        /// that depends on piFormNo. PrintReport saves under the same two keys.
         /// </summary>
         private void RestoreLastReport()
         {
             string lastReport;
             if (absd.Items.Count > 0)
             {
-                if (abmb == 1)
+                if (piFormNo == 1)
                 {
                     lastReport = abkx.GetLastReport((this.Text + bv.axad(64401)));
                 }
@@ -983,7 +983,7 @@ namespace LorveNia
             if (this.acfg != absd.Text)
             {
                 this.acfg = absd.Text;
-                if ((abmb == 1))
+                if ((piFormNo == 1))
                 {
                     abkx.SaveLastReport((this.Text + bv.axad(64401)), absd.Text);
                 }

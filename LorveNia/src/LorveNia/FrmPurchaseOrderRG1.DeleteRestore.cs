@@ -202,14 +202,14 @@ namespace LorveNia
                         abll = false;
                         ablh = true;
                         acco.Select();
-                        RefreshToolbar(abkm);
+                        RefreshToolbar(eRefreshToolbarText);
                     }
                     abvp.DataSource = abkp;
                 }
                 ablh = true;
             }
-            // While abmb is 2, abxl stays disabled after every delete.
-            if (abmb == 2)
+            // While piFormNo is 2, abxl stays disabled after every delete.
+            if (piFormNo == 2)
             {
                 abxl.Enabled = false;
             }
@@ -340,8 +340,8 @@ namespace LorveNia
             abll = false;
             ablh = true;
             FormatAmounts();
-            RefreshToolbar(abkm);
-            if (abmb == 2)
+            RefreshToolbar(eRefreshToolbarText);
+            if (piFormNo == 2)
             {
                 abxl.Enabled = false;
             }
@@ -440,8 +440,8 @@ namespace LorveNia
             abky = false;
             abli = false;
             FrmMain.pbMenu = true;
-            // abmb values outside 1 to 3 leave pMenuRefresh unchanged.
-            switch (abmb)
+            // piFormNo values outside 1 to 3 leave pMenuRefresh unchanged.
+            switch (piFormNo)
             {
                 case 1:
                     FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionPurchaseRGW;
@@ -579,7 +579,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        RefreshToolbar(abkm);
+                        RefreshToolbar(eRefreshToolbarText);
                     }
                     break;
                 case "acbn":

@@ -86,9 +86,6 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand abki => this.odbcCommand8;
         private System.Data.Odbc.OdbcCommand abkj => this.odbcSelectCommand28;
         private System.Data.Odbc.OdbcDataReader abkk;
-        private LorveNia.LorveNiaEnum.RefreshToolbarText abkm => eRefreshToolbarText;
-        private System.Drawing.Color abkn => sBackColor;
-        private System.Drawing.Color abko => sBackColor1;
         private System.Data.DataView abkp = new System.Data.DataView();
         private System.Data.DataRowView abkq;
         private LorveNia.Popup abks;
@@ -124,7 +121,6 @@ namespace LorveNia
         private int splitContainer6;
         private int ablz;
         private int abma;
-        private int abmb => piFormNo;
         private int abmc;
         private int abmd;
         private int abme;
@@ -156,7 +152,6 @@ namespace LorveNia
         private string abnf;
         private string abns;
         private string abnu;
-        private string abnv => dsReport;
         private string abnw;
         private string abnx;
         private string abny;

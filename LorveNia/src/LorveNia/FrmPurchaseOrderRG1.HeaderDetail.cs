@@ -186,7 +186,7 @@ namespace LorveNia
             abkq["amount"] = abmy;
             // In mode 2 the header remark is fixed text. The detail lines below still receive
             // abna.
-            if (abmb == 2)
+            if (piFormNo == 2)
             {
                 abkq["remarks"] = "3. Others";
             }
@@ -234,7 +234,7 @@ namespace LorveNia
             abie.Parameters["charge_project"].Value = abkq["charge_project"];
             // In mode 2 the forwarder and delivery method come from the forwarder and ship_via
             // columns instead of forwarder_id and delivery_method.
-            if (abmb == 2)
+            if (piFormNo == 2)
             {
                 abie.Parameters["forwarder_id"].Value = abkq["forwarder"];
                 abie.Parameters["delivery_method"].Value = abkq["ship_via"];

@@ -521,7 +521,7 @@ namespace LorveNia
             }
             ReportDesigner frm = new ReportDesigner();
             frm.iID = Int32.Parse(absd.SelectedValue.ToString());
-            frm.szRepType = abnv;
+            frm.szRepType = dsReport;
             frm.xrDesignPanel.OpenReport(abhp);
             try
             {
@@ -550,7 +550,7 @@ namespace LorveNia
                     //Select Last Index
                     absd.DataSource = abol;
                     abok.Clear();
-                    abkx.SetComboBoxRep(abnv, abok);
+                    abkx.SetComboBoxRep(dsReport, abok);
                     absd.DataSource = abok;
                     absd.SelectedIndex = absd.FindString(reportName);
                 }
@@ -703,8 +703,8 @@ namespace LorveNia
             abkp[abmc].Row["szSourceType"] = "app";
             abkp[abmc].Row["szLineType"] = "ITEM";
             abkp[abmc].Row["fDiscRate"] = abqh[BindingContext[abqh].Position]["fDiscRate"];
-            // abmb of 2 marks the line as free.
-            if (abmb == 2)
+            // piFormNo of 2 marks the line as free.
+            if (piFormNo == 2)
             {
                 abkp[abmc].Row["bIsFree"] = true;
             }

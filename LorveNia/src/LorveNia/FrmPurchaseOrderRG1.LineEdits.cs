@@ -24,8 +24,8 @@ namespace LorveNia
             this.abkp[this.abmc].Row[bv.axad(53507)] = bv.axad(96524);
             this.abkp[this.abmc].Row[bv.axad(93552)] = bv.axad(4579);
             this.abkp[this.abmc].Row["Description"] = this.abqh[this.BindingContext[this.abqh].Position]["Description"];
-            // When abmb is 2, the line is created as open.
-            if (this.abmb == 2)
+            // When piFormNo is 2, the line is created as open.
+            if (this.piFormNo == 2)
             {
                 this.abkp[this.abmc].Row["IsOpen"] = true;
             }

@@ -124,7 +124,7 @@ namespace LorveNia
         private void FrmPurchaseOrderRG1_Resize(object sender, System.EventArgs e) { FormResize(sender, e); }
         private void GoToLastRecord() { if (abqh.Count > 0) BindingContext[abqh].Position = abqh.Count - 1; }
         /// <summary>The toolbar buttons the current state allows, set again on activation.</summary>
-        private void CheckButtonAllByPersonPermission() { RefreshToolbar(abkm); }
+        private void CheckButtonAllByPersonPermission() { RefreshToolbar(eRefreshToolbarText); }
         /// <summary>A stale update (another user saved the order) closes the form after the rollback.</summary>
         private void CloseForm() { Close(); }
         private void LoadSelectedOrder() { RebuildFromSupplier(); }

@@ -39,7 +39,7 @@ namespace LorveNia {
 				abnf = abnb;
 				// The last-used number is stored by a fixed key in mode 3, by department when
 				// department numbering is on, and otherwise by SaveLastNumberLo.
-				if (this.abmb == 3) {
+				if (this.piFormNo == 3) {
 					abkx.SaveLastNumberDep (bv.axad(877147), bv.axad(877147), sInvoNo);
 				} else if (FrmMain.pbDepartmentNo) {
 					abkx.SaveLastNumberDep (FrmMain.pszDepartmentNo, bv.axad(96524), sInvoNo);
@@ -83,7 +83,7 @@ namespace LorveNia {
 				abkq.BeginEdit();
 				abkq[bv.axad(40268)] = sInvoNo;
 				abkq.EndEdit();
-				if (this.abmb == 3) {
+				if (this.piFormNo == 3) {
 					abkx.SaveLastNumberDep (bv.axad(877147), bv.axad(877147), sInvoNo);
 				} else if (FrmMain.pbDepartmentNo) {
 					abkx.SaveLastNumberDep (FrmMain.pszDepartmentNo, bv.axad(96524), sInvoNo);

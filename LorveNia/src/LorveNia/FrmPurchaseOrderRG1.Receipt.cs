@@ -76,8 +76,8 @@ namespace LorveNia
         private void CheckBox_Leave(object sender, EventArgs e)
         {
             CheckBox checkBox = (CheckBox) sender;
-            // Restores abko, undoing the AntiqueWhite colour set by CheckBox_Enter.
-            checkBox.BackColor = this.abko;
+            // Restores sBackColor1, undoing the AntiqueWhite colour set by CheckBox_Enter.
+            checkBox.BackColor = this.sBackColor1;
         }
 
         private string GetProductName(string productKey)

@@ -304,8 +304,8 @@ namespace LorveNia
                 this.abid.Parameters[global::bv.axad(36219)].Value = true;
                 this.abid.Parameters[global::bv.axad(16602)].Value = this.abkp[row][global::bv.axad(16602)];
                 this.abid.Parameters[global::bv.axad(16636)].Value = this.abkp[row][global::bv.axad(16636)];
-                // When abmb is 3, a fixed value replaces abna.
-                if (this.abmb == 3)
+                // When piFormNo is 3, a fixed value replaces abna.
+                if (this.piFormNo == 3)
                 {
                     this.abid.Parameters[global::bv.axad(93552)].Value = global::bv.axad(4579);
                 }

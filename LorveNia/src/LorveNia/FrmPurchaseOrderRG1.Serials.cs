@@ -691,7 +691,7 @@ namespace LorveNia
             }
             else
             {
-                RefreshToolbar(abkm);
+                RefreshToolbar(eRefreshToolbarText);
             }
 
             abme = 0;

@@ -25,7 +25,7 @@ namespace LorveNia
             this.abla = false;
             this.ablj = false;
 
-            this.BackColor = this.abkn;
+            this.BackColor = this.sBackColor;
             this.abhn.Clear();
 
             // Moves and saves always return to the first tab and restore the number box from abnf
@@ -263,11 +263,11 @@ namespace LorveNia
 
             int num = this.abqh.Count;
 
-            // With no rows, abmb 2 returns without a message. Otherwise the user chooses between a
+            // With no rows, piFormNo 2 returns without a message. Otherwise the user chooses between a
             // new record and RestoreRecord.
             if (num == 0)
             {
-                if (this.abmb == 2)
+                if (this.piFormNo == 2)
                 {
                     return;
                 }
@@ -290,10 +290,10 @@ namespace LorveNia
             this.abky = true;
             this.abma = this.BindingContext[this.abqh].Position;
 
-            if (this.abmb == 2)
+            if (this.piFormNo == 2)
             {
                 // This is a move, not a copy. For example, 20351 = 50 becomes 111574 = 50 and
-                // 20351 = 0. It runs on every call with abmb 2 and a non-empty list.
+                // 20351 = 0. It runs on every call with piFormNo 2 and a non-empty list.
                 this.abqh[this.abma][bv.axad(111574)] = this.abqh[this.abma][bv.axad(20351)];
 
                 this.abqh[this.abma][bv.axad(111564)] = this.abqh[this.abma][bv.axad(97922)];
@@ -346,9 +346,9 @@ namespace LorveNia
 
             this.BindingContext[this.abqh].AddNew();
 
-            // abmb 3 uses one fixed key for both arguments. Department mode numbers by the current
+            // piFormNo 3 uses one fixed key for both arguments. Department mode numbers by the current
             // department, and otherwise GetNewNumberLo(4) is used.
-            if (this.abmb == 3)
+            if (this.piFormNo == 3)
             {
                 this.abnu = this.abkx.GetNewNumberDep(bv.axad(877147), bv.axad(877147));
             }
@@ -521,9 +521,9 @@ namespace LorveNia
                 return;
             }
 
-            // This parses as pbIsUpdateAC && (abmb == 1 | abmb == 3). The period lookup runs only
-            // when accounts are updated and abmb is 1 or 3, and a period of 0 stops the save.
-            if (FrmMain.pbIsUpdateAC && this.abmb == 1 | this.abmb == 3)
+            // This parses as pbIsUpdateAC && (piFormNo == 1 | piFormNo == 3). The period lookup runs only
+            // when accounts are updated and piFormNo is 1 or 3, and a period of 0 stops the save.
+            if (FrmMain.pbIsUpdateAC && this.piFormNo == 1 | this.piFormNo == 3)
             {
                 this.bookPeriod = FrmMain.GetAccountPeriod(this.abtl.Value);
                 if (this.bookPeriod == 0)
@@ -540,10 +540,10 @@ namespace LorveNia
             }
 
             // With abse checked, both abqe and abty must be filled. The message for an empty abqe
-            // differs when abmb is 1.
+            // differs when piFormNo is 1.
             if (this.abse.Checked & string.IsNullOrEmpty(this.abqe.Text))
             {
-                if (this.abmb == 1)
+                if (this.piFormNo == 1)
                 {
                     message = FrmMain.GetWord(bv.axad(63587));
 
@@ -576,9 +576,9 @@ namespace LorveNia
 
             if (this.abse.Checked)
             {
-                if (this.abmb == 1)
+                if (this.piFormNo == 1)
                 {
-                    // For abmb 1, an abqe that duplicates against either the order number or abnd
+                    // For piFormNo 1, an abqe that duplicates against either the order number or abnd
                     // stops the save.
                     if (this.abkx.CheckDupTax(this.abqe.Text, this.acco.Text) | this.abkx.CheckDupTaxCus(this.abqe.Text, this.abnd))
                     {
@@ -615,7 +615,7 @@ namespace LorveNia
                         return;
                     }
                 }
-                else if (this.abmb == 2)
+                else if (this.piFormNo == 2)
                 {
                     if (!this.abkx.CheckExisting(7, this.abty.Text))
                     {
@@ -639,9 +639,9 @@ namespace LorveNia
                         return;
                     }
                 }
-                else if (this.abmb == 3)
+                else if (this.piFormNo == 3)
                 {
-                    // For abmb 3 the last number is kept under a fixed department key rather than
+                    // For piFormNo 3 the last number is kept under a fixed department key rather than
                     // the user's department.
                     if (!this.abkx.CheckExisting(7, this.abty.Text))
                     {
@@ -845,8 +845,8 @@ namespace LorveNia
                     SaveStockVouchers(this.abnw);
 
                     // The posting commands abip and abis are joined to the transaction only when
-                    // abmb is 1 or 3.
-                    if (this.abmb == 1 | this.abmb == 3)
+                    // piFormNo is 1 or 3.
+                    if (this.piFormNo == 1 | this.piFormNo == 3)
                     {
                         this.abip.Transaction = FrmMain.pTransaction;
                         this.abis.Transaction = FrmMain.pTransaction;
@@ -864,9 +864,9 @@ namespace LorveNia
 
                         SaveHeaderVoucher(this.abnw, this.abnd, this.abqh[num][bv.axad(40268)].ToString());
 
-                        // SaveAccountEntry runs only for abmb 1 when an abxn choice other than the first is
+                        // SaveAccountEntry runs only for piFormNo 1 when an abxn choice other than the first is
                         // selected.
-                        if (this.abmb == 1 && this.abxn.SelectedIndex > 0 && this.ablg)
+                        if (this.piFormNo == 1 && this.abxn.SelectedIndex > 0 && this.ablg)
                         {
                             SaveAccountEntry(this.abnw);
                         }
@@ -1018,7 +1018,7 @@ namespace LorveNia
             this.ablk = false;
             this.abll = false;
 
-            RefreshToolbar(this.abkm);
+            RefreshToolbar(this.eRefreshToolbarText);
             // SendKeys.Flush processes the messages already queued before focus returns to the
             // number box.
             SendKeys.Flush();
