@@ -158,8 +158,8 @@ namespace LorveNia
             this.gridColumn3 = new GridColumn();
             this.repositoryItemTextEdit1 = new RepositoryItemTextEdit();
             // The lines grid's columns by declaration order (FrmPurchaseOrder.cs:220-245 gridControl2, gridView2, gridColumn2,
-            // ..., repositoryItem_colQty, repositoryItem_colPOQty, Column51, ..., gridControl3, gridView3 as afev, afew, afex,
-            // affa, affb, affc, afft, affu): the constructor's number formats and the Load's font go to the shown columns.
+            // ..., repositoryItem_colQty, repositoryItem_colPOQty, Column51, ..., gridControl3, gridView3 as gridDetail, gvDetail, afex,
+            // affa, affb, affc, gridDetail2, gvDetail2): the constructor's number formats and the Load's font go to the shown columns.
             this.repositoryItem_colQty = this.affa;
             this.repositoryItem_colPOQty = this.affb;
             this.Column51 = this.affc;
@@ -180,7 +180,7 @@ namespace LorveNia
             this.repositoryItemTextEdit4 = new RepositoryItemTextEdit();
             this.xtraTabPage2 = new DevExpress.XtraTab.XtraTabPage();
             this.gridControl3 = new DevExpress.XtraGrid.GridControl();
-            this.gridView3 = this.affu;
+            this.gridView3 = this.gvDetail2;
             this.gridColumn13 = new GridColumn();
             this.gridColumn14 = new GridColumn();
             this.gridColumn15 = new GridColumn();
@@ -372,14 +372,14 @@ namespace LorveNia
             this.gridControl5.DataSource = this.dvOrderDetail;
 
             // The lines grid (two views on two tabs), the order list, the products and the history.
-            this.afev.MainView = this.afew;
-            this.afev.DataSource = this.aewx;
-            this.afev.Dock = DockStyle.Fill;
-            this.afft.MainView = this.affu;
-            this.afft.DataSource = this.aewx;
-            this.afft.Dock = DockStyle.Fill;
-            this.afew.Columns.AddRange(new[] { this.afex, this.affa, this.affb, this.affc, this.affe, this.afff, this.affk });
-            this.affu.Columns.AddRange(new[] { this.affw, this.affx, this.affy, this.afgc, this.afgj, this.afgl, this.afif });
+            this.gridDetail.MainView = this.gvDetail;
+            this.gridDetail.DataSource = this.aewx;
+            this.gridDetail.Dock = DockStyle.Fill;
+            this.gridDetail2.MainView = this.gvDetail2;
+            this.gridDetail2.DataSource = this.aewx;
+            this.gridDetail2.Dock = DockStyle.Fill;
+            this.gvDetail.Columns.AddRange(new[] { this.afex, this.affa, this.affb, this.affc, this.affe, this.afff, this.affk });
+            this.gvDetail2.Columns.AddRange(new[] { this.affw, this.affx, this.affy, this.afgc, this.afgj, this.afgl, this.afif });
             this.afiz.MainView = this.afja;
             this.afiz.DataSource = this.afal;
             this.afiz.Dock = DockStyle.Fill;
@@ -399,8 +399,8 @@ namespace LorveNia
             this.xtraTabControl.Dock = DockStyle.Fill;
             DevExpress.XtraTab.XtraTabPage linesPage = new DevExpress.XtraTab.XtraTabPage();
             DevExpress.XtraTab.XtraTabPage linesPage2 = new DevExpress.XtraTab.XtraTabPage();
-            linesPage.Controls.Add(this.afev);
-            linesPage2.Controls.Add(this.afft);
+            linesPage.Controls.Add(this.gridDetail);
+            linesPage2.Controls.Add(this.gridDetail2);
             this.xtraTabControl.TabPages.AddRange(new[] { linesPage, linesPage2 });
             this.panelMain.Dock = DockStyle.Fill;
             this.panelMain.Controls.Add(this.xtraTabControl);
@@ -443,14 +443,14 @@ namespace LorveNia
             this.afhm.Enter += new System.EventHandler(this.OnCurrencyAltActivated);
             this.afce.ValueChanged += new System.EventHandler(this.CheckControlDate);
             this.afcf.ValueChanged += new System.EventHandler(this.CheckControlDate);
-            this.afew.TopRowChanged += new System.EventHandler(this.DetailView_TopRowChanged);
-            this.afew.PopupMenuShowing += new PopupMenuShowingEventHandler(this.ColumnMenu_PopupMenuShowing);
+            this.gvDetail.TopRowChanged += new System.EventHandler(this.DetailView_TopRowChanged);
+            this.gvDetail.PopupMenuShowing += new PopupMenuShowingEventHandler(this.ColumnMenu_PopupMenuShowing);
             this.afja.PopupMenuShowing += new PopupMenuShowingEventHandler(this.GroupPanelMenu_PopupMenuShowing);
-            this.afew.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DetailView_CustomDrawCell);
-            this.afev.DragDrop += new DragEventHandler(this.DetailGrid_DragDrop);
-            this.afev.DragOver += new DragEventHandler(this.DetailGrid_DragOver);
-            this.afew.MouseDown += new MouseEventHandler(this.DetailView_MouseDown);
-            this.afew.MouseMove += new MouseEventHandler(this.DetailView_MouseMove);
+            this.gvDetail.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DetailView_CustomDrawCell);
+            this.gridDetail.DragDrop += new DragEventHandler(this.DetailGrid_DragDrop);
+            this.gridDetail.DragOver += new DragEventHandler(this.DetailGrid_DragOver);
+            this.gvDetail.MouseDown += new MouseEventHandler(this.DetailView_MouseDown);
+            this.gvDetail.MouseMove += new MouseEventHandler(this.DetailView_MouseMove);
             this.workbookView1.KeyDown += new KeyEventHandler(this.Workbook_KeyDown);
             this.workbookView1.MouseDown += new MouseEventHandler(this.Workbook_MouseDown);
             this.LostFocus += new System.EventHandler(this.FrmPurchaseOrder_LostFocus);

@@ -81,8 +81,8 @@ namespace LorveNia
 
         private void DetailView_TopRowChanged(object sender, EventArgs e)
         {
-            // Keeps affu scrolled level with afew.
-            affu.TopRowIndex = afew.TopRowIndex;
+            // Keeps gvDetail2 scrolled level with gvDetail.
+            gvDetail2.TopRowIndex = gvDetail.TopRowIndex;
         }
 
         private void NumberButton_Click(object sender, EventArgs e)
@@ -363,7 +363,7 @@ namespace LorveNia
         {
             if (afle)
             {
-                FrmMain.GridControlDragDrop(sender, e, afew, bv.axad(33650));
+                FrmMain.GridControlDragDrop(sender, e, gvDetail, bv.axad(33650));
             }
             else
             {
@@ -522,7 +522,7 @@ namespace LorveNia
 
         private void InsertItem_Click(object sender, EventArgs e)
         {
-            GridView gridView = afew;
+            GridView gridView = gvDetail;
             // afld is null unless the last mouse-down was a plain click in a row.
             GridHitInfo hitInfo = afld;
             DataTable table = aewx.Table;

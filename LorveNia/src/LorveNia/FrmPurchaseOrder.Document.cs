@@ -727,8 +727,8 @@ namespace LorveNia
 			}
 			this.afep.Text = this.aeyj.ToString(bv.axad(18363));
 			this.afem.Text = this.aeyi.ToString(bv.axad(18363));
-			this.afev.RefreshDataSource();
-			this.afft.RefreshDataSource();
+			this.gridDetail.RefreshDataSource();
+			this.gridDetail2.RefreshDataSource();
 		}
 
 		private static double RoundAmount(double value)

@@ -135,8 +135,8 @@ namespace LorveNia
         private System.Windows.Forms.TextBox afeo = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox afep = new System.Windows.Forms.TextBox();
         private DevExpress.XtraTab.XtraTabControl xtraTabControl = new DevExpress.XtraTab.XtraTabControl();
-        private DevExpress.XtraGrid.GridControl afev = new DevExpress.XtraGrid.GridControl();
-        private DevExpress.XtraGrid.Views.Grid.GridView afew = new DevExpress.XtraGrid.Views.Grid.GridView();
+        private DevExpress.XtraGrid.GridControl gridDetail = new DevExpress.XtraGrid.GridControl();
+        private DevExpress.XtraGrid.Views.Grid.GridView gvDetail = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Columns.GridColumn afex = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn affa = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn affb = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -145,8 +145,8 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn afff = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn affg = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn affk = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.GridControl afft = new DevExpress.XtraGrid.GridControl();
-        private DevExpress.XtraGrid.Views.Grid.GridView affu = new DevExpress.XtraGrid.Views.Grid.GridView();
+        private DevExpress.XtraGrid.GridControl gridDetail2 = new DevExpress.XtraGrid.GridControl();
+        private DevExpress.XtraGrid.Views.Grid.GridView gvDetail2 = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Columns.GridColumn affw = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn affx = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn affy = new DevExpress.XtraGrid.Columns.GridColumn();

@@ -50,13 +50,13 @@ namespace LorveNia
 			Rectangle cellRect;
 			if (xtraTabControl.SelectedTabPageIndex == 0)
 			{
-				cellRect = FrmMain.GetCellRect(afew, afew.FocusedRowHandle, afew.FocusedColumn);
+				cellRect = FrmMain.GetCellRect(gvDetail, gvDetail.FocusedRowHandle, gvDetail.FocusedColumn);
 			}
 			else
 			{
-				cellRect = FrmMain.GetCellRect(affu, affu.FocusedRowHandle, affu.FocusedColumn);
+				cellRect = FrmMain.GetCellRect(gvDetail2, gvDetail2.FocusedRowHandle, gvDetail2.FocusedColumn);
 			}
-			popup.Show(afev, cellRect);
+			popup.Show(gridDetail, cellRect);
 		}
 
 		/// <summary>
@@ -73,7 +73,7 @@ namespace LorveNia
 				return;
 			case 115:
 				popup.Close();
-				afew.Focus();
+				gvDetail.Focus();
 				return;
 			}
 		}
@@ -84,24 +84,24 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// The chosen unit goes to the focused row of whichever tab is shown: afew/affg on tab 0,
-		/// affu/affy otherwise.
+		/// The chosen unit goes to the focused row of whichever tab is shown: gvDetail/affg on tab 0,
+		/// gvDetail2/affy otherwise.
 		/// </summary>
 		private void SelectUnit()
 		{
 			if (xtraTabControl.SelectedTabPageIndex == 0)
 			{
-				afew.SetFocusedRowCellValue(affg, aewz.ory.GetFocusedRowCellValue(aewz.orw));
+				gvDetail.SetFocusedRowCellValue(affg, aewz.ory.GetFocusedRowCellValue(aewz.orw));
 				popup.Close();
-				afew.Focus();
-				afew.FocusedColumn = affg;
+				gvDetail.Focus();
+				gvDetail.FocusedColumn = affg;
 			}
 			else
 			{
-				affu.SetFocusedRowCellValue(affy, aewz.ory.GetFocusedRowCellValue(aewz.orw));
+				gvDetail2.SetFocusedRowCellValue(affy, aewz.ory.GetFocusedRowCellValue(aewz.orw));
 				popup.Close();
-				affu.Focus();
-				affu.FocusedColumn = affy;
+				gvDetail2.Focus();
+				gvDetail2.FocusedColumn = affy;
 			}
 			if (!aexf && !aexe)
 			{
@@ -112,7 +112,7 @@ namespace LorveNia
 
 		private void SetDetailGridEnabled(bool enabled)
 		{
-			this.afev.Enabled = enabled;
+			this.gridDetail.Enabled = enabled;
 		}
 
 		/// <summary>
@@ -193,7 +193,7 @@ namespace LorveNia
 			{
 				return;
 			}
-			if (afew.GetFocusedDataRow() == null)
+			if (gvDetail.GetFocusedDataRow() == null)
 			{
 				return;
 			}
@@ -221,7 +221,7 @@ namespace LorveNia
 			{
 				return;
 			}
-			afev.Refresh();
+			gridDetail.Refresh();
 			aewx[position].EndEdit();
 		}
 
@@ -333,15 +333,15 @@ namespace LorveNia
 			// blank one and moves focus to it for the next scan.
 			if (flag)
 			{
-				afew.UpdateCurrentRow();
+				gvDetail.UpdateCurrentRow();
 				this.BindingContext[this.aewx].AddNew();
 				this.BindingContext[this.aewx].EndCurrentEdit();
-				this.afev.RefreshDataSource();
-				this.afew.FocusedColumn = this.afex;
-				afew.FocusedRowHandle = afew.FocusedRowHandle + 1;
-				afev.Focus();
+				this.gridDetail.RefreshDataSource();
+				this.gvDetail.FocusedColumn = this.afex;
+				gvDetail.FocusedRowHandle = gvDetail.FocusedRowHandle + 1;
+				gridDetail.Focus();
 			}
-			afew.Focus();
+			gvDetail.Focus();
 		}
 
 		/// <summary>
@@ -368,9 +368,9 @@ namespace LorveNia
 			catch
 			{
 			}
-			afew.PostEditor();
-			afew.CloseEditor();
-			afew.UpdateCurrentRow();
+			gvDetail.PostEditor();
+			gvDetail.CloseEditor();
+			gvDetail.UpdateCurrentRow();
 			this.RefItem(text);
 			SendKeys.Send(bv.axad(64415));
 			SendKeys.Send(bv.axad(64415));
@@ -402,9 +402,9 @@ namespace LorveNia
 			}
 			if (!string.IsNullOrEmpty(text))
 			{
-				afew.PostEditor();
-				afew.CloseEditor();
-				afew.UpdateCurrentRow();
+				gvDetail.PostEditor();
+				gvDetail.CloseEditor();
+				gvDetail.UpdateCurrentRow();
 				this.RefItem(text);
 				SendKeys.Send(bv.axad(64415));
 				if (!aexf && !aexe)
@@ -499,14 +499,14 @@ namespace LorveNia
 			string text = "";
 			try
 			{
-				text = afew.EditingValue.ToString();
+				text = gvDetail.EditingValue.ToString();
 			}
 			catch
 			{
 			}
 			if (string.IsNullOrEmpty(text))
 			{
-				text = this.afew.GetFocusedRowCellDisplayText(this.affa).ToString();
+				text = this.gvDetail.GetFocusedRowCellDisplayText(this.affa).ToString();
 			}
 			int position = aeyg;
 			try
@@ -609,14 +609,14 @@ namespace LorveNia
 			string text = "";
 			try
 			{
-				text = afew.EditingValue.ToString();
+				text = gvDetail.EditingValue.ToString();
 			}
 			catch
 			{
 			}
 			if (string.IsNullOrEmpty(text))
 			{
-				text = this.afew.GetFocusedRowCellDisplayText(this.affb).ToString();
+				text = this.gvDetail.GetFocusedRowCellDisplayText(this.affb).ToString();
 			}
 			int position = aeyg;
 			try
@@ -694,14 +694,14 @@ namespace LorveNia
 			string text = "";
 			try
 			{
-				text = afew.EditingValue.ToString();
+				text = gvDetail.EditingValue.ToString();
 			}
 			catch
 			{
 			}
 			if (string.IsNullOrEmpty(text))
 			{
-				text = this.afew.GetFocusedRowCellDisplayText(this.affc).ToString();
+				text = this.gvDetail.GetFocusedRowCellDisplayText(this.affc).ToString();
 			}
 			int position = BindingContext[this.aewx].Position;
 			try
@@ -746,14 +746,14 @@ namespace LorveNia
 			string text = "";
 			try
 			{
-				text = afew.EditingValue.ToString();
+				text = gvDetail.EditingValue.ToString();
 			}
 			catch
 			{
 			}
 			if (string.IsNullOrEmpty(text))
 			{
-				text = this.afew.GetFocusedRowCellDisplayText(this.affe).ToString();
+				text = this.gvDetail.GetFocusedRowCellDisplayText(this.affe).ToString();
 			}
 			this.ApplyDiscountPercent(text);
 		}
@@ -763,14 +763,14 @@ namespace LorveNia
 			string text = "";
 			try
 			{
-				text = affu.EditingValue.ToString();
+				text = gvDetail2.EditingValue.ToString();
 			}
 			catch
 			{
 			}
 			if (string.IsNullOrEmpty(text))
 			{
-				text = this.affu.GetFocusedRowCellDisplayText(this.affw).ToString();
+				text = this.gvDetail2.GetFocusedRowCellDisplayText(this.affw).ToString();
 			}
 			this.ApplyDiscountPercent(text);
 		}
@@ -813,14 +813,14 @@ namespace LorveNia
 			string text = "";
 			try
 			{
-				text = afew.EditingValue.ToString();
+				text = gvDetail.EditingValue.ToString();
 			}
 			catch
 			{
 			}
 			if (string.IsNullOrEmpty(text))
 			{
-				text = this.afew.GetFocusedRowCellDisplayText(this.afff).ToString();
+				text = this.gvDetail.GetFocusedRowCellDisplayText(this.afff).ToString();
 			}
 			this.ApplyDiscountAmount(text);
 		}
@@ -830,14 +830,14 @@ namespace LorveNia
 			string text = "";
 			try
 			{
-				text = affu.EditingValue.ToString();
+				text = gvDetail2.EditingValue.ToString();
 			}
 			catch
 			{
 			}
 			if (string.IsNullOrEmpty(text))
 			{
-				text = this.affu.GetFocusedRowCellDisplayText(this.affx).ToString();
+				text = this.gvDetail2.GetFocusedRowCellDisplayText(this.affx).ToString();
 			}
 			this.ApplyDiscountAmount(text);
 		}
@@ -893,14 +893,14 @@ namespace LorveNia
 			string text = "";
 			try
 			{
-				text = afew.EditingValue.ToString();
+				text = gvDetail.EditingValue.ToString();
 			}
 			catch
 			{
 			}
 			if (string.IsNullOrEmpty(text))
 			{
-				text = this.afew.GetFocusedRowCellDisplayText(this.affk).ToString();
+				text = this.gvDetail.GetFocusedRowCellDisplayText(this.affk).ToString();
 			}
 			this.SetDetailValue(text);
 		}
@@ -910,14 +910,14 @@ namespace LorveNia
 			string text = "";
 			try
 			{
-				text = affu.EditingValue.ToString();
+				text = gvDetail2.EditingValue.ToString();
 			}
 			catch
 			{
 			}
 			if (string.IsNullOrEmpty(text))
 			{
-				text = this.affu.GetFocusedRowCellDisplayText(this.afgc).ToString();
+				text = this.gvDetail2.GetFocusedRowCellDisplayText(this.afgc).ToString();
 			}
 			this.SetDetailValue(text);
 		}

@@ -257,8 +257,8 @@ namespace LorveNia
             }
 
             aewx[aeyg].EndEdit();
-            afev.RefreshDataSource();
-            afft.RefreshDataSource();
+            gridDetail.RefreshDataSource();
+            gridDetail2.RefreshDataSource();
             FrmMain.ConnectionStd.Close();
         }
 
@@ -677,8 +677,8 @@ namespace LorveNia
             }
 
             aewx[aeyg].EndEdit();
-            afev.RefreshDataSource();
-            afft.RefreshDataSource();
+            gridDetail.RefreshDataSource();
+            gridDetail2.RefreshDataSource();
 
             // aeyt records the last item loaded into a line.
             aeyt = sRefNo;
@@ -812,8 +812,8 @@ namespace LorveNia
             }
 
             aewx[aeyg].EndEdit();
-            afev.RefreshDataSource();
-            afft.RefreshDataSource();
+            gridDetail.RefreshDataSource();
+            gridDetail2.RefreshDataSource();
 
             aeyt = sRefNo;
 

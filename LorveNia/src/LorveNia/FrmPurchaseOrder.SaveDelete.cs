@@ -198,7 +198,7 @@ namespace LorveNia
             txtOrderNo.Select();
             // The lines grid is detached while the master row is rolled back, and reattached
             // further down.
-            afev.DataSource = null;
+            gridDetail.DataSource = null;
 
             if (afal.Count > 0)
             {
@@ -251,7 +251,7 @@ namespace LorveNia
                 LoadDocument(txtOrderNo.Text);
             }
             txtOrderNo.Select();
-            afev.DataSource = aewx;
+            gridDetail.DataSource = aewx;
             aexf = false;
             aexe = false;
             aexn = false;
@@ -275,7 +275,7 @@ namespace LorveNia
             aexn = false;
             aexo = false;
             txtOrderNo.Select();
-            afev.DataSource = null;
+            gridDetail.DataSource = null;
             if (afal.Count > 0)
             {
                 this.BindingContext[afal].CancelCurrentEdit();
@@ -289,7 +289,7 @@ namespace LorveNia
                 catch { }
             }
             txtOrderNo.Select();
-            afev.DataSource = aewx;
+            gridDetail.DataSource = aewx;
         }
 
         /// <summary>
@@ -304,17 +304,17 @@ namespace LorveNia
                 {
                     ProductOrderAdd();
                 }
-                afew.Focus();
-                afew.SelectRow(afew.FocusedRowHandle);
+                gvDetail.Focus();
+                gvDetail.SelectRow(gvDetail.FocusedRowHandle);
                 // Removing through the binding deletes the row in aewx. A row that was saved
                 // before then shows up under the Deleted filter in POSave. A row added and never
                 // saved simply disappears.
                 this.BindingContext[aewx].RemoveAt(this.BindingContext[aewx].Position);
-                afew.Focus();
+                gvDetail.Focus();
                 if (this.BindingContext[aewx].Count > 0)
                 {
-                    afew.SelectRow(0);
-                    afew.CloseEditor();
+                    gvDetail.SelectRow(0);
+                    gvDetail.CloseEditor();
                 }
                 // aexn marks unsaved changes, which AskSaveChanges checks on close.
                 aexn = true;
@@ -329,7 +329,7 @@ namespace LorveNia
                     // aexm stays false for the whole database delete. It is set back to true at
                     // the end of the method on every path.
                     aexm = false;
-                    afev.DataSource = null;
+                    gridDetail.DataSource = null;
                     // The connection is opened only if it is closed. It is closed again after the
                     // commit whether the delete worked or not.
                     if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
@@ -402,7 +402,7 @@ namespace LorveNia
                         txtOrderNo.Select();
                         RefreshToolbar(poToolbarText);
                     }
-                    afev.DataSource = aewx;
+                    gridDetail.DataSource = aewx;
                 }
             }
             aexm = true;
@@ -506,8 +506,8 @@ namespace LorveNia
             {
                 afdq.SaveLayoutToRegistry(bv.axad(36935) + this.Text + afdq.Name);
                 afdp.SaveLayoutToRegistry(bv.axad(36935) + this.Text + afdp.Name);
-                afew.SaveLayoutToRegistry(bv.axad(36935) + this.Text + afew.Name);
-                affu.SaveLayoutToRegistry(bv.axad(36935) + this.Text + affu.Name);
+                gvDetail.SaveLayoutToRegistry(bv.axad(36935) + this.Text + gvDetail.Name);
+                gvDetail2.SaveLayoutToRegistry(bv.axad(36935) + this.Text + gvDetail2.Name);
                 afja.SaveLayoutToRegistry(bv.axad(36935) + this.Text + afja.Name);
                 aexb.eg.SaveLayoutToRegistry(bv.axad(36935) + this.Text + bv.axad(64265));
                 afin.SaveLayoutToRegistry(bv.axad(36935) + this.Text + afin.Name);
@@ -527,8 +527,8 @@ namespace LorveNia
             afla.Seek(0L, SeekOrigin.Begin);
             afdq.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + afdq.Name);
             afdp.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + afdp.Name);
-            afew.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + afew.Name);
-            affu.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + affu.Name);
+            gvDetail.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + gvDetail.Name);
+            gvDetail2.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + gvDetail2.Name);
             afja.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + afja.Name);
             aexb.eg.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + bv.axad(64265));
             afin.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + afin.Name);

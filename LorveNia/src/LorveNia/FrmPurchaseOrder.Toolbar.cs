@@ -242,8 +242,8 @@ namespace LorveNia
             aexk = false;
             // Closing the cell editor and ending the row edits pushes a pending grid entry into
             // the data before totals and validation read it.
-            afew.CloseEditor();
-            afew.UpdateCurrentRow();
+            gvDetail.CloseEditor();
+            gvDetail.UpdateCurrentRow();
             this.BindingContext[afal].EndCurrentEdit();
             if ((aexf))
             {
@@ -298,9 +298,9 @@ namespace LorveNia
 
             if (!(VATTaxSplit())) return;
             if (!(TotalsForGrid())) return;
-            // afev is detached for the save and rebound after the connection is closed. No path
+            // gridDetail is detached for the save and rebound after the connection is closed. No path
             // between here and the rebind returns early.
-            afev.DataSource = null;
+            gridDetail.DataSource = null;
             this.BindingContext[aewx].EndCurrentEdit();
             TotalsChangeCurrency();
             // A zero aeyo is stored as 1; new orders also start at 1.
@@ -373,7 +373,7 @@ namespace LorveNia
             }
 
             FrmMain.ConnectionStd.Close();
-            afev.DataSource = aewx;
+            gridDetail.DataSource = aewx;
             if ((! aexl)) return;
             // With afcj checked, the saved order is removed from the list.
             if (afcj.Checked)
