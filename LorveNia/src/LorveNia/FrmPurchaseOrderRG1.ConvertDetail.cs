@@ -878,8 +878,8 @@ namespace LorveNia
 
             // Setting null first forces the grid to rebind to abkp even though the source is the
             // same object.
-            abvp.DataSource = null;
-            abvp.DataSource = abkp;
+            gridDetail.DataSource = null;
+            gridDetail.DataSource = abkp;
 
             // RollbackTransaction clears ablg, so after the first failure every later update or
             // insert in this loop is skipped rather than run outside the rolled-back transaction.

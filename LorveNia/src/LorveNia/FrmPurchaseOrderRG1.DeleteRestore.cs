@@ -42,8 +42,8 @@ namespace LorveNia
                             return;
                         }
 
-                        ((DevExpress.XtraGrid.Views.Base.BaseView)abvq).Focus();
-                        ((DevExpress.XtraGrid.Views.Base.ColumnView)abvq).SelectRow(((DevExpress.XtraGrid.Views.Base.ColumnView)abvq).FocusedRowHandle);
+                        ((DevExpress.XtraGrid.Views.Base.BaseView)gvLines).Focus();
+                        ((DevExpress.XtraGrid.Views.Base.ColumnView)gvLines).SelectRow(((DevExpress.XtraGrid.Views.Base.ColumnView)gvLines).FocusedRowHandle);
                         int i = BindingContext[abkp].Position;
                         if (abkp[i]["InvSerialCS"].ToString() == "S")
                         {
@@ -57,11 +57,11 @@ namespace LorveNia
                         this.BindingContext[abkp].RemoveAt(i);
                         abli = true;
                         ablf = true;
-                        ((DevExpress.XtraGrid.Views.Base.BaseView)abvq).Focus();
+                        ((DevExpress.XtraGrid.Views.Base.BaseView)gvLines).Focus();
                         if (BindingContext[abkp].Count > 0)
                         {
-                            ((DevExpress.XtraGrid.Views.Base.ColumnView)abvq).SelectRow(0);
-                            ((DevExpress.XtraGrid.Views.Base.BaseView)abvq).CloseEditor();
+                            ((DevExpress.XtraGrid.Views.Base.ColumnView)gvLines).SelectRow(0);
+                            ((DevExpress.XtraGrid.Views.Base.BaseView)gvLines).CloseEditor();
                         }
                         if (!(abkz || abky))
                         {
@@ -94,9 +94,9 @@ namespace LorveNia
                         return;
                     }
 
-                    // abvp stays unbound from abkp through the database delete and reload, and is
+                    // gridDetail stays unbound from abkp through the database delete and reload, and is
                     // rebound at the end of this branch.
-                    abvp.DataSource = null;
+                    gridDetail.DataSource = null;
                     if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed)
                     {
                         FrmMain.ConnectionStd.Open();
@@ -204,7 +204,7 @@ namespace LorveNia
                         acco.Select();
                         RefreshToolbar(eRefreshToolbarText);
                     }
-                    abvp.DataSource = abkp;
+                    gridDetail.DataSource = abkp;
                 }
                 ablh = true;
             }
@@ -267,7 +267,7 @@ namespace LorveNia
         {
             abli = false;
             acco.Select();
-            abvp.DataSource = null;
+            gridDetail.DataSource = null;
             if (abqh.Count > 0)
             {
                 // CancelCurrentEdit drops the pending binding edit first, then RejectChanges
@@ -330,7 +330,7 @@ namespace LorveNia
                 LoadCurrentOrder(acco.Text);
             }
             acco.Select();
-            abvp.DataSource = abkp;
+            gridDetail.DataSource = abkp;
             abkz = false;
             abky = false;
             abli = false;
@@ -352,7 +352,7 @@ namespace LorveNia
             abli = false;
             ablj = false;
             acco.Select();
-            abvp.DataSource = null;
+            gridDetail.DataSource = null;
             if (abqh.Count > 0)
             {
                 BindingContext[abqh].CancelCurrentEdit();
@@ -368,7 +368,7 @@ namespace LorveNia
                 }
             }
             acco.Select();
-            abvp.DataSource = abkp;
+            gridDetail.DataSource = abkp;
         }
 
         /// <summary>
@@ -470,7 +470,7 @@ namespace LorveNia
             {
                 abun.SaveLayoutToRegistry("ZennoRo\\" + this.Text + abun.Name);
                 abuj.SaveLayoutToRegistry("ZennoRo\\" + this.Text + abuj.Name);
-                abvq.SaveLayoutToRegistry("ZennoRo\\" + this.Text + abvq.Name);
+                gvLines.SaveLayoutToRegistry("ZennoRo\\" + this.Text + gvLines.Name);
                 abwo.SaveLayoutToRegistry("ZennoRo\\" + this.Text + abwo.Name);
                 abyp.SaveLayoutToRegistry("ZennoRo\\" + this.Text + abyp.Name);
                 acbo.SaveLayoutToRegistry("ZennoRo\\" + this.Text + acbo.Name);
@@ -490,7 +490,7 @@ namespace LorveNia
                 acfe.Seek((long)0, System.IO.SeekOrigin.Begin);
                 abun.RestoreLayoutFromRegistry("ZennoRo\\" + this.Text + abun.Name);
                 abuj.RestoreLayoutFromRegistry("ZennoRo\\" + this.Text + abuj.Name);
-                abvq.RestoreLayoutFromRegistry("ZennoRo\\" + this.Text + abvq.Name);
+                gvLines.RestoreLayoutFromRegistry("ZennoRo\\" + this.Text + gvLines.Name);
                 abwo.RestoreLayoutFromRegistry("ZennoRo\\" + this.Text + abwo.Name);
                 abyp.RestoreLayoutFromRegistry("ZennoRo\\" + this.Text + abyp.Name);
                 acbo.RestoreLayoutFromRegistry("ZennoRo\\" + this.Text + acbo.Name);

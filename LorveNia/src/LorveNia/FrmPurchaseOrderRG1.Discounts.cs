@@ -18,12 +18,12 @@ namespace LorveNia
                 // fallback reads the focused cell's display text instead.
                 try
                 {
-                    text = ((DevExpress.XtraGrid.Views.Base.ColumnView)abvq).EditingValue.ToString();
+                    text = ((DevExpress.XtraGrid.Views.Base.ColumnView)gvLines).EditingValue.ToString();
                 }
                 catch { }
                 if (string.IsNullOrEmpty(text))
                 {
-                    text = ((DevExpress.XtraGrid.Views.Base.ColumnView)abvq).GetFocusedRowCellDisplayText(abvw).ToString();
+                    text = ((DevExpress.XtraGrid.Views.Base.ColumnView)gvLines).GetFocusedRowCellDisplayText(abvw).ToString();
                 }
                 int position = this.BindingContext[abkp].Position;
                 try
@@ -76,10 +76,10 @@ namespace LorveNia
             string text = "";
             try
             {
-                text = ((DevExpress.XtraGrid.Views.Base.ColumnView)abvq).EditingValue.ToString();
+                text = ((DevExpress.XtraGrid.Views.Base.ColumnView)gvLines).EditingValue.ToString();
             }
             catch { }
-            if (string.IsNullOrEmpty(text)) { text = ((DevExpress.XtraGrid.Views.Base.ColumnView)abvq).GetFocusedRowCellDisplayText(abvy).ToString(); }
+            if (string.IsNullOrEmpty(text)) { text = ((DevExpress.XtraGrid.Views.Base.ColumnView)gvLines).GetFocusedRowCellDisplayText(abvy).ToString(); }
             // Both grids route here, and the value is always written to abkp's current row,
             // whichever grid raised the edit.
             ApplyDropDiscount(text);
@@ -127,10 +127,10 @@ namespace LorveNia
             string text = "";
             try
             {
-                text = ((DevExpress.XtraGrid.Views.Base.ColumnView)abvq).EditingValue.ToString();
+                text = ((DevExpress.XtraGrid.Views.Base.ColumnView)gvLines).EditingValue.ToString();
             }
             catch { }
-            if (string.IsNullOrEmpty(text)) { text = ((DevExpress.XtraGrid.Views.Base.ColumnView)abvq).GetFocusedRowCellDisplayText(abvz).ToString(); }
+            if (string.IsNullOrEmpty(text)) { text = ((DevExpress.XtraGrid.Views.Base.ColumnView)gvLines).GetFocusedRowCellDisplayText(abvz).ToString(); }
             ApplyDiscountAmount(text);
         }
 
@@ -197,10 +197,10 @@ namespace LorveNia
             string text = "";
             try
             {
-                text = ((DevExpress.XtraGrid.Views.Base.ColumnView)abvq).EditingValue.ToString();
+                text = ((DevExpress.XtraGrid.Views.Base.ColumnView)gvLines).EditingValue.ToString();
             }
             catch { }
-            if (string.IsNullOrEmpty(text)) { text = ((DevExpress.XtraGrid.Views.Base.ColumnView)abvq).GetFocusedRowCellDisplayText(abwe).ToString(); }
+            if (string.IsNullOrEmpty(text)) { text = ((DevExpress.XtraGrid.Views.Base.ColumnView)gvLines).GetFocusedRowCellDisplayText(abwe).ToString(); }
             ApplyDiscountPercent(text);
         }
 
@@ -692,8 +692,8 @@ namespace LorveNia
             }
             // Closing the editor and updating the row push the cell value into the bound row even
             // when the flags above skip RefreshBoundManager.
-            abvq.CloseEditor();
-            abvq.UpdateCurrentRow();
+            gvLines.CloseEditor();
+            gvLines.UpdateCurrentRow();
         }
 
         void OnGoodsChanged(object sender, System.EventArgs e)
@@ -704,7 +704,7 @@ namespace LorveNia
         void OnTopRowChanged(object sender, System.EventArgs e)
         {
             // Keeps the second grid scrolled in step with the first.
-            abwo.TopRowIndex = abvq.TopRowIndex;
+            abwo.TopRowIndex = gvLines.TopRowIndex;
         }
 
         void OnCustomerButtonClick(object sender, System.EventArgs e)

@@ -245,8 +245,8 @@ namespace LorveNia
         private System.Windows.Forms.TextBox abvi = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox abvj = new System.Windows.Forms.TextBox();
         private DevExpress.XtraTab.XtraTabControl tabGrid = new DevExpress.XtraTab.XtraTabControl();
-        private DevExpress.XtraGrid.GridControl abvp = new DevExpress.XtraGrid.GridControl();
-        private DevExpress.XtraGrid.Views.Grid.GridView abvq = new DevExpress.XtraGrid.Views.Grid.GridView();
+        private DevExpress.XtraGrid.GridControl gridDetail = new DevExpress.XtraGrid.GridControl();
+        private DevExpress.XtraGrid.Views.Grid.GridView gvLines = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Columns.GridColumn abvr = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn abvu = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn abvv = new DevExpress.XtraGrid.Columns.GridColumn();

@@ -459,7 +459,7 @@ namespace LorveNia
 
             abkp[abmc].EndEdit();
 
-            abvp.RefreshDataSource();
+            gridDetail.RefreshDataSource();
             abwn.RefreshDataSource();
             FrmMain.ConnectionStd.Close();
         }
@@ -851,7 +851,7 @@ namespace LorveNia
             abkp[abmc].EndEdit();
             abne = inventoryId;
 
-            abvp.RefreshDataSource();
+            gridDetail.RefreshDataSource();
             abwn.RefreshDataSource();
 
             // Totals are recomputed only when quantity and unit cost are both positive.

@@ -104,7 +104,7 @@ namespace LorveNia
             // The code is kept so ItemLookup_CloseUp can restore the lookup text when the popup closes without a
             // pick.
             this.abne = itemId;
-            this.abvp.RefreshDataSource();
+            this.gridDetail.RefreshDataSource();
             this.abwn.RefreshDataSource();
         }
 
@@ -159,17 +159,17 @@ namespace LorveNia
                 this.abkr.orv.DataSource = this.abox;
             }
             Rectangle cellRect = new Rectangle();
-            // The popup opens over the focused cell of the grid on the selected tab: abvq on tab
+            // The popup opens over the focused cell of the grid on the selected tab: gvLines on tab
             // 0, abwo otherwise.
             if (this.tabGrid.SelectedTabPageIndex == 0)
             {
-                cellRect = FrmMain.GetCellRect(this.abvq, this.abvq.FocusedRowHandle, this.abvq.FocusedColumn);
+                cellRect = FrmMain.GetCellRect(this.gvLines, this.gvLines.FocusedRowHandle, this.gvLines.FocusedColumn);
             }
             else
             {
                 cellRect = FrmMain.GetCellRect(this.abwo, this.abwo.FocusedRowHandle, this.abwo.FocusedColumn);
             }
-            this.abks.Show(this.abvp, cellRect);
+            this.abks.Show(this.gridDetail, cellRect);
         }
 
         private void UnitPopup_KeyDown(object sender, KeyEventArgs e)
@@ -190,7 +190,7 @@ namespace LorveNia
                 return;
             }
             this.abks.Close();
-            this.abvq.Focus();
+            this.gvLines.Focus();
         }
 
         private void UnitPopup_DoubleClick(object sender, EventArgs e)
@@ -202,10 +202,10 @@ namespace LorveNia
         {
             if (this.tabGrid.SelectedTabPageIndex == 0)
             {
-                this.abvq.SetFocusedRowCellValue(this.abwa, this.abkr.ory.GetFocusedRowCellValue(this.abkr.orw));
+                this.gvLines.SetFocusedRowCellValue(this.abwa, this.abkr.ory.GetFocusedRowCellValue(this.abkr.orw));
                 this.abks.Close();
-                this.abvq.Focus();
-                this.abvq.FocusedColumn = this.abwa;
+                this.gvLines.Focus();
+                this.gvLines.FocusedColumn = this.abwa;
             }
             else
             {
@@ -226,7 +226,7 @@ namespace LorveNia
 
         private void SetDetailGridEnabled(bool enabled)
         {
-            this.abvp.Enabled = enabled;
+            this.gridDetail.Enabled = enabled;
         }
 
         private void DetailView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
@@ -301,7 +301,7 @@ namespace LorveNia
             if (FrmMain.pbIsInventory && (this.abkp.Count > 0))
             {
                 string str = this.abkp[this.BindingContext[this.abkp].Position]["Item_ID"].ToString().Trim();
-                if (!(string.IsNullOrEmpty(str) || (this.abvq.GetFocusedDataRow() == null)))
+                if (!(string.IsNullOrEmpty(str) || (this.gvLines.GetFocusedDataRow() == null)))
                 {
                     if (this.abta.Count == 0)
                     {
@@ -325,7 +325,7 @@ namespace LorveNia
             }
             if (!string.IsNullOrEmpty(this.abkp[position]["Description"].ToString().Trim()) && string.IsNullOrEmpty(this.abkp[position]["Item_ID"].ToString().Trim()))
             {
-                this.abvp.Refresh();
+                this.gridDetail.Refresh();
                 this.abkp[position].EndEdit();
             }
         }
@@ -446,15 +446,15 @@ namespace LorveNia
             }
             if (flag)
             {
-                this.abvq.UpdateCurrentRow();
+                this.gvLines.UpdateCurrentRow();
                 this.BindingContext[this.abkp].AddNew();
                 this.BindingContext[this.abkp].EndCurrentEdit();
-                this.abvp.RefreshDataSource();
-                this.abvq.FocusedColumn = this.abvr;
-                this.abvq.FocusedRowHandle = this.abvq.FocusedRowHandle + 1;
-                this.abvp.Focus();
+                this.gridDetail.RefreshDataSource();
+                this.gvLines.FocusedColumn = this.abvr;
+                this.gvLines.FocusedRowHandle = this.gvLines.FocusedRowHandle + 1;
+                this.gridDetail.Focus();
             }
-            this.abvq.Focus();
+            this.gvLines.Focus();
         }
 
         private void ItemLookup_EditValueChanged(object sender, EventArgs e)
@@ -479,9 +479,9 @@ namespace LorveNia
                     catch
                     {
                     }
-                    this.abvq.PostEditor();
-                    this.abvq.CloseEditor();
-                    this.abvq.UpdateCurrentRow();
+                    this.gvLines.PostEditor();
+                    this.gvLines.CloseEditor();
+                    this.gvLines.UpdateCurrentRow();
                     this.acmj(str);
                     // Two tabs move focus past the next cell after the item is filled in.
                     SendKeys.Send("{TAB}");
@@ -513,9 +513,9 @@ namespace LorveNia
                 }
                 if (!string.IsNullOrEmpty(str))
                 {
-                    this.abvq.PostEditor();
-                    this.abvq.CloseEditor();
-                    this.abvq.UpdateCurrentRow();
+                    this.gvLines.PostEditor();
+                    this.gvLines.CloseEditor();
+                    this.gvLines.UpdateCurrentRow();
                     this.acmj(str);
                     SendKeys.Send("{TAB}");
                     if (!this.abkz && !this.abky)
@@ -613,14 +613,14 @@ namespace LorveNia
                 string str = "";
                 try
                 {
-                    str = this.abvq.EditingValue.ToString();
+                    str = this.gvLines.EditingValue.ToString();
                 }
                 catch
                 {
                 }
                 if (string.IsNullOrEmpty(str))
                 {
-                    str = this.abvq.GetFocusedRowCellDisplayText(this.abvu).ToString();
+                    str = this.gvLines.GetFocusedRowCellDisplayText(this.abvu).ToString();
                 }
                 int rowIndex = this.abmc;
                 double result = 0.0;
@@ -788,14 +788,14 @@ namespace LorveNia
                 string str = "";
                 try
                 {
-                    str = this.abvq.EditingValue.ToString();
+                    str = this.gvLines.EditingValue.ToString();
                 }
                 catch
                 {
                 }
                 if (string.IsNullOrEmpty(str))
                 {
-                    str = this.abvq.GetFocusedRowCellDisplayText(this.abvv).ToString();
+                    str = this.gvLines.GetFocusedRowCellDisplayText(this.abvv).ToString();
                 }
                 int rowIndex = this.abmc;
                 double result = 0.0;

@@ -180,7 +180,7 @@ namespace LorveNia
 
                 // The grid is unbound while PurchaseDetail is cleared and refilled, and rebound to
                 // abkp after the amounts are recomputed.
-                abvp.DataSource = null;
+                gridDetail.DataSource = null;
                 try
                 {
                     abql.PurchaseDetail.Clear();
@@ -273,7 +273,7 @@ namespace LorveNia
                     this.BindingContext[abqh].EndCurrentEdit();
                     abkp.Table.AcceptChanges();
                     abqh.Table.AcceptChanges();
-                    abvp.DataSource = abkp;
+                    gridDetail.DataSource = abkp;
                     // One open of ConnectionStd covers all the helper calls that follow. It is
                     // closed once they finish.
                     if ((FrmMain.ConnectionStd.State == ConnectionState.Closed))

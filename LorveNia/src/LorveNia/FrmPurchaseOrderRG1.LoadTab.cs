@@ -73,14 +73,14 @@ namespace LorveNia
             this.abun.GroupSummary.Add(new GridGroupSummaryItem(SummaryItemType.Sum, "fStockBalance", null, ""));
 
             // Grids and their views.
-            this.abvp.MainView = this.abvq; this.abvp.DataSource = this.abkp; this.abvp.Dock = DockStyle.Fill;
+            this.gridDetail.MainView = this.gvLines; this.gridDetail.DataSource = this.abkp; this.gridDetail.Dock = DockStyle.Fill;
             this.abwn.MainView = this.abwo; this.abwn.DataSource = this.abkp; this.abwn.Dock = DockStyle.Fill;
             this.acbn.MainView = this.acbo; this.acbn.DataSource = this.abqh; this.acbn.Dock = DockStyle.Fill;
             this.abui.MainView = this.abun; this.abui.DataSource = this.abta; this.abui.Dock = DockStyle.Fill;
             this.abzf.MainView = this.abzg; this.abzf.DataSource = this.abub.PurchaseDetail; this.abzf.Dock = DockStyle.Fill;
             this.abxr.MainView = this.abyp; this.abxr.DataSource = this.abqh; this.abxr.Dock = DockStyle.Fill;
             this.acak.MainView = this.acal; this.acak.Dock = DockStyle.Fill;
-            // accz is accy's view: it follows its grid in the declaration order as abvq, abwo, abzg, acal and acbo follow theirs.
+            // accz is accy's view: it follows its grid in the declaration order as gvLines, abwo, abzg, acal and acbo follow theirs.
             this.accy.MainView = this.accz; this.accy.DataSource = this.abto; this.accy.Dock = DockStyle.Fill;
             this.acci.Dock = DockStyle.Fill;
 
@@ -91,7 +91,7 @@ namespace LorveNia
             header.Controls.AddRange(new Control[] { this.abqe,this.abqn,this.abqu,this.abqv,this.abqw,this.abqx,this.abrh,this.abri,this.abrz,this.absa,this.absc,this.absd,this.abse,this.absf,this.absh,this.absn,this.absp,this.abss,this.absu,this.absv,this.absw,this.absy,this.abtc,this.abtd,this.abtl,this.abtq,this.abtt,this.abtx,this.abty,this.abue,this.abuf,this.abug,this.abuh,this.abvg,this.abvh,this.abvi,this.abvj,this.abxl,this.abxn,this.abxo,this.abxp,this.abxq,this.abzz,this.acab,this.acac,this.acad,this.acav,this.acaw,this.acaz,this.acbd,this.acbg,this.acbh,this.acck,this.accm,this.acco,this.accp,this.accq,this.accr,this.acct,this.accv,this.acej,this.acek,this.acey });
             DevExpress.XtraTab.XtraTabPage linesPage = new DevExpress.XtraTab.XtraTabPage();
             DevExpress.XtraTab.XtraTabPage linesPage2 = new DevExpress.XtraTab.XtraTabPage();
-            linesPage.Controls.Add(this.abvp);
+            linesPage.Controls.Add(this.gridDetail);
             linesPage2.Controls.Add(this.abwn);
             this.tabGrid.TabPages.AddRange(new[] { linesPage, linesPage2 });
             this.tabGrid.Dock = DockStyle.Fill;
@@ -135,7 +135,7 @@ namespace LorveNia
             this.Shown += new System.EventHandler(this.FormShown);
             this.abpv.SelectedIndexChanged += new System.EventHandler(this.TabControl_SelectedIndexChanged);
             this.abun.DoubleClick += new System.EventHandler(this.grvColTran_DoubleClick);
-            this.abvq.PopupMenuShowing += new PopupMenuShowingEventHandler(this.GridView_ColumnMenuShowing);
+            this.gvLines.PopupMenuShowing += new PopupMenuShowingEventHandler(this.GridView_ColumnMenuShowing);
             this.acbo.PopupMenuShowing += new PopupMenuShowingEventHandler(this.GridView_GroupPanelMenuShowing);
             this.ResumeLayout(false);
         }

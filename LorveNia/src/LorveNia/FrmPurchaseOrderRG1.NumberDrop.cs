@@ -153,7 +153,7 @@ namespace LorveNia {
 		}
 		private void DetailGrid_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
 		{
-			FrmMain.GridControlDragDrop(sender, e, abvq, bv.axad(33650));
+			FrmMain.GridControlDragDrop(sender, e, gvLines, bv.axad(33650));
 			if (!abkz && !abky) {
 				this.RefreshBoundManager();
 			}
@@ -195,7 +195,7 @@ namespace LorveNia {
 		}
 		private void InsertItem_Click(object sender, System.EventArgs e)
 		{
-			FrmMain.GridViewInsertItem(this.abvq, acfj, abkp.Table, bv.axad(33650));
+			FrmMain.GridViewInsertItem(this.gvLines, acfj, abkp.Table, bv.axad(33650));
 			if (!this.abkz && !this.abky) {
 				this.RefreshBoundManager();
 			}

@@ -447,7 +447,7 @@ namespace LorveNia
             }
             this.abvj.Text = this.abmi.ToString("n");
             this.abvg.Text = this.abmg.ToString("n");
-            this.abvp.RefreshDataSource();
+            this.gridDetail.RefreshDataSource();
             this.abwn.RefreshDataSource();
         }
 

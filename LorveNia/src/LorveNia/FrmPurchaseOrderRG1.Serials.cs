@@ -696,7 +696,7 @@ namespace LorveNia
 
             abme = 0;
 
-            abvq.Focus();
+            gvLines.Focus();
         }
 
         private void acjq(string pszInventory_ID)

@@ -410,13 +410,13 @@ namespace LorveNia
 
         private void SaveData()
         {
-            GridView gridView = this.abvq;
+            GridView gridView = this.gvLines;
 
             // The open cell editor is closed and its row posted first, so the last typed value is
             // included before EndCurrentEdit.
             gridView.CloseEditor();
 
-            ((BaseView)this.abvq).UpdateCurrentRow();
+            ((BaseView)this.gvLines).UpdateCurrentRow();
 
             this.ablf = false;
 
@@ -726,7 +726,7 @@ namespace LorveNia
 
             // The grid is detached from abkp for the rest of the save and reattached once the
             // connection is closed.
-            this.abvp.DataSource = null;
+            this.gridDetail.DataSource = null;
 
             if (this.abse.Checked)
             {
@@ -940,7 +940,7 @@ namespace LorveNia
             // closed either way.
             FrmMain.ConnectionStd.Close();
 
-            this.abvp.DataSource = this.abkp;
+            this.gridDetail.DataSource = this.abkp;
 
             this.ablh = true;
 
