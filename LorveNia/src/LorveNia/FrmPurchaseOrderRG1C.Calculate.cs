@@ -92,7 +92,7 @@ namespace LorveNia
         /// </summary>
         private void getSerial(string cSerial)
         {
-            DevExpress.XtraGrid.GridControl obj = aelz;
+            DevExpress.XtraGrid.GridControl obj = gridSerial;
             obj.DataSource = null;
             try
             {
@@ -121,7 +121,7 @@ namespace LorveNia
             {
             }
             FrmMain.ConnectionStd.Close();
-            aelz.DataSource = aeag;
+            gridSerial.DataSource = aeag;
             aead.InventorySerial.AcceptChanges();
         }
 
@@ -131,7 +131,7 @@ namespace LorveNia
         /// </summary>
         private void getGroup(string cGroup)
         {
-            DevExpress.XtraGrid.GridControl obj = aecd;
+            DevExpress.XtraGrid.GridControl obj = gridExtra;
             obj.DataSource = null;
             try
             {
@@ -158,7 +158,7 @@ namespace LorveNia
             {
             }
             FrmMain.ConnectionStd.Close();
-            aecd.DataSource = aear;
+            gridExtra.DataSource = aear;
             aead.InventoryCS.AcceptChanges();
         }
 
@@ -407,7 +407,7 @@ namespace LorveNia
             }
             aeev.Text = adwy.ToString(LorveNia.bv.axad(18363));
             aees.Text = adww.ToString(LorveNia.bv.axad(18363));
-            aecp.RefreshDataSource();
+            gridDetail.RefreshDataSource();
             aeds.RefreshDataSource();
         }
 

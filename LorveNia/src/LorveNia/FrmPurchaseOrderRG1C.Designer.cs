@@ -70,33 +70,33 @@ namespace LorveNia
             }
 
             // Grids and their views.
-            this.aecp.MainView = this.aecq; this.aecp.DataSource = this.advn; this.aecp.Dock = DockStyle.Fill;
-            this.aelz.MainView = this.aema; this.aelz.DataSource = this.aeag; this.aelz.Dock = DockStyle.Fill;
-            this.aecd.MainView = this.aece; this.aecd.DataSource = this.aear; this.aecd.Dock = DockStyle.Fill;
+            this.gridDetail.MainView = this.gvDetail; this.gridDetail.DataSource = this.advn; this.gridDetail.Dock = DockStyle.Fill;
+            this.gridSerial.MainView = this.gvSerial; this.gridSerial.DataSource = this.aeag; this.gridSerial.Dock = DockStyle.Fill;
+            this.gridExtra.MainView = this.gvExtra; this.gridExtra.DataSource = this.aear; this.gridExtra.Dock = DockStyle.Fill;
             this.aeds.MainView = this.aedt; this.aeds.DataSource = this.aeam; this.aeds.Dock = DockStyle.Fill;
             this.aejx.MainView = this.aejy; this.aejx.DataSource = this.aelc; this.aejx.Dock = DockStyle.Fill;
             this.aeax.MainView = this.aebn; this.aeax.Dock = DockStyle.Bottom;
-            this.aecq.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.aecr, this.aecs, this.aecu, this.aecw, this.aecy, this.aeda, this.aedb, this.aedd, this.aedf, this.aedh, this.aedj, this.aedl, this.aedn, this.aedp });
+            this.gvDetail.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.aecr, this.aecs, this.aecu, this.aecw, this.aecy, this.aeda, this.aedb, this.aedd, this.aedf, this.aedh, this.aedj, this.aedl, this.aedn, this.aedp });
             this.aecu.Name = "aecu";
 
             // The header editors flow above the lines; the line grid (aecn), the serial panel (adzw) and
-            // the bill grid (aecd) share the space under them, the pieces bringing one to the front.
+            // the bill grid (gridExtra) share the space under them, the pieces bringing one to the front.
             FlowLayoutPanel header = new FlowLayoutPanel();
             header.Dock = DockStyle.Top;
             header.AutoSize = true;
             header.Controls.AddRange(new Control[] { this.aene, this.aefc, this.aefm, this.aefl, this.aefg, this.aefe, this.aenf, this.aeng, this.aefj, this.aefn, this.aefk, this.aenn, this.aefa, this.aefh, this.aelq, this.aees, this.aeet, this.aeeu, this.aeev, this.aeew, this.aeex, this.aeey, this.aeez, this.aefb, this.aefd, this.aeff, this.aefo, this.aefp, this.aefq, this.aefr, this.aedr, this.aeal, this.aeaq, this.aend, this.aenm, this.checkBox1 });
             this.aecn.Dock = DockStyle.Fill;
-            this.aecn.Controls.Add(this.aecp);
+            this.aecn.Controls.Add(this.gridDetail);
             FlowLayoutPanel serialHeader = new FlowLayoutPanel();
             serialHeader.Dock = DockStyle.Top;
             serialHeader.AutoSize = true;
             serialHeader.Controls.AddRange(new Control[] { this.aeln, this.aell, this.aelo, this.aelv, this.aelr });
             this.adzw.Dock = DockStyle.Fill;
-            this.adzw.Controls.Add(this.aelz);
+            this.adzw.Controls.Add(this.gridSerial);
             this.adzw.Controls.Add(serialHeader);
             Panel lines = new Panel();
             lines.Dock = DockStyle.Fill;
-            lines.Controls.AddRange(new Control[] { this.adzw, this.aecd, this.aecn });
+            lines.Controls.AddRange(new Control[] { this.adzw, this.gridExtra, this.aecn });
 
             TabPage entryPage = new TabPage(), detailPage = new TabPage(), listPage = new TabPage();
             entryPage.Controls.Add(lines);
@@ -116,8 +116,8 @@ namespace LorveNia
             // The toolbar step, on the event FrmMain raises for a command, as FrmPurchaseOrderRG1's designer wires its own.
             this.BackColorChanged += new System.EventHandler(this.FrmGeneralForm_ToolBarButtonClick);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmPurchaseOrderRG1C_FormClosing);
-            this.aecq.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DetailView_CustomDrawCell);
-            this.aecq.DoubleClick += new System.EventHandler(this.DetailView_DoubleClick);
+            this.gvDetail.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DetailView_CustomDrawCell);
+            this.gvDetail.DoubleClick += new System.EventHandler(this.DetailView_DoubleClick);
             this.ResumeLayout(false);
         }
     }

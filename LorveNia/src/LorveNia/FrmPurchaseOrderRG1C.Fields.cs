@@ -196,8 +196,8 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn aeca = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn aecb = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn aecc = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraGrid.GridControl aecd = new DevExpress.XtraGrid.GridControl();
-        private DevExpress.XtraGrid.Views.Grid.GridView aece = new DevExpress.XtraGrid.Views.Grid.GridView();
+        private DevExpress.XtraGrid.GridControl gridExtra = new DevExpress.XtraGrid.GridControl();
+        private DevExpress.XtraGrid.Views.Grid.GridView gvExtra = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Columns.GridColumn aecf = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn aecg = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn aech = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -207,8 +207,8 @@ namespace LorveNia
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit aecl = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private System.Windows.Forms.Panel aecn = new System.Windows.Forms.Panel();
         private DevExpress.XtraTab.XtraTabControl aeco = new DevExpress.XtraTab.XtraTabControl();
-        private DevExpress.XtraGrid.GridControl aecp = new DevExpress.XtraGrid.GridControl();
-        private DevExpress.XtraGrid.Views.Grid.GridView aecq = new DevExpress.XtraGrid.Views.Grid.GridView();
+        private DevExpress.XtraGrid.GridControl gridDetail = new DevExpress.XtraGrid.GridControl();
+        private DevExpress.XtraGrid.Views.Grid.GridView gvDetail = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Columns.GridColumn aecr = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn aecs = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn aecu = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -322,8 +322,8 @@ namespace LorveNia
         private System.Windows.Forms.TextBox aels = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox aelu = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox aelv = new System.Windows.Forms.TextBox();
-        private DevExpress.XtraGrid.GridControl aelz = new DevExpress.XtraGrid.GridControl();
-        private DevExpress.XtraGrid.Views.Grid.GridView aema = new DevExpress.XtraGrid.Views.Grid.GridView();
+        private DevExpress.XtraGrid.GridControl gridSerial = new DevExpress.XtraGrid.GridControl();
+        private DevExpress.XtraGrid.Views.Grid.GridView gvSerial = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Columns.GridColumn aemb = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn aemd = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit aeme = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();

@@ -361,7 +361,7 @@ namespace LorveNia
         #region GridEvent for DragDrop
         private void fouggData_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
         {
-            FrmMain.GridControlDragDrop(sender, e, aecq, _CS.DOCUMENTKEY);
+            FrmMain.GridControlDragDrop(sender, e, gvDetail, _CS.DOCUMENTKEY);
             if (advy == false && advx == false)
                 CmdNew_AddProcedure();
         }

@@ -110,14 +110,14 @@ namespace LorveNia
             string text = "";
             try
             {
-                text = this.aecq.EditingValue.ToString();
+                text = this.gvDetail.EditingValue.ToString();
             }
             catch
             {
             }
             if (string.IsNullOrEmpty(text))
             {
-                text = this.aecq.GetFocusedRowCellDisplayText(this.aecu).ToString();
+                text = this.gvDetail.GetFocusedRowCellDisplayText(this.aecu).ToString();
             }
             // The row comes from the stored focused index. The cost, price and discount handlers
             // read the binding position instead.
@@ -255,14 +255,14 @@ namespace LorveNia
             string text = "";
             try
             {
-                text = this.aecq.EditingValue.ToString();
+                text = this.gvDetail.EditingValue.ToString();
             }
             catch
             {
             }
             if (string.IsNullOrEmpty(text))
             {
-                text = this.aecq.GetFocusedRowCellDisplayText(this.aecw).ToString();
+                text = this.gvDetail.GetFocusedRowCellDisplayText(this.aecw).ToString();
             }
             int row = this.adws;
             try
@@ -344,14 +344,14 @@ namespace LorveNia
             string text = "";
             try
             {
-                text = this.aecq.EditingValue.ToString();
+                text = this.gvDetail.EditingValue.ToString();
             }
             catch
             {
             }
             if (string.IsNullOrEmpty(text))
             {
-                text = this.aecq.GetFocusedRowCellDisplayText(this.aecy).ToString();
+                text = this.gvDetail.GetFocusedRowCellDisplayText(this.aecy).ToString();
             }
             int row = this.BindingContext[this.advn].Position;
             try
@@ -397,14 +397,14 @@ namespace LorveNia
             string text = "";
             try
             {
-                text = this.aecq.EditingValue.ToString();
+                text = this.gvDetail.EditingValue.ToString();
             }
             catch
             {
             }
             if (string.IsNullOrEmpty(text))
             {
-                text = this.aecq.GetFocusedRowCellDisplayText(this.aedb).ToString();
+                text = this.gvDetail.GetFocusedRowCellDisplayText(this.aedb).ToString();
             }
             this.ApplyDiscountPercent(text);
         }
@@ -457,14 +457,14 @@ namespace LorveNia
             string text = "";
             try
             {
-                text = this.aecq.EditingValue.ToString();
+                text = this.gvDetail.EditingValue.ToString();
             }
             catch
             {
             }
             if (string.IsNullOrEmpty(text))
             {
-                text = this.aecq.GetFocusedRowCellDisplayText(this.aedd).ToString();
+                text = this.gvDetail.GetFocusedRowCellDisplayText(this.aedd).ToString();
             }
             this.ApplyDiscountAmount(text);
         }
@@ -537,14 +537,14 @@ namespace LorveNia
             string text = "";
             try
             {
-                text = this.aecq.EditingValue.ToString();
+                text = this.gvDetail.EditingValue.ToString();
             }
             catch
             {
             }
             if (string.IsNullOrEmpty(text))
             {
-                text = this.aecq.GetFocusedRowCellDisplayText(this.aedj).ToString();
+                text = this.gvDetail.GetFocusedRowCellDisplayText(this.aedj).ToString();
             }
             this.ApplyLineAmount(text);
         }
@@ -785,8 +785,8 @@ namespace LorveNia
             }
             // The editor is closed and the row is committed so that the typed value reaches the
             // data row.
-            this.aecq.CloseEditor();
-            this.aecq.UpdateCurrentRow();
+            this.gvDetail.CloseEditor();
+            this.gvDetail.UpdateCurrentRow();
         }
 
         private void LoadPurchaseHistory_Click(object sender, EventArgs e)

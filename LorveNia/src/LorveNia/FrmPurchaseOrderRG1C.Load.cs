@@ -70,12 +70,12 @@ namespace LorveNia
             advs.yng.Appearance.Row.Font = FrmMain.pfFont;
             advs.ync.DataSource = adzx.BankDetail.DefaultView;
             FrmMain.SetGridViewFont(advs.yng);
-            FrmMain.SetGridViewFont(aecq);
+            FrmMain.SetGridViewFont(gvDetail);
             FrmMain.SetGridViewFont(aedt);
             FrmMain.SetGridViewFont(aebn);
             FrmMain.SetGridViewFont(aejy);
-            FrmMain.SetGridViewFont(aema);
-            FrmMain.SetGridViewFont(aece);
+            FrmMain.SetGridViewFont(gvSerial);
+            FrmMain.SetGridViewFont(gvExtra);
             if (FrmMain.pbIsCurrency)
             {
                 aejo.ReadOnly = false;

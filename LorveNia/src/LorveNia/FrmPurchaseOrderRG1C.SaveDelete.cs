@@ -589,8 +589,8 @@ namespace LorveNia
                     FrmPurchaseOrderRG1C form = this;
                     form.adwh = false;
                     this.adwe = false;
-                    aecq.Focus();
-                    this.aecq.SelectRow(this.aecq.FocusedRowHandle);
+                    gvDetail.Focus();
+                    this.gvDetail.SelectRow(this.gvDetail.FocusedRowHandle);
                     int detailPosition = this.BindingContext[this.advn].Position;
                     // Removing a line of this type also deletes every aeag row. The loop runs
                     // backwards so deletions do not shift the indexes still to be visited.
@@ -602,12 +602,12 @@ namespace LorveNia
                         }
                     }
                     this.BindingContext[advn].RemoveAt(detailPosition);
-                    this.aecq.Focus();
+                    this.gvDetail.Focus();
 
                     if ((this.BindingContext[advn].Count > 0))
                     {
-                        this.aecq.SelectRow(0);
-                        this.aecq.CloseEditor();
+                        this.gvDetail.SelectRow(0);
+                        this.gvDetail.CloseEditor();
                     }
                     if (((this.advy)
                                 || (this.advx)))
@@ -633,7 +633,7 @@ namespace LorveNia
             adwg = false;
             // The detail grid is unbound during the delete so the removal does not raise grid
             // events on a changing source.
-            aecp.DataSource = null;
+            gridDetail.DataSource = null;
             if ((FrmMain.ConnectionStd.State == ConnectionState.Closed))
             {
                 FrmMain.ConnectionStd.Open();
@@ -733,7 +733,7 @@ namespace LorveNia
                 this.RefreshToolbar(this.ilToolBar);
             }
             // Rebinding happens whatever the outcome, so the grid is never left unbound.
-            aecp.DataSource = advn;
+            gridDetail.DataSource = advn;
             this.adwg = true;
         }
 
@@ -744,15 +744,15 @@ namespace LorveNia
         {
             this.adwh = false;
             this.adwe = false;
-            this.aema.Focus();
-            this.aema.SelectRow(this.aema.FocusedRowHandle);
+            this.gvSerial.Focus();
+            this.gvSerial.SelectRow(this.gvSerial.FocusedRowHandle);
             int position = this.BindingContext[this.aeag].Position;
             this.BindingContext[this.aeag].RemoveAt(position);
-            this.aema.Focus();
+            this.gvSerial.Focus();
 
             if ((this.aeag.Count > 0))
             {
-                this.aema.SelectRow(0);
+                this.gvSerial.SelectRow(0);
             }
             if (((this.advy)
                         || (this.advx)))
@@ -773,15 +773,15 @@ namespace LorveNia
         {
             this.adwh = false;
             this.adwe = false;
-            this.aece.Focus();
-            this.aece.SelectRow(this.aece.FocusedRowHandle);
+            this.gvExtra.Focus();
+            this.gvExtra.SelectRow(this.gvExtra.FocusedRowHandle);
             int position = this.BindingContext[this.aear].Position;
             this.BindingContext[this.aear].RemoveAt(position);
-            this.aece.Focus();
+            this.gvExtra.Focus();
 
             if ((this.aear.Count > 0))
             {
-                this.aece.SelectRow(0);
+                this.gvExtra.SelectRow(0);
             }
             if (((this.advy)
                         || (this.advx)))
@@ -803,7 +803,7 @@ namespace LorveNia
         {
             this.adwh = false;
             this.aene.Select();
-            this.aecp.DataSource = null;
+            this.gridDetail.DataSource = null;
             if ((this.adzz.Count > 0))
             {
                 this.BindingContext[adzz].CancelCurrentEdit();
@@ -864,7 +864,7 @@ namespace LorveNia
                 this.LoadDocument(this.aene.Text);
             }
             this.aene.Select();
-            this.aecp.DataSource = this.advn;
+            this.gridDetail.DataSource = this.advn;
             this.advy = false;
             this.advx = false;
             this.adwh = false;
@@ -880,7 +880,7 @@ namespace LorveNia
             this.adwh = false;
             this.adwi = false;
             aene.Select();
-            aecp.DataSource = null;
+            gridDetail.DataSource = null;
             if ((this.adzz.Count > 0))
             {
                 this.BindingContext[adzz].CancelCurrentEdit();
@@ -896,7 +896,7 @@ namespace LorveNia
                 }
             }
             aene.Select();
-            aecp.DataSource = advn;
+            gridDetail.DataSource = advn;
         }
         /// <summary>
         /// When leaving with lines in an add or edit state, the user is asked whether to save. No

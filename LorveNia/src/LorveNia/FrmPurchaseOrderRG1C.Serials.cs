@@ -231,8 +231,8 @@ namespace LorveNia
         /// </summary>
         private bool CheckSerials()
         {
-            aema.CloseEditor();
-            aema.UpdateCurrentRow();
+            gvSerial.CloseEditor();
+            gvSerial.UpdateCurrentRow();
             // The loop runs backwards so that deleting a row does not shift the indexes still to
             // be visited.
             for(int rowIndex = aeag.Count - 1; rowIndex >= 0; rowIndex--) {
@@ -370,7 +370,7 @@ namespace LorveNia
             else
                 RefreshToolbar(ilToolBar);
             adwu = 0;
-            aecq.Focus();
+            gvDetail.Focus();
         }
         /// <summary>
         /// Nothing after calMisc runs when aeam has no rows.

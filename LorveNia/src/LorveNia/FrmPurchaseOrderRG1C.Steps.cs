@@ -405,11 +405,11 @@ namespace LorveNia
             }
             this.adwu = 3;
             this.RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
-            this.aecd.BringToFront();
-            this.aece.Focus();
+            this.gridExtra.BringToFront();
+            this.gvExtra.Focus();
             if (this.aear.Count > 0)
             {
-                this.aece.SelectRow(0);
+                this.gvExtra.SelectRow(0);
             }
         }
 
@@ -436,7 +436,7 @@ namespace LorveNia
             else if (keyValue == 115)
             {
                 this.advr.Close();
-                this.aecq.Focus();
+                this.gvDetail.Focus();
             }
         }
 
@@ -454,7 +454,7 @@ namespace LorveNia
                 this.advn[position].EndEdit();
             }
             this.advr.Close();
-            this.aecq.Focus();
+            this.gvDetail.Focus();
         }
     }
 }

@@ -335,11 +335,11 @@ namespace LorveNia
         private void CmdSave_AddProcedure()
         {
             //Commit pending changes in the grid, if any.
-            DevExpress.XtraGrid.Views.Grid.GridView gridViewTemp = this.aecq;
+            DevExpress.XtraGrid.Views.Grid.GridView gridViewTemp = this.gvDetail;
             // The grid's open cell editor is closed and its row posted so a value still being
             // typed is saved too.
             gridViewTemp.CloseEditor();
-            this.aecq.UpdateCurrentRow();
+            this.gvDetail.UpdateCurrentRow();
             this.adwe = false;
 
             this.BindingContext[this.adzz].EndCurrentEdit();
@@ -506,7 +506,7 @@ namespace LorveNia
  
             // The detail grid is unbound while posting so row changes are not drawn part-way, and
             // is rebound after the connection closes.
-            this.aecp.DataSource = null;
+            this.gridDetail.DataSource = null;
                 
             if (this.aefk.Checked)
             {
@@ -694,7 +694,7 @@ namespace LorveNia
 
             // The connection is closed whether the save worked or not.
             FrmMain.ConnectionStd.Close();
-            this.aecp.DataSource = this.advn;
+            this.gridDetail.DataSource = this.advn;
             this.adwg = true;
 
             // After a failed save, pending changes are not accepted, so the rows stay dirty.
