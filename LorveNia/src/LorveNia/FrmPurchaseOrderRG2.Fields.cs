@@ -44,11 +44,11 @@ namespace LorveNia
         // Names of the piece .SaveData (another decompile) joined to the designer's objects.
         private GeneralPurpose gf => wcf;
         private DataView dtTb0 => weu;
-        private DevExpress.XtraGrid.Views.Grid.GridView dgView1 => whk;
+        private DevExpress.XtraGrid.Views.Grid.GridView dgView1 => gvMain;
         private DevExpress.XtraGrid.Views.Grid.GridView dgView2 => wic;
-        private DevExpress.XtraGrid.Views.Grid.GridView tbgViewHeader => whk;
-        private DevExpress.XtraGrid.GridControl dgItems => whj;
-        private DevExpress.XtraGrid.GridControl gdGrid => whj;
+        private DevExpress.XtraGrid.Views.Grid.GridView tbgViewHeader => gvMain;
+        private DevExpress.XtraGrid.GridControl dgItems => grdMain;
+        private DevExpress.XtraGrid.GridControl gdGrid => grdMain;
         private ErrorProvider dxErrorProvider1 => wbg;
         private ButtonEdit cBbs => wjd;
         private bool bSaveOK, bTextChanged, dDel, dNew, dRestore, dSave;
@@ -91,8 +91,8 @@ namespace LorveNia
         private global::System.Windows.Forms.Button wgv, wgx, whb;
         private global::System.Windows.Forms.ListBox lbItemNote;
         private global::DevExpress.XtraTab.XtraTabControl whi;
-        private global::DevExpress.XtraGrid.GridControl whj, wib;
-        private global::DevExpress.XtraGrid.Views.Grid.GridView whk, wic;
+        private global::DevExpress.XtraGrid.GridControl grdMain, wib;
+        private global::DevExpress.XtraGrid.Views.Grid.GridView gvMain, wic;
         private global::DevExpress.XtraGrid.Columns.GridColumn whl, whm, whn, who, whp, whq, whr, whs, wht, whu, whw, whx, why, whz, wid, wie, wif, wig, wih, wij, wik, wil, wim, win, wio, wip, wir, wix, wjb, wjc;
         private global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit whv, wii, wiq, wis;
         private global::DevExpress.XtraTab.XtraTabPage wia, xtraTabPage1;

@@ -317,7 +317,7 @@ namespace LorveNia
 
         private void grdMain_TopRowChanged(object sender, EventArgs e)
         {
-            wic.TopRowIndex = whk.TopRowIndex;
+            wic.TopRowIndex = gvMain.TopRowIndex;
         }
 
         private void txtSearch_TextChanged(object sender, EventArgs e)
@@ -410,7 +410,7 @@ namespace LorveNia
     }
     private void grdMain_DragDrop(object sender, DragEventArgs e)
     {
-        FrmMain.GridControlDragDrop(sender, e, whk, "purchaseorder");
+        FrmMain.GridControlDragDrop(sender, e, gvMain, "purchaseorder");
         if (!bSaveFlag)
         {
             TrackValueChanged();

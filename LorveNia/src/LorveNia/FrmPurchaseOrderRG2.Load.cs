@@ -50,7 +50,7 @@ namespace LorveNia
             wbj.Connection = FrmMain.ConnectionDb;
 
             // set the font style for all dataview
-            FrmMain.SetGridViewFont(whk);
+            FrmMain.SetGridViewFont(gvMain);
             FrmMain.SetGridViewFont(wic);
 
             // apply parallel

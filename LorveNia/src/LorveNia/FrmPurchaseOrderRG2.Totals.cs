@@ -213,7 +213,7 @@ namespace LorveNia
 
         private void SetGridEditable(bool editable)
         {
-            whk.OptionsBehavior.Editable = editable;
+            gvMain.OptionsBehavior.Editable = editable;
         }
 
         /// <summary>
@@ -479,7 +479,7 @@ namespace LorveNia
             wiw.Text = wcy.ToString(bv.axad(18363));
             wit.Text = dTotal.ToString(bv.axad(18363));
             // Both grids are refreshed so they show the recalculated row values.
-            whj.RefreshDataSource();
+            grdMain.RefreshDataSource();
             wib.RefreshDataSource();
         }
 

@@ -58,8 +58,8 @@ namespace LorveNia
             this.splitContainerControl2 = new global::DevExpress.XtraEditors.SplitContainerControl();
             this.whi = new global::DevExpress.XtraTab.XtraTabControl();
             this.xtraTabPage1 = new global::DevExpress.XtraTab.XtraTabPage();
-            this.whj = new global::DevExpress.XtraGrid.GridControl();
-            this.whk = new global::DevExpress.XtraGrid.Views.Grid.GridView();
+            this.grdMain = new global::DevExpress.XtraGrid.GridControl();
+            this.gvMain = new global::DevExpress.XtraGrid.Views.Grid.GridView();
             this.whl = new global::DevExpress.XtraGrid.Columns.GridColumn();
             this.whm = new global::DevExpress.XtraGrid.Columns.GridColumn();
             this.whn = new global::DevExpress.XtraGrid.Columns.GridColumn();
@@ -183,8 +183,8 @@ namespace LorveNia
             ((global::System.ComponentModel.ISupportInitialize)(this.whi)).BeginInit();
             this.whi.SuspendLayout();
             this.xtraTabPage1.SuspendLayout();
-            ((global::System.ComponentModel.ISupportInitialize)(this.whj)).BeginInit();
-            ((global::System.ComponentModel.ISupportInitialize)(this.whk)).BeginInit();
+            ((global::System.ComponentModel.ISupportInitialize)(this.grdMain)).BeginInit();
+            ((global::System.ComponentModel.ISupportInitialize)(this.gvMain)).BeginInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.whv)).BeginInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.wiy)).BeginInit();
             this.wia.SuspendLayout();
@@ -627,33 +627,33 @@ namespace LorveNia
             // 
             // xtraTabPage1
             // 
-            this.xtraTabPage1.Controls.Add(this.whj);
+            this.xtraTabPage1.Controls.Add(this.grdMain);
             this.xtraTabPage1.Name = "xGridTabPage";
             this.xtraTabPage1.Size = new global::System.Drawing.Size(687, 169);
             this.xtraTabPage1.Text = "xTabGrouper";
             // 
-            // whj
+            // grdMain
             // 
-            this.whj.DataSource = this.dvItems;
-            this.whj.Dock = global::System.Windows.Forms.DockStyle.Fill;
-            this.whj.Location = new global::System.Drawing.Point(0, 0);
-            this.whj.MainView = this.whk;
-            this.whj.Name = "gridControl";
-            this.whj.RepositoryItems.AddRange(new global::DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.grdMain.DataSource = this.dvItems;
+            this.grdMain.Dock = global::System.Windows.Forms.DockStyle.Fill;
+            this.grdMain.Location = new global::System.Drawing.Point(0, 0);
+            this.grdMain.MainView = this.gvMain;
+            this.grdMain.Name = "gridControl";
+            this.grdMain.RepositoryItems.AddRange(new global::DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.whv,
             this.wiy});
-            this.whj.Size = new global::System.Drawing.Size(687, 169);
-            this.whj.TabIndex = 0;
-            this.whj.ViewCollection.AddRange(new global::DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.whk});
+            this.grdMain.Size = new global::System.Drawing.Size(687, 169);
+            this.grdMain.TabIndex = 0;
+            this.grdMain.ViewCollection.AddRange(new global::DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvMain});
             // Dropping onto the grid is handled by grdMain_DragDrop and grdMain_DragOver. AllowDrop is not set in this
             // method, so these events only fire once it is turned on elsewhere.
-            this.whj.DragDrop += new global::System.Windows.Forms.DragEventHandler(this.grdMain_DragDrop);
-            this.whj.DragOver += new global::System.Windows.Forms.DragEventHandler(this.grdMain_DragOver);
+            this.grdMain.DragDrop += new global::System.Windows.Forms.DragEventHandler(this.grdMain_DragDrop);
+            this.grdMain.DragOver += new global::System.Windows.Forms.DragEventHandler(this.grdMain_DragOver);
             // 
-            // whk
+            // gvMain
             // 
-            this.whk.Columns.AddRange(new global::DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gvMain.Columns.AddRange(new global::DevExpress.XtraGrid.Columns.GridColumn[] {
             this.whl,
             this.whm,
             this.whn,
@@ -670,25 +670,25 @@ namespace LorveNia
             this.whz,
             this.wix,
             this.wjb});
-            this.whk.GridControl = this.whj;
-            this.whk.Name = "gridView";
+            this.gvMain.GridControl = this.grdMain;
+            this.gvMain.Name = "gridView";
             // Cell values are not cached while a row is being updated, so summaries and dependent
             // columns read the live value from the data row.
-            this.whk.OptionsBehavior.CacheValuesOnRowUpdating = global::DevExpress.Data.CacheRowValuesMode.Disabled;
-            this.whk.OptionsFilter.AllowFilterEditor = false;
+            this.gvMain.OptionsBehavior.CacheValuesOnRowUpdating = global::DevExpress.Data.CacheRowValuesMode.Disabled;
+            this.gvMain.OptionsFilter.AllowFilterEditor = false;
             // Enter moves to the next column rather than ending the edit, which lets the user key
             // a line across its columns.
-            this.whk.OptionsNavigation.EnterMoveNextColumn = true;
-            this.whk.OptionsSelection.EnableAppearanceFocusedRow = false;
-            this.whk.OptionsView.RowAutoHeight = true;
+            this.gvMain.OptionsNavigation.EnterMoveNextColumn = true;
+            this.gvMain.OptionsSelection.EnableAppearanceFocusedRow = false;
+            this.gvMain.OptionsView.RowAutoHeight = true;
             // The footer must be shown for the DiscTotal sum on whq to appear. Hiding it removes
             // the total without any error.
-            this.whk.OptionsView.ShowFooter = true;
-            this.whk.OptionsView.ShowGroupPanel = false;
-            this.whk.TopRowChanged += new global::System.EventHandler(this.grdMain_TopRowChanged);
-            this.whk.PopupMenuShowing += new global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.PopupMenuOrder);
-            this.whk.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.grdMain_MouseDown);
-            this.whk.MouseMove += new global::System.Windows.Forms.MouseEventHandler(this.grdMain_MouseMove);
+            this.gvMain.OptionsView.ShowFooter = true;
+            this.gvMain.OptionsView.ShowGroupPanel = false;
+            this.gvMain.TopRowChanged += new global::System.EventHandler(this.grdMain_TopRowChanged);
+            this.gvMain.PopupMenuShowing += new global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.PopupMenuOrder);
+            this.gvMain.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.grdMain_MouseDown);
+            this.gvMain.MouseMove += new global::System.Windows.Forms.MouseEventHandler(this.grdMain_MouseMove);
             // 
             // whl
             // 
@@ -2082,8 +2082,8 @@ namespace LorveNia
             ((global::System.ComponentModel.ISupportInitialize)(this.whi)).EndInit();
             this.whi.ResumeLayout(false);
             this.xtraTabPage1.ResumeLayout(false);
-            ((global::System.ComponentModel.ISupportInitialize)(this.whj)).EndInit();
-            ((global::System.ComponentModel.ISupportInitialize)(this.whk)).EndInit();
+            ((global::System.ComponentModel.ISupportInitialize)(this.grdMain)).EndInit();
+            ((global::System.ComponentModel.ISupportInitialize)(this.gvMain)).EndInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.whv)).EndInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.wiy)).EndInit();
             this.wia.ResumeLayout(false);
