@@ -154,7 +154,7 @@ namespace LorveNia
 			}
 		}
 
-		private void afqh(object sender, EventArgs e)
+		private void MarkEdited(object sender, EventArgs e)
 		{
 			if (!aexf && !aexe)
 			{
@@ -163,7 +163,7 @@ namespace LorveNia
 			}
 		}
 
-		private void afqi(object sender, EventArgs e)
+		private void MarkCellEdited(object sender, EventArgs e)
 		{
 			if (!aexf && !aexe)
 			{
