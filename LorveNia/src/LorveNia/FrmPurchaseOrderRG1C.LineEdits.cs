@@ -70,7 +70,7 @@ namespace LorveNia
             }
         }
 
-        private void aetr(object sender, EventArgs e)
+        private void MarkQuantityEdited(object sender, EventArgs e)
         {
             if ((!this.advy) && (!this.advx))
             {
@@ -82,7 +82,7 @@ namespace LorveNia
             this.adwa = true;
         }
 
-        private void aets(object sender, EventArgs e)
+        private void MarkChargeEdited(object sender, EventArgs e)
         {
             if ((!this.advy) && (!this.advx))
             {
