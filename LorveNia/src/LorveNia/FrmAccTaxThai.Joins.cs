@@ -7,7 +7,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace LorveNia
 {
-	// Joins: names of FrmAccTaxThai.2-.5 pointed at the objects they stand for (Design or .cs names), and
+	// Joins: names of FrmAccTaxThai.Load-.Report pointed at the objects they stand for (Design or .cs names), and
 	// the members that no piece declares.
 	public partial class FrmAccTaxThai
 	{
@@ -29,9 +29,9 @@ namespace LorveNia
 		private OdbcDataReader rdrTmp { get => vix; set => vix = value; }
 		private dsCommon dsC => dsCommon;
 
-		// .2's toolbar step checks, for tabs 0|1, 2, 3 and 4, the combos and lists that .5's vtc/vtd/vte read
+		// .Load's toolbar step checks, for tabs 0|1, 2, 3 and 4, the combos and lists that .Report's vtc/vtd/vte read
 		// for the same tabs (vop/vjo, vmc/vjq, vmn/vjr, vnn/vjs); the report type it sets before EditReport
-		// is the vjm that vtd/vte pass on, and its print/preview flag the vje that .3's print steps read.
+		// is the vjm that vtd/vte pass on, and its print/preview flag the vje that .Tabs's print steps read.
 		private ComboBox cboLayout1 => vop;
 		private ComboBox cboLayout2 => vmc;
 		private ComboBox cboLayout3 => vmn;
@@ -44,12 +44,12 @@ namespace LorveNia
 		private bool FirstPaint { get => vje; set => vje = value; }
 		private ArrayList alTaxTemp, alTaxBook = new ArrayList(), arlTaxBook = new ArrayList();
 		private bool pbCancel, bOnLoad, bOnLoad2;
-		// The edit flags .2's save and restore clear with the toolbar .5's vsr gives when they are off: tabs 0
+		// The edit flags .Load's save and restore clear with the toolbar .Report's vsr gives when they are off: tabs 0
 		// and 1 pTbrRefresh (vsr's viz), tab 5 DisableAll (vsr's vja).
 		private bool boolrecordedit4211 { get => viz; set => viz = value; }
 		private bool boolrecordeditTaxBook { get => vja; set => vja = value; }
-		// .2's Load fills Customer and TaxTable, whose views the designer has over dsCommon (Customer, which .3's
-		// findValue reads as voq, and TaxTable) and which nothing else fills. dsTaxData1 stays .2's own: its
+		// .Load's Load fills Customer and TaxTable, whose views the designer has over dsCommon (Customer, which .Tabs's
+		// findValue reads as voq, and TaxTable) and which nothing else fills. dsTaxData1 stays .Load's own: its
 		// TaxData is the 4211 list's (arlClearJoinTax4211) and the designer's AccInformation view is over dsAccount.
 		private dsCommon dsCustomer1 => dsCommon;
 		private dsCommon dsTaxData1 = new dsCommon();
@@ -75,7 +75,7 @@ namespace LorveNia
 		private Label lblProject, lblProject5, lblProject6, lblProject55;
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit5, repositoryItemLookUpEdit8;
 
-		// Methods of .2-.5 whose bodies stand under another name.
+		// Methods of .Load-.Report whose bodies stand under another name.
 		private void vqw(LorveNiaEnum.RefreshToolbarText eRefresh) { RefreshColorTaxThai(eRefresh); }
 		private string vry(string sKey) { return findValue(sKey); }
 		private void vrn() { setDataFilter(); }
@@ -127,7 +127,7 @@ namespace LorveNia
 		private void FrmAccountAR_Activated(object sender, EventArgs e) { vsr(sender, e); }
 		private void FrmAccountAR_Shown(object sender, EventArgs e) { vsy(sender, e); }
 		private void FrmAccountAR_ResizeEnd(object sender, EventArgs e) { vsz(sender, e); }
-		// FrmMain's toolbar sets the screen's BackColor; .2's tbrTaxThai_ButtonClick is the step that puts it back
+		// FrmMain's toolbar sets the screen's BackColor; .Load's tbrTaxThai_ButtonClick is the step that puts it back
 		// (BackColor = pbackColor) and acts on FrmMain.pToolBar, as the twins' BackColorChanged handlers do.
 		private void FrmAccountAR_BackColorChanged(object sender, EventArgs e) { tbrTaxThai_ButtonClick(sender, e); }
 		private void FrmAccountAR_Move(object sender, EventArgs e) { vsx(sender, e); }
@@ -143,7 +143,7 @@ namespace LorveNia
 		private void OnValueChangedVoucherDate(object sender, EventArgs e) { vtf(sender, e); }
 		private void bTaxGroup_SelectedChange(object sender, EventArgs e) { vrn(); }
 		private void bAccFind_Click(object sender, EventArgs e) { vrn(); }
-		// The grids' editors: .2's uncalled enableToolBarBtn marks an edit on tabs 0 and 1 (and 5) and gives save/restore.
+		// The grids' editors: .Load's uncalled enableToolBarBtn marks an edit on tabs 0 and 1 (and 5) and gives save/restore.
 		private void gdView_ValueChanged(object sender, EventArgs e) { enableToolBarBtn(); }
 		private void bAccSave_Click(object sender, EventArgs e) { vst(); viz = false; vsr(sender, e); }
 		private void bAddTaxTable_Click(object sender, EventArgs e) { btnCalculate_Click(sender, e); }
