@@ -15,8 +15,8 @@ namespace LorveNia
 	public partial class FrmBankBilling
 	{
 		// Controls of the steps that are the designer's (FrmBankBilling.Designer.cs), not controls of their own on no
-		// form. vba is tabControl1: the designer wires its Click to .3's FrmBankBillingTabControlSelected
-		// (FrmBankBilling.3.cs:683), which switches on vba's page; the constructor's key step reads tabControl1's
+		// form. vba is tabControl1: the designer wires its Click to .Records's FrmBankBillingTabControlSelected
+		// (FrmBankBilling.Records.cs:683), which switches on vba's page; the constructor's key step reads tabControl1's
 		// first page where the twin FrmBankDepositRT reads its tab control, and RefreshRecord counts vce
 		// (BillingNoticeR) on page 1 and vcf (SalesR) on page 2, the tables of tabPage2's gridControl1
 		// (DvBillingNoticeR) and tabPage3's gridControl2 (DvSalesR). The Load brings pnlHeader to the front where
@@ -25,10 +25,10 @@ namespace LorveNia
 		// page's gridControl3 over dvBillingNotice (dsCommon1's BillingNoticeDetail), at the place of
 		// FrmBankDepositRT's TranGrid and FrmBankDepositCan's gridDetail; veo its view dcgridview. vcx, the view
 		// whose row DeleteRecordSearch removes from vce, is gridControl1's view sampleMasterView. vid
-		// (FrmBankBilling.2.Designer.cs:366-367) sets vcv's splitter below vbd and splitContainerControl2's below
+		// (FrmBankBilling.Handlers.cs:366-367) sets vcv's splitter below vbd and splitContainerControl2's below
 		// vbg: vcv is the other split, splitContainerControl1, and vbd and vbg the labels at the left of the two
 		// splits' first panels (lblbydate1, lbljoby), as FrmBankDepositRT's uxz sets its split below its start
-		// label, at the left of FrmBankDepositCan's and its split. RestoreLayout_Click (.2.cs:546) restores
+		// label, at the left of FrmBankDepositCan's and its split. RestoreLayout_Click (.Load.cs:546) restores
 		// gridViewIn and gridView4 on page 2, gridControl2's two views (gridView4 its main view, as gridView3 of
 		// page 1; which of a grid's two views takes which name changes nothing, the steps treat them alike).
 		// vbo, the number combo whose index follows uzc's (BillingNotice) position, is cbpvtype, the top-left
@@ -49,8 +49,8 @@ namespace LorveNia
 		// report lists (FrmInventoryTR.Designer.cs:915-923 aiqi; FrmBankCheckTR.cs:1516-1524 cboReportEdit) and as
 		// FrmBankDepositRT's report list usk is its designer's txtVoucherNo_PAYMNT at the same place.
 		private ComboBox vbx => dtpinvdate;
-		// RefreshBilling (.3.cs:505) loads page 1's list (BillingNoticeR and its lines) for the days from vbi to vbj, and
-		// RefreshInvoice (.3.cs:579) page 2's (SalesR and its lines) from vbk to vbl, each line for line
+		// RefreshBilling (.Records.cs:505) loads page 1's list (BillingNoticeR and its lines) for the days from vbi to vbj, and
+		// RefreshInvoice (.Records.cs:579) page 2's (SalesR and its lines) from vbk to vbl, each line for line
 		// FrmBankDepositCan's LoadReport (FrmBankDepositCan.cs:2105), which reads dtpStartDate and dtpEndDate, the
 		// pickers of its list page's split (:1215), and FrmBankDepositRT's AddDataSearch (StartDate, enddt): the
 		// pickers of the two list pages' splits at those places, from the left (lblbydate1 "From date" dtdcpByDate,
@@ -59,12 +59,12 @@ namespace LorveNia
 		private DateTimePicker vbj => dtdcpAsOnDate;
 		private DateTimePicker vbk => dtjoby;
 		private DateTimePicker vbl => dtJOAsOnDate;
-		// The Load sets dtFrom and dtTo from the period (.2.cs:101-103) where FrmBankDepositCan's Load sets its list
+		// The Load sets dtFrom and dtTo from the period (.Load.cs:101-103) where FrmBankDepositCan's Load sets its list
 		// split's dtpStartDate and dtpEndDate (FrmBankDepositCan.cs:1566) and FrmBankDepositRT's sets uro and urp
 		// (StartDate, enddt): the first list page's pickers, which RefreshBilling reads as vbi and vbj.
 		private DateTimePicker dtFrom => dtdcpByDate;
 		private DateTimePicker dtTo => dtdcpAsOnDate;
-		// AddRecord (.3.cs:944) sets vbn and then vcn to the working date, as FrmBankDepositRT's SetDefaultsAsAddNew sets
+		// AddRecord (.Records.cs:944) sets vbn and then vcn to the working date, as FrmBankDepositRT's SetDefaultsAsAddNew sets
 		// urr and then usb: urr is the picker under that screen's number combo (dtBNK_DATE, 146,37, under
 		// cboBRC_BRANCHID), as FrmBankDepositCan's first date dtpDocumentDate (155,37) under its number box; vbn is the
 		// picker under this number combo cbpvtype (129,13): dtprqstdate (129,39).
@@ -80,7 +80,7 @@ namespace LorveNia
 		private bool uzj;
 		private bool uzv;
 		private DataView vbw = new DataView();
-		// The steps' commands are .2's InitCommands set-ups (text and parameter names hidden), matched by their
+		// The steps' commands are .Load's InitCommands set-ups (text and parameter names hidden), matched by their
 		// parameters: the header insert/update take 14 values (update + ID), the detail insert/update 10 (update +
 		// ID), the detail delete ID alone; the source lists the number and credit flag (uyj), the number, customer
 		// and flag (uyk), the number and date (uym), the number alone (uyn).
@@ -105,8 +105,8 @@ namespace LorveNia
 		private ArrayList vam = new ArrayList();
 		private OdbcCommand uyl = new OdbcCommand();
 		private bool vfm;
-		// The Load's lookups (.2: MiscTable, BillingNotice, TaxTable, Customer) go into the designer's dsCommon1,
-		// whose TaxTable view dvCustomer the Load reads right after; the notice lines and report tables (.3, .4)
+		// The Load's lookups (.Load: MiscTable, BillingNotice, TaxTable, Customer) go into the designer's dsCommon1,
+		// whose TaxTable view dvCustomer the Load reads right after; the notice lines and report tables (.Records, .Save)
 		// too (the designer's dvBillingNotice, DvBillingNoticeR, DvJobOrder), and the invoices into dsInventory1
 		// (DvSalesR); vcb and vcg follow the designer's dsCommon1 and dsInventory1 in the declaration order.
 		private dsCommon dataSet1 => dsCommon1;
@@ -162,7 +162,7 @@ namespace LorveNia
 		private GridColumn gridColumn3 = new GridColumn();
 		private GridColumn gridColumn4 = new GridColumn();
 		private GridColumn gridColumn5 = new GridColumn();
-		// CheckUnsavedChanges (.2) asks for the add and edit flags (AddRecord's uzk, EditRecord's uzj) under
+		// CheckUnsavedChanges (.Load) asks for the add and edit flags (AddRecord's uzk, EditRecord's uzj) under
 		// the gate of the change flag uzv, which no other piece reads, as FrmBankDepositRT's SaveData asks
 		// upu | upt under uqh.
 		private bool blDetailChanged { get => uzj; set => uzj = value; }
@@ -246,7 +246,7 @@ namespace LorveNia
 		private GeneralPurpose GX = new GeneralPurpose();
 		private dsCommon vcb => dsCommon1;
 		private dsInventory vcg => dsInventory1;
-		// Only cleared (.3's TaxData), shown by no view; in the declaration order it is FrmBankBilling.cs's `ds`
+		// Only cleared (.Records's TaxData), shown by no view; in the declaration order it is FrmBankBilling.cs's `ds`
 		// (a dsAccount), not the designer's dsCommon1.
 		private dsCommon uza = new dsCommon();
 		private LookUpEdit vem = new LookUpEdit();
@@ -268,7 +268,7 @@ namespace LorveNia
 		private bool blEditMode { get => uzv; set => uzv = value; }
 		private bool blDataChanged { get => uzk; set => uzk = value; }
 		// The billing headers whose current row CheckUnsavedChanges asks for: uzc, the list the toolbar moves
-		// through right after that check (.3) and whose rows the status bar counts on the header tab.
+		// through right after that check (.Records) and whose rows the status bar counts on the header tab.
 		private DataView bsHeader => uzc;
 		private ArrayList nPlace = new ArrayList();
 		private ArrayList nQty = new ArrayList();

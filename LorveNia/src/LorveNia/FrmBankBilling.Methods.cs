@@ -54,7 +54,7 @@ namespace LorveNia
 			if (vbx.SelectedIndex != -1) vaj = FrmMain.GetReportType(vam, vbx, "");
 		}
 
-		/// <summary>The search tab's report rows: .2.Designer's vhk, which builds vby (BillingReport, the
+		/// <summary>The search tab's report rows: .Handlers's vhk, which builds vby (BillingReport, the
 		/// table FunctionPrint hands to the report) page by page from the current row of vce, the
 		/// search tab's list whose rows the print of that tab requires, as FunctionListRep does from the
 		/// notices (uzc) for the first tab.</summary>
@@ -99,7 +99,7 @@ namespace LorveNia
 		/// keeps, starts with its main tab's.</summary>
 		private void FrmPurchaseOrder_Activated(object sender, System.EventArgs e) { FrmBankBillingTabControlSelected(sender, e); }
 
-		/// <summary>The designer's BackColorChanged handler: .3's toolbar dispatcher (RibbonClick), which acts on
+		/// <summary>The designer's BackColorChanged handler: .Records's toolbar dispatcher (RibbonClick), which acts on
 		/// every second change and puts the saved colour back, as every sibling's BackColorChanged step does.</summary>
 		private void Navigation_BackColorChanged(object sender, System.EventArgs e) { RibbonClick(sender, e); }
 	}
