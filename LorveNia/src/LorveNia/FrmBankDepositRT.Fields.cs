@@ -116,7 +116,7 @@ namespace LorveNia
 		private bool uqh;
 		private OdbcCommand uoi = new OdbcCommand();
 		private double uql;
-		// The print's own set (.4 and .5 fill BankR, BankR1, BankDetailR1 for the report grid uny); the
+		// The print's own set (.Records and .Handlers fill BankR, BankR1, BankDetailR1 for the report grid uny); the
 		// designer's dsCommon has no view of them.
 		private dsCommon usz = new dsCommon();
 		private ArrayList uqt = new ArrayList();
@@ -127,7 +127,7 @@ namespace LorveNia
 		private TextBox usv = new TextBox();
 		private string upj;
 		private OdbcCommand uos = new OdbcCommand();
-		// The Load fills MiscTable, TaxTable, Bank and Customer and .3/.4 the voucher's BankDetail: the tables of
+		// The Load fills MiscTable, TaxTable, Bank and Customer and .Commands/.Records the voucher's BankDetail: the tables of
 		// the designer's dsCommon views (dvMiscTable, dvTaxTable, dvBank under the entry boxes, dvCustomer and
 		// dvBankSetup, dvBankRTD under TranGrid), which nothing else fills; FrmBankDeposit's ambj is its twin.
 		private dsCommon uss => dsCommon;
@@ -241,7 +241,7 @@ namespace LorveNia
 		// TermEntLabel30, StartDate, BankGrid) in the same order and at the same places; its Load sets dtpStartDate
 		// and dtpEndDate from the period where this Load sets uro and urp, and its LoadLabel captions lblStartDate
 		// and lblEndDate as this LoadLabel captions urm (start) and urn (end); uxz sets the split below urm as
-		// FrmBankBilling's vid (FrmBankBilling.2.Designer.cs:366-367) sets its designer's splitContainerControl2
+		// FrmBankBilling's vid (FrmBankBilling.Handlers.cs:366-367) sets its designer's splitContainerControl2
 		// below its label. The tab step (dataGridViewTabIndexChanged) counts uow on tab 0 and utc (BankR1) on
 		// tab 1: TabControl1's first page "General" (LoadLabel: LBL_GENERAL) holds the entry panel and its second
 		// BankGrid over dsBankTemp's BankR1. The Load brings urz to the front where FrmBankDepositCan's Load brings
