@@ -17,9 +17,9 @@ namespace LorveNia
 		private AccPanel panelEntry;
 		private LorveNia.ButtonEdit buttonEditDocNo;
 		// The voucher number box under its three names: the designer's one ButtonEdit, bound to VouNo beside "document
-		// number", whose KeyDown/KeyPress/Validating run the steps that read and reset amfv; .3 and RestoreRecord load the
-		// lines of its number (btnEdtDepositNum, txtVoucherNo), as FrmBankDepositRT.4 SetDefaultsAsAddNew and
-		// RestoreRecordData (487-523, 530-567) write and read their number box urt where .4 AddNewRecord and RestoreRecord
+		// number", whose KeyDown/KeyPress/Validating run the steps that read and reset amfv; .Load and RestoreRecord load the
+		// lines of its number (btnEdtDepositNum, txtVoucherNo), as FrmBankDepositRT.Records SetDefaultsAsAddNew and
+		// RestoreRecordData (487-523, 530-567) write and read their number box urt where .Records AddNewRecord and RestoreRecord
 		// use txtVoucherNo.
 		private LorveNia.ButtonEdit amfv => buttonEditDocNo;
 		private LorveNia.AccLookUpEdit lookUpPayee;
@@ -209,12 +209,12 @@ namespace LorveNia
 		private OdbcCommand alwb = new OdbcCommand();
 		// The header view (alww, dtBank): the designer's one view of dsCommon1.Bank, which the header boxes are bound to; the
 		// number box's Validating step moves alww to the typed number, and LoadAll reads the deposit at dtBank's position.
-		// .4's dvDeposit is the same view (its navigation, 65-82, moves it as FrmBankDepositRT.4, 282-300, moves uow), but
+		// .Records's dvDeposit is the same view (its navigation, 65-82, moves it as FrmBankDepositRT.Records, 282-300, moves uow), but
 		// AddNewRecord's AddNew on it gives the bound check box Revised a DBNull, which Mono's Binding cannot push into
 		// Checked: it stays apart until Bank's Revised has a default.
 		private DataView alww => dvBank;
 		private DataView dtmreps = new DataView();
-		// The lines view: the entry grid's dvBankDetail. .5's save filters alwv by row state as FrmBankDepositRT.2.Designer.cs
+		// The lines view: the entry grid's dvBankDetail. .Details's save filters alwv by row state as FrmBankDepositRT.Save.cs
 		// (155-311) filters its lines view uov, and DetailCell_Changed writes the grid's edited cell into alwv's current row.
 		private DataView alwv => dvBankDetail;
 		private DataView dvDeposit = new DataView();
@@ -223,7 +223,7 @@ namespace LorveNia
 		private DataRowView drvCurrent;
 		private DataView ambq = new DataView();
 		private DataView ambc = new DataView();
-		// .3's lines view (LoadAll loads dsCommon.BankDetail and counts, sorts and accepts it): the entry grid's.
+		// .Load's lines view (LoadAll loads dsCommon.BankDetail and counts, sorts and accepts it): the entry grid's.
 		private DataView dtBankHas => dvBankDetail;
 		private OdbcCommand alwc = new OdbcCommand();
 		private LorveNia.ButtonEdit txtVoucherNo => buttonEditDocNo;
@@ -237,7 +237,7 @@ namespace LorveNia
 		private string alxj;
 		private bool alyq;
 		private OdbcCommand cmdInsertCashCheque = new OdbcCommand();
-		// The edit and add flags (StartEditing and AddNewRecord, .4), as FrmBankDepositRT's upt and upu.
+		// The edit and add flags (StartEditing and AddNewRecord, .Records), as FrmBankDepositRT's upt and upu.
 		private bool alyc { get => bIsEditing; set => bIsEditing = value; }
 		private DateTimePicker amaf = new DateTimePicker();
 		private ArrayList alzd = new ArrayList();
@@ -257,11 +257,11 @@ namespace LorveNia
 		private ToolTip alxc = new ToolTip();
 		private ComboBox cboRepType = new ComboBox();
 		private DataView dtAccountStd = new DataView();
-		// The form's tabs (tabMain of .4, tabForm of frmBankDeposit.7's resize): tabControl1. .3 enables Excel on its pages 1
-		// and 2 and Attach on page 1 only; .4's Excel exports page 1's and page 2's grids and its Attach reads page 1's
+		// The form's tabs (tabMain of .Records, tabForm of FrmBankDeposit.Handlers's resize): tabControl1. .Load enables Excel on its pages 1
+		// and 2 and Attach on page 1 only; .Records's Excel exports page 1's and page 2's grids and its Attach reads page 1's
 		// focused row: gridControlSearch (tabPageSearch, view gridViewBankR) and gridControlDetail (tabPageDetail).
 		private TabControl tabMain => tabControl1;
-		// The print's own set (.6 PrintReportCmd clears and loads BankR1, BankDetailR1 and hands BankR1 to the
+		// The print's own set (.Numbering PrintReportCmd clears and loads BankR1, BankDetailR1 and hands BankR1 to the
 		// report grid); the designer's dsCommon1 has no view of them.
 		private dsCommon amca = new dsCommon();
 		private DataView amax = new DataView();
@@ -272,7 +272,7 @@ namespace LorveNia
 		private DataView dvReceiptDetail = new DataView();
 		private bool bIsEditing;
 		private bool bIsIdle;
-		// The lines grid's view: .4 SaveRecord (621-623) closes gvDetail's editor as FrmBankDepositRT.4 (732-733) closes its
+		// The lines grid's view: .Records SaveRecord (621-623) closes gvDetail's editor as FrmBankDepositRT.Records (732-733) closes its
 		// lines view utz's; FrmBankDepositCan's designer has gridDetail on panelEntry at (25, 216), 707 wide, over the
 		// BankDetail view, where this designer has gridControlEntry at (20, 219), 707 wide, over dvBankDetail.
 		private GridView gvDetail => gridViewEntry;
@@ -311,8 +311,8 @@ namespace LorveNia
 		private OdbcCommand odcCmdJvCode = new OdbcCommand();
 		private OdbcDataReader rdTimeStamp;
 		private OdbcCommand cmdDeleteCheque = new OdbcCommand();
-		// gridDetail and dvDepositDetail are that grid and its view by the same evidence (and .4 RestoreRecord 441/457 takes
-		// the grid off and back onto dvDepositDetail as FrmBankDepositRT.4 551/567 does with uty and uov).
+		// gridDetail and dvDepositDetail are that grid and its view by the same evidence (and .Records RestoreRecord 441/457 takes
+		// the grid off and back onto dvDepositDetail as FrmBankDepositRT.Records 551/567 does with uty and uov).
 		private DevExpress.XtraGrid.GridControl gridDetail => gridControlEntry;
 		private CheckBox ambr = new CheckBox();
 		private LookUpEdit amfz = new LookUpEdit();
@@ -426,8 +426,8 @@ namespace LorveNia
 		private ComboBox cboCurrency = new ComboBox();
 		private double nExchangeRate;
 		private Label txtAmount = new Label();
-		// The save's location list (.4 SaveRecord 663) is the allocation list the Load gives amfk, as FrmBankDepositRT's Load
-		// gives uug the allocation copy and its SaveRecordData (FrmBankDepositRT.4, 755-765) checks uug in that slot.
+		// The save's location list (.Records SaveRecord 663) is the allocation list the Load gives amfk, as FrmBankDepositRT's Load
+		// gives uug the allocation copy and its SaveRecordData (FrmBankDepositRT.Records, 755-765) checks uug in that slot.
 		private ComboBox cboLocation => amfk;
 		private OdbcCommand cmdCheckLock = new OdbcCommand();
 		private Label txtInvoiceNo = new Label();
@@ -444,8 +444,8 @@ namespace LorveNia
 		private HelpProvider amam => helpProvider1;
 		// The two listing pages' date ranges: fncDate (buttonSearch) reads BillingDate1A/2A and loads the rows of
 		// tabPageSearch's grid, fncDate1 (buttonDetailSearch) billingDate1B/2B for tabPageDetail; the Load sets two
-		// start/end pairs (amaa/amab, amac/amad) to the fiscal year, as FrmBankDepositRT.2 (201-203) sets its list
-		// range uro/urp that its list step (FrmBankDepositRT.4, 142-146) reads.
+		// start/end pairs (amaa/amab, amac/amad) to the fiscal year, as FrmBankDepositRT.Load (201-203) sets its list
+		// range uro/urp that its list step (FrmBankDepositRT.Records, 142-146) reads.
 		private DateTimePicker amaa => dateSearchStart;
 		private DateTimePicker amab => dateSearchEnd;
 		private ArrayList alzr = new ArrayList();
@@ -505,7 +505,7 @@ namespace LorveNia
 		private ComboBox cboDebitAccount = new ComboBox();
 		private int nPreviousPosition;
 		private Label txtCreditAmount = new Label();
-		// SetDetailEnabled (.5) enables amfc where FrmBankDepositRT.2.Designer.cs (478-481) SetGridEnabled enables its lines
+		// SetDetailEnabled (.Details) enables amfc where FrmBankDepositRT.Save.cs (478-481) SetGridEnabled enables its lines
 		// grid uty: the lines grid.
 		private DevExpress.XtraGrid.GridControl amfc => gridControlEntry;
 		private Label amcb = new Label();
@@ -617,14 +617,14 @@ namespace LorveNia
 		private GeneralPurpose O_ = new GeneralPurpose();
 		private DepositPopup alwz = new DepositPopup();
 		private bool alyd { get => bIsNewRecord; set => bIsNewRecord = value; }
-		// The add and edit flags once more: frmBankDeposit.7's key, change and amount handlers on the designer's boxes start
-		// editing only when neither is set, where FrmBankDepositRT.5 (288-298, 800-810) returns on upu || upt.
+		// The add and edit flags once more: FrmBankDeposit.Handlers's key, change and amount handlers on the designer's boxes start
+		// editing only when neither is set, where FrmBankDepositRT.Handlers (288-298, 800-810) returns on upu || upt.
 		private bool blNewMode { get => bIsNewRecord; set => bIsNewRecord = value; }
 		private bool blLoading { get => bIsEditing; set => bIsEditing = value; }
-		// The save's success flag, as FrmBankDepositRT's upy: SaveRecord (.4) sets it, the writes of .5 check
-		// it and ErrorMessage (frmBankDeposit.7) clears it.
+		// The save's success flag, as FrmBankDepositRT's upy: SaveRecord (.Records) sets it, the writes of .Details check
+		// it and ErrorMessage (FrmBankDeposit.Handlers) clears it.
 		private bool alyg { get => bTransactionOk; set => bTransactionOk = value; }
-		// The add and edit flags again, as FrmBankDepositRT's tab handler asks upu || upt where .3's asks these.
+		// The add and edit flags again, as FrmBankDepositRT's tab handler asks upu || upt where .Load's asks these.
 		private bool isCellEditedInNewEvent { get => bIsNewRecord; set => bIsNewRecord = value; }
 		private bool isCellEditedInOldEvent { get => bIsEditing; set => bIsEditing = value; }
 		private bool bIsVoucherMode;
@@ -633,17 +633,17 @@ namespace LorveNia
 		private bool isFormLoaded;
 		private bool bIsReadOnly;
 		private bool alyo;
-		// Print or preview: the toolbar's Print sets bDirectPrint, its Preview clears it, before PrintReportCmd (.6).
+		// Print or preview: the toolbar's Print sets bDirectPrint, its Preview clears it, before PrintReportCmd (.Numbering).
 		private bool alys { get => bDirectPrint; set => bDirectPrint = value; }
 		private bool blFormReady;
 		// The mode the Load picks (FrmBankDeposit.cs): alxf 1 is the purchase (payable) deposit, which sets alyr.
 		private bool isPurchase { get => alyr; set => alyr = value; }
-		// The outstanding documents (.3's Newly loads inventory.Purchase or Sales by the mode, as the Load points
-		// alwx at ambp.Purchase or Sales) and the listing tab's PurchaseR/SalesR (.3 fncDate1): the designer's
+		// The outstanding documents (.Load's Newly loads inventory.Purchase or Sales by the mode, as the Load points
+		// alwx at ambp.Purchase or Sales) and the listing tab's PurchaseR/SalesR (.Load fncDate1): the designer's
 		// dvPurchase, dvPurchaseR and dvSalesR are over dsInventory1, its one inventory set.
 		private dsInventory inventory => dsInventory1;
 		private dsInventory ambp => dsInventory1;
-		// .3 fncDate loads the period's deposits into BankR (and BankDetailR11), whose rows the search tab's grid
+		// .Load fncDate loads the period's deposits into BankR (and BankDetailR11), whose rows the search tab's grid
 		// shows and LoadBankStmtD counts (dvBankR, dvBankDetailR11 over dsBank1).
 		private dsBank bank => dsBank1;
 		private int alxf;
@@ -712,7 +712,7 @@ namespace LorveNia
 		// The back colour the Load saves (alyy, FrmBankDeposit.cs) that a toolbar action puts back, as FrmBankDepositRT's uqp.
 		private Color formBackColor { get => alyy; set => alyy = value; }
 		private ArrayList alzk = new ArrayList();
-		// .3 (written with the designer's word names) loads the voucher's lines into its BankDetail: dsCommon1's.
+		// .Load (written with the designer's word names) loads the voucher's lines into its BankDetail: dsCommon1's.
 		private dsCommon dsCommon => dsCommon1;
 	
 		/// <summary>The account popup of the entry grid: its grid, view, columns and search box.</summary>

@@ -7,8 +7,8 @@ namespace LorveNia
 	public partial class FrmBankDeposit
 	{
 		/// <summary>
-		/// The lines grid takes input only while there is a voucher: .5's SetDetailEnabled, as FrmBankDepositRT.4 calls
-		/// SetGridEnabled in each slot where .4 calls this (339/128, 489/361, 521/400, 574-578/465-467, 712-716/602-604).
+		/// The lines grid takes input only while there is a voucher: .Details's SetDetailEnabled, as FrmBankDepositRT.Records calls
+		/// SetGridEnabled in each slot where .Records calls this (339/128, 489/361, 521/400, 574-578/465-467, 712-716/602-604).
 		/// </summary>
 		private void EnableControls(bool enabled)
 		{
