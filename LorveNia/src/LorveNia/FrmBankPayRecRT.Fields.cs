@@ -65,7 +65,7 @@ namespace LorveNia
 		private OdbcCommand awib = new OdbcCommand();
 		private OdbcCommand awia = new OdbcCommand();
 		private double awjy;
-		// The print's own set (.7's EditBank fills BankR1 and BankDetailR1 and hands it to the report grid awgu),
+		// The print's own set (.Handlers's EditBank fills BankR1 and BankDetailR1 and hands it to the report grid awgu),
 		// as FrmBankPayRec's asyv; the screen's tables are awnc's.
 		private dsCommon awnz = new dsCommon();
 		private OdbcCommand awhc = new OdbcCommand();

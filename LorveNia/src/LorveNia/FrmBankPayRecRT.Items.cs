@@ -56,7 +56,7 @@ namespace LorveNia
 			Load += FrmBankPayRecRT_Load;
 			Closing += awsd;
 			// The toolbar's commands arrive as colour changes (FrmMain's SetActiveChildColor), as FrmBankDepositRT's
-			// designer wires its twin handler (FrmBankDepositRT.Designer.cs:1113, body .4:266).
+			// designer wires its twin handler (FrmBankDepositRT.Designer.cs:1113, body .Records:266).
 			BackColorChanged += FrmPayment_MainToolbarClicked;
 			awli.SelectedIndexChanged += tabControl_SelectedIndexChanged;
 			awlx.SelectedIndexChanged += cboDocNo_SelectedIndexChanged;

@@ -38,7 +38,7 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 		this.awgz.Connection = FrmMain.ConnectionStd;
 		this.awie.Connection = FrmMain.ConnectionStd;
 		this.awie.CommandText = bv.axad(597957);
-		// The save's commands get their connection, text and parameters (.2's awry) before the
+		// The save's commands get their connection, text and parameters (.Commands's awry) before the
 		// data loads, as FrmBankPayRec's load runs BuildConnection.
 		this.awry();
 		// Opened only when closed, so a connection already opened elsewhere is reused rather than
@@ -124,7 +124,7 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 		}
 		}
 		// The balance command of the save (awgv, which UpdateBankBalance runs) and its two
-		// companions are set up by .2's awrz, whose text depends on awiq, so it runs once the mode
+		// companions are set up by .Commands's awrz, whose text depends on awiq, so it runs once the mode
 		// switch has set awiq, as FrmBankPayRec's load runs its twin InitAllocationCommands.
 		this.awrz();
 		// Mode 1 shows awmo, and shows awnu only for one specific culture name. Mode 2 always
