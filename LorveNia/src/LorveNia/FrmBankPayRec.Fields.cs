@@ -22,7 +22,7 @@ namespace LorveNia
 		private DataView asxz = new DataView();
 		private DataView asyx = new DataView();
 		private DataView asrh = new DataView();
-		// The save's commands are the ones .3's BuildConnection gives their connection, text and
+		// The save's commands are the ones .Commands's BuildConnection gives their connection, text and
 		// parameters: the short names follow its numbering (aspy = odbcSelectCommand38, aspz = 39, ...,
 		// asqy = 64), and each command takes there exactly the parameters its step fills (the header's
 		// insert asqg = 46 and update aspy = 38, the ledger lines' asqc = 42 and asqd = 43, the balance
@@ -52,10 +52,10 @@ namespace LorveNia
 		private bool asta;
 		private DataView asxx = new DataView();
 		private bool astp;
-		// The print's own set (.10 fills BankR1, BankDetailR1 and ReceiptReport for the report grid aspi).
+		// The print's own set (.Print fills BankR1, BankDetailR1 and ReceiptReport for the report grid aspi).
 		private dsCommon asyv = new dsCommon();
 		private bool aste;
-		// The voucher's lines: mnDelete deletes dtThis1's rows by their 36886 id, as .6's detail writer deletes
+		// The voucher's lines: mnDelete deletes dtThis1's rows by their 36886 id, as .Update's detail writer deletes
 		// asrf's deleted rows, and mnCal reads the 18336 and 57328 amounts that asrf's rows carry; the print
 		// step (atlc) asks asrf for rows on the voucher tab.
 		private DataView dtThis1 => asrf;
@@ -64,9 +64,9 @@ namespace LorveNia
 		private string asrs;
 		private OdbcCommand odbcSelectCommand52 = new OdbcCommand();
 		private ButtonEdit txtFind = new ButtonEdit();
-		// .11's AddCheck and CellsClearByCheck are the other version's ApplyDateFilter and RemoveBlankRows
+		// .Cheques's AddCheck and CellsClearByCheck are the other version's ApplyDateFilter and RemoveBlankRows
 		// (atmg, atlx by member order; AccountReportForm.2.cs:836, :732), whose view is the one the load keeps
-		// from new rows where this load does asrf (AccountReportForm.cs:62) and the print counts (:22, .10's atlf).
+		// from new rows where this load does asrf (AccountReportForm.cs:62) and the print counts (:22, .Print's atlf).
 		private DataView dataSet3 => asrf;
 		private ComboBox comboBox12 = new ComboBox();
 		private double astu;
@@ -75,13 +75,13 @@ namespace LorveNia
 		private ArrayList asuv = new ArrayList();
 		private LookUpEdit atha = new LookUpEdit();
 		// The screen's main tab control: its index picks the toolbar colour, the status count, the grid
-		// layouts and the print data of the shown tab (.4, .5, .10), and it is the first control after
+		// layouts and the print data of the shown tab (.Layouts, .Refresh, .Print), and it is the first control after
 		// the lists in the member order, where FrmBankPayRecRT's main TabControl awli is.
 		private TabControl asvv = new TabControl();
 		private OdbcCommand odbcSelectCommand42 = new OdbcCommand();
 		// The toolbar piece (_Event) picks its print, preview, Excel and attach by this index: 0 the
 		// voucher (when it has lines), 1 and 2 the report viewers of xtraTabPage1 and xtraTabPage2, 3 the
-		// viewers of tcShow, as .10's print step picks by asvv's index 0 and 3: the main tab control.
+		// viewers of tcShow, as .Print's print step picks by asvv's index 0 and 3: the main tab control.
 		private TabControl cboReport { get => asvv; set => asvv = value; }
 		private DataRowView drThis;
 		private DataView asxb = new DataView();
@@ -93,14 +93,14 @@ namespace LorveNia
 		private GridView atea = new GridView();
 		private OdbcCommand aspl = new OdbcCommand();
 		// The toolbar's new voucher (RecordAdd, the add answer of mnAdd) is the pieces' adding flag astb, and
-		// its edit (mnAdd, mbClone) their editing flag asta: .5's LoadDocument clears the lines under astb and
+		// its edit (mnAdd, mbClone) their editing flag asta: .Refresh's LoadDocument clears the lines under astb and
 		// removes them under asta, the same body where FrmBankPayRecRT clears under awjf (set by NewRecord)
 		// and removes under awje (set by its edit step, with the toolbar mnAdd sets).
 		private bool mbAdd { get => astb; set => astb = value; }
 		// The bank-detail load by document number and the two voucher types: 49 by the numbering, with
 		// the same three parameters (42904, 592936, 592928) as FrmBankPayRecRT's awhs, which its
-		// LoadDocument fills the same way (number, type, type) for BankDetail and BankDetail1; .4 and
-		// .10 fill them under another version's names, where BuildConnection names them by hidden ids.
+		// LoadDocument fills the same way (number, type, type) for BankDetail and BankDetail1; .Layouts and
+		// .Print fill them under another version's names, where BuildConnection names them by hidden ids.
 		private OdbcCommand asqj { get => odbcSelectCommand49; set => odbcSelectCommand49 = value; }
 		private ArrayList asuu = new ArrayList();
 		private bool asto;
@@ -121,8 +121,8 @@ namespace LorveNia
 		private GridView atbc = new GridView();
 		private string assx;
 		private bool mbChangeNumber;
-		// The voucher's number box atgt: .11's textCheckNo stands where the other version's buttonEdit1 does
-		// (AccountReportForm.2.cs:641 OnEscapeKeyDown, whose twin .10's atls selects atgt; :877, :919, :938, :984).
+		// The voucher's number box atgt: .Cheques's textCheckNo stands where the other version's buttonEdit1 does
+		// (AccountReportForm.2.cs:641 OnEscapeKeyDown, whose twin .Print's atls selects atgt; :877, :919, :938, :984).
 		private ButtonEdit textCheckNo => atgt;
 		private Label txt_ref = new Label();
 		private string asrr;
@@ -168,7 +168,7 @@ namespace LorveNia
 		private OdbcCommand asps = new OdbcCommand();
 		private Label aswj = new Label();
 		// The main tab control under the name FrmBankPayRecRT's first-commit designer gives its own
-		// (a TabControl tabControl2): .11 hides it while the window is resized and reads its index as
+		// (a TabControl tabControl2): .Cheques hides it while the window is resized and reads its index as
 		// the shown tab.
 		private TabControl tabControl2 { get => asvv; set => asvv = value; }
 		private Label btnSelectFile = new Label();
@@ -224,7 +224,7 @@ namespace LorveNia
 		private ErrorProvider epErrorProvider = new ErrorProvider();
 		private OdbcCommand objCommD = new OdbcCommand();
 		// The allocation lines of the voucher's account: mnDelete filters dtThis2 by 1274341 + key + 5791, the
-		// filter .7's SaveTransaction1 sets back on asrh with asrt.
+		// filter .Save's SaveTransaction1 sets back on asrh with asrt.
 		private DataView dtThis2 => asrh;
 		private bool astj;
 		private OdbcDataReader dr;
@@ -258,7 +258,7 @@ namespace LorveNia
 		private Label aszv = new Label();
 		private Label asyd = new Label();
 		private string msNoOld;
-		// RefreshPO's header and line commands are the two that .3's BuildConnection sets up with the
+		// RefreshPO's header and line commands are the two that .Commands's BuildConnection sets up with the
 		// from and to dates (17551, 17541) beside the outstanding-document commands, by the numbering
 		// above (asqs = 58, asqt = 59), as FrmBankPayRecRT's awry sets up awib and awia for its
 		// LoadInvoiceReport.
@@ -314,7 +314,7 @@ namespace LorveNia
 		private string sControlCode;
 		private string sImportExport;
 		private OdbcCommand asqh = new OdbcCommand();
-		// RefreshGLMast's five commands are the ones .3's BuildConnection sets up with the from and to
+		// RefreshGLMast's five commands are the ones .Commands's BuildConnection sets up with the from and to
 		// dates (17551, 17541) alone, by the numbering (asqo = 54, asqp = 55, asqq = 56, asqr = 57,
 		// asrb = 67): the header, detail and ledger loads follow FrmBankPayRecRT's LoadBankReport
 		// (awhz, awhx, awhy: BankR, BankDetailR, GLMastR), and 55 and 56, which both load GLMastR,
@@ -352,7 +352,7 @@ namespace LorveNia
 		private DevExpress.XtraTab.XtraTabPage xtraTabPage3 = new DevExpress.XtraTab.XtraTabPage();
 		private DataView asxs = new DataView();
 		// The payer's name by its code: 34 by the numbering, whose one NVarChar(15) parameter (42904)
-		// is the one value .4 fills (under another version's name) before reading the name.
+		// is the one value .Layouts fills (under another version's name) before reading the name.
 		private OdbcCommand aspu { get => odbcSelectCommand34; set => odbcSelectCommand34 = value; }
 		private DialogResult asut;
 		private OdbcCommand asqy { get => odbcSelectCommand64; set => odbcSelectCommand64 = value; }
@@ -385,7 +385,7 @@ namespace LorveNia
 		private OdbcCommand aspt = new OdbcCommand();
 		private OdbcCommand aspw = new OdbcCommand();
 		private CheckBox asxg = new CheckBox();
-		// .11's ShowErrorMessage (atmb) clears the save's go-on flag and unticks the box whose colour the load keeps:
+		// .Cheques's ShowErrorMessage (atmb) clears the save's go-on flag and unticks the box whose colour the load keeps:
 		// aste and asxw, as FrmBankPayRecRT's ShowError clears awji and unticks awnh (the other version's
 		// isSaving and checkBoxClose, AccountReportForm.2.cs:775 and AccountReportForm.cs:578).
 		private bool mbLockEnabled { get => aste; set => aste = value; }
@@ -422,7 +422,7 @@ namespace LorveNia
 		private Label grid1 = new Label();
 		private DateTimePicker dtpReceiptDate = new DateTimePicker();
 		private string msPrintSelect;
-		// The ledger lines the voucher report shows: the report designer (.11's PrintReport) gives the first
+		// The ledger lines the voucher report shows: the report designer (.Cheques's PrintReport) gives the first
 		// report kind the columns of dvBankPayRec, where the print step (atlc) binds the BankPayRec report to
 		// asxz; FrmBankPayRecRT's designer and print steps both use awnl (GLTran) for that kind.
 		private DataView dvBankPayRec => asxz;
@@ -438,7 +438,7 @@ namespace LorveNia
 		private ComboBox atfi = new ComboBox();
 		private ComboBox atgg = new ComboBox();
 		// The load brings atdu to the front where the other version brings splitContainer, the panel its
-		// ShowMainPanel and ArrangeLayout name where .11's twins name splitContainerControl1 (AccountReportForm.cs:156,
+		// ShowMainPanel and ArrangeLayout name where .Cheques's twins name splitContainerControl1 (AccountReportForm.cs:156,
 		// .2.cs:755, :946).
 		private SplitContainerControl atdu => splitContainerControl1;
 		private string asrw;
@@ -498,7 +498,7 @@ namespace LorveNia
 		private bool astb;
 		private DataView asxc = new DataView();
 		private int asui;
-		// .11's adding and editing flags (the other version's isAdding and hasPendingChanges in the same
+		// .Cheques's adding and editing flags (the other version's isAdding and hasPendingChanges in the same
 		// steps, AccountReportForm.2.cs:753, :792, :877): astb, which also lets a picked number into the
 		// number box, and asta.
 		private bool mbShowBankCheck => astb;
@@ -518,13 +518,13 @@ namespace LorveNia
 		// The save picks the number series by the 339020 flag of the current dtCheck row, where FrmBankPayRecRT's
 		// save reads it from its customer view awmr; this screen's SetFields reads it from asxc's current row.
 		private DataView dtCheck => asxc;
-		// The third flag of that guard, set by the editors' key and mouse handlers: asth (.10's atlj,
+		// The third flag of that guard, set by the editors' key and mouse handlers: asth (.Print's atlj,
 		// AccountReportForm.2.cs:525's inputTouched).
 		private bool mbAddOrEdit => asth;
-		// The browse state the Load sets (asup, .2) that FrmBankPayRec_Event's restore returns to.
+		// The browse state the Load sets (asup, .Load) that FrmBankPayRec_Event's restore returns to.
 		private LorveNiaEnum.RefreshToolbarText iRecordActions { get => asup; set => asup = value; }
 		// The toolbar piece's names for the voucher kind (asrs) and the payment mode (astq) that the
-		// load sets (.2's mode switch) and the save compares with the same values, as
+		// load sets (.Load's mode switch) and the save compares with the same values, as
 		// FrmBankPayRecRT's save compares its awiq and awjt, set by its load's switch.
 		private string sRefreshToolbarName { get => asrs; set => asrs = value; }
 		private bool mbOD { get => astq; set => astq = value; }
@@ -565,7 +565,7 @@ namespace LorveNia
 		private OdbcCommand objCommDelete = new OdbcCommand();
 		private OdbcCommand objComm13 { get => asqd; set => asqd = value; }
 		// The toolbar save's cheque reference of the voucher, which mDelCheck passes as reference 59886:
-		// assr, the voucher's cheque number (FCHEQUENO, taken by .4's LoadDocument), which the header
+		// assr, the voucher's cheque number (FCHEQUENO, taken by .Layouts's LoadDocument), which the header
 		// writers put in the header's 59886 (UpdateBankPayRec_Master, _Swag) for commands 46 and 38.
 		private string sCheckBook { get => assr; set => assr = value; }
 		private bool astr;
@@ -597,7 +597,7 @@ namespace LorveNia
 		private TextBox txtPayee = new TextBox();
 		private TextBox txtMemo = new TextBox();
 		private string msRepType;
-		// The browse state the Load sets (asup, .2) that showing the lines returns to.
+		// The browse state the Load sets (asup, .Load) that showing the lines returns to.
 		private LorveNiaEnum.RefreshToolbarText msRefreshToolbarText { get => asup; set => asup = value; }
 		private ArrayList asvn = new ArrayList();
 		private string pszColumn1;
@@ -611,10 +611,10 @@ namespace LorveNia
 		private ArrayList sReportType = new ArrayList();
 		private bool mbViewed;
 		private Color backFormColor;
-		// The form's kind (asui: 1 receipts, 2 payments), which picks the number series as .12 does.
+		// The form's kind (asui: 1 receipts, 2 payments), which picks the number series as .Lookups does.
 		private int inttype { get => asui; set => asui = value; }
 		private LookUpEdit txtLastNo = new LookUpEdit();
-		// The key of dtThis2's (asrh's) filter, as .7 sets it with asrt.
+		// The key of dtThis2's (asrh's) filter, as .Save sets it with asrt.
 		private string msAllocationKey => asrt;
 		private ComboBox cboCash = new ComboBox();
 		private int iCashBank;

@@ -43,7 +43,7 @@ namespace LorveNia
 		private Panel pnlGrids = new Panel();
 		private DevExpress.XtraTab.XtraTabPage pageEntry = new DevExpress.XtraTab.XtraTabPage();
 		// atdv is the voucher tab's inner tab control: the check of the voucher (checkFields) and the
-		// load of a document (.4) switch between its first two pages; no file gives the second page's
+		// load of a document (.Layouts) switch between its first two pages; no file gives the second page's
 		// controls.
 		private DevExpress.XtraTab.XtraTabPage pageEntry2 = new DevExpress.XtraTab.XtraTabPage();
 		private TabPage pageVoucher = new TabPage();
@@ -111,12 +111,12 @@ namespace LorveNia
 				cbTransferFrom, cbTransferTo, cbRedepositAccount, cbCheckAccount, cbCheckStatus, txtPayee, txtMemo, 
 				txtLastNo, cboCash, cboLocation2, aten, aswu, asxd, ateh, asxk });
 			// The report grids show the views that go with their tabs: the layout menu of the main tab's
-			// index 1 restores atbc and of index 2 atap (.4's RestoreLayoutMenuItem_Click), whose grids the
+			// index 1 restores atbc and of index 2 atap (.Layouts's RestoreLayoutMenuItem_Click), whose grids the
 			// toolbar prints and exports at the same indexes (rv1, reportViewer2); the toolbar's attach
 			// reads the focused row of gwOther on tcShow's page 0 and of gwCollection on page 1, the
 			// pages whose grids its Excel step exports (reportViewer6, reportViewer7). The columns the
 			// pieces name are those views' columns: ataz and atbj are the default group columns of atap
-			// and atbc (.4), atee and ateg the columns whose focused cells .7 reads from atea.
+			// and atbc (.Layouts), atee and ateg the columns whose focused cells .Save reads from atea.
 			rv1.MainView = atbc;
 			reportViewer2.MainView = atap;
 			reportViewer6.MainView = gwOther;

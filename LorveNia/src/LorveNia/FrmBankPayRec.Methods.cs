@@ -13,7 +13,7 @@ namespace LorveNia
 	public partial class FrmBankPayRec
 	{
 		#region Messages and toolbar
-		/// <summary>A save step's failure: .11's ShowErrorMessage (ends the save, unticks asxw, rolls back, shows the
+		/// <summary>A save step's failure: .Cheques's ShowErrorMessage (ends the save, unticks asxw, rolls back, shows the
 		/// message). By member order atmb is the other version's ShowTransactionError (AccountReportForm.2.cs:775,
 		/// after atlv ~ ApplyExchangeRate :664 and atlw ~ FillLookupItems :693), whose body ShowErrorMessage is;
 		/// FrmBankPayRecRT's save steps call their ShowError, the same body, in the same catch blocks.</summary>
@@ -34,14 +34,14 @@ namespace LorveNia
 			if (TabPag != null) TabPag.Text = Text;
 		}
 		/// <summary>The load's step after the document (AccountReportForm.cs:576 calls SelectDefaultComboItem there,
-		/// AccountReportForm.2.cs:494, whose body is .10's atlh): the last voucher layout of the kind.</summary>
+		/// AccountReportForm.2.cs:494, whose body is .Print's atlh): the last voucher layout of the kind.</summary>
 		private void UpdateControlDocumentStatus() { atlh(); }
 		/// <summary>BindDetail zeroes the allocation totals and filters the two reference lists (asrh, asyi)
-		/// before this runs; the totals of the filtered lists are then taken again (atkg), as .4's
+		/// before this runs; the totals of the filtered lists are then taken again (atkg), as .Layouts's
 		/// LoadDocument does at the same point after filtering the same lists.</summary>
 		private void UpdateRefListmnuVisible() { atkg(); }
 		/// <summary>The resize step the load hooks (AccountReportForm.cs:586 hooks ArrangeLayout there and runs it
-		/// when maximized): ArrangeLayout (AccountReportForm.2.cs:938, atml by member order) is .11's
+		/// when maximized): ArrangeLayout (AccountReportForm.2.cs:938, atml by member order) is .Cheques's
 		/// FrmBankPayRec_SizeChanged line for line.</summary>
 		private void _MAXIMIZED(object sender, EventArgs e) { FrmBankPayRec_SizeChanged(sender, e); }
 		#endregion
@@ -84,25 +84,25 @@ namespace LorveNia
 		private void refreshBalanceCalcuationSE2() { atke(); }
 		private void UpdateDatagridSum() { atke(); }
 		/// <summary>LoadBatch (which nothing calls) ends by updating the GL list: taken as atku, the reload of
-		/// the ledger lines (GLTran, shown by asxz) of the current voucher of asxx. atku sits in .9's order
+		/// the ledger lines (GLTran, shown by asxz) of the current voucher of asxx. atku sits in .Ledger's order
 		/// where FrmBankPayRecRT's awua, its voucher's GLTran reload, sits (after the ledger-line builders
 		/// atks/atkt ~ awty/awtz, before the amount formatter atkv ~ awub). Not RefreshGLMast, the first
 		/// report tab's date-range load of the report tables (LoadHistoryList), which loads nothing of a
 		/// voucher. A weaker join: atku keys on asxx's current row, not on LoadBatch's voucher id.</summary>
 		private void UpdateGLList() { atku(); }
 		/// <summary>The second report tab's lists: the purchase or sales orders and their lines in the
-		/// tab's date range (.5's RefreshPO), as FrmBankPayRecRT's second report tab has its
+		/// tab's date range (.Refresh's RefreshPO), as FrmBankPayRecRT's second report tab has its
 		/// LoadInvoiceReport, whose body RefreshPO repeats on this screen's commands and dates.</summary>
 		private void LoadDetailList() { RefreshPO(); }
 		/// <summary>The first report tab's lists: the bank vouchers, their details and ledger rows in the
-		/// tab's date range (.5's RefreshGLMast), as FrmBankPayRecRT's first report tab has its
+		/// tab's date range (.Refresh's RefreshGLMast), as FrmBankPayRecRT's first report tab has its
 		/// LoadBankReport (BankR, BankDetailR, GLMastR on the from and to dates), which RefreshGLMast
 		/// repeats beside RefreshPO as LoadBankReport stands beside LoadInvoiceReport.</summary>
 		private void LoadHistoryList() { RefreshGLMast(); }
 		/// <summary>The load's last step: the grids and the totals are refreshed. The other version's copy of
 		/// this class ends its load with the same step and calls it RefreshTotals (AccountReportForm.cs:609,
 		/// before the same hiding of a detail column), where its panel and account steps (ShowMainPanel,
-		/// OnCategorySelected) run UpdateDisplay and UpdateSummary in the places where .11's
+		/// OnCategorySelected) run UpdateDisplay and UpdateSummary in the places where .Cheques's
 		/// ShowControlCaption and ComboAccount_SelectedIndexChanged run ShowTable and AddData.</summary>
 		private void GridColumnVisibility() { ShowTable(); AddData(); }
 		#endregion
@@ -144,7 +144,7 @@ namespace LorveNia
 		private void EnableMeEx(bool enabled) { SetGridEnabled(enabled); }
 		/// <summary>_INITIAL calls this with false right after GetFormState, where the sibling screens load
 		/// their grid layouts (FrmBankBilling SaveRestoreLayout(false), FrmBankCheckTR GridLayoutState(false),
-		/// FrmBankDepositCan SaveLayout(false)): .4's SaveOrRestoreGridLayouts, whose save half the
+		/// FrmBankDepositCan SaveLayout(false)): .Layouts's SaveOrRestoreGridLayouts, whose save half the
 		/// closing runs and whose restore half nothing else called.</summary>
 		private void SetNewControl(bool save) { SaveOrRestoreGridLayouts(save); }
 		#endregion

@@ -1,15 +1,15 @@
 // Methods that the toolbar piece (FrmBankPayRec_Event.cs) and the cheque/redeposit piece
-// (FrmBankPayRec.11.cs) call and no piece holds, written from their callers. The toolbar's save
+// (FrmBankPayRec.Cheques.cs) call and no piece holds, written from their callers. The toolbar's save
 // (mnSave) runs the steps of FrmBankPayRecRT's save in the same order and under the same
-// conditions; each save step is the step of .6/.7 that does the same work as the sibling's step at
+// conditions; each save step is the step of .Update/.Save that does the same work as the sibling's step at
 // that point and that nothing else called: header insert/update (mAdd2, mEdt2 ~ SaveMasterRow,
 // UpdateMasterRow), bank detail rows (mAC3, mAC4 ~ SaveBankDetail, EditDetailNotFull), referenced
 // documents' amounts (mDel ~ UpdateReferenceAmounts), detail lines (mPar1, mPar2 ~ SaveDetailRows),
 // customer balance (mPar7 ~ UpdateBankBalance); a receipt's cheque (mDelCheck, a step the sibling's
-// save lacks) is .6's SetBankReceive_StatusYes. The posting steps (mAC1, mAC2 ~ awty, awtz) build the
+// save lacks) is .Update's SetBankReceive_StatusYes. The posting steps (mAC1, mAC2 ~ awty, awtz) build the
 // voucher's ledger lines for a payment or a receipt (atks, atkt, declared in the order of awty and
 // awtz between the cheque number step atkr ~ awtx and the lines' reload atku ~ awua). Print/preview and the report designer (mnSendMail, mnEdtiReport) are the steps of
-// .10 and .11 that nothing else called.
+// .Print and .Cheques that nothing else called.
 using System;
 using System.Data;
 using System.Data.Odbc;
@@ -42,11 +42,11 @@ namespace LorveNia
 			catch { }
 		}
 		private void LastData() { BindingContext[dtThis].Position = BindingContext[dtThis].Count - 1; }
-		/// <summary>Print (mbPrint2Screen) or preview of the chosen voucher layout: .10's print step
+		/// <summary>Print (mbPrint2Screen) or preview of the chosen voucher layout: .Print's print step
 		/// (atlc, which nothing else calls), whose astr chooses print over preview.</summary>
 		private void mnSendMail() { astr = mbPrint2Screen; atlc(); }
 		/// <summary>The chosen layout opened in the report designer with the report type the toolbar
-		/// read (sRptType): .11's step that opens it (PrintReport, which nothing else calls).</summary>
+		/// read (sRptType): .Cheques's step that opens it (PrintReport, which nothing else calls).</summary>
 		private void mnEdtiReport() { msRepType = sRptType; PrintReport(); }
 		private void mnUpdateDetail() { BindingContext[dtThis1].EndCurrentEdit(); }
 		/// <summary>Totals the amount column of the detail lines.</summary>
@@ -74,7 +74,7 @@ namespace LorveNia
 		private bool DoCheckControlAccount() { return cboControl.SelectedIndex != -1; }
 		private bool CheckGLCondition() { return dtThis1.Count > 0; }
 		private void DoKpkPkt() { BindingContext[dtThis1].EndCurrentEdit(); }
-		/// <summary>Runs one save step of .6/.7 in the open transaction. Those steps send their commands
+		/// <summary>Runs one save step of .Update/.Save in the open transaction. Those steps send their commands
 		/// only while aste is set and clear it when a failure must stop the save, which then fails
 		/// (mbSaveOK).</summary>
 		private void RunSaveStep(Action step)
@@ -116,10 +116,10 @@ namespace LorveNia
 		}
 		/// <summary>The paid amounts of the documents the lines refer to (SaveTransaction1).</summary>
 		private void mDel() { RunSaveStep(SaveTransaction1); }
-		/// <summary>A receipt's cheque leaves the open cheques (.6's SetBankReceive_StatusYes, which nothing
-		/// else called): the one save writer of .6/.7 that no step ran, for the one step left. It takes one
+		/// <summary>A receipt's cheque leaves the open cheques (.Update's SetBankReceive_StatusYes, which nothing
+		/// else called): the one save writer of .Update/.Save that no step ran, for the one step left. It takes one
 		/// reference in the save's transaction and sets the bank receipt's status flag on it (command 60,
-		/// set up by .3's BuildConnection with the flag and the NVarChar(15) reference 59886), and the save
+		/// set up by .Commands's BuildConnection with the flag and the NVarChar(15) reference 59886), and the save
 		/// runs it for receipts only (!mbOD), with the voucher's cheque reference (sCheckBook).</summary>
 		private void mDelCheck(string checkBook) { RunSaveStep(() => SetBankReceive_StatusYes(checkBook)); }
 		/// <summary>The detail lines of asrf: deleted, added and modified rows (UpdateBankRec_Detail).</summary>
@@ -132,11 +132,11 @@ namespace LorveNia
 
 		#region Cheque and redeposit piece
 		private void ShowTable() { grid1.SendToBack(); }
-		// .11's ShowControlCaption and ComboAccount_SelectedIndexChanged are the other version's ShowMainPanel and
+		// .Cheques's ShowControlCaption and ComboAccount_SelectedIndexChanged are the other version's ShowMainPanel and
 		// OnCategorySelected (AccountReportForm.2.cs:753, :792; atlz, atmc by member order): AddData stands where
-		// they run UpdateSummary, which OnEditFocusLeave (:533) runs where its twin .10's atlk runs atkf, the
-		// totals; SetcbReceiptNumber where they run BeginEditing (.10's atli/atlj: atjb); DataTableClear(string)
-		// where OnCategorySelected runs ApplyExchangeRate (:664), which is .10's atlv line for line.
+		// they run UpdateSummary, which OnEditFocusLeave (:533) runs where its twin .Print's atlk runs atkf, the
+		// totals; SetcbReceiptNumber where they run BeginEditing (.Print's atli/atlj: atjb); DataTableClear(string)
+		// where OnCategorySelected runs ApplyExchangeRate (:664), which is .Print's atlv line for line.
 		private void AddData() { atkf(); }
 		private void RefreshGrid() { foreach (Control c in pnlGrids.Controls) c.Refresh(); }
 		private void LoadCheckList() { FilterCheckList(); }

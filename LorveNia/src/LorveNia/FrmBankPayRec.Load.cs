@@ -257,8 +257,8 @@ namespace LorveNia
             // FrmBankBilling's load runs InitCommands.
             BuildConnection();
             // The balance command the save's mPar7 runs (aspl) and its two companions get their
-            // connection, text and parameters from .4's InitAllocationCommands, whose text follows
-            // the mode (astq) set above, as FrmBankPayRecRT's load runs .2's awrz for awgv, awgw
+            // connection, text and parameters from .Layouts's InitAllocationCommands, whose text follows
+            // the mode (astq) set above, as FrmBankPayRecRT's load runs .Commands's awrz for awgv, awgw
             // and awgx (the same first four parameters, of the same types, in the same order).
             InitAllocationCommands();
             FrmSplash.piProgress = 40;
