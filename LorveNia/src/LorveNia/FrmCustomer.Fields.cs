@@ -92,9 +92,9 @@ namespace LorveNia
 		private Popup aomu;
 		private SplitContainerControl tCustomerSplitPanel = new SplitContainerControl();
 		private TabControl aool = new TabControl();
-		// The main tab control under .5's name: its resize step hides it and ResizeEnd shows it again
-		// (.5:719, :756), where the Activated step and ShowTabs show aool again (FrmCustomer.cs:632,
-		// .6:47); Update_tCustomer_tVendor reads its page 2 as the customer page, .3's step's page 2.
+		// The main tab control under .Editors's name: its resize step hides it and ResizeEnd shows it again
+		// (.Editors:719, :756), where the Activated step and ShowTabs show aool again (FrmCustomer.cs:632,
+		// .Pictures:47); Update_tCustomer_tVendor reads its page 2 as the customer page, .Toolbar's step's page 2.
 		private TabControl gv_tCustomer_tVendor => this.aool;
 		private TextBox aooo = new TextBox(), aoop = new TextBox(), aoow = new TextBox(), aoox = new TextBox();
 		private TextBox aooz = new TextBox(), aoqk = new TextBox(), aoqn = new TextBox(), aoqp = new TextBox();
@@ -122,7 +122,7 @@ namespace LorveNia
 		private ToolTip aomw = new ToolTip();
 		private bool aomy, aomz, aona, aonb, aonc, aond, aone, aonf, aong, aonh, aoni, aonj;
 		private bool aonk, aonl, aonm, aonn, aono, aonp, aonq, aoyu, aoyv, is_Changed;
-		// The add and edit flags that Add and StartEdit (.3) set (aomz, aomy), read by .5's combo and text handlers.
+		// The add and edit flags that Add and StartEdit (.Toolbar) set (aomz, aomy), read by .Editors's combo and text handlers.
 		private bool is_Adding { get => aomz; set => aomz = value; }
 		private bool is_Editing { get => aomy; set => aomy = value; }
 		private bool is_Loaded, is_SizeEnabled, mouseDown;

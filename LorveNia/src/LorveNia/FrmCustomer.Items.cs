@@ -6,9 +6,9 @@ namespace LorveNia
 {
 	// The methods that FrmCustomer's pieces call but no piece holds. The pieces name the same jobs in
 	// words and in short names; most methods here join a name to the piece's method that does the job.
-	// The short names follow the order of the pieces' members: .2's GetDataTable..UpdateCurrentRecord
-	// are aozd..aozj, .3's ComboBox9..Save aozk..aozx, .4's CancelEdit..LoadCustomerAddresses
-	// apab..apaj, .5's Store_tCustomer_tVendor..CheckDateAnalysis apak..apbd, .5's and .6's
+	// The short names follow the order of the pieces' members: .Commands's GetDataTable..UpdateCurrentRecord
+	// are aozd..aozj, .Toolbar's ComboBox9..Save aozk..aozx, .Records's CancelEdit..LoadCustomerAddresses
+	// apab..apaj, .Editors's Store_tCustomer_tVendor..CheckDateAnalysis apak..apbd, .Editors's and .Pictures's
 	// xtraTabControl1_SelectedPageChanged..ReloadLookupLists apbe..apbz (WndProc, an override, keeps
 	// its name); anchors: aozf(state), aozi(bool), aozn, aozv, aozx, apab, apai, apbd() bool, apbf,
 	// apbo(int), apbr(string).

@@ -79,7 +79,7 @@ namespace LorveNia
 				this.tCustomerSplitPanel.Panel2.Controls.Add(panel);
 			}
 			// The customer and vendor detail pages (2 and 3 of the main tab control: Update_tCustomer_tVendor,
-			// which runs only while .3's step has left one of them shown, saves the customer detail on
+			// which runs only while .Toolbar's step has left one of them shown, saves the customer detail on
 			// page 2 and the vendor detail otherwise).
 			TabPage customerPage = new TabPage(), vendorPage = new TabPage();
 			FlowLayoutPanel vendorFields = new FlowLayoutPanel();
