@@ -5,9 +5,9 @@ using System.Windows.Forms;
 namespace LorveNia
 {
 	// The constructor and the methods that FrmFileAuthority's pieces call or wire but no piece holds.
-	// The short names follow the declaration order of the pieces: aqjl-aqjm .2 (Load,
-	// cboMainMenu_SelectedIndexChanged), aqjo-aqjr .4, aqjs-aqjy .5 (aqjy the Closing handler),
-	// aqjz-aqkn .6's fifteen handlers in their order.
+	// The short names follow the declaration order of the pieces: aqjl-aqjm .Load (Load,
+	// cboMainMenu_SelectedIndexChanged), aqjo-aqjr .Save, aqjs-aqjy .Binding (aqjy the Closing handler),
+	// aqjz-aqkn .Editors's fifteen handlers in their order.
 	public partial class FrmFileAuthority
 	{
 		public FrmFileAuthority()
@@ -46,7 +46,7 @@ namespace LorveNia
 		private void save_detail() { BindingCurrentMenu(); }
 		private void SaveData() { saveEditSales(); }
 		private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText e) { RefreshForm(e); }
-		// .4's saveEditSales ends with enableFields(tab 0 ? apzd : DisableAll), the statement .6's tab
+		// .Save's saveEditSales ends with enableFields(tab 0 ? apzd : DisableAll), the statement .Editors's tab
 		// handler makes with aqjw (RefreshForm).
 		private void enableFields(LorveNiaEnum.RefreshToolbarText e) { aqjw(e); }
 
