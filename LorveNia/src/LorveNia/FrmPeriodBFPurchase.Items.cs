@@ -53,7 +53,7 @@ namespace LorveNia
 		}
 
 		private void tuq(object sender, EventArgs e) { FrmPeriodBFPurchase_Load(sender, e); }
-		// Activated and Enter: .3's FrmPeriodBFPurchase_SizeChanged, the step declared after the Load (tuq),
+		// Activated and Enter: .Load's FrmPeriodBFPurchase_SizeChanged, the step declared after the Load (tuq),
 		// as FrmSalesDemoRT's designer wires Activated and Enter to kfd, the same statements, declared after
 		// its Load kfc (FrmSalesDemoRT.Designer.cs:1757, 1763; FrmSalesDemoRT_Load.cs:342), and
 		// FrmPeriodBFSales's Load is followed by the same body (txtSalAmount1_GotFocus).
@@ -114,10 +114,10 @@ namespace LorveNia
 		// and kff() there (FrmSalesDemoRT_Load.cs:222-223).
 		private void SetDataSource() { pSetupDB(); }
 
-		// The Load's branches on toj.Count are those the save repeats after it (.5:200-217): with a document
+		// The Load's branches on toj.Count are those the save repeats after it (.Save:200-217): with a document
 		// tvo(toc.Text); txg(); (the amounts formatted, where the Load runs DocNoSelect(toc.Text);
 		// NextRefNo();), with none tvp(); tyc(false); (the address list emptied, where the Load runs
-		// CleartForm(); EnableDisableAccess(false); the restore runs the same pair, .6:270-271).
+		// CleartForm(); EnableDisableAccess(false); the restore runs the same pair, .Records:270-271).
 		private void NextRefNo() { txg(); }
 		private void CleartForm() { tvp(); }
 	}
