@@ -9,19 +9,19 @@ namespace LorveNia
 {
 	// The handlers FrmPeriodBFSales.Designer.cs and FrmPeriodBFSales.cs wire, joined to the pieces'
 	// methods that do their work. FrmPeriodBFPurchase wires the same controls to the same steps
-	// (its FrmPeriodBFPurchase.2.cs), which shows which method each handler is.
+	// (its FrmPeriodBFPurchase.Designer.cs), which shows which method each handler is.
 	public partial class FrmPeriodBFSales
 	{
 		// The form
-		// Activated and Enter: .2's txtSalAmount1_GotFocus, declared after the Load, as FrmPeriodBFPurchase's
+		// Activated and Enter: .Load's txtSalAmount1_GotFocus, declared after the Load, as FrmPeriodBFPurchase's
 		// designer wires them to tur, its same body declared after the Load, and FrmSalesDemoRT's to kfd
 		// (FrmSalesDemoRT.Designer.cs:1757, 1763; FrmSalesDemoRT_Load.cs:342).
 		private void FrmPeriodBFSales_Activated(object sender, EventArgs e) { txtSalAmount1_GotFocus(sender, e); }
 		private void FrmPeriodBFSales_Shown(object sender, EventArgs e) { aoha(sender, e); }
 		private void FrmPeriodBFSales_Move(object sender, EventArgs e) { aohb(sender, e); }
-		// The resize step (.8's aogy): .2 attaches this name to SizeChanged and runs it once on activation,
+		// The resize step (.Events's aogy): .Load attaches this name to SizeChanged and runs it once on activation,
 		// where FrmPeriodBFPurchase runs FormMain_Resize (txm). The designer wires the same name to ResizeEnd,
-		// where FrmPeriodBFPurchase's designer wires txn (show the tab control), whose twin here is .8's
+		// where FrmPeriodBFPurchase's designer wires txn (show the tab control), whose twin here is .Events's
 		// uncalled aogz; one member can't be both, so ResizeEnd runs the resize step too.
 		private void FrmPeriodBFSales_ResizeEnd(object sender, EventArgs e) { aogy(sender, e); }
 		private void ColorChanged(object sender, EventArgs e) { OnToolbarClick(sender, e); }
@@ -58,7 +58,7 @@ namespace LorveNia
 		private void RemarksInHead6_KeyPress(object sender, KeyPressEventArgs e) { aofr(sender, e); }
 		private void RemarksInHead6_Validated(object sender, EventArgs e) { aofq(sender, e); }
 		// The button beside the number box (textBox1 at (110,77), 99 wide; the button at (212,77)) gets a new
-		// number: .7's OnUpdateDetail, the uncalled handler whose one step is aogv, which the number box's
+		// number: .Detail's OnUpdateDetail, the uncalled handler whose one step is aogv, which the number box's
 		// F5 also runs while this button (anzy) shows (aofx).
 		private void btnRemarks_Click(object sender, EventArgs e) { OnUpdateDetail(sender, e); }
 
@@ -113,7 +113,7 @@ namespace LorveNia
 		private void repitemno_KeyPress(object sender, KeyPressEventArgs e) { aohy(sender, e); }
 		private void repitemno_Validating(object sender, CancelEventArgs e) { aohw(sender, e); }
 
-		// A double-click on the address list enables the customer lookup (aode; .8's aohe), as the address
+		// A double-click on the address list enables the customer lookup (aode; .Events's aohe), as the address
 		// lists of FrmSalesInvoiceC (auv) and FrmSalesDemoCS (qar) do.
 		private void LblRemarks_MouseDoubleClick(object sender, MouseEventArgs e) { aohe(sender, e); }
 	}

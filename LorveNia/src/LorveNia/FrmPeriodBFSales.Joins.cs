@@ -24,9 +24,9 @@ using System.Windows.Forms;
 namespace LorveNia
 {
 	// FrmPeriodBFSales.cs declares the class's fields in word names, in the order of the short names
-	// that FrmPeriodBFSales.2, .5, .6, .8 and .9 use (grouped by kind: commands, flags, numbers, strings,
+	// that FrmPeriodBFSales.Load, .Records, .Editors, .Events and .Discounts use (grouped by kind: commands, flags, numbers, strings,
 	// lists, controls). The short names here are those fields; the short method names are the word-named
-	// methods of .3, .4, .5 and .7, in the order the pieces declare them.
+	// methods of .Toolbar, .Save, .Records and .Detail, in the order the pieces declare them.
 	public partial class FrmPeriodBFSales
 	{
 		/// <summary>The unit popup (popupGrid) under the short names of the pieces.</summary>

@@ -8,7 +8,7 @@ using DevExpress.XtraGrid;
 
 namespace LorveNia
 {
-	// The names FrmPeriodBFSales.2, .3 and .4 give in words to the fields and methods that
+	// The names FrmPeriodBFSales.Load, .Toolbar and .Save give in words to the fields and methods that
 	// FrmPeriodBFSales.cs and the other pieces hold. FrmPeriodBFPurchase's same steps (its
 	// pToolbar_Button_Click, pAdd, pClearScreen, SaveRecord and load) show which member each one is.
 	public partial class FrmPeriodBFSales
@@ -40,7 +40,7 @@ namespace LorveNia
 		private OdbcCommand miscCommand { get { return cmdQuery24; } }
 		private OdbcCommand dueCommand { get { return cmdQuery26; } }
 
-		// FrmPeriodBFSales.3
+		// FrmPeriodBFSales.Toolbar
 		private DataView headerTable { get { return dataView2; } }
 		private DataView detailDataSource { get { return dvDetail; } }
 		private ComboBox transactionNumberBox { get { return comboBox1; } }
@@ -77,14 +77,14 @@ namespace LorveNia
 		private void DeleteTransactionSet() { DeleteFilteredRecord(); }
 		private void SetEntryEnabled(bool enabled) { aohp(enabled); }
 
-		// FrmPeriodBFSales.2
+		// FrmPeriodBFSales.Load
 		private void LoadData(string documentNo) { LoadInvoiceDetails(documentNo); }
 		private void RefreshToolbarText(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshToolbar(toolbarText); }
 		// The activation's first step is the tab control's Click handler, as FrmSalesDemoRT's kfd first
 		// runs kgc, which its designer wires to its tab control's Click (FrmSalesDemoRT.Designer.cs:553).
 		private void FormSwitchGotFocus(object sender, EventArgs e) { tabControl_SelectedIndexChanged(sender, e); }
 
-		// The commands are set up in the Load after the lists (.3's InitializeCommands, which nothing else
+		// The commands are set up in the Load after the lists (.Toolbar's InitializeCommands, which nothing else
 		// runs), as FrmSalesDemoRT's Load runs kfe() (its InitializeCommands) and kff() in the same place
 		// (FrmSalesDemoRT_Load.cs:222-223).
 		private void DataLookup() { InitializeCommands(); }
@@ -97,12 +97,12 @@ namespace LorveNia
 
 		// After the first document, the amounts are formatted (FormatAmountFields), where FrmPeriodBFPurchase's
 		// Load runs NextRefNo, which is its txg (its save runs tvo(toc.Text); txg(); in those statements,
-		// FrmPeriodBFPurchase.5.cs:215-216), the same body on the same six boxes.
+		// FrmPeriodBFPurchase.Save.cs:215-216), the same body on the same six boxes.
 		private void NoValidate() { FormatAmountFields(); }
 
 		// No document: the address list emptied (ClearCustomerAddress), as fpSave's no-document branch runs
-		// fpInitData() between the lines' Table.Clear() and fpSetFormState(false) (.4:274-281), where
-		// FrmPeriodBFPurchase's save runs tvp(), its ClearCustomerAddress (.5:204-211), and
+		// fpInitData() between the lines' Table.Clear() and fpSetFormState(false) (.Save:274-281), where
+		// FrmPeriodBFPurchase's save runs tvp(), its ClearCustomerAddress (.Save:204-211), and
 		// FrmPeriodBFPurchase's Load runs CleartForm, which is tvp.
 		private void NewData() { ClearCustomerAddress(); }
 
@@ -112,7 +112,7 @@ namespace LorveNia
 		// runs SaveOrRestoreGridLayouts(true)).
 		private void SalesDiscountRefresher(bool save) { SaveOrRestoreGridLayouts(save); }
 
-		// FrmPeriodBFSales.4
+		// FrmPeriodBFSales.Save
 		private DataRowView loRowView { get { return currentRow; } set { currentRow = value; } }
 		private DataView odtSalesHeader { get { return dataView2; } }
 		private DataView dvBalanceOHeader { get { return dataView1; } }
