@@ -24,10 +24,10 @@ namespace LorveNia
 		// tabPage1's AccPanel. ven, the grid the steps give the notice lines (uzb, BillingNoticeDetail), is that
 		// page's gridControl3 over dvBillingNotice (dsCommon1's BillingNoticeDetail), at the place of
 		// FrmBankDepositRT's TranGrid and FrmBankDepositCan's gridDetail; veo its view dcgridview. vcx, the view
-		// whose row DeleteRecordSearch removes from vce, is gridControl1's view sampleMasterView. vid
+		// whose row DeleteRecordSearch removes from vce, is gridControl1's view sampleMasterView. FrmBankBilling_SizeChanged
 		// (FrmBankBilling.Handlers.cs:366-367) sets vcv's splitter below vbd and splitContainerControl2's below
 		// vbg: vcv is the other split, splitContainerControl1, and vbd and vbg the labels at the left of the two
-		// splits' first panels (lblbydate1, lbljoby), as FrmBankDepositRT's uxz sets its split below its start
+		// splits' first panels (lblbydate1, lbljoby), as FrmBankDepositRT's FrmBankDepositRT_SizeChanged sets its split below its start
 		// label, at the left of FrmBankDepositCan's and its split. RestoreLayout_Click (.Load.cs:546) restores
 		// gridViewIn and gridView4 on page 2, gridControl2's two views (gridView4 its main view, as gridView3 of
 		// page 1; which of a grid's two views takes which name changes nothing, the steps treat them alike).

@@ -4,7 +4,7 @@ namespace LorveNia
 {
     partial class FrmBankBilling
     {
-        private void vhk()
+        private void BuildBillingReport()
         {
             RepAccount report = uyg;
             FrmMain.SetReportLines(report);
@@ -147,7 +147,7 @@ namespace LorveNia
             }
         }
 
-        private void vhl()
+        private void SelectLastReport()
         {
             string sReport = "";
             int iMax = vbx.Items.Count;
@@ -164,7 +164,7 @@ namespace LorveNia
             }
         }
 
-        private void vhm(object senderS, System.Windows.Forms.KeyPressEventArgs eD)
+        private void Input_KeyPress(object senderS, System.Windows.Forms.KeyPressEventArgs eD)
         {
             if ((uzk))
             {
@@ -181,7 +181,7 @@ namespace LorveNia
             uzv = true;
         }
 
-        private void vhn(object senderS, System.EventArgs eD)
+        private void Input_Changed(object senderS, System.EventArgs eD)
         {
             if (!(uzk) && !(uzj) && (uzq))
             {
@@ -189,7 +189,7 @@ namespace LorveNia
             }
         }
 
-        private void vho(object senderS, System.EventArgs eD)
+        private void Lookup_EditValueChanged(object senderS, System.EventArgs eD)
         {
             if (vem.EditorContainsFocus)
             {
@@ -202,16 +202,16 @@ namespace LorveNia
 
             if (vem.EditorContainsFocus)
             {
-                vhq(vem.EditValue);
+                LocateRecord(vem.EditValue);
             }
         }
 
-        private void vhp(object senderS, DevExpress.XtraEditors.Controls.ClosedEventArgs eD)
+        private void Lookup_Closed(object senderS, DevExpress.XtraEditors.Controls.ClosedEventArgs eD)
         {
             this.ProcessTabKey(true);
         }
 
-        private void vhq(object tBNumC)
+        private void LocateRecord(object tBNumC)
         {
             int iMax = uzc.Count;
             if (iMax > 0)
@@ -221,7 +221,7 @@ namespace LorveNia
             }
         }
 
-        private void vhr(object senderS, System.Windows.Forms.KeyEventArgs eD)
+        private void Input_KeyDown(object senderS, System.Windows.Forms.KeyEventArgs eD)
         {
             if ((eD.KeyCode == System.Windows.Forms.Keys.Enter))
             {
@@ -265,13 +265,13 @@ namespace LorveNia
         }
 
 
-        private void vhv(object senderS, System.Windows.Forms.MouseEventArgs eD)
+        private void Input_MouseDown(object senderS, System.Windows.Forms.MouseEventArgs eD)
         {
             uzq = true;
         }
 
 
-        private void vhw (string sfilter, System.Collections.ArrayList aList )
+        private void FillMiscList (string sfilter, System.Collections.ArrayList aList )
         {
             System.Data.DataView dv = vcc;
             dv.RowFilter = "GROUPID = '" + sfilter + "'";
@@ -304,7 +304,7 @@ namespace LorveNia
         {
         }
 
-        private void vhy()
+        private void RemoveEmptyRows()
         {
             int iCurrent = uzb.Count - 1;
             for(;iCurrent >= 0;iCurrent--)
@@ -320,7 +320,7 @@ namespace LorveNia
 
 
 
-        private void vhz(string szS)
+        private void ShowError(string szS)
         {
             uzn = false;
             try { FrmMain.pTransaction.Rollback(); }
@@ -328,12 +328,12 @@ namespace LorveNia
             System.Windows.Forms.MessageBox.Show(szS, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
         }
 
-        private void via(object senderT, System.EventArgs eD)
+        private void DateRange_ValueChanged(object senderT, System.EventArgs eD)
         {
-            vib();
+            ApplyDateFilter();
         }
 
-        private void vib()
+        private void ApplyDateFilter()
         {
             string sFrom = FrmMain.StringDateOnly(vcq.Value);
             DateTime sTo = vcu.Value;
@@ -343,7 +343,7 @@ namespace LorveNia
             uzb.RowFilter = "([BillDate] >= '" + sFrom + "' AND [BillDate] < '" + sToCorrect + "')";
         }
 
-        private bool vic( )
+        private bool AllRowsHaveTabNumber( )
         {
             bool bDoWeHaveAnyOne;
             bDoWeHaveAnyOne = true;
@@ -360,7 +360,7 @@ namespace LorveNia
             return bDoWeHaveAnyOne;
         }
 
-        private void vid (object senderT, System.EventArgs eD)
+        private void FrmBankBilling_SizeChanged (object senderT, System.EventArgs eD)
         {
             vbm.ControlsSizeGet (this, formWidth, formHeight);
             vbm.SetSplitterLocationS(vbd.Top + vbd.Height, vcv);
@@ -389,7 +389,7 @@ namespace LorveNia
         }
 
 
-        private void vie()
+        private void DesignReport()
         {
             vfl = "";
 
@@ -414,13 +414,13 @@ namespace LorveNia
             {
                 if (!(string.IsNullOrEmpty(tempFormReq.szNewName)))
                 {
-                    vif(tempFormReq.szNewName);
+                    RefreshReportList(tempFormReq.szNewName);
                 }
                 tempFormReq.Dispose();
             }
         }
 
-        private void vif(string szNewName)
+        private void RefreshReportList(string szNewName)
         {
             int iOldIndex = vba.SelectedIndex;
             
@@ -595,7 +595,7 @@ namespace LorveNia
             uzu = false;
         }
 
-        private void vim(object senderS, DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgs eD)
+        private void GridView_CustomDrawColumnHeader(object senderS, DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgs eD)
         {
             if (eD.Column == vfd)
             {
@@ -623,7 +623,7 @@ namespace LorveNia
             args.Cache.Dispose();
         }
 
-        private void vin(object senderS, System.EventArgs eD)
+        private void GridView_Click(object senderS, System.EventArgs eD)
         {
             System.Drawing.Point aPt = veo.GridControl.PointToClient(System.Windows.Forms.Control.MousePosition);
             DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hi = veo.CalcHitInfo(aPt);
@@ -635,12 +635,12 @@ namespace LorveNia
                     if (vfm)
                     {
                         vfm = false;
-                        vip();
+                        DeselectAllRows();
                     }
                     else
                     {
                         vfm = true;
-                        vio();
+                        SelectAllRows();
                     }
                     FunctionCountAmountOfTransactionDetails();
 
@@ -656,7 +656,7 @@ namespace LorveNia
             }
         }
 
-        private void vio()
+        private void SelectAllRows()
         {
             for (int iCurrent = 0; iCurrent < uzb.Count; iCurrent++)
             {
@@ -665,7 +665,7 @@ namespace LorveNia
             }
         }
 
-        private void vip()
+        private void DeselectAllRows()
         {
             for (int iCurrent = 0; iCurrent < uzb.Count; iCurrent++)
             {

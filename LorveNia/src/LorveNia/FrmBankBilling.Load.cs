@@ -43,13 +43,13 @@ namespace LorveNia
                 dataSet1.MiscTable.Load(da.ExecuteReader());
             }
             catch { }
-            vhw(bv.axad(63614), nCategory);
-            vhw(bv.axad(71445), nPlace);
-            vhw(bv.axad(71432), nPlace1);
-            vhw(bv.axad(29784), nQty);
-            vhw(bv.axad(29784), nQty1);
-            vhw(bv.axad(29784), nQty2);
-            vhw(bv.axad(4617), nTax);
+            FillMiscList(bv.axad(63614), nCategory);
+            FillMiscList(bv.axad(71445), nPlace);
+            FillMiscList(bv.axad(71432), nPlace1);
+            FillMiscList(bv.axad(29784), nQty);
+            FillMiscList(bv.axad(29784), nQty1);
+            FillMiscList(bv.axad(29784), nQty2);
+            FillMiscList(bv.axad(4617), nTax);
             // Category and Place1 must have at least one entry, so a placeholder row with an empty
             // code is added when the period lists return nothing.
             if (nCategory.Count == 0)
@@ -171,14 +171,14 @@ namespace LorveNia
             // The size handler is hooked after the saved form state and layouts are applied. If
             // the main form is maximized, the handler is called once by hand because no resize
             // event occurs.
-            this.SizeChanged += new System.EventHandler(vid);
+            this.SizeChanged += new System.EventHandler(FrmBankBilling_SizeChanged);
             GX.GetFormState(this);
             SaveRestoreLayout(false);
             GX.SetCheckBox(Text, checkBox1);
             gridView1.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             if (FrmMain.pbIsMaximized)    //when full screen
             {
-                vid(this, new System.EventArgs()); //perform size changed
+                FrmBankBilling_SizeChanged(this, new System.EventArgs()); //perform size changed
             }
         }
         public void LoadLabel()

@@ -54,13 +54,13 @@ namespace LorveNia
 			if (vbx.SelectedIndex != -1) vaj = FrmMain.GetReportType(vam, vbx, "");
 		}
 
-		/// <summary>The search tab's report rows: .Handlers's vhk, which builds vby (BillingReport, the
+		/// <summary>The search tab's report rows: .Handlers's BuildBillingReport, which builds vby (BillingReport, the
 		/// table FunctionPrint hands to the report) page by page from the current row of vce, the
 		/// search tab's list whose rows the print of that tab requires, as FunctionListRep does from the
 		/// notices (uzc) for the first tab.</summary>
 		private void FunctionPrintInventory()
 		{
-			vhk();
+			BuildBillingReport();
 		}
 
 		/// <summary>A notice's bank found: the lines follow the bank.</summary>

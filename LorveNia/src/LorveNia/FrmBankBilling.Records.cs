@@ -859,7 +859,7 @@ namespace LorveNia
                 case TableMovementText.ReportEdit: 
                     // Report editing needs tab 0 and a selected layout.
                     if(vba.SelectedIndex != 0 || vbx.SelectedIndex == -1) {break;}
-                    vie();
+                    DesignReport();
                     break;
                 case TableMovementText.ReportDelete: 
                     if (vba.SelectedIndex != 0)
