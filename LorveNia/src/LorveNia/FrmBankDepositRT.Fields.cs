@@ -240,8 +240,8 @@ namespace LorveNia
 		// dtpStartDate, gridList) is this designer's SplitContainerControl1 (enddt, btnSearch, TermEntLabel29,
 		// TermEntLabel30, StartDate, BankGrid) in the same order and at the same places; its Load sets dtpStartDate
 		// and dtpEndDate from the period where this Load sets uro and urp, and its LoadLabel captions lblStartDate
-		// and lblEndDate as this LoadLabel captions urm (start) and urn (end); uxz sets the split below urm as
-		// FrmBankBilling's vid (FrmBankBilling.Handlers.cs:366-367) sets its designer's splitContainerControl2
+		// and lblEndDate as this LoadLabel captions urm (start) and urn (end); FrmBankDepositRT_SizeChanged sets the split below urm as
+		// FrmBankBilling's FrmBankBilling_SizeChanged (FrmBankBilling.Handlers.cs:366-367) sets its designer's splitContainerControl2
 		// below its label. The tab step (dataGridViewTabIndexChanged) counts uow on tab 0 and utc (BankR1) on
 		// tab 1: TabControl1's first page "General" (LoadLabel: LBL_GENERAL) holds the entry panel and its second
 		// BankGrid over dsBankTemp's BankR1. The Load brings urz to the front where FrmBankDepositCan's Load brings
@@ -255,7 +255,7 @@ namespace LorveNia
 		// the page's two date pickers: FrmBankDepositCan's Load sets dtpDocumentDate, at urr's place (146,37), first.
 		// usr, which the Load gives the first of its three same-kind lists (urd), is cboTransactionType, at the
 		// place of FrmBankDepositCan's cboFunds (461,399), which its Load gives the first of its three same-kind
-		// lists (fundsList); urs, where uxp writes the rate of usr's item, TextBox1 at the place of its rate box
+		// lists (fundsList); urs, where SetCurrencyRate writes the rate of usr's item, TextBox1 at the place of its rate box
 		// txtFundsRate (623,399); usu the label TermEntLabel36 at the place of its lblFunds (353,400).
 		private TabControl urj => TabControl1;
 		private TabPage urk => TabPage1;

@@ -299,7 +299,7 @@ namespace LorveNia
             SetUnloadDecimalPoint();
 
             // Add the SizeChanged Event Handler
-            this.SizeChanged += new EventHandler(uxz);
+            this.SizeChanged += new EventHandler(FrmBankDepositRT_SizeChanged);
 
             urq.GetFormState(this);
 
@@ -307,7 +307,7 @@ namespace LorveNia
             // When the main window is maximised, the resize handler is run by hand, because no
             // SizeChanged event fires for the state the form starts in.
             if (FrmMain.pbIsMaximized)
-                uxz(this, new System.EventArgs());
+                FrmBankDepositRT_SizeChanged(this, new System.EventArgs());
 
             // When the setting is off, the tax default controls are disabled.
             if (!FrmMain.pbIsUpdateAC) LoadTaxDefault();

@@ -67,7 +67,7 @@ namespace LorveNia
             {
             }
             // With an empty value the numeric field is fixed at 1 and shown as "1.000". Only a
-            // non-empty value is passed on to uxp.
+            // non-empty value is passed on to SetCurrencyRate.
             if (string.IsNullOrEmpty(pszAccessFAMDatabase))
             {
                 this.uql = 1;
@@ -77,7 +77,7 @@ namespace LorveNia
             }
             else
             {
-                this.uxp(pszAccessFAMDatabase);
+                this.SetCurrencyRate(pszAccessFAMDatabase);
             }
             if (this.upd == 1)
             {
@@ -412,7 +412,7 @@ namespace LorveNia
                             return;
                         }
                         this.uqr = FrmMain.GetReportType(this.uqv, this.usk, "");
-                        this.uyb();
+                        this.DesignReport();
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.ReportDelete:
@@ -631,7 +631,7 @@ namespace LorveNia
                 FrmMain.ConnectionStd.Open();
             }
             // The status update and all detail deletes run in one transaction. upy starts true,
-            // and uxs is called for each failing step.
+            // and ShowError is called for each failing step.
             FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
             this.uoa.Transaction = FrmMain.pTransaction;
             this.uoo.Transaction = FrmMain.pTransaction;
@@ -648,7 +648,7 @@ namespace LorveNia
             }
             catch (Exception exception)
             {
-                this.uxs(exception.Message);
+                this.ShowError(exception.Message);
             }
             // Each detail delete runs only while upy is still true, so later lines are not sent
             // after a failure that cleared it.
@@ -664,7 +664,7 @@ namespace LorveNia
                 }
                 catch (Exception exception1)
                 {
-                    this.uxs(exception1.Message);
+                    this.ShowError(exception1.Message);
                 }
             }
             // Commit happens only if upy stayed true through every step.
@@ -676,7 +676,7 @@ namespace LorveNia
                 }
                 catch (Exception exception2)
                 {
-                    this.uxs(exception2.Message);
+                    this.ShowError(exception2.Message);
                 }
             }
             FrmMain.ConnectionStd.Close();
@@ -869,7 +869,7 @@ namespace LorveNia
                             }
                             catch (Exception exception)
                             {
-                                this.uxs(exception.Message);
+                                this.ShowError(exception.Message);
                                 this.uow[this.BindingContext[this.uow].Position].Row.RejectChanges();
                             }
                         }
@@ -891,7 +891,7 @@ namespace LorveNia
                             }
                             else
                             {
-                                this.uxr();
+                                this.RemoveEmptyRows();
                             }
                             if (this.uow.Count == 0)
                             {
@@ -941,7 +941,7 @@ namespace LorveNia
             this.uok.Parameters[clsDepositTransfer.psPrimaryKeyNameChildOne].Value = this.urt.Text;
             try
             {
-                // Each statement is skipped once upy is false. Errors go to uxs rather than
+                // Each statement is skipped once upy is false. Errors go to ShowError rather than
                 // stopping the loop.
                 if (this.upy)
                 {
@@ -950,7 +950,7 @@ namespace LorveNia
             }
             catch (Exception exception)
             {
-                this.uxs(exception.Message);
+                this.ShowError(exception.Message);
             }
             for (int i = 0; i < this.usx.Count; i++)
             {
@@ -976,7 +976,7 @@ namespace LorveNia
                 }
                 catch (Exception exception1)
                 {
-                    this.uxs(exception1.Message);
+                    this.ShowError(exception1.Message);
                 }
             }
         }
@@ -997,7 +997,7 @@ namespace LorveNia
             }
             catch (Exception exception)
             {
-                this.uxs(exception.Message);
+                this.ShowError(exception.Message);
             }
             for (int i = 0; i < this.usx.Count; i++)
             {
@@ -1019,7 +1019,7 @@ namespace LorveNia
                 }
                 catch (Exception exception1)
                 {
-                    this.uxs(exception1.Message);
+                    this.ShowError(exception1.Message);
                 }
             }
         }

@@ -17,7 +17,7 @@ namespace LorveNia
     {
         #region User Define Methods
 
-        private void uxp(string curCode)
+        private void SetCurrencyRate(string curCode)
         {
             // Converts the date through its short-date text and back, so the lookup gets the date
             // with the time of day stripped.
@@ -43,7 +43,7 @@ namespace LorveNia
             this.urs.Refresh();
         }
 
-        private void uxq(string curCode, ArrayList items)
+        private void FillListByCurrency(string curCode, ArrayList items)
         {
             // The code is concatenated into the filter text, so a code containing a single quote
             // would break the filter expression.
@@ -91,7 +91,7 @@ namespace LorveNia
             }
         }
 
-        private void uxr()
+        private void RemoveEmptyRows()
         {
             // This walks backwards because RemoveAt shifts later rows down. Going forwards would
             // skip the row that follows each removal.
@@ -105,7 +105,7 @@ namespace LorveNia
             uov.Table.AcceptChanges();
         }
 
-        private void uxs(string message)
+        private void ShowError(string message)
         {
             this.upy = false;
             try
@@ -124,7 +124,7 @@ namespace LorveNia
 
         #region Events
 
-        private void uxt(object sender, EventArgs e)
+        private void CurrencyList_SelectedIndexChanged(object sender, EventArgs e)
         {
             // This only acts after a mouse-down on the list has set the flag, and it clears the
             // flag first. A selection change made in code therefore does not reapply the rate.
@@ -133,7 +133,7 @@ namespace LorveNia
                 this.uqd = false;
                 MiscTable selected = (MiscTable)usr.SelectedItem;
                 string code = selected.Code;
-                uxp(code);
+                SetCurrencyRate(code);
                 // The detail refresh and the flag set are skipped while either the upu or the upt
                 // mode is on.
                 if (!(this.upu | this.upt))
@@ -145,17 +145,17 @@ namespace LorveNia
             }
         }
 
-        private void uxu(object sender, MouseEventArgs e)
+        private void CurrencyList_MouseDown(object sender, MouseEventArgs e)
         {
             this.uqd = true;
         }
 
-        private void uxv(object sender, EventArgs e)
+        private void LastNumber_Click(object sender, EventArgs e)
         {
-            uxw();
+            ShowLastNumbers();
         }
 
-        private void uxw()
+        private void ShowLastNumbers()
         {
             ArrayList numbers = new ArrayList();
             // The command uses the shared connection, which is opened only if closed. It is closed
@@ -192,12 +192,12 @@ namespace LorveNia
             }
         }
 
-        private void uxx(object sender, EventArgs e)
+        private void MissingNumber_Click(object sender, EventArgs e)
         {
-            uxy();
+            ShowMissingNumbers();
         }
 
-        private void uxy()
+        private void ShowMissingNumbers()
         {
             Cursor.Current = Cursors.WaitCursor;
             ArrayList numbers = new ArrayList();
@@ -218,7 +218,7 @@ namespace LorveNia
 
         #endregion
 
-        private void uxz(object sender, EventArgs e)
+        private void FrmBankDepositRT_SizeChanged(object sender, EventArgs e)
         {
             if (FrmMain.pbFontChange)
             {
@@ -255,7 +255,7 @@ namespace LorveNia
             base.WndProc(ref m);
         }
 
-        private void uya(object sender, EventArgs e)
+        private void Amount_Changed(object sender, EventArgs e)
         {
             if (this.upu || this.upt)
             {
@@ -263,7 +263,7 @@ namespace LorveNia
             }
         }
 
-        private void uyb()
+        private void DesignReport()
         {
             this.uup = String.Empty;
             Cursor.Current = Cursors.WaitCursor;
@@ -324,13 +324,13 @@ namespace LorveNia
             {
                 if (!string.IsNullOrEmpty(designer.szNewName))
                 {
-                    uyc(designer.szNewName);
+                    RefreshReportList(designer.szNewName);
                 }
                 designer.Dispose();
             }
         }
 
-        private void uyc(string reportName)
+        private void RefreshReportList(string reportName)
         {
             #region Reset Combobox Item
             int tabIndex = urj.SelectedIndex;
@@ -343,11 +343,11 @@ namespace LorveNia
                 {
                     if (this.uqi)
                     {
-                        uyd(false);
+                        FillReportList(false);
                     }
                     else
                     {
-                        uye(false);
+                        FillReportListWithOpr(false);
                     }
                     usk.SelectedIndex = usk.FindString(reportName);
                 }
@@ -355,7 +355,7 @@ namespace LorveNia
             #endregion
         }
 
-        private void uyd(bool skipReset)
+        private void FillReportList(bool skipReset)
         {
             #region Reset Combobox Item
 
@@ -405,7 +405,7 @@ namespace LorveNia
             #endregion
         }
 
-        private void uye(bool skipReset)
+        private void FillReportListWithOpr(bool skipReset)
         {
             #region Reset Combobox Item
 

@@ -78,7 +78,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    this.uxs(exception.Message);
+                    this.ShowError(exception.Message);
                 }
             }
         }
@@ -145,7 +145,7 @@ namespace LorveNia
             }
             catch (Exception exception)
             {
-                this.uxs(exception.Message);
+                this.ShowError(exception.Message);
             }
         }
 
@@ -170,7 +170,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    this.uxs(exception.Message);
+                    this.ShowError(exception.Message);
                 }
             }
             if (!this.uqk)
@@ -203,7 +203,7 @@ namespace LorveNia
                     }
                     catch (Exception exception)
                     {
-                        this.uxs(exception.Message);
+                        this.ShowError(exception.Message);
                     }
                 }
             }
@@ -237,7 +237,7 @@ namespace LorveNia
                     }
                     catch (Exception exception)
                     {
-                        this.uxs(exception.Message);
+                        this.ShowError(exception.Message);
                     }
                 }
             }
@@ -271,7 +271,7 @@ namespace LorveNia
                     }
                     catch (Exception exception)
                     {
-                        this.uxs(exception.Message);
+                        this.ShowError(exception.Message);
                     }
                 }
                 this.uov.RowFilter = "";
@@ -304,7 +304,7 @@ namespace LorveNia
                     }
                     catch (Exception exception)
                     {
-                        this.uxs(exception.Message);
+                        this.ShowError(exception.Message);
                     }
                 }
             }
@@ -344,7 +344,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    this.uxs(exception.Message);
+                    this.ShowError(exception.Message);
                 }
             }
         }
@@ -419,7 +419,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    this.uxs(exception.Message);
+                    this.ShowError(exception.Message);
                 }
             }
             this.uov.RowFilter = "";
