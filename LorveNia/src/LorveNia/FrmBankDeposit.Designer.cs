@@ -2414,7 +2414,7 @@ namespace LorveNia
             this.Text = "บันทึกรับฝากธนาคาร";
             this.Activated += new System.EventHandler(this.FrmBankDeposit_Activated);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmBankDeposit_Closing);
-            this.Load += new System.EventHandler(this.amgw);
+            this.Load += new System.EventHandler(this.FrmBankDeposit_Load);
             // (handler in no piece) this.Shown += new System.EventHandler(this.FrmBankDeposit_Shown);
             this.ResizeEnd += new System.EventHandler(this.FrmBankDeposit_ResizeEnd);
             this.BackColorChanged += new System.EventHandler(this.FrmBankDeposit_RecordModified);

@@ -25,7 +25,7 @@ namespace LorveNia
         /// received from customers. Any other value matches no case, so alyr keeps whatever value
         /// it already had.
         /// </summary>
-        private void amgw(object e, EventArgs g)
+        private void FrmBankDeposit_Load(object e, EventArgs g)
         {
             FrmMain.SetGridViewFont(this.amfd);
             FrmMain.SetGridViewFont(this.amco);
