@@ -13,7 +13,7 @@ namespace LorveNia
         /// Parameters are appended rather than replaced, so a second call on the same commands
         /// would double each parameter list.
         /// </summary>
-        private void awry()
+        private void InitCommands()
         {
             // All commands share FrmMain.ConnectionStd, so they take part in whatever transaction
             // is open on that connection.
@@ -319,7 +319,7 @@ namespace LorveNia
         /// Prepares awgv, awgw and awgx. The SQL for awgv depends on awiq, so awiq must be set
         /// before this runs.
         /// </summary>
-        private void awrz()
+        private void InitBalanceCommands()
         {
             awgv.Connection = FrmMain.ConnectionStd;
             if (awiq == bv.axad(64404))
@@ -353,7 +353,7 @@ namespace LorveNia
         /// Runs while the form closes. If awjs is set and there are rows, it asks about saving only
         /// when awjf or awje shows a change; without a change it goes straight to awss.
         /// </summary>
-        private void awsa()
+        private void PromptSaveChanges()
         {
             if (awjs)
             {
@@ -393,7 +393,7 @@ namespace LorveNia
         /// <summary>
         /// The first entry of awli gets a fixed colour key; every other entry passes an empty key.
         /// </summary>
-        private void awsb(LorveNiaEnum.RefreshToolbarText e)
+        private void RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText e)
         {
             if (awli.SelectedIndex == 0)
             {
@@ -409,7 +409,7 @@ namespace LorveNia
         /// Sets the parent's back colour to a different value and straight back, so the parent ends
         /// with its original colour but is made to repaint.
         /// </summary>
-        private void awsc()
+        private void RefreshParentBackColor()
         {
             Color savedColor = ParentForm.BackColor;
             ParentForm.BackColor = Color.AliceBlue;
@@ -420,13 +420,13 @@ namespace LorveNia
         /// Closing handler. The order matters: the layout is saved first, awse and the save prompt
         /// follow, and only then are the menu and toolbar reset and the form disposed.
         /// </summary>
-        private void awsd(object sender, CancelEventArgs e)
+        private void FrmBankPayRecRT_Closing(object sender, CancelEventArgs e)
         {
             // The layout is saved before the prompt, so it is kept even if the later steps fail.
             awlu.SaveFormState(this, iWidth, iHeight);
             bool isDone = true;
             ManageGridLayout(isDone);
-            awsa();
+            PromptSaveChanges();
             // These FrmMain flags tell the main form which menu to rebuild and tell it to disable
             // all toolbar buttons once this form is gone.
             FrmMain.pbMenu = true;
@@ -440,7 +440,7 @@ namespace LorveNia
             }
             FrmMain.pTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAll;
             // The parent is repainted after the flags are set, so it redraws in the reset state.
-            awsc();
+            RefreshParentBackColor();
             // The form is disposed from inside its own closing handler, so nothing after this call
             // should use the form's controls or commands.
             base.Dispose();

@@ -34,7 +34,7 @@ namespace LorveNia
             }
             else if (eventArgs.KeyCode == Keys.F5 && awmo.Visible)
             {
-                awtx();
+                AssignNewChequeNumber();
             }
         }
 
@@ -119,16 +119,16 @@ namespace LorveNia
                 {
                     if (awiq == bv.axad(759273))
                     {
-                        awty();
+                        FillPaymentEntries();
                     }
                     else if (awiq == bv.axad(64404))
                     {
-                        awtz();
+                        FillReceiptEntries();
                     }
                 }
                 else if (awni.Count > 0)
                 {
-                    awua();
+                    LoadLedgerLines();
                 }
                 awgu.DataSource = awnl;
                 awgu.DataMember = awnl.Table.TableName;
@@ -675,8 +675,8 @@ namespace LorveNia
                     {
                         awsq();
                     }
-                    awto();
-                    awtp();
+                    CalculateDocumentTotal();
+                    CalculateTotals();
                 }
                 catch
                 {
@@ -699,7 +699,7 @@ namespace LorveNia
             // in code without it skip the refresh.
             if (awjn)
             {
-                awtp();
+                CalculateTotals();
                 awjs = true;
                 awjn = false;
             }
@@ -822,7 +822,7 @@ namespace LorveNia
         {
             if (awjf || awje)
             {
-                awtp();
+                CalculateTotals();
             }
         }
 

@@ -54,7 +54,7 @@ namespace LorveNia
 			}
 
 			Load += FrmBankPayRecRT_Load;
-			Closing += awsd;
+			Closing += FrmBankPayRecRT_Closing;
 			// The toolbar's commands arrive as colour changes (FrmMain's SetActiveChildColor), as FrmBankDepositRT's
 			// designer wires its twin handler (FrmBankDepositRT.Designer.cs:1113, body .Records:266).
 			BackColorChanged += FrmPayment_MainToolbarClicked;

@@ -14,7 +14,7 @@ namespace LorveNia
         /// awkb. awjs is cleared while the rows are rewritten and restored on exit, so that changes
         /// made during the calculation do not count as user edits.
         /// </summary>
-        private void awto()
+        private void CalculateDocumentTotal()
         {
             bool saving = awjs;
             awjs = false;
@@ -53,7 +53,7 @@ namespace LorveNia
                         awii[row][bv.axad(18336)] = (object) 0;
                         awii[row].EndEdit();
                     }
-                    // Unlike awtp, a failed read leaves rate holding the previous row's value.
+                    // Unlike CalculateTotals, a failed read leaves rate holding the previous row's value.
                     // Only an exact zero is replaced by 1.
                     try
                     {
@@ -84,10 +84,10 @@ namespace LorveNia
 
         /// <summary>
         /// Works out local totals, the exchange difference, the charge and the net amount, stores
-        /// them in awkb, awjy, awjz and awkc, and shows them. awty and awtz read these fields, so
-        /// this method must run before either of them. Edit tracking is suspended as in awto.
+        /// them in awkb, awjy, awjz and awkc, and shows them. FillPaymentEntries and FillReceiptEntries read these fields, so
+        /// this method must run before either of them. Edit tracking is suspended as in CalculateDocumentTotal.
         /// </summary>
-        private void awtp()
+        private void CalculateTotals()
         {
             bool saving = awjs;
             awjs = false;
@@ -173,7 +173,7 @@ namespace LorveNia
             double chargeBase = 0.0;
             try
             {
-                // chargeBase comes from the total that awto last wrote to awnv, so awto must run
+                // chargeBase comes from the total that CalculateDocumentTotal last wrote to awnv, so CalculateDocumentTotal must run
                 // before this method or the charge is worked out on a stale total. A blank or
                 // non-numeric field leaves it at 0.
                 chargeBase = double.Parse(awnv.Text);
@@ -250,13 +250,13 @@ namespace LorveNia
                 awsq();
         }
 
-        private void awts(object sender, EventArgs e)
+        private void CheckBox_Enter(object sender, EventArgs e)
         {
             CheckBox checkBox = (CheckBox) sender;
             checkBox.BackColor = Color.AntiqueWhite;
         }
 
-        private void awtt(object sender, EventArgs e)
+        private void CheckBox_Leave(object sender, EventArgs e)
         {
             CheckBox checkBox = (CheckBox) sender;
             checkBox.BackColor = awkp;
@@ -266,7 +266,7 @@ namespace LorveNia
         /// Starts an edit only after the user has interacted with the control, which keeps
         /// programmatic value changes during loading from switching the form into edit mode.
         /// </summary>
-        private void awtu(object sender, EventArgs e)
+        private void Input_Changed(object sender, EventArgs e)
         {
             bool canEdit = !awjf && !awje;
             if (canEdit && awjm)
@@ -280,7 +280,7 @@ namespace LorveNia
         /// value leaves them as they are. The charge selection is then cleared before the totals
         /// are refreshed.
         /// </summary>
-        private void awtv()
+        private void SetDefaultAccounts()
         {
             if (awiq == bv.axad(759273))
             {
@@ -301,14 +301,14 @@ namespace LorveNia
 
         private void awtw(object sender, EventArgs e)
         {
-            awtx();
+            AssignNewChequeNumber();
         }
 
         /// <summary>
         /// Does nothing when there is no header row. Otherwise it enters edit mode if needed and
         /// fetches a new number for the selected account.
         /// </summary>
-        private void awtx()
+        private void AssignNewChequeNumber()
         {
             if (awij.Count <= 0)
                 return;
@@ -320,13 +320,13 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Builds the ledger lines for one direction; awtz builds the mirror set with every debit
+        /// Builds the ledger lines for one direction; FillReceiptEntries builds the mirror set with every debit
         /// and credit column swapped. Any new line or amount rule added here must be reflected
         /// there, or the two directions stop balancing alike. The line list is cleared first, so
         /// each call rebuilds the whole set from the current header row and the totals left by
-        /// awtp.
+        /// CalculateTotals.
         /// </summary>
-        private void awty()
+        private void FillPaymentEntries()
         {
             if (awnl.Count > 0)
                 awnl.Table.Clear();
@@ -488,12 +488,12 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Mirror of awty for the opposite direction: the selected account takes the amount in the
+        /// Mirror of FillPaymentEntries for the opposite direction: the selected account takes the amount in the
         /// first column and the bank line takes bankAmount in the second. The conditional lines for
-        /// the difference, awjy and awjz appear in the same conditions as in awty with their
+        /// the difference, awjy and awjz appear in the same conditions as in FillPaymentEntries with their
         /// columns exchanged.
         /// </summary>
-        private void awtz()
+        private void FillReceiptEntries()
         {
             if (awnl.Count > 0)
                 awnl.Table.Clear();
@@ -523,7 +523,7 @@ namespace LorveNia
             catch
             {
             }
-            // Same bank amount rule as in awty: awkb alone when both awjy and awjz are zero, else
+            // Same bank amount rule as in FillPaymentEntries: awkb alone when both awjy and awjz are zero, else
             // awkb plus the magnitude of awjz.
             if (awjy == 0.0 && awjz == 0.0)
                 bankAmount = awkb;
@@ -657,7 +657,7 @@ namespace LorveNia
         /// number and date. The shared connection is opened only if it is closed and is left open
         /// afterwards. A failed load is caught without notice.
         /// </summary>
-        private void awua()
+        private void LoadLedgerLines()
         {
             if (awnl.Count > 0)
                 awnl.Table.Clear();
@@ -684,7 +684,7 @@ namespace LorveNia
         /// Formats the text as a number only when awjj is false or awjq is true; text that cannot
         /// be parsed is left as typed.
         /// </summary>
-        private void awub(object sender, EventArgs e)
+        private void FormatAmountBox(object sender, EventArgs e)
         {
             if (!awjj | awjq)
             {
@@ -705,15 +705,15 @@ namespace LorveNia
         /// so leaving the field without typing does not recompute. double.Parse is not guarded
         /// here, so non-numeric text throws.
         /// </summary>
-        private void awuc(object sender, EventArgs e)
+        private void RecalculateAmount(object sender, EventArgs e)
         {
             if ((awjf || awje) && awjp)
             {
                 awjp = false;
                 TextBox textBox = (TextBox) sender;
                 awjx = double.Parse(textBox.Text);
-                awto();
-                awtp();
+                CalculateDocumentTotal();
+                CalculateTotals();
             }
         }
 

@@ -252,7 +252,7 @@ namespace LorveNia
                             awii[i].EndEdit();
                         }
                     }
-                    awtp();
+                    CalculateTotals();
                     // AcceptChanges runs after the recalculated balances, so they count as loaded
                     // data and not as user edits.
                     awii.Table.AcceptChanges();
@@ -618,18 +618,18 @@ namespace LorveNia
                 // On the voucher tab, while awjf or awje is set, the toolbar allows only save and
                 // restore. Otherwise it goes back to the state kept in awkn.
                 if (awjf || awje)
-                    awsb(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                    RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                 else
-                    awsb(awkn);
+                    RefreshToolbarColor(awkn);
                 ShowRecordCount();
             }
             else if (awli.SelectedIndex == 1)
             {
-                awsb(LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint);
+                RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint);
             }
             else if (awli.SelectedIndex == 2)
             {
-                awsb(LorveNiaEnum.RefreshToolbarText.PrintOnly);
+                RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.PrintOnly);
             }
             ShowRecordCount();
         }

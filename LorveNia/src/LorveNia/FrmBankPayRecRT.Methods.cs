@@ -13,7 +13,7 @@ namespace LorveNia
 			awje = true;
 			awjs = true;
 			BackColor = cEditRecordColor.IsEmpty ? BackColor : cEditRecordColor;
-			awsb(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+			RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
 		}
 
 		/// <summary>With records, the voucher editors and the reference grid take input; without, they are locked.</summary>
@@ -35,7 +35,7 @@ namespace LorveNia
 		/// <summary>The document total follows a change of the voucher tab.</summary>
 		private void awul()
 		{
-			awto();
+			CalculateDocumentTotal();
 		}
 
 		/// <summary>A new project on a voucher is a change to save.</summary>

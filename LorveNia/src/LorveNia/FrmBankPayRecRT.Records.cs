@@ -37,13 +37,13 @@ namespace LorveNia
                     {
                         // DataRowChanged runs before every position change, so work on the current
                         // row is handled before the binding manager moves away from it.
-                        awsa();
+                        PromptSaveChanges();
                         BindingContext[awij].Position = 0;
                         break;
                     }
                 case TableMovementText.MovePrevious:
                     {
-                        awsa();
+                        PromptSaveChanges();
                         // Positions outside 0..Count-1 are clamped by the CurrencyManager, so
                         // Previous on the first row and Next on the last leave the position
                         // unchanged.
@@ -52,19 +52,19 @@ namespace LorveNia
                     }
                 case TableMovementText.MoveNext:
                     {
-                        awsa();
+                        PromptSaveChanges();
                         BindingContext[awij].Position = BindingContext[awij].Position + 1;
                         break;
                     }
                 case TableMovementText.MoveLast:
                     {
-                        awsa();
+                        PromptSaveChanges();
                         BindingContext[awij].Position = BindingContext[awij].Count - 1;
                         break;
                     }
                 case TableMovementText.RecordAdd:
                     {
-                        awsa();
+                        PromptSaveChanges();
                         // The master position is remembered before the detail edit is committed,
                         // so the row the user was on can be found again.
                         awkg = BindingContext[awij].Position;
@@ -123,7 +123,7 @@ namespace LorveNia
                     {
                         if (string.IsNullOrEmpty(awlx.Text))
                             return;
-                        awsb(RefreshToolbarText.DisableAllExceptDelete);
+                        RefreshToolbarColor(RefreshToolbarText.DisableAllExceptDelete);
                         break;
                     }
                 case TableMovementText.RecurringUse:
@@ -132,7 +132,7 @@ namespace LorveNia
                         // edit (awje).
                         if (string.IsNullOrEmpty(awlx.Text) || !awjf && !awje)
                             return;
-                        awsb(RefreshToolbarText.DisableAllExceptDelete);
+                        RefreshToolbarColor(RefreshToolbarText.DisableAllExceptDelete);
                         break;
                     }
                 case TableMovementText.Print:
@@ -230,7 +230,7 @@ namespace LorveNia
             awje = true;
             // Records the master position that edit mode began at.
             awkh = BindingContext[awij].Position;
-            awsb(RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+            RefreshToolbarColor(RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
         }
 
         /// <summary>
@@ -273,7 +273,7 @@ namespace LorveNia
             // Position -1 leaves the bank combo empty, so the user has to choose a bank.
             BindingContext[awmr].Position = -1;
             awjk = true;
-            awsb(RefreshToolbarText.DisableAllExceptSaveRestore);
+            RefreshToolbarColor(RefreshToolbarText.DisableAllExceptSaveRestore);
         }
 
         /// <summary>
@@ -352,7 +352,7 @@ namespace LorveNia
             else
                 RefreshToolbar(false);
             awjj = true;
-            awsb(awkn);
+            RefreshToolbarColor(awkn);
         }
 
         /// <summary>
@@ -399,7 +399,7 @@ namespace LorveNia
                 BindingContext[awii].RemoveAt(BindingContext[awii].Position);
                 awjs = true;
                 awjj = true;
-                awtp();
+                CalculateTotals();
                 awqt.Focus();
                 if (BindingContext[awii].Count <= 0)
                     return;
@@ -498,7 +498,7 @@ namespace LorveNia
             else
                 RefreshToolbar(false);
             awjj = true;
-            awsb(awkn);
+            RefreshToolbarColor(awkn);
         }
 
         /// <summary>
@@ -587,7 +587,7 @@ namespace LorveNia
                     return;
 
                 BindingContext[awij].EndCurrentEdit();
-                awtv();
+                SetDefaultAccounts();
 
                 double dAmount = 0d;
                 try
@@ -666,7 +666,7 @@ namespace LorveNia
 
                 //transaction
                 FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(System.Data.IsolationLevel.ReadCommitted);
-                awtp();
+                CalculateTotals();
                 awjj = false;
 
                 // The bank's last cheque number only moves forward. It is compared as a string, so
@@ -701,9 +701,9 @@ namespace LorveNia
                 if (FrmMain.pbIsUpdateAC)
                 {
                     if (awiq == bv.axad(759273))
-                        awty();
+                        FillPaymentEntries();
                     else if (awiq == bv.axad(64404))
-                        awtz();
+                        FillReceiptEntries();
                 }
 
                 if (awnh.Checked)
@@ -799,7 +799,7 @@ namespace LorveNia
             awjl = false;
             awlx.Select();
 
-            awsb(awkn);
+            RefreshToolbarColor(awkn);
         }
 
         /// <summary>

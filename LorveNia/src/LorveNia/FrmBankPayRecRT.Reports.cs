@@ -264,7 +264,7 @@ namespace LorveNia
                 default:
                     break;
             }
-            awtx();
+            AssignNewChequeNumber();
         }
         private void AddTabImage(object sender, PaintEventArgs e)
         {

@@ -414,8 +414,8 @@ namespace LorveNia
                 }
                 this.awii[position].EndEdit();
                 this.awqt.UpdateTotalSummary();
-                awto();
-                awtp();
+                CalculateDocumentTotal();
+                CalculateTotals();
             }
             // The flag is cleared even when no row is current, so the next edit must pass through
             // the cell-editing handler again.
@@ -479,7 +479,7 @@ namespace LorveNia
         {
             if (this.awje && this.awjj)
             {
-                awsa();
+                PromptSaveChanges();
             }
         }
 
@@ -542,7 +542,7 @@ namespace LorveNia
                 {
                     this.awlu.SaveLastNumber(bv.axad(85908), code);
                 }
-                awtx();
+                AssignNewChequeNumber();
                 this.awjh = true;
                 return;
             }

@@ -38,9 +38,9 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 		this.awgz.Connection = FrmMain.ConnectionStd;
 		this.awie.Connection = FrmMain.ConnectionStd;
 		this.awie.CommandText = bv.axad(597957);
-		// The save's commands get their connection, text and parameters (.Commands's awry) before the
+		// The save's commands get their connection, text and parameters (.Commands's InitCommands) before the
 		// data loads, as FrmBankPayRec's load runs BuildConnection.
-		this.awry();
+		this.InitCommands();
 		// Opened only when closed, so a connection already opened elsewhere is reused rather than
 		// reopened.
 		if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
@@ -124,9 +124,9 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 		}
 		}
 		// The balance command of the save (awgv, which UpdateBankBalance runs) and its two
-		// companions are set up by .Commands's awrz, whose text depends on awiq, so it runs once the mode
+		// companions are set up by .Commands's InitBalanceCommands, whose text depends on awiq, so it runs once the mode
 		// switch has set awiq, as FrmBankPayRec's load runs its twin InitAllocationCommands.
-		this.awrz();
+		this.InitBalanceCommands();
 		// Mode 1 shows awmo, and shows awnu only for one specific culture name. Mode 2 always
 		// hides both.
 		if (this.awjt)
@@ -308,7 +308,7 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 		this.awko = this.BackColor;
 		this.awkp = this.awnh.BackColor;
 		this.awkn = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrint;
-		this.awsb(this.awkn);
+		this.RefreshToolbarColor(this.awkn);
 		this.TextBoxZoomSet();
 		// Attached after layout and data setup so resizing during load does not trigger it.
 		this.SizeChanged += new System.EventHandler(this.SetControlsSize);
@@ -489,9 +489,9 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 		/// set.
 		/// </summary>
 		private void FormEventHandler_LostFocus(object sender, System.EventArgs e) {
-			this.awtu(sender, e);
+			this.Input_Changed(sender, e);
 			if (this.awjv) {
-				this.awto();
+				this.CalculateDocumentTotal();
 			}
 		}
 #endregion
