@@ -554,8 +554,8 @@ namespace LorveNia {
       
       asyu.SelectedIndex=- 1  ;
       atfl.SelectedIndex=- 1  ;
-      atlh()  ;
-      atlb()  ;
+      SelectLastReport()  ;
+      FormatAmountFields()  ;
     }
     private void atkn() {
       var   strSearch        =((System.Windows.Forms.DataGrid)asrk.eq)[((System.Windows.Forms.DataGrid)asrk.eq).CurrentRowIndex ,0].ToString()  ;

@@ -57,7 +57,7 @@ namespace LorveNia
 		private bool aste;
 		// The voucher's lines: mnDelete deletes dtThis1's rows by their 36886 id, as .Update's detail writer deletes
 		// asrf's deleted rows, and mnCal reads the 18336 and 57328 amounts that asrf's rows carry; the print
-		// step (atlc) asks asrf for rows on the voucher tab.
+		// step (PrintVoucher) asks asrf for rows on the voucher tab.
 		private DataView dtThis1 => asrf;
 		private OdbcCommand odbcSelectCommand50 = new OdbcCommand();
 		private System.Data.Common.DbCommand aspk;
@@ -66,7 +66,7 @@ namespace LorveNia
 		private ButtonEdit txtFind = new ButtonEdit();
 		// .Cheques's AddCheck and CellsClearByCheck are the other version's ApplyDateFilter and RemoveBlankRows
 		// (atmg, atlx by member order; AccountReportForm.2.cs:836, :732), whose view is the one the load keeps
-		// from new rows where this load does asrf (AccountReportForm.cs:62) and the print counts (:22, .Print's atlf).
+		// from new rows where this load does asrf (AccountReportForm.cs:62) and the print counts (:22, .Print's PrintTotalReport).
 		private DataView dataSet3 => asrf;
 		private ComboBox comboBox12 = new ComboBox();
 		private double astu;
@@ -260,7 +260,7 @@ namespace LorveNia
 		private string msNoOld;
 		// RefreshPO's header and line commands are the two that .Commands's BuildConnection sets up with the
 		// from and to dates (17551, 17541) beside the outstanding-document commands, by the numbering
-		// above (asqs = 58, asqt = 59), as FrmBankPayRecRT's awry sets up awib and awia for its
+		// above (asqs = 58, asqt = 59), as FrmBankPayRecRT's InitCommands sets up awib and awia for its
 		// LoadInvoiceReport.
 		private OdbcCommand asqt { get => odbcSelectCommand59; set => odbcSelectCommand59 = value; }
 		private OdbcCommand asqs { get => odbcSelectCommand58; set => odbcSelectCommand58 = value; }
@@ -423,7 +423,7 @@ namespace LorveNia
 		private DateTimePicker dtpReceiptDate = new DateTimePicker();
 		private string msPrintSelect;
 		// The ledger lines the voucher report shows: the report designer (.Cheques's PrintReport) gives the first
-		// report kind the columns of dvBankPayRec, where the print step (atlc) binds the BankPayRec report to
+		// report kind the columns of dvBankPayRec, where the print step (PrintVoucher) binds the BankPayRec report to
 		// asxz; FrmBankPayRecRT's designer and print steps both use awnl (GLTran) for that kind.
 		private DataView dvBankPayRec => asxz;
 		private DataView dataSet3s = new DataView();
@@ -546,7 +546,7 @@ namespace LorveNia
 		private string msTranJournal;
 		private bool mbFilterByDate;
 		private int goodSellReturn;
-		// The toolbar prints report 3 only when dtPrint1 has rows; its print step (atlc) asks the same of asxx
+		// The toolbar prints report 3 only when dtPrint1 has rows; its print step (PrintVoucher) asks the same of asxx
 		// on that tab.
 		private DataView dtPrint1 => asxx;
 		private ArrayList cboReportCode = new ArrayList();
@@ -579,7 +579,7 @@ namespace LorveNia
 		private int mControlLocations { get => asue; set => asue = value; }
 		private TextBox txtPayTo = new TextBox();
 		// The account editors the resize sizes: customerLookup and filterControlA, E, D, C, B in the other
-		// version's ArrangeLayout (AccountReportForm.2.cs:952-957), which are atdy (its atll, :555) and the
+		// version's ArrangeLayout (AccountReportForm.2.cs:952-957), which are atdy (its AccountLookup_EditValueChanged, :555) and the
 		// editors its ArrangeDetailLayout hides where HideControl hides atha, athe, athd, athc, athb (AccountReportForm.cs:636-640).
 		private LookUpEdit editCheckDate => atdy;
 		private LookUpEdit editTransferDate => atha;

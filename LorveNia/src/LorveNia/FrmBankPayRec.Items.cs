@@ -72,7 +72,7 @@ namespace LorveNia
 			ms7 = new System.IO.MemoryStream(); com = new System.IO.MemoryStream(); banner = new System.IO.MemoryStream();
 			asrn = new Popup(asrm.ed);
 			asrl = new Popup(asrk.eq);
-			// The voucher's ledger lines are the rows of asre's GLTran, which atku loads for a voucher and
+			// The voucher's ledger lines are the rows of asre's GLTran, which LoadLedgerLines loads for a voucher and
 			// the posting steps rebuild, as FrmBankPayRecRT's awnl shows awih.GLTran.
 			asxz.Table = asre.GLTran;
 			// The vouchers, their lines, their customers and their reference lines are the tables the Load and

@@ -467,7 +467,7 @@ namespace LorveNia
                     // start from the loaded state.
                     this.asrf.Table.AcceptChanges();
                     this.asrf.Sort = "FINVOICE";
-                    this.atlb();
+                    this.FormatAmountFields();
                 }
                 // The indicator is shown when either allocation view has rows for its FARAPID
                 // filter.

@@ -16,7 +16,7 @@ namespace LorveNia
         /// when positive and to Shipped when negative, always written as a positive number. The
         /// other amounts produce a Shipped line only when above zero.
         /// </summary>
-        private void atkt()
+        private void FillReceiptEntries()
         {
             // Clear empties the whole table behind the view, so Count falls to zero and the loop
             // ends after one pass. When the view shows no rows, Clear is not called at all.
@@ -614,9 +614,9 @@ namespace LorveNia
         /// Reloads GLTran for the current asxx row, matched on CompanyCode and on UniqueID bound as
         /// a DateTime.
         /// </summary>
-        private void atku()
+        private void LoadLedgerLines()
         {
-            // As in atkt, this runs Clear at most once and skips it when the view is empty.
+            // As in FillReceiptEntries, this runs Clear at most once and skips it when the view is empty.
             for(int i =0; i < this.asxz.Count;i++)
             {
                 asxz.Table.Clear();
@@ -666,7 +666,7 @@ namespace LorveNia
         /// is false or astn is true, and the single | evaluates both. The sender must be a TextBox,
         /// since the cast is outside the try. Text that fails to parse is left as typed.
         /// </summary>
-        private void atkv(object e, EventArgs g)
+        private void FormatAmountText(object e, EventArgs g)
         {
             if (!this.astf | this.astn)
             {
@@ -689,7 +689,7 @@ namespace LorveNia
         /// here before atke and atkf run, so a repeat call without new typing does nothing. Blank
         /// or non-numeric text is taken as zero.
         /// </summary>
-        private void atkw(object e, EventArgs g)
+        private void RecalculateAmount(object e, EventArgs g)
         {
             if ((this.astb || this.asta) && this.astm)
             {
@@ -708,7 +708,7 @@ namespace LorveNia
         /// <summary>
         /// When neither astb nor asta is set, any key except Enter or Escape (27) calls atjb and
         /// sets astp and astm. After that, every key except Enter sets astm, Escape included, so
-        /// pressing Enter alone never marks the field for atkw.
+        /// pressing Enter alone never marks the field for RecalculateAmount.
         /// </summary>
         private void atkx(object e, KeyPressEventArgs g)
         {
@@ -728,7 +728,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Same as atkx except that it never sets astm, so typing here alone does not arm atkw.
+        /// Same as atkx except that it never sets astm, so typing here alone does not arm RecalculateAmount.
         /// </summary>
         private void atky(object e, KeyPressEventArgs g)
         {
@@ -794,11 +794,11 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Reformats seven amount fields as #,##0.00. Unlike atkv, blank or unparseable text is
+        /// Reformats seven amount fields as #,##0.00. Unlike FormatAmountText, blank or unparseable text is
         /// replaced rather than left as typed. For example, abc becomes 0.00 and 1234.5 becomes
         /// 1,234.50.
         /// </summary>
-        private void atlb()
+        private void FormatAmountFields()
         {
             double amount = 0;
             try

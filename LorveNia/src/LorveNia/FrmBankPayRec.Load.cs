@@ -258,7 +258,7 @@ namespace LorveNia
             BuildConnection();
             // The balance command the save's mPar7 runs (aspl) and its two companions get their
             // connection, text and parameters from .Layouts's InitAllocationCommands, whose text follows
-            // the mode (astq) set above, as FrmBankPayRecRT's load runs .Commands's awrz for awgv, awgw
+            // the mode (astq) set above, as FrmBankPayRecRT's load runs .Commands's InitBalanceCommands for awgv, awgw
             // and awgx (the same first four parameters, of the same types, in the same order).
             InitAllocationCommands();
             FrmSplash.piProgress = 40;

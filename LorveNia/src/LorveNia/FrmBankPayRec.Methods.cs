@@ -15,7 +15,7 @@ namespace LorveNia
 		#region Messages and toolbar
 		/// <summary>A save step's failure: .Cheques's ShowErrorMessage (ends the save, unticks asxw, rolls back, shows the
 		/// message). By member order atmb is the other version's ShowTransactionError (AccountReportForm.2.cs:775,
-		/// after atlv ~ ApplyExchangeRate :664 and atlw ~ FillLookupItems :693), whose body ShowErrorMessage is;
+		/// after SetExchangeRate ~ ApplyExchangeRate :664 and atlw ~ FillLookupItems :693), whose body ShowErrorMessage is;
 		/// FrmBankPayRecRT's save steps call their ShowError, the same body, in the same catch blocks.</summary>
 		private void atmb(string message) { ShowErrorMessage(message); }
 		private void ErrorMSG(string message) { atmb(message); }
@@ -34,8 +34,8 @@ namespace LorveNia
 			if (TabPag != null) TabPag.Text = Text;
 		}
 		/// <summary>The load's step after the document (AccountReportForm.cs:576 calls SelectDefaultComboItem there,
-		/// AccountReportForm.2.cs:494, whose body is .Print's atlh): the last voucher layout of the kind.</summary>
-		private void UpdateControlDocumentStatus() { atlh(); }
+		/// AccountReportForm.2.cs:494, whose body is .Print's SelectLastReport): the last voucher layout of the kind.</summary>
+		private void UpdateControlDocumentStatus() { SelectLastReport(); }
 		/// <summary>BindDetail zeroes the allocation totals and filters the two reference lists (asrh, asyi)
 		/// before this runs; the totals of the filtered lists are then taken again (atkg), as .Layouts's
 		/// LoadDocument does at the same point after filtering the same lists.</summary>
@@ -83,13 +83,13 @@ namespace LorveNia
 		private void AddBalanceCalculationSE(bool refresh) { if (refresh) atke(); }
 		private void refreshBalanceCalcuationSE2() { atke(); }
 		private void UpdateDatagridSum() { atke(); }
-		/// <summary>LoadBatch (which nothing calls) ends by updating the GL list: taken as atku, the reload of
-		/// the ledger lines (GLTran, shown by asxz) of the current voucher of asxx. atku sits in .Ledger's order
-		/// where FrmBankPayRecRT's awua, its voucher's GLTran reload, sits (after the ledger-line builders
-		/// atks/atkt ~ awty/awtz, before the amount formatter atkv ~ awub). Not RefreshGLMast, the first
+		/// <summary>LoadBatch (which nothing calls) ends by updating the GL list: taken as LoadLedgerLines, the reload of
+		/// the ledger lines (GLTran, shown by asxz) of the current voucher of asxx. LoadLedgerLines sits in .Ledger's order
+		/// where FrmBankPayRecRT's LoadLedgerLines, its voucher's GLTran reload, sits (after the ledger-line builders
+		/// atks/FillReceiptEntries ~ FillPaymentEntries/FillReceiptEntries, before the amount formatter FormatAmountText ~ FormatAmountBox). Not RefreshGLMast, the first
 		/// report tab's date-range load of the report tables (LoadHistoryList), which loads nothing of a
-		/// voucher. A weaker join: atku keys on asxx's current row, not on LoadBatch's voucher id.</summary>
-		private void UpdateGLList() { atku(); }
+		/// voucher. A weaker join: LoadLedgerLines keys on asxx's current row, not on LoadBatch's voucher id.</summary>
+		private void UpdateGLList() { LoadLedgerLines(); }
 		/// <summary>The second report tab's lists: the purchase or sales orders and their lines in the
 		/// tab's date range (.Refresh's RefreshPO), as FrmBankPayRecRT's second report tab has its
 		/// LoadInvoiceReport, whose body RefreshPO repeats on this screen's commands and dates.</summary>

@@ -12,7 +12,7 @@ namespace LorveNia
 {
 	public partial class FrmBankPayRec : MDIForm
 	{
-		private void atlc()
+		private void PrintVoucher()
 		{
             // Nothing is printed without a layout. Mode 0 also needs rows in asrf, and mode 3
             // needs rows in asxx.
@@ -54,12 +54,12 @@ namespace LorveNia
                     }
                     else if (asrs == CmnVchType.BankPaymentVoucher)
                     {
-                        atkt();
+                        FillReceiptEntries();
                     }
                 }
                 else
                 {
-                    atku();
+                    LoadLedgerLines();
                 }
 
                 aspi.DataSource = asxz;
@@ -67,7 +67,7 @@ namespace LorveNia
             }
             else if (aspi.Tag.ToString() == CmnTables.BnkReceipt)
             {
-                atle();
+                FillBankReport();
 
                 aspi.DataSource = asyv;
                 aspi.DataMember = TblMasterCommon.Bank;
@@ -75,9 +75,9 @@ namespace LorveNia
             else if (aspi.Tag.ToString() == AcsTables.PaymentVoucher)
 			{
                 if (asvv.SelectedIndex == 0)
-                    atlf();
+                    PrintTotalReport();
                 else
-                    atlg();
+                    PrintInvoiceReport();
 
                 aspi.DataSource = asyx;
             }
@@ -292,7 +292,7 @@ namespace LorveNia
 			}
 		}
 
-		private void atle()
+		private void FillBankReport()
 		{
             OdbcCommand osp_mon_Account = new OdbcCommand();
             osp_mon_Account.Connection = FrmMain.ConnectionStd;
@@ -353,7 +353,7 @@ namespace LorveNia
             asyv.BankR1.Rows[0].EndEdit();            
 		}
 
-		private void atlf()
+		private void PrintTotalReport()
 		{
             RepAccount aspa = aspi;
 
@@ -411,7 +411,7 @@ namespace LorveNia
                 string pCashAmt2 = AcsDbTablesN.TCSAmount + iLineNumber.ToString();
 
                 // The serial number comes from iRow, so it continues across rows. With a page size
-                // of 5, the sixth line shows 6 in column suffix 1. In atlg the number restarts on
+                // of 5, the sixth line shows 6 in column suffix 1. In PrintInvoiceReport the number restarts on
                 // each row.
                 asyx[iPos][pScash] = (iRow + 1).ToString();
                 asyx[iPos][pScashDesc] = asrf[i][AcsDbTables.DetailChequeNumberN];
@@ -538,7 +538,7 @@ namespace LorveNia
 			}
 		}
         
-		private void atlg()
+		private void PrintInvoiceReport()
 		{
 			RepAccount aspa = aspi;
 
@@ -677,7 +677,7 @@ namespace LorveNia
 			// The filter is cleared so that later users of BankDetailR.DefaultView see every row
 			// again.
 			asxr.BankDetailR.DefaultView.RowFilter = "";
-			// Unlike atlf, this path applies no extra discount and does no rounding. The raw sum
+			// Unlike PrintTotalReport, this path applies no extra discount and does no rounding. The raw sum
 			// is stored.
 			asyx[iPos][AcsDbTables.LockTextDivisor] = dAmountNew;
 			asyx[iPos][AcsDbTablesN.TxMasterAlias] = iLock;
@@ -693,7 +693,7 @@ namespace LorveNia
 			}
 		}
         
-		private void atlh()
+		private void SelectLastReport()
 		{
             string pszEntry = "";
 
@@ -752,7 +752,7 @@ namespace LorveNia
 			}
 		}
 
-		private void atll(object sender, System.EventArgs e)
+		private void AccountLookup_EditValueChanged(object sender, System.EventArgs e)
 		{
 			if (atdy.EditorContainsFocus)
 			{
@@ -765,7 +765,7 @@ namespace LorveNia
 				atln(atdy.EditValue);
 		}
 
-        private void atlm(object sender, ClosedEventArgs e)
+        private void Lookup_Closed(object sender, ClosedEventArgs e)
 		{
 			// When the popup closes, focus moves to the next control.
 			this.ProcessTabKey(true);
@@ -866,7 +866,7 @@ namespace LorveNia
         
 		#region FCurr--
 
-		private void atlv(string key)
+		private void SetExchangeRate(string key)
 		{
             // Payments use the buying rate and receipts use the selling rate. The date goes
             // through its short string form to drop the time part, so the parse relies on the

@@ -6,9 +6,9 @@
 // UpdateMasterRow), bank detail rows (mAC3, mAC4 ~ SaveBankDetail, EditDetailNotFull), referenced
 // documents' amounts (mDel ~ UpdateReferenceAmounts), detail lines (mPar1, mPar2 ~ SaveDetailRows),
 // customer balance (mPar7 ~ UpdateBankBalance); a receipt's cheque (mDelCheck, a step the sibling's
-// save lacks) is .Update's SetBankReceive_StatusYes. The posting steps (mAC1, mAC2 ~ awty, awtz) build the
-// voucher's ledger lines for a payment or a receipt (atks, atkt, declared in the order of awty and
-// awtz between the cheque number step atkr ~ awtx and the lines' reload atku ~ awua). Print/preview and the report designer (mnSendMail, mnEdtiReport) are the steps of
+// save lacks) is .Update's SetBankReceive_StatusYes. The posting steps (mAC1, mAC2 ~ FillPaymentEntries, FillReceiptEntries) build the
+// voucher's ledger lines for a payment or a receipt (atks, FillReceiptEntries, declared in the order of FillPaymentEntries and
+// FillReceiptEntries between the cheque number step atkr ~ AssignNewChequeNumber and the lines' reload LoadLedgerLines ~ LoadLedgerLines). Print/preview and the report designer (mnSendMail, mnEdtiReport) are the steps of
 // .Print and .Cheques that nothing else called.
 using System;
 using System.Data;
@@ -43,8 +43,8 @@ namespace LorveNia
 		}
 		private void LastData() { BindingContext[dtThis].Position = BindingContext[dtThis].Count - 1; }
 		/// <summary>Print (mbPrint2Screen) or preview of the chosen voucher layout: .Print's print step
-		/// (atlc, which nothing else calls), whose astr chooses print over preview.</summary>
-		private void mnSendMail() { astr = mbPrint2Screen; atlc(); }
+		/// (PrintVoucher, which nothing else calls), whose astr chooses print over preview.</summary>
+		private void mnSendMail() { astr = mbPrint2Screen; PrintVoucher(); }
 		/// <summary>The chosen layout opened in the report designer with the report type the toolbar
 		/// read (sRptType): .Cheques's step that opens it (PrintReport, which nothing else calls).</summary>
 		private void mnEdtiReport() { msRepType = sRptType; PrintReport(); }
@@ -98,8 +98,8 @@ namespace LorveNia
 		}
 		/// <summary>A payment's ledger lines (asxz) built from the voucher (atks).</summary>
 		private void mAC1() { atks(); }
-		/// <summary>A receipt's ledger lines (asxz) built from the voucher (atkt).</summary>
-		private void mAC2() { atkt(); }
+		/// <summary>A receipt's ledger lines (asxz) built from the voucher (FillReceiptEntries).</summary>
+		private void mAC2() { FillReceiptEntries(); }
 		/// <summary>The voucher's bank detail rows are cleared and written again (UpdateBankPayRec_Detail).</summary>
 		private void mAC3()
 		{
@@ -136,13 +136,13 @@ namespace LorveNia
 		// OnCategorySelected (AccountReportForm.2.cs:753, :792; atlz, atmc by member order): AddData stands where
 		// they run UpdateSummary, which OnEditFocusLeave (:533) runs where its twin .Print's atlk runs atkf, the
 		// totals; SetcbReceiptNumber where they run BeginEditing (.Print's atli/atlj: atjb); DataTableClear(string)
-		// where OnCategorySelected runs ApplyExchangeRate (:664), which is .Print's atlv line for line.
+		// where OnCategorySelected runs ApplyExchangeRate (:664), which is .Print's SetExchangeRate line for line.
 		private void AddData() { atkf(); }
 		private void RefreshGrid() { foreach (Control c in pnlGrids.Controls) c.Refresh(); }
 		private void LoadCheckList() { FilterCheckList(); }
 		private void LoadRedepositList() { FilterRedepositList(); }
 		private void SetcbReceiptNumber() { atjb(); }
-		private void DataTableClear(string account) { atlv(account); }
+		private void DataTableClear(string account) { SetExchangeRate(account); }
 		private void DataTableClear(bool all)
 		{
 			if (dvCheck.Table != null) dvCheck.Table.Clear();
