@@ -10,7 +10,7 @@ namespace LorveNia
 	// are aozd..aozj, .Toolbar's ComboBox9..Save aozk..aozx, .Records's CancelEdit..LoadCustomerAddresses
 	// apab..apaj, .Editors's Store_tCustomer_tVendor..CheckDateAnalysis apak..apbd, .Editors's and .Pictures's
 	// xtraTabControl1_SelectedPageChanged..ReloadLookupLists apbe..apbz (WndProc, an override, keeps
-	// its name); anchors: aozf(state), aozi(bool), aozn, aozv, aozx, apab, apai, apbd() bool, apbf,
+	// its name); anchors: aozf(state), aozi(bool), aozn, aozv, aozx, apab, apai, apbd() bool, FrmCustomer_SizeChanged,
 	// apbo(int), apbr(string).
 	public partial class FrmCustomer
 	{
@@ -47,7 +47,7 @@ namespace LorveNia
 		private void apbz() { ReloadLookupLists(); }
 		private void ResetAfterSave() { RefreshToolbarText(aonx); }
 		private void aozn(object sender, EventArgs e) { TabControl_SelectedIndexChanged(sender, e); }
-		private void apbf(object sender, EventArgs e) { FrmCustomers_SizeChanged(sender, e); }
+		private void FrmCustomer_SizeChanged(object sender, EventArgs e) { FrmCustomers_SizeChanged(sender, e); }
 
 		/// <summary>A customer with transactions in this year keeps its code.</summary>
 		private void EnableControlByDbAnalysis()

@@ -350,7 +350,7 @@ namespace LorveNia
             this.aozf(this.aonx);
             // The SizeChanged handler is attached only after loading finishes, so the resizing
             // done during load does not trigger it.
-            this.SizeChanged += new System.EventHandler(this.apbf);
+            this.SizeChanged += new System.EventHandler(this.FrmCustomer_SizeChanged);
 
             this.aopo.GetFormState(this);
             this.aozi(false);
@@ -358,7 +358,7 @@ namespace LorveNia
             // because no SizeChanged event has fired yet.
             if (FrmMain.pbIsMaximized)
             {
-                this.apbf(this, new EventArgs());
+                this.FrmCustomer_SizeChanged(this, new EventArgs());
             }
 
             // find if exist ac upgrade module
@@ -627,7 +627,7 @@ namespace LorveNia
             if (this.aoyv && !FrmMain.pbIsMaximized)
             {
                 this.aoyv = false;
-                this.apbf(sender, e);
+                this.FrmCustomer_SizeChanged(sender, e);
             }
             if (!this.aool.Visible)
             {
