@@ -22,7 +22,7 @@ namespace LorveNia
 		/// their events. All objects are created first so that later assignments such as
 		/// ColumnEdit, DataSource and View always point at existing instances.
 		/// </summary>
-		private void tup()
+		private void InitializeComponent()
 		{
 			DevExpress.XtraGrid.GridLevelNode gridLevelNode;
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(FrmPeriodBFPurchase));
@@ -415,8 +415,8 @@ namespace LorveNia
 			// tab strip.
 			this.tqx.OptionsDetail.ShowDetailTabs = false;
 			this.tqx.OptionsView.ShowFooter = true;
-			// tvk builds the context menu of the history grid. The entry grids share tvj instead.
-			this.tqx.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.tvk);
+			// GroupPanel_PopupMenuShowing builds the context menu of the history grid. The entry grids share GridView_PopupMenuShowing instead.
+			this.tqx.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GroupPanel_PopupMenuShowing);
 			this.tqz.Caption = bv.axad(4482);
 			this.tqz.FieldName = bv.axad(40268);
 			this.tqz.Name = bv.axad(4482);
@@ -502,8 +502,8 @@ namespace LorveNia
 			this.tnx.Size = new Size(702, 456);
 			((Control)this.tnx).TabIndex = 0;
 			this.tnx.TabStop = false;
-			// tvm runs on a click on the tab strip, not on a tab change made from the keyboard.
-			this.tnx.Click += new System.EventHandler(this.tvm);
+			// TabControl_Click runs on a click on the tab strip, not on a tab change made from the keyboard.
+			this.tnx.Click += new System.EventHandler(this.TabControl_Click);
 			this.tny.BackColor = System.Drawing.SystemColors.ControlLightLight;
 			this.tny.Controls.Add(this.toa);
 			this.tny.Location = new Point(4, 27);
@@ -572,7 +572,7 @@ namespace LorveNia
 			this.ttz.TabStop = false;
 			this.ttz.TextAlign = HorizontalAlignment.Right;
 			this.ttz.WordWrap = false;
-			this.ttz.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.ttz.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.ttz.KeyPress += new KeyPressEventHandler(this.txu);
 			this.ttz.Validated += new System.EventHandler(this.txv);
 			this.tua.BackColor = System.Drawing.SystemColors.Highlight;
@@ -696,11 +696,11 @@ namespace LorveNia
 			this.trt.OptionsView.RowAutoHeight = true;
 			this.trt.OptionsView.ShowFooter = true;
 			this.trt.OptionsView.ShowGroupPanel = false;
-			// tyd custom-draws cells of the entry grid. The second entry grid tsx has no such
+			// GridView_CustomDrawCell custom-draws cells of the entry grid. The second entry grid tsx has no such
 			// handler.
-			this.trt.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.tyd);
-			// Both entry grids share the tvj context-menu handler.
-			this.trt.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.tvj);
+			this.trt.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.GridView_CustomDrawCell);
+			// Both entry grids share the GridView_PopupMenuShowing context-menu handler.
+			this.trt.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridView_PopupMenuShowing);
 			this.tru.Caption = bv.axad(16396);
 			this.tru.ColumnEdit = this.tue;
 			this.tru.FieldName = bv.axad(4542);
@@ -1039,7 +1039,7 @@ namespace LorveNia
 			this.tsx.OptionsView.ColumnAutoWidth = false;
 			this.tsx.OptionsView.RowAutoHeight = true;
 			this.tsx.OptionsView.ShowGroupPanel = false;
-			this.tsx.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.tvj);
+			this.tsx.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridView_PopupMenuShowing);
 			this.tsy.Caption = bv.axad(16946);
 			this.tsy.FieldName = bv.axad(4542);
 			// The item code column is pinned left and read-only, so the row stays identifiable
@@ -1390,10 +1390,10 @@ namespace LorveNia
 			this.tqc.TabStop = false;
 			this.tqc.Text = bv.axad(32977);
 			this.tqc.CheckedChanged += new System.EventHandler(this.twq);
-			this.tqc.Enter += new System.EventHandler(this.twr);
-			this.tqc.KeyPress += new KeyPressEventHandler(this.twn);
-			this.tqc.Leave += new System.EventHandler(this.tws);
-			this.tqc.MouseDown += new System.Windows.Forms.MouseEventHandler(this.two);
+			this.tqc.Enter += new System.EventHandler(this.CheckBox_Enter);
+			this.tqc.KeyPress += new KeyPressEventHandler(this.CheckBox_KeyPress);
+			this.tqc.Leave += new System.EventHandler(this.CheckBox_Leave);
+			this.tqc.MouseDown += new System.Windows.Forms.MouseEventHandler(this.CheckBox_MouseDown);
 			this.tqb.Format = System.Windows.Forms.DateTimePickerFormat.Short;
 			this.tqb.Location = new Point(242, 48);
 			((Control)this.tqb).Name = bv.axad(4965);
@@ -1408,7 +1408,7 @@ namespace LorveNia
 			// field's value.
 			this.top.Checked = true;
 			this.top.CheckState = System.Windows.Forms.CheckState.Checked;
-			// Three check boxes share twp for CheckedChanged and the twr/tws/twn/two focus, key
+			// Three check boxes share CheckBox_CheckedChanged for CheckedChanged and the CheckBox_Enter/CheckBox_Leave/CheckBox_KeyPress/CheckBox_MouseDown focus, key
 			// and mouse handlers. A change there affects all of them.
 			this.top.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(16788), this.toj, bv.axad(16814), true));
 			this.top.Location = new Point(387, 76);
@@ -1417,11 +1417,11 @@ namespace LorveNia
 			this.top.TabIndex = 0;
 			this.top.TabStop = false;
 			this.top.Text = bv.axad(16805);
-			this.top.CheckedChanged += new System.EventHandler(this.twp);
-			this.top.Enter += new System.EventHandler(this.twr);
-			this.top.KeyPress += new KeyPressEventHandler(this.twn);
-			this.top.Leave += new System.EventHandler(this.tws);
-			this.top.MouseDown += new System.Windows.Forms.MouseEventHandler(this.two);
+			this.top.CheckedChanged += new System.EventHandler(this.CheckBox_CheckedChanged);
+			this.top.Enter += new System.EventHandler(this.CheckBox_Enter);
+			this.top.KeyPress += new KeyPressEventHandler(this.CheckBox_KeyPress);
+			this.top.Leave += new System.EventHandler(this.CheckBox_Leave);
+			this.top.MouseDown += new System.Windows.Forms.MouseEventHandler(this.CheckBox_MouseDown);
 			this.checkBox1.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(16788), this.toj, bv.axad(16780), true));
 			this.checkBox1.Location = new Point(256, 77);
 			((Control)this.checkBox1).Name = bv.axad(16825);
@@ -1429,18 +1429,18 @@ namespace LorveNia
 			this.checkBox1.TabIndex = 0;
 			this.checkBox1.TabStop = false;
 			this.checkBox1.Text = bv.axad(16825);
-			this.checkBox1.CheckedChanged += new System.EventHandler(this.twp);
-			this.checkBox1.Enter += new System.EventHandler(this.twr);
-			this.checkBox1.KeyPress += new KeyPressEventHandler(this.twn);
-			this.checkBox1.Leave += new System.EventHandler(this.tws);
-			this.checkBox1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.two);
+			this.checkBox1.CheckedChanged += new System.EventHandler(this.CheckBox_CheckedChanged);
+			this.checkBox1.Enter += new System.EventHandler(this.CheckBox_Enter);
+			this.checkBox1.KeyPress += new KeyPressEventHandler(this.CheckBox_KeyPress);
+			this.checkBox1.Leave += new System.EventHandler(this.CheckBox_Leave);
+			this.checkBox1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.CheckBox_MouseDown);
 			this.tog.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(49854), true));
 			this.tog.Location = new Point(111, 48);
 			((Control)this.tog).Name = bv.axad(4151);
 			this.tog.Size = new Size(128, 26);
 			this.tog.TabIndex = 3;
 			this.tog.Text = bv.axad(4151);
-			this.tog.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.tog.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tog.KeyPress += new KeyPressEventHandler(this.twf);
 			this.tof.Location = new Point(6, 76);
 			((Control)this.tof).Name = bv.axad(32840);
@@ -1471,12 +1471,12 @@ namespace LorveNia
 			this.toc.Size = new Size(128, 26);
 			this.toc.TabIndex = 0;
 			this.toc.ValueMember = bv.axad(40268);
-			this.toc.SelectedIndexChanged += new System.EventHandler(this.tvv);
-			this.toc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twa);
-			this.toc.KeyPress += new KeyPressEventHandler(this.tvu);
-			this.toc.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tvz);
-			// tvy can cancel Validating, so an unacceptable number keeps focus in the combo.
-			this.toc.Validating += new System.ComponentModel.CancelEventHandler(this.tvy);
+			this.toc.SelectedIndexChanged += new System.EventHandler(this.DocNo_SelectedIndexChanged);
+			this.toc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DocNo_KeyDown);
+			this.toc.KeyPress += new KeyPressEventHandler(this.DocNo_KeyPress);
+			this.toc.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DocNo_MouseDown);
+			// DocNo_Validating can cancel Validating, so an unacceptable number keeps focus in the combo.
+			this.toc.Validating += new System.ComponentModel.CancelEventHandler(this.DocNo_Validating);
 			this.tnz.BackColor = System.Drawing.SystemColors.ControlLightLight;
 			this.tnz.Controls.Add(this.tqa);
 			this.tnz.Controls.Add(this.tpl);
@@ -1488,8 +1488,8 @@ namespace LorveNia
 			this.tnz.Size = new Size(694, 427);
 			this.tnz.TabIndex = 1;
 			this.tnz.Text = bv.axad(19491);
-			// The delivery tab and the history tab share the txj paint handler.
-			this.tnz.Paint += new System.Windows.Forms.PaintEventHandler(this.txj);
+			// The delivery tab and the history tab share the Tab_Paint paint handler.
+			this.tnz.Paint += new System.Windows.Forms.PaintEventHandler(this.Tab_Paint);
 			this.tqa.BackColor = System.Drawing.Color.Transparent;
 			this.tqa.Font = new Font(bv.axad(4318), 9f, FontStyle.Regular, GraphicsUnit.Point, 222);
 			this.tqa.Location = new Point(30, 357);
@@ -1506,7 +1506,7 @@ namespace LorveNia
 			this.tpl.Size = new Size(502, 33);
 			this.tpl.TabIndex = 9;
 			this.tpl.Text = bv.axad(19660);
-			this.tpl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.tpl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tpl.KeyPress += new KeyPressEventHandler(this.twe);
 			this.groupBox4.Controls.Add(this.tpz);
 			this.groupBox4.Controls.Add(this.tpy);
@@ -1585,10 +1585,10 @@ namespace LorveNia
 			this.tpi.TabIndex = 1;
 			this.tpi.Text = bv.axad(20289);
 			this.tpi.TextAlign = HorizontalAlignment.Right;
-			this.tpi.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.tpi.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tpi.KeyPress += new KeyPressEventHandler(this.twe);
-			// Amount boxes share twb on Validated. tou and tow use it too.
-			this.tpi.Validated += new System.EventHandler(this.twb);
+			// Amount boxes share Amount_Validated on Validated. tou and tow use it too.
+			this.tpi.Validated += new System.EventHandler(this.Amount_Validated);
 			this.tph.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20351), true));
 			this.tph.Location = new Point(139, 21);
 			((Control)this.tph).Name = bv.axad(20340);
@@ -1596,9 +1596,9 @@ namespace LorveNia
 			this.tph.TabIndex = 0;
 			this.tph.Text = bv.axad(20340);
 			this.tph.TextAlign = HorizontalAlignment.Right;
-			this.tph.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.tph.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tph.KeyPress += new KeyPressEventHandler(this.twe);
-			this.tph.Validated += new System.EventHandler(this.twb);
+			this.tph.Validated += new System.EventHandler(this.Amount_Validated);
 			this.toq.Controls.Add(this.tqo);
 			this.toq.Controls.Add(this.tqp);
 			this.toq.Controls.Add(this.tpg);
@@ -1629,14 +1629,14 @@ namespace LorveNia
 			this.tqp.TabStop = false;
 			this.tqp.Text = bv.axad(59876);
 			this.tqp.SelectedIndexChanged += new System.EventHandler(this.twz);
-			// Address and note boxes share twg for KeyDown and twe for KeyPress.
+			// Address and note boxes share Input_KeyDown for KeyDown and twe for KeyPress.
 			this.tpg.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20225), true));
 			this.tpg.Location = new Point(16, 177);
 			((Control)this.tpg).Name = bv.axad(20287);
 			this.tpg.Size = new Size(275, 26);
 			this.tpg.TabIndex = 6;
 			this.tpg.Text = bv.axad(20287);
-			this.tpg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.tpg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tpg.KeyPress += new KeyPressEventHandler(this.twe);
 			this.tpf.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20277), true));
 			this.tpf.Location = new Point(182, 151);
@@ -1644,7 +1644,7 @@ namespace LorveNia
 			this.tpf.Size = new Size(109, 26);
 			this.tpf.TabIndex = 5;
 			this.tpf.Text = bv.axad(20269);
-			this.tpf.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.tpf.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tpf.KeyPress += new KeyPressEventHandler(this.twe);
 			this.tpe.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20443), true));
 			this.tpe.Location = new Point(16, 151);
@@ -1652,7 +1652,7 @@ namespace LorveNia
 			this.tpe.Size = new Size(166, 26);
 			this.tpe.TabIndex = 4;
 			this.tpe.Text = bv.axad(20433);
-			this.tpe.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.tpe.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tpe.KeyPress += new KeyPressEventHandler(this.twe);
 			this.tpd.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20431), true));
 			this.tpd.Location = new Point(16, 125);
@@ -1660,7 +1660,7 @@ namespace LorveNia
 			this.tpd.Size = new Size(275, 26);
 			this.tpd.TabIndex = 3;
 			this.tpd.Text = bv.axad(20420);
-			this.tpd.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.tpd.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tpd.KeyPress += new KeyPressEventHandler(this.twe);
 			this.tpc.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20466), true));
 			this.tpc.Location = new Point(16, 99);
@@ -1668,7 +1668,7 @@ namespace LorveNia
 			this.tpc.Size = new Size(275, 26);
 			this.tpc.TabIndex = 2;
 			this.tpc.Text = bv.axad(20459);
-			this.tpc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.tpc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tpc.KeyPress += new KeyPressEventHandler(this.twe);
 			this.tpb.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20449), true));
 			this.tpb.Location = new Point(16, 73);
@@ -1676,7 +1676,7 @@ namespace LorveNia
 			this.tpb.Size = new Size(275, 26);
 			this.tpb.TabIndex = 1;
 			this.tpb.Text = bv.axad(20382);
-			this.tpb.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.tpb.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tpb.KeyPress += new KeyPressEventHandler(this.twe);
 			this.tpa.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20372), true));
 			this.tpa.Location = new Point(16, 47);
@@ -1684,7 +1684,7 @@ namespace LorveNia
 			this.tpa.Size = new Size(275, 26);
 			this.tpa.TabIndex = 0;
 			this.tpa.Text = bv.axad(20365);
-			this.tpa.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.tpa.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tpa.KeyPress += new KeyPressEventHandler(this.twe);
 			this.groupBox2.Controls.Add(this.tqh);
 			this.groupBox2.Controls.Add(this.tqg);
@@ -1725,11 +1725,11 @@ namespace LorveNia
 			this.tqh.TabIndex = 0;
 			this.tqh.TabStop = false;
 			this.tqh.Text = bv.axad(97978);
-			this.tqh.CheckedChanged += new System.EventHandler(this.twp);
-			this.tqh.Enter += new System.EventHandler(this.twr);
-			this.tqh.KeyPress += new KeyPressEventHandler(this.twn);
-			this.tqh.Leave += new System.EventHandler(this.tws);
-			this.tqh.MouseDown += new System.Windows.Forms.MouseEventHandler(this.two);
+			this.tqh.CheckedChanged += new System.EventHandler(this.CheckBox_CheckedChanged);
+			this.tqh.Enter += new System.EventHandler(this.CheckBox_Enter);
+			this.tqh.KeyPress += new KeyPressEventHandler(this.CheckBox_KeyPress);
+			this.tqh.Leave += new System.EventHandler(this.CheckBox_Leave);
+			this.tqh.MouseDown += new System.Windows.Forms.MouseEventHandler(this.CheckBox_MouseDown);
 			// A read-only box showing a field also shown in the history grid's trg column. It
 			// still has key and Validated handlers attached.
 			this.tqg.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(16723), true));
@@ -1741,7 +1741,7 @@ namespace LorveNia
 			this.tqg.TabStop = false;
 			this.tqg.Text = bv.axad(20048);
 			this.tqg.TextAlign = HorizontalAlignment.Right;
-			this.tqg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.tqg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tqg.KeyPress += new KeyPressEventHandler(this.twd);
 			this.tqg.Validated += new System.EventHandler(this.twc);
 			// Tax combo. It alone runs txe on selection change, while the other combos use twk.
@@ -1883,7 +1883,7 @@ namespace LorveNia
 			this.tox.TabStop = false;
 			this.tox.Text = bv.axad(20164);
 			this.tox.TextAlign = HorizontalAlignment.Right;
-			this.tox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.tox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tox.KeyPress += new KeyPressEventHandler(this.twe);
 			this.tox.Validated += new System.EventHandler(this.twh);
 			this.tow.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20221), true));
@@ -1893,12 +1893,12 @@ namespace LorveNia
 			this.tow.TabIndex = 4;
 			this.tow.Text = bv.axad(20205);
 			this.tow.TextAlign = HorizontalAlignment.Right;
-			// This box alone has Enter and Leave handlers (txs and txt) besides twb on Validated.
+			// This box alone has Enter and Leave handlers (txs and txt) besides Amount_Validated on Validated.
 			this.tow.Enter += new System.EventHandler(this.txs);
-			this.tow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.tow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tow.KeyPress += new KeyPressEventHandler(this.twe);
 			this.tow.Leave += new System.EventHandler(this.txt);
-			this.tow.Validated += new System.EventHandler(this.twb);
+			this.tow.Validated += new System.EventHandler(this.Amount_Validated);
 			this.tov.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20122), true));
 			this.tov.Location = new Point(155, 140);
 			((Control)this.tov).Name = bv.axad(20125);
@@ -1906,7 +1906,7 @@ namespace LorveNia
 			this.tov.TabIndex = 3;
 			this.tov.Text = bv.axad(20125);
 			this.tov.TextAlign = HorizontalAlignment.Right;
-			this.tov.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.tov.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tov.KeyPress += new KeyPressEventHandler(this.twe);
 			this.tou.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(16512), true));
 			this.tou.Location = new Point(155, 110);
@@ -1915,9 +1915,9 @@ namespace LorveNia
 			this.tou.TabIndex = 2;
 			this.tou.Text = bv.axad(20106);
 			this.tou.TextAlign = HorizontalAlignment.Right;
-			this.tou.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.tou.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tou.KeyPress += new KeyPressEventHandler(this.twe);
-			this.tou.Validated += new System.EventHandler(this.twb);
+			this.tou.Validated += new System.EventHandler(this.Amount_Validated);
 			this.tot.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20099), true));
 			this.tot.Location = new Point(155, 80);
 			((Control)this.tot).Name = bv.axad(20159);
@@ -1925,7 +1925,7 @@ namespace LorveNia
 			this.tot.TabIndex = 1;
 			this.tot.Text = bv.axad(20159);
 			this.tot.TextAlign = HorizontalAlignment.Right;
-			this.tot.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.tot.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tot.KeyPress += new KeyPressEventHandler(this.twe);
 			this.tos.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20148), true));
 			this.tos.Location = new Point(155, 50);
@@ -1933,7 +1933,7 @@ namespace LorveNia
 			this.tos.Size = new Size(184, 26);
 			this.tos.TabIndex = 0;
 			this.tos.Text = bv.axad(20129);
-			this.tos.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twg);
+			this.tos.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tos.KeyPress += new KeyPressEventHandler(this.twe);
 			// This box binds to tok, the vendor view, not to toj. It follows tok's current row,
 			// not the purchase row.
@@ -1953,7 +1953,7 @@ namespace LorveNia
 			this.tqm.Size = new Size(694, 427);
 			this.tqm.TabIndex = 2;
 			this.tqm.Text = bv.axad(18755);
-			this.tqm.Paint += new System.Windows.Forms.PaintEventHandler(this.txj);
+			this.tqm.Paint += new System.Windows.Forms.PaintEventHandler(this.Tab_Paint);
 			// Read-only views of the same inventory table as the item lookup, each with its own
 			// sort, so their orders do not affect each other.
 			this.toi.AllowDelete = false;
@@ -2014,17 +2014,17 @@ namespace LorveNia
 			this.tnw.SetShowHelp(this, true);
 			this.Tag = bv.axad(723530);
 			this.Text = bv.axad(743411);
-			// tur runs on both Activated and Enter, so the same refresh happens whether the form
+			// FrmPeriodBFPurchase_Activated runs on both Activated and Enter, so the same refresh happens whether the form
 			// is activated or receives focus.
-			this.Activated += new System.EventHandler(this.tur);
-			// tvh can cancel closing.
-			this.Closing += new System.ComponentModel.CancelEventHandler(this.tvh);
+			this.Activated += new System.EventHandler(this.FrmPeriodBFPurchase_Activated);
+			// FrmPeriodBFPurchase_Closing can cancel closing.
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmPeriodBFPurchase_Closing);
 			this.Load += new System.EventHandler(this.tuq);
-			this.Shown += new System.EventHandler(this.txo);
-			this.ResizeEnd += new System.EventHandler(this.txn);
-			this.BackColorChanged += new System.EventHandler(this.tut);
-			this.Enter += new System.EventHandler(this.tur);
-			this.Move += new System.EventHandler(this.txp);
+			this.Shown += new System.EventHandler(this.FrmPeriodBFPurchase_Shown);
+			this.ResizeEnd += new System.EventHandler(this.FrmPeriodBFPurchase_ResizeEnd);
+			this.BackColorChanged += new System.EventHandler(this.FrmPeriodBFPurchase_BackColorChanged);
+			this.Enter += new System.EventHandler(this.FrmPeriodBFPurchase_Activated);
+			this.Move += new System.EventHandler(this.FrmPeriodBFPurchase_Move);
 			// EndInit calls follow the same order as the BeginInit calls, and validation of each
 			// component happens here. Binding errors surface at these lines, not where the
 			// property was set.

@@ -19,7 +19,7 @@ namespace LorveNia
             }
             if (string.IsNullOrEmpty(value))
             {
-                if (!string.IsNullOrEmpty(this.tuf.SearchText) && !string.IsNullOrEmpty(this.twt(this.tuf.SearchText)))
+                if (!string.IsNullOrEmpty(this.tuf.SearchText) && !string.IsNullOrEmpty(this.FindProductDescription(this.tuf.SearchText)))
                 {
                     this.tlz = false;
                 }
@@ -181,7 +181,7 @@ namespace LorveNia
             if (this.trx.VisibleIndex != 0 && row != -1)
             {
                 this.tlc[row].EndEdit();
-                this.twv();
+                this.CalculateTotals();
             }
             this.tlk = false;
         }
@@ -273,7 +273,7 @@ namespace LorveNia
             }
             this.tlc[row].Row["qty2Baseunit"] = baseQuantity;
             this.tlc[row].EndEdit();
-            this.twv();
+            this.CalculateTotals();
             this.tlk = false;
         }
 
@@ -332,7 +332,7 @@ namespace LorveNia
             if (row != -1)
             {
                 this.tlc[row].EndEdit();
-                this.twv();
+                this.CalculateTotals();
             }
             this.tlk = false;
         }
@@ -392,7 +392,7 @@ namespace LorveNia
             {
                 this.tlc[row].Row["discount_rate"] = discountRate;
                 this.tlc[row].EndEdit();
-                this.twv();
+                this.CalculateTotals();
             }
             this.tlk = false;
         }
@@ -468,7 +468,7 @@ namespace LorveNia
                 }
                 this.tlc[row].Row["discount_amount"] = discountAmount;
                 this.tlc[row].EndEdit();
-                this.twv();
+                this.CalculateTotals();
             }
             this.tlk = false;
         }
@@ -528,7 +528,7 @@ namespace LorveNia
             {
                 this.tlc[row].Row["delivery_amount"] = deliveryAmount;
                 this.tlc[row].EndEdit();
-                this.twv();
+                this.CalculateTotals();
             }
             this.tlk = false;
         }

@@ -8,8 +8,8 @@ namespace LorveNia
     public partial class FrmPeriodBFPurchase : MDIForm
     {
         /// <summary>
-        /// Runs only while tlo is set. The extra step tvr applies only when adding or editing and
-        /// FrmMain.pbIsEmpty is false. tvq always follows it.
+        /// Runs only while tlo is set. The extra step LoadStoredDocument applies only when adding or editing and
+        /// FrmMain.pbIsEmpty is false. FillSupplierAddress always follows it.
         /// </summary>
         private void tvt(object sender, System.EventArgs e)
         {
@@ -19,12 +19,12 @@ namespace LorveNia
                 {
                     if (!FrmMain.pbIsEmpty)
                     {
-                        tvr();
+                        LoadStoredDocument();
                     }
 
                 }
 
-                tvq();
+                FillSupplierAddress();
             }
 
         }
@@ -32,7 +32,7 @@ namespace LorveNia
         /// Enter moves to the next field. In add mode (tli), any other key is swallowed once tmw
         /// holds a saved document number, so the number cannot be changed.
         /// </summary>
-        private void tvu(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void DocNo_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r')
             {
@@ -53,13 +53,13 @@ namespace LorveNia
             }
 
         }
-        private void tvv(object sender, System.EventArgs e)
+        private void DocNo_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            // tve runs only when adding or editing, tlm is set and tlr shows the user actually
+            // PromptSaveChanges runs only when adding or editing, tlm is set and tlr shows the user actually
             // touched the field.
             if ((tlh | tli) & tlm & tlr)
             {
-                tve();
+                PromptSaveChanges();
             }
 
         }
@@ -69,7 +69,7 @@ namespace LorveNia
         /// time (while tmw is empty): the number is written to the current header row with the
         /// global tax settings, the last-number counter is saved, and txk(0) runs.
         /// </summary>
-        private void tvw()
+        private void CheckNumber()
         {
             string str = toc.Text.Trim();
 
@@ -125,10 +125,10 @@ namespace LorveNia
 
         }
         /// <summary>
-        /// Like tvw but without the empty check, header defaults or list reset. It returns false
+        /// Like CheckNumber but without the empty check, header defaults or list reset. It returns false
         /// only when the number already exists.
         /// </summary>
-        private bool tvx()
+        private bool CheckNewNumber()
         {
             string str = toc.Text.Trim();
 
@@ -166,26 +166,26 @@ namespace LorveNia
         }
         /// <summary>
         /// On leaving the number field in add mode, the number is checked only until tll marks it
-        /// as claimed. tlr is reset so only real user input triggers tvv.
+        /// as claimed. tlr is reset so only real user input triggers DocNo_SelectedIndexChanged.
         /// </summary>
-        private void tvy(object sender, System.ComponentModel.CancelEventArgs e)
+        private void DocNo_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (tli)
             {
                 if (!tll)
                 {
-                    tvw();
+                    CheckNumber();
                 }
 
             }
 
             tlr = false;
         }
-        private void tvz(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void DocNo_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             tlr = true;
         }
-        private void twa(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void DocNo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             tlr = true;
         }
@@ -193,7 +193,7 @@ namespace LorveNia
         /// Reformats the box with two decimals and group separators. Empty or non-numeric text
         /// becomes 0.
         /// </summary>
-        private void twb(object sender, System.EventArgs e)
+        private void Amount_Validated(object sender, System.EventArgs e)
         {
             if (tli | tlh)
             {
@@ -268,7 +268,7 @@ namespace LorveNia
         /// Delete starts an edit only when the form is not already adding or editing. Down/Enter
         /// and Up move focus forward and back like Tab.
         /// </summary>
-        private void twg(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void Input_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (!tli & !tlh & e.KeyCode == Keys.Delete)
             {
@@ -316,7 +316,7 @@ namespace LorveNia
                         tlc[i].EndEdit();
                     }
 
-                    this.twv();
+                    this.CalculateTotals();
                     tmr = txt;
                 }
 
@@ -388,7 +388,7 @@ namespace LorveNia
 
             tlq = true;
         }
-        private void twn(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void CheckBox_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             CheckBox te = (CheckBox)sender;
 
@@ -399,7 +399,7 @@ namespace LorveNia
 
             tlu = true;
         }
-        private void two(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void CheckBox_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             tlu = true;
         }
@@ -407,7 +407,7 @@ namespace LorveNia
         /// tlu is set by a click or key, so changes made by code only set tlp and don't recompute
         /// totals.
         /// </summary>
-        private void twp(object sender, System.EventArgs e)
+        private void CheckBox_CheckedChanged(object sender, System.EventArgs e)
         {
             if (!tli & !tlh & tlu)
             {
@@ -420,7 +420,7 @@ namespace LorveNia
 
             if (tlu)
             {
-                twv();
+                CalculateTotals();
             }
 
         }
@@ -442,16 +442,16 @@ namespace LorveNia
                     tlg.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_print_before_closing);
                 }
 
-                twv();
+                CalculateTotals();
             }
 
         }
-        private void twr(object sender, System.EventArgs e)
+        private void CheckBox_Enter(object sender, System.EventArgs e)
         {
             CheckBox te = (CheckBox)sender;
             te.BackColor = Color.AntiqueWhite;
         }
-        private void tws(object sender, System.EventArgs e)
+        private void CheckBox_Leave(object sender, System.EventArgs e)
         {
             CheckBox te = (CheckBox)sender;
             te.BackColor = tlb;
@@ -461,7 +461,7 @@ namespace LorveNia
         /// code, or returns "" and clears tmx when it is not found. The filter is cleared first so
         /// Find searches all rows.
         /// </summary>
-        private string twt(string code)
+        private string FindProductDescription(string code)
         {
             string atr = "";
             int pos;
@@ -529,7 +529,7 @@ namespace LorveNia
         /// COMM are applied. When tli or tlh is set, computed VAT and TRANS_TAX are written back to
         /// each line.
         /// </summary>
-        private void twv()
+        private void CalculateTotals()
         {
             tmj = 0;
             tml = 0;
@@ -845,7 +845,7 @@ namespace LorveNia
             tsw.RefreshDataSource();
         }
         /// <summary>
-        /// Works out the same figures as twv without writing to rows or controls. Results are
+        /// Works out the same figures as CalculateTotals without writing to rows or controls. Results are
         /// scaled by the rate tmu into netTotal, tmt (tax), tms (commission plus tax) and tmj/tmn.
         /// </summary>
         private void tww()
@@ -1039,7 +1039,7 @@ namespace LorveNia
         /// and tax rate. A header TAX_AMOUNT takes priority over the product group rate held in
         /// too. Errors while reading a column are swallowed, so a row may be left partly filled.
         /// </summary>
-        private void twx(string productNo)
+        private void FillLineFromProduct(string productNo)
         {
             tlc[tmg].Row["C_NO"] = productNo;
             tlc[tmg].Row[bv.axad(53507)] = "D00026";

@@ -50,7 +50,7 @@ namespace LorveNia
 
         /// <summary>
         /// Despite the loops this runs at most once: it moves the tok binding to the key's row and
-        /// refreshes, with tvr only when FrmMain.pbIsEmpty is false.
+        /// refreshes, with LoadStoredDocument only when FrmMain.pbIsEmpty is false.
         /// </summary>
         private void txc(object key)
         {
@@ -68,10 +68,10 @@ namespace LorveNia
                     {
                         while (!FrmMain.pbIsEmpty)
                         {
-                            tvr();
+                            LoadStoredDocument();
                             break;
                         }
-                        tvq();
+                        FillSupplierAddress();
                         break;
                     }
                     break;
@@ -81,7 +81,7 @@ namespace LorveNia
         }
 
 
-        private void txd(string currency)
+        private void SetExchangeRate(string currency)
         {
             // The date is passed through its short-date string so that only the day, not the time,
             // takes part in the rate lookup.
@@ -119,7 +119,7 @@ namespace LorveNia
             if (this.BindingContext[this.toj].Position != -1)
             {
                 toj[this.BindingContext[this.toj].Position]["Period"] = temp;
-                txd(temp);
+                SetExchangeRate(temp);
             }
         }
 
@@ -285,7 +285,7 @@ namespace LorveNia
         }
 
 
-        private void txj(object sender, PaintEventArgs e)
+        private void Tab_Paint(object sender, PaintEventArgs e)
         {
             tlg.PaintTab(sender, e);
         }
@@ -313,7 +313,7 @@ namespace LorveNia
         /// Any open transaction is rolled back and the error is ignored, so the message is always
         /// shown even when there is nothing to roll back.
         /// </summary>
-        private void txl(string message)
+        private void ShowError(string message)
         {
             tln = false;
             try
@@ -335,7 +335,7 @@ namespace LorveNia
         /// The tab control is hidden while controls are resized and shown again afterwards, which
         /// keeps it from redrawing at every step.
         /// </summary>
-        private void txm(object sender, EventArgs e)
+        private void ResizeControls(object sender, EventArgs e)
         {
             if (tun && !tly)
             {
@@ -353,15 +353,15 @@ namespace LorveNia
         }
 
 
-        private void txn(object sender, EventArgs e)
+        private void FrmPeriodBFPurchase_ResizeEnd(object sender, EventArgs e)
         {
             tnx.Visible = true;
         }
 
 
-        private void txo(object sender, EventArgs e)
+        private void FrmPeriodBFPurchase_Shown(object sender, EventArgs e)
         {
-            txm(sender, e);
+            ResizeControls(sender, e);
             tnx.Visible = true;
             toc.Select();
         }
@@ -387,13 +387,13 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// The redraw after a resize runs on a worker thread that calls back through txq. This
+        /// The redraw after a resize runs on a worker thread that calls back through ShowTabAfterDelay. This
         /// keeps the short delay off the UI thread.
         /// </summary>
-        private void txp(object sender, EventArgs e)
+        private void FrmPeriodBFPurchase_Move(object sender, EventArgs e)
         {
-            y state = new y();
-            state.tzd = this;
+            ResizeState state = new ResizeState();
+            state.Target = this;
 
             if (FrmMain.pbIsMaximized)
             {
@@ -404,13 +404,13 @@ namespace LorveNia
             }
 
             this.tun = false;
-            state.tzc = false;
+            state.IsMaximized = false;
             if (WindowState == FormWindowState.Maximized)
             {
-                state.tzc = true;
+                state.IsMaximized = true;
             }
 
-            System.Threading.ThreadStart t = new System.Threading.ThreadStart(state.tze);
+            System.Threading.ThreadStart t = new System.Threading.ThreadStart(state.Run);
             var thread = new System.Threading.Thread(t);
             thread.Start();
         }
@@ -419,14 +419,14 @@ namespace LorveNia
         /// Waits 200 ms, then shows the tab control through Invoke because this runs off the UI
         /// thread. If the form is already gone, Invoke fails and the error is ignored.
         /// </summary>
-        private void txq(bool state)
+        private void ShowTabAfterDelay(bool state)
         {
             int num = 200;
             System.Threading.Thread.Sleep(num);
             tun = state;
             try
             {
-                tnx.Invoke(new MethodInvoker(txr));
+                tnx.Invoke(new MethodInvoker(ShowTabControl));
             }
             catch
             {
@@ -434,7 +434,7 @@ namespace LorveNia
         }
 
 
-        private void txr()
+        private void ShowTabControl()
         {
             tnx.Visible = true;
         }
@@ -460,7 +460,7 @@ namespace LorveNia
                         this.tlc[count]["Discount_P"] = value;
                         this.tlc[count].EndEdit();
                     }
-                    this.twv();
+                    this.CalculateTotals();
                 }
             }
             this.tlx = false;
@@ -555,7 +555,7 @@ namespace LorveNia
                 }
             }
 
-            twv();
+            CalculateTotals();
             tlw = false;
         }
 
@@ -677,7 +677,7 @@ namespace LorveNia
             }
         }
 
-        private void tyc(bool enabled)
+        private void SetDetailEnabled(bool enabled)
         {
             this.trs.Enabled = enabled;
         }
@@ -687,7 +687,7 @@ namespace LorveNia
         /// Only the focused row's trx cell is coloured by item type. The type is read from row tmg,
         /// not from e.RowHandle.
         /// </summary>
-        private void tyd(object sender, RowCellCustomDrawEventArgs e)
+        private void GridView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
             GridView view = sender as GridView;
             string itemType = "";
@@ -798,13 +798,13 @@ namespace LorveNia
 
             // Lookup order: the code as a direct item, then FrmMain.GetItemID, then a multi-unit
             // lookup whose unit is copied to UNCODE once the line is filled.
-            if (string.IsNullOrEmpty(this.twt(itemID)))
+            if (string.IsNullOrEmpty(this.FindProductDescription(itemID)))
             {
                 code = FrmMain.GetItemID(itemID);
                 if (!string.IsNullOrEmpty(code))
                 {
                     itemID = code;
-                    if (!string.IsNullOrEmpty(this.twt(itemID)))
+                    if (!string.IsNullOrEmpty(this.FindProductDescription(itemID)))
                     {
                         notFound = false;
                     }
@@ -815,7 +815,7 @@ namespace LorveNia
                     if (!string.IsNullOrEmpty(value.ItemID))
                     {
                         itemID = value.ItemID;
-                        if (!string.IsNullOrEmpty(this.twt(itemID)))
+                        if (!string.IsNullOrEmpty(this.FindProductDescription(itemID)))
                         {
                             notFound = false;
                         }
@@ -838,7 +838,7 @@ namespace LorveNia
             }
             else
             {
-                twx(itemID);
+                FillLineFromProduct(itemID);
                 if (!string.IsNullOrEmpty(value.ItemID))
                 {
                     this.tlc[this.tmg]["UNCODE"] = value.UnitOfMeasure;
@@ -888,7 +888,7 @@ namespace LorveNia
             this.trt.PostEditor();
             this.trt.CloseEditor();
             this.trt.UpdateCurrentRow();
-            twx(text);
+            FillLineFromProduct(text);
             // Two Enters move focus past the cell that the lookup just filled.
             SendKeys.Send("{ENTER}");
             SendKeys.Send("{ENTER}");
@@ -919,7 +919,7 @@ namespace LorveNia
                         trt.PostEditor();
                         trt.CloseEditor();
                         trt.UpdateCurrentRow();
-                        twx(text);
+                        FillLineFromProduct(text);
                         while (true)
                         {
                             SendKeys.Send("{ENTER}");

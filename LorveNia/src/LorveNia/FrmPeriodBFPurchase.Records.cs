@@ -41,7 +41,7 @@ namespace LorveNia
                 // is saved.
                 tlp = true;
                 tlm = true;
-                twv();
+                CalculateTotals();
             }
             else
             {
@@ -71,7 +71,7 @@ namespace LorveNia
                     }
                     catch (Exception Exp1)
                     {
-                        txl(Exp1.Message);
+                        ShowError(Exp1.Message);
                     }
                     // tku's failure is only reported, not rolled back; tkt still runs only while
                     // tln is true, so a handler that clears tln blocks the second delete and the
@@ -86,7 +86,7 @@ namespace LorveNia
                     }
                     catch (Exception Exp2)
                     {
-                        txl(Exp2.Message);
+                        ShowError(Exp2.Message);
                     }
                     if (tln == true)
                     {
@@ -96,7 +96,7 @@ namespace LorveNia
                         }
                         catch (Exception Exp)
                         {
-                            txl(Exp.Message);
+                            ShowError(Exp.Message);
                         }
                     }
                     // The connection is closed whether or not the commit ran; an uncommitted
@@ -116,12 +116,12 @@ namespace LorveNia
                             catch
                             {
                             }
-                            tyc(false);
-                            tvp();
+                            SetDetailEnabled(false);
+                            ClearSupplierAddress();
                         }
                         else
                         {
-                            tvo(toc.Text);
+                            LoadDocument(toc.Text);
                         }
                         tli = false;
                         tlh = false;
@@ -132,7 +132,7 @@ namespace LorveNia
                         tlu = false;
                         tlo = true;
                         toc.Select();
-                        tvf(tkz);
+                        RefreshToolbarColor(tkz);
                     }
                     trs.DataSource = tlc;
                 }
@@ -146,7 +146,7 @@ namespace LorveNia
         /// Deletes the selected entry of tqv and its dependent rows in one transaction; returns at
         /// once when the list is empty or nothing is selected.
         /// </summary>
-        private void tvc()
+        private void DeleteDocument()
         {
             Int32 position;
             position = this.BindingContext[tqv].Position;
@@ -173,7 +173,7 @@ namespace LorveNia
             }
             catch (Exception Exp1)
             {
-                txl(Exp1.Message);
+                ShowError(Exp1.Message);
             }
             try
             {
@@ -185,7 +185,7 @@ namespace LorveNia
             }
             catch (Exception Exp2)
             {
-                txl(Exp2.Message);
+                ShowError(Exp2.Message);
             }
             // tkw runs even when tln was cleared, but its work is committed only if tln is still
             // true.
@@ -195,7 +195,7 @@ namespace LorveNia
             }
             catch (Exception Exp3)
             {
-                txl(Exp3.Message);
+                ShowError(Exp3.Message);
             }
             if (tln == true)
             {
@@ -205,7 +205,7 @@ namespace LorveNia
                 }
                 catch (Exception Exp)
                 {
-                    txl(Exp.Message);
+                    ShowError(Exp.Message);
                 }
             }
             FrmMain.ConnectionStd.Close();
@@ -216,7 +216,7 @@ namespace LorveNia
         /// previous document's code when a new record was being added, and reloads or clears the
         /// detail view.
         /// </summary>
-        private void tvd()
+        private void RestoreDocument()
         {
             tlp = false;
             toc.Select();
@@ -267,12 +267,12 @@ namespace LorveNia
                 catch
                 {
                 }
-                tyc(false);
-                tvp();
+                SetDetailEnabled(false);
+                ClearSupplierAddress();
             }
             else
             {
-                tvo(toc.Text);
+                LoadDocument(toc.Text);
             }
             toc.Select();
             trs.DataSource = tlc;
@@ -287,14 +287,14 @@ namespace LorveNia
             tlo = true;
             txg();
 
-            tvf(tkz);
+            RefreshToolbarColor(tkz);
         }
 
         /// <summary>
         /// Cancel prompt: asks to save only when there are unsaved changes in add or edit mode; No
-        /// discards through tvd, any other answer saves through tuw.
+        /// discards through RestoreDocument, any other answer saves through tuw.
         /// </summary>
-        private void tve()
+        private void PromptSaveChanges()
         {
             if ((tlp == true) && (this.BindingContext[tlc].Count != 0))
             {
@@ -304,7 +304,7 @@ namespace LorveNia
                     if (tmz == DialogResult.No)
                     {
                         tlm = false;
-                        tvd();
+                        RestoreDocument();
                     }
                     else
                     {
@@ -313,7 +313,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    tvd();
+                    RestoreDocument();
                 }
             }
             // The dirty flag is cleared after the prompt, whatever the answer.
@@ -321,7 +321,7 @@ namespace LorveNia
             tlo = true;
         }
         
-        private void tvf(RefreshToolbarText toolbarText)
+        private void RefreshToolbarColor(RefreshToolbarText toolbarText)
         {
             tlg.RefreshColor(this, toolbarText, "");
         }
@@ -330,7 +330,7 @@ namespace LorveNia
         /// Setting the parent's back colour and straight back again forces the MDI parent to
         /// repaint once the child closes.
         /// </summary>
-        private void tvg()
+        private void RefreshParentBackColor()
         {
             Color previousColor;
             previousColor = ParentForm.BackColor;
@@ -339,34 +339,34 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Closing handler. Layouts and form state are saved before tve, because tve can reload
+        /// Closing handler. Layouts and form state are saved before PromptSaveChanges, because PromptSaveChanges can reload
         /// data and reset the grids.
         /// </summary>
-        private void tvh(Object sender, CancelEventArgs e)
+        private void FrmPeriodBFPurchase_Closing(Object sender, CancelEventArgs e)
         {
             tlg.SaveFormState(this, tme, tmd);
             tlg.SaveGridSize(Text + bv.axad(71282), tmc, tmb);
             // Layouts are saved while the first tab is still selected.
-            tvi(true);
+            SaveOrRestoreGridLayouts(true);
             tnx.SelectedIndex = 0;
-            tve();
+            PromptSaveChanges();
             tli = false;
             tlh = false;
             tlp = false;
             FrmMain.pbMenu = true;
             FrmMain.pMenuRefresh = MenuRefresh.PeriodCustomerVD;
             FrmMain.pTbrRefresh = RefreshToolbarText.DisableAll;
-            tvg();
+            RefreshParentBackColor();
             // Disposing here ends the form's life; nothing after this call may touch its controls.
             Dispose();
         }
 
         /// <summary>
         /// true writes every grid's layout to the registry. false first copies the current tqx and
-        /// tqy layouts into the memory streams, as defaults that tvl can bring back, and then
+        /// tqy layouts into the memory streams, as defaults that RestoreDefaultLayout_Click can bring back, and then
         /// applies the saved registry layouts.
         /// </summary>
-        private void tvi(Boolean saveLayout)
+        private void SaveOrRestoreGridLayouts(Boolean saveLayout)
         {
             if (saveLayout == true)
             {
@@ -392,7 +392,7 @@ namespace LorveNia
             tuf.RestoreLayoutFromRegistry(bv.axad(36935) + Text + tuf.Name);
         }
 
-        private void tvj(Object sender, PopupMenuShowingEventArgs e)
+        private void GridView_PopupMenuShowing(Object sender, PopupMenuShowingEventArgs e)
         {
             if (e.MenuType == GridMenuType.Column)
             {
@@ -405,24 +405,24 @@ namespace LorveNia
             }
         }
 
-        private void tvk(Object sender, PopupMenuShowingEventArgs e)
+        private void GroupPanel_PopupMenuShowing(Object sender, PopupMenuShowingEventArgs e)
         {
             if (e.MenuType == GridMenuType.Group)
             {
                 GridViewGroupPanelMenu groupMenu;
                 groupMenu = e.Menu as GridViewGroupPanelMenu;
                 DXMenuItem restoreItem;
-                restoreItem = new DXMenuItem(bv.axad(36967), tvl);
+                restoreItem = new DXMenuItem(bv.axad(36967), RestoreDefaultLayout_Click);
                 restoreItem.Tag = e.Menu;
                 groupMenu.Items.Add(restoreItem);
             }
         }
 
         /// <summary>
-        /// Puts tqx and tqy back to the layouts saved in the streams by tvi(false); the rewind
+        /// Puts tqx and tqy back to the layouts saved in the streams by SaveOrRestoreGridLayouts(false); the rewind
         /// afterwards allows the restore to be used again.
         /// </summary>
-        private void tvl(Object sender, EventArgs e)
+        private void RestoreDefaultLayout_Click(Object sender, EventArgs e)
         {
             tul.Seek(0, SeekOrigin.Begin);
             tqx.RestoreLayoutFromStream(tul);
@@ -436,7 +436,7 @@ namespace LorveNia
         /// Tab change: clears the mode flags, sets the toolbar for the new tab and updates the
         /// record count.
         /// </summary>
-        private void tvm(Object sender, EventArgs e)
+        private void TabControl_Click(Object sender, EventArgs e)
         {
             tlq = false;
             tlr = false;
@@ -447,26 +447,26 @@ namespace LorveNia
                 case 0:
                     if ((tli == true) | (tlh == true))
                     {
-                        tvf(RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
-                        twv();
+                        RefreshToolbarColor(RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+                        CalculateTotals();
                     }
                     else
                     {
-                        tvf(tkz);
+                        RefreshToolbarColor(tkz);
                     }
                     break;
                 case 1:
-                    tvf(RefreshToolbarText.DisableAll);
+                    RefreshToolbarColor(RefreshToolbarText.DisableAll);
                     txg();
                     break;
                 case 2:
-                    tvf(RefreshToolbarText.PrintOnlyAndDelete);
+                    RefreshToolbarColor(RefreshToolbarText.PrintOnlyAndDelete);
                     break;
             }
-            tvn();
+            ShowRecordCount();
         }
 
-        private void tvn()
+        private void ShowRecordCount()
         {
             switch (tnx.SelectedIndex)
             {
@@ -488,7 +488,7 @@ namespace LorveNia
         /// from two numeric columns, rounded to the system's decimal places and rounding mode. For
         /// example, 2.5 × 3.333 = 8.3325 becomes 8.33 with two decimals.
         /// </summary>
-        private void tvo(String documentNo)
+        private void LoadDocument(String documentNo)
         {
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             tlq = false;
@@ -502,10 +502,10 @@ namespace LorveNia
             tqc.Enabled = false;
             if (position != -1)
             {
-                // The supplier lookup is moved to the supplier chosen in trp so tvq shows that
+                // The supplier lookup is moved to the supplier chosen in trp so FillSupplierAddress shows that
                 // supplier's address.
                 BindingContext[tok].Position = tok.Find(trp.EditValue);
-                tvq();
+                FillSupplierAddress();
                 try
                 {
                     tqb.Value = (DateTime)toj[position][bv.axad(57324)];
@@ -618,7 +618,7 @@ namespace LorveNia
                         }
                         tlc[index].EndEdit();
                     }
-                    twv();
+                    CalculateTotals();
                     // AcceptChanges after computing amounts keeps the derived values from counting
                     // as unsaved edits.
                     tlc.Table.AcceptChanges();
@@ -628,14 +628,14 @@ namespace LorveNia
                 }
                 else
                 {
-                    tvp();
+                    ClearSupplierAddress();
                 }
             }
             tqc.Enabled = true;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
         }
 
-        private void tvp()
+        private void ClearSupplierAddress()
         {
             tql.Items.Clear();
         }
@@ -645,7 +645,7 @@ namespace LorveNia
         /// supplier editor focused, it also copies the supplier's terms, currency and rate onto the
         /// current document.
         /// </summary>
-        private void tvq()
+        private void FillSupplierAddress()
         {
             if (toj.Count > 0)
             {
@@ -730,7 +730,7 @@ namespace LorveNia
                         {
                         }
                         // An empty currency code resets the exchange rate to 1 and selects the
-                        // first currency; a non-empty code is passed to txd.
+                        // first currency; a non-empty code is passed to SetExchangeRate.
                         if (String.IsNullOrEmpty(currencyCode))
                         {
                             tmu = 1;
@@ -739,7 +739,7 @@ namespace LorveNia
                         }
                         else
                         {
-                            txd(currencyCode);
+                            SetExchangeRate(currencyCode);
                         }
                         Int32 rateIndex;
                         // The rate is copied only when the supplier's rate key is found in too;
@@ -753,7 +753,7 @@ namespace LorveNia
                         tow.Text = tok[position][bv.axad(20221)].ToString().Trim();
                         tqh.Checked = (Boolean)tok[position][bv.axad(64495)];
                         checkBox1.Checked = (Boolean)tok[position][bv.axad(16780)];
-                        twv();
+                        CalculateTotals();
                     }
                 }
                 tlp = previousState;
@@ -764,7 +764,7 @@ namespace LorveNia
         /// Rebuilds the current document from the supplier's stored record: it empties the lines,
         /// copies the header fields from tks, then loads that document's lines through tkl.
         /// </summary>
-        private void tvr()
+        private void LoadStoredDocument()
         {
             tlp = false;
             String documentNo = "";
@@ -865,7 +865,7 @@ namespace LorveNia
                     {
                         secondValue = 0;
                     }
-                    // Unlike tvo, this product isn't rounded and is computed when either factor is
+                    // Unlike LoadDocument, this product isn't rounded and is computed when either factor is
                     // non-zero, negatives included; for example -2 × 5 gives -10.
                     if ((firstValue != 0) & (secondValue != 0))
                     {
@@ -908,7 +908,7 @@ namespace LorveNia
             }
             tkx.Close();
             FrmMain.ConnectionStd.Close();
-            twv();
+            CalculateTotals();
             // The form is marked dirty so the rebuilt document has to be saved or cancelled.
             tlp = true;            
         }
@@ -919,7 +919,7 @@ namespace LorveNia
             // lists are being changed.
             if (tlo == true)
             {
-                tvo(toc.Text);
+                LoadDocument(toc.Text);
             }
         }
     }    

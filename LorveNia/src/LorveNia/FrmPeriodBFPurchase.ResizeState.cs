@@ -2,15 +2,15 @@ namespace LorveNia
 {
     public partial class FrmPeriodBFPurchase
     {
-        /// <summary>Carries the form and its maximized flag to the thread that runs txq.</summary>
-        private sealed class y
+        /// <summary>Carries the form and its maximized flag to the thread that runs ShowTabAfterDelay.</summary>
+        private sealed class ResizeState
         {
-            public FrmPeriodBFPurchase tzd;
-            public bool tzc;
+            public FrmPeriodBFPurchase Target;
+            public bool IsMaximized;
 
-            public void tze()
+            public void Run()
             {
-                tzd.txq(tzc);
+                Target.ShowTabAfterDelay(IsMaximized);
             }
         }
     }

@@ -14,7 +14,7 @@ namespace LorveNia
             toc.Select();
             this.BindingContext[toj].EndCurrentEdit();
 
-            if (tli && !tvx())
+            if (tli && !CheckNewNumber())
             {
                 return;
             }
@@ -79,7 +79,7 @@ namespace LorveNia
             toj[position][bv.axad(97846)] = tmn;
             toj[position].EndEdit();
 
-            twv();
+            CalculateTotals();
             tmk = tmj;
             // A tmu of 0 is stored as 1, so the header never saves a zero value here.
             if (tmu == 0)
@@ -159,13 +159,13 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    txl(ex.Message);
-                    tvd();
+                    ShowError(ex.Message);
+                    RestoreDocument();
                 }
             }
             else
             {
-                tvd();
+                RestoreDocument();
             }
 
             FrmMain.ConnectionStd.Close();
@@ -206,13 +206,13 @@ namespace LorveNia
                 catch
                 {
                 }
-                tvp();
-                tyc(false);
+                ClearSupplierAddress();
+                SetDetailEnabled(false);
                 tqc.Checked = false;
             }
             else
             {
-                tvo(toc.Text);
+                LoadDocument(toc.Text);
                 txg();
             }
 
@@ -225,7 +225,7 @@ namespace LorveNia
             tls = false;
             tlu = false;
 
-            tvf(tkz);
+            RefreshToolbarColor(tkz);
             SendKeys.Flush();
             toc.Select();
         }
@@ -282,7 +282,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                txl(ex.Message);
+                ShowError(ex.Message);
             }
         }
 
@@ -374,7 +374,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    txl(ex.Message);
+                    ShowError(ex.Message);
                 }
             }
             else
@@ -394,7 +394,7 @@ namespace LorveNia
                 catch
                 {
                 }
-                tvd();
+                RestoreDocument();
             }
         }
 
@@ -429,7 +429,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    txl(ex.Message);
+                    ShowError(ex.Message);
                 }
             }
 
@@ -494,7 +494,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    txl(ex.Message);
+                    ShowError(ex.Message);
                 }
             }
 
@@ -533,7 +533,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    txl(ex.Message);
+                    ShowError(ex.Message);
                 }
             }
 
@@ -574,7 +574,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                txl(ex.Message);
+                ShowError(ex.Message);
             }
         }
     }
