@@ -723,7 +723,7 @@ namespace LorveNia
 				bmBase.Position = position;
 				if (!FrmMain.pbIsEmpty)
 				{
-					aofa();
+					LoadStoredDocument();
 				}
 				aoez();
 				break;
@@ -979,7 +979,7 @@ namespace LorveNia
 
 		private void OnUpdateDetail(object sender, System.EventArgs e)
 		{
-			aogv();
+			AssignNewNumber();
 		}
 	}
 }

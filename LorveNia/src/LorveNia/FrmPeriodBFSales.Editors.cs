@@ -31,7 +31,7 @@ namespace LorveNia
         /// the detail list. Both flags are cleared first so the change handlers fired by the
         /// rebinding do not count as user edits.
         /// </summary>
-        private void aofa()
+        private void LoadStoredDocument()
         {
             anut = false;
             anuv = false;
@@ -175,7 +175,7 @@ namespace LorveNia
         }
         /// <summary>
         /// A position change reloads the record only when the form is in one of its two editing
-        /// modes and the shared flag on FrmMain is false. This is skipped while aofa is running,
+        /// modes and the shared flag on FrmMain is false. This is skipped while LoadStoredDocument is running,
         /// because anut is false then.
         /// </summary>
         private void aofc(object sender, System.EventArgs e)
@@ -184,7 +184,7 @@ namespace LorveNia
                 if (((anum || anul) 
                             && (FrmMain.pbIsEmpty 
                                 == false))) {
-                    aofa();
+                    LoadStoredDocument();
                 }
                 aoez();
             }
@@ -215,7 +215,7 @@ namespace LorveNia
         /// Checks the entered number for duplicates when the number box loses focus. An empty
         /// number is rejected and focus goes back to the box.
         /// </summary>
-        private void aoff()
+        private void CheckNumber()
         {
             string number;
             number = anxk.Text.Trim();
@@ -261,10 +261,10 @@ namespace LorveNia
             }
         }
         /// <summary>
-        /// Works like aoff, but it also returns whether the number was free. It returns true even
+        /// Works like CheckNumber, but it also returns whether the number was free. It returns true even
         /// when a number had already been accepted, without applying it again.
         /// </summary>
-        private bool aofg()
+        private bool CheckNewNumber()
         {
             string number;
             number = anxk.Text.Trim();
@@ -296,7 +296,7 @@ namespace LorveNia
         {
             // The number is checked only once (anup) while anum holds.
             if ((anum && (anup == false))) {
-                aoff();
+                CheckNumber();
             }
         }
         private void aofi(object sender, KeyPressEventArgs e)
@@ -460,9 +460,9 @@ namespace LorveNia
                 this.ProcessTabKey(false);
                 return;
             }
-            // F5 opens the lookup (aogv) only while anzy is shown.
+            // F5 opens the lookup (AssignNewNumber) only while anzy is shown.
             if ((e.KeyCode == Keys.F5 && anzy.Visible)) {
-                aogv();
+                AssignNewNumber();
             }
         }
         /// <summary>
@@ -540,7 +540,7 @@ namespace LorveNia
         /// returns the description and sets anwa to the column 4542 value. Both are empty strings
         /// when the code is not found. Find needs anxs to be sorted on the code column.
         /// </summary>
-        private string aogf(string code)
+        private string FindItemDescription(string code)
         {
             anxs.RowFilter = string.Empty;
             System.Int32 index;

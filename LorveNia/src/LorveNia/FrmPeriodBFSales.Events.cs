@@ -13,7 +13,7 @@ namespace LorveNia
         /// <summary>
         /// get new number
         /// </summary>
-        private void aogv()
+        private void AssignNewNumber()
         {
             // no rows
             if (anxt.Count <= 0) return;
@@ -50,7 +50,7 @@ namespace LorveNia
         /// message for error
         /// </summary>
         /// <param name="e">message</param>
-        private void aogw(string e)
+        private void ShowError(string e)
         {
             // Cleared before rollback so state reflects the failure even if rollback throws.
             this.anur = false;
@@ -110,7 +110,7 @@ namespace LorveNia
         /// <summary>
         /// validate tab
         /// </summary>
-        private void aogy(object sender, EventArgs e)
+        private void ResizeControls(object sender, EventArgs e)
         {
             // Resize handling is skipped while aodw is set unless anvb forces it.
             if (aodw && !anvb) return;
@@ -146,7 +146,7 @@ namespace LorveNia
         private void aoha(object sender, EventArgs e)
         {
             // Reuses the resize handling, then shows the tab that it hid.
-            aogy(sender, e);
+            ResizeControls(sender, e);
 
             // show tab
             this.anxf.Visible = true;
@@ -204,7 +204,7 @@ namespace LorveNia
             {
                 // Runs on a worker thread so the UI thread can finish the resize before the tab is
                 // shown again.
-                this.aohc(bMaximized);
+                this.ShowTabAfterDelay(bMaximized);
             });
 
             new System.Threading.Thread(ts).Start();
@@ -213,7 +213,7 @@ namespace LorveNia
         /// <summary>
         /// show tab after a short delay
         /// </summary>
-        private void aohc(bool isShow)
+        private void ShowTabAfterDelay(bool isShow)
         {
             int t = 200;
 
@@ -228,7 +228,7 @@ namespace LorveNia
             {
                 // Controls must be touched on the UI thread; Invoke throws if the form was closed
                 // meanwhile, which is ignored.
-                this.anxf.Invoke(new MethodInvoker(this.aohd));
+                this.anxf.Invoke(new MethodInvoker(this.ShowTabControl));
             }
             catch
             {
@@ -238,7 +238,7 @@ namespace LorveNia
         /// <summary>
         /// set tab visible
         /// </summary>
-        private void aohd()
+        private void ShowTabControl()
         {
             this.anxf.Visible = true;
         }
@@ -301,7 +301,7 @@ namespace LorveNia
         /// <summary>
         /// owner draw for tab
         /// </summary>
-        private void aohh(object sender, System.Windows.Forms.PaintEventArgs e)
+        private void Tab_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
             anuk.PaintTab(sender, e);
         }
@@ -421,7 +421,7 @@ namespace LorveNia
             }
 
             // show popup for control row
-            this.aohl();
+            this.ShowUnitPopup();
         }
 
         /// <summary>
@@ -434,7 +434,7 @@ namespace LorveNia
         }
 
         // show combo
-        private void aohl()
+        private void ShowUnitPopup()
         {
             int cur = this.BindingContext[this.anug].Position;
 
@@ -501,7 +501,7 @@ namespace LorveNia
             {
                 // enter - apply item
                 case 13:
-                    this.aoho();
+                    this.ApplyMultiUnit();
                     return;
 
                 // close popup
@@ -522,13 +522,13 @@ namespace LorveNia
         /// </summary>
         private void aohn(object sender, EventArgs e)
         {
-            aoho();
+            ApplyMultiUnit();
         }
 
         /// <summary>
         /// change multi unit value
         /// </summary>
-        private void aoho()
+        private void ApplyMultiUnit()
         {
             switch (this.aoaz.SelectedTabPageIndex)
             {
@@ -570,7 +570,7 @@ namespace LorveNia
         /// <summary>
         /// enable/disable grid control
         /// </summary>
-        private void aohp(bool isEnabled)
+        private void SetDetailEnabled(bool isEnabled)
         {
             this.aoba.Enabled = isEnabled;
         }
@@ -578,7 +578,7 @@ namespace LorveNia
         /// <summary>
         /// Custom Draw Cell on grid 
         /// </summary>
-        private void aohq(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
+        private void GridView_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
         {
             DevExpress.XtraGrid.Views.Grid.GridView v = sender as DevExpress.XtraGrid.Views.Grid.GridView;
             string itemType = "";
@@ -647,7 +647,7 @@ namespace LorveNia
         /// <summary>
         /// search item or service
         /// </summary>
-        private void aoht(string ItemCode)
+        private void SearchItem(string ItemCode)
         {
             bool nextLine = false;
             bool notFound = true;
@@ -709,7 +709,7 @@ namespace LorveNia
             // An empty code stops before any search.
             if (string.IsNullOrEmpty(ItemCode)) return;
 
-            if (string.IsNullOrEmpty(this.aogf(ItemCode)))
+            if (string.IsNullOrEmpty(this.FindItemDescription(ItemCode)))
             {
                 // 1st Search.
                 string tempResult = FrmMain.GetItemID(ItemCode);
@@ -718,7 +718,7 @@ namespace LorveNia
                 {
                     ItemCode = tempResult;
 
-                    if (!string.IsNullOrEmpty(this.aogf(ItemCode)))
+                    if (!string.IsNullOrEmpty(this.FindItemDescription(ItemCode)))
                     {
                         notFound = false;
                     }
@@ -732,7 +732,7 @@ namespace LorveNia
                     {
                         ItemCode = itemResult.ItemID;
 
-                        if (!string.IsNullOrEmpty(this.aogf(ItemCode)))
+                        if (!string.IsNullOrEmpty(this.FindItemDescription(ItemCode)))
                         {
                             notFound = false;
                         }
@@ -941,7 +941,7 @@ namespace LorveNia
             if (String.IsNullOrEmpty(result) == false)
             {
                 // new search
-                this.aoht(result);
+                this.SearchItem(result);
 
                 // Closes the lookup after the search has filled the row.
                 SendKeys.Send("{Esc}");
@@ -950,7 +950,7 @@ namespace LorveNia
             {
                 if (!String.IsNullOrEmpty(this.aodo.SearchText))
                 {
-                    if (String.IsNullOrEmpty(this.aogf(this.aodo.SearchText)) == false)
+                    if (String.IsNullOrEmpty(this.FindItemDescription(this.aodo.SearchText)) == false)
                     {
                         this.anvc = false;
                     }

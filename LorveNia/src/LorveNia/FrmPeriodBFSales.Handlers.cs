@@ -14,19 +14,19 @@ namespace LorveNia
 	{
 		// The form
 		// Activated and Enter: .Load's txtSalAmount1_GotFocus, declared after the Load, as FrmPeriodBFPurchase's
-		// designer wires them to tur, its same body declared after the Load, and FrmSalesDemoRT's to kfd
+		// designer wires them to FrmPeriodBFPurchase_Activated, its same body declared after the Load, and FrmSalesDemoRT's to kfd
 		// (FrmSalesDemoRT.Designer.cs:1757, 1763; FrmSalesDemoRT_Load.cs:342).
 		private void FrmPeriodBFSales_Activated(object sender, EventArgs e) { txtSalAmount1_GotFocus(sender, e); }
 		private void FrmPeriodBFSales_Shown(object sender, EventArgs e) { aoha(sender, e); }
 		private void FrmPeriodBFSales_Move(object sender, EventArgs e) { aohb(sender, e); }
-		// The resize step (.Events's aogy): .Load attaches this name to SizeChanged and runs it once on activation,
-		// where FrmPeriodBFPurchase runs FormMain_Resize (txm). The designer wires the same name to ResizeEnd,
-		// where FrmPeriodBFPurchase's designer wires txn (show the tab control), whose twin here is .Events's
+		// The resize step (.Events's ResizeControls): .Load attaches this name to SizeChanged and runs it once on activation,
+		// where FrmPeriodBFPurchase runs FormMain_Resize (ResizeControls). The designer wires the same name to ResizeEnd,
+		// where FrmPeriodBFPurchase's designer wires FrmPeriodBFPurchase_ResizeEnd (show the tab control), whose twin here is .Events's
 		// uncalled aogz; one member can't be both, so ResizeEnd runs the resize step too.
-		private void FrmPeriodBFSales_ResizeEnd(object sender, EventArgs e) { aogy(sender, e); }
+		private void FrmPeriodBFSales_ResizeEnd(object sender, EventArgs e) { ResizeControls(sender, e); }
 		private void ColorChanged(object sender, EventArgs e) { OnToolbarClick(sender, e); }
 		private void TabControl1_Click(object sender, EventArgs e) { tabControl_SelectedIndexChanged(sender, e); }
-		private void TabPage_Paint(object sender, PaintEventArgs e) { aohh(sender, e); }
+		private void TabPage_Paint(object sender, PaintEventArgs e) { Tab_Paint(sender, e); }
 
 		// The header views and the unit popup
 		private void dataView2_PositionChanged(object sender, EventArgs e) { aofb(sender, e); }
@@ -58,7 +58,7 @@ namespace LorveNia
 		private void RemarksInHead6_KeyPress(object sender, KeyPressEventArgs e) { aofr(sender, e); }
 		private void RemarksInHead6_Validated(object sender, EventArgs e) { aofq(sender, e); }
 		// The button beside the number box (textBox1 at (110,77), 99 wide; the button at (212,77)) gets a new
-		// number: .Detail's OnUpdateDetail, the uncalled handler whose one step is aogv, which the number box's
+		// number: .Detail's OnUpdateDetail, the uncalled handler whose one step is AssignNewNumber, which the number box's
 		// F5 also runs while this button (anzy) shows (aofx).
 		private void btnRemarks_Click(object sender, EventArgs e) { OnUpdateDetail(sender, e); }
 
@@ -87,7 +87,7 @@ namespace LorveNia
 		// The line grids
 		private void sales_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { gridView_GroupPanelMenuShowing(sender, e); }
 		private void salesDetail_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { gridView_PopupMenuShowing(sender, e); }
-		private void salesD_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { aohq(sender, e); }
+		private void salesD_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { GridView_CustomDrawCell(sender, e); }
 		private void RepItem_EditValueChanged(object sender, EventArgs e) { aohr(sender, e); }
 		private void RepNumber_EditValueChanged(object sender, EventArgs e) { aohs(sender, e); }
 		private void RepItemUnit_KeyDown(object sender, KeyEventArgs e) { aohj(sender, e); }

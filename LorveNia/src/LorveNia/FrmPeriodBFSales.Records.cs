@@ -55,7 +55,7 @@ namespace LorveNia
 			}
 			catch(Exception ex)
 			{
-				this.aogw(ex.Message);
+				this.ShowError(ex.Message);
 			}
 		}
 		private void UndoChanges()
@@ -109,7 +109,7 @@ namespace LorveNia
 				catch
 				{
 				}
-				this.aohp(false);
+				this.SetDetailEnabled(false);
 				this.ClearCustomerAddress();
 			}
 			else
@@ -206,7 +206,7 @@ namespace LorveNia
 			this.antu.Transaction = FrmMain.pTransaction;
 			this.antv.Parameters[bv.axad(42916)].Value = this.anxt[recordPosition].Row[bv.axad(4345)];
 			this.antu.Parameters[bv.axad(36886)].Value = this.anxt[recordPosition].Row[bv.axad(36886)];
-			// anur starts true and is expected to be cleared by aogw on an error, which blocks the
+			// anur starts true and is expected to be cleared by ShowError on an error, which blocks the
 			// second command, the commit and the screen refresh that follow.
 			this.anur = true;
 			try
@@ -215,7 +215,7 @@ namespace LorveNia
 			}
 			catch(Exception ex)
 			{
-				this.aogw(ex.Message);
+				this.ShowError(ex.Message);
 			}
 			try
 			{
@@ -229,7 +229,7 @@ namespace LorveNia
 			}
 			catch(Exception ex)
 			{
-				this.aogw(ex.Message);
+				this.ShowError(ex.Message);
 			}
 			if(this.anur)
 			{
@@ -239,7 +239,7 @@ namespace LorveNia
 				}
 				catch(Exception ex)
 				{
-					this.aogw(ex.Message);
+					this.ShowError(ex.Message);
 				}
 			}
 			FrmMain.ConnectionStd.Close();
@@ -258,7 +258,7 @@ namespace LorveNia
 				catch
 				{
 				}
-				this.aohp(false);
+				this.SetDetailEnabled(false);
 				this.ClearCustomerAddress();
 			}
 			else
@@ -299,7 +299,7 @@ namespace LorveNia
 			}
 			catch(Exception ex)
 			{
-				this.aogw(ex.Message);
+				this.ShowError(ex.Message);
 			}
 			try
 			{
@@ -311,7 +311,7 @@ namespace LorveNia
 			}
 			catch(Exception ex)
 			{
-				this.aogw(ex.Message);
+				this.ShowError(ex.Message);
 			}
 			try
 			{
@@ -321,7 +321,7 @@ namespace LorveNia
 			}
 			catch(Exception ex)
 			{
-				this.aogw(ex.Message);
+				this.ShowError(ex.Message);
 			}
 			if(this.anur)
 			{
@@ -331,7 +331,7 @@ namespace LorveNia
 				}
 				catch(Exception ex)
 				{
-					this.aogw(ex.Message);
+					this.ShowError(ex.Message);
 				}
 			}
 			FrmMain.ConnectionStd.Close();

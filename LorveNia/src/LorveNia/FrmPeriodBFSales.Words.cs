@@ -75,7 +75,7 @@ namespace LorveNia
 		private void RestoreRecord() { UndoChanges(); }
 		private void SaveRecord() { fpSave(); }
 		private void DeleteTransactionSet() { DeleteFilteredRecord(); }
-		private void SetEntryEnabled(bool enabled) { aohp(enabled); }
+		private void SetEntryEnabled(bool enabled) { SetDetailEnabled(enabled); }
 
 		// FrmPeriodBFSales.Load
 		private void LoadData(string documentNo) { LoadInvoiceDetails(documentNo); }
@@ -89,21 +89,21 @@ namespace LorveNia
 		// (FrmSalesDemoRT_Load.cs:222-223).
 		private void DataLookup() { InitializeCommands(); }
 
-		// The lines grid is enabled only when there are documents (aohp), as FrmSalesDemoRT's Load runs
+		// The lines grid is enabled only when there are documents (SetDetailEnabled), as FrmSalesDemoRT's Load runs
 		// kjl(false)/kjl(true) in the same statements (FrmSalesDemoRT_Load.cs:299-302), kjl being its
-		// SetDetailsEnabled (FrmSalesDemoRT.7.cs:985), declared before the lines' CustomDrawCell as aohp
-		// before aohq.
-		private void EnableSwitchButton(bool hasDocuments) { aohp(hasDocuments); }
+		// SetDetailsEnabled (FrmSalesDemoRT.7.cs:985), declared before the lines' CustomDrawCell as SetDetailEnabled
+		// before GridView_CustomDrawCell.
+		private void EnableSwitchButton(bool hasDocuments) { SetDetailEnabled(hasDocuments); }
 
 		// After the first document, the amounts are formatted (FormatAmountFields), where FrmPeriodBFPurchase's
-		// Load runs NextRefNo, which is its txg (its save runs tvo(toc.Text); txg(); in those statements,
+		// Load runs NextRefNo, which is its txg (its save runs LoadDocument(toc.Text); txg(); in those statements,
 		// FrmPeriodBFPurchase.Save.cs:215-216), the same body on the same six boxes.
 		private void NoValidate() { FormatAmountFields(); }
 
 		// No document: the address list emptied (ClearCustomerAddress), as fpSave's no-document branch runs
 		// fpInitData() between the lines' Table.Clear() and fpSetFormState(false) (.Save:274-281), where
-		// FrmPeriodBFPurchase's save runs tvp(), its ClearCustomerAddress (.Save:204-211), and
-		// FrmPeriodBFPurchase's Load runs CleartForm, which is tvp.
+		// FrmPeriodBFPurchase's save runs ClearSupplierAddress(), its ClearCustomerAddress (.Save:204-211), and
+		// FrmPeriodBFPurchase's Load runs CleartForm, which is ClearSupplierAddress.
 		private void NewData() { ClearCustomerAddress(); }
 
 		// The Load's last step before the maximized layout: the grids' layouts (false keeps the designed
@@ -156,15 +156,15 @@ namespace LorveNia
 		private OdbcCommand moEPexported { get { return creditorDateCommand; } }
 		private OdbcCommand moDetailDelete { get { return detailByKeyCommand; } }
 
-		private void fpRollBack(string message) { aogw(message); }
-		private bool fbCheckNewRow() { return aofg(); }
+		private void fpRollBack(string message) { ShowError(message); }
+		private bool fbCheckNewRow() { return CheckNewNumber(); }
 		private bool fsDataOk() { return CheckBarCode(); }
 		private void fnCalculateTotals() { CalculateTotal(); }
 		private void InitEarlyPayment() { CalculateLocal(); }
 		private void fpCboInvChanged(string documentNo) { LoadInvoiceDetails(documentNo); }
 		private void fpRetrieveOld() { UndoChanges(); }
 		private void fpInitData() { NewData(); }
-		private void fpSetFormState(bool enabled) { aohp(enabled); }
+		private void fpSetFormState(bool enabled) { SetDetailEnabled(enabled); }
 		private void fpRefreshToolbar(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshToolbar(toolbarText); }
 		private void fpSaveApplyInvoices(string documentNo, string customerId, string referenceId, int rowIndex) { InsertOpeningBalanceLine(documentNo, customerId, referenceId, rowIndex); }
 	}
