@@ -29,9 +29,9 @@ namespace LorveNia
 		private OdbcDataReader rdrTmp { get => vix; set => vix = value; }
 		private dsCommon dsC => dsCommon;
 
-		// .Load's toolbar step checks, for tabs 0|1, 2, 3 and 4, the combos and lists that .Report's vtc/vtd/vte read
+		// .Load's toolbar step checks, for tabs 0|1, 2, 3 and 4, the combos and lists that .Report's DesignSettingsReport/DesignReport/RefreshReportList read
 		// for the same tabs (vop/vjo, vmc/vjq, vmn/vjr, vnn/vjs); the report type it sets before EditReport
-		// is the vjm that vtd/vte pass on, and its print/preview flag the vje that .Tabs's print steps read.
+		// is the vjm that DesignReport/RefreshReportList pass on, and its print/preview flag the vje that .Tabs's print steps read.
 		private ComboBox cboLayout1 => vop;
 		private ComboBox cboLayout2 => vmc;
 		private ComboBox cboLayout3 => vmn;
@@ -44,8 +44,8 @@ namespace LorveNia
 		private bool FirstPaint { get => vje; set => vje = value; }
 		private ArrayList alTaxTemp, alTaxBook = new ArrayList(), arlTaxBook = new ArrayList();
 		private bool pbCancel, bOnLoad, bOnLoad2;
-		// The edit flags .Load's save and restore clear with the toolbar .Report's vsr gives when they are off: tabs 0
-		// and 1 pTbrRefresh (vsr's viz), tab 5 DisableAll (vsr's vja).
+		// The edit flags .Load's save and restore clear with the toolbar .Report's RefreshToolbarForTab gives when they are off: tabs 0
+		// and 1 pTbrRefresh (RefreshToolbarForTab's viz), tab 5 DisableAll (RefreshToolbarForTab's vja).
 		private bool boolrecordedit4211 { get => viz; set => viz = value; }
 		private bool boolrecordeditTaxBook { get => vja; set => vja = value; }
 		// .Load's Load fills Customer and TaxTable, whose views the designer has over dsCommon (Customer, which .Tabs's
@@ -76,20 +76,13 @@ namespace LorveNia
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit5, repositoryItemLookUpEdit8;
 
 		// Methods of .Load-.Report whose bodies stand under another name.
-		private void vqw(LorveNiaEnum.RefreshToolbarText eRefresh) { RefreshColorTaxThai(eRefresh); }
-		private string vry(string sKey) { return findValue(sKey); }
-		private void vrn() { setDataFilter(); }
-		private void vrd() { computeTax(); }
-		private void vsh() { vsq(); }
-		private void vsi() { loadPaymentValues(); }
-		private void vsm() { showCombo(); }
-		private void tabControl_SelectedIndexChanged(object sender, EventArgs e) { vsr(sender, e); }
+		private void tabControl_SelectedIndexChanged(object sender, EventArgs e) { RefreshToolbarForTab(sender, e); }
 		private void print2() { showAccTaxThai(); }
 		private void print4() { showVendorGroup(); }
 		private void print5() { showASinglePayment(); }
 		private void print55() { showxOneFile1(); }
-		private void EditReport4211() { vtc(); }
-		private void EditReport() { vtd(); }
+		private void EditReport4211() { DesignSettingsReport(); }
+		private void EditReport() { DesignReport(); }
 		private void GetCompanyDetail() { GetCompanyPP30(); }
 		private void SumSummary() { Sumin(); }
 
@@ -119,12 +112,11 @@ namespace LorveNia
 		private void ClickCancelRecord_TaxBook() { BindingContext[arlTaxBook].CancelCurrentEdit(); }
 		// The date text of a row as a short date; text that is no date gives an empty string.
 		private string double1(string s) { DateTime d; return DateTime.TryParse(s, out d) ? d.ToShortDateString() : ""; }
-		private void vri() { vrn(); }
 
 		// Designer handlers, paired with the pieces' handlers by event and order.
 		private void FrmAccountAR_Load(object sender, EventArgs e) { FrmMain_Load(sender, e); }
 		private void FrmAccountAR_Closing(object sender, System.ComponentModel.CancelEventArgs e) { frmSelectDataDialogue_Closing(sender, e); }
-		private void FrmAccountAR_Activated(object sender, EventArgs e) { vsr(sender, e); }
+		private void FrmAccountAR_Activated(object sender, EventArgs e) { RefreshToolbarForTab(sender, e); }
 		private void FrmAccountAR_Shown(object sender, EventArgs e) { vsy(sender, e); }
 		private void FrmAccountAR_ResizeEnd(object sender, EventArgs e) { vsz(sender, e); }
 		// FrmMain's toolbar sets the screen's BackColor; .Load's tbrTaxThai_ButtonClick is the step that puts it back
@@ -141,11 +133,11 @@ namespace LorveNia
 		private void OnValueChangedDates(object sender, EventArgs e) { vsv(sender, e); }
 		private void OnValueChangedACVoucherDate(object sender, EventArgs e) { vtf(sender, e); }
 		private void OnValueChangedVoucherDate(object sender, EventArgs e) { vtf(sender, e); }
-		private void bTaxGroup_SelectedChange(object sender, EventArgs e) { vrn(); }
-		private void bAccFind_Click(object sender, EventArgs e) { vrn(); }
+		private void bTaxGroup_SelectedChange(object sender, EventArgs e) { setDataFilter(); }
+		private void bAccFind_Click(object sender, EventArgs e) { setDataFilter(); }
 		// The grids' editors: .Load's uncalled enableToolBarBtn marks an edit on tabs 0 and 1 (and 5) and gives save/restore.
 		private void gdView_ValueChanged(object sender, EventArgs e) { enableToolBarBtn(); }
-		private void bAccSave_Click(object sender, EventArgs e) { vst(); viz = false; vsr(sender, e); }
+		private void bAccSave_Click(object sender, EventArgs e) { SavePeriodSettings(); viz = false; RefreshToolbarForTab(sender, e); }
 		private void bAddTaxTable_Click(object sender, EventArgs e) { btnCalculate_Click(sender, e); }
 		private void bPaySave_Click(object sender, EventArgs e) { savePaymentValues(); }
 		private void bSRPSave_Click(object sender, EventArgs e) { saveTaxValues(); }

@@ -14,7 +14,7 @@ namespace LorveNia
 {
     public partial class FrmAccTaxThai : MDIForm
     {
-        private void vsq()
+        private void BuildFilingForm()
         {
             DateTime mStartDate, mEndDate;
             int pos, j, idx, found;
@@ -123,8 +123,8 @@ namespace LorveNia
                             vne[pos]["r_3_person_name"] = vnc[idx]["person_name"];
                             vne[pos]["r_3_docu_ref"] = vnc[idx]["tax_token"];
                             vne[pos]["r_3_item_amount"] = vnc[idx]["sale_amount"];
-                            vne[pos]["r_3_remark"] = vry(vnc[idx]["notice_code"].ToString().Trim());
-                            vne[pos]["r_3_docu_remark"] = vry(vnc[idx]["customer_code"].ToString().Trim());
+                            vne[pos]["r_3_remark"] = findValue(vnc[idx]["notice_code"].ToString().Trim());
+                            vne[pos]["r_3_docu_remark"] = findValue(vnc[idx]["customer_code"].ToString().Trim());
                             vne[pos]["r_3_rate"] = vnc[idx]["rate"];
                             vne[pos]["r_3_vat"] = vnc[idx]["vat_amount"];
                             vne[pos]["r_3_vat_estimate"] = vnc[idx]["vat_estimate"];                            
@@ -154,8 +154,8 @@ namespace LorveNia
                             vne[pos]["r_53_person_name"] = vnc[idx]["person_name"];
                             vne[pos]["r_53_docu_ref"] = vnc[idx]["tax_token"];
                             vne[pos]["r_53_item_amount"] = vnc[idx]["sale_amount"];
-                            vne[pos]["r_53_remark"] = vry(vnc[idx]["notice_code"].ToString().Trim());                            
-                            vne[pos]["r_53_docu_remark"] = vry(vnc[idx]["customer_code"].ToString().Trim());
+                            vne[pos]["r_53_remark"] = findValue(vnc[idx]["notice_code"].ToString().Trim());                            
+                            vne[pos]["r_53_docu_remark"] = findValue(vnc[idx]["customer_code"].ToString().Trim());
                             vne[pos]["r_53_rate"] = vnc[idx]["rate"];
                             vne[pos]["r_53_vat"] = vnc[idx]["vat_amount"];
                             vne[pos]["r_53_vat_estimate"] = vnc[idx]["vat_estimate"];
@@ -181,8 +181,8 @@ namespace LorveNia
                             vne[pos]["u_5_company_name"] =  vnc[idx]["person_name"];
                             vne[pos]["u_5_invoice_no"] = vnc[idx]["tax_token"];
                             vne[pos]["u_5_sale_service_amt"] =  vnc[idx]["sale_amount"];
-                            vne[pos]["u_5_invoice_remark"] = vry(vnc[idx]["notice_code"].ToString().Trim());
-                            vne[pos]["u_5_invoic_detail"] = vry(vnc[idx]["customer_code"].ToString().Trim());
+                            vne[pos]["u_5_invoice_remark"] = findValue(vnc[idx]["notice_code"].ToString().Trim());
+                            vne[pos]["u_5_invoic_detail"] = findValue(vnc[idx]["customer_code"].ToString().Trim());
                             vne[pos]["u_5_vat_rate"] = vnc[idx]["rate"];
                             vne[pos]["u_5_vat_amount"] = vnc[idx]["vat_amount"];
                             vne[pos]["u_5_vat_estimate"] = vnc[idx]["vat_estimate"];                        
@@ -208,8 +208,8 @@ namespace LorveNia
                             vne[pos]["r_2_person_name"] = vnc[idx]["person_name"];
                             vne[pos]["r_2_docu_ref"] = vnc[idx]["tax_token"];
                             vne[pos]["r_2_item_amount"] = vnc[idx]["sale_amount"];
-                            vne[pos]["r_2_remark"] = vry(vnc[idx]["notice_code"].ToString().Trim());                        
-                            vne[pos]["r_2_docu_remark"] = vry(vnc[idx]["customer_code"].ToString().Trim());
+                            vne[pos]["r_2_remark"] = findValue(vnc[idx]["notice_code"].ToString().Trim());                        
+                            vne[pos]["r_2_docu_remark"] = findValue(vnc[idx]["customer_code"].ToString().Trim());
                             vne[pos]["r_2_rate"] = vnc[idx]["rate"];
                             vne[pos]["r_2_vat"] = vnc[idx]["vat_amount"];
                             vne[pos]["r_2_vat_estimate"] = vnc[idx]["vat_estimate"];                            
@@ -235,8 +235,8 @@ namespace LorveNia
                             vne[pos]["x_2_person_name"] = vnc[idx]["person_name"];
                             vne[pos]["x_2_docu_ref"] = vnc[idx]["tax_token"];                            
                             vne[pos]["x_2_item_amount"] = vnc[idx]["sale_amount"];
-                            vne[pos]["x_2_remark"] = vry(vnc[idx]["notice_code"].ToString().Trim());                           
-                            vne[pos]["x_2_docu_remark"] = vry(vnc[idx]["customer_code"].ToString().Trim());
+                            vne[pos]["x_2_remark"] = findValue(vnc[idx]["notice_code"].ToString().Trim());                           
+                            vne[pos]["x_2_docu_remark"] = findValue(vnc[idx]["customer_code"].ToString().Trim());
                             vne[pos]["x_2_rate"] = vnc[idx]["rate"];
                             vne[pos]["x_2_vat"] = vnc[idx]["vat_amount"];
                             vne[pos]["x_2_vat_estimate"] = vnc[idx]["vat_estimate"];                             
@@ -262,8 +262,8 @@ namespace LorveNia
                             vne[pos]["u_1_company_name"] = vnc[idx]["person_name"];                            
                             vne[pos]["u_1_invoice_no"] = vnc[idx]["tax_token"];
                             vne[pos]["u_1_sale_service_amt"] = vnc[idx]["sale_amount"];
-                            vne[pos]["u_1_invoice_remark"] = vry(vnc[idx]["notice_code"].ToString().Trim());
-                            vne[pos]["u_1_invoic_detail"] = vry(vnc[idx]["customer_code"].ToString().Trim());
+                            vne[pos]["u_1_invoice_remark"] = findValue(vnc[idx]["notice_code"].ToString().Trim());
+                            vne[pos]["u_1_invoic_detail"] = findValue(vnc[idx]["customer_code"].ToString().Trim());
                             vne[pos]["u_1_vat_rate"] = vnc[idx]["rate"] ;
                             vne[pos]["u_1_vat_amount"] = vnc[idx]["vat_amount"];
                             vne[pos]["u_1_vat_estimate"] = vnc[idx]["vat_estimate"];                             
@@ -367,34 +367,34 @@ namespace LorveNia
         /// delete while their flag is set, and tabs 2 to 4 allow only printing. The status line is
         /// then refreshed.
         /// </summary>
-        private void vsr(object e, EventArgs g)
+        private void RefreshToolbarForTab(object e, EventArgs g)
         {
             switch (vkc.SelectedIndex)
             {
                 case 0:
-                    if (viz) vqw(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
-                    else vqw(vjv);
+                    if (viz) RefreshColorTaxThai(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                    else RefreshColorTaxThai(vjv);
                     break;
                 case 1:
-                    if (viz) vqw(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
-                    else vqw(vjv);
+                    if (viz) RefreshColorTaxThai(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                    else RefreshColorTaxThai(vjv);
                     break;
-                case 2: vqw(LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint); break;
-                case 3: vqw(LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint); break;
-                case 4: vqw(LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint); break;
+                case 2: RefreshColorTaxThai(LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint); break;
+                case 3: RefreshColorTaxThai(LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint); break;
+                case 4: RefreshColorTaxThai(LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint); break;
                 case 5:
-                    if (vja) vqw(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
-                    else vqw(LorveNiaEnum.RefreshToolbarText.DisableAll);
-                    vsi();
+                    if (vja) RefreshColorTaxThai(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                    else RefreshColorTaxThai(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    loadPaymentValues();
                     break;
             }
-            vss();
+            ShowRecordCount();
         }
         /// <summary>
         /// Shows the record count for the two settings tabs and clears the status text for the
         /// other tabs.
         /// </summary>
-        private void vss()
+        private void ShowRecordCount()
         {
             switch (vkc.SelectedIndex)
             {
@@ -406,7 +406,7 @@ namespace LorveNia
                 case 5: FrmMain.toolStripStatusLabel2.Text = ""; break;
             }
         }
-        private void vst()
+        private void SavePeriodSettings()
         {
             int mC, j;
             DateTime mO, mN;
@@ -473,18 +473,18 @@ namespace LorveNia
         }
         private void vsu(object e, EventArgs g)
         {
-            vrn();
+            setDataFilter();
         }
         private void vsv(object e, EventArgs g)
         {
-            vrn();
+            setDataFilter();
         }
         /// <summary>
         /// Skipped while vqp is set unless vjg is also set. The tab control is hidden while sizes
         /// and splitters are recomputed, and the combo selections are collapsed to no highlighted
         /// text.
         /// </summary>
-        private void vsw(object e, EventArgs g)
+        private void ResizeControls(object e, EventArgs g)
         {
             if (vqp && !vjg) return;
             vkc.Visible = false;
@@ -504,7 +504,7 @@ namespace LorveNia
         }
         private void vsy(object e, EventArgs g)
         {
-            vsw(e, g);
+            ResizeControls(e, g);
             vkc.Visible = true;
         }
         protected override void WndProc(ref Message m)
@@ -536,10 +536,10 @@ namespace LorveNia
             bool v1 = false;
             if (this.WindowState == FormWindowState.Maximized) v1 = true;
 
-            ThreadStart th_runner = delegate { vta(v1); };
+            ThreadStart th_runner = delegate { ShowTabAfterDelay(v1); };
             new Thread(th_runner).Start();
         }
-        private void vta(bool v)
+        private void ShowTabAfterDelay(bool v)
         {
             const int t = 200;
             // Waits 200 ms before showing the tab control again.
@@ -547,10 +547,10 @@ namespace LorveNia
             this.vqp = v;
             // Invoke moves the Visible change onto the UI thread. If the control is already
             // disposed, the exception is swallowed so the worker thread ends quietly.
-            try { vkc.Invoke(new MethodInvoker(vtb)); }
+            try { vkc.Invoke(new MethodInvoker(ShowTabControl)); }
             catch { }
         }
-        private void vtb()
+        private void ShowTabControl()
         {
             vkc.Visible = true;
         }
@@ -558,7 +558,7 @@ namespace LorveNia
         /// Opens the layout designer for the settings report. It is bound to an empty clone of
         /// vjy's table, so the designer sees the columns but no data.
         /// </summary>
-        private void vtc()
+        private void DesignSettingsReport()
         {
             Cursor.Current = Cursors.WaitCursor;
             DataSet dataSet = new DataSet(); viq = new RepAccount();
@@ -574,9 +574,9 @@ namespace LorveNia
             frm.szRepType = vjm;
             frm.xrDesignPanel.OpenReport(viq);
             try { frm.ShowDialog(); }
-            finally { if (!string.IsNullOrEmpty(frm.szNewName)) vte(frm.szNewName); frm.Dispose(); }
+            finally { if (!string.IsNullOrEmpty(frm.szNewName)) RefreshReportList(frm.szNewName); frm.Dispose(); }
         }
-        private void vtd()
+        private void DesignReport()
         {
             Cursor.Current = Cursors.WaitCursor;
             DataSet dataSet = new DataSet(); viq = new RepAccount();
@@ -610,13 +610,13 @@ namespace LorveNia
             frm.szRepType = vjm;
             frm.xrDesignPanel.OpenReport(viq);
             try { frm.ShowDialog(); }
-            finally { if (!string.IsNullOrEmpty(frm.szNewName)) vte(frm.szNewName); frm.Dispose(); }
+            finally { if (!string.IsNullOrEmpty(frm.szNewName)) RefreshReportList(frm.szNewName); frm.Dispose(); }
         }
         /// <summary>
         /// After a save-as, rebinds the combo for the current tab to a refreshed list and selects
         /// the new name. The swap to vjp first releases the list before it is cleared.
         /// </summary>
-        private void vte(string v)
+        private void RefreshReportList(string v)
         {
             if (vkc.SelectedIndex == 0 || vkc.SelectedIndex == 1)
             {
@@ -665,7 +665,7 @@ namespace LorveNia
         private void vtf(object e, EventArgs g)
         {
             if (viz) { return; }
-            vrd();
+            computeTax();
         }
 
     }

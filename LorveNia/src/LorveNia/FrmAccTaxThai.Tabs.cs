@@ -313,7 +313,7 @@ namespace LorveNia
             if (vnn.SelectedIndex == -1) { return; }
             Cursor myCursor = Cursors.WaitCursor;
             Cursor.Current = myCursor;
-            vsh();
+            BuildFilingForm();
             viq = new RepAccount();
             int id = int.Parse(vnn.SelectedValue.ToString());
             vka.CreateReport(viq, id);
@@ -383,9 +383,9 @@ namespace LorveNia
             clearValues();
             if (vjy.Count == 0 && vjz.Count == 0)
             {
-                vri();
+                setDataFilter();
             }
-            vsm();
+            showCombo();
             loadTaxValues();
         }
         private void btnCalculate_Click(object sender, EventArgs e)

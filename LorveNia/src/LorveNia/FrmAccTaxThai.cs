@@ -291,7 +291,7 @@ namespace LorveNia
         /// </summary>
         private void vqq(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            vrd();
+            computeTax();
         }
 
         /// <summary>
