@@ -273,12 +273,12 @@ namespace LorveNia
 		private void CheckPeriodDates(object sender, System.EventArgs e)
 		{
 			// Outside the anum/anul modes, once the date editor has been entered (anuw), a change
-			// calls aoed and sets anuv.
+			// calls PrepareAddNew and sets anuv.
 			bool bMyValue = (!anum) & (!anul);
 			bool bMyBool = bMyValue & anuw;
 			if (bMyBool)
 			{
-				aoed();
+				PrepareAddNew();
 				anuv = true;
 			}
 			// The end date is clamped only in anum or anul mode.
@@ -695,7 +695,7 @@ namespace LorveNia
 			{
 				if (!anum && !anul)
 				{
-					aoed();
+					PrepareAddNew();
 				}
 			}
 			if (aode.EditorContainsFocus)
@@ -725,7 +725,7 @@ namespace LorveNia
 				{
 					LoadStoredDocument();
 				}
-				aoez();
+				FillCustomerDetails();
 				break;
 			}
 		}
@@ -759,7 +759,7 @@ namespace LorveNia
 			bool bMyValue = (!anum) & (!anul);
 			if (bMyValue & anux)
 			{
-				aoed();
+				PrepareAddNew();
 				anuv = true;
 			}
 			// Changes are acted on only after anux is set.
@@ -857,7 +857,7 @@ namespace LorveNia
 			}
 			if (!anum && !anul)
 			{
-				aoed();
+				PrepareAddNew();
 			}
 			// anuv stays false while the delivery fields are being overwritten and is set back to
 			// true after EndEdit.

@@ -103,9 +103,9 @@ namespace LorveNia
                     // makes the indexer throw.
                     anug[idx].Row["Amount"] = 0;
                 }
-                // EndEdit commits the row before aogi runs, so aogi sees the new values.
+                // EndEdit commits the row before CalculateTotal runs, so CalculateTotal sees the new values.
                 anug[idx].EndEdit();
-                aogi();
+                CalculateTotal();
                 anuo = false;
             }
         }
@@ -168,7 +168,7 @@ namespace LorveNia
                     anug[idx].Row["DiscountRate"] = newValue;
 
                     anug[idx].EndEdit();
-                    aogi();
+                    CalculateTotal();
                 }
                 anuo = false;
             }
@@ -256,7 +256,7 @@ namespace LorveNia
                 anug[idx].Row["ExcludeAmount"] = newValue;
 
                 anug[idx].EndEdit();
-                aogi();
+                CalculateTotal();
             }
             anuo = false;
         }
@@ -317,7 +317,7 @@ namespace LorveNia
                     anug[idx].Row["DISRate"] = newValue;
 
                     anug[idx].EndEdit();
-                    aogi();
+                    CalculateTotal();
                 }
                 anuo = false;
             }

@@ -162,15 +162,15 @@ namespace LorveNia
             // The totals are recomputed only after every line has been added, and the flags are
             // set back at the end. Keep this order, so that rebuilding does not mark the form as
             // edited.
-            aogi();
+            CalculateTotal();
             anuv = true;
-            aoez();
+            FillCustomerDetails();
             anut = true;
         }
         private void aofb(object sender, System.EventArgs e)
         {
             if (anus) {
-                aoex(anxk.Text);
+                LoadInvoiceDetails(anxk.Text);
             }
         }
         /// <summary>
@@ -186,7 +186,7 @@ namespace LorveNia
                                 == false))) {
                     LoadStoredDocument();
                 }
-                aoez();
+                FillCustomerDetails();
             }
         }
         private void aofd(object sender, KeyPressEventArgs e)
@@ -207,7 +207,7 @@ namespace LorveNia
         {
             if ((anul || anum)) {
                 if (anuq) {
-                    aoen();
+                    ConfirmSaveOnClose();
                 }
             }
         }
@@ -302,10 +302,10 @@ namespace LorveNia
         private void aofi(object sender, KeyPressEventArgs e)
         {
             // Any key except Enter and Escape in a view mode switches the form to editing through
-            // aoed and marks it as changed.
+            // PrepareAddNew and marks it as changed.
             if ((((anum || anul) == false) 
                         && (e.KeyChar != ((System.Char)(13)) && e.KeyChar != ((System.Char)(27))))) {
-                aoed();
+                PrepareAddNew();
                 anuv = true;
             }
         }
@@ -332,7 +332,7 @@ namespace LorveNia
             // anux is set only by a real key or mouse action in the control, so a change made by
             // code does not switch the form to editing.
             if (((((anum || anul) == false)) && anux)) {
-                aoed();
+                PrepareAddNew();
                 anuv = true;
             }
         }
@@ -349,7 +349,7 @@ namespace LorveNia
                 if (((e.KeyCode == Keys.Down) || (e.KeyCode == Keys.Up))) {
                     if ((anum || anul)){
                     }else {
-                        aoed();
+                        PrepareAddNew();
                         anuv = true;
                     }
                 }
@@ -387,7 +387,7 @@ namespace LorveNia
         {
             if ((((anum || anul) == false) 
                         && (e.KeyChar != ((System.Char)(13)) && e.KeyChar != ((System.Char)(27))))) {
-                aoed();
+                PrepareAddNew();
                 anuv = true;
             }
             if ((e.KeyChar != ((System.Char)(13)))) {
@@ -399,7 +399,7 @@ namespace LorveNia
             anva = true;
             if ((((anum || anul) == false) 
                         && (e.KeyChar != ((System.Char)(13)) && e.KeyChar != ((System.Char)(27))))) {
-                aoed();
+                PrepareAddNew();
                 anuv = true;
             }
         }
@@ -407,14 +407,14 @@ namespace LorveNia
         {
             if ((((anum || anul) == false) 
                         && (e.KeyChar != ((System.Char)(13)) && e.KeyChar != ((System.Char)(27))))) {
-                aoed();
+                PrepareAddNew();
                 anuv = true;
             }
         }
         private void aofu(object sender, KeyEventArgs e)
         {
             if ((((anum || anul) == false) && (e.KeyCode == Keys.Delete))) {
-                aoed();
+                PrepareAddNew();
                 anuv = true;
             }
             else {
@@ -432,7 +432,7 @@ namespace LorveNia
         private void aofv(object sender, KeyEventArgs e)
         {
             if ((((anum || anul) == false) && (e.KeyCode == Keys.Delete))) {
-                aoed();
+                PrepareAddNew();
                 anuv = true;
             }
         }
@@ -440,14 +440,14 @@ namespace LorveNia
         {
             if ((((anum || anul) == false) 
                         && (e.KeyChar != ((System.Char)(13)) && e.KeyChar != ((System.Char)(27))))) {
-                aoed();
+                PrepareAddNew();
                 anuv = true;
             }
         }
         private void aofx(object sender, KeyEventArgs e)
         {
             if ((((anum || anul) == false) && (e.KeyCode == Keys.Delete))) {
-                aoed();
+                PrepareAddNew();
                 anuv = true;
                 return;
             }
@@ -483,7 +483,7 @@ namespace LorveNia
                         anug[index][bv.axad(17250)] = value;
                         anug[index].EndEdit();
                     }
-                    aogi();
+                    CalculateTotal();
                 }
                 anvt = value;
             }
@@ -506,21 +506,21 @@ namespace LorveNia
             // Only a change made by the user (anuy) switches the form to editing and recomputes
             // the totals. anuv is set either way.
             if (((((anum || anul) == false) && anuy))) {
-                aoed();
+                PrepareAddNew();
             }
             anuv = true;
             if (anuy) {
-                aogi();
+                CalculateTotal();
             }
         }
         private void aogc(object sender, System.EventArgs e)
         {
             if (((((anum || anul) == false) && anuy))) {
-                aoed();
+                PrepareAddNew();
             }
             anuv = true;
             if (anuy) {
-                aogi();
+                CalculateTotal();
             }
         }
         private void aogd(object sender, System.EventArgs e)

@@ -23,7 +23,7 @@ namespace LorveNia
             {
                 // Detail is cleared only for new documents; in edit modes the loaded rows must
                 // survive renumbering.
-                aoed();
+                PrepareAddNew();
             }
 
             anuv = true;
@@ -76,7 +76,7 @@ namespace LorveNia
             // pre-stock
             if ((anum || anul) == false && anuw)
             {
-                aoed();
+                PrepareAddNew();
 
                 anuv = true;
             }
@@ -286,12 +286,12 @@ namespace LorveNia
                     for (int i = 0; i < this.anug.Count; i++)
                     {
                         // Every row gets the same document percentage; per-row amounts are then
-                        // recalculated by aogi.
+                        // recalculated by CalculateTotal.
                         this.anug[i]["DocDscPercent"] = dTemp;
                         this.anug[i].EndEdit();
                     }
 
-                    this.aogi();
+                    this.CalculateTotal();
                 }
             }
 
@@ -400,7 +400,7 @@ namespace LorveNia
                 }
 
                 // re-calc
-                this.aogi();
+                this.CalculateTotal();
 
                 // Cleared so the same amount is not spread again on the next validation until anva
                 // is set once more.
@@ -457,7 +457,7 @@ namespace LorveNia
                 // Type "10" rows use the anws list; other rows load units from their UoMEntry.
                 if (this.anug[cur]["Type"].ToString().Trim() == "10")
                 {
-                    aogk();
+                    LoadItemUnits();
 
                     anui.orv.DataSource = anws;
                 }
@@ -561,7 +561,7 @@ namespace LorveNia
             // Selected new row, reset detail
             if ((anum || anul) == false)
             {
-                aoed();
+                PrepareAddNew();
 
                 anuv = true;
             }
@@ -623,7 +623,7 @@ namespace LorveNia
         {
             if ((anum || anul) == false)
             {
-                aoed();
+                PrepareAddNew();
 
                 anuv = true;
             }
@@ -636,7 +636,7 @@ namespace LorveNia
         {
             if ((anum || anul) == false)
             {
-                aoed();
+                PrepareAddNew();
 
                 anuv = true;
             }
@@ -750,12 +750,12 @@ namespace LorveNia
             }
             else
             {
-                this.aogg(ItemCode);
+                this.PopulateDetailGrid(ItemCode);
 
                 // Second Search Item Code
                 if (!string.IsNullOrEmpty(itemResult.ItemID))
                 {
-                    // Set after aogg so the barcode's unit overrides the item's default unit.
+                    // Set after PopulateDetailGrid so the barcode's unit overrides the item's default unit.
                     this.anug[this.anvk]["UoMEntry"] = itemResult.UnitOfMeasure;
                     this.anug[this.anvk].EndEdit();
                 }
@@ -793,7 +793,7 @@ namespace LorveNia
                 // popup closed
                 if ((anum || anul) == false)
                 {
-                    aoed();
+                    PrepareAddNew();
                 }
 
                 // no validating from close up
@@ -819,7 +819,7 @@ namespace LorveNia
                     this.aobb.UpdateCurrentRow();
 
                     // apply item
-                    this.aogg(result);
+                    this.PopulateDetailGrid(result);
                     // Two Esc presses close the editor and the lookup popup.
                     SendKeys.Send("{Esc}");
 
@@ -866,13 +866,13 @@ namespace LorveNia
                 this.aobb.CloseEditor();
                 this.aobb.UpdateCurrentRow();
 
-                this.aogg(result);
+                this.PopulateDetailGrid(result);
                 SendKeys.Send("{Esc}");
 
                 // pre-stock
                 if ((anum || anul) == false)
                 {
-                    aoed();
+                    PrepareAddNew();
                 }
             }
 
@@ -1115,7 +1115,7 @@ namespace LorveNia
                 this.anug[index].EndEdit();
 
                 // total
-                this.aogi();
+                this.CalculateTotal();
             }
 
             anuo = false;
@@ -1239,7 +1239,7 @@ namespace LorveNia
                 this.anug[index].EndEdit();
 
                 // total
-                this.aogi();
+                this.CalculateTotal();
             }
 
             anuo = false;

@@ -272,15 +272,5 @@ namespace LorveNia
 		private System.IO.MemoryStream aodv { get { return layoutStream2; } set { layoutStream2 = value; } }
 		private bool aodw { get { return flag20; } set { flag20 = value; } }
 
-		private void aoed() { PrepareAddNew(); }
-		private void aoef() { fpSave(); }
-		private void aoen() { ConfirmSaveOnClose(); }
-		private void aoex(string documentNo) { LoadInvoiceDetails(documentNo); }
-		private void aoez() { FillCustomerDetails(); }
-		private void aogg(string itemCode) { PopulateDetailGrid(itemCode); }
-		private void aogi() { CalculateTotal(); }
-		private void aogk() { LoadItemUnits(); }
-		private void aogo(string currency) { GetExhangeRate(currency); }
-		private void aogr() { FormatAmountFields(); }
 	}
 }

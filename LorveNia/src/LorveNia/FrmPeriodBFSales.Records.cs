@@ -134,7 +134,7 @@ namespace LorveNia
 				// Switches into edit mode before removing lines, so the change can be saved or
 				// undone afterwards.
 				if(!this.anum && !this.anul)
-					this.aoed();
+					this.PrepareAddNew();
 				this.aobb.Focus();
 				this.aobb.SelectRow(this.aobb.FocusedRowHandle);
 				int position = this.BindingContext[this.anug].Position;
@@ -172,7 +172,7 @@ namespace LorveNia
 				this.anxt[this.BindingContext[this.anxt].Position].EndEdit();
 				this.anuv = true;
 				this.anuq = true;
-				this.aogi();
+				this.CalculateTotal();
 				return;
 			}
 			int recordPosition = this.BindingContext[this.anxt].Position;
@@ -353,7 +353,7 @@ namespace LorveNia
 						this.UndoChanges();
 					}
 					else
-						this.aoef();
+						this.fpSave();
 				}
 				else
 					this.UndoChanges();
@@ -463,7 +463,7 @@ namespace LorveNia
 					if(this.anum || this.anul)
 					{
 						this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
-						this.aogi();
+						this.CalculateTotal();
 					}
 					else 
 						this.RefreshToolbar(this.anud);
@@ -471,11 +471,11 @@ namespace LorveNia
 				case 1:
 					this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
 					// The other tabs do not edit, so the toolbar is limited there.
-					this.aogr();
+					this.FormatAmountFields();
 					break;
 				case 2:
 					this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndDelete);
-					this.aogr();
+					this.FormatAmountFields();
 					break;
 			}
 			this.RefreshRecordCount();
@@ -609,7 +609,7 @@ namespace LorveNia
 							this.anug[index].Row[bv.axad(18336)] = 0;
 						this.anug[index].EndEdit();
 					}
-					this.aogi();
+					this.CalculateTotal();
 					// Accepting the changes keeps the recalculated amounts from counting as user
 					// edits.
 					this.anug.Table.AcceptChanges();
@@ -618,7 +618,7 @@ namespace LorveNia
 				}
 				else
 					this.ClearCustomerAddress();
-				this.aogr();
+				this.FormatAmountFields();
 				this.aoba.DataSource = this.anug;
 			}
 			Cursor.Current = Cursors.Default;
@@ -720,7 +720,7 @@ namespace LorveNia
 					{
 					}
 					// An empty currency resets the rate to 1 and selects the first currency
-					// entry; aogo runs only when the currency is not empty.
+					// entry; GetExhangeRate runs only when the currency is not empty.
 					if(string.IsNullOrEmpty(currency))
 					{
 						this.anvy = 1d;
@@ -728,7 +728,7 @@ namespace LorveNia
 						this.anuh[bv.axad(16723)] = 1;
 					}
 					else
-						this.aogo(currency);
+						this.GetExhangeRate(currency);
 					int taxIndex = this.anxy.Find(this.anxu[position][bv.axad(64448)].ToString());
 					// The tax rate is copied only when the customer's tax code exists in anxy;
 					// otherwise the earlier rate stays.
@@ -748,7 +748,7 @@ namespace LorveNia
 					this.anuh[bv.axad(16780)] = FrmMain.pbExclusive;
 					this.anuh.EndEdit();
 					this.anzt.SelectedIndex = 0;
-					this.aogi();
+					this.CalculateTotal();
 				}
 			}
 			this.anuv = wasLoaded;
