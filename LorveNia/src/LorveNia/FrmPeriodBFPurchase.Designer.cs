@@ -714,7 +714,7 @@ namespace LorveNia
 			this.tru.VisibleIndex = 0;
 			this.tru.Width = 111;
 			// AutoComplete is off and the text style is Standard, so the user can type a code
-			// freely. A code that is not in the list reaches ProcessNewValue (tyn) instead of
+			// freely. A code that is not in the list reaches ProcessNewValue (OnInventoryLookUpProcessNewValue) instead of
 			// being replaced by a partial match.
 			this.tue.AutoComplete = false;
 			this.tue.AutoHeight = false;
@@ -730,8 +730,8 @@ namespace LorveNia
 			((RepositoryItemButtonEdit)this.tue).TextEditStyle = TextEditStyles.Standard;
 			((RepositoryItemLookUpEditBase)this.tue).ValueMember = bv.axad(4542);
 			((RepositoryItemGridLookUpEditBase)this.tue).View = this.tuf;
-			((RepositoryItemLookUpEditBase)this.tue).ProcessNewValue += new ProcessNewValueEventHandler(this.tyn);
-			((RepositoryItemPopupBase)this.tue).QueryPopUp += new System.ComponentModel.CancelEventHandler(this.tyo);
+			((RepositoryItemLookUpEditBase)this.tue).ProcessNewValue += new ProcessNewValueEventHandler(this.OnInventoryLookUpProcessNewValue);
+			((RepositoryItemPopupBase)this.tue).QueryPopUp += new System.ComponentModel.CancelEventHandler(this.OnClosingRefreshInventory);
 			((RepositoryItemPopupBase)this.tue).CloseUp += new CloseUpEventHandler(this.tyk);
 			((RepositoryItemPopupBase)this.tue).Popup += new System.EventHandler(this.tym);
 			((RepositoryItem)this.tue).EditValueChanged += new System.EventHandler(this.tyh);
@@ -803,7 +803,7 @@ namespace LorveNia
 			this.trz.AutoHeight = false;
 			((RepositoryItem)this.trz).Name = bv.axad(17393);
 			((RepositoryItem)this.trz).EditValueChanged += new System.EventHandler(this.tyf);
-			((RepositoryItem)this.trz).Leave += new System.EventHandler(this.tyq);
+			((RepositoryItem)this.trz).Leave += new System.EventHandler(this.OnQuantityEdited);
 			this.tsa.Caption = bv.axad(16578);
 			this.tsa.ColumnEdit = this.tsb;
 			this.tsa.DisplayFormat.FormatType = FormatType.Numeric;
@@ -818,7 +818,7 @@ namespace LorveNia
 			this.tsb.AutoHeight = false;
 			((RepositoryItem)this.tsb).Name = bv.axad(17308);
 			((RepositoryItem)this.tsb).EditValueChanged += new System.EventHandler(this.tyf);
-			((RepositoryItem)this.tsb).Leave += new System.EventHandler(this.tyr);
+			((RepositoryItem)this.tsb).Leave += new System.EventHandler(this.OnBaseQuantityEdited);
 			this.tsc.Caption = bv.axad(16618);
 			this.tsc.ColumnEdit = this.tsd;
 			this.tsc.DisplayFormat.FormatString = bv.axad(18363);
@@ -834,7 +834,7 @@ namespace LorveNia
 			this.tsd.AutoHeight = false;
 			((RepositoryItem)this.tsd).Name = bv.axad(17378);
 			((RepositoryItem)this.tsd).EditValueChanged += new System.EventHandler(this.tyf);
-			((RepositoryItem)this.tsd).Leave += new System.EventHandler(this.tys);
+			((RepositoryItem)this.tsd).Leave += new System.EventHandler(this.OnUnitPriceEdited);
 			this.tse.Caption = bv.axad(16612);
 			this.tse.DisplayFormat.FormatString = bv.axad(18363);
 			this.tse.DisplayFormat.FormatType = FormatType.Numeric;
@@ -865,7 +865,7 @@ namespace LorveNia
 			this.tsg.AutoHeight = false;
 			((RepositoryItem)this.tsg).Name = bv.axad(17342);
 			((RepositoryItem)this.tsg).EditValueChanged += new System.EventHandler(this.tyf);
-			((RepositoryItem)this.tsg).Leave += new System.EventHandler(this.tyt);
+			((RepositoryItem)this.tsg).Leave += new System.EventHandler(this.OnDiscountRateEdited);
 			// Hidden in trt for the same reason. tsw's ttb shows this field.
 			this.tsh.Caption = bv.axad(16569);
 			this.tsh.ColumnEdit = this.tsi;
@@ -879,7 +879,7 @@ namespace LorveNia
 			this.tsi.AutoHeight = false;
 			((RepositoryItem)this.tsi).Name = bv.axad(17323);
 			((RepositoryItem)this.tsi).EditValueChanged += new System.EventHandler(this.tyf);
-			((RepositoryItem)this.tsi).Leave += new System.EventHandler(this.tyw);
+			((RepositoryItem)this.tsi).Leave += new System.EventHandler(this.OnDiscountAmountEdited);
 			// Hidden in trt. tsw shows the same field through ttd, with the same txw and txx key
 			// handlers.
 			this.tsj.Caption = bv.axad(17242);
@@ -933,7 +933,7 @@ namespace LorveNia
 			this.tso.AutoHeight = false;
 			((RepositoryItem)this.tso).Name = bv.axad(16990);
 			((RepositoryItem)this.tso).EditValueChanged += new System.EventHandler(this.tyf);
-			((RepositoryItem)this.tso).Leave += new System.EventHandler(this.tyz);
+			((RepositoryItem)this.tso).Leave += new System.EventHandler(this.OnDeliveryAmountEdited);
 			this.tsp.Caption = bv.axad(17178);
 			this.tsp.ColumnEdit = this.tsq;
 			this.tsp.DisplayFormat.FormatString = bv.axad(18363);
@@ -1066,7 +1066,7 @@ namespace LorveNia
 			this.tta.AutoHeight = false;
 			((RepositoryItem)this.tta).Name = bv.axad(19945);
 			((RepositoryItem)this.tta).EditValueChanged += new System.EventHandler(this.tyf);
-			((RepositoryItem)this.tta).Leave += new System.EventHandler(this.tyu);
+			((RepositoryItem)this.tta).Leave += new System.EventHandler(this.OnDetailDiscountRateEdited);
 			this.ttb.Caption = bv.axad(17118);
 			this.ttb.ColumnEdit = this.ttc;
 			this.ttb.DisplayFormat.FormatString = bv.axad(18363);
@@ -1081,7 +1081,7 @@ namespace LorveNia
 			this.ttc.AutoHeight = false;
 			((RepositoryItem)this.ttc).Name = bv.axad(19867);
 			((RepositoryItem)this.ttc).EditValueChanged += new System.EventHandler(this.tyf);
-			((RepositoryItem)this.ttc).Leave += new System.EventHandler(this.tyx);
+			((RepositoryItem)this.ttc).Leave += new System.EventHandler(this.OnDetailDiscountAmountEdited);
 			this.ttd.Caption = bv.axad(17096);
 			this.ttd.ColumnEdit = this.tte;
 			this.ttd.FieldName = bv.axad(18387);
@@ -1139,7 +1139,7 @@ namespace LorveNia
 			this.tti.AutoHeight = false;
 			((RepositoryItem)this.tti).Name = bv.axad(19855);
 			((RepositoryItem)this.tti).EditValueChanged += new System.EventHandler(this.tyf);
-			((RepositoryItem)this.tti).Leave += new System.EventHandler(this.tza);
+			((RepositoryItem)this.tti).Leave += new System.EventHandler(this.OnDetailDeliveryAmountEdited);
 			this.ttj.Caption = bv.axad(17041);
 			this.ttj.ColumnEdit = this.ttk;
 			this.ttj.DisplayFormat.FormatString = bv.axad(18363);
@@ -2019,7 +2019,7 @@ namespace LorveNia
 			this.Activated += new System.EventHandler(this.FrmPeriodBFPurchase_Activated);
 			// FrmPeriodBFPurchase_Closing can cancel closing.
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmPeriodBFPurchase_Closing);
-			this.Load += new System.EventHandler(this.tuq);
+			this.Load += new System.EventHandler(this.FrmPeriodBFPurchase_Load);
 			this.Shown += new System.EventHandler(this.FrmPeriodBFPurchase_Shown);
 			this.ResizeEnd += new System.EventHandler(this.FrmPeriodBFPurchase_ResizeEnd);
 			this.BackColorChanged += new System.EventHandler(this.FrmPeriodBFPurchase_BackColorChanged);

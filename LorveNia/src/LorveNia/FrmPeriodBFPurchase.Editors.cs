@@ -220,7 +220,7 @@ namespace LorveNia
 
         }
         /// <summary>
-        /// Outside add or edit, a key other than Enter or Escape switches to edit through tuu and
+        /// Outside add or edit, a key other than Enter or Escape switches to edit through pAdd and
         /// marks the form dirty (tlp).
         /// </summary>
         private void twd(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -229,7 +229,7 @@ namespace LorveNia
             {
                 if (!(e.KeyChar == '\r' | e.KeyChar == (char)System.Windows.Forms.Keys.Escape))
                 {
-                    { this.tuu(); tlp = true; };
+                    { this.pAdd(); tlp = true; };
                 }
 
             }
@@ -246,7 +246,7 @@ namespace LorveNia
             {
                 if (!(e.KeyChar == '\r' | e.KeyChar == (char)System.Windows.Forms.Keys.Escape))
                 {
-                    { this.tuu(); tlp = true; };
+                    { this.pAdd(); tlp = true; };
                 }
 
             }
@@ -258,7 +258,7 @@ namespace LorveNia
             {
                 if (!(e.KeyChar == '\r' | e.KeyChar == (char)System.Windows.Forms.Keys.Escape))
                 {
-                    { this.tuu(); tlp = true; };
+                    { this.pAdd(); tlp = true; };
                 }
 
             }
@@ -272,7 +272,7 @@ namespace LorveNia
         {
             if (!tli & !tlh & e.KeyCode == Keys.Delete)
             {
-                { this.tuu(); tlp = true; };
+                { this.pAdd(); tlp = true; };
                 return;
             }
 
@@ -329,7 +329,7 @@ namespace LorveNia
             {
                 if (!(e.KeyChar == '\r' | e.KeyChar == (char)System.Windows.Forms.Keys.Escape))
                 {
-                    { this.tuu(); tlp = true; };
+                    { this.pAdd(); tlp = true; };
                 }
 
             }
@@ -354,7 +354,7 @@ namespace LorveNia
             {
                 if (tls)
                 {
-                    { this.tuu(); tlp = true; };
+                    { this.pAdd(); tlp = true; };
                 }
 
             }
@@ -379,7 +379,7 @@ namespace LorveNia
                     if (!tli)
                     {
                         if (!tlh)
-                        { this.tuu(); tlp = true; };
+                        { this.pAdd(); tlp = true; };
                     }
 
                 }
@@ -411,7 +411,7 @@ namespace LorveNia
         {
             if (!tli & !tlh & tlu)
             {
-                { this.tuu(); tlp = true; };
+                { this.pAdd(); tlp = true; };
             }
             else
             {
@@ -428,7 +428,7 @@ namespace LorveNia
         {
             if (!tli & !tlh & tlu)
             {
-                { this.tuu(); tlp = true; };
+                { this.pAdd(); tlp = true; };
             }
             else
             {
@@ -1139,7 +1139,7 @@ namespace LorveNia
             {
                 if (tlq)
                 {
-                    { this.tuu(); tlp = true; };
+                    { this.pAdd(); tlp = true; };
                 }
 
             }

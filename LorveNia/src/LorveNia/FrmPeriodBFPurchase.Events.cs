@@ -33,7 +33,7 @@ namespace LorveNia
             {
                 if (!tli && !tlh)
                 {
-                    tuu();
+                    pAdd();
                 }
             }
             if (trp.EditorContainsFocus)
@@ -106,7 +106,7 @@ namespace LorveNia
         {
             if (!tli && !tlh && tls)
             {
-                tuu();
+                pAdd();
                 tlp = true;
             }
             if (!tls)
@@ -299,7 +299,7 @@ namespace LorveNia
             }
             if (!this.tli && !this.tlh)
             {
-                tuu();
+                pAdd();
             }
             tlp = false;
             tld = (DataRowView)this.BindingContext[this.toj].Current;
@@ -473,7 +473,7 @@ namespace LorveNia
             // Enter and Escape do not mark the form as changed; any other key does.
             if (!tli && !tlh && e.KeyChar != '\r' && e.KeyChar != (char)27)
             {
-                tuu();
+                pAdd();
                 this.tlp = true;
             }
         }
@@ -672,7 +672,7 @@ namespace LorveNia
 
             if (!this.tli && !this.tlh)
             {
-                tuu();
+                pAdd();
                 this.tlp = true;
             }
         }
@@ -726,7 +726,7 @@ namespace LorveNia
         {
             if (!tli && !tlh)
             {
-                tuu();
+                pAdd();
                 tlp = true;
             }
         }
@@ -735,7 +735,7 @@ namespace LorveNia
         {
             if (!tli && !tlh)
             {
-                tuu();
+                pAdd();
                 tlp = true;
             }
             tlk = true;
@@ -866,7 +866,7 @@ namespace LorveNia
         {
             if (this.tlz && !tli && !tlh)
             {
-                tuu();
+                pAdd();
             }
 
             if (!this.tlz)
@@ -927,7 +927,7 @@ namespace LorveNia
                             {
                                 while (!tlh)
                                 {
-                                    tuu();
+                                    pAdd();
                                     break;
                                 }
                                 break;

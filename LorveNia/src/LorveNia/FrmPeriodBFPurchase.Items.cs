@@ -52,25 +52,13 @@ namespace LorveNia
 			this.gridColumn27 = this.ttl;
 		}
 
-		private void tuq(object sender, EventArgs e) { FrmPeriodBFPurchase_Load(sender, e); }
-		// Activated and Enter: .Load's FrmPeriodBFPurchase_SizeChanged, the step declared after the Load (tuq),
+		// Activated and Enter: .Load's FrmPeriodBFPurchase_SizeChanged, the step declared after FrmPeriodBFPurchase_Load,
 		// as FrmSalesDemoRT's designer wires Activated and Enter to kfd, the same statements, declared after
 		// its Load kfc (FrmSalesDemoRT.Designer.cs:1757, 1763; FrmSalesDemoRT_Load.cs:342), and
 		// FrmPeriodBFSales's Load is followed by the same body (txtSalAmount1_GotFocus).
 		private void FrmPeriodBFPurchase_Activated(object sender, EventArgs e) { FrmPeriodBFPurchase_SizeChanged(sender, e); }
 		private void FrmPeriodBFPurchase_BackColorChanged(object sender, EventArgs e) { pToolbar_Button_Click(sender, e); }
-		private void tyn(object sender, DevExpress.XtraEditors.Controls.ProcessNewValueEventArgs e) { OnInventoryLookUpProcessNewValue(sender, e); }
-		private void tyo(object sender, System.ComponentModel.CancelEventArgs e) { OnClosingRefreshInventory(sender, e); }
 		private void typ(object sender, EventArgs e) { OnLookUpClosePopup(sender, e); }
-		private void tyq(object sender, EventArgs e) { OnQuantityEdited(sender, e); }
-		private void tyr(object sender, EventArgs e) { OnBaseQuantityEdited(sender, e); }
-		private void tys(object sender, EventArgs e) { OnUnitPriceEdited(sender, e); }
-		private void tyt(object sender, EventArgs e) { OnDiscountRateEdited(sender, e); }
-		private void tyw(object sender, EventArgs e) { OnDiscountAmountEdited(sender, e); }
-		private void tyz(object sender, EventArgs e) { OnDeliveryAmountEdited(sender, e); }
-		private void tyu(object sender, EventArgs e) { OnDetailDiscountRateEdited(sender, e); }
-		private void tyx(object sender, EventArgs e) { OnDetailDiscountAmountEdited(sender, e); }
-		private void tza(object sender, EventArgs e) { OnDetailDeliveryAmountEdited(sender, e); }
 		private void txt_DocumentValuesDocumentvalueshasChangedPosition(object sender, EventArgs e) { tvs(sender, e); }
 		private void BindingContext_PositionChanged(object sender, EventArgs e) { tvt(sender, e); }
 		private void gvwGridView_KeyDown(object sender, KeyEventArgs e) { txz(sender, e); }
@@ -80,8 +68,6 @@ namespace LorveNia
 		// FrmSalesDemoRT's designer wires to its tab control's Click (FrmSalesDemoRT.Designer.cs:553).
 		private void ResizeFormControls(object sender, EventArgs e) { TabControl_Click(sender, e); }
 
-		private void tuu() { pAdd(); }
-		private void tuw() { SaveRecord(); }
 		private void pPost() { SaveRecord(); }
 		private void pRestore() { RestoreDocument(); }
 		private void pDataShow() { PromptSaveChanges(); }

@@ -22,11 +22,11 @@ namespace LorveNia
             // or there are no lines.
             if ((comboFocused == false) & (tlc.Count > 0))
             {
-                // Unless the form is already in add or edit mode, tuu is called before the line is
+                // Unless the form is already in add or edit mode, pAdd is called before the line is
                 // removed.
                 if ((tli == false) & (tlh == false))
                 {
-                    tuu();
+                    pAdd();
                 }
                 trt.Focus();
                 trt.SelectRow(trt.FocusedRowHandle);
@@ -292,7 +292,7 @@ namespace LorveNia
 
         /// <summary>
         /// Cancel prompt: asks to save only when there are unsaved changes in add or edit mode; No
-        /// discards through RestoreDocument, any other answer saves through tuw.
+        /// discards through RestoreDocument, any other answer saves through SaveRecord.
         /// </summary>
         private void PromptSaveChanges()
         {
@@ -308,7 +308,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        tuw();
+                        SaveRecord();
                     }
                 }
                 else
