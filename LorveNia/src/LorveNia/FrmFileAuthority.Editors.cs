@@ -8,23 +8,23 @@ namespace LorveNia
         // Methods
         private void tabControlSecret_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.aqjv();
+            this.CheckDataChange();
             // Toolbar state order: apzi wins first, then any tab other than the first disables
             // everything, and only the first tab gets the apzd state.
             if (this.apzi)
             {
-                this.aqjw(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                this.RefreshForm(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
             }
             else if (this.apzx.SelectedIndex != 0)
             {
-                this.aqjw(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                this.RefreshForm(LorveNiaEnum.RefreshToolbarText.DisableAll);
             }
             else
             {
-                this.aqjw(this.apzd);
+                this.RefreshForm(this.apzd);
             }
             // Change flags are cleared on a tab switch so an edit on the old tab can't make a
-            // later Validating call aqjp.
+            // later Validating call startEdit.
             this.apzn = false;
             this.apzo = false;
             this.apzp = false;
@@ -49,11 +49,11 @@ namespace LorveNia
 
         private void RangeEditor_Validating(object sender, EventArgs e)
         {
-            // Non-short-circuit &, so both operands are always evaluated; aqjp runs only when apzi
+            // Non-short-circuit &, so both operands are always evaluated; startEdit runs only when apzi
             // is false and the range editors were touched.
             if (!this.apzi & this.apzo)
             {
-                this.aqjp();
+                this.startEdit();
             }
             this.apzm = true;
         }
@@ -77,17 +77,17 @@ namespace LorveNia
         {
             if (!this.apzi & this.apzp)
             {
-                this.aqjp();
+                this.startEdit();
             }
             this.apzm = true;
         }
 
         private void RangeNavigators_Enter(object sender, EventArgs e)
         {
-            // aqjv runs only when both apzi and apzl are set; the flags are reset either way.
+            // CheckDataChange runs only when both apzi and apzl are set; the flags are reset either way.
             if (this.apzi && this.apzl)
             {
-                this.aqjv();
+                this.CheckDataChange();
             }
             this.apzn = false;
             this.apzo = false;
@@ -183,7 +183,7 @@ namespace LorveNia
         {
             if (this.apzi && this.apzl)
             {
-                this.aqjv();
+                this.CheckDataChange();
             }
             this.apzp = false;
         }
@@ -200,10 +200,10 @@ namespace LorveNia
 
         private void Locations_Validating(object sender, EventArgs e)
         {
-            // Unlike the Range and Pm editors, apzm is set here only when aqjp has run.
+            // Unlike the Range and Pm editors, apzm is set here only when startEdit has run.
             if (!this.apzi & this.apzn)
             {
-                this.aqjp();
+                this.startEdit();
                 this.apzm = true;
             }
         }
@@ -215,22 +215,22 @@ namespace LorveNia
 
         private void Locations_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // aqjp runs before the position moves, so it acts on the record that was selected
+            // startEdit runs before the position moves, so it acts on the record that was selected
             // before.
             if (!this.apzi)
             {
-                this.aqjp();
+                this.startEdit();
             }
             this.apzn = false;
             this.apzo = false;
             this.apzp = false;
-            // apzm stays false while aqjt reloads the editors and is set back to true afterwards;
+            // apzm stays false while UpdateEditMenu reloads the editors and is set back to true afterwards;
             // the change flags are cleared first so the reload isn't counted as a user edit.
             this.apzm = false;
             // The row at the list's selected index becomes the current binding position, so the
             // list order must match the order of rows in aqgd.
             this.BindingContext[this.aqgd].Position = this.aqad.SelectedIndex;
-            this.aqjt();
+            this.UpdateEditMenu();
             this.apzm = true;
         }
     }
