@@ -303,19 +303,19 @@ namespace LorveNia
                 if (this.BindingContext[aopk].Count > 0)
                 {
                     // The user is asked only when aomy or aomz marks pending changes. Otherwise
-                    // apab() runs directly, the same as answering No.
+                    // CancelEdit() runs directly, the same as answering No.
                     if (aomy || aomz)
                     {
-                        // Any answer other than No saves. aone selects between aozx() and apal().
+                        // Any answer other than No saves. aone selects between Save() and Update_tCustomer_tVendor().
                         if (aopo.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes) == DialogResult.No)
-                            apab();
+                            CancelEdit();
                         else if (aone == true)
-                            aozx();
+                            Save();
                         else
-                            apal();
+                            Update_tCustomer_tVendor();
                     }
                     else
-                        apab();
+                        CancelEdit();
                 }
             }
         }
@@ -394,11 +394,11 @@ namespace LorveNia
 
         void UpdateCurrentRecord(object sender, EventArgs e)
         {
-            // The call to aozv() happens only when neither aomz nor aomy is set, so a record that
+            // The call to StartEdit() happens only when neither aomz nor aomy is set, so a record that
             // already has pending changes is not touched by it before the copy below.
             if (!aomz && !aomy)
             {
-                aozv();
+                StartEdit();
                 if (aopk.Count == 0)
                     return;
             }

@@ -17,7 +17,7 @@ namespace LorveNia
 			Application.DoEvents();
 			InitializeComponent();
 			// The designed size and the captions, as the other master screens' constructors set
-			// them (FrmCurrency: the size, then LoadLabel); the commands are set up by the Load (aozd).
+			// them (FrmCurrency: the size, then LoadLabel); the commands are set up by the Load (GetDataTable).
 			this.aons = this.Width;
 			this.aonr = this.Height;
 			SetControlCaptions();

@@ -77,10 +77,10 @@ namespace LorveNia
                         // file name. The picture box is then left unchanged.
                         Bitmap bitmap = new Bitmap(fileName);
                         this.aopo.SaveJpeg(bitmap, this.aovs);
-                        // The follow-up aozv call is skipped while aomz or aomy is set.
+                        // The follow-up StartEdit call is skipped while aomz or aomy is set.
                         if (!(this.aomz || this.aomy))
                         {
-                            this.aozv();
+                            this.StartEdit();
                         }
                     }
                     catch
@@ -504,7 +504,7 @@ namespace LorveNia
             this.aovs.Image = null;
             if (!(this.aomz || this.aomy))
             {
-                this.aozv();
+                this.StartEdit();
             }
         }
 
@@ -533,7 +533,7 @@ namespace LorveNia
             this.PastePictureFromClipboard();
             if (!(this.aomz || this.aomy))
             {
-                this.aozv();
+                this.StartEdit();
             }
         }
 
@@ -560,7 +560,7 @@ namespace LorveNia
             this.aovs.Image = null;
             if (!(this.aomz || this.aomy))
             {
-                this.aozv();
+                this.StartEdit();
             }
         }
 
@@ -601,7 +601,7 @@ namespace LorveNia
                 // In aomz mode the popup never opens.
                 string featureName = this.aoyp.Text;
                 this.aoyp.Text = this.aonw;
-                this.aoze();
+                this.UpdateForm();
                 FrmMain.PopupDataGridShow(this.aomt.eg, this.aomu, this.aoyp, featureName, "Code", "Name");
             }
         }
@@ -753,14 +753,14 @@ namespace LorveNia
                     this.aoyp.Select();
                     this.aonv = string.Empty;
                     // On a duplicate code, the row at aonu is removed and the mode flags are reset
-                    // before aozf runs with aonx.
+                    // before RefreshColor runs with aonx.
                     this.BindingContext[this.aopk].RemoveAt(this.aonu);
                     this.aomz = false;
                     this.aomy = false;
                     this.aonc = false;
                     this.aong = false;
                     this.aonf = false;
-                    this.aozf(this.aonx);
+                    this.RefreshColor(this.aonx);
                 }
             }
             else
@@ -787,7 +787,7 @@ namespace LorveNia
                 this.aoyp.Text = this.aonw;
                 if ((recordPosition != this.BindingContext[this.aopk].Position) && (recordPosition != -1))
                 {
-                    this.aoze();
+                    this.UpdateForm();
                     this.BindingContext[this.aopk].Position = recordPosition;
                 }
             }

@@ -68,7 +68,7 @@ namespace LorveNia
             }
             catch (Exception exception)
             {
-                apbr(exception.Message);
+                RollbackAndShowError(exception.Message);
             }
             Cursor.Current = Cursors.Default;
         }
@@ -120,7 +120,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    apbr(exception.Message);
+                    RollbackAndShowError(exception.Message);
                 }
             }
             else
@@ -156,7 +156,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    apbr(exception.Message);
+                    RollbackAndShowError(exception.Message);
                     // A failed statement rejects the pending changes of the current row, so the
                     // grid shows the stored values again.
                     aopl[this.BindingContext[aopl].Position].Row.RejectChanges();
@@ -172,7 +172,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    apbr(exception.Message);
+                    RollbackAndShowError(exception.Message);
                     aopl[this.BindingContext[aopl].Position].Row.RejectChanges();
                 }
             }
@@ -216,19 +216,19 @@ namespace LorveNia
             aonc = false;
             aonf = false;
             aong = false;
-            aozn(this, new EventArgs());
+            TabControl_SelectedIndexChanged(this, new EventArgs());
             if (!aone)
             {
-                apax();
+                format_TextBox();
             }
         }
 
         private void DeleteCustomer()
         {
             int position = -1;
-            // Deletion is refused outright when apbd reports records for this customer in the
+            // Deletion is refused outright when CheckDateAnalysis reports records for this customer in the
             // current year.
-            if (!apbd())
+            if (!CheckDateAnalysis())
             {
                 aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_delete_there_are_records_this_year);
                 return;
@@ -261,7 +261,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    apbr(exception.Message);
+                    RollbackAndShowError(exception.Message);
                 }
                 // Single quotes are doubled because the id is placed directly into the SQL text.
                 string customerId = aopk[position][bv.axad(18157)].ToString().Replace("'", "''");
@@ -275,7 +275,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    apbr(exception.Message);
+                    RollbackAndShowError(exception.Message);
                 }
                 aomg.CommandText = bv.axad(1200139) + customerId + bv.axad(5791);
                 try
@@ -287,7 +287,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    apbr(exception.Message);
+                    RollbackAndShowError(exception.Message);
                 }
                 if (aona)
                 {
@@ -297,7 +297,7 @@ namespace LorveNia
                     }
                     catch (Exception exception)
                     {
-                        apbr(exception.Message);
+                        RollbackAndShowError(exception.Message);
                     }
                 }
                 FrmMain.ConnectionStd.Close();
@@ -312,7 +312,7 @@ namespace LorveNia
                 aonc = false;
                 aonf = false;
                 aong = false;
-                aozf(aonx);
+                RefreshColor(aonx);
                 // The data source is reset to null and then assigned again so the grid rebinds to
                 // the shortened list.
                 aowe.DataSource = null;
@@ -326,7 +326,7 @@ namespace LorveNia
             // a key press or click, when no edit or add is already active.
             if (!aomz && !aomy && aonf)
             {
-                aozv();
+                StartEdit();
             }
             aonc = true;
         }
@@ -369,7 +369,7 @@ namespace LorveNia
             }
             aomr = (DataRowView) this.BindingContext[aopk].Current;
             aonw = aomr[bv.axad(18157)].ToString();
-            apbo((int) aomr[bv.axad(36886)]);
+            LoadPicture((int) aomr[bv.axad(36886)]);
             this.LoadCustomerAddresses();
             aoys.Visible = aopo.CheckAttached(aonw, bv.axad(96521));
         }
@@ -400,8 +400,8 @@ namespace LorveNia
                 else
                 {
                     // When the flag is set but no stored address row exists for this customer,
-                    // apak runs instead of copying.
-                    apak();
+                    // Store_tCustomer_tVendor runs instead of copying.
+                    Store_tCustomer_tVendor();
                 }
                 // Accepting changes marks the filled row as unchanged, so loading it is not
                 // treated as a user edit.
@@ -433,7 +433,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    apak();
+                    Store_tCustomer_tVendor();
                 }
                 aorb.Table.AcceptChanges();
                 return;

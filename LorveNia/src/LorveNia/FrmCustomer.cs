@@ -328,7 +328,7 @@ namespace LorveNia
             FrmSplash.piProgress = 80;
             this.aoly.Refresh();
 
-            this.aozd();
+            this.GetDataTable();
 
             // initialize detail for data view
             this.aoqc.AddNew();
@@ -347,13 +347,13 @@ namespace LorveNia
             this.aoly.Dispose();
 
             this.aonx = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreRecurringAttach;
-            this.aozf(this.aonx);
+            this.RefreshColor(this.aonx);
             // The SizeChanged handler is attached only after loading finishes, so the resizing
             // done during load does not trigger it.
             this.SizeChanged += new System.EventHandler(this.FrmCustomer_SizeChanged);
 
             this.aopo.GetFormState(this);
-            this.aozi(false);
+            this.FunctionSaveAndResorePosition(false);
             // When the main window is maximized, the resize handler is called once by hand,
             // because no SizeChanged event has fired yet.
             if (FrmMain.pbIsMaximized)
@@ -373,7 +373,7 @@ namespace LorveNia
             // Nothing from the first record is shown when aopk has no rows.
             if (aopk.Count > 0)
             {
-                apai();
+                ShowCurrentCustomer();
             }
         }
 
@@ -621,7 +621,7 @@ namespace LorveNia
         /// </summary>
         private void FrmCustomer_Activated(object sender, System.EventArgs e)
         {
-            this.aozn(sender, e);
+            this.TabControl_SelectedIndexChanged(sender, e);
             // aoyv is a one-shot flag: it is reset before calling the resize handler, so the
             // layout is restored only once, and never while the main window is maximized.
             if (this.aoyv && !FrmMain.pbIsMaximized)
@@ -635,7 +635,7 @@ namespace LorveNia
             }
             if (this.aoni)
             {
-                this.apbz();
+                this.ReloadLookupLists();
             }
 
             // Focus is moved to aoyp every time the window is activated.
