@@ -385,7 +385,7 @@ namespace LorveNia
 		private OdbcCommand aspt = new OdbcCommand();
 		private OdbcCommand aspw = new OdbcCommand();
 		private CheckBox asxg = new CheckBox();
-		// .Cheques's ShowErrorMessage (atmb) clears the save's go-on flag and unticks the box whose colour the load keeps:
+		// .Cheques's ShowErrorMessage clears the save's go-on flag and unticks the box whose colour the load keeps:
 		// aste and asxw, as FrmBankPayRecRT's ShowError clears awji and unticks awnh (the other version's
 		// isSaving and checkBoxClose, AccountReportForm.2.cs:775 and AccountReportForm.cs:578).
 		private bool mbLockEnabled { get => aste; set => aste = value; }

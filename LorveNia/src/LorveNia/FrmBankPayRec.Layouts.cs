@@ -126,7 +126,7 @@ namespace LorveNia
             this.astt = true;
             if (!string.IsNullOrEmpty(this.assu))
             {
-                this.atnn();
+                this.InitialTo();
             }
             this.aswh.SaveFormState(this, this.asuf, this.asue);
             // The key is the form title plus the control name, so renaming either loses the stored

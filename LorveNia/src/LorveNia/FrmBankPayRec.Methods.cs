@@ -1,7 +1,6 @@
 // Methods of FrmBankPayRec that its pieces call and no piece holds, written from their callers.
-// Several obfuscated names are joined to the word-named method of another piece that does the
-// same job (atks -> FillJournalEntries, atnn -> InitialTo, WhiteAfterNoon -> LoadDocument, atmb ->
-// ShowErrorMessage, _MAXIMIZED -> FrmBankPayRec_SizeChanged).
+// Several names are joined to the word-named method of another piece that does the same job
+// (WhiteAfterNoon -> LoadDocument, ErrorMSG -> ShowErrorMessage, _MAXIMIZED -> FrmBankPayRec_SizeChanged).
 using System;
 using System.Collections;
 using System.Data;
@@ -14,11 +13,10 @@ namespace LorveNia
 	{
 		#region Messages and toolbar
 		/// <summary>A save step's failure: .Cheques's ShowErrorMessage (ends the save, unticks asxw, rolls back, shows the
-		/// message). By member order atmb is the other version's ShowTransactionError (AccountReportForm.2.cs:775,
+		/// message). By member order ShowErrorMessage is the other version's ShowTransactionError (AccountReportForm.2.cs:775,
 		/// after SetExchangeRate ~ ApplyExchangeRate :664 and atlw ~ FillLookupItems :693), whose body ShowErrorMessage is;
 		/// FrmBankPayRecRT's save steps call their ShowError, the same body, in the same catch blocks.</summary>
-		private void atmb(string message) { ShowErrorMessage(message); }
-		private void ErrorMSG(string message) { atmb(message); }
+		private void ErrorMSG(string message) { ShowErrorMessage(message); }
 		private void RefreshToolbarText(LorveNiaEnum.RefreshToolbarText value) { RefreshToolbarColor(value); }
 		private void SetMdiToolbarText(LorveNiaEnum.RefreshToolbarText value) { RefreshToolbarColor(value); }
 		private void psRefreshToolbar(LorveNiaEnum.RefreshToolbarText value) { RefreshToolbarColor(value); }
@@ -51,8 +49,6 @@ namespace LorveNia
 		private void _SET_COMBOBOX_DATA(string type, ArrayList list) { atlw(type, list); }
 		private void atlw(string type, ArrayList list) { FrmMain.SetComboBoxData(type, list); }
 		private void WhiteAfterNoon(string documentNo) { LoadDocument(documentNo); }
-		private void atks() { FillJournalEntries(); }
-		private void atnn() { InitialTo(); }
 		private void atnd() { cbBankTender_SelectedIndexChanged(comboBox12, EventArgs.Empty); }
 		private void atiz() { RefreshCurrentTab(atdv, EventArgs.Empty); }
 		private void atii() { BindingContext[asrg].EndCurrentEdit(); }
@@ -86,7 +82,7 @@ namespace LorveNia
 		/// <summary>LoadBatch (which nothing calls) ends by updating the GL list: taken as LoadLedgerLines, the reload of
 		/// the ledger lines (GLTran, shown by asxz) of the current voucher of asxx. LoadLedgerLines sits in .Ledger's order
 		/// where FrmBankPayRecRT's LoadLedgerLines, its voucher's GLTran reload, sits (after the ledger-line builders
-		/// atks/FillReceiptEntries ~ FillPaymentEntries/FillReceiptEntries, before the amount formatter FormatAmountText ~ FormatAmountBox). Not RefreshGLMast, the first
+		/// FillJournalEntries/FillReceiptEntries ~ FillPaymentEntries/FillReceiptEntries, before the amount formatter FormatAmountText ~ FormatAmountBox). Not RefreshGLMast, the first
 		/// report tab's date-range load of the report tables (LoadHistoryList), which loads nothing of a
 		/// voucher. A weaker join: LoadLedgerLines keys on asxx's current row, not on LoadBatch's voucher id.</summary>
 		private void UpdateGLList() { LoadLedgerLines(); }

@@ -50,7 +50,7 @@ namespace LorveNia
 
                     if (asrs == CmnVchTypePrefix.BankPayment)
                     {
-                        atks();
+                        FillJournalEntries();
                     }
                     else if (asrs == CmnVchType.BankPaymentVoucher)
                     {

@@ -24,7 +24,7 @@ namespace LorveNia
         /// <summary>
         /// Writes asrh changes in three passes: deleted rows via asqn, added rows via asqm,
         /// modified rows via asqk. Each command runs only while aste is true. A failing command
-        /// shows its message through atmb and the loop continues.
+        /// shows its message through ShowErrorMessage and the loop continues.
         /// </summary>
         private void SaveTransaction()
         {
@@ -47,7 +47,7 @@ namespace LorveNia
                     if (aste) {
                         asqn.ExecuteNonQuery();
                     }
-                } catch (Exception ex) { atmb(ex.Message); }
+                } catch (Exception ex) { ShowErrorMessage(ex.Message); }
             }
 
             asrh.RowStateFilter = DataViewRowState.Added;
@@ -109,7 +109,7 @@ namespace LorveNia
                         if (aste) {
                             asqm.ExecuteNonQuery();
                         }
-                    } catch (Exception ex) { atmb(ex.Message); }
+                    } catch (Exception ex) { ShowErrorMessage(ex.Message); }
                 }
             }
 
@@ -165,7 +165,7 @@ namespace LorveNia
                     if (aste) {
                         asqk.ExecuteNonQuery();
                     }
-                } catch (Exception ex) { atmb(ex.Message); }
+                } catch (Exception ex) { ShowErrorMessage(ex.Message); }
             }
 
             // Restores the row filter and CurrentRows so the bound grid again shows live rows, not
@@ -214,7 +214,7 @@ namespace LorveNia
                         if (aste) {
                             asqb.ExecuteNonQuery();
                         }
-                    } catch (Exception ex) { atmb(ex.Message); }
+                    } catch (Exception ex) { ShowErrorMessage(ex.Message); }
                 }
             }
 
@@ -247,7 +247,7 @@ namespace LorveNia
                             if (aste) {
                                 up = aspz.ExecuteNonQuery();
                             }
-                        } catch (Exception ex) { atmb(ex.Message); }
+                        } catch (Exception ex) { ShowErrorMessage(ex.Message); }
 
                         // A zero row count from aspz means nothing was updated for this invoice.
                         // The whole transaction is rolled back and aste is cleared, so every later
@@ -269,7 +269,7 @@ namespace LorveNia
                             if (aste) {
                                 up = asqa.ExecuteNonQuery();
                             }
-                        } catch (Exception ex) { atmb(ex.Message); }
+                        } catch (Exception ex) { ShowErrorMessage(ex.Message); }
 
                         // Same rule for asqa: no row updated rolls back the transaction and stops
                         // later commands.
@@ -307,7 +307,7 @@ namespace LorveNia
                         if (aste) {
                             aspz.ExecuteNonQuery();
                         }
-                    } catch (Exception ex) { atmb(ex.Message); }
+                    } catch (Exception ex) { ShowErrorMessage(ex.Message); }
 
                 }
             }
@@ -333,7 +333,7 @@ namespace LorveNia
                     if (aste) {
                         asql.ExecuteNonQuery();
                     }
-                } catch (Exception ex) { atmb(ex.Message); }
+                } catch (Exception ex) { ShowErrorMessage(ex.Message); }
 
             }
         }
@@ -445,7 +445,7 @@ namespace LorveNia
                 if (aste) {
                     aspl.ExecuteNonQuery();
                 }
-            } catch (Exception ex) { atmb(ex.Message); }
+            } catch (Exception ex) { ShowErrorMessage(ex.Message); }
         }
 
         private void PaymentEditor_Enter(object sender, System.EventArgs e)

@@ -7,7 +7,7 @@
 // documents' amounts (mDel ~ UpdateReferenceAmounts), detail lines (mPar1, mPar2 ~ SaveDetailRows),
 // customer balance (mPar7 ~ UpdateBankBalance); a receipt's cheque (mDelCheck, a step the sibling's
 // save lacks) is .Update's SetBankReceive_StatusYes. The posting steps (mAC1, mAC2 ~ FillPaymentEntries, FillReceiptEntries) build the
-// voucher's ledger lines for a payment or a receipt (atks, FillReceiptEntries, declared in the order of FillPaymentEntries and
+// voucher's ledger lines for a payment or a receipt (FillJournalEntries, FillReceiptEntries, declared in the order of FillPaymentEntries and
 // FillReceiptEntries between the cheque number step atkr ~ AssignNewChequeNumber and the lines' reload LoadLedgerLines ~ LoadLedgerLines). Print/preview and the report designer (mnSendMail, mnEdtiReport) are the steps of
 // .Print and .Cheques that nothing else called.
 using System;
@@ -96,8 +96,8 @@ namespace LorveNia
 			aspy.Transaction = FrmMain.pTransaction;
 			RunSaveStep(UpdateBankPayRec_Master_Swag);
 		}
-		/// <summary>A payment's ledger lines (asxz) built from the voucher (atks).</summary>
-		private void mAC1() { atks(); }
+		/// <summary>A payment's ledger lines (asxz) built from the voucher (FillJournalEntries).</summary>
+		private void mAC1() { FillJournalEntries(); }
 		/// <summary>A receipt's ledger lines (asxz) built from the voucher (FillReceiptEntries).</summary>
 		private void mAC2() { FillReceiptEntries(); }
 		/// <summary>The voucher's bank detail rows are cleared and written again (UpdateBankPayRec_Detail).</summary>

@@ -7,7 +7,7 @@ namespace LorveNia
     {
         /// <summary>
         /// Runs asqi once for the reference number in atgt, then runs asqc once per row in asxz.
-        /// With an empty asxz only asqi runs. Every failure is shown through atmb and the method
+        /// With an empty asxz only asqi runs. Every failure is shown through ShowErrorMessage and the method
         /// carries on, so later rows are still attempted.
         /// </summary>
         private void UpdateBankPayRec_Detail()
@@ -24,7 +24,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                atmb(ex.Message);
+                ShowErrorMessage(ex.Message);
             }
             for (int i = 0; i < asxz.Count; i++)
             {
@@ -50,7 +50,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    atmb(ex.Message);
+                    ShowErrorMessage(ex.Message);
                 }
             }
         }
@@ -70,7 +70,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                atmb(ex.Message);
+                ShowErrorMessage(ex.Message);
             }
 
             for (int i = 0; i < asxz.Count; i++)
@@ -91,7 +91,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    atmb(ex.Message);
+                    ShowErrorMessage(ex.Message);
                 }
             }
         }
@@ -114,7 +114,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                atmb(ex.Message);
+                ShowErrorMessage(ex.Message);
             }
         }
 
@@ -251,7 +251,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    atmb(ex.Message);
+                    ShowErrorMessage(ex.Message);
                 }
             }
         }
@@ -373,7 +373,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                atmb(ex.Message);
+                ShowErrorMessage(ex.Message);
             }
         }
 
@@ -406,7 +406,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    atmb(ex.Message);
+                    ShowErrorMessage(ex.Message);
                 }
             }
             asrf.RowStateFilter = DataViewRowState.Added;
@@ -465,7 +465,7 @@ namespace LorveNia
                     }
                     catch (Exception ex)
                     {
-                        atmb(ex.Message);
+                        ShowErrorMessage(ex.Message);
                     }
                 }
             }
@@ -505,7 +505,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    atmb(ex.Message);
+                    ShowErrorMessage(ex.Message);
                 }
             }
             // Puts the view back to all current rows. Otherwise it keeps showing only the modified
