@@ -77,31 +77,25 @@ namespace LorveNia
 		}
 
 		/// <summary>Payable mode: the payee lookups are shown.</summary>
-		private void amks(bool show)
+		private void ShowPayeeLookup(bool show)
 		{
 			lookUpPayee.Visible = show;
 		}
 
 		/// <summary>Receivable mode: the debtor type is shown.</summary>
-		private void amkt(bool show)
+		private void ShowDebtorType(bool show)
 		{
 			comboDebtorType.Visible = labelDebtorType.Visible = show;
 		}
 
-		/// <summary>The command texts and connections, once per form.</summary>
-		private void amgy()
-		{
-			InitializeCommands();
-		}
-
 		/// <summary>The account view follows the accounts loaded.</summary>
-		private void amiq()
+		private void SortAccountView()
 		{
 			dvAccInformation.Sort = dvAccInformation.Table != null && dvAccInformation.Table.Columns.Contains("Code") ? "Code" : "";
 		}
 
 		/// <summary>With no voucher, the toolbar allows only adding.</summary>
-		private void amhs()
+		private void AllowOnlyAdding()
 		{
 			EnableControls(false);
 		}
@@ -112,27 +106,10 @@ namespace LorveNia
 			EnableMyFromItem(false);
 		}
 
-		/// <summary>The detail totals follow the record shown.</summary>
-		private void amjb()
-		{
-			CalculateTotal();
-		}
-
 		/// <summary>The window's tab shows the window's title.</summary>
-		private void amjj()
+		private void ShowTitleOnTab()
 		{
 			if (TabPag != null) TabPag.Text = Text;
-		}
-
-		private void amhl(object sender, EventArgs e)
-		{
-			FrmBankDeposit_Resize(sender, e);
-		}
-
-		/// <summary>Pending edits of the current voucher are kept before another is shown.</summary>
-		private void amgz()
-		{
-			EndPendingEdit();
 		}
 	}
 }

@@ -140,7 +140,7 @@ namespace LorveNia
             // ambz. The receivable mode hides the button.
             if (this.alyr)
             {
-                this.amks(true);
+                this.ShowPayeeLookup(true);
                 if (CultureInfo.CurrentCulture.Name == "ja-JP")
                 {
                     this.ambz.Visible = true;
@@ -149,10 +149,10 @@ namespace LorveNia
             }
             else
             {
-                this.amkt(true);
+                this.ShowDebtorType(true);
                 this.amaw.Visible = false;
             }
-            this.amgy();
+            this.InitializeCommands();
             string cmdText = "";
             // Database type 4 keeps company details in tbl_Misc under 'AccountInfo'. Other types
             // read row AccId = 1 of tbl_Account. Both queries alias their columns to the same
@@ -269,7 +269,7 @@ namespace LorveNia
             // Closed once all the reads are done. The calls that follow work on the tables already
             // filled.
             FrmMain.ConnectionStd.Close();
-            this.amiq();
+            this.SortAccountView();
             // Permission and visibility flags looked up by key. They are read after the data
             // loads, before the first record is shown.
             this.alxw = FrmMain.GetControl("InterUnitPrice");
@@ -301,7 +301,7 @@ namespace LorveNia
             {
                 this.ClearFields();
                 this.SetDetailEnabled(false);
-                this.amhs();
+                this.AllowOnlyAdding();
             }
             this.amjh();
             // The default colours are saved so they can be put back after later highlighting.
@@ -309,7 +309,7 @@ namespace LorveNia
             this.alyz = this.ambr.BackColor;
             this.alyx = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach;
             this.RefreshToolbarColor(this.alyx);
-            this.amjb();
+            this.CalculateTotal();
             // The resize handler is attached after the layout is restored. When the main window is
             // maximized it is called once by hand, because no size-change event has fired yet.
             this.SizeChanged += new EventHandler(this.FrmBankDeposit_Resize);
@@ -323,7 +323,7 @@ namespace LorveNia
             // alyi was set true before the record display and alyj is cleared here. Their handlers
             // are not shown, so their meaning is not stated.
             this.alyj = false;
-            this.amjj();
+            this.ShowTitleOnTab();
         }
 
         /// <summary>
@@ -486,11 +486,11 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Forwards the event straight to amhl with the same sender and arguments.
+        /// Forwards the event straight to FrmBankDeposit_Resize with the same sender and arguments.
         /// </summary>
-        private void amgx(object e, EventArgs g)
+        private void FrmBankDeposit_SizeChanged(object e, EventArgs g)
         {
-            this.amhl(e, g);
+            this.FrmBankDeposit_Resize(e, g);
         }
     }
 }

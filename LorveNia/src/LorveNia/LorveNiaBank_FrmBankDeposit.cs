@@ -180,8 +180,8 @@ namespace LorveNia
 
             if (nid != this.BindingContext[alww].Position && nid != -1)
             {
-                // amgz runs before the position changes, while the old record is still current.
-                amgz();
+                // EndPendingEdit runs before the position changes, while the old record is still current.
+                EndPendingEdit();
                 this.BindingContext[alww].Position = nid;
             }
         }
@@ -338,7 +338,7 @@ namespace LorveNia
                 string pszPreSearchText = amfv.Text;
 
                 amfv.Text = alyb;
-                amgz();
+                EndPendingEdit();
 
                 alwz.ek.Text = "";
                 FrmMain.PopupDataGridShow(alwz.eg, alxa, amfv, pszPreSearchText, bv.axad(42904), bv.axad(36464));
@@ -400,7 +400,7 @@ namespace LorveNia
                     }
 
                     alww[nPosition][bv.axad(344711)] = alxy;
-                    amjj();
+                    ShowTitleOnTab();
 
                     // EndEdit commits the row before alyb is taken from alxk and the last number
                     // is saved, so the stored number and the row agree.
