@@ -152,7 +152,7 @@ namespace LorveNia
 			bool upEnabled = !this.upu && !this.upt;
 			if (upEnabled & this.uqe)
 			{
-				this.uvl();
+				this.ShowReferencedRecord();
 			}
 			this.uqh = true;
 		}
@@ -182,7 +182,7 @@ namespace LorveNia
 
 			if (!this.upu && !this.upt)
 			{
-				this.uvl();
+				this.ShowReferencedRecord();
 			}
 			this.uqh = true;
 
@@ -295,7 +295,7 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.uvl();
+			this.ShowReferencedRecord();
 			this.uqh = true;
 		}
 
@@ -306,7 +306,7 @@ namespace LorveNia
 			bool upEnabled = (!this.upu && !this.upt) | e.KeyCode == Keys.Delete;
 			if (upEnabled)
 			{
-				this.uvl();
+				this.ShowReferencedRecord();
 				this.uqh = true;
 				return;
 			}
@@ -330,7 +330,7 @@ namespace LorveNia
 			bool upEnabled = (!this.upu && !this.upt) & e.KeyCode == Keys.Delete;
 			if (upEnabled)
 			{
-				this.uvl();
+				this.ShowReferencedRecord();
 				this.uqh = true;
 				return;
 			}
@@ -746,7 +746,7 @@ namespace LorveNia
 			bool upEnabled = (!this.upu && !this.upt) & this.uqb;
 			if (upEnabled)
 			{
-				this.uvl();
+				this.ShowReferencedRecord();
 				this.uqh = true;
 			}
 			this.SetPaymentType();
@@ -810,7 +810,7 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.uvl();
+			this.ShowReferencedRecord();
 			this.uqh = true;
 		}
 
@@ -819,7 +819,7 @@ namespace LorveNia
 			bool upEnabled = !this.upu && !this.upt;
 			if (upEnabled & this.uqb)
 			{
-				this.uvl();
+				this.ShowReferencedRecord();
 			}
 		}
 
@@ -827,7 +827,7 @@ namespace LorveNia
 		{
 			if (this.utx.EditorContainsFocus && !this.upu && !this.upt)
 			{
-				this.uvl();
+				this.ShowReferencedRecord();
 			}
 
 			if (this.utx.EditorContainsFocus)
@@ -876,7 +876,7 @@ namespace LorveNia
 				bool upEnabled = e.KeyCode == Keys.Down | e.KeyCode == Keys.Up;
 				if (upEnabled && !this.upu && !this.upt)
 				{
-					this.uvl();
+					this.ShowReferencedRecord();
 					this.uqh = true;
 				}
 			}

@@ -133,27 +133,27 @@ namespace LorveNia
 		}
 
 		/// <summary>Shows the record of the reference in the header box.</summary>
-		private void uvl()
+		private void ShowReferencedRecord()
 		{
 			FrmBankDepositRT_Click(urt.Text);
 		}
 
 		/// <summary>Sets the toolbar and the editors after a record is shown.</summary>
-		private void uww()
+		private void RefreshEditorsAndToolbar()
 		{
 			EnableControls(uow.Count > 0 || upu);
 			RefreshToolbarButton();
 		}
 
 		/// <summary>After a new number is taken, the date is edited next.</summary>
-		private void uxd()
+		private void BeginAdding()
 		{
 			upu = true;
 			RefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
 		}
 
 		/// <summary>Writes the editors' values into the current header row before it is saved.</summary>
-		private void uvx()
+		private void StoreHeaderValues()
 		{
 			int position = BindingContext[uow].Position;
 			if (position < 0) return;
@@ -166,13 +166,13 @@ namespace LorveNia
 		}
 
 		/// <summary>Ledger lines of a deposit: the bank is debited, each detail's account credited.</summary>
-		private void uwr()
+		private void AddDepositLedgerLines()
 		{
 			AddLedgerLines(true);
 		}
 
 		/// <summary>Ledger lines of a withdrawal: each detail's account is debited, the bank credited.</summary>
-		private void uws()
+		private void AddWithdrawalLedgerLines()
 		{
 			AddLedgerLines(false);
 		}
@@ -205,15 +205,10 @@ namespace LorveNia
 		}
 
 		/// <summary>Reloads the report lists after the report type changes.</summary>
-		private void uvf()
+		private void ClearReportLists()
 		{
 			uqv.Clear();
 			uqt.Clear();
-		}
-
-		private void uvi()
-		{
-			CheckNumber();
 		}
 	}
 

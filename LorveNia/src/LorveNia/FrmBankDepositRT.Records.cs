@@ -202,7 +202,7 @@ namespace LorveNia
             {
                 this.FrmBankDepositRT_Click(this.urt.Text);
             }
-            this.uww();
+            this.RefreshEditorsAndToolbar();
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace LorveNia
                 {
                     this.RefreshColor(this.uqo);
                 }
-                this.uww();
+                this.RefreshEditorsAndToolbar();
             }
             else
             {
@@ -770,7 +770,7 @@ namespace LorveNia
             }
             else
             {
-                this.uvx();
+                this.StoreHeaderValues();
                 this.BindingContext[this.uov].EndCurrentEdit();
                 this.BindingContext[this.uow].EndCurrentEdit();
                 // An empty document number stops the save and restores the entry.
@@ -826,7 +826,7 @@ namespace LorveNia
                         }
                         try
                         {
-                            // The ledger line table is emptied so that uwr or uws refills it for
+                            // The ledger line table is emptied so that AddDepositLedgerLines or AddWithdrawalLedgerLines refills it for
                             // this save only.
                             this.usx.Table.Clear();
                         }
@@ -835,11 +835,11 @@ namespace LorveNia
                         }
                         if (this.uqi)
                         {
-                            this.uwr();
+                            this.AddDepositLedgerLines();
                         }
                         else
                         {
-                            this.uws();
+                            this.AddWithdrawalLedgerLines();
                         }
                         // When the box is checked, the full ledger insert and uvy run, and the
                         // header row is removed from the list after saving.
@@ -912,7 +912,7 @@ namespace LorveNia
                                 // later Restore does not undo the saved values.
                                 this.uow.Table.AcceptChanges();
                                 this.FrmBankDepositRT_Click(this.urt.Text);
-                                this.uww();
+                                this.RefreshEditorsAndToolbar();
                             }
                             this.upu = false;
                             this.upt = false;

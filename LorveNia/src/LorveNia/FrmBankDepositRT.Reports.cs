@@ -138,7 +138,7 @@ namespace LorveNia
                 // mode is on.
                 if (!(this.upu | this.upt))
                 {
-                    uvl();
+                    ShowReferencedRecord();
                     this.uqh = true;
                 }
                 CalculateTotalAmount();
@@ -446,8 +446,8 @@ namespace LorveNia
 
         private void uyf(object sender, EventArgs e)
         {
-            uvf();
-            uvi();
+            ClearReportLists();
+            CheckNumber();
         }
     }
 

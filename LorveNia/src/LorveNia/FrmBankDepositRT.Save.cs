@@ -429,7 +429,7 @@ namespace LorveNia
         {
             if (!this.upu && !this.upt)
             {
-                this.uvl();
+                this.ShowReferencedRecord();
                 this.uqh = true;
             }
         }
@@ -555,7 +555,7 @@ namespace LorveNia
                 }
                 this.upx = true;
                 this.urr.Focus();
-                this.uxd();
+                this.BeginAdding();
                 return;
             }
             this.urq.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
