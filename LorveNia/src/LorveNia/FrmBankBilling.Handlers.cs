@@ -217,7 +217,7 @@ namespace LorveNia
             if (iMax > 0)
             {
                 this.BindingContext[vbw].Position = vbw.Find(tBNumC);
-                vgb();
+                RefreshLinesForBank();
             }
         }
 
@@ -445,12 +445,12 @@ namespace LorveNia
 
         private void vig(object senderS, System.EventArgs eD)
         {
-            vgc();
+            FunctionCheckReportChange();
         }
 
         private void vih(object senderS, System.EventArgs eD)
         {
-            vgd();
+            RefreshBilling();
         }
 
         private void vii(object senderS, System.EventArgs eD)

@@ -64,14 +64,9 @@ namespace LorveNia
 		}
 
 		/// <summary>A notice's bank found: the lines follow the bank.</summary>
-		private void vgb()
+		private void RefreshLinesForBank()
 		{
 			RefreshOnBankChanged(this, System.EventArgs.Empty);
-		}
-
-		private void vgc()
-		{
-			FunctionCheckReportChange();
 		}
 
 		/// <summary>
@@ -87,11 +82,6 @@ namespace LorveNia
 		private void Jobtn_Click(object sender, System.EventArgs e)
 		{
 			RefreshInvoice();
-		}
-
-		private void vgd()
-		{
-			RefreshBilling();
 		}
 
 		/// <summary>The designer's Activated and Enter handler: the tab's step (toolbar and record count), as
