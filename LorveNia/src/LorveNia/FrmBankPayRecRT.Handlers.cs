@@ -20,7 +20,7 @@ namespace LorveNia
             // navigation.
             if (!awjf && !awje && eventArgs.KeyCode == Keys.Delete)
             {
-                awsq();
+                StartEditing();
                 awjs = true;
                 return;
             }
@@ -369,7 +369,7 @@ namespace LorveNia
         {
             if (!awjf && !awje && awjl)
             {
-                awsq();
+                StartEditing();
                 awjs = true;
             }
             SetNewBankAccountNo();
@@ -435,7 +435,7 @@ namespace LorveNia
             {
                 return;
             }
-            awsq();
+            StartEditing();
             awjs = true;
         }
 
@@ -443,7 +443,7 @@ namespace LorveNia
         {
             if (!awjf && !awje && awjl)
             {
-                awsq();
+                StartEditing();
             }
         }
 
@@ -451,7 +451,7 @@ namespace LorveNia
         {
             if (awqr.EditorContainsFocus && !awjf && !awje)
             {
-                awsq();
+                StartEditing();
             }
             if (awqr.EditorContainsFocus)
             {
@@ -471,7 +471,7 @@ namespace LorveNia
             if (awij.Count > 0)
             {
                 this.BindingContext[awmr].Position = awmr.Find(eventSender);
-                awsj();
+                MarkProjectChanged();
             }
         }
 
@@ -496,7 +496,7 @@ namespace LorveNia
             {
                 if (!awjf && !awje)
                 {
-                    awsq();
+                    StartEditing();
                     awjs = true;
                 }
             }
@@ -673,7 +673,7 @@ namespace LorveNia
                     CalCurrencyRate(awnb.SelectedValue.ToString());
                     if (!awjf && !awje)
                     {
-                        awsq();
+                        StartEditing();
                     }
                     CalculateDocumentTotal();
                     CalculateTotals();
@@ -693,7 +693,7 @@ namespace LorveNia
         {
             if (!awjf && !awje && awjn)
             {
-                awsq();
+                StartEditing();
             }
             // awjn is set by mouse movement over the customer combo and cleared here. Changes made
             // in code without it skip the refresh.
@@ -840,7 +840,7 @@ namespace LorveNia
         {
             if (!awjf && !awje && awjl)
             {
-                awsq();
+                StartEditing();
             }
             // The date is copied only after a change (awjl) and only when the setting is on. The
             // time part is dropped.

@@ -247,7 +247,7 @@ namespace LorveNia
         {
             awjm = true;
             if (!awjf && !awje)
-                awsq();
+                StartEditing();
         }
 
         private void CheckBox_Enter(object sender, EventArgs e)
@@ -270,7 +270,7 @@ namespace LorveNia
         {
             bool canEdit = !awjf && !awje;
             if (canEdit && awjm)
-                awsq();
+                StartEditing();
             if (awjm)
                 awjs = true;
         }
@@ -295,7 +295,7 @@ namespace LorveNia
                 ((BaseEdit) awrf).EditValue = awiz;
             }
             awmp.SelectedIndex = -1;
-            awul();
+            CalculateDocumentTotal();
             ShowRecordCount();
         }
 
@@ -313,7 +313,7 @@ namespace LorveNia
             if (awij.Count <= 0)
                 return;
             if (!awjf && !awje)
-                awsq();
+                StartEditing();
             awjs = true;
             awmf.Text = awlu.GetNewNumberCheck(awmw.SelectedValue.ToString());
             awmf.Refresh();
@@ -725,7 +725,7 @@ namespace LorveNia
         {
             if (!awjf && !awje && e.KeyChar != '\r' && e.KeyChar != 27)
             {
-                awsq();
+                StartEditing();
                 awjs = true;
             }
             if (e.KeyChar != '\r')
@@ -736,7 +736,7 @@ namespace LorveNia
         {
             if (!awjf && !awje && e.KeyChar != '\r' && e.KeyChar != 27)
             {
-                awsq();
+                StartEditing();
                 awjs = true;
             }
         }
@@ -750,7 +750,7 @@ namespace LorveNia
             bool canEdit = !awjf && !awje;
             if (canEdit && e.KeyCode == Keys.Delete)
             {
-                awsq();
+                StartEditing();
                 awjs = true;
                 return;
             }

@@ -464,7 +464,7 @@ namespace LorveNia
             // and rows were added.
             if (!awjf && !awje && iRow != -1)
             {
-                awsq();
+                StartEditing();
                 awjs = true;
             }
 

@@ -8,7 +8,7 @@ namespace LorveNia
 	public partial class FrmBankPayRecRT
 	{
 		/// <summary>Puts a browsed voucher into edit mode: only save and restore stay on the toolbar.</summary>
-		private void awsq()
+		private void StartEditing()
 		{
 			awje = true;
 			awjs = true;
@@ -32,16 +32,10 @@ namespace LorveNia
 			awjs = false;
 		}
 
-		/// <summary>The document total follows a change of the voucher tab.</summary>
-		private void awul()
-		{
-			CalculateDocumentTotal();
-		}
-
 		/// <summary>A new project on a voucher is a change to save.</summary>
-		private void awsj()
+		private void MarkProjectChanged()
 		{
-			if (!awjf && !awje) awsq();
+			if (!awjf && !awje) StartEditing();
 			awjs = true;
 		}
 

@@ -431,7 +431,7 @@ namespace LorveNia
             {
                 // Editing a cell while neither flag is set first runs this method and marks the
                 // record as changed.
-                awsq();
+                StartEditing();
                 this.awjs = true;
             }
             this.awjr = true;
