@@ -500,7 +500,7 @@ namespace LorveNia {
       asyk.Text=dblSalesAmt.ToString(bv.axad(18363))  ;
       asxo.Text=dblAmt3.ToString(bv.axad(18363))  ;
     }
-    private void atkh(object e ,System.Windows.Forms.KeyPressEventArgs g ) {
+    private void CheckBox_KeyPress(object e ,System.Windows.Forms.KeyPressEventArgs g ) {
       {  
         var   txt        =(CheckBox)e  ;
         switch(g.KeyChar )
@@ -511,19 +511,19 @@ namespace LorveNia {
       }
       asti=true  ;
     }
-    private void atki(object e ,MouseEventArgs g ) {
+    private void CheckBox_MouseDown(object e ,MouseEventArgs g ) {
       asti=true  ;
       if(!( astb || asta )) {
-        atjb()  ;
+        StartEditing()  ;
       }
     }
-    private void atkj(object e ,EventArgs g ) {
+    private void CheckBox_Enter(object e ,EventArgs g ) {
       {  
         var   txt        =(CheckBox)e  ;
         txt.BackColor=Color.AntiqueWhite  ;
       }
     }
-    private void atkk(object e ,EventArgs g ) {
+    private void CheckBox_Leave(object e ,EventArgs g ) {
       {  
         var   txt        =(CheckBox)e  ;
         txt.BackColor=asur  ;
@@ -531,14 +531,14 @@ namespace LorveNia {
     }
     private void atkl(object e ,EventArgs g ) {
       if(( ! astb ) & ( ! asta ) & asti ) {
-        atjb()  ;
+        StartEditing()  ;
       }
       if(asti ) {
         astp=true  ;
       }
       
     }
-    private void atkm() {
+    private void SetDefaultAccounts() {
       if(asrs == bv.axad(61083) ) {
         ((DevExpress.XtraEditors.BaseEdit)atha ).EditValue=assa  ;
         ((DevExpress.XtraEditors.BaseEdit)athe ).EditValue=asse  ;
@@ -563,7 +563,7 @@ namespace LorveNia {
       asyo.Sort=bv.axad(59886)  ;
       var   nRowPos        =asyo.Find(strSearch)  ;
       if(nRowPos != - 1 ) {
-        ativ(asyo[nRowPos] [bv.axad(59886)].ToString().Trim() ,asyo[nRowPos] [bv.axad(18157)].ToString().Trim() )  ;
+        SetPickedAccount(asyo[nRowPos] [bv.axad(59886)].ToString().Trim() ,asyo[nRowPos] [bv.axad(18157)].ToString().Trim() )  ;
       }
       
     }
@@ -588,19 +588,19 @@ namespace LorveNia {
     }
     private void atkp(object e ,EventArgs g ) {
       if(( ! astb ) & ( ! asta ) ) {
-        atjb()  ;
+        StartEditing()  ;
       }
       astp=true  ;
       atkn()  ;
     }
     private void atkq(object e ,EventArgs g ) {
-      atkr()  ;
+      AssignNewChequeNumber()  ;
     }
-    private void atkr() {
+    private void AssignNewChequeNumber() {
       var   intRowCount        =asrg.Count  ;
       if(intRowCount > 0 ) {
         if(( ! astb ) & ( ! asta ) ) {
-          atjb()  ;
+          StartEditing()  ;
         }
         astp=true  ;
         if(asxh.SelectedIndex != - 1 ) {

@@ -73,17 +73,17 @@ namespace LorveNia
                         // Every answer except No, including Cancel, goes down the save path.
                         if (this.asut != DialogResult.No)
                         {
-                            this.atjh();
+                            this.SaveVoucher();
                         }
                         else
                         {
                             this.astf = false;
-                            this.atjd();
+                            this.CancelChanges();
                         }
                     }
                     else
                     {
-                        this.atjd();
+                        this.CancelChanges();
                     }
                 }
                 // asta is cleared even when the list is empty, so the next check starts without a

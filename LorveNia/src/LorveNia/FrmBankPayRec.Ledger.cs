@@ -706,7 +706,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// When neither astb nor asta is set, any key except Enter or Escape (27) calls atjb and
+        /// When neither astb nor asta is set, any key except Enter or Escape (27) calls StartEditing and
         /// sets astp and astm. After that, every key except Enter sets astm, Escape included, so
         /// pressing Enter alone never marks the field for RecalculateAmount.
         /// </summary>
@@ -718,7 +718,7 @@ namespace LorveNia
             {
                 if (keyChar != '\r' && keyChar != 27)
                 {
-                    this.atjb();
+                    this.StartEditing();
                     this.astp = true;
                     this.astm = true;
                 }
@@ -736,7 +736,7 @@ namespace LorveNia
             {
                 if (g.KeyChar != '\r' && g.KeyChar != 27)
                 {
-                    this.atjb();
+                    this.StartEditing();
                     this.astp = true;
                 }
             }
@@ -750,7 +750,7 @@ namespace LorveNia
         {
             if (!this.astb && !this.asta && g.KeyCode == Keys.Delete)
             {
-                this.atjb();
+                this.StartEditing();
                 this.astp = true;
                 return;
             }
@@ -771,7 +771,7 @@ namespace LorveNia
         {
             if (!this.astb && !this.asta && g.KeyCode == Keys.Delete)
             {
-                this.atjb();
+                this.StartEditing();
                 this.astp = true;
                 return;
             }
@@ -789,7 +789,7 @@ namespace LorveNia
             // while asxa is visible. The single & evaluates both sides.
             if (g.KeyCode == Keys.F5 & this.asxa.Visible)
             {
-                this.atkr();
+                this.AssignNewChequeNumber();
             }
         }
 

@@ -151,7 +151,7 @@ namespace LorveNia
                     asze.DisplayMember = "Description";
                     asze.ValueMember = "Code";
                     asvc.Clear();
-                    atlw("Currency", asvc);
+                    FillLookupList("Currency", asvc);
                     // A blank entry is added so the combo never gets an empty list.
                     if (asvc.Count == 0)
                     {
@@ -165,14 +165,14 @@ namespace LorveNia
                     break;
                 case 2:
                     asvf.Clear();
-                    atlw("BankFrom", asvf);
+                    FillLookupList("BankFrom", asvf);
                     break;
                 case 3:
                     aszs.DataSource = null;
                     aszs.DisplayMember = "Description";
                     aszs.ValueMember = "Code";
                     asvg.Clear();
-                    atlw("Dep", asvg);
+                    FillLookupList("Dep", asvg);
                     if (asvg.Count == 0)
                     {
                         asvg.Add(new MiscTable("", FrmMain.GetWord("Blank")));
@@ -185,7 +185,7 @@ namespace LorveNia
                     aszr.DisplayMember = "Description";
                     aszr.ValueMember = "Code";
                     asvi.Clear();
-                    atlw("Project", asvi);
+                    FillLookupList("Project", asvi);
                     if (asvi.Count == 0)
                     {
                         asvi.Add(new MiscTable("", FrmMain.GetWord("Blank")));
@@ -199,7 +199,7 @@ namespace LorveNia
                     asze.DisplayMember = "Description";
                     asze.ValueMember = "Code";
                     asvc.Clear();
-                    atlw("Currency", asvc);
+                    FillLookupList("Currency", asvc);
                     if (asvc.Count == 0)
                     {
                         asvc.Add(new MiscTable("", FrmMain.GetWord("Blank")));
@@ -271,7 +271,7 @@ namespace LorveNia
             // text is handed over as OldText.
             string OldText = atgt.Text;
             atgt.Text = asuo;
-            atii();
+            EndLineEdit();
             asrm.ek.Text = "";
             FrmMain.PopupDataGridShow(asrm.eg, asrn, atgt, OldText, "ChequeNo", "Description");
         }
@@ -483,7 +483,7 @@ namespace LorveNia
                 {
                     return;
                 }
-                atii();
+                EndLineEdit();
                 BindingContext[asrg].Position = CurrentPosition;
             }
         }
@@ -493,7 +493,7 @@ namespace LorveNia
         }
         private void cbBankTender_SelectedIndexChanged_1(object sender, EventArgs e)
         {
-            atnd();
+            RefreshBankTender();
         }
         /// <summary>
         /// Copies the account, GL and SL codes of each line's currency from asxc into atac.
@@ -516,7 +516,7 @@ namespace LorveNia
         }
         private void tabControl_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
         {
-            atiz();
+            RefreshShownTab();
         }
         #endregion
     }

@@ -14,7 +14,7 @@ namespace LorveNia
 		#region Messages and toolbar
 		/// <summary>A save step's failure: .Cheques's ShowErrorMessage (ends the save, unticks asxw, rolls back, shows the
 		/// message). By member order ShowErrorMessage is the other version's ShowTransactionError (AccountReportForm.2.cs:775,
-		/// after SetExchangeRate ~ ApplyExchangeRate :664 and atlw ~ FillLookupItems :693), whose body ShowErrorMessage is;
+		/// after SetExchangeRate ~ ApplyExchangeRate :664 and FillLookupList ~ FillLookupItems :693), whose body ShowErrorMessage is;
 		/// FrmBankPayRecRT's save steps call their ShowError, the same body, in the same catch blocks.</summary>
 		private void ErrorMSG(string message) { ShowErrorMessage(message); }
 		private void RefreshToolbarText(LorveNiaEnum.RefreshToolbarText value) { RefreshToolbarColor(value); }
@@ -45,16 +45,16 @@ namespace LorveNia
 		#endregion
 
 		#region Lists
-		// The load's list step is atlw, the other version's FillLookupItems (AccountReportForm.cs:102-110, .2.cs:693).
-		private void _SET_COMBOBOX_DATA(string type, ArrayList list) { atlw(type, list); }
-		private void atlw(string type, ArrayList list) { FrmMain.SetComboBoxData(type, list); }
+		// The load's list step is FillLookupList, the other version's FillLookupItems (AccountReportForm.cs:102-110, .2.cs:693).
+		private void _SET_COMBOBOX_DATA(string type, ArrayList list) { FillLookupList(type, list); }
+		private void FillLookupList(string type, ArrayList list) { FrmMain.SetComboBoxData(type, list); }
 		private void WhiteAfterNoon(string documentNo) { LoadDocument(documentNo); }
-		private void atnd() { cbBankTender_SelectedIndexChanged(comboBox12, EventArgs.Empty); }
-		private void atiz() { RefreshCurrentTab(atdv, EventArgs.Empty); }
-		private void atii() { BindingContext[asrg].EndCurrentEdit(); }
+		private void RefreshBankTender() { cbBankTender_SelectedIndexChanged(comboBox12, EventArgs.Empty); }
+		private void RefreshShownTab() { RefreshCurrentTab(atdv, EventArgs.Empty); }
+		private void EndLineEdit() { BindingContext[asrg].EndCurrentEdit(); }
 		private void atmz() { atke(); }
 		/// <summary>Gives the current line the currency of the current asxc row.</summary>
-		private void atir()
+		private void ApplyLineCurrency()
 		{
 			int pos = BindingContext[asxc].Position, line = BindingContext[asrg].Position;
 			if (pos == -1 || line == -1) return;
@@ -63,7 +63,7 @@ namespace LorveNia
 			atke();
 		}
 		/// <summary>Puts the account picked in the popup into the account editor and its name label.</summary>
-		private void ativ(string code, string name)
+		private void SetPickedAccount(string code, string name)
 		{
 			atdy.EditValue = code;
 			asxv.Text = name;
@@ -75,7 +75,7 @@ namespace LorveNia
 		private void RefreshFocusChange() { BindingContext[asrg].EndCurrentEdit(); }
 		/// <summary>The cheque popup lists the rows of asrg (its columns hold ChequeNo and Description).</summary>
 		private void GetChequeNoList() { atgk.Clear(); foreach (DataRowView row in asrg) atgk.Add(row); }
-		private void GetExchangeRateSE() { atir(); }
+		private void GetExchangeRateSE() { ApplyLineCurrency(); }
 		private void AddBalanceCalculationSE(bool refresh) { if (refresh) atke(); }
 		private void refreshBalanceCalcuationSE2() { atke(); }
 		private void UpdateDatagridSum() { atke(); }
@@ -104,13 +104,13 @@ namespace LorveNia
 		#endregion
 
 		#region Editing state (obfuscated pieces: asta = editing, astb = adding)
-		private void atjb()
+		private void StartEditing()
 		{
 			asta = true;
 			RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
 		}
 		/// <summary>Drops the unsaved changes and leaves the editing state.</summary>
-		private void atjd()
+		private void CancelChanges()
 		{
 			asrf.Table?.RejectChanges();
 			asrh.Table?.RejectChanges();
@@ -118,7 +118,7 @@ namespace LorveNia
 			RefreshToolbarColor(asup);
 		}
 		/// <summary>Writes the changes in one transaction; SaveTransaction* roll back and clear aste on failure.</summary>
-		private void atjh()
+		private void SaveVoucher()
 		{
 			if (!checkFields()) return;
 			if (FrmMain.ConnectionStd.State == ConnectionState.Closed) FrmMain.ConnectionStd.Open();

@@ -718,11 +718,11 @@ namespace LorveNia
             // 27 = Esc, 13 = Enter
 			if ((!asta) && (!astb))
             {
-                // Enter and Esc are left for navigation. Any other key triggers atjb and marks
+                // Enter and Esc are left for navigation. Any other key triggers StartEditing and marks
                 // astp.
                 if (e.KeyChar != '\r' & e.KeyChar != (char)27)
                 {
-                    atjb();
+                    StartEditing();
                     astp = true;
                 }
             }
@@ -732,14 +732,14 @@ namespace LorveNia
 		{
 			if (!asta && !astb && asth)
 			{
-				atjb();
+				StartEditing();
 			}
 		}
 
 		private void atlk(object sender, System.EventArgs e)
 		{
 			if (!asta && !astb && astj)
-				atjb();
+				StartEditing();
 
 			// astj is set by the mouse handler atlu and cleared here, so atkf runs once per click.
 			// astp is held false while atkf runs.
@@ -757,10 +757,10 @@ namespace LorveNia
 			if (atdy.EditorContainsFocus)
 			{
 				if (!asta && !astb)
-					atjb();
+					StartEditing();
 			}
                 
-			// This is checked again, so atln runs only if the editor still has focus after atjb.
+			// This is checked again, so atln runs only if the editor still has focus after StartEditing.
 			if (atdy.EditorContainsFocus)
 				atln(atdy.EditValue);
 		}
@@ -781,7 +781,7 @@ namespace LorveNia
                 #region Setpos
 
                 this.BindingContext[asxc].Position = asxc.Find(value);
-                atir();
+                ApplyLineCurrency();
 
                 #endregion
 
@@ -795,7 +795,7 @@ namespace LorveNia
 			{
 				if (e.KeyCode == Keys.Delete)
 				{
-					atjb();
+					StartEditing();
 					astp = true;
 					return;
 				}
@@ -816,7 +816,7 @@ namespace LorveNia
 					break;
 			}
 
-			// Any key in this control sets asth, which atlj checks before calling atjb.
+			// Any key in this control sets asth, which atlj checks before calling StartEditing.
 			asth = true;
 		}
 
@@ -831,7 +831,7 @@ namespace LorveNia
                 case Keys.Up:
 					if (!asta && !astb)
 					{
-						atjb();
+						StartEditing();
 						astp = true;
 					}
 

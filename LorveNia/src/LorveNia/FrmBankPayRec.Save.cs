@@ -450,10 +450,10 @@ namespace LorveNia
 
         private void PaymentEditor_Enter(object sender, System.EventArgs e)
         {
-            // atjb and astp are touched only when neither astb nor asta is set. asto is always set
+            // StartEditing and astp are touched only when neither astb nor asta is set. asto is always set
             // so the matching Leave handler runs.
             if (!astb && !asta) {
-                atjb();
+                StartEditing();
                 astp = true;
             }
             asto = true;
@@ -634,7 +634,7 @@ namespace LorveNia
         private void AllocateEditor_Enter(object sender, System.EventArgs e)
         {
             if (!astb && !asta) {
-                atjb();
+                StartEditing();
                 astp = true;
             }
             asto = true;

@@ -7,8 +7,7 @@
 // documents' amounts (mDel ~ UpdateReferenceAmounts), detail lines (mPar1, mPar2 ~ SaveDetailRows),
 // customer balance (mPar7 ~ UpdateBankBalance); a receipt's cheque (mDelCheck, a step the sibling's
 // save lacks) is .Update's SetBankReceive_StatusYes. The posting steps (mAC1, mAC2 ~ FillPaymentEntries, FillReceiptEntries) build the
-// voucher's ledger lines for a payment or a receipt (FillJournalEntries, FillReceiptEntries, declared in the order of FillPaymentEntries and
-// FillReceiptEntries between the cheque number step atkr ~ AssignNewChequeNumber and the lines' reload LoadLedgerLines ~ LoadLedgerLines). Print/preview and the report designer (mnSendMail, mnEdtiReport) are the steps of
+// voucher's ledger lines for a payment or a receipt (FillJournalEntries, FillReceiptEntries). Print/preview and the report designer (mnSendMail, mnEdtiReport) are the steps of
 // .Print and .Cheques that nothing else called.
 using System;
 using System.Data;
@@ -135,13 +134,13 @@ namespace LorveNia
 		// .Cheques's ShowControlCaption and ComboAccount_SelectedIndexChanged are the other version's ShowMainPanel and
 		// OnCategorySelected (AccountReportForm.2.cs:753, :792; atlz, atmc by member order): AddData stands where
 		// they run UpdateSummary, which OnEditFocusLeave (:533) runs where its twin .Print's atlk runs atkf, the
-		// totals; SetcbReceiptNumber where they run BeginEditing (.Print's atli/atlj: atjb); DataTableClear(string)
+		// totals; SetcbReceiptNumber where they run BeginEditing (.Print's atli/atlj: StartEditing); DataTableClear(string)
 		// where OnCategorySelected runs ApplyExchangeRate (:664), which is .Print's SetExchangeRate line for line.
 		private void AddData() { atkf(); }
 		private void RefreshGrid() { foreach (Control c in pnlGrids.Controls) c.Refresh(); }
 		private void LoadCheckList() { FilterCheckList(); }
 		private void LoadRedepositList() { FilterRedepositList(); }
-		private void SetcbReceiptNumber() { atjb(); }
+		private void SetcbReceiptNumber() { StartEditing(); }
 		private void DataTableClear(string account) { SetExchangeRate(account); }
 		private void DataTableClear(bool all)
 		{
