@@ -117,22 +117,22 @@ namespace LorveNia
 		private void FrmAccountAR_Load(object sender, EventArgs e) { FrmMain_Load(sender, e); }
 		private void FrmAccountAR_Closing(object sender, System.ComponentModel.CancelEventArgs e) { frmSelectDataDialogue_Closing(sender, e); }
 		private void FrmAccountAR_Activated(object sender, EventArgs e) { RefreshToolbarForTab(sender, e); }
-		private void FrmAccountAR_Shown(object sender, EventArgs e) { vsy(sender, e); }
-		private void FrmAccountAR_ResizeEnd(object sender, EventArgs e) { vsz(sender, e); }
+		private void FrmAccountAR_Shown(object sender, EventArgs e) { ResizeAndShowTabs(sender, e); }
+		private void FrmAccountAR_ResizeEnd(object sender, EventArgs e) { ResizeWithDelay(sender, e); }
 		// FrmMain's toolbar sets the screen's BackColor; .Load's tbrTaxThai_ButtonClick is the step that puts it back
 		// (BackColor = pbackColor) and acts on FrmMain.pToolBar, as the twins' BackColorChanged handlers do.
 		private void FrmAccountAR_BackColorChanged(object sender, EventArgs e) { tbrTaxThai_ButtonClick(sender, e); }
-		private void FrmAccountAR_Move(object sender, EventArgs e) { vsx(sender, e); }
+		private void FrmAccountAR_Move(object sender, EventArgs e) { ShowTabs(sender, e); }
 		private void tabControl1_Click(object sender, EventArgs e) { tabControl_Click(sender, e); }
 		private void tabPage_Paint(object sender, PaintEventArgs e) { TabPageAllAccount_Paint(sender, e); }
 		private void gdViewPopup(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { grdView_PopupMenuShowing(sender, e); }
-		private void OnChangeValue(object sender, EventArgs e) { vtf(sender, e); }
-		private void OnValueChangedFile(object sender, EventArgs e) { vsu(sender, e); }
-		private void OnChangeValueDate(object sender, EventArgs e) { vsv(sender, e); }
-		private void OnValueChangedSales(object sender, EventArgs e) { vsu(sender, e); }
-		private void OnValueChangedDates(object sender, EventArgs e) { vsv(sender, e); }
-		private void OnValueChangedACVoucherDate(object sender, EventArgs e) { vtf(sender, e); }
-		private void OnValueChangedVoucherDate(object sender, EventArgs e) { vtf(sender, e); }
+		private void OnChangeValue(object sender, EventArgs e) { RecomputeTax_Changed(sender, e); }
+		private void OnValueChangedFile(object sender, EventArgs e) { FilterValue_Changed(sender, e); }
+		private void OnChangeValueDate(object sender, EventArgs e) { FilterDate_Changed(sender, e); }
+		private void OnValueChangedSales(object sender, EventArgs e) { FilterValue_Changed(sender, e); }
+		private void OnValueChangedDates(object sender, EventArgs e) { FilterDate_Changed(sender, e); }
+		private void OnValueChangedACVoucherDate(object sender, EventArgs e) { RecomputeTax_Changed(sender, e); }
+		private void OnValueChangedVoucherDate(object sender, EventArgs e) { RecomputeTax_Changed(sender, e); }
 		private void bTaxGroup_SelectedChange(object sender, EventArgs e) { setDataFilter(); }
 		private void bAccFind_Click(object sender, EventArgs e) { setDataFilter(); }
 		// The grids' editors: .Load's uncalled enableToolBarBtn marks an edit on tabs 0 and 1 (and 5) and gives save/restore.
@@ -142,6 +142,6 @@ namespace LorveNia
 		private void bPaySave_Click(object sender, EventArgs e) { savePaymentValues(); }
 		private void bSRPSave_Click(object sender, EventArgs e) { saveTaxValues(); }
 		private void tfVatKeyDown(object sender, KeyEventArgs e) { txtsCBook_Name2_KeyDown(sender, e); }
-		private void tfNumberKeyPress(object sender, KeyPressEventArgs e) { vqq(sender, e); }
+		private void tfNumberKeyPress(object sender, KeyPressEventArgs e) { RecomputeTax_KeyPress(sender, e); }
 	}
 }

@@ -471,11 +471,11 @@ namespace LorveNia
             }
             vjz.RowStateFilter = DataViewRowState.CurrentRows;
         }
-        private void vsu(object e, EventArgs g)
+        private void FilterValue_Changed(object e, EventArgs g)
         {
             setDataFilter();
         }
-        private void vsv(object e, EventArgs g)
+        private void FilterDate_Changed(object e, EventArgs g)
         {
             setDataFilter();
         }
@@ -498,11 +498,11 @@ namespace LorveNia
             vmc.Select(0, 0); vmn.Select(0, 0); vnn.Select(0, 0);
             vop.Select(0, 0); vot.Select(0, 0);
         }
-        private void vsx(object e, EventArgs g)
+        private void ShowTabs(object e, EventArgs g)
         {
             vkc.Visible = true;
         }
-        private void vsy(object e, EventArgs g)
+        private void ResizeAndShowTabs(object e, EventArgs g)
         {
             ResizeControls(e, g);
             vkc.Visible = true;
@@ -517,7 +517,7 @@ namespace LorveNia
             {
                 case WM_SYSCOMMAND:
                     // Any restore or maximize first clears the flag, and only a maximize sets it
-                    // again. This shared flag lets vsz skip the resize handling.
+                    // again. This shared flag lets ResizeWithDelay skip the resize handling.
                     if (((int)m.WParam & 0xFFF0) == SC_RESTORE || ((int)m.WParam & 0xFFF0) == SC_MAXIMIZE) FrmMain.pbIsMaximized = false;
                     if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE) FrmMain.pbIsMaximized = true;
                     break;
@@ -529,7 +529,7 @@ namespace LorveNia
         /// Resize handling. The tab control is shown again from a worker thread after a short
         /// pause, and vqp records whether the form ended up maximized.
         /// </summary>
-        private void vsz(object e, EventArgs g)
+        private void ResizeWithDelay(object e, EventArgs g)
         {
             if (FrmMain.pbIsMaximized && vqp) return;
             this.vqp = false;
@@ -662,7 +662,7 @@ namespace LorveNia
         /// <summary>
         /// Does nothing while viz is set.
         /// </summary>
-        private void vtf(object e, EventArgs g)
+        private void RecomputeTax_Changed(object e, EventArgs g)
         {
             if (viz) { return; }
             computeTax();

@@ -289,7 +289,7 @@ namespace LorveNia
         /// The key-press handler ignores which key was pressed and its sender; every key press
         /// routed here calls the same method.
         /// </summary>
-        private void vqq(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void RecomputeTax_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             computeTax();
         }
