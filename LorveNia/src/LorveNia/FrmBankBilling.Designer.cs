@@ -693,7 +693,7 @@ namespace LorveNia
             this.tabControl1.TabIndex = 0;
             this.tabControl1.TabStop = false;
             this.tabControl1.Click += new System.EventHandler(this.FrmBankBillingTabControlSelected);
-            // (handler in no piece) this.tabControl1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tabControl1_KeyDown);
+            // (no such handler) this.tabControl1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tabControl1_KeyDown);
             // 
             // tabPage1
             // 
@@ -773,11 +773,11 @@ namespace LorveNia
             this.dtpdcreqdate.Size = new System.Drawing.Size(167, 26);
             this.dtpdcreqdate.TabIndex = 4;
             this.dtpdcreqdate.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            // (handler in no piece) this.dtpdcreqdate.ValueChanged += new System.EventHandler(this.dtbillno_ValueChanged);
-            // (handler in no piece) this.dtpdcreqdate.DropDown += new System.EventHandler(this.tp_DropDown);
-            // (handler in no piece) this.dtpdcreqdate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtbillno_KeyDown);
-            // (handler in no piece) this.dtpdcreqdate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtbillno_KeyPress);
-            // (handler in no piece) this.dtpdcreqdate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dt1_MouseDown);
+            // (no such handler) this.dtpdcreqdate.ValueChanged += new System.EventHandler(this.dtbillno_ValueChanged);
+            // (no such handler) this.dtpdcreqdate.DropDown += new System.EventHandler(this.tp_DropDown);
+            // (no such handler) this.dtpdcreqdate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtbillno_KeyDown);
+            // (no such handler) this.dtpdcreqdate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtbillno_KeyPress);
+            // (no such handler) this.dtpdcreqdate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dt1_MouseDown);
             // 
             // gridControl3
             // 
@@ -797,7 +797,7 @@ namespace LorveNia
             this.gridControl3.TabIndex = 116;
             this.gridControl3.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.dcgridview});
-            // (handler in no piece) this.gridControl3.DoubleClick += new System.EventHandler(this.gridControl3_DoubleClick);
+            // (no such handler) this.gridControl3.DoubleClick += new System.EventHandler(this.gridControl3_DoubleClick);
             // 
             // dcgridview
             // 
@@ -819,9 +819,9 @@ namespace LorveNia
             this.dcgridview.OptionsView.RowAutoHeight = true;
             this.dcgridview.OptionsView.ShowFooter = true;
             this.dcgridview.OptionsView.ShowGroupPanel = false;
-            // (handler in no piece) this.dcgridview.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this.dcgridview_CustomDrawColumnHeader);
+            // (no such handler) this.dcgridview.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this.dcgridview_CustomDrawColumnHeader);
             this.dcgridview.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridViewGroup_PopupMenuShowing);
-            // (handler in no piece) this.dcgridview.Click += new System.EventHandler(this.dcgridview_Click);
+            // (no such handler) this.dcgridview.Click += new System.EventHandler(this.dcgridview_Click);
             // 
             // dcselect
             // 
@@ -840,7 +840,7 @@ namespace LorveNia
             this.repositoryItemCheckEdit1.AutoHeight = false;
             this.repositoryItemCheckEdit1.Name = "repositoryItemCheckEdit1";
             this.repositoryItemCheckEdit1.NullStyle = DevExpress.XtraEditors.Controls.StyleIndeterminate.Unchecked;
-            // (handler in no piece) this.repositoryItemCheckEdit1.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
+            // (no such handler) this.repositoryItemCheckEdit1.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
             // 
             // colive_date10
             // 
@@ -856,8 +856,8 @@ namespace LorveNia
             // 
             this.repositoryItemTextEdit5.AutoHeight = false;
             this.repositoryItemTextEdit5.Name = "repositoryItemTextEdit5";
-            // (handler in no piece) this.repositoryItemTextEdit5.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
-            // (handler in no piece) this.repositoryItemTextEdit5.Leave += new System.EventHandler(this.repositoryItemTextEdit5_Leave);
+            // (no such handler) this.repositoryItemTextEdit5.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
+            // (no such handler) this.repositoryItemTextEdit5.Leave += new System.EventHandler(this.repositoryItemTextEdit5_Leave);
             // 
             // colive_alias1
             // 
@@ -879,7 +879,7 @@ namespace LorveNia
             this.dateEdit.Name = "dateEdit";
             this.dateEdit.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            // (handler in no piece) this.dateEdit.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
+            // (no such handler) this.dateEdit.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
             // 
             // colive_refno
             // 
@@ -900,8 +900,8 @@ namespace LorveNia
             // 
             this.repositoryItemTextEdit1.AutoHeight = false;
             this.repositoryItemTextEdit1.Name = "repositoryItemTextEdit1";
-            // (handler in no piece) this.repositoryItemTextEdit1.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
-            // (handler in no piece) this.repositoryItemTextEdit1.Leave += new System.EventHandler(this.repositoryItemTextEdit5_Leave1);
+            // (no such handler) this.repositoryItemTextEdit1.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
+            // (no such handler) this.repositoryItemTextEdit1.Leave += new System.EventHandler(this.repositoryItemTextEdit5_Leave1);
             // 
             // coldebitamount
             // 
@@ -922,8 +922,8 @@ namespace LorveNia
             // 
             this.repositoryItemTextEdit2.AutoHeight = false;
             this.repositoryItemTextEdit2.Name = "repositoryItemTextEdit2";
-            // (handler in no piece) this.repositoryItemTextEdit2.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
-            // (handler in no piece) this.repositoryItemTextEdit2.Leave += new System.EventHandler(this.TextAmount_Leave);
+            // (no such handler) this.repositoryItemTextEdit2.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
+            // (no such handler) this.repositoryItemTextEdit2.Leave += new System.EventHandler(this.TextAmount_Leave);
             // 
             // colive_narration1
             // 
@@ -944,8 +944,8 @@ namespace LorveNia
             // 
             this.TextAmount.AutoHeight = false;
             this.TextAmount.Name = "TextAmount";
-            // (handler in no piece) this.TextAmount.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
-            // (handler in no piece) this.TextAmount.Leave += new System.EventHandler(this.repositoryItemTextEdit5_Leave);
+            // (no such handler) this.TextAmount.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
+            // (no such handler) this.TextAmount.Leave += new System.EventHandler(this.repositoryItemTextEdit5_Leave);
             // 
             // colive_time
             // 
@@ -967,7 +967,7 @@ namespace LorveNia
             this.repositoryItemDateEdit1.Name = "repositoryItemDateEdit1";
             this.repositoryItemDateEdit1.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            // (handler in no piece) this.repositoryItemDateEdit1.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
+            // (no such handler) this.repositoryItemDateEdit1.EditValueChanged += new System.EventHandler(this.repositoryItemTextEdit5_EditValueChanged);
             // 
             // bnkDC
             // 
@@ -996,8 +996,8 @@ namespace LorveNia
             this.bnkDC.Properties.ValueMember = "AccountID";
             this.bnkDC.Size = new System.Drawing.Size(288, 24);
             this.bnkDC.TabIndex = 1;
-            // (handler in no piece) this.bnkDC.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.comboBox1_Closed);
-            // (handler in no piece) this.bnkDC.EditValueChanged += new System.EventHandler(this.comboBox1_EditValueChanged);
+            // (no such handler) this.bnkDC.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.comboBox1_Closed);
+            // (no such handler) this.bnkDC.EditValueChanged += new System.EventHandler(this.comboBox1_EditValueChanged);
             // 
             // DvBankR
             // 
@@ -1016,7 +1016,7 @@ namespace LorveNia
             this.btnautoconfig.Size = new System.Drawing.Size(29, 24);
             this.btnautoconfig.TabIndex = 92;
             this.btnautoconfig.UseVisualStyleBackColor = false;
-            // (handler in no piece) this.btnautoconfig.Click += new System.EventHandler(this.btnautoconfig_Click);
+            // (no such handler) this.btnautoconfig.Click += new System.EventHandler(this.btnautoconfig_Click);
             // 
             // label32
             // 
@@ -1080,11 +1080,11 @@ namespace LorveNia
             this.dtpreqdate.Size = new System.Drawing.Size(167, 26);
             this.dtpreqdate.TabIndex = 3;
             this.dtpreqdate.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            // (handler in no piece) this.dtpreqdate.ValueChanged += new System.EventHandler(this.dtbillno_ValueChanged);
-            // (handler in no piece) this.dtpreqdate.DropDown += new System.EventHandler(this.tp_DropDown);
-            // (handler in no piece) this.dtpreqdate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtbillno_KeyDown);
-            // (handler in no piece) this.dtpreqdate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtbillno_KeyPress);
-            // (handler in no piece) this.dtpreqdate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dt1_MouseDown);
+            // (no such handler) this.dtpreqdate.ValueChanged += new System.EventHandler(this.dtbillno_ValueChanged);
+            // (no such handler) this.dtpreqdate.DropDown += new System.EventHandler(this.tp_DropDown);
+            // (no such handler) this.dtpreqdate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtbillno_KeyDown);
+            // (no such handler) this.dtpreqdate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtbillno_KeyPress);
+            // (no such handler) this.dtpreqdate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dt1_MouseDown);
             // 
             // txtJOpvRefNo
             // 
@@ -1094,8 +1094,8 @@ namespace LorveNia
             this.txtJOpvRefNo.Size = new System.Drawing.Size(288, 26);
             this.txtJOpvRefNo.TabIndex = 7;
             this.txtJOpvRefNo.Text = "System";
-            // (handler in no piece) this.txtJOpvRefNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtbillno_KeyDown);
-            // (handler in no piece) this.txtJOpvRefNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtbillno_KeyPress);
+            // (no such handler) this.txtJOpvRefNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtbillno_KeyDown);
+            // (no such handler) this.txtJOpvRefNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtbillno_KeyPress);
             // 
             // txtPvRefno
             // 
@@ -1105,8 +1105,8 @@ namespace LorveNia
             this.txtPvRefno.Size = new System.Drawing.Size(288, 26);
             this.txtPvRefno.TabIndex = 6;
             this.txtPvRefno.Text = "System";
-            // (handler in no piece) this.txtPvRefno.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtbillno_KeyDown);
-            // (handler in no piece) this.txtPvRefno.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtbillno_KeyPress);
+            // (no such handler) this.txtPvRefno.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtbillno_KeyDown);
+            // (no such handler) this.txtPvRefno.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtbillno_KeyPress);
             // 
             // txtJOpvalias
             // 
@@ -1116,8 +1116,8 @@ namespace LorveNia
             this.txtJOpvalias.Size = new System.Drawing.Size(288, 26);
             this.txtJOpvalias.TabIndex = 5;
             this.txtJOpvalias.Text = "System";
-            // (handler in no piece) this.txtJOpvalias.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtbillno_KeyDown);
-            // (handler in no piece) this.txtJOpvalias.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtbillno_KeyPress);
+            // (no such handler) this.txtJOpvalias.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtbillno_KeyDown);
+            // (no such handler) this.txtJOpvalias.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtbillno_KeyPress);
             // 
             // txtpvalias
             // 
@@ -1127,8 +1127,8 @@ namespace LorveNia
             this.txtpvalias.Size = new System.Drawing.Size(265, 26);
             this.txtpvalias.TabIndex = 5;
             this.txtpvalias.Text = "System";
-            // (handler in no piece) this.txtpvalias.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtbillno_KeyDown);
-            // (handler in no piece) this.txtpvalias.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtbillno_KeyPress);
+            // (no such handler) this.txtpvalias.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtbillno_KeyDown);
+            // (no such handler) this.txtpvalias.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtbillno_KeyPress);
             // 
             // label36
             // 
@@ -1153,11 +1153,11 @@ namespace LorveNia
             this.chkpvmethod.TabStop = false;
             this.chkpvmethod.Text = "Cheque";
             this.chkpvmethod.UseVisualStyleBackColor = false;
-            // (handler in no piece) this.chkpvmethod.CheckedChanged += new System.EventHandler(this.chkpvmethod_CheckedChanged_1);
-            // (handler in no piece) this.chkpvmethod.Enter += new System.EventHandler(this.chkpvmethod_Enter_1);
-            // (handler in no piece) this.chkpvmethod.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.chkpvmethod_KeyPress);
-            // (handler in no piece) this.chkpvmethod.Leave += new System.EventHandler(this.chkpvmethod_Leave_1);
-            // (handler in no piece) this.chkpvmethod.MouseDown += new System.Windows.Forms.MouseEventHandler(this.chkpvmethod_MouseDown_1);
+            // (no such handler) this.chkpvmethod.CheckedChanged += new System.EventHandler(this.chkpvmethod_CheckedChanged_1);
+            // (no such handler) this.chkpvmethod.Enter += new System.EventHandler(this.chkpvmethod_Enter_1);
+            // (no such handler) this.chkpvmethod.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.chkpvmethod_KeyPress);
+            // (no such handler) this.chkpvmethod.Leave += new System.EventHandler(this.chkpvmethod_Leave_1);
+            // (no such handler) this.chkpvmethod.MouseDown += new System.Windows.Forms.MouseEventHandler(this.chkpvmethod_MouseDown_1);
             // 
             // lbluser
             // 
@@ -1192,10 +1192,10 @@ namespace LorveNia
             this.cbpvtype.Size = new System.Drawing.Size(167, 26);
             this.cbpvtype.TabIndex = 0;
             this.cbpvtype.ValueMember = "BankTypeID";
-            // (handler in no piece) this.cbpvtype.SelectedIndexChanged += new System.EventHandler(this.cbpvtype_SelectedIndexChanged);
-            // (handler in no piece) this.cbpvtype.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cbpvtype_KeyDown);
-            // (handler in no piece) this.cbpvtype.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbpvtype_KeyPress);
-            // (handler in no piece) this.cbpvtype.Validating += new System.ComponentModel.CancelEventHandler(this.cbpvtype_Validating);
+            // (no such handler) this.cbpvtype.SelectedIndexChanged += new System.EventHandler(this.cbpvtype_SelectedIndexChanged);
+            // (no such handler) this.cbpvtype.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cbpvtype_KeyDown);
+            // (no such handler) this.cbpvtype.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbpvtype_KeyPress);
+            // (no such handler) this.cbpvtype.Validating += new System.ComponentModel.CancelEventHandler(this.cbpvtype_Validating);
             // 
             // dtprqstdate
             // 
@@ -1206,11 +1206,11 @@ namespace LorveNia
             this.dtprqstdate.Size = new System.Drawing.Size(167, 26);
             this.dtprqstdate.TabIndex = 2;
             this.dtprqstdate.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            // (handler in no piece) this.dtprqstdate.ValueChanged += new System.EventHandler(this.dtbillno_ValueChanged);
-            // (handler in no piece) this.dtprqstdate.DropDown += new System.EventHandler(this.tp_DropDown);
-            // (handler in no piece) this.dtprqstdate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtbillno_KeyDown);
-            // (handler in no piece) this.dtprqstdate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtbillno_KeyPress);
-            // (handler in no piece) this.dtprqstdate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dt1_MouseDown);
+            // (no such handler) this.dtprqstdate.ValueChanged += new System.EventHandler(this.dtbillno_ValueChanged);
+            // (no such handler) this.dtprqstdate.DropDown += new System.EventHandler(this.tp_DropDown);
+            // (no such handler) this.dtprqstdate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtbillno_KeyDown);
+            // (no such handler) this.dtprqstdate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtbillno_KeyPress);
+            // (no such handler) this.dtprqstdate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dt1_MouseDown);
             // 
             // label31
             // 
@@ -1506,7 +1506,7 @@ namespace LorveNia
             this.Activated += new System.EventHandler(this.FrmPurchaseOrder_Activated);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmBankBilling_Closing);
             this.Load += new System.EventHandler(this.FrmBankBilling_Load);
-            // (handler in no piece) this.Shown += new System.EventHandler(this.FrmPurchaseOrder_Shown);
+            // (no such handler) this.Shown += new System.EventHandler(this.FrmPurchaseOrder_Shown);
             this.BackColorChanged += new System.EventHandler(this.Navigation_BackColorChanged);
             this.Enter += new System.EventHandler(this.FrmPurchaseOrder_Activated);
             ((System.ComponentModel.ISupportInitialize)(this.sampleChildView)).EndInit();

@@ -76,8 +76,8 @@ namespace LorveNia
 		private OdbcDataReader uyz;
 		private DataRowView uze;
 		private DataView vce = new DataView();
-		private bool uzk;
-		private bool uzj;
+		private bool bIsAdding;
+		private bool bIsEditing;
 		private bool uzv;
 		private DataView vbw = new DataView();
 		// The steps' commands are .Load's InitCommands set-ups (text and parameter names hidden), matched by their
@@ -162,10 +162,10 @@ namespace LorveNia
 		private GridColumn gridColumn3 = new GridColumn();
 		private GridColumn gridColumn4 = new GridColumn();
 		private GridColumn gridColumn5 = new GridColumn();
-		// CheckUnsavedChanges (.Load) asks for the add and edit flags (AddRecord's uzk, EditRecord's uzj) under
+		// CheckUnsavedChanges (.Load) asks for the add and edit flags (AddRecord's bIsAdding, EditRecord's bIsEditing) under
 		// the gate of the change flag uzv, which no other piece reads, as FrmBankDepositRT's SaveData asks
-		// upu | upt under uqh.
-		private bool blDetailChanged { get => uzj; set => uzj = value; }
+		// bIsAdding | bIsEditing under uqh.
+		private bool blDetailChanged { get => bIsEditing; set => bIsEditing = value; }
 		private ArrayList nQty2 = new ArrayList();
 		private ArrayList nTax = new ArrayList();
 		private OdbcCommand uyr = new OdbcCommand();
@@ -266,7 +266,7 @@ namespace LorveNia
 		private bool uzp;
 		private OdbcCommand cmdMisc = new OdbcCommand();
 		private bool blEditMode { get => uzv; set => uzv = value; }
-		private bool blDataChanged { get => uzk; set => uzk = value; }
+		private bool blDataChanged { get => bIsAdding; set => bIsAdding = value; }
 		// The billing headers whose current row CheckUnsavedChanges asks for: uzc, the list the toolbar moves
 		// through right after that check (.Records) and whose rows the status bar counts on the header tab.
 		private DataView bsHeader => uzc;

@@ -166,12 +166,12 @@ namespace LorveNia
 
         private void Input_KeyPress(object senderS, System.Windows.Forms.KeyPressEventArgs eD)
         {
-            if ((uzk))
+            if ((bIsAdding))
             {
                 return;
             }
 
-            if ((uzj))
+            if ((bIsEditing))
                 return;
 
             if ((eD.KeyChar == Convert.ToChar(13)) || (eD.KeyChar == Convert.ToChar(27)))
@@ -183,7 +183,7 @@ namespace LorveNia
 
         private void Input_Changed(object senderS, System.EventArgs eD)
         {
-            if (!(uzk) && !(uzj) && (uzq))
+            if (!(bIsAdding) && !(bIsEditing) && (uzq))
             {
                 EditRecord();
             }
@@ -193,9 +193,9 @@ namespace LorveNia
         {
             if (vem.EditorContainsFocus)
             {
-                if (!((uzk)))
+                if (!((bIsAdding)))
                 {
-                    if (!(uzj))
+                    if (!(bIsEditing))
                         EditRecord();
                 }
             }
@@ -229,9 +229,9 @@ namespace LorveNia
             }
             else if ((eD.KeyCode == System.Windows.Forms.Keys.Down) | (eD.KeyCode == System.Windows.Forms.Keys.Up))
             {
-                if (!((uzk)))
+                if (!((bIsAdding)))
                 {
-                    if (!(uzj))
+                    if (!(bIsEditing))
                     {
                         EditRecord();
                         uzv = true;
@@ -257,7 +257,7 @@ namespace LorveNia
 
         private void vhu(object sender, System.Windows.Forms.KeyEventArgs eD)
         {
-            if (((eD.KeyCode == System.Windows.Forms.Keys.Down) | (eD.KeyCode == System.Windows.Forms.Keys.Up)) && uzk)
+            if (((eD.KeyCode == System.Windows.Forms.Keys.Down) | (eD.KeyCode == System.Windows.Forms.Keys.Up)) && bIsAdding)
             {
                 // Ignore arrow keys.
                 eD.Handled = true;
@@ -455,9 +455,9 @@ namespace LorveNia
 
         private void vii(object senderS, System.EventArgs eD)
         {
-            if (!(uzk))
+            if (!(bIsAdding))
             {
-                if (!(uzj))
+                if (!(bIsEditing))
                 {
                     EditRecord();
                     uzv = true;
@@ -478,7 +478,7 @@ namespace LorveNia
             bool bNumO = true;
             double dNum = 0.0, dMem = 0;
 
-            if ((!(uzk) && !(uzj)) || !(uzu))
+            if ((!(bIsAdding) && !(bIsEditing)) || !(uzu))
                 return;
 
             string x = "";
@@ -539,7 +539,7 @@ namespace LorveNia
             bool bNumO = true;
             double dNum = 0.0, dMem = 0;
 
-            if ((!(uzk) && !(uzj)) || !(uzu))
+            if ((!(bIsAdding) && !(bIsEditing)) || !(uzu))
                 return;
 
             string x = "";
@@ -644,9 +644,9 @@ namespace LorveNia
                     }
                     FunctionCountAmountOfTransactionDetails();
 
-                    if (!(uzk))
+                    if (!(bIsAdding))
                     {
-                        if (!(uzj))
+                        if (!(bIsEditing))
                         {
                             EditRecord();
                             uzv = true;

@@ -164,12 +164,12 @@ namespace LorveNia
                     // In add mode the detail table is cleared outright. In edit mode rows are
                     // removed through the binding context instead, so the removals are recorded as
                     // deletions.
-                    if(this.uzk)
+                    if(this.bIsAdding)
                     {
                         // Clearing.
                         vcb.BillingNoticeDetail.Clear();
                     }
-                    else if(this.uzj)
+                    else if(this.bIsEditing)
                     {
                         // Loop.
                         for(Int32 i= (uzb.Count-1); 
@@ -283,7 +283,7 @@ namespace LorveNia
 
             // In add mode pending changes are accepted first, so the rows read below are the only
             // new ones.
-            if(uzk)
+            if(bIsAdding)
             {
                 // clear begin
                 uzb.Table.AcceptChanges();
@@ -485,7 +485,7 @@ namespace LorveNia
             FrmMain.ConnectionStd.Close();
 
             // Confirm.
-            if((!this.uzk && !this.uzj) & !(_Integer == -1))
+            if((!this.bIsAdding && !this.bIsEditing) & !(_Integer == -1))
             {
                 EditRecord();
                 this.uzv= true;
@@ -657,7 +657,7 @@ namespace LorveNia
         }
         private void CustomerIDChanged(object sender,EventArgs e)
         {
-            bool checkState = uzs & (uzk || uzj);
+            bool checkState = uzs & (bIsAdding || bIsEditing);
             if (checkState)
             {
                 FunctionCountAmountOfTransactionDetails();
@@ -686,7 +686,7 @@ namespace LorveNia
             switch (vba.SelectedIndex)
             {
                 case 0:
-                    if ((uzk || uzj))
+                    if ((bIsAdding || bIsEditing))
                     {
                         ChangeColor(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                     }
@@ -821,7 +821,7 @@ namespace LorveNia
                         // In add or edit mode, or when the number box lacks focus, the prompt is
                         // about deleting a single line. Otherwise it asks about deleting the whole
                         // notice with its transactions.
-                        if (uzk | uzj | !vbo.Focused)
+                        if (bIsAdding | bIsEditing | !vbo.Focused)
                         {
                             vak= vbm.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_record);
                         }
@@ -929,7 +929,7 @@ namespace LorveNia
             uzo= true;
 
             // Ready to edit.
-            uzj= true;
+            bIsEditing= true;
 
             // Remember position.
             this.vac= this.BindingContext[this.uzc].Position;
@@ -944,7 +944,7 @@ namespace LorveNia
         private void AddRecord()
         {
             FunctionColorWhite(true);
-            uzk= true;
+            bIsAdding= true;
 
             // Clearing.
             vcb.BillingNoticeDetail.Clear();
@@ -988,8 +988,8 @@ namespace LorveNia
             // Locking.
             uzv= false;
             uzq= false;
-            uzk= false;
-            uzj= false;
+            bIsAdding= false;
+            bIsEditing= false;
 
             // Refreshing.
             if(uzc.Count > 0)
@@ -1026,10 +1026,10 @@ namespace LorveNia
                     {}
 
                     // Confirm.
-                    if(uzk)
+                    if(bIsAdding)
                     {
                         // Locking.
-                        uzk= false;
+                        bIsAdding= false;
 
                         // Text.
                         vem.EditValue= _strCurrentCode;
@@ -1062,8 +1062,8 @@ namespace LorveNia
             vbo.Select();
 
             // Locking.
-            uzk= false;
-            uzj= false;
+            bIsAdding= false;
+            bIsEditing= false;
             uzv= false;
             uzq= false;
 
@@ -1090,7 +1090,7 @@ namespace LorveNia
         private void DeleteRecord()
         {
             // Confirm.
-            bool _blCheck= (uzk | uzj | (!vbo.Focused & uzb.Count > 0));
+            bool _blCheck= (bIsAdding | bIsEditing | (!vbo.Focused & uzb.Count > 0));
 
             // Record.
             if(_blCheck)
@@ -1104,7 +1104,7 @@ namespace LorveNia
                 if(_Integer <= _ByteCounter) {return;}
 
                 // Locking.
-                bool _blEditDelete= (uzk | uzj);
+                bool _blEditDelete= (bIsAdding | bIsEditing);
 
                 // No.
                 if(!_blEditDelete) { EditRecord(); }
@@ -1198,8 +1198,8 @@ namespace LorveNia
             ven.DataSource= uzb;
 
             // Locking.
-            uzk= false;
-            uzj= false;
+            bIsAdding= false;
+            bIsEditing= false;
             uzv= false;
             uzq= false;
 

@@ -84,9 +84,9 @@ namespace LorveNia
 
             uzo = false;
 
-            // uzk is true for a new bill, so the header is inserted. Otherwise the existing row is
+            // bIsAdding is true for a new bill, so the header is inserted. Otherwise the existing row is
             // updated by ID.
-            if (uzk)
+            if (bIsAdding)
             {
                 uyp.Transaction = FrmMain.pTransaction;
                 FunctionInsertTransaction();
@@ -159,8 +159,8 @@ namespace LorveNia
 
             // The form leaves new and edit mode. uzo is turned back on, so position changes start
             // summing again.
-            uzk = false;
-            uzj = false;
+            bIsAdding = false;
+            bIsEditing = false;
             uzv = false;
             uzo = true;
 
@@ -408,7 +408,7 @@ namespace LorveNia
 			{
 				this.ProcessTabKey(true); 
 			}
-			else if (uzk && !String.IsNullOrEmpty(uzh))
+			else if (bIsAdding && !String.IsNullOrEmpty(uzh))
 			{
 				vbm.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
 				e.Handled = true;
@@ -416,7 +416,7 @@ namespace LorveNia
 		}
 		private void DataHandlerPositionChanged(System.Object sender, System.EventArgs e)
 		{
-			if (uzj && uzo)
+			if (bIsEditing && uzo)
 			{
 				FunctionCountAmountOfTransactionDetails();
 			}
@@ -495,9 +495,9 @@ namespace LorveNia
 		}
 		private void FunctionValidatingIDCodeEvent(System.Object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			// The check runs only for a new bill (uzk) and only until a code has been accepted
+			// The check runs only for a new bill (bIsAdding) and only until a code has been accepted
 			// (uzm).
-			if (uzk && !uzm)
+			if (bIsAdding && !uzm)
 			{
 				FunctionCheckIDCode();
 			}
@@ -514,9 +514,9 @@ namespace LorveNia
 		private void FunctionCheckboxMouseDownEvent(System.Object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			uzr = true;
-			if (uzk == false)
+			if (bIsAdding == false)
 			{
-				if (uzj == false)
+				if (bIsEditing == false)
 				{
 					EditRecord();
 				}
@@ -536,7 +536,7 @@ namespace LorveNia
 		{
 			// A checkbox change starts edit mode only when the change came from the user (uzr is
 			// set by the key and mouse handlers) and the form is neither new nor already editing.
-			bool blnDum = (uzk == false) & (uzj == false);
+			bool blnDum = (bIsAdding == false) & (bIsEditing == false);
 			if ((blnDum & uzr) == true)
 			{
 				EditRecord();
@@ -552,9 +552,9 @@ namespace LorveNia
 		}
 		private void FunctionTextKeyPressEvent(System.Object sender, System.Windows.Forms.KeyPressEventArgs e) 
 		{
-			if (uzk == false) 
+			if (bIsAdding == false) 
 			{
-				if (uzj == false) 
+				if (bIsEditing == false) 
 				{
 					bool blnDum = false;
 					// Enter and Escape do not count as edits. Any other key switches a viewed bill
@@ -578,7 +578,7 @@ namespace LorveNia
 		{
 			// Delete starts edit mode on a viewed bill. Down and Return move focus forward, and Up
 			// moves it back.
-			bool bDummy = (uzk == false) & (uzj == false);
+			bool bDummy = (bIsAdding == false) & (bIsEditing == false);
 			bDummy &= e.KeyCode == Keys.Delete;
 			if (bDummy == true)
 			{
