@@ -278,12 +278,12 @@ namespace LorveNia
             private void SaveData()
             {
                 // The prompt is only considered when uqh is set and the bound list has at least
-                // one row. In every case upt is cleared and uqa is set on the way out.
+                // one row. In every case bIsEditing is cleared and uqa is set on the way out.
                 if (uqh)
                 {
                     if (this.BindingContext[uov].Count != 0)
                     {
-                        if (upu | upt)
+                        if (bIsAdding | bIsEditing)
                         {
                             uqs = urq.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
 
@@ -306,7 +306,7 @@ namespace LorveNia
                         }
                     }
                 }
-                upt = false;
+                bIsEditing = false;
                 uqa = true;
             }
 

@@ -235,7 +235,7 @@ namespace LorveNia
             this.BankGV.Name = "ReceiptTran";
             this.BankGV.OptionsBehavior.Editable = false;
             this.BankGV.OptionsDetail.ShowDetailTabs = false;
-            // (handler in no piece) this.BankGV.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.BankMasterGV_PopupMenuShowing);
+            // (no such handler) this.BankGV.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.BankMasterGV_PopupMenuShowing);
             // 
             // gcTranNo
             // 
@@ -381,8 +381,8 @@ namespace LorveNia
             this.TabControl1.Size = new System.Drawing.Size(762, 467);
             this.TabControl1.TabIndex = 0;
             this.TabControl1.TabStop = false;
-            // (handler in no piece) this.TabControl1.Click += new System.EventHandler(this.TabControl1_Click);
-            // (handler in no piece) this.TabControl1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TabControl1_KeyDown);
+            // (no such handler) this.TabControl1.Click += new System.EventHandler(this.TabControl1_Click);
+            // (no such handler) this.TabControl1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TabControl1_KeyDown);
             // 
             // TabPage1
             // 
@@ -432,7 +432,7 @@ namespace LorveNia
             this.AccPanel1.Name = "AccPanel1";
             this.AccPanel1.Size = new System.Drawing.Size(754, 436);
             this.AccPanel1.TabIndex = 30;
-            // (handler in no piece) this.AccPanel1.Click += new System.EventHandler(this.TabControl1_Click);
+            // (no such handler) this.AccPanel1.Click += new System.EventHandler(this.TabControl1_Click);
             // 
             // glAccID_TranNoEditContextMenuStrip
             // 
@@ -447,14 +447,14 @@ namespace LorveNia
             this.PrintToolStripMenuItem.Name = "PrintToolStripMenuItem";
             this.PrintToolStripMenuItem.Size = new System.Drawing.Size(226, 24);
             this.PrintToolStripMenuItem.Text = "Copy";
-            // (handler in no piece) this.PrintToolStripMenuItem.Click += new System.EventHandler(this.PrintToolStripMenuItem_Click);
+            // (no such handler) this.PrintToolStripMenuItem.Click += new System.EventHandler(this.PrintToolStripMenuItem_Click);
             // 
             // JournalToolStripMenuItem
             // 
             this.JournalToolStripMenuItem.Name = "JournalToolStripMenuItem";
             this.JournalToolStripMenuItem.Size = new System.Drawing.Size(226, 24);
             this.JournalToolStripMenuItem.Text = "Journal";
-            // (handler in no piece) this.JournalToolStripMenuItem.Click += new System.EventHandler(this.JournalToolStripMenuItem_Click);
+            // (no such handler) this.JournalToolStripMenuItem.Click += new System.EventHandler(this.JournalToolStripMenuItem_Click);
             // 
             // glAccID_TranNoEdit
             // 
@@ -478,10 +478,10 @@ namespace LorveNia
             this.glAccID_TranNoEdit.Properties.ValueMember = "GLAccID";
             this.glAccID_TranNoEdit.Size = new System.Drawing.Size(167, 24);
             this.glAccID_TranNoEdit.TabIndex = 5;
-            // (handler in no piece) this.glAccID_TranNoEdit.EditValueChanged += new System.EventHandler(this.TextBox1_TextChanged);
-            // (handler in no piece) this.glAccID_TranNoEdit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TxtVendorCode_KeyDown);
-            // (handler in no piece) this.glAccID_TranNoEdit.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DataCombo31_KeyPress);
-            // (handler in no piece) this.glAccID_TranNoEdit.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TextBox1_MouseDown);
+            // (no such handler) this.glAccID_TranNoEdit.EditValueChanged += new System.EventHandler(this.TextBox1_TextChanged);
+            // (no such handler) this.glAccID_TranNoEdit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TxtVendorCode_KeyDown);
+            // (no such handler) this.glAccID_TranNoEdit.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DataCombo31_KeyPress);
+            // (no such handler) this.glAccID_TranNoEdit.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TextBox1_MouseDown);
             // 
             // dvBankMaster
             // 
@@ -504,10 +504,10 @@ namespace LorveNia
             this.cboBNK_BANKID_From.TabIndex = 122;
             this.cboBNK_BANKID_From.TabStop = false;
             this.cboBNK_BANKID_From.ValueMember = "GLAccID";
-            // (handler in no piece) this.cboBNK_BANKID_From.SelectedIndexChanged += new System.EventHandler(this.TextBox1_TextChanged);
-            // (handler in no piece) this.cboBNK_BANKID_From.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TxtVendorCode_KeyDown);
-            // (handler in no piece) this.cboBNK_BANKID_From.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.BaseCurrency_KeyPress);
-            // (handler in no piece) this.cboBNK_BANKID_From.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TextBox1_MouseDown);
+            // (no such handler) this.cboBNK_BANKID_From.SelectedIndexChanged += new System.EventHandler(this.TextBox1_TextChanged);
+            // (no such handler) this.cboBNK_BANKID_From.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TxtVendorCode_KeyDown);
+            // (no such handler) this.cboBNK_BANKID_From.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.BaseCurrency_KeyPress);
+            // (no such handler) this.cboBNK_BANKID_From.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TextBox1_MouseDown);
             // 
             // TranGrid
             // 
@@ -540,7 +540,7 @@ namespace LorveNia
             this.Rbank_tran.OptionsView.RowAutoHeight = true;
             this.Rbank_tran.OptionsView.ShowFooter = true;
             this.Rbank_tran.OptionsView.ShowGroupPanel = false;
-            // (handler in no piece) this.Rbank_tran.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.Rbank_tran_PopupMenuShowing);
+            // (no such handler) this.Rbank_tran.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.Rbank_tran_PopupMenuShowing);
             // 
             // gcAccID_TranNo
             // 
@@ -566,7 +566,7 @@ namespace LorveNia
             // 
             this.TextTranDescEdit.AutoHeight = false;
             this.TextTranDescEdit.Name = "TextTranDescEdit";
-            // (handler in no piece) this.TextTranDescEdit.EditValueChanged += new System.EventHandler(this.TextTranDescEdit_EditValueChanged);
+            // (no such handler) this.TextTranDescEdit.EditValueChanged += new System.EventHandler(this.TextTranDescEdit_EditValueChanged);
             // 
             // gcAmount
             // 
@@ -588,7 +588,7 @@ namespace LorveNia
             // 
             this.colFCAmount.AutoHeight = false;
             this.colFCAmount.Name = "colFCAmount";
-            // (handler in no piece) this.colFCAmount.EditValueChanged += new System.EventHandler(this.TextTranDescEdit_EditValueChanged);
+            // (no such handler) this.colFCAmount.EditValueChanged += new System.EventHandler(this.TextTranDescEdit_EditValueChanged);
             // 
             // gcTaxOption
             // 
@@ -610,8 +610,8 @@ namespace LorveNia
             // 
             this.TextAmount.AutoHeight = false;
             this.TextAmount.Name = "TextAmount";
-            // (handler in no piece) this.TextAmount.EditValueChanged += new System.EventHandler(this.TextTranDescEdit_EditValueChanged);
-            // (handler in no piece) this.TextAmount.Leave += new System.EventHandler(this.TextAmount_Leave);
+            // (no such handler) this.TextAmount.EditValueChanged += new System.EventHandler(this.TextTranDescEdit_EditValueChanged);
+            // (no such handler) this.TextAmount.Leave += new System.EventHandler(this.TextAmount_Leave);
             // 
             // ITaxAuth
             // 
@@ -639,8 +639,8 @@ namespace LorveNia
             this.ITaxAuth.Properties.ValueMember = "ControlAccId";
             this.ITaxAuth.Size = new System.Drawing.Size(230, 22);
             this.ITaxAuth.TabIndex = 1;
-            // (handler in no piece) this.ITaxAuth.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.GridDocuMentCkb_Validating);
-            // (handler in no piece) this.ITaxAuth.EditValueChanged += new System.EventHandler(this.TextBox36_Validating);
+            // (no such handler) this.ITaxAuth.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.GridDocuMentCkb_Validating);
+            // (no such handler) this.ITaxAuth.EditValueChanged += new System.EventHandler(this.TextBox36_Validating);
             // 
             // dvBankSetup
             // 
@@ -669,10 +669,10 @@ namespace LorveNia
             this.comboBox12.TabStop = false;
             this.comboBox12.Text = "cboCUS_CUSTOMERId";
             this.comboBox12.ValueMember = "GLAccID";
-            // (handler in no piece) this.comboBox12.SelectedIndexChanged += new System.EventHandler(this.cboCUS_CUSTOMERId_SelectedIndexChanged);
-            // (handler in no piece) this.comboBox12.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TxtVendorCode_KeyDown);
-            // (handler in no piece) this.comboBox12.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.BaseCurrency_KeyPress);
-            // (handler in no piece) this.comboBox12.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TextBox1_MouseDown);
+            // (no such handler) this.comboBox12.SelectedIndexChanged += new System.EventHandler(this.cboCUS_CUSTOMERId_SelectedIndexChanged);
+            // (no such handler) this.comboBox12.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TxtVendorCode_KeyDown);
+            // (no such handler) this.comboBox12.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.BaseCurrency_KeyPress);
+            // (no such handler) this.comboBox12.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TextBox1_MouseDown);
             // 
             // chkLock
             // 
@@ -686,11 +686,11 @@ namespace LorveNia
             this.chkLock.TabStop = false;
             this.chkLock.Text = "Lock Record";
             this.chkLock.UseVisualStyleBackColor = false;
-            // (handler in no piece) this.chkLock.CheckedChanged += new System.EventHandler(this.chkFullyPaid_CheckedChanged);
-            // (handler in no piece) this.chkLock.Enter += new System.EventHandler(this.chkFullyPaid_Enter);
-            // (handler in no piece) this.chkLock.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DataCombo31_KeyPress);
-            // (handler in no piece) this.chkLock.Leave += new System.EventHandler(this.chkFullyPaid_Leave);
-            // (handler in no piece) this.chkLock.MouseDown += new System.Windows.Forms.MouseEventHandler(this.chkFullyPaid_MouseDown);
+            // (no such handler) this.chkLock.CheckedChanged += new System.EventHandler(this.chkFullyPaid_CheckedChanged);
+            // (no such handler) this.chkLock.Enter += new System.EventHandler(this.chkFullyPaid_Enter);
+            // (no such handler) this.chkLock.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DataCombo31_KeyPress);
+            // (no such handler) this.chkLock.Leave += new System.EventHandler(this.chkFullyPaid_Leave);
+            // (no such handler) this.chkLock.MouseDown += new System.Windows.Forms.MouseEventHandler(this.chkFullyPaid_MouseDown);
             // 
             // cboTransactionType
             // 
@@ -703,8 +703,8 @@ namespace LorveNia
             this.cboTransactionType.TabIndex = 0;
             this.cboTransactionType.TabStop = false;
             this.cboTransactionType.ValueMember = "GLAccID";
-            // (handler in no piece) this.cboTransactionType.SelectedIndexChanged += new System.EventHandler(this.cboTransactionType_SelectedIndexChanged);
-            // (handler in no piece) this.cboTransactionType.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboTransactionType_MouseDown);
+            // (no such handler) this.cboTransactionType.SelectedIndexChanged += new System.EventHandler(this.cboTransactionType_SelectedIndexChanged);
+            // (no such handler) this.cboTransactionType.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboTransactionType_MouseDown);
             // 
             // TermEntLabel2
             // 
@@ -726,9 +726,9 @@ namespace LorveNia
             this.cboBNK_BANKID.Size = new System.Drawing.Size(167, 26);
             this.cboBNK_BANKID.TabIndex = 4;
             this.cboBNK_BANKID.ValueMember = "GLAccID";
-            // (handler in no piece) this.cboBNK_BANKID.SelectedIndexChanged += new System.EventHandler(this.TextBox1_TextChanged);
-            // (handler in no piece) this.cboBNK_BANKID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TxtVendorCode_KeyDown);
-            // (handler in no piece) this.cboBNK_BANKID.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TextBox1_MouseDown);
+            // (no such handler) this.cboBNK_BANKID.SelectedIndexChanged += new System.EventHandler(this.TextBox1_TextChanged);
+            // (no such handler) this.cboBNK_BANKID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TxtVendorCode_KeyDown);
+            // (no such handler) this.cboBNK_BANKID.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TextBox1_MouseDown);
             // 
             // TextAddress_PAYMNT
             // 
@@ -737,8 +737,8 @@ namespace LorveNia
             this.TextAddress_PAYMNT.Name = "TextAddress_PAYMNT";
             this.TextAddress_PAYMNT.Size = new System.Drawing.Size(125, 26);
             this.TextAddress_PAYMNT.TabIndex = 7;
-            // (handler in no piece) this.TextAddress_PAYMNT.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox8_KeyDown);
-            // (handler in no piece) this.TextAddress_PAYMNT.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox8_KeyPress);
+            // (no such handler) this.TextAddress_PAYMNT.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox8_KeyDown);
+            // (no such handler) this.TextAddress_PAYMNT.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox8_KeyPress);
             // 
             // TermEntLabel37
             // 
@@ -786,7 +786,7 @@ namespace LorveNia
             this.searchDocNo.TabStop = false;
             this.searchDocNo.UseVisualStyleBackColor = false;
             this.searchDocNo.Visible = false;
-            // (handler in no piece) this.searchDocNo.Click += new System.EventHandler(this.Button2_Click);
+            // (no such handler) this.searchDocNo.Click += new System.EventHandler(this.Button2_Click);
             // 
             // txtTransactionDate
             // 
@@ -796,10 +796,10 @@ namespace LorveNia
             this.txtTransactionDate.Size = new System.Drawing.Size(186, 26);
             this.txtTransactionDate.TabIndex = 9;
             this.txtTransactionDate.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            // (handler in no piece) this.txtTransactionDate.ValueChanged += new System.EventHandler(this.TextBox1_TextChanged);
-            // (handler in no piece) this.txtTransactionDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.QuantityShipped_KeyDown);
-            // (handler in no piece) this.txtTransactionDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.BaseCurrency_KeyPress);
-            // (handler in no piece) this.txtTransactionDate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TextBox1_MouseDown);
+            // (no such handler) this.txtTransactionDate.ValueChanged += new System.EventHandler(this.TextBox1_TextChanged);
+            // (no such handler) this.txtTransactionDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.QuantityShipped_KeyDown);
+            // (no such handler) this.txtTransactionDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.BaseCurrency_KeyPress);
+            // (no such handler) this.txtTransactionDate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TextBox1_MouseDown);
             // 
             // txtAmount_TRANBLR
             // 
@@ -808,8 +808,8 @@ namespace LorveNia
             this.txtAmount_TRANBLR.Name = "txtAmount_TRANBLR";
             this.txtAmount_TRANBLR.Size = new System.Drawing.Size(186, 26);
             this.txtAmount_TRANBLR.TabIndex = 8;
-            // (handler in no piece) this.txtAmount_TRANBLR.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox5_KeyDown);
-            // (handler in no piece) this.txtAmount_TRANBLR.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox8_KeyPress);
+            // (no such handler) this.txtAmount_TRANBLR.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox5_KeyDown);
+            // (no such handler) this.txtAmount_TRANBLR.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox8_KeyPress);
             // 
             // TermEntLabel3
             // 
@@ -845,10 +845,10 @@ namespace LorveNia
             this.cboBRC_BRANCHID.Size = new System.Drawing.Size(167, 26);
             this.cboBRC_BRANCHID.TabIndex = 0;
             this.cboBRC_BRANCHID.ValueMember = "TransactionNumber";
-            // (handler in no piece) this.cboBRC_BRANCHID.SelectedIndexChanged += new System.EventHandler(this.cboBRC_BRANCHID_SelectedIndexChanged);
-            // (handler in no piece) this.cboBRC_BRANCHID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cboBRC_BRANCHID_KeyDown);
-            // (handler in no piece) this.cboBRC_BRANCHID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cboBRC_BRANCHID_KeyPress);
-            // (handler in no piece) this.cboBRC_BRANCHID.Validating += new System.ComponentModel.CancelEventHandler(this.cboBRC_BRANCHID_Validating);
+            // (no such handler) this.cboBRC_BRANCHID.SelectedIndexChanged += new System.EventHandler(this.cboBRC_BRANCHID_SelectedIndexChanged);
+            // (no such handler) this.cboBRC_BRANCHID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cboBRC_BRANCHID_KeyDown);
+            // (no such handler) this.cboBRC_BRANCHID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cboBRC_BRANCHID_KeyPress);
+            // (no such handler) this.cboBRC_BRANCHID.Validating += new System.ComponentModel.CancelEventHandler(this.cboBRC_BRANCHID_Validating);
             // 
             // dtBNK_DATE
             // 
@@ -858,11 +858,11 @@ namespace LorveNia
             this.dtBNK_DATE.Size = new System.Drawing.Size(167, 26);
             this.dtBNK_DATE.TabIndex = 2;
             this.dtBNK_DATE.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            // (handler in no piece) this.dtBNK_DATE.ValueChanged += new System.EventHandler(this.TextBox1_TextChanged);
-            // (handler in no piece) this.dtBNK_DATE.DropDown += new System.EventHandler(this.txtBRC_BRANCHID_DropDown);
-            // (handler in no piece) this.dtBNK_DATE.KeyDown += new System.Windows.Forms.KeyEventHandler(this.QuantityShipped_KeyDown);
-            // (handler in no piece) this.dtBNK_DATE.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.BaseCurrency_KeyPress);
-            // (handler in no piece) this.dtBNK_DATE.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TextBox1_MouseDown);
+            // (no such handler) this.dtBNK_DATE.ValueChanged += new System.EventHandler(this.TextBox1_TextChanged);
+            // (no such handler) this.dtBNK_DATE.DropDown += new System.EventHandler(this.txtBRC_BRANCHID_DropDown);
+            // (no such handler) this.dtBNK_DATE.KeyDown += new System.Windows.Forms.KeyEventHandler(this.QuantityShipped_KeyDown);
+            // (no such handler) this.dtBNK_DATE.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.BaseCurrency_KeyPress);
+            // (no such handler) this.dtBNK_DATE.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TextBox1_MouseDown);
             // 
             // TermEntLabel5
             // 
@@ -896,9 +896,9 @@ namespace LorveNia
             this.TextBox1.TabIndex = 0;
             this.TextBox1.TabStop = false;
             this.TextBox1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            // (handler in no piece) this.TextBox1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox8_KeyDown);
-            // (handler in no piece) this.TextBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox8_KeyPress);
-            // (handler in no piece) this.TextBox1.Validated += new System.EventHandler(this.TextBox1_Validated);
+            // (no such handler) this.TextBox1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox8_KeyDown);
+            // (no such handler) this.TextBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox8_KeyPress);
+            // (no such handler) this.TextBox1.Validated += new System.EventHandler(this.TextBox1_Validated);
             // 
             // TermEntLabel36
             // 
@@ -941,7 +941,7 @@ namespace LorveNia
             this.TextBox36.Name = "TextBox36";
             this.TextBox36.Size = new System.Drawing.Size(341, 26);
             this.TextBox36.TabIndex = 6;
-            // (handler in no piece) this.TextBox36.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox8_KeyDown);
+            // (no such handler) this.TextBox36.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox8_KeyDown);
             // 
             // TermEntLabel39
             // 
@@ -1109,7 +1109,7 @@ namespace LorveNia
             this.Activated += new System.EventHandler(this.FrmBankDepositRT_Activated);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.Function_Closing);
             this.Load += new System.EventHandler(this.FrmBankDepositRT_Load);
-            // (handler in no piece) this.Shown += new System.EventHandler(this.FrmBankDepositRT_Shown);
+            // (no such handler) this.Shown += new System.EventHandler(this.FrmBankDepositRT_Shown);
             this.BackColorChanged += new System.EventHandler(this.FrmBankDepositRT_BackColorChanged);
             this.Enter += new System.EventHandler(this.FrmBankDepositRT_Activated);
             ((System.ComponentModel.ISupportInitialize)(this.BankRGV)).EndInit();

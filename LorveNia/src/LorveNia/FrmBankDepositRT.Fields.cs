@@ -106,13 +106,13 @@ namespace LorveNia
 		private GeneralPurpose urq = new GeneralPurpose();
 		private OdbcCommand uon = new OdbcCommand();
 		private OdbcCommand uom = new OdbcCommand();
-		private bool upu;
+		private bool bIsAdding;
 		private OdbcCommand uoh = new OdbcCommand();
-		private bool upt;
+		private bool bIsEditing;
 		private DataView usx = new DataView();
 		private DataView uta = new DataView();
 		private DataView usm = new DataView();
-		private bool upy;
+		private bool bTransactionOk;
 		private bool uqh;
 		private OdbcCommand uoi = new OdbcCommand();
 		private double uql;

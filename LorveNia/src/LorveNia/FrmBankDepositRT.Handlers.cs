@@ -112,7 +112,7 @@ namespace LorveNia
 			dTotalAmount -= dTotalLineAmount;
 
 			// The header total is written back only when one of the two mode flags is set.
-			if (position != -1 && (this.upu || this.upt))
+			if (position != -1 && (this.bIsAdding || this.bIsEditing))
 			{
 				this.uow[position][bv.axad(18336)] = dTotalLineAmount;
 			}
@@ -149,7 +149,7 @@ namespace LorveNia
 
 		private void ABSLookUp_EditValueChanged(object sender, EventArgs e)
 		{
-			bool upEnabled = !this.upu && !this.upt;
+			bool upEnabled = !this.bIsAdding && !this.bIsEditing;
 			if (upEnabled & this.uqe)
 			{
 				this.ShowReferencedRecord();
@@ -180,7 +180,7 @@ namespace LorveNia
 				return;
 			}
 
-			if (!this.upu && !this.upt)
+			if (!this.bIsAdding && !this.bIsEditing)
 			{
 				this.ShowReferencedRecord();
 			}
@@ -287,7 +287,7 @@ namespace LorveNia
 
 		private void ABAmount_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (this.upu || this.upt)
+			if (this.bIsAdding || this.bIsEditing)
 			{
 				return;
 			}
@@ -303,7 +303,7 @@ namespace LorveNia
 		{
 			// The non-short-circuit | means Delete always triggers the recalculation path, even
 			// when a mode flag is set.
-			bool upEnabled = (!this.upu && !this.upt) | e.KeyCode == Keys.Delete;
+			bool upEnabled = (!this.bIsAdding && !this.bIsEditing) | e.KeyCode == Keys.Delete;
 			if (upEnabled)
 			{
 				this.ShowReferencedRecord();
@@ -327,7 +327,7 @@ namespace LorveNia
 		{
 			// Here the operator is &, so Delete recalculates only when neither mode flag is set,
 			// unlike the amount field.
-			bool upEnabled = (!this.upu && !this.upt) & e.KeyCode == Keys.Delete;
+			bool upEnabled = (!this.bIsAdding && !this.bIsEditing) & e.KeyCode == Keys.Delete;
 			if (upEnabled)
 			{
 				this.ShowReferencedRecord();
@@ -743,7 +743,7 @@ namespace LorveNia
 
 		private void comboBox12_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			bool upEnabled = (!this.upu && !this.upt) & this.uqb;
+			bool upEnabled = (!this.bIsAdding && !this.bIsEditing) & this.uqb;
 			if (upEnabled)
 			{
 				this.ShowReferencedRecord();
@@ -802,7 +802,7 @@ namespace LorveNia
 
 		private void ABItemGrid_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (this.upu || this.upt)
+			if (this.bIsAdding || this.bIsEditing)
 			{
 				return;
 			}
@@ -816,7 +816,7 @@ namespace LorveNia
 
 		private void ABSLookUp_Leave(object sender, EventArgs e)
 		{
-			bool upEnabled = !this.upu && !this.upt;
+			bool upEnabled = !this.bIsAdding && !this.bIsEditing;
 			if (upEnabled & this.uqb)
 			{
 				this.ShowReferencedRecord();
@@ -825,7 +825,7 @@ namespace LorveNia
 
 		private void ABTxtDefenceSum_Enter(object sender, EventArgs e)
 		{
-			if (this.utx.EditorContainsFocus && !this.upu && !this.upt)
+			if (this.utx.EditorContainsFocus && !this.bIsAdding && !this.bIsEditing)
 			{
 				this.ShowReferencedRecord();
 			}
@@ -874,7 +874,7 @@ namespace LorveNia
 			else
 			{
 				bool upEnabled = e.KeyCode == Keys.Down | e.KeyCode == Keys.Up;
-				if (upEnabled && !this.upu && !this.upt)
+				if (upEnabled && !this.bIsAdding && !this.bIsEditing)
 				{
 					this.ShowReferencedRecord();
 					this.uqh = true;
@@ -898,7 +898,7 @@ namespace LorveNia
 
 		private void ABTransDate_KeyUp(object sender, KeyEventArgs e)
 		{
-			if ((e.KeyCode == Keys.Down | e.KeyCode == Keys.Up) & this.upu)
+			if ((e.KeyCode == Keys.Down | e.KeyCode == Keys.Up) & this.bIsAdding)
 			{
 				e.Handled = true;
 			}

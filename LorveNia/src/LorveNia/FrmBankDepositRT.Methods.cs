@@ -69,7 +69,7 @@ namespace LorveNia
 		/// <summary>Ledger lines are posted only when the program posts to the accounts.</summary>
 		private void GetACSetup()
 		{
-			upy = FrmMain.pbIsUpdateAC;
+			bTransactionOk = FrmMain.pbIsUpdateAC;
 		}
 
 		private void LoadTaxGrid()
@@ -141,14 +141,14 @@ namespace LorveNia
 		/// <summary>Sets the toolbar and the editors after a record is shown.</summary>
 		private void RefreshEditorsAndToolbar()
 		{
-			EnableControls(uow.Count > 0 || upu);
+			EnableControls(uow.Count > 0 || bIsAdding);
 			RefreshToolbarButton();
 		}
 
 		/// <summary>After a new number is taken, the date is edited next.</summary>
 		private void BeginAdding()
 		{
-			upu = true;
+			bIsAdding = true;
 			RefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
 		}
 

@@ -32,12 +32,12 @@ namespace LorveNia
             // one through the binding context, so the removals are tracked as changes.
             if (this.uov.Count > 0)
             {
-                if (this.upu)
+                if (this.bIsAdding)
                 {
                     this.uss.BankDetail.Clear();
                     this.uqk = false;
                 }
-                else if (this.upt)
+                else if (this.bIsEditing)
                 {
                     this.uqk = true;
                     // Removing from the end keeps the remaining indexes valid; going forward would
@@ -108,7 +108,7 @@ namespace LorveNia
             {
             }
             FrmMain.ConnectionStd.Close();
-            if (this.upu)
+            if (this.bIsAdding)
             {
                 this.uov.Table.GetChanges(DataRowState.Added);
             }
@@ -213,7 +213,7 @@ namespace LorveNia
         {
             if (this.urj.SelectedIndex == 0)
             {
-                if (this.upu || this.upt)
+                if (this.bIsAdding || this.bIsEditing)
                 {
                     this.RefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                 }
@@ -349,7 +349,7 @@ namespace LorveNia
                         // During an add or edit, or when the number combo is not focused, only the
                         // current detail line is deleted. Otherwise the whole deposit and its
                         // transactions are deleted.
-                        if (this.upu | this.upt | !this.urt.Focused)
+                        if (this.bIsAdding | this.bIsEditing | !this.urt.Focused)
                         {
                             this.uqs = this.urq.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record);
                         }
@@ -376,7 +376,7 @@ namespace LorveNia
                 case LorveNiaEnum.TableMovementText.RecurringUse:
                     {
                         // Recurring use applies only while an entry is being added or edited.
-                        if (string.IsNullOrEmpty(this.urt.Text) || !this.upu && !this.upt)
+                        if (string.IsNullOrEmpty(this.urt.Text) || !this.bIsAdding && !this.bIsEditing)
                         {
                             return;
                         }
@@ -475,7 +475,7 @@ namespace LorveNia
             this.SetGridEnabled(true);
             this.uqh = false;
             this.upz = true;
-            this.upt = true;
+            this.bIsEditing = true;
             this.upf = this.BindingContext[this.uow].Position;
             this.RefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
@@ -492,7 +492,7 @@ namespace LorveNia
             this.uqa = false;
             this.upx = false;
             this.uqh = true;
-            this.upu = true;
+            this.bIsAdding = true;
             this.upp = "";
             this.uov.Table.Clear();
             this.BindingContext[this.uov].AddNew();
@@ -532,7 +532,7 @@ namespace LorveNia
             this.uqb = false;
             this.upz = false;
             this.urt.Select();
-            if (this.upu)
+            if (this.bIsAdding)
             {
                 try
                 {
@@ -565,8 +565,8 @@ namespace LorveNia
                 this.FrmBankDepositRT_Click(this.urt.Text);
             }
             this.uty.DataSource = this.uov;
-            this.upu = false;
-            this.upt = false;
+            this.bIsAdding = false;
+            this.bIsEditing = false;
             this.uqh = false;
             this.uqb = false;
             if (this.uow.Count > 0)
@@ -592,7 +592,7 @@ namespace LorveNia
         private void DeleteRecordData()
         {
             bool pbAddNewRecordMain;
-            pbAddNewRecordMain = (this.upu | this.upt | !this.urt.Focused);
+            pbAddNewRecordMain = (this.bIsAdding | this.bIsEditing | !this.urt.Focused);
             if (pbAddNewRecordMain)
             {
                 if (this.BindingContext[this.uov].Count <= 0)
@@ -601,7 +601,7 @@ namespace LorveNia
                 }
                 // A line delete on a saved entry first switches the entry into edit mode, so the
                 // removal is kept until Save or Restore.
-                bool flag = (this.upu | this.upt);
+                bool flag = (this.bIsAdding | this.bIsEditing);
                 if (!flag)
                 {
                     this.InitAddNewRecordMain();
@@ -630,12 +630,12 @@ namespace LorveNia
             {
                 FrmMain.ConnectionStd.Open();
             }
-            // The status update and all detail deletes run in one transaction. upy starts true,
+            // The status update and all detail deletes run in one transaction. bTransactionOk starts true,
             // and ShowError is called for each failing step.
             FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
             this.uoa.Transaction = FrmMain.pTransaction;
             this.uoo.Transaction = FrmMain.pTransaction;
-            this.upy = true;
+            this.bTransactionOk = true;
             OdbcCommand odbcCommand = this.uoa;
             odbcCommand.CommandText = string.Concat(new object[]
                 {
@@ -650,14 +650,14 @@ namespace LorveNia
             {
                 this.ShowError(exception.Message);
             }
-            // Each detail delete runs only while upy is still true, so later lines are not sent
+            // Each detail delete runs only while bTransactionOk is still true, so later lines are not sent
             // after a failure that cleared it.
             for (int i = 0; i < this.uov.Count; i++)
             {
                 this.uoo.Parameters[clsDepositTransfer.psPrimaryKeyName].Value = this.uov[i][clsDepositTransfer.psPrimaryKeyName];
                 try
                 {
-                    if (this.upy)
+                    if (this.bTransactionOk)
                     {
                         this.uoo.ExecuteNonQuery();
                     }
@@ -667,8 +667,8 @@ namespace LorveNia
                     this.ShowError(exception1.Message);
                 }
             }
-            // Commit happens only if upy stayed true through every step.
-            if (this.upy)
+            // Commit happens only if bTransactionOk stayed true through every step.
+            if (this.bTransactionOk)
             {
                 try
                 {
@@ -681,7 +681,7 @@ namespace LorveNia
             }
             FrmMain.ConnectionStd.Close();
             // The in-memory header row is removed only after the database work succeeded.
-            if (!this.upy)
+            if (!this.bTransactionOk)
             {
                 return;
             }
@@ -703,8 +703,8 @@ namespace LorveNia
                 this.FrmBankDepositRT_Click(this.urt.Text);
             }
             this.uty.DataSource = this.uov;
-            this.upu = false;
-            this.upt = false;
+            this.bIsAdding = false;
+            this.bIsEditing = false;
             this.uqh = false;
             this.uqb = false;
             if (this.uow.Count > 0)
@@ -732,12 +732,12 @@ namespace LorveNia
             this.utz.CloseEditor();
             this.utz.UpdateCurrentRow();
             this.BindingContext[this.uow].EndCurrentEdit();
-            if (this.upu && !this.CheckNumber())
+            if (this.bIsAdding && !this.CheckNumber())
             {
                 return;
             }
             bool num1 = false;
-            this.upy = true;
+            this.bTransactionOk = true;
             this.uqh = false;
             this.upr = this.uso.SelectedValue.ToString();
             if (this.usr.SelectedIndex == -1)
@@ -811,7 +811,7 @@ namespace LorveNia
                         FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
                         // A new entry uses the insert commands and an existing one uses the update
                         // command, all on the same transaction.
-                        if (this.upu)
+                        if (this.bIsAdding)
                         {
                             this.uoj.Transaction = FrmMain.pTransaction;
                             this.uoe.Transaction = FrmMain.pTransaction;
@@ -845,7 +845,7 @@ namespace LorveNia
                         // header row is removed from the list after saving.
                         if (this.usy.Checked)
                         {
-                            if (this.upy && FrmMain.pbIsUpdateAC)
+                            if (this.bTransactionOk && FrmMain.pbIsUpdateAC)
                             {
                                 this.uoh.Transaction = FrmMain.pTransaction;
                                 this.uok.Transaction = FrmMain.pTransaction;
@@ -853,13 +853,13 @@ namespace LorveNia
                             }
                             this.UpdateBalances();
                         }
-                        else if (this.upy && FrmMain.pbIsUpdateAC)
+                        else if (this.bTransactionOk && FrmMain.pbIsUpdateAC)
                         {
                             this.uoi.Transaction = FrmMain.pTransaction;
                             this.uok.Transaction = FrmMain.pTransaction;
                             this.InsertAccountTransactions();
                         }
-                        if (this.upy)
+                        if (this.bTransactionOk)
                         {
                             try
                             {
@@ -875,7 +875,7 @@ namespace LorveNia
                         }
                         FrmMain.ConnectionStd.Close();
                         this.uty.DataSource = this.uov;
-                        if (this.upy)
+                        if (this.bTransactionOk)
                         {
                             // After removing the row, the number combo follows whatever row the
                             // list moved to, if any.
@@ -914,8 +914,8 @@ namespace LorveNia
                                 this.FrmBankDepositRT_Click(this.urt.Text);
                                 this.RefreshEditorsAndToolbar();
                             }
-                            this.upu = false;
-                            this.upt = false;
+                            this.bIsAdding = false;
+                            this.bIsEditing = false;
                             this.uqh = false;
                             this.upz = true;
                             this.uqb = false;
@@ -941,9 +941,9 @@ namespace LorveNia
             this.uok.Parameters[clsDepositTransfer.psPrimaryKeyNameChildOne].Value = this.urt.Text;
             try
             {
-                // Each statement is skipped once upy is false. Errors go to ShowError rather than
+                // Each statement is skipped once bTransactionOk is false. Errors go to ShowError rather than
                 // stopping the loop.
-                if (this.upy)
+                if (this.bTransactionOk)
                 {
                     this.uok.ExecuteNonQuery();
                 }
@@ -969,7 +969,7 @@ namespace LorveNia
                 this.uoh.Parameters[clsDepositTransfer.psTimeStamp].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (this.upy)
+                    if (this.bTransactionOk)
                     {
                         this.uoh.ExecuteNonQuery();
                     }
@@ -990,7 +990,7 @@ namespace LorveNia
             this.uok.Parameters[clsDepositTransfer.psPrimaryKeyNameChildOne].Value = this.urt.Text;
             try
             {
-                if (this.upy)
+                if (this.bTransactionOk)
                 {
                     this.uok.ExecuteNonQuery();
                 }
@@ -1012,7 +1012,7 @@ namespace LorveNia
                 this.uoi.Parameters[clsDepositTransfer.psSourceCode].Value = this.upj;
                 try
                 {
-                    if (this.upy)
+                    if (this.bTransactionOk)
                     {
                         this.uoi.ExecuteNonQuery();
                     }

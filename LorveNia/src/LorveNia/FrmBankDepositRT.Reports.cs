@@ -107,7 +107,7 @@ namespace LorveNia
 
         private void ShowError(string message)
         {
-            this.upy = false;
+            this.bTransactionOk = false;
             try
             {
                 // Rollback may throw if the transaction was already finished or never started.
@@ -134,9 +134,9 @@ namespace LorveNia
                 MiscTable selected = (MiscTable)usr.SelectedItem;
                 string code = selected.Code;
                 SetCurrencyRate(code);
-                // The detail refresh and the flag set are skipped while either the upu or the upt
+                // The detail refresh and the flag set are skipped while either the bIsAdding or the bIsEditing
                 // mode is on.
-                if (!(this.upu | this.upt))
+                if (!(this.bIsAdding | this.bIsEditing))
                 {
                     ShowReferencedRecord();
                     this.uqh = true;
@@ -182,9 +182,9 @@ namespace LorveNia
                 dialog.Text = this.uul.Text;
                 dialog.ListBoxLastNumber.DataSource = numbers;
                 dialog.ShowDialog(this);
-                // The number picked in the dialog is written back only while upu is set and a
+                // The number picked in the dialog is written back only while bIsAdding is set and a
                 // number was actually chosen.
-                if (this.upu && !string.IsNullOrEmpty(dialog.szNumber))
+                if (this.bIsAdding && !string.IsNullOrEmpty(dialog.szNumber))
                 {
                     this.urt.ResetText();
                     this.urt.SelectedText = this.urq.AddNumber(dialog.szNumber);
@@ -208,7 +208,7 @@ namespace LorveNia
                 dialog.Text = this.uuj.Text;
                 dialog.ListBoxLastNumber.DataSource = numbers;
                 dialog.ShowDialog(this);
-                if (this.upu && !string.IsNullOrEmpty(dialog.szNumber))
+                if (this.bIsAdding && !string.IsNullOrEmpty(dialog.szNumber))
                 {
                     this.urt.ResetText();
                     this.urt.SelectedText = dialog.szNumber;
@@ -257,7 +257,7 @@ namespace LorveNia
 
         private void Amount_Changed(object sender, EventArgs e)
         {
-            if (this.upu || this.upt)
+            if (this.bIsAdding || this.bIsEditing)
             {
                 CalculateTotalAmount();
             }

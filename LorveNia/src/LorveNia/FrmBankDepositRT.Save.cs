@@ -66,7 +66,7 @@ namespace LorveNia
             this.uoj.Parameters["BDDT_CreatedBy"].Value         = this.uoy["BDDT_CreatedBy"];
             this.uoj.Parameters["BDDT_POSID"].Value             = this.uoy["BDDT_POSID"];
             this.uoj.Parameters["@timestamp"].Value             = FrmMain.pdTimeStamp;
-            if (this.upy)
+            if (this.bTransactionOk)
             {
                 try
                 {
@@ -138,7 +138,7 @@ namespace LorveNia
             this.uog.Parameters["BDDT_UsrID"].Value             = this.uoy["BDDT_UsrID"];
             try
             {
-                if (this.upy)
+                if (this.bTransactionOk)
                 {
                     this.uog.ExecuteNonQuery();
                 }
@@ -163,7 +163,7 @@ namespace LorveNia
                 this.uoo.Parameters["BDDT_Number"].Value = this.urt.Text;
                 try
                 {
-                    if (this.upy)
+                    if (this.bTransactionOk)
                     {
                         this.uoo.ExecuteNonQuery();
                     }
@@ -196,7 +196,7 @@ namespace LorveNia
                     this.uon.Parameters["@timestamp"].Value         = FrmMain.pdTimeStamp;
                     try
                     {
-                        if (this.upy)
+                        if (this.bTransactionOk)
                         {
                             this.uon.ExecuteNonQuery();
                         }
@@ -230,7 +230,7 @@ namespace LorveNia
                     this.uon.Parameters["@timestamp"].Value         = FrmMain.pdTimeStamp;
                     try
                     {
-                        if (this.upy)
+                        if (this.bTransactionOk)
                         {
                             this.uon.ExecuteNonQuery();
                         }
@@ -264,7 +264,7 @@ namespace LorveNia
                     this.uom.Parameters["@BDDS_POSID"].Value        = this.urt.Text;
                     try
                     {
-                        if (this.upy)
+                        if (this.bTransactionOk)
                         {
                             this.uom.ExecuteNonQuery();
                         }
@@ -297,7 +297,7 @@ namespace LorveNia
                     this.uom.Parameters["@BDDS_POSID"].Value        = this.urt.Text;
                     try
                     {
-                        if (this.upy)
+                        if (this.bTransactionOk)
                         {
                             this.uom.ExecuteNonQuery();
                         }
@@ -337,7 +337,7 @@ namespace LorveNia
                 this.uon.Parameters["@timestamp"].Value         = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (this.upy)
+                    if (this.bTransactionOk)
                     {
                         this.uon.ExecuteNonQuery();
                     }
@@ -412,7 +412,7 @@ namespace LorveNia
                 this.uos.Parameters["BDDT_UsrID"].Value  = this.uov[i]["BDDT_BDDTRefID"];
                 try
                 {
-                    if (this.upy)
+                    if (this.bTransactionOk)
                     {
                         this.uos.ExecuteNonQuery();
                     }
@@ -427,7 +427,7 @@ namespace LorveNia
 
         private void OnViewRefresh(object sender, EventArgs e)
         {
-            if (!this.upu && !this.upt)
+            if (!this.bIsAdding && !this.bIsEditing)
             {
                 this.ShowReferencedRecord();
                 this.uqh = true;
@@ -436,7 +436,7 @@ namespace LorveNia
 
         private void OnAmountEdited(object sender, EventArgs e)
         {
-            if ((this.upu || this.upt) && this.uqg)
+            if ((this.bIsAdding || this.bIsEditing) && this.uqg)
             {
                 bool isNumber = true;
                 double value = 0.0;
@@ -484,7 +484,7 @@ namespace LorveNia
         {
             if (e.KeyChar == '\r')
             {
-                if (this.upu || this.upt)
+                if (this.bIsAdding || this.bIsEditing)
                 {
                     this.ProcessTabKey(true);
                 }
@@ -494,7 +494,7 @@ namespace LorveNia
                 }
                 return;
             }
-            if (this.upu && !string.IsNullOrEmpty(this.upi))
+            if (this.bIsAdding && !string.IsNullOrEmpty(this.upi))
             {
                 this.urq.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
                 e.Handled = true;
@@ -503,7 +503,7 @@ namespace LorveNia
 
         private void OnDetailChanged(object sender, EventArgs e)
         {
-            if (this.upt && this.upz)
+            if (this.bIsEditing && this.upz)
             {
                 this.SaveData();
             }
@@ -605,7 +605,7 @@ namespace LorveNia
 
         private void OnNumberValidating(object sender, CancelEventArgs e)
         {
-            if (this.upu && !this.upx)
+            if (this.bIsAdding && !this.upx)
             {
                 this.ValidateNumber();
             }
