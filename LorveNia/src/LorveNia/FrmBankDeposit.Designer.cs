@@ -1166,7 +1166,7 @@ namespace LorveNia
             this.tabControl1.TabIndex = 0;
             this.tabControl1.TabStop = false;
             this.tabControl1.Click += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
-            // (handler in no piece) this.tabControl1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tabControl1_KeyDown);
+            // (no such handler) this.tabControl1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tabControl1_KeyDown);
             // 
             // tabPageEntry
             // 
@@ -1262,7 +1262,7 @@ namespace LorveNia
             this.menuItemUpdateDocument.Name = "menuItemUpdateDocument";
             this.menuItemUpdateDocument.Size = new System.Drawing.Size(226, 24);
             this.menuItemUpdateDocument.Text = "ปรับปรุง Document";
-            // (handler in no piece) this.menuItemUpdateDocument.Click += new System.EventHandler(this.menuItemUpdateDocument_Click);
+            // (no such handler) this.menuItemUpdateDocument.Click += new System.EventHandler(this.menuItemUpdateDocument_Click);
             // 
             // labelInTransit
             // 
@@ -1481,7 +1481,7 @@ namespace LorveNia
             this.textShip.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.textShip.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox5_KeyDown);
             this.textShip.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckNumericInput);
-            // (handler in no piece) this.textShip.Validated += new System.EventHandler(this.textShip_Validated);
+            // (no such handler) this.textShip.Validated += new System.EventHandler(this.textShip_Validated);
             // 
             // buttonEditDocNo
             // 
@@ -1493,7 +1493,7 @@ namespace LorveNia
             this.buttonEditDocNo.Name = "buttonEditDocNo";
             this.buttonEditDocNo.Size = new System.Drawing.Size(167, 24);
             this.buttonEditDocNo.TabIndex = 0;
-            // (handler in no piece) this.buttonEditDocNo.Click += new System.EventHandler(this.buttonEditDocNo_Click);
+            // (no such handler) this.buttonEditDocNo.Click += new System.EventHandler(this.buttonEditDocNo_Click);
             this.buttonEditDocNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.edtBankAcctOther_KeyDown);
             this.buttonEditDocNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.edtBankAcctOther_KeyPress);
             this.buttonEditDocNo.Validating += new System.ComponentModel.CancelEventHandler(this.edtBankAcctOther_Leave);
@@ -1550,7 +1550,7 @@ namespace LorveNia
             this.buttonReference.TabIndex = 123;
             this.buttonReference.TabStop = false;
             this.buttonReference.UseVisualStyleBackColor = false;
-            // (handler in no piece) this.buttonReference.Click += new System.EventHandler(this.buttonReference_Click);
+            // (no such handler) this.buttonReference.Click += new System.EventHandler(this.buttonReference_Click);
             // 
             // textReferenceNo
             // 
@@ -1695,7 +1695,7 @@ namespace LorveNia
             this.TextAmount.AutoHeight = false;
             this.TextAmount.Name = "TextAmount";
             this.TextAmount.EditValueChanged += new System.EventHandler(this.Amount_EditValueChanged);
-            // (handler in no piece) this.TextAmount.Leave += new System.EventHandler(this.TextAmount_Leave);
+            // (no such handler) this.TextAmount.Leave += new System.EventHandler(this.TextAmount_Leave);
             // 
             // labelStatus
             // 
@@ -1764,7 +1764,7 @@ namespace LorveNia
             this.buttonAttachment.TabStop = false;
             this.buttonAttachment.UseVisualStyleBackColor = false;
             this.buttonAttachment.Visible = false;
-            // (handler in no piece) this.buttonAttachment.Click += new System.EventHandler(this.buttonAttachment_Click);
+            // (no such handler) this.buttonAttachment.Click += new System.EventHandler(this.buttonAttachment_Click);
             // 
             // labelAddress2
             // 
@@ -1801,7 +1801,7 @@ namespace LorveNia
             this.checkRevised.TabStop = false;
             this.checkRevised.Text = "สั่งพิมพ์แล้ว";
             this.checkRevised.UseVisualStyleBackColor = false;
-            // (handler in no piece) this.checkRevised.CheckedChanged += new System.EventHandler(this.checkRevised_CheckedChanged);
+            // (no such handler) this.checkRevised.CheckedChanged += new System.EventHandler(this.checkRevised_CheckedChanged);
             this.checkRevised.Enter += new System.EventHandler(this.CheckBox_Enter);
             this.checkRevised.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckBox_KeyPress);
             this.checkRevised.Leave += new System.EventHandler(this.OnKeyColor);
@@ -1818,8 +1818,8 @@ namespace LorveNia
             this.comboRef.TabIndex = 0;
             this.comboRef.TabStop = false;
             this.comboRef.ValueMember = "Code";
-            // (handler in no piece) this.comboRef.SelectedIndexChanged += new System.EventHandler(this.comboRef_SelectedIndexChanged);
-            // (handler in no piece) this.comboRef.MouseDown += new System.Windows.Forms.MouseEventHandler(this.comboRef_MouseDown);
+            // (no such handler) this.comboRef.SelectedIndexChanged += new System.EventHandler(this.comboRef_SelectedIndexChanged);
+            // (no such handler) this.comboRef.MouseDown += new System.Windows.Forms.MouseEventHandler(this.comboRef_MouseDown);
             // 
             // labelDueDate
             // 
@@ -1910,7 +1910,7 @@ namespace LorveNia
             this.textBaseAmt.TabStop = false;
             this.textBaseAmt.Text = "0";
             this.textBaseAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            // (handler in no piece) this.textBaseAmt.TextChanged += new System.EventHandler(this.textBaseAmt_TextChanged);
+            // (no such handler) this.textBaseAmt.TextChanged += new System.EventHandler(this.textBaseAmt_TextChanged);
             // 
             // buttonDescription
             // 
@@ -1925,7 +1925,7 @@ namespace LorveNia
             this.buttonDescription.TabStop = false;
             this.buttonDescription.UseVisualStyleBackColor = false;
             this.buttonDescription.Visible = false;
-            // (handler in no piece) this.buttonDescription.Click += new System.EventHandler(this.buttonDescription_Click);
+            // (no such handler) this.buttonDescription.Click += new System.EventHandler(this.buttonDescription_Click);
             // 
             // dateCreated
             // 
@@ -1947,7 +1947,7 @@ namespace LorveNia
             this.textDescription.Name = "textDescription";
             this.textDescription.Size = new System.Drawing.Size(186, 26);
             this.textDescription.TabIndex = 9;
-            // (handler in no piece) this.textDescription.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textDescription_KeyDown);
+            // (no such handler) this.textDescription.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textDescription_KeyDown);
             this.textDescription.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckNumericInput);
             // 
             // labelDocNo
@@ -2056,10 +2056,10 @@ namespace LorveNia
             this.comboVat.TabIndex = 11;
             this.comboVat.TabStop = false;
             this.comboVat.ValueMember = "Code";
-            // (handler in no piece) this.comboVat.SelectedIndexChanged += new System.EventHandler(this.comboVat_SelectedIndexChanged);
+            // (no such handler) this.comboVat.SelectedIndexChanged += new System.EventHandler(this.comboVat_SelectedIndexChanged);
             this.comboVat.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CheckKeyInput);
             this.comboVat.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox5_KeyPress);
-            // (handler in no piece) this.comboVat.MouseDown += new System.Windows.Forms.MouseEventHandler(this.comboVat_MouseDown);
+            // (no such handler) this.comboVat.MouseDown += new System.Windows.Forms.MouseEventHandler(this.comboVat_MouseDown);
             // 
             // comboBank
             // 
@@ -2130,9 +2130,9 @@ namespace LorveNia
             this.lookUpPayee.Properties.ValueMember = "CustomerCode";
             this.lookUpPayee.Size = new System.Drawing.Size(219, 22);
             this.lookUpPayee.TabIndex = 1;
-            // (handler in no piece) this.lookUpPayee.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.lookUpPayee_Closed);
-            // (handler in no piece) this.lookUpPayee.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.lookUpPayee_ButtonClick);
-            // (handler in no piece) this.lookUpPayee.EditValueChanged += new System.EventHandler(this.lookUpPayee_EditValueChanged);
+            // (no such handler) this.lookUpPayee.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.lookUpPayee_Closed);
+            // (no such handler) this.lookUpPayee.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.lookUpPayee_ButtonClick);
+            // (no such handler) this.lookUpPayee.EditValueChanged += new System.EventHandler(this.lookUpPayee_EditValueChanged);
             // 
             // dvCustomer
             // 
@@ -2415,11 +2415,11 @@ namespace LorveNia
             this.Activated += new System.EventHandler(this.FrmBankDeposit_Activated);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmBankDeposit_Closing);
             this.Load += new System.EventHandler(this.FrmBankDeposit_Load);
-            // (handler in no piece) this.Shown += new System.EventHandler(this.FrmBankDeposit_Shown);
+            // (no such handler) this.Shown += new System.EventHandler(this.FrmBankDeposit_Shown);
             this.ResizeEnd += new System.EventHandler(this.FrmBankDeposit_ResizeEnd);
             this.BackColorChanged += new System.EventHandler(this.FrmBankDeposit_RecordModified);
             this.Enter += new System.EventHandler(this.FrmBankDeposit_Activated);
-            // (handler in no piece) this.Move += new System.EventHandler(this.FrmBankDeposit_Move);
+            // (no such handler) this.Move += new System.EventHandler(this.FrmBankDeposit_Move);
             ((System.ComponentModel.ISupportInitialize)(this.gridViewBankDetail)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlSearch)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvBankR)).EndInit();

@@ -237,7 +237,7 @@ namespace LorveNia
 		private string alxj;
 		private bool alyq;
 		private OdbcCommand cmdInsertCashCheque = new OdbcCommand();
-		// The edit and add flags (StartEditing and AddNewRecord, .Records), as FrmBankDepositRT's upt and upu.
+		// The edit and add flags (StartEditing and AddNewRecord, .Records), as FrmBankDepositRT's bIsEditing and bIsAdding.
 		private bool alyc { get => bIsEditing; set => bIsEditing = value; }
 		private DateTimePicker amaf = new DateTimePicker();
 		private ArrayList alzd = new ArrayList();
@@ -618,13 +618,13 @@ namespace LorveNia
 		private DepositPopup alwz = new DepositPopup();
 		private bool alyd { get => bIsNewRecord; set => bIsNewRecord = value; }
 		// The add and edit flags once more: FrmBankDeposit.Handlers's key, change and amount handlers on the designer's boxes start
-		// editing only when neither is set, where FrmBankDepositRT.Handlers (288-298, 800-810) returns on upu || upt.
+		// editing only when neither is set, where FrmBankDepositRT.Handlers (288-298, 800-810) returns on bIsAdding || bIsEditing.
 		private bool blNewMode { get => bIsNewRecord; set => bIsNewRecord = value; }
 		private bool blLoading { get => bIsEditing; set => bIsEditing = value; }
-		// The save's success flag, as FrmBankDepositRT's upy: SaveRecord (.Records) sets it, the writes of .Details check
+		// The save's success flag, as FrmBankDepositRT's bTransactionOk: SaveRecord (.Records) sets it, the writes of .Details check
 		// it and ErrorMessage (FrmBankDeposit.Handlers) clears it.
 		private bool alyg { get => bTransactionOk; set => bTransactionOk = value; }
-		// The add and edit flags again, as FrmBankDepositRT's tab handler asks upu || upt where .Load's asks these.
+		// The add and edit flags again, as FrmBankDepositRT's tab handler asks bIsAdding || bIsEditing where .Load's asks these.
 		private bool isCellEditedInNewEvent { get => bIsNewRecord; set => bIsNewRecord = value; }
 		private bool isCellEditedInOldEvent { get => bIsEditing; set => bIsEditing = value; }
 		private bool bIsVoucherMode;
