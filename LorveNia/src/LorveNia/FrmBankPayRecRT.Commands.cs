@@ -351,17 +351,17 @@ namespace LorveNia
 
         /// <summary>
         /// Runs while the form closes. If awjs is set and there are rows, it asks about saving only
-        /// when awjf or awje shows a change; without a change it goes straight to awss.
+        /// when bIsAdding or bIsEditing shows a change; without a change it goes straight to awss.
         /// </summary>
         private void PromptSaveChanges()
         {
             if (awjs)
             {
                 // With no rows in awii there is nothing to save, so neither awss nor awsv runs;
-                // awje is still cleared.
+                // bIsEditing is still cleared.
                 if (BindingContext[awii].Count != 0)
                 {
-                    if (awjf || awje)
+                    if (bIsAdding || bIsEditing)
                     {
                         awkr = awlu.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
                         // Only an explicit No discards changes; any other answer from the box
@@ -382,9 +382,9 @@ namespace LorveNia
                         Restore();
                     }
                 }
-                // awje is cleared whatever the answer, so a second pass through here does not ask
+                // bIsEditing is cleared whatever the answer, so a second pass through here does not ask
                 // again.
-                awje = false;
+                bIsEditing = false;
             }
             // awjk is set even when awjs is false, which marks that this step has run.
             awjk = true;

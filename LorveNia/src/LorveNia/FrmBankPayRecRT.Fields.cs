@@ -27,9 +27,9 @@ namespace LorveNia
 		private ComboBox awlx = new ComboBox();
 		private OdbcCommand awhj = new OdbcCommand();
 		private OdbcCommand awhp = new OdbcCommand();
-		private bool awjf;
+		private bool bIsAdding;
 		private OdbcDataReader awig;
-		private bool awje;
+		private bool bIsEditing;
 		private OdbcCommand awhl = new OdbcCommand();
 		private bool awjs;
 		private DataView awmu = new DataView();

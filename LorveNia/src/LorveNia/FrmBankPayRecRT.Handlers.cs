@@ -18,7 +18,7 @@ namespace LorveNia
         {
             // Delete outside either mode marks the document dirty and stops, so Delete does no
             // navigation.
-            if (!awjf && !awje && eventArgs.KeyCode == Keys.Delete)
+            if (!bIsAdding && !bIsEditing && eventArgs.KeyCode == Keys.Delete)
             {
                 StartEditing();
                 awjs = true;
@@ -367,7 +367,7 @@ namespace LorveNia
 
         private void cmbTaxType_SelectedIndexChanged(System.Object eventSender, System.EventArgs eventArgs)
         {
-            if (!awjf && !awje && awjl)
+            if (!bIsAdding && !bIsEditing && awjl)
             {
                 StartEditing();
                 awjs = true;
@@ -425,7 +425,7 @@ namespace LorveNia
 
         private void cmbDocNo_KeyPress(System.Object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs)
         {
-            if (awjf || awje)
+            if (bIsAdding || bIsEditing)
             {
                 return;
             }
@@ -441,7 +441,7 @@ namespace LorveNia
 
         private void CmbDocNo_Leave(System.Object eventSender, System.EventArgs eventArgs)
         {
-            if (!awjf && !awje && awjl)
+            if (!bIsAdding && !bIsEditing && awjl)
             {
                 StartEditing();
             }
@@ -449,7 +449,7 @@ namespace LorveNia
 
         private void CmbProj_EditValueChanged(object eventSender, EventArgs eventArgs)
         {
-            if (awqr.EditorContainsFocus && !awjf && !awje)
+            if (awqr.EditorContainsFocus && !bIsAdding && !bIsEditing)
             {
                 StartEditing();
             }
@@ -494,7 +494,7 @@ namespace LorveNia
             }
             else if (eventArgs.KeyCode == Keys.Down || eventArgs.KeyCode == Keys.Up)
             {
-                if (!awjf && !awje)
+                if (!bIsAdding && !bIsEditing)
                 {
                     StartEditing();
                     awjs = true;
@@ -518,9 +518,9 @@ namespace LorveNia
 
         private void Code_Keydown(System.Object eventSender, System.Windows.Forms.KeyEventArgs eventArgs)
         {
-            // While awjf is set, the arrow keys are swallowed so they cannot move the selection in
+            // While bIsAdding is set, the arrow keys are swallowed so they cannot move the selection in
             // this control.
-            if ((eventArgs.KeyCode == Keys.Down || eventArgs.KeyCode == Keys.Up) && awjf)
+            if ((eventArgs.KeyCode == Keys.Down || eventArgs.KeyCode == Keys.Up) && bIsAdding)
             {
                 eventArgs.Handled = true;
             }
@@ -671,7 +671,7 @@ namespace LorveNia
                 {
                     awjo = false;
                     CalCurrencyRate(awnb.SelectedValue.ToString());
-                    if (!awjf && !awje)
+                    if (!bIsAdding && !bIsEditing)
                     {
                         StartEditing();
                     }
@@ -691,7 +691,7 @@ namespace LorveNia
 
         private void CmbCust_SelectedIndexChanged(System.Object eventSender, System.EventArgs eventArgs)
         {
-            if (!awjf && !awje && awjn)
+            if (!bIsAdding && !bIsEditing && awjn)
             {
                 StartEditing();
             }
@@ -737,9 +737,9 @@ namespace LorveNia
                 tmpForm.Text = awrk.Text;
                 tmpForm.ListBoxLastNumber.DataSource = alList;
                 tmpForm.ShowDialog(this);
-                // A picked number is applied only when awjf is set. Here it passes through
+                // A picked number is applied only when bIsAdding is set. Here it passes through
                 // AddNumber, while the missing-number list below inserts its value as-is.
-                if (awjf && !String.IsNullOrEmpty(tmpForm.szNumber))
+                if (bIsAdding && !String.IsNullOrEmpty(tmpForm.szNumber))
                 {
                     awlx.ResetText();
                     awlx.SelectedText = awlu.AddNumber(tmpForm.szNumber);
@@ -765,7 +765,7 @@ namespace LorveNia
                 tmpForm.Text = awrc.Text;
                 tmpForm.ListBoxLastNumber.DataSource = alList;
                 tmpForm.ShowDialog(this);
-                if (awjf && !String.IsNullOrEmpty(tmpForm.szNumber))
+                if (bIsAdding && !String.IsNullOrEmpty(tmpForm.szNumber))
                 {
                     awlx.ResetText();
                     awlx.SelectedText = tmpForm.szNumber;
@@ -820,7 +820,7 @@ namespace LorveNia
 
         private void txt3rdParty_Leave(System.Object eventSender, System.EventArgs eventArgs)
         {
-            if (awjf || awje)
+            if (bIsAdding || bIsEditing)
             {
                 CalculateTotals();
             }
@@ -838,7 +838,7 @@ namespace LorveNia
 
         private void cmdPAY_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
-            if (!awjf && !awje && awjl)
+            if (!bIsAdding && !bIsEditing && awjl)
             {
                 StartEditing();
             }

@@ -76,7 +76,7 @@ namespace LorveNia
             if (double.IsNaN(totalAmount))
                 totalAmount = 0.0;
             int position = BindingContext[awij].Position;
-            if (position != -1 && (awjf || awje))
+            if (position != -1 && (bIsAdding || bIsEditing))
                 awij[position][bv.axad(349401)] = (object) totalAmount;
             awnv.Text = totalAmount.ToString(bv.axad(18363));
             awjs = saving;
@@ -217,7 +217,7 @@ namespace LorveNia
             int position = BindingContext[awij].Position;
             // The header row is written only in add or edit mode; in browse mode only the display
             // fields change.
-            if (position != -1 && (awjf || awje))
+            if (position != -1 && (bIsAdding || bIsEditing))
             {
                 awij[position][bv.axad(18336)] = (object) netAmount;
                 awij[position][bv.axad(349288)] = (object) charge;
@@ -246,7 +246,7 @@ namespace LorveNia
         private void awtr(object sender, MouseEventArgs e)
         {
             awjm = true;
-            if (!awjf && !awje)
+            if (!bIsAdding && !bIsEditing)
                 StartEditing();
         }
 
@@ -268,7 +268,7 @@ namespace LorveNia
         /// </summary>
         private void Input_Changed(object sender, EventArgs e)
         {
-            bool canEdit = !awjf && !awje;
+            bool canEdit = !bIsAdding && !bIsEditing;
             if (canEdit && awjm)
                 StartEditing();
             if (awjm)
@@ -312,7 +312,7 @@ namespace LorveNia
         {
             if (awij.Count <= 0)
                 return;
-            if (!awjf && !awje)
+            if (!bIsAdding && !bIsEditing)
                 StartEditing();
             awjs = true;
             awmf.Text = awlu.GetNewNumberCheck(awmw.SelectedValue.ToString());
@@ -707,7 +707,7 @@ namespace LorveNia
         /// </summary>
         private void RecalculateAmount(object sender, EventArgs e)
         {
-            if ((awjf || awje) && awjp)
+            if ((bIsAdding || bIsEditing) && awjp)
             {
                 awjp = false;
                 TextBox textBox = (TextBox) sender;
@@ -723,7 +723,7 @@ namespace LorveNia
         /// </summary>
         private void awud(object sender, KeyPressEventArgs e)
         {
-            if (!awjf && !awje && e.KeyChar != '\r' && e.KeyChar != 27)
+            if (!bIsAdding && !bIsEditing && e.KeyChar != '\r' && e.KeyChar != 27)
             {
                 StartEditing();
                 awjs = true;
@@ -734,7 +734,7 @@ namespace LorveNia
 
         private void awue(object sender, KeyPressEventArgs e)
         {
-            if (!awjf && !awje && e.KeyChar != '\r' && e.KeyChar != 27)
+            if (!bIsAdding && !bIsEditing && e.KeyChar != '\r' && e.KeyChar != 27)
             {
                 StartEditing();
                 awjs = true;
@@ -747,7 +747,7 @@ namespace LorveNia
         /// </summary>
         private void awuf(object sender, KeyEventArgs e)
         {
-            bool canEdit = !awjf && !awje;
+            bool canEdit = !bIsAdding && !bIsEditing;
             if (canEdit && e.KeyCode == Keys.Delete)
             {
                 StartEditing();

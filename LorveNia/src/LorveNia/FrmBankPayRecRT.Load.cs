@@ -361,16 +361,16 @@ namespace LorveNia
 
             if (iPos != -1)
             {
-                // When rows already exist, awjf clears only the bank detail table, while awje
+                // When rows already exist, bIsAdding clears only the bank detail table, while bIsEditing
                 // removes every awii row. Removal runs backwards so the indexes that are still to
                 // be removed stay valid.
                 if (awii.Count > 0)
                 {
-                    if (awjf)
+                    if (bIsAdding)
                     {
                         awnc.BankDetail.Clear();
                     }
-                    else if (awje)
+                    else if (bIsEditing)
                     {
                         for (int i = awii.Count - 1; i >= 0; i--)
                             this.BindingContext[awii].RemoveAt(i);
@@ -441,9 +441,9 @@ namespace LorveNia
 
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd.Open();
-            // With awjf set, the existing rows are accepted before new rows are added, so only the
+            // With bIsAdding set, the existing rows are accepted before new rows are added, so only the
             // rows added here show up as new.
-            if (awjf)
+            if (bIsAdding)
                 awii.Table.AcceptChanges();
 
             int iRow = -1;
@@ -460,9 +460,9 @@ namespace LorveNia
             else
                 EnableReferenceGrid(true);
 
-            // The follow-up step and the awjs flag apply only when neither awjf nor awje is set
+            // The follow-up step and the awjs flag apply only when neither bIsAdding nor bIsEditing is set
             // and rows were added.
-            if (!awjf && !awje && iRow != -1)
+            if (!bIsAdding && !bIsEditing && iRow != -1)
             {
                 StartEditing();
                 awjs = true;
@@ -615,9 +615,9 @@ namespace LorveNia
         {
             if (awli.SelectedIndex == 0)
             {
-                // On the voucher tab, while awjf or awje is set, the toolbar allows only save and
+                // On the voucher tab, while bIsAdding or bIsEditing is set, the toolbar allows only save and
                 // restore. Otherwise it goes back to the state kept in awkn.
-                if (awjf || awje)
+                if (bIsAdding || bIsEditing)
                     RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                 else
                     RefreshToolbarColor(awkn);

@@ -10,7 +10,7 @@ namespace LorveNia
 		/// <summary>Puts a browsed voucher into edit mode: only save and restore stay on the toolbar.</summary>
 		private void StartEditing()
 		{
-			awje = true;
+			bIsEditing = true;
 			awjs = true;
 			BackColor = cEditRecordColor.IsEmpty ? BackColor : cEditRecordColor;
 			RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
@@ -35,7 +35,7 @@ namespace LorveNia
 		/// <summary>A new project on a voucher is a change to save.</summary>
 		private void MarkProjectChanged()
 		{
-			if (!awjf && !awje) StartEditing();
+			if (!bIsAdding && !bIsEditing) StartEditing();
 			awjs = true;
 		}
 

@@ -128,9 +128,9 @@ namespace LorveNia
                     }
                 case TableMovementText.RecurringUse:
                     {
-                        // Recurring use needs a number and the record must be new (awjf) or in
-                        // edit (awje).
-                        if (string.IsNullOrEmpty(awlx.Text) || !awjf && !awje)
+                        // Recurring use needs a number and the record must be new (bIsAdding) or in
+                        // edit (bIsEditing).
+                        if (string.IsNullOrEmpty(awlx.Text) || !bIsAdding && !bIsEditing)
                             return;
                         RefreshToolbarColor(RefreshToolbarText.DisableAllExceptDelete);
                         break;
@@ -227,7 +227,7 @@ namespace LorveNia
 
             awjs = false;
             awjj = true;
-            awje = true;
+            bIsEditing = true;
             // Records the master position that edit mode began at.
             awkh = BindingContext[awij].Position;
             RefreshToolbarColor(RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
@@ -241,7 +241,7 @@ namespace LorveNia
         private void NewRecord()
         {
             RefreshToolbar(true);
-            awjf = true;
+            bIsAdding = true;
             awjk = false;
             awja = "";
             awii.AllowNew = true;
@@ -307,9 +307,9 @@ namespace LorveNia
                         awij[BindingContext[awij].Position].Row.RejectChanges();
                     }
                     catch { }
-                    if (awjf)
+                    if (bIsAdding)
                     {
-                        awjf = false;
+                        bIsAdding = false;
                         awqr.EditValue = tran_id;
                     }
                 }
@@ -342,8 +342,8 @@ namespace LorveNia
             }
             awqs.DataSource = awii;
 
-            awjf = false;
-            awje = false;
+            bIsAdding = false;
+            bIsEditing = false;
             awjs = false;
             awjl = false;
 
@@ -390,7 +390,7 @@ namespace LorveNia
                     return;
                 // The record is forced into edit mode first, so removing the line marks it as
                 // needing a save.
-                if (!(awjf | awje))
+                if (!(bIsAdding | bIsEditing))
                     AddNew();
 
                 awqt.Focus();
@@ -488,8 +488,8 @@ namespace LorveNia
             }
             awqs.DataSource = awii;
 
-            awjf = false;
-            awje = false;
+            bIsAdding = false;
+            bIsEditing = false;
             awjs = false;
             awjl = false;
 
@@ -516,7 +516,7 @@ namespace LorveNia
             awqt.UpdateCurrentRow();
             BindingContext[awij].EndCurrentEdit();
 
-            if (awjf && !IsTransactionCodeValid())
+            if (bIsAdding && !IsTransactionCodeValid())
                 return;
 
             string strErrMsg;
@@ -535,9 +535,9 @@ namespace LorveNia
             awji = true;
             awjs = false;
 
-            // Kept because awjf is cleared before the later reselect step checks whether the
+            // Kept because bIsAdding is cleared before the later reselect step checks whether the
             // record was new.
-            bool bIsNew = awjf;
+            bool bIsNew = bIsAdding;
             bool bIsFullyDist = false;
             int nPosition = BindingContext[awij].Position;
 
@@ -658,7 +658,7 @@ namespace LorveNia
                     FrmMain.ConnectionStd.Open();
                 // Concurrency check for existing records: a different stored timestamp means
                 // someone else saved it. CheckTime then shows who and restores the form.
-                if (!awjf && !CheckTime(awij[BindingContext[awij].Position].Row))
+                if (!bIsAdding && !CheckTime(awij[BindingContext[awij].Position].Row))
                 {
                     FrmMain.ConnectionStd.Close();
                     return;
@@ -678,7 +678,7 @@ namespace LorveNia
                         awlu.SaveLastNumberCheck(awmw.SelectedValue.ToString(), awmf.Text);
                 }
 
-                if (awjf)
+                if (bIsAdding)
                 {
                     awhp.Transaction = FrmMain.pTransaction;
                     awhh.Transaction = FrmMain.pTransaction;
@@ -792,8 +792,8 @@ namespace LorveNia
                 }
             }
 
-            awjf = false;
-            awje = false;
+            bIsAdding = false;
+            bIsEditing = false;
             awjs = false;
             awjj = true;
             awjl = false;

@@ -355,7 +355,7 @@ namespace LorveNia
 
             // Edits are applied only in add or edit mode and only after the cell-editing handler
             // has set the flag, so a programmatic value change does not re-enter this logic.
-            if ((!this.awjf && !this.awje) || !this.awjr)
+            if ((!this.bIsAdding && !this.bIsEditing) || !this.awjr)
             {
                 return;
             }
@@ -427,7 +427,7 @@ namespace LorveNia
         /// </summary>
         private void ReferenceView_CellEditing(object sender, EventArgs e)
         {
-            if (!this.awjf && !this.awje)
+            if (!this.bIsAdding && !this.bIsEditing)
             {
                 // Editing a cell while neither flag is set first runs this method and marks the
                 // record as changed.
@@ -454,7 +454,7 @@ namespace LorveNia
             {
                 // Enter moves focus to the next control in add or edit mode; otherwise the key
                 // stroke is sent on instead.
-                if (this.awjf || this.awje)
+                if (this.bIsAdding || this.bIsEditing)
                 {
                     this.ProcessTabKey(true);
                 }
@@ -465,7 +465,7 @@ namespace LorveNia
                 return;
             }
             // Once a new record has reserved its code, typing in the code box is refused.
-            if (this.awjf && !string.IsNullOrEmpty(this.awip))
+            if (this.bIsAdding && !string.IsNullOrEmpty(this.awip))
             {
                 this.awlu.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
                 e.Handled = true;
@@ -477,7 +477,7 @@ namespace LorveNia
         /// </summary>
         private void MasterControl_Changed(object sender, EventArgs e)
         {
-            if (this.awje && this.awjj)
+            if (this.bIsEditing && this.awjj)
             {
                 PromptSaveChanges();
             }
@@ -608,7 +608,7 @@ namespace LorveNia
         {
             // The check runs only for a new record that has not yet passed it, so leaving the box
             // on an existing voucher does not re-check its saved code.
-            if (this.awjf && !this.awjh)
+            if (this.bIsAdding && !this.awjh)
             {
                 CheckTransactionCode();
             }
