@@ -124,7 +124,7 @@ namespace LorveNia {
       dblRetail=dblRetail - dblCostAmt - dblTtl  ;
       ok=BindingContext[asrg].Position  ;
       dblCostAmt=dblCostAmt + dblCharges - dblGSTAmt  ;
-      if(( ! (ok == - 1 ) ) & ( asta || astb ) ) {
+      if(( ! (ok == - 1 ) ) & ( bIsEditing || bIsAdding ) ) {
         asrg[ok] [bv.axad(349401)]=dblCostAmt  ;
       }
       
@@ -260,7 +260,7 @@ namespace LorveNia {
       dblCostAmt=dblCostAmt - dblComm  ;
       dblCostAmt=Convert.ToDouble(System.Math.Round(Convert.ToDecimal(astu * dblCostAmt) ,FrmMain.piDecimal ,FrmMain.pMRound ))  ;
       dblRetail=Convert.ToDouble(System.Math.Round(Convert.ToDecimal(dblRetail - dblCostAmt - dblTtl) ,FrmMain.piDecimal ,FrmMain.pMRound ))  ;
-      if(astb || asta ) {
+      if(bIsAdding || bIsEditing ) {
         dblAmt01=0  ;
         dblAmt02=0  ;
         {  
@@ -339,7 +339,7 @@ namespace LorveNia {
       else {
         dblAmtMs=dblAmtMs - asud  ;
       }
-      if(( ! (ok == - 1 ) ) & ( asta || astb ) ) {
+      if(( ! (ok == - 1 ) ) & ( bIsEditing || bIsAdding ) ) {
         asrg[ok] [bv.axad(18336)]=dblAmtMs  ;
       }
       
@@ -513,7 +513,7 @@ namespace LorveNia {
     }
     private void CheckBox_MouseDown(object e ,MouseEventArgs g ) {
       asti=true  ;
-      if(!( astb || asta )) {
+      if(!( bIsAdding || bIsEditing )) {
         StartEditing()  ;
       }
     }
@@ -530,7 +530,7 @@ namespace LorveNia {
       }
     }
     private void atkl(object e ,EventArgs g ) {
-      if(( ! astb ) & ( ! asta ) & asti ) {
+      if(( ! bIsAdding ) & ( ! bIsEditing ) & asti ) {
         StartEditing()  ;
       }
       if(asti ) {
@@ -587,7 +587,7 @@ namespace LorveNia {
       }
     }
     private void atkp(object e ,EventArgs g ) {
-      if(( ! astb ) & ( ! asta ) ) {
+      if(( ! bIsAdding ) & ( ! bIsEditing ) ) {
         StartEditing()  ;
       }
       astp=true  ;
@@ -599,7 +599,7 @@ namespace LorveNia {
     private void AssignNewChequeNumber() {
       var   intRowCount        =asrg.Count  ;
       if(intRowCount > 0 ) {
-        if(( ! astb ) & ( ! asta ) ) {
+        if(( ! bIsAdding ) & ( ! bIsEditing ) ) {
           StartEditing()  ;
         }
         astp=true  ;

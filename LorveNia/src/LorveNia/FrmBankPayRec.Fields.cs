@@ -49,7 +49,7 @@ namespace LorveNia
 		private OdbcCommand asqm { get => odbcSelectCommand52; set => odbcSelectCommand52 = value; }
 		private DataView asyi = new DataView();
 		private DataView asxf = new DataView();
-		private bool asta;
+		private bool bIsEditing;
 		private DataView asxx = new DataView();
 		private bool astp;
 		// The print's own set (.Print fills BankR1, BankDetailR1 and ReceiptReport for the report grid aspi).
@@ -92,11 +92,11 @@ namespace LorveNia
 		private ComboBox cbDueJournal = new ComboBox();
 		private GridView atea = new GridView();
 		private OdbcCommand aspl = new OdbcCommand();
-		// The toolbar's new voucher (RecordAdd, the add answer of mnAdd) is the pieces' adding flag astb, and
-		// its edit (mnAdd, mbClone) their editing flag asta: .Refresh's LoadDocument clears the lines under astb and
-		// removes them under asta, the same body where FrmBankPayRecRT clears under awjf (set by NewRecord)
-		// and removes under awje (set by its edit step, with the toolbar mnAdd sets).
-		private bool mbAdd { get => astb; set => astb = value; }
+		// The toolbar's new voucher (RecordAdd, the add answer of mnAdd) is the pieces' adding flag bIsAdding, and
+		// its edit (mnAdd, mbClone) their editing flag bIsEditing: .Refresh's LoadDocument clears the lines under bIsAdding and
+		// removes them under bIsEditing, the same body where FrmBankPayRecRT clears under bIsAdding (set by NewRecord)
+		// and removes under bIsEditing (set by its edit step, with the toolbar mnAdd sets).
+		private bool mbAdd { get => bIsAdding; set => bIsAdding = value; }
 		// The bank-detail load by document number and the two voucher types: 49 by the numbering, with
 		// the same three parameters (42904, 592936, 592928) as FrmBankPayRecRT's awhs, which its
 		// LoadDocument fills the same way (number, type, type) for BankDetail and BankDetail1; .Layouts and
@@ -199,7 +199,7 @@ namespace LorveNia
 		private OdbcCommand asqn { get => odbcSelectCommand53; set => odbcSelectCommand53 = value; }
 		private OdbcCommand asqb { get => odbcSelectCommand41; set => odbcSelectCommand41 = value; }
 		private double asuc;
-		private bool mbClone { get => asta; set => asta = value; }
+		private bool mbClone { get => bIsEditing; set => bIsEditing = value; }
 		private ComboBox cboControl = new ComboBox();
 		private CheckBox chkDoNotPost = new CheckBox();
 		private Label asxo = new Label();
@@ -495,14 +495,14 @@ namespace LorveNia
 		private GeneralPurpose aswh = new GeneralPurpose();
 		private GeneralPurpose objCls = new GeneralPurpose();
 		private GeneralPurpose mGeneralPurpose = new GeneralPurpose();
-		private bool astb;
+		private bool bIsAdding;
 		private DataView asxc = new DataView();
 		private int asui;
 		// .Cheques's adding and editing flags (the other version's isAdding and hasPendingChanges in the same
-		// steps, AccountReportForm.2.cs:753, :792, :877): astb, which also lets a picked number into the
-		// number box, and asta.
-		private bool mbShowBankCheck => astb;
-		private bool mbShowChequeRedeposit => asta;
+		// steps, AccountReportForm.2.cs:753, :792, :877): bIsAdding, which also lets a picked number into the
+		// number box, and bIsEditing.
+		private bool mbShowBankCheck => bIsAdding;
+		private bool mbShowChequeRedeposit => bIsEditing;
 		private Popup asrn;
 		private Popup asrl;
 		private FrmSplash asph = new FrmSplash();

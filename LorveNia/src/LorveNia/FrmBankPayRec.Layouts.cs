@@ -58,8 +58,8 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Runs only when astp is set and the bound list has rows. It asks to save only when astb
-        /// or asta flags a change, and it always sets astg at the end.
+        /// Runs only when astp is set and the bound list has rows. It asks to save only when bIsAdding
+        /// or bIsEditing flags a change, and it always sets astg at the end.
         /// </summary>
         private void ConfirmPendingChanges()
         {
@@ -67,7 +67,7 @@ namespace LorveNia
             {
                 if (this.BindingContext[this.asrf].Count != 0)
                 {
-                    if (this.astb || this.asta)
+                    if (this.bIsAdding || this.bIsEditing)
                     {
                         this.asut = this.aswh.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
                         // Every answer except No, including Cancel, goes down the save path.
@@ -86,9 +86,9 @@ namespace LorveNia
                         this.CancelChanges();
                     }
                 }
-                // asta is cleared even when the list is empty, so the next check starts without a
+                // bIsEditing is cleared even when the list is empty, so the next check starts without a
                 // pending change.
-                this.asta = false;
+                this.bIsEditing = false;
             }
             this.astg = true;
         }

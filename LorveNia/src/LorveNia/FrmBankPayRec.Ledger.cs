@@ -691,7 +691,7 @@ namespace LorveNia
         /// </summary>
         private void RecalculateAmount(object e, EventArgs g)
         {
-            if ((this.astb || this.asta) && this.astm)
+            if ((this.bIsAdding || this.bIsEditing) && this.astm)
             {
                 this.astm = false;
                 double amount;
@@ -706,7 +706,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// When neither astb nor asta is set, any key except Enter or Escape (27) calls StartEditing and
+        /// When neither bIsAdding nor bIsEditing is set, any key except Enter or Escape (27) calls StartEditing and
         /// sets astp and astm. After that, every key except Enter sets astm, Escape included, so
         /// pressing Enter alone never marks the field for RecalculateAmount.
         /// </summary>
@@ -714,7 +714,7 @@ namespace LorveNia
         {
             char keyChar = g.KeyChar;
 
-            if (!this.astb && !this.asta)
+            if (!this.bIsAdding && !this.bIsEditing)
             {
                 if (keyChar != '\r' && keyChar != 27)
                 {
@@ -732,7 +732,7 @@ namespace LorveNia
         /// </summary>
         private void atky(object e, KeyPressEventArgs g)
         {
-            if (!this.astb && !this.asta)
+            if (!this.bIsAdding && !this.bIsEditing)
             {
                 if (g.KeyChar != '\r' && g.KeyChar != 27)
                 {
@@ -748,7 +748,7 @@ namespace LorveNia
         /// </summary>
         private void atkz(object e, KeyEventArgs g)
         {
-            if (!this.astb && !this.asta && g.KeyCode == Keys.Delete)
+            if (!this.bIsAdding && !this.bIsEditing && g.KeyCode == Keys.Delete)
             {
                 this.StartEditing();
                 this.astp = true;
@@ -769,7 +769,7 @@ namespace LorveNia
 
         private void atla(object e, KeyEventArgs g)
         {
-            if (!this.astb && !this.asta && g.KeyCode == Keys.Delete)
+            if (!this.bIsAdding && !this.bIsEditing && g.KeyCode == Keys.Delete)
             {
                 this.StartEditing();
                 this.astp = true;

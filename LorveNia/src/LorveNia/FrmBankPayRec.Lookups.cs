@@ -263,7 +263,7 @@ namespace LorveNia
         }
         private void PopupNo()
         {
-            if (astb == true)
+            if (bIsAdding == true)
             {
                 return;
             }
@@ -339,7 +339,7 @@ namespace LorveNia
         }
         private void RepFrom_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (astb)
+            if (bIsAdding)
             {
                 // Enter (13) still passes so the user can leave the box; any other key is refused
                 // once a number has been assigned in asrr.
@@ -463,7 +463,7 @@ namespace LorveNia
         {
             // In this mode the number is checked and committed only once, because astd is set
             // after the first commit. Validation is never cancelled here.
-            if (astb)
+            if (bIsAdding)
             {
                 if (!astd)
                     CheckStatusOldCode();

@@ -103,10 +103,10 @@ namespace LorveNia
 		private void GridColumnVisibility() { ShowTable(); AddData(); }
 		#endregion
 
-		#region Editing state (obfuscated pieces: asta = editing, astb = adding)
+		#region Editing state
 		private void StartEditing()
 		{
-			asta = true;
+			bIsEditing = true;
 			RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
 		}
 		/// <summary>Drops the unsaved changes and leaves the editing state.</summary>
@@ -114,7 +114,7 @@ namespace LorveNia
 		{
 			asrf.Table?.RejectChanges();
 			asrh.Table?.RejectChanges();
-			asta = astb = false;
+			bIsEditing = bIsAdding = false;
 			RefreshToolbarColor(asup);
 		}
 		/// <summary>Writes the changes in one transaction; SaveTransaction* roll back and clear aste on failure.</summary>
@@ -133,7 +133,7 @@ namespace LorveNia
 				asrh.Table?.AcceptChanges();
 			}
 			FrmMain.ConnectionStd.Close();
-			asta = astb = false;
+			bIsEditing = bIsAdding = false;
 			RefreshToolbarColor(asup);
 		}
 		private void setupAccAmount() { atke(); }

@@ -716,7 +716,7 @@ namespace LorveNia
 		private void atli(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
             // 27 = Esc, 13 = Enter
-			if ((!asta) && (!astb))
+			if ((!bIsEditing) && (!bIsAdding))
             {
                 // Enter and Esc are left for navigation. Any other key triggers StartEditing and marks
                 // astp.
@@ -730,7 +730,7 @@ namespace LorveNia
 
         private void atlj(object sender, System.EventArgs e)
 		{
-			if (!asta && !astb && asth)
+			if (!bIsEditing && !bIsAdding && asth)
 			{
 				StartEditing();
 			}
@@ -738,7 +738,7 @@ namespace LorveNia
 
 		private void atlk(object sender, System.EventArgs e)
 		{
-			if (!asta && !astb && astj)
+			if (!bIsEditing && !bIsAdding && astj)
 				StartEditing();
 
 			// astj is set by the mouse handler atlu and cleared here, so atkf runs once per click.
@@ -756,7 +756,7 @@ namespace LorveNia
 		{
 			if (atdy.EditorContainsFocus)
 			{
-				if (!asta && !astb)
+				if (!bIsEditing && !bIsAdding)
 					StartEditing();
 			}
                 
@@ -791,7 +791,7 @@ namespace LorveNia
         
 		private void atlo(object sender, KeyEventArgs e)
 		{
-			if (!asta && !astb)
+			if (!bIsEditing && !bIsAdding)
 			{
 				if (e.KeyCode == Keys.Delete)
 				{
@@ -829,7 +829,7 @@ namespace LorveNia
 					break;
                 case Keys.Down:
                 case Keys.Up:
-					if (!asta && !astb)
+					if (!bIsEditing && !bIsAdding)
 					{
 						StartEditing();
 						astp = true;

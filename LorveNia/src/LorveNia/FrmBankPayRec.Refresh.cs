@@ -43,11 +43,11 @@ namespace LorveNia
             {
                 if (asrf.Count > 0)
                 {
-                    if (astb)
+                    if (bIsAdding)
                     {
                         asxr.BankDetail.Clear();
                     }
-                    else if (asta)
+                    else if (bIsEditing)
                     {
                         // Rows are removed from the last index down, so the positions still to be
                         // removed do not shift.
@@ -159,7 +159,7 @@ namespace LorveNia
             asrd = aspt.ExecuteReader();
             // AcceptChanges runs after the clear, so the cleared state counts as committed and the
             // rows added below are the only pending changes.
-            if (astb)
+            if (bIsAdding)
                 asrf.Table.AcceptChanges();
             // AllowNew must be true for AddNew to work. It is turned off again once loading ends.
             asrf.AllowNew = true;
@@ -301,9 +301,9 @@ namespace LorveNia
             // The shared connection is closed here. BindDetail below opens it again itself.
             FrmMain.ConnectionStd.Close();
 
-            // Sums are updated only when neither astb nor asta is set and at least one row was
+            // Sums are updated only when neither bIsAdding nor bIsEditing is set and at least one row was
             // added.
-            if (!astb && !asta && iRowpos != -1)
+            if (!bIsAdding && !bIsEditing && iRowpos != -1)
             {
                 UpdateDatagridSum();
                 astp = true;
@@ -355,15 +355,15 @@ namespace LorveNia
             bool bDateNull;
             System.DateTime dtmNow = System.DateTime.Today;
 
-            // Old rows are cleared only when BankDetail1 has rows. astb clears the table, and asta
+            // Old rows are cleared only when BankDetail1 has rows. bIsAdding clears the table, and bIsEditing
             // removes the rows through the views.
             if (asxr.BankDetail1.Rows.Count > 0)
             {
-                if (astb)
+                if (bIsAdding)
                 {
                     asxr.BankDetail1.Clear();
                 }
-                else if (asta)
+                else if (bIsEditing)
                 {
                     // The iterator sets iCount to -1 and then increments it back to 0, so each
                     // pass removes the first row until the view is empty.
@@ -380,7 +380,7 @@ namespace LorveNia
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd.Open();
 
-            if (astb)
+            if (bIsAdding)
             {
                 // Committing before the reads leaves only the new rows as pending changes.
                 asxr.BankDetail1.AcceptChanges();
@@ -694,7 +694,7 @@ namespace LorveNia
             bool bDateNull;
             if (asrf.Count > 0)
             {
-                if (astb)
+                if (bIsAdding)
                 {
                     asxr.BankDetail.Clear();
                 }
@@ -749,7 +749,7 @@ namespace LorveNia
             aspw.Parameters["Batch_Number"].Value = psVouId;
 
             asrd = aspw.ExecuteReader();
-            if (astb)
+            if (bIsAdding)
                 asrf.Table.AcceptChanges();
             asrf.AllowNew = true;
             int iRowpos = -1;
@@ -785,7 +785,7 @@ namespace LorveNia
 
             FrmMain.ConnectionStd.Close();
 
-            if (!astb && !asta && iRowpos != -1)
+            if (!bIsAdding && !bIsEditing && iRowpos != -1)
             {
                 UpdateDatagridSum();
                 astp = true;
@@ -824,8 +824,8 @@ namespace LorveNia
         {
             if (asvv.SelectedIndex == 0)
             {
-                // While astb or asta is set, the first tab allows only save and restore.
-                if (this.astb || this.asta)
+                // While bIsAdding or bIsEditing is set, the first tab allows only save and restore.
+                if (this.bIsAdding || this.bIsEditing)
                 {
                     SetMdiToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                 }

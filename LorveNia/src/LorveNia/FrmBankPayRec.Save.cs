@@ -450,9 +450,9 @@ namespace LorveNia
 
         private void PaymentEditor_Enter(object sender, System.EventArgs e)
         {
-            // StartEditing and astp are touched only when neither astb nor asta is set. asto is always set
+            // StartEditing and astp are touched only when neither bIsAdding nor bIsEditing is set. asto is always set
             // so the matching Leave handler runs.
-            if (!astb && !asta) {
+            if (!bIsAdding && !bIsEditing) {
                 StartEditing();
                 astp = true;
             }
@@ -473,7 +473,7 @@ namespace LorveNia
 
             // asto is set by Enter and by EditValueChanged and cleared after handling. Leaving
             // without either returns here with no change.
-            if ((!astb && !asta) || !asto) { return; }
+            if ((!bIsAdding && !bIsEditing) || !asto) { return; }
 
             string tmpStr = "";
             try {
@@ -533,7 +533,7 @@ namespace LorveNia
             double balance = 0;
             double allocated = 0;
 
-            if (!astb && !asta) { return; }
+            if (!bIsAdding && !bIsEditing) { return; }
 
             string tmpStr = "";
             try {
@@ -590,7 +590,7 @@ namespace LorveNia
             double amt = 0;
             double balance = 0;
 
-            if ((!astb && !asta) || !asto) { return; }
+            if ((!bIsAdding && !bIsEditing) || !asto) { return; }
 
             string tmpStr = "";
             try {
@@ -633,7 +633,7 @@ namespace LorveNia
 
         private void AllocateEditor_Enter(object sender, System.EventArgs e)
         {
-            if (!astb && !asta) {
+            if (!bIsAdding && !bIsEditing) {
                 StartEditing();
                 astp = true;
             }
@@ -642,7 +642,7 @@ namespace LorveNia
 
         private void InvoiceGrid1_Leave(object sender, System.EventArgs e)
         {
-            if ((!astb && !asta) || !asto) { return; }
+            if ((!bIsAdding && !bIsEditing) || !asto) { return; }
 
             // CloseEditor posts the value still in the cell editor and UpdateCurrentRow commits
             // the row, so atkg sees the last typed amount.
@@ -654,7 +654,7 @@ namespace LorveNia
 
         private void InvoiceGrid2_Leave(object sender, System.EventArgs e)
         {
-            if ((!astb && !asta) || !asto) { return; }
+            if ((!bIsAdding && !bIsEditing) || !asto) { return; }
 
             atfw.CloseEditor();
             atfw.UpdateCurrentRow();
