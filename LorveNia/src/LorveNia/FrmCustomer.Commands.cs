@@ -302,9 +302,9 @@ namespace LorveNia
             {
                 if (this.BindingContext[aopk].Count > 0)
                 {
-                    // The user is asked only when aomy or aomz marks pending changes. Otherwise
+                    // The user is asked only when bIsEditing or bIsAdding marks pending changes. Otherwise
                     // CancelEdit() runs directly, the same as answering No.
-                    if (aomy || aomz)
+                    if (bIsEditing || bIsAdding)
                     {
                         // Any answer other than No saves. aone selects between Save() and Update_tCustomer_tVendor().
                         if (aopo.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes) == DialogResult.No)
@@ -394,9 +394,9 @@ namespace LorveNia
 
         void UpdateCurrentRecord(object sender, EventArgs e)
         {
-            // The call to StartEdit() happens only when neither aomz nor aomy is set, so a record that
+            // The call to StartEdit() happens only when neither bIsAdding nor bIsEditing is set, so a record that
             // already has pending changes is not touched by it before the copy below.
-            if (!aomz && !aomy)
+            if (!bIsAdding && !bIsEditing)
             {
                 StartEdit();
                 if (aopk.Count == 0)

@@ -120,11 +120,11 @@ namespace LorveNia
 		private TextBox tVendor_NameTxt = new TextBox(), tVendor_PayingByNameTxt = new TextBox(), tVendor_ProsesByTxt = new TextBox(), tVendor_RemarkTxt = new TextBox();
 		private TextBox tVendor_TaxNumberTxt = new TextBox(), tVendor_TelNumber2Txt = new TextBox(), tVendor_TelNumberTxt = new TextBox();
 		private ToolTip aomw = new ToolTip();
-		private bool aomy, aomz, aona, aonb, aonc, aond, aone, aonf, aong, aonh, aoni, aonj;
+		private bool bIsEditing, bIsAdding, aona, aonb, aonc, aond, aone, aonf, aong, aonh, aoni, aonj;
 		private bool aonk, aonl, aonm, aonn, aono, aonp, aonq, aoyu, aoyv, is_Changed;
-		// The add and edit flags that Add and StartEdit (.Toolbar) set (aomz, aomy), read by .Editors's combo and text handlers.
-		private bool is_Adding { get => aomz; set => aomz = value; }
-		private bool is_Editing { get => aomy; set => aomy = value; }
+		// The add and edit flags that Add and StartEdit (.Toolbar) set (bIsAdding, bIsEditing), read by .Editors's combo and text handlers.
+		private bool is_Adding { get => bIsAdding; set => bIsAdding = value; }
+		private bool is_Editing { get => bIsEditing; set => bIsEditing = value; }
 		private bool is_Loaded, is_SizeEnabled, mouseDown;
 		private dsCommon aopn = new dsCommon();
 		private int alControlsSize, aonr, aons, aont, aonu, fFontSize;

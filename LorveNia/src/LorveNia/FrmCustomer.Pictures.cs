@@ -77,8 +77,8 @@ namespace LorveNia
                         // file name. The picture box is then left unchanged.
                         Bitmap bitmap = new Bitmap(fileName);
                         this.aopo.SaveJpeg(bitmap, this.aovs);
-                        // The follow-up StartEdit call is skipped while aomz or aomy is set.
-                        if (!(this.aomz || this.aomy))
+                        // The follow-up StartEdit call is skipped while bIsAdding or bIsEditing is set.
+                        if (!(this.bIsAdding || this.bIsEditing))
                         {
                             this.StartEdit();
                         }
@@ -502,7 +502,7 @@ namespace LorveNia
         private void ClearPicture_Click(object sender, EventArgs e)
         {
             this.aovs.Image = null;
-            if (!(this.aomz || this.aomy))
+            if (!(this.bIsAdding || this.bIsEditing))
             {
                 this.StartEdit();
             }
@@ -531,7 +531,7 @@ namespace LorveNia
         private void PastePicture_Click(object sender, EventArgs e)
         {
             this.PastePictureFromClipboard();
-            if (!(this.aomz || this.aomy))
+            if (!(this.bIsAdding || this.bIsEditing))
             {
                 this.StartEdit();
             }
@@ -558,7 +558,7 @@ namespace LorveNia
         {
             this.aonq = true;
             this.aovs.Image = null;
-            if (!(this.aomz || this.aomy))
+            if (!(this.bIsAdding || this.bIsEditing))
             {
                 this.StartEdit();
             }
@@ -595,10 +595,10 @@ namespace LorveNia
 
         private void ShowCodePopup()
         {
-            if (!this.aomz)
+            if (!this.bIsAdding)
             {
                 // The typed text is passed to the popup and the box shows the stored code again.
-                // In aomz mode the popup never opens.
+                // In bIsAdding mode the popup never opens.
                 string featureName = this.aoyp.Text;
                 this.aoyp.Text = this.aonw;
                 this.UpdateForm();
@@ -674,10 +674,10 @@ namespace LorveNia
 
         private void Code_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (this.aomz)
+            if (this.bIsAdding)
             {
                 char keyChar = e.KeyChar;
-                // In aomz mode, once a code has been assigned (aonv is not empty), every key
+                // In bIsAdding mode, once a code has been assigned (aonv is not empty), every key
                 // except Enter is refused, so the assigned code cannot be edited.
                 if (!string.IsNullOrEmpty(this.aonv) && (keyChar != '\r'))
                 {
@@ -755,8 +755,8 @@ namespace LorveNia
                     // On a duplicate code, the row at aonu is removed and the mode flags are reset
                     // before RefreshColor runs with aonx.
                     this.BindingContext[this.aopk].RemoveAt(this.aonu);
-                    this.aomz = false;
-                    this.aomy = false;
+                    this.bIsAdding = false;
+                    this.bIsEditing = false;
                     this.aonc = false;
                     this.aong = false;
                     this.aonf = false;
@@ -772,14 +772,14 @@ namespace LorveNia
 
         private void Code_Validating(object sender, CancelEventArgs e)
         {
-            // While aomz is set and aond is not, leaving the code box assigns a new code.
+            // While bIsAdding is set and aond is not, leaving the code box assigns a new code.
             // Otherwise, unless aonp is set, the typed text is used to look up and jump to an
             // existing record.
-            if (this.aomz && !this.aond)
+            if (this.bIsAdding && !this.aond)
             {
                 this.AssignNewCode();
             }
-            else if (!(this.aomz || this.aonp))
+            else if (!(this.bIsAdding || this.aonp))
             {
                 int recordPosition = FrmMain.GetRecordPosition(this.aopk, "Code", this.aoyp.Text);
                 // The box is reset to the stored code before moving. If there is no match (-1) or

@@ -184,7 +184,7 @@ namespace LorveNia
             aonf = false;
             aonc = false;
             // With aone set, the customer list itself is reverted and the saved position is
-            // restored only when aomz is set. Otherwise only the two address rows are reverted.
+            // restored only when bIsAdding is set. Otherwise only the two address rows are reverted.
             if (aone)
             {
                 this.BindingContext[aopk].CancelCurrentEdit();
@@ -193,7 +193,7 @@ namespace LorveNia
                 {
                     aopk[this.BindingContext[aopk].Position].Row.RejectChanges();
                 }
-                if ((aopk.Count > 0) && aomz)
+                if ((aopk.Count > 0) && bIsAdding)
                 {
                     this.BindingContext[aopk].Position = aont;
                 }
@@ -211,8 +211,8 @@ namespace LorveNia
                     aorb[this.BindingContext[aorb].Position].Row.RejectChanges();
                 }
             }
-            aomz = false;
-            aomy = false;
+            bIsAdding = false;
+            bIsEditing = false;
             aonc = false;
             aonf = false;
             aong = false;
@@ -239,8 +239,8 @@ namespace LorveNia
                 position = this.BindingContext[aopk].Position;
                 pid = (int) aopk[position][bv.axad(36886)];
             }
-            // No delete happens when there is no current customer or aomz is set.
-            if ((pid != -1) && !aomz)
+            // No delete happens when there is no current customer or bIsAdding is set.
+            if ((pid != -1) && !bIsAdding)
             {
                 if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                 {
@@ -304,11 +304,11 @@ namespace LorveNia
             }
             // The row is removed from the list only if a delete ran and aona is still true. A failed
             // delete leaves it shown.
-            if ((pid != -1) && !aomz && aona)
+            if ((pid != -1) && !bIsAdding && aona)
             {
                 this.BindingContext[aopk].RemoveAt(position);
-                aomz = false;
-                aomy = false;
+                bIsAdding = false;
+                bIsEditing = false;
                 aonc = false;
                 aonf = false;
                 aong = false;
@@ -324,7 +324,7 @@ namespace LorveNia
         {
             // The edit mode is started only on the first change made by the user, with aonf set by
             // a key press or click, when no edit or add is already active.
-            if (!aomz && !aomy && aonf)
+            if (!bIsAdding && !bIsEditing && aonf)
             {
                 StartEdit();
             }

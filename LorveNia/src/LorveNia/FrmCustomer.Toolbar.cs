@@ -15,7 +15,7 @@ namespace LorveNia {
         /// row.
         /// </summary>
         private void ComboBox9_SelectedIndexChanged(object sender, System.EventArgs e) {
-            if (!aomz && !aomy) { StartEdit(); if (aopk.Count == 0) { return; } }
+            if (!bIsAdding && !bIsEditing) { StartEdit(); if (aopk.Count == 0) { return; } }
             aonc = false;
             aomr = (DataRowView)BindingContext[aopk].Current;
             // Index 0 copies the orig* source columns and index 1 the pric* source columns into
@@ -49,7 +49,7 @@ namespace LorveNia {
         }
 
         private void ComboBox11_SelectedIndexChanged(object sender, System.EventArgs e) {
-            if (!aomz && !aomy) { StartEdit(); if (aopk.Count == 0) { return; } }
+            if (!bIsAdding && !bIsEditing) { StartEdit(); if (aopk.Count == 0) { return; } }
             aonc = false;
             aomr = (DataRowView)BindingContext[aopk].Current;
             if (aoto.SelectedIndex == 0) {
@@ -96,7 +96,7 @@ namespace LorveNia {
         /// set.
         /// </summary>
         private void ComboBox13_SelectedIndexChanged(object sender, System.EventArgs e) {
-            if (!aomz && !aomy) { StartEdit(); if (aopk.Count == 0) { return; } }
+            if (!bIsAdding && !bIsEditing) { StartEdit(); if (aopk.Count == 0) { return; } }
             aonc = false;
             aomr = (DataRowView)BindingContext[aopk].Current;
             if (aouk.SelectedIndex == 0) {
@@ -161,7 +161,7 @@ namespace LorveNia {
             switch (aool.SelectedIndex) {
                 case 0:
                     aone = true;
-                    if (aomz || aomy) {
+                    if (bIsAdding || bIsEditing) {
                         RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                     } else {
                         RefreshToolbarText(aonx);
@@ -211,7 +211,7 @@ namespace LorveNia {
                     break;
                 case 4:
                     aone = true;
-                    if (aomz || aomy) {
+                    if (bIsAdding || bIsEditing) {
                         RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                     } else {
                         RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAll);
@@ -219,7 +219,7 @@ namespace LorveNia {
                     break;
                 case 5:
                     aone = true;
-                    if (aomz || aomy) {
+                    if (bIsAdding || bIsEditing) {
                         RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                     } else {
                         RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint);
@@ -273,10 +273,10 @@ namespace LorveNia {
                 loFrm.Text = aoxt.Text;
                 loFrm.ListBoxLastNumber.DataSource = loLoad;
                 loFrm.ShowDialog(this);
-                // The chosen number is only applied while adding (aomz). AddNumber is applied to
+                // The chosen number is only applied while adding (bIsAdding). AddNumber is applied to
                 // it, unlike the missing-number picker, which uses the chosen value as it is.
                 if (!string.IsNullOrEmpty(loFrm.szNumber)) {
-                    if (aomz) {
+                    if (bIsAdding) {
                         aoyp.ResetText();
                         aoyp.Text = aopo.AddNumber(loFrm.szNumber);
                     }
@@ -301,7 +301,7 @@ namespace LorveNia {
                 loFrm.ListBoxLastNumber.DataSource = loMissing;
                 loFrm.ShowDialog(this);
                 if (!string.IsNullOrEmpty(loFrm.szNumber)) {
-                    if (aomz) {
+                    if (bIsAdding) {
                         aoyp.ResetText();
                         aoyp.Text = loFrm.szNumber;
                     }
@@ -382,7 +382,7 @@ namespace LorveNia {
                         aool.SelectedIndex = 0;
                         aoyp.Focus();
                         //Put back value of flag to default;
-                        aomy = false;
+                        bIsEditing = false;
                         aonf = false;
                         aong = false;
                         aonc = false;
@@ -455,7 +455,7 @@ namespace LorveNia {
                 Restore();
                 return;
             }
-            aomy = true;
+            bIsEditing = true;
             aonc = false;
             RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
         }
@@ -465,7 +465,7 @@ namespace LorveNia {
         /// only while AddNew runs, so binding events fired by AddNew can tell they came from it.
         /// </summary>
         private void Add() {
-            aomz = true;
+            bIsAdding = true;
             aont = BindingContext[aopk].Position;
             aond = true;
             aoyp.Select();
@@ -490,7 +490,7 @@ namespace LorveNia {
             FrmMain.pbIsCreditor = aoov.Checked;
             aoyp.Select();
             BindingContext[aopk].EndCurrentEdit();
-            if (aomz && !ValidateNewNumber()) { return; }
+            if (bIsAdding && !ValidateNewNumber()) { return; }
             aonc = false;
             aong = false;
             // An unset selection in aorg is forced to the first item and committed again, so the
@@ -514,7 +514,7 @@ namespace LorveNia {
                 aoow.Focus();
                 return;
             }
-            if (aomz) {
+            if (bIsAdding) {
                 PrepareNewRecord();
             }
             FrmMain.pdTimeStamp = aopo.GetTimeStamp();
@@ -526,7 +526,7 @@ namespace LorveNia {
             }
             FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
             aomr = (DataRowView)BindingContext[aopk].Current;
-            if (aomz) {
+            if (bIsAdding) {
                 InsertRecord();
             } else {
                 UpdateRecord();
@@ -560,8 +560,8 @@ namespace LorveNia {
             aopk.Table.AcceptChanges();
             RefreshAfterSave();
             ResetAfterSave();
-            aomz = false;
-            aomy = false;
+            bIsAdding = false;
+            bIsEditing = false;
             aonf = false;
             aong = false;
             aonc = false;
