@@ -573,8 +573,8 @@ namespace LorveNia
 			this.ttz.TextAlign = HorizontalAlignment.Right;
 			this.ttz.WordWrap = false;
 			this.ttz.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
-			this.ttz.KeyPress += new KeyPressEventHandler(this.txu);
-			this.ttz.Validated += new System.EventHandler(this.txv);
+			this.ttz.KeyPress += new KeyPressEventHandler(this.Discount_KeyPress);
+			this.ttz.Validated += new System.EventHandler(this.Discount_Validated);
 			this.tua.BackColor = System.Drawing.SystemColors.Highlight;
 			this.tua.BorderStyle = BorderStyle.FixedSingle;
 			this.tua.ForeColor = System.Drawing.SystemColors.HighlightText;
@@ -732,13 +732,13 @@ namespace LorveNia
 			((RepositoryItemGridLookUpEditBase)this.tue).View = this.tuf;
 			((RepositoryItemLookUpEditBase)this.tue).ProcessNewValue += new ProcessNewValueEventHandler(this.OnInventoryLookUpProcessNewValue);
 			((RepositoryItemPopupBase)this.tue).QueryPopUp += new System.ComponentModel.CancelEventHandler(this.OnClosingRefreshInventory);
-			((RepositoryItemPopupBase)this.tue).CloseUp += new CloseUpEventHandler(this.tyk);
-			((RepositoryItemPopupBase)this.tue).Popup += new System.EventHandler(this.tym);
-			((RepositoryItem)this.tue).EditValueChanged += new System.EventHandler(this.tyh);
+			((RepositoryItemPopupBase)this.tue).CloseUp += new CloseUpEventHandler(this.ItemLookup_CloseUp);
+			((RepositoryItemPopupBase)this.tue).Popup += new System.EventHandler(this.ItemLookup_Popup);
+			((RepositoryItem)this.tue).EditValueChanged += new System.EventHandler(this.ItemLookup_EditValueChanged);
 			((RepositoryItem)this.tue).DoubleClick += new System.EventHandler(this.typ);
-			((RepositoryItem)this.tue).Enter += new System.EventHandler(this.tyi);
-			((RepositoryItem)this.tue).KeyPress += new KeyPressEventHandler(this.tyl);
-			((RepositoryItem)this.tue).Validating += new System.ComponentModel.CancelEventHandler(this.tyj);
+			((RepositoryItem)this.tue).Enter += new System.EventHandler(this.ItemLookup_Enter);
+			((RepositoryItem)this.tue).KeyPress += new KeyPressEventHandler(this.ItemLookup_KeyPress);
+			((RepositoryItem)this.tue).Validating += new System.ComponentModel.CancelEventHandler(this.ItemLookup_Validating);
 			// The item lookup lists ton.Inventory. toi and tqt wrap the same table with their own
 			// sorts for other uses.
 			this.trq.Table = this.ton.Inventory;
@@ -788,7 +788,7 @@ namespace LorveNia
 			this.trv.Width = 212;
 			this.trw.AutoHeight = false;
 			((RepositoryItem)this.trw).Name = bv.axad(17294);
-			((RepositoryItem)this.trw).EditValueChanged += new System.EventHandler(this.tye);
+			((RepositoryItem)this.trw).EditValueChanged += new System.EventHandler(this.Detail_EditValueChanged);
 			this.trx.Caption = bv.axad(16424);
 			this.trx.ColumnEdit = this.trz;
 			this.trx.DisplayFormat.FormatType = FormatType.Numeric;
@@ -802,7 +802,7 @@ namespace LorveNia
 			this.trx.Width = 57;
 			this.trz.AutoHeight = false;
 			((RepositoryItem)this.trz).Name = bv.axad(17393);
-			((RepositoryItem)this.trz).EditValueChanged += new System.EventHandler(this.tyf);
+			((RepositoryItem)this.trz).EditValueChanged += new System.EventHandler(this.DetailAmount_EditValueChanged);
 			((RepositoryItem)this.trz).Leave += new System.EventHandler(this.OnQuantityEdited);
 			this.tsa.Caption = bv.axad(16578);
 			this.tsa.ColumnEdit = this.tsb;
@@ -817,7 +817,7 @@ namespace LorveNia
 			this.tsa.Width = 58;
 			this.tsb.AutoHeight = false;
 			((RepositoryItem)this.tsb).Name = bv.axad(17308);
-			((RepositoryItem)this.tsb).EditValueChanged += new System.EventHandler(this.tyf);
+			((RepositoryItem)this.tsb).EditValueChanged += new System.EventHandler(this.DetailAmount_EditValueChanged);
 			((RepositoryItem)this.tsb).Leave += new System.EventHandler(this.OnBaseQuantityEdited);
 			this.tsc.Caption = bv.axad(16618);
 			this.tsc.ColumnEdit = this.tsd;
@@ -833,7 +833,7 @@ namespace LorveNia
 			this.tsc.Width = 91;
 			this.tsd.AutoHeight = false;
 			((RepositoryItem)this.tsd).Name = bv.axad(17378);
-			((RepositoryItem)this.tsd).EditValueChanged += new System.EventHandler(this.tyf);
+			((RepositoryItem)this.tsd).EditValueChanged += new System.EventHandler(this.DetailAmount_EditValueChanged);
 			((RepositoryItem)this.tsd).Leave += new System.EventHandler(this.OnUnitPriceEdited);
 			this.tse.Caption = bv.axad(16612);
 			this.tse.DisplayFormat.FormatString = bv.axad(18363);
@@ -864,7 +864,7 @@ namespace LorveNia
 			this.tsf.OptionsFilter.AllowFilter = false;
 			this.tsg.AutoHeight = false;
 			((RepositoryItem)this.tsg).Name = bv.axad(17342);
-			((RepositoryItem)this.tsg).EditValueChanged += new System.EventHandler(this.tyf);
+			((RepositoryItem)this.tsg).EditValueChanged += new System.EventHandler(this.DetailAmount_EditValueChanged);
 			((RepositoryItem)this.tsg).Leave += new System.EventHandler(this.OnDiscountRateEdited);
 			// Hidden in trt for the same reason. tsw's ttb shows this field.
 			this.tsh.Caption = bv.axad(16569);
@@ -878,9 +878,9 @@ namespace LorveNia
 			this.tsh.OptionsFilter.AllowFilter = false;
 			this.tsi.AutoHeight = false;
 			((RepositoryItem)this.tsi).Name = bv.axad(17323);
-			((RepositoryItem)this.tsi).EditValueChanged += new System.EventHandler(this.tyf);
+			((RepositoryItem)this.tsi).EditValueChanged += new System.EventHandler(this.DetailAmount_EditValueChanged);
 			((RepositoryItem)this.tsi).Leave += new System.EventHandler(this.OnDiscountAmountEdited);
-			// Hidden in trt. tsw shows the same field through ttd, with the same txw and txx key
+			// Hidden in trt. tsw shows the same field through ttd, with the same Unit_KeyDown and Unit_KeyPress key
 			// handlers.
 			this.tsj.Caption = bv.axad(17242);
 			this.tsj.ColumnEdit = this.tsk;
@@ -895,9 +895,9 @@ namespace LorveNia
 			buttons8[0] = new EditorButton(ButtonPredefines.Combo);
 			buttons7.AddRange(buttons8);
 			((RepositoryItem)this.tsk).Name = bv.axad(17004);
-			((RepositoryItem)this.tsk).EditValueChanged += new System.EventHandler(this.tye);
-			((RepositoryItem)this.tsk).KeyDown += new System.Windows.Forms.KeyEventHandler(this.txw);
-			((RepositoryItem)this.tsk).KeyPress += new KeyPressEventHandler(this.txx);
+			((RepositoryItem)this.tsk).EditValueChanged += new System.EventHandler(this.Detail_EditValueChanged);
+			((RepositoryItem)this.tsk).KeyDown += new System.Windows.Forms.KeyEventHandler(this.Unit_KeyDown);
+			((RepositoryItem)this.tsk).KeyPress += new KeyPressEventHandler(this.Unit_KeyPress);
 			this.tsl.Caption = bv.axad(17236);
 			this.tsl.ColumnEdit = this.tsm;
 			this.tsl.FieldName = bv.axad(18279);
@@ -920,7 +920,7 @@ namespace LorveNia
 			((RepositoryItem)this.tsm).Name = bv.axad(17222);
 			((RepositoryItem)this.tsm).NullText = bv.axad(17385);
 			((RepositoryItemLookUpEditBase)this.tsm).ValueMember = bv.axad(4916);
-			((RepositoryItem)this.tsm).EditValueChanged += new System.EventHandler(this.tye);
+			((RepositoryItem)this.tsm).EditValueChanged += new System.EventHandler(this.Detail_EditValueChanged);
 			this.tsn.Caption = bv.axad(17264);
 			this.tsn.ColumnEdit = this.tso;
 			this.tsn.DisplayFormat.FormatString = bv.axad(18363);
@@ -932,7 +932,7 @@ namespace LorveNia
 			this.tsn.OptionsFilter.AllowFilter = false;
 			this.tso.AutoHeight = false;
 			((RepositoryItem)this.tso).Name = bv.axad(16990);
-			((RepositoryItem)this.tso).EditValueChanged += new System.EventHandler(this.tyf);
+			((RepositoryItem)this.tso).EditValueChanged += new System.EventHandler(this.DetailAmount_EditValueChanged);
 			((RepositoryItem)this.tso).Leave += new System.EventHandler(this.OnDeliveryAmountEdited);
 			this.tsp.Caption = bv.axad(17178);
 			this.tsp.ColumnEdit = this.tsq;
@@ -964,7 +964,7 @@ namespace LorveNia
 			{
 				new EditorButton()
 			});
-			((RepositoryItem)this.tss).EditValueChanged += new System.EventHandler(this.tye);
+			((RepositoryItem)this.tss).EditValueChanged += new System.EventHandler(this.Detail_EditValueChanged);
 			this.tst.Caption = bv.axad(17154);
 			this.tst.ColumnEdit = this.tsu;
 			this.tst.FieldName = bv.axad(17936);
@@ -973,7 +973,7 @@ namespace LorveNia
 			this.tst.OptionsFilter.AllowFilter = false;
 			this.tsu.AutoHeight = false;
 			((RepositoryItem)this.tsu).Name = bv.axad(17010);
-			((RepositoryItem)this.tsu).EditValueChanged += new System.EventHandler(this.tye);
+			((RepositoryItem)this.tsu).EditValueChanged += new System.EventHandler(this.Detail_EditValueChanged);
 			((Control)this.tsv).Controls.Add(this.tsw);
 			((Control)this.tsv).Name = bv.axad(16920);
 			this.tsv.Size = new Size(655, 200);
@@ -1065,7 +1065,7 @@ namespace LorveNia
 			this.tsz.VisibleIndex = 1;
 			this.tta.AutoHeight = false;
 			((RepositoryItem)this.tta).Name = bv.axad(19945);
-			((RepositoryItem)this.tta).EditValueChanged += new System.EventHandler(this.tyf);
+			((RepositoryItem)this.tta).EditValueChanged += new System.EventHandler(this.DetailAmount_EditValueChanged);
 			((RepositoryItem)this.tta).Leave += new System.EventHandler(this.OnDetailDiscountRateEdited);
 			this.ttb.Caption = bv.axad(17118);
 			this.ttb.ColumnEdit = this.ttc;
@@ -1080,7 +1080,7 @@ namespace LorveNia
 			this.ttb.VisibleIndex = 2;
 			this.ttc.AutoHeight = false;
 			((RepositoryItem)this.ttc).Name = bv.axad(19867);
-			((RepositoryItem)this.ttc).EditValueChanged += new System.EventHandler(this.tyf);
+			((RepositoryItem)this.ttc).EditValueChanged += new System.EventHandler(this.DetailAmount_EditValueChanged);
 			((RepositoryItem)this.ttc).Leave += new System.EventHandler(this.OnDetailDiscountAmountEdited);
 			this.ttd.Caption = bv.axad(17096);
 			this.ttd.ColumnEdit = this.tte;
@@ -1097,9 +1097,9 @@ namespace LorveNia
 			buttons13.AddRange(buttons14);
 			this.tte.ButtonsStyle = BorderStyles.UltraFlat;
 			((RepositoryItem)this.tte).Name = bv.axad(19536);
-			((RepositoryItem)this.tte).EditValueChanged += new System.EventHandler(this.tye);
-			((RepositoryItem)this.tte).KeyDown += new System.Windows.Forms.KeyEventHandler(this.txw);
-			((RepositoryItem)this.tte).KeyPress += new KeyPressEventHandler(this.txx);
+			((RepositoryItem)this.tte).EditValueChanged += new System.EventHandler(this.Detail_EditValueChanged);
+			((RepositoryItem)this.tte).KeyDown += new System.Windows.Forms.KeyEventHandler(this.Unit_KeyDown);
+			((RepositoryItem)this.tte).KeyPress += new KeyPressEventHandler(this.Unit_KeyPress);
 			this.ttf.Caption = bv.axad(17146);
 			this.ttf.ColumnEdit = this.ttg;
 			this.ttf.FieldName = bv.axad(18279);
@@ -1124,7 +1124,7 @@ namespace LorveNia
 			((RepositoryItem)this.ttg).Name = bv.axad(17140);
 			((RepositoryItem)this.ttg).NullText = bv.axad(17385);
 			((RepositoryItemLookUpEditBase)this.ttg).ValueMember = bv.axad(4916);
-			((RepositoryItem)this.ttg).EditValueChanged += new System.EventHandler(this.tye);
+			((RepositoryItem)this.ttg).EditValueChanged += new System.EventHandler(this.Detail_EditValueChanged);
 			this.tth.Caption = bv.axad(17127);
 			this.tth.ColumnEdit = this.tti;
 			this.tth.DisplayFormat.FormatString = bv.axad(18363);
@@ -1138,7 +1138,7 @@ namespace LorveNia
 			this.tth.VisibleIndex = 5;
 			this.tti.AutoHeight = false;
 			((RepositoryItem)this.tti).Name = bv.axad(19855);
-			((RepositoryItem)this.tti).EditValueChanged += new System.EventHandler(this.tyf);
+			((RepositoryItem)this.tti).EditValueChanged += new System.EventHandler(this.DetailAmount_EditValueChanged);
 			((RepositoryItem)this.tti).Leave += new System.EventHandler(this.OnDetailDeliveryAmountEdited);
 			this.ttj.Caption = bv.axad(17041);
 			this.ttj.ColumnEdit = this.ttk;
@@ -1202,7 +1202,7 @@ namespace LorveNia
 			{
 				new EditorButton()
 			});
-			((RepositoryItem)this.ttp).EditValueChanged += new System.EventHandler(this.tye);
+			((RepositoryItem)this.ttp).EditValueChanged += new System.EventHandler(this.Detail_EditValueChanged);
 			this.ttq.Caption = bv.axad(19803);
 			this.ttq.ColumnEdit = this.ttr;
 			this.ttq.FieldName = bv.axad(17936);
@@ -1213,7 +1213,7 @@ namespace LorveNia
 			this.ttq.VisibleIndex = 10;
 			this.ttr.AutoHeight = false;
 			((RepositoryItem)this.ttr).Name = bv.axad(19873);
-			((RepositoryItem)this.ttr).EditValueChanged += new System.EventHandler(this.tye);
+			((RepositoryItem)this.ttr).EditValueChanged += new System.EventHandler(this.Detail_EditValueChanged);
 			this.tts.Caption = bv.axad(19797);
 			this.tts.ColumnEdit = this.ttt;
 			this.tts.FieldName = bv.axad(18393);
@@ -1238,7 +1238,7 @@ namespace LorveNia
 			((RepositoryItem)this.ttt).Name = bv.axad(19783);
 			((RepositoryItem)this.ttt).NullText = bv.axad(17385);
 			((RepositoryItemLookUpEditBase)this.ttt).ValueMember = bv.axad(4916);
-			((RepositoryItem)this.ttt).EditValueChanged += new System.EventHandler(this.tye);
+			((RepositoryItem)this.ttt).EditValueChanged += new System.EventHandler(this.Detail_EditValueChanged);
 			this.ttu.Caption = bv.axad(19829);
 			this.ttu.ColumnEdit = this.ttv;
 			this.ttu.FieldName = bv.axad(19815);
@@ -1263,7 +1263,7 @@ namespace LorveNia
 			((RepositoryItem)this.ttv).Name = bv.axad(19731);
 			((RepositoryItem)this.ttv).NullText = bv.axad(17385);
 			((RepositoryItemLookUpEditBase)this.ttv).ValueMember = bv.axad(4916);
-			((RepositoryItem)this.ttv).EditValueChanged += new System.EventHandler(this.tye);
+			((RepositoryItem)this.ttv).EditValueChanged += new System.EventHandler(this.Detail_EditValueChanged);
 			this.tob.Controls.Add(this.trp);
 			this.tob.Controls.Add(this.tqr);
 			this.tob.Controls.Add(this.tqq);
@@ -1321,10 +1321,10 @@ namespace LorveNia
 			this.trp.Properties.ValueMember = bv.axad(18157);
 			((Control)this.trp).Size = new Size(266, 22);
 			((Control)this.trp).TabIndex = 1;
-			// txb runs when the popup closes and txa runs on every value change, so a typed code
-			// and a picked row both reach txa.
-			this.trp.Closed += new ClosedEventHandler(this.txb);
-			this.trp.EditValueChanged += new System.EventHandler(this.txa);
+			// Lookup_Closed runs when the popup closes and Lookup_EditValueChanged runs on every value change, so a typed code
+			// and a picked row both reach Lookup_EditValueChanged.
+			this.trp.Closed += new ClosedEventHandler(this.Lookup_Closed);
+			this.trp.EditValueChanged += new System.EventHandler(this.Lookup_EditValueChanged);
 			this.toj.Table = this.ton.Purchase;
 			// tok sorts vendors by the same field that the lookup uses as its key.
 			this.tok.Sort = bv.axad(18157);
@@ -1344,13 +1344,13 @@ namespace LorveNia
 			this.tqq.Size = new Size(128, 26);
 			this.tqq.TabIndex = 5;
 			this.tqq.Value = new DateTime(2006, 4, 27, 0, 0, 0, 0);
-			// tqq runs twy both on change and on Leave. tqb below runs it only on change. Both
-			// share txf for DropDown and twm/twi for keys.
-			this.tqq.ValueChanged += new System.EventHandler(this.twy);
-			this.tqq.DropDown += new System.EventHandler(this.txf);
-			this.tqq.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twm);
-			this.tqq.KeyPress += new KeyPressEventHandler(this.twi);
-			this.tqq.Leave += new System.EventHandler(this.twy);
+			// tqq runs Date_Changed both on change and on Leave. tqb below runs it only on change. Both
+			// share Date_DropDown for DropDown and Date_KeyDown/Input_KeyPress for keys.
+			this.tqq.ValueChanged += new System.EventHandler(this.Date_Changed);
+			this.tqq.DropDown += new System.EventHandler(this.Date_DropDown);
+			this.tqq.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Date_KeyDown);
+			this.tqq.KeyPress += new KeyPressEventHandler(this.Input_KeyPress);
+			this.tqq.Leave += new System.EventHandler(this.Date_Changed);
 			this.tql.Font = new Font(bv.axad(4318), 9f, FontStyle.Regular, GraphicsUnit.Point, 222);
 			this.tql.IntegralHeight = false;
 			this.tql.ItemHeight = 18;
@@ -1373,7 +1373,7 @@ namespace LorveNia
 			this.tqk.TabIndex = 42;
 			this.tqk.TabStop = false;
 			this.tqk.UseVisualStyleBackColor = false;
-			this.tqk.Click += new System.EventHandler(this.txi);
+			this.tqk.Click += new System.EventHandler(this.ListToggle_Click);
 			// tqj lies over tql at the same spot and starts hidden. Showing one without hiding the
 			// other leaves them overlapped.
 			this.tqj.Location = new Point(359, 48);
@@ -1400,10 +1400,10 @@ namespace LorveNia
 			this.tqb.Size = new Size(112, 26);
 			this.tqb.TabIndex = 4;
 			this.tqb.Value = new DateTime(2006, 4, 27, 0, 0, 0, 0);
-			this.tqb.ValueChanged += new System.EventHandler(this.twy);
-			this.tqb.DropDown += new System.EventHandler(this.txf);
-			this.tqb.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twm);
-			this.tqb.KeyPress += new KeyPressEventHandler(this.twi);
+			this.tqb.ValueChanged += new System.EventHandler(this.Date_Changed);
+			this.tqb.DropDown += new System.EventHandler(this.Date_DropDown);
+			this.tqb.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Date_KeyDown);
+			this.tqb.KeyPress += new KeyPressEventHandler(this.Input_KeyPress);
 			// The design-time Checked state only holds until the data binding pushes the bound
 			// field's value.
 			this.top.Checked = true;
@@ -1507,7 +1507,7 @@ namespace LorveNia
 			this.tpl.TabIndex = 9;
 			this.tpl.Text = bv.axad(19660);
 			this.tpl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
-			this.tpl.KeyPress += new KeyPressEventHandler(this.twe);
+			this.tpl.KeyPress += new KeyPressEventHandler(this.Amount_KeyPress);
 			this.groupBox4.Controls.Add(this.tpz);
 			this.groupBox4.Controls.Add(this.tpy);
 			this.groupBox4.Controls.Add(this.tpx);
@@ -1562,10 +1562,10 @@ namespace LorveNia
 			this.tpk.Size = new Size(130, 26);
 			this.tpk.TabIndex = 3;
 			this.tpk.ValueMember = bv.axad(19628);
-			this.tpk.SelectedIndexChanged += new System.EventHandler(this.twk);
-			this.tpk.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twj);
-			this.tpk.KeyPress += new KeyPressEventHandler(this.twi);
-			this.tpk.MouseDown += new System.Windows.Forms.MouseEventHandler(this.twl);
+			this.tpk.SelectedIndexChanged += new System.EventHandler(this.Combo_SelectedIndexChanged);
+			this.tpk.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
+			this.tpk.KeyPress += new KeyPressEventHandler(this.Input_KeyPress);
+			this.tpk.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Combo_MouseDown);
 			this.tpj.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19600), this.toj, bv.axad(19620), true));
 			this.tpj.DisplayMember = bv.axad(4525);
 			this.tpj.ItemHeight = 18;
@@ -1574,10 +1574,10 @@ namespace LorveNia
 			this.tpj.Size = new Size(130, 26);
 			this.tpj.TabIndex = 2;
 			this.tpj.ValueMember = bv.axad(4916);
-			this.tpj.SelectedIndexChanged += new System.EventHandler(this.twk);
-			this.tpj.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twj);
-			this.tpj.KeyPress += new KeyPressEventHandler(this.twi);
-			this.tpj.MouseDown += new System.Windows.Forms.MouseEventHandler(this.twl);
+			this.tpj.SelectedIndexChanged += new System.EventHandler(this.Combo_SelectedIndexChanged);
+			this.tpj.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
+			this.tpj.KeyPress += new KeyPressEventHandler(this.Input_KeyPress);
+			this.tpj.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Combo_MouseDown);
 			this.tpi.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(97922), true));
 			this.tpi.Location = new Point(139, 50);
 			((Control)this.tpi).Name = bv.axad(20289);
@@ -1586,7 +1586,7 @@ namespace LorveNia
 			this.tpi.Text = bv.axad(20289);
 			this.tpi.TextAlign = HorizontalAlignment.Right;
 			this.tpi.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
-			this.tpi.KeyPress += new KeyPressEventHandler(this.twe);
+			this.tpi.KeyPress += new KeyPressEventHandler(this.Amount_KeyPress);
 			// Amount boxes share Amount_Validated on Validated. tou and tow use it too.
 			this.tpi.Validated += new System.EventHandler(this.Amount_Validated);
 			this.tph.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20351), true));
@@ -1597,7 +1597,7 @@ namespace LorveNia
 			this.tph.Text = bv.axad(20340);
 			this.tph.TextAlign = HorizontalAlignment.Right;
 			this.tph.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
-			this.tph.KeyPress += new KeyPressEventHandler(this.twe);
+			this.tph.KeyPress += new KeyPressEventHandler(this.Amount_KeyPress);
 			this.tph.Validated += new System.EventHandler(this.Amount_Validated);
 			this.toq.Controls.Add(this.tqo);
 			this.toq.Controls.Add(this.tqp);
@@ -1629,7 +1629,7 @@ namespace LorveNia
 			this.tqp.TabStop = false;
 			this.tqp.Text = bv.axad(59876);
 			this.tqp.SelectedIndexChanged += new System.EventHandler(this.twz);
-			// Address and note boxes share Input_KeyDown for KeyDown and twe for KeyPress.
+			// Address and note boxes share Input_KeyDown for KeyDown and Amount_KeyPress for KeyPress.
 			this.tpg.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20225), true));
 			this.tpg.Location = new Point(16, 177);
 			((Control)this.tpg).Name = bv.axad(20287);
@@ -1637,7 +1637,7 @@ namespace LorveNia
 			this.tpg.TabIndex = 6;
 			this.tpg.Text = bv.axad(20287);
 			this.tpg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
-			this.tpg.KeyPress += new KeyPressEventHandler(this.twe);
+			this.tpg.KeyPress += new KeyPressEventHandler(this.Amount_KeyPress);
 			this.tpf.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20277), true));
 			this.tpf.Location = new Point(182, 151);
 			((Control)this.tpf).Name = bv.axad(20269);
@@ -1645,7 +1645,7 @@ namespace LorveNia
 			this.tpf.TabIndex = 5;
 			this.tpf.Text = bv.axad(20269);
 			this.tpf.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
-			this.tpf.KeyPress += new KeyPressEventHandler(this.twe);
+			this.tpf.KeyPress += new KeyPressEventHandler(this.Amount_KeyPress);
 			this.tpe.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20443), true));
 			this.tpe.Location = new Point(16, 151);
 			((Control)this.tpe).Name = bv.axad(20433);
@@ -1653,7 +1653,7 @@ namespace LorveNia
 			this.tpe.TabIndex = 4;
 			this.tpe.Text = bv.axad(20433);
 			this.tpe.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
-			this.tpe.KeyPress += new KeyPressEventHandler(this.twe);
+			this.tpe.KeyPress += new KeyPressEventHandler(this.Amount_KeyPress);
 			this.tpd.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20431), true));
 			this.tpd.Location = new Point(16, 125);
 			((Control)this.tpd).Name = bv.axad(20420);
@@ -1661,7 +1661,7 @@ namespace LorveNia
 			this.tpd.TabIndex = 3;
 			this.tpd.Text = bv.axad(20420);
 			this.tpd.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
-			this.tpd.KeyPress += new KeyPressEventHandler(this.twe);
+			this.tpd.KeyPress += new KeyPressEventHandler(this.Amount_KeyPress);
 			this.tpc.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20466), true));
 			this.tpc.Location = new Point(16, 99);
 			((Control)this.tpc).Name = bv.axad(20459);
@@ -1669,7 +1669,7 @@ namespace LorveNia
 			this.tpc.TabIndex = 2;
 			this.tpc.Text = bv.axad(20459);
 			this.tpc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
-			this.tpc.KeyPress += new KeyPressEventHandler(this.twe);
+			this.tpc.KeyPress += new KeyPressEventHandler(this.Amount_KeyPress);
 			this.tpb.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20449), true));
 			this.tpb.Location = new Point(16, 73);
 			((Control)this.tpb).Name = bv.axad(20382);
@@ -1677,7 +1677,7 @@ namespace LorveNia
 			this.tpb.TabIndex = 1;
 			this.tpb.Text = bv.axad(20382);
 			this.tpb.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
-			this.tpb.KeyPress += new KeyPressEventHandler(this.twe);
+			this.tpb.KeyPress += new KeyPressEventHandler(this.Amount_KeyPress);
 			this.tpa.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20372), true));
 			this.tpa.Location = new Point(16, 47);
 			((Control)this.tpa).Name = bv.axad(20365);
@@ -1685,7 +1685,7 @@ namespace LorveNia
 			this.tpa.TabIndex = 0;
 			this.tpa.Text = bv.axad(20365);
 			this.tpa.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
-			this.tpa.KeyPress += new KeyPressEventHandler(this.twe);
+			this.tpa.KeyPress += new KeyPressEventHandler(this.Amount_KeyPress);
 			this.groupBox2.Controls.Add(this.tqh);
 			this.groupBox2.Controls.Add(this.tqg);
 			this.groupBox2.Controls.Add(this.tqf);
@@ -1744,7 +1744,7 @@ namespace LorveNia
 			this.tqg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tqg.KeyPress += new KeyPressEventHandler(this.twd);
 			this.tqg.Validated += new System.EventHandler(this.twc);
-			// Tax combo. It alone runs txe on selection change, while the other combos use twk.
+			// Tax combo. It alone runs txe on selection change, while the other combos use Combo_SelectedIndexChanged.
 			this.tqf.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19600), this.toj, bv.axad(16761), true));
 			this.tqf.DisplayMember = bv.axad(4525);
 			this.tqf.DropDownWidth = 160;
@@ -1755,9 +1755,9 @@ namespace LorveNia
 			this.tqf.Text = bv.axad(20035);
 			this.tqf.ValueMember = bv.axad(4916);
 			this.tqf.SelectedIndexChanged += new System.EventHandler(this.txe);
-			this.tqf.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twj);
-			this.tqf.KeyPress += new KeyPressEventHandler(this.twi);
-			this.tqf.MouseDown += new System.Windows.Forms.MouseEventHandler(this.twl);
+			this.tqf.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
+			this.tqf.KeyPress += new KeyPressEventHandler(this.Input_KeyPress);
+			this.tqf.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Combo_MouseDown);
 			this.tqe.Font = new Font(bv.axad(4318), 9f, FontStyle.Regular, GraphicsUnit.Point, 222);
 			this.tqe.Location = new Point(12, 319);
 			((Control)this.tqe).Name = bv.axad(20043);
@@ -1844,10 +1844,10 @@ namespace LorveNia
 			this.toz.TabIndex = 7;
 			this.toz.Text = bv.axad(20007);
 			this.toz.ValueMember = bv.axad(4916);
-			this.toz.SelectedIndexChanged += new System.EventHandler(this.twk);
-			this.toz.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twj);
-			this.toz.KeyPress += new KeyPressEventHandler(this.twi);
-			this.toz.MouseDown += new System.Windows.Forms.MouseEventHandler(this.twl);
+			this.toz.SelectedIndexChanged += new System.EventHandler(this.Combo_SelectedIndexChanged);
+			this.toz.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
+			this.toz.KeyPress += new KeyPressEventHandler(this.Input_KeyPress);
+			this.toz.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Combo_MouseDown);
 			this.toy.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19600), this.toj, bv.axad(20400), true));
 			this.toy.DisplayMember = bv.axad(4525);
 			this.toy.DropDownWidth = 160;
@@ -1857,10 +1857,10 @@ namespace LorveNia
 			this.toy.TabIndex = 6;
 			this.toy.Text = bv.axad(4926);
 			this.toy.ValueMember = bv.axad(4916);
-			this.toy.SelectedIndexChanged += new System.EventHandler(this.twk);
-			this.toy.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twj);
-			this.toy.KeyPress += new KeyPressEventHandler(this.twi);
-			this.toy.MouseDown += new System.Windows.Forms.MouseEventHandler(this.twl);
+			this.toy.SelectedIndexChanged += new System.EventHandler(this.Combo_SelectedIndexChanged);
+			this.toy.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
+			this.toy.KeyPress += new KeyPressEventHandler(this.Input_KeyPress);
+			this.toy.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Combo_MouseDown);
 			this.tqi.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19600), this.toj, bv.axad(97968), true));
 			this.tqi.DisplayMember = bv.axad(4525);
 			this.tqi.DropDownWidth = 160;
@@ -1871,10 +1871,10 @@ namespace LorveNia
 			this.tqi.Size = new Size(130, 26);
 			this.tqi.TabIndex = 5;
 			this.tqi.ValueMember = bv.axad(4916);
-			this.tqi.SelectedIndexChanged += new System.EventHandler(this.twk);
-			this.tqi.KeyDown += new System.Windows.Forms.KeyEventHandler(this.twj);
-			this.tqi.KeyPress += new KeyPressEventHandler(this.twi);
-			this.tqi.MouseDown += new System.Windows.Forms.MouseEventHandler(this.twl);
+			this.tqi.SelectedIndexChanged += new System.EventHandler(this.Combo_SelectedIndexChanged);
+			this.tqi.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
+			this.tqi.KeyPress += new KeyPressEventHandler(this.Input_KeyPress);
+			this.tqi.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Combo_MouseDown);
 			this.tox.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(17250), true));
 			this.tox.Location = new Point(155, 201);
 			((Control)this.tox).Name = bv.axad(20164);
@@ -1884,7 +1884,7 @@ namespace LorveNia
 			this.tox.Text = bv.axad(20164);
 			this.tox.TextAlign = HorizontalAlignment.Right;
 			this.tox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
-			this.tox.KeyPress += new KeyPressEventHandler(this.twe);
+			this.tox.KeyPress += new KeyPressEventHandler(this.Amount_KeyPress);
 			this.tox.Validated += new System.EventHandler(this.twh);
 			this.tow.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20221), true));
 			this.tow.Location = new Point(155, 170);
@@ -1896,7 +1896,7 @@ namespace LorveNia
 			// This box alone has Enter and Leave handlers (txs and txt) besides Amount_Validated on Validated.
 			this.tow.Enter += new System.EventHandler(this.txs);
 			this.tow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
-			this.tow.KeyPress += new KeyPressEventHandler(this.twe);
+			this.tow.KeyPress += new KeyPressEventHandler(this.Amount_KeyPress);
 			this.tow.Leave += new System.EventHandler(this.txt);
 			this.tow.Validated += new System.EventHandler(this.Amount_Validated);
 			this.tov.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20122), true));
@@ -1907,7 +1907,7 @@ namespace LorveNia
 			this.tov.Text = bv.axad(20125);
 			this.tov.TextAlign = HorizontalAlignment.Right;
 			this.tov.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
-			this.tov.KeyPress += new KeyPressEventHandler(this.twe);
+			this.tov.KeyPress += new KeyPressEventHandler(this.Amount_KeyPress);
 			this.tou.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(16512), true));
 			this.tou.Location = new Point(155, 110);
 			((Control)this.tou).Name = bv.axad(20106);
@@ -1916,7 +1916,7 @@ namespace LorveNia
 			this.tou.Text = bv.axad(20106);
 			this.tou.TextAlign = HorizontalAlignment.Right;
 			this.tou.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
-			this.tou.KeyPress += new KeyPressEventHandler(this.twe);
+			this.tou.KeyPress += new KeyPressEventHandler(this.Amount_KeyPress);
 			this.tou.Validated += new System.EventHandler(this.Amount_Validated);
 			this.tot.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20099), true));
 			this.tot.Location = new Point(155, 80);
@@ -1926,7 +1926,7 @@ namespace LorveNia
 			this.tot.Text = bv.axad(20159);
 			this.tot.TextAlign = HorizontalAlignment.Right;
 			this.tot.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
-			this.tot.KeyPress += new KeyPressEventHandler(this.twe);
+			this.tot.KeyPress += new KeyPressEventHandler(this.Amount_KeyPress);
 			this.tos.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20148), true));
 			this.tos.Location = new Point(155, 50);
 			((Control)this.tos).Name = bv.axad(20129);
@@ -1934,7 +1934,7 @@ namespace LorveNia
 			this.tos.TabIndex = 0;
 			this.tos.Text = bv.axad(20129);
 			this.tos.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
-			this.tos.KeyPress += new KeyPressEventHandler(this.twe);
+			this.tos.KeyPress += new KeyPressEventHandler(this.Amount_KeyPress);
 			// This box binds to tok, the vendor view, not to toj. It follows tok's current row,
 			// not the purchase row.
 			this.tor.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.tok, bv.axad(18782), true));

@@ -97,7 +97,7 @@ namespace LorveNia
             {
                 if (row != -1)
                 {
-                    if (this.tli)
+                    if (this.bIsAdding)
                     {
                         this.tlc[row].Row["delivery_qty"] = quantity;
                         this.tlc[row].Row["basic_qty"] = quantity;
@@ -172,7 +172,7 @@ namespace LorveNia
             {
                 this.tlc[row].Row["quantity"] = 0;
                 this.tlc[row].Row["amount"] = 0;
-                if (this.tli)
+                if (this.bIsAdding)
                 {
                     this.tlc[row].Row["delivery_qty"] = 0;
                     this.tlc[row].Row["basic_qty"] = 0;
@@ -193,7 +193,7 @@ namespace LorveNia
             double baseQuantity = 0.0;
             double baseUnitRate = 0.0;
             double unitPrice = 0.0;
-            if ((!this.tli && !this.tlh) || !this.tlk)
+            if ((!this.bIsAdding && !this.bIsEditing) || !this.tlk)
             {
                 return;
             }
@@ -261,7 +261,7 @@ namespace LorveNia
                         }
                     }
                     this.tlc[row].Row["quantity"] = quantity;
-                    if (this.tli)
+                    if (this.bIsAdding)
                     {
                         this.tlc[row].Row["delivery_qty"] = quantity;
                     }
@@ -282,7 +282,7 @@ namespace LorveNia
             bool parsed = true;
             double quantity = 0.0;
             double unitPrice = 0.0;
-            if ((!this.tli && !this.tlh) || !this.tlk)
+            if ((!this.bIsAdding && !this.bIsEditing) || !this.tlk)
             {
                 return;
             }
@@ -375,7 +375,7 @@ namespace LorveNia
         {
             bool parsed = true;
             double discountRate = 0.0;
-            if ((!this.tli && !this.tlh) || !this.tlk)
+            if ((!this.bIsAdding && !this.bIsEditing) || !this.tlk)
             {
                 return;
             }
@@ -511,7 +511,7 @@ namespace LorveNia
         {
             bool parsed = true;
             double deliveryAmount = 0.0;
-            if ((!this.tli && !this.tlh) || !this.tlk)
+            if ((!this.bIsAdding && !this.bIsEditing) || !this.tlk)
             {
                 return;
             }

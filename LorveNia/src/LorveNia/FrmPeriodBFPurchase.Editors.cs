@@ -15,7 +15,7 @@ namespace LorveNia
         {
             if (tlo)
             {
-                if (tli | tlh)
+                if (bIsAdding | bIsEditing)
                 {
                     if (!FrmMain.pbIsEmpty)
                     {
@@ -29,7 +29,7 @@ namespace LorveNia
 
         }
         /// <summary>
-        /// Enter moves to the next field. In add mode (tli), any other key is swallowed once tmw
+        /// Enter moves to the next field. In add mode (bIsAdding), any other key is swallowed once tmw
         /// holds a saved document number, so the number cannot be changed.
         /// </summary>
         private void DocNo_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -40,7 +40,7 @@ namespace LorveNia
             }
             else
             {
-                if (tli)
+                if (bIsAdding)
                 {
                     if (!string.IsNullOrEmpty(tmw))
                     {
@@ -57,7 +57,7 @@ namespace LorveNia
         {
             // PromptSaveChanges runs only when adding or editing, tlm is set and tlr shows the user actually
             // touched the field.
-            if ((tlh | tli) & tlm & tlr)
+            if ((bIsEditing | bIsAdding) & tlm & tlr)
             {
                 PromptSaveChanges();
             }
@@ -170,7 +170,7 @@ namespace LorveNia
         /// </summary>
         private void DocNo_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (tli)
+            if (bIsAdding)
             {
                 if (!tll)
                 {
@@ -195,7 +195,7 @@ namespace LorveNia
         /// </summary>
         private void Amount_Validated(object sender, System.EventArgs e)
         {
-            if (tli | tlh)
+            if (bIsAdding | bIsEditing)
             {
                 TextBox te = (TextBox)sender;
                 decimal s;
@@ -210,7 +210,7 @@ namespace LorveNia
         /// </summary>
         private void twc(object sender, System.EventArgs e)
         {
-            if ((tli | tlh) & tlv)
+            if ((bIsAdding | bIsEditing) & tlv)
             {
                 tlv = false;
                 TextBox te = (TextBox)sender;
@@ -225,7 +225,7 @@ namespace LorveNia
         /// </summary>
         private void twd(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (!(tli | tlh))
+            if (!(bIsAdding | bIsEditing))
             {
                 if (!(e.KeyChar == '\r' | e.KeyChar == (char)System.Windows.Forms.Keys.Escape))
                 {
@@ -240,9 +240,9 @@ namespace LorveNia
             }
 
         }
-        private void twe(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void Amount_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (!(tli | tlh))
+            if (!(bIsAdding | bIsEditing))
             {
                 if (!(e.KeyChar == '\r' | e.KeyChar == (char)System.Windows.Forms.Keys.Escape))
                 {
@@ -254,7 +254,7 @@ namespace LorveNia
         }
         private void twf(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (!(tli | tlh))
+            if (!(bIsAdding | bIsEditing))
             {
                 if (!(e.KeyChar == '\r' | e.KeyChar == (char)System.Windows.Forms.Keys.Escape))
                 {
@@ -270,7 +270,7 @@ namespace LorveNia
         /// </summary>
         private void Input_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            if (!tli & !tlh & e.KeyCode == Keys.Delete)
+            if (!bIsAdding & !bIsEditing & e.KeyCode == Keys.Delete)
             {
                 { this.pAdd(); tlp = true; };
                 return;
@@ -295,7 +295,7 @@ namespace LorveNia
         /// </summary>
         private void twh(object sender, System.EventArgs e)
         {
-            if (!(tli | tlh))
+            if (!(bIsAdding | bIsEditing))
                 return;
 
             {
@@ -323,9 +323,9 @@ namespace LorveNia
             }
 
         }
-        private void twi(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void Input_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (!(tli | tlh))
+            if (!(bIsAdding | bIsEditing))
             {
                 if (!(e.KeyChar == '\r' | e.KeyChar == (char)System.Windows.Forms.Keys.Escape))
                 {
@@ -339,7 +339,7 @@ namespace LorveNia
         /// Enter is turned into a Backspace to undo the newline it would insert. tls marks the
         /// change as coming from the user.
         /// </summary>
-        private void twj(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void Combo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -348,9 +348,9 @@ namespace LorveNia
 
             tls = true;
         }
-        private void twk(object sender, System.EventArgs e)
+        private void Combo_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (!(tli | tlh))
+            if (!(bIsAdding | bIsEditing))
             {
                 if (tls)
                 {
@@ -360,11 +360,11 @@ namespace LorveNia
             }
 
         }
-        private void twl(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void Combo_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             tls = true;
         }
-        private void twm(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void Date_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -376,9 +376,9 @@ namespace LorveNia
                 // an edit.
                 if (e.KeyCode == Keys.Down | e.KeyCode == Keys.Up)
                 {
-                    if (!tli)
+                    if (!bIsAdding)
                     {
-                        if (!tlh)
+                        if (!bIsEditing)
                         { this.pAdd(); tlp = true; };
                     }
 
@@ -409,7 +409,7 @@ namespace LorveNia
         /// </summary>
         private void CheckBox_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (!tli & !tlh & tlu)
+            if (!bIsAdding & !bIsEditing & tlu)
             {
                 { this.pAdd(); tlp = true; };
             }
@@ -426,7 +426,7 @@ namespace LorveNia
         }
         private void twq(object sender, System.EventArgs e)
         {
-            if (!tli & !tlh & tlu)
+            if (!bIsAdding & !bIsEditing & tlu)
             {
                 { this.pAdd(); tlp = true; };
             }
@@ -526,7 +526,7 @@ namespace LorveNia
         /// <summary>
         /// Recomputes the document totals from the item lines. Line amounts in NET are summed into
         /// tmj, line discounts into tml, and tax into tmn. Then the header REBATE, TOTAL_TAX and
-        /// COMM are applied. When tli or tlh is set, computed VAT and TRANS_TAX are written back to
+        /// COMM are applied. When bIsAdding or bIsEditing is set, computed VAT and TRANS_TAX are written back to
         /// each line.
         /// </summary>
         private void CalculateTotals()
@@ -640,9 +640,9 @@ namespace LorveNia
 
                             tml = tml + vat;
 
-                            // The right-hand side is tlh == true, so this is tli | tlh. Rows are
+                            // The right-hand side is bIsEditing == true, so this is bIsAdding | bIsEditing. Rows are
                             // only updated while adding or editing.
-                            if (tli | tlh == true)
+                            if (bIsAdding | bIsEditing == true)
                             {
                                 //only add edit
                                 if (discount != 0)
@@ -701,7 +701,7 @@ namespace LorveNia
 
                             tmn = tmn + ptax;
 
-                            if (tli | tlh == true)
+                            if (bIsAdding | bIsEditing == true)
                             {
                                 //only add edit
                                 if (discount != 0)
@@ -1133,9 +1133,9 @@ namespace LorveNia
             trs.RefreshDataSource();
             tsw.RefreshDataSource();
         }
-        private void twy(object sender, System.EventArgs e)
+        private void Date_Changed(object sender, System.EventArgs e)
         {
-            if (!(tli | tlh))
+            if (!(bIsAdding | bIsEditing))
             {
                 if (tlq)
                 {

@@ -27,22 +27,22 @@ namespace LorveNia
         }
 
 
-        private void txa(object sender, EventArgs e)
+        private void Lookup_EditValueChanged(object sender, EventArgs e)
         {
             if (trp.EditorContainsFocus)
             {
-                if (!tli && !tlh)
+                if (!bIsAdding && !bIsEditing)
                 {
                     pAdd();
                 }
             }
             if (trp.EditorContainsFocus)
             {
-                txc(trp.EditValue);
+                LocateRecord(trp.EditValue);
             }
         }
 
-        private void txb(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
+        private void Lookup_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
         {
             ProcessTabKey(true);
         }
@@ -52,7 +52,7 @@ namespace LorveNia
         /// Despite the loops this runs at most once: it moves the tok binding to the key's row and
         /// refreshes, with LoadStoredDocument only when FrmMain.pbIsEmpty is false.
         /// </summary>
-        private void txc(object key)
+        private void LocateRecord(object key)
         {
             int j = toj.Count;
             for (int i = 0; i < j; i ++)
@@ -104,7 +104,7 @@ namespace LorveNia
 
         private void txe(object sender, EventArgs e)
         {
-            if (!tli && !tlh && tls)
+            if (!bIsAdding && !bIsEditing && tls)
             {
                 pAdd();
                 tlp = true;
@@ -123,7 +123,7 @@ namespace LorveNia
             }
         }
 
-        private void txf(object sender, EventArgs e)
+        private void Date_DropDown(object sender, EventArgs e)
         {
             tlq = true;
         }
@@ -272,7 +272,7 @@ namespace LorveNia
         }
 
 
-        private void txi(object sender, EventArgs e)
+        private void ListToggle_Click(object sender, EventArgs e)
         {
             while (this.tqj.Visible == true)
             {
@@ -297,7 +297,7 @@ namespace LorveNia
             {
                 return;
             }
-            if (!this.tli && !this.tlh)
+            if (!this.bIsAdding && !this.bIsEditing)
             {
                 pAdd();
             }
@@ -467,11 +467,11 @@ namespace LorveNia
         }
 
 
-        private void txu(object sender, KeyPressEventArgs e)
+        private void Discount_KeyPress(object sender, KeyPressEventArgs e)
         {
             tlw = true;
             // Enter and Escape do not mark the form as changed; any other key does.
-            if (!tli && !tlh && e.KeyChar != '\r' && e.KeyChar != (char)27)
+            if (!bIsAdding && !bIsEditing && e.KeyChar != '\r' && e.KeyChar != (char)27)
             {
                 pAdd();
                 this.tlp = true;
@@ -479,7 +479,7 @@ namespace LorveNia
         }
 
 
-        private void txv(object sender, EventArgs e)
+        private void Discount_Validated(object sender, EventArgs e)
         {
             if (!tlw)
             {
@@ -559,7 +559,7 @@ namespace LorveNia
             tlw = false;
         }
 
-        private void txw(object sender, KeyEventArgs e)
+        private void Unit_KeyDown(object sender, KeyEventArgs e)
         {
             Keys keyCode = e.KeyCode;
             // Enter, Tab, Up and Down are left to the grid. Any other key opens the unit chooser.
@@ -567,20 +567,20 @@ namespace LorveNia
             {
                 while (e.KeyCode != Keys.Up && e.KeyCode != Keys.Down)
                 {
-                    txy();
+                    ShowUnitPopup();
                     break;
                 }
                 break;
             }
         }
 
-        private void txx(object sender, KeyPressEventArgs e)
+        private void Unit_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
         }
 
 
-        private void txy()
+        private void ShowUnitPopup()
         {
             int position = this.BindingContext[this.tlc].Position;
 
@@ -670,7 +670,7 @@ namespace LorveNia
                 this.tsx.FocusedColumn = this.ttd;
             }
 
-            if (!this.tli && !this.tlh)
+            if (!this.bIsAdding && !this.bIsEditing)
             {
                 pAdd();
                 this.tlp = true;
@@ -722,18 +722,18 @@ namespace LorveNia
             }
         }
 
-        private void tye(object sender, EventArgs e)
+        private void Detail_EditValueChanged(object sender, EventArgs e)
         {
-            if (!tli && !tlh)
+            if (!bIsAdding && !bIsEditing)
             {
                 pAdd();
                 tlp = true;
             }
         }
 
-        private void tyf(object sender, EventArgs e)
+        private void DetailAmount_EditValueChanged(object sender, EventArgs e)
         {
-            if (!tli && !tlh)
+            if (!bIsAdding && !bIsEditing)
             {
                 pAdd();
                 tlp = true;
@@ -862,9 +862,9 @@ namespace LorveNia
         }
 
 
-        private void tyh(object sender, EventArgs e)
+        private void ItemLookup_EditValueChanged(object sender, EventArgs e)
         {
-            if (this.tlz && !tli && !tlh)
+            if (this.tlz && !bIsAdding && !bIsEditing)
             {
                 pAdd();
             }
@@ -894,12 +894,12 @@ namespace LorveNia
             SendKeys.Send("{ENTER}");
             this.tlz = false;
         }
-        private void tyi(object sender, EventArgs e)
+        private void ItemLookup_Enter(object sender, EventArgs e)
         {
             tma = true;
         }
 
-        private void tyj(object sender, CancelEventArgs e)
+        private void ItemLookup_Validating(object sender, CancelEventArgs e)
         {
             if (tma)
             {
@@ -923,9 +923,9 @@ namespace LorveNia
                         while (true)
                         {
                             SendKeys.Send("{ENTER}");
-                            while (!tli)
+                            while (!bIsAdding)
                             {
-                                while (!tlh)
+                                while (!bIsEditing)
                                 {
                                     pAdd();
                                     break;
@@ -942,7 +942,7 @@ namespace LorveNia
             }
         }
 
-        private void tyk(object sender, CloseUpEventArgs e)
+        private void ItemLookup_CloseUp(object sender, CloseUpEventArgs e)
         {
             Control popup = (sender as DevExpress.Utils.Win.IPopupControl).PopupWindow;
             if (popup != null)
@@ -962,12 +962,12 @@ namespace LorveNia
         }
 
 
-        private void tyl(object sender, KeyPressEventArgs e)
+        private void ItemLookup_KeyPress(object sender, KeyPressEventArgs e)
         {
             this.tlz = true;
         }
 
-        private void tym(object sender, EventArgs e)
+        private void ItemLookup_Popup(object sender, EventArgs e)
         {
             tlz = true;
         }

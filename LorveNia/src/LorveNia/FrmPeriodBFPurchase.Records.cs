@@ -24,7 +24,7 @@ namespace LorveNia
             {
                 // Unless the form is already in add or edit mode, pAdd is called before the line is
                 // removed.
-                if ((tli == false) & (tlh == false))
+                if ((bIsAdding == false) & (bIsEditing == false))
                 {
                     pAdd();
                 }
@@ -123,8 +123,8 @@ namespace LorveNia
                         {
                             LoadDocument(toc.Text);
                         }
-                        tli = false;
-                        tlh = false;
+                        bIsAdding = false;
+                        bIsEditing = false;
                         tlp = false;
                         tlm = true;
                         tlq = false;
@@ -247,9 +247,9 @@ namespace LorveNia
                     }
                     catch
                     { }
-                    if (tli == true)
+                    if (bIsAdding == true)
                     {
-                        tli = false;
+                        bIsAdding = false;
                         trp.EditValue = code;
                     }
                 }
@@ -276,8 +276,8 @@ namespace LorveNia
             }
             toc.Select();
             trs.DataSource = tlc;
-            tli = false;
-            tlh = false;
+            bIsAdding = false;
+            bIsEditing = false;
             tlp = false;
             tlm = true;
             tlq = false;
@@ -298,7 +298,7 @@ namespace LorveNia
         {
             if ((tlp == true) && (this.BindingContext[tlc].Count != 0))
             {
-                if ((tli == true) | (tlh == true))
+                if ((bIsAdding == true) | (bIsEditing == true))
                 {
                     tmz = tlg.SendMessageBoxR(ErrorMessageR.Do_you_want_to_save_changes);
                     if (tmz == DialogResult.No)
@@ -350,8 +350,8 @@ namespace LorveNia
             SaveOrRestoreGridLayouts(true);
             tnx.SelectedIndex = 0;
             PromptSaveChanges();
-            tli = false;
-            tlh = false;
+            bIsAdding = false;
+            bIsEditing = false;
             tlp = false;
             FrmMain.pbMenu = true;
             FrmMain.pMenuRefresh = MenuRefresh.PeriodCustomerVD;
@@ -445,7 +445,7 @@ namespace LorveNia
             switch (tnx.SelectedIndex)
             {
                 case 0:
-                    if ((tli == true) | (tlh == true))
+                    if ((bIsAdding == true) | (bIsEditing == true))
                     {
                         RefreshToolbarColor(RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
                         CalculateTotals();
@@ -708,7 +708,7 @@ namespace LorveNia
                     }
                     catch
                     { }
-                    if ((tli == true) | ((tlh == true) & (trp.EditorContainsFocus == true)))
+                    if ((bIsAdding == true) | ((bIsEditing == true) & (trp.EditorContainsFocus == true)))
                     {
                         tld = (DataRowView)BindingContext[toj].Current;
                         tld[bv.axad(18157)] = tok[position][bv.axad(18157)];

@@ -14,7 +14,7 @@ namespace LorveNia
             toc.Select();
             this.BindingContext[toj].EndCurrentEdit();
 
-            if (tli && !CheckNewNumber())
+            if (bIsAdding && !CheckNewNumber())
             {
                 return;
             }
@@ -30,7 +30,7 @@ namespace LorveNia
             string message = "";
             this.BindingContext[tlc].EndCurrentEdit();
 
-            if (trp.ItemIndex == -1 & tli)
+            if (trp.ItemIndex == -1 & bIsAdding)
             {
                 message = FrmMain.GetWord(bv.axad(63607));
                 tkf.SetError(trp, message);
@@ -108,7 +108,7 @@ namespace LorveNia
             FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
             tkp.Transaction = FrmMain.pTransaction;
 
-            if (tli)
+            if (bIsAdding)
             {
                 tko.Transaction = FrmMain.pTransaction;
                 tkr.Transaction = FrmMain.pTransaction;
@@ -216,8 +216,8 @@ namespace LorveNia
                 txg();
             }
 
-            tli = false;
-            tlh = false;
+            bIsAdding = false;
+            bIsEditing = false;
             tlp = false;
             tlm = true;
             tlq = false;

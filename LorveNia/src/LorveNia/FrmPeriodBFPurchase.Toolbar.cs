@@ -173,7 +173,7 @@ namespace LorveNia
                 tlp = false;
 
                 tlm = true;
-                tlh = true;
+                bIsEditing = true;
                 // Remembers the current position so a restore can return to it.
                 tmf = BindingContext[toj].Position;
 
@@ -208,7 +208,7 @@ namespace LorveNia
 
             tll = false;
             tlp = true;
-            tli = true;
+            bIsAdding = true;
             tmu = 1;
 
             // The detail and extra rows of the previous entry are cleared before AddNew so the new
