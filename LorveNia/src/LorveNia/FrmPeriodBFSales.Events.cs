@@ -71,7 +71,7 @@ namespace LorveNia
         /// <summary>
         /// validate date
         /// </summary>
-        private void aogx(object sender, EventArgs e)
+        private void Date_Validated(object sender, EventArgs e)
         {
             // pre-stock
             if ((anum || anul) == false && anuw)
@@ -246,7 +246,7 @@ namespace LorveNia
         /// <summary>
         /// enable tab control
         /// </summary>
-        private void aohe(object sender, MouseEventArgs e)
+        private void AddressList_DoubleClick(object sender, MouseEventArgs e)
         {
             aode.Enabled = true;
         }
@@ -254,7 +254,7 @@ namespace LorveNia
         /// <summary>
         /// change discount
         /// </summary>
-        private void aohf(object sender, EventArgs e)
+        private void Discount_Changed(object sender, EventArgs e)
         {
             this.anuz = true;
 
@@ -268,7 +268,7 @@ namespace LorveNia
         /// <summary>
         /// validate amount
         /// </summary>
-        private void aohg(object sender, EventArgs e)
+        private void Amount_Validated(object sender, EventArgs e)
         {
             if (this.anuz == true)
             {
@@ -309,7 +309,7 @@ namespace LorveNia
         /// <summary>
         /// distribute discount amount
         /// </summary>
-        private void aohi(object sender, EventArgs e)
+        private void DistributeDiscount(object sender, EventArgs e)
         {
             if (anva == false) return;
 
@@ -412,7 +412,7 @@ namespace LorveNia
         /// Validating key event
         /// - show unit popup
         /// </summary>
-        private void aohj(object sender, KeyEventArgs e)
+        private void Unit_KeyDown(object sender, KeyEventArgs e)
         {
             // skip navigation keys
             if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab || e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
@@ -427,7 +427,7 @@ namespace LorveNia
         /// <summary>
         /// KeyPress event - Ignore 'ENTER'
         /// </summary>
-        private void aohk(object sender, KeyPressEventArgs e)
+        private void Unit_KeyPress(object sender, KeyPressEventArgs e)
         {
             // ignore ENTER key
             e.Handled = true;
@@ -520,7 +520,7 @@ namespace LorveNia
         /// <summary>
         /// double click on combobox
         /// </summary>
-        private void aohn(object sender, EventArgs e)
+        private void Combo_DoubleClick(object sender, EventArgs e)
         {
             ApplyMultiUnit();
         }
@@ -619,7 +619,7 @@ namespace LorveNia
         /// <summary>
         /// validate quantity
         /// </summary>
-        private void aohr(object sender, EventArgs e)
+        private void Quantity_Validated(object sender, EventArgs e)
         {
             if ((anum || anul) == false)
             {
@@ -632,7 +632,7 @@ namespace LorveNia
         /// <summary>
         /// validate discount
         /// </summary>
-        private void aohs(object sender, EventArgs e)
+        private void Discount_Validated(object sender, EventArgs e)
         {
             if ((anum || anul) == false)
             {
@@ -833,7 +833,7 @@ namespace LorveNia
         /// <summary>
         /// close up lookup
         /// </summary>
-        private void aohv(object sender, EventArgs e)
+        private void Lookup_CloseUp(object sender, EventArgs e)
         {
             this.anvd = true;
         }
@@ -841,7 +841,7 @@ namespace LorveNia
         /// <summary>
         /// validating item
         /// </summary>
-        private void aohw(object sender, System.ComponentModel.CancelEventArgs e)
+        private void Item_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Only runs after a close-up has set anvd, so ordinary leaves do nothing.
             if (this.anvd == false) return;
@@ -882,7 +882,7 @@ namespace LorveNia
         /// <summary>
         /// selected item on close up event
         /// </summary>
-        private void aohx(object sender, DevExpress.XtraEditors.Controls.CloseUpEventArgs e)
+        private void Item_CloseUp(object sender, DevExpress.XtraEditors.Controls.CloseUpEventArgs e)
         {
             Control owner = (sender as DevExpress.Utils.Win.IPopupControl).PopupWindow;
 
@@ -914,7 +914,7 @@ namespace LorveNia
         /// <summary>
         /// popup on dropdown
         /// </summary>
-        private void aohz(object sender, EventArgs e)
+        private void Lookup_Popup(object sender, EventArgs e)
         {
             this.anvc = true;
         }
@@ -922,7 +922,7 @@ namespace LorveNia
         /// <summary>
         /// new value
         /// </summary>
-        private void aoia(object sender, DevExpress.XtraEditors.Controls.ProcessNewValueEventArgs e)
+        private void Item_ProcessNewValue(object sender, DevExpress.XtraEditors.Controls.ProcessNewValueEventArgs e)
         {
             CustomGridLookUpEdit s = sender as CustomGridLookUpEdit;
 
@@ -976,14 +976,14 @@ namespace LorveNia
         /// <summary>
         /// reset size for lookup popup
         /// </summary>
-        private void aoic(object sender, EventArgs e)
+        private void Lookup_ResizePopup(object sender, EventArgs e)
         {
         }
 
         /// <summary>
         /// validate quantity in base packing
         /// </summary>
-        private void aoid(object sender, EventArgs e)
+        private void BaseQuantity_Validated(object sender, EventArgs e)
         {
             // skip if not entry mode
             if ((anum == false && anul == false) || anuo == false) return;
@@ -1124,7 +1124,7 @@ namespace LorveNia
         /// <summary>
         /// validate price
         /// </summary>
-        private void aoie(object sender, EventArgs e)
+        private void Price_Validated(object sender, EventArgs e)
         {
             // skip if not entry mode
             if ((anum == false && anul == false) || anuo == false) return;

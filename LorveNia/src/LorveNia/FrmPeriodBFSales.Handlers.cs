@@ -32,7 +32,7 @@ namespace LorveNia
 		private void dataView2_PositionChanged(object sender, EventArgs e) { aofb(sender, e); }
 		private void dataView3_PositionChanged(object sender, EventArgs e) { aofc(sender, e); }
 		private void popupGrid_KeyDown(object sender, KeyEventArgs e) { aohm(sender, e); }
-		private void popupGrid_DoubleClick(object sender, EventArgs e) { aohn(sender, e); }
+		private void popupGrid_DoubleClick(object sender, EventArgs e) { Combo_DoubleClick(sender, e); }
 
 		// The document number, the customer and the currency
 		private void lblSalesNo_KeyPress(object sender, KeyPressEventArgs e) { aofd(sender, e); }
@@ -51,9 +51,9 @@ namespace LorveNia
 		private void txtSalesNo_KeyPress(object sender, KeyPressEventArgs e) { aoft(sender, e); }
 		private void txtTotalAmt_KeyPress(object sender, KeyPressEventArgs e) { aofi(sender, e); }
 		private void txtCaption6_Validated(object sender, EventArgs e) { aofp(sender, e); }
-		private void UpdateControl(object sender, EventArgs e) { aohi(sender, e); }
-		private void RemarksInHead4_Enter(object sender, EventArgs e) { aohf(sender, e); }
-		private void RemarksInHead4_Leave(object sender, EventArgs e) { aohg(sender, e); }
+		private void UpdateControl(object sender, EventArgs e) { DistributeDiscount(sender, e); }
+		private void RemarksInHead4_Enter(object sender, EventArgs e) { Discount_Changed(sender, e); }
+		private void RemarksInHead4_Leave(object sender, EventArgs e) { Amount_Validated(sender, e); }
 		private void RemarksInHead5_Validated(object sender, EventArgs e) { aofy(sender, e); }
 		private void RemarksInHead6_KeyPress(object sender, KeyPressEventArgs e) { aofr(sender, e); }
 		private void RemarksInHead6_Validated(object sender, EventArgs e) { aofq(sender, e); }
@@ -70,7 +70,7 @@ namespace LorveNia
 
 		// Dates
 		private void dtpDate_ValueChanged(object sender, EventArgs e) { CheckPeriodDates(sender, e); }
-		private void dtpDate2_ValueChanged(object sender, EventArgs e) { aogx(sender, e); }
+		private void dtpDate2_ValueChanged(object sender, EventArgs e) { Date_Validated(sender, e); }
 		private void dtpDate_KeyDown(object sender, KeyEventArgs e) { aofo(sender, e); }
 		private void dtpDate2_KeyDown(object sender, KeyEventArgs e) { aofo(sender, e); }
 		private void DatePicker_MouseDown(object sender, MouseEventArgs e) { aofk(sender, e); }
@@ -88,12 +88,12 @@ namespace LorveNia
 		private void sales_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { gridView_GroupPanelMenuShowing(sender, e); }
 		private void salesDetail_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { gridView_PopupMenuShowing(sender, e); }
 		private void salesD_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { GridView_CustomDrawCell(sender, e); }
-		private void RepItem_EditValueChanged(object sender, EventArgs e) { aohr(sender, e); }
-		private void RepNumber_EditValueChanged(object sender, EventArgs e) { aohs(sender, e); }
-		private void RepItemUnit_KeyDown(object sender, KeyEventArgs e) { aohj(sender, e); }
-		private void RepItemUnit_KeyPress(object sender, KeyPressEventArgs e) { aohk(sender, e); }
-		private void Quantity_Leave(object sender, EventArgs e) { aoid(sender, e); }
-		private void Discount_Leave(object sender, EventArgs e) { aoie(sender, e); }
+		private void RepItem_EditValueChanged(object sender, EventArgs e) { Quantity_Validated(sender, e); }
+		private void RepNumber_EditValueChanged(object sender, EventArgs e) { Discount_Validated(sender, e); }
+		private void RepItemUnit_KeyDown(object sender, KeyEventArgs e) { Unit_KeyDown(sender, e); }
+		private void RepItemUnit_KeyPress(object sender, KeyPressEventArgs e) { Unit_KeyPress(sender, e); }
+		private void Quantity_Leave(object sender, EventArgs e) { BaseQuantity_Validated(sender, e); }
+		private void Discount_Leave(object sender, EventArgs e) { Price_Validated(sender, e); }
 		private void UnitPrice_Leave(object sender, EventArgs e) { grdMaterial_CellValueChanged(sender, e); }
 		private void CostPrice_Leave(object sender, EventArgs e) { grdMaterial_CellValueChanged2(sender, e); }
 		private void CostPrice2_Leave(object sender, EventArgs e) { grdMaterial_CellValueChanged2x(sender, e); }
@@ -103,18 +103,18 @@ namespace LorveNia
 		private void GrossMgn2_Leave(object sender, EventArgs e) { grdMaterial_CellValueChanged5x(sender, e); }
 
 		// The item lookup of the line grid
-		private void txtRepGrid2Inventory_ProcessNewValue(object sender, ProcessNewValueEventArgs e) { aoia(sender, e); }
+		private void txtRepGrid2Inventory_ProcessNewValue(object sender, ProcessNewValueEventArgs e) { Item_ProcessNewValue(sender, e); }
 		private void txtRepGrid2Inventory_QueryPopUp(object sender, CancelEventArgs e) { aoib(sender, e); }
-		private void txtRepGrid2Inventory_CloseUp(object sender, CloseUpEventArgs e) { aohx(sender, e); }
-		private void txtRepGrid2Inventory_Popup(object sender, EventArgs e) { aohz(sender, e); }
+		private void txtRepGrid2Inventory_CloseUp(object sender, CloseUpEventArgs e) { Item_CloseUp(sender, e); }
+		private void txtRepGrid2Inventory_Popup(object sender, EventArgs e) { Lookup_Popup(sender, e); }
 		private void txtRepGrid2Inventory_EditValueChanged(object sender, EventArgs e) { aohu(sender, e); }
-		private void txtRepGrid2Inventory_DoubleClick(object sender, EventArgs e) { aoic(sender, e); }
-		private void repitemno_Enter(object sender, EventArgs e) { aohv(sender, e); }
+		private void txtRepGrid2Inventory_DoubleClick(object sender, EventArgs e) { Lookup_ResizePopup(sender, e); }
+		private void repitemno_Enter(object sender, EventArgs e) { Lookup_CloseUp(sender, e); }
 		private void repitemno_KeyPress(object sender, KeyPressEventArgs e) { aohy(sender, e); }
-		private void repitemno_Validating(object sender, CancelEventArgs e) { aohw(sender, e); }
+		private void repitemno_Validating(object sender, CancelEventArgs e) { Item_Validating(sender, e); }
 
-		// A double-click on the address list enables the customer lookup (aode; .Events's aohe), as the address
+		// A double-click on the address list enables the customer lookup (aode; .Events's AddressList_DoubleClick), as the address
 		// lists of FrmSalesInvoiceC (auv) and FrmSalesDemoCS (qar) do.
-		private void LblRemarks_MouseDoubleClick(object sender, MouseEventArgs e) { aohe(sender, e); }
+		private void LblRemarks_MouseDoubleClick(object sender, MouseEventArgs e) { AddressList_DoubleClick(sender, e); }
 	}
 }
