@@ -23,10 +23,10 @@ namespace LorveNia
 		// FrmBankDepositCan's Load brings its entry page's AccPanel panelEntry (FrmBankDepositCan.cs:1473): plView,
 		// tabPage1's AccPanel. ven, the grid the steps give the notice lines (uzb, BillingNoticeDetail), is that
 		// page's gridControl3 over dvBillingNotice (dsCommon1's BillingNoticeDetail), at the place of
-		// FrmBankDepositRT's TranGrid and FrmBankDepositCan's gridDetail; veo its view dcgridview. vcx, the view
+		// FrmBankDepositRT's TranGrid and FrmBankDepositCan's gridDetail; dcgridview its view dcgridview. sampleMasterView, the view
 		// whose row DeleteRecordSearch removes from vce, is gridControl1's view sampleMasterView. FrmBankBilling_SizeChanged
-		// (FrmBankBilling.Handlers.cs:366-367) sets vcv's splitter below vbd and splitContainerControl2's below
-		// vbg: vcv is the other split, splitContainerControl1, and vbd and vbg the labels at the left of the two
+		// (FrmBankBilling.Handlers.cs:366-367) sets vcv's splitter below lblbydate1 and splitContainerControl2's below
+		// lbljoby: vcv is the other split, splitContainerControl1, and lblbydate1 and lbljoby the labels at the left of the two
 		// splits' first panels (lblbydate1, lbljoby), as FrmBankDepositRT's FrmBankDepositRT_SizeChanged sets its split below its start
 		// label, at the left of FrmBankDepositCan's and its split. RestoreLayout_Click (.Load.cs:546) restores
 		// gridViewIn and gridView4 on page 2, gridControl2's two views (gridView4 its main view, as gridView3 of
@@ -37,11 +37,7 @@ namespace LorveNia
 		private TabControl vba => tabControl1;
 		private Panel pnlHeader => plView;
 		private DevExpress.XtraGrid.GridControl ven => gridControl3;
-		private GridView veo => dcgridview;
-		private GridView vcx => sampleMasterView;
 		private SplitContainerControl vcv => splitContainerControl1;
-		private Label vbd => lblbydate1;
-		private Label vbg => lbljoby;
 		private GridView gridViewIn => sampleChildView2;
 		private ComboBox vbo => cbpvtype;
 		// vbx, the report list of the print and report steps, is dtpinvdate, the designer's one blue combo with the
@@ -49,26 +45,23 @@ namespace LorveNia
 		// report lists (FrmInventoryTR.Designer.cs:915-923 aiqi; FrmBankCheckTR.cs:1516-1524 cboReportEdit) and as
 		// FrmBankDepositRT's report list usk is its designer's txtVoucherNo_PAYMNT at the same place.
 		private ComboBox vbx => dtpinvdate;
-		// RefreshBilling (.Records.cs:505) loads page 1's list (BillingNoticeR and its lines) for the days from vbi to vbj, and
+		// RefreshBilling (.Records.cs:505) loads page 1's list (BillingNoticeR and its lines) for the days from dtdcpByDate to dtdcpAsOnDate, and
 		// RefreshInvoice (.Records.cs:579) page 2's (SalesR and its lines) from vbk to vbl, each line for line
 		// FrmBankDepositCan's LoadReport (FrmBankDepositCan.cs:2105), which reads dtpStartDate and dtpEndDate, the
 		// pickers of its list page's split (:1215), and FrmBankDepositRT's AddDataSearch (StartDate, enddt): the
 		// pickers of the two list pages' splits at those places, from the left (lblbydate1 "From date" dtdcpByDate,
 		// lblAsOnDate1 "To date" dtdcpAsOnDate; lbljoby dtjoby, Lbljoason dtJOAsOnDate).
-		private DateTimePicker vbi => dtdcpByDate;
-		private DateTimePicker vbj => dtdcpAsOnDate;
 		private DateTimePicker vbk => dtjoby;
 		private DateTimePicker vbl => dtJOAsOnDate;
 		// The Load sets dtFrom and dtTo from the period (.Load.cs:101-103) where FrmBankDepositCan's Load sets its list
 		// split's dtpStartDate and dtpEndDate (FrmBankDepositCan.cs:1566) and FrmBankDepositRT's sets uro and urp
-		// (StartDate, enddt): the first list page's pickers, which RefreshBilling reads as vbi and vbj.
+		// (StartDate, enddt): the first list page's pickers, which RefreshBilling reads as dtdcpByDate and dtdcpAsOnDate.
 		private DateTimePicker dtFrom => dtdcpByDate;
 		private DateTimePicker dtTo => dtdcpAsOnDate;
-		// AddRecord (.Records.cs:944) sets vbn and then vcn to the working date, as FrmBankDepositRT's SetDefaultsAsAddNew sets
+		// AddRecord (.Records.cs:944) sets dtprqstdate and then vcn to the working date, as FrmBankDepositRT's SetDefaultsAsAddNew sets
 		// urr and then usb: urr is the picker under that screen's number combo (dtBNK_DATE, 146,37, under
-		// cboBRC_BRANCHID), as FrmBankDepositCan's first date dtpDocumentDate (155,37) under its number box; vbn is the
+		// cboBRC_BRANCHID), as FrmBankDepositCan's first date dtpDocumentDate (155,37) under its number box; dtprqstdate is the
 		// picker under this number combo cbpvtype (129,13): dtprqstdate (129,39).
-		private DateTimePicker vbn => dtprqstdate;
 		private RepAccount uyg;
 		private DataView uzb = new DataView();
 		private DataView vby = new DataView();
@@ -82,8 +75,8 @@ namespace LorveNia
 		private DataView vbw = new DataView();
 		// The steps' commands are .Load's InitCommands set-ups (text and parameter names hidden), matched by their
 		// parameters: the header insert/update take 14 values (update + ID), the detail insert/update 10 (update +
-		// ID), the detail delete ID alone; the source lists the number and credit flag (uyj), the number, customer
-		// and flag (uyk), the number and date (uym), the number alone (uyn).
+		// ID), the detail delete ID alone; the source lists the number and credit flag (cmdSource1), the number, customer
+		// and flag (cmdSource2), the number and date (cmdSourceDate), the number alone (cmdSource3).
 		private OdbcCommand uyo => cmdHeaderUpdate;
 		private OdbcCommand uyi = new OdbcCommand();
 		private OdbcCommand uyp => cmdHeaderInsert;
@@ -94,10 +87,8 @@ namespace LorveNia
 		private bool uzo;
 		private bool uzn;
 		private DialogResult vak;
-		private OdbcCommand uyk => cmdSource2;
 		private bool uzu;
 		private OdbcCommand cmdSource2 = new OdbcCommand();
-		private OdbcCommand uyj => cmdSource1;
 		private bool uzr;
 		private string uzh;
 		private string vaf;
@@ -137,7 +128,6 @@ namespace LorveNia
 		private ArrayList nPlace1 = new ArrayList();
 		private TextBox vcl = new TextBox();
 		private TextBox vcm = new TextBox();
-		private OdbcCommand uym => cmdSourceDate;
 		private OdbcCommand uyw = new OdbcCommand();
 		private OdbcCommand uyv = new OdbcCommand();
 		private OdbcCommand uyy = new OdbcCommand();
@@ -170,7 +160,6 @@ namespace LorveNia
 		private ArrayList nTax = new ArrayList();
 		private OdbcCommand uyr = new OdbcCommand();
 		private TextBox vck = new TextBox();
-		private OdbcCommand uyn => cmdSource3;
 		private bool uzs;
 		private int vac;
 		private DateTimePicker vcq = new DateTimePicker();

@@ -363,8 +363,8 @@ namespace LorveNia
         private void FrmBankBilling_SizeChanged (object senderT, System.EventArgs eD)
         {
             vbm.ControlsSizeGet (this, formWidth, formHeight);
-            vbm.SetSplitterLocationS(vbd.Top + vbd.Height, vcv);
-            vbm.SetSplitterLocationS(vbg.Top + vbg.Height, splitContainerControl2);
+            vbm.SetSplitterLocationS(lblbydate1.Top + lblbydate1.Height, vcv);
+            vbm.SetSplitterLocationS(lbljoby.Top + lbljoby.Height, splitContainerControl2);
             vcs.Height = vcj.Height;
             vem.Height = vcj.Height;
             vbo.Select(0, 0);
@@ -469,8 +469,8 @@ namespace LorveNia
 
         private void vij(object senderT, System.EventArgs eD)
         {
-            veo.CloseEditor();
-            veo.UpdateCurrentRow();
+            dcgridview.CloseEditor();
+            dcgridview.UpdateCurrentRow();
         }
 
         private void vik(object senderS, System.EventArgs eD)
@@ -484,7 +484,7 @@ namespace LorveNia
             string x = "";
             try
             {
-                x = veo.EditingValue.ToString();
+                x = dcgridview.EditingValue.ToString();
             }
             catch
             {
@@ -492,7 +492,7 @@ namespace LorveNia
             }
             if (string.IsNullOrEmpty(x))
             {
-                x = veo.GetFocusedRowCellDisplayText(ver).ToString();
+                x = dcgridview.GetFocusedRowCellDisplayText(ver).ToString();
             }
             int iID = vae;
             try
@@ -528,8 +528,8 @@ namespace LorveNia
             }
 
             uzb[iID].EndEdit();
-            veo.CloseEditor();
-            veo.UpdateCurrentRow();
+            dcgridview.CloseEditor();
+            dcgridview.UpdateCurrentRow();
 
             uzu = false;
         }
@@ -545,7 +545,7 @@ namespace LorveNia
             string x = "";
             try
             {
-                x = veo.EditingValue.ToString();
+                x = dcgridview.EditingValue.ToString();
             }
             catch
             {
@@ -553,7 +553,7 @@ namespace LorveNia
             }
             if (string.IsNullOrEmpty(x))
             {
-                x = veo.GetFocusedRowCellDisplayText(ves).ToString();
+                x = dcgridview.GetFocusedRowCellDisplayText(ves).ToString();
             }
             int iID = vae;
             try
@@ -589,8 +589,8 @@ namespace LorveNia
             }
 
             uzb[iID].EndEdit();
-            veo.CloseEditor();
-            veo.UpdateCurrentRow();
+            dcgridview.CloseEditor();
+            dcgridview.UpdateCurrentRow();
 
             uzu = false;
         }
@@ -625,8 +625,8 @@ namespace LorveNia
 
         private void GridView_Click(object senderS, System.EventArgs eD)
         {
-            System.Drawing.Point aPt = veo.GridControl.PointToClient(System.Windows.Forms.Control.MousePosition);
-            DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hi = veo.CalcHitInfo(aPt);
+            System.Drawing.Point aPt = dcgridview.GridControl.PointToClient(System.Windows.Forms.Control.MousePosition);
+            DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hi = dcgridview.CalcHitInfo(aPt);
 
             if (hi.InRow == false)
             {

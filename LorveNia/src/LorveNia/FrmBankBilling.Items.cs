@@ -20,9 +20,9 @@ namespace LorveNia
 			// The word-named views are the designer's (Fields.cs gives the evidence): gridView1 the notice lines' view
 			// (the Load gives it the new-line row at the bottom; it has no kept copy), gridView2 and gridView3 page 1's,
 			// gridView4 (with gridViewIn) page 2's.
-			gridView1 = veo;
+			gridView1 = dcgridview;
 			gridView2 = sampleChildView;
-			gridView3 = vcx;
+			gridView3 = sampleMasterView;
 			gridView4 = sampleMasterView1;
 			uzc.Table = dataSet1.BillingNotice;
 			uzb.Table = vcb.BillingNoticeDetail;

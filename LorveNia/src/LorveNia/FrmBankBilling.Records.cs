@@ -61,7 +61,7 @@ namespace LorveNia
                 {
                     // A null date cannot be cast, so the cast fails and the control keeps its
                     // previous value.
-                    vbn.Value= (DateTime)this.uzc[iTabPage0Position][FrmTableNameField.cMatchingDate]; 
+                    dtprqstdate.Value= (DateTime)this.uzc[iTabPage0Position][FrmTableNameField.cMatchingDate]; 
                 }
                 catch
                 {}
@@ -226,23 +226,23 @@ namespace LorveNia
                 vcm.Refresh();
 
                 // Instalment.
-                uyj.Parameters[FrmTableNameField.cTransactNo].Value= _strTransactNo;
+                cmdSource1.Parameters[FrmTableNameField.cTransactNo].Value= _strTransactNo;
                 // Both reader commands start in debit mode. They are switched to credit further
                 // down before the second pass.
-                uyj.Parameters[FrmParameter.pIsCredit].Value= false;
+                cmdSource1.Parameters[FrmParameter.pIsCredit].Value= false;
 
                 // Instalment.
-                uyk.Parameters[FrmTableNameField.cTransactNo].Value= _strTransactNo;
+                cmdSource2.Parameters[FrmTableNameField.cTransactNo].Value= _strTransactNo;
                 // The customer code parameter is given the transaction number as well.
-                uyk.Parameters[FrmParameter.pCustomerCode].Value= _strTransactNo;
-                uyk.Parameters[FrmParameter.pIsCredit].Value= false;
+                cmdSource2.Parameters[FrmParameter.pCustomerCode].Value= _strTransactNo;
+                cmdSource2.Parameters[FrmParameter.pIsCredit].Value= false;
 
                 // Billing.
-                uyn.Parameters[FrmTableNameField.cTransactNo].Value= _strTransactNo;
+                cmdSource3.Parameters[FrmTableNameField.cTransactNo].Value= _strTransactNo;
 
                 // Sales.
-                uym.Parameters[FrmTableNameField.cTransactNo] .Value= _strTransactNo;
-                uym.Parameters[FrmTableNameField.cDate] .Value= DateTime.Today;
+                cmdSourceDate.Parameters[FrmTableNameField.cTransactNo] .Value= _strTransactNo;
+                cmdSourceDate.Parameters[FrmTableNameField.cDate] .Value= DateTime.Today;
 
                 try
                 {
@@ -261,7 +261,7 @@ namespace LorveNia
                 // Save.
                 try
                 {
-                    vcg.Sales.Load(uym.ExecuteReader()); 
+                    vcg.Sales.Load(cmdSourceDate.ExecuteReader()); 
                 }
                 catch
                 {}
@@ -279,7 +279,7 @@ namespace LorveNia
             }
 
             // TranDt.
-            uyz= uyn.ExecuteReader();
+            uyz= cmdSource3.ExecuteReader();
 
             // In add mode pending changes are accepted first, so the rows read below are the only
             // new ones.
@@ -352,15 +352,15 @@ namespace LorveNia
             // Closing.
             uyz.Close();
 
-            // The checkbox picks which command supplies the documents. uyk also takes the customer
+            // The checkbox picks which command supplies the documents. cmdSource2 also takes the customer
             // code parameter set above.
             if(checkBox1.Checked)
             {
-                uyz= uyk.ExecuteReader();
+                uyz= cmdSource2.ExecuteReader();
             }
             else
             {
-                uyz= uyj.ExecuteReader();
+                uyz= cmdSource1.ExecuteReader();
             }
 
             while(uyz.Read()) 
@@ -416,17 +416,17 @@ namespace LorveNia
             uyz.Close();
 
             // Credit.
-            uyj.Parameters[FrmParameter.pIsCredit].Value= true;
+            cmdSource1.Parameters[FrmParameter.pIsCredit].Value= true;
             // From here on both commands return credit documents.
-            uyk.Parameters[FrmParameter.pIsCredit].Value= true;
+            cmdSource2.Parameters[FrmParameter.pIsCredit].Value= true;
 
             if(checkBox1.Checked)
             {
-                uyz= uyk.ExecuteReader();
+                uyz= cmdSource2.ExecuteReader();
             }
             else
             {
-                uyz= uyj.ExecuteReader();
+                uyz= cmdSource1.ExecuteReader();
             }
 
             while(uyz.Read()) 
@@ -499,14 +499,14 @@ namespace LorveNia
         #region billing linking
         /// <summary>
         /// Loads billing notices and their lines whose transaction date falls in the range picked
-        /// in vbi and vbj. Both ends are cut to whole days by round-tripping through the short date
+        /// in dtdcpByDate and dtdcpAsOnDate. Both ends are cut to whole days by round-tripping through the short date
         /// string, so any time of day in the pickers is dropped.
         /// </summary>
         private void RefreshBilling()
         {
             // Dates.
-            DateTime _dtFrom= DateTime.Parse(vbi.Value.ToShortDateString());
-            DateTime _dtTo= DateTime.Parse(vbj.Value.ToShortDateString());
+            DateTime _dtFrom= DateTime.Parse(dtdcpByDate.Value.ToShortDateString());
+            DateTime _dtTo= DateTime.Parse(dtdcpAsOnDate.Value.ToShortDateString());
             // The upper bound is moved to midnight of the next day so the whole "to" day is
             // included. Picking 1 March to 31 March sends 1 March 00:00 and 1 April 00:00 as the
             // two parameters.
@@ -758,7 +758,7 @@ namespace LorveNia
 
             uzl= false;
             uzq= false;
-            this.BackColor= vah;
+            this.BackColor= oldColor;
             
             switch (FrmMain.pToolBar)
             {
@@ -970,7 +970,7 @@ namespace LorveNia
             vbo.ResetText();
             vbo.SelectedText= vaf;
             vbo.Select();
-            vbn.Value= FrmMain.pdDate;
+            dtprqstdate.Value= FrmMain.pdDate;
             vcn.Value= FrmMain.pdDate;
 
             // Position -1 leaves no bank row selected for the new notice.
@@ -1110,8 +1110,8 @@ namespace LorveNia
                 if(!_blEditDelete) { EditRecord(); }
 
                 // Data.
-                veo.Focus();
-                veo.SelectRow(veo.FocusedRowHandle);
+                dcgridview.Focus();
+                dcgridview.SelectRow(dcgridview.FocusedRowHandle);
 
                 // Remove.
                 this.BindingContext[this.uzb].RemoveAt(this.BindingContext[this.uzb].Position);
@@ -1124,8 +1124,8 @@ namespace LorveNia
                 // ClearTextBox position.
                 if (this.BindingContext[this.uzb].Count > 0)
                 {
-                    veo.SelectRow(0);
-                    veo.CloseEditor();
+                    dcgridview.SelectRow(0);
+                    dcgridview.CloseEditor();
                 }
                 return;
             }
@@ -1235,8 +1235,8 @@ namespace LorveNia
             if(_Integer <= _ByteCounter) {return;}
 
             // Selecting.
-            vcx.Focus();
-            vcx.SelectRow(vcx.FocusedRowHandle);
+            sampleMasterView.Focus();
+            sampleMasterView.SelectRow(sampleMasterView.FocusedRowHandle);
 
             // Position.
             Int32 _intPosition= this.BindingContext[this.vce].Position;
@@ -1287,10 +1287,10 @@ namespace LorveNia
             // After a removal the first remaining row is selected so the grid keeps a focused row.
             if(this.BindingContext[this.vce].Count > 0)
             {
-                vcx.SelectRow(0);
+                sampleMasterView.SelectRow(0);
 
                 // Closing.
-                vcx.CloseEditor();
+                sampleMasterView.CloseEditor();
             }
 
             // Setting.

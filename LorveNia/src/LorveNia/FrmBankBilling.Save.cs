@@ -32,10 +32,10 @@ namespace LorveNia
             // Pending grid and binding edits must be pushed into the rows before anything is read.
             // Otherwise the cell being typed in would be left out of the totals and the
             // parameters.
-            GridView gv = this.veo;
+            GridView gv = this.dcgridview;
             gv.CloseEditor();
 
-            this.veo.UpdateCurrentRow();
+            this.dcgridview.UpdateCurrentRow();
 
             // uzo is kept false for the whole save so that DataHandlerPositionChanged does not
             // re-sum the table while rows are being moved and filtered.
@@ -88,12 +88,12 @@ namespace LorveNia
             // updated by ID.
             if (bIsAdding)
             {
-                uyp.Transaction = FrmMain.pTransaction;
+                cmdHeaderInsert.Transaction = FrmMain.pTransaction;
                 FunctionInsertTransaction();
             }
             else
             {
-                uyo.Transaction = FrmMain.pTransaction;
+                cmdHeaderUpdate.Transaction = FrmMain.pTransaction;
                 FunctionUpdateTransaction();
             }
 
@@ -178,35 +178,35 @@ namespace LorveNia
 			uze = (DataRowView)this.BindingContext[uzc].Current;
 
 			uze["FK_orderID"] = uzi;
-			uze["billing_date"] = this.vbn.Value;
+			uze["billing_date"] = this.dtprqstdate.Value;
 			uze["transaction_date"] = this.vcn.Value.Date;
 			uze["deadlne_date"] = this.vfb.Value.Date;
 			uze["TotalAmt"] = this.uzx;
 			uze[FrmMain.psTimeStampCol] = FrmMain.pdTimeStamp;
 			uze.EndEdit();
 
-			uyp.Parameters["@company_id"].Value = FrmMain.psEmployee_id;
-			uyp.Parameters["billing_date"].Value = uze["billing_date"];
-			uyp.Parameters["transaction_date"].Value = uze["transaction_date"];
-			uyp.Parameters["Fk_relation"].Value = uze["Fk_relation"];
-			uyp.Parameters["remark"].Value = uze["remark"];
-			uyp.Parameters["employee_id"].Value = uze["employee_id"];
-			uyp.Parameters["TotalAmt"].Value = uze["TotalAmt"];
-			uyp.Parameters["id_code"].Value = uze["id_code"];
-			uyp.Parameters["receipt_no"].Value = uze["receipt_no"];
-			uyp.Parameters["order code"].Value = uze["order code"];
-			uyp.Parameters["FK_orderID"].Value = uze["FK_orderID"];
-			uyp.Parameters["deadlne_date"].Value = uze["deadlne_date"];
+			cmdHeaderInsert.Parameters["@company_id"].Value = FrmMain.psEmployee_id;
+			cmdHeaderInsert.Parameters["billing_date"].Value = uze["billing_date"];
+			cmdHeaderInsert.Parameters["transaction_date"].Value = uze["transaction_date"];
+			cmdHeaderInsert.Parameters["Fk_relation"].Value = uze["Fk_relation"];
+			cmdHeaderInsert.Parameters["remark"].Value = uze["remark"];
+			cmdHeaderInsert.Parameters["employee_id"].Value = uze["employee_id"];
+			cmdHeaderInsert.Parameters["TotalAmt"].Value = uze["TotalAmt"];
+			cmdHeaderInsert.Parameters["id_code"].Value = uze["id_code"];
+			cmdHeaderInsert.Parameters["receipt_no"].Value = uze["receipt_no"];
+			cmdHeaderInsert.Parameters["order code"].Value = uze["order code"];
+			cmdHeaderInsert.Parameters["FK_orderID"].Value = uze["FK_orderID"];
+			cmdHeaderInsert.Parameters["deadlne_date"].Value = uze["deadlne_date"];
 
-			uyp.Parameters["projectcode"].Value = uze["projectcode"];
+			cmdHeaderInsert.Parameters["projectcode"].Value = uze["projectcode"];
 
-			uyp.Parameters[FrmMain.psTimeStampCol].Value = FrmMain.pdTimeStamp;
+			cmdHeaderInsert.Parameters[FrmMain.psTimeStampCol].Value = FrmMain.pdTimeStamp;
 
             try
             {
                 if (uzn == true)
                 {
-                    uyp.ExecuteNonQuery();
+                    cmdHeaderInsert.ExecuteNonQuery();
                 }
             }
             catch (Exception ex)
@@ -225,37 +225,37 @@ namespace LorveNia
 			uze = (DataRowView)this.BindingContext[uzc].Current;
 
             uze["FK_orderID"] = uzi;
-            uze["billing_date"] = this.vbn.Value;
+            uze["billing_date"] = this.dtprqstdate.Value;
             uze["transaction_date"] = this.vcn.Value.Date;
             uze["deadlne_date"] = this.vfb.Value.Date;
             uze["TotalAmt"] = this.uzx;
             uze[FrmMain.psTimeStampCol] = FrmMain.pdTimeStamp;
             uze.EndEdit();
 
-            uyo.Parameters["@company_id"].Value = FrmMain.psEmployee_id;
-			uyo.Parameters["billing_date"].Value = uze["billing_date"];
-			uyo.Parameters["transaction_date"].Value = uze["transaction_date"];
-			uyo.Parameters["Fk_relation"].Value = uze["Fk_relation"];
-			uyo.Parameters["remark"].Value = uze["remark"];
-			uyo.Parameters["employee_id"].Value = uze["employee_id"];
-			uyo.Parameters["TotalAmt"].Value = uze["TotalAmt"];
-			uyo.Parameters["id_code"].Value = uze["id_code"];
-			uyo.Parameters["receipt_no"].Value = uze["receipt_no"];
-			uyo.Parameters["order code"].Value = uze["order code"];
-			uyo.Parameters["FK_orderID"].Value = uze["FK_orderID"];
-			uyo.Parameters["deadlne_date"].Value = uze["deadlne_date"];
+            cmdHeaderUpdate.Parameters["@company_id"].Value = FrmMain.psEmployee_id;
+			cmdHeaderUpdate.Parameters["billing_date"].Value = uze["billing_date"];
+			cmdHeaderUpdate.Parameters["transaction_date"].Value = uze["transaction_date"];
+			cmdHeaderUpdate.Parameters["Fk_relation"].Value = uze["Fk_relation"];
+			cmdHeaderUpdate.Parameters["remark"].Value = uze["remark"];
+			cmdHeaderUpdate.Parameters["employee_id"].Value = uze["employee_id"];
+			cmdHeaderUpdate.Parameters["TotalAmt"].Value = uze["TotalAmt"];
+			cmdHeaderUpdate.Parameters["id_code"].Value = uze["id_code"];
+			cmdHeaderUpdate.Parameters["receipt_no"].Value = uze["receipt_no"];
+			cmdHeaderUpdate.Parameters["order code"].Value = uze["order code"];
+			cmdHeaderUpdate.Parameters["FK_orderID"].Value = uze["FK_orderID"];
+			cmdHeaderUpdate.Parameters["deadlne_date"].Value = uze["deadlne_date"];
 
-			uyo.Parameters["projectcode"].Value = uze["projectcode"];
+			cmdHeaderUpdate.Parameters["projectcode"].Value = uze["projectcode"];
 
-			uyo.Parameters[FrmMain.psTimeStampCol].Value = FrmMain.pdTimeStamp;
+			cmdHeaderUpdate.Parameters[FrmMain.psTimeStampCol].Value = FrmMain.pdTimeStamp;
 
-			uyo.Parameters["ID"].Value = uze["ID"];
+			cmdHeaderUpdate.Parameters["ID"].Value = uze["ID"];
 
             try
             {
                 if (uzn == true)
                 {
-                    uyo.ExecuteNonQuery();
+                    cmdHeaderUpdate.ExecuteNonQuery();
                 }
             }
             catch (Exception ex)
@@ -275,16 +275,16 @@ namespace LorveNia
 			// their own pass.
 			uzb.RowStateFilter = DataViewRowState.Deleted;
 
-			uyu.Transaction = FrmMain.pTransaction;
+			cmdDetailDelete.Transaction = FrmMain.pTransaction;
 			for (int k = 0; k < uzb.Count; k++)
 			{
-				uyu.Parameters["ID"].Value = uzb[k]["ID"];
+				cmdDetailDelete.Parameters["ID"].Value = uzb[k]["ID"];
 				
 				try
 				{
 					if (uzn == true)
 					{
-						uyu.ExecuteNonQuery();
+						cmdDetailDelete.ExecuteNonQuery();
 					}
 				}
 				catch (Exception ex)
@@ -297,18 +297,18 @@ namespace LorveNia
 			uzb.RowStateFilter = DataViewRowState.CurrentRows;
 			
 			// This filter skips blank lines. A line with zero amount, empty id_code, empty account
-			// code and Fk_billingid 0 is not passed to uyu.
+			// code and Fk_billingid 0 is not passed to cmdDetailDelete.
 			uzb.RowFilter = "amount <> 0 OR id_code <> '' OR [account code] <> '' OR Fk_billingid <> 0";
 
 			for (int k = 0; k < uzb.Count; k++)
 			{
-				uyu.Parameters["ID"].Value = uzb[k]["ID"];
+				cmdDetailDelete.Parameters["ID"].Value = uzb[k]["ID"];
 
 				try
 				{
 					if (uzn == true)
 					{
-						uyu.ExecuteNonQuery();
+						cmdDetailDelete.ExecuteNonQuery();
 					}
 				}
 				catch (Exception ex)
@@ -325,31 +325,31 @@ namespace LorveNia
 
 			if (uzb.Count > 0)
 			{
-				uyt.Transaction = FrmMain.pTransaction;
+				cmdDetailInsert.Transaction = FrmMain.pTransaction;
 			}
 			for (int i = 0; i < uzb.Count; i++)
 			{
 				// New lines without an account code are skipped and never inserted.
 				if (!string.IsNullOrEmpty(uzb[i].Row[FrmMain.psAcctsCodeIDCol].ToString()))
 				{
-					uyt.Parameters["@company_id"].Value = FrmMain.psEmployee_id;
-					uyt.Parameters["amount"].Value = uzb[i].Row["amount"];
-					uyt.Parameters["TotalAmt"].Value = uzb[i].Row["TotalAmt"];
-					uyt.Parameters["note"].Value = uzb[i].Row["note"];
-					uyt.Parameters[FrmMain.psAcctsCodeIDCol].Value = uzb[i].Row[FrmMain.psAcctsCodeIDCol];
-					uyt.Parameters[FrmMain.psDamountCol].Value = uzb[i].Row[FrmMain.psDamountCol];
-					uyt.Parameters["transaction_date"].Value = uzb[i].Row["transaction_date"];
-					uyt.Parameters["debit/credit"].Value = uzb[i].Row["debit/credit"];
+					cmdDetailInsert.Parameters["@company_id"].Value = FrmMain.psEmployee_id;
+					cmdDetailInsert.Parameters["amount"].Value = uzb[i].Row["amount"];
+					cmdDetailInsert.Parameters["TotalAmt"].Value = uzb[i].Row["TotalAmt"];
+					cmdDetailInsert.Parameters["note"].Value = uzb[i].Row["note"];
+					cmdDetailInsert.Parameters[FrmMain.psAcctsCodeIDCol].Value = uzb[i].Row[FrmMain.psAcctsCodeIDCol];
+					cmdDetailInsert.Parameters[FrmMain.psDamountCol].Value = uzb[i].Row[FrmMain.psDamountCol];
+					cmdDetailInsert.Parameters["transaction_date"].Value = uzb[i].Row["transaction_date"];
+					cmdDetailInsert.Parameters["debit/credit"].Value = uzb[i].Row["debit/credit"];
 					// Detail lines take their id_code from the code box, not from their own row.
 					// This way every line carries the bill's current code.
-					uyt.Parameters["id_code"].Value = vbo.Text;
-					uyt.Parameters[FrmMain.psTimeStampCol].Value = FrmMain.pdTimeStamp;
+					cmdDetailInsert.Parameters["id_code"].Value = vbo.Text;
+					cmdDetailInsert.Parameters[FrmMain.psTimeStampCol].Value = FrmMain.pdTimeStamp;
 
 					try
 					{
 						if (uzn == true)
 						{
-							uyt.ExecuteNonQuery();
+							cmdDetailInsert.ExecuteNonQuery();
 						}
 					}
 					catch (Exception ex)
@@ -363,28 +363,28 @@ namespace LorveNia
 			
 			if (uzb.Count > 0)
 			{
-				uys.Transaction = FrmMain.pTransaction;
+				cmdDetailUpdate.Transaction = FrmMain.pTransaction;
 			}
 			for (int i = 0; i < uzb.Count; i++)
 			{
 
-				uys.Parameters["@company_id"].Value = FrmMain.psEmployee_id;
-				uys.Parameters["amount"].Value = uzb[i].Row["amount"];
-				uys.Parameters["TotalAmt"].Value = uzb[i].Row["TotalAmt"];
-				uys.Parameters["note"].Value = uzb[i].Row["note"];
-				uys.Parameters[FrmMain.psAcctsCodeIDCol].Value = uzb[i].Row[FrmMain.psAcctsCodeIDCol];
-				uys.Parameters[FrmMain.psDamountCol].Value = uzb[i].Row[FrmMain.psDamountCol];
-				uys.Parameters["transaction_date"].Value = uzb[i].Row["transaction_date"];
-				uys.Parameters["debit/credit"].Value = uzb[i].Row["debit/credit"];
-				uys.Parameters["id_code"].Value = vbo.Text;
-				uys.Parameters[FrmMain.psTimeStampCol].Value = FrmMain.pdTimeStamp;
-				uys.Parameters["ID"].Value = uzb[i]["ID"];
+				cmdDetailUpdate.Parameters["@company_id"].Value = FrmMain.psEmployee_id;
+				cmdDetailUpdate.Parameters["amount"].Value = uzb[i].Row["amount"];
+				cmdDetailUpdate.Parameters["TotalAmt"].Value = uzb[i].Row["TotalAmt"];
+				cmdDetailUpdate.Parameters["note"].Value = uzb[i].Row["note"];
+				cmdDetailUpdate.Parameters[FrmMain.psAcctsCodeIDCol].Value = uzb[i].Row[FrmMain.psAcctsCodeIDCol];
+				cmdDetailUpdate.Parameters[FrmMain.psDamountCol].Value = uzb[i].Row[FrmMain.psDamountCol];
+				cmdDetailUpdate.Parameters["transaction_date"].Value = uzb[i].Row["transaction_date"];
+				cmdDetailUpdate.Parameters["debit/credit"].Value = uzb[i].Row["debit/credit"];
+				cmdDetailUpdate.Parameters["id_code"].Value = vbo.Text;
+				cmdDetailUpdate.Parameters[FrmMain.psTimeStampCol].Value = FrmMain.pdTimeStamp;
+				cmdDetailUpdate.Parameters["ID"].Value = uzb[i]["ID"];
 
 				try
 				{
 					if (uzn == true)
 					{
-						uys.ExecuteNonQuery();
+						cmdDetailUpdate.ExecuteNonQuery();
 					}
 				}
 				catch (Exception ex)
@@ -530,7 +530,7 @@ namespace LorveNia
 		private void FunctionCheckboxMouseLeaveEvent(object sender, System.EventArgs e)
 		{
 			System.Windows.Forms.CheckBox cb = (System.Windows.Forms.CheckBox)sender;
-			cb.BackColor = vai;
+			cb.BackColor = oldColor1;
 		}
 		private void FunctionCheckboxCheckedEvent(object sender, System.EventArgs e)
 		{
