@@ -311,7 +311,7 @@ namespace LorveNia
             }
 
             /// <summary>
-            /// With true, the layouts of utg, utf and utz are written to the registry under a key
+            /// With true, the layouts of BankGV, utf and utz are written to the registry under a key
             /// built from a fixed prefix, this.Text and the view name. Renaming the form caption or
             /// a view therefore orphans any saved layout.
             /// </summary>
@@ -319,7 +319,7 @@ namespace LorveNia
             {
                 if (blSaveLayout)
                 {
-                    utg.SaveLayoutToRegistry(bv.axad(36935) + this.Text + utg.Name);
+                    BankGV.SaveLayoutToRegistry(bv.axad(36935) + this.Text + BankGV.Name);
                     utf.SaveLayoutToRegistry(bv.axad(36935) + this.Text + utf.Name);
                     utz.SaveLayoutToRegistry(bv.axad(36935) + this.Text + utz.Name);
                     return;
@@ -329,7 +329,7 @@ namespace LorveNia
                 // layouts are applied. The "Restore Grid View Layout" menu item reads it back
                 // later. utz is not snapshotted, so that menu item cannot restore it.
                 uun.Seek(0, System.IO.SeekOrigin.Begin);
-                utg.SaveLayoutToStream(uun);
+                BankGV.SaveLayoutToStream(uun);
                 // Rewinds the stream after writing so the next reader starts at the beginning of
                 // the layout.
                 uun.Seek(0, System.IO.SeekOrigin.Begin);
@@ -337,7 +337,7 @@ namespace LorveNia
                 utf.SaveLayoutToStream(uuo);
                 uuo.Seek(0, System.IO.SeekOrigin.Begin);
 
-                utg.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + utg.Name);
+                BankGV.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + BankGV.Name);
                 utf.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + utf.Name);
                 utz.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + utz.Name);
             }
@@ -381,7 +381,7 @@ namespace LorveNia
                 // Each stream is rewound both before and after reading, so the item can be clicked
                 // any number of times and each click restores the same snapshot.
                 uun.Seek(0, System.IO.SeekOrigin.Begin);
-                utg.RestoreLayoutFromStream(uun);
+                BankGV.RestoreLayoutFromStream(uun);
                 uun.Seek(0, System.IO.SeekOrigin.Begin);
 
                 uuo.Seek(0, System.IO.SeekOrigin.Begin);
@@ -455,12 +455,12 @@ namespace LorveNia
                 return;
             }
 
-            // Find returns -1 when utx's value matches no row, so ups is only updated when a match
+            // Find returns -1 when ITaxAuth's value matches no row, so ups is only updated when a match
             // exists; otherwise it keeps its previous value.
-            int intCustomer = usi.Find(utx.EditValue);
-            this.BindingContext[usi].Position = intCustomer;
+            int intCustomer = dvBankSetup.Find(ITaxAuth.EditValue);
+            this.BindingContext[dvBankSetup].Position = intCustomer;
             if(intCustomer != -1)
-                ups = usi[intCustomer]["CustomerCode"].ToString();
+                ups = dvBankSetup[intCustomer]["CustomerCode"].ToString();
 
             int intBankIndex = 0;
             try
@@ -501,7 +501,7 @@ namespace LorveNia
             FrmMain.ConnectionStd.Close();
             try
             {
-                uss.BankDetail.Clear();
+                dsCommon.BankDetail.Clear();
 
             }
             catch { }
@@ -512,7 +512,7 @@ namespace LorveNia
             try
             {
                 // Errors while loading are swallowed, so BankDetail may be left empty.
-                uss.BankDetail.Load(uol.ExecuteReader());
+                dsCommon.BankDetail.Load(uol.ExecuteReader());
 
             }
             catch { }

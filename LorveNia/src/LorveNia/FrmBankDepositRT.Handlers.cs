@@ -161,10 +161,10 @@ namespace LorveNia
 		{
 			if (this.uqi)
 			{
-				this.uuk.EditValue = this.upl;
+				this.glAccID_TranNoEdit.EditValue = this.upl;
 				return;
 			}
-			this.uuk.EditValue = this.upk;
+			this.glAccID_TranNoEdit.EditValue = this.upk;
 		}
 
 		private void ABAmount_Leave(object sender, EventArgs e)
@@ -221,8 +221,8 @@ namespace LorveNia
 			this.uoy[bv.axad(756041)] = this.urt.Text;
 			this.uoy[bv.axad(61266)] = this.uph;
 			this.uoy[bv.axad(49763)] = this.urr.Value;
-			this.uoy[bv.axad(61259)] = this.uuk.EditValue;
-			this.uoy[bv.axad(61249)] = FrmMain.GetAccountName(this.uuk.Text);
+			this.uoy[bv.axad(61259)] = this.glAccID_TranNoEdit.EditValue;
+			this.uoy[bv.axad(61249)] = FrmMain.GetAccountName(this.glAccID_TranNoEdit.Text);
 			this.uoy[bv.axad(61311)] = ABLineRemarks;
 			this.uoy[bv.axad(61289)] = ABRunningBal;
 			this.uoy[bv.axad(61281)] = 0;
@@ -277,8 +277,8 @@ namespace LorveNia
 			this.uoy[bv.axad(756041)] = this.urt.Text;
 			this.uoy[bv.axad(61266)] = this.uph;
 			this.uoy[bv.axad(49763)] = this.urr.Value;
-			this.uoy[bv.axad(61259)] = this.uuk.EditValue;
-			this.uoy[bv.axad(61249)] = FrmMain.GetAccountName(this.uuk.Text);
+			this.uoy[bv.axad(61259)] = this.glAccID_TranNoEdit.EditValue;
+			this.uoy[bv.axad(61249)] = FrmMain.GetAccountName(this.glAccID_TranNoEdit.Text);
 			this.uoy[bv.axad(61311)] = ABLineRemarks;
 			this.uoy[bv.axad(61289)] = 0;
 			this.uoy[bv.axad(61281)] = ABRunningBal;
@@ -468,13 +468,13 @@ namespace LorveNia
 
 			// The customer view must be sorted on the same key passed to Find below; Find returns
 			// -1 when there is no match, and that skips the customer fields.
-			this.uss.Customer.DefaultView.Sort = bv.axad(18157);
+			this.dsCommon.Customer.DefaultView.Sort = bv.axad(18157);
 
 			for (int T = nFirst; T <= nLast; T++)
 			{
 				this.BindingContext[this.usm].AddNew();
 				int ABLine = this.BindingContext[this.usm].Position;
-				int nCustomer = this.uss.Customer.DefaultView.Find(this.uow[T][bv.axad(18157)]);
+				int nCustomer = this.dsCommon.Customer.DefaultView.Find(this.uow[T][bv.axad(18157)]);
 				this.usm[ABLine][bv.axad(42904)] = this.uow[T][bv.axad(42904)];
 				this.usm[ABLine][bv.axad(18157)] = this.uow[T][bv.axad(18157)];
 				this.usm[ABLine][bv.axad(49763)] = this.uow[T][bv.axad(49763)];
@@ -536,7 +536,7 @@ namespace LorveNia
 
 				if (nCustomer != -1)
 				{
-					DataView ABCustomer = this.uss.Customer.DefaultView;
+					DataView ABCustomer = this.dsCommon.Customer.DefaultView;
 					this.usm[ABLine][bv.axad(18436)] = ABCustomer[nCustomer][bv.axad(64258)];
 					this.usm[ABLine][bv.axad(290973)] = ABCustomer[nCustomer][bv.axad(290973)];
 					this.usm[ABLine][bv.axad(349203)] =
@@ -638,7 +638,7 @@ namespace LorveNia
 
 			Ow = 1;
 			Qw = this.BindingContext[this.uow].Position;
-			P = this.BindingContext[this.usi].Position;
+			P = this.BindingContext[this.dvBankSetup].Position;
 			this.BindingContext[this.uta].AddNew();
 			ABLine = this.BindingContext[this.uta].Position;
 			this.uta[ABLine][bv.axad(18031)] = this.uow[Qw][bv.axad(42904)];
@@ -646,11 +646,11 @@ namespace LorveNia
 			this.uta[ABLine][bv.axad(32867)] = this.uow[Qw][bv.axad(42904)];
 			this.uta[ABLine][bv.axad(36810)] = this.uow[Qw][bv.axad(49763)];
 			this.uta[ABLine][bv.axad(18157)] = this.uow[Qw][bv.axad(18157)];
-			this.uta[ABLine][bv.axad(18436)] = this.usi[P][bv.axad(64258)];
-			this.uta[ABLine][bv.axad(97896)] = this.usi[P][bv.axad(64318)];
-			this.uta[ABLine][bv.axad(97822)] = this.usi[P][bv.axad(64290)];
-			this.uta[ABLine][bv.axad(97811)] = this.usi[P][bv.axad(64292)];
-			this.uta[ABLine][bv.axad(107118)] = this.usi[P][bv.axad(64464)];
+			this.uta[ABLine][bv.axad(18436)] = this.dvBankSetup[P][bv.axad(64258)];
+			this.uta[ABLine][bv.axad(97896)] = this.dvBankSetup[P][bv.axad(64318)];
+			this.uta[ABLine][bv.axad(97822)] = this.dvBankSetup[P][bv.axad(64290)];
+			this.uta[ABLine][bv.axad(97811)] = this.dvBankSetup[P][bv.axad(64292)];
+			this.uta[ABLine][bv.axad(107118)] = this.dvBankSetup[P][bv.axad(64464)];
 
 			ORow = 1;
 			for (int gn = 0; gn < this.uov.Count; gn++)
@@ -825,14 +825,14 @@ namespace LorveNia
 
 		private void ABTxtDefenceSum_Enter(object sender, EventArgs e)
 		{
-			if (this.utx.EditorContainsFocus && !this.bIsAdding && !this.bIsEditing)
+			if (this.ITaxAuth.EditorContainsFocus && !this.bIsAdding && !this.bIsEditing)
 			{
 				this.ShowReferencedRecord();
 			}
 
-			if (this.utx.EditorContainsFocus)
+			if (this.ITaxAuth.EditorContainsFocus)
 			{
-				this.SetInfo(this.utx.EditValue);
+				this.SetInfo(this.ITaxAuth.EditValue);
 			}
 		}
 
@@ -850,8 +850,8 @@ namespace LorveNia
 
 			// Moves the current position to the matching row. Find returns -1 when there is no
 			// match, and the bank details are then left as they are.
-			int intBank = this.usi.Find(value);
-			this.BindingContext[this.usi].Position = intBank;
+			int intBank = this.dvBankSetup.Find(value);
+			this.BindingContext[this.dvBankSetup].Position = intBank;
 			if (intBank != -1)
 				this.FillBankDetails();
 		}

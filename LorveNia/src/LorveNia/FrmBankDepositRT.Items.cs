@@ -16,17 +16,17 @@ namespace LorveNia
 		{
 			usr = cboTransactionType;
 			BankDepositHelp = new HelpProvider();
-			tbcBankDeposit = urj;
+			tbcBankDeposit = TabControl1;
 			cboType = urt;
-			uow.Table = uss.Bank;
-			uov.Table = uss.BankDetail;
-			ush.Table = uss.TaxTable;
-			ust.Table = uss.MiscTable;
+			uow.Table = dsCommon.Bank;
+			uov.Table = dsCommon.BankDetail;
+			ush.Table = dsCommon.TaxTable;
+			ust.Table = dsCommon.MiscTable;
 			usx.Table = new DataTable("LedgerLine");
 			usm.Table = usz.BankR;
 			uta.Table = usz.BankDetailR;
 			utc.Table = usz.BankR1;
-			dvwType1 = new DataView(uss.Bank);
+			dvwType1 = new DataView(dsCommon.Bank);
 			getSqlStmt();
 
 			foreach (ComboBox list in new[] { comboBox12, uug, usr, uts, utr, uso, usk })
@@ -44,7 +44,7 @@ namespace LorveNia
 			uty.ContextMenuStrip = menu;
 			uul.Click += mnuTax_Click;
 			comboBox12.SelectedIndexChanged += comboBox12_SelectedIndexChanged;
-			urj.SelectedIndexChanged += dataGridViewTabIndexChanged;
+			TabControl1.SelectedIndexChanged += dataGridViewTabIndexChanged;
 
 			// The controls that are not the designer's (Fields.cs joins the others to it) stay in a plain panel above
 			// the designer's tab control.
@@ -53,7 +53,7 @@ namespace LorveNia
 			pnlItems.Controls.AddRange(new Control[] { urv, urw, usd, use, usa, usc, urx, usf, uso,
 				uru, uts, utr, uug, utw, usp, usv, usn, usy, usg });
 			Controls.Add(pnlItems);
-			urj.BringToFront();
+			TabControl1.BringToFront();
 		}
 
 	}

@@ -28,7 +28,7 @@ namespace LorveNia
 
             // Applies the application's grid font to the three grid views before any data is
             // bound.
-            DevExpress.XtraGrid.Views.Grid.GridView[] grids = new DevExpress.XtraGrid.Views.Grid.GridView[] { utz, utg, utf };
+            DevExpress.XtraGrid.Views.Grid.GridView[] grids = new DevExpress.XtraGrid.Views.Grid.GridView[] { utz, BankGV, utf };
             foreach (DevExpress.XtraGrid.Views.Grid.GridView grid in grids)
                 FrmMain.SetGridViewFont(grid);
 
@@ -36,7 +36,7 @@ namespace LorveNia
 
             // The customer view is sorted by company as soon as rows arrive, so the lookup lists
             // show customers in that order.
-            uss.Customer.DefaultView.Sort = LorveNiaRes.LorveNiaRes.COL_COMPANY;
+            dsCommon.Customer.DefaultView.Sort = LorveNiaRes.LorveNiaRes.COL_COMPANY;
             unz.Connection = FrmMain.ConnectionStd;
             uoa.Connection = FrmMain.ConnectionStd;
             unz.CommandText = LorveNiaRes.LorveNiaRes.SQLMiscTable;
@@ -51,7 +51,7 @@ namespace LorveNia
             try
             {
                 // Start by loading the miscellaneous table.
-                uss.MiscTable.Load( unz.ExecuteReader());
+                dsCommon.MiscTable.Load( unz.ExecuteReader());
             }
             catch
             {}
@@ -97,7 +97,7 @@ namespace LorveNia
             uts.DataSource = ure;
             utr.DataSource = urg;
 
-            urz.BringToFront();
+            AccPanel1.BringToFront();
 
             // The value of upd decides between deposit (1) and withdrawal (2). For any other value
             // no case matches. In that case uqi, uph and upj keep their prior values, and the
@@ -210,7 +210,7 @@ namespace LorveNia
             unz.CommandText = pszSQL3;
             try
             {
-                uss.TaxTable.Load(unz.ExecuteReader());
+                dsCommon.TaxTable.Load(unz.ExecuteReader());
             }
             catch{}
 
@@ -234,14 +234,14 @@ namespace LorveNia
             unz.CommandText = pszSQL2;
             try
             {
-                uss.Bank.Load( unz.ExecuteReader());
+                dsCommon.Bank.Load( unz.ExecuteReader());
             }
             catch{}
 
             unz.CommandText = pszSQL4;
             try
             {
-                uss.Customer.Load( unz.ExecuteReader());
+                dsCommon.Customer.Load( unz.ExecuteReader());
             }
             catch{}
 
@@ -322,7 +322,7 @@ namespace LorveNia
         private void LoadTaxDefault()
         {
             uso.Enabled = false;
-            uuk.Enabled = false;
+            glAccID_TranNoEdit.Enabled = false;
             usv.Enabled = false;
         }
 
@@ -336,16 +336,16 @@ namespace LorveNia
             // Procedure to load all the labels
 
             // Tab Page
-            this.urk.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_GENERAL);
-            this.url.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_OTHERINFO1);
+            this.TabPage1.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_GENERAL);
+            this.TabPage2.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_OTHERINFO1);
             
             // Menu
             this.uul.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.BTN_TAX);
             this.uuj.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.BTN_PROPOSED);
 
             // Label
-            this.urm.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_START);
-            this.urn.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_END);
+            this.TermEntLabel29.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_START);
+            this.TermEntLabel30.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_END);
             this.uru.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.COL_ACCOUNTTYPE);
             this.usc.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_CUSTOMER);
             this.urx.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_BANK);
@@ -354,19 +354,19 @@ namespace LorveNia
             this.usd.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_DATE);
             this.use.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_REFERENCE);
             this.usf.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_REPORTTYPE);
-            this.usu.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_CURRENCYCODE);
+            this.TermEntLabel36.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_CURRENCYCODE);
             this.utw.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_ALLOCATION);
 
             // ToolTip
             this.upa.SetToolTip(this.usy, FrmMain.GetWord(LorveNiaRes.LorveNiaRes.TIP_DIFFDATERT));
             this.upa.SetToolTip(this.uru, FrmMain.GetWord(LorveNiaRes.LorveNiaRes.TIP_DATE));
             this.upa.SetToolTip(this.usc, FrmMain.GetWord(LorveNiaRes.LorveNiaRes.TIP_CUSTOMER));
-            this.upa.SetToolTip(this.urm, FrmMain.GetWord(LorveNiaRes.LorveNiaRes.TIP_BANKRT));
-            this.upa.SetToolTip(this.urn, FrmMain.GetWord(LorveNiaRes.LorveNiaRes.TIP_END));
+            this.upa.SetToolTip(this.TermEntLabel29, FrmMain.GetWord(LorveNiaRes.LorveNiaRes.TIP_BANKRT));
+            this.upa.SetToolTip(this.TermEntLabel30, FrmMain.GetWord(LorveNiaRes.LorveNiaRes.TIP_END));
             this.upa.SetToolTip(this.usg, FrmMain.GetWord(LorveNiaRes.LorveNiaRes.TIP_TAX));
-            this.upa.SetToolTip(this.urs, FrmMain.GetWord(LorveNiaRes.LorveNiaRes.TIP_REFERENCE));
-            this.upa.SetToolTip(this.usu, FrmMain.GetWord(LorveNiaRes.LorveNiaRes.TIP_FINALRATE));
-            this.upa.SetToolTip(this.urs, FrmMain.GetWord(LorveNiaRes.LorveNiaRes.TIP_REFERENCE));
+            this.upa.SetToolTip(this.TextBox1, FrmMain.GetWord(LorveNiaRes.LorveNiaRes.TIP_REFERENCE));
+            this.upa.SetToolTip(this.TermEntLabel36, FrmMain.GetWord(LorveNiaRes.LorveNiaRes.TIP_FINALRATE));
+            this.upa.SetToolTip(this.TextBox1, FrmMain.GetWord(LorveNiaRes.LorveNiaRes.TIP_REFERENCE));
 
             // Grid 
             this.uua.Caption = usd.Text;
@@ -387,15 +387,15 @@ namespace LorveNia
             this.utv.Caption = uuf.Caption;
 
             // Combo Box
-            this.uuk.Properties.Columns[0].Caption = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_CODE);
-            this.uuk.Properties.Columns[1].Caption = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.COL_DESCRIPTION);
+            this.glAccID_TranNoEdit.Properties.Columns[0].Caption = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_CODE);
+            this.glAccID_TranNoEdit.Properties.Columns[1].Caption = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.COL_DESCRIPTION);
 
             // Font Style
-            this.uuk.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
+            this.glAccID_TranNoEdit.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
 
-            this.utx.Properties.Columns[0].Caption = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.COL_ACCOUNT);
-            this.utx.Properties.Columns[1].Caption = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.COL_NAME);
-            this.utx.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
+            this.ITaxAuth.Properties.Columns[0].Caption = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.COL_ACCOUNT);
+            this.ITaxAuth.Properties.Columns[1].Caption = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.COL_NAME);
+            this.ITaxAuth.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
 
 
             // Control sizes are saved only when the font has changed, so the layout can be

@@ -11,8 +11,8 @@ namespace LorveNia
 		/// <summary>Adds the MiscTable rows of one main type to a list as Code/Description pairs.</summary>
 		private void LoadMiscTableArrayList(string mainType, ArrayList list)
 		{
-			if (!uss.MiscTable.Columns.Contains("MainType")) return;
-			foreach (DataRow row in uss.MiscTable.Select("MainType = '" + mainType.Replace("'", "''") + "'"))
+			if (!dsCommon.MiscTable.Columns.Contains("MainType")) return;
+			foreach (DataRow row in dsCommon.MiscTable.Select("MainType = '" + mainType.Replace("'", "''") + "'"))
 				list.Add(new MiscTable(row["Code"].ToString(), row["Description"].ToString()));
 		}
 
@@ -46,9 +46,9 @@ namespace LorveNia
 			urt.Text = string.Empty;
 			usv.Text = string.Empty;
 			usa.Text = string.Empty;
-			uuk.EditValue = null;
-			utx.EditValue = null;
-			uss.BankDetail.Clear();
+			glAccID_TranNoEdit.EditValue = null;
+			ITaxAuth.EditValue = null;
+			dsCommon.BankDetail.Clear();
 		}
 
 		private void EnableControls(bool enabled)
@@ -117,7 +117,7 @@ namespace LorveNia
 		/// <summary>The tax view is only reached for deposits (usg is shown then).</summary>
 		private void btnTax_Click(object sender, EventArgs e)
 		{
-			if (usg.Visible) urj.SelectedIndex = urj.TabCount > 1 ? 1 : 0;
+			if (usg.Visible) TabControl1.SelectedIndex = TabControl1.TabCount > 1 ? 1 : 0;
 		}
 
 		/// <summary>
@@ -161,7 +161,7 @@ namespace LorveNia
 			row["BDDT_Number"] = urt.Text.Trim();
 			row["BDDT_DbDate"] = urr.Value;
 			row["BDDT_ChqDate"] = usb.Value.Date;
-			row["BDDT_Bank"] = uuk.EditValue ?? DBNull.Value;
+			row["BDDT_Bank"] = glAccID_TranNoEdit.EditValue ?? DBNull.Value;
 			row.EndEdit();
 		}
 
@@ -190,7 +190,7 @@ namespace LorveNia
 				total += amount;
 				AddLedgerLine(table, uov[i][clsDepositTransfer.psAccountId], deposit ? 0 : amount, deposit ? amount : 0);
 			}
-			AddLedgerLine(table, uuk.EditValue, deposit ? total : 0, deposit ? 0 : total);
+			AddLedgerLine(table, glAccID_TranNoEdit.EditValue, deposit ? total : 0, deposit ? 0 : total);
 		}
 
 		private void AddLedgerLine(DataTable table, object account, double debit, double credit)

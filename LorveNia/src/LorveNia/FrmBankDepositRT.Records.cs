@@ -19,7 +19,7 @@ namespace LorveNia
         {
             // Everything below works on the row currently selected in the source account list; -1
             // means nothing is selected and nothing is loaded.
-            int position = this.BindingContext[this.usi].Position;
+            int position = this.BindingContext[this.dvBankSetup].Position;
             string str = "";
             // The filter is cleared first so that Count and the removal loop below see every
             // detail row, not only the ones visible under an earlier filter.
@@ -34,7 +34,7 @@ namespace LorveNia
             {
                 if (this.bIsAdding)
                 {
-                    this.uss.BankDetail.Clear();
+                    this.dsCommon.BankDetail.Clear();
                     this.uqk = false;
                 }
                 else if (this.bIsEditing)
@@ -52,8 +52,8 @@ namespace LorveNia
             // not abort the load.
             try
             {
-                str = this.usi[position][clsDepositTransfer.psCOA_ID].ToString().Trim();
-                this.ups = this.usi[position][clsDepositTransfer.psTableName].ToString().Trim();
+                str = this.dvBankSetup[position][clsDepositTransfer.psCOA_ID].ToString().Trim();
+                this.ups = this.dvBankSetup[position][clsDepositTransfer.psTableName].ToString().Trim();
             }
             catch
             {
@@ -61,7 +61,7 @@ namespace LorveNia
             string pszAccessFAMDatabase = "";
             try
             {
-                pszAccessFAMDatabase = this.usi[position][clsDepositTransfer.psAccessFAMDatabase].ToString().Trim();
+                pszAccessFAMDatabase = this.dvBankSetup[position][clsDepositTransfer.psAccessFAMDatabase].ToString().Trim();
             }
             catch
             {
@@ -71,8 +71,8 @@ namespace LorveNia
             if (string.IsNullOrEmpty(pszAccessFAMDatabase))
             {
                 this.uql = 1;
-                this.urs.Text = "1.000";
-                this.urs.Refresh();
+                this.TextBox1.Text = "1.000";
+                this.TextBox1.Refresh();
                 this.usr.SelectedIndex = 0;
             }
             else
@@ -102,7 +102,7 @@ namespace LorveNia
             {
                 // A failed load is swallowed and leaves the detail table empty, or as it was if it
                 // was not cleared above.
-                this.uss.BankDetail.Load(this.uoc.ExecuteReader());
+                this.dsCommon.BankDetail.Load(this.uoc.ExecuteReader());
             }
             catch
             {
@@ -116,11 +116,11 @@ namespace LorveNia
             // previous value.
             if (this.uov.Count > 0)
             {
-                this.uuk.EditValue = this.uov[0][clsDepositTransfer.psBankCode].ToString();
+                this.glAccID_TranNoEdit.EditValue = this.uov[0][clsDepositTransfer.psBankCode].ToString();
             }
             if (this.uov.Count > 0)
             {
-                this.uuk.EditValue = this.uov[0][clsDepositTransfer.psBankCode].ToString();
+                this.glAccID_TranNoEdit.EditValue = this.uov[0][clsDepositTransfer.psBankCode].ToString();
             }
             int i2 = 0;
             // Each loaded row gets the primary key value copied into the CURRENCY_AMT column.
@@ -211,7 +211,7 @@ namespace LorveNia
         /// </summary>
         private void dataGridViewTabIndexChanged(object sender, EventArgs e)
         {
-            if (this.urj.SelectedIndex == 0)
+            if (this.TabControl1.SelectedIndex == 0)
             {
                 if (this.bIsAdding || this.bIsEditing)
                 {
@@ -235,7 +235,7 @@ namespace LorveNia
         /// </summary>
         private void RefreshToolbarButton()
         {
-            switch (this.urj.SelectedIndex)
+            switch (this.TabControl1.SelectedIndex)
             {
                 case 0:
                     {
@@ -407,7 +407,7 @@ namespace LorveNia
                     }
                 case LorveNiaEnum.TableMovementText.ReportEdit:
                     {
-                        if (this.urj.SelectedIndex != 0 || this.usk.SelectedIndex == -1)
+                        if (this.TabControl1.SelectedIndex != 0 || this.usk.SelectedIndex == -1)
                         {
                             return;
                         }
@@ -419,7 +419,7 @@ namespace LorveNia
                     {
                         // At least one report must stay in the list, so deleting needs more than
                         // one entry.
-                        if (this.urj.SelectedIndex != 0 || this.usk.Items.Count <= 1)
+                        if (this.TabControl1.SelectedIndex != 0 || this.usk.Items.Count <= 1)
                         {
                             return;
                         }
@@ -516,7 +516,7 @@ namespace LorveNia
             this.usb.Value = FrmMain.pdDate;
             // Clearing the account selection means AddDataMain returns early until a source
             // account is picked again.
-            this.BindingContext[this.usi].Position = -1;
+            this.BindingContext[this.dvBankSetup].Position = -1;
             this.usv.Text = "";
             this.SetGridEnabled(true);
             this.uqa = true;

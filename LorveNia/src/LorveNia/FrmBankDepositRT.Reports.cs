@@ -39,8 +39,8 @@ namespace LorveNia
                 this.uow[this.BindingContext[this.uow].Position]["ExchangeRate"] = this.uql;
                 this.uow[this.BindingContext[this.uow].Position]["CurCode"] = curCode;
             }
-            this.urs.Text = this.uql.ToString();
-            this.urs.Refresh();
+            this.TextBox1.Text = this.uql.ToString();
+            this.TextBox1.Refresh();
         }
 
         private void FillListByCurrency(string curCode, ArrayList items)
@@ -223,10 +223,10 @@ namespace LorveNia
             if (FrmMain.pbFontChange)
             {
                 urq.ControlsSizeGet(this, this.iFormWidth, this.iFormHeight);
-                int splitterTop = urm.Top + urm.Height;
+                int splitterTop = TermEntLabel29.Top + TermEntLabel29.Height;
                 urq.SetSplitterLocationS(splitterTop, utd);
             }
-            uuk.Height = uug.Height;
+            glAccID_TranNoEdit.Height = uug.Height;
             urt.Select(0, 0);
             uug.Select(0, 0);
             usk.Select(0, 0);
@@ -333,7 +333,7 @@ namespace LorveNia
         private void RefreshReportList(string reportName)
         {
             #region Reset Combobox Item
-            int tabIndex = urj.SelectedIndex;
+            int tabIndex = TabControl1.SelectedIndex;
             // The report list is rebuilt only on the first tab and when a report is selected.
             // FindString returns -1 if the new name is not found, which leaves nothing selected.
             if (tabIndex == 0)

@@ -353,9 +353,9 @@ namespace LorveNia
         {
             string str = "";
             this.uoy = (DataRowView) this.BindingContext[this.uow].Current;
-            if (this.usi.Count > 0)
+            if (this.dvBankSetup.Count > 0)
             {
-                DataRowView current = (DataRowView) this.BindingContext[this.usi].Current;
+                DataRowView current = (DataRowView) this.BindingContext[this.dvBankSetup].Current;
                 this.uoy["PLTD_STotal"]   = current["PLTD_STotal"];
                 this.uoy["BDDT_Currency"] = current["PLTD_GLTo"];
                 this.uoy["BDDT_AccType"]  = current["PLTD_BankRemark"];
@@ -614,9 +614,9 @@ namespace LorveNia
         private bool CheckAccountExists()
         {
             bool result = true;
-            if (!this.urq.CheckAccount(this.uuk.Text))
+            if (!this.urq.CheckAccount(this.glAccID_TranNoEdit.Text))
             {
-                object[] objects = new object[] { FrmMain.GetWord("This"), " account #: ", this.uuk.EditValue, " not exist" };
+                object[] objects = new object[] { FrmMain.GetWord("This"), " account #: ", this.glAccID_TranNoEdit.EditValue, " not exist" };
                 MessageBox.Show(string.Concat(objects), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 result = false;
             }
