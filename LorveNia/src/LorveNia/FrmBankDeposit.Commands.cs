@@ -448,7 +448,7 @@ namespace LorveNia
 
         /// <summary>
         /// This is called while the form is closing. It asks whether to save, but only when alyq is
-        /// set, the bound list holds at least one row, and alyd or alyc marks a change.
+        /// set, the bound list holds at least one row, and bIsNewRecord or bIsEditing marks a change.
         /// </summary>
         private void PromptSaveChanges()
         {
@@ -456,9 +456,9 @@ namespace LorveNia
             {
                 // An empty binding list skips the question completely, so nothing is saved or
                 // discarded.
-                if (this.BindingContext[alwv].Count != 0)
+                if (this.BindingContext[dvBankDetail].Count != 0)
                 {
-                    if (alyd == true || alyc == true)
+                    if (bIsNewRecord == true || bIsEditing == true)
                     {
                         // The answer is kept in alzb, so code that runs later can see which choice
                         // was made.
@@ -487,7 +487,7 @@ namespace LorveNia
 
             // These flags are reset on every path, including when alyq is false or the list is
             // empty.
-            alyc = false;
+            bIsEditing = false;
 
             alyi = true;
         }

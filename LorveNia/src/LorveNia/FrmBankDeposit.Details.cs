@@ -154,9 +154,9 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Sends the detail changes in four passes, each over a different row state of alwv:
+		/// Sends the detail changes in four passes, each over a different row state of dvBankDetail:
 		/// deleted rows, then added rows, then modified rows, then unchanged rows. RowStateFilter
-		/// and RowFilter stay changed while this runs, and the last two lines put alwv back to
+		/// and RowFilter stay changed while this runs, and the last two lines put dvBankDetail back to
 		/// every current row with no text filter.
 		/// </summary>
 		private void SaveDepositDetails()
@@ -164,17 +164,17 @@ namespace LorveNia
 			this.alyh = false;
 			// Deleted rows are read through the view because a deleted DataRow's current values
 			// can no longer be read. Only the original key is passed.
-			this.alwv.RowStateFilter = DataViewRowState.Deleted;
-			if (this.alwv.Count > 0)
+			this.dvBankDetail.RowStateFilter = DataViewRowState.Deleted;
+			if (this.dvBankDetail.Count > 0)
 			{
 				// A command is attached to the shared transaction only when its pass has rows, so
 				// an empty pass leaves the command's Transaction as it was.
 				this.alwh.Transaction = FrmMain.pTransaction;
 			}
 			int i;
-			for (i = 0; i < this.alwv.Count; i++)
+			for (i = 0; i < this.dvBankDetail.Count; i++)
 			{
-				this.alwh.Parameters[bv.axad(36886)].Value = this.alwv[i][bv.axad(36886)];
+				this.alwh.Parameters[bv.axad(36886)].Value = this.dvBankDetail[i][bv.axad(36886)];
 				try
 				{
 					if (this.alyg)
@@ -187,22 +187,22 @@ namespace LorveNia
 					this.ErrorMessage(ex.Message);
 				}
 			}
-			this.alwv.RowStateFilter = DataViewRowState.Added;
+			this.dvBankDetail.RowStateFilter = DataViewRowState.Added;
 			// The text filter set here also stays in force for the modified and unchanged passes,
 			// until it is cleared at the end.
-			this.alwv.RowFilter = bv.axad(1092752);
-			if (this.alwv.Count > 0)
+			this.dvBankDetail.RowFilter = bv.axad(1092752);
+			if (this.dvBankDetail.Count > 0)
 			{
 				this.alwg.Transaction = FrmMain.pTransaction;
 			}
 			double amount;
-			for (i = 0; i < this.alwv.Count; i++)
+			for (i = 0; i < this.dvBankDetail.Count; i++)
 			{
 				try
 				{
 					// A null or non-numeric amount throws on the cast and counts as 0, and added
 					// lines with a zero amount are never inserted.
-					amount = (double)this.alwv[i][bv.axad(18336)];
+					amount = (double)this.dvBankDetail[i][bv.axad(18336)];
 				}
 				catch
 				{
@@ -219,14 +219,14 @@ namespace LorveNia
 					}
 					else
 					{
-						this.alwg.Parameters[bv.axad(51048)].Value = this.alwv[i].Row[bv.axad(51048)];
+						this.alwg.Parameters[bv.axad(51048)].Value = this.dvBankDetail[i].Row[bv.axad(51048)];
 					}
-					this.alwg.Parameters[bv.axad(18336)].Value = this.alwv[i].Row[bv.axad(18336)];
-					this.alwg.Parameters[bv.axad(57328)].Value = this.alwv[i].Row[bv.axad(57328)];
-					this.alwg.Parameters[bv.axad(4525)].Value = this.alwv[i].Row[bv.axad(4525)];
-					this.alwg.Parameters[bv.axad(49854)].Value = this.alwv[i].Row[bv.axad(49854)];
-					this.alwg.Parameters[bv.axad(99872)].Value = this.alwv[i].Row[bv.axad(99872)];
-					this.alwg.Parameters[bv.axad(42904)].Value = this.amfv.Text;
+					this.alwg.Parameters[bv.axad(18336)].Value = this.dvBankDetail[i].Row[bv.axad(18336)];
+					this.alwg.Parameters[bv.axad(57328)].Value = this.dvBankDetail[i].Row[bv.axad(57328)];
+					this.alwg.Parameters[bv.axad(4525)].Value = this.dvBankDetail[i].Row[bv.axad(4525)];
+					this.alwg.Parameters[bv.axad(49854)].Value = this.dvBankDetail[i].Row[bv.axad(49854)];
+					this.alwg.Parameters[bv.axad(99872)].Value = this.dvBankDetail[i].Row[bv.axad(99872)];
+					this.alwg.Parameters[bv.axad(42904)].Value = this.buttonEditDocNo.Text;
 					// alxl and alyt are form-level values. alyt is the header rate that
 					// CalculateTotal and CalculateNetAmount leave behind, so they must have run
 					// before this for the lines to get the current rate.
@@ -246,33 +246,33 @@ namespace LorveNia
 					}
 				}
 			}
-			this.alwv.RowStateFilter = DataViewRowState.ModifiedCurrent;
-			if (this.alwv.Count > 0)
+			this.dvBankDetail.RowStateFilter = DataViewRowState.ModifiedCurrent;
+			if (this.dvBankDetail.Count > 0)
 			{
 				this.alwf.Transaction = FrmMain.pTransaction;
 			}
-			for (i = 0; i < this.alwv.Count; i++)
+			for (i = 0; i < this.dvBankDetail.Count; i++)
 			{
 				this.alwf.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
 				if (this.ambr.Checked)
 				{
-					this.alwf.Parameters[bv.axad(51048)].Value = this.alwv[i].Row[bv.axad(18336)];
+					this.alwf.Parameters[bv.axad(51048)].Value = this.dvBankDetail[i].Row[bv.axad(18336)];
 				}
 				else
 				{
-					this.alwf.Parameters[bv.axad(51048)].Value = this.alwv[i].Row[bv.axad(51048)];
+					this.alwf.Parameters[bv.axad(51048)].Value = this.dvBankDetail[i].Row[bv.axad(51048)];
 				}
-				this.alwf.Parameters[bv.axad(18336)].Value = this.alwv[i].Row[bv.axad(18336)];
-				this.alwf.Parameters[bv.axad(57328)].Value = this.alwv[i].Row[bv.axad(57328)];
-				this.alwf.Parameters[bv.axad(4525)].Value = this.alwv[i].Row[bv.axad(4525)];
-				this.alwf.Parameters[bv.axad(49854)].Value = this.alwv[i].Row[bv.axad(49854)];
-				this.alwf.Parameters[bv.axad(99872)].Value = this.alwv[i].Row[bv.axad(99872)];
-				this.alwf.Parameters[bv.axad(42904)].Value = this.amfv.Text;
+				this.alwf.Parameters[bv.axad(18336)].Value = this.dvBankDetail[i].Row[bv.axad(18336)];
+				this.alwf.Parameters[bv.axad(57328)].Value = this.dvBankDetail[i].Row[bv.axad(57328)];
+				this.alwf.Parameters[bv.axad(4525)].Value = this.dvBankDetail[i].Row[bv.axad(4525)];
+				this.alwf.Parameters[bv.axad(49854)].Value = this.dvBankDetail[i].Row[bv.axad(49854)];
+				this.alwf.Parameters[bv.axad(99872)].Value = this.dvBankDetail[i].Row[bv.axad(99872)];
+				this.alwf.Parameters[bv.axad(42904)].Value = this.buttonEditDocNo.Text;
 				this.alwf.Parameters[bv.axad(49694)].Value = this.alxl;
 				this.alwf.Parameters[bv.axad(16723)].Value = this.alyt;
 				this.alwf.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-				this.alwf.Parameters[bv.axad(36886)].Value = this.alwv[i][bv.axad(36886)];
-				this.alwf.Parameters[bv.axad(350191)].Value = this.amfv.Text;
+				this.alwf.Parameters[bv.axad(36886)].Value = this.dvBankDetail[i][bv.axad(36886)];
+				this.alwf.Parameters[bv.axad(350191)].Value = this.buttonEditDocNo.Text;
 				try
 				{
 					if (this.alyg)
@@ -288,37 +288,37 @@ namespace LorveNia
             // Unchanged rows are also sent through the update command, so every surviving line is
             // rewritten with the current header values even if the user never touched it. As in
             // the modified pass, 99872 is taken from each row itself.
-            this.alwv.RowStateFilter = DataViewRowState.Unchanged;
-            if (this.alwv.Count > 0)
+            this.dvBankDetail.RowStateFilter = DataViewRowState.Unchanged;
+            if (this.dvBankDetail.Count > 0)
             {
                 this.alwf.Transaction = FrmMain.pTransaction;
             }
             int k = 0;
             while (true)
             {
-                if (k >= this.alwv.Count)
+                if (k >= this.dvBankDetail.Count)
                     break;
 
                 this.alwf.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
                 if (this.ambr.Checked)
                 {
-                    this.alwf.Parameters[bv.axad(51048)].Value = this.alwv[k].Row[bv.axad(18336)];
+                    this.alwf.Parameters[bv.axad(51048)].Value = this.dvBankDetail[k].Row[bv.axad(18336)];
                 }
                 else
                 {
-                    this.alwf.Parameters[bv.axad(51048)].Value = this.alwv[k].Row[bv.axad(51048)];
+                    this.alwf.Parameters[bv.axad(51048)].Value = this.dvBankDetail[k].Row[bv.axad(51048)];
                 }
-                this.alwf.Parameters[bv.axad(18336)].Value = this.alwv[k].Row[bv.axad(18336)];
-                this.alwf.Parameters[bv.axad(57328)].Value = this.alwv[k].Row[bv.axad(57328)];
-                this.alwf.Parameters[bv.axad(4525)].Value = this.alwv[k].Row[bv.axad(4525)];
-                this.alwf.Parameters[bv.axad(49854)].Value = this.alwv[k].Row[bv.axad(49854)];
-                this.alwf.Parameters[bv.axad(99872)].Value = this.alwv[k].Row[bv.axad(99872)];
-                this.alwf.Parameters[bv.axad(42904)].Value = this.amfv.Text;
+                this.alwf.Parameters[bv.axad(18336)].Value = this.dvBankDetail[k].Row[bv.axad(18336)];
+                this.alwf.Parameters[bv.axad(57328)].Value = this.dvBankDetail[k].Row[bv.axad(57328)];
+                this.alwf.Parameters[bv.axad(4525)].Value = this.dvBankDetail[k].Row[bv.axad(4525)];
+                this.alwf.Parameters[bv.axad(49854)].Value = this.dvBankDetail[k].Row[bv.axad(49854)];
+                this.alwf.Parameters[bv.axad(99872)].Value = this.dvBankDetail[k].Row[bv.axad(99872)];
+                this.alwf.Parameters[bv.axad(42904)].Value = this.buttonEditDocNo.Text;
                 this.alwf.Parameters[bv.axad(49694)].Value = this.alxl;
                 this.alwf.Parameters[bv.axad(16723)].Value = this.alyt;
                 this.alwf.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-                this.alwf.Parameters[bv.axad(36886)].Value = this.alwv[k][bv.axad(36886)];
-                this.alwf.Parameters[bv.axad(350191)].Value = this.amfv.Text;
+                this.alwf.Parameters[bv.axad(36886)].Value = this.dvBankDetail[k][bv.axad(36886)];
+                this.alwf.Parameters[bv.axad(350191)].Value = this.buttonEditDocNo.Text;
                 try
                 {
                     if (this.alyg)
@@ -333,8 +333,8 @@ namespace LorveNia
 
                 k = k + 1;
             }
-            this.alwv.RowFilter = "";
-			this.alwv.RowStateFilter = DataViewRowState.CurrentRows;
+            this.dvBankDetail.RowFilter = "";
+			this.dvBankDetail.RowStateFilter = DataViewRowState.CurrentRows;
 		}
 
 		/// <summary>
@@ -344,7 +344,7 @@ namespace LorveNia
 		private void LoadPayerDetails()
 		{
 			string address = "";
-			this.alwy = (DataRowView)this.BindingContext[this.alww].Current;
+			this.alwy = (DataRowView)this.BindingContext[this.dvBank].Current;
 			if (this.amay.Count > 0)
 			{
 				DataRowView payer = (DataRowView)this.BindingContext[this.amay].Current;
@@ -386,7 +386,7 @@ namespace LorveNia
 		/// </summary>
 		private void InsertLedgerEntry()
 		{
-			DataRowView dataRowView = (DataRowView)this.BindingContext[this.alww].Current;
+			DataRowView dataRowView = (DataRowView)this.BindingContext[this.dvBank].Current;
 			double amount = 0;
 			double vatAmount = 0;
 			double total = 0;
@@ -438,12 +438,12 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Outside the alyd and alyc modes, a cell edit only triggers amhp and sets alyq. In either
+		/// Outside the bIsNewRecord and bIsEditing modes, a cell edit only triggers amhp and sets alyq. In either
 		/// mode it sets alyp, which DetailCell_Changed needs before it recalculates.
 		/// </summary>
 		private void DetailCell_Changing(object sender, EventArgs e)
 		{
-			if (!this.alyd && !this.alyc)
+			if (!this.bIsNewRecord && !this.bIsEditing)
 			{
 				this.CalculateTotal();
 				this.alyq = true;
@@ -453,7 +453,7 @@ namespace LorveNia
 
 		private void DetailGrid_Activated(object sender, EventArgs e)
 		{
-			if (!this.alyd && !this.alyc)
+			if (!this.bIsNewRecord && !this.bIsEditing)
 			{
 				this.CalculateTotal();
 				this.alyq = true;
@@ -464,7 +464,7 @@ namespace LorveNia
 		{
 			bool isNumber = true;
             double amount = 0;
-			if (!this.alyd && !this.alyc)
+			if (!this.bIsNewRecord && !this.bIsEditing)
 			{
 				return;
 			}
@@ -477,7 +477,7 @@ namespace LorveNia
 			{
 				// EditingValue may be null while no editor is active, and then the focused cell's
 				// display text is used instead.
-				text = this.amfd.EditingValue.ToString();
+				text = this.gridViewEntry.EditingValue.ToString();
 			}
 			catch
 			{
@@ -485,7 +485,7 @@ namespace LorveNia
 			}
 			if (string.IsNullOrEmpty(text))
 			{
-				text = this.amfd.GetFocusedRowCellDisplayText(this.amfi).ToString();
+				text = this.gridViewEntry.GetFocusedRowCellDisplayText(this.amfi).ToString();
 			}
 			try
 			{
@@ -501,12 +501,12 @@ namespace LorveNia
 			{
 				return;
 			}
-			int position = this.BindingContext[this.alwv].Position;
+			int position = this.BindingContext[this.dvBankDetail].Position;
 			if (position != -1)
 			{
 				// The raw text is stored, and the column's type converts it. Totals are
 				// recalculated right after from the stored value.
-				this.alwv[position].Row[bv.axad(18336)] = text;
+				this.dvBankDetail[position].Row[bv.axad(18336)] = text;
 			}
 			this.CalculateTotal();
 			this.CalculateNetAmount();
@@ -515,7 +515,7 @@ namespace LorveNia
 
 		private void SetDetailEnabled(bool enabled)
 		{
-			this.amfc.Enabled = enabled;
+			this.gridControlEntry.Enabled = enabled;
 		}
 
 		/// <summary>
@@ -573,7 +573,7 @@ namespace LorveNia
 		{
 			bool recalculating = this.alyq;
 			this.alyq = false;
-			int count = this.BindingContext[this.alwv].Count - 1;
+			int count = this.BindingContext[this.dvBankDetail].Count - 1;
 			double total = 0;
 			double amount = 0;
 			double lineAmount = 0;
@@ -585,19 +585,19 @@ namespace LorveNia
 				{
 					try
 					{
-						amount = (double)this.alwv[i][bv.axad(18336)];
+						amount = (double)this.dvBankDetail[i][bv.axad(18336)];
 					}
 					catch
 					{
 						amount = 0;
-						this.alwv[i][bv.axad(18336)] = 0;
-						this.alwv[i].EndEdit();
+						this.dvBankDetail[i][bv.axad(18336)] = 0;
+						this.dvBankDetail[i].EndEdit();
 					}
 					try
 					{
 						// If the rate cast fails, rate keeps the previous line's value rather than
 						// resetting.
-						rate = (double)this.alwv[i][bv.axad(16723)];
+						rate = (double)this.dvBankDetail[i][bv.axad(16723)];
 					}
 					catch
 					{
@@ -609,7 +609,7 @@ namespace LorveNia
 					totalLineAmount = totalLineAmount + lineAmount;
 				}
 			}
-			int position = this.BindingContext[this.alww].Position;
+			int position = this.BindingContext[this.dvBank].Position;
 			try
 			{
 				this.alyu = double.Parse(this.amfr.Text);
@@ -622,7 +622,7 @@ namespace LorveNia
 			{
 				// A missing, null or zero header rate falls back to 1, so totals are never zeroed
 				// by the rate.
-				this.alyt = (double)this.alww[position][bv.axad(16723)];
+				this.alyt = (double)this.dvBank[position][bv.axad(16723)];
 			}
 			catch
 			{
@@ -645,9 +645,9 @@ namespace LorveNia
 				total = Math.Round(this.alyt * total, FrmMain.piDecimal, FrmMain.pMRound);
 			}
 			// The non-short-circuit & still evaluates both sides. The result is the same as &&.
-			if (position != -1 & (this.alyd || this.alyc))
+			if (position != -1 & (this.bIsNewRecord || this.bIsEditing))
 			{
-				this.alww[position][bv.axad(349401)] = total;
+				this.dvBank[position][bv.axad(349401)] = total;
 			}
 			this.amfw.Text = total.ToString(bv.axad(18363));
 			this.alyq = recalculating;
@@ -661,7 +661,7 @@ namespace LorveNia
 		{
 			bool recalculating = this.alyq;
 			this.alyq = false;
-			int count = this.BindingContext[this.alwv].Count - 1;
+			int count = this.BindingContext[this.dvBankDetail].Count - 1;
 			double total = 0;
 			double amount = 0;
 			double lineAmount = 0;
@@ -674,10 +674,10 @@ namespace LorveNia
 			double vatBase = 0;
 			int index;
 			this.alyu = 0;
-			if (this.alww.Count > 0)
+			if (this.dvBank.Count > 0)
 			{
 				// Commits any pending header edit so the rate read below reflects the screen.
-				this.BindingContext[this.alww].EndCurrentEdit();
+				this.BindingContext[this.dvBank].EndCurrentEdit();
 			}
 			if (count != -1)
 			{
@@ -685,17 +685,17 @@ namespace LorveNia
 				{
 					try
 					{
-						amount = (double)this.alwv[i][bv.axad(18336)];
+						amount = (double)this.dvBankDetail[i][bv.axad(18336)];
 					}
 					catch
 					{
 						amount = 0;
-						this.alwv[i][bv.axad(18336)] = 0;
-						this.alwv[i].EndEdit();
+						this.dvBankDetail[i][bv.axad(18336)] = 0;
+						this.dvBankDetail[i].EndEdit();
 					}
 					try
 					{
-						rate = (double)this.alwv[i][bv.axad(16723)];
+						rate = (double)this.dvBankDetail[i][bv.axad(16723)];
 					}
 					catch
 					{
@@ -706,7 +706,7 @@ namespace LorveNia
 					totalLineAmount = totalLineAmount + lineAmount;
 				}
 			}
-			int position = this.BindingContext[this.alww].Position;
+			int position = this.BindingContext[this.dvBank].Position;
 			try
 			{
 				this.alyu = double.Parse(this.amfr.Text);
@@ -717,7 +717,7 @@ namespace LorveNia
 			}
 			try
 			{
-				this.alyt = (double)this.alww[position][bv.axad(16723)];
+				this.alyt = (double)this.dvBank[position][bv.axad(16723)];
 			}
 			catch
 			{
@@ -773,15 +773,15 @@ namespace LorveNia
 			{
 				netAmount = netAmount - this.alyu;
 			}
-			if (position != -1 && (this.alyd || this.alyc))
+			if (position != -1 && (this.bIsNewRecord || this.bIsEditing))
 			{
 				// A net amount of zero or less is not stored on the row, but it is still shown in
 				// the text boxes below.
 				if (netAmount > 0)
 				{
-					this.alww[position][bv.axad(18336)] = netAmount;
-					this.alww[position][bv.axad(349288)] = vatAmount;
-					this.alww[position][bv.axad(17172)] = discount;
+					this.dvBank[position][bv.axad(18336)] = netAmount;
+					this.dvBank[position][bv.axad(349288)] = vatAmount;
+					this.dvBank[position][bv.axad(17172)] = discount;
 				}
 			}
 			this.amaq.Text = vatAmount.ToString(bv.axad(18363));

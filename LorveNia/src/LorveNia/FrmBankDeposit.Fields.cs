@@ -17,11 +17,10 @@ namespace LorveNia
 		private AccPanel panelEntry;
 		private LorveNia.ButtonEdit buttonEditDocNo;
 		// The voucher number box under its three names: the designer's one ButtonEdit, bound to VouNo beside "document
-		// number", whose KeyDown/KeyPress/Validating run the steps that read and reset amfv; .Load and RestoreRecord load the
+		// number", whose KeyDown/KeyPress/Validating run the steps that read and reset buttonEditDocNo; .Load and RestoreRecord load the
 		// lines of its number (btnEdtDepositNum, txtVoucherNo), as FrmBankDepositRT.Records SetDefaultsAsAddNew and
 		// RestoreRecordData (487-523, 530-567) write and read their number box urt where .Records AddNewRecord and RestoreRecord
 		// use txtVoucherNo.
-		private LorveNia.ButtonEdit amfv => buttonEditDocNo;
 		private LorveNia.AccLookUpEdit lookUpPayee;
 		private System.Data.DataView dvBank;
 		private LorveNia.AccLookUpEdit lookUpCurrency;
@@ -207,16 +206,14 @@ namespace LorveNia
 		private DataRowView alwy;
 		private OdbcCommand alvw = new OdbcCommand();
 		private OdbcCommand alwb = new OdbcCommand();
-		// The header view (alww, dtBank): the designer's one view of dsCommon1.Bank, which the header boxes are bound to; the
-		// number box's Validating step moves alww to the typed number, and LoadAll reads the deposit at dtBank's position.
+		// The header view (dvBank, dtBank): the designer's one view of dsCommon1.Bank, which the header boxes are bound to; the
+		// number box's Validating step moves dvBank to the typed number, and LoadAll reads the deposit at dtBank's position.
 		// .Records's dvDeposit is the same view (its navigation, 65-82, moves it as FrmBankDepositRT.Records, 282-300, moves uow), but
 		// AddNewRecord's AddNew on it gives the bound check box Revised a DBNull, which Mono's Binding cannot push into
 		// Checked: it stays apart until Bank's Revised has a default.
-		private DataView alww => dvBank;
 		private DataView dtmreps = new DataView();
-		// The lines view: the entry grid's dvBankDetail. .Details's save filters alwv by row state as FrmBankDepositRT.Save.cs
-		// (155-311) filters its lines view uov, and DetailCell_Changed writes the grid's edited cell into alwv's current row.
-		private DataView alwv => dvBankDetail;
+		// The lines view: the entry grid's dvBankDetail. .Details's save filters dvBankDetail by row state as FrmBankDepositRT.Save.cs
+		// (155-311) filters its lines view uov, and DetailCell_Changed writes the grid's edited cell into dvBankDetail's current row.
 		private DataView dvDeposit = new DataView();
 		private OdbcCommand alwf = new OdbcCommand();
 		private OdbcCommand alwg = new OdbcCommand();
@@ -382,8 +379,7 @@ namespace LorveNia
 		private DateTimePicker amfq = new DateTimePicker();
 		private bool alyp;
 		// The entry grid's view: DetailCell_Changed, which the designer wires to the editors of gridViewEntry's
-		// description and value columns, reads the edited value from amfd.
-		private GridView amfd => gridViewEntry;
+		// description and value columns, reads the edited value from gridViewEntry.
 		private double alxi;
 		private Label ambn = new Label();
 		private bool alyn;
@@ -440,14 +436,11 @@ namespace LorveNia
 		private Label amaj = new Label();
 		private Label amav = new Label();
 		private Label alzx = new Label();
-		// The Load sets the form's help keyword on amam: the designer's one HelpProvider.
-		private HelpProvider amam => helpProvider1;
+		// The Load sets the form's help keyword on helpProvider1: the designer's one HelpProvider.
 		// The two listing pages' date ranges: fncDate (buttonSearch) reads BillingDate1A/2A and loads the rows of
 		// tabPageSearch's grid, fncDate1 (buttonDetailSearch) billingDate1B/2B for tabPageDetail; the Load sets two
-		// start/end pairs (amaa/amab, amac/amad) to the fiscal year, as FrmBankDepositRT.Load (201-203) sets its list
+		// start/end pairs (dateSearchStart/dateSearchEnd, dateDetailStart/dateDetailEnd) to the fiscal year, as FrmBankDepositRT.Load (201-203) sets its list
 		// range uro/urp that its list step (FrmBankDepositRT.Records, 142-146) reads.
-		private DateTimePicker amaa => dateSearchStart;
-		private DateTimePicker amab => dateSearchEnd;
 		private ArrayList alzr = new ArrayList();
 		private LorveNiaEnum.RefreshToolbarText alyx;
 		private Label alzy = new Label();
@@ -505,9 +498,8 @@ namespace LorveNia
 		private ComboBox cboDebitAccount = new ComboBox();
 		private int nPreviousPosition;
 		private Label txtCreditAmount = new Label();
-		// SetDetailEnabled (.Details) enables amfc where FrmBankDepositRT.Save.cs (478-481) SetGridEnabled enables its lines
+		// SetDetailEnabled (.Details) enables gridControlEntry where FrmBankDepositRT.Save.cs (478-481) SetGridEnabled enables its lines
 		// grid uty: the lines grid.
-		private DevExpress.XtraGrid.GridControl amfc => gridControlEntry;
 		private Label amcb = new Label();
 		private ComboBox alzs = new ComboBox();
 		private ArrayList amcc = new ArrayList();
@@ -515,8 +507,6 @@ namespace LorveNia
 		private Label amfp = new Label();
 		private ArrayList ambs = new ArrayList();
 		private Label ambz = new Label();
-		private DateTimePicker amac => dateDetailStart;
-		private DateTimePicker amad => dateDetailEnd;
 		// The company details the Load reads (AccInformation): the designer has no view of them over dsCommon1
 		// (its AccInformation view, dvAccInformation, is over dsAccount1).
 		private dsCommon alwu = new dsCommon();

@@ -20,7 +20,7 @@ namespace LorveNia
 		{
 			gridViewEntry.CloseEditor();
 			gridViewEntry.UpdateCurrentRow();
-			BindingContext[alww].EndCurrentEdit();
+			BindingContext[dvBank].EndCurrentEdit();
 		}
 
 		/// <summary>The totals are written back before the voucher is saved.</summary>
@@ -41,7 +41,7 @@ namespace LorveNia
 		/// <summary>The saved voucher is shown again with its lines.</summary>
 		private void RefreshCurrentRecord()
 		{
-			alww.Table.AcceptChanges();
+			dvBank.Table.AcceptChanges();
 			LoadAll(btnEdtDepositNum.Text);
 		}
 

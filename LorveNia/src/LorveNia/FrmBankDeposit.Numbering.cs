@@ -21,7 +21,7 @@ namespace LorveNia
         /// <param name="e">Argumentos</param>
         private void SaveTransEntered(object sender, System.EventArgs e)
         {
-            if (!(this.alyd | this.alyc))
+            if (!(this.bIsNewRecord | this.bIsEditing))
             {
                 if (this.alyn)
                 {
@@ -109,12 +109,12 @@ namespace LorveNia
         /// </summary>
         private void GetAllAutoNumbers()
         {
-            // Auto-numbering is skipped entirely when alww has no rows.
-            long i = this.alww.Count;
+            // Auto-numbering is skipped entirely when dvBank has no rows.
+            long i = this.dvBank.Count;
             long j = 0;
             if (i > j)
             {
-                if (!(this.alyd | this.alyc))
+                if (!(this.bIsNewRecord | this.bIsEditing))
                 {
                     this.SaveRecord();
                 }
@@ -158,15 +158,15 @@ namespace LorveNia
             // Each amount falls back to 0 when the column is DBNull or not a double, since the
             // unboxing cast throws then. A missing amount therefore leaves out its optional line
             // instead of stopping the report.
-            try { dblCashAmt = (double)(this.alww[this.BindingContext[this.alww].Position]["TransAmt"]); } catch { }
-            try { dblTransAmt = (double)(this.alww[this.BindingContext[this.alww].Position]["DebitAmt"]); } catch { }
-            try { dblRevAmt = (double)(this.alww[this.BindingContext[this.alww].Position]["CreditAmt"]); } catch { }
+            try { dblCashAmt = (double)(this.dvBank[this.BindingContext[this.dvBank].Position]["TransAmt"]); } catch { }
+            try { dblTransAmt = (double)(this.dvBank[this.BindingContext[this.dvBank].Position]["DebitAmt"]); } catch { }
+            try { dblRevAmt = (double)(this.dvBank[this.BindingContext[this.dvBank].Position]["CreditAmt"]); } catch { }
             string strremark = this.ambm.Text;
             // AddNew moves the binding position to the new row. Current is read right after AddNew
             // so that alwy points at that row, and EndEdit commits it before the next AddNew.
             this.BindingContext[this.ambq].AddNew();
             this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-            alwy["transNr"] = amfv.Text;
+            alwy["transNr"] = buttonEditDocNo.Text;
             alwy["intTransNr"] = this.alxj;
 
             alwy["transDate"] = amaf.Value;
@@ -190,7 +190,7 @@ namespace LorveNia
             {
                 this.BindingContext[this.ambq].AddNew();
                 this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-                this.alwy["transNr"] = this.amfv.Text;
+                this.alwy["transNr"] = this.buttonEditDocNo.Text;
                 this.alwy["intTransNr"] = this.alxj;
 
                 this.alwy["transDate"] = this.amaf.Value;
@@ -210,12 +210,12 @@ namespace LorveNia
             {
                 this.BindingContext[this.ambq].AddNew();
                 this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-                this.alwy["transNr"] = this.amfv.Text;
+                this.alwy["transNr"] = this.buttonEditDocNo.Text;
                 this.alwy["intTransNr"] = this.alxj;
 
                 this.alwy["transDate"] = this.amaf.Value;
-                this.alwy["accountNr"] = this.alww[this.BindingContext[this.alww].Position]["AccCode"].ToString();
-                this.alwy["accountName"] = FrmMain.GetAccountName(alww[this.BindingContext[this.alww].Position]["AccCode"].ToString());
+                this.alwy["accountNr"] = this.dvBank[this.BindingContext[this.dvBank].Position]["AccCode"].ToString();
+                this.alwy["accountName"] = FrmMain.GetAccountName(dvBank[this.BindingContext[this.dvBank].Position]["AccCode"].ToString());
                 this.alwy["remark"] = strremark;
                 this.alwy["debitAmt"] = this.alyu;
                 this.alwy["creditAmt"] = 0;
@@ -230,7 +230,7 @@ namespace LorveNia
             // cash credit. A report that lists rows in table order keeps that layout.
             this.BindingContext[this.ambq].AddNew();
             this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-            this.alwy["transNr"] = this.amfv.Text;
+            this.alwy["transNr"] = this.buttonEditDocNo.Text;
             this.alwy["intTransNr"] = this.alxj;
 
             this.alwy["transDate"] = this.amaf.Value;
@@ -250,7 +250,7 @@ namespace LorveNia
             {
                 this.BindingContext[this.ambq].AddNew();
                 this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-                this.alwy["transNr"] = this.amfv.Text;
+                this.alwy["transNr"] = this.buttonEditDocNo.Text;
                 this.alwy["intTransNr"] = this.alxj;
 
                 this.alwy["transDate"] = this.amaf.Value;
@@ -289,13 +289,13 @@ namespace LorveNia
             double dblCashAmt = 0d;
             double dblTransAmt = 0d;
             double dblRevAmt = 0d;
-            try { dblCashAmt = (double)(this.alww[this.BindingContext[this.alww].Position]["TransAmt"]); } catch { }
-            try { dblTransAmt = (double)(this.alww[this.BindingContext[this.alww].Position]["DebitAmt"]); } catch { }
-            try { dblRevAmt = (double)(this.alww[this.BindingContext[this.alww].Position]["CreditAmt"]); } catch { }
+            try { dblCashAmt = (double)(this.dvBank[this.BindingContext[this.dvBank].Position]["TransAmt"]); } catch { }
+            try { dblTransAmt = (double)(this.dvBank[this.BindingContext[this.dvBank].Position]["DebitAmt"]); } catch { }
+            try { dblRevAmt = (double)(this.dvBank[this.BindingContext[this.dvBank].Position]["CreditAmt"]); } catch { }
             string strremark = this.ambm.Text;
             this.BindingContext[this.ambq].AddNew();
             this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-            this.alwy["transNr"] = this.amfv.Text;
+            this.alwy["transNr"] = this.buttonEditDocNo.Text;
             this.alwy["intTransNr"] = this.alxj;
             this.alwy["transDate"] = this.amaf.Value;
             this.alwy["accountNr"] = strBankCode;
@@ -315,7 +315,7 @@ namespace LorveNia
             {
                 this.BindingContext[this.ambq].AddNew();
                 this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-                this.alwy["transNr"] = this.amfv.Text;
+                this.alwy["transNr"] = this.buttonEditDocNo.Text;
                 this.alwy["intTransNr"] = this.alxj;
                 this.alwy["transDate"] = this.amaf.Value;
                 this.alwy["accountNr"] = this.amfy.Text;
@@ -334,11 +334,11 @@ namespace LorveNia
             {
                 this.BindingContext[this.ambq].AddNew();
                 this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-                this.alwy["transNr"] = this.amfv.Text;
+                this.alwy["transNr"] = this.buttonEditDocNo.Text;
                 this.alwy["intTransNr"] = this.alxj;
                 this.alwy["transDate"] = this.amaf.Value;
-                this.alwy["accountNr"] = this.alww[this.BindingContext[this.alww].Position]["AccCode"].ToString();
-                this.alwy["accountName"] = FrmMain.GetAccountName(this.alww[this.BindingContext[this.alww].Position]["AccCode"].ToString());
+                this.alwy["accountNr"] = this.dvBank[this.BindingContext[this.dvBank].Position]["AccCode"].ToString();
+                this.alwy["accountName"] = FrmMain.GetAccountName(this.dvBank[this.BindingContext[this.dvBank].Position]["AccCode"].ToString());
                 this.alwy["remark"] = strremark;
                 this.alwy["debitAmt"] = this.alyu;
                 this.alwy["creditAmt"] = 0;
@@ -353,7 +353,7 @@ namespace LorveNia
             {
                 this.BindingContext[this.ambq].AddNew();
                 this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-                this.alwy["transNr"] = this.amfv.Text;
+                this.alwy["transNr"] = this.buttonEditDocNo.Text;
                 this.alwy["intTransNr"] = this.alxj;
                 this.alwy["transDate"] = this.amaf.Value;
                 this.alwy["accountNr"] = this.alxw;
@@ -370,7 +370,7 @@ namespace LorveNia
 
             this.BindingContext[this.ambq].AddNew();
             this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-            this.alwy["transNr"] = this.amfv.Text;
+            this.alwy["transNr"] = this.buttonEditDocNo.Text;
             this.alwy["intTransNr"] = this.alxj;
 
             this.alwy["transDate"] = this.amaf.Value;
@@ -415,8 +415,8 @@ namespace LorveNia
         /// </summary>
         private void CheckNumericInput(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            bool blnCh1 = this.alyd;
-            bool blnCh2 = this.alyc;
+            bool blnCh1 = this.bIsNewRecord;
+            bool blnCh2 = this.bIsEditing;
             if (!blnCh1 & !blnCh2)
             {
                 // Enter and Escape (char 27) are left out so that confirming or cancelling does
@@ -433,9 +433,9 @@ namespace LorveNia
         /// </summary>
         private void CheckKeyInput(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            bool blnCh1 = !this.alyd & !this.alyc;
+            bool blnCh1 = !this.bIsNewRecord & !this.bIsEditing;
             bool blnCh3 = e.KeyCode == System.Windows.Forms.Keys.Delete;
-            // The OR means Delete saves even when alyd or alyc is set. Any key saves when both are
+            // The OR means Delete saves even when bIsNewRecord or bIsEditing is set. Any key saves when both are
             // clear, and it returns before the arrow and Enter navigation is reached.
             if (blnCh1 | blnCh3)
             {
@@ -462,7 +462,7 @@ namespace LorveNia
         /// </summary>
         private void CheckKeyInput1(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            bool blnCh1 = !this.alyd & !this.alyc;
+            bool blnCh1 = !this.bIsNewRecord & !this.bIsEditing;
             bool blnCh3 = e.KeyCode == System.Windows.Forms.Keys.Delete;
             // Unlike CheckKeyInput, both conditions must hold here, so plain keys still reach the
             // navigation and F5 handling below.
@@ -494,8 +494,8 @@ namespace LorveNia
         /// </summary>
         private void DateTransEntered(object sender, System.EventArgs e)
         {
-            bool blnCh1 = this.alyd;
-            bool blnCh2 = this.alyc;
+            bool blnCh1 = this.bIsNewRecord;
+            bool blnCh2 = this.bIsEditing;
             if (blnCh1 | blnCh2)
             {
                 RefreshTransDate();
@@ -623,14 +623,14 @@ namespace LorveNia
             int intLast;
             if (this.ambd.Checked)
             {
-                // With ambd checked every row of alww is printed. Otherwise only the current row
+                // With ambd checked every row of dvBank is printed. Otherwise only the current row
                 // is printed (first = last = position).
-                intLast = this.alww.Count - 1;
+                intLast = this.dvBank.Count - 1;
                 intFirst = 0;
             }
             else
             {
-                intLast = this.BindingContext[this.alww].Position;
+                intLast = this.BindingContext[this.dvBank].Position;
                 intFirst = intLast;
             }
 
@@ -641,33 +641,33 @@ namespace LorveNia
             {
                 this.BindingContext[this.ambc].AddNew();
                 int newPos = this.BindingContext[this.ambc].Position;
-                int intCif = ambj.Customer.DefaultView.Find(alww[i2]["AccCode"]);
-                ambc[newPos][bv.axad(42904)] = alww[i2][bv.axad(42904)];
-                ambc[newPos]["AccCode"] = alww[i2]["AccCode"];
-                ambc[newPos]["transDate"] = alww[i2]["transDate"];
-                ambc[newPos][bv.axad(18436)] = alww[i2][bv.axad(36464)];
-                ambc[newPos]["chequeNr"] = alww[i2]["chequeNr"];
-                ambc[newPos]["chequedate"] = alww[i2]["chequedate"];
-                ambc[newPos][bv.axad(349242)] = alww[i2][bv.axad(349242)];
-                ambc[newPos][bv.axad(349232)] = alww[i2][bv.axad(349232)];
-                ambc[newPos][bv.axad(349199)] = alww[i2][bv.axad(349199)];
-                ambc[newPos][bv.axad(336603)] = alww[i2][bv.axad(336603)];
-                int intM1 = this.amax.Find(alww[i2][bv.axad(113444)]);
+                int intCif = ambj.Customer.DefaultView.Find(dvBank[i2]["AccCode"]);
+                ambc[newPos][bv.axad(42904)] = dvBank[i2][bv.axad(42904)];
+                ambc[newPos]["AccCode"] = dvBank[i2]["AccCode"];
+                ambc[newPos]["transDate"] = dvBank[i2]["transDate"];
+                ambc[newPos][bv.axad(18436)] = dvBank[i2][bv.axad(36464)];
+                ambc[newPos]["chequeNr"] = dvBank[i2]["chequeNr"];
+                ambc[newPos]["chequedate"] = dvBank[i2]["chequedate"];
+                ambc[newPos][bv.axad(349242)] = dvBank[i2][bv.axad(349242)];
+                ambc[newPos][bv.axad(349232)] = dvBank[i2][bv.axad(349232)];
+                ambc[newPos][bv.axad(349199)] = dvBank[i2][bv.axad(349199)];
+                ambc[newPos][bv.axad(336603)] = dvBank[i2][bv.axad(336603)];
+                int intM1 = this.amax.Find(dvBank[i2][bv.axad(113444)]);
                 // The mapped value from amax is copied only when a match is found. An unmatched
                 // key leaves that column empty.
                 if ((intM1 != -1)) ambc[newPos][bv.axad(113444)] = amax[intM1][bv.axad(4525)];
 
                 double dblamount;
-                try { dblamount = (double)alww[i2]["DebitAmt"]; }
+                try { dblamount = (double)dvBank[i2]["DebitAmt"]; }
                 catch { dblamount = 0d; }
                 ambc[newPos][bv.axad(349656)] = dblamount.ToString("N2");
                 ambc[newPos][bv.axad(97943)] = this.amae.StrNumber(dblamount.ToString());
 
                 double dblTransAmt;
                 double dblCreamount;
-                try { dblTransAmt = (double)alww[i2]["TransAmt"]; }
+                try { dblTransAmt = (double)dvBank[i2]["TransAmt"]; }
                 catch { dblTransAmt = 0d; }
-                try { dblCreamount = (double)alww[i2][bv.axad(349401)]; }
+                try { dblCreamount = (double)dvBank[i2][bv.axad(349401)]; }
                 catch { dblCreamount = 0d; }
                 // The cash columns are filled only when TransAmt is non-zero, so rows without cash
                 // print those fields blank.
@@ -702,10 +702,10 @@ namespace LorveNia
             // a parameter of up to 15 characters.
             cmdBank.CommandText = string.Concat(new string[] { bv.axad(756080), FrmMain.pszFalse, bv.axad(590413), this.alxj, bv.axad(590450), this.alxl, bv.axad(761682), FrmMain.pszFalse, bv.axad(756586) });
             cmdBank.Parameters.Add(bv.axad(42904), System.Data.Odbc.OdbcType.NVarChar, 15);
-            cmdBank.Parameters[bv.axad(42904)].Value = amfv.Text;
+            cmdBank.Parameters[bv.axad(42904)].Value = buttonEditDocNo.Text;
             // The detail command alwe gets the same transaction number, so header and detail come
             // from one transaction.
-            this.alwe.Parameters[bv.axad(42904)].Value = amfv.Text;
+            this.alwe.Parameters[bv.axad(42904)].Value = buttonEditDocNo.Text;
 
             try
             {

@@ -27,7 +27,7 @@ namespace LorveNia
         /// </summary>
         private void FrmBankDeposit_Load(object e, EventArgs g)
         {
-            FrmMain.SetGridViewFont(this.amfd);
+            FrmMain.SetGridViewFont(this.gridViewEntry);
             FrmMain.SetGridViewFont(this.amco);
             FrmMain.SetGridViewFont(this.amce);
             FrmMain.SetGridViewFont(this.amcj);
@@ -115,7 +115,7 @@ namespace LorveNia
                     this.amav.Text = this.amal.Text;
                     this.ambg.Text = FrmMain.GetWord("VendRefund");
                     this.alzx.Text = FrmMain.GetWord("AcctPayReprintClearVPerfomaBank2");
-                    this.amam.SetHelpKeyword(this, "Help\\Menu\\bankpaydeposit.htm");
+                    this.helpProvider1.SetHelpKeyword(this, "Help\\Menu\\bankpaydeposit.htm");
                     this.amfp.Visible = false;
                     break;
 
@@ -133,7 +133,7 @@ namespace LorveNia
                     this.amav.Text = this.amal.Text;
                     this.ambg.Text = FrmMain.GetWord("CustRefund");
                     this.alzx.Text = FrmMain.GetWord("AcctReceiveReprintDepBank2");
-                    this.amam.SetHelpKeyword(this, "Help\\Menu\\bankrecddeposit.htm");
+                    this.helpProvider1.SetHelpKeyword(this, "Help\\Menu\\bankrecddeposit.htm");
                     break;
             }
             // The payable mode shows the extra button, and in the Japanese culture it also shows
@@ -202,11 +202,11 @@ namespace LorveNia
             // values are copied again with the time cut off into the second pair of date boxes.
             GetPeriodSE se = new GetPeriodSE();
             se.Process("1");
-            this.amaa.Value = se.StartDate;
+            this.dateSearchStart.Value = se.StartDate;
             se.Process("End_Year");
-            this.amab.Value = se.EndDate;
-            this.amac.Value = this.amaa.Value.Date;
-            this.amad.Value = this.amab.Value.Date;
+            this.dateSearchEnd.Value = se.EndDate;
+            this.dateDetailStart.Value = this.dateSearchStart.Value.Date;
+            this.dateDetailEnd.Value = this.dateSearchEnd.Value.Date;
             this.amaf.Value = FrmMain.pdDate;
             this.amap.Value = FrmMain.pdDate;
             this.amfq.Value = FrmMain.pdDate;
@@ -287,13 +287,13 @@ namespace LorveNia
             string str4 = "";
             // The first visible deposit row picks the payee to show. With no rows the form is
             // cleared and put into its empty state instead.
-            int count = this.alww.Count;
+            int count = this.dvBank.Count;
             if (count > 0)
             {
-                str4 = this.alww[0].Row["DetailId"].ToString().Trim();
+                str4 = this.dvBank[0].Row["DetailId"].ToString().Trim();
             }
             Cursor.Current = Cursors.Default;
-            if (this.alww.Count > 0)
+            if (this.dvBank.Count > 0)
             {
                 this.LoadAll(str4);
             }

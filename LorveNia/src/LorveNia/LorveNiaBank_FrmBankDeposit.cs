@@ -78,11 +78,11 @@ namespace LorveNia
                     break;
                 case (int)Keys.F4:
                     alxa.Close();
-                    amfv.Focus();
+                    buttonEditDocNo.Focus();
                     break;
                 case (int)Keys.F6:
                     alxa.Close();
-                    amfv.Focus();
+                    buttonEditDocNo.Focus();
                     break;
             }
         }
@@ -105,17 +105,17 @@ namespace LorveNia
             {
                 // GetRecordPosition returns -1 when no record matches; the position is then left
                 // as it was.
-                int _CurCount = FrmMain.GetRecordPosition(alww, bv.axad(42904), alwz.eg.GetFocusedRowCellValue(alwz.ee).ToString());
+                int _CurCount = FrmMain.GetRecordPosition(dvBank, bv.axad(42904), alwz.eg.GetFocusedRowCellValue(alwz.ee).ToString());
 
                 if (_CurCount != -1)
                 {
-                    this.BindingContext[alww].Position = _CurCount;
+                    this.BindingContext[dvBank].Position = _CurCount;
                 }
             }
 
             alxa.Close();
 
-            amfv.Focus();
+            buttonEditDocNo.Focus();
 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
         }
@@ -130,8 +130,8 @@ namespace LorveNia
                 return;
             }
 
-            // The popup opens only when alww has records, on F4 or the Down arrow.
-            if ((e.KeyValue == (int)Keys.F4 | e.KeyValue == (int)Keys.Down) && alww.Count > 0)
+            // The popup opens only when dvBank has records, on F4 or the Down arrow.
+            if ((e.KeyValue == (int)Keys.F4 | e.KeyValue == (int)Keys.Down) && dvBank.Count > 0)
             {
                 CallDepartmentBankAcctOther();
             }
@@ -139,13 +139,13 @@ namespace LorveNia
 
         private void edtBankAcctOther_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            bool bRepostitoryPopUp = alyd;
+            bool bRepostitoryPopUp = bIsNewRecord;
 
             if (bRepostitoryPopUp)
             {
                 char _Downs = e.KeyChar;
 
-                // While alyd is set, once alxk holds an accepted number any key but Enter is
+                // While bIsNewRecord is set, once alxk holds an accepted number any key but Enter is
                 // swallowed, so the saved number cannot be edited.
                 if (_Downs != (char)Keys.Enter && !string.IsNullOrEmpty(alxk))
                 {
@@ -157,9 +157,9 @@ namespace LorveNia
 
         private void edtBankAcctOther_Leave(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // With alyd set, leaving the field runs the number check until it succeeds once; other
+            // With bIsNewRecord set, leaving the field runs the number check until it succeeds once; other
             // navigation is skipped.
-            if (alyd)
+            if (bIsNewRecord)
             {
                 if (!alyf)
                 {
@@ -175,14 +175,14 @@ namespace LorveNia
 
             // The typed text is used to find a record and the field is then reset to alyb; the
             // position moves only when a different, existing record was found.
-            int nid = FrmMain.GetRecordPosition(alww, bv.axad(42904), amfv.Text);
-            amfv.Text = alyb;
+            int nid = FrmMain.GetRecordPosition(dvBank, bv.axad(42904), buttonEditDocNo.Text);
+            buttonEditDocNo.Text = alyb;
 
-            if (nid != this.BindingContext[alww].Position && nid != -1)
+            if (nid != this.BindingContext[dvBank].Position && nid != -1)
             {
                 // EndPendingEdit runs before the position changes, while the old record is still current.
                 EndPendingEdit();
-                this.BindingContext[alww].Position = nid;
+                this.BindingContext[dvBank].Position = nid;
             }
         }
 
@@ -299,10 +299,10 @@ namespace LorveNia
 
         private void NewDocument()
         {
-            // Nothing is done when alww is empty. amhp runs only outside the alyd and alyc modes.
-            if (alww.Count > 0)
+            // Nothing is done when dvBank is empty. amhp runs only outside the bIsNewRecord and bIsEditing modes.
+            if (dvBank.Count > 0)
             {
-                if (!alyd && !alyc)
+                if (!bIsNewRecord && !bIsEditing)
                 {
                     CalculateTotal();
                 }
@@ -331,28 +331,28 @@ namespace LorveNia
 
         private void CallDepartmentBankAcctOther()
         {
-            if (!alyd)
+            if (!bIsNewRecord)
             {
                 // The typed text is kept as the popup's search text before the field is put back
                 // to alyb.
-                string pszPreSearchText = amfv.Text;
+                string pszPreSearchText = buttonEditDocNo.Text;
 
-                amfv.Text = alyb;
+                buttonEditDocNo.Text = alyb;
                 EndPendingEdit();
 
                 alwz.ek.Text = "";
-                FrmMain.PopupDataGridShow(alwz.eg, alxa, amfv, pszPreSearchText, bv.axad(42904), bv.axad(36464));
+                FrmMain.PopupDataGridShow(alwz.eg, alxa, buttonEditDocNo, pszPreSearchText, bv.axad(42904), bv.axad(36464));
             }
         }
 
         private void FilterDocNo()
         {
-            string pszNewFormCount = amfv.Text.Trim();
+            string pszNewFormCount = buttonEditDocNo.Text.Trim();
 
             if (string.IsNullOrEmpty(pszNewFormCount))
             {
                 amae.SendMessageBox(LorveNiaEnum.ErrorMessage.Doc_No_Blank);
-                amfv.Select();
+                buttonEditDocNo.Select();
                 return;
             }
 
@@ -385,26 +385,26 @@ namespace LorveNia
                 {
                     alxk = pszNewFormCount;
 
-                    int nPosition = this.BindingContext[alww].Position;
-                    alww[nPosition][bv.axad(42904)] = pszNewFormCount;
+                    int nPosition = this.BindingContext[dvBank].Position;
+                    dvBank[nPosition][bv.axad(42904)] = pszNewFormCount;
 
                     if (alxl == bv.axad(651013))
                     {
-                        alww[nPosition][bv.axad(350160)] = alxp;
-                        alww[nPosition][bv.axad(349989)] = alxr;
+                        dvBank[nPosition][bv.axad(350160)] = alxp;
+                        dvBank[nPosition][bv.axad(349989)] = alxr;
                     }
                     else if (alxl == bv.axad(651014))
                     {
-                        alww[nPosition][bv.axad(350160)] = alxo;
-                        alww[nPosition][bv.axad(349989)] = alxn;
+                        dvBank[nPosition][bv.axad(350160)] = alxo;
+                        dvBank[nPosition][bv.axad(349989)] = alxn;
                     }
 
-                    alww[nPosition][bv.axad(344711)] = alxy;
+                    dvBank[nPosition][bv.axad(344711)] = alxy;
                     ShowTitleOnTab();
 
                     // EndEdit commits the row before alyb is taken from alxk and the last number
                     // is saved, so the stored number and the row agree.
-                    alww[nPosition].EndEdit();
+                    dvBank[nPosition].EndEdit();
 
                     alyb = alxk;
 
@@ -437,10 +437,10 @@ namespace LorveNia
             }
 
             amae.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
-            amfv.Select();
+            buttonEditDocNo.Select();
 
             alxz = amae.AddNumber(alxz);
-            amfv.Text = alxz;
+            buttonEditDocNo.Text = alxz;
 
             alxk = string.Empty;
         }
@@ -452,7 +452,7 @@ namespace LorveNia
         /// </summary>
         private bool ValDocNo()
         {
-            string pszFormTitle = amfv.Text.Trim();
+            string pszFormTitle = buttonEditDocNo.Text.Trim();
 
             bool bEqValue = false;
 
@@ -471,9 +471,9 @@ namespace LorveNia
                 {
                     alxk = pszFormTitle;
 
-                    int nPosition = this.BindingContext[alww].Position;
-                    alww[nPosition][bv.axad(42904)] = pszFormTitle;
-                    alww[nPosition].EndEdit();
+                    int nPosition = this.BindingContext[dvBank].Position;
+                    dvBank[nPosition][bv.axad(42904)] = pszFormTitle;
+                    dvBank[nPosition].EndEdit();
 
                     // Save Last Number
                     if (alxf == 1)
@@ -489,7 +489,7 @@ namespace LorveNia
             }
 
             amae.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
-            amfv.Select();
+            buttonEditDocNo.Select();
 
             alxk = string.Empty;
 
