@@ -15,9 +15,9 @@ namespace LorveNia
 	public partial class FrmBankPayRecRT
 	{
 		// The short names follow the designer's declaration order (FrmBankPayRecRT.Designer.cs:92-231: tabControl2 awli,
-		// tabPage1 awlj, tabPage2 awlk, label1 awll ... txtTranCode awlx, hpGeneral awmd, accPanel1 awme, dateTimePicker6
-		// awmg, dsCommon1 awnc, gridView1-3 awob-awod, grid1Col1-19 awoe-awow, grid2 awoy, grid2ColBAmt awpr, grid3ColBAmt
-		// awqk, splitContainerControl1-2 awqo-awqp; the types agree throughout): where Items.cs makes the designer's
+		// tabPage1 tabPage1, tabPage2 tabPage2, label1 awll ... txtTranCode awlx, hpGeneral hpGeneral, accPanel1 accPanel1, dateTimePicker6
+		// awmg, dsCommon1 awnc, gridView1-3 awob-awod, grid1Col1-19 awoe-awow, grid2 awoy, grid2ColBAmt grid2ColBAmt, grid3ColBAmt
+		// grid3ColBAmt, splitContainerControl1-2 splitContainerControl1-splitContainerControl2; the types agree throughout): where Items.cs makes the designer's
 		// control, the short name is that control.
 		private RepAccount awgu;
 		private DataRowView awil;
@@ -180,7 +180,6 @@ namespace LorveNia
 		private bool awjv;
 		private Label awmm = new Label();
 		private TabPage awln => tabPage3;
-		private HelpProvider awmd => hpGeneral;
 		private ArrayList awlh = new ArrayList();
 		private Label awqq = new Label();
 		private Label awmz = new Label();
@@ -202,10 +201,7 @@ namespace LorveNia
 		private int awkg;
 		private double awka;
 		private string awiy;
-		private TabPage awlj => tabPage1;
-		private TabPage awlk => tabPage2;
 		private Label awmn = new Label();
-		private SplitContainerControl awqp => splitContainerControl2;
 		private GridColumn awqu = new GridColumn();
 		private GridColumn awqw = new GridColumn();
 		private GridColumn awqx = new GridColumn();
@@ -242,7 +238,6 @@ namespace LorveNia
 		private GridColumn awpo = new GridColumn();
 		private GridColumn awpp = new GridColumn();
 		private GridColumn awpq = new GridColumn();
-		private GridColumn awpr => grid2ColBAmt;
 		private GridColumn awps = new GridColumn();
 		private GridColumn awpt = new GridColumn();
 		private GridColumn awpu = new GridColumn();
@@ -260,13 +255,11 @@ namespace LorveNia
 		private GridColumn awqh = new GridColumn();
 		private GridColumn awqi = new GridColumn();
 		private GridColumn awqj = new GridColumn();
-		private GridColumn awqk => grid3ColBAmt;
 		private GridColumn awql = new GridColumn();
 		private GridColumn awqm = new GridColumn();
 		private GridColumn awqn = new GridColumn();
 		private ComboBox awox = new ComboBox();
 		private ComboBox awpv = new ComboBox();
-		private AccPanel awme => accPanel1;
 		private ArrayList awnj = new ArrayList();
 		private GeneralPurpose awlu = new GeneralPurpose();
 		private dsInventory awnk = new dsInventory();
@@ -286,6 +279,5 @@ namespace LorveNia
 		private MemoryStream awrs = new MemoryStream();
 		private bool awrl;
 		private bool awjq;
-		private SplitContainerControl awqo => splitContainerControl1;
 	}
 }

@@ -570,8 +570,8 @@ namespace LorveNia
                 awij[this.BindingContext[awij].Position][bv.axad(16761)] = sCurrency;
             }
 
-            awlw.Text = awjx.ToString();
-            awlw.Refresh();
+            textBox1.Text = awjx.ToString();
+            textBox1.Refresh();
         }
 
         private void FillMiscList(string sType, ArrayList alList)
@@ -778,7 +778,7 @@ namespace LorveNia
             if (FrmMain.pbFontChange)
             {
                 awlu.ControlsSizeGet(this, iWidth, iHeight);
-                awlu.SetSplitterLocationS(awll.Top + awll.Height, awqo);
+                awlu.SetSplitterLocationS(awll.Top + awll.Height, splitContainerControl1);
                 awlu.SetSplitterLocationS(awlo.Top + awlo.Height, splitContainerControl2);
             }
             // These editors copy awqz's height so the row lines up after a font change.

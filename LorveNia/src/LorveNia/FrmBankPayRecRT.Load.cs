@@ -400,8 +400,8 @@ namespace LorveNia
                 if (string.IsNullOrEmpty(sCurrency))
                 {
                     awjx = 1d;
-                    awlw.Text = bv.axad(4624);
-                    awlw.Refresh();
+                    textBox1.Text = bv.axad(4624);
+                    textBox1.Refresh();
                     awnb.SelectedIndex = 0;
                 }
                 else

@@ -86,7 +86,7 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 		this.awnb.DataSource = this.awlc;
 		this.awox.DataSource = this.awlf;
 		this.awpv.DataSource = this.awlg;
-		this.awme.BringToFront();
+		this.accPanel1.BringToFront();
 		// Only modes 1 and 2 are handled. Any other iFormNo value leaves awjt, awio, awiq, the grid
 		// view and the captions unchanged, and the queries below are built from whatever those
 		// already hold.
@@ -103,8 +103,8 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 				this.awma.Text = FrmMain.GetWord(bv.axad(597574));
 				this.awmc.Text = FrmMain.GetWord(bv.axad(531949));
 				this.awmm.Text = this.awmc.Text;
-				this.awln.Text = FrmMain.GetWord(bv.axad(491565));
-				this.awmd.SetHelpKeyword(this, bv.axad(1318153));
+				this.tabPage3.Text = FrmMain.GetWord(bv.axad(491565));
+				this.hpGeneral.SetHelpKeyword(this, bv.axad(1318153));
 				break;
 		}
 		case 2:
@@ -118,8 +118,8 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 				this.awma.Text = FrmMain.GetWord(bv.axad(597592));
 				this.awmc.Text = FrmMain.GetWord(bv.axad(597624));
 				this.awmm.Text = this.awmc.Text;
-				this.awln.Text = FrmMain.GetWord(bv.axad(504982));
-				this.awmd.SetHelpKeyword(this, bv.axad(1318203));
+				this.tabPage3.Text = FrmMain.GetWord(bv.axad(504982));
+				this.hpGeneral.SetHelpKeyword(this, bv.axad(1318203));
 				break;
 		}
 		}
@@ -357,8 +357,8 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 		/// awmy, awly and awmi. Those assignments must stay before the lines that copy them.
 		/// </summary>
 		public void LoadLabel() {
-			this.awlj.Text = FrmMain.GetWord(bv.axad(590391));
-			this.awlk.Text = FrmMain.GetWord(bv.axad(1316920));
+			this.tabPage1.Text = FrmMain.GetWord(bv.axad(590391));
+			this.tabPage2.Text = FrmMain.GetWord(bv.axad(1316920));
 			this.awrk.Text = FrmMain.GetWord(bv.axad(48842));
 			this.awrc.Text = FrmMain.GetWord(bv.axad(48844));
 			this.awll.Text = FrmMain.GetWord(bv.axad(32458));
@@ -388,11 +388,11 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 			this.awin.SetToolTip(this.awlp, FrmMain.GetWord(bv.axad(761631)));
 			this.awin.SetToolTip(this.awnu, FrmMain.GetWord(bv.axad(1316914)));
 			this.awin.SetToolTip(this.awmo, FrmMain.GetWord(bv.axad(761617)));
-			this.awin.SetToolTip(this.awlw, FrmMain.GetWord(bv.axad(31074)));
+			this.awin.SetToolTip(this.textBox1, FrmMain.GetWord(bv.axad(31074)));
 			this.awin.SetToolTip(this.awne, FrmMain.GetWord(bv.axad(590568)));
 			this.awin.SetToolTip(this.awnf, FrmMain.GetWord(bv.axad(590562)));
 			this.awin.SetToolTip(this.awqq, FrmMain.GetWord(bv.axad(71169)));
-			this.awqp.Text = FrmMain.GetWord(bv.axad(531947));
+			this.splitContainerControl2.Text = FrmMain.GetWord(bv.axad(531947));
 			// The awmy text depends on mode and is reused for the awos column caption below.
 			if (this.iFormNo == 2) {
 				this.awmy.Text = FrmMain.GetWord(bv.axad(553038));
@@ -452,7 +452,7 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 				this.awpo.Caption = FrmMain.GetWord(bv.axad(84733));
 				this.awpp.Caption = FrmMain.GetWord(bv.axad(32410));
 				this.awpq.Caption = FrmMain.GetWord(bv.axad(32412));
-				this.awpr.Caption = FrmMain.GetWord(bv.axad(31076));
+				this.grid2ColBAmt.Caption = FrmMain.GetWord(bv.axad(31076));
 				this.awps.Caption = FrmMain.GetWord(bv.axad(31006));
 				this.awpt.Caption = FrmMain.GetWord(bv.axad(30992));
 				this.awpu.Caption = FrmMain.GetWord(bv.axad(740123));
@@ -471,7 +471,7 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 				this.awqh.Caption = FrmMain.GetWord(bv.axad(84733));
 				this.awqi.Caption = FrmMain.GetWord(bv.axad(32410));
 				this.awqj.Caption = FrmMain.GetWord(bv.axad(32412));
-				this.awqk.Caption = FrmMain.GetWord(bv.axad(31076));
+				this.grid3ColBAmt.Caption = FrmMain.GetWord(bv.axad(31076));
 				this.awql.Caption = FrmMain.GetWord(bv.axad(31006));
 				this.awqm.Caption = FrmMain.GetWord(bv.axad(30992));
 				this.awqn.Caption = FrmMain.GetWord(bv.axad(32422));
