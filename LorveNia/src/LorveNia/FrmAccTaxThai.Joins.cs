@@ -30,12 +30,12 @@ namespace LorveNia
 		private dsCommon dsC => dsCommon;
 
 		// .Load's toolbar step checks, for tabs 0|1, 2, 3 and 4, the combos and lists that .Report's DesignSettingsReport/DesignReport/RefreshReportList read
-		// for the same tabs (vop/vjo, vmc/vjq, vmn/vjr, vnn/vjs); the report type it sets before EditReport
+		// for the same tabs (ccbBranchFind/vjo, ccbTAXGROUP/vjq, ccbTAXGROUP1/vjr, ccbTAXGROUP2/vjs); the report type it sets before EditReport
 		// is the vjm that DesignReport/RefreshReportList pass on, and its print/preview flag the vje that .Tabs's print steps read.
-		private ComboBox cboLayout1 => vop;
-		private ComboBox cboLayout2 => vmc;
-		private ComboBox cboLayout3 => vmn;
-		private ComboBox cboLayout4 => vnn;
+		private ComboBox cboLayout1 => ccbBranchFind;
+		private ComboBox cboLayout2 => ccbTAXGROUP;
+		private ComboBox cboLayout3 => ccbTAXGROUP1;
+		private ComboBox cboLayout4 => ccbTAXGROUP2;
 		private ArrayList alTax4211 => vjo;
 		private ArrayList alTax4222 => vjq;
 		private ArrayList alTax4223 => vjr;
@@ -49,7 +49,7 @@ namespace LorveNia
 		private bool boolrecordedit4211 { get => viz; set => viz = value; }
 		private bool boolrecordeditTaxBook { get => vja; set => vja = value; }
 		// .Load's Load fills Customer and TaxTable, whose views the designer has over dsCommon (Customer, which .Tabs's
-		// findValue reads as voq, and TaxTable) and which nothing else fills. dsTaxData1 stays .Load's own: its
+		// findValue reads as Customer, and TaxTable) and which nothing else fills. dsTaxData1 stays .Load's own: its
 		// TaxData is the 4211 list's (arlClearJoinTax4211) and the designer's AccInformation view is over dsAccount.
 		private dsCommon dsCustomer1 => dsCommon;
 		private dsCommon dsTaxData1 = new dsCommon();

@@ -26,7 +26,7 @@ namespace LorveNia
         {
             string stmpD = "";
             string stmpT = "";
-            stmpD = vot.SelectedValue.ToString();
+            stmpD = ccbTaxGroup.SelectedValue.ToString();
             if (!string.IsNullOrEmpty(stmpD))
             {
                 stmpT = " and iGroup_Code= '" + stmpD + "'";
@@ -39,11 +39,11 @@ namespace LorveNia
             if (vou.Checked)
             {
             }
-            else if (vql.Checked)
+            else if (radioButton2.Checked)
             {
                 stmpT += " and iFlag=" + 0;
             }
-            else if (vqk.Checked)
+            else if (radioButton1.Checked)
             {
                 stmpT += " and iFlag=" + 1;
             }
@@ -52,40 +52,40 @@ namespace LorveNia
                 stmpT += " and iFlag=" + 2;
             }
             vjl = stmpT;
-            vjy.RowFilter = "iPage =-1" + vjl;
-            vjz.RowFilter = "iPage =-1" + vjl;
+            tbTaxCalculationBindingSource.RowFilter = "iPage =-1" + vjl;
+            tbTaxFormBindingSource.RowFilter = "iPage =-1" + vjl;
         }
         private void showAccTaxThai()
         {
-            if (vop.SelectedIndex == -1) { return; }
+            if (ccbBranchFind.SelectedIndex == -1) { return; }
             Cursor myCursor = Cursors.WaitCursor;
             Cursor.Current = myCursor;
             viq = new RepAccount();
-            int id = int.Parse(vop.SelectedValue.ToString());
+            int id = int.Parse(ccbBranchFind.SelectedValue.ToString());
             vka.CreateReport(viq, id);
             String sTag = viq.Tag.ToString();
             if (sTag == "List.50.1")
             {
                 string sSortLeft = "sFinal_Code,dtDate";
-                vjy.Sort = sSortLeft;
-                for (int i = 0; i < vjy.Count; i++)
+                tbTaxCalculationBindingSource.Sort = sSortLeft;
+                for (int i = 0; i < tbTaxCalculationBindingSource.Count; i++)
                 {
-                    vjy[i]["iCNum"] = i + 1;
-                    vjy[i].EndEdit();
+                    tbTaxCalculationBindingSource[i]["iCNum"] = i + 1;
+                    tbTaxCalculationBindingSource[i].EndEdit();
                 }
-                vjy.Sort = "iCNum";
-                viq.DataSource = vjy;
-                viq.DataMember = vjy.Table.TableName;
+                tbTaxCalculationBindingSource.Sort = "iCNum";
+                viq.DataSource = tbTaxCalculationBindingSource;
+                viq.DataMember = tbTaxCalculationBindingSource.Table.TableName;
             }
             else
             {
-                vkf.Tables["PO_iPurchase_Tax"].DefaultView.Sort = "sFinal_Code,dtDate";
-                vkf.Tables["PO_iPurchase_Tax"].DefaultView.RowFilter = "iPage =-1" + vjl;
-                viq.DataSource = vkf.Tables["PO_iPurchase_Tax"].DefaultView;
+                dsAccount.Tables["PO_iPurchase_Tax"].DefaultView.Sort = "sFinal_Code,dtDate";
+                dsAccount.Tables["PO_iPurchase_Tax"].DefaultView.RowFilter = "iPage =-1" + vjl;
+                viq.DataSource = dsAccount.Tables["PO_iPurchase_Tax"].DefaultView;
                 viq.DataMember = "PO_iPurchase_Tax";
             }
-            string x = vkg.Value.ToShortDateString();
-            viq.agva.Text = FrmMain.GetMonth(vkg.Value.Month, FrmMain.psLanguage);
+            string x = dateSEARCHFS.Value.ToShortDateString();
+            viq.agva.Text = FrmMain.GetMonth(dateSEARCHFS.Value.Month, FrmMain.psLanguage);
             viq.agvb.Text = x.Substring(x.Length - 4, 4);
             FrmMain.SetRepAccount(viq);
             ReportPrintTool myTool = new ReportPrintTool(viq);
@@ -103,71 +103,71 @@ namespace LorveNia
         }
         private void showVendorGroup()
         {
-            if (vmc.SelectedIndex == -1) { return; }
+            if (ccbTAXGROUP.SelectedIndex == -1) { return; }
             Cursor myCursor = Cursors.WaitCursor;
             Cursor.Current = myCursor;
             viq = new RepAccount();
-            if (vos.Count > 0)
+            if (ReportTemplate.Count > 0)
             {
-                vos.Table.Clear();
+                ReportTemplate.Table.Clear();
             }
-            vos.AddNew();
+            ReportTemplate.AddNew();
             checkString(vkw.Text);
-            vos[0]["iRistNo_I1"] = vjj;
-            vos[0]["iRistNo_I2"] = vjk;
-            checkString(vkx.Text);
-            vos[0]["isno"] = vjj;
-            vos[0]["ipsno"] = vjk;
-            checkString(vld.Text);
-            vos[0]["siid"] = vjj;
-            vos[0]["sipid"] = vjk;
-            checkString(vle.Text);
-            vos[0]["iss1"] = vjj;
-            vos[0]["ipss1"] = vjk;
-            checkString(vlf.Text);
-            vos[0]["iHNameAss1"] = vjj;
-            vos[0]["ipHNameAss"] = vjk;
-            checkString(vli.Text);
-            vos[0]["iHRole1"] = vjj;
-            vos[0]["ipHRole"] = vjk;
-            checkString(vlj.Text);
-            vos[0]["iCompany1"] = vjj;
-            vos[0]["iCompany2"] = vjk;
-            checkString(vlk.Text);
-            vos[0]["iAddress1"] = vjj;
-            vos[0]["iAddress2"] = vjk;
-            checkString(vll.Text);
-            vos[0]["iAddress3"] = vjj;
-            vos[0]["iAddress4"] = vjk;
-            checkString(vlm.Text);
-            vos[0]["iFax1"] = vjj;
-            vos[0]["iFax2"] = vjk;
-            checkString(vln.Text);
-            vos[0]["iTel1"] = vjj;
-            vos[0]["iTel2"] = vjk;
-            checkString(vlo.Text);
-            vos[0]["iEmail1"] = vjj;
-            vos[0]["iEmail2"] = vjk;
-            checkString(vlp.Text);
-            vos[0][bv.axad(349611)] = vjj;
-            vos[0][bv.axad(349602)] = vjk;
-            checkString(vlq.Text);
-            vos[0][bv.axad(349605)] = vjj;
-            vos[0][bv.axad(349276)] = vjk;
-            checkString(vlr.Text);
-            vos[0][bv.axad(349271)] = vjj;
-            vos[0][bv.axad(349262)] = vjk;
-            checkString(vls.Text);
-            vos[0][bv.axad(349428)] = vjj;
-            vos[0][bv.axad(349423)] = vjk;
-            vos[0][bv.axad(18436)] = vme.Text;
-            vos[0]["sdnm"] = vmf.Value.ToLongDateString();
-            vos[0]["isyear"] = vku.Value.Date;
+            ReportTemplate[0]["iRistNo_I1"] = vjj;
+            ReportTemplate[0]["iRistNo_I2"] = vjk;
+            checkString(ccbVatGroup.Text);
+            ReportTemplate[0]["isno"] = vjj;
+            ReportTemplate[0]["ipsno"] = vjk;
+            checkString(ccbBaht.Text);
+            ReportTemplate[0]["siid"] = vjj;
+            ReportTemplate[0]["sipid"] = vjk;
+            checkString(ccbBaht8.Text);
+            ReportTemplate[0]["iss1"] = vjj;
+            ReportTemplate[0]["ipss1"] = vjk;
+            checkString(tbVoucher.Text);
+            ReportTemplate[0]["iHNameAss1"] = vjj;
+            ReportTemplate[0]["ipHNameAss"] = vjk;
+            checkString(tffDocNumber.Text);
+            ReportTemplate[0]["iHRole1"] = vjj;
+            ReportTemplate[0]["ipHRole"] = vjk;
+            checkString(tffProvider.Text);
+            ReportTemplate[0]["iCompany1"] = vjj;
+            ReportTemplate[0]["iCompany2"] = vjk;
+            checkString(tffOtherBaht.Text);
+            ReportTemplate[0]["iAddress1"] = vjj;
+            ReportTemplate[0]["iAddress2"] = vjk;
+            checkString(tffAmount1.Text);
+            ReportTemplate[0]["iAddress3"] = vjj;
+            ReportTemplate[0]["iAddress4"] = vjk;
+            checkString(tffAmount2.Text);
+            ReportTemplate[0]["iFax1"] = vjj;
+            ReportTemplate[0]["iFax2"] = vjk;
+            checkString(tffAmount3.Text);
+            ReportTemplate[0]["iTel1"] = vjj;
+            ReportTemplate[0]["iTel2"] = vjk;
+            checkString(tffAmount4.Text);
+            ReportTemplate[0]["iEmail1"] = vjj;
+            ReportTemplate[0]["iEmail2"] = vjk;
+            checkString(tffAmount5.Text);
+            ReportTemplate[0][bv.axad(349611)] = vjj;
+            ReportTemplate[0][bv.axad(349602)] = vjk;
+            checkString(tffAmount6.Text);
+            ReportTemplate[0][bv.axad(349605)] = vjj;
+            ReportTemplate[0][bv.axad(349276)] = vjk;
+            checkString(tffAmount7.Text);
+            ReportTemplate[0][bv.axad(349271)] = vjj;
+            ReportTemplate[0][bv.axad(349262)] = vjk;
+            checkString(tffAmount8.Text);
+            ReportTemplate[0][bv.axad(349428)] = vjj;
+            ReportTemplate[0][bv.axad(349423)] = vjk;
+            ReportTemplate[0][bv.axad(18436)] = tffAmount9.Text;
+            ReportTemplate[0]["sdnm"] = dateTaxDate.Value.ToLongDateString();
+            ReportTemplate[0]["isyear"] = dateACVoucherDate.Value.Date;
             double nValue = 0;
 
             try
             {
-                nValue = Double.Parse(vln.Text);
+                nValue = Double.Parse(tffAmount3.Text);
             }
             catch
             {
@@ -175,13 +175,13 @@ namespace LorveNia
             }
             if (nValue != 0)
             {
-                vos[0]["iWriteN"] = vka.StrNumber(vln.Text);
+                ReportTemplate[0]["iWriteN"] = vka.StrNumber(tffAmount3.Text);
             }
             else
             {
                 try
                 {
-                    nValue = Double.Parse(vlo.Text);
+                    nValue = Double.Parse(tffAmount4.Text);
                 }
                 catch
                 {
@@ -189,17 +189,17 @@ namespace LorveNia
                 }
                 if (nValue != 0)
                 {
-                    vos[0]["iWriteN"] = vka.StrNumber(vlo.Text);
+                    ReportTemplate[0]["iWriteN"] = vka.StrNumber(tffAmount4.Text);
                 }
                 else
                 {
-                    vos[0]["iWriteN"] = "";
+                    ReportTemplate[0]["iWriteN"] = "";
                 }
 
             }
             try
             {
-                nValue = Double.Parse(vlr.Text);
+                nValue = Double.Parse(tffAmount7.Text);
             }
             catch
             {
@@ -207,13 +207,13 @@ namespace LorveNia
             }
             if (nValue != 0)
             {
-                vos[0]["iUnder_Taxs"] = vka.StrNumber(vlr.Text);
+                ReportTemplate[0]["iUnder_Taxs"] = vka.StrNumber(tffAmount7.Text);
             }
             else
             {
                 try
                 {
-                    nValue = Double.Parse(vls.Text);
+                    nValue = Double.Parse(tffAmount8.Text);
                 }
                 catch
                 {
@@ -221,19 +221,19 @@ namespace LorveNia
                 }
                 if (nValue != 0)
                 {
-                    vos[0]["iUnder_Taxs"] = vka.StrNumber(vls.Text);
+                    ReportTemplate[0]["iUnder_Taxs"] = vka.StrNumber(tffAmount8.Text);
                 }
                 else
                 {
-                    vos[0]["iUnder_Taxs"] = "";
+                    ReportTemplate[0]["iUnder_Taxs"] = "";
                 }
             }
 
-            vos[0].EndEdit();
+            ReportTemplate[0].EndEdit();
 
-            vka.CreateReport(viq, int.Parse(vmc.SelectedValue.ToString()));
-            viq.DataSource = vos;
-            viq.DataMember = vos.Table.TableName;
+            vka.CreateReport(viq, int.Parse(ccbTAXGROUP.SelectedValue.ToString()));
+            viq.DataSource = ReportTemplate;
+            viq.DataMember = ReportTemplate.Table.TableName;
 
             ReportPrintTool myTool = new ReportPrintTool(viq);
             myTool.Report.CreateDocument(false);
@@ -250,50 +250,50 @@ namespace LorveNia
         }
         private void showASinglePayment()
         {
-            if (vmn.SelectedIndex == -1) { return; }
+            if (ccbTAXGROUP1.SelectedIndex == -1) { return; }
             Cursor myCursor = Cursors.WaitCursor;
             Cursor.Current = myCursor;
             savePaymentValues();
             viq = new RepAccount();
-            int id = int.Parse(vmn.SelectedValue.ToString());
+            int id = int.Parse(ccbTAXGROUP1.SelectedValue.ToString());
             vka.CreateReport(viq, id);
             String sTag = viq.Tag.ToString();
             if (sTag == "List.50.7")
             {
-                if (vos.Count > 0)
+                if (ReportTemplate.Count > 0)
                 {
-                    vos.Table.Clear();
+                    ReportTemplate.Table.Clear();
                 }
-                vos.AddNew();
-                checkString(vmv.Text);
-                vos[0]["iRistNo_I1"] = vjj;
-                vos[0]["iRistNo_I2"] = vjk;
-                checkString(vmu.Text);
-                vos[0]["isno"] = vjj;
-                vos[0]["ipsno"] = vjk;
-                checkString(vmp.Text);
-                vos[0]["siid"] = vjj;
-                vos[0]["sipid"] = vjk;
-                checkString(vmo.Text);
-                vos[0]["iss1"] = vjj;
-                vos[0]["ipss1"] = vjk;
-                vos[0][bv.axad(18436)] = vml.Text;
-                vos[0][bv.axad(4525)] = vna.Text;
-                vos[0]["sdnm"] = vmk.Value.ToLongDateString();
-                vos[0]["isyear"] = vku.Value.Date;
-                vos[0]["iCount1"] = vnc.Count.ToString();
-                vos[0]["iCount2"] = vne.Count.ToString();
+                ReportTemplate.AddNew();
+                checkString(tbBLAmount.Text);
+                ReportTemplate[0]["iRistNo_I1"] = vjj;
+                ReportTemplate[0]["iRistNo_I2"] = vjk;
+                checkString(tbBLcustomerName.Text);
+                ReportTemplate[0]["isno"] = vjj;
+                ReportTemplate[0]["ipsno"] = vjk;
+                checkString(tbTaxVoucher3.Text);
+                ReportTemplate[0]["siid"] = vjj;
+                ReportTemplate[0]["sipid"] = vjk;
+                checkString(tbBLvatSeq.Text);
+                ReportTemplate[0]["iss1"] = vjj;
+                ReportTemplate[0]["ipss1"] = vjk;
+                ReportTemplate[0][bv.axad(18436)] = tbBL.Text;
+                ReportTemplate[0][bv.axad(4525)] = tffTaxWht3.Text;
+                ReportTemplate[0]["sdnm"] = dateblDate.Value.ToLongDateString();
+                ReportTemplate[0]["isyear"] = dateACVoucherDate.Value.Date;
+                ReportTemplate[0]["iCount1"] = Bank.Count.ToString();
+                ReportTemplate[0]["iCount2"] = TaxReport.Count.ToString();
 
-                vos[0].EndEdit();
+                ReportTemplate[0].EndEdit();
 
-                viq.DataSource = vos;
-                viq.DataMember = vos.Table.TableName;
+                viq.DataSource = ReportTemplate;
+                viq.DataMember = ReportTemplate.Table.TableName;
 
             }
             else
             {
-                viq.DataSource = vne;
-                viq.DataMember = vne.Table.TableName;
+                viq.DataSource = TaxReport;
+                viq.DataMember = TaxReport.Table.TableName;
             }
             ReportPrintTool myTool = new ReportPrintTool(viq);
             myTool.Report.CreateDocument(false);
@@ -310,56 +310,56 @@ namespace LorveNia
         }
         private void showxOneFile1()
         {
-            if (vnn.SelectedIndex == -1) { return; }
+            if (ccbTAXGROUP2.SelectedIndex == -1) { return; }
             Cursor myCursor = Cursors.WaitCursor;
             Cursor.Current = myCursor;
             BuildFilingForm();
             viq = new RepAccount();
-            int id = int.Parse(vnn.SelectedValue.ToString());
+            int id = int.Parse(ccbTAXGROUP2.SelectedValue.ToString());
             vka.CreateReport(viq, id);
             String sTag = viq.Tag.ToString();
             if (sTag == "List.50.7")
             {
-                if (vos.Count > 0)
+                if (ReportTemplate.Count > 0)
                 {
-                    vos.Table.Clear();
+                    ReportTemplate.Table.Clear();
                 }
-                vos.AddNew();
-                checkString(vnv.Text);
-                vos[0]["iRistNo_I1"] = vjj;
-                vos[0]["iRistNo_I2"] = vjk;
-                checkString(vnu.Text);
-                vos[0]["isno"] = vjj;
-                vos[0]["ipsno"] = vjk;
-                checkString(vnp.Text);
-                vos[0]["siid"] = vjj;
-                vos[0]["sipid"] = vjk;
-                checkString(vno.Text);
-                vos[0]["iss1"] = vjj;
-                vos[0]["ipss1"] = vjk;
-                vos[0][bv.axad(18436)] = vnl.Text;
-                vos[0][bv.axad(4525)] = vnh.Text;
-                vos[0]["sdnm"] = vnk.Value.ToLongDateString();
-                vos[0]["isyear"] = vku.Value.Date;
-                vos[0]["iCount1"] = vnc.Count.ToString();
-                vos[0]["iCount2"] = vne.Count.ToString();
+                ReportTemplate.AddNew();
+                checkString(tbSRPTaxWht.Text);
+                ReportTemplate[0]["iRistNo_I1"] = vjj;
+                ReportTemplate[0]["iRistNo_I2"] = vjk;
+                checkString(tbSRPAmount.Text);
+                ReportTemplate[0]["isno"] = vjj;
+                ReportTemplate[0]["ipsno"] = vjk;
+                checkString(tbSRPcustomerName.Text);
+                ReportTemplate[0]["siid"] = vjj;
+                ReportTemplate[0]["sipid"] = vjk;
+                checkString(tbSRPTaxVoucher.Text);
+                ReportTemplate[0]["iss1"] = vjj;
+                ReportTemplate[0]["ipss1"] = vjk;
+                ReportTemplate[0][bv.axad(18436)] = tbSRPvatSeq.Text;
+                ReportTemplate[0][bv.axad(4525)] = tffTaxWht2.Text;
+                ReportTemplate[0]["sdnm"] = dateSRPblDate.Value.ToLongDateString();
+                ReportTemplate[0]["isyear"] = dateACVoucherDate.Value.Date;
+                ReportTemplate[0]["iCount1"] = Bank.Count.ToString();
+                ReportTemplate[0]["iCount2"] = TaxReport.Count.ToString();
                 double nValue = 0;
-                Double.TryParse(vno.Text, out nValue);
+                Double.TryParse(tbSRPTaxVoucher.Text, out nValue);
                 if (nValue > 0)
                 {
-                    vos[0]["iWriteN"] = vka.StrNumber(vno.Text);
+                    ReportTemplate[0]["iWriteN"] = vka.StrNumber(tbSRPTaxVoucher.Text);
                 }
 
-                vos[0].EndEdit();
+                ReportTemplate[0].EndEdit();
 
-                viq.DataSource = vos;
-                viq.DataMember = vos.Table.TableName;
+                viq.DataSource = ReportTemplate;
+                viq.DataMember = ReportTemplate.Table.TableName;
 
             }
             else
             {
-                viq.DataSource = vne;
-                viq.DataMember = vne.Table.TableName;
+                viq.DataSource = TaxReport;
+                viq.DataMember = TaxReport.Table.TableName;
             }
             ReportPrintTool myTool = new ReportPrintTool(viq);
             myTool.Report.CreateDocument(false);
@@ -381,7 +381,7 @@ namespace LorveNia
         private void TabPageTax(object sender, EventArgs e)
         {
             clearValues();
-            if (vjy.Count == 0 && vjz.Count == 0)
+            if (tbTaxCalculationBindingSource.Count == 0 && tbTaxFormBindingSource.Count == 0)
             {
                 setDataFilter();
             }
@@ -395,7 +395,7 @@ namespace LorveNia
         }
         private TextBox[] getAmountBoxes()
         {
-            return new TextBox[] { vkw, vkx, vld, vle, vlf, vli, vlj, vlk, vll, vlm, vln, vlo, vlp, vlq, vlr, vls };
+            return new TextBox[] { vkw, ccbVatGroup, ccbBaht, ccbBaht8, tbVoucher, tffDocNumber, tffProvider, tffOtherBaht, tffAmount1, tffAmount2, tffAmount3, tffAmount4, tffAmount5, tffAmount6, tffAmount7, tffAmount8 };
         }
         private double readAmount(TextBox txtAmount)
         {
@@ -430,65 +430,65 @@ namespace LorveNia
         {
             double nZero = 0;
             double nValue1 = readAmount(vkw);
-            double nValue2 = readAmount(vkx);
-            double nValue3 = readAmount(vld);
+            double nValue2 = readAmount(ccbVatGroup);
+            double nValue3 = readAmount(ccbBaht);
             double nBalance = nValue1 - nValue2 - nValue3;
-            vle.Text = nBalance.ToString("0.00");
+            ccbBaht8.Text = nBalance.ToString("0.00");
 
-            readAmount(vli);
-            nValue1 = readAmount(vlf);
-            nValue2 = readAmount(vlj);
+            readAmount(tffDocNumber);
+            nValue1 = readAmount(tbVoucher);
+            nValue2 = readAmount(tffProvider);
             double nNet = nValue1 - nValue2;
             if (nNet > 0)
             {
-                vlk.Text = nNet.ToString("0.00");
-                vll.Text = nZero.ToString("0.00");
+                tffOtherBaht.Text = nNet.ToString("0.00");
+                tffAmount1.Text = nZero.ToString("0.00");
             }
             else
             {
-                vll.Text = (nNet * -1).ToString("0.00");
-                vlk.Text = nZero.ToString("0.00");
+                tffAmount1.Text = (nNet * -1).ToString("0.00");
+                tffOtherBaht.Text = nZero.ToString("0.00");
             }
 
-            nValue1 = readAmount(vlm);
+            nValue1 = readAmount(tffAmount2);
             nBalance = nNet - nValue1;
             if (nBalance > 0)
             {
-                vln.Text = nBalance.ToString("0.00");
-                vlo.Text = nZero.ToString("0.00");
+                tffAmount3.Text = nBalance.ToString("0.00");
+                tffAmount4.Text = nZero.ToString("0.00");
             }
             else
             {
-                vlo.Text = (nBalance * -1).ToString("0.00");
-                vln.Text = nZero.ToString("0.00");
+                tffAmount4.Text = (nBalance * -1).ToString("0.00");
+                tffAmount3.Text = nZero.ToString("0.00");
             }
 
-            nValue1 = readAmount(vlp);
-            nValue2 = readAmount(vlq);
+            nValue1 = readAmount(tffAmount5);
+            nValue2 = readAmount(tffAmount6);
             nNet = nBalance + nValue1 + nValue2;
             if (nValue1 == 0 & nValue2 == 0)
             {
-                vlr.Text = nZero.ToString("0.00");
-                vls.Text = nZero.ToString("0.00");
+                tffAmount7.Text = nZero.ToString("0.00");
+                tffAmount8.Text = nZero.ToString("0.00");
                 return;
             }
             if (nNet > 0)
             {
-                vlr.Text = nNet.ToString("0.00");
-                vls.Text = nZero.ToString("0.00");
+                tffAmount7.Text = nNet.ToString("0.00");
+                tffAmount8.Text = nZero.ToString("0.00");
             }
             else
             {
-                vls.Text = (nNet * -1).ToString("0.00");
-                vlr.Text = nZero.ToString("0.00");
+                tffAmount8.Text = (nNet * -1).ToString("0.00");
+                tffAmount7.Text = nZero.ToString("0.00");
             }
         }
         private string findValue(string sKey)
         {
-            int nIndex = voq.Find(sKey);
+            int nIndex = Customer.Find(sKey);
             if (nIndex != -1)
             {
-                return voq[nIndex][bv.axad(4525)].ToString().Trim();
+                return Customer[nIndex][bv.axad(4525)].ToString().Trim();
             }
             return "";
         }
@@ -523,18 +523,18 @@ namespace LorveNia
         }
         private void showCombo()
         {
-            int ncbo = vmc.Items.Count;
+            int ncbo = ccbTAXGROUP.Items.Count;
             if (ncbo > 0)
             {
-                vmc.SelectedIndex = vmc.FindStringExact(bv.axad(775509));
+                ccbTAXGROUP.SelectedIndex = ccbTAXGROUP.FindStringExact(bv.axad(775509));
             }
-            if (vmn.Items.Count > 0)
+            if (ccbTAXGROUP1.Items.Count > 0)
             {
-                vmn.SelectedIndex = vmn.FindStringExact(bv.axad(775489));
+                ccbTAXGROUP1.SelectedIndex = ccbTAXGROUP1.FindStringExact(bv.axad(775489));
             }
-            if (vnn.Items.Count > 0)
+            if (ccbTAXGROUP2.Items.Count > 0)
             {
-                vnn.SelectedIndex = vnn.FindStringExact(bv.axad(775535));
+                ccbTAXGROUP2.SelectedIndex = ccbTAXGROUP2.FindStringExact(bv.axad(775535));
             }
         }
         private void loadTaxValues()
@@ -549,8 +549,8 @@ namespace LorveNia
             vix = myCommand.ExecuteReader();
             while (vix.Read())
             {
-                vlm.Text = vix[bv.axad(336483)].ToString().Trim();
-                vme.Text = vix[bv.axad(336408)].ToString().Trim();
+                tffAmount2.Text = vix[bv.axad(336483)].ToString().Trim();
+                tffAmount9.Text = vix[bv.axad(336408)].ToString().Trim();
             }
             FrmMain.ConnectionStd.Close();
         }
@@ -558,7 +558,7 @@ namespace LorveNia
         {
             OdbcCommand myCommand = new OdbcCommand();
             myCommand.Connection = FrmMain.ConnectionStd;
-            myCommand.CommandText = bv.axad(775634) + vlo.Text.Replace("'", "''") + bv.axad(775665) + vme.Text.Replace("'", "''") + bv.axad(775654);
+            myCommand.CommandText = bv.axad(775634) + tffAmount4.Text.Replace("'", "''") + bv.axad(775665) + tffAmount9.Text.Replace("'", "''") + bv.axad(775654);
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
             {
                 FrmMain.ConnectionStd.Open();
@@ -578,8 +578,8 @@ namespace LorveNia
             vix = myCommand.ExecuteReader();
             while (vix.Read())
             {
-                vml.Text = vix[bv.axad(336401)].ToString().Trim();
-                vna.Text = vix[bv.axad(336398)].ToString().Trim();
+                tbBL.Text = vix[bv.axad(336401)].ToString().Trim();
+                tffTaxWht3.Text = vix[bv.axad(336398)].ToString().Trim();
             }
             FrmMain.ConnectionStd.Close();
         }
@@ -587,7 +587,7 @@ namespace LorveNia
         {
             OdbcCommand myCommand = new OdbcCommand();
             myCommand.Connection = FrmMain.ConnectionStd;
-            myCommand.CommandText = bv.axad(775250) + vml.Text.Replace("'", "''") + bv.axad(775281) + vna.Text.Replace("'", "''") + bv.axad(775654);
+            myCommand.CommandText = bv.axad(775250) + tbBL.Text.Replace("'", "''") + bv.axad(775281) + tffTaxWht3.Text.Replace("'", "''") + bv.axad(775654);
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
             {
                 FrmMain.ConnectionStd.Open();

@@ -15,7 +15,6 @@ namespace LorveNia
     public partial class FrmAccTaxThai : MDIForm
     {
         #region "Init"
-        private System.Windows.Forms.HelpProvider vkb => HelpProvider;
 
         private GeneralPurpose vka = new GeneralPurpose();
         private RepAccount viq = new RepAccount();
@@ -281,7 +280,7 @@ namespace LorveNia
             // The help file path is set after the help provider exists, and it comes from the main
             // form so every screen uses the same help file. If that path is empty or null, the
             // help keys on this screen have no file to open.
-            vkb.HelpNamespace = FrmMain.pszHelpFile;
+            HelpProvider.HelpNamespace = FrmMain.pszHelpFile;
         }
         #endregion
 
