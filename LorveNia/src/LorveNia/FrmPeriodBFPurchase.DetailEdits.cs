@@ -37,7 +37,7 @@ namespace LorveNia
         {
             if (FrmMain.pbIsOnlineInv)
             {
-                this.tlg.GetInventoryPIx(this.ton.Inventory);
+                this.objGeneralPurpose.GetInventoryPIx(this.ton.Inventory);
             }
         }
 
@@ -123,13 +123,13 @@ namespace LorveNia
                             if (!FrmMain.pbIsOverPO && (quantity > basicQty))
                             {
                                 quantity = basicQty;
-                                this.tlg.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Data);
+                                this.objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Data);
                             }
                         }
                         else if ((deliveryQty > 0.0) && (basicQty == 0.0))
                         {
                             quantity = 0.0;
-                            this.tlg.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Data);
+                            this.objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Data);
                         }
                     }
                     this.tlc[row].Row["quantity"] = quantity;

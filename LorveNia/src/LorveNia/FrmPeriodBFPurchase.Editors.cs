@@ -44,7 +44,7 @@ namespace LorveNia
                 {
                     if (!string.IsNullOrEmpty(tmw))
                     {
-                        tlg.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
+                        objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
                         e.Handled = true;
                     }
 
@@ -75,7 +75,7 @@ namespace LorveNia
 
             if (!string.IsNullOrEmpty(str))
             {
-                if (!tlg.CheckExisting(2, str))
+                if (!objGeneralPurpose.CheckExisting(2, str))
                 {
                     if (string.IsNullOrEmpty(tmw))
                     {
@@ -92,11 +92,11 @@ namespace LorveNia
 
                         if (FrmMain.pbDepartmentNo)
                         {
-                            tlg.SaveLastNumberDep(FrmMain.pszDepartmentNo, "D00026", str);
+                            objGeneralPurpose.SaveLastNumberDep(FrmMain.pszDepartmentNo, "D00026", str);
                         }
                         else
                         {
-                            tlg.SaveLastNumberLo(4, str);
+                            objGeneralPurpose.SaveLastNumberLo(4, str);
                         }
 
                         this.txk(0);
@@ -106,11 +106,11 @@ namespace LorveNia
                 }
                 else
                 {
-                    tlg.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+                    objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
                     toc.Select();
                     // On a duplicate number, a new number is suggested from tmi and put on header
                     // row tmh. tmw is cleared so the next try can claim it.
-                    tmi = tlg.AddNumber(tmi);
+                    tmi = objGeneralPurpose.AddNumber(tmi);
                     toj[tmh]["DOCNO"] = tmi;
                     BindingContext[toj].Position = tmh;
                     tmw = string.Empty;
@@ -119,7 +119,7 @@ namespace LorveNia
             }
             else
             {
-                tlg.SendMessageBox(LorveNiaEnum.ErrorMessage.Document_No___is_empty);
+                objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Document_No___is_empty);
                 toc.Select();
             }
 
@@ -132,7 +132,7 @@ namespace LorveNia
         {
             string str = toc.Text.Trim();
 
-            if (!tlg.CheckExisting(2, str))
+            if (!objGeneralPurpose.CheckExisting(2, str))
             {
                 if (string.IsNullOrEmpty(tmw))
                 {
@@ -144,11 +144,11 @@ namespace LorveNia
 
                     if (FrmMain.pbDepartmentNo)
                     {
-                        tlg.SaveLastNumberDep(FrmMain.pszDepartmentNo, "D00026", str);
+                        objGeneralPurpose.SaveLastNumberDep(FrmMain.pszDepartmentNo, "D00026", str);
                     }
                     else
                     {
-                        tlg.SaveLastNumberLo(4, str);
+                        objGeneralPurpose.SaveLastNumberLo(4, str);
                     }
 
                 }
@@ -156,7 +156,7 @@ namespace LorveNia
             }
             else
             {
-                tlg.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+                objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
                 toc.Select();
                 tmw = string.Empty;
                 return false;
@@ -439,7 +439,7 @@ namespace LorveNia
             {
                 if (tqc.Checked)
                 {
-                    tlg.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_print_before_closing);
+                    objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_print_before_closing);
                 }
 
                 CalculateTotals();

@@ -93,7 +93,7 @@ namespace LorveNia
                 tmu = 1d;
                 if (!string.IsNullOrEmpty(currency))
                 {
-                    tlg.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Exchange_Rate);
+                    objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Exchange_Rate);
                 }
             }
 
@@ -287,7 +287,7 @@ namespace LorveNia
 
         private void Tab_Paint(object sender, PaintEventArgs e)
         {
-            tlg.PaintTab(sender, e);
+            objGeneralPurpose.PaintTab(sender, e);
         }
 
 
@@ -303,7 +303,7 @@ namespace LorveNia
             }
             tlp = false;
             tld = (DataRowView)this.BindingContext[this.toj].Current;
-            tlg.GetAddress(index, tld);
+            objGeneralPurpose.GetAddress(index, tld);
             tld.EndEdit();
             tlp = true;
             txg();
@@ -345,7 +345,7 @@ namespace LorveNia
             tabControl.Visible = false;
             if (FrmMain.pbFontChange)
             {
-                tlg.ControlsSizeGet(this, tme, tmd);
+                objGeneralPurpose.ControlsSizeGet(this, tme, tmd);
             }
             trp.Height = toc.Height;
             toc.Select(0, 0);

@@ -54,11 +54,11 @@ namespace LorveNia
 			this.top.Text						= FrmMain.GetWord("Calculate Tax");
 			this.tqc.Text                       = FrmMain.GetWord("Auto Ref.");
 			this.tqh.Text						= FrmMain.GetWord("Line Disc. Amount");
-			this.tky.SetToolTip(this.checkBox1, FrmMain.GetWord("Tax included in amount"));
-			this.tky.SetToolTip(this.top, FrmMain.GetWord("Check for calculate tax"));
-			this.tky.SetToolTip(this.tqc, FrmMain.GetWord("Discount Amount Line"));
-			this.tky.SetToolTip(this.toq, FrmMain.GetWord("Select vendor"));
-			this.tky.SetToolTip(this.tqk, FrmMain.GetWord("Advance..."));
+			this.ToolTipGeneral.SetToolTip(this.checkBox1, FrmMain.GetWord("Tax included in amount"));
+			this.ToolTipGeneral.SetToolTip(this.top, FrmMain.GetWord("Check for calculate tax"));
+			this.ToolTipGeneral.SetToolTip(this.tqc, FrmMain.GetWord("Discount Amount Line"));
+			this.ToolTipGeneral.SetToolTip(this.toq, FrmMain.GetWord("Select vendor"));
+			this.ToolTipGeneral.SetToolTip(this.tqk, FrmMain.GetWord("Advance..."));
 			// These grid captions copy label text set above, so these lines must stay after the
 			// labels are translated, or the grid shows untranslated text.
 			this.tqz.Caption                    = tod.Text;
@@ -138,7 +138,7 @@ namespace LorveNia
 			{
                 // Control sizes are saved only when the font has changed, so later layout can
                 // account for the new font.
-                this.tlg.ControlsSizeSave(this, this.tme, this.tmd);
+                this.objGeneralPurpose.ControlsSizeSave(this, this.tme, this.tmd);
 			}   
 		}
 		#endregion
@@ -167,7 +167,7 @@ namespace LorveNia
         private void FrmPeriodBFPurchase_Load(object sender, System.EventArgs e)
         {
             // Inventory data is fetched before the lookups and purchase documents are loaded.
-            this.tlg.GetInventoryPI(this.ton.Inventory);
+            this.objGeneralPurpose.GetInventoryPI(this.ton.Inventory);
             FrmMain.SetGridViewFont(this.tuf);
             this.tle.ory.Appearance.HeaderPanel.Font = FrmMain.pfFont;
             this.tle.ory.Appearance.Row.Font = FrmMain.pfFont;
@@ -210,11 +210,11 @@ namespace LorveNia
             FrmMain.SetComboBoxData("Purchase Payment", this.tnp);
             if (FrmMain.pbIsJob)
             {
-                this.tlg.SetComboBoxData("Job Code", this.tng);
+                this.objGeneralPurpose.SetComboBoxData("Job Code", this.tng);
             }
             else
             {
-                this.tlg.SetComboBoxData("Department Code", this.tng);
+                this.objGeneralPurpose.SetComboBoxData("Department Code", this.tng);
             }
             // A clone gives the second combo its own list instance, so its selection does not move
             // with tng's. ArrayList.Clone is shallow, so both lists hold the same item objects.
@@ -339,9 +339,9 @@ namespace LorveNia
                 this.ton.PurchaseDetailR.Load(this.tkh.ExecuteReader());
             }
             catch { }
-            // The connection is closed before the vendor table is loaded through tlg.
+            // The connection is closed before the vendor table is loaded through objGeneralPurpose.
             FrmMain.ConnectionStd.Close();
-            tlg.GetVendorTable(this.toh.Vendor);
+            objGeneralPurpose.GetVendorTable(this.toh.Vendor);
             this.tkg.Refresh();
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
             this.toa.BringToFront();
@@ -382,10 +382,10 @@ namespace LorveNia
             this.SizeChanged += new System.EventHandler(this.FormMain_Resize);
 
            
-            this.tlg.GetFormState(this);
+            this.objGeneralPurpose.GetFormState(this);
             // The saved grid size is looked up with a key built from the window title, so a change
             // to this.Text changes which setting is read.
-            this.tlg.SetCustomGridSize(this.Text + ".TboxGridSize", this.tue);
+            this.objGeneralPurpose.SetCustomGridSize(this.Text + ".TboxGridSize", this.tue);
             // Loading sets control values, so the form is marked unchanged afterwards to avoid
             // flagging unsaved edits.
             this.SetFormChanged(false);

@@ -300,7 +300,7 @@ namespace LorveNia
             {
                 if ((bIsAdding == true) | (bIsEditing == true))
                 {
-                    tmz = tlg.SendMessageBoxR(ErrorMessageR.Do_you_want_to_save_changes);
+                    tmz = objGeneralPurpose.SendMessageBoxR(ErrorMessageR.Do_you_want_to_save_changes);
                     if (tmz == DialogResult.No)
                     {
                         tlm = false;
@@ -323,7 +323,7 @@ namespace LorveNia
         
         private void RefreshToolbarColor(RefreshToolbarText toolbarText)
         {
-            tlg.RefreshColor(this, toolbarText, "");
+            objGeneralPurpose.RefreshColor(this, toolbarText, "");
         }
 
         /// <summary>
@@ -344,8 +344,8 @@ namespace LorveNia
         /// </summary>
         private void FrmPeriodBFPurchase_Closing(Object sender, CancelEventArgs e)
         {
-            tlg.SaveFormState(this, tme, tmd);
-            tlg.SaveGridSize(Text + bv.axad(71282), tmc, tmb);
+            objGeneralPurpose.SaveFormState(this, tme, tmd);
+            objGeneralPurpose.SaveGridSize(Text + bv.axad(71282), tmc, tmb);
             // Layouts are saved while the first tab is still selected.
             SaveOrRestoreGridLayouts(true);
             tnx.SelectedIndex = 0;

@@ -33,7 +33,7 @@ namespace LorveNia
             if (trp.ItemIndex == -1 & bIsAdding)
             {
                 message = FrmMain.GetWord(bv.axad(63607));
-                tkf.SetError(trp, message);
+                errorProvider.SetError(trp, message);
                 MessageBox.Show(message, FrmMain.psTitle,
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                     MessageBoxDefaultButton.Button1);
@@ -44,7 +44,7 @@ namespace LorveNia
             if (tqc.Checked & string.IsNullOrEmpty(tog.Text))
             {
                 message = FrmMain.GetWord(bv.axad(85301));
-                tkf.SetError(tog, message);
+                errorProvider.SetError(tog, message);
                 MessageBox.Show(message, FrmMain.psTitle,
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                     MessageBoxDefaultButton.Button1);
@@ -62,7 +62,7 @@ namespace LorveNia
             {
                 trs.DataSource = tlc;
                 message = FrmMain.GetWord(bv.axad(63593));
-                tkf.SetError(ttw, message);
+                errorProvider.SetError(ttw, message);
                 MessageBox.Show(message, FrmMain.psTitle,
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                     MessageBoxDefaultButton.Button1);
@@ -96,7 +96,7 @@ namespace LorveNia
 
             // One stamp is taken per save and written to the header, every line and the posting,
             // and after commit it becomes the row's local stamp for the next concurrency check.
-            FrmMain.pdTimeStamp = tlg.GetTimeStamp();
+            FrmMain.pdTimeStamp = objGeneralPurpose.GetTimeStamp();
 
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
             {

@@ -31,9 +31,9 @@ namespace LorveNia
             tlq = false;
 
             BackColor = tla;
-            // tkf is emptied on every handled click, whichever command follows, so nothing it
+            // errorProvider is emptied on every handled click, whichever command follows, so nothing it
             // holds survives a move, add, save or delete.
-            tkf.Clear();
+            errorProvider.Clear();
             switch (FrmMain.pToolBar)
             {
                 case TableMovementText.MoveFirst:
@@ -118,11 +118,11 @@ namespace LorveNia
                             // both cases.
                             if (toc.Focused)
                             {
-                                tmz = tlg.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_set_transactions);
+                                tmz = objGeneralPurpose.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_set_transactions);
                             }
                             else
                             {
-                                tmz = tlg.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_record);
+                                tmz = objGeneralPurpose.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_record);
                             }
 
                             if (tmz == DialogResult.Yes)
@@ -132,7 +132,7 @@ namespace LorveNia
                         }
                         else if (tnx.SelectedIndex == 2)
                         {
-                            if (tlg.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_set_transactions) == DialogResult.Yes)
+                            if (objGeneralPurpose.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_set_transactions) == DialogResult.Yes)
                             {
                                 pDeleteP();
                             }
@@ -187,8 +187,8 @@ namespace LorveNia
             }
             else
             {
-                tlg.SendMessageBox(ErrorMessage.EmptyToAdd);
-                DialogResult ldrAdd = tlg.SendMessageBoxR(ErrorMessageR.Do_you_want_to_add_new);
+                objGeneralPurpose.SendMessageBox(ErrorMessage.EmptyToAdd);
+                DialogResult ldrAdd = objGeneralPurpose.SendMessageBoxR(ErrorMessageR.Do_you_want_to_add_new);
                 if (ldrAdd == DialogResult.Yes) pClearScreen();
                 else pRestore();
             }
@@ -227,11 +227,11 @@ namespace LorveNia
             // department; otherwise it comes from GetNewNumberLo with the fixed argument 4.
             if (FrmMain.pbDepartmentNo)
             {
-                tmi = tlg.GetNewNumberDep(FrmMain.pszDepartmentNo, bv.axad(96524));
+                tmi = objGeneralPurpose.GetNewNumberDep(FrmMain.pszDepartmentNo, bv.axad(96524));
             }
             else
             {
-                tmi = tlg.GetNewNumberLo(4);
+                tmi = objGeneralPurpose.GetNewNumberLo(4);
             }
             // Resetting the text first and then setting SelectedText puts exactly the new number
             // in the box, and Select moves the focus there so the user can overwrite it.
@@ -296,7 +296,7 @@ namespace LorveNia
 
             // The insert command in tkq is built by SetInsertCommand rather than set up by hand
             // here.
-            tlg.SetInsertCommand(bv.axad(97040), tkq);
+            objGeneralPurpose.SetInsertCommand(bv.axad(97040), tkq);
 
             tkn.CommandText = bv.axad(745403);
             tkn.Parameters.Add(bv.axad(107461), OdbcType.NVarChar, 20);
