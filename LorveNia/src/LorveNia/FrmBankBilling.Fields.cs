@@ -73,15 +73,7 @@ namespace LorveNia
 		private bool bIsEditing;
 		private bool uzv;
 		private DataView vbw = new DataView();
-		// The steps' commands are .Load's InitCommands set-ups (text and parameter names hidden), matched by their
-		// parameters: the header insert/update take 14 values (update + ID), the detail insert/update 10 (update +
-		// ID), the detail delete ID alone; the source lists the number and credit flag (cmdSource1), the number, customer
-		// and flag (cmdSource2), the number and date (cmdSourceDate), the number alone (cmdSource3).
-		private OdbcCommand uyo => cmdHeaderUpdate;
 		private OdbcCommand uyi = new OdbcCommand();
-		private OdbcCommand uyp => cmdHeaderInsert;
-		private OdbcCommand uys => cmdDetailUpdate;
-		private OdbcCommand uyt => cmdDetailInsert;
 		private bool uzq;
 		private OdbcCommand da = new OdbcCommand();
 		private bool uzo;
@@ -92,7 +84,6 @@ namespace LorveNia
 		private bool uzr;
 		private string uzh;
 		private string vaf;
-		private OdbcCommand uyu => cmdDetailDelete;
 		private ArrayList vam = new ArrayList();
 		private OdbcCommand uyl = new OdbcCommand();
 		private bool vfm;
@@ -263,9 +254,6 @@ namespace LorveNia
 		private ArrayList nQty = new ArrayList();
 		private ArrayList nQty1 = new ArrayList();
 		private DataView vcf = new DataView();
-		// The colours the Load saves (oldColor, oldColor1: the form's and a button's) that are put back.
-		private Color vah { get => oldColor; set => oldColor = value; }
-		private Color vai { get => oldColor1; set => oldColor1 = value; }
 		private bool vfg;
 			private LorveNiaEnum.RefreshToolbarText vag = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrint;
 		/// <summary>The account lookup whose list columns LoadLabel captions.</summary>
