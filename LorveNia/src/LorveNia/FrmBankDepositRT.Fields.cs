@@ -127,10 +127,6 @@ namespace LorveNia
 		private TextBox usv = new TextBox();
 		private string upj;
 		private OdbcCommand uos = new OdbcCommand();
-		// The Load fills MiscTable, TaxTable, Bank and Customer and .Commands/.Records the voucher's BankDetail: the tables of
-		// the designer's dsCommon views (dvMiscTable, dvTaxTable, dvBank under the entry boxes, dvCustomer and
-		// dvBankSetup, dvBankRTD under TranGrid), which nothing else fills; FrmBankDeposit's ambj is its twin.
-		private dsCommon uss => dsCommon;
 		private bool uqb;
 		private OdbcCommand uoo = new OdbcCommand();
 		private OdbcCommand unz = new OdbcCommand();
@@ -257,9 +253,6 @@ namespace LorveNia
 		// place of FrmBankDepositCan's cboFunds (461,399), which its Load gives the first of its three same-kind
 		// lists (fundsList); TextBox1, where SetCurrencyRate writes the rate of usr's item, TextBox1 at the place of its rate box
 		// txtFundsRate (623,399); TermEntLabel36 the label TermEntLabel36 at the place of its lblFunds (353,400).
-		private TabControl urj => TabControl1;
-		private TabPage urk => TabPage1;
-		private TabPage url => TabPage2;
 		private SplitContainerControl utd => SplitContainerControl1;
 		private DateTimePicker uro => StartDate;
 		private DateTimePicker urp => enddt;
