@@ -234,8 +234,6 @@ namespace LorveNia
 		private string alxj;
 		private bool alyq;
 		private OdbcCommand cmdInsertCashCheque = new OdbcCommand();
-		// The edit and add flags (StartEditing and AddNewRecord, .Records), as FrmBankDepositRT's bIsEditing and bIsAdding.
-		private bool alyc { get => bIsEditing; set => bIsEditing = value; }
 		private DateTimePicker amaf = new DateTimePicker();
 		private ArrayList alzd = new ArrayList();
 		private DataView dtOutstanding = new DataView();
@@ -606,7 +604,6 @@ namespace LorveNia
 		private GeneralPurpose generalPurpose = new GeneralPurpose();
 		private GeneralPurpose O_ = new GeneralPurpose();
 		private DepositPopup alwz = new DepositPopup();
-		private bool alyd { get => bIsNewRecord; set => bIsNewRecord = value; }
 		// The add and edit flags once more: FrmBankDeposit.Handlers's key, change and amount handlers on the designer's boxes start
 		// editing only when neither is set, where FrmBankDepositRT.Handlers (288-298, 800-810) returns on bIsAdding || bIsEditing.
 		private bool blNewMode { get => bIsNewRecord; set => bIsNewRecord = value; }
