@@ -109,7 +109,6 @@ namespace LorveNia
 		private OdbcCommand awif = new OdbcCommand();
 		private bool awjm;
 		private string awkm;
-		private TextBox awlw => textBox1;
 		private Label awma = new Label();
 		private string awkq;
 		private ErrorProvider awgt = new ErrorProvider();
@@ -179,7 +178,6 @@ namespace LorveNia
 		private Label awrc = new Label();
 		private bool awjv;
 		private Label awmm = new Label();
-		private TabPage awln => tabPage3;
 		private ArrayList awlh = new ArrayList();
 		private Label awqq = new Label();
 		private Label awmz = new Label();
