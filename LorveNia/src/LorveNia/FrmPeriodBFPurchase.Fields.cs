@@ -58,11 +58,6 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand tkt = new System.Data.Odbc.OdbcCommand(), tku = new System.Data.Odbc.OdbcCommand(), tkv = new System.Data.Odbc.OdbcCommand(), tkw = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcDataReader tkx;
 		private DataRowView tld;
-		// The constructor piece's objects under the short names (FrmPeriodBFSales joins its toolTip,
-		// errorProvider and generalPurpose alike).
-		private GeneralPurpose tlg => objGeneralPurpose;
-		private ToolTip tky => ToolTipGeneral;
-		private ErrorProvider tkf => errorProvider;
 		private FrmSplash tkg { get { return objSplash; } }
 		private Popup tlf { get { return popupContainerDataGrid; } }
 		private LocationPopup tle;
