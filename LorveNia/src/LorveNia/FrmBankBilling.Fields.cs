@@ -1,5 +1,5 @@
-// Fields of FrmBankBilling that its pieces use and no piece declares: types as the uses imply them. The steps'
-// short names that are the designer's controls (its layout names them otherwise) are joined to them below.
+// Fields of FrmBankBilling that its other parts use and no part declares, and short names for some
+// of the designer's controls.
 using System.Collections;
 using System.Data;
 using System.Data.Odbc;
@@ -14,54 +14,24 @@ namespace LorveNia
 {
 	public partial class FrmBankBilling
 	{
-		// Controls of the steps that are the designer's (FrmBankBilling.Designer.cs), not controls of their own on no
-		// form. vba is tabControl1: the designer wires its Click to .Records's FrmBankBillingTabControlSelected
-		// (FrmBankBilling.Records.cs:683), which switches on vba's page; the constructor's key step reads tabControl1's
-		// first page where the twin FrmBankDepositRT reads its tab control, and RefreshRecord counts vce
-		// (BillingNoticeR) on page 1 and vcf (SalesR) on page 2, the tables of tabPage2's gridControl1
-		// (DvBillingNoticeR) and tabPage3's gridControl2 (DvSalesR). The Load brings pnlHeader to the front where
-		// FrmBankDepositCan's Load brings its entry page's AccPanel panelEntry (FrmBankDepositCan.cs:1473): plView,
-		// tabPage1's AccPanel. ven, the grid the steps give the notice lines (uzb, BillingNoticeDetail), is that
-		// page's gridControl3 over dvBillingNotice (dsCommon1's BillingNoticeDetail), at the place of
-		// FrmBankDepositRT's TranGrid and FrmBankDepositCan's gridDetail; dcgridview its view dcgridview. sampleMasterView, the view
-		// whose row DeleteRecordSearch removes from vce, is gridControl1's view sampleMasterView. FrmBankBilling_SizeChanged
-		// (FrmBankBilling.Handlers.cs:366-367) sets vcv's splitter below lblbydate1 and splitContainerControl2's below
-		// lbljoby: vcv is the other split, splitContainerControl1, and lblbydate1 and lbljoby the labels at the left of the two
-		// splits' first panels (lblbydate1, lbljoby), as FrmBankDepositRT's FrmBankDepositRT_SizeChanged sets its split below its start
-		// label, at the left of FrmBankDepositCan's and its split. RestoreLayout_Click (.Load.cs:546) restores
-		// gridViewIn and gridView4 on page 2, gridControl2's two views (gridView4 its main view, as gridView3 of
-		// page 1; which of a grid's two views takes which name changes nothing, the steps treat them alike).
-		// vbo, the number combo whose index follows uzc's (BillingNotice) position, is cbpvtype, the top-left
-		// 15-character combo over DvReport (dsCommon1's BillingNotice), first in the tab order, at the place of
-		// FrmBankDepositRT's number combo cboBRC_BRANCHID over its header view.
+		// Short names for the designer's controls: the tab control, the entry panel, the lines grid and its
+		// view, the search grid's view, the split and the labels its splitters are placed below, and the
+		// number combo, whose index follows the billing headers' position.
 		private TabControl vba => tabControl1;
 		private Panel pnlHeader => plView;
 		private DevExpress.XtraGrid.GridControl ven => gridControl3;
 		private SplitContainerControl vcv => splitContainerControl1;
 		private GridView gridViewIn => sampleChildView2;
 		private ComboBox vbo => cbpvtype;
-		// vbx, the report list of the print and report steps, is dtpinvdate, the designer's one blue combo with the
-		// 250-wide list out of the tab order, under the lines at the bottom left, as the first-commit designers draw their
-		// report lists (FrmInventoryTR.Designer.cs:915-923 aiqi; FrmBankCheckTR.cs:1516-1524 cboReportEdit) and as
-		// FrmBankDepositRT's report list usk is its designer's txtVoucherNo_PAYMNT at the same place.
+		// The report list of the print and report steps.
 		private ComboBox vbx => dtpinvdate;
-		// RefreshBilling (.Records.cs:505) loads page 1's list (BillingNoticeR and its lines) for the days from dtdcpByDate to dtdcpAsOnDate, and
-		// RefreshInvoice (.Records.cs:579) page 2's (SalesR and its lines) from vbk to vbl, each line for line
-		// FrmBankDepositCan's LoadReport (FrmBankDepositCan.cs:2105), which reads dtpStartDate and dtpEndDate, the
-		// pickers of its list page's split (:1215), and FrmBankDepositRT's AddDataSearch (StartDate, enddt): the
-		// pickers of the two list pages' splits at those places, from the left (lblbydate1 "From date" dtdcpByDate,
-		// lblAsOnDate1 "To date" dtdcpAsOnDate; lbljoby dtjoby, Lbljoason dtJOAsOnDate).
+		// The date pickers of the two list pages: RefreshBilling reads dtdcpByDate and dtdcpAsOnDate,
+		// RefreshInvoice dtjoby and dtJOAsOnDate.
 		private DateTimePicker vbk => dtjoby;
 		private DateTimePicker vbl => dtJOAsOnDate;
-		// The Load sets dtFrom and dtTo from the period (.Load.cs:101-103) where FrmBankDepositCan's Load sets its list
-		// split's dtpStartDate and dtpEndDate (FrmBankDepositCan.cs:1566) and FrmBankDepositRT's sets uro and urp
-		// (StartDate, enddt): the first list page's pickers, which RefreshBilling reads as dtdcpByDate and dtdcpAsOnDate.
+		// The first list page's pickers, which the Load sets from the period.
 		private DateTimePicker dtFrom => dtdcpByDate;
 		private DateTimePicker dtTo => dtdcpAsOnDate;
-		// AddRecord (.Records.cs:944) sets dtprqstdate and then vcn to the working date, as FrmBankDepositRT's SetDefaultsAsAddNew sets
-		// urr and then usb: urr is the picker under that screen's number combo (dtBNK_DATE, 146,37, under
-		// cboBRC_BRANCHID), as FrmBankDepositCan's first date dtpDocumentDate (155,37) under its number box; dtprqstdate is the
-		// picker under this number combo cbpvtype (129,13): dtprqstdate (129,39).
 		private RepAccount uyg;
 		private DataView uzb = new DataView();
 		private DataView vby = new DataView();
@@ -87,10 +57,8 @@ namespace LorveNia
 		private ArrayList vam = new ArrayList();
 		private OdbcCommand uyl = new OdbcCommand();
 		private bool vfm;
-		// The Load's lookups (.Load: MiscTable, BillingNotice, TaxTable, Customer) go into the designer's dsCommon1,
-		// whose TaxTable view dvCustomer the Load reads right after; the notice lines and report tables (.Records, .Save)
-		// too (the designer's dvBillingNotice, DvBillingNoticeR, DvJobOrder), and the invoices into dsInventory1
-		// (DvSalesR); vcb and vcg follow the designer's dsCommon1 and dsInventory1 in the declaration order.
+		// The data set that the Load fills with the lookups (MiscTable, BillingNotice, TaxTable, Customer),
+		// the notice lines and the report tables.
 		private dsCommon dataSet1 => dsCommon1;
 		private OdbcCommand cmdSource1 = new OdbcCommand();
 		private OdbcCommand cmdSourceDate = new OdbcCommand();
@@ -143,9 +111,7 @@ namespace LorveNia
 		private GridColumn gridColumn3 = new GridColumn();
 		private GridColumn gridColumn4 = new GridColumn();
 		private GridColumn gridColumn5 = new GridColumn();
-		// CheckUnsavedChanges (.Load) asks for the add and edit flags (AddRecord's bIsAdding, EditRecord's bIsEditing) under
-		// the gate of the change flag uzv, which no other piece reads, as FrmBankDepositRT's SaveData asks
-		// bIsAdding | bIsEditing under uqh.
+		// CheckUnsavedChanges asks for the add and edit flags only while the change flag uzv is set.
 		private bool blDetailChanged { get => bIsEditing; set => bIsEditing = value; }
 		private ArrayList nQty2 = new ArrayList();
 		private ArrayList nTax = new ArrayList();
@@ -162,10 +128,7 @@ namespace LorveNia
 		private DateTimePicker dtBillingDate = new DateTimePicker();
 		private DateTimePicker dtOrderDate = new DateTimePicker();
 		private DateTimePicker dtSerFilter = new DateTimePicker();
-		// The Load reads the accounts (AccInformation, by the query the database and language choose: bv.axad 596797,
-		// 596668, 590885, 591782) into dataSet2, as FrmBankDepositCan's Load reads that same query into its dsAccount
-		// accountDataSet (FrmBankDepositCan.cs:1583): the designer's one dsAccount, dsAccount1 (whose AccInformation
-		// dvAccount shows), as FrmBankDepositRT's uou is its dsAcc. vbw stays the steps' own view of it.
+		// The accounts (AccInformation) that the Load reads.
 		private dsAccount dataSet2 => dsAccount1;
 		private ComboBox cboModeFilter = new ComboBox();
 		private Color oldColor;
@@ -226,8 +189,7 @@ namespace LorveNia
 		private GeneralPurpose GX = new GeneralPurpose();
 		private dsCommon vcb => dsCommon1;
 		private dsInventory vcg => dsInventory1;
-		// Only cleared (.Records's TaxData), shown by no view; in the declaration order it is FrmBankBilling.cs's `ds`
-		// (a dsAccount), not the designer's dsCommon1.
+		// Only cleared (TaxData); no view shows it.
 		private dsCommon uza = new dsCommon();
 		private LookUpEdit vem = new LookUpEdit();
 		private DataView vcc = new DataView();
@@ -247,8 +209,8 @@ namespace LorveNia
 		private OdbcCommand cmdMisc = new OdbcCommand();
 		private bool blEditMode { get => uzv; set => uzv = value; }
 		private bool blDataChanged { get => bIsAdding; set => bIsAdding = value; }
-		// The billing headers whose current row CheckUnsavedChanges asks for: uzc, the list the toolbar moves
-		// through right after that check (.Records) and whose rows the status bar counts on the header tab.
+		// The billing headers: the list the toolbar moves through and whose rows the status bar counts on
+		// the header tab.
 		private DataView bsHeader => uzc;
 		private ArrayList nPlace = new ArrayList();
 		private ArrayList nQty = new ArrayList();
