@@ -1,5 +1,5 @@
-// Fields of FrmBankDepositRT that its pieces use and no piece declares: types as the uses imply them. The steps'
-// short names that are the designer's controls (its layout names them otherwise) are joined to them below.
+// Fields of FrmBankDepositRT that its other parts use and no part declares, and short names for some
+// of the designer's controls.
 using System.Collections;
 using System.Data;
 using System.Data.Odbc;
@@ -116,8 +116,7 @@ namespace LorveNia
 		private bool uqh;
 		private OdbcCommand uoi = new OdbcCommand();
 		private double uql;
-		// The print's own set (.Records and .Handlers fill BankR, BankR1, BankDetailR1 for the report grid uny); the
-		// designer's dsCommon has no view of them.
+		// The print's own data set: BankR, BankR1 and BankDetailR1 for the report grid.
 		private dsCommon usz = new dsCommon();
 		private ArrayList uqt = new ArrayList();
 		private ArrayList uqu = new ArrayList();
@@ -230,29 +229,9 @@ namespace LorveNia
 		private DataView utc = new DataView();
 		private int upe;
 		private bool uum;
-		// Controls of the steps that are the designer's (FrmBankDepositRT.Designer.cs), not controls of their own on no
-		// form. FrmBankDepositCan's designer is this screen's layout, and its Load runs this Load's steps in the
-		// same order: its list page's split (splitContainer: dtpEndDate, btnRefresh, lblStartDate, lblEndDate,
-		// dtpStartDate, gridList) is this designer's SplitContainerControl1 (enddt, btnSearch, TermEntLabel29,
-		// TermEntLabel30, StartDate, BankGrid) in the same order and at the same places; its Load sets dtpStartDate
-		// and dtpEndDate from the period where this Load sets uro and urp, and its LoadLabel captions lblStartDate
-		// and lblEndDate as this LoadLabel captions TermEntLabel29 (start) and TermEntLabel30 (end); FrmBankDepositRT_SizeChanged sets the split below TermEntLabel29 as
-		// FrmBankBilling's FrmBankBilling_SizeChanged (FrmBankBilling.Handlers.cs:366-367) sets its designer's splitContainerControl2
-		// below its label. The tab step (dataGridViewTabIndexChanged) counts uow on tab 0 and utc (BankR1) on
-		// tab 1: TabControl1's first page "General" (LoadLabel: LBL_GENERAL) holds the entry panel and its second
-		// BankGrid over dsBankTemp's BankR1. The Load brings AccPanel1 to the front where FrmBankDepositCan's Load brings
-		// its entry panel panelEntry, the AccPanel of its entry page (AccPanel1 here). uty, the grid the steps
-		// give the lines (uov, BankDetail), is TranGrid over dvBankRTD (dsCommon's BankDetail), at the place of
-		// FrmBankDepositCan's lines grid gridDetail; utz its view. SaveRestoreGridLayout keeps the layouts of the
-		// screen's three views utz, BankGV, utf: the other two are BankGrid's BankGV and BankRGV (utf first, as
-		// BankRGV is made first). urt, the number combo the steps list and select by uow's position, is the
-		// top-left combo over the header view dvBank, first in the tab order, 15 characters as the number's
-		// parameter, as FrmBankBilling's cbpvtype at the same place over its header view DvReport. urr and usb are
-		// the page's two date pickers: FrmBankDepositCan's Load sets dtpDocumentDate, at urr's place (146,37), first.
-		// usr, which the Load gives the first of its three same-kind lists (urd), is cboTransactionType, at the
-		// place of FrmBankDepositCan's cboFunds (461,399), which its Load gives the first of its three same-kind
-		// lists (fundsList); TextBox1, where SetCurrencyRate writes the rate of usr's item, TextBox1 at the place of its rate box
-		// txtFundsRate (623,399); TermEntLabel36 the label TermEntLabel36 at the place of its lblFunds (353,400).
+		// Short names for the designer's controls: the list page's split and its date pickers, the lines
+		// grid and its view, the views whose layouts SaveRestoreGridLayout keeps, the number combo, whose
+		// index follows the header view's position, and the entry page's two date pickers.
 		private SplitContainerControl utd => SplitContainerControl1;
 		private DateTimePicker uro => StartDate;
 		private DateTimePicker urp => enddt;
@@ -264,21 +243,9 @@ namespace LorveNia
 		private DateTimePicker usb => txtTransactionDate;
 		// usr stays a field (the bank tests read it as one), set to cboTransactionType by InitializeItems.
 		private ComboBox usr;
-		// The designer's two lookups are the steps' two: ITaxAuth, over dsCommon's Customer (dvBankSetup, sorted by its
-		// value ControlAccId), with the columns ControlAccId and Name that LoadLabel captions account and name for ITaxAuth,
-		// whose value FrmBankDepositRT_Click finds in dvBankSetup, the customers' view sorted by that value; and
-		// glAccID_TranNoEdit, over the bank accounts of dsAcc's AccInformation (dvBankMaster), with GLAccID and
-		// Description that LoadLabel captions code and description for glAccID_TranNoEdit, the account the steps check
-		// (CheckAccount(glAccID_TranNoEdit.Text)) and post the bank's ledger line to. uou, into which the Load reads the accounts
-		// (AccInformation, by the query the database and language choose), is dsAcc: FrmBankDepositCan's Load reads
-		// the same query into its dsAccount accountDataSet at the same step (FrmBankDepositCan.cs:1583), and its
-		// lookUpCustomer (507,6) over customerView (dsCommon's Customer) is at ITaxAuth's place (501,11).
+		// The accounts (AccInformation) that the Load reads.
 		private dsAccount uou => dsAcc;
-		// usk, the report list of the print and report steps (SaveLastReport(usk.Text), CreateReport(..., usk.SelectedValue)),
-		// is txtVoucherNo_PAYMNT, the designer's one blue combo with the 250-wide list out of the tab order, under the
-		// lines at the bottom left: the report lists of the first-commit designers are drawn so (FrmInventoryTR.Designer.cs:
-		// 915-923 aiqi, whose text and value FrmInventoryTR.3.cs:753-755 saves and prints by; FrmBankCheckTR.cs:1516-1524
-		// cboReportEdit), as FrmBankBilling's report list vbx is its designer's dtpinvdate at the same place.
+		// The report list of the print and report steps.
 		private ComboBox usk => txtVoucherNo_PAYMNT;
 	}
 }
