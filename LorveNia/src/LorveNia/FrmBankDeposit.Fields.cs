@@ -1,5 +1,4 @@
-// Fields of FrmBankDeposit that its pieces use and no piece declares (its designer piece is missing):
-// types as the uses imply them.
+// Fields of FrmBankDeposit that its other parts use and no part declares.
 using System.Collections;
 using System.Data;
 using System.Data.Odbc;
@@ -16,11 +15,6 @@ namespace LorveNia
 	{
 		private AccPanel panelEntry;
 		private LorveNia.ButtonEdit buttonEditDocNo;
-		// The voucher number box under its three names: the designer's one ButtonEdit, bound to VouNo beside "document
-		// number", whose KeyDown/KeyPress/Validating run the steps that read and reset buttonEditDocNo; .Load and RestoreRecord load the
-		// lines of its number (btnEdtDepositNum, txtVoucherNo), as FrmBankDepositRT.Records SetDefaultsAsAddNew and
-		// RestoreRecordData (487-523, 530-567) write and read their number box urt where .Records AddNewRecord and RestoreRecord
-		// use txtVoucherNo.
 		private LorveNia.AccLookUpEdit lookUpPayee;
 		private System.Data.DataView dvBank;
 		private LorveNia.AccLookUpEdit lookUpCurrency;
@@ -206,21 +200,17 @@ namespace LorveNia
 		private DataRowView alwy;
 		private OdbcCommand alvw = new OdbcCommand();
 		private OdbcCommand alwb = new OdbcCommand();
-		// The header view (dvBank, dtBank): the designer's one view of dsCommon1.Bank, which the header boxes are bound to; the
-		// number box's Validating step moves dvBank to the typed number, and LoadAll reads the deposit at dtBank's position.
-		// .Records's dvDeposit is the same view (its navigation, 65-82, moves it as FrmBankDepositRT.Records, 282-300, moves uow), but
-		// AddNewRecord's AddNew on it gives the bound check box Revised a DBNull, which Mono's Binding cannot push into
-		// Checked: it stays apart until Bank's Revised has a default.
+		// The header view: the number box's Validating step moves it to the typed number. It stays apart
+		// from dvBank because AddNew on dvBank gives the bound check box Revised a DBNull, which Mono's
+		// Binding cannot push into Checked.
 		private DataView dtmreps = new DataView();
-		// The lines view: the entry grid's dvBankDetail. .Details's save filters dvBankDetail by row state as FrmBankDepositRT.Save.cs
-		// (155-311) filters its lines view uov, and DetailCell_Changed writes the grid's edited cell into dvBankDetail's current row.
 		private DataView dvDeposit = new DataView();
 		private OdbcCommand alwf = new OdbcCommand();
 		private OdbcCommand alwg = new OdbcCommand();
 		private DataRowView drvCurrent;
 		private DataView ambq = new DataView();
 		private DataView ambc = new DataView();
-		// .Load's lines view (LoadAll loads dsCommon.BankDetail and counts, sorts and accepts it): the entry grid's.
+		// The lines view that LoadAll loads, counts, sorts and accepts: the entry grid's.
 		private DataView dtBankHas => dvBankDetail;
 		private OdbcCommand alwc = new OdbcCommand();
 		private LorveNia.ButtonEdit txtVoucherNo => buttonEditDocNo;
@@ -252,24 +242,18 @@ namespace LorveNia
 		private ToolTip alxc = new ToolTip();
 		private ComboBox cboRepType = new ComboBox();
 		private DataView dtAccountStd = new DataView();
-		// The form's tabs (tabMain of .Records, tabForm of FrmBankDeposit.Handlers's resize): tabControl1. .Load enables Excel on its pages 1
-		// and 2 and Attach on page 1 only; .Records's Excel exports page 1's and page 2's grids and its Attach reads page 1's
-		// focused row: gridControlSearch (tabPageSearch, view gridViewBankR) and gridControlDetail (tabPageDetail).
+		// The form's tabs: Excel exports the grids of pages 1 and 2, Attach reads page 1's focused row.
 		private TabControl tabMain => tabControl1;
-		// The print's own set (.Numbering PrintReportCmd clears and loads BankR1, BankDetailR1 and hands BankR1 to the
-		// report grid); the designer's dsCommon1 has no view of them.
+		// The print's own data set: PrintReportCmd clears and loads BankR1 and BankDetailR1.
 		private dsCommon amca = new dsCommon();
 		private DataView amax = new DataView();
-		// The Load fills Bank, Customer, TaxTable and MiscTable, whose views the designer has over dsCommon1 (dvBank
-		// under the entry tab's boxes, dvCustomer under the payee lookup, dvTaxTable, dvMiscTable), which nothing
-		// else fills; its BankDetail is the entry grid's (dvBankDetail).
+		// The data set whose Bank, Customer, TaxTable and MiscTable the Load fills, and whose BankDetail
+		// the entry grid shows.
 		private dsCommon ambj => dsCommon1;
 		private DataView dvReceiptDetail = new DataView();
 		private bool bIsEditing;
 		private bool bIsIdle;
-		// The lines grid's view: .Records SaveRecord (621-623) closes gvDetail's editor as FrmBankDepositRT.Records (732-733) closes its
-		// lines view utz's; FrmBankDepositCan's designer has gridDetail on panelEntry at (25, 216), 707 wide, over the
-		// BankDetail view, where this designer has gridControlEntry at (20, 219), 707 wide, over dvBankDetail.
+		// The lines grid's view, whose editor SaveRecord closes.
 		private GridView gvDetail => gridViewEntry;
 		private Label ambg = new Label();
 		private OdbcDataReader alwt;
@@ -306,8 +290,7 @@ namespace LorveNia
 		private OdbcCommand odcCmdJvCode = new OdbcCommand();
 		private OdbcDataReader rdTimeStamp;
 		private OdbcCommand cmdDeleteCheque = new OdbcCommand();
-		// gridDetail and dvDepositDetail are that grid and its view by the same evidence (and .Records RestoreRecord 441/457 takes
-		// the grid off and back onto dvDepositDetail as FrmBankDepositRT.Records 551/567 does with uty and uov).
+		// The lines grid, which RestoreRecord takes off its view and back.
 		private DevExpress.XtraGrid.GridControl gridDetail => gridControlEntry;
 		private CheckBox ambr = new CheckBox();
 		private LookUpEdit amfz = new LookUpEdit();
@@ -376,8 +359,6 @@ namespace LorveNia
 		private Label ambm = new Label();
 		private DateTimePicker amfq = new DateTimePicker();
 		private bool alyp;
-		// The entry grid's view: DetailCell_Changed, which the designer wires to the editors of gridViewEntry's
-		// description and value columns, reads the edited value from gridViewEntry.
 		private double alxi;
 		private Label ambn = new Label();
 		private bool alyn;
@@ -420,8 +401,7 @@ namespace LorveNia
 		private ComboBox cboCurrency = new ComboBox();
 		private double nExchangeRate;
 		private Label txtAmount = new Label();
-		// The save's location list (.Records SaveRecord 663) is the allocation list the Load gives amfk, as FrmBankDepositRT's Load
-		// gives uug the allocation copy and its SaveRecordData (FrmBankDepositRT.Records, 755-765) checks uug in that slot.
+		// The save's location list: the allocation list the Load fills.
 		private ComboBox cboLocation => amfk;
 		private OdbcCommand cmdCheckLock = new OdbcCommand();
 		private Label txtInvoiceNo = new Label();
@@ -434,11 +414,6 @@ namespace LorveNia
 		private Label amaj = new Label();
 		private Label amav = new Label();
 		private Label alzx = new Label();
-		// The Load sets the form's help keyword on helpProvider1: the designer's one HelpProvider.
-		// The two listing pages' date ranges: fncDate (buttonSearch) reads BillingDate1A/2A and loads the rows of
-		// tabPageSearch's grid, fncDate1 (buttonDetailSearch) billingDate1B/2B for tabPageDetail; the Load sets two
-		// start/end pairs (dateSearchStart/dateSearchEnd, dateDetailStart/dateDetailEnd) to the fiscal year, as FrmBankDepositRT.Load (201-203) sets its list
-		// range uro/urp that its list step (FrmBankDepositRT.Records, 142-146) reads.
 		private ArrayList alzr = new ArrayList();
 		private LorveNiaEnum.RefreshToolbarText alyx;
 		private Label alzy = new Label();
@@ -473,8 +448,7 @@ namespace LorveNia
 		private DateTimePicker dtpDueDate = new DateTimePicker();
 		private DateTimePicker dtpClearCheckDate = new DateTimePicker();
 		private DateTimePicker dtpTrDate = new DateTimePicker();
-		// LoadAll shows pictureBox1 when the voucher has an attachment (CheckAttached), as the other screens show their
-		// attachment picture: the designer's one PictureBox, pictureAttachment, hidden until then.
+		// LoadAll shows the attachment picture when the voucher has an attachment.
 		private PictureBox pictureBox1 => pictureAttachment;
 		private ComboBox comboBox1 = new ComboBox();
 		private double percent;
@@ -496,8 +470,6 @@ namespace LorveNia
 		private ComboBox cboDebitAccount = new ComboBox();
 		private int nPreviousPosition;
 		private Label txtCreditAmount = new Label();
-		// SetDetailEnabled (.Details) enables gridControlEntry where FrmBankDepositRT.Save.cs (478-481) SetGridEnabled enables its lines
-		// grid uty: the lines grid.
 		private Label amcb = new Label();
 		private ComboBox alzs = new ComboBox();
 		private ArrayList amcc = new ArrayList();
@@ -505,8 +477,7 @@ namespace LorveNia
 		private Label amfp = new Label();
 		private ArrayList ambs = new ArrayList();
 		private Label ambz = new Label();
-		// The company details the Load reads (AccInformation): the designer has no view of them over dsCommon1
-		// (its AccInformation view, dvAccInformation, is over dsAccount1).
+		// The company details that the Load reads (AccInformation).
 		private dsCommon alwu = new dsCommon();
 		private ComboBox amgf = new ComboBox();
 		private ComboBox amgi = new ComboBox();
@@ -604,14 +575,12 @@ namespace LorveNia
 		private GeneralPurpose generalPurpose = new GeneralPurpose();
 		private GeneralPurpose O_ = new GeneralPurpose();
 		private DepositPopup alwz = new DepositPopup();
-		// The add and edit flags once more: FrmBankDeposit.Handlers's key, change and amount handlers on the designer's boxes start
-		// editing only when neither is set, where FrmBankDepositRT.Handlers (288-298, 800-810) returns on bIsAdding || bIsEditing.
+		// The handlers of the designer's boxes start editing only when neither flag is set.
 		private bool blNewMode { get => bIsNewRecord; set => bIsNewRecord = value; }
 		private bool blLoading { get => bIsEditing; set => bIsEditing = value; }
-		// The save's success flag, as FrmBankDepositRT's bTransactionOk: SaveRecord (.Records) sets it, the writes of .Details check
-		// it and ErrorMessage (FrmBankDeposit.Handlers) clears it.
+		// The save's success flag: SaveRecord sets it, the writes check it and ErrorMessage clears it.
 		private bool alyg { get => bTransactionOk; set => bTransactionOk = value; }
-		// The add and edit flags again, as FrmBankDepositRT's tab handler asks bIsAdding || bIsEditing where .Load's asks these.
+		// The add flag under the name the tab handler uses.
 		private bool isCellEditedInNewEvent { get => bIsNewRecord; set => bIsNewRecord = value; }
 		private bool isCellEditedInOldEvent { get => bIsEditing; set => bIsEditing = value; }
 		private bool bIsVoucherMode;
@@ -620,18 +589,16 @@ namespace LorveNia
 		private bool isFormLoaded;
 		private bool bIsReadOnly;
 		private bool alyo;
-		// Print or preview: the toolbar's Print sets bDirectPrint, its Preview clears it, before PrintReportCmd (.Numbering).
+		// Print or preview: the toolbar's Print sets it and its Preview clears it, before PrintReportCmd.
 		private bool alys { get => bDirectPrint; set => bDirectPrint = value; }
 		private bool blFormReady;
-		// The mode the Load picks (FrmBankDeposit.cs): alxf 1 is the purchase (payable) deposit, which sets alyr.
+		// The mode the Load picks: the purchase (payable) deposit.
 		private bool isPurchase { get => alyr; set => alyr = value; }
-		// The outstanding documents (.Load's Newly loads inventory.Purchase or Sales by the mode, as the Load points
-		// alwx at ambp.Purchase or Sales) and the listing tab's PurchaseR/SalesR (.Load fncDate1): the designer's
-		// dvPurchase, dvPurchaseR and dvSalesR are over dsInventory1, its one inventory set.
+		// The outstanding documents (Purchase or Sales by the mode) and the listing tab's PurchaseR and SalesR.
 		private dsInventory inventory => dsInventory1;
 		private dsInventory ambp => dsInventory1;
-		// .Load fncDate loads the period's deposits into BankR (and BankDetailR11), whose rows the search tab's grid
-		// shows and LoadBankStmtD counts (dvBankR, dvBankDetailR11 over dsBank1).
+		// fncDate loads the period's deposits into BankR and BankDetailR11; the search tab's grid shows
+		// them and LoadBankStmtD counts them.
 		private dsBank bank => dsBank1;
 		private int alxf;
 		private int refPrefix { get => alxf; set => alxf = value; }
@@ -640,10 +607,9 @@ namespace LorveNia
 		private DataView dvTransactionType = new DataView();
 		private DataView dvSelected = new DataView();
 		private DataView amay = new DataView();
-		// The status count of tabControl1's page 1 (LoadBankStmtD) is of the rows that page's grid shows
-		// (gridControlSearch on tabPageSearch shows dvBankR), as page 0 counts the vouchers of dtBank.
+		// The rows that the status bar counts on page 1: the search tab's grid's.
 		private DataView dtBankUnset => dvBankR;
-		// Page 2's count (LoadBankStmtD) is of the PurchaseR or SalesR rows that fncDate1 loads by the mode.
+		// The rows that the status bar counts on page 2: the PurchaseR or SalesR rows fncDate1 loads.
 		private DataView dtPurchase => dvPurchaseR;
 		private DataView dtSales => dvSalesR;
 		private double alyu;
@@ -671,7 +637,7 @@ namespace LorveNia
 		private ComboBox cboBank = new ComboBox();
 		private ComboBox cboFilter1 = new ComboBox();
 		private ComboBox cboFilter2 = new ComboBox();
-		// The browse state the Load sets (alyx, FrmBankDeposit.cs) that a save, restore or delete returns to.
+		// The browse state the Load sets, which a save, restore or delete returns to.
 		private LorveNiaEnum.RefreshToolbarText toolbarState { get => alyx; set => alyx = value; }
 		private DevExpress.XtraGrid.GridControl gridListing => gridControlSearch;
 		private DevExpress.XtraGrid.GridControl gridHistory => gridControlDetail;
@@ -696,10 +662,10 @@ namespace LorveNia
 		private OdbcCommand cmdInsertDetail = new OdbcCommand();
 		private OdbcCommand cmdUpdateDeposit = new OdbcCommand();
 		private OdbcCommand cmdInsertCreditNote = new OdbcCommand();
-		// The back colour the Load saves (alyy, FrmBankDeposit.cs) that a toolbar action puts back, as FrmBankDepositRT's uqp.
+		// The back colour the Load saves, which a toolbar action puts back.
 		private Color formBackColor { get => alyy; set => alyy = value; }
 		private ArrayList alzk = new ArrayList();
-		// .Load (written with the designer's word names) loads the voucher's lines into its BankDetail: dsCommon1's.
+		// The data set whose BankDetail LoadAll loads with the voucher's lines.
 		private dsCommon dsCommon => dsCommon1;
 	
 		/// <summary>The account popup of the entry grid: its grid, view, columns and search box.</summary>
