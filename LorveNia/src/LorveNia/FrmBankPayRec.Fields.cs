@@ -1,5 +1,4 @@
-// Fields of FrmBankPayRec that its pieces use and no piece declares (its designer piece is missing):
-// types as the uses imply them.
+// Fields of FrmBankPayRec that its other parts use and no part declares.
 using System.Collections;
 using System.Data;
 using System.Data.Odbc;
@@ -22,23 +21,15 @@ namespace LorveNia
 		private DataView asxz = new DataView();
 		private DataView asyx = new DataView();
 		private DataView asrh = new DataView();
-		// The save's commands are the ones .Commands's BuildConnection gives their connection, text and
-		// parameters: the short names follow its numbering (aspy = odbcSelectCommand38, aspz = 39, ...,
-		// asqy = 64), and each command takes there exactly the parameters its step fills (the header's
-		// insert asqg = 46 and update aspy = 38, the ledger lines' asqc = 42 and asqd = 43, the balance
-		// rows' asqm = 52, asqk = 50 and asql = 51, ...); asqi = 48 has the text and parameter of
-		// FrmBankPayRecRT's delete of a voucher's ledger lines (awhr). Joined where the uses'
-		// parameters agree in number and kind (asqj and aspu below, whose steps fill them under other
-		// names).
+		// The save's commands, which BuildConnection gives their connection, text and parameters.
 		private OdbcCommand odbcSelectCommand38 = new OdbcCommand();
 		private OdbcCommand odbcSelectCommand46 = new OdbcCommand();
 		private OdbcCommand aspy { get => odbcSelectCommand38; set => odbcSelectCommand38 = value; }
 		private OdbcCommand asqg { get => odbcSelectCommand46; set => odbcSelectCommand46 = value; }
 		private ButtonEdit atgt = new ButtonEdit();
 		private OdbcDataReader asrd;
-		// The toolbar's voucher list: the pieces' asrg, the list whose rows the status bar counts on the
-		// voucher tab, that moves to a voucher by its number (GetRecordPosition on ChequeNo, 42904, as mDoShow1
-		// on dtThis) and whose current row the header writers read (asrj; 349989, which mnSave sets on dtThis).
+		// The voucher list: the status bar counts its rows on the voucher tab, the toolbar moves to a
+		// voucher by its number and the header writers read its current row.
 		private DataView dtThis => asrg;
 		private dsCommon asxr = new dsCommon();
 		private DateTimePicker aswi = new DateTimePicker();
@@ -52,21 +43,17 @@ namespace LorveNia
 		private bool bIsEditing;
 		private DataView asxx = new DataView();
 		private bool astp;
-		// The print's own set (.Print fills BankR1, BankDetailR1 and ReceiptReport for the report grid aspi).
+		// The print's own data set (BankR1, BankDetailR1 and ReceiptReport).
 		private dsCommon asyv = new dsCommon();
 		private bool aste;
-		// The voucher's lines: mnDelete deletes dtThis1's rows by their 36886 id, as .Update's detail writer deletes
-		// asrf's deleted rows, and mnCal reads the 18336 and 57328 amounts that asrf's rows carry; the print
-		// step (PrintVoucher) asks asrf for rows on the voucher tab.
+		// The voucher's lines: mnDelete deletes their rows by id and mnCal reads their amounts.
 		private DataView dtThis1 => asrf;
 		private OdbcCommand odbcSelectCommand50 = new OdbcCommand();
 		private System.Data.Common.DbCommand aspk;
 		private string asrs;
 		private OdbcCommand odbcSelectCommand52 = new OdbcCommand();
 		private ButtonEdit txtFind = new ButtonEdit();
-		// .Cheques's AddCheck and CellsClearByCheck are the other version's ApplyDateFilter and RemoveBlankRows
-		// (atmg, atlx by member order; AccountReportForm.2.cs:836, :732), whose view is the one the load keeps
-		// from new rows where this load does asrf (AccountReportForm.cs:62) and the print counts (:22, .Print's PrintTotalReport).
+		// The voucher's lines again, which AddCheck and CellsClearByCheck filter and clean.
 		private DataView dataSet3 => asrf;
 		private ComboBox comboBox12 = new ComboBox();
 		private double astu;
@@ -74,14 +61,12 @@ namespace LorveNia
 		private ArrayList asvc = new ArrayList();
 		private ArrayList asuv = new ArrayList();
 		private LookUpEdit atha = new LookUpEdit();
-		// The screen's main tab control: its index picks the toolbar colour, the status count, the grid
-		// layouts and the print data of the shown tab (.Layouts, .Refresh, .Print), and it is the first control after
-		// the lists in the member order, where FrmBankPayRecRT's main TabControl awli is.
+		// The main tab control: its index picks the toolbar colour, the status count, the grid layouts and
+		// the print data of the shown tab.
 		private TabControl asvv = new TabControl();
 		private OdbcCommand odbcSelectCommand42 = new OdbcCommand();
-		// The toolbar piece (_Event) picks its print, preview, Excel and attach by this index: 0 the
-		// voucher (when it has lines), 1 and 2 the report viewers of xtraTabPage1 and xtraTabPage2, 3 the
-		// viewers of tcShow, as .Print's print step picks by asvv's index 0 and 3: the main tab control.
+		// The main tab control under the toolbar's name: print, preview, Excel and attach go by its index
+		// (0 the voucher, 1 and 2 the report viewers of xtraTabPage1 and xtraTabPage2, 3 the viewers of tcShow).
 		private TabControl cboReport { get => asvv; set => asvv = value; }
 		private DataRowView drThis;
 		private DataView asxb = new DataView();
@@ -92,15 +77,9 @@ namespace LorveNia
 		private ComboBox cbDueJournal = new ComboBox();
 		private GridView atea = new GridView();
 		private OdbcCommand aspl = new OdbcCommand();
-		// The toolbar's new voucher (RecordAdd, the add answer of mnAdd) is the pieces' adding flag bIsAdding, and
-		// its edit (mnAdd, mbClone) their editing flag bIsEditing: .Refresh's LoadDocument clears the lines under bIsAdding and
-		// removes them under bIsEditing, the same body where FrmBankPayRecRT clears under bIsAdding (set by NewRecord)
-		// and removes under bIsEditing (set by its edit step, with the toolbar mnAdd sets).
+		// The toolbar's names for the adding and editing flags.
 		private bool mbAdd { get => bIsAdding; set => bIsAdding = value; }
-		// The bank-detail load by document number and the two voucher types: 49 by the numbering, with
-		// the same three parameters (42904, 592936, 592928) as FrmBankPayRecRT's awhs, which its
-		// LoadDocument fills the same way (number, type, type) for BankDetail and BankDetail1; .Layouts and
-		// .Print fill them under another version's names, where BuildConnection names them by hidden ids.
+		// The bank-detail load by document number and the two voucher types.
 		private OdbcCommand asqj { get => odbcSelectCommand49; set => odbcSelectCommand49 = value; }
 		private ArrayList asuu = new ArrayList();
 		private bool asto;
@@ -121,8 +100,7 @@ namespace LorveNia
 		private GridView atbc = new GridView();
 		private string assx;
 		private bool mbChangeNumber;
-		// The voucher's number box atgt: .Cheques's textCheckNo stands where the other version's buttonEdit1 does
-		// (AccountReportForm.2.cs:641 OnEscapeKeyDown, whose twin .Print's atls selects atgt; :877, :919, :938, :984).
+		// The voucher's number box.
 		private ButtonEdit textCheckNo => atgt;
 		private Label txt_ref = new Label();
 		private string asrr;
@@ -167,9 +145,7 @@ namespace LorveNia
 		private bool gbValidate;
 		private OdbcCommand asps = new OdbcCommand();
 		private Label aswj = new Label();
-		// The main tab control under the name FrmBankPayRecRT's first-commit designer gives its own
-		// (a TabControl tabControl2): .Cheques hides it while the window is resized and reads its index as
-		// the shown tab.
+		// The main tab control under another name: the resize hides it and reads its index as the shown tab.
 		private TabControl tabControl2 { get => asvv; set => asvv = value; }
 		private Label btnSelectFile = new Label();
 		private ArrayList asve = new ArrayList();
@@ -223,8 +199,7 @@ namespace LorveNia
 		private ComboBox cboReportName = new ComboBox();
 		private ErrorProvider epErrorProvider = new ErrorProvider();
 		private OdbcCommand objCommD = new OdbcCommand();
-		// The allocation lines of the voucher's account: mnDelete filters dtThis2 by 1274341 + key + 5791, the
-		// filter .Save's SaveTransaction1 sets back on asrh with asrt.
+		// The allocation lines of the voucher's account, which mnDelete and SaveTransaction1 filter by key.
 		private DataView dtThis2 => asrh;
 		private bool astj;
 		private OdbcDataReader dr;
@@ -258,10 +233,7 @@ namespace LorveNia
 		private Label aszv = new Label();
 		private Label asyd = new Label();
 		private string msNoOld;
-		// RefreshPO's header and line commands are the two that .Commands's BuildConnection sets up with the
-		// from and to dates (17551, 17541) beside the outstanding-document commands, by the numbering
-		// above (asqs = 58, asqt = 59), as FrmBankPayRecRT's InitCommands sets up awib and awia for its
-		// LoadInvoiceReport.
+		// RefreshPO's header and line commands, which take the from and to dates.
 		private OdbcCommand asqt { get => odbcSelectCommand59; set => odbcSelectCommand59 = value; }
 		private OdbcCommand asqs { get => odbcSelectCommand58; set => odbcSelectCommand58 = value; }
 		private bool mbEnabled;
@@ -314,11 +286,7 @@ namespace LorveNia
 		private string sControlCode;
 		private string sImportExport;
 		private OdbcCommand asqh = new OdbcCommand();
-		// RefreshGLMast's five commands are the ones .Commands's BuildConnection sets up with the from and to
-		// dates (17551, 17541) alone, by the numbering (asqo = 54, asqp = 55, asqq = 56, asqr = 57,
-		// asrb = 67): the header, detail and ledger loads follow FrmBankPayRecRT's LoadBankReport
-		// (awhz, awhx, awhy: BankR, BankDetailR, GLMastR), and 55 and 56, which both load GLMastR,
-		// share their text but for one column.
+		// RefreshGLMast's five commands, which take the from and to dates: the header, detail and ledger loads.
 		private OdbcCommand asqr { get => odbcSelectCommand57; set => odbcSelectCommand57 = value; }
 		private OdbcCommand asqo { get => odbcSelectCommand54; set => odbcSelectCommand54 = value; }
 		private OdbcCommand asqp { get => odbcSelectCommand55; set => odbcSelectCommand55 = value; }
@@ -351,8 +319,7 @@ namespace LorveNia
 		private Color asur;
 		private DevExpress.XtraTab.XtraTabPage xtraTabPage3 = new DevExpress.XtraTab.XtraTabPage();
 		private DataView asxs = new DataView();
-		// The payer's name by its code: 34 by the numbering, whose one NVarChar(15) parameter (42904)
-		// is the one value .Layouts fills (under another version's name) before reading the name.
+		// The payer's name by its code.
 		private OdbcCommand aspu { get => odbcSelectCommand34; set => odbcSelectCommand34 = value; }
 		private DialogResult asut;
 		private OdbcCommand asqy { get => odbcSelectCommand64; set => odbcSelectCommand64 = value; }
@@ -374,24 +341,19 @@ namespace LorveNia
 		private bool mbAddingRow;
 		private Label txtMessage = new Label();
 		private string sLocation;
-		// The toolbar save's fully-distributed check (one 42904 value, a bool scalar, as FrmBankPayRecRT's save asks
-		// awid) is BuildConnection's command 65, the only one with that one parameter that no step runs.
+		// The toolbar save's check that a voucher is fully distributed.
 		private OdbcCommand objCommDup => odbcSelectCommand65;
 		private ComboBox cboBank = new ComboBox();
 		private Label txtCheckNo = new Label();
-		// The time-stamp check is BuildConnection's command 68: the text and parameter of FrmBankPayRecRT's awif,
-		// which its CheckTime (mnCheckTimeStamp's twin) runs.
+		// The time-stamp check.
 		private OdbcCommand objCommCompareDateTime => odbcSelectCommand68;
 		private OdbcCommand aspt = new OdbcCommand();
 		private OdbcCommand aspw = new OdbcCommand();
 		private CheckBox asxg = new CheckBox();
-		// .Cheques's ShowErrorMessage clears the save's go-on flag and unticks the box whose colour the load keeps:
-		// aste and asxw, as FrmBankPayRecRT's ShowError clears awji and unticks awnh (the other version's
-		// isSaving and checkBoxClose, AccountReportForm.2.cs:775 and AccountReportForm.cs:578).
+		// The save's go-on flag, which ShowErrorMessage clears.
 		private bool mbLockEnabled { get => aste; set => aste = value; }
 		private CheckBox btnLock => asxw;
-		// ApplyDateFilter's from date is the other version's dateTimePicker6, set by its load where this load sets
-		// asyq (AccountReportForm.2.cs:838, AccountReportForm.cs:312).
+		// The from date of ApplyDateFilter.
 		private DateTimePicker dtpPay => asyq;
 		private DateTimePicker dtpPay2 = new DateTimePicker();
 		private CheckBox checkBox1 = new CheckBox();
@@ -422,9 +384,7 @@ namespace LorveNia
 		private Label grid1 = new Label();
 		private DateTimePicker dtpReceiptDate = new DateTimePicker();
 		private string msPrintSelect;
-		// The ledger lines the voucher report shows: the report designer (.Cheques's PrintReport) gives the first
-		// report kind the columns of dvBankPayRec, where the print step (PrintVoucher) binds the BankPayRec report to
-		// asxz; FrmBankPayRecRT's designer and print steps both use awnl (GLTran) for that kind.
+		// The ledger lines that the voucher report shows.
 		private DataView dvBankPayRec => asxz;
 		private DataView dataSet3s = new DataView();
 		private DataView dvReportList = new DataView();
@@ -437,9 +397,7 @@ namespace LorveNia
 		private ComboBox atfh = new ComboBox();
 		private ComboBox atfi = new ComboBox();
 		private ComboBox atgg = new ComboBox();
-		// The load brings atdu to the front where the other version brings splitContainer, the panel its
-		// ShowMainPanel and ArrangeLayout name where .Cheques's twins name splitContainerControl1 (AccountReportForm.cs:156,
-		// .2.cs:755, :946).
+		// The panel that the load brings to the front.
 		private SplitContainerControl atdu => splitContainerControl1;
 		private string asrw;
 		private string assh;
@@ -458,8 +416,7 @@ namespace LorveNia
 		private ComboBox athh = new ComboBox();
 		private ComboBox athl = new ComboBox();
 		private Color asuq;
-		// The load's last step hides atek for receipts where the other version hides its detailColumn, a grid
-		// column (AccountReportForm.cs:612); no first-commit file names its view, caption or field.
+		// The column that the load hides for receipts.
 		private GridColumn atek = new GridColumn();
 		private Label asyz = new Label();
 		private Label atdx = new Label();
@@ -488,8 +445,7 @@ namespace LorveNia
 		private int miPositionOld;
 		private Label lblAmount = new Label();
 		private string sSearchText;
-		// The voucher's ledger lines, which the toolbar's save empties before the posting steps fill
-		// them (mAC1, mAC2) and mAC3/mAC4 write them: asxz, as FrmBankPayRecRT's save empties awnl.
+		// The voucher's ledger lines, which the toolbar's save empties before the posting steps fill them.
 		private DataView dtThis6 { get => asxz; set => asxz = value; }
 		private Label txtReceiveFrom = new Label();
 		private GeneralPurpose aswh = new GeneralPurpose();
@@ -498,9 +454,7 @@ namespace LorveNia
 		private bool bIsAdding;
 		private DataView asxc = new DataView();
 		private int asui;
-		// .Cheques's adding and editing flags (the other version's isAdding and hasPendingChanges in the same
-		// steps, AccountReportForm.2.cs:753, :792, :877): bIsAdding, which also lets a picked number into the
-		// number box, and bIsEditing.
+		// The cheque steps' names for the adding and editing flags.
 		private bool mbShowBankCheck => bIsAdding;
 		private bool mbShowChequeRedeposit => bIsEditing;
 		private Popup asrn;
@@ -508,28 +462,24 @@ namespace LorveNia
 		private FrmSplash asph = new FrmSplash();
 		private string pszName;
 		private string pszCode;
-		// The resize sizes the editors after atge (AccountReportForm.2.cs:951-958, comboBox2, which the load
-		// binds where this load binds atge, AccountReportForm.cs:152).
+		// The box that the resize sizes the editors after.
 		private ComboBox txtAmount => atge;
 		private dsInventory asxy = new dsInventory();
 		private LookUpEdit atdy = new LookUpEdit();
 		private ErrorProvider aspg = new ErrorProvider();
 		private ErrorProvider errorProvider1 = new ErrorProvider();
-		// The save picks the number series by the 339020 flag of the current dtCheck row, where FrmBankPayRecRT's
-		// save reads it from its customer view awmr; this screen's SetFields reads it from asxc's current row.
+		// The save picks the number series by the flag of this view's current row.
 		private DataView dtCheck => asxc;
-		// The third flag of that guard, set by the editors' key and mouse handlers: asth (.Print's atlj,
-		// AccountReportForm.2.cs:525's inputTouched).
+		// The third flag of that guard, set by the editors' key and mouse handlers.
 		private bool mbAddOrEdit => asth;
-		// The browse state the Load sets (asup, .Load) that FrmBankPayRec_Event's restore returns to.
+		// The browse state that the Load sets and the toolbar's restore returns to.
 		private LorveNiaEnum.RefreshToolbarText iRecordActions { get => asup; set => asup = value; }
-		// The toolbar piece's names for the voucher kind (asrs) and the payment mode (astq) that the
-		// load sets (.Load's mode switch) and the save compares with the same values, as
-		// FrmBankPayRecRT's save compares its awiq and awjt, set by its load's switch.
+		// The toolbar's names for the voucher kind and the payment mode, which the load sets and the save
+		// compares.
 		private string sRefreshToolbarName { get => asrs; set => asrs = value; }
 		private bool mbOD { get => astq; set => astq = value; }
 		private bool mbLoadFinished;
-		// The splitter below atdu follows aswu (AccountReportForm.2.cs:946 and AccountReportForm.cs:628: label13).
+		// The label that the splitter is placed below.
 		private Label panelAccount => aswu;
 		private Panel panelTransfer = new Panel();
 		private Panel panelReport = new Panel();
@@ -546,41 +496,31 @@ namespace LorveNia
 		private string msTranJournal;
 		private bool mbFilterByDate;
 		private int goodSellReturn;
-		// The toolbar prints report 3 only when dtPrint1 has rows; its print step (PrintVoucher) asks the same of asxx
-		// on that tab.
+		// The toolbar prints report 3 only when this view has rows.
 		private DataView dtPrint1 => asxx;
 		private ArrayList cboReportCode = new ArrayList();
-		// The commands the toolbar's save gives the transaction before mAC3 (objComm14, objCommAC)
-		// and mAC4 (objComm13, objCommAC): the ones their steps run, UpdateBankPayRec_Detail (asqi,
-		// asqc) and UpdateBankPayRec_Detail_New (asqi, asqd); objCommAC, common to both, is the
-		// delete of the voucher's ledger lines by its number (asqi), as FrmBankPayRecRT's awhr is in
-		// SaveBankDetail and EditDetailNotFull.
+		// The delete of the voucher's ledger lines by its number, which the toolbar's save gives the
+		// transaction before mAC3 and mAC4.
 		private OdbcCommand objCommAC { get => asqi; set => asqi = value; }
-		// The commands the toolbar's save gives the transaction before mAdd2 and mEdt2: the ones their
-		// steps run, the header's insert and key read-back (asqg, asqw) and update (aspy).
+		// The header's insert, which the toolbar's save gives the transaction before mAdd2.
 		private OdbcCommand objCommAdd { get => asqg; set => asqg = value; }
 		private OdbcCommand objCommDetailAdd { get => asqw; set => asqw = value; }
 		private OdbcCommand objCommUpdate { get => aspy; set => aspy = value; }
 		private OdbcCommand objComm14 { get => asqc; set => asqc = value; }
 		private OdbcCommand objCommDelete = new OdbcCommand();
 		private OdbcCommand objComm13 { get => asqd; set => asqd = value; }
-		// The toolbar save's cheque reference of the voucher, which mDelCheck passes as reference 59886:
-		// assr, the voucher's cheque number (FCHEQUENO, taken by .Layouts's LoadDocument), which the header
-		// writers put in the header's 59886 (UpdateBankPayRec_Master, _Swag) for commands 46 and 38.
+		// The voucher's cheque number, which mDelCheck passes as the cheque reference.
 		private string sCheckBook { get => assr; set => assr = value; }
 		private bool astr;
 		private ArrayList mArrayCheckItems = new ArrayList();
 		private ArrayList mArrayAutobankcheck = new ArrayList();
 		private DataView dvDesign = new DataView();
 		private string dv;
-		// The resize step's designed width and height: asuf/asue, which the closing saves with the form
-		// state (the other version's ArrangeLayout sizes the form by savedWidth/savedHeight there).
+		// The resize step's designed width, which the closing saves with the form state.
 		private int mControlSizes { get => asuf; set => asuf = value; }
 		private int mControlLocations { get => asue; set => asue = value; }
 		private TextBox txtPayTo = new TextBox();
-		// The account editors the resize sizes: customerLookup and filterControlA, E, D, C, B in the other
-		// version's ArrangeLayout (AccountReportForm.2.cs:952-957), which are atdy (its AccountLookup_EditValueChanged, :555) and the
-		// editors its ArrangeDetailLayout hides where HideControl hides atha, athe, athd, athc, athb (AccountReportForm.cs:636-640).
+		// The account editor that the resize sizes.
 		private LookUpEdit editCheckDate => atdy;
 		private LookUpEdit editTransferDate => atha;
 		private LookUpEdit editRedepositDate => athe;
@@ -597,7 +537,7 @@ namespace LorveNia
 		private TextBox txtPayee = new TextBox();
 		private TextBox txtMemo = new TextBox();
 		private string msRepType;
-		// The browse state the Load sets (asup, .Load) that showing the lines returns to.
+		// The browse state that the Load sets and showing the lines returns to.
 		private LorveNiaEnum.RefreshToolbarText msRefreshToolbarText { get => asup; set => asup = value; }
 		private ArrayList asvn = new ArrayList();
 		private string pszColumn1;
@@ -611,10 +551,10 @@ namespace LorveNia
 		private ArrayList sReportType = new ArrayList();
 		private bool mbViewed;
 		private Color backFormColor;
-		// The form's kind (asui: 1 receipts, 2 payments), which picks the number series as .Lookups does.
+		// The form's kind (1 receipts, 2 payments), which picks the number series.
 		private int inttype { get => asui; set => asui = value; }
 		private LookUpEdit txtLastNo = new LookUpEdit();
-		// The key of dtThis2's (asrh's) filter, as .Save sets it with asrt.
+		// The key of the allocation lines' filter.
 		private string msAllocationKey => asrt;
 		private ComboBox cboCash = new ComboBox();
 		private int iCashBank;
@@ -623,8 +563,7 @@ namespace LorveNia
 		private DevExpress.XtraTab.XtraTabControl atem = new DevExpress.XtraTab.XtraTabControl();
 		private DevExpress.XtraTab.XtraTabControl atdv = new DevExpress.XtraTab.XtraTabControl();
 		private DevExpress.XtraTab.XtraTabControl tcShow = new DevExpress.XtraTab.XtraTabControl();
-		// The load sets the fonts of xtraTabPage1, atdw and xtraTabPage3 where the other version sets those of
-		// its first tab, xtraTabPage2 and its third (AccountReportForm.cs:57-59).
+		// The tab page whose font the load sets.
 		private DevExpress.XtraTab.XtraTabPage atdw => xtraTabPage2;
 		private Label aten = new Label();
 		private Label aswu = new Label();
@@ -645,8 +584,7 @@ namespace LorveNia
 		private DevExpress.XtraGrid.GridControl reportViewer6 = new DevExpress.XtraGrid.GridControl();
 		private DevExpress.XtraGrid.GridControl reportViewer7 = new DevExpress.XtraGrid.GridControl();
 		private DbProviderClass aspj = new DbProviderClass();
-		// The toolbar's add (mdDateClone) clears the voucher's lines before it adds the blank line to dtThis1
-		// (asrf, asxr.BankDetail), as FrmBankPayRecRT's NewRecord clears awnc.BankDetail before awii's AddNew.
+		// The data set whose BankDetail the toolbar's add clears before it adds the blank line.
 		private dsCommon dsBank => asxr;
 	}
 }
