@@ -1,6 +1,5 @@
-// Constructor and creation/layout of the FrmBankPayRec controls (its designer piece is missing):
-// the popups' grids, a plain panel of the editors, the tab and grids docked; handlers the pieces
-// hold wired to the events their names pair them with.
+// Constructor and creation/layout of the FrmBankPayRec controls: the popups' grids, a plain panel
+// of the editors, the tab and grids docked, and the handlers wired to their events.
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
@@ -42,9 +41,8 @@ namespace LorveNia
 		private FlowLayoutPanel pnlItems = new FlowLayoutPanel();
 		private Panel pnlGrids = new Panel();
 		private DevExpress.XtraTab.XtraTabPage pageEntry = new DevExpress.XtraTab.XtraTabPage();
-		// atdv is the voucher tab's inner tab control: the check of the voucher (checkFields) and the
-		// load of a document (.Layouts) switch between its first two pages; no file gives the second page's
-		// controls.
+		// The voucher tab's inner tab control: checkFields and LoadDocument switch between its first two
+		// pages.
 		private DevExpress.XtraTab.XtraTabPage pageEntry2 = new DevExpress.XtraTab.XtraTabPage();
 		private TabPage pageVoucher = new TabPage();
 
@@ -53,14 +51,13 @@ namespace LorveNia
 			InitializeComponent();
 			// 1 for receipts, 2 for payments: FrmMain sets it before constructing the form.
 			asui = FrmMain.piFormNo;
-			// The designed size that the resize (_MAXIMIZED, SizeChanged) scales from and the closing saves
-			// with the form state, and the controls' places tagged, as FrmBankPayRecRT's constructor keeps
-			// iWidth/iHeight and its LoadLabel ends with ControlsSizeSave (this screen has no LoadLabel).
+			// The designed size that the resize scales from and the closing saves with the form state, and
+			// the controls' places tagged.
 			asuf = Width;
 			asue = Height;
 			if (FrmMain.pbFontChange) aswh.ControlsSizeSave(this, asuf, asue);
-			// The skin colour, as the twin's constructor sets it after its LoadLabel (FrmBankPayRecRT.Designer.cs:337): the change arms
-			// the toolbar step, which acts on every second change of the colour.
+			// The skin colour: the change arms the toolbar step, which acts on every second change of the
+			// colour.
 			this.BackColor = FrmMain.pcSkillColor;
 		}
 
@@ -72,24 +69,19 @@ namespace LorveNia
 			ms7 = new System.IO.MemoryStream(); com = new System.IO.MemoryStream(); banner = new System.IO.MemoryStream();
 			asrn = new Popup(asrm.ed);
 			asrl = new Popup(asrk.eq);
-			// The voucher's ledger lines are the rows of asre's GLTran, which LoadLedgerLines loads for a voucher and
-			// the posting steps rebuild, as FrmBankPayRecRT's awnl shows awih.GLTran.
+			// The voucher's ledger lines: the rows of asre's GLTran, which LoadLedgerLines loads for a voucher
+			// and the posting steps rebuild.
 			asxz.Table = asre.GLTran;
-			// The vouchers, their lines, their customers and their reference lines are the tables the Load and
-			// LoadDocument fill, as FrmBankPayRecRT binds its twins: asrg is the list whose first row's number
-			// picks the voucher right after asxr.Bank is loaded (the twin's awij, awnc.Bank); asrf the lines
-			// the print step asks rows of on the voucher tab (the twin's awii, awnc.BankDetail); asxc the
-			// customers LoadDocument finds the voucher's account in (the twin's awmr, awnc.Customer); asrh and
-			// asyi the reference lines LoadDocument loads into asxr.BankDetail1 for asrt and asru and then
-			// filters by them.
+			// The vouchers, their lines, their customers and their reference lines: the tables the Load and
+			// LoadDocument fill. LoadDocument loads the reference lines into asxr.BankDetail1 and filters asrh
+			// and asyi by asrt and asru.
 			asrg.Table = asxr.Bank;
 			asrf.Table = asxr.BankDetail;
 			asxc.Table = asxr.Customer;
 			asrh.Table = asxr.BankDetail1;
 			asyi.Table = asxr.BankDetail1;
-			// The tax codes the Load sorts and walks right after loading asxr.TaxTable, whose rate (17250) atkf
-			// finds by the tax combo as the twin finds it on awmq (awnc.TaxTable); the misc codes the Load sorts
-			// by the language right after loading asxr.MiscTable, as the twin sorts awnd (awnc.MiscTable).
+			// The tax codes, whose rate atkf finds by the tax combo, and the misc codes, which the Load sorts by
+			// the language.
 			asxb.Table = asxr.TaxTable;
 			asxs.Table = asxr.MiscTable;
 			pnlItems.Dock = DockStyle.Top;
@@ -111,12 +103,9 @@ namespace LorveNia
 				cbTransferFrom, cbTransferTo, cbRedepositAccount, cbCheckAccount, cbCheckStatus, txtPayee, txtMemo, 
 				txtLastNo, cboCash, cboLocation2, aten, aswu, asxd, ateh, asxk });
 			// The report grids show the views that go with their tabs: the layout menu of the main tab's
-			// index 1 restores atbc and of index 2 atap (.Layouts's RestoreLayoutMenuItem_Click), whose grids the
-			// toolbar prints and exports at the same indexes (rv1, reportViewer2); the toolbar's attach
-			// reads the focused row of gwOther on tcShow's page 0 and of gwCollection on page 1, the
-			// pages whose grids its Excel step exports (reportViewer6, reportViewer7). The columns the
-			// pieces name are those views' columns: ataz and atbj are the default group columns of atap
-			// and atbc (.Layouts), atee and ateg the columns whose focused cells .Save reads from atea.
+			// index 1 restores atbc and of index 2 atap, whose grids the toolbar prints and exports at the same
+			// indexes (rv1, reportViewer2); the toolbar's attach reads the focused row of gwOther on tcShow's
+			// page 0 and of gwCollection on page 1.
 			rv1.MainView = atbc;
 			reportViewer2.MainView = atap;
 			reportViewer6.MainView = gwOther;
@@ -155,9 +144,8 @@ namespace LorveNia
 			MouseMove += FrmBankPayRec_MouseMove;
 			MouseClick += FrmBankPayRec_MouseClick;
 			atdv.SelectedPageChanged += tabControl_SelectedPageChanged;
-			// A change of the main tab sets the toolbar and status count of the shown tab (RefreshTabControl,
-			// as FrmBankPayRecRT's awli runs its tabControl_SelectedIndexChanged) and loads the report
-			// tab's lists (RefreshCurrentTab, which reads the main tab's index).
+			// A change of the main tab sets the toolbar and status count of the shown tab and loads the report
+			// tab's lists.
 			asvv.SelectedIndexChanged += RefreshTabControl;
 			asvv.SelectedIndexChanged += RefreshCurrentTab;
 			comboBox12.SelectedIndexChanged += comboBox12_SelectedIndexChanged;

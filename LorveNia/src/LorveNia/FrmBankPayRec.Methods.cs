@@ -1,6 +1,5 @@
-// Methods of FrmBankPayRec that its pieces call and no piece holds, written from their callers.
-// Several names are joined to the word-named method of another piece that does the same job
-// (WhiteAfterNoon -> LoadDocument, ErrorMSG -> ShowErrorMessage, _MAXIMIZED -> FrmBankPayRec_SizeChanged).
+// Methods of FrmBankPayRec that its other parts call and no part holds. Several of them run the
+// method of another part that does the same job.
 using System;
 using System.Collections;
 using System.Data;
@@ -12,10 +11,8 @@ namespace LorveNia
 	public partial class FrmBankPayRec
 	{
 		#region Messages and toolbar
-		/// <summary>A save step's failure: .Cheques's ShowErrorMessage (ends the save, unticks asxw, rolls back, shows the
-		/// message). By member order ShowErrorMessage is the other version's ShowTransactionError (AccountReportForm.2.cs:775,
-		/// after SetExchangeRate ~ ApplyExchangeRate :664 and FillLookupList ~ FillLookupItems :693), whose body ShowErrorMessage is;
-		/// FrmBankPayRecRT's save steps call their ShowError, the same body, in the same catch blocks.</summary>
+		/// <summary>A save step's failure: ShowErrorMessage ends the save, unticks asxw, rolls back and
+		/// shows the message.</summary>
 		private void ErrorMSG(string message) { ShowErrorMessage(message); }
 		private void RefreshToolbarText(LorveNiaEnum.RefreshToolbarText value) { RefreshToolbarColor(value); }
 		private void SetMdiToolbarText(LorveNiaEnum.RefreshToolbarText value) { RefreshToolbarColor(value); }
@@ -31,21 +28,17 @@ namespace LorveNia
 		{
 			if (TabPag != null) TabPag.Text = Text;
 		}
-		/// <summary>The load's step after the document (AccountReportForm.cs:576 calls SelectDefaultComboItem there,
-		/// AccountReportForm.2.cs:494, whose body is .Print's SelectLastReport): the last voucher layout of the kind.</summary>
+		/// <summary>The load's step after the document: the last voucher layout of the kind.</summary>
 		private void UpdateControlDocumentStatus() { SelectLastReport(); }
 		/// <summary>BindDetail zeroes the allocation totals and filters the two reference lists (asrh, asyi)
-		/// before this runs; the totals of the filtered lists are then taken again (atkg), as .Layouts's
-		/// LoadDocument does at the same point after filtering the same lists.</summary>
+		/// before this runs; the totals of the filtered lists are then taken again.</summary>
 		private void UpdateRefListmnuVisible() { atkg(); }
-		/// <summary>The resize step the load hooks (AccountReportForm.cs:586 hooks ArrangeLayout there and runs it
-		/// when maximized): ArrangeLayout (AccountReportForm.2.cs:938, atml by member order) is .Cheques's
-		/// FrmBankPayRec_SizeChanged line for line.</summary>
+		/// <summary>The resize step that the load hooks.</summary>
 		private void _MAXIMIZED(object sender, EventArgs e) { FrmBankPayRec_SizeChanged(sender, e); }
 		#endregion
 
 		#region Lists
-		// The load's list step is FillLookupList, the other version's FillLookupItems (AccountReportForm.cs:102-110, .2.cs:693).
+		// The load's list step.
 		private void _SET_COMBOBOX_DATA(string type, ArrayList list) { FillLookupList(type, list); }
 		private void FillLookupList(string type, ArrayList list) { FrmMain.SetComboBoxData(type, list); }
 		private void WhiteAfterNoon(string documentNo) { LoadDocument(documentNo); }
@@ -79,27 +72,16 @@ namespace LorveNia
 		private void AddBalanceCalculationSE(bool refresh) { if (refresh) atke(); }
 		private void refreshBalanceCalcuationSE2() { atke(); }
 		private void UpdateDatagridSum() { atke(); }
-		/// <summary>LoadBatch (which nothing calls) ends by updating the GL list: taken as LoadLedgerLines, the reload of
-		/// the ledger lines (GLTran, shown by asxz) of the current voucher of asxx. LoadLedgerLines sits in .Ledger's order
-		/// where FrmBankPayRecRT's LoadLedgerLines, its voucher's GLTran reload, sits (after the ledger-line builders
-		/// FillJournalEntries/FillReceiptEntries ~ FillPaymentEntries/FillReceiptEntries, before the amount formatter FormatAmountText ~ FormatAmountBox). Not RefreshGLMast, the first
-		/// report tab's date-range load of the report tables (LoadHistoryList), which loads nothing of a
-		/// voucher. A weaker join: LoadLedgerLines keys on asxx's current row, not on LoadBatch's voucher id.</summary>
+		/// <summary>LoadBatch (which nothing calls) ends by updating the GL list: the ledger lines (GLTran,
+		/// shown by asxz) of the current voucher of asxx are loaded again.</summary>
 		private void UpdateGLList() { LoadLedgerLines(); }
 		/// <summary>The second report tab's lists: the purchase or sales orders and their lines in the
-		/// tab's date range (.Refresh's RefreshPO), as FrmBankPayRecRT's second report tab has its
-		/// LoadInvoiceReport, whose body RefreshPO repeats on this screen's commands and dates.</summary>
+		/// tab's date range.</summary>
 		private void LoadDetailList() { RefreshPO(); }
 		/// <summary>The first report tab's lists: the bank vouchers, their details and ledger rows in the
-		/// tab's date range (.Refresh's RefreshGLMast), as FrmBankPayRecRT's first report tab has its
-		/// LoadBankReport (BankR, BankDetailR, GLMastR on the from and to dates), which RefreshGLMast
-		/// repeats beside RefreshPO as LoadBankReport stands beside LoadInvoiceReport.</summary>
+		/// tab's date range.</summary>
 		private void LoadHistoryList() { RefreshGLMast(); }
-		/// <summary>The load's last step: the grids and the totals are refreshed. The other version's copy of
-		/// this class ends its load with the same step and calls it RefreshTotals (AccountReportForm.cs:609,
-		/// before the same hiding of a detail column), where its panel and account steps (ShowMainPanel,
-		/// OnCategorySelected) run UpdateDisplay and UpdateSummary in the places where .Cheques's
-		/// ShowControlCaption and ComboAccount_SelectedIndexChanged run ShowTable and AddData.</summary>
+		/// <summary>The load's last step: the grids and the totals are refreshed.</summary>
 		private void GridColumnVisibility() { ShowTable(); AddData(); }
 		#endregion
 
@@ -138,10 +120,8 @@ namespace LorveNia
 		}
 		private void setupAccAmount() { atke(); }
 		private void EnableMeEx(bool enabled) { SetGridEnabled(enabled); }
-		/// <summary>_INITIAL calls this with false right after GetFormState, where the sibling screens load
-		/// their grid layouts (FrmBankBilling SaveRestoreLayout(false), FrmBankCheckTR GridLayoutState(false),
-		/// FrmBankDepositCan SaveLayout(false)): .Layouts's SaveOrRestoreGridLayouts, whose save half the
-		/// closing runs and whose restore half nothing else called.</summary>
+		/// <summary>_INITIAL calls this with false right after GetFormState, to load the grid layouts; the
+		/// closing calls the save half.</summary>
 		private void SetNewControl(bool save) { SaveOrRestoreGridLayouts(save); }
 		#endregion
 	}

@@ -1,14 +1,9 @@
-// Methods that the toolbar piece (FrmBankPayRec_Event.cs) and the cheque/redeposit piece
-// (FrmBankPayRec.Cheques.cs) call and no piece holds, written from their callers. The toolbar's save
-// (mnSave) runs the steps of FrmBankPayRecRT's save in the same order and under the same
-// conditions; each save step is the step of .Update/.Save that does the same work as the sibling's step at
-// that point and that nothing else called: header insert/update (mAdd2, mEdt2 ~ SaveMasterRow,
-// UpdateMasterRow), bank detail rows (mAC3, mAC4 ~ SaveBankDetail, EditDetailNotFull), referenced
-// documents' amounts (mDel ~ UpdateReferenceAmounts), detail lines (mPar1, mPar2 ~ SaveDetailRows),
-// customer balance (mPar7 ~ UpdateBankBalance); a receipt's cheque (mDelCheck, a step the sibling's
-// save lacks) is .Update's SetBankReceive_StatusYes. The posting steps (mAC1, mAC2 ~ FillPaymentEntries, FillReceiptEntries) build the
-// voucher's ledger lines for a payment or a receipt (FillJournalEntries, FillReceiptEntries). Print/preview and the report designer (mnSendMail, mnEdtiReport) are the steps of
-// .Print and .Cheques that nothing else called.
+// Methods that the toolbar part (FrmBankPayRec_Event.cs) and the cheque/redeposit part
+// (FrmBankPayRec.Cheques.cs) call and no part holds. The toolbar's save (mnSave) runs its steps in
+// the order and under the conditions of FrmBankPayRecRT's save: header insert/update (mAdd2, mEdt2),
+// bank detail rows (mAC3, mAC4), referenced documents' amounts (mDel), detail lines (mPar1, mPar2),
+// customer balance (mPar7) and, for a receipt, its cheque (mDelCheck). The posting steps (mAC1, mAC2)
+// build the voucher's ledger lines for a payment or a receipt.
 using System;
 using System.Data;
 using System.Data.Odbc;
@@ -41,11 +36,10 @@ namespace LorveNia
 			catch { }
 		}
 		private void LastData() { BindingContext[dtThis].Position = BindingContext[dtThis].Count - 1; }
-		/// <summary>Print (mbPrint2Screen) or preview of the chosen voucher layout: .Print's print step
-		/// (PrintVoucher, which nothing else calls), whose astr chooses print over preview.</summary>
+		/// <summary>Print (mbPrint2Screen) or preview of the chosen voucher layout.</summary>
 		private void mnSendMail() { astr = mbPrint2Screen; PrintVoucher(); }
 		/// <summary>The chosen layout opened in the report designer with the report type the toolbar
-		/// read (sRptType): .Cheques's step that opens it (PrintReport, which nothing else calls).</summary>
+		/// read (sRptType).</summary>
 		private void mnEdtiReport() { msRepType = sRptType; PrintReport(); }
 		private void mnUpdateDetail() { BindingContext[dtThis1].EndCurrentEdit(); }
 		/// <summary>Totals the amount column of the detail lines.</summary>
@@ -73,9 +67,8 @@ namespace LorveNia
 		private bool DoCheckControlAccount() { return cboControl.SelectedIndex != -1; }
 		private bool CheckGLCondition() { return dtThis1.Count > 0; }
 		private void DoKpkPkt() { BindingContext[dtThis1].EndCurrentEdit(); }
-		/// <summary>Runs one save step of .Update/.Save in the open transaction. Those steps send their commands
-		/// only while aste is set and clear it when a failure must stop the save, which then fails
-		/// (mbSaveOK).</summary>
+		/// <summary>Runs one save step in the open transaction. The steps send their commands only while
+		/// aste is set and clear it when a failure must stop the save, which then fails (mbSaveOK).</summary>
 		private void RunSaveStep(Action step)
 		{
 			aste = mbSaveOK;
@@ -115,11 +108,8 @@ namespace LorveNia
 		}
 		/// <summary>The paid amounts of the documents the lines refer to (SaveTransaction1).</summary>
 		private void mDel() { RunSaveStep(SaveTransaction1); }
-		/// <summary>A receipt's cheque leaves the open cheques (.Update's SetBankReceive_StatusYes, which nothing
-		/// else called): the one save writer of .Update/.Save that no step ran, for the one step left. It takes one
-		/// reference in the save's transaction and sets the bank receipt's status flag on it (command 60,
-		/// set up by .Commands's BuildConnection with the flag and the NVarChar(15) reference 59886), and the save
-		/// runs it for receipts only (!mbOD), with the voucher's cheque reference (sCheckBook).</summary>
+		/// <summary>A receipt's cheque leaves the open cheques: SetBankReceive_StatusYes sets the bank
+		/// receipt's status flag on the voucher's cheque reference in the save's transaction.</summary>
 		private void mDelCheck(string checkBook) { RunSaveStep(() => SetBankReceive_StatusYes(checkBook)); }
 		/// <summary>The detail lines of asrf: deleted, added and modified rows (UpdateBankRec_Detail).</summary>
 		private void mPar1() { RunSaveStep(UpdateBankRec_Detail); }
@@ -131,11 +121,7 @@ namespace LorveNia
 
 		#region Cheque and redeposit piece
 		private void ShowTable() { grid1.SendToBack(); }
-		// .Cheques's ShowControlCaption and ComboAccount_SelectedIndexChanged are the other version's ShowMainPanel and
-		// OnCategorySelected (AccountReportForm.2.cs:753, :792; atlz, atmc by member order): AddData stands where
-		// they run UpdateSummary, which OnEditFocusLeave (:533) runs where its twin .Print's atlk runs atkf, the
-		// totals; SetcbReceiptNumber where they run BeginEditing (.Print's atli/atlj: StartEditing); DataTableClear(string)
-		// where OnCategorySelected runs ApplyExchangeRate (:664), which is .Print's SetExchangeRate line for line.
+		// AddData takes the totals again; SetcbReceiptNumber starts editing.
 		private void AddData() { atkf(); }
 		private void RefreshGrid() { foreach (Control c in pnlGrids.Controls) c.Refresh(); }
 		private void LoadCheckList() { FilterCheckList(); }
