@@ -1,4 +1,4 @@
-// Methods of FrmBankBilling that its pieces call and no piece holds, written from their callers.
+// Methods of FrmBankBilling that its other parts call and no part holds.
 using System.Windows.Forms;
 
 namespace LorveNia
@@ -54,10 +54,8 @@ namespace LorveNia
 			if (vbx.SelectedIndex != -1) vaj = FrmMain.GetReportType(vam, vbx, "");
 		}
 
-		/// <summary>The search tab's report rows: .Handlers's BuildBillingReport, which builds vby (BillingReport, the
-		/// table FunctionPrint hands to the report) page by page from the current row of vce, the
-		/// search tab's list whose rows the print of that tab requires, as FunctionListRep does from the
-		/// notices (uzc) for the first tab.</summary>
+		/// <summary>The search tab's report rows: BuildBillingReport builds vby (BillingReport, the table
+		/// FunctionPrint hands to the report) page by page from the current row of vce.</summary>
 		private void FunctionPrintInventory()
 		{
 			BuildBillingReport();
@@ -70,9 +68,7 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// The list pages' buttons (btndcpView, Jobtn, at the right of their splits' dates) load their lists for the
-		/// days picked, as FrmBankDepositCan's button at the same place of its list split (btnRefresh,
-		/// FrmBankDepositCan.cs:1248) runs LoadReport (:2105), which RefreshBilling and RefreshInvoice are line for line.
+		/// The list pages' buttons load their lists for the days picked.
 		/// </summary>
 		private void btndcpView_Click(object sender, System.EventArgs e)
 		{
@@ -84,13 +80,11 @@ namespace LorveNia
 			RefreshInvoice();
 		}
 
-		/// <summary>The designer's Activated and Enter handler: the tab's step (toolbar and record count), as
-		/// FrmBankDepositRT's activation runs its tab's step and FrmPurchaseOrder's, whose name the designer
-		/// keeps, starts with its main tab's.</summary>
+		/// <summary>The designer's Activated and Enter handler: the tab's step (toolbar and record count).</summary>
 		private void FrmPurchaseOrder_Activated(object sender, System.EventArgs e) { FrmBankBillingTabControlSelected(sender, e); }
 
-		/// <summary>The designer's BackColorChanged handler: .Records's toolbar dispatcher (RibbonClick), which acts on
-		/// every second change and puts the saved colour back, as every sibling's BackColorChanged step does.</summary>
+		/// <summary>The designer's BackColorChanged handler: the toolbar dispatcher (RibbonClick), which acts on
+		/// every second change and puts the saved colour back.</summary>
 		private void Navigation_BackColorChanged(object sender, System.EventArgs e) { RibbonClick(sender, e); }
 	}
 }
