@@ -1,4 +1,4 @@
-// Methods of FrmBankDepositRT that its pieces call and no piece holds, written from their callers.
+// Methods of FrmBankDepositRT that its other parts call and no part holds.
 using System;
 using System.Collections;
 using System.Data;
@@ -99,8 +99,7 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Activation (and Enter) gives the main window this screen's toolbar and record count for the shown tab, as the
-		/// siblings' Activated handlers run their tab step (FrmBankDepositCan, FrmBankPayRecRTCan: TabControl_Click).
+		/// Activation (and Enter) gives the main window this screen's toolbar and record count for the shown tab.
 		/// </summary>
 		private void FrmBankDepositRT_Activated(object sender, EventArgs e)
 		{
@@ -121,10 +120,7 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// The list page's search button (the designer's btnSearch in SplitContainerControl1) loads the list of the days
-		/// from StartDate to enddt and shows its count, as FrmBankDepositCan's button at the same place of its list split
-		/// (btnRefresh, FrmBankDepositCan.cs:1248) runs LoadReport (:2105, the same range load as AddDataSearch) and
-		/// ShowStatus (the list's count, as RefreshToolbarButton on that page).
+		/// The list page's search button loads the list of the days from StartDate to enddt and shows its count.
 		/// </summary>
 		private void btnSearch_Click(object sender, EventArgs e)
 		{
