@@ -1,6 +1,5 @@
-// The constructor of FrmBankDeposit (no piece holds one) and the creation and layout of the
-// controls its code uses that its designer piece does not create; views bound to the tables
-// the code loads.
+// The constructor of FrmBankDeposit and the creation and layout of the controls its code uses that
+// its designer does not create; views bound to the tables the code loads.
 using System.Windows.Forms;
 
 namespace LorveNia

@@ -1,4 +1,4 @@
-// Methods of FrmBankDeposit that its pieces call and no piece holds, written from their callers.
+// Methods of FrmBankDeposit that its other parts call and no part holds.
 using System;
 using System.Windows.Forms;
 
@@ -7,8 +7,7 @@ namespace LorveNia
 	public partial class FrmBankDeposit
 	{
 		/// <summary>
-		/// The lines grid takes input only while there is a voucher: .Details's SetDetailEnabled, as FrmBankDepositRT.Records calls
-		/// SetGridEnabled in each slot where .Records calls this (339/128, 489/361, 521/400, 574-578/465-467, 712-716/602-604).
+		/// The lines grid takes input only while there is a voucher (SetDetailEnabled).
 		/// </summary>
 		private void EnableControls(bool enabled)
 		{
