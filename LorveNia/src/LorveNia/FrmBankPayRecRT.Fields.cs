@@ -1,5 +1,4 @@
-// Fields of FrmBankPayRecRT that its pieces use and no piece declares (its designer piece is missing):
-// types as the uses imply them.
+// Fields of FrmBankPayRecRT that its other parts use and no part declares.
 using System.Collections;
 using System.Data;
 using System.Data.Odbc;
@@ -14,11 +13,8 @@ namespace LorveNia
 {
 	public partial class FrmBankPayRecRT
 	{
-		// The short names follow the designer's declaration order (FrmBankPayRecRT.Designer.cs:92-231: tabControl2 awli,
-		// tabPage1 tabPage1, tabPage2 tabPage2, label1 awll ... txtTranCode awlx, hpGeneral hpGeneral, accPanel1 accPanel1, dateTimePicker6
-		// awmg, dsCommon1 awnc, gridView1-3 awob-awod, grid1Col1-19 awoe-awow, grid2 awoy, grid2ColBAmt grid2ColBAmt, grid3ColBAmt
-		// grid3ColBAmt, splitContainerControl1-2 splitContainerControl1-splitContainerControl2; the types agree throughout): where Items.cs makes the designer's
-		// control, the short name is that control.
+		// Short names for the designer's controls; where Items.cs makes a control, the short name is that
+		// control.
 		private RepAccount awgu;
 		private DataRowView awil;
 		private DataView awij = new DataView();
@@ -65,8 +61,7 @@ namespace LorveNia
 		private OdbcCommand awib = new OdbcCommand();
 		private OdbcCommand awia = new OdbcCommand();
 		private double awjy;
-		// The print's own set (.Handlers's EditBank fills BankR1 and BankDetailR1 and hands it to the report grid awgu),
-		// as FrmBankPayRec's asyv; the screen's tables are awnc's.
+		// The print's own data set: EditBank fills BankR1 and BankDetailR1 and hands it to the report grid.
 		private dsCommon awnz = new dsCommon();
 		private OdbcCommand awhc = new OdbcCommand();
 		private ComboBox awmp = new ComboBox();

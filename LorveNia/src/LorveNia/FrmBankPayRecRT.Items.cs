@@ -1,6 +1,5 @@
-// Creation and layout of the FrmBankPayRecRT controls (its designer piece is missing: the
-// constructor builds no controls); views bound to the tables the code loads; handlers the pieces
-// hold wired to the controls and events their names pair them with.
+// Creation and layout of the FrmBankPayRecRT controls; views bound to the tables the code loads;
+// handlers wired to their controls and events.
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
@@ -55,8 +54,7 @@ namespace LorveNia
 
 			Load += FrmBankPayRecRT_Load;
 			Closing += FrmBankPayRecRT_Closing;
-			// The toolbar's commands arrive as colour changes (FrmMain's SetActiveChildColor), as FrmBankDepositRT's
-			// designer wires its twin handler (FrmBankDepositRT.Designer.cs:1113, body .Records:266).
+			// The toolbar's commands arrive as colour changes (FrmMain's SetActiveChildColor).
 			BackColorChanged += FrmPayment_MainToolbarClicked;
 			awli.SelectedIndexChanged += tabControl_SelectedIndexChanged;
 			awlx.SelectedIndexChanged += cboDocNo_SelectedIndexChanged;

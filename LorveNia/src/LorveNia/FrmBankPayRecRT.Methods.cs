@@ -1,4 +1,4 @@
-// Methods of FrmBankPayRecRT that its pieces call and no piece holds, written from their callers.
+// Methods of FrmBankPayRecRT that its other parts call and no part holds.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
