@@ -14,7 +14,7 @@ using System;
 
 namespace LorveNia
 {
-	// Fields that no piece of FrmPeriodBFPurchase declares, with the types its FrmPeriodBFPurchase.Designer.cs creates them as.
+	// Fields that no part of FrmPeriodBFPurchase declares, with the types its designer creates them as.
 	public partial class FrmPeriodBFPurchase
 	{
 		private AccPanel toa;
@@ -61,8 +61,7 @@ namespace LorveNia
 		private FrmSplash tkg { get { return objSplash; } }
 		private Popup tlf { get { return popupContainerDataGrid; } }
 		private LocationPopup tle;
-		// The layout streams are the constructor piece's ms and msStyle, which its Dispose releases, as
-		// FrmPeriodBFSales's .Records uses aodu/aodv, its layoutStream1/2 that its Dispose releases.
+		// The layout streams: ms and msStyle, which Dispose releases.
 		private System.IO.MemoryStream tul => ms;
 		private System.IO.MemoryStream tum => msStyle;
 		private System.Collections.ArrayList tna = new System.Collections.ArrayList(), tnb, tnc, tnd, tne, tnf = new System.Collections.ArrayList(), tng = new System.Collections.ArrayList(), tnh;
