@@ -1,10 +1,8 @@
 
 namespace LorveNia
 {
-	// The controls FrmPeriodBFSales.Designer.cs creates, with the types it creates them as. FrmPeriodBFSales.cs declares
-	// the same controls under word names of its own (in the order of the short names of the other pieces); the designer's
-	// names are those fields. FrmPeriodBFPurchase, whose designer creates the same controls under the short names, shows
-	// which is which. The designer's dateTimePicker1 (the from-date by the from-number box) is the field of that name.
+	// The controls FrmPeriodBFSales.Designer.cs creates, with the types it creates them as. FrmPeriodBFSales.cs
+	// declares the same controls under word names of its own; the designer's names are those fields.
 	public partial class FrmPeriodBFSales
 	{
 		private AccLookUpEdit salesBS;

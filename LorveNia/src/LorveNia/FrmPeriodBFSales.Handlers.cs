@@ -7,22 +7,17 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia
 {
-	// The handlers FrmPeriodBFSales.Designer.cs and FrmPeriodBFSales.cs wire, joined to the pieces'
-	// methods that do their work. FrmPeriodBFPurchase wires the same controls to the same steps
-	// (its FrmPeriodBFPurchase.Designer.cs), which shows which method each handler is.
+	// The handlers that FrmPeriodBFSales.Designer.cs and FrmPeriodBFSales.cs wire, each running the
+	// method that does its work.
 	public partial class FrmPeriodBFSales
 	{
 		// The form
-		// Activated and Enter: .Load's txtSalAmount1_GotFocus, declared after the Load, as FrmPeriodBFPurchase's
-		// designer wires them to FrmPeriodBFPurchase_Activated, its same body declared after the Load, and FrmSalesDemoRT's to kfd
-		// (FrmSalesDemoRT.Designer.cs:1757, 1763; FrmSalesDemoRT_Load.cs:342).
+		// Activated and Enter: txtSalAmount1_GotFocus.
 		private void FrmPeriodBFSales_Activated(object sender, EventArgs e) { txtSalAmount1_GotFocus(sender, e); }
 		private void FrmPeriodBFSales_Shown(object sender, EventArgs e) { aoha(sender, e); }
 		private void FrmPeriodBFSales_Move(object sender, EventArgs e) { aohb(sender, e); }
-		// The resize step (.Events's ResizeControls): .Load attaches this name to SizeChanged and runs it once on activation,
-		// where FrmPeriodBFPurchase runs FormMain_Resize (ResizeControls). The designer wires the same name to ResizeEnd,
-		// where FrmPeriodBFPurchase's designer wires FrmPeriodBFPurchase_ResizeEnd (show the tab control), whose twin here is .Events's
-		// uncalled aogz; one member can't be both, so ResizeEnd runs the resize step too.
+		// The resize step: the Load attaches this name to SizeChanged and runs it once on activation; the
+		// designer wires ResizeEnd to it too.
 		private void FrmPeriodBFSales_ResizeEnd(object sender, EventArgs e) { ResizeControls(sender, e); }
 		private void ColorChanged(object sender, EventArgs e) { OnToolbarClick(sender, e); }
 		private void TabControl1_Click(object sender, EventArgs e) { tabControl_SelectedIndexChanged(sender, e); }
@@ -57,9 +52,8 @@ namespace LorveNia
 		private void RemarksInHead5_Validated(object sender, EventArgs e) { aofy(sender, e); }
 		private void RemarksInHead6_KeyPress(object sender, KeyPressEventArgs e) { aofr(sender, e); }
 		private void RemarksInHead6_Validated(object sender, EventArgs e) { aofq(sender, e); }
-		// The button beside the number box (textBox1 at (110,77), 99 wide; the button at (212,77)) gets a new
-		// number: .Detail's OnUpdateDetail, the uncalled handler whose one step is AssignNewNumber, which the number box's
-		// F5 also runs while this button (anzy) shows (aofx).
+		// The button beside the number box gets a new number, as the number box's F5 does while the button
+		// shows.
 		private void btnRemarks_Click(object sender, EventArgs e) { OnUpdateDetail(sender, e); }
 
 		// Combo boxes
@@ -113,8 +107,7 @@ namespace LorveNia
 		private void repitemno_KeyPress(object sender, KeyPressEventArgs e) { aohy(sender, e); }
 		private void repitemno_Validating(object sender, CancelEventArgs e) { Item_Validating(sender, e); }
 
-		// A double-click on the address list enables the customer lookup (aode; .Events's AddressList_DoubleClick), as the address
-		// lists of FrmSalesInvoiceC (auv) and FrmSalesDemoCS (qar) do.
+		// A double-click on the address list enables the customer lookup.
 		private void LblRemarks_MouseDoubleClick(object sender, MouseEventArgs e) { AddressList_DoubleClick(sender, e); }
 	}
 }

@@ -23,10 +23,9 @@ using System.Windows.Forms;
 
 namespace LorveNia
 {
-	// FrmPeriodBFSales.cs declares the class's fields in word names, in the order of the short names
-	// that FrmPeriodBFSales.Load, .Records, .Editors, .Events and .Discounts use (grouped by kind: commands, flags, numbers, strings,
-	// lists, controls). The short names here are those fields; the short method names are the word-named
-	// methods of .Toolbar, .Save, .Records and .Detail, in the order the pieces declare them.
+	// FrmPeriodBFSales.cs declares the class's fields in word names; the short names here are those
+	// fields, and the short method names run the word-named methods of the Toolbar, Save, Records and
+	// Detail parts.
 	public partial class FrmPeriodBFSales
 	{
 		/// <summary>The unit popup (popupGrid) under the short names of the pieces.</summary>

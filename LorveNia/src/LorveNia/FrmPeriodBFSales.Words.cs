@@ -8,9 +8,8 @@ using DevExpress.XtraGrid;
 
 namespace LorveNia
 {
-	// The names FrmPeriodBFSales.Load, .Toolbar and .Save give in words to the fields and methods that
-	// FrmPeriodBFSales.cs and the other pieces hold. FrmPeriodBFPurchase's same steps (its
-	// pToolbar_Button_Click, pAdd, pClearScreen, SaveRecord and load) show which member each one is.
+	// The names that FrmPeriodBFSales's Load, Toolbar and Save parts give in words to the fields and
+	// methods that the other parts hold.
 	public partial class FrmPeriodBFSales
 	{
 		// The commands, in the order InitializeCommands connects them: cmdQuery01 is the query command
@@ -40,7 +39,7 @@ namespace LorveNia
 		private OdbcCommand miscCommand { get { return cmdQuery24; } }
 		private OdbcCommand dueCommand { get { return cmdQuery26; } }
 
-		// FrmPeriodBFSales.Toolbar
+		// Names of the Toolbar part
 		private DataView headerTable { get { return dataView2; } }
 		private DataView detailDataSource { get { return dvDetail; } }
 		private ComboBox transactionNumberBox { get { return comboBox1; } }
@@ -77,42 +76,30 @@ namespace LorveNia
 		private void DeleteTransactionSet() { DeleteFilteredRecord(); }
 		private void SetEntryEnabled(bool enabled) { SetDetailEnabled(enabled); }
 
-		// FrmPeriodBFSales.Load
+		// Names of the Load part
 		private void LoadData(string documentNo) { LoadInvoiceDetails(documentNo); }
 		private void RefreshToolbarText(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshToolbar(toolbarText); }
-		// The activation's first step is the tab control's Click handler, as FrmSalesDemoRT's kfd first
-		// runs kgc, which its designer wires to its tab control's Click (FrmSalesDemoRT.Designer.cs:553).
+		// The activation's first step is the tab control's Click handler.
 		private void FormSwitchGotFocus(object sender, EventArgs e) { tabControl_SelectedIndexChanged(sender, e); }
 
-		// The commands are set up in the Load after the lists (.Toolbar's InitializeCommands, which nothing else
-		// runs), as FrmSalesDemoRT's Load runs kfe() (its InitializeCommands) and kff() in the same place
-		// (FrmSalesDemoRT_Load.cs:222-223).
+		// The commands are set up in the Load after the lists.
 		private void DataLookup() { InitializeCommands(); }
 
-		// The lines grid is enabled only when there are documents (SetDetailEnabled), as FrmSalesDemoRT's Load runs
-		// kjl(false)/kjl(true) in the same statements (FrmSalesDemoRT_Load.cs:299-302), kjl being its
-		// SetDetailsEnabled (FrmSalesDemoRT.7.cs:985), declared before the lines' CustomDrawCell as SetDetailEnabled
-		// before GridView_CustomDrawCell.
+		// The lines grid is enabled only when there are documents.
 		private void EnableSwitchButton(bool hasDocuments) { SetDetailEnabled(hasDocuments); }
 
-		// After the first document, the amounts are formatted (FormatAmountFields), where FrmPeriodBFPurchase's
-		// Load runs NextRefNo, which is its txg (its save runs LoadDocument(toc.Text); txg(); in those statements,
-		// FrmPeriodBFPurchase.Save.cs:215-216), the same body on the same six boxes.
+		// After the first document, the amounts are formatted.
 		private void NoValidate() { FormatAmountFields(); }
 
-		// No document: the address list emptied (ClearCustomerAddress), as fpSave's no-document branch runs
-		// fpInitData() between the lines' Table.Clear() and fpSetFormState(false) (.Save:274-281), where
-		// FrmPeriodBFPurchase's save runs ClearSupplierAddress(), its ClearCustomerAddress (.Save:204-211), and
-		// FrmPeriodBFPurchase's Load runs CleartForm, which is ClearSupplierAddress.
+		// No document: the address list is emptied.
 		private void NewData() { ClearCustomerAddress(); }
 
 		// The Load's last step before the maximized layout: the grids' layouts (false keeps the designed
-		// layouts in aodu/aodv for RestoreDefaultLayout_Click and reads the saved ones), as FrmSalesDemoRT's
-		// Load runs kfy(false) there (FrmSalesDemoRT_Load.cs:323; its Closing kfy(true), as this Closing
-		// runs SaveOrRestoreGridLayouts(true)).
+		// layouts in aodu/aodv for RestoreDefaultLayout_Click and reads the saved ones; the closing passes
+		// true).
 		private void SalesDiscountRefresher(bool save) { SaveOrRestoreGridLayouts(save); }
 
-		// FrmPeriodBFSales.Save
+		// Names of the Save part
 		private DataRowView loRowView { get { return currentRow; } set { currentRow = value; } }
 		private DataView odtSalesHeader { get { return dataView2; } }
 		private DataView dvBalanceOHeader { get { return dataView1; } }
@@ -143,7 +130,7 @@ namespace LorveNia
 		private bool lbInitMem { get { return flag11; } set { flag11 = value; } }
 		private bool lbIsDiscPercentage { get { return flag12; } set { flag12 = value; } }
 		private bool lbFreezed { get { return flag13; } set { flag13 = value; } }
-		// Cleared with the others after a save; no other piece reads it.
+		// Cleared with the others after a save; nothing else reads it.
 		private bool lbIsDiscVATAmount;
 		private LorveNiaEnum.RefreshToolbarText lnRefreshTB { get { return refreshToolbarText; } }
 		private OdbcDataReader loRs { get { return dataReader; } set { dataReader = value; } }
