@@ -4,8 +4,8 @@ using DevExpress.XtraGrid.Columns;
 
 namespace LorveNia
 {
-	// Creates the controls that FrmAccTaxThai.Load/.CompanySums read and set and the Design piece does not make;
-	// they are put on one added tab page (tabPage5, named by .Load) in a plain flow layout.
+	// Creates the controls that FrmAccTaxThai's Load and CompanySums parts read and set and the designer
+	// does not make; they are put on one added tab page (tabPage5) in a plain flow layout.
 	public partial class FrmAccTaxThai
 	{
 		private void CreateTaxItems()

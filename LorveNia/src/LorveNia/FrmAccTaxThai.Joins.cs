@@ -7,8 +7,8 @@ using DevExpress.XtraGrid.Columns;
 
 namespace LorveNia
 {
-	// Joins: names of FrmAccTaxThai.Load-.Report pointed at the objects they stand for (Design or .cs names), and
-	// the members that no piece declares.
+	// Names the other parts of FrmAccTaxThai use for the designer's objects, and the members that no part
+	// declares.
 	public partial class FrmAccTaxThai
 	{
 		private TabControl tabControl => tabControl1;
@@ -29,9 +29,7 @@ namespace LorveNia
 		private OdbcDataReader rdrTmp { get => vix; set => vix = value; }
 		private dsCommon dsC => dsCommon;
 
-		// .Load's toolbar step checks, for tabs 0|1, 2, 3 and 4, the combos and lists that .Report's DesignSettingsReport/DesignReport/RefreshReportList read
-		// for the same tabs (ccbBranchFind/vjo, ccbTAXGROUP/vjq, ccbTAXGROUP1/vjr, ccbTAXGROUP2/vjs); the report type it sets before EditReport
-		// is the vjm that DesignReport/RefreshReportList pass on, and its print/preview flag the vje that .Tabs's print steps read.
+		// The combos and lists that the toolbar step checks and the report steps read for tabs 0|1, 2, 3 and 4.
 		private ComboBox cboLayout1 => ccbBranchFind;
 		private ComboBox cboLayout2 => ccbTAXGROUP;
 		private ComboBox cboLayout3 => ccbTAXGROUP1;
@@ -44,17 +42,14 @@ namespace LorveNia
 		private bool FirstPaint { get => vje; set => vje = value; }
 		private ArrayList alTaxTemp, alTaxBook = new ArrayList(), arlTaxBook = new ArrayList();
 		private bool pbCancel, bOnLoad, bOnLoad2;
-		// The edit flags .Load's save and restore clear with the toolbar .Report's RefreshToolbarForTab gives when they are off: tabs 0
-		// and 1 pTbrRefresh (RefreshToolbarForTab's viz), tab 5 DisableAll (RefreshToolbarForTab's vja).
+		// The edit flags that the save and restore clear: tabs 0 and 1 (viz), tab 5 (vja).
 		private bool boolrecordedit4211 { get => viz; set => viz = value; }
 		private bool boolrecordeditTaxBook { get => vja; set => vja = value; }
-		// .Load's Load fills Customer and TaxTable, whose views the designer has over dsCommon (Customer, which .Tabs's
-		// findValue reads as Customer, and TaxTable) and which nothing else fills. dsTaxData1 stays .Load's own: its
-		// TaxData is the 4211 list's (arlClearJoinTax4211) and the designer's AccInformation view is over dsAccount.
+		// The data set whose Customer and TaxTable the Load fills. dsTaxData1 holds the 4211 list's TaxData.
 		private dsCommon dsCustomer1 => dsCommon;
 		private dsCommon dsTaxData1 = new dsCommon();
 		private OdbcCommand oleInformation = new OdbcCommand(), oleAltax = new OdbcCommand(), oleAltaxSelected = new OdbcCommand(), oleUpdTax = new OdbcCommand(), olePP30 = new OdbcCommand(), cmdTmp = new OdbcCommand(), cmd2 = new OdbcCommand();
-		// The view of the TaxTable the Load has just filled, whose sort it clears: the designer's TaxTable view.
+		// The view of the TaxTable the Load has just filled, whose sort it clears.
 		private DataView dvTaxTable => TaxTable;
 		// arlTaxTemp stays loose: its Find on TaxID needs a view sorted on TaxID, and no view of the class is.
 		private DataView arlClearJoinTax4211Temp = new DataView(), arlTaxTemp = new DataView();
@@ -75,7 +70,7 @@ namespace LorveNia
 		private Label lblProject, lblProject5, lblProject6, lblProject55;
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit5, repositoryItemLookUpEdit8;
 
-		// Methods of .Load-.Report whose bodies stand under another name.
+		// Handlers that run the method doing their work.
 		private void tabControl_SelectedIndexChanged(object sender, EventArgs e) { RefreshToolbarForTab(sender, e); }
 		private void print2() { showAccTaxThai(); }
 		private void print4() { showVendorGroup(); }
@@ -86,7 +81,7 @@ namespace LorveNia
 		private void GetCompanyDetail() { GetCompanyPP30(); }
 		private void SumSummary() { Sumin(); }
 
-		// Members the 4211 pieces call that no piece holds, written from their callers.
+		// Members that the 4211 steps call and no part holds.
 		private void DisReadIn() { FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ":" + arlClearJoinTax4211.Count.ToString(FrmMain.pszNumberF); }
 		private void ProjectReadInControl() { DisReadIn(); }
 		private void InitialToolbar() { bOnLoad = false; }
@@ -113,14 +108,14 @@ namespace LorveNia
 		// The date text of a row as a short date; text that is no date gives an empty string.
 		private string double1(string s) { DateTime d; return DateTime.TryParse(s, out d) ? d.ToShortDateString() : ""; }
 
-		// Designer handlers, paired with the pieces' handlers by event and order.
+		// Designer handlers, each running the method doing its work.
 		private void FrmAccountAR_Load(object sender, EventArgs e) { FrmMain_Load(sender, e); }
 		private void FrmAccountAR_Closing(object sender, System.ComponentModel.CancelEventArgs e) { frmSelectDataDialogue_Closing(sender, e); }
 		private void FrmAccountAR_Activated(object sender, EventArgs e) { RefreshToolbarForTab(sender, e); }
 		private void FrmAccountAR_Shown(object sender, EventArgs e) { ResizeAndShowTabs(sender, e); }
 		private void FrmAccountAR_ResizeEnd(object sender, EventArgs e) { ResizeWithDelay(sender, e); }
-		// FrmMain's toolbar sets the screen's BackColor; .Load's tbrTaxThai_ButtonClick is the step that puts it back
-		// (BackColor = pbackColor) and acts on FrmMain.pToolBar, as the twins' BackColorChanged handlers do.
+		// FrmMain's toolbar sets the screen's BackColor; tbrTaxThai_ButtonClick puts it back and acts on
+		// FrmMain.pToolBar.
 		private void FrmAccountAR_BackColorChanged(object sender, EventArgs e) { tbrTaxThai_ButtonClick(sender, e); }
 		private void FrmAccountAR_Move(object sender, EventArgs e) { ShowTabs(sender, e); }
 		private void tabControl1_Click(object sender, EventArgs e) { tabControl_Click(sender, e); }
@@ -135,7 +130,7 @@ namespace LorveNia
 		private void OnValueChangedVoucherDate(object sender, EventArgs e) { RecomputeTax_Changed(sender, e); }
 		private void bTaxGroup_SelectedChange(object sender, EventArgs e) { setDataFilter(); }
 		private void bAccFind_Click(object sender, EventArgs e) { setDataFilter(); }
-		// The grids' editors: .Load's uncalled enableToolBarBtn marks an edit on tabs 0 and 1 (and 5) and gives save/restore.
+		// The grids' editors: enableToolBarBtn marks an edit on tabs 0 and 1 (and 5) and gives save/restore.
 		private void gdView_ValueChanged(object sender, EventArgs e) { enableToolBarBtn(); }
 		private void bAccSave_Click(object sender, EventArgs e) { SavePeriodSettings(); viz = false; RefreshToolbarForTab(sender, e); }
 		private void bAddTaxTable_Click(object sender, EventArgs e) { btnCalculate_Click(sender, e); }
