@@ -10,7 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia
 {
-	// Fields that no piece of FrmCustomer declares (no designer piece is left); types from their uses.
+	// Fields that no part of FrmCustomer declares; types from their uses.
 	public partial class FrmCustomer
 	{
 		/// <summary>The code lookup popup: its grid (ed), view (eg) and columns.</summary>
@@ -92,9 +92,8 @@ namespace LorveNia
 		private Popup aomu;
 		private SplitContainerControl tCustomerSplitPanel = new SplitContainerControl();
 		private TabControl aool = new TabControl();
-		// The main tab control under .Editors's name: its resize step hides it and ResizeEnd shows it again
-		// (.Editors:719, :756), where the Activated step and ShowTabs show aool again (FrmCustomer.cs:632,
-		// .Pictures:47); Update_tCustomer_tVendor reads its page 2 as the customer page, .Toolbar's step's page 2.
+		// The main tab control: the resize hides it and ResizeEnd, the Activated step and ShowTabs show it
+		// again; Update_tCustomer_tVendor reads its page 2 as the customer page.
 		private TabControl gv_tCustomer_tVendor => this.aool;
 		private TextBox aooo = new TextBox(), aoop = new TextBox(), aoow = new TextBox(), aoox = new TextBox();
 		private TextBox aooz = new TextBox(), aoqk = new TextBox(), aoqn = new TextBox(), aoqp = new TextBox();
@@ -122,7 +121,7 @@ namespace LorveNia
 		private ToolTip aomw = new ToolTip();
 		private bool bIsEditing, bIsAdding, aona, aonb, aonc, aond, aone, aonf, aong, aonh, aoni, aonj;
 		private bool aonk, aonl, aonm, aonn, aono, aonp, aonq, aoyu, aoyv, is_Changed;
-		// The add and edit flags that Add and StartEdit (.Toolbar) set (bIsAdding, bIsEditing), read by .Editors's combo and text handlers.
+		// The add flag, which the combo and text handlers read.
 		private bool is_Adding { get => bIsAdding; set => bIsAdding = value; }
 		private bool is_Editing { get => bIsEditing; set => bIsEditing = value; }
 		private bool is_Loaded, is_SizeEnabled, mouseDown;

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 
 namespace LorveNia
 {
-	// FrmCustomer's constructor and controls: no designer piece is left, so the controls its pieces use
-	// stand in a plain layout (the entry fields flow in the first tab, the customer list fills the
-	// second, the customer and vendor details the third and fourth) and the handlers the pieces hold are wired to the controls and events their names give.
+	// FrmCustomer's constructor and controls in a plain layout (the entry fields flow in the first tab,
+	// the customer list fills the second, the customer and vendor details the third and fourth), and the
+	// handlers wired to their controls and events.
 	public partial class FrmCustomer
 	{
 		public FrmCustomer()
@@ -16,13 +16,11 @@ namespace LorveNia
 			this.aoly.Show();
 			Application.DoEvents();
 			InitializeComponent();
-			// The designed size and the captions, as the other master screens' constructors set
-			// them (FrmCurrency: the size, then LoadLabel); the commands are set up by the Load (GetDataTable).
+			// The designed size and the captions; the commands are set up by the Load (GetDataTable).
 			this.aons = this.Width;
 			this.aonr = this.Height;
 			SetControlCaptions();
-			// The skin colour, as the twin's constructor sets it after its LoadLabel (FrmEmployee.cs:134): the change arms
-			// the toolbar step, which acts on every second change of the colour.
+			// The skin colour: the change arms the toolbar step, which acts on every second change of the colour.
 			this.BackColor = FrmMain.pcSkillColor;
 		}
 
@@ -78,9 +76,8 @@ namespace LorveNia
 				panel.Dock = DockStyle.Fill;
 				this.tCustomerSplitPanel.Panel2.Controls.Add(panel);
 			}
-			// The customer and vendor detail pages (2 and 3 of the main tab control: Update_tCustomer_tVendor,
-			// which runs only while .Toolbar's step has left one of them shown, saves the customer detail on
-			// page 2 and the vendor detail otherwise).
+			// The customer and vendor detail pages (2 and 3 of the main tab control): Update_tCustomer_tVendor
+			// saves the customer detail on page 2 and the vendor detail otherwise.
 			TabPage customerPage = new TabPage(), vendorPage = new TabPage();
 			FlowLayoutPanel vendorFields = new FlowLayoutPanel();
 			this.aool.TabPages.AddRange(new TabPage[] { customerPage, vendorPage });
