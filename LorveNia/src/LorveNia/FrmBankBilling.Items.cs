@@ -1,5 +1,5 @@
-// Creation and layout of the FrmBankBilling controls that its code uses and that are not shown to be its designer's
-// controls (Fields.cs joins those); views bound to the tables the code loads.
+// Creation and layout of the FrmBankBilling controls that its code uses and its designer does not
+// create; views bound to the tables the code loads.
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -17,9 +17,8 @@ namespace LorveNia
 			cboBankBilling = vbo;
 			hpLorveNia = new HelpProvider();
 			col55 = new GridColumn();
-			// The word-named views are the designer's (Fields.cs gives the evidence): gridView1 the notice lines' view
-			// (the Load gives it the new-line row at the bottom; it has no kept copy), gridView2 and gridView3 page 1's,
-			// gridView4 (with gridViewIn) page 2's.
+			// The designer's views: gridView1 the notice lines' view (the Load gives it the new-line row at the
+			// bottom), gridView2 and gridView3 page 1's, gridView4 (with gridViewIn) page 2's.
 			gridView1 = dcgridview;
 			gridView2 = sampleChildView;
 			gridView3 = sampleMasterView;
