@@ -1,5 +1,5 @@
-// Creation and layout of the FrmBankDepositRT controls that its code uses and that are not shown to be its designer's
-// controls (Fields.cs joins those); views bound to the tables the code loads.
+// Creation and layout of the FrmBankDepositRT controls that its code uses and its designer does not
+// create; views bound to the tables the code loads.
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
@@ -46,8 +46,7 @@ namespace LorveNia
 			comboBox12.SelectedIndexChanged += comboBox12_SelectedIndexChanged;
 			TabControl1.SelectedIndexChanged += dataGridViewTabIndexChanged;
 
-			// The controls that are not the designer's (Fields.cs joins the others to it) stay in a plain panel above
-			// the designer's tab control.
+			// The controls that are not the designer's stay in a plain panel above the designer's tab control.
 			pnlItems.Dock = DockStyle.Top;
 			pnlItems.AutoSize = true;
 			pnlItems.Controls.AddRange(new Control[] { urv, urw, usd, use, usa, usc, urx, usf, uso,
