@@ -1,6 +1,6 @@
-// The step that FrmAccPeriod's save runs after the "Accounting Period" row is saved, in no file of the
-// first commit: the twelve monthly periods of the accounting year (table AccPeriod, which FrmMain reads
-// into dvPeriodAC for GetAccountPeriod) follow the year's new start date.
+// The step that FrmAccPeriod's save runs after the "Accounting Period" row is saved: the twelve
+// monthly periods of the accounting year (table AccPeriod, which FrmMain reads into dvPeriodAC for
+// GetAccountPeriod) follow the year's new start date.
 using System;
 using System.Data;
 using System.Data.Odbc;
