@@ -775,7 +775,7 @@ namespace LorveNia
         {
             ThreadStart a;
 
-            ZC zoom = new ZC();
+            ResizeState zoom = new ResizeState();
             zoom.frmCustomer = this;
 
             // A maximized window that has already loaded does not re-zoom.

@@ -38,7 +38,7 @@ namespace LorveNia
 		private ButtonEdit aoyp = new ButtonEdit();
 		private CheckBox aoov = new CheckBox(), checkBox1 = new CheckBox();
 		private CodePopup aomt = new CodePopup();
-		private Color aooj, aook;
+		private Color formBackColor, checkBoxBackColor;
 		private ComboBox aoqf = new ComboBox(), aoqg = new ComboBox(), aoqh = new ComboBox(), aoqj = new ComboBox();
 		private ComboBox aoql = new ComboBox(), aoqm = new ComboBox(), aorf = new ComboBox(), aorg = new ComboBox();
 		private ComboBox aorv = new ComboBox(), aorw = new ComboBox(), aoss = new ComboBox(), aoto = new ComboBox();

@@ -351,7 +351,7 @@ namespace LorveNia
         private void CheckBoxControl_Leave(object sender, EventArgs e)
         {
             CheckBox box = (CheckBox) sender;
-            box.BackColor = aook;
+            box.BackColor = checkBoxBackColor;
         }
 
         private void CheckBoxControl_MouseClick(object sender, MouseEventArgs e)

@@ -319,7 +319,7 @@ namespace LorveNia {
                 return;
             }
             aonb = false;
-            BackColor = aooj;//Set color back.
+            BackColor = formBackColor;//Set color back.
             aong = false;
             aonf = false;
             // For moves and Save, aonw is written back into the number box first, so validation

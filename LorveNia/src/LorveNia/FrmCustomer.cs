@@ -337,8 +337,8 @@ namespace LorveNia
             this.aorb[0].EndEdit();
 
             // For refresing
-            this.aooj = this.BackColor;
-            this.aook = this.checkBox1.BackColor;
+            this.formBackColor = this.BackColor;
+            this.checkBoxBackColor = this.checkBox1.BackColor;
             Cursor.Current = Cursors.Default;
             FrmSplash.piProgress = 100;
             this.aoly.Refresh();
