@@ -8,12 +8,12 @@ namespace LorveNia
     public partial class FrmPeriodBFPurchase : MDIForm
     {
         /// <summary>
-        /// Runs only while tlo is set. The extra step LoadStoredDocument applies only when adding or editing and
+        /// Runs only while bHandlersActive is set. The extra step LoadStoredDocument applies only when adding or editing and
         /// FrmMain.pbIsEmpty is false. FillSupplierAddress always follows it.
         /// </summary>
         private void tvt(object sender, System.EventArgs e)
         {
-            if (tlo)
+            if (bHandlersActive)
             {
                 if (bIsAdding | bIsEditing)
                 {
@@ -221,7 +221,7 @@ namespace LorveNia
         }
         /// <summary>
         /// Outside add or edit, a key other than Enter or Escape switches to edit through pAdd and
-        /// marks the form dirty (tlp).
+        /// marks the form dirty (bChanged).
         /// </summary>
         private void twd(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
@@ -229,7 +229,7 @@ namespace LorveNia
             {
                 if (!(e.KeyChar == '\r' | e.KeyChar == (char)System.Windows.Forms.Keys.Escape))
                 {
-                    { this.pAdd(); tlp = true; };
+                    { this.pAdd(); bChanged = true; };
                 }
 
             }
@@ -246,7 +246,7 @@ namespace LorveNia
             {
                 if (!(e.KeyChar == '\r' | e.KeyChar == (char)System.Windows.Forms.Keys.Escape))
                 {
-                    { this.pAdd(); tlp = true; };
+                    { this.pAdd(); bChanged = true; };
                 }
 
             }
@@ -258,7 +258,7 @@ namespace LorveNia
             {
                 if (!(e.KeyChar == '\r' | e.KeyChar == (char)System.Windows.Forms.Keys.Escape))
                 {
-                    { this.pAdd(); tlp = true; };
+                    { this.pAdd(); bChanged = true; };
                 }
 
             }
@@ -272,7 +272,7 @@ namespace LorveNia
         {
             if (!bIsAdding & !bIsEditing & e.KeyCode == Keys.Delete)
             {
-                { this.pAdd(); tlp = true; };
+                { this.pAdd(); bChanged = true; };
                 return;
             }
 
@@ -329,7 +329,7 @@ namespace LorveNia
             {
                 if (!(e.KeyChar == '\r' | e.KeyChar == (char)System.Windows.Forms.Keys.Escape))
                 {
-                    { this.pAdd(); tlp = true; };
+                    { this.pAdd(); bChanged = true; };
                 }
 
             }
@@ -354,7 +354,7 @@ namespace LorveNia
             {
                 if (tls)
                 {
-                    { this.pAdd(); tlp = true; };
+                    { this.pAdd(); bChanged = true; };
                 }
 
             }
@@ -379,7 +379,7 @@ namespace LorveNia
                     if (!bIsAdding)
                     {
                         if (!bIsEditing)
-                        { this.pAdd(); tlp = true; };
+                        { this.pAdd(); bChanged = true; };
                     }
 
                 }
@@ -404,18 +404,18 @@ namespace LorveNia
             tlu = true;
         }
         /// <summary>
-        /// tlu is set by a click or key, so changes made by code only set tlp and don't recompute
+        /// tlu is set by a click or key, so changes made by code only set bChanged and don't recompute
         /// totals.
         /// </summary>
         private void CheckBox_CheckedChanged(object sender, System.EventArgs e)
         {
             if (!bIsAdding & !bIsEditing & tlu)
             {
-                { this.pAdd(); tlp = true; };
+                { this.pAdd(); bChanged = true; };
             }
             else
             {
-                tlp = true;
+                bChanged = true;
             }
 
             if (tlu)
@@ -428,11 +428,11 @@ namespace LorveNia
         {
             if (!bIsAdding & !bIsEditing & tlu)
             {
-                { this.pAdd(); tlp = true; };
+                { this.pAdd(); bChanged = true; };
             }
             else
             {
-                tlp = true;
+                bChanged = true;
             }
 
             if (tlu)
@@ -1139,7 +1139,7 @@ namespace LorveNia
             {
                 if (tlq)
                 {
-                    { this.pAdd(); tlp = true; };
+                    { this.pAdd(); bChanged = true; };
                 }
 
             }

@@ -107,7 +107,7 @@ namespace LorveNia
             if (!bIsAdding && !bIsEditing && tls)
             {
                 pAdd();
-                tlp = true;
+                bChanged = true;
             }
             if (!tls)
                 return;
@@ -293,7 +293,7 @@ namespace LorveNia
 
         private void txk(int index)
         {
-            if (!tlo)
+            if (!bHandlersActive)
             {
                 return;
             }
@@ -301,11 +301,11 @@ namespace LorveNia
             {
                 pAdd();
             }
-            tlp = false;
+            bChanged = false;
             tld = (DataRowView)this.BindingContext[this.toj].Current;
             objGeneralPurpose.GetAddress(index, tld);
             tld.EndEdit();
-            tlp = true;
+            bChanged = true;
             txg();
         }
 
@@ -315,7 +315,7 @@ namespace LorveNia
         /// </summary>
         private void ShowError(string message)
         {
-            tln = false;
+            bTransactionOk = false;
             try
             {
                 FrmMain.pTransaction.Rollback();
@@ -474,7 +474,7 @@ namespace LorveNia
             if (!bIsAdding && !bIsEditing && e.KeyChar != '\r' && e.KeyChar != (char)27)
             {
                 pAdd();
-                this.tlp = true;
+                this.bChanged = true;
             }
         }
 
@@ -673,7 +673,7 @@ namespace LorveNia
             if (!this.bIsAdding && !this.bIsEditing)
             {
                 pAdd();
-                this.tlp = true;
+                this.bChanged = true;
             }
         }
 
@@ -727,7 +727,7 @@ namespace LorveNia
             if (!bIsAdding && !bIsEditing)
             {
                 pAdd();
-                tlp = true;
+                bChanged = true;
             }
         }
 
@@ -736,7 +736,7 @@ namespace LorveNia
             if (!bIsAdding && !bIsEditing)
             {
                 pAdd();
-                tlp = true;
+                bChanged = true;
             }
             tlk = true;
         }

@@ -81,7 +81,7 @@ namespace LorveNia
 		private int tme { get { return intWidthPanel; } }
 		private int tmd { get { return intHeightPanel; } }
 		private string tmi, tmv, tmw = string.Empty, tmx = string.Empty, tmy = string.Empty;
-		// Mode and change flags: bIsAdding adding, bIsEditing editing, tlp changed, tln writes allowed, tlo handlers may act, the rest mark user input.
-		private bool bIsEditing, bIsAdding, tlj, tlk, tll, tlm, tln, tlo, tlp, tlq, tlr, tls, tlu, tlv, tlw, tlx, tly, tlz, tma, tuk, tun;
+		// Mode and change flags: bIsAdding adding, bIsEditing editing, bChanged changed, bTransactionOk writes allowed, bHandlersActive handlers may act, the rest mark user input.
+		private bool bIsEditing, bIsAdding, tlj, tlk, tll, tlm, bTransactionOk, bHandlersActive, bChanged, tlq, tlr, tls, tlu, tlv, tlw, tlx, tly, tlz, tma, tuk, tun;
 	}
 }

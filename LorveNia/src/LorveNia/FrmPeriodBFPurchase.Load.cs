@@ -376,7 +376,7 @@ namespace LorveNia
             this.QryAppSecurity(this.tkz);
             // tkg is disposed once progress reaches 100. It must not be refreshed after this line.
             this.tkg.Dispose();
-            this.tlo = true;
+            this.bHandlersActive = true;
             // FormMain_Resize is attached only at the end, so size changes made while loading do
             // not run it through this subscription.
             this.SizeChanged += new System.EventHandler(this.FormMain_Resize);

@@ -39,7 +39,7 @@ namespace LorveNia
                 }
                 // Marking the form dirty and in edit mode leaves the line removal pending until it
                 // is saved.
-                tlp = true;
+                bChanged = true;
                 tlm = true;
                 CalculateTotals();
             }
@@ -49,7 +49,7 @@ namespace LorveNia
                 position = BindingContext[toj].Position;
                 if (position != -1)
                 {
-                    tlo = false;
+                    bHandlersActive = false;
                     // The detail grid is unbound during the delete so row removals and table
                     // clears don't fire grid events against rows that are disappearing.
                     trs.DataSource = null;
@@ -64,7 +64,7 @@ namespace LorveNia
                     tkt.Transaction = FrmMain.pTransaction;
                     tku.Parameters[bv.axad(42916)].Value = toj[position].Row[bv.axad(40268)];
                     tkt.Parameters[bv.axad(36886)].Value = toj[position].Row[bv.axad(36886)];
-                    tln = true;
+                    bTransactionOk = true;
                     try
                     {
                         tku.ExecuteNonQuery();
@@ -74,11 +74,11 @@ namespace LorveNia
                         ShowError(Exp1.Message);
                     }
                     // tku's failure is only reported, not rolled back; tkt still runs only while
-                    // tln is true, so a handler that clears tln blocks the second delete and the
+                    // bTransactionOk is true, so a handler that clears bTransactionOk blocks the second delete and the
                     // commit.
                     try
                     {
-                        if (tln == true)
+                        if (bTransactionOk == true)
                         {
                             tkt.ExecuteNonQuery();
                             BindingContext[toj].RemoveAt(position);
@@ -88,7 +88,7 @@ namespace LorveNia
                     {
                         ShowError(Exp2.Message);
                     }
-                    if (tln == true)
+                    if (bTransactionOk == true)
                     {
                         try
                         {
@@ -102,7 +102,7 @@ namespace LorveNia
                     // The connection is closed whether or not the commit ran; an uncommitted
                     // transaction is left for the provider to discard on close.
                     FrmMain.ConnectionStd.Close();
-                    if (tln == true)
+                    if (bTransactionOk == true)
                     {
                         // With no documents left, the detail table and the supplier address list
                         // are emptied; otherwise the lines for the document now current are
@@ -125,12 +125,12 @@ namespace LorveNia
                         }
                         bIsAdding = false;
                         bIsEditing = false;
-                        tlp = false;
+                        bChanged = false;
                         tlm = true;
                         tlq = false;
                         tls = false;
                         tlu = false;
-                        tlo = true;
+                        bHandlersActive = true;
                         toc.Select();
                         RefreshToolbarColor(tkz);
                     }
@@ -139,7 +139,7 @@ namespace LorveNia
             }
             // The reload-on-change flag is set again on every path, including when no document was
             // deleted.
-            tlo = true;
+            bHandlersActive = true;
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace LorveNia
             tkt.Parameters[bv.axad(36886)].Value = tqv[position].Row[bv.axad(36886)];
             tkw.Parameters[bv.axad(53548)].Value = tqv[position].Row[bv.axad(49854)];
             tkw.Parameters[bv.axad(63693)].Value = tqv[position].Row[bv.axad(40268)];
-            tln = true;
+            bTransactionOk = true;
             try
             {
                 tku.ExecuteNonQuery();
@@ -177,7 +177,7 @@ namespace LorveNia
             }
             try
             {
-                if (tln == true)
+                if (bTransactionOk == true)
                 {
                     tkt.ExecuteNonQuery();
                     BindingContext[tqv].RemoveAt(position);
@@ -187,7 +187,7 @@ namespace LorveNia
             {
                 ShowError(Exp2.Message);
             }
-            // tkw runs even when tln was cleared, but its work is committed only if tln is still
+            // tkw runs even when bTransactionOk was cleared, but its work is committed only if bTransactionOk is still
             // true.
             try
             {
@@ -197,7 +197,7 @@ namespace LorveNia
             {
                 ShowError(Exp3.Message);
             }
-            if (tln == true)
+            if (bTransactionOk == true)
             {
                 try
                 {
@@ -218,7 +218,7 @@ namespace LorveNia
         /// </summary>
         private void RestoreDocument()
         {
-            tlp = false;
+            bChanged = false;
             toc.Select();
             trs.DataSource = null;
             if (toj.Count > 0)
@@ -278,13 +278,13 @@ namespace LorveNia
             trs.DataSource = tlc;
             bIsAdding = false;
             bIsEditing = false;
-            tlp = false;
+            bChanged = false;
             tlm = true;
             tlq = false;
             tlr = false;
             tls = false;
             tlu = false;
-            tlo = true;
+            bHandlersActive = true;
             txg();
 
             RefreshToolbarColor(tkz);
@@ -296,7 +296,7 @@ namespace LorveNia
         /// </summary>
         private void PromptSaveChanges()
         {
-            if ((tlp == true) && (this.BindingContext[tlc].Count != 0))
+            if ((bChanged == true) && (this.BindingContext[tlc].Count != 0))
             {
                 if ((bIsAdding == true) | (bIsEditing == true))
                 {
@@ -318,7 +318,7 @@ namespace LorveNia
             }
             // The dirty flag is cleared after the prompt, whatever the answer.
             tlm = false;
-            tlo = true;
+            bHandlersActive = true;
         }
         
         private void RefreshToolbarColor(RefreshToolbarText toolbarText)
@@ -352,7 +352,7 @@ namespace LorveNia
             PromptSaveChanges();
             bIsAdding = false;
             bIsEditing = false;
-            tlp = false;
+            bChanged = false;
             FrmMain.pbMenu = true;
             FrmMain.pMenuRefresh = MenuRefresh.PeriodCustomerVD;
             FrmMain.pTbrRefresh = RefreshToolbarText.DisableAll;
@@ -493,7 +493,7 @@ namespace LorveNia
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             tlq = false;
             tlu = false;
-            tlp = false;
+            bChanged = false;
             Int32 position;
             position = BindingContext[toj].Position;
             // tqc is disabled while loading so its handlers don't react to the values being set
@@ -650,10 +650,10 @@ namespace LorveNia
             if (toj.Count > 0)
             {
                 Boolean previousState;
-                previousState = tlp;
-                // tlp is cleared during the copy so the field writes are not treated as user
+                previousState = bChanged;
+                // bChanged is cleared during the copy so the field writes are not treated as user
                 // edits, then set back to its old value.
-                tlp = false;
+                bChanged = false;
                 Int32 position;
                 position = BindingContext[tok].Position;
                 tql.Items.Clear();
@@ -756,7 +756,7 @@ namespace LorveNia
                         CalculateTotals();
                     }
                 }
-                tlp = previousState;
+                bChanged = previousState;
             }
         }
         
@@ -766,7 +766,7 @@ namespace LorveNia
         /// </summary>
         private void LoadStoredDocument()
         {
-            tlp = false;
+            bChanged = false;
             String documentNo = "";
             Double firstValue = 0;
             Double secondValue = 0;
@@ -910,14 +910,14 @@ namespace LorveNia
             FrmMain.ConnectionStd.Close();
             CalculateTotals();
             // The form is marked dirty so the rebuilt document has to be saved or cancelled.
-            tlp = true;            
+            bChanged = true;            
         }
 
         private void tvs(Object sender, EventArgs e)
         {
-            // tlo is cleared during deletes and reloads so this handler doesn't reload while the
+            // bHandlersActive is cleared during deletes and reloads so this handler doesn't reload while the
             // lists are being changed.
-            if (tlo == true)
+            if (bHandlersActive == true)
             {
                 LoadDocument(toc.Text);
             }

@@ -19,11 +19,11 @@ namespace LorveNia
                 return;
             }
 
-            tlo = false;
+            bHandlersActive = false;
             string reference = tog.Text;
-            // tln gates every ExecuteNonQuery below; once it is false, the later steps bind
+            // bTransactionOk gates every ExecuteNonQuery below; once it is false, the later steps bind
             // parameters but write nothing.
-            tln = true;
+            bTransactionOk = true;
             // Clearing the filter makes every row of toi visible before the save works on the
             // data.
             toi.RowFilter = "";
@@ -119,14 +119,14 @@ namespace LorveNia
                 UpdateMaster();
             }
 
-            if (tln)
+            if (bTransactionOk)
             {
                 SaveDetails();
             }
 
             // The posting is inserted only after the header, so it can use the header's saved
             // fields from the same row.
-            if (tqc.Checked && tln)
+            if (tqc.Checked && bTransactionOk)
             {
                 if (FrmMain.pbIsNoDescription)
                 {
@@ -145,9 +145,9 @@ namespace LorveNia
                     toj[position][bv.axad(40268)].ToString());
             }
 
-            // tln is cleared by a stamp mismatch; in that case UpdateMaster has already rolled
+            // bTransactionOk is cleared by a stamp mismatch; in that case UpdateMaster has already rolled
             // back, so no commit is attempted.
-            if (tln)
+            if (bTransactionOk)
             {
                 try
                 {
@@ -170,9 +170,9 @@ namespace LorveNia
 
             FrmMain.ConnectionStd.Close();
             trs.DataSource = tlc;
-            tlo = true;
+            bHandlersActive = true;
 
-            if (!tln)
+            if (!bTransactionOk)
             {
                 return;
             }
@@ -218,7 +218,7 @@ namespace LorveNia
 
             bIsAdding = false;
             bIsEditing = false;
-            tlp = false;
+            bChanged = false;
             tlm = true;
             tlq = false;
             tlr = false;
@@ -266,7 +266,7 @@ namespace LorveNia
 
             try
             {
-                if (tln)
+                if (bTransactionOk)
                 {
                     tko.ExecuteNonQuery();
                     // The new header's key is read back with the same value and stamp inside the
@@ -367,7 +367,7 @@ namespace LorveNia
             {
                 try
                 {
-                    if (tln)
+                    if (bTransactionOk)
                     {
                         tkp.ExecuteNonQuery();
                     }
@@ -379,7 +379,7 @@ namespace LorveNia
             }
             else
             {
-                // On a mismatch the transaction is rolled back here and tln is cleared, so
+                // On a mismatch the transaction is rolled back here and bTransactionOk is cleared, so
                 // SaveDetails and InsertPosting are skipped and SaveRecord takes its no-commit
                 // path.
                 MessageBox.Show(FrmMain.GetWord(bv.axad(63548)) + bv.axad(63537) + lastUser, FrmMain.psTitle,
@@ -388,7 +388,7 @@ namespace LorveNia
 
                 try
                 {
-                    tln = false;
+                    bTransactionOk = false;
                     FrmMain.pTransaction.Rollback();
                 }
                 catch
@@ -422,7 +422,7 @@ namespace LorveNia
                 tkj.Parameters[bv.axad(36886)].Value = tlc[i][bv.axad(36886)];
                 try
                 {
-                    if (tln)
+                    if (bTransactionOk)
                     {
                         tkj.ExecuteNonQuery();
                     }
@@ -487,7 +487,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (tln)
+                    if (bTransactionOk)
                     {
                         tki.ExecuteNonQuery();
                     }
@@ -526,7 +526,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (tln)
+                    if (bTransactionOk)
                     {
                         tkk.ExecuteNonQuery();
                     }
@@ -567,7 +567,7 @@ namespace LorveNia
 
             try
             {
-                if (tln)
+                if (bTransactionOk)
                 {
                     tkq.ExecuteNonQuery();
                 }

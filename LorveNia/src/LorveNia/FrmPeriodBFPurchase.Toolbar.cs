@@ -170,7 +170,7 @@ namespace LorveNia
             if (toj.Count != 0)
             {
                 pUIEnable(true);
-                tlp = false;
+                bChanged = false;
 
                 tlm = true;
                 bIsEditing = true;
@@ -201,13 +201,13 @@ namespace LorveNia
         private void pClearScreen()
         {
             pUIEnable(true);
-            // tlo is false while the controls are reset and is set true again only at the end, so
+            // bHandlersActive is false while the controls are reset and is set true again only at the end, so
             // code that checks it can skip work caused by these programmatic changes.
-            tlo = false;
+            bHandlersActive = false;
             tqc.Checked = false;
 
             tll = false;
-            tlp = true;
+            bChanged = true;
             bIsAdding = true;
             tmu = 1;
 
@@ -249,10 +249,10 @@ namespace LorveNia
             // Returns to the first tab page so entry starts on the header page.
             trr.SelectedTabPageIndex = 0;
 
-            // Totals are recomputed for the now empty details, while tlo is still false.
+            // Totals are recomputed for the now empty details, while bHandlersActive is still false.
             pSetTotal();
 
-            tlo = true;
+            bHandlersActive = true;
             pPageEnabled(RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
         }
 
