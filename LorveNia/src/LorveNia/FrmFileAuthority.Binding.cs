@@ -404,7 +404,7 @@ namespace LorveNia
         {
             // These flags are cleared first, so that handlers firing while the rows are rolled
             // back see no pending edit.
-            apzl = false;
+            bHandlersActive = false;
             apzm = false;
             apzn = false;
             // Tab index 0 works on the apzf list. Any other index works on aqgd.
@@ -427,10 +427,10 @@ namespace LorveNia
                 // RefreshForm call at the end of the method then restores the normal apzd state.
                 RefreshForm(LorveNiaEnum.RefreshToolbarText.DisableAll);
             }
-            // apzl is switched back on only after the rollback has finished.
-            apzl = true;
-            apzj = false;
-            apzi = false;
+            // bHandlersActive is switched back on only after the rollback has finished.
+            bHandlersActive = true;
+            bChanged = false;
+            bIsEditing = false;
             apzm = false;
             apzn = false;
             apzo = false;
@@ -447,17 +447,17 @@ namespace LorveNia
             {
                 if (BindingContext[apzf].Count != 0)
                 {
-                    // The save prompt appears only when apzj or apzi is set. Any other pending
+                    // The save prompt appears only when bChanged or bIsEditing is set. Any other pending
                     // edit is discarded without asking.
-                    if (apzj || apzi)
+                    if (bChanged || bIsEditing)
                     {
                         apzr = apzh.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
                         // Only an explicit No discards the changes. Every other answer saves them.
                         if (apzr == DialogResult.No)
                         {
-                            // apzl is cleared before CancelData runs. CancelData clears it again
+                            // bHandlersActive is cleared before CancelData runs. CancelData clears it again
                             // at its start and then sets it back to true when it finishes.
-                            apzl = false;
+                            bHandlersActive = false;
                             CancelData();
                         }
                         else
@@ -469,9 +469,9 @@ namespace LorveNia
                         CancelData();
                 }
             }
-            // apzi is reset whether or not anything was saved, so a later check starts without a
+            // bIsEditing is reset whether or not anything was saved, so a later check starts without a
             // stale flag.
-            apzi = false;
+            bIsEditing = false;
         }
         /// <summary>
         /// Recolours this form and its toolbar for the given state. The empty string is passed on

@@ -9,9 +9,9 @@ namespace LorveNia
         private void tabControlSecret_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.CheckDataChange();
-            // Toolbar state order: apzi wins first, then any tab other than the first disables
+            // Toolbar state order: bIsEditing wins first, then any tab other than the first disables
             // everything, and only the first tab gets the apzd state.
-            if (this.apzi)
+            if (this.bIsEditing)
             {
                 this.RefreshForm(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
             }
@@ -49,9 +49,9 @@ namespace LorveNia
 
         private void RangeEditor_Validating(object sender, EventArgs e)
         {
-            // Non-short-circuit &, so both operands are always evaluated; startEdit runs only when apzi
+            // Non-short-circuit &, so both operands are always evaluated; startEdit runs only when bIsEditing
             // is false and the range editors were touched.
-            if (!this.apzi & this.apzo)
+            if (!this.bIsEditing & this.apzo)
             {
                 this.startEdit();
             }
@@ -75,7 +75,7 @@ namespace LorveNia
 
         private void PmEditor_Validating(object sender, EventArgs e)
         {
-            if (!this.apzi & this.apzp)
+            if (!this.bIsEditing & this.apzp)
             {
                 this.startEdit();
             }
@@ -84,8 +84,8 @@ namespace LorveNia
 
         private void RangeNavigators_Enter(object sender, EventArgs e)
         {
-            // CheckDataChange runs only when both apzi and apzl are set; the flags are reset either way.
-            if (this.apzi && this.apzl)
+            // CheckDataChange runs only when both bIsEditing and bHandlersActive are set; the flags are reset either way.
+            if (this.bIsEditing && this.bHandlersActive)
             {
                 this.CheckDataChange();
             }
@@ -181,7 +181,7 @@ namespace LorveNia
 
         private void PmNavigators_Enter(object sender, EventArgs e)
         {
-            if (this.apzi && this.apzl)
+            if (this.bIsEditing && this.bHandlersActive)
             {
                 this.CheckDataChange();
             }
@@ -201,7 +201,7 @@ namespace LorveNia
         private void Locations_Validating(object sender, EventArgs e)
         {
             // Unlike the Range and Pm editors, apzm is set here only when startEdit has run.
-            if (!this.apzi & this.apzn)
+            if (!this.bIsEditing & this.apzn)
             {
                 this.startEdit();
                 this.apzm = true;
@@ -217,7 +217,7 @@ namespace LorveNia
         {
             // startEdit runs before the position moves, so it acts on the record that was selected
             // before.
-            if (!this.apzi)
+            if (!this.bIsEditing)
             {
                 this.startEdit();
             }

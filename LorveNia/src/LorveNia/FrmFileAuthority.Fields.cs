@@ -47,8 +47,8 @@ namespace LorveNia
 		private Color apze;
 		private DialogResult apzr;
 		private int apzq;
-		// apzi: an edit is open (startEdit); apzj: a change is pending; apzk: toggles navigater_Click;
-		// apzl: index handlers may act; apzm: pending edit; apzn/apzo/apzp: locations/range/pm touched.
-		private bool apzi, apzj, apzk, apzl, apzm, apzn, apzo, apzp;
+		// bIsEditing: an edit is open (startEdit); bChanged: a change is pending; apzk: toggles navigater_Click;
+		// bHandlersActive: index handlers may act; apzm: pending edit; apzn/apzo/apzp: locations/range/pm touched.
+		private bool bIsEditing, bChanged, apzk, bHandlersActive, apzm, apzn, apzo, apzp;
 	}
 }

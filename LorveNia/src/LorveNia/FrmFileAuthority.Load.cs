@@ -84,7 +84,7 @@ namespace LorveNia
 			this.aqdc.SelectedIndex =0;
 			this.aqde.SelectedIndex =0;
 			// Set last, after the initial index changes have fired.
-			apzl = true;
+			bHandlersActive = true;
 		} // Form_Load
  
 		public void LoadLabel() 
@@ -97,7 +97,7 @@ namespace LorveNia
 		private void cboMainMenu_SelectedIndexChanged(object sender, System.EventArgs e) 
 		{
 			// While either flag is set, only save and restore stay available.
-			if (apzj || apzi) 
+			if (bChanged || bIsEditing) 
 			{ 
 				RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
 			}

@@ -41,7 +41,7 @@ namespace LorveNia
 					this.BindingContext[apzf].Position = this.BindingContext[apzf].Count -1;
 					break;
 				case LorveNiaEnum.TableMovementText.RecordRestore:  	// cancel
-					apzl									= false;  
+					bHandlersActive									= false;  
 					this.restoreSales();
 					break;
 				case LorveNiaEnum.TableMovementText.RecordSave:  	// save
@@ -61,13 +61,13 @@ namespace LorveNia
 			int dgrow;
 			dgrow = this.BindingContext[apzf].Position;
 			apzm									= true;
-			apzi	 								= true;
+			bIsEditing	 								= true;
 			apzq			 						= dgrow;
 			enableFields(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
 		}
 		private void saveEditSales()
 		{
-			apzl	 								= false;
+			bHandlersActive	 								= false;
 			// Selecting another control first moves focus off the field being edited, so its value
 			// is pushed into the row before EndCurrentEdit.
 			this.apzw.Select();
@@ -93,10 +93,10 @@ namespace LorveNia
 				aqgd.Table.AcceptChanges();
 			}
 			FrmMain.ConnectionStd.Close();
-			apzj			 						= false;
-			apzi	 								= false;
+			bChanged			 						= false;
+			bIsEditing	 								= false;
 			apzm									= false;
-			apzl	 								= true;
+			bHandlersActive	 								= true;
 			apzn			 						= false;
 			apzo			 						= false;
 			apzp		 							= false;
