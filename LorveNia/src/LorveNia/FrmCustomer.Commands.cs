@@ -300,7 +300,7 @@ namespace LorveNia
             // binding.
             if (aonc)
             {
-                if (this.BindingContext[aopk].Count > 0)
+                if (this.BindingContext[dvCustomer].Count > 0)
                 {
                     // The user is asked only when bIsEditing or bIsAdding marks pending changes. Otherwise
                     // CancelEdit() runs directly, the same as answering No.
@@ -399,7 +399,7 @@ namespace LorveNia
             if (!bIsAdding && !bIsEditing)
             {
                 StartEdit();
-                if (aopk.Count == 0)
+                if (dvCustomer.Count == 0)
                     return;
             }
 
@@ -408,24 +408,24 @@ namespace LorveNia
             // exception is thrown here, aonc stays false and the close-time save prompt is
             // skipped.
             aonc = false;
-            aomr = (DataRowView)this.BindingContext[aopk].Current;
+            drvCustomer = (DataRowView)this.BindingContext[dvCustomer].Current;
             // Each line copies one column of the current row into another column of the same row.
             // The pair on this line uses the same bv.axad keys as the aomc and aomf parameters
             // added for 64258 and 59306, so both of those stored values end up equal.
-            aomr[bv.axad(59306)] = aomr[bv.axad(64258)];
-            aomr[bv.axad(59308)] = aomr[bv.axad(64318)];
-            aomr[bv.axad(58970)] = aomr[bv.axad(64308)];
-            aomr[bv.axad(58960)] = aomr[bv.axad(64290)];
-            aomr[bv.axad(58954)] = aomr[bv.axad(64292)];
-            aomr[bv.axad(58957)] = aomr[bv.axad(64464)];
-            aomr[bv.axad(59002)] = aomr[bv.axad(64452)];
-            aomr[bv.axad(59005)] = aomr[bv.axad(59175)];
-            aomr[bv.axad(339277)] = aomr[bv.axad(64500)];
-            aomr[bv.axad(339293)] = aomr[bv.axad(110249)];
+            drvCustomer[bv.axad(59306)] = drvCustomer[bv.axad(64258)];
+            drvCustomer[bv.axad(59308)] = drvCustomer[bv.axad(64318)];
+            drvCustomer[bv.axad(58970)] = drvCustomer[bv.axad(64308)];
+            drvCustomer[bv.axad(58960)] = drvCustomer[bv.axad(64290)];
+            drvCustomer[bv.axad(58954)] = drvCustomer[bv.axad(64292)];
+            drvCustomer[bv.axad(58957)] = drvCustomer[bv.axad(64464)];
+            drvCustomer[bv.axad(59002)] = drvCustomer[bv.axad(64452)];
+            drvCustomer[bv.axad(59005)] = drvCustomer[bv.axad(59175)];
+            drvCustomer[bv.axad(339277)] = drvCustomer[bv.axad(64500)];
+            drvCustomer[bv.axad(339293)] = drvCustomer[bv.axad(110249)];
 
             // EndEdit commits the copied values to the underlying DataRow. Without it they would
             // stay in the row view's pending edit and could be cancelled by a later CancelEdit.
-            aomr.EndEdit();
+            drvCustomer.EndEdit();
             aonc = true;
         }
     }

@@ -48,9 +48,9 @@ namespace LorveNia
 		private ComboBox comboBox12 = new ComboBox(), tCustomerGroupCombo = new ComboBox(), tCustomer_CusAliasCombo = new ComboBox(), tCustomer_CusNameCombo = new ComboBox();
 		private ComboBox tCustomer_ProsesByAliasCombo = new ComboBox(), tCustomer_ProsesByCombo = new ComboBox(), tEmployee_ProsesByAliasCombo = new ComboBox(), tEmployee_ProsesByCombo = new ComboBox();
 		private ComboBox tVendor_CusAliasCombo = new ComboBox(), tVendor_CusNameCombo = new ComboBox(), tVendor_ProsesByAliasCombo = new ComboBox(), tVendor_ProsesByCombo = new ComboBox();
-		private DataRowView aomr, drv_Local;
+		private DataRowView drvCustomer, drv_Local;
 		private DataTable aomv;
-		private DataView aopk = new DataView(), aopl = new DataView(), aopm = new DataView(), aoqc = new DataView();
+		private DataView dvCustomer = new DataView(), aopl = new DataView(), aopm = new DataView(), aoqc = new DataView();
 		private DataView aoqd = new DataView(), aorb = new DataView(), dgv_tCustomer = new DataView(), dgv_tCustomerDetail = new DataView();
 		private DataView dgv_tCustomerVendor = new DataView(), dgv_tVendorDetail = new DataView(), tCustomer_dv = new DataView(), tCustomer_ref = new DataView();
 		private DataView tVendor_dv = new DataView();

@@ -30,7 +30,7 @@ namespace LorveNia
 			FlowLayoutPanel fields = new FlowLayoutPanel(), namedFields = new FlowLayoutPanel();
 			this.aomu = new Popup(this.aomt);
 			// The customer list and its two address sources; the address rows being edited are copies.
-			this.aopk.Table = this.aopn.Customer;
+			this.dvCustomer.Table = this.aopn.Customer;
 			this.aopl.Table = this.aopn.Customer;
 			this.aopm.Table = this.aopn.Vendor;
 			this.aoqd.Table = this.aopn.Buyer;

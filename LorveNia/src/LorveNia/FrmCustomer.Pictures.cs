@@ -519,10 +519,10 @@ namespace LorveNia
                 // The first tab is selected before the position moves, so the record shows on that
                 // tab.
                 this.aool.SelectedIndex = 0;
-                int recordPosition = FrmMain.GetRecordPosition(this.aopk, "Code", dataRow["Code"].ToString());
+                int recordPosition = FrmMain.GetRecordPosition(this.dvCustomer, "Code", dataRow["Code"].ToString());
                 if (recordPosition != -1)
                 {
-                    this.BindingContext[this.aopk].Position = recordPosition;
+                    this.BindingContext[this.dvCustomer].Position = recordPosition;
                 }
             }
             this.aoyp.Select();
@@ -646,10 +646,10 @@ namespace LorveNia
             bool flag = this.aomt.eg.IsGroupRow(this.aomt.eg.FocusedRowHandle);
             if (!flag && this.aomt.eg.GetFocusedRowCellValue(this.aomt.ee) != null)
             {
-                int recordPosition = FrmMain.GetRecordPosition(this.aopk, "Code", this.aomt.eg.GetFocusedRowCellValue(this.aomt.ee).ToString());
+                int recordPosition = FrmMain.GetRecordPosition(this.dvCustomer, "Code", this.aomt.eg.GetFocusedRowCellValue(this.aomt.ee).ToString());
                 if (recordPosition != -1)
                 {
-                    this.BindingContext[this.aopk].Position = recordPosition;
+                    this.BindingContext[this.dvCustomer].Position = recordPosition;
                 }
             }
             this.aomu.Close();
@@ -665,7 +665,7 @@ namespace LorveNia
             }
             else if ((e.KeyValue == 0x73) || (e.KeyValue == 40))
             {
-                if (this.aopk.Count > 0)
+                if (this.dvCustomer.Count > 0)
                 {
                     this.ShowCodePopup();
                 }
@@ -697,10 +697,10 @@ namespace LorveNia
                 if (string.IsNullOrEmpty(this.aonv))
                 {
                     this.aonv = this.aoyp.Text;
-                    this.aomr = (DataRowView) this.BindingContext[this.aopk].Current;
-                    this.aomr.BeginEdit();
-                    this.aomr["Code"] = this.aoyp.Text;
-                    this.aomr.EndEdit();
+                    this.drvCustomer = (DataRowView) this.BindingContext[this.dvCustomer].Current;
+                    this.drvCustomer.BeginEdit();
+                    this.drvCustomer["Code"] = this.aoyp.Text;
+                    this.drvCustomer.EndEdit();
                     this.aopo.SaveLastNumber("Customer", this.aoyp.Text);
                 }
                 return true;
@@ -732,10 +732,10 @@ namespace LorveNia
                     if (string.IsNullOrEmpty(this.aonv))
                     {
                         this.aonv = str;
-                        this.aomr = (DataRowView) this.BindingContext[this.aopk].Current;
-                        this.aomr.BeginEdit();
-                        this.aomr["Code"] = str;
-                        this.aomr.EndEdit();
+                        this.drvCustomer = (DataRowView) this.BindingContext[this.dvCustomer].Current;
+                        this.drvCustomer.BeginEdit();
+                        this.drvCustomer["Code"] = str;
+                        this.drvCustomer.EndEdit();
                         // aonw keeps the accepted code, so later navigation can put the box text
                         // back to it.
                         this.aonw = this.aonv;
@@ -754,7 +754,7 @@ namespace LorveNia
                     this.aonv = string.Empty;
                     // On a duplicate code, the row at aonu is removed and the mode flags are reset
                     // before RefreshColor runs with aonx.
-                    this.BindingContext[this.aopk].RemoveAt(this.aonu);
+                    this.BindingContext[this.dvCustomer].RemoveAt(this.aonu);
                     this.bIsAdding = false;
                     this.bIsEditing = false;
                     this.aonc = false;
@@ -781,14 +781,14 @@ namespace LorveNia
             }
             else if (!(this.bIsAdding || this.aonp))
             {
-                int recordPosition = FrmMain.GetRecordPosition(this.aopk, "Code", this.aoyp.Text);
+                int recordPosition = FrmMain.GetRecordPosition(this.dvCustomer, "Code", this.aoyp.Text);
                 // The box is reset to the stored code before moving. If there is no match (-1) or
                 // the match is the current row, the position stays where it is.
                 this.aoyp.Text = this.aonw;
-                if ((recordPosition != this.BindingContext[this.aopk].Position) && (recordPosition != -1))
+                if ((recordPosition != this.BindingContext[this.dvCustomer].Position) && (recordPosition != -1))
                 {
                     this.UpdateForm();
-                    this.BindingContext[this.aopk].Position = recordPosition;
+                    this.BindingContext[this.dvCustomer].Position = recordPosition;
                 }
             }
         }

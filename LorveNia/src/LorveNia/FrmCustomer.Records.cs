@@ -37,7 +37,7 @@ namespace LorveNia
             foreach (int id in CustomerColumnIds)
             {
                 string column = bv.axad(id);
-                command.Parameters[column].Value = aomr[column];
+                command.Parameters[column].Value = drvCustomer[column];
             }
         }
 
@@ -49,7 +49,7 @@ namespace LorveNia
             this.FillCustomerParameters(aomc);
             // Only the insert sets the customer id here; an update looks the row up by its numeric
             // key instead (see UpdateCustomer).
-            aomc.Parameters[bv.axad(18157)].Value = aomr[bv.axad(18157)];
+            aomc.Parameters[bv.axad(18157)].Value = drvCustomer[bv.axad(18157)];
             aomc.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
             try
             {
@@ -58,12 +58,12 @@ namespace LorveNia
                 if (aona)
                 {
                     aomc.ExecuteNonQuery();
-                    aomp.Parameters[bv.axad(18157)].Value = aomr[bv.axad(18157)];
+                    aomp.Parameters[bv.axad(18157)].Value = drvCustomer[bv.axad(18157)];
                     aomp.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                     // The new key is read back by customer id and timestamp, so aomp needs the
                     // same two values that aomc just wrote; it is stored in the row for later
                     // updates and deletes.
-                    aomr[bv.axad(36886)] = int.Parse(aomp.ExecuteScalar().ToString());
+                    drvCustomer[bv.axad(36886)] = int.Parse(aomp.ExecuteScalar().ToString());
                 }
             }
             catch (Exception exception)
@@ -82,13 +82,13 @@ namespace LorveNia
             string strA = string.Empty;
             string strB = string.Empty;
             string strC = string.Empty;
-            aomq.Parameters[bv.axad(36886)].Value = aomr[bv.axad(36886)];
+            aomq.Parameters[bv.axad(36886)].Value = drvCustomer[bv.axad(36886)];
             aoms = aomq.ExecuteReader();
             if (aoms.Read())
             {
                 try
                 {
-                    now = (DateTime) aomr[bv.axad(36750)];
+                    now = (DateTime) drvCustomer[bv.axad(36750)];
                     time = aoms.GetDateTime(0);
                     strA = aoms.GetString(1);
                 }
@@ -108,7 +108,7 @@ namespace LorveNia
             strC = now.ToString(bv.axad(63509));
             this.FillCustomerParameters(aomf);
             aomf.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-            aomf.Parameters[bv.axad(36886)].Value = aomr[bv.axad(36886)];
+            aomf.Parameters[bv.axad(36886)].Value = drvCustomer[bv.axad(36886)];
             // Optimistic concurrency check: the update runs only when the stored timestamp read
             // back for this customer and the one held in the edited row format to the same text.
             // Any difference means another user saved the record since it was loaded.
@@ -149,7 +149,7 @@ namespace LorveNia
             if (!checkBox1.Checked)
             {
                 aomn.Transaction = FrmMain.pTransaction;
-                aomn.Parameters[bv.axad(18157)].Value = aomr[bv.axad(18157)];
+                aomn.Parameters[bv.axad(18157)].Value = drvCustomer[bv.axad(18157)];
                 try
                 {
                     aomn.ExecuteNonQuery();
@@ -165,7 +165,7 @@ namespace LorveNia
             if (!aoov.Checked)
             {
                 aomo.Transaction = FrmMain.pTransaction;
-                aomo.Parameters[bv.axad(18157)].Value = aomr[bv.axad(18157)];
+                aomo.Parameters[bv.axad(18157)].Value = drvCustomer[bv.axad(18157)];
                 try
                 {
                     aomo.ExecuteNonQuery();
@@ -187,15 +187,15 @@ namespace LorveNia
             // restored only when bIsAdding is set. Otherwise only the two address rows are reverted.
             if (aone)
             {
-                this.BindingContext[aopk].CancelCurrentEdit();
+                this.BindingContext[dvCustomer].CancelCurrentEdit();
                 // Position is -1 when the list is empty, and indexing with it would throw.
-                if (this.BindingContext[aopk].Position != -1)
+                if (this.BindingContext[dvCustomer].Position != -1)
                 {
-                    aopk[this.BindingContext[aopk].Position].Row.RejectChanges();
+                    dvCustomer[this.BindingContext[dvCustomer].Position].Row.RejectChanges();
                 }
-                if ((aopk.Count > 0) && bIsAdding)
+                if ((dvCustomer.Count > 0) && bIsAdding)
                 {
-                    this.BindingContext[aopk].Position = aont;
+                    this.BindingContext[dvCustomer].Position = aont;
                 }
             }
             else
@@ -234,10 +234,10 @@ namespace LorveNia
                 return;
             }
             int pid = -1;
-            if (this.BindingContext[aopk].Count > 0)
+            if (this.BindingContext[dvCustomer].Count > 0)
             {
-                position = this.BindingContext[aopk].Position;
-                pid = (int) aopk[position][bv.axad(36886)];
+                position = this.BindingContext[dvCustomer].Position;
+                pid = (int) dvCustomer[position][bv.axad(36886)];
             }
             // No delete happens when there is no current customer or bIsAdding is set.
             if ((pid != -1) && !bIsAdding)
@@ -264,7 +264,7 @@ namespace LorveNia
                     RollbackAndShowError(exception.Message);
                 }
                 // Single quotes are doubled because the id is placed directly into the SQL text.
-                string customerId = aopk[position][bv.axad(18157)].ToString().Replace("'", "''");
+                string customerId = dvCustomer[position][bv.axad(18157)].ToString().Replace("'", "''");
                 aomg.CommandText = bv.axad(1200240) + customerId + bv.axad(5791);
                 try
                 {
@@ -306,7 +306,7 @@ namespace LorveNia
             // delete leaves it shown.
             if ((pid != -1) && !bIsAdding && aona)
             {
-                this.BindingContext[aopk].RemoveAt(position);
+                this.BindingContext[dvCustomer].RemoveAt(position);
                 bIsAdding = false;
                 bIsEditing = false;
                 aonc = false;
@@ -316,7 +316,7 @@ namespace LorveNia
                 // The data source is reset to null and then assigned again so the grid rebinds to
                 // the shortened list.
                 aowe.DataSource = null;
-                aowe.DataSource = aopk;
+                aowe.DataSource = dvCustomer;
             }
         }
 
@@ -363,32 +363,32 @@ namespace LorveNia
         {
             // With an empty list there is no current row to read. aonp also suppresses the
             // refresh.
-            if ((aopk.Count == 0) || aonp)
+            if ((dvCustomer.Count == 0) || aonp)
             {
                 return;
             }
-            aomr = (DataRowView) this.BindingContext[aopk].Current;
-            aonw = aomr[bv.axad(18157)].ToString();
-            LoadPicture((int) aomr[bv.axad(36886)]);
+            drvCustomer = (DataRowView) this.BindingContext[dvCustomer].Current;
+            aonw = drvCustomer[bv.axad(18157)].ToString();
+            LoadPicture((int) drvCustomer[bv.axad(36886)]);
             this.LoadCustomerAddresses();
             aoys.Visible = aopo.CheckAttached(aonw, bv.axad(96521));
         }
 
         private void LoadCustomerAddresses()
         {
-            int position = this.BindingContext[aopk].Position;
+            int position = this.BindingContext[dvCustomer].Position;
             if (position == -1)
             {
                 return;
             }
             // Each flag controls whether its address row is filled from its lookup table or
             // cleared to defaults.
-            bool useFirstAddress = (bool) aopk[position][bv.axad(342144)];
-            bool useSecondAddress = (bool) aopk[position][bv.axad(342203)];
+            bool useFirstAddress = (bool) dvCustomer[position][bv.axad(342144)];
+            bool useSecondAddress = (bool) dvCustomer[position][bv.axad(342203)];
             int index;
             if (useFirstAddress)
             {
-                index = aopm.Find(aopk[position][bv.axad(18157)]);
+                index = aopm.Find(dvCustomer[position][bv.axad(18157)]);
                 if (index != -1)
                 {
                     foreach (int id in FirstAddressColumnIds)
@@ -422,7 +422,7 @@ namespace LorveNia
             }
             if (useSecondAddress)
             {
-                index = aoqd.Find(aopk[position][bv.axad(18157)]);
+                index = aoqd.Find(dvCustomer[position][bv.axad(18157)]);
                 if (index != -1)
                 {
                     foreach (int id in SecondAddressColumnIds)

@@ -15,78 +15,78 @@ namespace LorveNia {
         /// row.
         /// </summary>
         private void ComboBox9_SelectedIndexChanged(object sender, System.EventArgs e) {
-            if (!bIsAdding && !bIsEditing) { StartEdit(); if (aopk.Count == 0) { return; } }
+            if (!bIsAdding && !bIsEditing) { StartEdit(); if (dvCustomer.Count == 0) { return; } }
             aonc = false;
-            aomr = (DataRowView)BindingContext[aopk].Current;
+            drvCustomer = (DataRowView)BindingContext[dvCustomer].Current;
             // Index 0 copies the orig* source columns and index 1 the pric* source columns into
             // the pri* set; any other index leaves the row's values unchanged but still ends the
             // edit.
             if (aoss.SelectedIndex == 0) {
-                aomr["prinamt"] = aomr["orginamt"];
-                aomr["princost"] = aomr["origincost"];
-                aomr["princomcost"] = aomr["originccost"];
-                aomr["princomamt"] = aomr["originicamt"];
-                aomr["principamt"] = aomr["originiamt"];
-                aomr["priceffdamt"] = aomr["originediamt"];
-                aomr["priceffddiamt"] = aomr["originedidiamt"];
-                aomr["pridiamt"] = aomr["origridiamt"];
-                aomr["prieffdiamt"] = aomr["origreffdiamt"];
-                aomr["prinetamt"] = aomr["orignetamt"];
+                drvCustomer["prinamt"] = drvCustomer["orginamt"];
+                drvCustomer["princost"] = drvCustomer["origincost"];
+                drvCustomer["princomcost"] = drvCustomer["originccost"];
+                drvCustomer["princomamt"] = drvCustomer["originicamt"];
+                drvCustomer["principamt"] = drvCustomer["originiamt"];
+                drvCustomer["priceffdamt"] = drvCustomer["originediamt"];
+                drvCustomer["priceffddiamt"] = drvCustomer["originedidiamt"];
+                drvCustomer["pridiamt"] = drvCustomer["origridiamt"];
+                drvCustomer["prieffdiamt"] = drvCustomer["origreffdiamt"];
+                drvCustomer["prinetamt"] = drvCustomer["orignetamt"];
             } else if (aoss.SelectedIndex == 1) {
-                aomr["prinamt"] = aomr["princhamt"];
-                aomr["princost"] = aomr["priccost"];
-                aomr["princomcost"] = aomr["priccccost"];
-                aomr["princomamt"] = aomr["priccicamt"];
-                aomr["principamt"] = aomr["pricciamt"];
-                aomr["priceffdamt"] = aomr["priccediamt"];
-                aomr["priceffddiamt"] = aomr["priccedidiamt"];
-                aomr["pridiamt"] = aomr["pricdiamt"];
-                aomr["prieffdiamt"] = aomr["priceffdiamt"];
-                aomr["prinetamt"] = aomr["pricnetamt"];
+                drvCustomer["prinamt"] = drvCustomer["princhamt"];
+                drvCustomer["princost"] = drvCustomer["priccost"];
+                drvCustomer["princomcost"] = drvCustomer["priccccost"];
+                drvCustomer["princomamt"] = drvCustomer["priccicamt"];
+                drvCustomer["principamt"] = drvCustomer["pricciamt"];
+                drvCustomer["priceffdamt"] = drvCustomer["priccediamt"];
+                drvCustomer["priceffddiamt"] = drvCustomer["priccedidiamt"];
+                drvCustomer["pridiamt"] = drvCustomer["pricdiamt"];
+                drvCustomer["prieffdiamt"] = drvCustomer["priceffdiamt"];
+                drvCustomer["prinetamt"] = drvCustomer["pricnetamt"];
             }
-            aomr.EndEdit();
+            drvCustomer.EndEdit();
             aonc = true;
         }
 
         private void ComboBox11_SelectedIndexChanged(object sender, System.EventArgs e) {
-            if (!bIsAdding && !bIsEditing) { StartEdit(); if (aopk.Count == 0) { return; } }
+            if (!bIsAdding && !bIsEditing) { StartEdit(); if (dvCustomer.Count == 0) { return; } }
             aonc = false;
-            aomr = (DataRowView)BindingContext[aopk].Current;
+            drvCustomer = (DataRowView)BindingContext[dvCustomer].Current;
             if (aoto.SelectedIndex == 0) {
-                aomr["untprinamt"] = aomr["orginamt"];
-                aomr["untprincost"] = aomr["origincost"];
-                aomr["untprincomcost"] = aomr["originccost"];
-                aomr["untprincomamt"] = aomr["originicamt"];
-                aomr["untprincipamt"] = aomr["originiamt"];
-                aomr["untpriceffdamt"] = aomr["originediamt"];
-                aomr["untpriceffddiamt"] = aomr["originedidiamt"];
-                aomr["untpridiamt"] = aomr["origridiamt"];
-                aomr["untprieffdiamt"] = aomr["origreffdiamt"];
-                aomr["untprinetamt"] = aomr["orignetamt"];
+                drvCustomer["untprinamt"] = drvCustomer["orginamt"];
+                drvCustomer["untprincost"] = drvCustomer["origincost"];
+                drvCustomer["untprincomcost"] = drvCustomer["originccost"];
+                drvCustomer["untprincomamt"] = drvCustomer["originicamt"];
+                drvCustomer["untprincipamt"] = drvCustomer["originiamt"];
+                drvCustomer["untpriceffdamt"] = drvCustomer["originediamt"];
+                drvCustomer["untpriceffddiamt"] = drvCustomer["originedidiamt"];
+                drvCustomer["untpridiamt"] = drvCustomer["origridiamt"];
+                drvCustomer["untprieffdiamt"] = drvCustomer["origreffdiamt"];
+                drvCustomer["untprinetamt"] = drvCustomer["orignetamt"];
             } else if (aoto.SelectedIndex == 1) {
-                aomr["untprinamt"] = aomr["princhamt"];
-                aomr["untprincost"] = aomr["priccost"];
-                aomr["untprincomcost"] = aomr["priccccost"];
-                aomr["untprincomamt"] = aomr["priccicamt"];
-                aomr["untprincipamt"] = aomr["pricciamt"];
-                aomr["untpriceffdamt"] = aomr["priccediamt"];
-                aomr["untpriceffddiamt"] = aomr["priccedidiamt"];
-                aomr["untpridiamt"] = aomr["pricdiamt"];
-                aomr["untprieffdiamt"] = aomr["priceffdiamt"];
-                aomr["untprinetamt"] = aomr["pricnetamt"];
+                drvCustomer["untprinamt"] = drvCustomer["princhamt"];
+                drvCustomer["untprincost"] = drvCustomer["priccost"];
+                drvCustomer["untprincomcost"] = drvCustomer["priccccost"];
+                drvCustomer["untprincomamt"] = drvCustomer["priccicamt"];
+                drvCustomer["untprincipamt"] = drvCustomer["pricciamt"];
+                drvCustomer["untpriceffdamt"] = drvCustomer["priccediamt"];
+                drvCustomer["untpriceffddiamt"] = drvCustomer["priccedidiamt"];
+                drvCustomer["untpridiamt"] = drvCustomer["pricdiamt"];
+                drvCustomer["untprieffdiamt"] = drvCustomer["priceffdiamt"];
+                drvCustomer["untprinetamt"] = drvCustomer["pricnetamt"];
             } else if (aoto.SelectedIndex == 2) {
-                aomr["untprinamt"] = aomr["prinamt"];
-                aomr["untprincost"] = aomr["princost"];
-                aomr["untprincomcost"] = aomr["princomcost"];
-                aomr["untprincomamt"] = aomr["princomamt"];
-                aomr["untprincipamt"] = aomr["principamt"];
-                aomr["untpriceffdamt"] = aomr["priceffdamt"];
-                aomr["untpriceffddiamt"] = aomr["priceffddiamt"];
-                aomr["untpridiamt"] = aomr["pridiamt"];
-                aomr["untprieffdiamt"] = aomr["prieffdiamt"];
-                aomr["untprinetamt"] = aomr["prinetamt"];
+                drvCustomer["untprinamt"] = drvCustomer["prinamt"];
+                drvCustomer["untprincost"] = drvCustomer["princost"];
+                drvCustomer["untprincomcost"] = drvCustomer["princomcost"];
+                drvCustomer["untprincomamt"] = drvCustomer["princomamt"];
+                drvCustomer["untprincipamt"] = drvCustomer["principamt"];
+                drvCustomer["untpriceffdamt"] = drvCustomer["priceffdamt"];
+                drvCustomer["untpriceffddiamt"] = drvCustomer["priceffddiamt"];
+                drvCustomer["untpridiamt"] = drvCustomer["pridiamt"];
+                drvCustomer["untprieffdiamt"] = drvCustomer["prieffdiamt"];
+                drvCustomer["untprinetamt"] = drvCustomer["prinetamt"];
             }
-            aomr.EndEdit();
+            drvCustomer.EndEdit();
             aonc = true;
         }
 
@@ -96,57 +96,57 @@ namespace LorveNia {
         /// set.
         /// </summary>
         private void ComboBox13_SelectedIndexChanged(object sender, System.EventArgs e) {
-            if (!bIsAdding && !bIsEditing) { StartEdit(); if (aopk.Count == 0) { return; } }
+            if (!bIsAdding && !bIsEditing) { StartEdit(); if (dvCustomer.Count == 0) { return; } }
             aonc = false;
-            aomr = (DataRowView)BindingContext[aopk].Current;
+            drvCustomer = (DataRowView)BindingContext[dvCustomer].Current;
             if (aouk.SelectedIndex == 0) {
-                aomr["baseprinamt"] = aomr["orginamt"];
-                aomr["baseprincost"] = aomr["origincost"];
-                aomr["baseprincomcost"] = aomr["originccost"];
-                aomr["baseprincomamt"] = aomr["originicamt"];
-                aomr["baseprincipamt"] = aomr["originiamt"];
+                drvCustomer["baseprinamt"] = drvCustomer["orginamt"];
+                drvCustomer["baseprincost"] = drvCustomer["origincost"];
+                drvCustomer["baseprincomcost"] = drvCustomer["originccost"];
+                drvCustomer["baseprincomamt"] = drvCustomer["originicamt"];
+                drvCustomer["baseprincipamt"] = drvCustomer["originiamt"];
                 // The base set names its effective price columns baseeffdprice and
                 // baseeffddiprice, unlike the *amt names used by the other sets.
-                aomr["baseeffdprice"] = aomr["originediamt"];
-                aomr["baseeffddiprice"] = aomr["originedidiamt"];
-                aomr["basediamt"] = aomr["origridiamt"];
-                aomr["baseeffdiamt"] = aomr["origreffdiamt"];
-                aomr["basenetamt"] = aomr["orignetamt"];
+                drvCustomer["baseeffdprice"] = drvCustomer["originediamt"];
+                drvCustomer["baseeffddiprice"] = drvCustomer["originedidiamt"];
+                drvCustomer["basediamt"] = drvCustomer["origridiamt"];
+                drvCustomer["baseeffdiamt"] = drvCustomer["origreffdiamt"];
+                drvCustomer["basenetamt"] = drvCustomer["orignetamt"];
             } else if (aouk.SelectedIndex == 1) {
-                aomr["baseprinamt"] = aomr["princhamt"];
-                aomr["baseprincost"] = aomr["priccost"];
-                aomr["baseprincomcost"] = aomr["priccccost"];
-                aomr["baseprincomamt"] = aomr["priccicamt"];
-                aomr["baseprincipamt"] = aomr["pricciamt"];
-                aomr["baseeffdprice"] = aomr["priccediamt"];
-                aomr["baseeffddiprice"] = aomr["priccedidiamt"];
-                aomr["basediamt"] = aomr["pricdiamt"];
-                aomr["baseeffdiamt"] = aomr["priceffdiamt"];
-                aomr["basenetamt"] = aomr["pricnetamt"];
+                drvCustomer["baseprinamt"] = drvCustomer["princhamt"];
+                drvCustomer["baseprincost"] = drvCustomer["priccost"];
+                drvCustomer["baseprincomcost"] = drvCustomer["priccccost"];
+                drvCustomer["baseprincomamt"] = drvCustomer["priccicamt"];
+                drvCustomer["baseprincipamt"] = drvCustomer["pricciamt"];
+                drvCustomer["baseeffdprice"] = drvCustomer["priccediamt"];
+                drvCustomer["baseeffddiprice"] = drvCustomer["priccedidiamt"];
+                drvCustomer["basediamt"] = drvCustomer["pricdiamt"];
+                drvCustomer["baseeffdiamt"] = drvCustomer["priceffdiamt"];
+                drvCustomer["basenetamt"] = drvCustomer["pricnetamt"];
             } else if (aouk.SelectedIndex == 2) {
-                aomr["baseprinamt"] = aomr["prinamt"];
-                aomr["baseprincost"] = aomr["princost"];
-                aomr["baseprincomcost"] = aomr["princomcost"];
-                aomr["baseprincomamt"] = aomr["princomamt"];
-                aomr["baseprincipamt"] = aomr["principamt"];
-                aomr["baseeffdprice"] = aomr["priceffdamt"];
-                aomr["baseeffddiprice"] = aomr["priceffddiamt"];
-                aomr["basediamt"] = aomr["pridiamt"];
-                aomr["baseeffdiamt"] = aomr["prieffdiamt"];
-                aomr["basenetamt"] = aomr["prinetamt"];
+                drvCustomer["baseprinamt"] = drvCustomer["prinamt"];
+                drvCustomer["baseprincost"] = drvCustomer["princost"];
+                drvCustomer["baseprincomcost"] = drvCustomer["princomcost"];
+                drvCustomer["baseprincomamt"] = drvCustomer["princomamt"];
+                drvCustomer["baseprincipamt"] = drvCustomer["principamt"];
+                drvCustomer["baseeffdprice"] = drvCustomer["priceffdamt"];
+                drvCustomer["baseeffddiprice"] = drvCustomer["priceffddiamt"];
+                drvCustomer["basediamt"] = drvCustomer["pridiamt"];
+                drvCustomer["baseeffdiamt"] = drvCustomer["prieffdiamt"];
+                drvCustomer["basenetamt"] = drvCustomer["prinetamt"];
             } else if (aouk.SelectedIndex == 3) {
-                aomr["baseprinamt"] = aomr["untprinamt"];
-                aomr["baseprincost"] = aomr["untprincost"];
-                aomr["baseprincomcost"] = aomr["untprincomcost"];
-                aomr["baseprincomamt"] = aomr["untprincomamt"];
-                aomr["baseprincipamt"] = aomr["untprincipamt"];
-                aomr["baseeffdprice"] = aomr["untpriceffdamt"];
-                aomr["baseeffddiprice"] = aomr["untpriceffddiamt"];
-                aomr["basediamt"] = aomr["untpridiamt"];
-                aomr["baseeffdiamt"] = aomr["untprieffdiamt"];
-                aomr["basenetamt"] = aomr["untprinetamt"];
+                drvCustomer["baseprinamt"] = drvCustomer["untprinamt"];
+                drvCustomer["baseprincost"] = drvCustomer["untprincost"];
+                drvCustomer["baseprincomcost"] = drvCustomer["untprincomcost"];
+                drvCustomer["baseprincomamt"] = drvCustomer["untprincomamt"];
+                drvCustomer["baseprincipamt"] = drvCustomer["untprincipamt"];
+                drvCustomer["baseeffdprice"] = drvCustomer["untpriceffdamt"];
+                drvCustomer["baseeffddiprice"] = drvCustomer["untpriceffddiamt"];
+                drvCustomer["basediamt"] = drvCustomer["untpridiamt"];
+                drvCustomer["baseeffdiamt"] = drvCustomer["untprieffdiamt"];
+                drvCustomer["basenetamt"] = drvCustomer["untprinetamt"];
             }
-            aomr.EndEdit();
+            drvCustomer.EndEdit();
             aonc = true;
         }
 
@@ -244,7 +244,7 @@ namespace LorveNia {
         }
 
         private void ToolBarPosition() {
-            FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " : " + aopk.Count.ToString(FrmMain.pszNumberF);
+            FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " : " + dvCustomer.Count.ToString(FrmMain.pszNumberF);
         }
 
         private void ButtonEdit1_MouseDown(object sender, System.EventArgs e) {
@@ -335,28 +335,28 @@ namespace LorveNia {
             switch (FrmMain.pToolBar) {
                 case LorveNiaEnum.TableMovementText.MoveFirst:
                     SaveBeforeMovingRecord();
-                    BindingContext[aopk].Position = 0;
+                    BindingContext[dvCustomer].Position = 0;
                     break;
                 case LorveNiaEnum.TableMovementText.MovePrevious:
                     SaveBeforeMovingRecord();
                     // The binding manager clamps Position to the valid range, so moving previous
                     // on the first row or next on the last row stays put.
-                    BindingContext[aopk].Position = BindingContext[aopk].Position - 1;
+                    BindingContext[dvCustomer].Position = BindingContext[dvCustomer].Position - 1;
                     break;
                 case LorveNiaEnum.TableMovementText.MoveNext:
                     SaveBeforeMovingRecord();
-                    BindingContext[aopk].Position = BindingContext[aopk].Position + 1;
+                    BindingContext[dvCustomer].Position = BindingContext[dvCustomer].Position + 1;
                     break;
                 case LorveNiaEnum.TableMovementText.MoveLast:
                     SaveBeforeMovingRecord();
-                    BindingContext[aopk].Position = BindingContext[aopk].Count - 1;
+                    BindingContext[dvCustomer].Position = BindingContext[dvCustomer].Count - 1;
                     break;
                 case LorveNiaEnum.TableMovementText.RecordAdd:
                     SaveBeforeMovingRecord();
                         // A pending row must pass EndCurrentEdit before a new one is added; on
                         // failure the message is shown and no row is added.
                         try {
-                            BindingContext[aopk].EndCurrentEdit();
+                            BindingContext[dvCustomer].EndCurrentEdit();
                         } catch (Exception ex) { 
                             MessageBox.Show(ex.Message, FrmMain.psTitle, 
                             MessageBoxButtons.OK, MessageBoxIcon.Warning, 
@@ -404,7 +404,7 @@ namespace LorveNia {
                     if (aool.SelectedTab.Name == "TabPage2") {
                         aowe.Print();
                     } else {
-                        if (aopk.Count > 0) {
+                        if (dvCustomer.Count > 0) {
                             PrintTheEndLocals();
                         }
                     }
@@ -414,7 +414,7 @@ namespace LorveNia {
                     if (aool.SelectedTab.Name == "TabPage2") {
                         aowe.ShowPrintPreview();
                     } else {
-                        if (aopk.Count > 0) {
+                        if (dvCustomer.Count > 0) {
                             PrintTheEndLocals();
                         }
                     }
@@ -446,7 +446,7 @@ namespace LorveNia {
         /// </summary>
         private void StartEdit() {
             if (aoyu) { return; }
-            if (aopk.Count == 0) {
+            if (dvCustomer.Count == 0) {
                 aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Record);
                 if (aopo.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new) == DialogResult.Yes) {
                     Add();
@@ -466,13 +466,13 @@ namespace LorveNia {
         /// </summary>
         private void Add() {
             bIsAdding = true;
-            aont = BindingContext[aopk].Position;
+            aont = BindingContext[dvCustomer].Position;
             aond = true;
             aoyp.Select();
-            BindingContext[aopk].AddNew();
+            BindingContext[dvCustomer].AddNew();
             aond = false;
             aonc = true;
-            aonu = BindingContext[aopk].Position;
+            aonu = BindingContext[dvCustomer].Position;
             aonv = string.Empty;
             string lsNumber = aopo.GetNewNumber("CUST");
             aoyp.Select();
@@ -489,7 +489,7 @@ namespace LorveNia {
             FrmMain.pbIsDebtor = checkBox1.Checked;
             FrmMain.pbIsCreditor = aoov.Checked;
             aoyp.Select();
-            BindingContext[aopk].EndCurrentEdit();
+            BindingContext[dvCustomer].EndCurrentEdit();
             if (bIsAdding && !ValidateNewNumber()) { return; }
             aonc = false;
             aong = false;
@@ -497,7 +497,7 @@ namespace LorveNia {
             // row never saves with an empty value there.
             if (aorg.SelectedIndex == -1) {
                 aorg.SelectedIndex = 0;
-                BindingContext[aopk].EndCurrentEdit();
+                BindingContext[dvCustomer].EndCurrentEdit();
             }
             if (!checkBox1.Checked && !aoov.Checked) {
                 aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Data);
@@ -525,7 +525,7 @@ namespace LorveNia {
                 FrmMain.ConnectionStd.Open();
             }
             FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
-            aomr = (DataRowView)BindingContext[aopk].Current;
+            drvCustomer = (DataRowView)BindingContext[dvCustomer].Current;
             if (bIsAdding) {
                 InsertRecord();
             } else {
@@ -538,7 +538,7 @@ namespace LorveNia {
             // record from committing.
             try {
                 if (aonq && aona) {
-                    SaveLinkedData((int)aopk[BindingContext[aopk].Position]["id"]);
+                    SaveLinkedData((int)dvCustomer[BindingContext[dvCustomer].Position]["id"]);
                 }
             } catch { }
             if (aona) {
@@ -546,8 +546,8 @@ namespace LorveNia {
                     FrmMain.pTransaction.Commit();
                     // The timestamp is written into the row only after a successful commit, so a
                     // rollback leaves the old timestamp in place.
-                    aomr["timestamp"] = FrmMain.pdTimeStamp;
-                    aomr.EndEdit();
+                    drvCustomer["timestamp"] = FrmMain.pdTimeStamp;
+                    drvCustomer.EndEdit();
                 } catch (Exception ex) {
                     RollbackOnError(ex.Message);
                 }
@@ -557,7 +557,7 @@ namespace LorveNia {
             if (!aona) { return; }
             // AcceptChanges runs only after a successful commit, so a failed save leaves the row
             // changes pending for a retry.
-            aopk.Table.AcceptChanges();
+            dvCustomer.Table.AcceptChanges();
             RefreshAfterSave();
             ResetAfterSave();
             bIsAdding = false;

@@ -50,7 +50,7 @@ namespace LorveNia
 
             FrmMain.SetGridViewFont(this.aowf);
 
-            this.aomv = this.aopk.Table.Clone();
+            this.aomv = this.dvCustomer.Table.Clone();
 
             this.aomb.Connection = FrmMain.ConnectionStd;
             this.aoml.Connection = FrmMain.ConnectionStd;
@@ -322,7 +322,7 @@ namespace LorveNia
             // when needed.
             FrmMain.ConnectionStd.Close();
             this.LoadDefinitionTable();
-            // aomv was cloned from aopk's table earlier, so it has the same schema before its rows
+            // aomv was cloned from dvCustomer's table earlier, so it has the same schema before its rows
             // are loaded.
             this.aowe.DataSource = this.aomv.DefaultView;
             FrmSplash.piProgress = 80;
@@ -370,8 +370,8 @@ namespace LorveNia
             // This flag is set false only after all loading and layout steps are done.
             this.aonp = false;
 
-            // Nothing from the first record is shown when aopk has no rows.
-            if (aopk.Count > 0)
+            // Nothing from the first record is shown when dvCustomer has no rows.
+            if (dvCustomer.Count > 0)
             {
                 ShowCurrentCustomer();
             }
