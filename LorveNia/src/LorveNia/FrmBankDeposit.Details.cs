@@ -12,71 +12,71 @@ namespace LorveNia
 
 		private void InsertDeposit()
 		{
-			this.alwb.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-			this.alwb.Parameters[bv.axad(19628)].Value = this.alwy[bv.axad(19628)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+			this.cmdInsertVoucherLine.Parameters[bv.axad(19628)].Value = this.drvRow[bv.axad(19628)];
 			// The value for 50072 is taken from column 350160, not from a column of its own, so
 			// both parameters always carry the same value.
-			this.alwb.Parameters[bv.axad(50072)].Value = this.alwy[bv.axad(350160)];
-			this.alwb.Parameters[bv.axad(350160)].Value = this.alwy[bv.axad(350160)];
-			this.alwb.Parameters[bv.axad(350159)].Value = this.alwy[bv.axad(350159)];
-			this.alwb.Parameters[bv.axad(350201)].Value = this.alwy[bv.axad(350201)];
-			this.alwb.Parameters[bv.axad(349989)].Value = this.alwy[bv.axad(349989)];
-			this.alwb.Parameters[bv.axad(350062)].Value = this.alwy[bv.axad(350062)];
-			this.alwb.Parameters[bv.axad(350052)].Value = this.alwy[bv.axad(350052)];
-			this.alwb.Parameters[bv.axad(349970)].Value = this.alwy[bv.axad(349970)];
-			this.alwb.Parameters[bv.axad(18336)].Value = this.alwy[bv.axad(18336)];
-			this.alwb.Parameters[bv.axad(36619)].Value = this.alwy[bv.axad(36619)];
-			this.alwb.Parameters[bv.axad(49854)].Value = this.alwy[bv.axad(49854)];
-			this.alwb.Parameters[bv.axad(41169)].Value = this.alwy[bv.axad(41169)];
-			this.alwb.Parameters[bv.axad(113444)].Value = this.alwy[bv.axad(113444)];
-			this.alwb.Parameters[bv.axad(114259)].Value = this.alwy[bv.axad(114259)];
-			this.alwb.Parameters[bv.axad(18224)].Value = this.alwy[bv.axad(18224)];
-			this.alwb.Parameters[bv.axad(16761)].Value = this.alwy[bv.axad(16761)];
-			this.alwb.Parameters[bv.axad(16723)].Value = this.alwy[bv.axad(16723)];
-			this.alwb.Parameters[bv.axad(18157)].Value = this.alwy[bv.axad(18157)];
-			this.alwb.Parameters[bv.axad(36464)].Value = this.alwy[bv.axad(36464)];
-			this.alwb.Parameters[bv.axad(50144)].Value = this.alwy[bv.axad(50144)];
-			this.alwb.Parameters[bv.axad(50154)].Value = this.alwy[bv.axad(50154)];
-			this.alwb.Parameters[bv.axad(50112)].Value = this.alwy[bv.axad(50112)];
-			this.alwb.Parameters[bv.axad(57328)].Value = this.alwy[bv.axad(57328)];
-			this.alwb.Parameters[bv.axad(53507)].Value = this.alwy[bv.axad(53507)];
-			this.alwb.Parameters[bv.axad(349401)].Value = this.alwy[bv.axad(349401)];
-			this.alwb.Parameters[bv.axad(349288)].Value = this.alwy[bv.axad(349288)];
-			this.alwb.Parameters[bv.axad(350014)].Value = this.alwy[bv.axad(350014)];
-			this.alwb.Parameters[bv.axad(42904)].Value = this.alwy[bv.axad(42904)];
-			this.alwb.Parameters[bv.axad(49763)].Value = this.alwy[bv.axad(49763)];
-			this.alwb.Parameters[bv.axad(349993)].Value = this.alwy[bv.axad(349993)];
-			this.alwb.Parameters[bv.axad(49694)].Value = this.alwy[bv.axad(49694)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(50072)].Value = this.drvRow[bv.axad(350160)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(350160)].Value = this.drvRow[bv.axad(350160)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(350159)].Value = this.drvRow[bv.axad(350159)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(350201)].Value = this.drvRow[bv.axad(350201)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(349989)].Value = this.drvRow[bv.axad(349989)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(350062)].Value = this.drvRow[bv.axad(350062)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(350052)].Value = this.drvRow[bv.axad(350052)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(349970)].Value = this.drvRow[bv.axad(349970)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(18336)].Value = this.drvRow[bv.axad(18336)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(36619)].Value = this.drvRow[bv.axad(36619)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(49854)].Value = this.drvRow[bv.axad(49854)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(41169)].Value = this.drvRow[bv.axad(41169)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(113444)].Value = this.drvRow[bv.axad(113444)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(114259)].Value = this.drvRow[bv.axad(114259)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(18224)].Value = this.drvRow[bv.axad(18224)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(16761)].Value = this.drvRow[bv.axad(16761)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(16723)].Value = this.drvRow[bv.axad(16723)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(18157)].Value = this.drvRow[bv.axad(18157)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(36464)].Value = this.drvRow[bv.axad(36464)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(50144)].Value = this.drvRow[bv.axad(50144)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(50154)].Value = this.drvRow[bv.axad(50154)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(50112)].Value = this.drvRow[bv.axad(50112)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(57328)].Value = this.drvRow[bv.axad(57328)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(53507)].Value = this.drvRow[bv.axad(53507)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(349401)].Value = this.drvRow[bv.axad(349401)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(349288)].Value = this.drvRow[bv.axad(349288)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(350014)].Value = this.drvRow[bv.axad(350014)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(42904)].Value = this.drvRow[bv.axad(42904)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(49763)].Value = this.drvRow[bv.axad(49763)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(349993)].Value = this.drvRow[bv.axad(349993)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(49694)].Value = this.drvRow[bv.axad(49694)];
 			// 349960 and 349954 are always sent as false, whatever the row holds.
-			this.alwb.Parameters[bv.axad(349960)].Value = false;
-			this.alwb.Parameters[bv.axad(36219)].Value = this.alwy[bv.axad(36219)];
-			this.alwb.Parameters[bv.axad(349954)].Value = false;
-			this.alwb.Parameters[bv.axad(349242)].Value = this.alwy[bv.axad(349242)];
-			this.alwb.Parameters[bv.axad(349232)].Value = this.alwy[bv.axad(349232)];
-			this.alwb.Parameters[bv.axad(336603)].Value = this.alwy[bv.axad(336603)];
-			this.alwb.Parameters[bv.axad(349199)].Value = this.alwy[bv.axad(349199)];
-			this.alwb.Parameters[bv.axad(17172)].Value = this.alwy[bv.axad(17172)];
-			this.alwb.Parameters[bv.axad(20400)].Value = this.alwy[bv.axad(20400)];
-			this.alwb.Parameters[bv.axad(350196)].Value = this.alwy[bv.axad(350196)];
-			this.alwb.Parameters[bv.axad(344711)].Value = this.alwy[bv.axad(344711)];
-			this.alwb.Parameters[bv.axad(339041)].Value = this.alwy[bv.axad(339041)];
-			this.alwb.Parameters[bv.axad(338974)].Value = this.alwy[bv.axad(338974)];
-			this.alwb.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+			this.cmdInsertVoucherLine.Parameters[bv.axad(349960)].Value = false;
+			this.cmdInsertVoucherLine.Parameters[bv.axad(36219)].Value = this.drvRow[bv.axad(36219)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(349954)].Value = false;
+			this.cmdInsertVoucherLine.Parameters[bv.axad(349242)].Value = this.drvRow[bv.axad(349242)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(349232)].Value = this.drvRow[bv.axad(349232)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(336603)].Value = this.drvRow[bv.axad(336603)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(349199)].Value = this.drvRow[bv.axad(349199)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(17172)].Value = this.drvRow[bv.axad(17172)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(20400)].Value = this.drvRow[bv.axad(20400)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(350196)].Value = this.drvRow[bv.axad(350196)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(344711)].Value = this.drvRow[bv.axad(344711)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(339041)].Value = this.drvRow[bv.axad(339041)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(338974)].Value = this.drvRow[bv.axad(338974)];
+			this.cmdInsertVoucherLine.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
 			if (this.alyg)
 			{
 				try
 				{
 					// When alyg is false nothing is executed, so the key read-back below is
 					// skipped and the row keeps no key.
-					this.alwb.ExecuteNonQuery();
-					this.alvu.Parameters[bv.axad(42904)].Value = this.alwy[bv.axad(42904)];
+					this.cmdInsertVoucherLine.ExecuteNonQuery();
+					this.alvu.Parameters[bv.axad(42904)].Value = this.drvRow[bv.axad(42904)];
 					this.alvu.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
 					// Reads back the key of the row just inserted, matched by the value sent for
 					// 42904 and the shared timestamp, and stores it on the current row. int.Parse
 					// throws if the scalar is null, and the catch below then only reports the
 					// message.
-					this.alwy[bv.axad(36886)] = int.Parse(this.alvu.ExecuteScalar().ToString());
-					this.alwy.EndEdit();
+					this.drvRow[bv.axad(36886)] = int.Parse(this.alvu.ExecuteScalar().ToString());
+					this.drvRow.EndEdit();
 				}
 				catch (Exception ex)
 				{
@@ -92,59 +92,59 @@ namespace LorveNia
 		private void UpdateDeposit()
 		{
 			this.alyh = false;
-			this.alvw.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-			this.alvw.Parameters[bv.axad(19628)].Value = this.alwy[bv.axad(19628)];
-			this.alvw.Parameters[bv.axad(50072)].Value = this.alwy[bv.axad(350160)];
-			this.alvw.Parameters[bv.axad(350160)].Value = this.alwy[bv.axad(350160)];
-			this.alvw.Parameters[bv.axad(350159)].Value = this.alwy[bv.axad(350159)];
-			this.alvw.Parameters[bv.axad(350201)].Value = this.alwy[bv.axad(350201)];
-			this.alvw.Parameters[bv.axad(349989)].Value = this.alwy[bv.axad(349989)];
-			this.alvw.Parameters[bv.axad(350062)].Value = this.alwy[bv.axad(350062)];
-			this.alvw.Parameters[bv.axad(350052)].Value = this.alwy[bv.axad(350052)];
-			this.alvw.Parameters[bv.axad(349970)].Value = this.alwy[bv.axad(349970)];
-			this.alvw.Parameters[bv.axad(18336)].Value = this.alwy[bv.axad(18336)];
-			this.alvw.Parameters[bv.axad(36619)].Value = this.alwy[bv.axad(36619)];
-			this.alvw.Parameters[bv.axad(49854)].Value = this.alwy[bv.axad(49854)];
-			this.alvw.Parameters[bv.axad(41169)].Value = this.alwy[bv.axad(41169)];
-			this.alvw.Parameters[bv.axad(113444)].Value = this.alwy[bv.axad(113444)];
-			this.alvw.Parameters[bv.axad(114259)].Value = this.alwy[bv.axad(114259)];
-			this.alvw.Parameters[bv.axad(18224)].Value = this.alwy[bv.axad(18224)];
-			this.alvw.Parameters[bv.axad(16761)].Value = this.alwy[bv.axad(16761)];
-			this.alvw.Parameters[bv.axad(16723)].Value = this.alwy[bv.axad(16723)];
-			this.alvw.Parameters[bv.axad(18157)].Value = this.alwy[bv.axad(18157)];
-			this.alvw.Parameters[bv.axad(36464)].Value = this.alwy[bv.axad(36464)];
-			this.alvw.Parameters[bv.axad(50144)].Value = this.alwy[bv.axad(50144)];
-			this.alvw.Parameters[bv.axad(50154)].Value = this.alwy[bv.axad(50154)];
-			this.alvw.Parameters[bv.axad(50112)].Value = this.alwy[bv.axad(50112)];
-			this.alvw.Parameters[bv.axad(57328)].Value = this.alwy[bv.axad(57328)];
-			this.alvw.Parameters[bv.axad(53507)].Value = this.alwy[bv.axad(53507)];
-			this.alvw.Parameters[bv.axad(349401)].Value = this.alwy[bv.axad(349401)];
-			this.alvw.Parameters[bv.axad(349288)].Value = this.alwy[bv.axad(349288)];
-			this.alvw.Parameters[bv.axad(350014)].Value = this.alwy[bv.axad(350014)];
-			this.alvw.Parameters[bv.axad(42904)].Value = this.alwy[bv.axad(42904)];
-			this.alvw.Parameters[bv.axad(49763)].Value = this.alwy[bv.axad(49763)];
-			this.alvw.Parameters[bv.axad(349993)].Value = this.alwy[bv.axad(349993)];
-			this.alvw.Parameters[bv.axad(49694)].Value = this.alwy[bv.axad(49694)];
-			this.alvw.Parameters[bv.axad(349960)].Value = false;
-			this.alvw.Parameters[bv.axad(36219)].Value = this.alwy[bv.axad(36219)];
-			this.alvw.Parameters[bv.axad(349954)].Value = false;
-			this.alvw.Parameters[bv.axad(349242)].Value = this.alwy[bv.axad(349242)];
-			this.alvw.Parameters[bv.axad(349232)].Value = this.alwy[bv.axad(349232)];
-			this.alvw.Parameters[bv.axad(336603)].Value = this.alwy[bv.axad(336603)];
-			this.alvw.Parameters[bv.axad(349199)].Value = this.alwy[bv.axad(349199)];
-			this.alvw.Parameters[bv.axad(17172)].Value = this.alwy[bv.axad(17172)];
-			this.alvw.Parameters[bv.axad(20400)].Value = this.alwy[bv.axad(20400)];
-			this.alvw.Parameters[bv.axad(350196)].Value = this.alwy[bv.axad(350196)];
-			this.alvw.Parameters[bv.axad(344711)].Value = this.alwy[bv.axad(344711)];
-			this.alvw.Parameters[bv.axad(339041)].Value = this.alwy[bv.axad(339041)];
-			this.alvw.Parameters[bv.axad(338974)].Value = this.alwy[bv.axad(338974)];
-			this.alvw.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-			this.alvw.Parameters[bv.axad(36886)].Value = this.alwy[bv.axad(36886)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(19628)].Value = this.drvRow[bv.axad(19628)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(50072)].Value = this.drvRow[bv.axad(350160)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(350160)].Value = this.drvRow[bv.axad(350160)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(350159)].Value = this.drvRow[bv.axad(350159)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(350201)].Value = this.drvRow[bv.axad(350201)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(349989)].Value = this.drvRow[bv.axad(349989)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(350062)].Value = this.drvRow[bv.axad(350062)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(350052)].Value = this.drvRow[bv.axad(350052)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(349970)].Value = this.drvRow[bv.axad(349970)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(18336)].Value = this.drvRow[bv.axad(18336)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(36619)].Value = this.drvRow[bv.axad(36619)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(49854)].Value = this.drvRow[bv.axad(49854)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(41169)].Value = this.drvRow[bv.axad(41169)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(113444)].Value = this.drvRow[bv.axad(113444)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(114259)].Value = this.drvRow[bv.axad(114259)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(18224)].Value = this.drvRow[bv.axad(18224)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(16761)].Value = this.drvRow[bv.axad(16761)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(16723)].Value = this.drvRow[bv.axad(16723)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(18157)].Value = this.drvRow[bv.axad(18157)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(36464)].Value = this.drvRow[bv.axad(36464)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(50144)].Value = this.drvRow[bv.axad(50144)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(50154)].Value = this.drvRow[bv.axad(50154)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(50112)].Value = this.drvRow[bv.axad(50112)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(57328)].Value = this.drvRow[bv.axad(57328)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(53507)].Value = this.drvRow[bv.axad(53507)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(349401)].Value = this.drvRow[bv.axad(349401)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(349288)].Value = this.drvRow[bv.axad(349288)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(350014)].Value = this.drvRow[bv.axad(350014)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(42904)].Value = this.drvRow[bv.axad(42904)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(49763)].Value = this.drvRow[bv.axad(49763)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(349993)].Value = this.drvRow[bv.axad(349993)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(49694)].Value = this.drvRow[bv.axad(49694)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(349960)].Value = false;
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(36219)].Value = this.drvRow[bv.axad(36219)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(349954)].Value = false;
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(349242)].Value = this.drvRow[bv.axad(349242)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(349232)].Value = this.drvRow[bv.axad(349232)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(336603)].Value = this.drvRow[bv.axad(336603)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(349199)].Value = this.drvRow[bv.axad(349199)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(17172)].Value = this.drvRow[bv.axad(17172)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(20400)].Value = this.drvRow[bv.axad(20400)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(350196)].Value = this.drvRow[bv.axad(350196)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(344711)].Value = this.drvRow[bv.axad(344711)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(339041)].Value = this.drvRow[bv.axad(339041)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(338974)].Value = this.drvRow[bv.axad(338974)];
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+			this.cmdUpdateVoucherLine.Parameters[bv.axad(36886)].Value = this.drvRow[bv.axad(36886)];
 			try
 			{
 				if (this.alyg)
 				{
-					this.alvw.ExecuteNonQuery();
+					this.cmdUpdateVoucherLine.ExecuteNonQuery();
 				}
 			}
 			catch (Exception ex)
@@ -193,7 +193,7 @@ namespace LorveNia
 			this.dvBankDetail.RowFilter = bv.axad(1092752);
 			if (this.dvBankDetail.Count > 0)
 			{
-				this.alwg.Transaction = FrmMain.pTransaction;
+				this.cmdUpdateVoucherAccount.Transaction = FrmMain.pTransaction;
 			}
 			double amount;
 			for (i = 0; i < this.dvBankDetail.Count; i++)
@@ -210,34 +210,34 @@ namespace LorveNia
 				}
 				if (amount != 0.0)
 				{
-					this.alwg.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+					this.cmdUpdateVoucherAccount.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
 					// When ambr is checked, 51048 takes the line amount itself instead of the
 					// line's own 51048 column. The modified and unchanged passes do the same.
 					if (this.ambr.Checked)
 					{
-						this.alwg.Parameters[bv.axad(51048)].Value = amount;
+						this.cmdUpdateVoucherAccount.Parameters[bv.axad(51048)].Value = amount;
 					}
 					else
 					{
-						this.alwg.Parameters[bv.axad(51048)].Value = this.dvBankDetail[i].Row[bv.axad(51048)];
+						this.cmdUpdateVoucherAccount.Parameters[bv.axad(51048)].Value = this.dvBankDetail[i].Row[bv.axad(51048)];
 					}
-					this.alwg.Parameters[bv.axad(18336)].Value = this.dvBankDetail[i].Row[bv.axad(18336)];
-					this.alwg.Parameters[bv.axad(57328)].Value = this.dvBankDetail[i].Row[bv.axad(57328)];
-					this.alwg.Parameters[bv.axad(4525)].Value = this.dvBankDetail[i].Row[bv.axad(4525)];
-					this.alwg.Parameters[bv.axad(49854)].Value = this.dvBankDetail[i].Row[bv.axad(49854)];
-					this.alwg.Parameters[bv.axad(99872)].Value = this.dvBankDetail[i].Row[bv.axad(99872)];
-					this.alwg.Parameters[bv.axad(42904)].Value = this.buttonEditDocNo.Text;
+					this.cmdUpdateVoucherAccount.Parameters[bv.axad(18336)].Value = this.dvBankDetail[i].Row[bv.axad(18336)];
+					this.cmdUpdateVoucherAccount.Parameters[bv.axad(57328)].Value = this.dvBankDetail[i].Row[bv.axad(57328)];
+					this.cmdUpdateVoucherAccount.Parameters[bv.axad(4525)].Value = this.dvBankDetail[i].Row[bv.axad(4525)];
+					this.cmdUpdateVoucherAccount.Parameters[bv.axad(49854)].Value = this.dvBankDetail[i].Row[bv.axad(49854)];
+					this.cmdUpdateVoucherAccount.Parameters[bv.axad(99872)].Value = this.dvBankDetail[i].Row[bv.axad(99872)];
+					this.cmdUpdateVoucherAccount.Parameters[bv.axad(42904)].Value = this.buttonEditDocNo.Text;
 					// alxl and alyt are form-level values. alyt is the header rate that
 					// CalculateTotal and CalculateNetAmount leave behind, so they must have run
 					// before this for the lines to get the current rate.
-					this.alwg.Parameters[bv.axad(49694)].Value = this.alxl;
-					this.alwg.Parameters[bv.axad(16723)].Value = this.alyt;
-					this.alwg.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+					this.cmdUpdateVoucherAccount.Parameters[bv.axad(49694)].Value = this.alxl;
+					this.cmdUpdateVoucherAccount.Parameters[bv.axad(16723)].Value = this.alyt;
+					this.cmdUpdateVoucherAccount.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
 					try
 					{
 						if (this.alyg)
 						{
-							this.alwg.ExecuteNonQuery();
+							this.cmdUpdateVoucherAccount.ExecuteNonQuery();
 						}
 					}
 					catch (Exception ex1)
@@ -249,35 +249,35 @@ namespace LorveNia
 			this.dvBankDetail.RowStateFilter = DataViewRowState.ModifiedCurrent;
 			if (this.dvBankDetail.Count > 0)
 			{
-				this.alwf.Transaction = FrmMain.pTransaction;
+				this.cmdUpdateFormStamp.Transaction = FrmMain.pTransaction;
 			}
 			for (i = 0; i < this.dvBankDetail.Count; i++)
 			{
-				this.alwf.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+				this.cmdUpdateFormStamp.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
 				if (this.ambr.Checked)
 				{
-					this.alwf.Parameters[bv.axad(51048)].Value = this.dvBankDetail[i].Row[bv.axad(18336)];
+					this.cmdUpdateFormStamp.Parameters[bv.axad(51048)].Value = this.dvBankDetail[i].Row[bv.axad(18336)];
 				}
 				else
 				{
-					this.alwf.Parameters[bv.axad(51048)].Value = this.dvBankDetail[i].Row[bv.axad(51048)];
+					this.cmdUpdateFormStamp.Parameters[bv.axad(51048)].Value = this.dvBankDetail[i].Row[bv.axad(51048)];
 				}
-				this.alwf.Parameters[bv.axad(18336)].Value = this.dvBankDetail[i].Row[bv.axad(18336)];
-				this.alwf.Parameters[bv.axad(57328)].Value = this.dvBankDetail[i].Row[bv.axad(57328)];
-				this.alwf.Parameters[bv.axad(4525)].Value = this.dvBankDetail[i].Row[bv.axad(4525)];
-				this.alwf.Parameters[bv.axad(49854)].Value = this.dvBankDetail[i].Row[bv.axad(49854)];
-				this.alwf.Parameters[bv.axad(99872)].Value = this.dvBankDetail[i].Row[bv.axad(99872)];
-				this.alwf.Parameters[bv.axad(42904)].Value = this.buttonEditDocNo.Text;
-				this.alwf.Parameters[bv.axad(49694)].Value = this.alxl;
-				this.alwf.Parameters[bv.axad(16723)].Value = this.alyt;
-				this.alwf.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-				this.alwf.Parameters[bv.axad(36886)].Value = this.dvBankDetail[i][bv.axad(36886)];
-				this.alwf.Parameters[bv.axad(350191)].Value = this.buttonEditDocNo.Text;
+				this.cmdUpdateFormStamp.Parameters[bv.axad(18336)].Value = this.dvBankDetail[i].Row[bv.axad(18336)];
+				this.cmdUpdateFormStamp.Parameters[bv.axad(57328)].Value = this.dvBankDetail[i].Row[bv.axad(57328)];
+				this.cmdUpdateFormStamp.Parameters[bv.axad(4525)].Value = this.dvBankDetail[i].Row[bv.axad(4525)];
+				this.cmdUpdateFormStamp.Parameters[bv.axad(49854)].Value = this.dvBankDetail[i].Row[bv.axad(49854)];
+				this.cmdUpdateFormStamp.Parameters[bv.axad(99872)].Value = this.dvBankDetail[i].Row[bv.axad(99872)];
+				this.cmdUpdateFormStamp.Parameters[bv.axad(42904)].Value = this.buttonEditDocNo.Text;
+				this.cmdUpdateFormStamp.Parameters[bv.axad(49694)].Value = this.alxl;
+				this.cmdUpdateFormStamp.Parameters[bv.axad(16723)].Value = this.alyt;
+				this.cmdUpdateFormStamp.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+				this.cmdUpdateFormStamp.Parameters[bv.axad(36886)].Value = this.dvBankDetail[i][bv.axad(36886)];
+				this.cmdUpdateFormStamp.Parameters[bv.axad(350191)].Value = this.buttonEditDocNo.Text;
 				try
 				{
 					if (this.alyg)
 					{
-						this.alwf.ExecuteNonQuery();
+						this.cmdUpdateFormStamp.ExecuteNonQuery();
 					}
 				}
 				catch (Exception ex2)
@@ -291,7 +291,7 @@ namespace LorveNia
             this.dvBankDetail.RowStateFilter = DataViewRowState.Unchanged;
             if (this.dvBankDetail.Count > 0)
             {
-                this.alwf.Transaction = FrmMain.pTransaction;
+                this.cmdUpdateFormStamp.Transaction = FrmMain.pTransaction;
             }
             int k = 0;
             while (true)
@@ -299,31 +299,31 @@ namespace LorveNia
                 if (k >= this.dvBankDetail.Count)
                     break;
 
-                this.alwf.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                this.cmdUpdateFormStamp.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
                 if (this.ambr.Checked)
                 {
-                    this.alwf.Parameters[bv.axad(51048)].Value = this.dvBankDetail[k].Row[bv.axad(18336)];
+                    this.cmdUpdateFormStamp.Parameters[bv.axad(51048)].Value = this.dvBankDetail[k].Row[bv.axad(18336)];
                 }
                 else
                 {
-                    this.alwf.Parameters[bv.axad(51048)].Value = this.dvBankDetail[k].Row[bv.axad(51048)];
+                    this.cmdUpdateFormStamp.Parameters[bv.axad(51048)].Value = this.dvBankDetail[k].Row[bv.axad(51048)];
                 }
-                this.alwf.Parameters[bv.axad(18336)].Value = this.dvBankDetail[k].Row[bv.axad(18336)];
-                this.alwf.Parameters[bv.axad(57328)].Value = this.dvBankDetail[k].Row[bv.axad(57328)];
-                this.alwf.Parameters[bv.axad(4525)].Value = this.dvBankDetail[k].Row[bv.axad(4525)];
-                this.alwf.Parameters[bv.axad(49854)].Value = this.dvBankDetail[k].Row[bv.axad(49854)];
-                this.alwf.Parameters[bv.axad(99872)].Value = this.dvBankDetail[k].Row[bv.axad(99872)];
-                this.alwf.Parameters[bv.axad(42904)].Value = this.buttonEditDocNo.Text;
-                this.alwf.Parameters[bv.axad(49694)].Value = this.alxl;
-                this.alwf.Parameters[bv.axad(16723)].Value = this.alyt;
-                this.alwf.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-                this.alwf.Parameters[bv.axad(36886)].Value = this.dvBankDetail[k][bv.axad(36886)];
-                this.alwf.Parameters[bv.axad(350191)].Value = this.buttonEditDocNo.Text;
+                this.cmdUpdateFormStamp.Parameters[bv.axad(18336)].Value = this.dvBankDetail[k].Row[bv.axad(18336)];
+                this.cmdUpdateFormStamp.Parameters[bv.axad(57328)].Value = this.dvBankDetail[k].Row[bv.axad(57328)];
+                this.cmdUpdateFormStamp.Parameters[bv.axad(4525)].Value = this.dvBankDetail[k].Row[bv.axad(4525)];
+                this.cmdUpdateFormStamp.Parameters[bv.axad(49854)].Value = this.dvBankDetail[k].Row[bv.axad(49854)];
+                this.cmdUpdateFormStamp.Parameters[bv.axad(99872)].Value = this.dvBankDetail[k].Row[bv.axad(99872)];
+                this.cmdUpdateFormStamp.Parameters[bv.axad(42904)].Value = this.buttonEditDocNo.Text;
+                this.cmdUpdateFormStamp.Parameters[bv.axad(49694)].Value = this.alxl;
+                this.cmdUpdateFormStamp.Parameters[bv.axad(16723)].Value = this.alyt;
+                this.cmdUpdateFormStamp.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                this.cmdUpdateFormStamp.Parameters[bv.axad(36886)].Value = this.dvBankDetail[k][bv.axad(36886)];
+                this.cmdUpdateFormStamp.Parameters[bv.axad(350191)].Value = this.buttonEditDocNo.Text;
                 try
                 {
                     if (this.alyg)
                     {
-                        this.alwf.ExecuteNonQuery();
+                        this.cmdUpdateFormStamp.ExecuteNonQuery();
                     }
                 }
                 catch (Exception ex3)
@@ -344,14 +344,14 @@ namespace LorveNia
 		private void LoadPayerDetails()
 		{
 			string address = "";
-			this.alwy = (DataRowView)this.BindingContext[this.dvBank].Current;
+			this.drvRow = (DataRowView)this.BindingContext[this.dvBank].Current;
 			if (this.amay.Count > 0)
 			{
 				DataRowView payer = (DataRowView)this.BindingContext[this.amay].Current;
-				this.alwy[bv.axad(18157)] = payer[bv.axad(18157)];
-				this.alwy[bv.axad(36464)] = payer[bv.axad(18436)];
-				this.alwy[bv.axad(350062)] = payer[bv.axad(64318)];
-				this.alwy[bv.axad(350052)] = payer[bv.axad(64308)];
+				this.drvRow[bv.axad(18157)] = payer[bv.axad(18157)];
+				this.drvRow[bv.axad(36464)] = payer[bv.axad(18436)];
+				this.drvRow[bv.axad(350062)] = payer[bv.axad(64318)];
+				this.drvRow[bv.axad(350052)] = payer[bv.axad(64308)];
 				// Each non-blank address part is appended after the separator. When the first part
 				// is blank, the result starts with the separator.
 				if (!string.IsNullOrEmpty(payer[bv.axad(64290)].ToString().Trim()))
@@ -369,15 +369,15 @@ namespace LorveNia
 				// The cast throws if the payer's 339020 is DBNull.
 				if (!(bool)payer[bv.axad(339020)])
 				{
-					this.alwy[bv.axad(336603)] = bv.axad(18218);
+					this.drvRow[bv.axad(336603)] = bv.axad(18218);
 				}
 				else
 				{
-					this.alwy[bv.axad(336603)] = bv.axad(4624);
+					this.drvRow[bv.axad(336603)] = bv.axad(4624);
 				}
 			}
-			this.alwy[bv.axad(349970)] = address;
-			this.alwy.EndEdit();
+			this.drvRow[bv.axad(349970)] = address;
+			this.drvRow.EndEdit();
 		}
 
 		/// <summary>

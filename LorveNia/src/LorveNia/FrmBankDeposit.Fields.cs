@@ -197,16 +197,16 @@ namespace LorveNia
 		private System.Data.DataView dvBankList;
 		private System.Data.DataView dvBankDetailR11;
 		private System.ComponentModel.Container components;
-		private DataRowView alwy;
-		private OdbcCommand alvw = new OdbcCommand();
-		private OdbcCommand alwb = new OdbcCommand();
+		private DataRowView drvRow;
+		private OdbcCommand cmdUpdateVoucherLine = new OdbcCommand();
+		private OdbcCommand cmdInsertVoucherLine = new OdbcCommand();
 		// The header view: the number box's Validating step moves it to the typed number. It stays apart
 		// from dvBank because AddNew on dvBank gives the bound check box Revised a DBNull, which Mono's
 		// Binding cannot push into Checked.
 		private DataView dtmreps = new DataView();
 		private DataView dvDeposit = new DataView();
-		private OdbcCommand alwf = new OdbcCommand();
-		private OdbcCommand alwg = new OdbcCommand();
+		private OdbcCommand cmdUpdateFormStamp = new OdbcCommand();
+		private OdbcCommand cmdUpdateVoucherAccount = new OdbcCommand();
 		private DataRowView drvCurrent;
 		private DataView ambq = new DataView();
 		private DataView ambc = new DataView();

@@ -163,107 +163,107 @@ namespace LorveNia
             try { dblRevAmt = (double)(this.dvBank[this.BindingContext[this.dvBank].Position]["CreditAmt"]); } catch { }
             string strremark = this.ambm.Text;
             // AddNew moves the binding position to the new row. Current is read right after AddNew
-            // so that alwy points at that row, and EndEdit commits it before the next AddNew.
+            // so that drvRow points at that row, and EndEdit commits it before the next AddNew.
             this.BindingContext[this.ambq].AddNew();
-            this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-            alwy["transNr"] = buttonEditDocNo.Text;
-            alwy["intTransNr"] = this.alxj;
+            this.drvRow = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
+            drvRow["transNr"] = buttonEditDocNo.Text;
+            drvRow["intTransNr"] = this.alxj;
 
-            alwy["transDate"] = amaf.Value;
-            alwy["accountNr"] = this.amfx.Text;
-            alwy["accountName"] = FrmMain.GetAccountName(amfx.Text);
-            alwy["remark"] = strremark;
+            drvRow["transDate"] = amaf.Value;
+            drvRow["accountNr"] = this.amfx.Text;
+            drvRow["accountName"] = FrmMain.GetAccountName(amfx.Text);
+            drvRow["remark"] = strremark;
             // Debit line for the total received: bank plus cash amounts, less the reversed amount
             // and the alyu amount, which get debit lines of their own. Example: DebitAmt 100,
             // TransAmt 20, CreditAmt 5, alyu 10 gives 100 + 20 - 5 - 10 = 105.
-            alwy["debitAmt"] = dblTransAmt + dblCashAmt - dblRevAmt - this.alyu;
-            alwy["creditAmt"] = 0;
-            alwy["areaCode"] = strArea;
-            alwy["customerCode"] = strAcc;
-            alwy["chequeNr"] = amao.Text;
-            alwy["chequedate"] = amap.Value.Date;
-            this.alwy.EndEdit();
+            drvRow["debitAmt"] = dblTransAmt + dblCashAmt - dblRevAmt - this.alyu;
+            drvRow["creditAmt"] = 0;
+            drvRow["areaCode"] = strArea;
+            drvRow["customerCode"] = strAcc;
+            drvRow["chequeNr"] = amao.Text;
+            drvRow["chequedate"] = amap.Value.Date;
+            this.drvRow.EndEdit();
 
             // The reversed amount gets a separate debit line on alxx only when it is positive. A
             // zero or negative CreditAmt adds no line.
             if (dblRevAmt > 0)
             {
                 this.BindingContext[this.ambq].AddNew();
-                this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-                this.alwy["transNr"] = this.buttonEditDocNo.Text;
-                this.alwy["intTransNr"] = this.alxj;
+                this.drvRow = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
+                this.drvRow["transNr"] = this.buttonEditDocNo.Text;
+                this.drvRow["intTransNr"] = this.alxj;
 
-                this.alwy["transDate"] = this.amaf.Value;
-                this.alwy["accountNr"] = this.alxx;
-                this.alwy["accountName"] = FrmMain.GetAccountName(this.alxx);
-                this.alwy["remark"] = strremark;
-                this.alwy["debitAmt"] = dblRevAmt;
-                this.alwy["creditAmt"] = 0;
-                this.alwy["areaCode"] = strArea;
-                this.alwy["customerCode"] = strAcc;
-                this.alwy["chequeNr"] = amao.Text;
-                this.alwy["chequedate"] = amap.Value.Date;
-                this.alwy.EndEdit();
+                this.drvRow["transDate"] = this.amaf.Value;
+                this.drvRow["accountNr"] = this.alxx;
+                this.drvRow["accountName"] = FrmMain.GetAccountName(this.alxx);
+                this.drvRow["remark"] = strremark;
+                this.drvRow["debitAmt"] = dblRevAmt;
+                this.drvRow["creditAmt"] = 0;
+                this.drvRow["areaCode"] = strArea;
+                this.drvRow["customerCode"] = strAcc;
+                this.drvRow["chequeNr"] = amao.Text;
+                this.drvRow["chequedate"] = amap.Value.Date;
+                this.drvRow.EndEdit();
             }
 
             if (this.alyu > 0)
             {
                 this.BindingContext[this.ambq].AddNew();
-                this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-                this.alwy["transNr"] = this.buttonEditDocNo.Text;
-                this.alwy["intTransNr"] = this.alxj;
+                this.drvRow = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
+                this.drvRow["transNr"] = this.buttonEditDocNo.Text;
+                this.drvRow["intTransNr"] = this.alxj;
 
-                this.alwy["transDate"] = this.amaf.Value;
-                this.alwy["accountNr"] = this.dvBank[this.BindingContext[this.dvBank].Position]["AccCode"].ToString();
-                this.alwy["accountName"] = FrmMain.GetAccountName(dvBank[this.BindingContext[this.dvBank].Position]["AccCode"].ToString());
-                this.alwy["remark"] = strremark;
-                this.alwy["debitAmt"] = this.alyu;
-                this.alwy["creditAmt"] = 0;
-                this.alwy["areaCode"] = strArea;
-                this.alwy["customerCode"] = strAcc;
-                this.alwy["chequeNr"] = amao.Text;
-                this.alwy["chequedate"] = amap.Value.Date;
-                this.alwy.EndEdit();
+                this.drvRow["transDate"] = this.amaf.Value;
+                this.drvRow["accountNr"] = this.dvBank[this.BindingContext[this.dvBank].Position]["AccCode"].ToString();
+                this.drvRow["accountName"] = FrmMain.GetAccountName(dvBank[this.BindingContext[this.dvBank].Position]["AccCode"].ToString());
+                this.drvRow["remark"] = strremark;
+                this.drvRow["debitAmt"] = this.alyu;
+                this.drvRow["creditAmt"] = 0;
+                this.drvRow["areaCode"] = strArea;
+                this.drvRow["customerCode"] = strAcc;
+                this.drvRow["chequeNr"] = amao.Text;
+                this.drvRow["chequedate"] = amap.Value.Date;
+                this.drvRow.EndEdit();
             }
 
             // The lines are written in order: debits first, then the bank credit and the optional
             // cash credit. A report that lists rows in table order keeps that layout.
             this.BindingContext[this.ambq].AddNew();
-            this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-            this.alwy["transNr"] = this.buttonEditDocNo.Text;
-            this.alwy["intTransNr"] = this.alxj;
+            this.drvRow = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
+            this.drvRow["transNr"] = this.buttonEditDocNo.Text;
+            this.drvRow["intTransNr"] = this.alxj;
 
-            this.alwy["transDate"] = this.amaf.Value;
-            this.alwy["accountNr"] = strBankCode;
-            this.alwy["accountName"] = FrmMain.GetAccountName(strBankCode);
-            this.alwy["remark"] = strremark;
-            this.alwy["debitAmt"] = 0;
+            this.drvRow["transDate"] = this.amaf.Value;
+            this.drvRow["accountNr"] = strBankCode;
+            this.drvRow["accountName"] = FrmMain.GetAccountName(strBankCode);
+            this.drvRow["remark"] = strremark;
+            this.drvRow["debitAmt"] = 0;
             // The bank account is credited with DebitAmt only. The cash part (TransAmt) gets its
             // own credit line against amfy just below.
-            this.alwy["creditAmt"] = dblTransAmt;
-            this.alwy["areaCode"] = strArea;
-            this.alwy["customerCode"] = strAcc;
-            this.alwy["chequeNr"] = amao.Text;
-            this.alwy["chequedate"] = amap.Value.Date;
-            this.alwy.EndEdit();
+            this.drvRow["creditAmt"] = dblTransAmt;
+            this.drvRow["areaCode"] = strArea;
+            this.drvRow["customerCode"] = strAcc;
+            this.drvRow["chequeNr"] = amao.Text;
+            this.drvRow["chequedate"] = amap.Value.Date;
+            this.drvRow.EndEdit();
             if (dblCashAmt > 0)
             {
                 this.BindingContext[this.ambq].AddNew();
-                this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-                this.alwy["transNr"] = this.buttonEditDocNo.Text;
-                this.alwy["intTransNr"] = this.alxj;
+                this.drvRow = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
+                this.drvRow["transNr"] = this.buttonEditDocNo.Text;
+                this.drvRow["intTransNr"] = this.alxj;
 
-                this.alwy["transDate"] = this.amaf.Value;
-                this.alwy["accountNr"] = this.amfy.Text;
-                this.alwy["accountName"] = FrmMain.GetAccountName(amfy.Text);
-                this.alwy["remark"] = strremark;
-                this.alwy["debitAmt"] = 0;
-                this.alwy["creditAmt"] = dblCashAmt;
-                this.alwy["areaCode"] = strArea;
-                this.alwy["customerCode"] = strAcc;
-                this.alwy["chequeNr"] = amao.Text;
-                this.alwy["chequedate"] = amap.Value.Date;
-                this.alwy.EndEdit();
+                this.drvRow["transDate"] = this.amaf.Value;
+                this.drvRow["accountNr"] = this.amfy.Text;
+                this.drvRow["accountName"] = FrmMain.GetAccountName(amfy.Text);
+                this.drvRow["remark"] = strremark;
+                this.drvRow["debitAmt"] = 0;
+                this.drvRow["creditAmt"] = dblCashAmt;
+                this.drvRow["areaCode"] = strArea;
+                this.drvRow["customerCode"] = strAcc;
+                this.drvRow["chequeNr"] = amao.Text;
+                this.drvRow["chequedate"] = amap.Value.Date;
+                this.drvRow.EndEdit();
             }
         }
         /// <summary>
@@ -294,100 +294,100 @@ namespace LorveNia
             try { dblRevAmt = (double)(this.dvBank[this.BindingContext[this.dvBank].Position]["CreditAmt"]); } catch { }
             string strremark = this.ambm.Text;
             this.BindingContext[this.ambq].AddNew();
-            this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-            this.alwy["transNr"] = this.buttonEditDocNo.Text;
-            this.alwy["intTransNr"] = this.alxj;
-            this.alwy["transDate"] = this.amaf.Value;
-            this.alwy["accountNr"] = strBankCode;
-            this.alwy["accountName"] = FrmMain.GetAccountName(strBankCode);
-            this.alwy["remark"] = strremark;
+            this.drvRow = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
+            this.drvRow["transNr"] = this.buttonEditDocNo.Text;
+            this.drvRow["intTransNr"] = this.alxj;
+            this.drvRow["transDate"] = this.amaf.Value;
+            this.drvRow["accountNr"] = strBankCode;
+            this.drvRow["accountName"] = FrmMain.GetAccountName(strBankCode);
+            this.drvRow["remark"] = strremark;
             // The alyu amount is taken off the bank debit because it is posted to the account's
             // own AccCode line further down.
-            this.alwy["debitAmt"] = dblTransAmt - this.alyu;
-            this.alwy["creditAmt"] = 0;
-            this.alwy["areaCode"] = strArea;
-            this.alwy["customerCode"] = strAcc;
-            this.alwy["chequeNr"] = amao.Text;
-            this.alwy["chequedate"] = amap.Value.Date;
-            this.alwy.EndEdit();
+            this.drvRow["debitAmt"] = dblTransAmt - this.alyu;
+            this.drvRow["creditAmt"] = 0;
+            this.drvRow["areaCode"] = strArea;
+            this.drvRow["customerCode"] = strAcc;
+            this.drvRow["chequeNr"] = amao.Text;
+            this.drvRow["chequedate"] = amap.Value.Date;
+            this.drvRow.EndEdit();
 
             if (dblCashAmt > 0)
             {
                 this.BindingContext[this.ambq].AddNew();
-                this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-                this.alwy["transNr"] = this.buttonEditDocNo.Text;
-                this.alwy["intTransNr"] = this.alxj;
-                this.alwy["transDate"] = this.amaf.Value;
-                this.alwy["accountNr"] = this.amfy.Text;
-                this.alwy["accountName"] = FrmMain.GetAccountName(amfy.Text);
-                this.alwy["remark"] = strremark;
-                this.alwy["debitAmt"] = dblCashAmt;
-                this.alwy["creditAmt"] = 0;
-                this.alwy["areaCode"] = strArea;
-                this.alwy["customerCode"] = strAcc;
-                this.alwy["chequeNr"] = amao.Text;
-                this.alwy["chequedate"] = amap.Value.Date;
-                this.alwy.EndEdit();
+                this.drvRow = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
+                this.drvRow["transNr"] = this.buttonEditDocNo.Text;
+                this.drvRow["intTransNr"] = this.alxj;
+                this.drvRow["transDate"] = this.amaf.Value;
+                this.drvRow["accountNr"] = this.amfy.Text;
+                this.drvRow["accountName"] = FrmMain.GetAccountName(amfy.Text);
+                this.drvRow["remark"] = strremark;
+                this.drvRow["debitAmt"] = dblCashAmt;
+                this.drvRow["creditAmt"] = 0;
+                this.drvRow["areaCode"] = strArea;
+                this.drvRow["customerCode"] = strAcc;
+                this.drvRow["chequeNr"] = amao.Text;
+                this.drvRow["chequedate"] = amap.Value.Date;
+                this.drvRow.EndEdit();
             }
 
             if (this.alyu > 0)
             {
                 this.BindingContext[this.ambq].AddNew();
-                this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-                this.alwy["transNr"] = this.buttonEditDocNo.Text;
-                this.alwy["intTransNr"] = this.alxj;
-                this.alwy["transDate"] = this.amaf.Value;
-                this.alwy["accountNr"] = this.dvBank[this.BindingContext[this.dvBank].Position]["AccCode"].ToString();
-                this.alwy["accountName"] = FrmMain.GetAccountName(this.dvBank[this.BindingContext[this.dvBank].Position]["AccCode"].ToString());
-                this.alwy["remark"] = strremark;
-                this.alwy["debitAmt"] = this.alyu;
-                this.alwy["creditAmt"] = 0;
-                this.alwy["areaCode"] = strArea;
-                this.alwy["customerCode"] = strAcc;
-                this.alwy["chequeNr"] = amao.Text;
-                this.alwy["chequedate"] = amap.Value.Date;
-                this.alwy.EndEdit();
+                this.drvRow = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
+                this.drvRow["transNr"] = this.buttonEditDocNo.Text;
+                this.drvRow["intTransNr"] = this.alxj;
+                this.drvRow["transDate"] = this.amaf.Value;
+                this.drvRow["accountNr"] = this.dvBank[this.BindingContext[this.dvBank].Position]["AccCode"].ToString();
+                this.drvRow["accountName"] = FrmMain.GetAccountName(this.dvBank[this.BindingContext[this.dvBank].Position]["AccCode"].ToString());
+                this.drvRow["remark"] = strremark;
+                this.drvRow["debitAmt"] = this.alyu;
+                this.drvRow["creditAmt"] = 0;
+                this.drvRow["areaCode"] = strArea;
+                this.drvRow["customerCode"] = strAcc;
+                this.drvRow["chequeNr"] = amao.Text;
+                this.drvRow["chequedate"] = amap.Value.Date;
+                this.drvRow.EndEdit();
             }
 
             if (dblRevAmt > 0)
             {
                 this.BindingContext[this.ambq].AddNew();
-                this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-                this.alwy["transNr"] = this.buttonEditDocNo.Text;
-                this.alwy["intTransNr"] = this.alxj;
-                this.alwy["transDate"] = this.amaf.Value;
-                this.alwy["accountNr"] = this.alxw;
-                this.alwy["accountName"] = FrmMain.GetAccountName(this.alxw);
-                this.alwy["remark"] = strremark;
-                this.alwy["debitAmt"] = 0;
-                this.alwy["creditAmt"] = dblRevAmt;
-                this.alwy["areaCode"] = strArea;
-                this.alwy["customerCode"] = strAcc;
-                this.alwy["chequeNr"] = amao.Text;
-                this.alwy["chequedate"] = amap.Value.Date;
-                this.alwy.EndEdit();
+                this.drvRow = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
+                this.drvRow["transNr"] = this.buttonEditDocNo.Text;
+                this.drvRow["intTransNr"] = this.alxj;
+                this.drvRow["transDate"] = this.amaf.Value;
+                this.drvRow["accountNr"] = this.alxw;
+                this.drvRow["accountName"] = FrmMain.GetAccountName(this.alxw);
+                this.drvRow["remark"] = strremark;
+                this.drvRow["debitAmt"] = 0;
+                this.drvRow["creditAmt"] = dblRevAmt;
+                this.drvRow["areaCode"] = strArea;
+                this.drvRow["customerCode"] = strAcc;
+                this.drvRow["chequeNr"] = amao.Text;
+                this.drvRow["chequedate"] = amap.Value.Date;
+                this.drvRow.EndEdit();
             }
 
             this.BindingContext[this.ambq].AddNew();
-            this.alwy = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
-            this.alwy["transNr"] = this.buttonEditDocNo.Text;
-            this.alwy["intTransNr"] = this.alxj;
+            this.drvRow = (System.Data.DataRowView)this.BindingContext[this.ambq].Current;
+            this.drvRow["transNr"] = this.buttonEditDocNo.Text;
+            this.drvRow["intTransNr"] = this.alxj;
 
-            this.alwy["transDate"] = this.amaf.Value;
-            this.alwy["accountNr"] = this.amfx.Text;
-            this.alwy["accountName"] = FrmMain.GetAccountName(this.amfx.Text);
-            this.alwy["remark"] = strremark;
-            this.alwy["debitAmt"] = 0;
+            this.drvRow["transDate"] = this.amaf.Value;
+            this.drvRow["accountNr"] = this.amfx.Text;
+            this.drvRow["accountName"] = FrmMain.GetAccountName(this.amfx.Text);
+            this.drvRow["remark"] = strremark;
+            this.drvRow["debitAmt"] = 0;
             // This closing credit line balances the reversal. It equals DebitAmt + TransAmt -
             // CreditAmt, which matches the debits above: bank (DebitAmt - alyu) + cash (TransAmt)
             // + alyu - CreditAmt. Example: 100, 20 and 5 with alyu 10 give debits 90 + 20 + 10 =
             // 120, credit 5, and this line 115.
-            this.alwy["creditAmt"] = dblTransAmt + dblCashAmt - dblRevAmt;
-            this.alwy["areaCode"] = strArea;
-            this.alwy["customerCode"] = strAcc;
-            this.alwy["chequeNr"] = this.amao.Text;
-            this.alwy["chequedate"] = this.amap.Value.Date;
-            this.alwy.EndEdit();
+            this.drvRow["creditAmt"] = dblTransAmt + dblCashAmt - dblRevAmt;
+            this.drvRow["areaCode"] = strArea;
+            this.drvRow["customerCode"] = strAcc;
+            this.drvRow["chequeNr"] = this.amao.Text;
+            this.drvRow["chequedate"] = this.amap.Value.Date;
+            this.drvRow.EndEdit();
         }
         /// <summary>
         /// Reforzar la entrada de datos en los Controles de Texto
