@@ -167,7 +167,7 @@ namespace LorveNia
             FillCustomerDetails();
             anut = true;
         }
-        private void aofb(object sender, System.EventArgs e)
+        private void dataView2_PositionChanged(object sender, System.EventArgs e)
         {
             if (anus) {
                 LoadInvoiceDetails(anxk.Text);
@@ -178,7 +178,7 @@ namespace LorveNia
         /// modes and the shared flag on FrmMain is false. This is skipped while LoadStoredDocument is running,
         /// because anut is false then.
         /// </summary>
-        private void aofc(object sender, System.EventArgs e)
+        private void dataView3_PositionChanged(object sender, System.EventArgs e)
         {
             if (anut) {
                 if (((anum || anul) 
@@ -189,7 +189,7 @@ namespace LorveNia
                 FillCustomerDetails();
             }
         }
-        private void aofd(object sender, KeyPressEventArgs e)
+        private void lblSalesNo_KeyPress(object sender, KeyPressEventArgs e)
         {
             if ((e.KeyChar == ((System.Char)(13)))) {
                 this.ProcessTabKey(true);
@@ -203,7 +203,7 @@ namespace LorveNia
                 }
             }
         }
-        private void aofe(object sender, System.EventArgs e)
+        private void lblSalesNo_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             if ((anul || anum)) {
                 if (anuq) {
@@ -292,14 +292,14 @@ namespace LorveNia
             }
             return false;
         }
-        private void aofh(object sender, System.ComponentModel.CancelEventArgs e)
+        private void lblSalesNo_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // The number is checked only once (anup) while anum holds.
             if ((anum && (anup == false))) {
                 CheckNumber();
             }
         }
-        private void aofi(object sender, KeyPressEventArgs e)
+        private void txtTotalAmt_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Any key except Enter and Escape in a view mode switches the form to editing through
             // PrepareAddNew and marks it as changed.
@@ -316,18 +316,18 @@ namespace LorveNia
             }
             anuw = true;
         }
-        private void aofk(object sender, MouseEventArgs e)
+        private void DatePicker_MouseDown(object sender, MouseEventArgs e)
         {
             anuw = true;
         }
-        private void aofl(object sender, KeyEventArgs e)
+        private void ComboBox3_KeyDown(object sender, KeyEventArgs e)
         {
             if ((e.KeyCode == Keys.Return)) {
                 System.Windows.Forms.SendKeys.Send(bv.axad(64415));
             }
             anux = true;
         }
-        private void aofm(object sender, System.EventArgs e)
+        private void PrintMode_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // anux is set only by a real key or mouse action in the control, so a change made by
             // code does not switch the form to editing.
@@ -336,7 +336,7 @@ namespace LorveNia
                 anuv = true;
             }
         }
-        private void aofn(object sender, MouseEventArgs e)
+        private void PrintMode_MouseDown(object sender, MouseEventArgs e)
         {
             anux = true;
         }
@@ -356,7 +356,7 @@ namespace LorveNia
             }
             anuw = true;
         }
-        private void aofp(object sender, System.EventArgs e)
+        private void txtCaption6_Validated(object sender, System.EventArgs e)
         {
             if ((anum || anul)) {
                 TextBox textBox;
@@ -369,11 +369,11 @@ namespace LorveNia
                 }
             }
         }
-        private void aofq(object sender, System.EventArgs e)
+        private void RemarksInHead6_Validated(object sender, System.EventArgs e)
         {
             if ((anum || anul)) {
                 // The value is captured only after a key other than Enter was pressed (anuu is set
-                // in aofr), and only once per edit. Text that does not parse keeps the rate.
+                // in RemarksInHead6_KeyPress), and only once per edit. Text that does not parse keeps the rate.
                 if (anuu) {
                     anuu = false;
                     TextBox textBox;
@@ -383,7 +383,7 @@ namespace LorveNia
                 }
             }
         }
-        private void aofr(object sender, KeyPressEventArgs e)
+        private void RemarksInHead6_KeyPress(object sender, KeyPressEventArgs e)
         {
             if ((((anum || anul) == false) 
                         && (e.KeyChar != ((System.Char)(13)) && e.KeyChar != ((System.Char)(27))))) {
@@ -394,7 +394,7 @@ namespace LorveNia
                 anuu = true;
             }
         }
-        private void aofs(object sender, KeyPressEventArgs e)
+        private void txtCaption6_KeyPress(object sender, KeyPressEventArgs e)
         {
             anva = true;
             if ((((anum || anul) == false) 
@@ -403,7 +403,7 @@ namespace LorveNia
                 anuv = true;
             }
         }
-        private void aoft(object sender, KeyPressEventArgs e)
+        private void txtSalesNo_KeyPress(object sender, KeyPressEventArgs e)
         {
             if ((((anum || anul) == false) 
                         && (e.KeyChar != ((System.Char)(13)) && e.KeyChar != ((System.Char)(27))))) {
@@ -436,7 +436,7 @@ namespace LorveNia
                 anuv = true;
             }
         }
-        private void aofw(object sender, KeyPressEventArgs e)
+        private void cboSalesNo_KeyPress(object sender, KeyPressEventArgs e)
         {
             if ((((anum || anul) == false) 
                         && (e.KeyChar != ((System.Char)(13)) && e.KeyChar != ((System.Char)(27))))) {
@@ -444,7 +444,7 @@ namespace LorveNia
                 anuv = true;
             }
         }
-        private void aofx(object sender, KeyEventArgs e)
+        private void txtSalesNo_KeyDown(object sender, KeyEventArgs e)
         {
             if ((((anum || anul) == false) && (e.KeyCode == Keys.Delete))) {
                 PrepareAddNew();
@@ -470,7 +470,7 @@ namespace LorveNia
         /// line and the totals are recomputed. anvt keeps the last value applied. Text that does
         /// not parse counts as 0.
         /// </summary>
-        private void aofy(object sender, System.EventArgs e)
+        private void RemarksInHead5_Validated(object sender, System.EventArgs e)
         {
             if (((anum || anul) == false)) {
                 return;
@@ -488,7 +488,7 @@ namespace LorveNia
                 anvt = value;
             }
         }
-        private void aofz(object sender, KeyPressEventArgs e)
+        private void CheckBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             CheckBox checkBox;
             checkBox = ((CheckBox)(sender));
@@ -497,11 +497,11 @@ namespace LorveNia
             }
             anuy = true;
         }
-        private void aoga(object sender, MouseEventArgs e)
+        private void CheckBox_MouseDown(object sender, MouseEventArgs e)
         {
             anuy = true;
         }
-        private void aogb(object sender, System.EventArgs e)
+        private void chkInclusiveTax_CheckedChanged(object sender, System.EventArgs e)
         {
             // Only a change made by the user (anuy) switches the form to editing and recomputes
             // the totals. anuv is set either way.
@@ -513,7 +513,7 @@ namespace LorveNia
                 CalculateTotal();
             }
         }
-        private void aogc(object sender, System.EventArgs e)
+        private void chkInclude_CheckedChanged(object sender, System.EventArgs e)
         {
             if (((((anum || anul) == false) && anuy))) {
                 PrepareAddNew();
@@ -523,13 +523,13 @@ namespace LorveNia
                 CalculateTotal();
             }
         }
-        private void aogd(object sender, System.EventArgs e)
+        private void CheckBox_Enter(object sender, System.EventArgs e)
         {
             CheckBox checkBox;
             checkBox = ((CheckBox)(sender));
             checkBox.BackColor = System.Drawing.Color.AntiqueWhite;
         }
-        private void aoge(object sender, System.EventArgs e)
+        private void CheckBox_Leave(object sender, System.EventArgs e)
         {
             CheckBox checkBox;
             checkBox = ((CheckBox)(sender));

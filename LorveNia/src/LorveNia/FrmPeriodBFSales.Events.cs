@@ -143,7 +143,7 @@ namespace LorveNia
         /// <summary>
         /// on activated
         /// </summary>
-        private void aoha(object sender, EventArgs e)
+        private void FrmPeriodBFSales_Shown(object sender, EventArgs e)
         {
             // Reuses the resize handling, then shows the tab that it hid.
             ResizeControls(sender, e);
@@ -183,7 +183,7 @@ namespace LorveNia
         /// <summary>
         /// reset tab
         /// </summary>
-        private void aohb(object sender, EventArgs e)
+        private void FrmPeriodBFSales_Move(object sender, EventArgs e)
         {
             // skip system size change
             if (FrmMain.pbIsMaximized && aodw) return;
@@ -495,7 +495,7 @@ namespace LorveNia
         /// <summary>
         /// Key event 
         /// </summary>
-        private void aohm(object sender, KeyEventArgs e)
+        private void popupGrid_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyValue)
             {
@@ -785,7 +785,7 @@ namespace LorveNia
         /// <summary>
         /// Validating event
         /// </summary>
-        private void aohu(object sender, EventArgs e)
+        private void txtRepGrid2Inventory_EditValueChanged(object sender, EventArgs e)
         {
             // validating from return key press
             if (this.anvc)
@@ -906,7 +906,7 @@ namespace LorveNia
         /// <summary>
         /// return key press
         /// </summary>
-        private void aohy(object sender, KeyPressEventArgs e)
+        private void repitemno_KeyPress(object sender, KeyPressEventArgs e)
         {
             this.anvc = true;
         }
@@ -965,7 +965,7 @@ namespace LorveNia
         /// <summary>
         /// refresh quantity
         /// </summary>
-        private void aoib(object sender, System.ComponentModel.CancelEventArgs e)
+        private void txtRepGrid2Inventory_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (FrmMain.pbIsOnlineInv)
             {

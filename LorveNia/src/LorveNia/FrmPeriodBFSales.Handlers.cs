@@ -14,8 +14,6 @@ namespace LorveNia
 		// The form
 		// Activated and Enter: txtSalAmount1_GotFocus.
 		private void FrmPeriodBFSales_Activated(object sender, EventArgs e) { txtSalAmount1_GotFocus(sender, e); }
-		private void FrmPeriodBFSales_Shown(object sender, EventArgs e) { aoha(sender, e); }
-		private void FrmPeriodBFSales_Move(object sender, EventArgs e) { aohb(sender, e); }
 		// The resize step: the Load attaches this name to SizeChanged and runs it once on activation; the
 		// designer wires ResizeEnd to it too.
 		private void FrmPeriodBFSales_ResizeEnd(object sender, EventArgs e) { ResizeControls(sender, e); }
@@ -24,15 +22,9 @@ namespace LorveNia
 		private void TabPage_Paint(object sender, PaintEventArgs e) { Tab_Paint(sender, e); }
 
 		// The header views and the unit popup
-		private void dataView2_PositionChanged(object sender, EventArgs e) { aofb(sender, e); }
-		private void dataView3_PositionChanged(object sender, EventArgs e) { aofc(sender, e); }
-		private void popupGrid_KeyDown(object sender, KeyEventArgs e) { aohm(sender, e); }
 		private void popupGrid_DoubleClick(object sender, EventArgs e) { Combo_DoubleClick(sender, e); }
 
 		// The document number, the customer and the currency
-		private void lblSalesNo_KeyPress(object sender, KeyPressEventArgs e) { aofd(sender, e); }
-		private void lblSalesNo_SelectedIndexChanged(object sender, EventArgs e) { aofe(sender, e); }
-		private void lblSalesNo_Validating(object sender, CancelEventArgs e) { aofh(sender, e); }
 		private void salesBS_EditValueChanged(object sender, EventArgs e) { txtLookupAgent_EditValueChanged(sender, e); }
 		private void salesBS_Closed(object sender, ClosedEventArgs e) { txtLookupAgent_ItemSelected(sender, e); }
 		private void Mode11_SelectedIndexChanged(object sender, EventArgs e) { cmbCurrCode_SelectedIndexChanged(sender, e); }
@@ -41,42 +33,23 @@ namespace LorveNia
 		// Text boxes
 		private void RetKeyDown(object sender, KeyEventArgs e) { aofu(sender, e); }
 		private void txtRemarks3_KeyDown(object sender, KeyEventArgs e) { aofu(sender, e); }
-		private void txtSalesNo_KeyDown(object sender, KeyEventArgs e) { aofx(sender, e); }
-		private void txtCaption6_KeyPress(object sender, KeyPressEventArgs e) { aofs(sender, e); }
-		private void txtSalesNo_KeyPress(object sender, KeyPressEventArgs e) { aoft(sender, e); }
-		private void txtTotalAmt_KeyPress(object sender, KeyPressEventArgs e) { aofi(sender, e); }
-		private void txtCaption6_Validated(object sender, EventArgs e) { aofp(sender, e); }
 		private void UpdateControl(object sender, EventArgs e) { DistributeDiscount(sender, e); }
 		private void RemarksInHead4_Enter(object sender, EventArgs e) { Discount_Changed(sender, e); }
 		private void RemarksInHead4_Leave(object sender, EventArgs e) { Amount_Validated(sender, e); }
-		private void RemarksInHead5_Validated(object sender, EventArgs e) { aofy(sender, e); }
-		private void RemarksInHead6_KeyPress(object sender, KeyPressEventArgs e) { aofr(sender, e); }
-		private void RemarksInHead6_Validated(object sender, EventArgs e) { aofq(sender, e); }
 		// The button beside the number box gets a new number, as the number box's F5 does while the button
 		// shows.
 		private void btnRemarks_Click(object sender, EventArgs e) { OnUpdateDetail(sender, e); }
 
 		// Combo boxes
-		private void cboSalesNo_KeyPress(object sender, KeyPressEventArgs e) { aofw(sender, e); }
-		private void ComboBox3_KeyDown(object sender, KeyEventArgs e) { aofl(sender, e); }
-		private void PrintMode_MouseDown(object sender, MouseEventArgs e) { aofn(sender, e); }
-		private void PrintMode_SelectedIndexChanged(object sender, EventArgs e) { aofm(sender, e); }
 
 		// Dates
 		private void dtpDate_ValueChanged(object sender, EventArgs e) { CheckPeriodDates(sender, e); }
 		private void dtpDate2_ValueChanged(object sender, EventArgs e) { Date_Validated(sender, e); }
 		private void dtpDate_KeyDown(object sender, KeyEventArgs e) { aofo(sender, e); }
 		private void dtpDate2_KeyDown(object sender, KeyEventArgs e) { aofo(sender, e); }
-		private void DatePicker_MouseDown(object sender, MouseEventArgs e) { aofk(sender, e); }
 		private void DatePicker_DropDown(object sender, EventArgs e) { dtpDate_Enter(sender, e); }
 
 		// Check boxes
-		private void CheckBox_Enter(object sender, EventArgs e) { aogd(sender, e); }
-		private void CheckBox_Leave(object sender, EventArgs e) { aoge(sender, e); }
-		private void CheckBox_KeyPress(object sender, KeyPressEventArgs e) { aofz(sender, e); }
-		private void CheckBox_MouseDown(object sender, MouseEventArgs e) { aoga(sender, e); }
-		private void chkInclusiveTax_CheckedChanged(object sender, EventArgs e) { aogb(sender, e); }
-		private void chkInclude_CheckedChanged(object sender, EventArgs e) { aogc(sender, e); }
 
 		// The line grids
 		private void sales_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { gridView_GroupPanelMenuShowing(sender, e); }
@@ -98,13 +71,10 @@ namespace LorveNia
 
 		// The item lookup of the line grid
 		private void txtRepGrid2Inventory_ProcessNewValue(object sender, ProcessNewValueEventArgs e) { Item_ProcessNewValue(sender, e); }
-		private void txtRepGrid2Inventory_QueryPopUp(object sender, CancelEventArgs e) { aoib(sender, e); }
 		private void txtRepGrid2Inventory_CloseUp(object sender, CloseUpEventArgs e) { Item_CloseUp(sender, e); }
 		private void txtRepGrid2Inventory_Popup(object sender, EventArgs e) { Lookup_Popup(sender, e); }
-		private void txtRepGrid2Inventory_EditValueChanged(object sender, EventArgs e) { aohu(sender, e); }
 		private void txtRepGrid2Inventory_DoubleClick(object sender, EventArgs e) { Lookup_ResizePopup(sender, e); }
 		private void repitemno_Enter(object sender, EventArgs e) { Lookup_CloseUp(sender, e); }
-		private void repitemno_KeyPress(object sender, KeyPressEventArgs e) { aohy(sender, e); }
 		private void repitemno_Validating(object sender, CancelEventArgs e) { Item_Validating(sender, e); }
 
 		// A double-click on the address list enables the customer lookup.
