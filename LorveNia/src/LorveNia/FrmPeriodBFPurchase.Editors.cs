@@ -11,7 +11,7 @@ namespace LorveNia
         /// Runs only while bHandlersActive is set. The extra step LoadStoredDocument applies only when adding or editing and
         /// FrmMain.pbIsEmpty is false. FillSupplierAddress always follows it.
         /// </summary>
-        private void tvt(object sender, System.EventArgs e)
+        private void BindingContext_PositionChanged(object sender, System.EventArgs e)
         {
             if (bHandlersActive)
             {

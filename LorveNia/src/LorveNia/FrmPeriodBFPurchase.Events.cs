@@ -626,7 +626,7 @@ namespace LorveNia
             this.tlf.Show(this.trs, cellRect);
         }
 
-        private void txz(object sender, KeyEventArgs e)
+        private void gvwGridView_KeyDown(object sender, KeyEventArgs e)
         {
             int keyValue = e.KeyValue;
 
@@ -648,7 +648,7 @@ namespace LorveNia
             this.trt.Focus();
         }
 
-        private void tya(object sender, EventArgs e)
+        private void gvwGridView_DoubleClick(object sender, EventArgs e)
         {
             tyb();
         }

@@ -49,10 +49,6 @@ namespace LorveNia
 		private void FrmPeriodBFPurchase_Activated(object sender, EventArgs e) { FrmPeriodBFPurchase_SizeChanged(sender, e); }
 		private void FrmPeriodBFPurchase_BackColorChanged(object sender, EventArgs e) { pToolbar_Button_Click(sender, e); }
 		private void typ(object sender, EventArgs e) { OnLookUpClosePopup(sender, e); }
-		private void txt_DocumentValuesDocumentvalueshasChangedPosition(object sender, EventArgs e) { tvs(sender, e); }
-		private void BindingContext_PositionChanged(object sender, EventArgs e) { tvt(sender, e); }
-		private void gvwGridView_KeyDown(object sender, KeyEventArgs e) { txz(sender, e); }
-		private void gvwGridView_DoubleClick(object sender, EventArgs e) { tya(sender, e); }
 		private void FormMain_Resize(object sender, EventArgs e) { ResizeControls(sender, e); }
 		// The activation's first step is the tab control's Click handler.
 		private void ResizeFormControls(object sender, EventArgs e) { TabControl_Click(sender, e); }

@@ -913,7 +913,7 @@ namespace LorveNia
             bChanged = true;            
         }
 
-        private void tvs(Object sender, EventArgs e)
+        private void txt_DocumentValuesDocumentvalueshasChangedPosition(Object sender, EventArgs e)
         {
             // bHandlersActive is cleared during deletes and reloads so this handler doesn't reload while the
             // lists are being changed.
