@@ -529,7 +529,7 @@ namespace LorveNia {
         txt.BackColor=asur  ;
       }
     }
-    private void atkl(object e ,EventArgs g ) {
+    private void CheckBox_CheckedChanged(object e ,EventArgs g ) {
       if(( ! bIsAdding ) & ( ! bIsEditing ) & asti ) {
         StartEditing()  ;
       }
@@ -593,7 +593,7 @@ namespace LorveNia {
       astp=true  ;
       atkn()  ;
     }
-    private void atkq(object e ,EventArgs g ) {
+    private void NewChequeNumber_Click(object e ,EventArgs g ) {
       AssignNewChequeNumber()  ;
     }
     private void AssignNewChequeNumber() {

@@ -685,7 +685,7 @@ namespace LorveNia
 
 
         /// <summary>
-        /// Runs the recalculation once per edit. atkx sets astm on a key press, and astm is cleared
+        /// Runs the recalculation once per edit. Amount_KeyPress sets astm on a key press, and astm is cleared
         /// here before atke and atkf run, so a repeat call without new typing does nothing. Blank
         /// or non-numeric text is taken as zero.
         /// </summary>
@@ -710,7 +710,7 @@ namespace LorveNia
         /// sets astp and astm. After that, every key except Enter sets astm, Escape included, so
         /// pressing Enter alone never marks the field for RecalculateAmount.
         /// </summary>
-        private void atkx(object e, KeyPressEventArgs g)
+        private void Amount_KeyPress(object e, KeyPressEventArgs g)
         {
             char keyChar = g.KeyChar;
 
@@ -728,9 +728,9 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Same as atkx except that it never sets astm, so typing here alone does not arm RecalculateAmount.
+        /// Same as Amount_KeyPress except that it never sets astm, so typing here alone does not arm RecalculateAmount.
         /// </summary>
-        private void atky(object e, KeyPressEventArgs g)
+        private void Input_KeyPress(object e, KeyPressEventArgs g)
         {
             if (!this.bIsAdding && !this.bIsEditing)
             {
@@ -746,7 +746,7 @@ namespace LorveNia
         /// Delete is handled first and returns, so it never moves focus. Down and Enter move to the
         /// next control in tab order, and Up moves to the previous one.
         /// </summary>
-        private void atkz(object e, KeyEventArgs g)
+        private void Input_KeyDown(object e, KeyEventArgs g)
         {
             if (!this.bIsAdding && !this.bIsEditing && g.KeyCode == Keys.Delete)
             {
@@ -767,7 +767,7 @@ namespace LorveNia
             }
         }
 
-        private void atla(object e, KeyEventArgs g)
+        private void ChequeInput_KeyDown(object e, KeyEventArgs g)
         {
             if (!this.bIsAdding && !this.bIsEditing && g.KeyCode == Keys.Delete)
             {

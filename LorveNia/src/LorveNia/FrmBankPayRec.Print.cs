@@ -713,7 +713,7 @@ namespace LorveNia
             }
 		}
         
-		private void atli(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		private void Editor_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
             // 27 = Esc, 13 = Enter
 			if ((!bIsEditing) && (!bIsAdding))
@@ -728,7 +728,7 @@ namespace LorveNia
             }
 		}
 
-        private void atlj(object sender, System.EventArgs e)
+        private void Editor_Changed(object sender, System.EventArgs e)
 		{
 			if (!bIsEditing && !bIsAdding && asth)
 			{
@@ -760,9 +760,9 @@ namespace LorveNia
 					StartEditing();
 			}
                 
-			// This is checked again, so atln runs only if the editor still has focus after StartEditing.
+			// This is checked again, so LocateVoucher runs only if the editor still has focus after StartEditing.
 			if (atdy.EditorContainsFocus)
-				atln(atdy.EditValue);
+				LocateVoucher(atdy.EditValue);
 		}
 
         private void Lookup_Closed(object sender, ClosedEventArgs e)
@@ -771,7 +771,7 @@ namespace LorveNia
 			this.ProcessTabKey(true);
 		}
 
-		private void atln(object value)
+		private void LocateVoucher(object value)
 		{
             int j = asrg.Count;
 
@@ -789,7 +789,7 @@ namespace LorveNia
             }
 		}
         
-		private void atlo(object sender, KeyEventArgs e)
+		private void Editor_KeyDown(object sender, KeyEventArgs e)
 		{
 			if (!bIsEditing && !bIsAdding)
 			{
@@ -816,7 +816,7 @@ namespace LorveNia
 					break;
 			}
 
-			// Any key in this control sets asth, which atlj checks before calling StartEditing.
+			// Any key in this control sets asth, which Editor_Changed checks before calling StartEditing.
 			asth = true;
 		}
 
@@ -853,7 +853,7 @@ namespace LorveNia
 				atgt.Select();
 		}
 
-		private void atlt(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void Editor_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			asth = true;
 		}
