@@ -236,14 +236,14 @@ namespace LorveNia
         /// <summary>
         /// Enter moves to the next control like Tab. Any keypress marks the form as touched.
         /// </summary>
-        private void awtq(object sender, KeyPressEventArgs e)
+        private void CheckBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r')
                 ProcessTabKey(true);
             awjm = true;
         }
 
-        private void awtr(object sender, MouseEventArgs e)
+        private void CheckBox_MouseDown(object sender, MouseEventArgs e)
         {
             awjm = true;
             if (!bIsAdding && !bIsEditing)
@@ -299,7 +299,7 @@ namespace LorveNia
             ShowRecordCount();
         }
 
-        private void awtw(object sender, EventArgs e)
+        private void NewChequeNumber_Click(object sender, EventArgs e)
         {
             AssignNewChequeNumber();
         }
@@ -721,7 +721,7 @@ namespace LorveNia
         /// Any key other than Enter or Escape puts a browsing form into edit mode. Enter is
         /// excluded from setting awjp, so a plain Enter does not trigger a recompute on leave.
         /// </summary>
-        private void awud(object sender, KeyPressEventArgs e)
+        private void Amount_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (!bIsAdding && !bIsEditing && e.KeyChar != '\r' && e.KeyChar != 27)
             {
@@ -732,7 +732,7 @@ namespace LorveNia
                 awjp = true;
         }
 
-        private void awue(object sender, KeyPressEventArgs e)
+        private void Input_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (!bIsAdding && !bIsEditing && e.KeyChar != '\r' && e.KeyChar != 27)
             {
@@ -745,7 +745,7 @@ namespace LorveNia
         /// In browse mode Delete starts an edit and is not treated as navigation. Down and Return
         /// move focus forward and Up moves it back.
         /// </summary>
-        private void awuf(object sender, KeyEventArgs e)
+        private void Input_KeyDown(object sender, KeyEventArgs e)
         {
             bool canEdit = !bIsAdding && !bIsEditing;
             if (canEdit && e.KeyCode == Keys.Delete)
