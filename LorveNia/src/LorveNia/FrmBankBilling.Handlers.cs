@@ -443,12 +443,12 @@ namespace LorveNia
 
 
 
-        private void vig(object senderS, System.EventArgs eD)
+        private void ReportList_Changed(object senderS, System.EventArgs eD)
         {
             FunctionCheckReportChange();
         }
 
-        private void vih(object senderS, System.EventArgs eD)
+        private void ListRefresh_Click(object senderS, System.EventArgs eD)
         {
             RefreshBilling();
         }
