@@ -444,7 +444,7 @@ namespace LorveNia
             #endregion
         }
 
-        private void uyf(object sender, EventArgs e)
+        private void ReportType_Changed(object sender, EventArgs e)
         {
             ClearReportLists();
             CheckNumber();
