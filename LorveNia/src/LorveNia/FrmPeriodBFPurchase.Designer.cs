@@ -1742,8 +1742,8 @@ namespace LorveNia
 			this.tqg.Text = bv.axad(20048);
 			this.tqg.TextAlign = HorizontalAlignment.Right;
 			this.tqg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
-			this.tqg.KeyPress += new KeyPressEventHandler(this.twd);
-			this.tqg.Validated += new System.EventHandler(this.twc);
+			this.tqg.KeyPress += new KeyPressEventHandler(this.ExchangeRate_KeyPress);
+			this.tqg.Validated += new System.EventHandler(this.ExchangeRate_Changed);
 			// Tax combo. It alone runs txe on selection change, while the other combos use Combo_SelectedIndexChanged.
 			this.tqf.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19600), this.toj, bv.axad(16761), true));
 			this.tqf.DisplayMember = bv.axad(4525);
@@ -1885,7 +1885,7 @@ namespace LorveNia
 			this.tox.TextAlign = HorizontalAlignment.Right;
 			this.tox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Input_KeyDown);
 			this.tox.KeyPress += new KeyPressEventHandler(this.Amount_KeyPress);
-			this.tox.Validated += new System.EventHandler(this.twh);
+			this.tox.Validated += new System.EventHandler(this.TaxRate_Changed);
 			this.tow.DataBindings.Add(new System.Windows.Forms.Binding(bv.axad(19664), this.toj, bv.axad(20221), true));
 			this.tow.Location = new Point(155, 170);
 			((Control)this.tow).Name = bv.axad(20205);

@@ -26,7 +26,7 @@ namespace LorveNia
             }
             else
             {
-                this.tyg(value);
+                this.SearchItem(value);
                 SendKeys.Send("{ENTER}");
             }
             this.tma = false;

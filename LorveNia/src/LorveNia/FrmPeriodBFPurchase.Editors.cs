@@ -205,10 +205,10 @@ namespace LorveNia
 
         }
         /// <summary>
-        /// tlv is set by a keypress in twd, so tmu is read once after each edit. The parse must
+        /// tlv is set by a keypress in ExchangeRate_KeyPress, so tmu is read once after each edit. The parse must
         /// accept the formatted text, group separators included. Unreadable text keeps tmu.
         /// </summary>
-        private void twc(object sender, System.EventArgs e)
+        private void ExchangeRate_Changed(object sender, System.EventArgs e)
         {
             if ((bIsAdding | bIsEditing) & tlv)
             {
@@ -223,7 +223,7 @@ namespace LorveNia
         /// Outside add or edit, a key other than Enter or Escape switches to edit through pAdd and
         /// marks the form dirty (bChanged).
         /// </summary>
-        private void twd(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void ExchangeRate_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (!(bIsAdding | bIsEditing))
             {
@@ -293,7 +293,7 @@ namespace LorveNia
         /// totals are recomputed. tmr keeps the last rate applied, so the same value is not applied
         /// twice.
         /// </summary>
-        private void twh(object sender, System.EventArgs e)
+        private void TaxRate_Changed(object sender, System.EventArgs e)
         {
             if (!(bIsAdding | bIsEditing))
                 return;
@@ -489,7 +489,7 @@ namespace LorveNia
         /// Fills tnl with C_MONEY and D_ORDINARY from the product of the current line. Both stay ""
         /// if the product is not found.
         /// </summary>
-        private void twu()
+        private void FillProductDiscounts()
         {
             string cashMoney;
             string ordinaryDiscount;
@@ -848,7 +848,7 @@ namespace LorveNia
         /// Works out the same figures as CalculateTotals without writing to rows or controls. Results are
         /// scaled by the rate tmu into netTotal, tmt (tax), tms (commission plus tax) and tmj/tmn.
         /// </summary>
-        private void tww()
+        private void ComputeTotals()
         {
             double netTotal;
             double vatTotal;
@@ -993,7 +993,7 @@ namespace LorveNia
             catch
             { }
 
-            // tmu is set in twc from the text of the field last edited. For example, tax 10 with
+            // tmu is set in ExchangeRate_Changed from the text of the field last edited. For example, tax 10 with
             // tmu 2 gives tmt 20.
             tmt = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(tax * tmu), FrmMain.piDecimal, FrmMain.pMRound));
             // netTotal is now net of discounts and already multiplied by tmu, so the code after

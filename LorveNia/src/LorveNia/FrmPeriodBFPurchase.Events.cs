@@ -133,7 +133,7 @@ namespace LorveNia
         /// Each amount box is reformatted to piDecimal places; text that cannot be parsed becomes
         /// 0.
         /// </summary>
-        private void txg()
+        private void FormatAmountFields()
         {
             double j = 0;
 
@@ -306,7 +306,7 @@ namespace LorveNia
             objGeneralPurpose.GetAddress(index, tld);
             tld.EndEdit();
             bChanged = true;
-            txg();
+            FormatAmountFields();
         }
 
         /// <summary>
@@ -589,7 +589,7 @@ namespace LorveNia
                 return;
             }
 
-            // Unit choices come from the item's unit set when Selected is true, from twu for type
+            // Unit choices come from the item's unit set when Selected is true, from FillProductDiscounts for type
             // S lines, and otherwise from the line's UNCODE.
             if ((bool)this.tlc[position]["Selected"])
             {
@@ -600,7 +600,7 @@ namespace LorveNia
             }
             else if (this.tlc[position]["ItemType"].ToString().Trim() == "S")
             {
-                this.twu();
+                this.FillProductDiscounts();
                 this.tle.orv.DataSource = this.tnl;
             }
             else
@@ -742,7 +742,7 @@ namespace LorveNia
         }
 
 
-        private void tyg(string code)
+        private void SearchItem(string code)
         {
             bool nextLine = false;
             bool notFound = true;

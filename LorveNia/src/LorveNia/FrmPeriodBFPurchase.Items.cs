@@ -81,7 +81,7 @@ namespace LorveNia
 
 		// With a document the Load formats the amounts; with none it empties the address list and disables
 		// the lines.
-		private void NextRefNo() { txg(); }
+		private void NextRefNo() { FormatAmountFields(); }
 		private void CleartForm() { ClearSupplierAddress(); }
 	}
 }

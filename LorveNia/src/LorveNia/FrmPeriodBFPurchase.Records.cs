@@ -285,7 +285,7 @@ namespace LorveNia
             tls = false;
             tlu = false;
             bHandlersActive = true;
-            txg();
+            FormatAmountFields();
 
             RefreshToolbarColor(tkz);
         }
@@ -457,7 +457,7 @@ namespace LorveNia
                     break;
                 case 1:
                     RefreshToolbarColor(RefreshToolbarText.DisableAll);
-                    txg();
+                    FormatAmountFields();
                     break;
                 case 2:
                     RefreshToolbarColor(RefreshToolbarText.PrintOnlyAndDelete);

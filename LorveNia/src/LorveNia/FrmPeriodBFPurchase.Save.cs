@@ -86,7 +86,7 @@ namespace LorveNia
             {
                 tmu = 1;
             }
-            tww();
+            ComputeTotals();
 
             // Rounding happens after the header row got its totals, so only the posting uses the
             // rounded values; e.g. with piDecimal 2, 10.005 becomes 10.00 or 10.01 depending on
@@ -213,7 +213,7 @@ namespace LorveNia
             else
             {
                 LoadDocument(toc.Text);
-                txg();
+                FormatAmountFields();
             }
 
             bIsAdding = false;
