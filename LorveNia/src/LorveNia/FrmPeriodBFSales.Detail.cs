@@ -232,35 +232,35 @@ namespace LorveNia
 				while (anub.Read())
 				{
 					this.BindingContext[anug].AddNew();
-					anuh = (DataRowView)this.BindingContext[anug].Current;
-					anuh[bTranViewFields.ItemCode] = anub[bItemMst.SubItem];
-					anuh[bTranViewFields.ItemDesc] = anub[bItemMst.ShortDesc];
-					anuh[bTranViewFields.Qty] = anub[bItemMst.Qty];
-					anuh[bTranViewFields.Remarks] = anub[bItemMst.Qty];
-					anuh[bTranViewFields.UOM] = anub[bItemMst.PurUOM];
-					anuh[bTranViewFields.Price] = 0;
-					anuh[bTranViewFields.TotalBF] = 0;
+					currentRow = (DataRowView)this.BindingContext[anug].Current;
+					currentRow[bTranViewFields.ItemCode] = anub[bItemMst.SubItem];
+					currentRow[bTranViewFields.ItemDesc] = anub[bItemMst.ShortDesc];
+					currentRow[bTranViewFields.Qty] = anub[bItemMst.Qty];
+					currentRow[bTranViewFields.Remarks] = anub[bItemMst.Qty];
+					currentRow[bTranViewFields.UOM] = anub[bItemMst.PurUOM];
+					currentRow[bTranViewFields.Price] = 0;
+					currentRow[bTranViewFields.TotalBF] = 0;
 					if (bCloseSubscr)
 					{
-						anuh[bTranViewFields.ItemType] = "N";
+						currentRow[bTranViewFields.ItemType] = "N";
 					}
 					else
 					{
-						anuh[bTranViewFields.ItemType] = DocumentType.MAINTENANCE;
+						currentRow[bTranViewFields.ItemType] = DocumentType.MAINTENANCE;
 					}
 					try
 					{
-						anuh[bTranViewFields.IsTaxable] = (bool)anub[bItemMst.SellTaxable];
+						currentRow[bTranViewFields.IsTaxable] = (bool)anub[bItemMst.SellTaxable];
 					}
 					catch
 					{
-						anuh[bTranViewFields.IsTaxable] = false;
+						currentRow[bTranViewFields.IsTaxable] = false;
 					}
 					// OriDocNo ties each component row to its parent item code; CalculateTotal
 					// matches on this value.
-					anuh[bTranViewFields.OriDocNo] = item_code;
-					anuh[bTranViewFields.Location] = FrmMain.pszLocation;
-					anuh.EndEdit();
+					currentRow[bTranViewFields.OriDocNo] = item_code;
+					currentRow[bTranViewFields.Location] = FrmMain.pszLocation;
+					currentRow.EndEdit();
 				}
 				anub.Close();
 			}
@@ -272,17 +272,17 @@ namespace LorveNia
 
 		private void CheckPeriodDates(object sender, System.EventArgs e)
 		{
-			// Outside the anum/anul modes, once the date editor has been entered (anuw), a change
+			// Outside the bIsAdding/bIsEditing modes, once the date editor has been entered (anuw), a change
 			// calls PrepareAddNew and sets anuv.
-			bool bMyValue = (!anum) & (!anul);
+			bool bMyValue = (!bIsAdding) & (!bIsEditing);
 			bool bMyBool = bMyValue & anuw;
 			if (bMyBool)
 			{
 				PrepareAddNew();
 				anuv = true;
 			}
-			// The end date is clamped only in anum or anul mode.
-			if ((anum || anul) == false) return;
+			// The end date is clamped only in bIsAdding or bIsEditing mode.
+			if ((bIsAdding || bIsEditing) == false) return;
 			TimeSpan t1 = anzm.Value - anzl.Value;
 			// An end date earlier than the start date is reset to the start date.
 			if (t1.Days < 0)
@@ -378,9 +378,9 @@ namespace LorveNia
 						}
 					}
 					anvs += dbMyTax;
-					// The line fields are written back only in anum or anul mode; otherwise only
+					// The line fields are written back only in bIsAdding or bIsEditing mode; otherwise only
 					// the sums change.
-					if (anum || anul)
+					if (bIsAdding || bIsEditing)
 					{
 						if (dbMyDisc != 0)
 						{
@@ -693,7 +693,7 @@ namespace LorveNia
 		{
 			if (aode.EditorContainsFocus)
 			{
-				if (!anum && !anul)
+				if (!bIsAdding && !bIsEditing)
 				{
 					PrepareAddNew();
 				}
@@ -743,7 +743,7 @@ namespace LorveNia
 				anvy = 1;
 				if (!string.IsNullOrEmpty(e))
 				{
-					anuk.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Exchange_Rate);
+					generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Exchange_Rate);
 				}
 			}
 			anzq.Text = anvy.ToString();
@@ -756,7 +756,7 @@ namespace LorveNia
 
 		private void cmbCurrCode_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			bool bMyValue = (!anum) & (!anul);
+			bool bMyValue = (!bIsAdding) & (!bIsEditing);
 			if (bMyValue & anux)
 			{
 				PrepareAddNew();
@@ -855,7 +855,7 @@ namespace LorveNia
 			{
 				return;
 			}
-			if (!anum && !anul)
+			if (!bIsAdding && !bIsEditing)
 			{
 				PrepareAddNew();
 			}
@@ -865,7 +865,7 @@ namespace LorveNia
 			OdbcCommand odbcAddress = new OdbcCommand();
 			odbcAddress.Connection = FrmMain.ConnectionStd;
 			int intPos = this.BindingContext[anxu].Position;
-			anuh = (DataRowView)this.BindingContext[anxt].Current;
+			currentRow = (DataRowView)this.BindingContext[anxt].Current;
 			if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
 			{
 				FrmMain.ConnectionStd.Open();
@@ -878,13 +878,13 @@ namespace LorveNia
 			switch (anzt.SelectedIndex)
 			{
 				case 0:
-					anuh[bARARdHdr.DelName] = anxu[intPos][bCustomer.Name];
-					anuh[bARARdHdr.DelAddr1] = anxu[intPos][bCustomer.Addr1];
-					anuh[bARARdHdr.DelAddr2] = anxu[intPos][bCustomer.Addr2];
-					anuh[bARARdHdr.DelAddr3] = anxu[intPos][bCustomer.Addr3];
-					anuh[bARARdHdr.DelAddr4] = anxu[intPos][bCustomer.Addr4];
-					anuh[bARARdHdr.DelPhone] = anxu[intPos][bCustomer.Phone];
-					anuh[bARARdHdr.DelFax] = anxu[intPos][bCustomer.Fax];
+					currentRow[bARARdHdr.DelName] = anxu[intPos][bCustomer.Name];
+					currentRow[bARARdHdr.DelAddr1] = anxu[intPos][bCustomer.Addr1];
+					currentRow[bARARdHdr.DelAddr2] = anxu[intPos][bCustomer.Addr2];
+					currentRow[bARARdHdr.DelAddr3] = anxu[intPos][bCustomer.Addr3];
+					currentRow[bARARdHdr.DelAddr4] = anxu[intPos][bCustomer.Addr4];
+					currentRow[bARARdHdr.DelPhone] = anxu[intPos][bCustomer.Phone];
+					currentRow[bARARdHdr.DelFax] = anxu[intPos][bCustomer.Fax];
 					break;
 				case 1:
 					odbcAddress.CommandText = bShipAddr1.SelectByCode + strCustCode + "'";
@@ -893,13 +893,13 @@ namespace LorveNia
 					{
 						try
 						{
-							anuh[bARARdHdr.DelName] = anub[bShipAddr1.Name];
-							anuh[bARARdHdr.DelAddr1] = anub[bShipAddr1.Addr1];
-							anuh[bARARdHdr.DelAddr2] = anub[bShipAddr1.Addr2];
-							anuh[bARARdHdr.DelAddr3] = anub[bShipAddr1.Addr3];
-							anuh[bARARdHdr.DelAddr4] = anub[bShipAddr1.Addr4];
-							anuh[bARARdHdr.DelPhone] = anub[bShipAddr1.Phone];
-							anuh[bARARdHdr.DelFax] = anub[bShipAddr1.Fax];
+							currentRow[bARARdHdr.DelName] = anub[bShipAddr1.Name];
+							currentRow[bARARdHdr.DelAddr1] = anub[bShipAddr1.Addr1];
+							currentRow[bARARdHdr.DelAddr2] = anub[bShipAddr1.Addr2];
+							currentRow[bARARdHdr.DelAddr3] = anub[bShipAddr1.Addr3];
+							currentRow[bARARdHdr.DelAddr4] = anub[bShipAddr1.Addr4];
+							currentRow[bARARdHdr.DelPhone] = anub[bShipAddr1.Phone];
+							currentRow[bARARdHdr.DelFax] = anub[bShipAddr1.Fax];
 						}
 						catch
 						{
@@ -914,13 +914,13 @@ namespace LorveNia
 					{
 						try
 						{
-							anuh[bARARdHdr.DelName] = anub[bShipAddr2.Name];
-							anuh[bARARdHdr.DelAddr1] = anub[bShipAddr2.Addr1];
-							anuh[bARARdHdr.DelAddr2] = anub[bShipAddr2.Addr2];
-							anuh[bARARdHdr.DelAddr3] = anub[bShipAddr2.Addr3];
-							anuh[bARARdHdr.DelAddr4] = anub[bShipAddr2.Addr4];
-							anuh[bARARdHdr.DelPhone] = anub[bShipAddr2.Phone];
-							anuh[bARARdHdr.DelFax] = anub[bShipAddr2.Fax];
+							currentRow[bARARdHdr.DelName] = anub[bShipAddr2.Name];
+							currentRow[bARARdHdr.DelAddr1] = anub[bShipAddr2.Addr1];
+							currentRow[bARARdHdr.DelAddr2] = anub[bShipAddr2.Addr2];
+							currentRow[bARARdHdr.DelAddr3] = anub[bShipAddr2.Addr3];
+							currentRow[bARARdHdr.DelAddr4] = anub[bShipAddr2.Addr4];
+							currentRow[bARARdHdr.DelPhone] = anub[bShipAddr2.Phone];
+							currentRow[bARARdHdr.DelFax] = anub[bShipAddr2.Fax];
 						}
 						catch
 						{
@@ -935,13 +935,13 @@ namespace LorveNia
 					{
 						try
 						{
-							anuh[bARARdHdr.DelName] = anub[bShipAddr3.Name];
-							anuh[bARARdHdr.DelAddr1] = anub[bShipAddr3.Addr1];
-							anuh[bARARdHdr.DelAddr2] = anub[bShipAddr3.Addr2];
-							anuh[bARARdHdr.DelAddr3] = anub[bShipAddr3.Addr3];
-							anuh[bARARdHdr.DelAddr4] = anub[bShipAddr3.Addr4];
-							anuh[bARARdHdr.DelPhone] = anub[bShipAddr3.Phone];
-							anuh[bARARdHdr.DelFax] = anub[bShipAddr3.Fax];
+							currentRow[bARARdHdr.DelName] = anub[bShipAddr3.Name];
+							currentRow[bARARdHdr.DelAddr1] = anub[bShipAddr3.Addr1];
+							currentRow[bARARdHdr.DelAddr2] = anub[bShipAddr3.Addr2];
+							currentRow[bARARdHdr.DelAddr3] = anub[bShipAddr3.Addr3];
+							currentRow[bARARdHdr.DelAddr4] = anub[bShipAddr3.Addr4];
+							currentRow[bARARdHdr.DelPhone] = anub[bShipAddr3.Phone];
+							currentRow[bARARdHdr.DelFax] = anub[bShipAddr3.Fax];
 						}
 						catch
 						{
@@ -956,13 +956,13 @@ namespace LorveNia
 					{
 						try
 						{
-							anuh[bARARdHdr.DelName] = anub[bShipAddr4.Name];
-							anuh[bARARdHdr.DelAddr1] = anub[bShipAddr4.Addr1];
-							anuh[bARARdHdr.DelAddr2] = anub[bShipAddr4.Addr2];
-							anuh[bARARdHdr.DelAddr3] = anub[bShipAddr4.Addr3];
-							anuh[bARARdHdr.DelAddr4] = anub[bShipAddr4.Addr4];
-							anuh[bARARdHdr.DelPhone] = anub[bShipAddr4.Phone];
-							anuh[bARARdHdr.DelFax] = anub[bShipAddr4.Fax];
+							currentRow[bARARdHdr.DelName] = anub[bShipAddr4.Name];
+							currentRow[bARARdHdr.DelAddr1] = anub[bShipAddr4.Addr1];
+							currentRow[bARARdHdr.DelAddr2] = anub[bShipAddr4.Addr2];
+							currentRow[bARARdHdr.DelAddr3] = anub[bShipAddr4.Addr3];
+							currentRow[bARARdHdr.DelAddr4] = anub[bShipAddr4.Addr4];
+							currentRow[bARARdHdr.DelPhone] = anub[bShipAddr4.Phone];
+							currentRow[bARARdHdr.DelFax] = anub[bShipAddr4.Fax];
 						}
 						catch
 						{
@@ -971,7 +971,7 @@ namespace LorveNia
 					anub.Close();
 					break;
 			}
-			anuh.EndEdit();
+			currentRow.EndEdit();
 			anuv = true;
 			FrmMain.ConnectionStd.Close();
 			FormatAmountFields();

@@ -23,7 +23,7 @@ namespace LorveNia
     public partial class FrmPeriodBFSales : MDIForm
     {
         /// <summary>
-        /// Handles a finished edit of the net unit price cell. Runs only when anul or anum is set
+        /// Handles a finished edit of the net unit price cell. Runs only when bIsEditing or bIsAdding is set
         /// and anuo is raised; anuo is cleared at the end so a single edit is applied once.
         /// </summary>
         private void grdMaterial_CellValueChanged(object sender, System.EventArgs e)
@@ -32,7 +32,7 @@ namespace LorveNia
             double qty = 0;
             double newValue = 0;
             double costunitprice = 0;
-            if ((anul || anum) && anuo)
+            if ((bIsEditing || bIsAdding) && anuo)
             {
                 string tmp = "";
                 try
@@ -78,7 +78,7 @@ namespace LorveNia
                 // reported and raised to it. Zero or missing means no floor.
                 if (costunitprice > 0 && costunitprice > newValue)
                 {
-                    anuk.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_UnitPrice);
+                    generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_UnitPrice);
                     newValue = costunitprice;
                 }
                 // A zero price (typed, unparsable or empty) stores no NetUnitPrice and zeroes
@@ -150,7 +150,7 @@ namespace LorveNia
         {
             bool lbIsDecimal = true;
             double newValue = 0;
-            if ((anul || anum) && anuo)
+            if ((bIsEditing || bIsAdding) && anuo)
             {
                 int idx = BindingContext[anug].Position;
 
@@ -207,7 +207,7 @@ namespace LorveNia
         }
         /// <summary>
         /// Stores the typed discount amount in ExcludeAmount. Unlike the other calculations, this
-        /// one is not gated by anul, anum or anuo, but it still clears anuo.
+        /// one is not gated by bIsEditing, bIsAdding or anuo, but it still clears anuo.
         /// </summary>
         private void CalcDiscountAmount(string tmp)
         {
@@ -299,7 +299,7 @@ namespace LorveNia
         {
             bool lbIsDecimal = true;
             double newValue = 0;
-            if ((anul || anum) && anuo)
+            if ((bIsEditing || bIsAdding) && anuo)
             {
                 int idx = BindingContext[anug].Position;
 

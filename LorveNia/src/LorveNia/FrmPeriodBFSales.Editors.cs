@@ -43,7 +43,7 @@ namespace LorveNia
             for (int index = anug.Count - 1; (index >= 0); index--) {
                 this.BindingContext[anug].RemoveAt(index);
             }
-            anuh = ((DataRowView)(this.BindingContext[anxt].Current));
+            currentRow = ((DataRowView)(this.BindingContext[anxt].Current));
             // The shared connection is opened only when it is closed, and it is closed again at
             // the end of this method. An exception before that point leaves it open.
             if ((FrmMain.ConnectionStd.State == ConnectionState.Closed)) {
@@ -57,39 +57,39 @@ namespace LorveNia
             while (anub.Read())
             {
                 try {
-                    anuh[bv.axad(20148)] = anub[bv.axad(20148)];
-                    anuh[bv.axad(20099)] = anub[bv.axad(20099)];
-                    anuh[bv.axad(16512)] = anub[bv.axad(16512)];
-                    anuh[bv.axad(20122)] = anub[bv.axad(20122)];
-                    anuh[bv.axad(20221)] = anub[bv.axad(20221)];
-                    anuh[bv.axad(20189)] = anub[bv.axad(20189)];
-                    anuh[bv.axad(20014)] = anub[bv.axad(20014)];
-                    anuh[bv.axad(20400)] = anub[bv.axad(20400)];
-                    anuh[bv.axad(16780)] = anub[bv.axad(16780)];
-                    anuh[bv.axad(18393)] = anub[bv.axad(18393)];
-                    anuh[bv.axad(19669)] = anub[bv.axad(19669)];
-                    anuh[bv.axad(17250)] = anub[bv.axad(17250)];
-                    anuh[bv.axad(16814)] = anub[bv.axad(16814)];
-                    anuh[bv.axad(19586)] = anub[bv.axad(19586)];
-                    anuh[bv.axad(20449)] = anub[bv.axad(20449)];
-                    anuh[bv.axad(20466)] = anub[bv.axad(20466)];
-                    anuh[bv.axad(20431)] = anub[bv.axad(20431)];
-                    anuh[bv.axad(20351)] = anub[bv.axad(20351)];
-                    anuh[bv.axad(20372)] = anub[bv.axad(20372)];
-                    anuh[bv.axad(20225)] = anub[bv.axad(20225)];
-                    anuh[bv.axad(20443)] = anub[bv.axad(20443)];
-                    anuh[bv.axad(97922)] = anub[bv.axad(97922)];
-                    anuh[bv.axad(57232)] = anub[bv.axad(57232)];
-                    anuh[bv.axad(19620)] = anub[bv.axad(19620)];
-                    anuh[bv.axad(20277)] = anub[bv.axad(20277)];
-                    anuh[bv.axad(18157)] = anub[bv.axad(18157)];
-                    anuh[bv.axad(16761)] = anub[bv.axad(16761)];
-                    anuh[bv.axad(16723)] = anub[bv.axad(16723)];
+                    currentRow[bv.axad(20148)] = anub[bv.axad(20148)];
+                    currentRow[bv.axad(20099)] = anub[bv.axad(20099)];
+                    currentRow[bv.axad(16512)] = anub[bv.axad(16512)];
+                    currentRow[bv.axad(20122)] = anub[bv.axad(20122)];
+                    currentRow[bv.axad(20221)] = anub[bv.axad(20221)];
+                    currentRow[bv.axad(20189)] = anub[bv.axad(20189)];
+                    currentRow[bv.axad(20014)] = anub[bv.axad(20014)];
+                    currentRow[bv.axad(20400)] = anub[bv.axad(20400)];
+                    currentRow[bv.axad(16780)] = anub[bv.axad(16780)];
+                    currentRow[bv.axad(18393)] = anub[bv.axad(18393)];
+                    currentRow[bv.axad(19669)] = anub[bv.axad(19669)];
+                    currentRow[bv.axad(17250)] = anub[bv.axad(17250)];
+                    currentRow[bv.axad(16814)] = anub[bv.axad(16814)];
+                    currentRow[bv.axad(19586)] = anub[bv.axad(19586)];
+                    currentRow[bv.axad(20449)] = anub[bv.axad(20449)];
+                    currentRow[bv.axad(20466)] = anub[bv.axad(20466)];
+                    currentRow[bv.axad(20431)] = anub[bv.axad(20431)];
+                    currentRow[bv.axad(20351)] = anub[bv.axad(20351)];
+                    currentRow[bv.axad(20372)] = anub[bv.axad(20372)];
+                    currentRow[bv.axad(20225)] = anub[bv.axad(20225)];
+                    currentRow[bv.axad(20443)] = anub[bv.axad(20443)];
+                    currentRow[bv.axad(97922)] = anub[bv.axad(97922)];
+                    currentRow[bv.axad(57232)] = anub[bv.axad(57232)];
+                    currentRow[bv.axad(19620)] = anub[bv.axad(19620)];
+                    currentRow[bv.axad(20277)] = anub[bv.axad(20277)];
+                    currentRow[bv.axad(18157)] = anub[bv.axad(18157)];
+                    currentRow[bv.axad(16761)] = anub[bv.axad(16761)];
+                    currentRow[bv.axad(16723)] = anub[bv.axad(16723)];
                     anyg.Text = anub[bv.axad(20221)].ToString().Trim();
                     // The invoice number is read here and becomes the key for the detail query
                     // below. If no header row is read, the detail query runs with an empty number.
                     invoiceNo = anub[bv.axad(18031)].ToString().Trim();
-                    anuh.EndEdit();
+                    currentRow.EndEdit();
                 }
                 catch {
                 }
@@ -110,7 +110,7 @@ namespace LorveNia
             {
                 try {
                     this.BindingContext[anug].AddNew();
-                    anuh = ((DataRowView)(this.BindingContext[anug].Current));
+                    currentRow = ((DataRowView)(this.BindingContext[anug].Current));
                     // A value that does not parse leaves zero in quantity or price, because
                     // TryParse sets its out argument to zero on failure.
                     Double.TryParse(anub[bv.axad(18322)].ToString(), out quantity);
@@ -120,39 +120,39 @@ namespace LorveNia
                     if (((quantity != 0d) 
                                 && 
                                 (price != 0d))) {
-                        anuh[bv.axad(18336)] = (quantity * price);
+                        currentRow[bv.axad(18336)] = (quantity * price);
                     }
                     else {
-                        anuh[bv.axad(18336)] = 0;
+                        currentRow[bv.axad(18336)] = 0;
                     }
-                    anuh[bv.axad(4542)] = anub[bv.axad(4542)];
-                    anuh[bv.axad(53507)] = bv.axad(29791);
-                    anuh[bv.axad(53559)] = bv.axad(4579);
-                    anuh[bv.axad(4525)] = anub[bv.axad(4525)];
-                    anuh[bv.axad(16602)] = quantity;
-                    anuh[bv.axad(16636)] = anub[bv.axad(16636)];
-                    anuh[bv.axad(53563)] = anub[bv.axad(53563)];
-                    anuh[bv.axad(18361)] = price;
-                    anuh[bv.axad(18279)] = anub[bv.axad(18279)];
-                    anuh[bv.axad(18387)] = anub[bv.axad(18387)];
-                    anuh[bv.axad(53722)] = anub[bv.axad(53722)];
-                    anuh[bv.axad(53514)] = anub[bv.axad(53514)];
-                    anuh[bv.axad(33428)] = anub[bv.axad(33428)];
+                    currentRow[bv.axad(4542)] = anub[bv.axad(4542)];
+                    currentRow[bv.axad(53507)] = bv.axad(29791);
+                    currentRow[bv.axad(53559)] = bv.axad(4579);
+                    currentRow[bv.axad(4525)] = anub[bv.axad(4525)];
+                    currentRow[bv.axad(16602)] = quantity;
+                    currentRow[bv.axad(16636)] = anub[bv.axad(16636)];
+                    currentRow[bv.axad(53563)] = anub[bv.axad(53563)];
+                    currentRow[bv.axad(18361)] = price;
+                    currentRow[bv.axad(18279)] = anub[bv.axad(18279)];
+                    currentRow[bv.axad(18387)] = anub[bv.axad(18387)];
+                    currentRow[bv.axad(53722)] = anub[bv.axad(53722)];
+                    currentRow[bv.axad(53514)] = anub[bv.axad(53514)];
+                    currentRow[bv.axad(33428)] = anub[bv.axad(33428)];
                     // Each line takes its document number from the number box, not from the stored
                     // line.
-                    anuh[bv.axad(18031)] = anxk.Text;
-                    anuh[bv.axad(18322)] = quantity;
-                    anuh[bv.axad(16512)] = anub[bv.axad(16512)];
-                    anuh[bv.axad(16555)] = anub[bv.axad(16555)];
-                    anuh[bv.axad(17250)] = anub[bv.axad(17250)];
-                    anuh[bv.axad(17172)] = anub[bv.axad(17172)];
-                    anuh[bv.axad(33108)] = anub[bv.axad(33108)];
-                    anuh[bv.axad(18393)] = anub[bv.axad(18393)];
-                    anuh[bv.axad(19815)] = anub[bv.axad(19815)];
+                    currentRow[bv.axad(18031)] = anxk.Text;
+                    currentRow[bv.axad(18322)] = quantity;
+                    currentRow[bv.axad(16512)] = anub[bv.axad(16512)];
+                    currentRow[bv.axad(16555)] = anub[bv.axad(16555)];
+                    currentRow[bv.axad(17250)] = anub[bv.axad(17250)];
+                    currentRow[bv.axad(17172)] = anub[bv.axad(17172)];
+                    currentRow[bv.axad(33108)] = anub[bv.axad(33108)];
+                    currentRow[bv.axad(18393)] = anub[bv.axad(18393)];
+                    currentRow[bv.axad(19815)] = anub[bv.axad(19815)];
                     // Each line takes its date from the form's date picker, not from the stored
                     // line.
-                    anuh[bv.axad(18471)] = anzl.Value.Date;
-                    anuh.EndEdit();
+                    currentRow[bv.axad(18471)] = anzl.Value.Date;
+                    currentRow.EndEdit();
                 }
                 catch {
                 }
@@ -181,7 +181,7 @@ namespace LorveNia
         private void dataView3_PositionChanged(object sender, System.EventArgs e)
         {
             if (anut) {
-                if (((anum || anul) 
+                if (((bIsAdding || bIsEditing) 
                             && (FrmMain.pbIsEmpty 
                                 == false))) {
                     LoadStoredDocument();
@@ -195,17 +195,17 @@ namespace LorveNia
                 this.ProcessTabKey(true);
             }
             else {
-                // Once a number has been accepted (anvz is set) and anum holds, typing in the
+                // Once a number has been accepted (anvz is set) and bIsAdding holds, typing in the
                 // number box is refused, so the accepted number cannot be changed.
-                if ((anum && (string.IsNullOrEmpty(anvz) == false))) {
-                    anuk.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
+                if ((bIsAdding && (string.IsNullOrEmpty(anvz) == false))) {
+                    generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
                     e.Handled = true;
                 }
             }
         }
         private void lblSalesNo_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if ((anul || anum)) {
+            if ((bIsEditing || bIsAdding)) {
                 if (anuq) {
                     ConfirmSaveOnClose();
                 }
@@ -220,40 +220,40 @@ namespace LorveNia
             string number;
             number = anxk.Text.Trim();
             if ((string.IsNullOrEmpty(number) == true)) {
-                anuk.SendMessageBox(LorveNiaEnum.ErrorMessage.Enter_Number);
+                generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Enter_Number);
                 anxk.Select();
                 return;
             }
             else {
-                if ((anuk.CheckExisting(4, number) == false)) {
+                if ((generalPurpose.CheckExisting(4, number) == false)) {
                     // The number is applied only once per document, while anvz is empty. It fills
                     // both number columns and the employee and tax defaults, and stores it as the
                     // last number used, by department when FrmMain.pbDepartmentNo is set.
                     if ((string.IsNullOrEmpty(anvz) == true)) {
                         anvz = number;
-                        anuh = ((DataRowView)(this.BindingContext[anxt].Current));
-                        anuh.BeginEdit();
-                        anuh[bv.axad(4345)] = number;
-                        anuh[bv.axad(18031)] = number;
-                        anuh[bv.axad(20014)] = FrmMain.psEmployee_id;
-                        anuh[bv.axad(16780)] = FrmMain.pbExclusive;
-                        anuh[bv.axad(16814)] = FrmMain.pbTaxOnTotal;
-                        anuh[bv.axad(18157)] = "";
-                        anuh.EndEdit();
+                        currentRow = ((DataRowView)(this.BindingContext[anxt].Current));
+                        currentRow.BeginEdit();
+                        currentRow[bv.axad(4345)] = number;
+                        currentRow[bv.axad(18031)] = number;
+                        currentRow[bv.axad(20014)] = FrmMain.psEmployee_id;
+                        currentRow[bv.axad(16780)] = FrmMain.pbExclusive;
+                        currentRow[bv.axad(16814)] = FrmMain.pbTaxOnTotal;
+                        currentRow[bv.axad(18157)] = "";
+                        currentRow.EndEdit();
                         anzv.Items.Clear();
                         if (FrmMain.pbDepartmentNo) {
-                            anuk.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(85302), number);
+                            generalPurpose.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(85302), number);
                         }
                         else {
-                            anuk.SaveLastNumberLo(0, number);
+                            generalPurpose.SaveLastNumberLo(0, number);
                         }
                         anup = true;
                     }
                 }
                 else {
-                    anuk.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+                    generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
                     anxk.Select();
-                    anvm = anuk.AddNumber(anvm);
+                    anvm = generalPurpose.AddNumber(anvm);
                     anxt[anvl][bv.axad(4345)] = anvm;
                     this.BindingContext[anxt].Position = anvl;
                     anvz = string.Empty;
@@ -268,24 +268,24 @@ namespace LorveNia
         {
             string number;
             number = anxk.Text.Trim();
-            if (anuk.CheckExisting(4, number)) {
-                anuk.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+            if (generalPurpose.CheckExisting(4, number)) {
+                generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
                 anxk.Select();
                 anvz = string.Empty;
             }
             else {
                 if ((string.IsNullOrEmpty(anvz) == true)) {
                     anvz = number;
-                    anuh = ((DataRowView)(this.BindingContext[anxt].Current));
-                    anuh.BeginEdit();
-                    anuh[bv.axad(4345)] = number;
-                    anuh[bv.axad(18031)] = number;
-                    anuh.EndEdit();
+                    currentRow = ((DataRowView)(this.BindingContext[anxt].Current));
+                    currentRow.BeginEdit();
+                    currentRow[bv.axad(4345)] = number;
+                    currentRow[bv.axad(18031)] = number;
+                    currentRow.EndEdit();
                     if (FrmMain.pbDepartmentNo) {
-                        anuk.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(85302), number);
+                        generalPurpose.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(85302), number);
                     }
                     else {
-                        anuk.SaveLastNumberLo(0, number);
+                        generalPurpose.SaveLastNumberLo(0, number);
                     }
                 }
                 return true;
@@ -294,8 +294,8 @@ namespace LorveNia
         }
         private void lblSalesNo_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // The number is checked only once (anup) while anum holds.
-            if ((anum && (anup == false))) {
+            // The number is checked only once (anup) while bIsAdding holds.
+            if ((bIsAdding && (anup == false))) {
                 CheckNumber();
             }
         }
@@ -303,7 +303,7 @@ namespace LorveNia
         {
             // Any key except Enter and Escape in a view mode switches the form to editing through
             // PrepareAddNew and marks it as changed.
-            if ((((anum || anul) == false) 
+            if ((((bIsAdding || bIsEditing) == false) 
                         && (e.KeyChar != ((System.Char)(13)) && e.KeyChar != ((System.Char)(27))))) {
                 PrepareAddNew();
                 anuv = true;
@@ -331,7 +331,7 @@ namespace LorveNia
         {
             // anux is set only by a real key or mouse action in the control, so a change made by
             // code does not switch the form to editing.
-            if (((((anum || anul) == false)) && anux)) {
+            if (((((bIsAdding || bIsEditing) == false)) && anux)) {
                 PrepareAddNew();
                 anuv = true;
             }
@@ -347,7 +347,7 @@ namespace LorveNia
             }
             else {
                 if (((e.KeyCode == Keys.Down) || (e.KeyCode == Keys.Up))) {
-                    if ((anum || anul)){
+                    if ((bIsAdding || bIsEditing)){
                     }else {
                         PrepareAddNew();
                         anuv = true;
@@ -358,7 +358,7 @@ namespace LorveNia
         }
         private void txtCaption6_Validated(object sender, System.EventArgs e)
         {
-            if ((anum || anul)) {
+            if ((bIsAdding || bIsEditing)) {
                 TextBox textBox;
                 textBox = ((TextBox)(sender));
                 decimal value;
@@ -371,7 +371,7 @@ namespace LorveNia
         }
         private void RemarksInHead6_Validated(object sender, System.EventArgs e)
         {
-            if ((anum || anul)) {
+            if ((bIsAdding || bIsEditing)) {
                 // The value is captured only after a key other than Enter was pressed (anuu is set
                 // in RemarksInHead6_KeyPress), and only once per edit. Text that does not parse keeps the rate.
                 if (anuu) {
@@ -385,7 +385,7 @@ namespace LorveNia
         }
         private void RemarksInHead6_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((((anum || anul) == false) 
+            if ((((bIsAdding || bIsEditing) == false) 
                         && (e.KeyChar != ((System.Char)(13)) && e.KeyChar != ((System.Char)(27))))) {
                 PrepareAddNew();
                 anuv = true;
@@ -397,7 +397,7 @@ namespace LorveNia
         private void txtCaption6_KeyPress(object sender, KeyPressEventArgs e)
         {
             anva = true;
-            if ((((anum || anul) == false) 
+            if ((((bIsAdding || bIsEditing) == false) 
                         && (e.KeyChar != ((System.Char)(13)) && e.KeyChar != ((System.Char)(27))))) {
                 PrepareAddNew();
                 anuv = true;
@@ -405,7 +405,7 @@ namespace LorveNia
         }
         private void txtSalesNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((((anum || anul) == false) 
+            if ((((bIsAdding || bIsEditing) == false) 
                         && (e.KeyChar != ((System.Char)(13)) && e.KeyChar != ((System.Char)(27))))) {
                 PrepareAddNew();
                 anuv = true;
@@ -413,7 +413,7 @@ namespace LorveNia
         }
         private void aofu(object sender, KeyEventArgs e)
         {
-            if ((((anum || anul) == false) && (e.KeyCode == Keys.Delete))) {
+            if ((((bIsAdding || bIsEditing) == false) && (e.KeyCode == Keys.Delete))) {
                 PrepareAddNew();
                 anuv = true;
             }
@@ -431,14 +431,14 @@ namespace LorveNia
         }
         private void aofv(object sender, KeyEventArgs e)
         {
-            if ((((anum || anul) == false) && (e.KeyCode == Keys.Delete))) {
+            if ((((bIsAdding || bIsEditing) == false) && (e.KeyCode == Keys.Delete))) {
                 PrepareAddNew();
                 anuv = true;
             }
         }
         private void cboSalesNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((((anum || anul) == false) 
+            if ((((bIsAdding || bIsEditing) == false) 
                         && (e.KeyChar != ((System.Char)(13)) && e.KeyChar != ((System.Char)(27))))) {
                 PrepareAddNew();
                 anuv = true;
@@ -446,7 +446,7 @@ namespace LorveNia
         }
         private void txtSalesNo_KeyDown(object sender, KeyEventArgs e)
         {
-            if ((((anum || anul) == false) && (e.KeyCode == Keys.Delete))) {
+            if ((((bIsAdding || bIsEditing) == false) && (e.KeyCode == Keys.Delete))) {
                 PrepareAddNew();
                 anuv = true;
                 return;
@@ -472,7 +472,7 @@ namespace LorveNia
         /// </summary>
         private void RemarksInHead5_Validated(object sender, System.EventArgs e)
         {
-            if (((anum || anul) == false)) {
+            if (((bIsAdding || bIsEditing) == false)) {
                 return;
             }
             else {
@@ -505,7 +505,7 @@ namespace LorveNia
         {
             // Only a change made by the user (anuy) switches the form to editing and recomputes
             // the totals. anuv is set either way.
-            if (((((anum || anul) == false) && anuy))) {
+            if (((((bIsAdding || bIsEditing) == false) && anuy))) {
                 PrepareAddNew();
             }
             anuv = true;
@@ -515,7 +515,7 @@ namespace LorveNia
         }
         private void chkInclude_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (((((anum || anul) == false) && anuy))) {
+            if (((((bIsAdding || bIsEditing) == false) && anuy))) {
                 PrepareAddNew();
             }
             anuv = true;

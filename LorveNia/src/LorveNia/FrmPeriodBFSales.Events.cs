@@ -19,7 +19,7 @@ namespace LorveNia
             if (anxt.Count <= 0) return;
 
             // reset detail, except edit mode
-            if ((anum || anul) == false)
+            if ((bIsAdding || bIsEditing) == false)
             {
                 // Detail is cleared only for new documents; in edit modes the loaded rows must
                 // survive renumbering.
@@ -33,8 +33,8 @@ namespace LorveNia
 
             // Department numbering is used when the department switch is on, otherwise the global
             // "SI" sequence.
-            if (FrmMain.pbDepartmentNo) sqlCmd = anuk.GetNewNumberDep(FrmMain.pszDepartmentNo, "SI");
-            else sqlCmd = anuk.GetNewNumber("SI");
+            if (FrmMain.pbDepartmentNo) sqlCmd = generalPurpose.GetNewNumberDep(FrmMain.pszDepartmentNo, "SI");
+            else sqlCmd = generalPurpose.GetNewNumber("SI");
 
             anxq.Text = sqlCmd;
             anxq.Refresh();
@@ -74,14 +74,14 @@ namespace LorveNia
         private void Date_Validated(object sender, EventArgs e)
         {
             // pre-stock
-            if ((anum || anul) == false && anuw)
+            if ((bIsAdding || bIsEditing) == false && anuw)
             {
                 PrepareAddNew();
 
                 anuv = true;
             }
 
-            if (anum || anul)
+            if (bIsAdding || bIsEditing)
             {
                 // Position is -1 when the list is empty; the delivery offset then stays 0 and the
                 // delivery date equals the document date.
@@ -116,10 +116,10 @@ namespace LorveNia
             if (aodw && !anvb) return;
 
             // hide tab
-            this.anxf.Visible = false;
+            this.tabControl.Visible = false;
 
             // entry menu font
-            if (FrmMain.pbFontChange) anuk.ControlsSizeGet(this, anvh, anvg);
+            if (FrmMain.pbFontChange) generalPurpose.ControlsSizeGet(this, anvh, anvg);
 
             // change tab height to match combobox
             aode.Height = anxk.Height;
@@ -137,7 +137,7 @@ namespace LorveNia
         private void aogz(object sender, EventArgs e)
         {
             // show tab
-            this.anxf.Visible = true;
+            this.tabControl.Visible = true;
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace LorveNia
             ResizeControls(sender, e);
 
             // show tab
-            this.anxf.Visible = true;
+            this.tabControl.Visible = true;
 
             this.anxk.Select();
         }
@@ -228,7 +228,7 @@ namespace LorveNia
             {
                 // Controls must be touched on the UI thread; Invoke throws if the form was closed
                 // meanwhile, which is ignored.
-                this.anxf.Invoke(new MethodInvoker(this.ShowTabControl));
+                this.tabControl.Invoke(new MethodInvoker(this.ShowTabControl));
             }
             catch
             {
@@ -240,7 +240,7 @@ namespace LorveNia
         /// </summary>
         private void ShowTabControl()
         {
-            this.anxf.Visible = true;
+            this.tabControl.Visible = true;
         }
 
         /// <summary>
@@ -303,7 +303,7 @@ namespace LorveNia
         /// </summary>
         private void Tab_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
-            anuk.PaintTab(sender, e);
+            generalPurpose.PaintTab(sender, e);
         }
 
         /// <summary>
@@ -559,7 +559,7 @@ namespace LorveNia
             }
 
             // Selected new row, reset detail
-            if ((anum || anul) == false)
+            if ((bIsAdding || bIsEditing) == false)
             {
                 PrepareAddNew();
 
@@ -621,7 +621,7 @@ namespace LorveNia
         /// </summary>
         private void Quantity_Validated(object sender, EventArgs e)
         {
-            if ((anum || anul) == false)
+            if ((bIsAdding || bIsEditing) == false)
             {
                 PrepareAddNew();
 
@@ -634,7 +634,7 @@ namespace LorveNia
         /// </summary>
         private void Discount_Validated(object sender, EventArgs e)
         {
-            if ((anum || anul) == false)
+            if ((bIsAdding || bIsEditing) == false)
             {
                 PrepareAddNew();
 
@@ -791,7 +791,7 @@ namespace LorveNia
             if (this.anvc)
             {
                 // popup closed
-                if ((anum || anul) == false)
+                if ((bIsAdding || bIsEditing) == false)
                 {
                     PrepareAddNew();
                 }
@@ -870,7 +870,7 @@ namespace LorveNia
                 SendKeys.Send("{Esc}");
 
                 // pre-stock
-                if ((anum || anul) == false)
+                if ((bIsAdding || bIsEditing) == false)
                 {
                     PrepareAddNew();
                 }
@@ -969,7 +969,7 @@ namespace LorveNia
         {
             if (FrmMain.pbIsOnlineInv)
             {
-                this.anuk.GetInventorySIx(this.anxx.Inventory);
+                this.generalPurpose.GetInventorySIx(this.anxx.Inventory);
             }
         }
 
@@ -986,7 +986,7 @@ namespace LorveNia
         private void BaseQuantity_Validated(object sender, EventArgs e)
         {
             // skip if not entry mode
-            if ((anum == false && anul == false) || anuo == false) return;
+            if ((bIsAdding == false && bIsEditing == false) || anuo == false) return;
 
             // get text of grid editing
             string sTextBox = "";
@@ -1056,7 +1056,7 @@ namespace LorveNia
                     this.anug[index].Row["Quantity"] = result;
 
                     // Stock, Return
-                    if (anum) this.anug[index].Row["StockPrice"] = result;
+                    if (bIsAdding) this.anug[index].Row["StockPrice"] = result;
 
                     // extended amount
                     if (dBoxCom != 0)
@@ -1127,7 +1127,7 @@ namespace LorveNia
         private void Price_Validated(object sender, EventArgs e)
         {
             // skip if not entry mode
-            if ((anum == false && anul == false) || anuo == false) return;
+            if ((bIsAdding == false && bIsEditing == false) || anuo == false) return;
 
             // get text of grid editing
             string sTextBox = "";
@@ -1223,7 +1223,7 @@ namespace LorveNia
                         this.anug[index].Row["Quantity"] = dQuantity;
 
                         // Stock, Return
-                        if (anum) this.anug[index].Row["StockPrice"] = dQuantity;
+                        if (bIsAdding) this.anug[index].Row["StockPrice"] = dQuantity;
 
                         // extended amount
                         if (dBoxCom != 0)

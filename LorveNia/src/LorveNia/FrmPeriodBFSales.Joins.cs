@@ -63,11 +63,7 @@ namespace LorveNia
 		private Color anue { get { return colorPrimary; } set { colorPrimary = value; } }
 		private Color anuf { get { return colorSecondary; } set { colorSecondary = value; } }
 		private DataView anug { get { return dvDetail; } set { dvDetail = value; } }
-		private DataRowView anuh { get { return currentRow; } set { currentRow = value; } }
 		private Popup anuj { get { return popup; } set { popup = value; } }
-		private GeneralPurpose anuk { get { return generalPurpose; } set { generalPurpose = value; } }
-		private bool anul { get { return flag1; } set { flag1 = value; } }
-		private bool anum { get { return flag2; } set { flag2 = value; } }
 		private bool anuo { get { return flag4; } set { flag4 = value; } }
 		private bool anup { get { return flag5; } set { flag5 = value; } }
 		private bool anuq { get { return flag6; } set { flag6 = value; } }
@@ -133,7 +129,6 @@ namespace LorveNia
 		private ArrayList anxc { get { return list24; } set { list24 = value; } }
 		private ArrayList anxd { get { return list25; } set { list25 = value; } }
 		private HelpProvider anxe { get { return helpProvider; } set { helpProvider = value; } }
-		private TabControl anxf { get { return tabControl; } set { tabControl = value; } }
 		private TabPage anxg { get { return tabPage1; } set { tabPage1 = value; } }
 		private TabPage anxh { get { return tabPage2; } set { tabPage2 = value; } }
 		private AccPanel anxi { get { return accPanel; } set { accPanel = value; } }
@@ -267,8 +262,6 @@ namespace LorveNia
 		private GridColumn aodp { get { return colLookup1; } set { colLookup1 = value; } }
 		private GridColumn aodq { get { return colLookup2; } set { colLookup2 = value; } }
 		private GridColumn aodr { get { return colLookup3; } set { colLookup3 = value; } }
-		private System.IO.MemoryStream aodu { get { return layoutStream1; } set { layoutStream1 = value; } }
-		private System.IO.MemoryStream aodv { get { return layoutStream2; } set { layoutStream2 = value; } }
 		private bool aodw { get { return flag20; } set { flag20 = value; } }
 
 	}

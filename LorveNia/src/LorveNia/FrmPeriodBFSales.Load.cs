@@ -144,7 +144,7 @@ namespace LorveNia
             // is in place, since the caption text affects the layout.
             if (FrmMain.pbFontChange)
             {
-                anuk.ControlsSizeSave(this, anvh, anvg);
+                generalPurpose.ControlsSizeSave(this, anvh, anvg);
             }
         }
 
@@ -155,10 +155,10 @@ namespace LorveNia
             // Load order matters: the customer and item tables are filled first, before any combo
             // lists, lookups or sales rows get bound to them.
             dsCommon.BuyerDataTable dtBuyer = anxr.Buyer;
-            anuk.GetCustomerTable(dtBuyer);
+            generalPurpose.GetCustomerTable(dtBuyer);
 
             dsInventory.InventoryDataTable dtInventory = anxx.Inventory;
-            anuk.GetInventorySI(dtInventory);
+            generalPurpose.GetInventorySI(dtInventory);
             #endregion
             LorveNia.FrmMain.SetGridViewFont(aodo);
             anui.GridView.Appearance.HeaderPanel.Font = FrmMain.pfFont;
@@ -232,11 +232,11 @@ namespace LorveNia
             // Each combo list is filled once, and the copies below come from it with Clone. That
             // way every editor gets its own ArrayList, so filtering or reordering one list leaves
             // the others alone.
-            anuk.SetComboBoxData(16, anwm);
+            generalPurpose.SetComboBoxData(16, anwm);
             // This is a shallow copy. The editors get separate lists, but the entries inside are
             // the same objects.
             anwn = (ArrayList)anwm.Clone();
-            anuk.SetComboBoxData(29780, anwo);
+            generalPurpose.SetComboBoxData(29780, anwo);
             FrmMain.SetComboBoxData(2233, anxc);
             FrmMain.SetComboBoxData(30118, anxd);
             FrmMain.SetComboBoxData(30117, anwr);
@@ -436,8 +436,8 @@ namespace LorveNia
             // The resize handler is attached only after loading, so resizes that happen during
             // setup don't trigger it.
             this.SizeChanged += new System.EventHandler(this.FrmPeriodBFSales_ResizeEnd);
-            anuk.GetFormState(this);
-            anuk.SetCustomGridSize(Text + "Grid", aodn);
+            generalPurpose.GetFormState(this);
+            generalPurpose.SetCustomGridSize(Text + "Grid", aodn);
 
             SalesDiscountRefresher(false);
 
@@ -464,9 +464,9 @@ namespace LorveNia
                     FrmPeriodBFSales_ResizeEnd(sender, e);
                 }
             }
-            if (anxf.Visible == false)
+            if (tabControl.Visible == false)
             {
-                anxf.Visible = true;
+                tabControl.Visible = true;
             }
         }
     }

@@ -91,9 +91,9 @@ namespace LorveNia
 					catch
 					{
 					}
-					if(this.anum)
+					if(this.bIsAdding)
 					{
-						this.anum = false;
+						this.bIsAdding = false;
 						this.aode.EditValue = customerId;
 					}
 				}
@@ -115,8 +115,8 @@ namespace LorveNia
 			else
 				this.LoadInvoiceDetails(this.anxk.Text);
 			this.aoba.DataSource = this.anug;
-			this.anum = false;
-			this.anul = false;
+			this.bIsAdding = false;
+			this.bIsEditing = false;
 			this.anuv = false;
 			this.anuq = true;
 			this.anuw = false;
@@ -133,7 +133,7 @@ namespace LorveNia
 			{
 				// Switches into edit mode before removing lines, so the change can be saved or
 				// undone afterwards.
-				if(!this.anum && !this.anul)
+				if(!this.bIsAdding && !this.bIsEditing)
 					this.PrepareAddNew();
 				this.aobb.Focus();
 				this.aobb.SelectRow(this.aobb.FocusedRowHandle);
@@ -188,7 +188,7 @@ namespace LorveNia
 				// is refused; a null or unparsable result throws, leaves existing at -1 and lets
 				// the delete go ahead.
 				existing = int.Parse(this.antz.ExecuteScalar().ToString());
-				this.anuk.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_delete_there_are_records_this_year);
+				this.generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_delete_there_are_records_this_year);
 			}
 			catch
 			{
@@ -267,8 +267,8 @@ namespace LorveNia
 				this.FillCustomerDetails();
 			}
 			this.aoba.DataSource = this.anug;
-			this.anum = false;
-			this.anul = false;
+			this.bIsAdding = false;
+			this.bIsEditing = false;
 			this.anuv = false;
 			this.anuq = true;
 			this.anuw = false;
@@ -342,9 +342,9 @@ namespace LorveNia
 			// pending to keep.
 			if(this.anuv && this.BindingContext[this.anug].Count != 0)
 			{
-				if(this.anum || this.anul)
+				if(this.bIsAdding || this.bIsEditing)
 				{
-					this.anwe = this.anuk.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
+					this.anwe = this.generalPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
 					if(this.anwe == DialogResult.No)
 					{
 						// anuq is cleared before the undo, which sets it again; it ends up false
@@ -363,7 +363,7 @@ namespace LorveNia
 		}
 		private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText toolbarText)
 		{
-			this.anuk.RefreshColor(this, toolbarText, "");
+			this.generalPurpose.RefreshColor(this, toolbarText, "");
 		}
 		private void RefreshParentBackColor()
 		{
@@ -375,14 +375,14 @@ namespace LorveNia
 		}
 		private void FrmPeriodBFSales_Closing(object sender, CancelEventArgs e)
 		{
-			this.anuk.SaveFormState(this, this.anvh, this.anvg);
+			this.generalPurpose.SaveFormState(this, this.anvh, this.anvg);
 			// Layouts, sizes and the save prompt run before Dispose, while the controls still
 			// exist.
-			this.anuk.SaveGridSize(this.Text + bv.axad(71282), this.anvf, this.anve);
+			this.generalPurpose.SaveGridSize(this.Text + bv.axad(71282), this.anvf, this.anve);
 			this.SaveOrRestoreGridLayouts(true);
 			this.ConfirmSaveOnClose();
-			this.anum = false;
-			this.anul = false;
+			this.bIsAdding = false;
+			this.bIsEditing = false;
 			this.anuv = false;
 			FrmMain.pbMenu = true;
 			FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.PeriodCustomerBD;
@@ -403,14 +403,14 @@ namespace LorveNia
 			}
 			// The current layouts of the two views are kept in memory streams before the registry
 			// copies are loaded, so "restore default" can return to them later.
-			this.aodu.Seek(0, SeekOrigin.Begin);
-			this.aoai.SaveLayoutToStream(this.aodu);
+			this.layoutStream1.Seek(0, SeekOrigin.Begin);
+			this.aoai.SaveLayoutToStream(this.layoutStream1);
 			// Rewinding after each write leaves the stream at the start, ready for
 			// RestoreLayoutFromStream.
-			this.aodu.Seek(0, SeekOrigin.Begin);
-			this.aodv.Seek(0, SeekOrigin.Begin);
-			this.aoaj.SaveLayoutToStream(this.aodv);
-			this.aodv.Seek(0, SeekOrigin.Begin);
+			this.layoutStream1.Seek(0, SeekOrigin.Begin);
+			this.layoutStream2.Seek(0, SeekOrigin.Begin);
+			this.aoaj.SaveLayoutToStream(this.layoutStream2);
+			this.layoutStream2.Seek(0, SeekOrigin.Begin);
 			this.aoai.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + this.aoai.Name);
 			this.aoaj.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + this.aoaj.Name);
 			this.aobb.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + this.aobb.Name);
@@ -445,22 +445,22 @@ namespace LorveNia
 			object menu = item.Tag;
 			// Streams are rewound before and after each read so the default can be restored again
 			// and again.
-			aodu.Seek(0, SeekOrigin.Begin);
-			this.aoai.RestoreLayoutFromStream(aodu);
-			aodu.Seek(0, SeekOrigin.Begin);
-			aodv.Seek(0, SeekOrigin.Begin);
-			this.aoaj.RestoreLayoutFromStream(aodv);
-			aodv.Seek(0, SeekOrigin.Begin);
+			layoutStream1.Seek(0, SeekOrigin.Begin);
+			this.aoai.RestoreLayoutFromStream(layoutStream1);
+			layoutStream1.Seek(0, SeekOrigin.Begin);
+			layoutStream2.Seek(0, SeekOrigin.Begin);
+			this.aoaj.RestoreLayoutFromStream(layoutStream2);
+			layoutStream2.Seek(0, SeekOrigin.Begin);
 		}
 		private void tabControl_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.anuw = false;
 			this.anux = false;
 			this.anuy = false;
-			switch(this.anxf.SelectedIndex)
+			switch(this.tabControl.SelectedIndex)
 			{
 				case 0:
-					if(this.anum || this.anul)
+					if(this.bIsAdding || this.bIsEditing)
 					{
 						this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
 						this.CalculateTotal();
@@ -482,7 +482,7 @@ namespace LorveNia
 		}
 		private void RefreshRecordCount()
 		{
-			switch(this.anxf.SelectedIndex)
+			switch(this.tabControl.SelectedIndex)
 			{
 				case 0:
 					// The first two tabs both count header records; the third counts the filtered
@@ -632,7 +632,7 @@ namespace LorveNia
 		{
 			// Customer details are not written while a new record is being entered unless anup is
 			// set, and nothing is done when there are no records.
-			if((!this.anup && this.anum) || this.anxt.Count == 0)
+			if((!this.anup && this.bIsAdding) || this.anxt.Count == 0)
 				return;
 			// anuv is turned off during the fill so field changes here do not mark the record as
 			// edited, and is restored at the end.
@@ -688,7 +688,7 @@ namespace LorveNia
 				catch
 				{
 				}
-				if(this.anum)
+				if(this.bIsAdding)
 					this.anzm.Value = FrmMain.pdDate.AddDays(FrmMain.piExpiryDays);
 				try
 				{
@@ -700,17 +700,17 @@ namespace LorveNia
 				}
 				// Copies customer defaults into the record only for a new record, or an edit where
 				// the user is changing the customer.
-				if((this.anum || (this.anul && this.aode.EditorContainsFocus)) && FrmMain.pbIsEmpty)
+				if((this.bIsAdding || (this.bIsEditing && this.aode.EditorContainsFocus)) && FrmMain.pbIsEmpty)
 				{
-					this.anuh = (DataRowView)this.BindingContext[this.anxt].Current;
-					this.anuh[bv.axad(18157)] = this.anxu[position][bv.axad(18157)];
-					this.anuh[bv.axad(20148)] = this.anxu[position][bv.axad(20148)];
-					this.anuh[bv.axad(20099)] = this.anxu[position][bv.axad(20099)];
-					this.anuh[bv.axad(16512)] = this.anxu[position][bv.axad(16512)];
-					this.anuh[bv.axad(20122)] = this.anxu[position][bv.axad(20122)];
-					this.anuh[bv.axad(20221)] = this.anxu[position][bv.axad(20221)];
-					this.anuh[bv.axad(20189)] = this.anxu[position][bv.axad(19628)];
-					this.anuh[bv.axad(16761)] = this.anxu[position][bv.axad(16761)];
+					this.currentRow = (DataRowView)this.BindingContext[this.anxt].Current;
+					this.currentRow[bv.axad(18157)] = this.anxu[position][bv.axad(18157)];
+					this.currentRow[bv.axad(20148)] = this.anxu[position][bv.axad(20148)];
+					this.currentRow[bv.axad(20099)] = this.anxu[position][bv.axad(20099)];
+					this.currentRow[bv.axad(16512)] = this.anxu[position][bv.axad(16512)];
+					this.currentRow[bv.axad(20122)] = this.anxu[position][bv.axad(20122)];
+					this.currentRow[bv.axad(20221)] = this.anxu[position][bv.axad(20221)];
+					this.currentRow[bv.axad(20189)] = this.anxu[position][bv.axad(19628)];
+					this.currentRow[bv.axad(16761)] = this.anxu[position][bv.axad(16761)];
 					string currency = "";
 					try
 					{
@@ -725,7 +725,7 @@ namespace LorveNia
 					{
 						this.anvy = 1d;
 						this.anzo.SelectedIndex = 0;
-						this.anuh[bv.axad(16723)] = 1;
+						this.currentRow[bv.axad(16723)] = 1;
 					}
 					else
 						this.GetExhangeRate(currency);
@@ -734,19 +734,19 @@ namespace LorveNia
 					// otherwise the earlier rate stays.
 					if(taxIndex != -1)
 					{
-						this.anuh[bv.axad(17250)] = this.anxy[taxIndex][bv.axad(17250)];
+						this.currentRow[bv.axad(17250)] = this.anxy[taxIndex][bv.axad(17250)];
 						this.anvt = double.Parse(this.anxy[taxIndex][bv.axad(17250)].ToString());
 					}
-					this.anuh[bv.axad(20372)] = this.anxu[position][bv.axad(64258)];
-					this.anuh[bv.axad(20449)] = this.anxu[position][bv.axad(64318)];
-					this.anuh[bv.axad(20466)] = this.anxu[position][bv.axad(64308)];
-					this.anuh[bv.axad(20431)] = this.anxu[position][bv.axad(64290)];
-					this.anuh[bv.axad(20443)] = this.anxu[position][bv.axad(64292)];
-					this.anuh[bv.axad(20277)] = this.anxu[position][bv.axad(64464)];
-					this.anuh[bv.axad(20225)] = this.anxu[position][bv.axad(64452)];
-					this.anuh[bv.axad(19620)] = this.anxu[position][bv.axad(19620)];
-					this.anuh[bv.axad(16780)] = FrmMain.pbExclusive;
-					this.anuh.EndEdit();
+					this.currentRow[bv.axad(20372)] = this.anxu[position][bv.axad(64258)];
+					this.currentRow[bv.axad(20449)] = this.anxu[position][bv.axad(64318)];
+					this.currentRow[bv.axad(20466)] = this.anxu[position][bv.axad(64308)];
+					this.currentRow[bv.axad(20431)] = this.anxu[position][bv.axad(64290)];
+					this.currentRow[bv.axad(20443)] = this.anxu[position][bv.axad(64292)];
+					this.currentRow[bv.axad(20277)] = this.anxu[position][bv.axad(64464)];
+					this.currentRow[bv.axad(20225)] = this.anxu[position][bv.axad(64452)];
+					this.currentRow[bv.axad(19620)] = this.anxu[position][bv.axad(19620)];
+					this.currentRow[bv.axad(16780)] = FrmMain.pbExclusive;
+					this.currentRow.EndEdit();
 					this.anzt.SelectedIndex = 0;
 					this.CalculateTotal();
 				}

@@ -59,10 +59,10 @@ namespace LorveNia
 		private int previousPosition { get { return intValue3; } set { intValue3 = value; } }
 		private string selectedReference { get { return strValue3; } set { strValue3 = value; } }
 		private double rateFactor { get { return factor; } set { factor = value; } }
-		// Editing (flag1), adding (flag2), the toolbar's second signal (flag3), restore pending (flag6),
+		// Editing (bIsEditing), adding (bIsAdding), the toolbar's second signal (flag3), restore pending (flag6),
 		// changed (flag11), typed into (flag12).
-		private bool positionLocked { get { return flag1; } set { flag1 = value; } }
-		private bool isNewRecord { get { return flag2; } set { flag2 = value; } }
+		private bool positionLocked { get { return bIsEditing; } set { bIsEditing = value; } }
+		private bool isNewRecord { get { return bIsAdding; } set { bIsAdding = value; } }
 		private bool toolbarReady { get { return flag3; } set { flag3 = value; } }
 		private bool pendingRestore { get { return flag6; } set { flag6 = value; } }
 		private bool isAdding { get { return flag11; } set { flag11 = value; } }
@@ -95,7 +95,7 @@ namespace LorveNia
 		private void NewData() { ClearCustomerAddress(); }
 
 		// The Load's last step before the maximized layout: the grids' layouts (false keeps the designed
-		// layouts in aodu/aodv for RestoreDefaultLayout_Click and reads the saved ones; the closing passes
+		// layouts in layoutStream1/layoutStream2 for RestoreDefaultLayout_Click and reads the saved ones; the closing passes
 		// true).
 		private void SalesDiscountRefresher(bool save) { SaveOrRestoreGridLayouts(save); }
 
@@ -122,8 +122,8 @@ namespace LorveNia
 		private double ldbCustomerPd { get { return amount5; } set { amount5 = value; } }
 		private double ldbCpoAmount { get { return amount6; } set { amount6 = value; } }
 		private double ldbNMAmount { get { return amount4; } set { amount4 = value; } }
-		private bool lbNew { get { return flag2; } set { flag2 = value; } }
-		private bool lbEdit { get { return flag1; } set { flag1 = value; } }
+		private bool lbNew { get { return bIsAdding; } set { bIsAdding = value; } }
+		private bool lbEdit { get { return bIsEditing; } set { bIsEditing = value; } }
 		private bool lbUpdate { get { return flag7; } set { flag7 = value; } }
 		private bool lbFormState { get { return flag6; } set { flag6 = value; } }
 		private bool lbSave { get { return flag8; } set { flag8 = value; } }

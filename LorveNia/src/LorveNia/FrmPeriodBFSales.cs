@@ -229,9 +229,9 @@ namespace LorveNia
 
 		private GeneralPurpose generalPurpose = new GeneralPurpose();
 
-		private bool flag1;
+		private bool bIsEditing;
 
-		private bool flag2;
+		private bool bIsAdding;
 
 		private bool flag3;
 
