@@ -4,8 +4,8 @@ using System.Windows.Forms;
 
 namespace LorveNia
 {
-	// The methods that FrmCustomer's pieces call but no piece holds. Most join a name the pieces use to
-	// the piece's method that does the job.
+	// The methods that FrmCustomer's other parts call but no part holds. Most join a name those parts use to
+	// the method that does the job.
 	public partial class FrmCustomer
 	{
 		private void RefreshToolbarText(LorveNiaEnum.RefreshToolbarText state) { RefreshColor(state); }
