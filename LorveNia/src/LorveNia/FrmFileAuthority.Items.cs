@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace LorveNia
 {
-	// The constructor and the methods that FrmFileAuthority's pieces call but no piece holds.
+	// The constructor and the methods that FrmFileAuthority's other parts call but no part holds.
 	public partial class FrmFileAuthority
 	{
 		public FrmFileAuthority()
@@ -19,8 +19,8 @@ namespace LorveNia
 		private void save_detail() { BindingCurrentMenu(); }
 		private void SaveData() { saveEditSales(); }
 		private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText e) { RefreshForm(e); }
-		// .Save's saveEditSales ends with enableFields(tab 0 ? apzd : DisableAll), the statement .Editors's tab
-		// handler makes with RefreshForm.
+		// saveEditSales ends with enableFields(tab 0 ? apzd : DisableAll), as the tab handler does with
+		// RefreshForm.
 		private void enableFields(LorveNiaEnum.RefreshToolbarText e) { RefreshForm(e); }
 
 		private void DisableSubForms()
