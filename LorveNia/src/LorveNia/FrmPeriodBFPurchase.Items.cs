@@ -12,7 +12,7 @@ namespace LorveNia
 	// run the method of another part that does that job.
 	public partial class FrmPeriodBFPurchase
 	{
-		/// <summary>The location popup: PopupDataGridUM under the short names the pieces use.</summary>
+		/// <summary>The location popup: PopupDataGridUM under the short names the other parts use.</summary>
 		private class LocationPopup : PopupDataGridUM
 		{
 			internal GridControl orv { get { return gridPopup; } }
