@@ -28,7 +28,7 @@ namespace LorveNia
 	// Detail parts.
 	public partial class FrmPeriodBFSales
 	{
-		/// <summary>The unit popup (popupGrid) under the short names of the pieces.</summary>
+		/// <summary>The unit popup (popupGrid) under the short names of the other parts.</summary>
 		private class UMNames
 		{
 			readonly PopupDataGridUM p;
