@@ -38,8 +38,8 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 		this.awgz.Connection = FrmMain.ConnectionStd;
 		this.awie.Connection = FrmMain.ConnectionStd;
 		this.awie.CommandText = bv.axad(597957);
-		// The save's commands get their connection, text and parameters (.Commands's InitCommands) before the
-		// data loads, as FrmBankPayRec's load runs BuildConnection.
+		// The save's commands get their connection, text and parameters before the
+		// data loads.
 		this.InitCommands();
 		// Opened only when closed, so a connection already opened elsewhere is reused rather than
 		// reopened.
@@ -124,8 +124,7 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 		}
 		}
 		// The balance command of the save (awgv, which UpdateBankBalance runs) and its two
-		// companions are set up by .Commands's InitBalanceCommands, whose text depends on awiq, so it runs once the mode
-		// switch has set awiq, as FrmBankPayRec's load runs its twin InitAllocationCommands.
+		// companions: their text depends on awiq, so they are set up once the mode switch has set awiq.
 		this.InitBalanceCommands();
 		// Mode 1 shows awmo, and shows awnu only for one specific culture name. Mode 2 always
 		// hides both.
