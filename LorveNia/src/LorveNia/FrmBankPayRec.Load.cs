@@ -253,13 +253,10 @@ namespace LorveNia
             }
             atgw.Text = aswx.Text;
             atgv.Text = aswz.Text;
-            // The commands get their connection, text and parameters before the data loads, as
-            // FrmBankBilling's load runs InitCommands.
+            // The commands get their connection, text and parameters before the data loads.
             BuildConnection();
             // The balance command the save's mPar7 runs (aspl) and its two companions get their
-            // connection, text and parameters from .Layouts's InitAllocationCommands, whose text follows
-            // the mode (astq) set above, as FrmBankPayRecRT's load runs .Commands's InitBalanceCommands for awgv, awgw
-            // and awgx (the same first four parameters, of the same types, in the same order).
+            // connection, text and parameters; their text follows the mode (astq) set above.
             InitAllocationCommands();
             FrmSplash.piProgress = 40;
             asph.Refresh();
