@@ -32,8 +32,8 @@ namespace LorveNia
         private DbDataReader mwDataReader;
         private Popup PopupreWindow;
         private RefreshToolbarText wwRefreshToolbarText;
-        private Color wwsc;
-        private bool wwbl;
+        private Color formBackColor;
+        private bool bToolbarArmed;
         private HelpProvider wwHelpProvider;
         private bool isSetCu = false;
         private int iCuW, iCuH;
@@ -861,7 +861,7 @@ namespace LorveNia
 
             System.Windows.Forms.Cursor.Current = Cursors.Default;
 
-            wwsc = this.BackColor;
+            formBackColor = this.BackColor;
             wwRefreshToolbarText = LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint;
             RefreshToolbar(wwRefreshToolbarText);
             this.SizeChanged += new EventHandler(ControlsSizeChange);
@@ -1085,15 +1085,15 @@ namespace LorveNia
         private void FrmBankCashFlow_BackColorChanged(object sender, EventArgs e)
         {
             // BackColor changes arrive in pairs that toolbar commands use as a signal. The first
-            // change only arms wwbl, and the second restores the colour and dispatches on
+            // change only arms bToolbarArmed, and the second restores the colour and dispatches on
             // FrmMain.pToolBar.
-            if (!wwbl)
+            if (!bToolbarArmed)
             {
-                wwbl = true;
+                bToolbarArmed = true;
                 return;
             }
-            wwbl = false;
-            this.BackColor = wwsc;
+            bToolbarArmed = false;
+            this.BackColor = formBackColor;
             switch (FrmMain.pToolBar)
             {
                 case TableMovementText.Print:
