@@ -40,7 +40,7 @@ namespace LorveNia
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Label label2;
-		private System.Data.DataRowView	qxz;
+		private System.Data.DataRowView	drvPeriod;
         private OdbcDataReader dtReader;
         private DialogResult result;
 
@@ -517,19 +517,19 @@ namespace LorveNia
             string strTimeStampEdit = string.Empty;
             string as_account = string.Empty;
 
-            qxz = (System.Data.DataRowView)this.BindingContext[qxt].Current;
-            qxz.BeginEdit();
+            drvPeriod = (System.Data.DataRowView)this.BindingContext[qxt].Current;
+            drvPeriod.BeginEdit();
             if(FrmMain.ConnectionStd.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd.Open();
             dtCommand.CommandText = "Select TimeStamp, USERID From PeriodDetail Where PeriodDetail_id = ?";
             dtCommand.Parameters.Clear();
-            dtCommand.Parameters.Add(new OdbcParameter("PeriodDetail_id", qxz["PeriodDetail_id"]));
+            dtCommand.Parameters.Add(new OdbcParameter("PeriodDetail_id", drvPeriod["PeriodDetail_id"]));
             dtReader        = dtCommand.ExecuteReader();
             if (dtReader.Read())
             {
                 try
                 {
-                    dtTimeStampEdit = (System.DateTime)qxz["TimeStamp"];
+                    dtTimeStampEdit = (System.DateTime)drvPeriod["TimeStamp"];
                     // If reading the values throws, the catch sets dtTimeStamp equal to
                     // dtTimeStampEdit.
                     dtTimeStamp     = dtReader.GetDateTime(0);
@@ -572,7 +572,7 @@ namespace LorveNia
             odbcUpdateCommand1.Parameters["DateEnd"].Value = dtEDate;
             odbcUpdateCommand1.Parameters["Employee_id"].Value = FrmMain.psEmployee_id;
             odbcUpdateCommand1.Parameters["TimeStamp"].Value = FrmMain.pdTimeStamp;
-            odbcUpdateCommand1.Parameters["PeriodDetail_id"].Value = qxz["PeriodDetail_id"];
+            odbcUpdateCommand1.Parameters["PeriodDetail_id"].Value = drvPeriod["PeriodDetail_id"];
 
             // Optimistic concurrency check: the update runs only when the database TimeStamp
             // matches the one loaded into the row, compared to the second through the
@@ -592,8 +592,8 @@ namespace LorveNia
                 {
                     // Runs even when the update throws, so the in-memory row takes the new
                     // timestamp regardless of whether the database accepted it.
-                    qxz["TimeStamp"] = FrmMain.pdTimeStamp;
-                    as_account = qxz["YearPeriod"].ToString();
+                    drvPeriod["TimeStamp"] = FrmMain.pdTimeStamp;
+                    as_account = drvPeriod["YearPeriod"].ToString();
                 }
             }
             else
@@ -601,13 +601,13 @@ namespace LorveNia
                 MessageBox.Show(FrmMain.GetWord("RecordHasbeenEdited") + ":" + strEditedBy, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
                 RestoreRecord();
             }
-            qxz.EndEdit();
-            qxz.Row.AcceptChanges();
+            drvPeriod.EndEdit();
+            drvPeriod.Row.AcceptChanges();
             // Do_After is called only for the row whose YearPeriod is "Accounting Period", using
             // its start date with the same trial-year clamp as above.
             if (as_account == "Accounting Period")
             {
-                System.DateTime as_dtAccount = (System.DateTime)qxz["DateStart"];
+                System.DateTime as_dtAccount = (System.DateTime)drvPeriod["DateStart"];
                 as_dtAccount = System.DateTime.Parse(as_dtAccount.ToShortDateString());
                 if (FrmMain.pbTrialST == true)
                 {
