@@ -10,7 +10,7 @@ namespace LorveNia
 {
     public class FrmFileBackup : MDIForm 
     {
-        private GeneralPurpose gsbl = new GeneralPurpose();
+        private GeneralPurpose generalPurpose = new GeneralPurpose();
         private LorveNiaEnum.RefreshToolbarText seRefreshButton;
         private Color colorMainForm;
         private bool seLoad;
@@ -144,7 +144,7 @@ namespace LorveNia
 
         private void RefreshButtonBar(LorveNiaEnum.RefreshToolbarText en)
         {
-            this.gsbl.RefreshColor(this, en, "");
+            this.generalPurpose.RefreshColor(this, en, "");
         }
 
         private void MainForm_Opening()
@@ -206,7 +206,7 @@ namespace LorveNia
             string directoryName = "";
             // The last backup path is reused to start the save dialog in the same folder; the
             // substring keeps the trailing backslash.
-            fs = this.gsbl.GetMiscTable("ATTACHDOC", "DatabasePath");
+            fs = this.generalPurpose.GetMiscTable("ATTACHDOC", "DatabasePath");
             if (!string.IsNullOrEmpty(fs))
             {
                 directoryName = fs.Substring(0, fs.LastIndexOf(@"\") + 1);
@@ -232,8 +232,8 @@ namespace LorveNia
                 fs = this.SfdFilePath.FileName;
                 // The chosen path and today's date are stored before the backup runs, so they are
                 // recorded even if the backup then fails.
-                this.gsbl.SaveMiscTable("ATTACHDOC", "DatabasePath", fs);
-                this.gsbl.SaveMiscTable("ATTACHDOC", "PathDate", DateTime.Today.ToShortDateString());
+                this.generalPurpose.SaveMiscTable("ATTACHDOC", "DatabasePath", fs);
+                this.generalPurpose.SaveMiscTable("ATTACHDOC", "PathDate", DateTime.Today.ToShortDateString());
                 int num = FrmMain.psFile.LastIndexOf(@"\");
                 FrmMain.psFile.Substring(0, num);
                 // The zip entry gets just the data file's name without its folder, e.g.
