@@ -10,7 +10,7 @@ namespace LorveNia
 {
     public class FrmFileRestore : MDIForm 
     {
-        private GeneralPurpose gsbl = new GeneralPurpose();
+        private GeneralPurpose generalPurpose = new GeneralPurpose();
         private LorveNiaEnum.RefreshToolbarText seRefreshButton;
         private Color colorMainForm;
         private bool seLoad;
@@ -111,7 +111,7 @@ namespace LorveNia
 
         private void FrmFileRestore_Load(object sender, EventArgs e)
         {
-            this.panelText = this.gsbl.GetMiscTable("ATTACHDOC", "DatabasePath");
+            this.panelText = this.generalPurpose.GetMiscTable("ATTACHDOC", "DatabasePath");
             Cursor defaultCursor = Cursors.Default;
             Cursor.Current = defaultCursor;
             this.lblPath.Text = this.panelText;
@@ -145,7 +145,7 @@ namespace LorveNia
 
         private void RefreshButtonBar(LorveNiaEnum.RefreshToolbarText en)
         {
-            this.gsbl.RefreshColor(this, en, "");
+            this.generalPurpose.RefreshColor(this, en, "");
         }
 
         private void MainForm_Opening()
