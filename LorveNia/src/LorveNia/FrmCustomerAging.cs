@@ -20,7 +20,7 @@ namespace LorveNia
     /// </summary>
     public class FrmCustomerAging : MDIForm
     {
-        private FrmSplash fly;
+        private FrmSplash splashForm;
         private System.Windows.Forms.ToolTip ToolTip1;
         private Popup _pgeditForm;
         private Color clrColor;
@@ -92,10 +92,10 @@ namespace LorveNia
         public FrmCustomerAging()
         {
             // The splash form shows load progress. It is disposed at the end of Load.
-            fly = new FrmSplash();
-            fly.Show();
+            splashForm = new FrmSplash();
+            splashForm.Show();
             System.Windows.Forms.Application.DoEvents();
-            FrmSplash.piProgress = 5; fly.Refresh();
+            FrmSplash.piProgress = 5; splashForm.Refresh();
             initializer();
             helpProvider1.HelpNamespace = FrmMain.pszHelpFile;
             //Task 12.20F: Init Tooltip
@@ -110,7 +110,7 @@ namespace LorveNia
             this.BackColor = FrmMain.pcSkillColor;
             fPiWidth = this.Width;
             fPiHeight = this.Height;
-            FrmSplash.piProgress = 10; fly.Refresh();
+            FrmSplash.piProgress = 10; splashForm.Refresh();
 
             // Installing the localizer here affects every pivot grid created afterwards, not only
             // this one.
@@ -646,7 +646,7 @@ namespace LorveNia
             }
             myReader.Close();
 
-            FrmSplash.piProgress = 30; fly.Refresh();
+            FrmSplash.piProgress = 30; splashForm.Refresh();
 
             Double dblAgingRangeDisplay = 0.0;
 
@@ -668,19 +668,19 @@ namespace LorveNia
 
             FrmMain.ConnectionStd.Close();
 
-            FrmSplash.piProgress = 40; fly.Refresh();
+            FrmSplash.piProgress = 40; splashForm.Refresh();
 
             clrColor = this.BackColor;
 
-            FrmSplash.piProgress = 60; fly.Refresh();
+            FrmSplash.piProgress = 60; splashForm.Refresh();
             // The data must be loaded before CalculateAging runs, because aging works on the rows
             // already in TaxData. Both need the range labels built above.
             LoadTheData();
             CalculateAging();
-            FrmSplash.piProgress = 90; fly.Refresh();
+            FrmSplash.piProgress = 90; splashForm.Refresh();
             pTbrReports = LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel;
             FrmBase_SetToolbarText(pTbrReports);
-            FrmSplash.piProgress = 100; fly.Refresh();
+            FrmSplash.piProgress = 100; splashForm.Refresh();
             Cursor.Current = Cursors.Default;
             // Size changes are handled only after loading, so the font-based resize does not run
             // while controls are still being set up.
@@ -695,7 +695,7 @@ namespace LorveNia
 
             if (FrmMain.pbIsMaximized)
                 FrmCustomerAging_Resize(this, new System.EventArgs());
-            fly.Dispose();
+            splashForm.Dispose();
             pivotGridControl1.BestFit();
         }
 
