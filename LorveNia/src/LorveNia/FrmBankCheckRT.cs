@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace LorveNia
 {
 	public class FrmBankCheckRT : MDIForm
-	{ private ArrayList par = new ArrayList();
+	{ private ArrayList bankList = new ArrayList();
 		private DataView BankView;
 		private OdbcCommand CommStdBankRTList = new OdbcCommand();
 		private OdbcCommand CommStdBankRTInsert = new OdbcCommand();
@@ -432,11 +432,11 @@ namespace LorveNia
 		{
 			DevExpress.XtraGrid.Views.Grid.GridView view = gboBankRT;
 			FrmMain.SetGridViewFont(view);
-			gp.SetComboBoxData("Bank", par);
+			gp.SetComboBoxData("Bank", bankList);
 			// Command connections and parameters must be in place before any query runs. Selecting
 			// a combo item below calls ChangeBookCode, which needs CommStdBankRTList.
 			conSetInsertParameters();
-			CmbSelection.DataSource = par;
+			CmbSelection.DataSource = bankList;
 			
 			if(FrmMain.psLanguage == "EN" )
 				CommStdBankRTInsert.CommandText = "SELECT DISTINCT Code, CodeName FROM dbo.Bank WHERE (Processed = 0) ORDER BY Code";
