@@ -17,7 +17,7 @@ namespace LorveNia
 		private System.Windows.Forms.Button cmdOk;
 		private Color BackColorOld;
 		private bool formshown;
-		private GeneralPurpose gpp = new GeneralPurpose();
+		private GeneralPurpose generalPurpose = new GeneralPurpose();
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -115,7 +115,7 @@ namespace LorveNia
 		//---------------------------------------------------------
 		private void RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText refresh)
 		{
-			gpp.RefreshColor(this, refresh, "");
+			generalPurpose.RefreshColor(this, refresh, "");
 		}
 		//---------------------------------------------------------
 		private void FrmFileUpdateDBcolor()
