@@ -24,7 +24,7 @@ namespace LorveNia
         private DateTime pdStart;
         private DateTime pdFinish;
         private DateTime pdTimeStamp;
-        private dsAccount ods;
+        private dsAccount dsAccount1;
         private System.ComponentModel.BackgroundWorker bgwWorker;
         private System.Collections.ArrayList alItems = new System.Collections.ArrayList();
 
@@ -95,7 +95,7 @@ namespace LorveNia
             this.dvwItemSetUpDate = new System.Data.DataView();
             this.dvwItemSet = new System.Data.DataView();
             this.dvwSaleMan = new System.Data.DataView();
-            this.ods = new LorveNia.dsAccount();
+            this.dsAccount1 = new LorveNia.dsAccount();
             this.dvwPeriodDetail = new System.Data.DataView();
             this.ds = new LorveNia.dsCommon();
             this.dvwBuyer = new System.Data.DataView();
@@ -110,7 +110,7 @@ namespace LorveNia
             ((System.ComponentModel.ISupportInitialize)(this.dvwItemSetUpDate)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvwItemSet)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvwSaleMan)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ods)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dsAccount1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvwPeriodDetail)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ds)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvwBuyer)).BeginInit();
@@ -176,14 +176,14 @@ namespace LorveNia
             this.dvwItemSet.Sort = "item_code";
             this.dvwItemSet.Table = this.dsIVT.ItemSet;
             // 
-            // ods
+            // dsAccount1
             // 
-            this.ods.DataSetName = "dsAccount";
-            this.ods.Locale = new System.Globalization.CultureInfo("en-US");
-            this.ods.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+            this.dsAccount1.DataSetName = "dsAccount";
+            this.dsAccount1.Locale = new System.Globalization.CultureInfo("en-US");
+            this.dsAccount1.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
             this.dvwPeriodDetail.AllowDelete = false;
             this.dvwPeriodDetail.AllowNew = false;
-            this.dvwPeriodDetail.Table =  this.ods.PeriodDetail;
+            this.dvwPeriodDetail.Table =  this.dsAccount1.PeriodDetail;
             // 
             // ds
             // 
@@ -247,7 +247,7 @@ namespace LorveNia
             ((System.ComponentModel.ISupportInitialize)(this.dvwItemSetUpDate)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvwItemSet)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvwSaleMan)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ods)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dsAccount1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvwPeriodDetail)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ds)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvwBuyer)).EndInit();
@@ -274,7 +274,7 @@ namespace LorveNia
             // be open from another screen.
             if (FrmMain.ConnectionDb.State != ConnectionState.Open)
                    FrmMain.ConnectionDb.Open();
-            try { ods.PeriodDetail.Load(ocCmd.ExecuteReader()); }
+            try { dsAccount1.PeriodDetail.Load(ocCmd.ExecuteReader()); }
             catch { }
             ocCmd.CommandText = "SELECT * FROM Misc WHERE misc_status = 'Unit' Order by misc_code";
             // The same unit query fills both tblMisc and ds.MiscTable.
