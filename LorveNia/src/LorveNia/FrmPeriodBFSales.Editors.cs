@@ -340,7 +340,7 @@ namespace LorveNia
         {
             anux = true;
         }
-        private void aofo(object sender, KeyEventArgs e)
+        private void Date_KeyDown(object sender, KeyEventArgs e)
         {
             if ((e.KeyCode == Keys.Return)) {
                 this.ProcessTabKey(true);
@@ -411,7 +411,7 @@ namespace LorveNia
                 anuv = true;
             }
         }
-        private void aofu(object sender, KeyEventArgs e)
+        private void Text_KeyDown(object sender, KeyEventArgs e)
         {
             if ((((bIsAdding || bIsEditing) == false) && (e.KeyCode == Keys.Delete))) {
                 PrepareAddNew();

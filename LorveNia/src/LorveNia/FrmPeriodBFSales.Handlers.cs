@@ -31,8 +31,8 @@ namespace LorveNia
 		private void PrintPageNo_SelectedIndexChanged(object sender, EventArgs e) { cmbAddrType_SelectedIndexChanged(sender, e); }
 
 		// Text boxes
-		private void RetKeyDown(object sender, KeyEventArgs e) { aofu(sender, e); }
-		private void txtRemarks3_KeyDown(object sender, KeyEventArgs e) { aofu(sender, e); }
+		private void RetKeyDown(object sender, KeyEventArgs e) { Text_KeyDown(sender, e); }
+		private void txtRemarks3_KeyDown(object sender, KeyEventArgs e) { Text_KeyDown(sender, e); }
 		private void UpdateControl(object sender, EventArgs e) { DistributeDiscount(sender, e); }
 		private void RemarksInHead4_Enter(object sender, EventArgs e) { Discount_Changed(sender, e); }
 		private void RemarksInHead4_Leave(object sender, EventArgs e) { Amount_Validated(sender, e); }
@@ -45,8 +45,8 @@ namespace LorveNia
 		// Dates
 		private void dtpDate_ValueChanged(object sender, EventArgs e) { CheckPeriodDates(sender, e); }
 		private void dtpDate2_ValueChanged(object sender, EventArgs e) { Date_Validated(sender, e); }
-		private void dtpDate_KeyDown(object sender, KeyEventArgs e) { aofo(sender, e); }
-		private void dtpDate2_KeyDown(object sender, KeyEventArgs e) { aofo(sender, e); }
+		private void dtpDate_KeyDown(object sender, KeyEventArgs e) { Date_KeyDown(sender, e); }
+		private void dtpDate2_KeyDown(object sender, KeyEventArgs e) { Date_KeyDown(sender, e); }
 		private void DatePicker_DropDown(object sender, EventArgs e) { dtpDate_Enter(sender, e); }
 
 		// Check boxes
