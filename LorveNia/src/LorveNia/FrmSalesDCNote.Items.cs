@@ -81,7 +81,7 @@ namespace LorveNia
 		/// <summary>The totals (zns, znu, znv) taken again from the lines.</summary>
 		private void zye() { this.CalculateTotal(); }
 		/// <summary>At the save, once the note's total is kept (znt) and the rate made non-zero: the totals
-		/// taken again in the home currency (.3's ReCalculateTotal, converted by zny, which nothing else
+		/// taken again in the home currency (.FieldEvents's ReCalculateTotal, converted by zny, which nothing else
 		/// calls), as FrmSalesInvoiceC converts its amounts at the same place (ConvertCurrency) and
 		/// FrmSalesDemoSELMEZA multiplies its totals by the rate there.</summary>
 		private void zyf() { this.ReCalculateTotal(); }
@@ -281,7 +281,7 @@ namespace LorveNia
 			}
 		}
 		/// <summary>The note's number was changed while the note is being added or edited: its changes are
-		/// saved or dropped first (CheckPendingChanges, the .2 member between CancelRecord, zwu, and
+		/// saved or dropped first (CheckPendingChanges, the .Toolbar member between CancelRecord, zwu, and
 		/// RefreshToolbar, zww, in the declaration order the short names follow).</summary>
 		private void zwv() { this.CheckPendingChanges(); }
 		/// <summary>A key in browse mode: the record goes into edit mode.</summary>
@@ -362,8 +362,8 @@ namespace LorveNia
 		private void zxa(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { this.GridView_PopupMenuShowing(sender, e); }
 		private void zxb(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { this.GridView_GroupPanelMenuShowing(sender, e); }
 		private void zwy(object sender, System.ComponentModel.CancelEventArgs e) { this.FormClosingHandler(sender, e); }
-		// ResizeEnd: the tab control shows again (.5's FrmInvoice_Load), as FrmSalesInvoiceC's ResizeEnd
-		// (auq) and FrmSalesDemoRT.7's FormResize do after the size handler hid it.
+		// ResizeEnd: the tab control shows again (.Reports's FrmInvoice_Load), as FrmSalesInvoiceC's ResizeEnd
+		// (auq) and FrmSalesDemoRT.Detail's FormResize do after the size handler hid it.
 		private void zzm(object sender, System.EventArgs e) { this.FrmInvoice_Load(sender, e); }
 		private void zxd(object sender, System.EventArgs e) { this.RefreshButtonStatus(sender, e); }
 		private void zyc(object sender, System.EventArgs e) { this.CheckBox_GotFocus(sender, e); }
@@ -377,7 +377,7 @@ namespace LorveNia
 		private void zxg(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Grid_KeyPress(sender, e); }
 
 		// The designer's handlers whose short names stand, in the declaration order the short names
-		// follow, where .3's uncalled handlers stand (zxh CodeComboBox_Validated ... zyi
+		// follow, where .FieldEvents's uncalled handlers stand (zxh CodeComboBox_Validated ... zyi
 		// ReportNameSelectedIndexChanged, between the joins zxg Grid_KeyPress, zxk CodeComboBox_Validating,
 		// zxq TextBoxMoveField_KeyDown, zxz..zyd the check box handlers, zye, zyf, zyh), each with the
 		// signature its event needs; zzg is the number box's keys (EnforceEnterAsTab: F5 gives its
@@ -464,21 +464,21 @@ namespace LorveNia
 		}
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void zwm(object sender, System.EventArgs e) { this.ToolbarAction(sender, e); }
-		// Move: the delayed show of the tab control (.5's FrmSalesDCNote_Resize, whose thread sets the
+		// Move: the delayed show of the tab control (.Reports's FrmSalesDCNote_Resize, whose thread sets the
 		// maximized flag zwf and shows zph after 200 ms), as FrmSalesInvoiceC's designer wires its Move
-		// (aus) to the same body and FrmSalesDemoRT.7's FormResizeEnd holds it at the same place.
+		// (aus) to the same body and FrmSalesDemoRT.Detail's FormResizeEnd holds it at the same place.
 		private void zzo(object sender, System.EventArgs e) { this.FrmSalesDCNote_Resize(sender, e); }
 		private void zxh(object sender, System.EventArgs e) { this.CodeComboBox_Validated(sender, e); }
 		// The number box's menu (contextMenuStrip1 on zsp) and the number combo's click: its first item
-		// lists the numbers used last (.5's btnAdd7_Click, EnforceEnterAsSpace, whose dialog takes the
+		// lists the numbers used last (.Reports's btnAdd7_Click, EnforceEnterAsSpace, whose dialog takes the
 		// item's text zvy), its second the missing numbers (zzj: btnAddDel_Click, ShowMissingNumber, titled
 		// zvz), as FrmSalesRTCS's designer wires the two items of the same words (48842, 48844) to its
-		// last- and missing-number steps and FrmSalesInvoiceC's its number boxes' menu (aul, aun); .5
+		// last- and missing-number steps and FrmSalesInvoiceC's its number boxes' menu (aul, aun); .Reports
 		// declares the four in the order of zzh-zzk.
 		private void zzh(object sender, System.EventArgs e) { this.btnAdd7_Click(sender, e); }
 		// A key or a click in the number combo marks it touched by the user (znh), which its change
 		// (zxh, CodeComboBox_Validated) reads and validation and page changes clear, as
-		// FrmPurchaseDCNote's combos mark theirs (Combo_KeyDown, Combo_MouseDown) and .3's grid and
+		// FrmPurchaseDCNote's combos mark theirs (Combo_KeyDown, Combo_MouseDown) and .FieldEvents's grid and
 		// total handlers theirs (zng, zni).
 		private void zyr(object sender, System.Windows.Forms.KeyEventArgs e) { this.znh = true; }
 		private void zyq(object sender, System.Windows.Forms.MouseEventArgs e) { this.znh = true; }
@@ -499,14 +499,14 @@ namespace LorveNia
 		private void zzj(object sender, System.EventArgs e) { this.btnAddDel_Click(sender, e); }
 		private void zxt(object sender, System.EventArgs e) { this.DetailGrid_LostFocus(sender, e); }
 		// The customer combo's change: a change the user made (zng, set by its keys and mouse, zxs and
-		// zxx) puts a note in browse mode into edit mode (.3's DetailGrid_LostFocus), as
+		// zxx) puts a note in browse mode into edit mode (.FieldEvents's DetailGrid_LostFocus), as
 		// FrmPurchaseDCNote's vendor combo (Combo_SelectedIndexChanged).
 		private void zym(object sender, System.EventArgs e) { this.DetailGrid_LostFocus(sender, e); }
 		private void zxs(object sender, System.Windows.Forms.KeyEventArgs e) { this.DetailGrid_KeyDown(sender, e); }
 		private void zxx(object sender, System.Windows.Forms.MouseEventArgs e) { this.DetailGrid_MouseDown(sender, e); }
-		// SizeChanged (hooked by the load, run again by the activation): .5's setWidth, which hides the tab
+		// SizeChanged (hooked by the load, run again by the activation): .Reports's setWidth, which hides the tab
 		// control and sizes the controls, as FrmSalesInvoiceC's load hooks and its activation reruns aup,
-		// the same body, and FrmSalesDemoRT.7's xFormLoad holds it; ResizeEnd (zzm), Move (zzo) and Shown
+		// the same body, and FrmSalesDemoRT.Detail's xFormLoad holds it; ResizeEnd (zzm), Move (zzo) and Shown
 		// (zzn) show the tab control again.
 		private void zzl(object sender, System.EventArgs e) { this.setWidth(sender, e); }
 	}

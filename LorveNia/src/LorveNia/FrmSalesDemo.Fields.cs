@@ -152,7 +152,7 @@ namespace LorveNia
         // TabIndex 0 at the top), whose first item the load selects and loads; FrmSalesDemoRT's number box jzr
         // (FrmSalesDemoRT.Designer.cs:672-682) and FrmSalesDemoCS's pth (:873-883) sit in the same place.
         private ComboBox argu { get { return cboType; } set { cboType = value; } }
-        // The header and report captions LoadLabel sets (.2:262-284) are the designer's labels at the places and tab
+        // The header and report captions LoadLabel sets (.Load:262-284) are the designer's labels at the places and tab
         // indexes of the labels FrmSalesDemoRT's LoadLabel sets with the same words in the same order
         // (FrmSalesDemoRT_Load.cs:28-39: kag, jzu, kae, kba, jzs, jzt, kai, kaq, kar, kat, kbm, kbk).
         private Label argv { get { return lblPJNo; } set { lblPJNo = value; } }
@@ -162,9 +162,9 @@ namespace LorveNia
         private DataView argz { get { return InventoryBindingSource; } set { InventoryBindingSource = value; } }
         private DataView arha { get { return DInvoiceDetailBindingSource; } set { DInvoiceDetailBindingSource = value; } }
         private dsInventory arhd { get { return Requisition; } set { Requisition = value; } }
-        // The header's two dates: SaveToRequisitionH writes arhe then arhn (frmSalesDemo.4.cs:643-644) where FrmSalesDemoRT's
-        // InsertHeader writes kab then kak (.3:548-549), and RecordAdd sets arhe to the working date where DataAdd sets kab
-        // (.3:298); kab sits at TabIndex 1 (143,37), kak at TabIndex 2 (143,66) (FrmSalesDemoRT.Designer.cs), the places of
+        // The header's two dates: SaveToRequisitionH writes arhe then arhn (FrmSalesDemo.Toolbar.cs:643-644) where FrmSalesDemoRT's
+        // InsertHeader writes kab then kak (.Toolbar:548-549), and RecordAdd sets arhe to the working date where DataAdd sets kab
+        // (.Toolbar:298); kab sits at TabIndex 1 (143,37), kak at TabIndex 2 (143,66) (FrmSalesDemoRT.Designer.cs), the places of
         // the designer's DTDelivery (TabIndex 1, 145,40) and DTPicker (TabIndex 2, 145,70).
         private DateTimePicker arhe { get { return DTDelivery; } set { DTDelivery = value; } }
         private DataView arhg { get { return InventorySerialBindingSource; } set { InventorySerialBindingSource = value; } }
@@ -176,7 +176,7 @@ namespace LorveNia
         private Label arhl { get { return Label15; } set { Label15 = value; } }
         private Label arhm = new Label();
         private DateTimePicker arhn { get { return DTPicker; } set { DTPicker = value; } }
-        // The header lists, by the load's binding order (.2:110-112, 182-183), which is FrmSalesDemoRT's
+        // The header lists, by the load's binding order (.Load:110-112, 182-183), which is FrmSalesDemoRT's
         // (FrmSalesDemoRT_Load.cs:210-212, 274-275: kal, kao, kap, then kam, kan); the designer's combos at those
         // combos' places and tab indexes (FrmSalesDemoRT.Designer.cs: kal TabIndex 3, kam 4, kan 5, kao 6, kap 7).
         private ComboBox arho { get { return cboDoctype; } set { cboDoctype = value; } }
@@ -191,8 +191,8 @@ namespace LorveNia
         private ComboBox arhv { get { return cboPhoto; } set { cboPhoto = value; } }
         private Label arhw { get { return Label21; } set { Label21 = value; } }
         private TextBox arhx = new TextBox();
-        // The report tab's date range, which the load sets to the period's start and end (.2:73-75) and LoadReportData
-        // (dtpReportFrom/To, FrmSalesDemoRT's GetRequisitionRecords line for line, .4:115) reads: the designer's tDateSI
+        // The report tab's date range, which the load sets to the period's start and end (.Load:73-75) and LoadReportData
+        // (dtpReportFrom/To, FrmSalesDemoRT's GetRequisitionRecords line for line, .Requisitions:115) reads: the designer's tDateSI
         // and tDateIN, at the places and tab indexes of FrmSalesDemoRT's kbl (DateFrom, 133,11, TabIndex 16) and kbj
         // (AsAt, 435,11, TabIndex 15), which that load sets the same way (FrmSalesDemoRT_Load.cs:174-176).
         private DateTimePicker aria { get { return tDateSI; } set { tDateSI = value; } }
@@ -298,9 +298,9 @@ namespace LorveNia
         // Word-named fields of the other decompiled pieces.
         private string currentItemCode;
         // The number-box steps of FrmSalesDemo_Event.cs (TxtCode_KeyPress, TxtCode_Validating, CheckNewCode) are
-        // FrmSalesDemoRT's OnKeyPress, OnValidating_Reference and OnLeave_Reference (.4:174-265) line for line:
-        // the accepted number is jyh (arfj, which RecordAdd clears where DataAdd clears jyh, frmSalesDemo.4.cs:359 /
-        // FrmSalesDemoRT.3.cs:283), the check's done flag jxi (arej, set around the number box's Select in both),
+        // FrmSalesDemoRT's OnKeyPress, OnValidating_Reference and OnLeave_Reference (.Requisitions:174-265) line for line:
+        // the accepted number is jyh (arfj, which RecordAdd clears where DataAdd clears jyh, FrmSalesDemo.Toolbar.cs:359 /
+        // FrmSalesDemoRT.Toolbar.cs:283), the check's done flag jxi (arej, set around the number box's Select in both),
         // the proposed number jym (arfo, GetNewNumberDep) at the new row's position jye (arfg), the save prompt's
         // flag jxj (arek, cleared first by the save and by the toolbar's restore), the code box the number box.
         private string acceptedCode { get { return arfj; } set { arfj = value; } }
@@ -309,10 +309,10 @@ namespace LorveNia
         private bool isCodeAccepted { get { return arej; } set { arej = value; } }
         private bool promptOnLeave { get { return arek; } set { arek = value; } }
         private ComboBox txtCode { get { return cboType; } }
-        // SelectLastReport is FrmSalesDemoRT's LoadLastReport (.4:572) on kas, the report list at cboPhoto's place (arhv).
+        // SelectLastReport is FrmSalesDemoRT's LoadLastReport (.Requisitions:572) on kas, the report list at cboPhoto's place (arhv).
         private ComboBox cboReport { get { return cboPhoto; } }
         private OdbcCommand cmdDetail = new OdbcCommand(), cmdItem = new OdbcCommand();
-        // The report tab's requisition list (RequisitionR) and its lines (RequisitionDetailR) by date range: .3's
+        // The report tab's requisition list (RequisitionR) and its lines (RequisitionDetailR) by date range: .Commands's
         // two commands with the date pair (17551, 17541) that no obfuscated step runs, built as FrmSalesDemoRT's
         // jwc and jwb are (the same rights split; the lines' text goes on after the authority piece, the list's
         // ends with it).
@@ -320,30 +320,30 @@ namespace LorveNia
         private OdbcCommand cmdReportDetail => arde;
         private System.IO.MemoryStream detailLayoutStream = new System.IO.MemoryStream(), headerLayoutStream = new System.IO.MemoryStream();
         // The item view that GetItemDescription (arol, from the item lookup's ProcessNewValue) and LoadUnitOptions
-        // Find item codes in: the sorted Inventory view (InventoryBindingSource, argz, in which .9 finds item IDs),
+        // Find item codes in: the sorted Inventory view (InventoryBindingSource, argz, in which .Lookups finds item IDs),
         // as the twins' steps use theirs (FrmSalesDemoCS's pna, FrmSalesDemoRT's jzw).
         private DataView itemView { get { return InventoryBindingSource; } }
         // The customer lookup whose EditValueChanged the designer wires to LookUpParty_EditValueChanged
         // (NumberTextBox, arjr), and the customer view that LoadRecord and that handler Find its value
-        // (Customer) in: the one sorted by Customer (BuyerBindingSource1, arin, which .6 finds debtors in).
+        // (Customer) in: the one sorted by Customer (BuyerBindingSource1, arin, which .Print finds debtors in).
         private DataView partyView { get { return BuyerBindingSource1; } }
         // LoadRecord (arnn) loads the lines that detailView (ardx, Requisition.RequisitionDetail) then counts and shows,
         // and the report refresh loads the RequisitionR that GridControl1's view shows: the designer's set.
         private dsInventory dsRequisition { get { return Requisition; } }
-        // LoadRecord's two dates are RT's LoadRecord's kab and kak (.4:67-68): arhe's DTDelivery and arhn's DTPicker.
+        // LoadRecord's two dates are RT's LoadRecord's kab and kak (.Requisitions:67-68): arhe's DTDelivery and arhn's DTPicker.
         private DateTimePicker dtpDate { get { return DTDelivery; } }
         private DateTimePicker dtpDueDate { get { return DTPicker; } }
         private DateTimePicker dtpReportFrom { get { return tDateSI; } }
         private DateTimePicker dtpReportTo { get { return tDateIN; } }
         // LoadRecord detaches and reattaches the lines grid around the lines' reload, as the steps do with arjs and ardx
-        // (.5:704/728): the designer's GridControl3, whose source is ardx's RequisitionDetailBindingSource.
+        // (.Operations:704/728): the designer's GridControl3, whose source is ardx's RequisitionDetailBindingSource.
         private GridControl gridDetail { get { return GridControl3; } }
         private GridView gridViewDetail = new GridView(), gridViewHeader = new GridView(), gridViewList = new GridView(), gridViewReportDetail = new GridView(), gridViewReportHeader = new GridView();
         private bool isCheckTouched, isComboTouched, isDirty, isLoaded;
         private OdbcDataReader itemReader;
         private LookUpEdit lookUpParty { get { return NumberTextBox; } }
         // The attachment icon CheckAttached shows: the designer's only picture box PictureBox2 (26x26, zoomed, hidden, no tab
-        // stop), as FrmSalesDemoCS's same step shows its picChai (pvi, FrmSalesDemoCS.2.Designer.cs:469, Designer.cs:676-685).
+        // stop), as FrmSalesDemoCS's same step shows its picChai (pvi, FrmSalesDemoCS.Records.cs:469, Designer.cs:676-685).
         private PictureBox picAttachment { get { return PictureBox2; } }
         private DialogResult saveAnswer;
         // RefreshToolbar and the tab handler read the form's tab control TabControl1 (argq), whose Click runs that handler,
@@ -359,7 +359,7 @@ namespace LorveNia
         private DataView headerView { get { return dataView3; } }
         private DataView detailView { get { return dataView1; } }
         private int detailIndex { get { return dataView1Position; } }
-        // - the form number (arfb; its 1 picks the same 71447/85031 pair as .2's load), the design size
+        // - the form number (arfb; its 1 picks the same 71447/85031 pair as .Load's load), the design size
         //   that the closing saves (as FrmSalesRT's SaveFormState(this, fwq, fwp)) and the popup size that
         //   ItemLookUpCloseUp keeps for SaveGridSize (arex, arew, as FrmSalesDemoCS's pjx, pjw);
         private int documentType { get { return formNo; } }

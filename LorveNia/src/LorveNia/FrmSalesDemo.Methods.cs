@@ -37,7 +37,7 @@ namespace LorveNia
         private void FuncRefreshToobarText(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void ExecSalesBufferQty(double qty, double altQty, string uom, string txCode, string grpCode) { arow(qty, altQty, uom, txCode, grpCode); }
         // The stock writers follow the short names' order: arou/arov the UOM pair (ClientExcludeUOM),
-        // arow, arox, aroy the buffer steps of UpdateFunc, and .7's aroz its stock step (the same
+        // arow, arox, aroy the buffer steps of UpdateFunc, and .SerialStock's aroz its stock step (the same
         // body as arov, a new row starting at the negated quantity as a sale out of stock).
         private void ExecuteSalesQty(double qty, double altQty, string location, string uom) { aroz(qty, altQty, location, uom); }
         private void ExecuteSalesUOM(double qty, double altQty, string location, string uom) { arov(qty, altQty, location, uom); }
@@ -49,7 +49,7 @@ namespace LorveNia
         private bool SerialNoCheck() { return arqa(); }
         private bool NegativeStockCheck() { return arpa(); }
         // As FrmSalesDemoCS's save runs SaveSerialNumbers (the serials' reference, date and flag)
-        // and then qad (the detail lines by row state) after the header: .8's arpq writes the
+        // and then qad (the detail lines by row state) after the header: .Serials's arpq writes the
         // serials (arhg) with arch, arqb the requisition detail lines (arig).
         private void SaveToRequisitionSerial() { arpq(); }
         private void SaveToRequisitionD() { arqb(); }
@@ -61,7 +61,7 @@ namespace LorveNia
         private void RecordRestore() { OperationDemoSubForm(); }
         private void RestoreRecord() { OperationDemoSubForm(); }
         private void EditData_Delete() { OperationDemo(); }
-        // The toolbar's delete cases 2 and 3 (arfd 2 is set when .7's arpe brings the serial panel up)
+        // The toolbar's delete cases 2 and 3 (arfd 2 is set when .SerialStock's arpe brings the serial panel up)
         // remove a serial row and a component row, as FrmSalesDemoCS's (DeleteSubDetailRow on
         // InventorySerial, DeleteSecondGridRow on InventoryCS) and FrmSalesDemoSELMEZA's (sid, sie).
         private void EditData_QuoteDelete() { DeleteSerialRow(); }
@@ -125,13 +125,13 @@ namespace LorveNia
         private void chkExcPaperless_Leave(object sender, EventArgs e) { CheckBox_Leave(sender, e); }
         private void chkExcPaperless_MouseDown(object sender, MouseEventArgs e) { CheckBox_MouseDown(sender, e); }
         // The number box's handlers are those FrmSalesDemoRT's designer wires on its number box jzr (Designer.cs:680-682:
-        // OnActivate_GroupBe, OnKeyPress, OnValidating_Reference, .4:189/174/259), the same bodies as these.
+        // OnActivate_GroupBe, OnKeyPress, OnValidating_Reference, .Requisitions:189/174/259), the same bodies as these.
         private void cboType_KeyPress(object sender, KeyPressEventArgs e) { TxtCode_KeyPress(sender, e); }
         private void cboType_SelectedIndexChanged(object sender, EventArgs e) { FrmSalesDemo_Deactivate(sender, e); }
         private void cboType_Validating(object sender, CancelEventArgs e) { TxtCode_Validating(sender, e); }
         private void tboSONo_KeyDown(object sender, KeyEventArgs e) { ComboEdit_KeyDown(sender, e); }
         // tboSONo is the header text box where FrmSalesDemoRT's designer has its Memo box kau (TabIndex 8, bound to the
-        // header, Designer.cs:785-791), whose KeyPress is OnKeyPress_Header (.4:267), TextField_KeyPress's lines.
+        // header, Designer.cs:785-791), whose KeyPress is OnKeyPress_Header (.Requisitions:267), TextField_KeyPress's lines.
         private void tboSONo_KeyPress(object sender, KeyPressEventArgs e) { TextField_KeyPress(sender, e); }
         private void NumberTextBox_EditValueChanged(object sender, EventArgs e) { LookUpParty_EditValueChanged(sender, e); }
         private void NumberTextBox_Closed(object sender, ClosedEventArgs e) { LookUp_Closed(sender, e); }

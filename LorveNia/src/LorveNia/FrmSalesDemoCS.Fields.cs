@@ -12,7 +12,7 @@ namespace LorveNia
 {
 	// Fields that the pieces of FrmSalesDemoCS use and no piece declares; types are taken from the
 	// designer's creations (InitializeComponent) or from their uses. FrmSalesDemoCS.cs and
-	// FrmSalesDemoCs.8.cs name theirs in words, the other pieces with short names.
+	// FrmSalesDemoCS.Stock.cs name theirs in words, the other pieces with short names.
 	public partial class FrmSalesDemoCS
 	{
 		private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit TextQuantityBac, pqx, pqz, prb, prd, prg, pri, pro, prq, prt;
@@ -51,7 +51,7 @@ namespace LorveNia
 		private Label pmz, pod, poe, pof, pog, poh, poi, poj, pok, pol;
 		private Label pom, pon, poo, pop, poq, por, pox, ppd, pte, ptf;
 		private Label ptg, ptj, ptn, puc;
-		// Created here, as FrmSalesDemo and FrmSalesDemoRT create theirs: no piece creates it, and .3's
+		// Created here, as FrmSalesDemo and FrmSalesDemoRT create theirs: no piece creates it, and .Toolbar's
 		// checks set and clear its errors.
 		private ErrorProvider pgk = new ErrorProvider();
 		private DevExpress.XtraReports.UI.XtraReport pgm;
@@ -73,17 +73,17 @@ namespace LorveNia
 		private double pkq { get { return taxRate; } set { taxRate = value; } }
 		// The flag the load sets once the document is shown: the toolbar step's and the add step's
 		// flag pjj, which the header list's position change (pxf) and UpdateRow wait for, as the twin
-		// FrmSalesRTCS's load sets ajvz (FrmSalesRTCS.2.cs:338), its toolbar step's first flag
-		// (.4:85), which its SaleId_Changed waits for (.7:459).
+		// FrmSalesRTCS's load sets ajvz (FrmSalesRTCS.Load.cs:338), its toolbar step's first flag
+		// (.Toolbar:85), which its SaleId_Changed waits for (.FieldEvents:459).
 		private bool isInitialized { get { return pjj; } set { pjj = value; } }
 		// The flag the activation reads to reload the customers: pjs, which the customer button's step
-		// (.11's FrmSalesCS_Load) sets when it asks FrmMain for the customer screen, as FrmSalesDemo's
-		// Activated reads ares (FrmSalesDemo.2.cs:387), which its FormActivated sets (.9:411) and
+		// (.Lookups's FrmSalesCS_Load) sets when it asks FrmMain for the customer screen, as FrmSalesDemo's
+		// Activated reads ares (FrmSalesDemo.Load.cs:387), which its FormActivated sets (.Lookups:411) and
 		// FrmSalesInvoice's reads bck (.3.cs:315), which its OnLookupEnter sets (.21:662).
 		private bool pendingRefresh { get { return pjs; } set { pjs = value; } }
-		// The activation's one-shot resize flag: pvq, which the Move step's worker (.10's qao, qap) sets
-		// when the window was maximized, as FrmSalesDemo's Activated reads armg (FrmSalesDemo.2.cs:377),
-		// which its HandleResize and DelayedShowTabs (.9:100-134), qao's and qap's lines, set.
+		// The activation's one-shot resize flag: pvq, which the Move step's worker (.Details's qao, qap) sets
+		// when the window was maximized, as FrmSalesDemo's Activated reads armg (FrmSalesDemo.Load.cs:377),
+		// which its HandleResize and DelayedShowTabs (.Lookups:100-134), qao's and qap's lines, set.
 		private bool needsResize { get { return pvq; } set { pvq = value; } }
 		private double pkr, pvp;
 		private object pkv;
@@ -129,7 +129,7 @@ namespace LorveNia
 
 		private ArrayList priceLevelList1 = new ArrayList(), priceLevelList2 = new ArrayList();
 
-		// FrmSalesDemoCs.8.cs (stock posting by name).
+		// FrmSalesDemoCS.Stock.cs (stock posting by name).
 		private CheckBox ckSales;
 		private OdbcCommand createOdbcCmd, createOdbcCmd2, createOdbcCmd4, itemOdbcCmd, stockBalanceOdbcCmd, stockMovOdbcCmd;
 		private double dblDiscountAmount, dblNet, dblTax, dblTaxIncDiscount, dblTaxIncSales, dblTaxIncTax, dblTotalAmount, pdblTaxAmount;
@@ -157,7 +157,7 @@ namespace LorveNia
 		/// <summary>
 		/// The error list's check marks (GridCheckMarksSR(view, field, check editor, column, view's rows)):
 		/// the designer's only check editor puq is the edit of column pup ("Check") of view puj, the
-		/// view of grid pui, whose rows are pou; pja is the marks object that .7 clears and sets.
+		/// view of grid pui, whose rows are pou; pja is the marks object that .Serials clears and sets.
 		/// </summary>
 		private GridCheckMarksSR gridCheckMarks { get { return pja; } set { pja = value; } }
 		private GridView gridViewErrors { get { return puj; } }
@@ -177,7 +177,7 @@ namespace LorveNia
 		private Label lblStatusHeader { get { return pmz; } }
 		/// <summary>The third group box of the payment page, beside groupBox2 and groupBox4.</summary>
 		private GroupBox grpExchangeRate { get { return pnh; } }
-		/// <summary>The screen's report (pgm, which .6 and .11 create too).</summary>
+		/// <summary>The screen's report (pgm, which .Print and .Lookups create too).</summary>
 		private DevExpress.XtraReports.UI.XtraReport report { get { return pgm; } set { pgm = value; } }
 		/// <summary>The designer's only HelpProvider, TabControl and XtraTabControl; the screen's one reader.</summary>
 		private HelpProvider helpProvider { get { return pmq; } }
@@ -188,7 +188,7 @@ namespace LorveNia
 		private int savedSizes { get { return pjz; } }
 		private int savedLocations { get { return pjy; } }
 		/// <summary>
-		/// The report list: .11 fills plo by SetComboBoxRep(plm, plo) and binds pot to it, .3 deletes a
+		/// The report list: .Lookups fills plo by SetComboBoxRep(plm, plo) and binds pot to it, .Toolbar deletes a
 		/// report from plo, its copy plp and pot, as the load fills periodList by its field name, copies
 		/// it and binds cboPeriod.
 		/// </summary>
@@ -199,7 +199,7 @@ namespace LorveNia
 		/// <summary>The document list: the number box pth is bound to pnb (dsInventory.Sales) by "No".</summary>
 		private DataView salesList { get { return pnb; } }
 		private ComboBox cboInvoiceNo { get { return pth; } }
-		/// <summary>The document's two dates: .3 sets ptc, then ptk, to the working date when there is no document, as the load sets dtpInvoiceDate, then dtpCurrentDate.</summary>
+		/// <summary>The document's two dates: .Toolbar sets ptc, then ptk, to the working date when there is no document, as the load sets dtpInvoiceDate, then dtpCurrentDate.</summary>
 		private DateTimePicker dtpInvoiceDate { get { return ptc; } }
 		private DateTimePicker dtpCurrentDate { get { return ptk; } }
 		/// <summary>The designer's only lookup editor (psx, a bk), which the load enables when there is no document.</summary>
@@ -238,7 +238,7 @@ namespace LorveNia
 		/// <summary>
 		/// The pieces are declared in FrmSalesDemo's order (reader, toolbar state, two colours, lines
 		/// view, row, popup, GeneralPurpose, check marks, ...): FrmSalesDemo's load keeps the form's and
-		/// checkBox1's colours (ardv, ardw) as this one does, which .3 and .5 put back (pit, piu); its
+		/// checkBox1's colours (ardv, ardw) as this one does, which .Toolbar and .FieldEvents put back (pit, piu); its
 		/// last step clears the flag that its layout step waits for (aret, initially set), here pjt, which qal waits for.
 		/// </summary>
 		private Color formBackColor { get { return pit; } set { pit = value; } }
@@ -247,13 +247,13 @@ namespace LorveNia
 		/// <summary>The first page's panel (pmu), which the load brings to the front, as FrmSalesDemo's load brings its Panel1.</summary>
 		private AccPanel pnlMain { get { return pmu; } }
 			/// <summary>
-		/// The description lists that .6 reads (FrmMain.GetDescription) when it builds the report rows,
+		/// The description lists that .Print reads (FrmMain.GetDescription) when it builds the report rows,
 		/// and that only the load fills, under its own names:
-		/// the allocation list (the load's clone of FrmMain.parlAllocation) is plr, which .6 reads for the
+		/// the allocation list (the load's clone of FrmMain.parlAllocation) is plr, which .Print reads for the
 		/// header's allocation column (axad 20400), as FrmPurchaseOrderRG1C's load clones parlAllocation
 		/// into adyr and its report rows read adyr for that column;
 		/// the load's GeneralPurpose.SetComboBoxData list with its copy (symbolList, symbolListCopy) is
-		/// plx, which .6 reads for the header's column axad 18393, as FrmSalesDemo fills arfz (and its
+		/// plx, which .Print reads for the header's column axad 18393, as FrmSalesDemo fills arfz (and its
 		/// copy argc) and FrmSalesInvoiceOnly fills aqny (and aqnz) by GeneralPurpose.SetComboBoxData,
 		/// and FrmSalesInvoiceOnly's report rows read aqny for that column, and as the twin FrmSalesRTCS
 		/// (below) fills its job/department list (ajyh, by axad 30124 or 30115) and its copy at this
@@ -261,15 +261,15 @@ namespace LorveNia
 		/// the twin's load then fills its FrmMain lists in the load's order (its third, by axad 30117,
 		/// where this load fills carrierList; the one after its unit lists, by axad 29784, where this
 		/// load fills shippingMethodList; the unit lists by axad 4617, where this load fills
-		/// priceLevelList1 to 3): carrierList is pmc, which .6 reads for the header's column axad
+		/// priceLevelList1 to 3): carrierList is pmc, which .Print reads for the header's column axad
 		/// 19620, as FrmSalesInvoiceOnly reads its list by axad 30117 (aqod) for that column;
-		/// shippingMethodList is pmi, which .6 reads for the currency (axad 16761), as
+		/// shippingMethodList is pmi, which .Print reads for the currency (axad 16761), as
 		/// FrmSalesInvoiceOnly (aqoj) and FrmPurchaseOrderRG1C (adzc) read their lists by axad 29784;
 		/// the last unit list (priceLevelList3, also the unit popup's list at the load's start, as
-		/// FrmSalesDemo's last unit list argk) is pmg, which .6 reads for the unit (axad 18387), as the
+		/// FrmSalesDemo's last unit list argk) is pmg, which .Print reads for the unit (axad 18387), as the
 		/// twin reads its last unit list ajyr and FrmPurchaseOrderRG1C its last, adza;
 		/// the last two FrmMain.SetComboBoxData lists before the allocation clone (serialNumberList,
-		/// employeeList) are pmo and pmp, which .6 reads for a variant's two attributes (axad 36322,
+		/// employeeList) are pmo and pmp, which .Print reads for a variant's two attributes (axad 36322,
 		/// 36280, under the words axad 47438 and 47424): FrmSalesDemo's load fills its last two lists
 		/// before the allocation clone (argn, argo) for the lookups arkg and arki, each declared after
 		/// the column that its LoadLabel heads with one of those two words (arkf, arkh), and whose
@@ -503,7 +503,7 @@ namespace LorveNia
 		private GridColumn colInvoiceNo { get { return ptp; } }
 		/// <summary>
 		/// The two names LoadLabel captions right after the remark label (por): the twin's LoadLabel
-		/// captions there akbr and akbx (FrmSalesRTCS.2.cs:444-445; FrmSalesInvoiceOnly's and
+		/// captions there akbr and akbx (FrmSalesRTCS.Load.cs:444-445; FrmSalesInvoiceOnly's and
 		/// FrmSalesInvoiceOnlyC's LoadLabels caption the same two ids after the remark's), the labels at
 		/// (10, 317) in groupBox2 and (12, 15) in its third group box, which are pox (11, 317) in groupBox2
 		/// and ppd (12, 16) in pnh here: labels, though the load's word names call them buttons.
@@ -542,13 +542,13 @@ namespace LorveNia
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryTerritory2 { get { return ptq; } }
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryDepartment { get { return pun; } }
 		/// <summary>
-		/// FrmSalesDemoCs.8.cs's views and data set: the header view whose current row it totals
-		/// (dataView2) is pnb (Sales), which .3's save has just ended editing before it calls
+		/// FrmSalesDemoCS.Stock.cs's views and data set: the header view whose current row it totals
+		/// (dataView2) is pnb (Sales), which .Toolbar's save has just ended editing before it calls
 		/// ItemTotalAmount; the lines (dataView4) are piv (SalesDetail), which the save ends editing
 		/// next; the purchase lots (dataView3), which UpdateStock reloads into
 		/// dsInventory1.PurchaseDetailLog, are ppg, the designer's view of pnf.PurchaseDetailLog, and
 		/// dsInventory1 is pnf; the item list it finds an item's cost method in (viewVenderMaster) is
-		/// pna, the Inventory view sorted by code, which .4 finds the same item in (pna.Find) before it
+		/// pna, the Inventory view sorted by code, which .Save finds the same item in (pna.Find) before it
 		/// calls UpdateStock; its reader (odbcDataReader1) is the screen's one reader piq.
 		/// </summary>
 		private DataView dataView2 { get { return pnb; } }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace LorveNia
 {
-	// Methods that FrmSalesDemoCS.cs (the load, named in words), FrmSalesDemoCs.8.cs and the
+	// Methods that FrmSalesDemoCS.cs (the load, named in words), FrmSalesDemoCS.Stock.cs and the
 	// designer call and no piece holds. Where the short-named pieces hold the same work under their
 	// own name (paired by the order the pieces declare them in), the call goes there.
 	public partial class FrmSalesDemoCS
@@ -32,13 +32,13 @@ namespace LorveNia
 			pjz = this.Width;
 			pjy = this.Height;
 			// As the twins' constructors: the help file, and the header list's position change (FrmSalesRTCS.cs:168
-			// wires akmr, SaleId_Changed, .7:457, the body of .5's pxf line for line: the shown document is
+			// wires akmr, SaleId_Changed, .FieldEvents:457, the body of .FieldEvents's pxf line for line: the shown document is
 			// loaded by its number while the toolbar's flag pjj is on).
 			pmq.HelpNamespace = FrmMain.pszHelpFile;
 			this.BindingContext[pnb].PositionChanged += new EventHandler(this.pxf);
-			// As FrmSalesDemo's and FrmSalesDemoRT's constructors: the unit popup (piy, which .11 shows
+			// As FrmSalesDemo's and FrmSalesDemoRT's constructors: the unit popup (piy, which .Lookups shows
 			// over the lines and closes) wraps the popup grid pix, and a row is picked from it by Enter
-			// on its view or a double click on its grid (.11's gvUM_KeyDown and gcUM_DoubleClick).
+			// on its view or a double click on its grid (.Lookups's gvUM_KeyDown and gcUM_DoubleClick).
 			piy = new Popup(pix);
 			pix.viewPopup.KeyDown += new KeyEventHandler(this.gvUM_KeyDown);
 			pix.gridPopup.DoubleClick += new EventHandler(this.gcUM_DoubleClick);
@@ -69,10 +69,10 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// The last report used is selected in the report list (.6's pyj, uncalled before): the twins'
+		/// The last report used is selected in the report list (.Print's pyj, uncalled before): the twins'
 		/// loads run their SelectLastReport in this slot, after bringing the first page's panel to the
-		/// front (FrmSalesRTCS.2.cs:357 aknv, .8:188, the body of pyj line for line; FrmSalesDemo.2.cs:216
-		/// aroo; FrmSalesDemoRT_Load.cs:308 khf, its .4:572 LoadLastReport), and pyj stands before pyk (print) as
+		/// front (FrmSalesRTCS.Load.cs:357 aknv, .Print:188, the body of pyj line for line; FrmSalesDemo.Load.cs:216
+		/// aroo; FrmSalesDemoRT_Load.cs:308 khf, its .Requisitions:572 LoadLastReport), and pyj stands before pyk (print) as
 		/// SelectLastReport before PrintReport.
 		/// </summary>
 		private void RefreshSummary()
@@ -81,11 +81,11 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// After the customer screen was asked for, the activation reloads the customers (.11's GetCustomer,
+		/// After the customer screen was asked for, the activation reloads the customers (.Lookups's GetCustomer,
 		/// uncalled before, which follows the button's step FrmSalesCS_Load): as FrmSalesInvoice's same
 		/// step runs LoadBuyers, which follows its button step OnLookupEnter (FrmSalesInvoice.3.cs:315-318,
 		/// .21:655-667), and FrmSalesDemo's FormActivated, the same body as FrmSalesCS_Load, by RefreshCustomers
-		/// (.9:407-414).
+		/// (.Lookups:407-414).
 		/// </summary>
 		private void RefreshPending()
 		{
@@ -101,7 +101,7 @@ namespace LorveNia
 		/// <summary>
 		/// FrmSalesDemo's load runs its command set-up (armm: every command on the shared connection,
 		/// then their text and parameters) at this point, between the lookups' data sources and
-		/// progress 40. This screen's set-up is .3's InitializeCommands, which nothing called; the
+		/// progress 40. This screen's set-up is .Toolbar's InitializeCommands, which nothing called; the
 		/// commands it prepares get their connection here, as armm gives it, since no piece gives it.
 		/// </summary>
 		private void SetupOrderGrid()
@@ -118,7 +118,7 @@ namespace LorveNia
 		/// <summary>
 		/// No piece holds a second command set-up (FrmSalesDemo's SetSqlCommand, the twin FrmSalesRTCS's
 		/// aklj for its own table Sales_RTCS): the header commands this screen's save runs (pha, ...) have
-		/// no text and only hidden parameter names in any file, and FrmSalesDemoCS.2.cs's InitializeCommands
+		/// no text and only hidden parameter names in any file, and FrmSalesDemoCS.Commands.cs's InitializeCommands
 		/// is the left-out repeat. The step sets up the shipment view prw as the twin's constructor sets
 		/// its shipment view akhl (FrmSalesRTCS.cs:176-177): the two numeric columns at the twin's akhz
 		/// and akib places (psk, psm, the eighth and ninth) take the program's number format.
@@ -146,7 +146,7 @@ namespace LorveNia
 			this.rtp_LoadingDesigner(sender, e);
 		}
 
-		/// <summary>FrmSalesDemoCs.8.cs: a failed statement inside the save (RollBackTrans).</summary>
+		/// <summary>FrmSalesDemoCS.Stock.cs: a failed statement inside the save (RollBackTrans).</summary>
 		private void ExceptionCls(string message)
 		{
 			this.RollBackTrans(message);

@@ -46,13 +46,13 @@ namespace LorveNia
 		// positions change (PosList, PosDetail), as FrmSalesDemo keeps arfc and arfe.
 		private int jya { get { return PosList; } set { PosList = value; } }
 		private int jyc { get { return PosDetail; } set { PosDetail = value; } }
-		// .7's design size of the form, which its xFormLoad hands to ControlsSizeGet: the size that
+		// .Detail's design size of the form, which its xFormLoad hands to ControlsSizeGet: the size that
 		// LoadLabel hands to ControlsSizeSave (jxx, jxw), as FrmSalesDemoCS's qal and LoadLabel hand both
 		// the same pjz, pjy.
 		private int iDefaultthis_Width => jxx;
 		private int iDefaultthis_Height => jxw;
 		private int kev;
-		// .7's cell drawing (OnRowCellDraw) reads the current line at rwHandle, as FrmSalesDemo's reads ardx[arfc]
+		// .Detail's cell drawing (OnRowCellDraw) reads the current line at rwHandle, as FrmSalesDemo's reads ardx[arfc]
 		// and FrmSalesDemoCS's piv[pkc]: the lines' position (jya).
 		private int rwHandle { get { return PosList; } set { PosList = value; } }
 		private double kew;
@@ -75,7 +75,7 @@ namespace LorveNia
 		private DialogResult jyp;
 		private HelpProvider jzn;
 		private TabControl jzo;
-		// .7's names for the designer's tab control (jzo) and for the flag that its move step
+		// .Detail's names for the designer's tab control (jzo) and for the flag that its move step
 		// (FormResizeEnd, DelayVisible) leaves set when the form was maximized and that the activation
 		// (kfd) reads (kex), as FrmSalesDCNote's move step sets zwf for its activation.
 		private TabControl tbsales => jzo;
@@ -104,7 +104,7 @@ namespace LorveNia
 		// The layout streams that FrmSalesDemoRT.cs creates and disposes (memoryStream1, memoryStream2).
 		private System.IO.MemoryStream kes { get { return memoryStream1; } }
 		private System.IO.MemoryStream ket { get { return memoryStream2; } }
-		// .7's names for the document number box (NewInvSub adds txtTitle's text to the recurring list
+		// .Detail's names for the document number box (NewInvSub adds txtTitle's text to the recurring list
 		// where kiv adds jzr's), the report type that the load sets (jyn, which kja passes where
 		// RefreshReportList passes szRepType) and the unit popup (popup, which kje and kjj show and
 		// close where popUP and poppuMenu show and close popMenu).
@@ -113,7 +113,7 @@ namespace LorveNia
 		private Popup popMenu => popup;
 		private GridColumn tcCHUnit, tcSalesUnit;
 
-		/// <summary>The unit list that FrmSalesDemoRT.7 pops up over the detail grid.</summary>
+		/// <summary>The unit list that FrmSalesDemoRT.Detail pops up over the detail grid.</summary>
 		private class FrmTypeGrid : UserControl
 		{
 			internal GridControl grdList;

@@ -32,20 +32,20 @@ namespace LorveNia
 			this.gridColumn23 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn30 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn37 = new DevExpress.XtraGrid.Columns.GridColumn();
-			// .7's names for the lines: its lines view is the one the detail grid shows (jwx, as .7 binds
+			// .Detail's names for the lines: its lines view is the one the detail grid shows (jwx, as .Detail binds
 			// grdDetails to dvpurchasedetailsinv), and the unit column its cell drawing (OnRowCellDraw, kjm)
 			// colours is kcr's Unit column (kcx). The lines (RequisitionDetail) have no rtype column, so
 			// the drawing finds no type and colours nothing.
 			this.dvpurchasedetailsinv = this.jwx;
 			this.tcCHUnit = this.kcx;
-			// The save's detail step (kin, .7's SaveDataSalesDetail) writes each line with the state
+			// The save's detail step (kin, .Detail's SaveDataSalesDetail) writes each line with the state
 			// of the stock check box: kfm writes the same lines by row state with kah's state at that
-			// place, and kio (.7's stock step) runs only while kah is checked. Its lines view (read by
-			// row state for the columns that .7 writes into dvpurchasedetailsinv's rows) is the
+			// place, and kio (.Detail's stock step) runs only while kah is checked. Its lines view (read by
+			// row state for the columns that .Detail writes into dvpurchasedetailsinv's rows) is the
 			// designer's only view of the lines, jwx.
 			this.chkStock = this.kah;
 			this.dvsalesdetdelete = this.jwx;
-			// .7's other steps name the same objects as kfb's pieces: the detail grid and its view
+			// .Detail's other steps name the same objects as kfb's pieces: the detail grid and its view
 			// (SetDetailsEnabled and popUP as kjl and kje), the data set whose RequisitionDetail1 the
 			// requisition lines are read into (the designer's only dsInventory, kaa) and its only view
 			// of that table (kbh), the report list and its GeneralPurpose (RefreshReportList as kja),
@@ -119,7 +119,7 @@ namespace LorveNia
 			this.jwr = this.odbcCommand56;
 		}
 
-		/// <summary>Save step after SaveSerials (DataSave): the detail lines are written by .7's
+		/// <summary>Save step after SaveSerials (DataSave): the detail lines are written by .Detail's
 		/// SaveDataSalesDetail, which runs its statements while bActive (here the save's flag jxk).
 		/// Its commands (cmdSalesDet_Delete, _Insert, _Update) are created and set up in no file, and no
 		/// command has their parameters (@id, @product_id, ...), so a document with lines stops at the
@@ -131,7 +131,7 @@ namespace LorveNia
 		}
 
 		/// <summary>Posting step run when kah is checked (DataSave): the stock of the lines is adjusted
-		/// by .7's SaveDataStock_Sales. Its commands (cmdRUnit, cmdsalestock, cmdStock_SalesInsert) are,
+		/// by .Detail's SaveDataStock_Sales. Its commands (cmdRUnit, cmdsalestock, cmdStock_SalesInsert) are,
 		/// like kin's, set up in no file, so it stops at cmdRUnit when the document has lines.</summary>
 		private void kio()
 		{
@@ -164,8 +164,8 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Move: .7's FormResizeEnd, which stands where kis stands in the order the pieces declare their
-		/// members (.7's xFormLoad, FormResize, FormResizeBegin, FormResizeEnd, DelayVisible, VisibleTrue,
+		/// Move: .Detail's FormResizeEnd, which stands where kis stands in the order the pieces declare their
+		/// members (.Detail's xFormLoad, FormResize, FormResizeBegin, FormResizeEnd, DelayVisible, VisibleTrue,
 		/// NewInvSub where kip-kiv stand): after 200 ms a thread leaves kex set to whether the form is
 		/// maximized (which the activation, kfd, reads) and shows the tab control again, as
 		/// FrmSalesInvoiceC's Move (aus) and FrmSalesDCNote's (zzo) do.
@@ -176,7 +176,7 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// RecurringSave, as NewInvSub (.7) and the sibling screens save it: while the document has
+		/// RecurringSave, as NewInvSub (.Detail) and the sibling screens save it: while the document has
 		/// lines, its number and memo are offered to the recurring list under this screen's journal.
 		/// </summary>
 		private void kiv()
@@ -193,11 +193,11 @@ namespace LorveNia
 			}
 		}
 
-		/// <summary>The recurring journal of this screen (NewInvSub and GetNewReference in .7).</summary>
+		/// <summary>The recurring journal of this screen (NewInvSub and GetNewReference in .Detail).</summary>
 		private const string RecurringJournal = "p.no LIKE '@%'";
 
 		/// <summary>
-		/// RecurringUse, as GetNewReference (.7) and the sibling screens use it: the user picks a saved
+		/// RecurringUse, as GetNewReference (.Detail) and the sibling screens use it: the user picks a saved
 		/// document of this screen's journal; its lines are read as the screen reads a document's lines
 		/// (eGetRequitonRecords) and become new lines of the document being added (its number, rows
 		/// marked added so the save writes them).
@@ -236,7 +236,7 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// ReportEdit, as DesignReport (.7) and the sibling screens do it: the chosen layout (kas) is
+		/// ReportEdit, as DesignReport (.Detail) and the sibling screens do it: the chosen layout (kas) is
 		/// opened in the report designer over an empty copy of the print's data set (kbc, member
 		/// Requisition, as GetRequisitionPrint binds it). A layout saved under a new name is reselected.
 		/// </summary>
@@ -270,7 +270,7 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Refills the report list (as RefreshReportList in .7): the combo is pointed at an empty list
+		/// Refills the report list (as RefreshReportList in .Detail): the combo is pointed at an empty list
 		/// while jyq is refilled, jyr is copied again for DeleteReport, and the new name is selected.
 		/// </summary>
 		private void kja(string szName)
@@ -288,8 +288,8 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// kbg.Click: .7's HeaderPositionChanged, which stands where kjb stands in the order the pieces
-		/// declare their members (.7's DesignReport, RefreshReportList, HeaderPositionChanged,
+		/// kbg.Click: .Detail's HeaderPositionChanged, which stands where kjb stands in the order the pieces
+		/// declare their members (.Detail's DesignReport, RefreshReportList, HeaderPositionChanged,
 		/// LoadRequisitionDetail, CopyRequisitionDetail, UpdateTransaction where kiz, kja, kjb, kjc, kjd,
 		/// kje stand; kje is kdd's ButtonClick, kjf/kjg its keys, kjm kcr's CustomDrawCell, as the designer
 		/// wires them): the lines are rebuilt from the requisition that the header list's rtype names. No
@@ -349,7 +349,7 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// kcr.CustomDrawCell: .7's OnRowCellDraw, which stands where kjm stands in the order the pieces
+		/// kcr.CustomDrawCell: .Detail's OnRowCellDraw, which stands where kjm stands in the order the pieces
 		/// declare their members (between SetDetailsEnabled, kjl, and DetailValueChanged, kjn): the
 		/// focused row's unit cell is coloured by the current line's type, as FrmSalesDemo's lines view
 		/// (GridCustomDrawCell) colours its own. Its names are joined in JoinDesignerNames.
@@ -365,15 +365,15 @@ namespace LorveNia
 			this.jxh = true;
 		}
 
-		/// <summary>FrmSalesDemoRT.7: reports a failed row and lets the loop go on.</summary>
+		/// <summary>FrmSalesDemoRT.Detail: reports a failed row and lets the loop go on.</summary>
 		private void Inv_Show(string message)
 		{
 			MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 
 		/// <summary>
-		/// FrmSalesDemoRT.7: the document total in numbers, the sum of the lines' amount, shown in
-		/// txtAmount (the total box that .7's load leaves unselected).
+		/// FrmSalesDemoRT.Detail: the document total in numbers, the sum of the lines' amount, shown in
+		/// txtAmount (the total box that .Detail's load leaves unselected).
 		/// </summary>
 		private void ShowTotalInNum()
 		{
@@ -392,7 +392,7 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// FrmSalesDemoRT.7: after a line is edited (value, unit) the lines' amount is worked out again
+		/// FrmSalesDemoRT.Detail: after a line is edited (value, unit) the lines' amount is worked out again
 		/// as CopyRequisitionDetail does (quantity times price, rounded with the global decimals and
 		/// mode) and the total is shown again.
 		/// </summary>
@@ -422,7 +422,7 @@ namespace LorveNia
 			ShowTotalInNum();
 		}
 
-		/// <summary>FrmSalesDemoRT.7: the serial unit list; it starts empty when none was loaded.</summary>
+		/// <summary>FrmSalesDemoRT.Detail: the serial unit list; it starts empty when none was loaded.</summary>
 		private void getSeri()
 		{
 			if (this.dtsalesunitdentify == null)

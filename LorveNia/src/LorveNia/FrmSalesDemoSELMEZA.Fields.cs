@@ -13,7 +13,7 @@ using DevExpress.XtraReports.UI;
 
 namespace LorveNia
 {
-	// The names that the load (.3) and .2 use and that no other piece declares. Where one is the same
+	// The names that the load (.Load) and .Keys use and that no other piece declares. Where one is the same
 	// object as a field of FrmSalesDemoSELMEZA.cs (the document number, its list, the dates, the tab
 	// controls, the report, the reader, the helper), it is that field under its second name; the
 	// others are this screen's own controls and lists, created by shh (FrmSalesDemoSELMEZA.Init.cs).
@@ -34,7 +34,7 @@ namespace LorveNia
 		/// <summary>
 		/// The unit popup (popupGridUM) under the load's names: the load sets its view's fonts, binds its grid to
 		/// the item-type list and captions its two columns (30986, 30988) with the statements that FrmSalesDemo's
-		/// Load runs on its popup ardz (FrmSalesDemo.2.cs:25-28, :345-346) and FrmSalesDemoCS's on its popup.
+		/// Load runs on its popup ardz (FrmSalesDemo.Load.cs:25-28, :345-346) and FrmSalesDemoCS's on its popup.
 		/// </summary>
 		private sealed class CalculateGrid
 		{
@@ -83,21 +83,21 @@ namespace LorveNia
 		private DateTimePicker De_DateExpDelivery { get { return dateTimePicker6; } }
 
 		// The screen's own.
-		// Set while Escape puts the focus back in the document number (.2): FrmSalesRTCS's akkv, which its
-		// ProcessCmdKey sets the same way (FrmSalesRTCS.cs:199-204) and its edit step tests first (.4:248), as .5's
+		// Set while Escape puts the focus back in the document number (.Keys): FrmSalesRTCS's akkv, which its
+		// ProcessCmdKey sets the same way (FrmSalesRTCS.cs:199-204) and its edit step tests first (.Toolbar:248), as .Toolbar's
 		// sho tests sgs.
 		private bool fromEdit { get { return sgs; } set { sgs = value; } }
-		// Set where FrmSalesRTCS's Load sets ajvz (FrmSalesRTCS.2.cs:338), the flag its toolbar step, new record
-		// and address step set and read (.4:85, .4:282, .11:362) as .5's shn, shp and .11's ShowAddress do rso.
+		// Set where FrmSalesRTCS's Load sets ajvz (FrmSalesRTCS.Load.cs:338), the flag its toolbar step, new record
+		// and address step set and read (.Toolbar:85, .Toolbar:282, .Inventory:362) as .Toolbar's shn, shp and .Split's ShowAddress do rso.
 		private bool bFinishLoading { get { return rso; } set { rso = value; } }
 		private bool bFocus;
 		private bool bResizeInventory;
-		// The order type that .3's load and LoadLabel test: the form number that the constructor copies
+		// The order type that .Load's load and LoadLabel test: the form number that the constructor copies
 		// from FrmMain.piFormNo just before LoadLabel (formNumber, also rsx).
 		private int siOrderType { get { return formNumber; } set { formNumber = value; } }
 		private string siOut;
-		// The report type whose list .12's smm refills (SetComboBoxRep(rum, rup)), as FrmSalesRTCS's Load keeps
-		// the type of its report list in ajxw (FrmSalesRTCS.2.cs:113-114).
+		// The report type whose list .Stock's smm refills (SetComboBoxRep(rum, rup)), as FrmSalesRTCS's Load keeps
+		// the type of its report list in ajxw (FrmSalesRTCS.Load.cs:113-114).
 		private string siStock { get { return rum; } set { rum = value; } }
 		private string siInPrice;
 		private string ctlExRate;
@@ -136,17 +136,17 @@ namespace LorveNia
 		private ArrayList alItemTypeFilter = new ArrayList();
 		private ArrayList alRepAccPeriod = new ArrayList();
 		// The report list and its copy: FrmSalesRTCS's Load fills ajxy, copies it to ajxz and binds akbn to it
-		// (FrmSalesRTCS.2.cs:113-118), the lists its toolbar delete passes with akbn (.4:238) as .5's shn passes
-		// rup, ruq with rxy (.5:203).
+		// (FrmSalesRTCS.Load.cs:113-118), the lists its toolbar delete passes with akbn (.Toolbar:238) as .Toolbar's shn passes
+		// rup, ruq with rxy (.Toolbar:203).
 		private ArrayList alRepWhType { get { return rup; } set { rup = value; } }
 		private ArrayList alRepWhTypeAll { get { return ruq; } set { ruq = value; } }
 		private ArrayList alSalesman = new ArrayList();
 		private ArrayList alStockType = new ArrayList();
 		// Labels that LoadLabel captions with the ids FrmSalesRTCS's LoadLabel gives its labels, statement for
-		// statement (FrmSalesRTCS.2.cs:424-449), whose designer members fall, by type and order, on this class's
-		// (akgc-akgf after the totals akfy-akgb = label24-27, sbp-sbs, which .8's ClearTotals zeroes as
-		// FrmSalesRTCS.7.cs:294-297 does; akav, akaw, akba-akbe, akbg, akbi, akbr, akbx): the load colours the
-		// four headers (FrmSalesRTCS.2.cs:20-27).
+		// statement (FrmSalesRTCS.Load.cs:424-449), whose designer members fall, by type and order, on this class's
+		// (akgc-akgf after the totals akfy-akgb = label24-27, sbp-sbs, which .FieldEvents's ClearTotals zeroes as
+		// FrmSalesRTCS.FieldEvents.cs:294-297 does; akav, akaw, akba-akbe, akbg, akbi, akbr, akbx): the load colours the
+		// four headers (FrmSalesRTCS.Load.cs:20-27).
 		private Label Card { get { return label31; } }
 		private Label Inventory { get { return label30; } }
 		private Label InventoryS { get { return label29; } }
@@ -154,7 +154,7 @@ namespace LorveNia
 		private Label Label13 { get { return label13; } }
 		private Label Label14;
 		// Label16, Label18, label49, label60, label62, label66, label86 are not labels: LoadLabel captions with these ids the controls FrmSalesRTCS's LoadLabel captions with them
-		// (FrmSalesRTCS.2.cs:459-473: akdl, ajzh, ajzi, akco, akku, akkt, akbm), the same members here by type
+		// (FrmSalesRTCS.Load.cs:459-473: akdl, ajzh, ajzi, akco, akku, akkt, akbm), the same members here by type
 		// and order (tabControl1's pages follow it as ajzh, ajzi follow ajzg; akkt, akku = sgq, sgr).
 		private TabPage Label16 { get { return tabPage2; } }
 		private TabPage Label18 { get { return tabPage1; } }
@@ -189,18 +189,18 @@ namespace LorveNia
 		private Label lblTranOpposite;
 		private Label Mo_Ex_RefNo_Label;
 		private CheckBox cbSalesmanNo;
-		// The check box captioned 48888 (FrmSalesRTCS's akbz, FrmSalesRTCS.2.cs:477-478), whose state the split's save
-		// reads (FrmSalesRTCS.11.cs:630 as .11's SaveSplit reads ryk, .11:765): checkBox4.
+		// The check box captioned 48888 (FrmSalesRTCS's akbz, FrmSalesRTCS.Load.cs:477-478), whose state the split's save
+		// reads (FrmSalesRTCS.Inventory.cs:630 as .Split's SaveSplit reads ryk, .Split:765): checkBox4.
 		private CheckBox btnRealTimeStock { get { return checkBox4; } }
-		// Designer controls, by FrmSalesRTCS's Load and LoadLabel (the same statements, FrmSalesRTCS.2.cs) and its
+		// Designer controls, by FrmSalesRTCS's Load and LoadLabel (the same statements, FrmSalesRTCS.Load.cs) and its
 		// designer's members, in the order this class's short names follow (akaa-akaj GroupBox, seven TextBoxes,
 		// two ComboBoxes = rwm groupBox1, rwn-rwt textBox1-7, rwu-rwv comboBox2-3): the group captioned 32504
-		// (akaa, .2:29 and :469); the document panel brought to the front (ajzj, .2:355, as .10's CloseSerialPanel
-		// brings rvy where FrmSalesRTCS.10.cs:211 brings ajzj); the address choice filled with five entries
-		// (akbw, .2:120-127, read by AddressCombo_SelectedIndexChanged .11:383 as .11's cboAddress_SelectedIndexChanged
-		// reads ryh); the report list (akbn, .2:118, the list of SelectLastReport .8:191 and of the toolbar
-		// delete .4:238, rxy here); the customer list (akai, .2:259, disabled by DisableAccountControls .2:405);
-		// the five discount boxes made read-only without discount rights (akac-akag, .2:81-85).
+		// (akaa, .Load:29 and :469); the document panel brought to the front (ajzj, .Load:355, as .Serials's CloseSerialPanel
+		// brings rvy where FrmSalesRTCS.Stock.cs:211 brings ajzj); the address choice filled with five entries
+		// (akbw, .Load:120-127, read by AddressCombo_SelectedIndexChanged .Inventory:383 as .Split's cboAddress_SelectedIndexChanged
+		// reads ryh); the report list (akbn, .Load:118, the list of SelectLastReport .Print:191 and of the toolbar
+		// delete .Toolbar:238, rxy here); the customer list (akai, .Load:259, disabled by DisableAccountControls .Load:405);
+		// the five discount boxes made read-only without discount rights (akac-akag, .Load:81-85).
 		private GroupBox PanelMain { get { return groupBox1; } }
 		private AccPanel PanelOrderNo { get { return accPanel1; } }
 		private ComboBox cbPrintType { get { return comboBox9; } }
@@ -211,9 +211,9 @@ namespace LorveNia
 		private TextBox tbPaymentDiscountRate { get { return textBox4; } }
 		private TextBox tbCashDiscountRate { get { return textBox5; } }
 		private TextBox tbDiscountRate { get { return textBox6; } }
-		// The button given the tooltip 48794 (FrmSalesRTCS's akcm, FrmSalesRTCS.2.cs:483): button1.
+		// The button given the tooltip 48794 (FrmSalesRTCS's akcm, FrmSalesRTCS.Load.cs:483): button1.
 		private Button tbPaymentDiscount { get { return button1; } }
-		// The second page of the lines tabs, captioned 31019 as FrmSalesRTCS's akhj (FrmSalesRTCS.2.cs:573-578,
+		// The second page of the lines tabs, captioned 31019 as FrmSalesRTCS's akhj (FrmSalesRTCS.Load.cs:573-578,
 		// its designer's second page, FrmSalesRTCS.Designer.cs:1344).
 		private DevExpress.XtraTab.XtraTabPage xtraTabPage11 { get { return xtraTabPage2; } }
 		private CalculateGrid gcCalculateNames;
@@ -281,7 +281,7 @@ namespace LorveNia
 		private GridColumn gridColumnColor32;
 		private GridColumn gridColumnColor33;
 		private GridColumn gridColumnColor511;
-		// The department list's combo: FrmSalesRTCS's Load binds the same list (30117) to akat (FrmSalesRTCS.2.cs:186),
+		// The department list's combo: FrmSalesRTCS's Load binds the same list (30117) to akat (FrmSalesRTCS.Load.cs:186),
 		// the ComboBox after its two TextBoxes akar, akas as comboBox4 follows textBox15, 16 here.
 		private ComboBox saCbDepartment { get { return comboBox4; } }
 		private RepositoryItemLookUpEdit saCbItemNo;
@@ -302,38 +302,38 @@ namespace LorveNia
 		private RepositoryItemLookUpEdit repositoryItemLookUpEdit32;
 		private RepositoryItemMemoExEdit repositoryItemMemoEdit11;
 
-		// The steps of the end of the load, by FrmSalesRTCS's Load, the same statements (FrmSalesRTCS.2.cs:337-378),
+		// The steps of the end of the load, by FrmSalesRTCS's Load, the same statements (FrmSalesRTCS.Load.cs:337-378),
 		// and this class's short names, which follow FrmSalesRTCS's with the same steps in the same places (akme
 		// RefreshToolbar = sig, akmh the grid layouts = sij GridLayouts, akmn LoadSale = sip FillTable, akmo
 		// ClearTotals = siq, akmp LoadCustomer = sir FillCustAddress, akns CalculateTotals = sju, aknv
 		// SelectLastReport = sjx SelectLastReport, akqt ChangeGridState = smz SetGridEnabled, which the new
-		// record step opens with, FrmSalesRTCS.4.cs:276 as .5:245).
+		// record step opens with, FrmSalesRTCS.Toolbar.cs:276 as .Toolbar:245).
 
-		/// <summary>The opened document's address (akmp, FrmSalesRTCS.2.cs:346).</summary>
+		/// <summary>The opened document's address (akmp, FrmSalesRTCS.Load.cs:346).</summary>
 		private void btnRECORD1_Click()
 		{
 			sir();
 		}
 
-		/// <summary>The lines grid takes input only while there is a document (akqt, FrmSalesRTCS.2.cs:337 and :344).</summary>
+		/// <summary>The lines grid takes input only while there is a document (akqt, FrmSalesRTCS.Load.cs:337 and :344).</summary>
 		private void EnableButton(bool enabled)
 		{
 			smz(enabled);
 		}
 
-		/// <summary>Fills the document of the number (akmn, FrmSalesRTCS.2.cs:345).</summary>
+		/// <summary>Fills the document of the number (akmn, FrmSalesRTCS.Load.cs:345).</summary>
 		private void ChangeLabelCaption(string strOrderNo)
 		{
 			sip(strOrderNo);
 		}
 
-		/// <summary>Selects the last printed report (aknv, FrmSalesRTCS.2.cs:356).</summary>
+		/// <summary>Selects the last printed report (aknv, FrmSalesRTCS.Load.cs:356).</summary>
 		private void ChangeGridWidth()
 		{
 			SelectLastReport();
 		}
 
-		/// <summary>Keeps the default grid layouts and restores the saved ones (akmh(false), FrmSalesRTCS.2.cs:378).</summary>
+		/// <summary>Keeps the default grid layouts and restores the saved ones (akmh(false), FrmSalesRTCS.Load.cs:378).</summary>
 		private void SetResizeInventory(bool save)
 		{
 			GridLayouts(save);

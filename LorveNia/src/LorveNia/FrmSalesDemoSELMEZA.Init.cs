@@ -994,7 +994,7 @@ namespace LorveNia
 
 			// The handlers the pieces hold, on the controls whose values they read.
 			// As FrmSalesRTCS's designer wires its tab control's Click (ajzg, akml, FrmSalesRTCS.Designer.cs:881) and
-			// its number box's selection change to SaleId_Modified (ajzk, akmt, :1095), the body of .8's
+			// its number box's selection change to SaleId_Modified (ajzk, akmt, :1095), the body of .FieldEvents's
 			// arInvoice_codebtjno_Validating line for line.
 			this.tabControl1.Click += new EventHandler(this.FrmCustomerNew_Load);
 			this.comboBox1.SelectedIndexChanged += new EventHandler(this.arInvoice_codebtjno_Validating);
@@ -1018,11 +1018,11 @@ namespace LorveNia
 			this.dateTimePicker5.ValueChanged += new EventHandler(this.SecondToDate_ValueChanged);
 			// button1 is FrmSalesRTCS's akcm (between the same DataView and the remark box: akcl, akcm, akcn =
 			// dataView13, button1, textBox18), whose Click is ToggleList_Click (FrmSalesRTCS.Designer.cs:1038,
-			// akpa), the body of .11's ToggleRemark_Click line for line (akcn/akby = ryp/ryj).
+			// akpa), the body of .Split's ToggleRemark_Click line for line (akcn/akby = ryp/ryj).
 			this.button1.Click += new EventHandler(this.ToggleRemark_Click);
 			// The customer lookup (helperComponent, FrmSalesRTCS's akio, a bk): its designer wires its Closed and
 			// EditValueChanged to Lookup_Closed and lkupSearch_EditValueChanged (FrmSalesRTCS.Designer.cs:1010-1011), the
-			// bodies of .9's LookUpClosed and SearchEditValueChanged, which read helperComponent (sef).
+			// bodies of .Reports's LookUpClosed and SearchEditValueChanged, which read helperComponent (sef).
 			this.helperComponent.Closed += new ClosedEventHandler(this.LookUpClosed);
 			this.helperComponent.EditValueChanged += new EventHandler(this.SearchEditValueChanged);
 			this.button2.Click += new EventHandler(this.Refresh_Click);
@@ -1056,8 +1056,8 @@ namespace LorveNia
 			this.Name = "FrmSalesDemoSELMEZA";
 			// As FrmSalesRTCS's designer (FrmSalesRTCS.Designer.cs:3814-3821): FrmMain's toolbar reaches the screen
 			// through its BackColor (shn); activating or entering it runs its activation step (aklh, whose body is
-			// .3's FrmSalesDemoSELMEZA_Resize: the tab step sin, then a pending size step); its end of a resize,
-			// its first show and its move run .12's slz, sma and smb (akpu, akpv, akpw, the same bodies).
+			// .Load's FrmSalesDemoSELMEZA_Resize: the tab step sin, then a pending size step); its end of a resize,
+			// its first show and its move run .Stock's slz, sma and smb (akpu, akpv, akpw, the same bodies).
 			this.Activated += new EventHandler(this.FrmSalesDemoSELMEZA_Resize);
 			this.Enter += new EventHandler(this.FrmSalesDemoSELMEZA_Resize);
 			this.BackColorChanged += new EventHandler(this.shn);

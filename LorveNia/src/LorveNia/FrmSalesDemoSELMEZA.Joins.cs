@@ -15,11 +15,11 @@ using DevExpress.XtraExport;
 namespace LorveNia
 {
 	// FrmSalesDemoSELMEZA.cs declares the class's fields in word names, in the order of the short names
-	// that .4, .5, .6, .8, .10, .11, .12 and .13 use (grouped by kind: the error provider, the splash and the
+	// that .Commands, .Toolbar, .Save, .FieldEvents, .Serials, .Split, .Stock and .GridEvents use (grouped by kind: the error provider, the splash and the
 	// report, the 54 commands, the reader and the shared parts, flags, numbers, strings, lists, controls,
 	// streams). The short names here are those fields; the short method names are the word-named methods
-	// of .7, .9, .10, .11 and .13, in the order the pieces declare them (.9 ends at sks where .10 begins,
-	// .11 ends at slr where .12 begins, .12 ends at smv where .13 begins).
+	// of .Records, .Reports, .Serials, .Split and .GridEvents, in the order the pieces declare them (.Reports ends at sks where .Serials begins,
+	// .Split ends at slr where .Stock begins, .Stock ends at smv where .GridEvents begins).
 	public partial class FrmSalesDemoSELMEZA
 	{
 		/// <summary>The unit popup (popupGridUM) under the short names of the pieces.</summary>
@@ -307,13 +307,13 @@ namespace LorveNia
 		private void smz(bool enabled) { SetGridEnabled(enabled); }
 		private void snd(object sender, EventArgs e) { Detail_EditStarted(sender, e); }
 
-		// FrmSalesDemoSELMEZA.Designer.cs holds the totals and the print steps (the short names between .8 and .9):
+		// FrmSalesDemoSELMEZA.Designer.cs holds the totals and the print steps (the short names between .FieldEvents and .Reports):
 		// the totals after a line changes, their summary before the report is filled, the print/preview of the toolbar.
 		private void sju() { DocumentDiscountCalc(); }
 		private void sjv() { DocumentDiscountSummaryCalc(); }
 		private void sjy() { PrintReport(); }
 
-		// .8 holds the steps after .7's (sig RefreshToolbar, .. sim ResetLayout_Click), in the order of their
+		// .FieldEvents holds the steps after .Records's (sig RefreshToolbar, .. sim ResetLayout_Click), in the order of their
 		// short names: sin the tab change (FrmCustomerNew_Load), sio SetStatusBar, sip FillTable, siq
 		// ClearTotals, sir FillCustAddress, sis FillInventorySerial, sit SaveIndex, siu and siv the document
 		// number's TextChanged and Validating, siw miID, six miValid.
@@ -324,12 +324,12 @@ namespace LorveNia
 		private void sit(object sender, EventArgs e) { SaveIndex(sender, e); }
 		private bool six() { return miValid(); }
 
-		// The load (.3) names these steps by other names: the toolbar (sig), the report designer's load
-		// (smn), the two command set-ups (.4's shl, .5's shm), the totals (siq); its activation step
-		// (FrmSalesDemoSELMEZA_Resize, FrmSalesRTCS's FrmSalesRTCS_Activated line for line, FrmSalesRTCS.2.cs:621-634)
-		// first runs the tab step (akml, sin) and on a pending size the size step (akpt, FrmSalesRTCS.12.cs's
-		// DetailTabPage, the body of .12's sly), the step the load attaches to SizeChanged (FrmSalesRTCS.2.cs:376). The set-ups: .3 calls its pair where
-		// FrmSalesDemo's load calls armm and armn (its .3 and .4 set-ups, in the same order), once
+		// The load (.Load) names these steps by other names: the toolbar (sig), the report designer's load
+		// (smn), the two command set-ups (.Commands's shl, .Toolbar's shm), the totals (siq); its activation step
+		// (FrmSalesDemoSELMEZA_Resize, FrmSalesRTCS's FrmSalesRTCS_Activated line for line, FrmSalesRTCS.Load.cs:621-634)
+		// first runs the tab step (akml, sin) and on a pending size the size step (akpt, FrmSalesRTCS.Numbers.cs's
+		// DetailTabPage, the body of .Stock's sly), the step the load attaches to SizeChanged (FrmSalesRTCS.Load.cs:376). The set-ups: .Load calls its pair where
+		// FrmSalesDemo's load calls armm and armn (its .Commands and .Toolbar set-ups, in the same order), once
 		// the lists are bound and before the progress reaches 40.
 		private void ToolText(LorveNiaEnum.RefreshToolbarText toolbarText) { sig(toolbarText); }
 		private void OnFormResize(object sender, EventArgs e) { FrmCustomerNew_Load(sender, e); }
@@ -337,7 +337,7 @@ namespace LorveNia
 		private void FrmSalesDemoSELMEZA_SizeChanged(object sender, EventArgs e) { sly(sender, e); }
 		private void SetColumnFilters() { shl(); }
 		private void SetColumnFilters1() { shm(); }
-		// With no document the load clears the totals, as FrmSalesRTCS's runs akmo (FrmSalesRTCS.2.cs:350), siq here.
+		// With no document the load clears the totals, as FrmSalesRTCS's runs akmo (FrmSalesRTCS.Load.cs:350), siq here.
 		private void RECORD3_Click() { siq(); }
 	}
 }

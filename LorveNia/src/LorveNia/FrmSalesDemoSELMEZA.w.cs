@@ -3,7 +3,7 @@ namespace LorveNia
 	public partial class FrmSalesDemoSELMEZA
 	{
 		/// <summary>
-		/// The worker smb (FrmSalesDemoSELMEZA.12.cs) starts on its own thread after a resize: sob runs the
+		/// The worker smb (FrmSalesDemoSELMEZA.Stock.cs) starts on its own thread after a resize: sob runs the
 		/// form's delayed show smc, telling it whether the form is maximized (snz).
 		/// </summary>
 		internal class w

@@ -12,7 +12,7 @@ namespace LorveNia
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraReports.UI;
 
-    // The steps of FrmSalesOrder that FrmSalesOrder.2.cs and FrmSalesOrder.4.cs hold under the
+    // The steps of FrmSalesOrder that FrmSalesOrder.Load.cs and FrmSalesOrder.Records.cs hold under the
     // names of another layout (grdSynFin, lblCashSale, dvH/dvD, txtNUM, sqlInsD, ... exist in no
     // piece and in no designer of this screen), written on this screen's own objects: the header
     // view ytt (ytx.Sales), the line view ypu (ytx.SalesDetail), the number box zdb, the line grid

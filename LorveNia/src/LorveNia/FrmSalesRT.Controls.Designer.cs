@@ -1022,7 +1022,7 @@ namespace LorveNia {
             this.Controls.Add(this.xtraTabSaleOrderDetailSet);
             this.Controls.Add(this.tabControl1);
 
-            // The header's .7 handlers on the controls FrmSalesRTCS's designer wires their twins on (.7's gmo-gnq are
+            // The header's .FieldEvents handlers on the controls FrmSalesRTCS's designer wires their twins on (.FieldEvents's gmo-gnq are
             // SaleId_Changed-CheckBox_Leave in member order, with gni an extra key step; the controls at the same
             // declaration distance: ajzk fzr, ajzq fzx, ajzz gag, akbj gbq, akbk gbr, akbq gbx, akbs gbz, akbz gcg;
             // FrmSalesRTCS.Designer.cs:980-1230, 2757-2759, 2733-2735).

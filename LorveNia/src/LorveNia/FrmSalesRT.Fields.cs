@@ -167,7 +167,7 @@ namespace LorveNia {
         System.IO.MemoryStream gkt { get => memoryStream3; set => memoryStream3 = value; }
         System.IO.MemoryStream gku { get => memoryStream4; set => memoryStream4 = value; }
         System.IO.MemoryStream gkv { get => memoryStream5; set => memoryStream5 = value; }
-        // The Load piece (FrmSalesRT.2.cs) and the order-set piece (.15.cs) name these two by their type.
+        // The Load piece (FrmSalesRT.Load.cs) and the order-set piece (.OrderSet.cs) name these two by their type.
         GridCheckMarksSR GridCheckMarksSR { get => gridCheckMarks; set => gridCheckMarks = value; }
         dsInventory dsInventory { get => dsInventory1; set => dsInventory1 = value; }
     }
@@ -329,7 +329,7 @@ namespace LorveNia {
         private System.Data.DataView drawSaleOrderDetail;
         private System.Data.DataRowView drvSaleOrderDetailSet;
         // The Load piece's names for the designer's two data sets (FrmSalesRT1.cs declares one of each):
-        // it loads the inventory that .16's online refresh reloads in gae and .15's LoadInventory counts.
+        // it loads the inventory that .LineEdits's online refresh reloads in gae and .OrderSet's LoadInventory counts.
         private dsInventory dsCD => dsInventory1;
         private dsCommon dsCS => dsCommon1;
         private System.Data.DataSet dsSaleOrderSet;
@@ -458,7 +458,7 @@ namespace LorveNia {
         private DevExpress.XtraGrid.Views.Grid.GridView gvSales;
         private int iSalesType;
         // LoadLabel's ControlsSizeSave(this, width, height): the design size that the constructor keeps
-        // (formWidth, formHeight) and that .14's ControlsSizeGet reads as fwq, fwp.
+        // (formWidth, formHeight) and that .Numbers's ControlsSizeGet reads as fwq, fwp.
         private int intCbHeight { get => formWidth; set => formWidth = value; }
         private int intCtHeight { get => formHeight; set => formHeight = value; }
         private System.Windows.Forms.Label lAmount;
@@ -551,10 +551,10 @@ namespace LorveNia {
         private DevExpress.XtraGrid.Columns.GridColumn payTaxAmt;
         private DevExpress.XtraGrid.Columns.GridColumn payTerm;
         private bool pbAmountChanged;
-        // .15's change steps guard on the new and edit flags and mark the record changed, as FrmInventoryReq's
+        // .OrderSet's change steps guard on the new and edit flags and mark the record changed, as FrmInventoryReq's
         // same steps do with acww, acwu and acxg (gridView1_CellValueChanged, DetailChanged, DetailEditing,
         // FrmInventoryReq.11.cs:597-625), which its AddRecord and EditRecord set where glm and gll set fvu, fvt
-        // and fwe (.4:203-215, 179-199); .16:571-574 guards gll on fvu and fvt the same way.
+        // and fwe (.Toolbar:203-215, 179-199); .LineEdits:571-574 guards gll on fvu and fvt the same way.
         private bool pbCanSave { get => fwe; set => fwe = value; }
         private bool pbEditClosedInvoice;
         private bool pbEdited { get => fvt; set => fvt = value; }
@@ -563,7 +563,7 @@ namespace LorveNia {
         private bool pbSaving { get => fvu; set => fvu = value; }
         private System.Drawing.Color pcCheckBackColor;
         private System.Drawing.Color pcFormBackColor;
-        // The order-set line that .15's steps (ScanItem, the cell drawing) work on: the current row of
+        // The order-set line that .OrderSet's steps (ScanItem, the cell drawing) work on: the current row of
         // tSaleOrderDetailSet, which its other steps read as BindingContext[tSaleOrderDetailSet].Position.
         private int piCurrentRow => this.BindingContext[tSaleOrderDetailSet].Position;
         private int piFormNo;

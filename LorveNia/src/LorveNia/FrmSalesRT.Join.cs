@@ -3,9 +3,9 @@ using System.Windows.Forms;
 
 namespace LorveNia {
     // The obfuscated pieces call methods by obfuscated names; the word-named pieces hold them in the
-    // same declaration order (glp.. = FrmSalesRT.5.cs, glv.. = .6.cs, gny = .9.cs, gnz.. = .10.cs,
-    // gob.. = frmSalesRT.11.cs, gol.. = .12.cs, gph.. = .13.cs, gpn.. = .14.cs, gqr.. = .Designer.cs,
-    // gqu.. = .15.cs).
+    // same declaration order (glp.. = FrmSalesRT.Save.cs, glv.. = .Records.cs, gny = .ReportRows.cs, gnz.. = .Reports.cs,
+    // gob.. = FrmSalesRT.Search.cs, gol.. = .Serials.cs, gph.. = .Posting.cs, gpn.. = .Numbers.cs, gqr.. = .Designer.cs,
+    // gqu.. = .OrderSet.cs).
     public partial class FrmSalesRT {
         void glp() => UpdateSalesHeader();
         void glq() => SaveSalesLines();

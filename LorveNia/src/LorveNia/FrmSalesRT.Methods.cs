@@ -4,7 +4,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraReports.UserDesigner;
 
 namespace LorveNia {
-    // Steps the Load piece (FrmSalesRT.2.cs) and the order-set pieces (.15.cs, .Designer.cs) call under
+    // Steps the Load piece (FrmSalesRT.Load.cs) and the order-set pieces (.OrderSet.cs, .Designer.cs) call under
     // word names; most are the same steps the obfuscated pieces hold under other names.
     public partial class FrmSalesRT {
         private void SetToolbar(LorveNiaEnum.RefreshToolbarText toolbarText) => RefreshToolbar(toolbarText);

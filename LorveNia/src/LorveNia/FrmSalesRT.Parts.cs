@@ -7,7 +7,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia {
     public partial class FrmSalesRT {
-        // The unit pieces (.15.cs) reach the unit popup (popupDataGridUM shown in popup, whose keys and
+        // The unit pieces (.OrderSet.cs) reach the unit popup (popupDataGridUM shown in popup, whose keys and
         // double clicks FrmSalesRT1.cs wires to grf and grg) by these names: its grid, its view and
         // its unit column.
         private UnitPopupParts ucUnit => new UnitPopupParts(popupDataGridUM);
@@ -35,8 +35,8 @@ namespace LorveNia {
         }
         // ucAllocation's lookup is the customer lookup giu: FrmPurchaseRT's and FrmSalesRTCS's LoadLabel
         // caption the same two columns and set the same font on aayp's and akio's (FrmPurchaseRT.designer.cs:
-        // 313-315, FrmSalesRTCS.2.cs:554-556), and giu is akio by the save's check (FrmSalesRT.4.cs:304,
-        // FrmSalesRTCS.4.cs:391).
+        // 313-315, FrmSalesRTCS.Load.cs:554-556), and giu is akio by the save's check (FrmSalesRT.Toolbar.cs:304,
+        // FrmSalesRTCS.Toolbar.cs:391).
         private LookupParts ucAllocation => new LookupParts(giu);
         private struct LookupParts
         {

@@ -4,7 +4,7 @@ using System.Data.Odbc;
 using System.Windows.Forms;
 
 namespace LorveNia {
-    // Word-named members that pieces .9, .10, .12 and .2.Designer use and no piece declares. The helper,
+    // Word-named members that pieces .Search, .Stock, .Numbers and .Items use and no piece declares. The helper,
     // the size and the inventory dataset are the objects the obfuscated pieces hold (ajvq, ajwl/ajwk, ajzx).
     public partial class FrmSalesRTCS {
         GeneralPurpose oGP => generalPurpose;
@@ -26,23 +26,23 @@ namespace LorveNia {
         private double GSTAmt, GSTDiscAmt, dblFCRate, dblSerialQty, oldValue;
         private int intEditMode;
         private string strSerialItemNo, szRecordRepInv, szRepType, szTransectionSType;
-        // ReFreshTemplate (.12) is FrmPurchaseRT's resetReportList (FrmPurchaseRT.12.cs:169-188) and
+        // ReFreshTemplate (.Numbers) is FrmPurchaseRT's resetReportList (FrmPurchaseRT.12.cs:169-188) and
         // FrmPurchaseRTCS's RefreshReportList statement for statement: its tab tctrlSales, list tcbTemplateNo and
         // lists szSOList/szTemplateNo stand where those use aaqa, aask, aapc, aapb; the toolbar step's report
-        // steps name the same four here (ajzg, akbn, ajxy, ajxz, FrmSalesRTCS.4.cs:222-238, as FrmPurchaseRT.4.cs
-        // :176-190 names aaqa, aask, aapb, aapc), and the Load fills ajxy into akbn (.2:113-118).
+        // steps name the same four here (ajzg, akbn, ajxy, ajxz, FrmSalesRTCS.Toolbar.cs:222-238, as FrmPurchaseRT.4.cs
+        // :176-190 names aaqa, aask, aapb, aapc), and the Load fills ajxy into akbn (.Load:113-118).
         ArrayList szTemplateNo => ajxy;
         ArrayList szSOList => ajxz;
         private ArrayList drCurrency = new ArrayList(), drDepartment = new ArrayList(), drGauge = new ArrayList(), drLength = new ArrayList();
         private ArrayList drPaymentMethod = new ArrayList(), drTermType = new ArrayList(), drUOM = new ArrayList();
         private OdbcCommand cmd = new OdbcCommand(), cmdItemOnHand = new OdbcCommand(), cmdSO = new OdbcCommand();
         // The save's stock check asks the balance of one item id (the one Int parameter 36886): ajvh, the only
-        // command of .3's set-up with that one parameter that no obfuscated step runs (ajux, ajuv, ajtj are
-        // .5/.6's stamp read, update and delete).
+        // command of .Commands's set-up with that one parameter that no obfuscated step runs (ajux, ajuv, ajtj are
+        // .DocSave/.Records's stamp read, update and delete).
         OdbcCommand cmdBalanceAvailable => ajvh;
         private OdbcCommand cmdSales1 = new OdbcCommand(), cmdSalesDetailLogR = new OdbcCommand(), cmdSalesDetailR = new OdbcCommand(), cmdTaxDataR = new OdbcCommand();
         private OdbcCommand omSOSignatureGet = new OdbcCommand();
-        // The order steps' commands are the ones .3 sets up together and no obfuscated step runs: the order
+        // The order steps' commands are the ones .Commands sets up together and no obfuscated step runs: the order
         // lines (SalesDetail1) by date range (17551, 17541) and by number (18157) are ajuy and ajuz, built
         // with the same authority or department split; the orders (Sales, no parameter) ajvd, built with the
         // same split as the Load's Sales command ajva.
@@ -51,14 +51,14 @@ namespace LorveNia {
         OdbcCommand omLoadSO => ajvd;
         private OdbcDataReader odr;
         // tbxReceiptNo_Leave (akdi.Click) and AddItem build the receipt's lines (ajvo, SalesDetail, the
-        // lines the save's SaveSalesDetail writes) from dv1 and rebind them to akgh, as .4 and .6 do;
+        // lines the save's SaveSalesDetail writes) from dv1 and rebind them to akgh, as .Toolbar and .Records do;
         // dgrdSales is akfm, the grid whose source is dv1 (akdb). The order whose lines are loaded is
         // the current row of ajzt (Sales, the orders omLoadSO loads, which SaveSalesDetail reloads).
         DataView dv => ajvo;
         DevExpress.XtraGrid.GridControl dgrdItem => akgh;
         DevExpress.XtraGrid.GridControl dgrdSales => akfm;
         DataView dvSO => ajzt;
-        // .9's print builder is .8's FillInvoiceReport with the other name set: the document (ajzt[..]),
+        // .Search's print builder is .Print's FillInvoiceReport with the other name set: the document (ajzt[..]),
         // the customer found by its code in akcw, the items in ajzs; its print tables are the designer's
         // views of akdd's SalesR and SalesDetailR. ReportGenerate's plain layouts take the schema of
         // the view that PrintReport prints them from (akbl, SOReport).
@@ -69,7 +69,7 @@ namespace LorveNia {
         DataView tblSalesDetailR => akdf;
         DataView dvReport => akbl;
         // lkupSearch_EditValueChanged and Lookup_Closed are wired on akio (akoa, akob): the search
-        // lookup is akio, and the view it searches is its list ajzu (as .7 finds akio's value in ajzu).
+        // lookup is akio, and the view it searches is its list ajzu (as .FieldEvents finds akio's value in ajzu).
         DevExpress.XtraEditors.LookUpEdit lkupSearch => akio;
         DataView dvSearch => ajzu;
         // The save's serial check (akol) and the serial entry (akom) read the lines (ajvo, the SalesDetail
@@ -87,7 +87,7 @@ namespace LorveNia {
         // akoo): the view is akjx, the serial grid akjw's view (over akbo, dvSerialNo).
         DevExpress.XtraGrid.Views.Grid.GridView gvSerialNo => akjx;
         // cboCurrency_SelectedIndexChanged is akoe, wired on akbq's SelectedIndexChanged; akbq is the currency
-        // combo that .7's LoadCustomer puts on its first entry when the customer has no currency.
+        // combo that .FieldEvents's LoadCustomer puts on its first entry when the customer has no currency.
         ComboBox cboCurrency => akbq;
         private ComboBox tcbCategory = new ComboBox(), tcbDetailDeleveryPoint = new ComboBox(), tcbPOStatus = new ComboBox(), tcbPayTo = new ComboBox();
         private ComboBox tcbRepNo = new ComboBox(), tcbSaleType = new ComboBox(), tcbShipTo = new ComboBox(), tcbTerms = new ComboBox(), tcbWarehouse = new ComboBox();
@@ -103,9 +103,9 @@ namespace LorveNia {
         // tbxReceiptNo_Leave, the one reader of cbxSingleReceipt): akdh, checked by design, the one
         // designer check box no code reads.
         CheckBox cbxSingleReceipt => akdh;
-        // .12's OnlyShowDeliveryNoteChange is the designer's akqh (the run akqe..akqk = ReportGenerate..
-        // LoadSODetail in .12), wired on akfh's CheckedChanged: the check box it reads is akfh, and the
-        // view it filters is akdb (SalesDetail1, which .12's LoadSODetail loads before AddItem filters and
+        // .Numbers's OnlyShowDeliveryNoteChange is the designer's akqh (the run akqe..akqk = ReportGenerate..
+        // LoadSODetail in .Numbers), wired on akfh's CheckedChanged: the check box it reads is akfh, and the
+        // view it filters is akdb (SalesDetail1, which .Numbers's LoadSODetail loads before AddItem filters and
         // copies dv1), the source of the grid akfm right under akfh (splitContainerControl3).
         CheckBox cbxlvOnlyDeliveryNote => akfh;
         DataView dv1 => akdb;
@@ -126,7 +126,7 @@ namespace LorveNia {
         private TextBox tbxRefNo = new TextBox(), txtSerialNo = new TextBox();
         // SetExchangeRate (akod) writes the rate where FrmPurchaseRT's GetExchangeRate (abem) writes aasp
         // (FrmPurchaseRT.10.cs:809) and FrmPurchaseRTCS's ahpg ahdr: the rate box akbs, at aasp's place in
-        // groupBox2, read-only unless pbIsCurrency (.2:64, as FrmPurchaseRT.designer.cs:28 does aasp), its
+        // groupBox2, read-only unless pbIsCurrency (.Load:64, as FrmPurchaseRT.designer.cs:28 does aasp), its
         // KeyPress and Validated the exchange-rate handlers (akne, aknd).
         TextBox txtFCRate => akbs;
         // FormatAmountTextBoxes (akog) is FrmPurchaseRT's Summary (aber) and FrmPurchaseRTCS's ahpl, in the same

@@ -6,7 +6,7 @@ using DevExpress.XtraReports.UserDesigner;
 
 namespace LorveNia {
     // The designer (akle) and the obfuscated pieces call methods by obfuscated names; the word-named
-    // pieces hold them in the same declaration order (akmr.. = FrmSalesRTCS.7.cs, akop.. = .10.cs, ...).
+    // pieces hold them in the same declaration order (akmr.. = FrmSalesRTCS.FieldEvents.cs, akop.. = .Stock.cs, ...).
     public partial class FrmSalesRTCS {
         void aklf(object e, System.EventArgs g) => FrmSalesRTCS_Load(e, g);
         void aklh(object e, System.EventArgs g) => FrmSalesRTCS_Activated(e, g);

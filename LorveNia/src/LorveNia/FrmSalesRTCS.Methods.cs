@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 
 namespace LorveNia {
-    // Methods the word-named pieces (.2.Designer, .9, .10, .12) call and no piece holds. Where the
+    // Methods the word-named pieces (.Items, .Search, .Stock, .Numbers) call and no piece holds. Where the
     // obfuscated pieces hold the same job (toolbar: akme, totals: akns, edit mode: akll) they go there.
     public partial class FrmSalesRTCS {
         void SetButtonStatus(LorveNiaEnum.RefreshToolbarText state) => RefreshColor(state);
@@ -14,10 +14,10 @@ namespace LorveNia {
         void CalForBalance() => CalculateTotals();
         void BeginEditMode() => akll();
         void SetEditMode() => akll();
-        // The step a failed write of the save calls (.10's stock and ledger writes, .2.Designer's order and
+        // The step a failed write of the save calls (.Stock's stock and ledger writes, .Items's order and
         // movement writes, each run only while ajvy holds): the save's own RollbackWithMessage (akpe), which
-        // .5 and .6 call in the same place (try { if (ajvy) ...ExecuteNonQuery(); } catch { akpe(..); }) and the
-        // save at its commit (.4.cs:619), as FrmPurchaseRT's writes all call abew (Show_ErrorMessage, .5.cs:179
+        // .DocSave and .Records call in the same place (try { if (ajvy) ...ExecuteNonQuery(); } catch { akpe(..); }) and the
+        // save at its commit (.Toolbar.cs:619), as FrmPurchaseRT's writes all call abew (Show_ErrorMessage, .5.cs:179
         // ff., .10's LogEorro) and FrmPurchaseRTCS's UpdateDT its ahpp: each clears the flag and rolls back.
         void subShowErrorMessage(string message) => RollbackWithMessage(message);
         void ShowWarningDialog(string message) => MessageBox.Show(this, message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.Odbc;
 
 namespace LorveNia {
-    // The two steps that SaveSalesDetail(string) (.12) runs for each receipt inside FrmMain.pTransaction.
+    // The two steps that SaveSalesDetail(string) (.Numbers) runs for each receipt inside FrmMain.pTransaction.
     public partial class FrmSalesRTCS {
         /// <summary>
         /// Saves the order lines of group szValue (dv1, filtered as AddItem filters it) as the lines of
