@@ -351,7 +351,7 @@ namespace LorveNia
 			this.detailGridView.Name = "detailGridView";
 			this.detailGridView.OptionsBehavior.Editable = false;
 			this.detailGridView.OptionsDetail.ShowDetailTabs = false;
-			this.detailGridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.zxb);
+			this.detailGridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.detailGridView_PopupMenuShowing);
 			this.col_id.Caption = "Id";
 			this.col_id.FieldName = "Id";
 			this.col_id.Name = "col_id";
@@ -495,7 +495,7 @@ namespace LorveNia
 			this.bAddSONbr.TabIndex = 5;
 			this.bAddSONbr.TabStop = false;
 			this.bAddSONbr.UseVisualStyleBackColor = false;
-			this.bAddSONbr.Click += new System.EventHandler(this.zyz);
+			this.bAddSONbr.Click += new System.EventHandler(this.bAddSONbr_Click);
 			this.zpn.Location = new System.Drawing.Point(6, 10);
 			this.zpn.Name = "label34";
 			this.zpn.Size = new System.Drawing.Size(107, 20);
@@ -510,12 +510,12 @@ namespace LorveNia
 			this.txt_refnbr.Size = new System.Drawing.Size(137, 26);
 			this.txt_refnbr.TabIndex = 0;
 			this.txt_refnbr.ValueMember = "ReferenceNbr";
-			this.txt_refnbr.SelectedIndexChanged += new System.EventHandler(this.zxh);
+			this.txt_refnbr.SelectedIndexChanged += new System.EventHandler(this.txt_refnbr_SelectedIndexChanged);
 			this.txt_refnbr.Click += new System.EventHandler(this.zzh);
-			this.txt_refnbr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zyr);
-			this.txt_refnbr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zxg);
-			this.txt_refnbr.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zyq);
-			this.txt_refnbr.Validating += new System.ComponentModel.CancelEventHandler(this.zxk);
+			this.txt_refnbr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_refnbr_KeyDown);
+			this.txt_refnbr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_refnbr_KeyPress);
+			this.txt_refnbr.MouseDown += new System.Windows.Forms.MouseEventHandler(this.txt_refnbr_MouseDown);
+			this.txt_refnbr.Validating += new System.ComponentModel.CancelEventHandler(this.txt_refnbr_Validating);
 			this.zpu.Table = this.zpy.Sales;
 			this.txtIndicator.Location = new System.Drawing.Point(381, 39);
 			this.txtIndicator.Name = "textIndicator";
@@ -555,7 +555,7 @@ namespace LorveNia
 			this.dtpDocDate.Size = new System.Drawing.Size(137, 26);
 			this.dtpDocDate.TabIndex = 1;
 			this.dtpDocDate.Value = new System.DateTime(2006, 2, 1, 0, 0, 0, 0);
-			this.dtpDocDate.ValueChanged += new System.EventHandler(this.zyg);
+			this.dtpDocDate.ValueChanged += new System.EventHandler(this.dtpDocDate_ValueChanged);
 			this.dtpDocDate.DropDown += new System.EventHandler(this.zyp);
 			this.dtpDocDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zxy);
 			this.dtpDocDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zxr);
@@ -578,7 +578,7 @@ namespace LorveNia
 			this.btnCancel.TabIndex = 3;
 			this.btnCancel.TabStop = false;
 			this.btnCancel.UseVisualStyleBackColor = false;
-			this.btnCancel.Click += new System.EventHandler(this.zyv);
+			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
 			this.checkBox1.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.zpu, "DiscountApplied", true));
 			this.checkBox1.Location = new System.Drawing.Point(259, 68);
 			this.checkBox1.Name = "checkBox11";
@@ -619,7 +619,7 @@ namespace LorveNia
 			this.copyToolStripMenuItem.Name = "copyToolStripMenuItem";
 			this.copyToolStripMenuItem.Size = new System.Drawing.Size(226, 24);
 			this.copyToolStripMenuItem.Text = "Copy (คัดลอก)";
-			this.copyToolStripMenuItem.Click += new System.EventHandler(this.zzj);
+			this.copyToolStripMenuItem.Click += new System.EventHandler(this.copyToolStripMenuItem_Click);
 			this.dtpTranDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
 			this.dtpTranDate.Location = new System.Drawing.Point(536, 67);
 			this.dtpTranDate.Name = "ddTranDate";
@@ -627,7 +627,7 @@ namespace LorveNia
 			this.dtpTranDate.TabIndex = 7;
 			this.dtpTranDate.TabStop = false;
 			this.dtpTranDate.Value = new System.DateTime(2006, 2, 1, 0, 0, 0, 0);
-			this.dtpTranDate.ValueChanged += new System.EventHandler(this.zxt);
+			this.dtpTranDate.ValueChanged += new System.EventHandler(this.dtpTranDate_ValueChanged);
 			this.dtpTranDate.DropDown += new System.EventHandler(this.zyp);
 			this.dtpTranDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zxy);
 			this.dtpTranDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zxr);
@@ -641,10 +641,10 @@ namespace LorveNia
 			this.cboCreditAccount.TabIndex = 0;
 			this.cboCreditAccount.TabStop = false;
 			this.cboCreditAccount.ValueMember = "SiteId";
-			this.cboCreditAccount.SelectedIndexChanged += new System.EventHandler(this.zym);
-			this.cboCreditAccount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zxs);
+			this.cboCreditAccount.SelectedIndexChanged += new System.EventHandler(this.cboCreditAccount_SelectedIndexChanged);
+			this.cboCreditAccount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cboCreditAccount_KeyDown);
 			this.cboCreditAccount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zxr);
-			this.cboCreditAccount.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zxx);
+			this.cboCreditAccount.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboCreditAccount_MouseDown);
 			this.zpv.Sort = "SiteId";
 			this.zpv.Table = this.zps.Buyer;
 			this.zps.DataSetName = "dsCommon";
@@ -874,7 +874,7 @@ namespace LorveNia
 			this.repositoryItemTextBaseQTY.AutoHeight = false;
 			this.repositoryItemTextBaseQTY.Name = "repositoryItemTextBaseQTY";
 			this.repositoryItemTextBaseQTY.EditValueChanged += new System.EventHandler(this.zzv);
-			this.repositoryItemTextBaseQTY.Leave += new System.EventHandler(this.zzw);
+			this.repositoryItemTextBaseQTY.Leave += new System.EventHandler(this.repositoryItemTextBaseQTY_Leave);
 			this.gridColumn2.Caption = "Sales Cost";
 			this.gridColumn2.ColumnEdit = this.TextAmount;
 			this.gridColumn2.DisplayFormat.FormatString = "###,###,###,###.00";
@@ -892,7 +892,7 @@ namespace LorveNia
 			this.TextAmount.AutoHeight = false;
 			this.TextAmount.Name = "TextAmount";
 			this.TextAmount.EditValueChanged += new System.EventHandler(this.zzv);
-			this.TextAmount.Leave += new System.EventHandler(this.zzx);
+			this.TextAmount.Leave += new System.EventHandler(this.TextAmount_Leave);
 			this.col_curyTotalAmount.Caption = "Amount";
 			this.col_curyTotalAmount.ColumnEdit = this.repositoryItemTextCuryTotalAmount;
 			this.col_curyTotalAmount.DisplayFormat.FormatString = "###,###,###,###.00";
@@ -905,7 +905,7 @@ namespace LorveNia
 			this.repositoryItemTextCuryTotalAmount.AutoHeight = false;
 			this.repositoryItemTextCuryTotalAmount.Name = "repositoryItemTextCuryTotalAmount";
 			this.repositoryItemTextCuryTotalAmount.EditValueChanged += new System.EventHandler(this.zzv);
-			this.repositoryItemTextCuryTotalAmount.Leave += new System.EventHandler(this.zzy);
+			this.repositoryItemTextCuryTotalAmount.Leave += new System.EventHandler(this.repositoryItemTextCuryTotalAmount_Leave);
 			this.col_curyUnitCost.Caption = "Unit Cost";
 			this.col_curyUnitCost.ColumnEdit = this.repositoryItemTextCuryUnitCost;
 			this.col_curyUnitCost.DisplayFormat.FormatString = "###,###,###,###.00";
@@ -918,7 +918,7 @@ namespace LorveNia
 			this.repositoryItemTextCuryUnitCost.AutoHeight = false;
 			this.repositoryItemTextCuryUnitCost.Name = "repositoryItemBaseEdit1";
 			this.repositoryItemTextCuryUnitCost.EditValueChanged += new System.EventHandler(this.zzv);
-			this.repositoryItemTextCuryUnitCost.Leave += new System.EventHandler(this.aaab);
+			this.repositoryItemTextCuryUnitCost.Leave += new System.EventHandler(this.repositoryItemTextCuryUnitCost_Leave);
 			this.col_curyTotalCost2.Caption = "Site";
 			this.col_curyTotalCost2.FieldName = "SiteId";
 			this.col_curyTotalCost2.Name = "col_curyTotalCost2";
@@ -952,7 +952,7 @@ namespace LorveNia
 			this.repositoryItemTextEdit6.AutoHeight = false;
 			this.repositoryItemTextEdit6.Name = "repositoryItemTextEdit6";
 			this.repositoryItemTextEdit6.EditValueChanged += new System.EventHandler(this.zzv);
-			this.repositoryItemTextEdit6.Leave += new System.EventHandler(this.aaae);
+			this.repositoryItemTextEdit6.Leave += new System.EventHandler(this.repositoryItemTextEdit6_Leave);
 			this.gridColumn4.Caption = "Col. Amt";
 			this.gridColumn4.ColumnEdit = this.repositoryItemTextEdit7;
 			this.gridColumn4.DisplayFormat.FormatString = "###,###,###,###.00";
@@ -1067,7 +1067,7 @@ namespace LorveNia
 			this.repositoryItemTextEdit5.AutoHeight = false;
 			this.repositoryItemTextEdit5.Name = "repositoryItemTextEdit5";
 			this.repositoryItemTextEdit5.EditValueChanged += new System.EventHandler(this.zzv);
-			this.repositoryItemTextEdit5.Leave += new System.EventHandler(this.aaac);
+			this.repositoryItemTextEdit5.Leave += new System.EventHandler(this.repositoryItemTextEdit5_Leave);
 			this.gridColumn8.Caption = "Site";
 			this.gridColumn8.FieldName = "SiteId";
 			this.gridColumn8.Name = "gridColumn8";
@@ -1107,7 +1107,7 @@ namespace LorveNia
 			this.repositoryItemTextEdit8.AutoHeight = false;
 			this.repositoryItemTextEdit8.Name = "repositoryItemTextEdit8";
 			this.repositoryItemTextEdit8.EditValueChanged += new System.EventHandler(this.zzv);
-			this.repositoryItemTextEdit8.Leave += new System.EventHandler(this.aaaf);
+			this.repositoryItemTextEdit8.Leave += new System.EventHandler(this.repositoryItemTextEdit8_Leave);
 			this.gridColumn23.Caption = "Col. Amt";
 			this.gridColumn23.ColumnEdit = this.repositoryItemTextEdit9;
 			this.gridColumn23.DisplayFormat.FormatString = "###,###,###,###.00";
@@ -1409,7 +1409,7 @@ namespace LorveNia
 			this.cboCreatedBy.Size = new System.Drawing.Size(149, 26);
 			this.cboCreatedBy.TabIndex = 0;
 			this.cboCreatedBy.TabStop = false;
-			this.cboCreatedBy.SelectedIndexChanged += new System.EventHandler(this.zyi);
+			this.cboCreatedBy.SelectedIndexChanged += new System.EventHandler(this.cboCreatedBy_SelectedIndexChanged);
 			this.txtUser4.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.zpu, "UserField_4", true));
 			this.txtUser4.Location = new System.Drawing.Point(16, 177);
 			this.txtUser4.Name = "textUserField_4";
@@ -1520,8 +1520,8 @@ namespace LorveNia
 			this.txtId.Text = "0";
 			this.txtId.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.txtId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zxq);
-			this.txtId.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zxn);
-			this.txtId.Validated += new System.EventHandler(this.zxm);
+			this.txtId.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtId_KeyPress);
+			this.txtId.Validated += new System.EventHandler(this.txtId_Validated);
 			this.cboCurrencyId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.zpu, "CurrencyId", true));
 			this.cboCurrencyId.DisplayMember = "Description";
 			this.cboCurrencyId.DropDownWidth = 300;
@@ -1530,7 +1530,7 @@ namespace LorveNia
 			this.cboCurrencyId.Size = new System.Drawing.Size(130, 26);
 			this.cboCurrencyId.TabIndex = 8;
 			this.cboCurrencyId.ValueMember = "Id";
-			this.cboCurrencyId.SelectedIndexChanged += new System.EventHandler(this.zyo);
+			this.cboCurrencyId.SelectedIndexChanged += new System.EventHandler(this.cboCurrencyId_SelectedIndexChanged);
 			this.cboCurrencyId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zxu);
 			this.cboCurrencyId.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zxr);
 			this.cboCurrencyId.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zxw);
@@ -1766,7 +1766,7 @@ namespace LorveNia
 			this.bRefresh.TabIndex = 51;
 			this.bRefresh.TabStop = false;
 			this.bRefresh.UseVisualStyleBackColor = false;
-			this.bRefresh.Click += new System.EventHandler(this.zyy);
+			this.bRefresh.Click += new System.EventHandler(this.bRefresh_Click);
 			this.zsf.BackColor = System.Drawing.Color.Transparent;
 			this.zsf.Location = new System.Drawing.Point(11, 10);
 			this.zsf.Name = "textBoxRo3";

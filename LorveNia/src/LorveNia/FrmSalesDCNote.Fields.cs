@@ -80,9 +80,9 @@ namespace LorveNia
 		private double zns;
 		private bool zmz;
 		// The lines' grids: the entry page's lines (DetailGridControl, View_DCDetail) and the S/O page's
-		// (DetailSOGridControl, view_SODetail), both over zmu: ztw's amount steps (zzw, zzx, zzy, aaab,
-		// aaae) are the Leave handlers of View_DCDetail's editors and read their columns (zuh, zuj, zuk,
-		// zum, zur), zvb's (zzz, aaac, aaaf) those of view_SODetail's editors and columns (zvd, zvf, zvk).
+		// (DetailSOGridControl, view_SODetail), both over zmu: ztw's amount steps (repositoryItemTextBaseQTY_Leave, TextAmount_Leave, repositoryItemTextCuryTotalAmount_Leave, repositoryItemTextCuryUnitCost_Leave,
+		// repositoryItemTextEdit6_Leave) are the Leave handlers of View_DCDetail's editors and read their columns (zuh, zuj, zuk,
+		// zum, zur), zvb's (zzz, repositoryItemTextEdit5_Leave, repositoryItemTextEdit8_Leave) those of view_SODetail's editors and columns (zvd, zvf, zvk).
 		private GridControl ztv => this.DetailGridControl;
 		private string zof;
 		private double znu;
@@ -439,7 +439,7 @@ namespace LorveNia
 		private OdbcCommand zmm = new OdbcCommand();
 		private OdbcCommand zlw = new OdbcCommand();
 		// The list page's date range, which the load sets to the 30 days ending on the working date
-		// (as FrmPurchaseDCNote's dtpDateFrom/dtpDateTo) and bRefresh (zyy) reads: zsm the start
+		// (as FrmPurchaseDCNote's dtpDateFrom/dtpDateTo) and bRefresh (bRefresh_Click) reads: zsm the start
 		// (dtpTranFromDate), zsl the end (dtpTranToDate).
 		private DateTimePicker zsm => this.dtpTranFromDate;
 		private DateTimePicker zsl => this.dtpTranToDate;

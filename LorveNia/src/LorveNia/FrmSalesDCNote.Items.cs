@@ -2,7 +2,7 @@
 // written from their callers or joined to the pieces' members of the same work. Its designer piece
 // (zwh) wires handlers under names no piece holds: the form's Load, Activated and Shown go to the
 // pieces' handlers of those events, others to the pieces' handlers that stand in their place in the
-// declaration order; the one whose work is in no file (zyv) does nothing.
+// declaration order; the one whose work is in no file (btnCancel_Click) does nothing.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -360,7 +360,7 @@ namespace LorveNia
 		// which nothing wired (grid menus, closing, resize, the tab control, the check boxes, the date
 		// pickers' and text boxes' keys, the number combo's validation, the sales-order number button).
 		private void zxa(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { this.GridView_PopupMenuShowing(sender, e); }
-		private void zxb(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { this.GridView_GroupPanelMenuShowing(sender, e); }
+		private void detailGridView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { this.GridView_GroupPanelMenuShowing(sender, e); }
 		private void zwy(object sender, System.ComponentModel.CancelEventArgs e) { this.FormClosingHandler(sender, e); }
 		// ResizeEnd: the tab control shows again (.Reports's FrmInvoice_Load), as FrmSalesInvoiceC's ResizeEnd
 		// (auq) and FrmSalesDemoRT.Detail's FormResize do after the size handler hid it.
@@ -372,13 +372,13 @@ namespace LorveNia
 		private void zya(object sender, System.Windows.Forms.MouseEventArgs e) { this.CheckBox_MouseDown(sender, e); }
 		private void zxy(object sender, System.Windows.Forms.KeyEventArgs e) { this.EnforceEnterAsTab(sender, e); }
 		private void zxq(object sender, System.Windows.Forms.KeyEventArgs e) { this.TextBoxMoveField_KeyDown(sender, e); }
-		private void zxk(object sender, System.ComponentModel.CancelEventArgs e) { this.CodeComboBox_Validating(sender, e); }
-		private void zyz(object sender, System.EventArgs e) { this.btnAdd7_Click(sender, e); }
-		private void zxg(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Grid_KeyPress(sender, e); }
+		private void txt_refnbr_Validating(object sender, System.ComponentModel.CancelEventArgs e) { this.CodeComboBox_Validating(sender, e); }
+		private void bAddSONbr_Click(object sender, System.EventArgs e) { this.btnAdd7_Click(sender, e); }
+		private void txt_refnbr_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Grid_KeyPress(sender, e); }
 
 		// The designer's handlers whose short names stand, in the declaration order the short names
-		// follow, where .FieldEvents's uncalled handlers stand (zxh CodeComboBox_Validated ... zyi
-		// ReportNameSelectedIndexChanged, between the joins zxg Grid_KeyPress, zxk CodeComboBox_Validating,
+		// follow, where .FieldEvents's uncalled handlers stand (txt_refnbr_SelectedIndexChanged CodeComboBox_Validated ... cboCreatedBy_SelectedIndexChanged
+		// ReportNameSelectedIndexChanged, between the joins txt_refnbr_KeyPress Grid_KeyPress, txt_refnbr_Validating CodeComboBox_Validating,
 		// zxq TextBoxMoveField_KeyDown, zxz..zyd the check box handlers, zye, zyf, zyh), each with the
 		// signature its event needs; zzg is the number box's keys (EnforceEnterAsTab: F5 gives its
 		// missing numbers).
@@ -388,15 +388,15 @@ namespace LorveNia
 		private void zxr(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.MoneyTextBox_KeyPress(sender, e); }
 		private void zxw(object sender, System.Windows.Forms.MouseEventArgs e) { this.TotalGrid_MouseDown(sender, e); }
 		private void zxl(object sender, System.EventArgs e) { this.NumberTextBox_Leave(sender, e); }
-		private void zyi(object sender, System.EventArgs e) { this.ReportNameSelectedIndexChanged(sender, e); }
-		private void zxn(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.ExchangeRateTextBox_KeyPress(sender, e); }
-		private void zxm(object sender, System.EventArgs e) { this.ExchangeRateTextBox_Enter(sender, e); }
+		private void cboCreatedBy_SelectedIndexChanged(object sender, System.EventArgs e) { this.ReportNameSelectedIndexChanged(sender, e); }
+		private void txtId_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.ExchangeRateTextBox_KeyPress(sender, e); }
+		private void txtId_Validated(object sender, System.EventArgs e) { this.ExchangeRateTextBox_Enter(sender, e); }
 		/// <summary>The currency was chosen by the user (the combo has the focus): a note in browse mode goes
 		/// into edit mode, and the rate (zny) is the currency's selling rate on the working date, 1 when it
 		/// has none, shown in the rate box beside the combo (txtId, which ExchangeRateTextBox_Enter reads
 		/// back), as FrmSalesInvoiceOnly's currency step (ComboEntry, ComboEntryA) and FrmPurchaseDCNote's
 		/// (ComboCurrencyOnSelectedIndexChanged, GetCurrencyRate) do.</summary>
-		private void zyo(object sender, System.EventArgs e)
+		private void cboCurrencyId_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			if (!this.zne || !this.cboCurrencyId.Focused || (this.cboCurrencyId.SelectedValue == null))
 			{
@@ -423,7 +423,7 @@ namespace LorveNia
 		/// twin FrmSalesRTCS's header load ends), the second their lines (SalesDetailR), as
 		/// FrmBankPayRecRT loads its SalesR and SalesDetailR pair for a date range. The record count is
 		/// shown again (ChangeLabelText), as FrmSalesInvoice's refresh ends with its count (bws).</summary>
-		private void zyy(object sender, System.EventArgs e)
+		private void bRefresh_Click(object sender, System.EventArgs e)
 		{
 			Cursor.Current = Cursors.WaitCursor;
 			DateTime fromDate = DateTime.Parse(this.dtpTranFromDate.Value.ToShortDateString());
@@ -468,42 +468,42 @@ namespace LorveNia
 		// maximized flag zwf and shows zph after 200 ms), as FrmSalesInvoiceC's designer wires its Move
 		// (aus) to the same body and FrmSalesDemoRT.Detail's FormResizeEnd holds it at the same place.
 		private void zzo(object sender, System.EventArgs e) { this.FrmSalesDCNote_Resize(sender, e); }
-		private void zxh(object sender, System.EventArgs e) { this.CodeComboBox_Validated(sender, e); }
+		private void txt_refnbr_SelectedIndexChanged(object sender, System.EventArgs e) { this.CodeComboBox_Validated(sender, e); }
 		// The number box's menu (contextMenuStrip1 on zsp) and the number combo's click: its first item
 		// lists the numbers used last (.Reports's btnAdd7_Click, EnforceEnterAsSpace, whose dialog takes the
-		// item's text zvy), its second the missing numbers (zzj: btnAddDel_Click, ShowMissingNumber, titled
+		// item's text zvy), its second the missing numbers (copyToolStripMenuItem_Click: btnAddDel_Click, ShowMissingNumber, titled
 		// zvz), as FrmSalesRTCS's designer wires the two items of the same words (48842, 48844) to its
 		// last- and missing-number steps and FrmSalesInvoiceC's its number boxes' menu (aul, aun); .Reports
 		// declares the four in the order of zzh-zzk.
 		private void zzh(object sender, System.EventArgs e) { this.btnAdd7_Click(sender, e); }
 		// A key or a click in the number combo marks it touched by the user (znh), which its change
-		// (zxh, CodeComboBox_Validated) reads and validation and page changes clear, as
+		// (txt_refnbr_SelectedIndexChanged, CodeComboBox_Validated) reads and validation and page changes clear, as
 		// FrmPurchaseDCNote's combos mark theirs (Combo_KeyDown, Combo_MouseDown) and .FieldEvents's grid and
 		// total handlers theirs (zng, zni).
-		private void zyr(object sender, System.Windows.Forms.KeyEventArgs e) { this.znh = true; }
-		private void zyq(object sender, System.Windows.Forms.MouseEventArgs e) { this.znh = true; }
+		private void txt_refnbr_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.znh = true; }
+		private void txt_refnbr_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.znh = true; }
 		private void zyb(object sender, System.EventArgs e) { this.CheckBox_LostFocus(sender, e); }
-		private void zyg(object sender, System.EventArgs e) { this.DetailGridText_LostFocus(sender, e); }
-		// A date's list was opened: the date is touched by the user (zng), which its change (zyg, zxt)
+		private void dtpDocDate_ValueChanged(object sender, System.EventArgs e) { this.DetailGridText_LostFocus(sender, e); }
+		// A date's list was opened: the date is touched by the user (zng), which its change (dtpDocDate_ValueChanged, dtpTranDate_ValueChanged)
 		// reads, as FrmSalesInvoiceOnly's PublicDate_DropDown (SelectCredit) and FrmPurchaseOrderRG2C's
 		// DatePicker_DropDown set the flag their date changes read.
 		private void zyp(object sender, System.EventArgs e) { this.zng = true; }
 		// btnCancel ("btnTranDateChange", the image button beside zpr): FrmPurchaseDCNote has its button at
 		// the same place (btnVendorQuery, TabIndex 3 beside its TabIndex 2 box), whose click step is .5's
-		// ctlButtonOK_Click, declared after SaveLog as zyv is after zyu: unless its query box is blank, the
+		// ctlButtonOK_Click, declared after SaveLog as btnCancel_Click is after zyu: unless its query box is blank, the
 		// note is loaded by that text through the member declared next (.6's LoadNoteDetails), where zyw
 		// stands here. No file holds zyw or names the box, so the button is left without work.
-		private void zyv(object sender, System.EventArgs e) { }
+		private void btnCancel_Click(object sender, System.EventArgs e) { }
 		private void zxp(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.PercentTextBox_KeyPress(sender, e); }
 		private void zzg(object sender, System.Windows.Forms.KeyEventArgs e) { this.EnforceEnterAsTab(sender, e); }
-		private void zzj(object sender, System.EventArgs e) { this.btnAddDel_Click(sender, e); }
-		private void zxt(object sender, System.EventArgs e) { this.DetailGrid_LostFocus(sender, e); }
-		// The customer combo's change: a change the user made (zng, set by its keys and mouse, zxs and
-		// zxx) puts a note in browse mode into edit mode (.FieldEvents's DetailGrid_LostFocus), as
+		private void copyToolStripMenuItem_Click(object sender, System.EventArgs e) { this.btnAddDel_Click(sender, e); }
+		private void dtpTranDate_ValueChanged(object sender, System.EventArgs e) { this.DetailGrid_LostFocus(sender, e); }
+		// The customer combo's change: a change the user made (zng, set by its keys and mouse, cboCreditAccount_KeyDown and
+		// cboCreditAccount_MouseDown) puts a note in browse mode into edit mode (.FieldEvents's DetailGrid_LostFocus), as
 		// FrmPurchaseDCNote's vendor combo (Combo_SelectedIndexChanged).
-		private void zym(object sender, System.EventArgs e) { this.DetailGrid_LostFocus(sender, e); }
-		private void zxs(object sender, System.Windows.Forms.KeyEventArgs e) { this.DetailGrid_KeyDown(sender, e); }
-		private void zxx(object sender, System.Windows.Forms.MouseEventArgs e) { this.DetailGrid_MouseDown(sender, e); }
+		private void cboCreditAccount_SelectedIndexChanged(object sender, System.EventArgs e) { this.DetailGrid_LostFocus(sender, e); }
+		private void cboCreditAccount_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.DetailGrid_KeyDown(sender, e); }
+		private void cboCreditAccount_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.DetailGrid_MouseDown(sender, e); }
 		// SizeChanged (hooked by the load, run again by the activation): .Reports's setWidth, which hides the tab
 		// control and sizes the controls, as FrmSalesInvoiceC's load hooks and its activation reruns aup,
 		// the same body, and FrmSalesDemoRT.Detail's xFormLoad holds it; ResizeEnd (zzm), Move (zzo) and Shown

@@ -60,7 +60,7 @@ public partial class FrmSalesDCNote : MDIForm
 		zna = true;
 	}
 
-	private void zzw(object sender, EventArgs e)
+	private void repositoryItemTextBaseQTY_Leave(object sender, EventArgs e)
 	{
 		if ((zmy || zmx) && zna)
 		{
@@ -129,7 +129,7 @@ public partial class FrmSalesDCNote : MDIForm
 		}
 	}
 
-	private void zzx(object sender, EventArgs e)
+	private void TextAmount_Leave(object sender, EventArgs e)
 	{
 		if (zna)
 		{
@@ -203,7 +203,7 @@ public partial class FrmSalesDCNote : MDIForm
 		}
 	}
 
-	private void zzy(object sender, EventArgs e)
+	private void repositoryItemTextCuryTotalAmount_Leave(object sender, EventArgs e)
 	{
 		string value = "";
 		try
@@ -265,7 +265,7 @@ public partial class FrmSalesDCNote : MDIForm
 		}
 	}
 
-	private void aaab(object sender, EventArgs e)
+	private void repositoryItemTextCuryUnitCost_Leave(object sender, EventArgs e)
 	{
 		string value = "";
 		try
@@ -282,7 +282,7 @@ public partial class FrmSalesDCNote : MDIForm
 		aaad(value);
 	}
 
-	private void aaac(object sender, EventArgs e)
+	private void repositoryItemTextEdit5_Leave(object sender, EventArgs e)
 	{
 		string value = "";
 		try
@@ -349,7 +349,7 @@ public partial class FrmSalesDCNote : MDIForm
 		zna = false;
 	}
 
-	private void aaae(object sender, EventArgs e)
+	private void repositoryItemTextEdit6_Leave(object sender, EventArgs e)
 	{
 		string value = "";
 		try
@@ -366,7 +366,7 @@ public partial class FrmSalesDCNote : MDIForm
 		aaag(value);
 	}
 
-	private void aaaf(object sender, EventArgs e)
+	private void repositoryItemTextEdit8_Leave(object sender, EventArgs e)
 	{
 		string value = "";
 		try
