@@ -56,8 +56,8 @@ namespace LorveNia {
         bool gqt() => CheckStockQuantity();
         void gqu() => DesignReport();
         void gqz() => LoadInventory();
-        void grf(object sender, KeyEventArgs e) => ucUnit_KeyDown(sender, e);
-        void grg(object sender, EventArgs e) => ucUnit_DoubleClick(sender, e);
+        void viewPopup_KeyDown(object sender, KeyEventArgs e) => ucUnit_KeyDown(sender, e);
+        void gridPopup_DoubleClick(object sender, EventArgs e) => ucUnit_DoubleClick(sender, e);
         void gri(bool enabled) => SetOrderSetEnabled(enabled);
         void grm(object sender, EventArgs e) => OrderSetHeader_Changed(sender, e);
         void grq(string code) => ScanItem(code);

@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace LorveNia {
     public partial class FrmSalesRT {
         // The unit pieces (.OrderSet.cs) reach the unit popup (popupDataGridUM shown in popup, whose keys and
-        // double clicks FrmSalesRT1.cs wires to grf and grg) by these names: its grid, its view and
+        // double clicks FrmSalesRT1.cs wires to viewPopup_KeyDown and gridPopup_DoubleClick) by these names: its grid, its view and
         // its unit column.
         private UnitPopupParts ucUnit => new UnitPopupParts(popupDataGridUM);
         private Popup popUnit { get => popup; set => popup = value; }

@@ -611,8 +611,8 @@ namespace LorveNia
             // These handlers are wired only after the popup has been built above, and the
             // constructor never detaches them. They live as long as popupDataGridUM, which this
             // form owns through a field.
-            this.popupDataGridUM.viewPopup.KeyDown += new KeyEventHandler(this.grf);
-            this.popupDataGridUM.gridPopup.DoubleClick += new EventHandler(this.grg);
+            this.popupDataGridUM.viewPopup.KeyDown += new KeyEventHandler(this.viewPopup_KeyDown);
+            this.popupDataGridUM.gridPopup.DoubleClick += new EventHandler(this.gridPopup_DoubleClick);
         }
 
         /// <summary>
