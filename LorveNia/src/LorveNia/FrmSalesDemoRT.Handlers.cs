@@ -321,11 +321,11 @@ namespace LorveNia
 		}
 
 		/// <summary>Popup list: Enter takes the focused row, F4 closes the popup.</summary>
-		private void kji(object sender, KeyEventArgs e)
+		private void viewPopup_KeyDown(object sender, KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Enter)
 			{
-				this.kjj(sender, e);
+				this.gridPopup_DoubleClick(sender, e);
 			}
 			else if (e.KeyCode == Keys.F4)
 			{
@@ -335,7 +335,7 @@ namespace LorveNia
 		}
 
 		/// <summary>Popup list: writes the picked code into the focused cell and returns to the grid.</summary>
-		private void kjj(object sender, EventArgs e)
+		private void gridPopup_DoubleClick(object sender, EventArgs e)
 		{
 			this.kcr.SetFocusedRowCellValue(this.kcr.FocusedColumn, this.popupGridUM.viewPopup.GetFocusedRowCellValue(this.popupGridUM.colId));
 			this.popup.Close();

@@ -255,8 +255,8 @@ namespace LorveNia
 
             // These handlers are attached to members of popupGridUM that are created outside this
             // form. They are never detached here, so they live as long as popupGridUM does.
-            this.popupGridUM.viewPopup.KeyDown += new System.Windows.Forms.KeyEventHandler(this.kji);
-            this.popupGridUM.gridPopup.DoubleClick += new System.EventHandler(this.kjj);
+            this.popupGridUM.viewPopup.KeyDown += new System.Windows.Forms.KeyEventHandler(this.viewPopup_KeyDown);
+            this.popupGridUM.gridPopup.DoubleClick += new System.EventHandler(this.gridPopup_DoubleClick);
         }
       
         /// <summary>Releases the unmanaged resources used by the <see cref="System.Windows.Forms.Form"/> and optionally releases the managed resources.</summary>
