@@ -1000,14 +1000,14 @@ namespace LorveNia
 			this.comboBox1.SelectedIndexChanged += new EventHandler(this.arInvoice_codebtjno_Validating);
 			this.comboBox1.KeyPress += new KeyPressEventHandler(this.arInvoice_codebtjno_TextChanged);
 			this.comboBox1.Validating += new System.ComponentModel.CancelEventHandler(this.miLeave1);
-			// Each number list is titled with the text of the item that opens it (slu's slv with sgr, slw's slx
+			// Each number list is titled with the text of the item that opens it (toolStripMenuItem2_Click's slv with sgr, toolStripMenuItem1_Click's slx
 			// with sgq), as FrmSalesRTCS's designer wires akku to akpp and akkt to akpr (FrmSalesRTCS.Designer.cs:1110,
 			// :1117; akkt, akku = toolStripMenuItem1, 2).
-			this.toolStripMenuItem1.Click += new EventHandler(this.slw);
-			this.toolStripMenuItem2.Click += new EventHandler(this.slu);
+			this.toolStripMenuItem1.Click += new EventHandler(this.toolStripMenuItem1_Click);
+			this.toolStripMenuItem2.Click += new EventHandler(this.toolStripMenuItem2_Click);
 			this.comboBox9.SelectedIndexChanged += new EventHandler(this.cboAddress_SelectedIndexChanged);
-			this.textBox6.Enter += new EventHandler(this.sme);
-			this.textBox6.Leave += new EventHandler(this.smf);
+			this.textBox6.Enter += new EventHandler(this.textBox6_Enter);
+			this.textBox6.Leave += new EventHandler(this.textBox6_Leave);
 			// The rate box's Validated, as FrmSalesRTCS's designer wires akbs's (aknd, FrmSalesRTCS.Designer.cs:2735).
 			this.textBox17.Validated += new EventHandler(this.txtExRate_Leave);
 			this.textBox17.KeyPress += new KeyPressEventHandler(this.txtExRate_KeyPress);
@@ -1027,8 +1027,8 @@ namespace LorveNia
 			this.helperComponent.EditValueChanged += new EventHandler(this.SearchEditValueChanged);
 			this.button2.Click += new EventHandler(this.Refresh_Click);
 			this.button3.Click += new EventHandler(this.btnSplitOK_Click);
-			this.button4.Click += new EventHandler(this.smg);
-			this.button5.Click += new EventHandler(this.smr);
+			this.button4.Click += new EventHandler(this.button4_Click);
+			this.button5.Click += new EventHandler(this.button5_Click);
 			this.checkBox5.CheckedChanged += new EventHandler(this.smo);
 			this.checkBox6.CheckedChanged += new EventHandler(this.smo);
 			this.gridView6.CustomDrawCell += new RowCellCustomDrawEventHandler(this.MainView_CustomDrawCell);

@@ -302,8 +302,8 @@ namespace LorveNia
 		private void sln() { ShowSplitPanel(); }
 		private bool slq() { return CheckSplitTotals(); }
 		private void slr() { SaveSplit(); }
-		private void smw(object sender, KeyEventArgs e) { PopupGrid_KeyDown(sender, e); }
-		private void smx(object sender, EventArgs e) { PopupGrid_DoubleClick(sender, e); }
+		private void viewPopup_KeyDown(object sender, KeyEventArgs e) { PopupGrid_KeyDown(sender, e); }
+		private void gridPopup_DoubleClick(object sender, EventArgs e) { PopupGrid_DoubleClick(sender, e); }
 		private void smz(bool enabled) { SetGridEnabled(enabled); }
 		private void snd(object sender, EventArgs e) { Detail_EditStarted(sender, e); }
 

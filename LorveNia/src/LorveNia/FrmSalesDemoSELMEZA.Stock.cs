@@ -132,7 +132,7 @@ namespace LorveNia
             }
             return result;
         }
-        private void slu(object sender, EventArgs e)
+        private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
             this.slv();
         }
@@ -175,7 +175,7 @@ namespace LorveNia
                 }
             }
         }
-        private void slw(object sender, EventArgs e)
+        private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
             this.slx();
         }
@@ -318,7 +318,7 @@ namespace LorveNia
         /// <summary>
         /// Text that is not a number in the current culture leaves rtk as it was.
         /// </summary>
-        private void sme(object sender, EventArgs e)
+        private void textBox6_Enter(object sender, EventArgs e)
         {
             this.rsu = true;
             double num;
@@ -331,7 +331,7 @@ namespace LorveNia
         /// every line, then sju runs once. Text that is not a number changes no line. rsu is cleared
         /// on every leave.
         /// </summary>
-        private void smf(object sender, EventArgs e)
+        private void textBox6_Leave(object sender, EventArgs e)
         {
             double num2;
             if (this.rsu && double.TryParse(this.rws.Text, out num2))
@@ -348,7 +348,7 @@ namespace LorveNia
             }
             this.rsu = false;
         }
-        private void smg(object sender, EventArgs e)
+        private void button4_Click(object sender, EventArgs e)
         {
             this.smh();
             this.sio();
@@ -785,7 +785,7 @@ namespace LorveNia
         /// The rzo selection is kept by text; FindStringExact returns -1 when that text is gone,
         /// which clears it.
         /// </summary>
-        private void smr(object sender, EventArgs e)
+        private void button5_Click(object sender, EventArgs e)
         {
             string text = this.rzo.Text;
             this.smq();

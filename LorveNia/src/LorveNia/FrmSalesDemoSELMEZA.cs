@@ -561,9 +561,9 @@ namespace LorveNia
 			(base.BindingContext[this.dataView1] as CurrencyManager).PositionChanged += new EventHandler(this.OnMainViewPositionChanged);
 			(base.BindingContext[this.dataView9] as CurrencyManager).PositionChanged += new EventHandler(this.OnSecondaryViewPositionChanged);
 			// These handlers on popupGridUM's ory and orv are attached only here, once per form
-			// instance, so each KeyDown or DoubleClick reaches smw or smx a single time.
-			this.popupGridUM.viewPopup.KeyDown += new KeyEventHandler(this.smw);
-			this.popupGridUM.gridPopup.DoubleClick += new EventHandler(this.smx);
+			// instance, so each KeyDown or DoubleClick reaches viewPopup_KeyDown or gridPopup_DoubleClick a single time.
+			this.popupGridUM.viewPopup.KeyDown += new KeyEventHandler(this.viewPopup_KeyDown);
+			this.popupGridUM.gridPopup.DoubleClick += new EventHandler(this.gridPopup_DoubleClick);
 		}
 		/// <summary>
 		/// Caches the current row index of dataView1 so other code can read it without going back
