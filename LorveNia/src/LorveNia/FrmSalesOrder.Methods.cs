@@ -91,8 +91,8 @@ namespace LorveNia
         private void zig(string PrefixID) { ClearRowItemName(PrefixID); }
         private void zih() { printBill(); }
         private void zik(object sender, EventArgs e) { DataGrid_Click(sender, e); }
-        private void zim(object sender, EventArgs e) { DataGridMenu_Click(sender, e); }
-        private void zin(object sender, System.Windows.Forms.KeyEventArgs e) { DataGridMenU_KeyUp(sender, e); }
+        private void Edtcode_DoubleClick(object sender, EventArgs e) { DataGridMenu_Click(sender, e); }
+        private void Edtshort_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { DataGridMenU_KeyUp(sender, e); }
         private void zip() { GetInventoy(); }
         private void ziq(object sender, System.EventArgs e) { ComboRunning_Change(sender, e); }
         private void zir(object sender, EventArgs e) { DisplayData(); }
@@ -101,8 +101,8 @@ namespace LorveNia
         private void ziv(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e) { OpenCalculator(sender, e); }
         private void ziw(object sender, System.Windows.Forms.KeyEventArgs e) { DateYear_KeyDown(sender, e); }
         private void zix(object sender, System.Windows.Forms.KeyPressEventArgs e) { DateYear_KeyPress(sender, e); }
-        private void ziz(object sender, System.Windows.Forms.KeyEventArgs e) { FillDataUM(sender, e); }
-        private void zja(object sender, System.EventArgs e) { CellDblclicked(sender, e); }
+        private void viewPopup_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { FillDataUM(sender, e); }
+        private void gridPopup_DoubleClick(object sender, System.EventArgs e) { CellDblclicked(sender, e); }
         private void zjd(bool enabled) { EnableMiniStockGrid(enabled); }
         private void zje(object sender, RowCellCustomDrawEventArgs e) { gridView_CustomDrawCell(sender, e); }
         private void zjf(object sender, System.EventArgs e) { DetailValue_Changed(sender, e); }
@@ -140,7 +140,7 @@ namespace LorveNia
         private void zkq(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e) { tabSalesOrder_SelectedPageChanged(sender, e); }
         private void zkr(object sender, System.EventArgs e) { btnSearch_Click(sender, e); }
         private void zkt(object sender, System.Windows.Forms.KeyEventArgs e) { popupGrid_KeyDown(sender, e); }
-        private void zku(object sender, System.EventArgs e) { popupGrid_DoubleClick(sender, e); }
+        private void gridControl1_DoubleClick(object sender, System.EventArgs e) { popupGrid_DoubleClick(sender, e); }
         private void zkw(object sender, System.Windows.Forms.KeyEventArgs e) { gridView1_KeyDown(sender, e); }
         private void zkx(object sender, System.Windows.Forms.KeyPressEventArgs e) { gridView1_KeyPress(sender, e); }
         private bool zkz() { return menuItemSave(); }

@@ -956,8 +956,8 @@ public partial class FrmSalesOrder : MDIForm
         BindingContext[dataView3].PositionChanged += zfp;
         // The popups show their own grids, so keys and double-clicks must be handled on the inner
         // controls rather than on the Popup objects.
-        quotationPopupGrid.Edtshort.KeyDown += zin;
-        quotationPopupGrid.Edtcode.DoubleClick += zim;
+        quotationPopupGrid.Edtshort.KeyDown += Edtshort_KeyDown;
+        quotationPopupGrid.Edtcode.DoubleClick += Edtcode_DoubleClick;
         unitPopup = new Popup(unitPopupGrid);
         orderPopup = new Popup(orderPopupGrid);
         orderPopup.Resizable = true;
@@ -971,10 +971,10 @@ public partial class FrmSalesOrder : MDIForm
         // Keeps currentPosition in step with the current row of dataView1 in this form's
         // BindingContext.
         BindingContext[dataView1].PositionChanged += DataView1_PositionChanged;
-        unitPopupGrid.viewPopup.KeyDown += ziz;
-        unitPopupGrid.gridPopup.DoubleClick += zja;
+        unitPopupGrid.viewPopup.KeyDown += viewPopup_KeyDown;
+        unitPopupGrid.gridPopup.DoubleClick += gridPopup_DoubleClick;
         orderPopupGrid.gridView1.KeyDown += zkt;
-        orderPopupGrid.gridControl1.DoubleClick += zku;
+        orderPopupGrid.gridControl1.DoubleClick += gridControl1_DoubleClick;
     }
 
     private void DataView1_PositionChanged(object sender, EventArgs e)
