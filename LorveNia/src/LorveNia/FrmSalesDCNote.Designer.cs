@@ -50,8 +50,8 @@ namespace LorveNia
 			this.dtpDueDate = new System.Windows.Forms.DateTimePicker();
 			this.btnCancel = new System.Windows.Forms.Button();
 			this.checkBox1 = new System.Windows.Forms.CheckBox();
-			this.zpr = new System.Windows.Forms.TextBox();
-			this.zsp = new System.Windows.Forms.TextBox();
+			this.textTranDesc = new System.Windows.Forms.TextBox();
+			this.textUserId = new System.Windows.Forms.TextBox();
 			this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.zwa);
 			this.pasteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.copyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -61,7 +61,7 @@ namespace LorveNia
 			this.zps = new dsCommon();
 			this.zpq = new System.Windows.Forms.Label();
 			this.zsj = new System.Windows.Forms.Label();
-			this.zsb = new System.Windows.Forms.Label();
+			this.lblTranDate = new System.Windows.Forms.Label();
 			this.zpp = new System.Windows.Forms.Label();
 			this.dtpPerPost = new System.Windows.Forms.DateTimePicker();
 			this.label5 = new System.Windows.Forms.Label();
@@ -185,7 +185,7 @@ namespace LorveNia
 			this.lblCOSTo = new System.Windows.Forms.Label();
 			this.dtpTranFromDate = new System.Windows.Forms.DateTimePicker();
 			this.bRefresh = new System.Windows.Forms.Button();
-			this.zsf = new System.Windows.Forms.Label();
+			this.textBoxRo3 = new System.Windows.Forms.Label();
 			this.zpt = new System.Data.DataView();
 			this.zro = new System.Data.DataView();
 			this.zry = new System.Data.DataView();
@@ -464,13 +464,13 @@ namespace LorveNia
 			this.splitContainerControl2.Panel1.Controls.Add(this.dtpDueDate);
 			this.splitContainerControl2.Panel1.Controls.Add(this.btnCancel);
 			this.splitContainerControl2.Panel1.Controls.Add(this.checkBox1);
-			this.splitContainerControl2.Panel1.Controls.Add(this.zpr);
-			this.splitContainerControl2.Panel1.Controls.Add(this.zsp);
+			this.splitContainerControl2.Panel1.Controls.Add(this.textTranDesc);
+			this.splitContainerControl2.Panel1.Controls.Add(this.textUserId);
 			this.splitContainerControl2.Panel1.Controls.Add(this.dtpTranDate);
 			this.splitContainerControl2.Panel1.Controls.Add(this.cboCreditAccount);
 			this.splitContainerControl2.Panel1.Controls.Add(this.zpq);
 			this.splitContainerControl2.Panel1.Controls.Add(this.zsj);
-			this.splitContainerControl2.Panel1.Controls.Add(this.zsb);
+			this.splitContainerControl2.Panel1.Controls.Add(this.lblTranDate);
 			this.splitContainerControl2.Panel1.Controls.Add(this.zpp);
 			this.splitContainerControl2.Panel1.Controls.Add(this.dtpPerPost);
 			this.splitContainerControl2.Panel1.Controls.Add(this.label5);
@@ -591,21 +591,21 @@ namespace LorveNia
 			this.checkBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zxz);
 			this.checkBox1.Leave += new System.EventHandler(this.zyd);
 			this.checkBox1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zya);
-			this.zpr.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.zpu, "TranDesc", true));
-			this.zpr.Location = new System.Drawing.Point(117, 68);
-			this.zpr.Name = "textTranDesc";
-			this.zpr.Size = new System.Drawing.Size(107, 26);
-			this.zpr.TabIndex = 2;
-			this.zpr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zxq);
-			this.zpr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zxp);
-			this.zsp.ContextMenuStrip = this.contextMenuStrip1;
-			this.zsp.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.zpu, "UserName", true));
-			this.zsp.Location = new System.Drawing.Point(117, 97);
-			this.zsp.Name = "textUserId";
-			this.zsp.Size = new System.Drawing.Size(106, 26);
-			this.zsp.TabIndex = 4;
-			this.zsp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zzg);
-			this.zsp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zxo);
+			this.textTranDesc.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.zpu, "TranDesc", true));
+			this.textTranDesc.Location = new System.Drawing.Point(117, 68);
+			this.textTranDesc.Name = "textTranDesc";
+			this.textTranDesc.Size = new System.Drawing.Size(107, 26);
+			this.textTranDesc.TabIndex = 2;
+			this.textTranDesc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zxq);
+			this.textTranDesc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zxp);
+			this.textUserId.ContextMenuStrip = this.contextMenuStrip1;
+			this.textUserId.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.zpu, "UserName", true));
+			this.textUserId.Location = new System.Drawing.Point(117, 97);
+			this.textUserId.Name = "textUserId";
+			this.textUserId.Size = new System.Drawing.Size(106, 26);
+			this.textUserId.TabIndex = 4;
+			this.textUserId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zzg);
+			this.textUserId.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zxo);
 			this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.pasteToolStripMenuItem,
 				this.copyToolStripMenuItem
@@ -663,13 +663,13 @@ namespace LorveNia
 			this.zsj.TabIndex = 61;
 			this.zsj.Text = "Due Date";
 			this.zsj.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.zsb.AutoEllipsis = true;
-			this.zsb.Location = new System.Drawing.Point(450, 69);
-			this.zsb.Name = "lblTranDate";
-			this.zsb.Size = new System.Drawing.Size(81, 20);
-			this.zsb.TabIndex = 57;
-			this.zsb.Text = "Due Date";
-			this.zsb.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.lblTranDate.AutoEllipsis = true;
+			this.lblTranDate.Location = new System.Drawing.Point(450, 69);
+			this.lblTranDate.Name = "lblTranDate";
+			this.lblTranDate.Size = new System.Drawing.Size(81, 20);
+			this.lblTranDate.TabIndex = 57;
+			this.lblTranDate.Text = "Due Date";
+			this.lblTranDate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.zpp.Location = new System.Drawing.Point(259, 10);
 			this.zpp.Name = "label29";
 			this.zpp.Size = new System.Drawing.Size(115, 20);
@@ -1726,7 +1726,7 @@ namespace LorveNia
 			this.splitContainerControl4.Panel1.Controls.Add(this.lblCOSTo);
 			this.splitContainerControl4.Panel1.Controls.Add(this.dtpTranFromDate);
 			this.splitContainerControl4.Panel1.Controls.Add(this.bRefresh);
-			this.splitContainerControl4.Panel1.Controls.Add(this.zsf);
+			this.splitContainerControl4.Panel1.Controls.Add(this.textBoxRo3);
 			this.splitContainerControl4.Panel1.Text = "tabPage1";
 			// 
 			// splitContainerControl4.Panel2
@@ -1767,13 +1767,13 @@ namespace LorveNia
 			this.bRefresh.TabStop = false;
 			this.bRefresh.UseVisualStyleBackColor = false;
 			this.bRefresh.Click += new System.EventHandler(this.bRefresh_Click);
-			this.zsf.BackColor = System.Drawing.Color.Transparent;
-			this.zsf.Location = new System.Drawing.Point(11, 10);
-			this.zsf.Name = "textBoxRo3";
-			this.zsf.Size = new System.Drawing.Size(90, 20);
-			this.zsf.TabIndex = 49;
-			this.zsf.Text = "Date Range";
-			this.zsf.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.textBoxRo3.BackColor = System.Drawing.Color.Transparent;
+			this.textBoxRo3.Location = new System.Drawing.Point(11, 10);
+			this.textBoxRo3.Name = "textBoxRo3";
+			this.textBoxRo3.Size = new System.Drawing.Size(90, 20);
+			this.textBoxRo3.TabIndex = 49;
+			this.textBoxRo3.Text = "Date Range";
+			this.textBoxRo3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.zpt.AllowDelete = false;
 			this.zpt.AllowEdit = false;
 			this.zpt.AllowNew = false;

@@ -57,7 +57,7 @@ namespace LorveNia
 		// due date (32655, the id FrmPurchaseDCNote fills from its dtpDueDate), is dtpDueDate, beside
 		// the label LoadLabel names "due date" (zsj, word 48700). zsk, the document date of the
 		// ledger rows (DocDate, staDate) and of the posting (41169), is dtpTranDate, beside the label
-		// LoadLabel names "document date" (zsb, word 48698, the word of FrmBankDepositCan's
+		// LoadLabel names "document date" (lblTranDate, word 48698, the word of FrmBankDepositCan's
 		// lblDocumentDate). zsa, the posting's 57223 (FrmSalesInvoiceC's posting date ags), is
 		// dtpPerPost ("ddPerPost"). zrm, the note's date that the save checks against the account
 		// periods and writes to the header, is dtpDocDate: the first date (TabIndex 1) at the place
@@ -71,7 +71,7 @@ namespace LorveNia
 		// the same steps line for line, turn its invoiceItemTab (xtraTabControl1, tabMain).
 		private XtraTabControl ztu => this.xtraTabControl2;
 		private string zob;
-		private System.Windows.Forms.TextBox zsp;
+		private System.Windows.Forms.TextBox textUserId;
 		private bool znd;
 		private System.Data.DataView zpt;
 		private System.Data.DataView zmu;
@@ -137,7 +137,7 @@ namespace LorveNia
 		private System.Data.DataView zpv;
 		private ArrayList zpc = new ArrayList();
 		private XtraReport zlu;
-		private System.Windows.Forms.TextBox zpr;
+		private System.Windows.Forms.TextBox textTranDesc;
 		private double znz;
 		private double zoa;
 		private ArrayList zop = new ArrayList();
@@ -258,7 +258,7 @@ namespace LorveNia
 		private System.Windows.Forms.Label lblCOSTo;
 		private System.Windows.Forms.DateTimePicker dtpTranFromDate;
 		private System.Windows.Forms.Button bRefresh;
-		private System.Windows.Forms.Label zsf;
+		private System.Windows.Forms.Label textBoxRo3;
 		private DevExpress.XtraGrid.GridControl detailGridControl;
 		private System.Data.DataView zro;
 		private System.Data.DataView zry;
@@ -320,7 +320,7 @@ namespace LorveNia
 		private System.Windows.Forms.ComboBox cboCreditAccount;
 		private System.Windows.Forms.Label zpq;
 		private System.Windows.Forms.Label zsj;
-		private System.Windows.Forms.Label zsb;
+		private System.Windows.Forms.Label lblTranDate;
 		private System.Windows.Forms.Label zpp;
 		private System.Windows.Forms.DateTimePicker dtpPerPost;
 		private System.Windows.Forms.Label label5;
@@ -385,7 +385,7 @@ namespace LorveNia
 		private TextBox zrl = new TextBox();
 		private TextBox zrp = new TextBox();
 		private TextBox zru = new TextBox();
-		// The list page's "to" label (word 4764, after zsf's "Date Range" 4762, as FrmPurchaseReq's
+		// The list page's "to" label (word 4764, after textBoxRo3's "Date Range" 4762, as FrmPurchaseReq's
 		// lblFrom/lblTo take them): lblCOSTo ("To Date"), between the range's two pickers.
 		private System.Windows.Forms.Label zsg => this.lblCOSTo;
 		private TextBox zsr = new TextBox();

@@ -469,7 +469,7 @@ namespace LorveNia
 		// (aus) to the same body and FrmSalesDemoRT.Detail's FormResizeEnd holds it at the same place.
 		private void zzo(object sender, System.EventArgs e) { this.FrmSalesDCNote_Resize(sender, e); }
 		private void txt_refnbr_SelectedIndexChanged(object sender, System.EventArgs e) { this.CodeComboBox_Validated(sender, e); }
-		// The number box's menu (contextMenuStrip1 on zsp) and the number combo's click: its first item
+		// The number box's menu (contextMenuStrip1 on textUserId) and the number combo's click: its first item
 		// lists the numbers used last (.Reports's btnAdd7_Click, EnforceEnterAsSpace, whose dialog takes the
 		// item's text zvy), its second the missing numbers (copyToolStripMenuItem_Click: btnAddDel_Click, ShowMissingNumber, titled
 		// zvz), as FrmSalesRTCS's designer wires the two items of the same words (48842, 48844) to its
@@ -488,7 +488,7 @@ namespace LorveNia
 		// reads, as FrmSalesInvoiceOnly's PublicDate_DropDown (SelectCredit) and FrmPurchaseOrderRG2C's
 		// DatePicker_DropDown set the flag their date changes read.
 		private void zyp(object sender, System.EventArgs e) { this.zng = true; }
-		// btnCancel ("btnTranDateChange", the image button beside zpr): FrmPurchaseDCNote has its button at
+		// btnCancel ("btnTranDateChange", the image button beside textTranDesc): FrmPurchaseDCNote has its button at
 		// the same place (btnVendorQuery, TabIndex 3 beside its TabIndex 2 box), whose click step is .5's
 		// ctlButtonOK_Click, declared after SaveLog as btnCancel_Click is after zyu: unless its query box is blank, the
 		// note is loaded by that text through the member declared next (.6's LoadNoteDetails), where zyw

@@ -51,7 +51,7 @@ namespace LorveNia
 				this.zrn[count]["CustomerCode"] = this.zpu[i]["CustomerCode"];
 				this.zrn[count]["CompanyID"] = this.zpu[i]["CompanyID"];
 				this.zrn[count]["CustomerName"] = this.zpu[i]["CustomerName"];
-				this.zrn[count]["AttentionName"] = this.zsp.Text;
+				this.zrn[count]["AttentionName"] = this.textUserId.Text;
 				this.zrn[count]["DocDate"] = this.zsk.Value.Date;
 				// The currency is taken from the first item line, so this throws when the item
 				// view is empty.
@@ -61,7 +61,7 @@ namespace LorveNia
 				this.zrn[count]["ChequeNo"] = this.zpu[i]["ChequeNo"];
 				this.zrn[count]["Rounding"] = this.zpu[i]["Rounding"];
 				this.zrn[count]["Commission"] = this.zpu[i]["Commission"];
-				this.zrn[count]["Remark3"] = this.zpr.Text;
+				this.zrn[count]["Remark3"] = this.textTranDesc.Text;
 				this.zrn[count]["AmountNet"] = this.znz;
 				this.zrn[count]["AmountNet2"] = this.znz - this.zoa;
 				// Worked example: with 100 in znz, 10 in zoa, 107 in zns and 7 in znv, this gives
@@ -95,7 +95,7 @@ namespace LorveNia
 					this.zrn[count]["Fax1"] = this.zpv[rowIndex]["Fax1"];
 					this.zrn[count]["Fax2"] = this.zpv[rowIndex]["Fax2"];
 					this.zrn[count]["HandPhone"] = this.zpv[rowIndex]["HandPhone"];
-					// This replaces the attention name typed in zsp whenever the customer is
+					// This replaces the attention name typed in textUserId whenever the customer is
 					// found.
 					this.zrn[count]["AttentionName"] = this.zpv[rowIndex]["AttentionName"];
 				}
@@ -228,14 +228,14 @@ namespace LorveNia
 							this.zrn[count]["CustomerCode"] = this.zpu[i]["CustomerCode"];
 							this.zrn[count]["CompanyID"] = this.zpu[i]["CompanyID"];
 							this.zrn[count]["CustomerName"] = this.zpu[i]["CustomerName"];
-							this.zrn[count]["AttentionName"] = this.zsp.Text;
+							this.zrn[count]["AttentionName"] = this.textUserId.Text;
 							this.zrn[count]["DocDate"] = this.zsk.Value.Date;
 							this.zrn[count]["CurrencyCode"] = this.zmu[0]["CurrencyCode"];
 							this.zrn[count]["Amount"] = this.zpu[i]["Amount"];
 							this.zrn[count]["ChequeNo"] = this.zpu[i]["ChequeNo"];
 							this.zrn[count]["Rounding"] = this.zpu[i]["Rounding"];
 							this.zrn[count]["Commission"] = this.zpu[i]["Commission"];
-							this.zrn[count]["Remark3"] = this.zpr.Text;
+							this.zrn[count]["Remark3"] = this.textTranDesc.Text;
 							this.zrn[count]["AmountNet"] = this.znz;
 							this.zrn[count]["AmountNet2"] = this.znz - this.zoa;
 							this.zrn[count]["AmountNet3"] = this.znz - this.zoa + (this.zns - this.znv);
@@ -377,7 +377,7 @@ namespace LorveNia
 				this.zrn[row]["CustomerCode"] = this.zpu[i]["CustomerCode"];
 				this.zrn[row]["CompanyID"] = this.zpu[i]["CompanyID"];
 				this.zrn[row]["CustomerName"] = this.zpu[i]["CustomerName"];
-				this.zrn[row]["AttentionName"] = this.zsp.Text;
+				this.zrn[row]["AttentionName"] = this.textUserId.Text;
 				this.zrn[row]["DocDate"] = this.zsk.Value.Date;
 				// With the DCNoteID filter active, this reads the first new line and throws when
 				// there is none.
@@ -387,7 +387,7 @@ namespace LorveNia
 				this.zrn[row]["ChequeNo"] = this.zpu[i]["ChequeNo"];
 				this.zrn[row]["Rounding"] = this.zpu[i]["Rounding"];
 				this.zrn[row]["Commission"] = this.zpu[i]["Commission"];
-				this.zrn[row]["Remark3"] = this.zpr.Text;
+				this.zrn[row]["Remark3"] = this.textTranDesc.Text;
 				this.zrn[row]["AmountNet"] = this.znz;
 				this.zrn[row]["AmountNet2"] = this.znz - this.zoa;
 				this.zrn[row]["AmountNet3"] = this.znz - this.zoa + (this.zns - this.znv);
@@ -576,14 +576,14 @@ namespace LorveNia
 						this.zrn[row]["CustomerCode"] = this.zpu[i]["CustomerCode"];
 						this.zrn[row]["CompanyID"] = this.zpu[i]["CompanyID"];
 						this.zrn[row]["CustomerName"] = this.zpu[i]["CustomerName"];
-						this.zrn[row]["AttentionName"] = this.zsp.Text;
+						this.zrn[row]["AttentionName"] = this.textUserId.Text;
 						this.zrn[row]["DocDate"] = this.zsk.Value.Date;
 						this.zrn[row]["CurrencyCode"] = this.zmu[0]["CurrencyCode"];
 						this.zrn[row]["Amount"] = this.zpu[i]["Amount"];
 						this.zrn[row]["ChequeNo"] = this.zpu[i]["ChequeNo"];
 						this.zrn[row]["Rounding"] = this.zpu[i]["Rounding"];
 						this.zrn[row]["Commission"] = this.zpu[i]["Commission"];
-						this.zrn[row]["Remark3"] = this.zpr.Text;
+						this.zrn[row]["Remark3"] = this.textTranDesc.Text;
 						this.zrn[row]["AmountNet"] = this.znz;
 						this.zrn[row]["AmountNet2"] = this.znz - this.zoa;
 						this.zrn[row]["AmountNet3"] = this.znz - this.zoa + (this.zns - this.znv);

@@ -89,7 +89,7 @@ namespace LorveNia
                 zrn[pos]["staPTel"] = zpu[i]["staPTel"];  // Tel
                 zrn[pos]["staName"] = zpu[i]["staName"];  // 客戶名稱
                 zrn[pos]["staPFax"] = zpu[i]["staPFax"];  // Fax
-                zrn[pos]["staNo"] = zsp.Text;
+                zrn[pos]["staNo"] = textUserId.Text;
                 zrn[pos]["staDate"] = zsk.Value.Date;  // 單據日
                 zrn[pos]["staCurrency"] = zmu[0][bv.axad(18471)];
                 zrn[pos]["stsRateStore"] = zpu[i]["stsRateStore"];
@@ -97,7 +97,7 @@ namespace LorveNia
                 zrn[pos][bv.axad(20148)] = zpu[i][bv.axad(20148)];
                 zrn[pos][bv.axad(20221)] = zpu[i][bv.axad(20221)];
                 zrn[pos][bv.axad(20400)] = zpu[i][bv.axad(20400)];
-                zrn[pos][bv.axad(120255)] = zpr.Text;
+                zrn[pos][bv.axad(120255)] = textTranDesc.Text;
                 zrn[pos][bv.axad(120232)] = znz;
                 zrn[pos][bv.axad(119891)] = znz - zoa;
                 zrn[pos][bv.axad(119887)] = znz - zoa + (zns - znv);
@@ -251,14 +251,14 @@ namespace LorveNia
                             zrn[pos]["staPTel"] = zpu[i]["staPTel"];  // Tel
                             zrn[pos]["staName"] = zpu[i]["staName"];
                             zrn[pos]["staPFax"] = zpu[i]["staPFax"];  // Fax
-                            zrn[pos]["staNo"] = zsp.Text;
+                            zrn[pos]["staNo"] = textUserId.Text;
                             zrn[pos]["staDate"] = zsk.Value.Date; // 單據日
                             zrn[pos]["staCurrency"] = zmu[0][bv.axad(18471)];
                             zrn[pos]["stsRateStore"] = zpu[i]["stsRateStore"];
                             zrn[pos][bv.axad(20148)] = zpu[i][bv.axad(20148)];
                             zrn[pos][bv.axad(20221)] = zpu[i][bv.axad(20221)];
                             zrn[pos][bv.axad(20400)] = zpu[i][bv.axad(20400)];
-                            zrn[pos][bv.axad(120255)] = zpr.Text;
+                            zrn[pos][bv.axad(120255)] = textTranDesc.Text;
                             zrn[pos][bv.axad(120232)] = znz;
                             zrn[pos][bv.axad(119891)] = znz - zoa;
                             zrn[pos][bv.axad(119887)] = znz - zoa + (zns - znv);
@@ -401,7 +401,7 @@ namespace LorveNia
                 zrn[pos]["staPTel"] = zpu[i]["staPTel"]; // Tel
                 zrn[pos]["staName"] = zpu[i]["staName"];
                 zrn[pos]["staPFax"] = zpu[i]["staPFax"]; // Fax
-                zrn[pos]["staNo"] = zsp.Text;
+                zrn[pos]["staNo"] = textUserId.Text;
                 zrn[pos]["staDate"] = zsk.Value.Date; // 單據日
                 zrn[pos]["staCurrency"] = zmu[0][bv.axad(18471)];
                 zrn[pos]["stsRateStore"] = zpu[i]["stsRateStore"];
@@ -409,7 +409,7 @@ namespace LorveNia
                 zrn[pos][bv.axad(20148)] = zpu[i][bv.axad(20148)];
                 zrn[pos][bv.axad(20221)] = zpu[i][bv.axad(20221)];
                 zrn[pos][bv.axad(20400)] = zpu[i][bv.axad(20400)];
-                zrn[pos][bv.axad(120255)] = zpr.Text;
+                zrn[pos][bv.axad(120255)] = textTranDesc.Text;
                 zrn[pos][bv.axad(120232)] = znz;
                 zrn[pos][bv.axad(119891)] = znz - zoa;
                 zrn[pos][bv.axad(119887)] = znz - zoa + (zns - znv);
@@ -583,14 +583,14 @@ namespace LorveNia
                         zrn[pos]["staPTel"] = zpu[i]["staPTel"]; // Tel
                         zrn[pos]["staName"] = zpu[i]["staName"];
                         zrn[pos]["staPFax"] = zpu[i]["staPFax"]; // Fax
-                        zrn[pos]["staNo"] = zsp.Text;
+                        zrn[pos]["staNo"] = textUserId.Text;
                         zrn[pos]["staDate"] = zsk.Value.Date;// 單據日
                         zrn[pos]["staCurrency"] = zmu[0][bv.axad(18471)];
                         zrn[pos]["stsRateStore"] = zpu[i]["stsRateStore"];
                         zrn[pos][bv.axad(20148)] = zpu[i][bv.axad(20148)];
                         zrn[pos][bv.axad(20221)] = zpu[i][bv.axad(20221)];
                         zrn[pos][bv.axad(20400)] = zpu[i][bv.axad(20400)];
-                        zrn[pos][bv.axad(120255)] = zpr.Text;
+                        zrn[pos][bv.axad(120255)] = textTranDesc.Text;
                         zrn[pos][bv.axad(120232)] = znz;
                         zrn[pos][bv.axad(119891)] = znz - zoa;
                         zrn[pos][bv.axad(119887)] = znz - zoa + (zns - znv);
@@ -758,9 +758,9 @@ namespace LorveNia
                     }
                     else
                     {
-                        zsp.Text = zmw.AddNumber(frmL.szNumber);
-                        zsp.Refresh();
-                        zsp.Focus();
+                        textUserId.Text = zmw.AddNumber(frmL.szNumber);
+                        textUserId.Refresh();
+                        textUserId.Focus();
                         // zwn runs only when zmx is false.
                         if (!zmx) zwn();
                     }
@@ -811,9 +811,9 @@ namespace LorveNia
                     }
                     else
                     {
-                        zsp.Text = frmL.szNumber;
-                        zsp.Refresh();
-                        zsp.Focus();
+                        textUserId.Text = frmL.szNumber;
+                        textUserId.Refresh();
+                        textUserId.Focus();
                         if (!zmx) zwn();
                     }
                 }

@@ -347,7 +347,7 @@ namespace LorveNia
 
             // The value is read before any changes and passed to UpdateMember as its member
             // argument.
-            string sOldNo = zsp.Text;
+            string sOldNo = textUserId.Text;
             znd = true;
 
             // The filter is cleared so that every line row is visible and gets saved, not just the
@@ -373,37 +373,37 @@ namespace LorveNia
 
             string ErrStr;
 
-            if (string.IsNullOrEmpty(zsp.Text))
+            if (string.IsNullOrEmpty(textUserId.Text))
             {
                 ErrStr = FrmMain.GetWord(bv.axad(63587));
-                zls.SetError(zsp, ErrStr);
+                zls.SetError(textUserId, ErrStr);
                 MessageBox.Show(ErrStr, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 
                 return;
             }
             else
             {
-                if (zsp.Text.Length > 0)
+                if (textUserId.Text.Length > 0)
                 {
 
                     // The number must not already exist. It is stored as the last number used only
                     // after this check passes.
-                    if (!zmw.CheckExisting(5, zsp.Text))
+                    if (!zmw.CheckExisting(5, textUserId.Text))
                     {
                         if (FrmMain.pbDepartmentNo == true)
                         {
-                            zmw.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(63589), zsp.Text);
+                            zmw.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(63589), textUserId.Text);
                         }
                         else
                         {
-                            zmw.SaveLastNumber(bv.axad(63589), zsp.Text);
+                            zmw.SaveLastNumber(bv.axad(63589), textUserId.Text);
                         }
 
                     }
                     else
                     {
                         ErrStr = FrmMain.GetWord(bv.axad(63512));
-                        zls.SetError(zsp, ErrStr);
+                        zls.SetError(textUserId, ErrStr);
                         MessageBox.Show(ErrStr, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 
                         return;

@@ -282,12 +282,12 @@ namespace LorveNia
             zrl.Text = FrmMain.GetWord(bv.axad(32270));
             zrp.Text = FrmMain.GetWord(bv.axad(97102));
             zru.Text = FrmMain.GetWord(bv.axad(32314));
-            zsf.Text = FrmMain.GetWord(bv.axad(4762));
+            textBoxRo3.Text = FrmMain.GetWord(bv.axad(4762));
             zsg.Text = FrmMain.GetWord(bv.axad(4764));
 
             zsj.Text = FrmMain.GetWord(bv.axad(48700));
             zsr.Text = FrmMain.GetWord(bv.axad(97088));
-            zsb.Text = FrmMain.GetWord(bv.axad(48698));
+            lblTranDate.Text = FrmMain.GetWord(bv.axad(48698));
             zvv.Text = FrmMain.GetWord(bv.axad(32316));
             zpi.Text = FrmMain.GetWord(bv.axad(32290));
             zpj.Text = FrmMain.GetWord(bv.axad(32292));
