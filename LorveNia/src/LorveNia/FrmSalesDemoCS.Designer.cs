@@ -39,7 +39,7 @@ namespace LorveNia {
             this.pms = new System.Windows.Forms.TabPage();
             this.pmu = new LorveNia.AccPanel();
             this.splitContainerControl2 = new DevExpress.XtraEditors.SplitContainerControl();
-            this.pvi = new System.Windows.Forms.PictureBox();
+            this.picChai = new System.Windows.Forms.PictureBox();
             this.psx = new LorveNia.bk();
             this.pnb = new System.Data.DataView();
             this.pnc = new System.Data.DataView();
@@ -59,17 +59,17 @@ namespace LorveNia {
             this.pue = new System.Windows.Forms.ContextMenuStrip(this.puf);
             this.pvj = new System.Windows.Forms.ToolStripMenuItem();
             this.pux = new System.Windows.Forms.ToolStripMenuItem();
-            this.pti = new System.Windows.Forms.TextBox();
+            this.textParentNo = new System.Windows.Forms.TextBox();
             this.ptb = new System.Windows.Forms.CheckBox();
             this.splitContainerControl3 = new DevExpress.XtraEditors.SplitContainerControl();
             this.pqs = new DevExpress.XtraTab.XtraTabControl();
             this.xtraTabPage1 = new DevExpress.XtraTab.XtraTabPage();
-            this.pqt = new DevExpress.XtraGrid.GridControl();
+            this.gridControlDetail = new DevExpress.XtraGrid.GridControl();
             this.puy = new System.Windows.Forms.ContextMenuStrip(this.puf);
             this.puz = new System.Windows.Forms.ToolStripMenuItem();
             this.pva = new System.Windows.Forms.ToolStripMenuItem();
             this.pqu = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.pqv = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colSymbol = new DevExpress.XtraGrid.Columns.GridColumn();
             this.pvb = new LorveNia.RepositoryItemCustomGridLookUpEdit();
             this.pqn = new System.Data.DataView();
             this.pvc = new DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
@@ -87,127 +87,127 @@ namespace LorveNia {
             this.prc = new DevExpress.XtraGrid.Columns.GridColumn();
             this.prd = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.pre = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.prf = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCost = new DevExpress.XtraGrid.Columns.GridColumn();
             this.prg = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            this.prh = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCostTotal = new DevExpress.XtraGrid.Columns.GridColumn();
             this.pri = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            this.prj = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colDelivery = new DevExpress.XtraGrid.Columns.GridColumn();
             this.prk = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
-            this.prl = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colItemApply = new DevExpress.XtraGrid.Columns.GridColumn();
             this.prm = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.prn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.pro = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.prp = new DevExpress.XtraGrid.Columns.GridColumn();
             this.prq = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            this.prs = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colMemo = new DevExpress.XtraGrid.Columns.GridColumn();
             this.prt = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            this.ptl = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colSerial = new DevExpress.XtraGrid.Columns.GridColumn();
             this.prr = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
-            this.ptp = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colPurchase = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ptq = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            this.puu = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnIndex = new DevExpress.XtraGrid.Columns.GridColumn();
             this.pru = new DevExpress.XtraTab.XtraTabPage();
             this.prv = new DevExpress.XtraGrid.GridControl();
             this.prw = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.prx = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colSymbo1l = new DevExpress.XtraGrid.Columns.GridColumn();
             this.pry = new DevExpress.XtraGrid.Columns.GridColumn();
             this.prz = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            this.psa = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCost1 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.psb = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            this.psc = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colDelivery1 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.psd = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
-            this.pse = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colItemApply1 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.psf = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            this.psg = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colReceipt1 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.psh = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            this.psi = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCostTotal1 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.psj = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.psk = new DevExpress.XtraGrid.Columns.GridColumn();
             this.psl = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            this.psm = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colQuantityBac = new DevExpress.XtraGrid.Columns.GridColumn();
             this.TextQuantityBac = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            this.pso = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colMemo1 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.psp = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            this.ptm = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colSerial1 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.psn = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
-            this.psq = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colLocationID = new DevExpress.XtraGrid.Columns.GridColumn();
             this.psr = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            this.pss = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colWarehouseID = new DevExpress.XtraGrid.Columns.GridColumn();
             this.pst = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            this.psu = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.psv = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colRef = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colPurchase2 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.psw = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            this.puv = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnIndex2 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.pmx = new System.Windows.Forms.Label();
             this.ptn = new System.Windows.Forms.Label();
             this.pmw = new System.Windows.Forms.Label();
-            this.pto = new System.Windows.Forms.TextBox();
+            this.textBalance = new System.Windows.Forms.TextBox();
             this.pmy = new System.Windows.Forms.Label();
-            this.pqp = new System.Windows.Forms.TextBox();
+            this.textGM = new System.Windows.Forms.TextBox();
             this.pmz = new System.Windows.Forms.Label();
-            this.pqq = new System.Windows.Forms.TextBox();
+            this.textGrossWeight = new System.Windows.Forms.TextBox();
             this.pos = new System.Windows.Forms.CheckBox();
-            this.pqr = new System.Windows.Forms.TextBox();
+            this.textPrice = new System.Windows.Forms.TextBox();
             this.pot = new System.Windows.Forms.ComboBox();
-            this.pqo = new System.Windows.Forms.TextBox();
+            this.textItemNo = new System.Windows.Forms.TextBox();
             this.ppf = new LorveNia.AccPanel();
             this.pug = new System.Windows.Forms.Button();
-            this.puh = new System.Windows.Forms.TextBox();
-            this.pui = new DevExpress.XtraGrid.GridControl();
+            this.textUpLink = new System.Windows.Forms.TextBox();
+            this.gridControlSerial = new DevExpress.XtraGrid.GridControl();
             this.pou = new System.Data.DataView();
-            this.puj = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.puk = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridViewSerial = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colWarehouseIDSerial = new DevExpress.XtraGrid.Columns.GridColumn();
             this.pul = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.ptr = new System.Data.DataView();
-            this.pum = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colLocationIDSerial = new DevExpress.XtraGrid.Columns.GridColumn();
             this.pun = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            this.puo = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.pup = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colOrderSerial = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCheck = new DevExpress.XtraGrid.Columns.GridColumn();
             this.puq = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
-            this.pur = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.pus = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCostSerial = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colDeliverySerial = new DevExpress.XtraGrid.Columns.GridColumn();
             this.put = new System.Windows.Forms.Button();
             this.pph = new LorveNia.AccPanel();
-            this.pts = new DevExpress.XtraGrid.GridControl();
+            this.gridControlCombo = new DevExpress.XtraGrid.GridControl();
             this.ppj = new System.Data.DataView();
-            this.ptt = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.ptu = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridViewCombo = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colSymbolCombo = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ptv = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            this.ptw = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colNonCombo = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ptx = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            this.pty = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colItemNoCombo = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ptz = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            this.pua = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colPriceCombo = new DevExpress.XtraGrid.Columns.GridColumn();
             this.pub = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.ppi = new System.Windows.Forms.Button();
             this.pmt = new System.Windows.Forms.TabPage();
             this.por = new System.Windows.Forms.Label();
-            this.poc = new System.Windows.Forms.TextBox();
+            this.textPayNote = new System.Windows.Forms.TextBox();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.poq = new System.Windows.Forms.Label();
             this.pop = new System.Windows.Forms.Label();
             this.poo = new System.Windows.Forms.Label();
             this.pon = new System.Windows.Forms.Label();
-            this.pob = new System.Windows.Forms.ComboBox();
-            this.poa = new System.Windows.Forms.ComboBox();
-            this.pnz = new System.Windows.Forms.TextBox();
-            this.pny = new System.Windows.Forms.TextBox();
+            this.cbSpace = new System.Windows.Forms.ComboBox();
+            this.cbType = new System.Windows.Forms.ComboBox();
+            this.textTaxSum = new System.Windows.Forms.TextBox();
+            this.textTaxNumber = new System.Windows.Forms.TextBox();
             this.pnh = new System.Windows.Forms.GroupBox();
             this.ppd = new System.Windows.Forms.Label();
-            this.ppc = new System.Windows.Forms.ComboBox();
-            this.pnx = new System.Windows.Forms.TextBox();
-            this.pnw = new System.Windows.Forms.TextBox();
-            this.pnv = new System.Windows.Forms.TextBox();
-            this.pnu = new System.Windows.Forms.TextBox();
-            this.pnt = new System.Windows.Forms.TextBox();
-            this.pns = new System.Windows.Forms.TextBox();
-            this.pnr = new System.Windows.Forms.TextBox();
+            this.cbPCIndex = new System.Windows.Forms.ComboBox();
+            this.textCashTaker = new System.Windows.Forms.TextBox();
+            this.textCashStock = new System.Windows.Forms.TextBox();
+            this.textCashMemo = new System.Windows.Forms.TextBox();
+            this.textCashReceiver = new System.Windows.Forms.TextBox();
+            this.textCashPayer = new System.Windows.Forms.TextBox();
+            this.textCashBuyer = new System.Windows.Forms.TextBox();
+            this.textCashID = new System.Windows.Forms.TextBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.puc = new System.Windows.Forms.Label();
-            this.pud = new System.Windows.Forms.ComboBox();
+            this.cbPayType = new System.Windows.Forms.ComboBox();
             this.poy = new System.Windows.Forms.TextBox();
             this.pox = new System.Windows.Forms.Label();
-            this.pow = new System.Windows.Forms.ComboBox();
+            this.cbCurrency2 = new System.Windows.Forms.ComboBox();
             this.pom = new System.Windows.Forms.Label();
             this.pol = new System.Windows.Forms.Label();
             this.pok = new System.Windows.Forms.Label();
@@ -218,21 +218,21 @@ namespace LorveNia {
             this.pof = new System.Windows.Forms.Label();
             this.poe = new System.Windows.Forms.Label();
             this.pod = new System.Windows.Forms.Label();
-            this.poz = new System.Windows.Forms.ComboBox();
-            this.pnq = new System.Windows.Forms.ComboBox();
-            this.pnp = new System.Windows.Forms.ComboBox();
+            this.cbCurrency1 = new System.Windows.Forms.ComboBox();
+            this.cbDate = new System.Windows.Forms.ComboBox();
+            this.cbCurrency0 = new System.Windows.Forms.ComboBox();
             this.pno = new System.Windows.Forms.TextBox();
             this.pnn = new System.Windows.Forms.TextBox();
-            this.pnm = new System.Windows.Forms.TextBox();
+            this.textTaxPrice = new System.Windows.Forms.TextBox();
             this.pnl = new System.Windows.Forms.TextBox();
-            this.pnk = new System.Windows.Forms.TextBox();
-            this.pnj = new System.Windows.Forms.TextBox();
-            this.pni = new System.Windows.Forms.TextBox();
+            this.textTax = new System.Windows.Forms.TextBox();
+            this.textTax1 = new System.Windows.Forms.TextBox();
+            this.textCurrency = new System.Windows.Forms.TextBox();
             this.ppa = new System.Windows.Forms.TabPage();
             this.ppp = new DevExpress.XtraEditors.SplitContainerControl();
-            this.ppq = new System.Windows.Forms.Button();
-            this.ppr = new System.Windows.Forms.ComboBox();
-            this.pps = new System.Windows.Forms.ComboBox();
+            this.btnQry = new System.Windows.Forms.Button();
+            this.cmbSearchItemNo = new System.Windows.Forms.ComboBox();
+            this.cmbSearchSymbol = new System.Windows.Forms.ComboBox();
             this.ppe = new System.Data.DataView();
             this.pna = new System.Data.DataView();
             this.pnd = new System.Data.DataView();
@@ -270,7 +270,7 @@ namespace LorveNia {
             ((System.ComponentModel.ISupportInitialize)(this.pqs)).BeginInit();
             this.pqs.SuspendLayout();
             this.xtraTabPage1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pqt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControlDetail)).BeginInit();
             this.puy.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pqu)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pvb)).BeginInit();
@@ -309,17 +309,17 @@ namespace LorveNia {
             ((System.ComponentModel.ISupportInitialize)(this.pst)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.psw)).BeginInit();
             this.ppf.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pui)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControlSerial)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pou)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.puj)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewSerial)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pul)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ptr)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pun)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.puq)).BeginInit();
             this.pph.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pts)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControlCombo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ppj)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ptt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewCombo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ptv)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ptx)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ptz)).BeginInit();
@@ -344,7 +344,7 @@ namespace LorveNia {
             ((System.ComponentModel.ISupportInitialize)(this.ppn)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ppo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.puw)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pvi)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picChai)).BeginInit();
             this.SuspendLayout();
             // 
             // ppy
@@ -644,7 +644,7 @@ namespace LorveNia {
             // 
             // splitContainerControl2.Panel1
             // 
-            this.splitContainerControl2.Panel1.Controls.Add(this.pvi);
+            this.splitContainerControl2.Panel1.Controls.Add(this.picChai);
             this.splitContainerControl2.Panel1.Controls.Add(this.psx);
             this.splitContainerControl2.Panel1.Controls.Add(this.ptg);
             this.splitContainerControl2.Panel1.Controls.Add(this.checkBox1);
@@ -658,7 +658,7 @@ namespace LorveNia {
             this.splitContainerControl2.Panel1.Controls.Add(this.ptc);
             this.splitContainerControl2.Panel1.Controls.Add(this.pta);
             this.splitContainerControl2.Panel1.Controls.Add(this.pth);
-            this.splitContainerControl2.Panel1.Controls.Add(this.pti);
+            this.splitContainerControl2.Panel1.Controls.Add(this.textParentNo);
             this.splitContainerControl2.Panel1.Controls.Add(this.ptb);
             this.splitContainerControl2.Panel1.Text = "Panel1";
             // 
@@ -671,18 +671,18 @@ namespace LorveNia {
             this.splitContainerControl2.TabIndex = 49;
             this.splitContainerControl2.Text = "splitContainerControl2";
             // 
-            // pvi
+            // picChai
             // 
-            this.pvi.ErrorImage = null;
-            this.pvi.Image = ((System.Drawing.Image)(resources.GetObject("pingWei.Image")));
-            this.pvi.Location = new System.Drawing.Point(364, 45);
-            this.pvi.MaximumSize = new System.Drawing.Size(26, 26);
-            this.pvi.Name = "picChai";
-            this.pvi.Size = new System.Drawing.Size(26, 26);
-            this.pvi.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.pvi.TabIndex = 118;
-            this.pvi.TabStop = false;
-            this.pvi.Visible = false;
+            this.picChai.ErrorImage = null;
+            this.picChai.Image = ((System.Drawing.Image)(resources.GetObject("pingWei.Image")));
+            this.picChai.Location = new System.Drawing.Point(364, 45);
+            this.picChai.MaximumSize = new System.Drawing.Size(26, 26);
+            this.picChai.Name = "picChai";
+            this.picChai.Size = new System.Drawing.Size(26, 26);
+            this.picChai.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.picChai.TabIndex = 118;
+            this.picChai.TabStop = false;
+            this.picChai.Visible = false;
             // 
             // psx
             // 
@@ -904,13 +904,13 @@ namespace LorveNia {
             this.pux.Text = "帶出商務資料";
             this.pux.Click += new System.EventHandler(this.qaj);
             // 
-            // pti
+            // textParentNo
             // 
-            this.pti.Location = new System.Drawing.Point(397, 46);
-            this.pti.Name = "textParentNo";
-            this.pti.Size = new System.Drawing.Size(251, 26);
-            this.pti.TabIndex = 42;
-            this.pti.Visible = false;
+            this.textParentNo.Location = new System.Drawing.Point(397, 46);
+            this.textParentNo.Name = "textParentNo";
+            this.textParentNo.Size = new System.Drawing.Size(251, 26);
+            this.textParentNo.TabIndex = 42;
+            this.textParentNo.Visible = false;
             // 
             // ptb
             // 
@@ -947,15 +947,15 @@ namespace LorveNia {
             this.splitContainerControl3.Panel2.Controls.Add(this.pmx);
             this.splitContainerControl3.Panel2.Controls.Add(this.ptn);
             this.splitContainerControl3.Panel2.Controls.Add(this.pmw);
-            this.splitContainerControl3.Panel2.Controls.Add(this.pto);
+            this.splitContainerControl3.Panel2.Controls.Add(this.textBalance);
             this.splitContainerControl3.Panel2.Controls.Add(this.pmy);
-            this.splitContainerControl3.Panel2.Controls.Add(this.pqp);
+            this.splitContainerControl3.Panel2.Controls.Add(this.textGM);
             this.splitContainerControl3.Panel2.Controls.Add(this.pmz);
-            this.splitContainerControl3.Panel2.Controls.Add(this.pqq);
+            this.splitContainerControl3.Panel2.Controls.Add(this.textGrossWeight);
             this.splitContainerControl3.Panel2.Controls.Add(this.pos);
-            this.splitContainerControl3.Panel2.Controls.Add(this.pqr);
+            this.splitContainerControl3.Panel2.Controls.Add(this.textPrice);
             this.splitContainerControl3.Panel2.Controls.Add(this.pot);
-            this.splitContainerControl3.Panel2.Controls.Add(this.pqo);
+            this.splitContainerControl3.Panel2.Controls.Add(this.textItemNo);
             this.splitContainerControl3.Panel2.Text = "Panel2";
             this.splitContainerControl3.Size = new System.Drawing.Size(694, 314);
             this.splitContainerControl3.SplitterPosition = 72;
@@ -977,21 +977,21 @@ namespace LorveNia {
             // 
             // xtraTabPage1
             // 
-            this.xtraTabPage1.Controls.Add(this.pqt);
+            this.xtraTabPage1.Controls.Add(this.gridControlDetail);
             this.xtraTabPage1.Name = "pagePurchaseLog";
             this.xtraTabPage1.Size = new System.Drawing.Size(688, 206);
             this.xtraTabPage1.Text = "銷售明細";
             // 
-            // pqt
+            // gridControlDetail
             // 
-            this.pqt.AllowDrop = true;
-            this.pqt.ContextMenuStrip = this.puy;
-            this.pqt.DataSource = this.piv;
-            this.pqt.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pqt.Location = new System.Drawing.Point(0, 0);
-            this.pqt.MainView = this.pqu;
-            this.pqt.Name = "gridControlDetail";
-            this.pqt.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.gridControlDetail.AllowDrop = true;
+            this.gridControlDetail.ContextMenuStrip = this.puy;
+            this.gridControlDetail.DataSource = this.piv;
+            this.gridControlDetail.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControlDetail.Location = new System.Drawing.Point(0, 0);
+            this.gridControlDetail.MainView = this.pqu;
+            this.gridControlDetail.Name = "gridControlDetail";
+            this.gridControlDetail.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.pqz,
             this.prd,
             this.prb,
@@ -1006,12 +1006,12 @@ namespace LorveNia {
             this.prk,
             this.ptq,
             this.pvb});
-            this.pqt.Size = new System.Drawing.Size(688, 206);
-            this.pqt.TabIndex = 0;
-            this.pqt.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridControlDetail.Size = new System.Drawing.Size(688, 206);
+            this.gridControlDetail.TabIndex = 0;
+            this.gridControlDetail.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.pqu});
-            this.pqt.DragDrop += new System.Windows.Forms.DragEventHandler(this.grdView_DragDrop);
-            this.pqt.DragOver += new System.Windows.Forms.DragEventHandler(this.grdView_DragOver);
+            this.gridControlDetail.DragDrop += new System.Windows.Forms.DragEventHandler(this.grdView_DragDrop);
+            this.gridControlDetail.DragOver += new System.Windows.Forms.DragEventHandler(this.grdView_DragOver);
             // 
             // puy
             // 
@@ -1038,23 +1038,23 @@ namespace LorveNia {
             // pqu
             // 
             this.pqu.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.pqv,
+            this.colSymbol,
             this.pqw,
             this.pqy,
             this.pra,
             this.prc,
             this.pre,
-            this.prf,
-            this.prh,
-            this.prj,
-            this.prl,
+            this.colCost,
+            this.colCostTotal,
+            this.colDelivery,
+            this.colItemApply,
             this.prn,
             this.prp,
-            this.prs,
-            this.ptl,
-            this.ptp,
-            this.puu});
-            this.pqu.GridControl = this.pqt;
+            this.colMemo,
+            this.colSerial,
+            this.colPurchase,
+            this.gridColumnIndex});
+            this.pqu.GridControl = this.gridControlDetail;
             this.pqu.Name = "gridView1";
             this.pqu.OptionsBehavior.CacheValuesOnRowUpdating = DevExpress.Data.CacheRowValuesMode.Disabled;
             this.pqu.OptionsFilter.AllowFilterEditor = false;
@@ -1065,24 +1065,24 @@ namespace LorveNia {
             this.pqu.OptionsView.ShowFooter = true;
             this.pqu.OptionsView.ShowGroupPanel = false;
             this.pqu.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
-            new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.puu, DevExpress.Data.ColumnSortOrder.Ascending)});
+            new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.gridColumnIndex, DevExpress.Data.ColumnSortOrder.Ascending)});
             this.pqu.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gvEditSL_CustomDrawCell);
             this.pqu.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridPopupMenuShowing);
             this.pqu.MouseDown += new System.Windows.Forms.MouseEventHandler(this.grdView_MouseDown);
             this.pqu.MouseMove += new System.Windows.Forms.MouseEventHandler(this.grdView_MouseMove);
             // 
-            // pqv
+            // colSymbol
             // 
-            this.pqv.Caption = "編號";
-            this.pqv.ColumnEdit = this.pvb;
-            this.pqv.FieldName = "Symbol";
-            this.pqv.Name = "colSymbol";
-            this.pqv.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.pqv.OptionsFilter.AllowFilter = false;
-            this.pqv.ShowButtonMode = DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum.ShowForFocusedCell;
-            this.pqv.Visible = true;
-            this.pqv.VisibleIndex = 0;
-            this.pqv.Width = 111;
+            this.colSymbol.Caption = "編號";
+            this.colSymbol.ColumnEdit = this.pvb;
+            this.colSymbol.FieldName = "Symbol";
+            this.colSymbol.Name = "colSymbol";
+            this.colSymbol.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colSymbol.OptionsFilter.AllowFilter = false;
+            this.colSymbol.ShowButtonMode = DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum.ShowForFocusedCell;
+            this.colSymbol.Visible = true;
+            this.colSymbol.VisibleIndex = 0;
+            this.colSymbol.Width = 111;
             // 
             // pvb
             // 
@@ -1277,17 +1277,17 @@ namespace LorveNia {
             this.pre.VisibleIndex = 5;
             this.pre.Width = 100;
             // 
-            // prf
+            // colCost
             // 
-            this.prf.Caption = "成本單價";
-            this.prf.ColumnEdit = this.prg;
-            this.prf.DisplayFormat.FormatString = "c";
-            this.prf.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.prf.FieldName = "Cost";
-            this.prf.ImageAlignment = System.Drawing.StringAlignment.Far;
-            this.prf.Name = "colCost";
-            this.prf.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.prf.OptionsFilter.AllowFilter = false;
+            this.colCost.Caption = "成本單價";
+            this.colCost.ColumnEdit = this.prg;
+            this.colCost.DisplayFormat.FormatString = "c";
+            this.colCost.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colCost.FieldName = "Cost";
+            this.colCost.ImageAlignment = System.Drawing.StringAlignment.Far;
+            this.colCost.Name = "colCost";
+            this.colCost.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colCost.OptionsFilter.AllowFilter = false;
             // 
             // prg
             // 
@@ -1298,17 +1298,17 @@ namespace LorveNia {
             this.prg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.gvEditSL_KeyPress);
             this.prg.Leave += new System.EventHandler(this.gv1_privateLabel_Change);
             // 
-            // prh
+            // colCostTotal
             // 
-            this.prh.Caption = "成本金額";
-            this.prh.ColumnEdit = this.pri;
-            this.prh.DisplayFormat.FormatString = "c";
-            this.prh.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.prh.FieldName = "Cost1";
-            this.prh.ImageAlignment = System.Drawing.StringAlignment.Far;
-            this.prh.Name = "colCostTotal";
-            this.prh.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.prh.OptionsFilter.AllowFilter = false;
+            this.colCostTotal.Caption = "成本金額";
+            this.colCostTotal.ColumnEdit = this.pri;
+            this.colCostTotal.DisplayFormat.FormatString = "c";
+            this.colCostTotal.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colCostTotal.FieldName = "Cost1";
+            this.colCostTotal.ImageAlignment = System.Drawing.StringAlignment.Far;
+            this.colCostTotal.Name = "colCostTotal";
+            this.colCostTotal.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colCostTotal.OptionsFilter.AllowFilter = false;
             // 
             // pri
             // 
@@ -1319,14 +1319,14 @@ namespace LorveNia {
             this.pri.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.gvEditSL_KeyPress);
             this.pri.Leave += new System.EventHandler(this.gv1_commission_amount_Change);
             // 
-            // prj
+            // colDelivery
             // 
-            this.prj.Caption = "交貨日";
-            this.prj.ColumnEdit = this.prk;
-            this.prj.FieldName = "ProTime";
-            this.prj.Name = "colDelivery";
-            this.prj.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.prj.OptionsFilter.AllowFilter = false;
+            this.colDelivery.Caption = "交貨日";
+            this.colDelivery.ColumnEdit = this.prk;
+            this.colDelivery.FieldName = "ProTime";
+            this.colDelivery.Name = "colDelivery";
+            this.colDelivery.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colDelivery.OptionsFilter.AllowFilter = false;
             // 
             // prk
             // 
@@ -1341,14 +1341,14 @@ namespace LorveNia {
             this.prk.KeyDown += new System.Windows.Forms.KeyEventHandler(this.psxItem_KeyDown);
             this.prk.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.psxItem_KeyPress);
             // 
-            // prl
+            // colItemApply
             // 
-            this.prl.Caption = "發票項目";
-            this.prl.ColumnEdit = this.prm;
-            this.prl.FieldName = "Symbol";
-            this.prl.Name = "colItemApply";
-            this.prl.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.prl.OptionsFilter.AllowFilter = false;
+            this.colItemApply.Caption = "發票項目";
+            this.colItemApply.ColumnEdit = this.prm;
+            this.colItemApply.FieldName = "Symbol";
+            this.colItemApply.Name = "colItemApply";
+            this.colItemApply.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colItemApply.OptionsFilter.AllowFilter = false;
             // 
             // prm
             // 
@@ -1404,14 +1404,14 @@ namespace LorveNia {
             this.prq.ReadOnly = true;
             this.prq.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
-            // prs
+            // colMemo
             // 
-            this.prs.Caption = "備註";
-            this.prs.ColumnEdit = this.prt;
-            this.prs.FieldName = "Memo";
-            this.prs.Name = "colMemo";
-            this.prs.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.prs.OptionsFilter.AllowFilter = false;
+            this.colMemo.Caption = "備註";
+            this.colMemo.ColumnEdit = this.prt;
+            this.colMemo.FieldName = "Memo";
+            this.colMemo.Name = "colMemo";
+            this.colMemo.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colMemo.OptionsFilter.AllowFilter = false;
             // 
             // prt
             // 
@@ -1420,15 +1420,15 @@ namespace LorveNia {
             this.prt.EditValueChanged += new System.EventHandler(this.Editor_Modified);
             this.prt.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
-            // ptl
+            // colSerial
             // 
-            this.ptl.Caption = "序號";
-            this.ptl.ColumnEdit = this.prr;
-            this.ptl.DisplayFormat.FormatString = "d";
-            this.ptl.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.ptl.FieldName = "Serial";
-            this.ptl.Name = "colSerial";
-            this.ptl.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colSerial.Caption = "序號";
+            this.colSerial.ColumnEdit = this.prr;
+            this.colSerial.DisplayFormat.FormatString = "d";
+            this.colSerial.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.colSerial.FieldName = "Serial";
+            this.colSerial.Name = "colSerial";
+            this.colSerial.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             // 
             // prr
             // 
@@ -1441,13 +1441,13 @@ namespace LorveNia {
             this.prr.EditValueChanged += new System.EventHandler(this.Editor_Modified);
             this.prr.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
-            // ptp
+            // colPurchase
             // 
-            this.ptp.Caption = "PO單號";
-            this.ptp.ColumnEdit = this.ptq;
-            this.ptp.FieldName = "PurchaseID";
-            this.ptp.Name = "colPurchase";
-            this.ptp.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colPurchase.Caption = "PO單號";
+            this.colPurchase.ColumnEdit = this.ptq;
+            this.colPurchase.FieldName = "PurchaseID";
+            this.colPurchase.Name = "colPurchase";
+            this.colPurchase.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             // 
             // ptq
             // 
@@ -1459,12 +1459,12 @@ namespace LorveNia {
             this.ptq.NullText = "";
             this.ptq.ValueMember = "Symbol";
             // 
-            // puu
+            // gridColumnIndex
             // 
-            this.puu.Caption = "行號";
-            this.puu.FieldName = "Index";
-            this.puu.Name = "gridColumnIndex";
-            this.puu.OptionsColumn.ShowInCustomizationForm = false;
+            this.gridColumnIndex.Caption = "行號";
+            this.gridColumnIndex.FieldName = "Index";
+            this.gridColumnIndex.Name = "gridColumnIndex";
+            this.gridColumnIndex.OptionsColumn.ShowInCustomizationForm = false;
             // 
             // pru
             // 
@@ -1502,22 +1502,22 @@ namespace LorveNia {
             // prw
             // 
             this.prw.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.prx,
+            this.colSymbo1l,
             this.pry,
-            this.psa,
-            this.psc,
-            this.pse,
-            this.psg,
-            this.psi,
+            this.colCost1,
+            this.colDelivery1,
+            this.colItemApply1,
+            this.colReceipt1,
+            this.colCostTotal1,
             this.psk,
-            this.psm,
-            this.pso,
-            this.ptm,
-            this.psq,
-            this.pss,
-            this.psu,
-            this.psv,
-            this.puv});
+            this.colQuantityBac,
+            this.colMemo1,
+            this.colSerial1,
+            this.colLocationID,
+            this.colWarehouseID,
+            this.colRef,
+            this.colPurchase2,
+            this.gridColumnIndex2});
             this.prw.GridControl = this.prv;
             this.prw.Name = "gridView0";
             this.prw.OptionsBehavior.CacheValuesOnRowUpdating = DevExpress.Data.CacheRowValuesMode.Disabled;
@@ -1528,21 +1528,21 @@ namespace LorveNia {
             this.prw.OptionsView.RowAutoHeight = true;
             this.prw.OptionsView.ShowGroupPanel = false;
             this.prw.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
-            new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.puv, DevExpress.Data.ColumnSortOrder.Ascending)});
+            new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.gridColumnIndex2, DevExpress.Data.ColumnSortOrder.Ascending)});
             this.prw.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridPopupMenuShowing);
             // 
-            // prx
+            // colSymbo1l
             // 
-            this.prx.Caption = "編號";
-            this.prx.FieldName = "Symbol";
-            this.prx.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
-            this.prx.Name = "colSymbo1l";
-            this.prx.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.prx.OptionsColumn.ReadOnly = true;
-            this.prx.OptionsFilter.AllowFilter = false;
-            this.prx.Visible = true;
-            this.prx.VisibleIndex = 0;
-            this.prx.Width = 111;
+            this.colSymbo1l.Caption = "編號";
+            this.colSymbo1l.FieldName = "Symbol";
+            this.colSymbo1l.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
+            this.colSymbo1l.Name = "colSymbo1l";
+            this.colSymbo1l.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colSymbo1l.OptionsColumn.ReadOnly = true;
+            this.colSymbo1l.OptionsFilter.AllowFilter = false;
+            this.colSymbo1l.Visible = true;
+            this.colSymbo1l.VisibleIndex = 0;
+            this.colSymbo1l.Width = 111;
             // 
             // pry
             // 
@@ -1567,19 +1567,19 @@ namespace LorveNia {
             this.prz.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.gvEditSL_KeyPress);
             this.prz.Leave += new System.EventHandler(this.gv1_privateLabel2_Change);
             // 
-            // psa
+            // colCost1
             // 
-            this.psa.Caption = "成本單價";
-            this.psa.ColumnEdit = this.psb;
-            this.psa.DisplayFormat.FormatString = "c";
-            this.psa.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.psa.FieldName = "Cost";
-            this.psa.ImageAlignment = System.Drawing.StringAlignment.Far;
-            this.psa.Name = "colCost1";
-            this.psa.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.psa.OptionsFilter.AllowFilter = false;
-            this.psa.Visible = true;
-            this.psa.VisibleIndex = 2;
+            this.colCost1.Caption = "成本單價";
+            this.colCost1.ColumnEdit = this.psb;
+            this.colCost1.DisplayFormat.FormatString = "c";
+            this.colCost1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colCost1.FieldName = "Cost";
+            this.colCost1.ImageAlignment = System.Drawing.StringAlignment.Far;
+            this.colCost1.Name = "colCost1";
+            this.colCost1.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colCost1.OptionsFilter.AllowFilter = false;
+            this.colCost1.Visible = true;
+            this.colCost1.VisibleIndex = 2;
             // 
             // psb
             // 
@@ -1590,16 +1590,16 @@ namespace LorveNia {
             this.psb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.gvEditSL_KeyPress);
             this.psb.Leave += new System.EventHandler(this.gv1_commission_amount2_Change);
             // 
-            // psc
+            // colDelivery1
             // 
-            this.psc.Caption = "交貨日";
-            this.psc.ColumnEdit = this.psd;
-            this.psc.FieldName = "ProTime";
-            this.psc.Name = "colDelivery1";
-            this.psc.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.psc.OptionsFilter.AllowFilter = false;
-            this.psc.Visible = true;
-            this.psc.VisibleIndex = 3;
+            this.colDelivery1.Caption = "交貨日";
+            this.colDelivery1.ColumnEdit = this.psd;
+            this.colDelivery1.FieldName = "ProTime";
+            this.colDelivery1.Name = "colDelivery1";
+            this.colDelivery1.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colDelivery1.OptionsFilter.AllowFilter = false;
+            this.colDelivery1.Visible = true;
+            this.colDelivery1.VisibleIndex = 3;
             // 
             // psd
             // 
@@ -1614,16 +1614,16 @@ namespace LorveNia {
             this.psd.KeyDown += new System.Windows.Forms.KeyEventHandler(this.psxItem_KeyDown);
             this.psd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.psxItem_KeyPress);
             // 
-            // pse
+            // colItemApply1
             // 
-            this.pse.Caption = "發票項目";
-            this.pse.ColumnEdit = this.psf;
-            this.pse.FieldName = "Symbol";
-            this.pse.Name = "colItemApply1";
-            this.pse.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.pse.OptionsFilter.AllowFilter = false;
-            this.pse.Visible = true;
-            this.pse.VisibleIndex = 4;
+            this.colItemApply1.Caption = "發票項目";
+            this.colItemApply1.ColumnEdit = this.psf;
+            this.colItemApply1.FieldName = "Symbol";
+            this.colItemApply1.Name = "colItemApply1";
+            this.colItemApply1.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colItemApply1.OptionsFilter.AllowFilter = false;
+            this.colItemApply1.Visible = true;
+            this.colItemApply1.VisibleIndex = 4;
             // 
             // psf
             // 
@@ -1640,19 +1640,19 @@ namespace LorveNia {
             this.psf.EditValueChanged += new System.EventHandler(this.Editor_Modified);
             this.psf.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
-            // psg
+            // colReceipt1
             // 
-            this.psg.Caption = "稅額";
-            this.psg.ColumnEdit = this.psh;
-            this.psg.DisplayFormat.FormatString = "c";
-            this.psg.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.psg.FieldName = "Receipt";
-            this.psg.ImageAlignment = System.Drawing.StringAlignment.Far;
-            this.psg.Name = "colReceipt1";
-            this.psg.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.psg.OptionsFilter.AllowFilter = false;
-            this.psg.Visible = true;
-            this.psg.VisibleIndex = 5;
+            this.colReceipt1.Caption = "稅額";
+            this.colReceipt1.ColumnEdit = this.psh;
+            this.colReceipt1.DisplayFormat.FormatString = "c";
+            this.colReceipt1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colReceipt1.FieldName = "Receipt";
+            this.colReceipt1.ImageAlignment = System.Drawing.StringAlignment.Far;
+            this.colReceipt1.Name = "colReceipt1";
+            this.colReceipt1.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colReceipt1.OptionsFilter.AllowFilter = false;
+            this.colReceipt1.Visible = true;
+            this.colReceipt1.VisibleIndex = 5;
             // 
             // psh
             // 
@@ -1663,20 +1663,20 @@ namespace LorveNia {
             this.psh.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.gvEditSL_KeyPress);
             this.psh.Leave += new System.EventHandler(this.gv1_fee_percentage2_Change);
             // 
-            // psi
+            // colCostTotal1
             // 
-            this.psi.Caption = "進貨量";
-            this.psi.ColumnEdit = this.psj;
-            this.psi.DisplayFormat.FormatString = "c";
-            this.psi.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.psi.FieldName = "Cost1";
-            this.psi.ImageAlignment = System.Drawing.StringAlignment.Far;
-            this.psi.Name = "colCostTotal1";
-            this.psi.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.psi.OptionsColumn.ReadOnly = true;
-            this.psi.OptionsFilter.AllowFilter = false;
-            this.psi.Visible = true;
-            this.psi.VisibleIndex = 6;
+            this.colCostTotal1.Caption = "進貨量";
+            this.colCostTotal1.ColumnEdit = this.psj;
+            this.colCostTotal1.DisplayFormat.FormatString = "c";
+            this.colCostTotal1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colCostTotal1.FieldName = "Cost1";
+            this.colCostTotal1.ImageAlignment = System.Drawing.StringAlignment.Far;
+            this.colCostTotal1.Name = "colCostTotal1";
+            this.colCostTotal1.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colCostTotal1.OptionsColumn.ReadOnly = true;
+            this.colCostTotal1.OptionsFilter.AllowFilter = false;
+            this.colCostTotal1.Visible = true;
+            this.colCostTotal1.VisibleIndex = 6;
             // 
             // psj
             // 
@@ -1704,18 +1704,18 @@ namespace LorveNia {
             this.psl.Name = "repositoryItemTextEdit4";
             this.psl.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
-            // psm
+            // colQuantityBac
             // 
-            this.psm.Caption = "發貨量";
-            this.psm.ColumnEdit = this.TextQuantityBac;
-            this.psm.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.psm.FieldName = "Remainder1";
-            this.psm.Name = "colQuantityBac";
-            this.psm.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.psm.OptionsColumn.ReadOnly = true;
-            this.psm.OptionsFilter.AllowFilter = false;
-            this.psm.Visible = true;
-            this.psm.VisibleIndex = 8;
+            this.colQuantityBac.Caption = "發貨量";
+            this.colQuantityBac.ColumnEdit = this.TextQuantityBac;
+            this.colQuantityBac.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colQuantityBac.FieldName = "Remainder1";
+            this.colQuantityBac.Name = "colQuantityBac";
+            this.colQuantityBac.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colQuantityBac.OptionsColumn.ReadOnly = true;
+            this.colQuantityBac.OptionsFilter.AllowFilter = false;
+            this.colQuantityBac.Visible = true;
+            this.colQuantityBac.VisibleIndex = 8;
             // 
             // TextQuantityBac
             // 
@@ -1723,16 +1723,16 @@ namespace LorveNia {
             this.TextQuantityBac.Name = "repositoryItemTextEdit011";
             this.TextQuantityBac.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
-            // pso
+            // colMemo1
             // 
-            this.pso.Caption = "備註";
-            this.pso.ColumnEdit = this.psp;
-            this.pso.FieldName = "Memo";
-            this.pso.Name = "colMemo1";
-            this.pso.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.pso.OptionsFilter.AllowFilter = false;
-            this.pso.Visible = true;
-            this.pso.VisibleIndex = 9;
+            this.colMemo1.Caption = "備註";
+            this.colMemo1.ColumnEdit = this.psp;
+            this.colMemo1.FieldName = "Memo";
+            this.colMemo1.Name = "colMemo1";
+            this.colMemo1.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colMemo1.OptionsFilter.AllowFilter = false;
+            this.colMemo1.Visible = true;
+            this.colMemo1.VisibleIndex = 9;
             // 
             // psp
             // 
@@ -1741,16 +1741,16 @@ namespace LorveNia {
             this.psp.EditValueChanged += new System.EventHandler(this.Editor_Modified);
             this.psp.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
-            // ptm
+            // colSerial1
             // 
-            this.ptm.Caption = "序號";
-            this.ptm.ColumnEdit = this.psn;
-            this.ptm.DisplayFormat.FormatString = "d";
-            this.ptm.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.ptm.FieldName = "Serial";
-            this.ptm.Name = "colSerial1";
-            this.ptm.Visible = true;
-            this.ptm.VisibleIndex = 10;
+            this.colSerial1.Caption = "序號";
+            this.colSerial1.ColumnEdit = this.psn;
+            this.colSerial1.DisplayFormat.FormatString = "d";
+            this.colSerial1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.colSerial1.FieldName = "Serial";
+            this.colSerial1.Name = "colSerial1";
+            this.colSerial1.Visible = true;
+            this.colSerial1.VisibleIndex = 10;
             // 
             // psn
             // 
@@ -1763,16 +1763,16 @@ namespace LorveNia {
             this.psn.EditValueChanged += new System.EventHandler(this.Editor_Modified);
             this.psn.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
-            // psq
+            // colLocationID
             // 
-            this.psq.Caption = "儲位";
-            this.psq.ColumnEdit = this.psr;
-            this.psq.FieldName = "LocationID";
-            this.psq.Name = "colLocationID";
-            this.psq.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.psq.OptionsFilter.AllowFilter = false;
-            this.psq.Visible = true;
-            this.psq.VisibleIndex = 11;
+            this.colLocationID.Caption = "儲位";
+            this.colLocationID.ColumnEdit = this.psr;
+            this.colLocationID.FieldName = "LocationID";
+            this.colLocationID.Name = "colLocationID";
+            this.colLocationID.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colLocationID.OptionsFilter.AllowFilter = false;
+            this.colLocationID.Visible = true;
+            this.colLocationID.VisibleIndex = 11;
             // 
             // psr
             // 
@@ -1789,16 +1789,16 @@ namespace LorveNia {
             this.psr.EditValueChanged += new System.EventHandler(this.Editor_Modified);
             this.psr.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
-            // pss
+            // colWarehouseID
             // 
-            this.pss.Caption = "貨位";
-            this.pss.ColumnEdit = this.pst;
-            this.pss.FieldName = "WarehouseID";
-            this.pss.Name = "colWarehouseID";
-            this.pss.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.pss.OptionsFilter.AllowFilter = false;
-            this.pss.Visible = true;
-            this.pss.VisibleIndex = 12;
+            this.colWarehouseID.Caption = "貨位";
+            this.colWarehouseID.ColumnEdit = this.pst;
+            this.colWarehouseID.FieldName = "WarehouseID";
+            this.colWarehouseID.Name = "colWarehouseID";
+            this.colWarehouseID.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colWarehouseID.OptionsFilter.AllowFilter = false;
+            this.colWarehouseID.Visible = true;
+            this.colWarehouseID.VisibleIndex = 12;
             // 
             // pst
             // 
@@ -1815,25 +1815,25 @@ namespace LorveNia {
             this.pst.EditValueChanged += new System.EventHandler(this.Editor_Modified);
             this.pst.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
-            // psu
+            // colRef
             // 
-            this.psu.Caption = "來源單號";
-            this.psu.FieldName = "Parent";
-            this.psu.Name = "colRef";
-            this.psu.OptionsColumn.AllowEdit = false;
-            this.psu.OptionsFilter.AllowFilter = false;
-            this.psu.Visible = true;
-            this.psu.VisibleIndex = 13;
+            this.colRef.Caption = "來源單號";
+            this.colRef.FieldName = "Parent";
+            this.colRef.Name = "colRef";
+            this.colRef.OptionsColumn.AllowEdit = false;
+            this.colRef.OptionsFilter.AllowFilter = false;
+            this.colRef.Visible = true;
+            this.colRef.VisibleIndex = 13;
             // 
-            // psv
+            // colPurchase2
             // 
-            this.psv.Caption = "PO單號";
-            this.psv.ColumnEdit = this.psw;
-            this.psv.FieldName = "PurchaseID";
-            this.psv.Name = "colPurchase2";
-            this.psv.OptionsFilter.AllowFilter = false;
-            this.psv.Visible = true;
-            this.psv.VisibleIndex = 14;
+            this.colPurchase2.Caption = "PO單號";
+            this.colPurchase2.ColumnEdit = this.psw;
+            this.colPurchase2.FieldName = "PurchaseID";
+            this.colPurchase2.Name = "colPurchase2";
+            this.colPurchase2.OptionsFilter.AllowFilter = false;
+            this.colPurchase2.Visible = true;
+            this.colPurchase2.VisibleIndex = 14;
             // 
             // psw
             // 
@@ -1850,12 +1850,12 @@ namespace LorveNia {
             this.psw.EditValueChanged += new System.EventHandler(this.Editor_Modified);
             this.psw.DoubleClick += new System.EventHandler(this.gvEditSL_DoubleClick);
             // 
-            // puv
+            // gridColumnIndex2
             // 
-            this.puv.Caption = "行號";
-            this.puv.FieldName = "Index";
-            this.puv.Name = "gridColumnIndex2";
-            this.puv.OptionsColumn.ShowInCustomizationForm = false;
+            this.gridColumnIndex2.Caption = "行號";
+            this.gridColumnIndex2.FieldName = "Index";
+            this.gridColumnIndex2.Name = "gridColumnIndex2";
+            this.gridColumnIndex2.OptionsColumn.ShowInCustomizationForm = false;
             // 
             // pmx
             // 
@@ -1891,20 +1891,20 @@ namespace LorveNia {
             this.pmw.Text = "品名";
             this.pmw.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // pto
+            // textBalance
             // 
-            this.pto.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "Balance", true));
-            this.pto.Location = new System.Drawing.Point(545, 8);
-            this.pto.Name = "textBalance";
-            this.pto.ReadOnly = true;
-            this.pto.Size = new System.Drawing.Size(63, 26);
-            this.pto.TabIndex = 46;
-            this.pto.TabStop = false;
-            this.pto.Text = "000000";
-            this.pto.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.pto.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.pto.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxt);
-            this.pto.Validated += new System.EventHandler(this.pxs);
+            this.textBalance.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "Balance", true));
+            this.textBalance.Location = new System.Drawing.Point(545, 8);
+            this.textBalance.Name = "textBalance";
+            this.textBalance.ReadOnly = true;
+            this.textBalance.Size = new System.Drawing.Size(63, 26);
+            this.textBalance.TabIndex = 46;
+            this.textBalance.TabStop = false;
+            this.textBalance.Text = "000000";
+            this.textBalance.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBalance.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textBalance.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxt);
+            this.textBalance.Validated += new System.EventHandler(this.pxs);
             // 
             // pmy
             // 
@@ -1918,22 +1918,22 @@ namespace LorveNia {
             this.pmy.Text = "數量";
             this.pmy.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // pqp
+            // textGM
             // 
-            this.pqp.BackColor = System.Drawing.SystemColors.ControlText;
-            this.pqp.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pqp.Font = new System.Drawing.Font("新細明體", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(222)));
-            this.pqp.ForeColor = System.Drawing.Color.Chartreuse;
-            this.pqp.Location = new System.Drawing.Point(306, 36);
-            this.pqp.Name = "textGM";
-            this.pqp.ReadOnly = true;
-            this.pqp.Size = new System.Drawing.Size(122, 26);
-            this.pqp.TabIndex = 23;
-            this.pqp.TabStop = false;
-            this.pqp.Text = "000000.000000";
-            this.pqp.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.pqp.WordWrap = false;
-            this.pqp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textGM.BackColor = System.Drawing.SystemColors.ControlText;
+            this.textGM.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.textGM.Font = new System.Drawing.Font("新細明體", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(222)));
+            this.textGM.ForeColor = System.Drawing.Color.Chartreuse;
+            this.textGM.Location = new System.Drawing.Point(306, 36);
+            this.textGM.Name = "textGM";
+            this.textGM.ReadOnly = true;
+            this.textGM.Size = new System.Drawing.Size(122, 26);
+            this.textGM.TabIndex = 23;
+            this.textGM.TabStop = false;
+            this.textGM.Text = "000000.000000";
+            this.textGM.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textGM.WordWrap = false;
+            this.textGM.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
             // 
             // pmz
             // 
@@ -1947,19 +1947,19 @@ namespace LorveNia {
             this.pmz.Text = "售價";
             this.pmz.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // pqq
+            // textGrossWeight
             // 
-            this.pqq.BackColor = System.Drawing.SystemColors.Info;
-            this.pqq.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pqq.Location = new System.Drawing.Point(211, 36);
-            this.pqq.Name = "textGrossWeight";
-            this.pqq.ReadOnly = true;
-            this.pqq.Size = new System.Drawing.Size(95, 26);
-            this.pqq.TabIndex = 22;
-            this.pqq.TabStop = false;
-            this.pqq.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.pqq.WordWrap = false;
-            this.pqq.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textGrossWeight.BackColor = System.Drawing.SystemColors.Info;
+            this.textGrossWeight.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.textGrossWeight.Location = new System.Drawing.Point(211, 36);
+            this.textGrossWeight.Name = "textGrossWeight";
+            this.textGrossWeight.ReadOnly = true;
+            this.textGrossWeight.Size = new System.Drawing.Size(95, 26);
+            this.textGrossWeight.TabIndex = 22;
+            this.textGrossWeight.TabStop = false;
+            this.textGrossWeight.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textGrossWeight.WordWrap = false;
+            this.textGrossWeight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
             // 
             // pos
             // 
@@ -1972,19 +1972,19 @@ namespace LorveNia {
             this.pos.Text = "到此筆";
             this.pos.UseVisualStyleBackColor = false;
             // 
-            // pqr
+            // textPrice
             // 
-            this.pqr.BackColor = System.Drawing.SystemColors.Info;
-            this.pqr.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pqr.Location = new System.Drawing.Point(116, 36);
-            this.pqr.Name = "textPrice";
-            this.pqr.ReadOnly = true;
-            this.pqr.Size = new System.Drawing.Size(95, 26);
-            this.pqr.TabIndex = 21;
-            this.pqr.TabStop = false;
-            this.pqr.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.pqr.WordWrap = false;
-            this.pqr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textPrice.BackColor = System.Drawing.SystemColors.Info;
+            this.textPrice.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.textPrice.Location = new System.Drawing.Point(116, 36);
+            this.textPrice.Name = "textPrice";
+            this.textPrice.ReadOnly = true;
+            this.textPrice.Size = new System.Drawing.Size(95, 26);
+            this.textPrice.TabIndex = 21;
+            this.textPrice.TabStop = false;
+            this.textPrice.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textPrice.WordWrap = false;
+            this.textPrice.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
             // 
             // pot
             // 
@@ -1998,25 +1998,25 @@ namespace LorveNia {
             this.pot.TabStop = false;
             this.pot.ValueMember = "Index";
             // 
-            // pqo
+            // textItemNo
             // 
-            this.pqo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pqo.Location = new System.Drawing.Point(21, 36);
-            this.pqo.Name = "textItemNo";
-            this.pqo.Size = new System.Drawing.Size(95, 26);
-            this.pqo.TabIndex = 20;
-            this.pqo.TabStop = false;
-            this.pqo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.pqo.WordWrap = false;
-            this.pqo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.pqo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxv);
-            this.pqo.Validated += new System.EventHandler(this.txtUseSAmt_EditValueChanged);
+            this.textItemNo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.textItemNo.Location = new System.Drawing.Point(21, 36);
+            this.textItemNo.Name = "textItemNo";
+            this.textItemNo.Size = new System.Drawing.Size(95, 26);
+            this.textItemNo.TabIndex = 20;
+            this.textItemNo.TabStop = false;
+            this.textItemNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textItemNo.WordWrap = false;
+            this.textItemNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textItemNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxv);
+            this.textItemNo.Validated += new System.EventHandler(this.txtUseSAmt_EditValueChanged);
             // 
             // ppf
             // 
             this.ppf.Controls.Add(this.pug);
-            this.ppf.Controls.Add(this.puh);
-            this.ppf.Controls.Add(this.pui);
+            this.ppf.Controls.Add(this.textUpLink);
+            this.ppf.Controls.Add(this.gridControlSerial);
             this.ppf.Controls.Add(this.put);
             this.ppf.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ppf.Location = new System.Drawing.Point(0, 0);
@@ -2037,69 +2037,69 @@ namespace LorveNia {
             this.pug.UseVisualStyleBackColor = false;
             this.pug.Click += new System.EventHandler(this.cmdSelectSerials_Click);
             // 
-            // puh
+            // textUpLink
             // 
-            this.puh.Location = new System.Drawing.Point(325, 11);
-            this.puh.Name = "textUpLink";
-            this.puh.ReadOnly = true;
-            this.puh.Size = new System.Drawing.Size(68, 26);
-            this.puh.TabIndex = 22;
-            this.puh.TabStop = false;
-            this.puh.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.puh.Visible = false;
+            this.textUpLink.Location = new System.Drawing.Point(325, 11);
+            this.textUpLink.Name = "textUpLink";
+            this.textUpLink.ReadOnly = true;
+            this.textUpLink.Size = new System.Drawing.Size(68, 26);
+            this.textUpLink.TabIndex = 22;
+            this.textUpLink.TabStop = false;
+            this.textUpLink.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textUpLink.Visible = false;
             // 
-            // pui
+            // gridControlSerial
             // 
-            this.pui.DataSource = this.pou;
-            this.pui.Location = new System.Drawing.Point(32, 47);
-            this.pui.MainView = this.puj;
-            this.pui.Name = "gridControlSerial";
-            this.pui.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.gridControlSerial.DataSource = this.pou;
+            this.gridControlSerial.Location = new System.Drawing.Point(32, 47);
+            this.gridControlSerial.MainView = this.gridViewSerial;
+            this.gridControlSerial.Name = "gridControlSerial";
+            this.gridControlSerial.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.pun,
             this.pul,
             this.puq});
-            this.pui.Size = new System.Drawing.Size(630, 364);
-            this.pui.TabIndex = 21;
-            this.pui.TabStop = false;
-            this.pui.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.puj});
+            this.gridControlSerial.Size = new System.Drawing.Size(630, 364);
+            this.gridControlSerial.TabIndex = 21;
+            this.gridControlSerial.TabStop = false;
+            this.gridControlSerial.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridViewSerial});
             // 
             // pou
             // 
             this.pou.Table = this.pnf.InventorySerial;
             // 
-            // puj
+            // gridViewSerial
             // 
-            this.puj.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.puk,
-            this.pum,
-            this.puo,
-            this.pup,
-            this.pur,
-            this.pus});
-            this.puj.GridControl = this.pui;
-            this.puj.Name = "gridViewSerial";
-            this.puj.NewItemRowText = "輸入序號...";
-            this.puj.OptionsNavigation.AutoFocusNewRow = true;
-            this.puj.OptionsNavigation.EnterMoveNextColumn = true;
-            this.puj.OptionsSelection.EnableAppearanceFocusedRow = false;
-            this.puj.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
-            this.puj.OptionsView.ShowFooter = true;
-            this.puj.OptionsView.ShowGroupPanel = false;
-            this.puj.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.grdSerialView_RowCellStyle);
-            this.puj.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.grdSerialView_CustomSummaryCalculate);
+            this.gridViewSerial.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colWarehouseIDSerial,
+            this.colLocationIDSerial,
+            this.colOrderSerial,
+            this.colCheck,
+            this.colCostSerial,
+            this.colDeliverySerial});
+            this.gridViewSerial.GridControl = this.gridControlSerial;
+            this.gridViewSerial.Name = "gridViewSerial";
+            this.gridViewSerial.NewItemRowText = "輸入序號...";
+            this.gridViewSerial.OptionsNavigation.AutoFocusNewRow = true;
+            this.gridViewSerial.OptionsNavigation.EnterMoveNextColumn = true;
+            this.gridViewSerial.OptionsSelection.EnableAppearanceFocusedRow = false;
+            this.gridViewSerial.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+            this.gridViewSerial.OptionsView.ShowFooter = true;
+            this.gridViewSerial.OptionsView.ShowGroupPanel = false;
+            this.gridViewSerial.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.grdSerialView_RowCellStyle);
+            this.gridViewSerial.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.grdSerialView_CustomSummaryCalculate);
             // 
-            // puk
+            // colWarehouseIDSerial
             // 
-            this.puk.Caption = "倉庫";
-            this.puk.ColumnEdit = this.pul;
-            this.puk.FieldName = "WarehouseID";
-            this.puk.Name = "colWarehouseIDSerial";
-            this.puk.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.colWarehouseIDSerial.Caption = "倉庫";
+            this.colWarehouseIDSerial.ColumnEdit = this.pul;
+            this.colWarehouseIDSerial.FieldName = "WarehouseID";
+            this.colWarehouseIDSerial.Name = "colWarehouseIDSerial";
+            this.colWarehouseIDSerial.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Custom, "WarehouseID", "", "Totel=")});
-            this.puk.Visible = true;
-            this.puk.VisibleIndex = 1;
-            this.puk.Width = 107;
+            this.colWarehouseIDSerial.Visible = true;
+            this.colWarehouseIDSerial.VisibleIndex = 1;
+            this.colWarehouseIDSerial.Width = 107;
             // 
             // pul
             // 
@@ -2125,17 +2125,17 @@ namespace LorveNia {
             this.ptr.Sort = "Symbol";
             this.ptr.Table = this.pnf.InventorySerial1;
             // 
-            // pum
+            // colLocationIDSerial
             // 
-            this.pum.Caption = "庫位";
-            this.pum.ColumnEdit = this.pun;
-            this.pum.FieldName = "WarehouseID";
-            this.pum.Name = "colLocationIDSerial";
-            this.pum.OptionsColumn.AllowFocus = false;
-            this.pum.OptionsColumn.ReadOnly = true;
-            this.pum.Visible = true;
-            this.pum.VisibleIndex = 2;
-            this.pum.Width = 107;
+            this.colLocationIDSerial.Caption = "庫位";
+            this.colLocationIDSerial.ColumnEdit = this.pun;
+            this.colLocationIDSerial.FieldName = "WarehouseID";
+            this.colLocationIDSerial.Name = "colLocationIDSerial";
+            this.colLocationIDSerial.OptionsColumn.AllowFocus = false;
+            this.colLocationIDSerial.OptionsColumn.ReadOnly = true;
+            this.colLocationIDSerial.Visible = true;
+            this.colLocationIDSerial.VisibleIndex = 2;
+            this.colLocationIDSerial.Width = 107;
             // 
             // pun
             // 
@@ -2150,30 +2150,30 @@ namespace LorveNia {
             this.pun.NullText = "";
             this.pun.ValueMember = "Symbol";
             // 
-            // puo
+            // colOrderSerial
             // 
-            this.puo.Caption = "序號";
-            this.puo.FieldName = "Order";
-            this.puo.Name = "colOrderSerial";
-            this.puo.OptionsColumn.AllowFocus = false;
-            this.puo.OptionsColumn.ReadOnly = true;
-            this.puo.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.colOrderSerial.Caption = "序號";
+            this.colOrderSerial.FieldName = "Order";
+            this.colOrderSerial.Name = "colOrderSerial";
+            this.colOrderSerial.OptionsColumn.AllowFocus = false;
+            this.colOrderSerial.OptionsColumn.ReadOnly = true;
+            this.colOrderSerial.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Custom, "Order", "C", "Count=")});
-            this.puo.Visible = true;
-            this.puo.VisibleIndex = 3;
-            this.puo.Width = 107;
+            this.colOrderSerial.Visible = true;
+            this.colOrderSerial.VisibleIndex = 3;
+            this.colOrderSerial.Width = 107;
             // 
-            // pup
+            // colCheck
             // 
-            this.pup.Caption = "啟用";
-            this.pup.ColumnEdit = this.puq;
-            this.pup.FieldName = "Check";
-            this.pup.Name = "colCheck";
-            this.pup.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.pup.OptionsColumn.ShowCaption = false;
-            this.pup.Visible = true;
-            this.pup.VisibleIndex = 0;
-            this.pup.Width = 68;
+            this.colCheck.Caption = "啟用";
+            this.colCheck.ColumnEdit = this.puq;
+            this.colCheck.FieldName = "Check";
+            this.colCheck.Name = "colCheck";
+            this.colCheck.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colCheck.OptionsColumn.ShowCaption = false;
+            this.colCheck.Visible = true;
+            this.colCheck.VisibleIndex = 0;
+            this.colCheck.Width = 68;
             // 
             // puq
             // 
@@ -2182,27 +2182,27 @@ namespace LorveNia {
             this.puq.NullStyle = DevExpress.XtraEditors.Controls.StyleIndeterminate.Inactive;
             this.puq.EditValueChanged += new System.EventHandler(this.grdSerialView_CellValueChanged);
             // 
-            // pur
+            // colCostSerial
             // 
-            this.pur.Caption = "成本單價";
-            this.pur.DisplayFormat.FormatString = "d";
-            this.pur.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.pur.FieldName = "Cost";
-            this.pur.Name = "colCostSerial";
-            this.pur.Visible = true;
-            this.pur.VisibleIndex = 4;
-            this.pur.Width = 107;
+            this.colCostSerial.Caption = "成本單價";
+            this.colCostSerial.DisplayFormat.FormatString = "d";
+            this.colCostSerial.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.colCostSerial.FieldName = "Cost";
+            this.colCostSerial.Name = "colCostSerial";
+            this.colCostSerial.Visible = true;
+            this.colCostSerial.VisibleIndex = 4;
+            this.colCostSerial.Width = 107;
             // 
-            // pus
+            // colDeliverySerial
             // 
-            this.pus.Caption = "交貨日";
-            this.pus.DisplayFormat.FormatString = "d";
-            this.pus.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.pus.FieldName = "ProTime";
-            this.pus.Name = "colDeliverySerial";
-            this.pus.Visible = true;
-            this.pus.VisibleIndex = 5;
-            this.pus.Width = 113;
+            this.colDeliverySerial.Caption = "交貨日";
+            this.colDeliverySerial.DisplayFormat.FormatString = "d";
+            this.colDeliverySerial.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.colDeliverySerial.FieldName = "ProTime";
+            this.colDeliverySerial.Name = "colDeliverySerial";
+            this.colDeliverySerial.Visible = true;
+            this.colDeliverySerial.VisibleIndex = 5;
+            this.colDeliverySerial.Width = 113;
             // 
             // put
             // 
@@ -2219,7 +2219,7 @@ namespace LorveNia {
             // 
             // pph
             // 
-            this.pph.Controls.Add(this.pts);
+            this.pph.Controls.Add(this.gridControlCombo);
             this.pph.Controls.Add(this.ppi);
             this.pph.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pph.Location = new System.Drawing.Point(0, 0);
@@ -2227,48 +2227,48 @@ namespace LorveNia {
             this.pph.Size = new System.Drawing.Size(694, 428);
             this.pph.TabIndex = 3;
             // 
-            // pts
+            // gridControlCombo
             // 
-            this.pts.DataSource = this.ppj;
-            this.pts.Location = new System.Drawing.Point(100, 47);
-            this.pts.MainView = this.ptt;
-            this.pts.Name = "gridControlCombo";
-            this.pts.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.gridControlCombo.DataSource = this.ppj;
+            this.gridControlCombo.Location = new System.Drawing.Point(100, 47);
+            this.gridControlCombo.MainView = this.gridViewCombo;
+            this.gridControlCombo.Name = "gridControlCombo";
+            this.gridControlCombo.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.ptv,
             this.ptx,
             this.ptz,
             this.pub});
-            this.pts.Size = new System.Drawing.Size(491, 358);
-            this.pts.TabIndex = 5;
-            this.pts.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.ptt});
+            this.gridControlCombo.Size = new System.Drawing.Size(491, 358);
+            this.gridControlCombo.TabIndex = 5;
+            this.gridControlCombo.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridViewCombo});
             // 
             // ppj
             // 
             this.ppj.Table = this.pnf.InventoryCS;
             // 
-            // ptt
+            // gridViewCombo
             // 
-            this.ptt.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.ptu,
-            this.ptw,
-            this.pty,
-            this.pua});
-            this.ptt.GridControl = this.pts;
-            this.ptt.Name = "gridViewCombo";
-            this.ptt.OptionsNavigation.EnterMoveNextColumn = true;
-            this.ptt.OptionsSelection.EnableAppearanceFocusedRow = false;
-            this.ptt.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
-            this.ptt.OptionsView.ShowGroupPanel = false;
+            this.gridViewCombo.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colSymbolCombo,
+            this.colNonCombo,
+            this.colItemNoCombo,
+            this.colPriceCombo});
+            this.gridViewCombo.GridControl = this.gridControlCombo;
+            this.gridViewCombo.Name = "gridViewCombo";
+            this.gridViewCombo.OptionsNavigation.EnterMoveNextColumn = true;
+            this.gridViewCombo.OptionsSelection.EnableAppearanceFocusedRow = false;
+            this.gridViewCombo.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+            this.gridViewCombo.OptionsView.ShowGroupPanel = false;
             // 
-            // ptu
+            // colSymbolCombo
             // 
-            this.ptu.Caption = "ID符號";
-            this.ptu.ColumnEdit = this.ptv;
-            this.ptu.FieldName = "Symbol";
-            this.ptu.Name = "colSymbolCombo";
-            this.ptu.Visible = true;
-            this.ptu.VisibleIndex = 0;
+            this.colSymbolCombo.Caption = "ID符號";
+            this.colSymbolCombo.ColumnEdit = this.ptv;
+            this.colSymbolCombo.FieldName = "Symbol";
+            this.colSymbolCombo.Name = "colSymbolCombo";
+            this.colSymbolCombo.Visible = true;
+            this.colSymbolCombo.VisibleIndex = 0;
             // 
             // ptv
             // 
@@ -2284,14 +2284,14 @@ namespace LorveNia {
             this.ptv.ValueMember = "Symbol";
             this.ptv.EditValueChanged += new System.EventHandler(this.Editor_Modified);
             // 
-            // ptw
+            // colNonCombo
             // 
-            this.ptw.Caption = "產品型號";
-            this.ptw.ColumnEdit = this.ptx;
-            this.ptw.FieldName = "Non";
-            this.ptw.Name = "colNonCombo";
-            this.ptw.Visible = true;
-            this.ptw.VisibleIndex = 1;
+            this.colNonCombo.Caption = "產品型號";
+            this.colNonCombo.ColumnEdit = this.ptx;
+            this.colNonCombo.FieldName = "Non";
+            this.colNonCombo.Name = "colNonCombo";
+            this.colNonCombo.Visible = true;
+            this.colNonCombo.VisibleIndex = 1;
             // 
             // ptx
             // 
@@ -2307,14 +2307,14 @@ namespace LorveNia {
             this.ptx.ValueMember = "Symbol";
             this.ptx.EditValueChanged += new System.EventHandler(this.Editor_Modified);
             // 
-            // pty
+            // colItemNoCombo
             // 
-            this.pty.Caption = "產品名稱";
-            this.pty.ColumnEdit = this.ptz;
-            this.pty.FieldName = "ItemNo";
-            this.pty.Name = "colItemNoCombo";
-            this.pty.Visible = true;
-            this.pty.VisibleIndex = 2;
+            this.colItemNoCombo.Caption = "產品名稱";
+            this.colItemNoCombo.ColumnEdit = this.ptz;
+            this.colItemNoCombo.FieldName = "ItemNo";
+            this.colItemNoCombo.Name = "colItemNoCombo";
+            this.colItemNoCombo.Visible = true;
+            this.colItemNoCombo.VisibleIndex = 2;
             // 
             // ptz
             // 
@@ -2330,16 +2330,16 @@ namespace LorveNia {
             this.ptz.ValueMember = "Symbol";
             this.ptz.EditValueChanged += new System.EventHandler(this.Editor_Modified);
             // 
-            // pua
+            // colPriceCombo
             // 
-            this.pua.Caption = "售價";
-            this.pua.ColumnEdit = this.pub;
-            this.pua.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.pua.FieldName = "Price";
-            this.pua.ImageAlignment = System.Drawing.StringAlignment.Far;
-            this.pua.Name = "colPriceCombo";
-            this.pua.Visible = true;
-            this.pua.VisibleIndex = 3;
+            this.colPriceCombo.Caption = "售價";
+            this.colPriceCombo.ColumnEdit = this.pub;
+            this.colPriceCombo.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colPriceCombo.FieldName = "Price";
+            this.colPriceCombo.ImageAlignment = System.Drawing.StringAlignment.Far;
+            this.colPriceCombo.Name = "colPriceCombo";
+            this.colPriceCombo.Visible = true;
+            this.colPriceCombo.VisibleIndex = 3;
             // 
             // pub
             // 
@@ -2364,7 +2364,7 @@ namespace LorveNia {
             // 
             this.pmt.BackColor = System.Drawing.SystemColors.ControlLightLight;
             this.pmt.Controls.Add(this.por);
-            this.pmt.Controls.Add(this.poc);
+            this.pmt.Controls.Add(this.textPayNote);
             this.pmt.Controls.Add(this.groupBox4);
             this.pmt.Controls.Add(this.pnh);
             this.pmt.Controls.Add(this.groupBox2);
@@ -2386,17 +2386,17 @@ namespace LorveNia {
             this.por.Text = "備註";
             this.por.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // poc
+            // textPayNote
             // 
-            this.poc.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "PayNote", true));
-            this.poc.Font = new System.Drawing.Font("新細明體", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(222)));
-            this.poc.Location = new System.Drawing.Point(179, 390);
-            this.poc.Multiline = true;
-            this.poc.Name = "textPayNote";
-            this.poc.Size = new System.Drawing.Size(496, 22);
-            this.poc.TabIndex = 9;
-            this.poc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxx);
-            this.poc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textPayNote.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "PayNote", true));
+            this.textPayNote.Font = new System.Drawing.Font("新細明體", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(222)));
+            this.textPayNote.Location = new System.Drawing.Point(179, 390);
+            this.textPayNote.Multiline = true;
+            this.textPayNote.Name = "textPayNote";
+            this.textPayNote.Size = new System.Drawing.Size(496, 22);
+            this.textPayNote.TabIndex = 9;
+            this.textPayNote.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxx);
+            this.textPayNote.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
             // 
             // groupBox4
             // 
@@ -2405,10 +2405,10 @@ namespace LorveNia {
             this.groupBox4.Controls.Add(this.pop);
             this.groupBox4.Controls.Add(this.poo);
             this.groupBox4.Controls.Add(this.pon);
-            this.groupBox4.Controls.Add(this.pob);
-            this.groupBox4.Controls.Add(this.poa);
-            this.groupBox4.Controls.Add(this.pnz);
-            this.groupBox4.Controls.Add(this.pny);
+            this.groupBox4.Controls.Add(this.cbSpace);
+            this.groupBox4.Controls.Add(this.cbType);
+            this.groupBox4.Controls.Add(this.textTaxSum);
+            this.groupBox4.Controls.Add(this.textTaxNumber);
             this.groupBox4.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.groupBox4.Font = new System.Drawing.Font("新細明體", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(222)));
             this.groupBox4.Location = new System.Drawing.Point(380, 212);
@@ -2458,76 +2458,76 @@ namespace LorveNia {
             this.pon.Text = "發票號碼：";
             this.pon.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // pob
+            // cbSpace
             // 
-            this.pob.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.pnb, "TaxApply", true));
-            this.pob.DisplayMember = "NameC";
-            this.pob.DropDownWidth = 300;
-            this.pob.ItemHeight = 18;
-            this.pob.Location = new System.Drawing.Point(139, 110);
-            this.pob.Name = "cbSpace";
-            this.pob.Size = new System.Drawing.Size(130, 26);
-            this.pob.TabIndex = 3;
-            this.pob.ValueMember = "Index";
-            this.pob.SelectedIndexChanged += new System.EventHandler(this.pxo);
-            this.pob.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
-            this.pob.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
-            this.pob.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
+            this.cbSpace.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.pnb, "TaxApply", true));
+            this.cbSpace.DisplayMember = "NameC";
+            this.cbSpace.DropDownWidth = 300;
+            this.cbSpace.ItemHeight = 18;
+            this.cbSpace.Location = new System.Drawing.Point(139, 110);
+            this.cbSpace.Name = "cbSpace";
+            this.cbSpace.Size = new System.Drawing.Size(130, 26);
+            this.cbSpace.TabIndex = 3;
+            this.cbSpace.ValueMember = "Index";
+            this.cbSpace.SelectedIndexChanged += new System.EventHandler(this.pxo);
+            this.cbSpace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
+            this.cbSpace.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
+            this.cbSpace.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
             // 
-            // poa
+            // cbType
             // 
-            this.poa.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.pnb, "TaxType", true));
-            this.poa.DisplayMember = "Symbol";
-            this.poa.DropDownWidth = 300;
-            this.poa.ItemHeight = 18;
-            this.poa.Location = new System.Drawing.Point(139, 79);
-            this.poa.Name = "cbType";
-            this.poa.Size = new System.Drawing.Size(130, 26);
-            this.poa.TabIndex = 2;
-            this.poa.ValueMember = "Index";
-            this.poa.SelectedIndexChanged += new System.EventHandler(this.pxo);
-            this.poa.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
-            this.poa.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
-            this.poa.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
+            this.cbType.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.pnb, "TaxType", true));
+            this.cbType.DisplayMember = "Symbol";
+            this.cbType.DropDownWidth = 300;
+            this.cbType.ItemHeight = 18;
+            this.cbType.Location = new System.Drawing.Point(139, 79);
+            this.cbType.Name = "cbType";
+            this.cbType.Size = new System.Drawing.Size(130, 26);
+            this.cbType.TabIndex = 2;
+            this.cbType.ValueMember = "Index";
+            this.cbType.SelectedIndexChanged += new System.EventHandler(this.pxo);
+            this.cbType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
+            this.cbType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
+            this.cbType.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
             // 
-            // pnz
+            // textTaxSum
             // 
-            this.pnz.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "TaxSum", true));
-            this.pnz.Enabled = false;
-            this.pnz.Location = new System.Drawing.Point(139, 50);
-            this.pnz.Name = "textTaxSum";
-            this.pnz.Size = new System.Drawing.Size(130, 26);
-            this.pnz.TabIndex = 1;
-            this.pnz.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.pnz.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.pnz.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
-            this.pnz.Validated += new System.EventHandler(this.pxr);
+            this.textTaxSum.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "TaxSum", true));
+            this.textTaxSum.Enabled = false;
+            this.textTaxSum.Location = new System.Drawing.Point(139, 50);
+            this.textTaxSum.Name = "textTaxSum";
+            this.textTaxSum.Size = new System.Drawing.Size(130, 26);
+            this.textTaxSum.TabIndex = 1;
+            this.textTaxSum.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textTaxSum.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textTaxSum.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textTaxSum.Validated += new System.EventHandler(this.pxr);
             // 
-            // pny
+            // textTaxNumber
             // 
-            this.pny.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "TaxNumber", true));
-            this.pny.Enabled = false;
-            this.pny.Location = new System.Drawing.Point(139, 21);
-            this.pny.Name = "textTaxNumber";
-            this.pny.Size = new System.Drawing.Size(130, 26);
-            this.pny.TabIndex = 0;
-            this.pny.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.pny.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.pny.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
-            this.pny.Validated += new System.EventHandler(this.pxr);
+            this.textTaxNumber.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "TaxNumber", true));
+            this.textTaxNumber.Enabled = false;
+            this.textTaxNumber.Location = new System.Drawing.Point(139, 21);
+            this.textTaxNumber.Name = "textTaxNumber";
+            this.textTaxNumber.Size = new System.Drawing.Size(130, 26);
+            this.textTaxNumber.TabIndex = 0;
+            this.textTaxNumber.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textTaxNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textTaxNumber.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textTaxNumber.Validated += new System.EventHandler(this.pxr);
             // 
             // pnh
             // 
             this.pnh.BackColor = System.Drawing.Color.WhiteSmoke;
             this.pnh.Controls.Add(this.ppd);
-            this.pnh.Controls.Add(this.ppc);
-            this.pnh.Controls.Add(this.pnx);
-            this.pnh.Controls.Add(this.pnw);
-            this.pnh.Controls.Add(this.pnv);
-            this.pnh.Controls.Add(this.pnu);
-            this.pnh.Controls.Add(this.pnt);
-            this.pnh.Controls.Add(this.pns);
-            this.pnh.Controls.Add(this.pnr);
+            this.pnh.Controls.Add(this.cbPCIndex);
+            this.pnh.Controls.Add(this.textCashTaker);
+            this.pnh.Controls.Add(this.textCashStock);
+            this.pnh.Controls.Add(this.textCashMemo);
+            this.pnh.Controls.Add(this.textCashReceiver);
+            this.pnh.Controls.Add(this.textCashPayer);
+            this.pnh.Controls.Add(this.textCashBuyer);
+            this.pnh.Controls.Add(this.textCashID);
             this.pnh.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.pnh.Location = new System.Drawing.Point(380, 4);
             this.pnh.Name = "group";
@@ -2546,94 +2546,94 @@ namespace LorveNia {
             this.ppd.Text = "編號：";
             this.ppd.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // ppc
+            // cbPCIndex
             // 
-            this.ppc.DropDownWidth = 300;
-            this.ppc.Location = new System.Drawing.Point(141, 14);
-            this.ppc.Name = "cbPCIndex";
-            this.ppc.Size = new System.Drawing.Size(149, 26);
-            this.ppc.TabIndex = 0;
-            this.ppc.TabStop = false;
-            this.ppc.SelectedIndexChanged += new System.EventHandler(this.cboPriceLevel_SelectedIndexChanged);
+            this.cbPCIndex.DropDownWidth = 300;
+            this.cbPCIndex.Location = new System.Drawing.Point(141, 14);
+            this.cbPCIndex.Name = "cbPCIndex";
+            this.cbPCIndex.Size = new System.Drawing.Size(149, 26);
+            this.cbPCIndex.TabIndex = 0;
+            this.cbPCIndex.TabStop = false;
+            this.cbPCIndex.SelectedIndexChanged += new System.EventHandler(this.cboPriceLevel_SelectedIndexChanged);
             // 
-            // pnx
+            // textCashTaker
             // 
-            this.pnx.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "CashTaker", true));
-            this.pnx.Location = new System.Drawing.Point(14, 173);
-            this.pnx.Name = "textCashTaker";
-            this.pnx.Size = new System.Drawing.Size(275, 26);
-            this.pnx.TabIndex = 6;
-            this.pnx.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.pnx.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textCashTaker.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "CashTaker", true));
+            this.textCashTaker.Location = new System.Drawing.Point(14, 173);
+            this.textCashTaker.Name = "textCashTaker";
+            this.textCashTaker.Size = new System.Drawing.Size(275, 26);
+            this.textCashTaker.TabIndex = 6;
+            this.textCashTaker.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textCashTaker.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
             // 
-            // pnw
+            // textCashStock
             // 
-            this.pnw.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "CashStock", true));
-            this.pnw.Location = new System.Drawing.Point(180, 147);
-            this.pnw.Name = "textCashStock";
-            this.pnw.Size = new System.Drawing.Size(109, 26);
-            this.pnw.TabIndex = 5;
-            this.pnw.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.pnw.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textCashStock.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "CashStock", true));
+            this.textCashStock.Location = new System.Drawing.Point(180, 147);
+            this.textCashStock.Name = "textCashStock";
+            this.textCashStock.Size = new System.Drawing.Size(109, 26);
+            this.textCashStock.TabIndex = 5;
+            this.textCashStock.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textCashStock.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
             // 
-            // pnv
+            // textCashMemo
             // 
-            this.pnv.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "CashMemo", true));
-            this.pnv.Location = new System.Drawing.Point(14, 147);
-            this.pnv.Name = "textCashMemo";
-            this.pnv.Size = new System.Drawing.Size(166, 26);
-            this.pnv.TabIndex = 4;
-            this.pnv.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.pnv.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textCashMemo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "CashMemo", true));
+            this.textCashMemo.Location = new System.Drawing.Point(14, 147);
+            this.textCashMemo.Name = "textCashMemo";
+            this.textCashMemo.Size = new System.Drawing.Size(166, 26);
+            this.textCashMemo.TabIndex = 4;
+            this.textCashMemo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textCashMemo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
             // 
-            // pnu
+            // textCashReceiver
             // 
-            this.pnu.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "CashReceiver", true));
-            this.pnu.Location = new System.Drawing.Point(14, 121);
-            this.pnu.Name = "textCashReceiver";
-            this.pnu.Size = new System.Drawing.Size(275, 26);
-            this.pnu.TabIndex = 3;
-            this.pnu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.pnu.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textCashReceiver.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "CashReceiver", true));
+            this.textCashReceiver.Location = new System.Drawing.Point(14, 121);
+            this.textCashReceiver.Name = "textCashReceiver";
+            this.textCashReceiver.Size = new System.Drawing.Size(275, 26);
+            this.textCashReceiver.TabIndex = 3;
+            this.textCashReceiver.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textCashReceiver.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
             // 
-            // pnt
+            // textCashPayer
             // 
-            this.pnt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "CashPayer", true));
-            this.pnt.Location = new System.Drawing.Point(14, 95);
-            this.pnt.Name = "textCashPayer";
-            this.pnt.Size = new System.Drawing.Size(275, 26);
-            this.pnt.TabIndex = 2;
-            this.pnt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.pnt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textCashPayer.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "CashPayer", true));
+            this.textCashPayer.Location = new System.Drawing.Point(14, 95);
+            this.textCashPayer.Name = "textCashPayer";
+            this.textCashPayer.Size = new System.Drawing.Size(275, 26);
+            this.textCashPayer.TabIndex = 2;
+            this.textCashPayer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textCashPayer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
             // 
-            // pns
+            // textCashBuyer
             // 
-            this.pns.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "CashBuyer", true));
-            this.pns.Location = new System.Drawing.Point(14, 69);
-            this.pns.Name = "textCashBuyer";
-            this.pns.Size = new System.Drawing.Size(275, 26);
-            this.pns.TabIndex = 1;
-            this.pns.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.pns.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textCashBuyer.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "CashBuyer", true));
+            this.textCashBuyer.Location = new System.Drawing.Point(14, 69);
+            this.textCashBuyer.Name = "textCashBuyer";
+            this.textCashBuyer.Size = new System.Drawing.Size(275, 26);
+            this.textCashBuyer.TabIndex = 1;
+            this.textCashBuyer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textCashBuyer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
             // 
-            // pnr
+            // textCashID
             // 
-            this.pnr.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "CashID", true));
-            this.pnr.Location = new System.Drawing.Point(14, 43);
-            this.pnr.Name = "textCashID";
-            this.pnr.Size = new System.Drawing.Size(275, 26);
-            this.pnr.TabIndex = 0;
-            this.pnr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.pnr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textCashID.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "CashID", true));
+            this.textCashID.Location = new System.Drawing.Point(14, 43);
+            this.textCashID.Name = "textCashID";
+            this.textCashID.Size = new System.Drawing.Size(275, 26);
+            this.textCashID.TabIndex = 0;
+            this.textCashID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textCashID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
             // 
             // groupBox2
             // 
             this.groupBox2.BackColor = System.Drawing.Color.WhiteSmoke;
             this.groupBox2.Controls.Add(this.puc);
-            this.groupBox2.Controls.Add(this.pud);
+            this.groupBox2.Controls.Add(this.cbPayType);
             this.groupBox2.Controls.Add(this.poy);
             this.groupBox2.Controls.Add(this.pox);
-            this.groupBox2.Controls.Add(this.pow);
+            this.groupBox2.Controls.Add(this.cbCurrency2);
             this.groupBox2.Controls.Add(this.pom);
             this.groupBox2.Controls.Add(this.pol);
             this.groupBox2.Controls.Add(this.pok);
@@ -2644,16 +2644,16 @@ namespace LorveNia {
             this.groupBox2.Controls.Add(this.pof);
             this.groupBox2.Controls.Add(this.poe);
             this.groupBox2.Controls.Add(this.pod);
-            this.groupBox2.Controls.Add(this.poz);
-            this.groupBox2.Controls.Add(this.pnq);
-            this.groupBox2.Controls.Add(this.pnp);
+            this.groupBox2.Controls.Add(this.cbCurrency1);
+            this.groupBox2.Controls.Add(this.cbDate);
+            this.groupBox2.Controls.Add(this.cbCurrency0);
             this.groupBox2.Controls.Add(this.pno);
             this.groupBox2.Controls.Add(this.pnn);
-            this.groupBox2.Controls.Add(this.pnm);
+            this.groupBox2.Controls.Add(this.textTaxPrice);
             this.groupBox2.Controls.Add(this.pnl);
-            this.groupBox2.Controls.Add(this.pnk);
-            this.groupBox2.Controls.Add(this.pnj);
-            this.groupBox2.Controls.Add(this.pni);
+            this.groupBox2.Controls.Add(this.textTax);
+            this.groupBox2.Controls.Add(this.textTax1);
+            this.groupBox2.Controls.Add(this.textCurrency);
             this.groupBox2.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.groupBox2.Location = new System.Drawing.Point(24, 4);
             this.groupBox2.Name = "group1";
@@ -2673,19 +2673,19 @@ namespace LorveNia {
             this.puc.Text = "付款條件";
             this.puc.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // pud
+            // cbPayType
             // 
-            this.pud.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.pnb, "PayType", true));
-            this.pud.DisplayMember = "ItemNo";
-            this.pud.Location = new System.Drawing.Point(155, 349);
-            this.pud.Name = "cbPayType";
-            this.pud.Size = new System.Drawing.Size(130, 26);
-            this.pud.TabIndex = 22;
-            this.pud.ValueMember = "Symbol";
-            this.pud.SelectedIndexChanged += new System.EventHandler(this.pxo);
-            this.pud.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
-            this.pud.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
-            this.pud.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
+            this.cbPayType.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.pnb, "PayType", true));
+            this.cbPayType.DisplayMember = "ItemNo";
+            this.cbPayType.Location = new System.Drawing.Point(155, 349);
+            this.cbPayType.Name = "cbPayType";
+            this.cbPayType.Size = new System.Drawing.Size(130, 26);
+            this.cbPayType.TabIndex = 22;
+            this.cbPayType.ValueMember = "Symbol";
+            this.cbPayType.SelectedIndexChanged += new System.EventHandler(this.pxo);
+            this.cbPayType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
+            this.cbPayType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
+            this.cbPayType.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
             // 
             // poy
             // 
@@ -2712,19 +2712,19 @@ namespace LorveNia {
             this.pox.Text = "尚欠金額";
             this.pox.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // pow
+            // cbCurrency2
             // 
-            this.pow.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.pnb, "Currency2", true));
-            this.pow.DisplayMember = "NameC";
-            this.pow.Location = new System.Drawing.Point(155, 317);
-            this.pow.Name = "cbCurrency2";
-            this.pow.Size = new System.Drawing.Size(130, 26);
-            this.pow.TabIndex = 8;
-            this.pow.ValueMember = "Symbol";
-            this.pow.SelectedIndexChanged += new System.EventHandler(this.cboCurrency_SelectedIndexChanged);
-            this.pow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
-            this.pow.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
-            this.pow.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
+            this.cbCurrency2.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.pnb, "Currency2", true));
+            this.cbCurrency2.DisplayMember = "NameC";
+            this.cbCurrency2.Location = new System.Drawing.Point(155, 317);
+            this.cbCurrency2.Name = "cbCurrency2";
+            this.cbCurrency2.Size = new System.Drawing.Size(130, 26);
+            this.cbCurrency2.TabIndex = 8;
+            this.cbCurrency2.ValueMember = "Symbol";
+            this.cbCurrency2.SelectedIndexChanged += new System.EventHandler(this.cboCurrency_SelectedIndexChanged);
+            this.cbCurrency2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
+            this.cbCurrency2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
+            this.cbCurrency2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
             // 
             // pom
             // 
@@ -2826,49 +2826,49 @@ namespace LorveNia {
             this.pod.Text = "幣別";
             this.pod.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // poz
+            // cbCurrency1
             // 
-            this.poz.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.pnb, "Currency1", true));
-            this.poz.DisplayMember = "Symbol";
-            this.poz.Font = new System.Drawing.Font("新細明體", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(222)));
-            this.poz.ItemHeight = 18;
-            this.poz.Location = new System.Drawing.Point(155, 287);
-            this.poz.Name = "cbCurrency1";
-            this.poz.Size = new System.Drawing.Size(130, 26);
-            this.poz.TabIndex = 7;
-            this.poz.ValueMember = "Symbol";
-            this.poz.SelectedIndexChanged += new System.EventHandler(this.pxo);
-            this.poz.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
-            this.poz.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
-            this.poz.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
+            this.cbCurrency1.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.pnb, "Currency1", true));
+            this.cbCurrency1.DisplayMember = "Symbol";
+            this.cbCurrency1.Font = new System.Drawing.Font("新細明體", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(222)));
+            this.cbCurrency1.ItemHeight = 18;
+            this.cbCurrency1.Location = new System.Drawing.Point(155, 287);
+            this.cbCurrency1.Name = "cbCurrency1";
+            this.cbCurrency1.Size = new System.Drawing.Size(130, 26);
+            this.cbCurrency1.TabIndex = 7;
+            this.cbCurrency1.ValueMember = "Symbol";
+            this.cbCurrency1.SelectedIndexChanged += new System.EventHandler(this.pxo);
+            this.cbCurrency1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
+            this.cbCurrency1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
+            this.cbCurrency1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
             // 
-            // pnq
+            // cbDate
             // 
-            this.pnq.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.pnb, "ExportDate", true));
-            this.pnq.DisplayMember = "ItemNo";
-            this.pnq.Location = new System.Drawing.Point(155, 258);
-            this.pnq.Name = "cbDate";
-            this.pnq.Size = new System.Drawing.Size(130, 26);
-            this.pnq.TabIndex = 6;
-            this.pnq.ValueMember = "Symbol";
-            this.pnq.SelectedIndexChanged += new System.EventHandler(this.pxo);
-            this.pnq.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
-            this.pnq.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
-            this.pnq.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
+            this.cbDate.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.pnb, "ExportDate", true));
+            this.cbDate.DisplayMember = "ItemNo";
+            this.cbDate.Location = new System.Drawing.Point(155, 258);
+            this.cbDate.Name = "cbDate";
+            this.cbDate.Size = new System.Drawing.Size(130, 26);
+            this.cbDate.TabIndex = 6;
+            this.cbDate.ValueMember = "Symbol";
+            this.cbDate.SelectedIndexChanged += new System.EventHandler(this.pxo);
+            this.cbDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
+            this.cbDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
+            this.cbDate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
             // 
-            // pnp
+            // cbCurrency0
             // 
-            this.pnp.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.pnb, "Currency0", true));
-            this.pnp.DisplayMember = "ItemNo";
-            this.pnp.Location = new System.Drawing.Point(155, 228);
-            this.pnp.Name = "cbCurrency0";
-            this.pnp.Size = new System.Drawing.Size(130, 26);
-            this.pnp.TabIndex = 5;
-            this.pnp.ValueMember = "Symbol";
-            this.pnp.SelectedIndexChanged += new System.EventHandler(this.pxo);
-            this.pnp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
-            this.pnp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
-            this.pnp.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
+            this.cbCurrency0.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.pnb, "Currency0", true));
+            this.cbCurrency0.DisplayMember = "ItemNo";
+            this.cbCurrency0.Location = new System.Drawing.Point(155, 228);
+            this.cbCurrency0.Name = "cbCurrency0";
+            this.cbCurrency0.Size = new System.Drawing.Size(130, 26);
+            this.cbCurrency0.TabIndex = 5;
+            this.cbCurrency0.ValueMember = "Symbol";
+            this.cbCurrency0.SelectedIndexChanged += new System.EventHandler(this.pxo);
+            this.cbCurrency0.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
+            this.cbCurrency0.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
+            this.cbCurrency0.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
             // 
             // pno
             // 
@@ -2897,16 +2897,16 @@ namespace LorveNia {
             this.pnn.Leave += new System.EventHandler(this.qat);
             this.pnn.Validated += new System.EventHandler(this.pxr);
             // 
-            // pnm
+            // textTaxPrice
             // 
-            this.pnm.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "TaxPrice", true));
-            this.pnm.Location = new System.Drawing.Point(155, 138);
-            this.pnm.Name = "textTaxPrice";
-            this.pnm.Size = new System.Drawing.Size(131, 26);
-            this.pnm.TabIndex = 3;
-            this.pnm.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.pnm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.pnm.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textTaxPrice.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "TaxPrice", true));
+            this.textTaxPrice.Location = new System.Drawing.Point(155, 138);
+            this.textTaxPrice.Name = "textTaxPrice";
+            this.textTaxPrice.Size = new System.Drawing.Size(131, 26);
+            this.textTaxPrice.TabIndex = 3;
+            this.textTaxPrice.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textTaxPrice.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textTaxPrice.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
             // 
             // pnl
             // 
@@ -2920,37 +2920,37 @@ namespace LorveNia {
             this.pnl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
             this.pnl.Validated += new System.EventHandler(this.pxr);
             // 
-            // pnk
+            // textTax
             // 
-            this.pnk.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "Tax", true));
-            this.pnk.Location = new System.Drawing.Point(155, 81);
-            this.pnk.Name = "textTax";
-            this.pnk.Size = new System.Drawing.Size(130, 26);
-            this.pnk.TabIndex = 1;
-            this.pnk.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.pnk.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.pnk.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textTax.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "Tax", true));
+            this.textTax.Location = new System.Drawing.Point(155, 81);
+            this.textTax.Name = "textTax";
+            this.textTax.Size = new System.Drawing.Size(130, 26);
+            this.textTax.TabIndex = 1;
+            this.textTax.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textTax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textTax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
             // 
-            // pnj
+            // textTax1
             // 
-            this.pnj.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "Tax1", true));
-            this.pnj.Location = new System.Drawing.Point(155, 51);
-            this.pnj.Name = "textTax1";
-            this.pnj.Size = new System.Drawing.Size(191, 26);
-            this.pnj.TabIndex = 0;
-            this.pnj.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.pnj.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textTax1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnb, "Tax1", true));
+            this.textTax1.Location = new System.Drawing.Point(155, 51);
+            this.textTax1.Name = "textTax1";
+            this.textTax1.Size = new System.Drawing.Size(191, 26);
+            this.textTax1.TabIndex = 0;
+            this.textTax1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textTax1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
             // 
-            // pni
+            // textCurrency
             // 
-            this.pni.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnc, "Symbol", true));
-            this.pni.Location = new System.Drawing.Point(155, 23);
-            this.pni.Name = "textCurrency";
-            this.pni.ReadOnly = true;
-            this.pni.Size = new System.Drawing.Size(130, 26);
-            this.pni.TabIndex = 0;
-            this.pni.TabStop = false;
-            this.pni.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textCurrency.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.pnc, "Symbol", true));
+            this.textCurrency.Location = new System.Drawing.Point(155, 23);
+            this.textCurrency.Name = "textCurrency";
+            this.textCurrency.ReadOnly = true;
+            this.textCurrency.Size = new System.Drawing.Size(130, 26);
+            this.textCurrency.TabIndex = 0;
+            this.textCurrency.TabStop = false;
+            this.textCurrency.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // ppa
             // 
@@ -2972,9 +2972,9 @@ namespace LorveNia {
             // 
             // ppp.Panel1
             // 
-            this.ppp.Panel1.Controls.Add(this.ppq);
-            this.ppp.Panel1.Controls.Add(this.ppr);
-            this.ppp.Panel1.Controls.Add(this.pps);
+            this.ppp.Panel1.Controls.Add(this.btnQry);
+            this.ppp.Panel1.Controls.Add(this.cmbSearchItemNo);
+            this.ppp.Panel1.Controls.Add(this.cmbSearchSymbol);
             this.ppp.Panel1.Text = "Panel1";
             // 
             // ppp.Panel2
@@ -2986,42 +2986,42 @@ namespace LorveNia {
             this.ppp.TabIndex = 6;
             this.ppp.Text = "splitContainerControl1";
             // 
-            // ppq
+            // btnQry
             // 
-            this.ppq.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-            this.ppq.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.ppq.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.ppq.Location = new System.Drawing.Point(433, 9);
-            this.ppq.MinimumSize = new System.Drawing.Size(0, 24);
-            this.ppq.Name = "btnQry";
-            this.ppq.Size = new System.Drawing.Size(87, 26);
-            this.ppq.TabIndex = 2;
-            this.ppq.Text = "查詢(&Q)";
-            this.ppq.UseVisualStyleBackColor = false;
-            this.ppq.Click += new System.EventHandler(this.qay);
+            this.btnQry.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+            this.btnQry.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnQry.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnQry.Location = new System.Drawing.Point(433, 9);
+            this.btnQry.MinimumSize = new System.Drawing.Size(0, 24);
+            this.btnQry.Name = "btnQry";
+            this.btnQry.Size = new System.Drawing.Size(87, 26);
+            this.btnQry.TabIndex = 2;
+            this.btnQry.Text = "查詢(&Q)";
+            this.btnQry.UseVisualStyleBackColor = false;
+            this.btnQry.Click += new System.EventHandler(this.qay);
             // 
-            // ppr
+            // cmbSearchItemNo
             // 
-            this.ppr.DataSource = this.ppb;
-            this.ppr.DisplayMember = "ItemNo";
-            this.ppr.DropDownWidth = 350;
-            this.ppr.FormattingEnabled = true;
-            this.ppr.Location = new System.Drawing.Point(183, 9);
-            this.ppr.Name = "cmbSearchItemNo";
-            this.ppr.Size = new System.Drawing.Size(244, 26);
-            this.ppr.TabIndex = 4;
-            this.ppr.ValueMember = "ItemNo";
+            this.cmbSearchItemNo.DataSource = this.ppb;
+            this.cmbSearchItemNo.DisplayMember = "ItemNo";
+            this.cmbSearchItemNo.DropDownWidth = 350;
+            this.cmbSearchItemNo.FormattingEnabled = true;
+            this.cmbSearchItemNo.Location = new System.Drawing.Point(183, 9);
+            this.cmbSearchItemNo.Name = "cmbSearchItemNo";
+            this.cmbSearchItemNo.Size = new System.Drawing.Size(244, 26);
+            this.cmbSearchItemNo.TabIndex = 4;
+            this.cmbSearchItemNo.ValueMember = "ItemNo";
             // 
-            // pps
+            // cmbSearchSymbol
             // 
-            this.pps.DataSource = this.ppb;
-            this.pps.DisplayMember = "Symbol";
-            this.pps.FormattingEnabled = true;
-            this.pps.Location = new System.Drawing.Point(24, 9);
-            this.pps.Name = "cmbSearchSymbol";
-            this.pps.Size = new System.Drawing.Size(153, 26);
-            this.pps.TabIndex = 3;
-            this.pps.ValueMember = "Symbol";
+            this.cmbSearchSymbol.DataSource = this.ppb;
+            this.cmbSearchSymbol.DisplayMember = "Symbol";
+            this.cmbSearchSymbol.FormattingEnabled = true;
+            this.cmbSearchSymbol.Location = new System.Drawing.Point(24, 9);
+            this.cmbSearchSymbol.Name = "cmbSearchSymbol";
+            this.cmbSearchSymbol.Size = new System.Drawing.Size(153, 26);
+            this.cmbSearchSymbol.TabIndex = 3;
+            this.cmbSearchSymbol.ValueMember = "Symbol";
             // 
             // ppe
             // 
@@ -3144,7 +3144,7 @@ namespace LorveNia {
             ((System.ComponentModel.ISupportInitialize)(this.pqs)).EndInit();
             this.pqs.ResumeLayout(false);
             this.xtraTabPage1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.pqt)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControlDetail)).EndInit();
             this.puy.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pqu)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pvb)).EndInit();
@@ -3184,17 +3184,17 @@ namespace LorveNia {
             ((System.ComponentModel.ISupportInitialize)(this.psw)).EndInit();
             this.ppf.ResumeLayout(false);
             this.ppf.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pui)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControlSerial)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pou)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.puj)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewSerial)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pul)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ptr)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pun)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.puq)).EndInit();
             this.pph.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.pts)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControlCombo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ppj)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ptt)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewCombo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ptv)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ptx)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ptz)).EndInit();
@@ -3223,7 +3223,7 @@ namespace LorveNia {
             ((System.ComponentModel.ISupportInitialize)(this.ppn)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ppo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.puw)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pvi)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picChai)).EndInit();
             this.ResumeLayout(false);
 
 		}

@@ -491,19 +491,19 @@ namespace LorveNia
             {
                 piz.ControlsSizeGet(this, pjz, pjy);
             }
-            piz.SetSplitterLocationS(pps.Top + pps.Height, ppp);
+            piz.SetSplitterLocationS(cmbSearchSymbol.Top + cmbSearchSymbol.Height, ppp);
             pth.Select(0, 0);
-            pnp.Select(0, 0);
-            pnq.Select(0, 0);
-            pud.Select(0, 0);
-            poz.Select(0, 0);
-            poa.Select(0, 0);
-            pob.Select(0, 0);
+            cbCurrency0.Select(0, 0);
+            cbDate.Select(0, 0);
+            cbPayType.Select(0, 0);
+            cbCurrency1.Select(0, 0);
+            cbType.Select(0, 0);
+            cbSpace.Select(0, 0);
             pot.Select(0, 0);
-            ppc.Select(0, 0);
-            pow.Select(0, 0);
-            ppr.Select(0, 0);
-            pps.Select(0, 0);
+            cbPCIndex.Select(0, 0);
+            cbCurrency2.Select(0, 0);
+            cmbSearchItemNo.Select(0, 0);
+            cmbSearchSymbol.Select(0, 0);
         }
         private void qam(object e, System.EventArgs g)
         {
@@ -769,9 +769,9 @@ namespace LorveNia
         {
             // The selected text is kept so the same entry can be selected again after the list is
             // rebuilt. FindStringExact returns -1 if it is gone.
-            string sText = ppr.Text;
+            string sText = cmbSearchItemNo.Text;
             qax();
-            ppr.SelectedIndex = ppr.FindStringExact(sText);
+            cmbSearchItemNo.SelectedIndex = cmbSearchItemNo.FindStringExact(sText);
             UpdateStatusRecordCount();
         }
 

@@ -722,7 +722,7 @@ namespace LorveNia
 				this.piq.Close();
 			}
 			FrmMain.ConnectionStd.Close();
-			this.pqt.RefreshDataSource();
+			this.gridControlDetail.RefreshDataSource();
 			this.prv.RefreshDataSource();
 			this.pky = itemCode;
 		}

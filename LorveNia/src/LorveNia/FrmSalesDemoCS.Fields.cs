@@ -24,10 +24,10 @@ namespace LorveNia
 		private string alertQtySetting, controlAllocation, controlAmount1, controlAmountType, controlCloseDate, controlCustomer, controlTerritory, controlTransID, pkw;
 		private string pkx, pky, pld, ple, plf, plh, pli, plj, plk, pll;
 		private string plm, pvn;
-		private Button ppi, ppq, psy, pta, pug, put;
-		private ComboBox pnp;
-		private ComboBox pnq, poa, pob, pot, pow, poz, ppc, ppr, pps, pth;
-		private ComboBox pud;
+		private Button ppi, btnQry, psy, pta, pug, put;
+		private ComboBox cbCurrency0;
+		private ComboBox cbDate, cbType, cbSpace, pot, cbCurrency2, cbCurrency1, cbPCIndex, cmbSearchItemNo, cmbSearchSymbol, pth;
+		private ComboBox cbPayType;
 		private CheckBox checkBox1, pos, ptb, ptd;
 		private Color pit, piu;
 		// No piece creates the commands: they are created here, as FrmSalesDemo.Fields creates its own.
@@ -91,19 +91,19 @@ namespace LorveNia
 		private TabControl pmr;
 		private TabPage pms, pmt, ppa;
 		private AccPanel pmu, ppf, pph;
-		private TextBox pni, pnj, pnk, pnl, pnm, pnn, pno, pnr, pns, pnt;
-		private TextBox pnu, pnv, pnw, pnx, pny, pnz, poc, poy, pqo, pqp;
-		private TextBox pqq, pqr, pti, pto, puh;
+		private TextBox textCurrency, textTax1, textTax, pnl, textTaxPrice, pnn, pno, textCashID, textCashBuyer, textCashPayer;
+		private TextBox textCashReceiver, textCashMemo, textCashStock, textCashTaker, textTaxNumber, textTaxSum, textPayNote, poy, textItemNo, textGM;
+		private TextBox textGrossWeight, textPrice, textParentNo, textBalance, textUpLink;
 		private dsInventoryR ppm;
 		private DevExpress.XtraEditors.SplitContainerControl ppp, splitContainerControl2, splitContainerControl3;
-		private DevExpress.XtraGrid.GridControl ppt, pqt, prv, pts, pui;
-		private DevExpress.XtraGrid.Views.Grid.GridView ppu, ppy, pqu, prw, ptt, puj;
+		private DevExpress.XtraGrid.GridControl ppt, gridControlDetail, prv, gridControlCombo, gridControlSerial;
+		private DevExpress.XtraGrid.Views.Grid.GridView ppu, ppy, pqu, prw, gridViewCombo, gridViewSerial;
 		private DevExpress.XtraGrid.Columns.GridColumn ppv, ppw, ppx, ppz, pqa, pqb, pqc, pqd, pqe, pqf;
-		private DevExpress.XtraGrid.Columns.GridColumn pqg, pqh, pqj, pql, pqv, pqw, pqy, pra, prc, pre;
-		private DevExpress.XtraGrid.Columns.GridColumn prf, prh, prj, prl, prn, prp, prs, prx, pry, psa;
-		private DevExpress.XtraGrid.Columns.GridColumn psc, pse, psg, psi, psk, psm, pso, psq, pss, psu;
-		private DevExpress.XtraGrid.Columns.GridColumn psv, ptl, ptm, ptp, ptu, ptw, pty, pua, puk, pum;
-		private DevExpress.XtraGrid.Columns.GridColumn puo, pup, pur, pus, puu, puv, pve, pvf, pvg, pvh;
+		private DevExpress.XtraGrid.Columns.GridColumn pqg, pqh, pqj, pql, colSymbol, pqw, pqy, pra, prc, pre;
+		private DevExpress.XtraGrid.Columns.GridColumn colCost, colCostTotal, colDelivery, colItemApply, prn, prp, colMemo, colSymbo1l, pry, colCost1;
+		private DevExpress.XtraGrid.Columns.GridColumn colDelivery1, colItemApply1, colReceipt1, colCostTotal1, psk, colQuantityBac, colMemo1, colLocationID, colWarehouseID, colRef;
+		private DevExpress.XtraGrid.Columns.GridColumn colPurchase2, colSerial, colSerial1, colPurchase, colSymbolCombo, colNonCombo, colItemNoCombo, colPriceCombo, colWarehouseIDSerial, colLocationIDSerial;
+		private DevExpress.XtraGrid.Columns.GridColumn colOrderSerial, colCheck, colCostSerial, colDeliverySerial, gridColumnIndex, gridColumnIndex2, pve, pvf, pvg, pvh;
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit pqi, pqk, pqm, prm, psf, psr, pst, psw, ptq, ptv;
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit ptx, ptz, pul, pun;
 		private DevExpress.XtraTab.XtraTabControl pqs;
@@ -119,7 +119,7 @@ namespace LorveNia
 		private RepositoryItemCustomGridLookUpEdit pvb;
 		private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit pvc;
 		private CustomGridView pvd;
-		private PictureBox pvi;
+		private PictureBox picChai;
 		// The grids' default layouts, kept by SaveRestoreLayout and read back by RestoreDefaultLayoutClick
 		// (as FrmSalesDemoRT.cs creates its memoryStream1, memoryStream2).
 		private System.IO.MemoryStream pvl = new System.IO.MemoryStream(), pvm = new System.IO.MemoryStream();
@@ -156,13 +156,13 @@ namespace LorveNia
 		private dsInventory inventoryData { get { return pnf; } }
 		/// <summary>
 		/// The error list's check marks (GridCheckMarksSR(view, field, check editor, column, view's rows)):
-		/// the designer's only check editor puq is the edit of column pup ("Check") of view puj, the
-		/// view of grid pui, whose rows are pou; pja is the marks object that .Serials clears and sets.
+		/// the designer's only check editor puq is the edit of column colCheck ("Check") of view gridViewSerial, the
+		/// view of grid gridControlSerial, whose rows are pou; pja is the marks object that .Serials clears and sets.
 		/// </summary>
 		private GridCheckMarksSR gridCheckMarks { get { return pja; } set { pja = value; } }
-		private GridView gridViewErrors { get { return puj; } }
+		private GridView gridViewErrors { get { return gridViewSerial; } }
 		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryErrorCheck { get { return puq; } }
-		private GridColumn colErrorCheck { get { return pup; } }
+		private GridColumn colErrorCheck { get { return colCheck; } }
 		private DataView gridControlErrors { get { return pou; } }
 		/// <summary>
 		/// The four column-head labels over the item entry (pmw, pmx, pmy, pmz: the designer's only labels
@@ -214,7 +214,7 @@ namespace LorveNia
 		/// The grids' views: the item lookup pvb (the designer's only RepositoryItemCustomGridLookUpEdit)
 		/// and its view pvd; the two pages of tabDetails (pqs), xtraTabPage1 with the order lines'
 		/// view pqu and pru with the shipment's view prw (both on the lines piv); the inventory page's
-		/// grid ppt with its views ppy and ppu; and, the one left, pts's view ptt. (As FrmSalesDemo's load
+		/// grid ppt with its views ppy and ppu; and, the one left, gridControlCombo's view gridViewCombo. (As FrmSalesDemo's load
 		/// sets the font of its item lookup's view first, and its photo column is that view's.)
 		/// </summary>
 		private RepositoryItemCustomGridLookUpEdit gridControlSales { get { return pvb; } }
@@ -224,7 +224,7 @@ namespace LorveNia
 		private DevExpress.XtraTab.XtraTabPage tabPageShipment { get { return pru; } }
 		private GridView gridViewInventory { get { return ppy; } }
 		private GridView gridViewDelivery { get { return ppu; } }
-		private GridView gridViewVolumeDiscount { get { return ptt; } }
+		private GridView gridViewVolumeDiscount { get { return gridViewCombo; } }
 		/// <summary>
 		/// The item lookup view's columns (pvd: pve, pvf, pvg, and the picture column pvh, which the load
 		/// shows when pictures are on, as FrmSalesDemo's load shows its lookup's photo column), in order.
@@ -293,44 +293,44 @@ namespace LorveNia
 		// and that control with this designer's control at the same place.
 		/// <summary>
 		/// The five-entry combo (fixed items, first entry selected) is the twin's akbw at (141, 14) in
-		/// its third group box, here ppc at the same place in pnh: the designer's only combo without a
+		/// its third group box, here cbPCIndex at the same place in pnh: the designer's only combo without a
 		/// data source, display or value member, whose index (0 to 4) its handler (named
 		/// cboPriceLevel_SelectedIndexChanged: UpdateRow) switches on, index 0 taking the values of the
 		/// customer row already loaded (pnc) and 1 to 4 reading a table by the customer's code, as
 		/// FrmSalesInvoiceOnly's five-entry combo aqrk picks its address source.
 		/// </summary>
-		private ComboBox cboPaymentMethod { get { return ppc; } }
+		private ComboBox cboPaymentMethod { get { return cbPCIndex; } }
 		/// <summary>
 		/// The combos the load binds, in the twin's order: its job/department list (akaj, at (155, 258)
-		/// in groupBox2) is pnq; its third FrmMain list (akat, (139, 79) in groupBox4) is poa; its second
-		/// GeneralPurpose list (akbt, (155, 287)) is poz; the list after the unit lists (akbq, (155, 317),
-		/// the currency list, as pow's handler cboCurrency_SelectedIndexChanged takes it) is pow; the
-		/// allocation clone (akko, a combo at (155, 349)) is pud. The two that the update right disables
+		/// in groupBox2) is cbDate; its third FrmMain list (akat, (139, 79) in groupBox4) is cbType; its second
+		/// GeneralPurpose list (akbt, (155, 287)) is cbCurrency1; the list after the unit lists (akbq, (155, 317),
+		/// the currency list, as cbCurrency2's handler cboCurrency_SelectedIndexChanged takes it) is cbCurrency2; the
+		/// allocation clone (akko, a combo at (155, 349)) is cbPayType. The two that the update right disables
 		/// (akai at (155, 228) and akau at (139, 110) in groupBox4, which the twin disables in
-		/// DisableAccountControls) are pnp and pob.
+		/// DisableAccountControls) are cbCurrency0 and cbSpace.
 		/// </summary>
-		private ComboBox cboSymbol { get { return pnq; } }
-		private ComboBox cboCarrier { get { return poa; } }
-		private ComboBox cboPriceLevel { get { return poz; } }
-		private ComboBox cboShippingMethod { get { return pow; } }
-		private ComboBox repositoryAllocation { get { return pud; } }
-		private ComboBox cboDiscount { get { return pnp; } }
-		private ComboBox cboAccount { get { return pob; } }
+		private ComboBox cboSymbol { get { return cbDate; } }
+		private ComboBox cboCarrier { get { return cbType; } }
+		private ComboBox cboPriceLevel { get { return cbCurrency1; } }
+		private ComboBox cboShippingMethod { get { return cbCurrency2; } }
+		private ComboBox repositoryAllocation { get { return cbPayType; } }
+		private ComboBox cboDiscount { get { return cbCurrency0; } }
+		private ComboBox cboAccount { get { return cbSpace; } }
 		/// <summary>
 		/// The box the currency right opens (the twin's akbs at (288, 317) in groupBox2) is poy, which the
 		/// designer makes read-only; the five boxes the discount right closes (akac to akag, (155, 51) to
-		/// (155, 166)) are pnj to pnn.
+		/// (155, 166)) are textTax1 to pnn.
 		/// </summary>
 		private TextBox txtExchangeRate { get { return poy; } }
-		private TextBox txtDiscount1 { get { return pnj; } }
-		private TextBox txtDiscount2 { get { return pnk; } }
+		private TextBox txtDiscount1 { get { return textTax1; } }
+		private TextBox txtDiscount2 { get { return textTax; } }
 		private TextBox txtDiscount3 { get { return pnl; } }
-		private TextBox txtDiscount4 { get { return pnm; } }
+		private TextBox txtDiscount4 { get { return textTaxPrice; } }
 		private TextBox txtDiscount5 { get { return pnn; } }
 		/// <summary>
 		/// The small button whose tooltip LoadLabel sets after the report list's (the twin's akcm at
 		/// (635, 38) in the header, whose click shows and hides the address list) is pta at (654, 43),
-		/// whose click (cboLocation_SelectedIndexChanged) does the same with psz and pti.
+		/// whose click (cboLocation_SelectedIndexChanged) does the same with psz and textParentNo.
 		/// </summary>
 		private Button btnSelectCustomer { get { return pta; } }
 		/// <summary>
@@ -381,7 +381,7 @@ namespace LorveNia
 		/// <summary>
 		/// The button LoadLabel captions after the inventory page's columns (the twin's akcu at (505, 22)
 		/// on the panel of its four-column grid, as FrmSalesDemo's arih.Text, with the same word) is
-		/// ppi at (512, 19) on pph, the panel of this designer's four-column grid pts.
+		/// ppi at (512, 19) on pph, the panel of this designer's four-column grid gridControlCombo.
 		/// </summary>
 		private Button lblPurchaseCost { get { return ppi; } }
 		/// <summary>
@@ -414,93 +414,93 @@ namespace LorveNia
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryLocation { get { return pqm; } }
 		/// <summary>
 		/// The four columns LoadLabel captions next (the twin's akkf, akkh, akkj, akkl, the columns of its
-		/// four-column view, FrmSalesDemo's arkf to arkl with the same words) are ptt's ptu, ptw, pty, pua;
+		/// four-column view, FrmSalesDemo's arkf to arkl with the same words) are gridViewCombo's colSymbolCombo, colNonCombo, colItemNoCombo, colPriceCombo;
 		/// the lookups of the first three (the twin's akkg, akki, akkk, which its load fills with the
 		/// variant-attribute lists and the fifth department copy, as this load fills repositorySerialNumber,
 		/// repositoryEmployee and repositoryDepartment2) are ptv, ptx, ptz.
 		/// </summary>
-		private GridColumn colDeliveryItemCode { get { return ptu; } }
-		private GridColumn colDeliveryNo { get { return ptw; } }
-		private GridColumn colDeliveryDate { get { return pty; } }
-		private GridColumn colDeliveryQuantity { get { return pua; } }
+		private GridColumn colDeliveryItemCode { get { return colSymbolCombo; } }
+		private GridColumn colDeliveryNo { get { return colNonCombo; } }
+		private GridColumn colDeliveryDate { get { return colItemNoCombo; } }
+		private GridColumn colDeliveryQuantity { get { return colPriceCombo; } }
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositorySerialNumber { get { return ptv; } }
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryEmployee { get { return ptx; } }
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryDepartment2 { get { return ptz; } }
 		/// <summary>
 		/// The five columns LoadLabel captions after those four (FrmSalesDemo's arkv, arkx, arkz, arlc,
 		/// arld, with the same words for the first three as the twin's serial view akjy, akka, akkc) are
-		/// the serial view puj's columns other than the check column: FrmSalesDemo declares its serial
+		/// the serial view gridViewSerial's columns other than the check column: FrmSalesDemo declares its serial
 		/// view as column, lookup, column, lookup, column, check column, check editor, column, column
-		/// (arkv to arld), and this designer declares puj's the same way (puk, pul, pum, pun, puo, pup,
-		/// puq, pur, pus), so colBalance to colBalanceReference are puk, pum, puo, pur, pus.
+		/// (arkv to arld), and this designer declares gridViewSerial's the same way (colWarehouseIDSerial, pul, colLocationIDSerial, pun, colOrderSerial, colCheck,
+		/// puq, colCostSerial, colDeliverySerial), so colBalance to colBalanceReference are colWarehouseIDSerial, colLocationIDSerial, colOrderSerial, colCostSerial, colDeliverySerial.
 		/// </summary>
-		private GridColumn colBalance { get { return puk; } }
-		private GridColumn colBalanceDate { get { return pum; } }
-		private GridColumn colBalanceDeliveryNo { get { return puo; } }
-		private GridColumn colBalanceCustomer { get { return pur; } }
-		private GridColumn colBalanceReference { get { return pus; } }
+		private GridColumn colBalance { get { return colWarehouseIDSerial; } }
+		private GridColumn colBalanceDate { get { return colLocationIDSerial; } }
+		private GridColumn colBalanceDeliveryNo { get { return colOrderSerial; } }
+		private GridColumn colBalanceCustomer { get { return colCostSerial; } }
+		private GridColumn colBalanceReference { get { return colDeliverySerial; } }
 		/// <summary>
 		/// The lookup whose font the load sets after the grids' (the twin's akjz, the first column's
-		/// lookup of its serial view) is pul, the first column's lookup of the serial view puj.
+		/// lookup of its serial view) is pul, the first column's lookup of the serial view gridViewSerial.
 		/// </summary>
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryPopup { get { return pul; } }
 		/// <summary>
 		/// The order lines' view pqu: LoadLabel's first five columns (the twin's item code, description,
-		/// quantity, unit price and total) are pqv, pqw, pqy, pra and pre (code, name, quantity, price,
+		/// quantity, unit price and total) are colSymbol, pqw, pqy, pra and pre (code, name, quantity, price,
 		/// subtotal: the first three and the sixth, the first column without an editor, stand where the
 		/// twin's stand, and the price is the column the price right closes in both loads); the
 		/// discount column that the discount right closes (the twin's akgu, "Disc %") is prc
 		/// ("discount (%)"); the lookup column (the twin's akha, its view's only lookup, tenth in both
-		/// views) is prl.
+		/// views) is colItemApply.
 		/// </summary>
-		private GridColumn colOrderNo { get { return pqv; } }
+		private GridColumn colOrderNo { get { return colSymbol; } }
 		private GridColumn colOrderItemCode { get { return pqw; } }
 		private GridColumn colOrderUnit { get { return pqy; } }
 		private GridColumn colOrderCost { get { return pre; } }
 		private GridColumn colOrderTaxExempt { get { return prc; } }
-		private GridColumn colOrderLocation { get { return prl; } }
+		private GridColumn colOrderLocation { get { return colItemApply; } }
 		/// <summary>
 		/// The shipment's view prw is the twin's akhl column for column (both give the ninth column the
 		/// editor TextQuantityBac, and the fifth, twelfth, thirteenth and fifteenth a lookup), so each
 		/// column LoadLabel captions is the one at the twin's column's place: the nine that take the
-		/// order's captions are the twin's akhm, akhn, akhp, akhr, akht, akhv, akhx, akie (prx, pry, psa,
-		/// psc, pse, psg, psi, ptm), the next six the twin's akig, akhz, akib, akii, akik, akil (psq, psk,
-		/// psm, pss, psu, psv); the two the update right hides are the twin's akii and akil in both
+		/// order's captions are the twin's akhm, akhn, akhp, akhr, akht, akhv, akhx, akie (colSymbo1l, pry, colCost1,
+		/// colDelivery1, colItemApply1, colReceipt1, colCostTotal1, colSerial1), the next six the twin's akig, akhz, akib, akii, akik, akil (colLocationID, psk,
+		/// colQuantityBac, colWarehouseID, colRef, colPurchase2); the two the update right hides are the twin's akii and akil in both
 		/// loads. The ninth that takes an order caption (colShipTaxable, the order's fourteenth, which the
-		/// twin lacks) is pso, the one column of the fifteen left at the place of the twin's own extra
+		/// twin lacks) is colMemo1, the one column of the fifteen left at the place of the twin's own extra
 		/// column (akic, tenth) (weaker: by elimination).
 		/// </summary>
-		private GridColumn colShipNo { get { return prx; } }
+		private GridColumn colShipNo { get { return colSymbo1l; } }
 		private GridColumn colShipTaxExempt { get { return pry; } }
-		private GridColumn colShipAlertQuantity { get { return psa; } }
-		private GridColumn colShipStockOnHand { get { return psc; } }
-		private GridColumn colShipLocation { get { return pse; } }
-		private GridColumn colShipDiscount { get { return psg; } }
-		private GridColumn colShipMemo { get { return psi; } }
-		private GridColumn colShipPrinted { get { return ptm; } }
-		private GridColumn colShipBatch { get { return psq; } }
+		private GridColumn colShipAlertQuantity { get { return colCost1; } }
+		private GridColumn colShipStockOnHand { get { return colDelivery1; } }
+		private GridColumn colShipLocation { get { return colItemApply1; } }
+		private GridColumn colShipDiscount { get { return colReceipt1; } }
+		private GridColumn colShipMemo { get { return colCostTotal1; } }
+		private GridColumn colShipPrinted { get { return colSerial1; } }
+		private GridColumn colShipBatch { get { return colLocationID; } }
 		private GridColumn colShipOrderQuantity { get { return psk; } }
-		private GridColumn colShipShippedQuantity { get { return psm; } }
-		private GridColumn colShipUnit { get { return pss; } }
-		private GridColumn colShipEstimate { get { return psu; } }
-		private GridColumn colShipInvoiceNo { get { return psv; } }
-		private GridColumn colShipTaxable { get { return pso; } }
+		private GridColumn colShipShippedQuantity { get { return colQuantityBac; } }
+		private GridColumn colShipUnit { get { return colWarehouseID; } }
+		private GridColumn colShipEstimate { get { return colRef; } }
+		private GridColumn colShipInvoiceNo { get { return colPurchase2; } }
+		private GridColumn colShipTaxable { get { return colMemo1; } }
 		/// <summary>
 		/// The order view's columns whose captions LoadLabel gives on to the shipment's columns
 		/// (colShipAlertQuantity ... colShipPrinted, colShipTaxable, and colShipInvoiceNo's to
 		/// colInvoiceNo): each is the one column of pqu bound to the field of its shipment column
 		/// (Cost, ProTime, Receipt, Cost1, Serial, Memo, PurchaseID), five of them under the same
-		/// designer caption as that column (psa and prf, psc and prj, ptm and ptl, pso and prs, psv
-		/// and ptp), as colShipNo and colShipLocation take the captions of pqu's columns of their
-		/// fields (pqv, prl).
+		/// designer caption as that column (colCost1 and colCost, colDelivery1 and colDelivery, colSerial1 and colSerial, colMemo1 and colMemo, colPurchase2
+		/// and colPurchase), as colShipNo and colShipLocation take the captions of pqu's columns of their
+		/// fields (colSymbol, colItemApply).
 		/// </summary>
-		private GridColumn colOrderAlertQuantity { get { return prf; } }
-		private GridColumn colOrderStockOnHand { get { return prj; } }
+		private GridColumn colOrderAlertQuantity { get { return colCost; } }
+		private GridColumn colOrderStockOnHand { get { return colDelivery; } }
 		private GridColumn colOrderDiscount { get { return prn; } }
-		private GridColumn colOrderMemo { get { return prh; } }
-		private GridColumn colOrderPrinted { get { return ptl; } }
-		private GridColumn colOrderTaxable { get { return prs; } }
-		private GridColumn colInvoiceNo { get { return ptp; } }
+		private GridColumn colOrderMemo { get { return colCostTotal; } }
+		private GridColumn colOrderPrinted { get { return colSerial; } }
+		private GridColumn colOrderTaxable { get { return colMemo; } }
+		private GridColumn colInvoiceNo { get { return colPurchase; } }
 		/// <summary>
 		/// The two names LoadLabel captions right after the remark label (por): the twin's LoadLabel
 		/// captions there akbr and akbx (FrmSalesRTCS.Load.cs:444-445; FrmSalesInvoiceOnly's and
@@ -512,12 +512,12 @@ namespace LorveNia
 		private Label btnEdit { get { return ppd; } }
 		/// <summary>
 		/// Names of LoadLabel that no control of the designer is shown to be: twelve labels (the
-		/// designer has two labels and four buttons left, ptn, puc and ppq, psy, pug, put, and neither
+		/// designer has two labels and four buttons left, ptn, puc and btnQry, psy, pug, put, and neither
 		/// the twin's LoadLabel, whose statements stop pairing with this one's after akbx, nor their
 		/// places tell which, if any, these are), and the order column LoadLabel captions between
 		/// colOrderCost and colOrderTaxExempt, which the load shows in the parallel mode (the twins'
 		/// column there is their view's fourth, a quantity: FrmSalesRTCS's akgp, FrmSalesInvoiceOnly's
-		/// colFreeQty; pqu has no such column, only prp, a hidden total, and puu, the line index it
+		/// colFreeQty; pqu has no such column, only prp, a hidden total, and gridColumnIndex, the line index it
 		/// sorts by). They are plain controls on no form, so LoadLabel runs whole.
 		/// </summary>
 		private Label lblDate = new Label(), lblGrossTotal = new Label(), lblGrossTotal2 = new Label(), lblGrossTotal3 = new Label();
@@ -527,7 +527,7 @@ namespace LorveNia
 		/// <summary>
 		/// The lookups the load binds after the inventory page's: the one list it gives both line views
 		/// (departmentList2, the twin's ajyd for akhb and akhu) goes to the lookups of the column the two
-		/// views share at the twin's place (prl's prm, pse's psf); the job/department copy, the customer
+		/// views share at the twin's place (colItemApply's prm, colItemApply1's psf); the job/department copy, the customer
 		/// and territory lists (the twin's akih, akij, akim) to the lookups of prw's twelfth, thirteenth
 		/// and fifteenth columns (psr, pst, psw); the third department copy (the twin's ajye for akkb,
 		/// the serial view's second lookup) to pun, the serial view's second lookup. Weaker: the second

@@ -121,7 +121,7 @@ namespace LorveNia
 		/// no text and only hidden parameter names in any file, and FrmSalesDemoCS.Commands.cs's InitializeCommands
 		/// is the left-out repeat. The step sets up the shipment view prw as the twin's constructor sets
 		/// its shipment view akhl (FrmSalesRTCS.cs:176-177): the two numeric columns at the twin's akhz
-		/// and akib places (psk, psm, the eighth and ninth) take the program's number format.
+		/// and akib places (psk, colQuantityBac, the eighth and ninth) take the program's number format.
 		/// </summary>
 		private void SetupShipmentGrid()
 		{

@@ -137,7 +137,7 @@ namespace LorveNia
             }
 
             if (string.IsNullOrEmpty(Amount)) {
-                Amount = (((DevExpress.XtraGrid.Views.Base.ColumnView)pqu).GetFocusedRowCellDisplayText(prf)).ToString();
+                Amount = (((DevExpress.XtraGrid.Views.Base.ColumnView)pqu).GetFocusedRowCellDisplayText(colCost)).ToString();
             }
             privateLabelChange(Amount);
         }
@@ -189,7 +189,7 @@ namespace LorveNia
             }
 
             if (string.IsNullOrEmpty(Amount)) {
-                Amount = (((DevExpress.XtraGrid.Views.Base.ColumnView)pqu).GetFocusedRowCellDisplayText(prh)).ToString();
+                Amount = (((DevExpress.XtraGrid.Views.Base.ColumnView)pqu).GetFocusedRowCellDisplayText(colCostTotal)).ToString();
             }
             commissionAmountChange(Amount);
         }
@@ -202,7 +202,7 @@ namespace LorveNia
             }
 
             if (string.IsNullOrEmpty(Amount)) {
-                Amount = (((DevExpress.XtraGrid.Views.Base.ColumnView)prw).GetFocusedRowCellDisplayText(psa)).ToString();
+                Amount = (((DevExpress.XtraGrid.Views.Base.ColumnView)prw).GetFocusedRowCellDisplayText(colCost1)).ToString();
             }
             commissionAmountChange(Amount);
         }
@@ -266,7 +266,7 @@ namespace LorveNia
             }
 
             if (string.IsNullOrEmpty(Amount)) {
-                Amount = (((DevExpress.XtraGrid.Views.Base.ColumnView)prw).GetFocusedRowCellDisplayText(psg)).ToString();
+                Amount = (((DevExpress.XtraGrid.Views.Base.ColumnView)prw).GetFocusedRowCellDisplayText(colReceipt1)).ToString();
             }
             feePercentageChange(Amount);
         }

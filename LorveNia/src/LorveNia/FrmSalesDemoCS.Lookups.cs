@@ -132,7 +132,7 @@ namespace LorveNia
 
             try
             {
-                double.TryParse(pqo.Text, out dUseAmt);
+                double.TryParse(textItemNo.Text, out dUseAmt);
             }
             catch
             { }
@@ -310,7 +310,7 @@ namespace LorveNia
             {
                 rect = FrmMain.GetCellRect(prw, prw.FocusedRowHandle, prw.FocusedColumn);
             }
-            piy.Show(pqt, rect);
+            piy.Show(gridControlDetail, rect);
         }
 
         private void gvUM_KeyDown(object sender, KeyEventArgs e)
@@ -347,17 +347,17 @@ namespace LorveNia
             int i = pqs.SelectedTabPageIndex;
             if (i == 0)
             {
-                pqu.SetFocusedRowCellValue(prj, ((ColumnView)pix.viewPopup).GetFocusedRowCellValue(pix.colId));
+                pqu.SetFocusedRowCellValue(colDelivery, ((ColumnView)pix.viewPopup).GetFocusedRowCellValue(pix.colId));
                 piy.Close();
                 pqu.Focus();
-                pqu.FocusedColumn = prj;
+                pqu.FocusedColumn = colDelivery;
             }
             else
             {
-                prw.SetFocusedRowCellValue(psc, ((ColumnView)pix.viewPopup).GetFocusedRowCellValue(pix.colId));
+                prw.SetFocusedRowCellValue(colDelivery1, ((ColumnView)pix.viewPopup).GetFocusedRowCellValue(pix.colId));
                 piy.Close();
                 prw.Focus();
-                prw.FocusedColumn = psc;
+                prw.FocusedColumn = colDelivery1;
             }
 
             PopUpQty(strUnit);
@@ -420,7 +420,7 @@ namespace LorveNia
 
         private void SetGridEnabled(bool bEnabled)
         {
-            pqt.Enabled = bEnabled;
+            gridControlDetail.Enabled = bEnabled;
         }
 
         private void gvEditSL_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
@@ -639,10 +639,10 @@ namespace LorveNia
                 // moves focus to a new empty row in the code column.
                 BindingContext[piv].AddNew();
                 BindingContext[piv].EndCurrentEdit();
-                pqt.RefreshDataSource();
-                pqu.FocusedColumn = pqv;
+                gridControlDetail.RefreshDataSource();
+                pqu.FocusedColumn = colSymbol;
                 pqu.FocusedRowHandle = pqu.FocusedRowHandle + 1;
-                pqt.Focus();
+                gridControlDetail.Focus();
             }
 
             pqu.Focus();

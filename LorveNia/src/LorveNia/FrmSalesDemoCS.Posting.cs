@@ -724,7 +724,7 @@ namespace LorveNia
         private void FetchPayment()
         {
             DateTime oDate = ptk.Value.Date;
-            string sDocumentType = pti.Text;
+            string sDocumentType = textParentNo.Text;
             bool bLast;
             // Ten different payment types fit at first; the arrays grow when more are found.
             double[] dbAmt = new double[10];
@@ -852,18 +852,18 @@ namespace LorveNia
 
         private void cboLocation_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // pti and psz are shown in turn, so each change of selection flips which of the two is
+            // textParentNo and psz are shown in turn, so each change of selection flips which of the two is
             // visible.
-            bool bActive = pti.Visible;
+            bool bActive = textParentNo.Visible;
             if (bActive)
             {
-                pti.Visible = false;
+                textParentNo.Visible = false;
                 psz.Visible = true;
                 return;
             }
             else
             {
-                pti.Visible = true;
+                textParentNo.Visible = true;
             }
             psz.Visible = false;
         }
@@ -886,7 +886,7 @@ namespace LorveNia
 
         private void MakeCodeClick(string sLocation)
         {
-            DevExpress.XtraGrid.GridControl pDtgrid = pts;
+            DevExpress.XtraGrid.GridControl pDtgrid = gridControlCombo;
             pDtgrid.DataSource = null;
 
             try
@@ -914,7 +914,7 @@ namespace LorveNia
             {
             }
             FrmMain.ConnectionStd.Close();
-            pts.DataSource = ppj;
+            gridControlCombo.DataSource = ppj;
 
             // AcceptChanges marks the loaded rows as unchanged so they are not seen as new rows to
             // save.
@@ -949,8 +949,8 @@ namespace LorveNia
         {
             // The open cell edit is committed first, otherwise the last typed value would be
             // missing from the totals.
-            ptt.CloseEditor();
-            ptt.UpdateCurrentRow();
+            gridViewCombo.CloseEditor();
+            gridViewCombo.UpdateCurrentRow();
             if (!ValidateSerialEntries())
             {
                 return;

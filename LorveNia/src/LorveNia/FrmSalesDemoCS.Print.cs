@@ -181,9 +181,9 @@ namespace LorveNia
 					}
 				}
 			}
-			this.pqq.Text = pkl.ToString(bv.axad(18363));
-			this.pqo.Text = pkk.ToString(bv.axad(18363));
-			this.pqr.Text = charges.ToString(bv.axad(18363));
+			this.textGrossWeight.Text = pkl.ToString(bv.axad(18363));
+			this.textItemNo.Text = pkk.ToString(bv.axad(18363));
+			this.textPrice.Text = charges.ToString(bv.axad(18363));
 			// Grand total: inclusive mode adds no tax because it is already in the amounts.
 			// Example, added-on: 1000 - 50 discount - 0 deduction + 95 tax + 20 charges = 1065.
 			if (checkBox1.Checked)
@@ -194,7 +194,7 @@ namespace LorveNia
 			{
 				pkg = Convert.ToDouble(Math.Round(Convert.ToDecimal(pkg - pkk - pkh + charges), FrmMain.piDecimal, FrmMain.pMRound));
 			}
-			this.pqp.Text = pkg.ToString(bv.axad(18363));
+			this.textGM.Text = pkg.ToString(bv.axad(18363));
 			// Second pass: a qualifying line with a positive quantity pushes quantity times ratio
 			// onto every row linked to its item code and copies one of its columns across. This
 			// runs after totals, so amounts are not recalculated from the new quantities.
@@ -236,7 +236,7 @@ namespace LorveNia
 					}
 				}
 			}
-			this.pqt.RefreshDataSource();
+			this.gridControlDetail.RefreshDataSource();
 			this.prv.RefreshDataSource();
 		}
 		/// <summary>

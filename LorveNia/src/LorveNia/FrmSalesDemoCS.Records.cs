@@ -136,7 +136,7 @@ namespace LorveNia
                 }
             }
             FrmMain.ConnectionStd.Close();
-            pqt.DataSource = null;
+            gridControlDetail.DataSource = null;
             pth.Select();
 
             if (!pji)
@@ -155,7 +155,7 @@ namespace LorveNia
                 RefreshCustomerInfo();
             }
 
-            pqt.DataSource = piv;
+            gridControlDetail.DataSource = piv;
 
             pjc = false;
             pjb = false;
@@ -173,12 +173,12 @@ namespace LorveNia
         void DeleteSubDetailRow()
         {
             pjl = false;
-            puj.Focus();
-            puj.SelectRow(puj.FocusedRowHandle);
+            gridViewSerial.Focus();
+            gridViewSerial.SelectRow(gridViewSerial.FocusedRowHandle);
             BindingContext[pou].RemoveAt(BindingContext[pou].Position);
-            puj.Focus();
+            gridViewSerial.Focus();
             if (pou.Count > 0)
-                puj.SelectRow(0);
+                gridViewSerial.SelectRow(0);
 
             if (!pjc && !pjb)
                 pjb = true;
@@ -189,13 +189,13 @@ namespace LorveNia
         void DeleteSecondGridRow()
         {
             pjl = false;
-            ptt.Focus();
-            ptt.SelectRow(ptt.FocusedRowHandle);
+            gridViewCombo.Focus();
+            gridViewCombo.SelectRow(gridViewCombo.FocusedRowHandle);
             BindingContext[ppj].RemoveAt(BindingContext[ppj].Position);
-            ptt.Focus();
+            gridViewCombo.Focus();
 
             if (ppj.Count > 0)
-                ptt.SelectRow(0);
+                gridViewCombo.SelectRow(0);
 
             if (!pjc && !pjb)
                 EditRecord();
@@ -266,7 +266,7 @@ namespace LorveNia
                 pqu.SaveLayoutToRegistry(PelmeDexMsg.axad(36935) + this.Text + pqu.Name);
 
                 prw.SaveLayoutToRegistry(PelmeDexMsg.axad(36935) + this.Text + prw.Name);
-                puj.SaveLayoutToRegistry(PelmeDexMsg.axad(36935) + this.Text + puj.Name);
+                gridViewSerial.SaveLayoutToRegistry(PelmeDexMsg.axad(36935) + this.Text + gridViewSerial.Name);
                 pvd.SaveLayoutToRegistry(PelmeDexMsg.axad(36935) + this.Text + pvd.Name);
             }
             else
@@ -283,7 +283,7 @@ namespace LorveNia
                 ppu.RestoreLayoutFromRegistry(PelmeDexMsg.axad(36935) + this.Text + ppu.Name);
                 pqu.RestoreLayoutFromRegistry(PelmeDexMsg.axad(36935) + this.Text + pqu.Name);
                 prw.RestoreLayoutFromRegistry(PelmeDexMsg.axad(36935) + this.Text + prw.Name);
-                puj.RestoreLayoutFromRegistry(PelmeDexMsg.axad(36935) + this.Text + puj.Name);
+                gridViewSerial.RestoreLayoutFromRegistry(PelmeDexMsg.axad(36935) + this.Text + gridViewSerial.Name);
                 pvd.RestoreLayoutFromRegistry(PelmeDexMsg.axad(36935) + this.Text + pvd.Name);
             }
         }
@@ -407,7 +407,7 @@ namespace LorveNia
                 {
                     psz.Items.Clear();
                 }
-                pqt.DataSource = null;
+                gridControlDetail.DataSource = null;
 
                 try
                 {
@@ -473,20 +473,20 @@ namespace LorveNia
 
                 FormatTotals();
 
-                pqt.DataSource = piv;
+                gridControlDetail.DataSource = piv;
             }
 
-            pvi.Visible = piz.CheckAttached(referenceNo, PelmeDexMsg.axad(318899));
+            picChai.Visible = piz.CheckAttached(referenceNo, PelmeDexMsg.axad(318899));
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
         }
 
         void ClearTotals()
         {
             Int32 zero = 0;
-            pqr.Text = zero.ToString(PelmeDexMsg.axad(18363));
-            pqo.Text = zero.ToString(PelmeDexMsg.axad(18363));
-            pqq.Text = zero.ToString(PelmeDexMsg.axad(18363));
-            pqp.Text = zero.ToString(PelmeDexMsg.axad(18363));
+            textPrice.Text = zero.ToString(PelmeDexMsg.axad(18363));
+            textItemNo.Text = zero.ToString(PelmeDexMsg.axad(18363));
+            textGrossWeight.Text = zero.ToString(PelmeDexMsg.axad(18363));
+            textGM.Text = zero.ToString(PelmeDexMsg.axad(18363));
             psz.Items.Clear();
         }
 
@@ -507,7 +507,7 @@ namespace LorveNia
                     if (!string.IsNullOrEmpty(pnc[customerPos][PelmeDexMsg.axad(64258)].ToString().Trim()))
                     {
                         psz.Items.Add(pnc[customerPos][PelmeDexMsg.axad(64258)].ToString().Trim().TrimEnd());
-                        pti.Text = FrmMain.GetWord(PelmeDexMsg.axad(64260)) + PelmeDexMsg.axad(63511) +
+                        textParentNo.Text = FrmMain.GetWord(PelmeDexMsg.axad(64260)) + PelmeDexMsg.axad(63511) +
                             pnc[customerPos][PelmeDexMsg.axad(64258)].ToString().Trim();
                     }
                 }
@@ -570,7 +570,7 @@ namespace LorveNia
                     plh = string.Empty;
                 }
 
-                ppc.SelectedIndex = 0;
+                cbPCIndex.SelectedIndex = 0;
             }
             pjl = savedFlag;
         }
@@ -592,7 +592,7 @@ namespace LorveNia
                     if (!string.IsNullOrEmpty(pnc[customerPos][PelmeDexMsg.axad(64258)].ToString().Trim()))
                     {
                         psz.Items.Add(pnc[customerPos][PelmeDexMsg.axad(64258)].ToString().Trim().TrimEnd());
-                        pti.Text = FrmMain.GetWord(PelmeDexMsg.axad(64260)) + PelmeDexMsg.axad(63511) +
+                        textParentNo.Text = FrmMain.GetWord(PelmeDexMsg.axad(64260)) + PelmeDexMsg.axad(63511) +
                             pnc[customerPos][PelmeDexMsg.axad(64258)].ToString().Trim();
                     }
                 }
@@ -675,7 +675,7 @@ namespace LorveNia
                     if (string.IsNullOrEmpty(currency))
                     {
                         pks = 1;
-                        pow.SelectedIndex = 0;
+                        cbCurrency2.SelectedIndex = 0;
                         piw[PelmeDexMsg.axad(16723)] = 1;
                     }
                     else
@@ -699,7 +699,7 @@ namespace LorveNia
                     piw[PelmeDexMsg.axad(16780)] = FrmMain.pbExclusive;
                     piw.EndEdit();
 
-                    ppc.SelectedIndex = 0;
+                    cbPCIndex.SelectedIndex = 0;
                     pyh();
                 }
             }

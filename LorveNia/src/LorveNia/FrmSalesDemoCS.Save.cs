@@ -699,7 +699,7 @@ namespace LorveNia
       pth.Select();
       // The grid is unbound during the reset so that clearing and rejecting rows does not send
       // events to it.
-      pqt.DataSource = null;
+      gridControlDetail.DataSource = null;
       if (pnb.Count > 0)
       {
         this.BindingContext[pnb].CancelCurrentEdit();
@@ -762,7 +762,7 @@ namespace LorveNia
       {
         LoadTransaction(pth.Text);
       }
-      pqt.DataSource = piv;
+      gridControlDetail.DataSource = piv;
       pjc = false;
       pjb = false;
       pjl = false;
@@ -783,7 +783,7 @@ namespace LorveNia
       pjl = false;
       pjm = false;
       pth.Select();
-      pqt.DataSource = null;
+      gridControlDetail.DataSource = null;
       if (pnb.Count > 0)
       {
         this.BindingContext[pnb].CancelCurrentEdit();
@@ -798,7 +798,7 @@ namespace LorveNia
         {
         }
       }
-      pqt.DataSource = piv;
+      gridControlDetail.DataSource = piv;
     }
   }
 }

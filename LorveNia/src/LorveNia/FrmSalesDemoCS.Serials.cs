@@ -59,7 +59,7 @@ namespace LorveNia
 			try
 			{
 				string strsel = "";
-				strsel = this.pow.SelectedValue.ToString();
+				strsel = this.cbCurrency2.SelectedValue.ToString();
 				if (!string.IsNullOrEmpty(strsel) && this.BindingContext[this.pnb].Position != -1)
 				{
 					this.pnb[this.BindingContext[this.pnb].Position]["Currency"] = strsel;
@@ -79,13 +79,13 @@ namespace LorveNia
 			double amount = 0.0;
 			try
 			{
-				amount = double.Parse(this.pni.Text);
+				amount = double.Parse(this.textCurrency.Text);
 			}
 			catch
 			{
 				amount = 0.0;
 			}
-			this.pni.Text = amount.ToString("N2");
+			this.textCurrency.Text = amount.ToString("N2");
 			try
 			{
 				amount = double.Parse(this.pnl.Text);
@@ -115,22 +115,22 @@ namespace LorveNia
 			this.pno.Text = amount.ToString("N2");
 			try
 			{
-				amount = double.Parse(this.pny.Text);
+				amount = double.Parse(this.textTaxNumber.Text);
 			}
 			catch
 			{
 				amount = 0.0;
 			}
-			this.pny.Text = amount.ToString("N2");
+			this.textTaxNumber.Text = amount.ToString("N2");
 			try
 			{
-				amount = double.Parse(this.pnz.Text);
+				amount = double.Parse(this.textTaxSum.Text);
 			}
 			catch
 			{
 				amount = 0.0;
 			}
-			this.pnz.Text = amount.ToString("N2");
+			this.textTaxSum.Text = amount.ToString("N2");
 		}
 		private bool ValidateLines()
 		{
@@ -221,7 +221,7 @@ namespace LorveNia
 			// Level 0 takes values already in pnc. Levels 1 to 4 read the matching numbered
 			// columns from Inventory by item code. If no row is found, the line keeps its previous
 			// values.
-			switch (this.ppc.SelectedIndex)
+			switch (this.cbPCIndex.SelectedIndex)
 			{
 			case 0:
 				this.piw["UnitPrice"] = this.pnc[pos]["Price1"];
@@ -531,8 +531,8 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.puj.CloseEditor();
-			this.puj.UpdateCurrentRow();
+			this.gridViewSerial.CloseEditor();
+			this.gridViewSerial.UpdateCurrentRow();
 			this.pje = false;
 			this.AddSerialFromLookup();
 		}
@@ -542,8 +542,8 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.puj.CloseEditor();
-			this.puj.UpdateCurrentRow();
+			this.gridViewSerial.CloseEditor();
+			this.gridViewSerial.UpdateCurrentRow();
 			this.pje = false;
 			this.AddSerialFromLookup();
 		}
@@ -585,8 +585,8 @@ namespace LorveNia
 		}
 		private void CleanSerialRows()
 		{
-			this.puj.CloseEditor();
-			this.puj.UpdateCurrentRow();
+			this.gridViewSerial.CloseEditor();
+			this.gridViewSerial.UpdateCurrentRow();
 			string sPrevious = "";
 			string sSerial = "";
 			for (int m = this.pou.Count - 1; m >= 0; m--)
@@ -670,8 +670,8 @@ namespace LorveNia
 		}
 		private void grdSerialView_CellValueChanged(object sender, System.EventArgs e)
 		{
-			this.puj.PostEditor();
-			this.puj.UpdateTotalSummary();
+			this.gridViewSerial.PostEditor();
+			this.gridViewSerial.UpdateTotalSummary();
 			this.Editor_BeginEdit(sender, e);
 		}
 		private void grdSerialView_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
@@ -714,7 +714,7 @@ namespace LorveNia
 		}
 		private void LoadWarehouseSerials(string sWhse)
 		{
-			this.pui.DataSource = null;
+			this.gridControlSerial.DataSource = null;
 			try
 			{
 				this.pnf.InventorySerial.Clear();
@@ -738,7 +738,7 @@ namespace LorveNia
 			// AcceptChanges marks the freshly loaded serials as unchanged, so only later edits
 			// count as changes.
 			this.pnf.InventorySerial.AcceptChanges();
-			this.pui.DataSource = this.pou;
+			this.gridControlSerial.DataSource = this.pou;
 			this.pja.pbIsSelectAll = true;
 		}
 		private void AddSerialFromLookup()
@@ -765,15 +765,15 @@ namespace LorveNia
 			this.pou[this.pkd]["Updated"] = this.ptr[found]["Updated"];
 			this.pou[this.pkd]["Selected"] = true;
 			this.pou[this.pkd].EndEdit();
-			this.puj.UpdateCurrentRow();
+			this.gridViewSerial.UpdateCurrentRow();
 			// After a matched serial, an empty row is added and focus moves down so the next
 			// serial can be entered straight away.
 			this.BindingContext[this.pou].AddNew();
 			this.BindingContext[this.pou].EndCurrentEdit();
-			this.pui.RefreshDataSource();
-			this.puj.FocusedColumn = this.puk;
-			this.puj.FocusedRowHandle = this.puj.FocusedRowHandle + 1;
-			this.pui.Focus();
+			this.gridControlSerial.RefreshDataSource();
+			this.gridViewSerial.FocusedColumn = this.colWarehouseIDSerial;
+			this.gridViewSerial.FocusedRowHandle = this.gridViewSerial.FocusedRowHandle + 1;
+			this.gridControlSerial.Focus();
 		}
 	}
 }

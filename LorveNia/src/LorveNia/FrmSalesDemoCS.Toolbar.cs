@@ -339,10 +339,10 @@ namespace LorveNia
             // The four total boxes start at zero, formatted with the same format string.
             int iFalse = 0;
 
-            pqr.Text = iFalse.ToString(bv.axad(18363));
-            pqo.Text = iFalse.ToString(bv.axad(18363));
-            pqq.Text = iFalse.ToString(bv.axad(18363));
-            pqp.Text = iFalse.ToString(bv.axad(18363));
+            textPrice.Text = iFalse.ToString(bv.axad(18363));
+            textItemNo.Text = iFalse.ToString(bv.axad(18363));
+            textGrossWeight.Text = iFalse.ToString(bv.axad(18363));
+            textGM.Text = iFalse.ToString(bv.axad(18363));
 
             RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
         }
@@ -376,8 +376,8 @@ namespace LorveNia
             bool wasRecordNew = pjc;
             string invoiceNumber = pth.Text;
 
-            // If nothing is selected in pnp, the first entry is selected by default.
-            if (pnp.SelectedIndex == -1 && pnp.Items.Count > 0) pnp.SelectedIndex = 0;
+            // If nothing is selected in cbCurrency0, the first entry is selected by default.
+            if (cbCurrency0.SelectedIndex == -1 && cbCurrency0.Items.Count > 0) cbCurrency0.SelectedIndex = 0;
 
             // An empty location on the header is filled with the current location.
             if(string.IsNullOrEmpty(pnb[BindingContext[pnb].Position][bv.axad(20400)].ToString()))
@@ -393,9 +393,9 @@ namespace LorveNia
             if(!string.IsNullOrEmpty(pnb[position][bv.axad(16761)].ToString()) && pks == 1)
             {
                 message = FrmMain.GetWord(bv.axad(63613));
-                pgk.SetError(pto, message);
+                pgk.SetError(textBalance, message);
                 MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                pto.Focus();
+                textBalance.Focus();
                 return;
             }
 
@@ -431,7 +431,7 @@ namespace LorveNia
 
             // The grid is detached from its source while the rows are written, and reattached
             // after the commit or rollback path.
-            this.pqt.DataSource = null;
+            this.gridControlDetail.DataSource = null;
 
             this.BindingContext[piv].EndCurrentEdit();
 
@@ -529,7 +529,7 @@ namespace LorveNia
                 CancelChanges();
             }
             
-            pqt.DataSource = piv;
+            gridControlDetail.DataSource = piv;
             FrmMain.ConnectionStd.Close();
 
             if(!pji)
