@@ -31,7 +31,7 @@ namespace LorveNia
             this.ywx = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ywy = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ywz = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.ywv = new DevExpress.XtraGrid.GridControl();
+            this.gcInventory = new DevExpress.XtraGrid.GridControl();
             this.yvx = new System.Data.DataView();
             this.ytx = new LorveNia.dsInventory();
             this.yxa = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -44,11 +44,11 @@ namespace LorveNia
             this.yxh = new DevExpress.XtraGrid.Columns.GridColumn();
             this.yxi = new DevExpress.XtraGrid.Columns.GridColumn();
             this.yxj = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.yxk = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.rlLookUp1 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.yxl = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.yxm = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.rlLookUp2 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.yxn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.yxo = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.rlLookUp3 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.ypu = new System.Data.DataView();
             this.yth = new System.Windows.Forms.HelpProvider();
             this.yti = new System.Windows.Forms.TabControl();
@@ -70,11 +70,11 @@ namespace LorveNia
             this.ytu = new System.Data.DataView();
             this.ytr = new LorveNia.dsCommon();
             this.ytz = new System.Windows.Forms.CheckBox();
-            this.yvl = new System.Windows.Forms.DateTimePicker();
-            this.yxp = new System.Windows.Forms.Button();
+            this.dtpSODate = new System.Windows.Forms.DateTimePicker();
+            this.btnNewBuyer = new System.Windows.Forms.Button();
             this.ytq = new System.Windows.Forms.Label();
-            this.ywq = new System.Windows.Forms.Button();
-            this.yvm = new System.Windows.Forms.DateTimePicker();
+            this.btnTax = new System.Windows.Forms.Button();
+            this.dtpSODeliveryDate = new System.Windows.Forms.DateTimePicker();
             this.ytn = new System.Windows.Forms.Label();
             this.ytp = new System.Windows.Forms.Label();
             this.ywb = new System.Windows.Forms.Label();
@@ -89,7 +89,7 @@ namespace LorveNia
             this.zdc = new System.Windows.Forms.ToolStripMenuItem();
             this.yyb = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.yyc = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.zdn = new LorveNia.RepositoryItemCustomGridLookUpEdit();
+            this.gridLookUpEdit1 = new LorveNia.RepositoryItemCustomGridLookUpEdit();
             this.yxq = new System.Data.DataView();
             this.zdo = new DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
             this.zdp = new LorveNia.CustomGridView();
@@ -160,17 +160,17 @@ namespace LorveNia
             this.zdk = new DevExpress.XtraGrid.Columns.GridColumn();
             this.zdl = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
             this.yxx = new System.Windows.Forms.Label();
-            this.zbp = new System.Windows.Forms.TextBox();
+            this.tbNettAmt = new System.Windows.Forms.TextBox();
             this.yvo = new System.Windows.Forms.CheckBox();
             this.zbq = new System.Windows.Forms.ComboBox();
-            this.yvp = new System.Windows.Forms.ComboBox();
-            this.yxr = new System.Windows.Forms.TextBox();
+            this.cbPayMode = new System.Windows.Forms.ComboBox();
+            this.tbNetAmt = new System.Windows.Forms.TextBox();
             this.yxy = new System.Windows.Forms.Label();
-            this.yxs = new System.Windows.Forms.TextBox();
+            this.tbDiscAmt = new System.Windows.Forms.TextBox();
             this.yxw = new System.Windows.Forms.Label();
-            this.yxt = new System.Windows.Forms.TextBox();
+            this.tbTaxAmt = new System.Windows.Forms.TextBox();
             this.yxv = new System.Windows.Forms.Label();
-            this.yxu = new System.Windows.Forms.TextBox();
+            this.tbSubTotal = new System.Windows.Forms.TextBox();
             this.ywc = new LorveNia.AccPanel();
             this.ywk = new System.Windows.Forms.Button();
             this.ywd = new DataGridNetPlus.DataGridNetPlus();
@@ -182,38 +182,38 @@ namespace LorveNia
             this.ywj = new System.Windows.Forms.DataGridTextBoxColumn();
             this.ytk = new System.Windows.Forms.TabPage();
             this.yvk = new System.Windows.Forms.Label();
-            this.yuv = new System.Windows.Forms.TextBox();
+            this.tbRemark = new System.Windows.Forms.TextBox();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.yvj = new System.Windows.Forms.Label();
             this.yvi = new System.Windows.Forms.Label();
             this.yvh = new System.Windows.Forms.Label();
             this.yvg = new System.Windows.Forms.Label();
-            this.yuu = new System.Windows.Forms.ComboBox();
-            this.yut = new System.Windows.Forms.ComboBox();
-            this.yus = new System.Windows.Forms.TextBox();
-            this.yur = new System.Windows.Forms.TextBox();
+            this.cboFreightType = new System.Windows.Forms.ComboBox();
+            this.cboShipMode = new System.Windows.Forms.ComboBox();
+            this.tbDocNo = new System.Windows.Forms.TextBox();
+            this.tbShipAgent = new System.Windows.Forms.TextBox();
             this.yua = new System.Windows.Forms.GroupBox();
-            this.zdv = new System.Windows.Forms.TextBox();
-            this.zdw = new System.Windows.Forms.TextBox();
-            this.zde = new System.Windows.Forms.TextBox();
+            this.tbInvPostal = new System.Windows.Forms.TextBox();
+            this.tbInvCountry = new System.Windows.Forms.TextBox();
+            this.tbInvState = new System.Windows.Forms.TextBox();
             this.zcu = new LorveNia.bk();
             this.zcs = new System.Data.DataView();
-            this.zct = new System.Windows.Forms.Button();
+            this.btnRandomBuyer = new System.Windows.Forms.Button();
             this.yvz = new System.Windows.Forms.Label();
             this.yvy = new System.Windows.Forms.ComboBox();
-            this.yuq = new System.Windows.Forms.TextBox();
-            this.yup = new System.Windows.Forms.TextBox();
-            this.yuo = new System.Windows.Forms.TextBox();
-            this.yun = new System.Windows.Forms.TextBox();
-            this.yum = new System.Windows.Forms.TextBox();
-            this.yul = new System.Windows.Forms.TextBox();
-            this.yuk = new System.Windows.Forms.TextBox();
+            this.tbInvCity = new System.Windows.Forms.TextBox();
+            this.tbInvPhone1 = new System.Windows.Forms.TextBox();
+            this.tbInvFax = new System.Windows.Forms.TextBox();
+            this.tbInvAddr4 = new System.Windows.Forms.TextBox();
+            this.tbInvAddr3 = new System.Windows.Forms.TextBox();
+            this.tbInvAddr2 = new System.Windows.Forms.TextBox();
+            this.tbInvAddr1 = new System.Windows.Forms.TextBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.zad = new System.Windows.Forms.Label();
-            this.zae = new System.Windows.Forms.ComboBox();
-            this.yvu = new System.Windows.Forms.TextBox();
+            this.cboInvAna6 = new System.Windows.Forms.ComboBox();
+            this.tbNetAmt2 = new System.Windows.Forms.TextBox();
             this.yvt = new System.Windows.Forms.Label();
-            this.yvs = new System.Windows.Forms.ComboBox();
+            this.cboInvAna5 = new System.Windows.Forms.ComboBox();
             this.yvf = new System.Windows.Forms.Label();
             this.yve = new System.Windows.Forms.Label();
             this.yvd = new System.Windows.Forms.Label();
@@ -224,27 +224,27 @@ namespace LorveNia
             this.yuy = new System.Windows.Forms.Label();
             this.yux = new System.Windows.Forms.Label();
             this.yuw = new System.Windows.Forms.Label();
-            this.yvv = new System.Windows.Forms.ComboBox();
-            this.yuj = new System.Windows.Forms.ComboBox();
-            this.yui = new System.Windows.Forms.ComboBox();
-            this.yuh = new System.Windows.Forms.TextBox();
-            this.yug = new System.Windows.Forms.TextBox();
-            this.yuf = new System.Windows.Forms.TextBox();
-            this.yue = new System.Windows.Forms.TextBox();
-            this.yud = new System.Windows.Forms.TextBox();
-            this.yuc = new System.Windows.Forms.TextBox();
-            this.yub = new System.Windows.Forms.TextBox();
+            this.cboCreditTerm2 = new System.Windows.Forms.ComboBox();
+            this.cboCostCentreID = new System.Windows.Forms.ComboBox();
+            this.cboLedAnalysis2 = new System.Windows.Forms.ComboBox();
+            this.tbTaxRegNo = new System.Windows.Forms.TextBox();
+            this.tbForeignRate = new System.Windows.Forms.TextBox();
+            this.tbTermOfPayment = new System.Windows.Forms.TextBox();
+            this.tbCreditLimit = new System.Windows.Forms.TextBox();
+            this.tbTaxRegNo2 = new System.Windows.Forms.TextBox();
+            this.tbTaxReg = new System.Windows.Forms.TextBox();
+            this.tbSalesLedNo = new System.Windows.Forms.TextBox();
             this.yvw = new System.Windows.Forms.TabPage();
             this.ywr = new DevExpress.XtraEditors.SplitContainerControl();
             this.yws = new System.Windows.Forms.Button();
-            this.ywt = new System.Windows.Forms.ComboBox();
-            this.ywu = new System.Windows.Forms.ComboBox();
+            this.cboInventory = new System.Windows.Forms.ComboBox();
+            this.cboInventoryNo = new System.Windows.Forms.ComboBox();
             this.zah = new System.Windows.Forms.TabPage();
             this.splitContainerControl2 = new DevExpress.XtraEditors.SplitContainerControl();
-            this.zbs = new System.Windows.Forms.Button();
-            this.zbt = new System.Windows.Forms.DateTimePicker();
+            this.btnSearchRange = new System.Windows.Forms.Button();
+            this.dteEnd = new System.Windows.Forms.DateTimePicker();
             this.zbu = new System.Windows.Forms.Label();
-            this.zbv = new System.Windows.Forms.DateTimePicker();
+            this.dteStrat = new System.Windows.Forms.DateTimePicker();
             this.zbw = new System.Windows.Forms.Label();
             this.zbx = new DevExpress.XtraTab.XtraTabControl();
             this.xtraTabPage3 = new DevExpress.XtraTab.XtraTabPage();
@@ -285,10 +285,10 @@ namespace LorveNia
             this.zdd = new DevExpress.XtraGrid.Columns.GridColumn();
             this.zaz = new System.Windows.Forms.TabPage();
             this.splitContainerControl3 = new DevExpress.XtraEditors.SplitContainerControl();
-            this.zbl = new System.Windows.Forms.DateTimePicker();
-            this.zbj = new System.Windows.Forms.Button();
+            this.dtpEnd = new System.Windows.Forms.DateTimePicker();
+            this.btnSearchRange2 = new System.Windows.Forms.Button();
             this.zbn = new System.Windows.Forms.Label();
-            this.zbk = new System.Windows.Forms.DateTimePicker();
+            this.dtpStart = new System.Windows.Forms.DateTimePicker();
             this.zbm = new System.Windows.Forms.Label();
             this.zba = new DevExpress.XtraGrid.GridControl();
             this.zbo = new System.Data.DataView();
@@ -317,13 +317,13 @@ namespace LorveNia
             this.zcr = new System.Data.DataView();
             this.zdz = new System.Windows.Forms.PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.yww)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ywv)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gcInventory)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.yvx)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ytx)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.yxa)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.yxk)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.yxm)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.yxo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rlLookUp1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rlLookUp2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rlLookUp3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ypu)).BeginInit();
             this.yti.SuspendLayout();
             this.ytj.SuspendLayout();
@@ -343,7 +343,7 @@ namespace LorveNia
             ((System.ComponentModel.ISupportInitialize)(this.yya)).BeginInit();
             this.zcw.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.yyb)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.zdn)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridLookUpEdit1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.yxq)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.zdo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.zdp)).BeginInit();
@@ -442,7 +442,7 @@ namespace LorveNia
             this.ywx,
             this.ywy,
             this.ywz});
-            this.yww.GridControl = this.ywv;
+            this.yww.GridControl = this.gcInventory;
             this.yww.Name = "gridView3";
             this.yww.OptionsBehavior.Editable = false;
             this.yww.OptionsView.ShowGroupPanel = false;
@@ -476,27 +476,27 @@ namespace LorveNia
             this.ywz.Visible = true;
             this.ywz.VisibleIndex = 2;
             // 
-            // ywv
+            // gcInventory
             // 
-            this.ywv.DataSource = this.yvx;
-            this.ywv.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gcInventory.DataSource = this.yvx;
+            this.gcInventory.Dock = System.Windows.Forms.DockStyle.Fill;
             gridLevelNode2.LevelTemplate = this.yww;
             gridLevelNode2.RelationName = "SalesDetail1";
-            this.ywv.LevelTree.Nodes.AddRange(new DevExpress.XtraGrid.GridLevelNode[] {
+            this.gcInventory.LevelTree.Nodes.AddRange(new DevExpress.XtraGrid.GridLevelNode[] {
             gridLevelNode2});
-            this.ywv.Location = new System.Drawing.Point(0, 0);
-            this.ywv.MainView = this.yxa;
-            this.ywv.Name = "gcInventory";
-            this.ywv.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
-            this.yxk,
-            this.yxm,
-            this.yxo});
-            this.ywv.Size = new System.Drawing.Size(698, 375);
-            this.ywv.TabIndex = 0;
-            this.ywv.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gcInventory.Location = new System.Drawing.Point(0, 0);
+            this.gcInventory.MainView = this.yxa;
+            this.gcInventory.Name = "gcInventory";
+            this.gcInventory.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.rlLookUp1,
+            this.rlLookUp2,
+            this.rlLookUp3});
+            this.gcInventory.Size = new System.Drawing.Size(698, 375);
+            this.gcInventory.TabIndex = 0;
+            this.gcInventory.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.yxa,
             this.yww});
-            this.ywv.DoubleClick += new System.EventHandler(this.zei);
+            this.gcInventory.DoubleClick += new System.EventHandler(this.zei);
             // 
             // yvx
             // 
@@ -525,7 +525,7 @@ namespace LorveNia
             this.yxj,
             this.yxl,
             this.yxn});
-            this.yxa.GridControl = this.ywv;
+            this.yxa.GridControl = this.gcInventory;
             this.yxa.GroupFooterShowMode = DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode.VisibleAlways;
             this.yxa.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Quantity", this.yxd, ""),
@@ -629,59 +629,59 @@ namespace LorveNia
             // yxj
             // 
             this.yxj.Caption = "Cost ID";
-            this.yxj.ColumnEdit = this.yxk;
+            this.yxj.ColumnEdit = this.rlLookUp1;
             this.yxj.FieldName = "CostID";
             this.yxj.Name = "Cost ID";
             this.yxj.Visible = true;
             this.yxj.VisibleIndex = 8;
             // 
-            // yxk
+            // rlLookUp1
             // 
-            this.yxk.AutoHeight = false;
-            this.yxk.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.rlLookUp1.AutoHeight = false;
+            this.rlLookUp1.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.yxk.DisplayMember = "Description";
-            this.yxk.Name = "rlLookUp1";
-            this.yxk.NullText = "";
-            this.yxk.ValueMember = "ID";
+            this.rlLookUp1.DisplayMember = "Description";
+            this.rlLookUp1.Name = "rlLookUp1";
+            this.rlLookUp1.NullText = "";
+            this.rlLookUp1.ValueMember = "ID";
             // 
             // yxl
             // 
             this.yxl.Caption = "Remark";
-            this.yxl.ColumnEdit = this.yxm;
+            this.yxl.ColumnEdit = this.rlLookUp2;
             this.yxl.FieldName = "DetailRemark";
             this.yxl.Name = "Remark";
             this.yxl.Visible = true;
             this.yxl.VisibleIndex = 9;
             // 
-            // yxm
+            // rlLookUp2
             // 
-            this.yxm.AutoHeight = false;
-            this.yxm.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.rlLookUp2.AutoHeight = false;
+            this.rlLookUp2.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.yxm.DisplayMember = "Description";
-            this.yxm.Name = "rlLookUp2";
-            this.yxm.NullText = "";
-            this.yxm.ValueMember = "ID";
+            this.rlLookUp2.DisplayMember = "Description";
+            this.rlLookUp2.Name = "rlLookUp2";
+            this.rlLookUp2.NullText = "";
+            this.rlLookUp2.ValueMember = "ID";
             // 
             // yxn
             // 
             this.yxn.Caption = "Project ID";
-            this.yxn.ColumnEdit = this.yxo;
+            this.yxn.ColumnEdit = this.rlLookUp3;
             this.yxn.FieldName = "ProjectID";
             this.yxn.Name = "Project ID";
             this.yxn.Visible = true;
             this.yxn.VisibleIndex = 10;
             // 
-            // yxo
+            // rlLookUp3
             // 
-            this.yxo.AutoHeight = false;
-            this.yxo.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.rlLookUp3.AutoHeight = false;
+            this.rlLookUp3.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.yxo.DisplayMember = "Description";
-            this.yxo.Name = "rlLookUp3";
-            this.yxo.NullText = "";
-            this.yxo.ValueMember = "ID";
+            this.rlLookUp3.DisplayMember = "Description";
+            this.rlLookUp3.Name = "rlLookUp3";
+            this.rlLookUp3.NullText = "";
+            this.rlLookUp3.ValueMember = "ID";
             // 
             // ypu
             // 
@@ -745,11 +745,11 @@ namespace LorveNia
             this.splitContainerControl4.Panel1.Controls.Add(this.checkBox1);
             this.splitContainerControl4.Panel1.Controls.Add(this.yzv);
             this.splitContainerControl4.Panel1.Controls.Add(this.ytz);
-            this.splitContainerControl4.Panel1.Controls.Add(this.yvl);
-            this.splitContainerControl4.Panel1.Controls.Add(this.yxp);
+            this.splitContainerControl4.Panel1.Controls.Add(this.dtpSODate);
+            this.splitContainerControl4.Panel1.Controls.Add(this.btnNewBuyer);
             this.splitContainerControl4.Panel1.Controls.Add(this.ytq);
-            this.splitContainerControl4.Panel1.Controls.Add(this.ywq);
-            this.splitContainerControl4.Panel1.Controls.Add(this.yvm);
+            this.splitContainerControl4.Panel1.Controls.Add(this.btnTax);
+            this.splitContainerControl4.Panel1.Controls.Add(this.dtpSODeliveryDate);
             this.splitContainerControl4.Panel1.Controls.Add(this.ytn);
             this.splitContainerControl4.Panel1.Controls.Add(this.ytp);
             this.splitContainerControl4.Panel1.Controls.Add(this.ywb);
@@ -928,35 +928,35 @@ namespace LorveNia
             this.ytz.Leave += new System.EventHandler(this.zgj);
             this.ytz.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zgg);
             // 
-            // yvl
+            // dtpSODate
             // 
-            this.yvl.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.yvl.Location = new System.Drawing.Point(135, 39);
-            this.yvl.Name = "dtpSODate";
-            this.yvl.Size = new System.Drawing.Size(137, 26);
-            this.yvl.TabIndex = 2;
-            this.yvl.Value = new System.DateTime(2006, 4, 28, 0, 0, 0, 0);
-            this.yvl.ValueChanged += new System.EventHandler(this.zgo);
-            this.yvl.DropDown += new System.EventHandler(this.zha);
-            this.yvl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zfw);
-            this.yvl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
-            this.yvl.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfs);
+            this.dtpSODate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpSODate.Location = new System.Drawing.Point(135, 39);
+            this.dtpSODate.Name = "dtpSODate";
+            this.dtpSODate.Size = new System.Drawing.Size(137, 26);
+            this.dtpSODate.TabIndex = 2;
+            this.dtpSODate.Value = new System.DateTime(2006, 4, 28, 0, 0, 0, 0);
+            this.dtpSODate.ValueChanged += new System.EventHandler(this.zgo);
+            this.dtpSODate.DropDown += new System.EventHandler(this.zha);
+            this.dtpSODate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zfw);
+            this.dtpSODate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
+            this.dtpSODate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfs);
             // 
-            // yxp
+            // btnNewBuyer
             // 
-            this.yxp.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-            this.yxp.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.yxp.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
-            this.yxp.Image = ((System.Drawing.Image)(resources.GetObject("btnNewBuyer.Image")));
-            this.yxp.Location = new System.Drawing.Point(659, 9);
-            this.yxp.MaximumSize = new System.Drawing.Size(29, 24);
-            this.yxp.MinimumSize = new System.Drawing.Size(0, 24);
-            this.yxp.Name = "btnNewBuyer";
-            this.yxp.Size = new System.Drawing.Size(29, 24);
-            this.yxp.TabIndex = 118;
-            this.yxp.TabStop = false;
-            this.yxp.UseVisualStyleBackColor = false;
-            this.yxp.Click += new System.EventHandler(this.zir);
+            this.btnNewBuyer.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+            this.btnNewBuyer.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnNewBuyer.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
+            this.btnNewBuyer.Image = ((System.Drawing.Image)(resources.GetObject("btnNewBuyer.Image")));
+            this.btnNewBuyer.Location = new System.Drawing.Point(659, 9);
+            this.btnNewBuyer.MaximumSize = new System.Drawing.Size(29, 24);
+            this.btnNewBuyer.MinimumSize = new System.Drawing.Size(0, 24);
+            this.btnNewBuyer.Name = "btnNewBuyer";
+            this.btnNewBuyer.Size = new System.Drawing.Size(29, 24);
+            this.btnNewBuyer.TabIndex = 118;
+            this.btnNewBuyer.TabStop = false;
+            this.btnNewBuyer.UseVisualStyleBackColor = false;
+            this.btnNewBuyer.Click += new System.EventHandler(this.zir);
             // 
             // ytq
             // 
@@ -967,37 +967,37 @@ namespace LorveNia
             this.ytq.Text = "Exp. Delv. Date";
             this.ytq.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // ywq
+            // btnTax
             // 
-            this.ywq.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-            this.ywq.Enabled = false;
-            this.ywq.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.ywq.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
-            this.ywq.Image = ((System.Drawing.Image)(resources.GetObject("btnTax.Image")));
-            this.ywq.Location = new System.Drawing.Point(246, 9);
-            this.ywq.MaximumSize = new System.Drawing.Size(29, 24);
-            this.ywq.MinimumSize = new System.Drawing.Size(0, 24);
-            this.ywq.Name = "btnTax";
-            this.ywq.Size = new System.Drawing.Size(29, 24);
-            this.ywq.TabIndex = 14;
-            this.ywq.TabStop = false;
-            this.ywq.UseVisualStyleBackColor = false;
-            this.ywq.Click += new System.EventHandler(this.zik);
+            this.btnTax.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+            this.btnTax.Enabled = false;
+            this.btnTax.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnTax.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
+            this.btnTax.Image = ((System.Drawing.Image)(resources.GetObject("btnTax.Image")));
+            this.btnTax.Location = new System.Drawing.Point(246, 9);
+            this.btnTax.MaximumSize = new System.Drawing.Size(29, 24);
+            this.btnTax.MinimumSize = new System.Drawing.Size(0, 24);
+            this.btnTax.Name = "btnTax";
+            this.btnTax.Size = new System.Drawing.Size(29, 24);
+            this.btnTax.TabIndex = 14;
+            this.btnTax.TabStop = false;
+            this.btnTax.UseVisualStyleBackColor = false;
+            this.btnTax.Click += new System.EventHandler(this.zik);
             // 
-            // yvm
+            // dtpSODeliveryDate
             // 
-            this.yvm.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.yvm.Location = new System.Drawing.Point(135, 70);
-            this.yvm.Name = "dtpSODeliveryDate";
-            this.yvm.Size = new System.Drawing.Size(137, 26);
-            this.yvm.TabIndex = 3;
-            this.yvm.Value = new System.DateTime(2006, 4, 28, 0, 0, 0, 0);
-            this.yvm.ValueChanged += new System.EventHandler(this.zgo);
-            this.yvm.DropDown += new System.EventHandler(this.zha);
-            this.yvm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zfw);
-            this.yvm.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
-            this.yvm.Leave += new System.EventHandler(this.zgo);
-            this.yvm.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfs);
+            this.dtpSODeliveryDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpSODeliveryDate.Location = new System.Drawing.Point(135, 70);
+            this.dtpSODeliveryDate.Name = "dtpSODeliveryDate";
+            this.dtpSODeliveryDate.Size = new System.Drawing.Size(137, 26);
+            this.dtpSODeliveryDate.TabIndex = 3;
+            this.dtpSODeliveryDate.Value = new System.DateTime(2006, 4, 28, 0, 0, 0, 0);
+            this.dtpSODeliveryDate.ValueChanged += new System.EventHandler(this.zgo);
+            this.dtpSODeliveryDate.DropDown += new System.EventHandler(this.zha);
+            this.dtpSODeliveryDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zfw);
+            this.dtpSODeliveryDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
+            this.dtpSODeliveryDate.Leave += new System.EventHandler(this.zgo);
+            this.dtpSODeliveryDate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfs);
             // 
             // ytn
             // 
@@ -1064,17 +1064,17 @@ namespace LorveNia
             // zcv.Panel2
             // 
             this.zcv.Panel2.Controls.Add(this.yxx);
-            this.zcv.Panel2.Controls.Add(this.zbp);
+            this.zcv.Panel2.Controls.Add(this.tbNettAmt);
             this.zcv.Panel2.Controls.Add(this.yvo);
             this.zcv.Panel2.Controls.Add(this.zbq);
-            this.zcv.Panel2.Controls.Add(this.yvp);
-            this.zcv.Panel2.Controls.Add(this.yxr);
+            this.zcv.Panel2.Controls.Add(this.cbPayMode);
+            this.zcv.Panel2.Controls.Add(this.tbNetAmt);
             this.zcv.Panel2.Controls.Add(this.yxy);
-            this.zcv.Panel2.Controls.Add(this.yxs);
+            this.zcv.Panel2.Controls.Add(this.tbDiscAmt);
             this.zcv.Panel2.Controls.Add(this.yxw);
-            this.zcv.Panel2.Controls.Add(this.yxt);
+            this.zcv.Panel2.Controls.Add(this.tbTaxAmt);
             this.zcv.Panel2.Controls.Add(this.yxv);
-            this.zcv.Panel2.Controls.Add(this.yxu);
+            this.zcv.Panel2.Controls.Add(this.tbSubTotal);
             this.zcv.Panel2.Text = "Panel2";
             this.zcv.Size = new System.Drawing.Size(698, 283);
             this.zcv.SplitterPosition = 77;
@@ -1124,7 +1124,7 @@ namespace LorveNia
             this.zaa,
             this.zcp,
             this.zdi,
-            this.zdn});
+            this.gridLookUpEdit1});
             this.yya.Size = new System.Drawing.Size(692, 170);
             this.yya.TabIndex = 0;
             this.yya.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -1195,7 +1195,7 @@ namespace LorveNia
             // yyc
             // 
             this.yyc.Caption = "Item Code";
-            this.yyc.ColumnEdit = this.zdn;
+            this.yyc.ColumnEdit = this.gridLookUpEdit1;
             this.yyc.FieldName = "ItemCode";
             this.yyc.Name = "Item Code";
             this.yyc.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
@@ -1205,31 +1205,31 @@ namespace LorveNia
             this.yyc.VisibleIndex = 0;
             this.yyc.Width = 111;
             // 
-            // zdn
+            // gridLookUpEdit1
             // 
-            this.zdn.AutoComplete = false;
-            this.zdn.AutoHeight = false;
-            this.zdn.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.gridLookUpEdit1.AutoComplete = false;
+            this.gridLookUpEdit1.AutoHeight = false;
+            this.gridLookUpEdit1.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.zdn.DataSource = this.yxq;
-            this.zdn.DisplayMember = "ItemCode";
-            this.zdn.Name = "gridLookUpEdit1";
-            this.zdn.NullText = "";
-            this.zdn.PopupFormSize = new System.Drawing.Size(600, 250);
-            this.zdn.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.gridLookUpEdit1.DataSource = this.yxq;
+            this.gridLookUpEdit1.DisplayMember = "ItemCode";
+            this.gridLookUpEdit1.Name = "gridLookUpEdit1";
+            this.gridLookUpEdit1.NullText = "";
+            this.gridLookUpEdit1.PopupFormSize = new System.Drawing.Size(600, 250);
+            this.gridLookUpEdit1.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.zdo});
-            this.zdn.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            this.zdn.ValueMember = "ItemCode";
-            this.zdn.View = this.zdp;
-            this.zdn.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.zjq);
-            this.zdn.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.zjr);
-            this.zdn.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.zjo);
-            this.zdn.Popup += new System.EventHandler(this.zjp);
-            this.zdn.EditValueChanged += new System.EventHandler(this.zjl);
-            this.zdn.DoubleClick += new System.EventHandler(this.zjs);
-            this.zdn.Enter += new System.EventHandler(this.zjm);
-            this.zdn.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zkk);
-            this.zdn.Validating += new System.ComponentModel.CancelEventHandler(this.zjn);
+            this.gridLookUpEdit1.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            this.gridLookUpEdit1.ValueMember = "ItemCode";
+            this.gridLookUpEdit1.View = this.zdp;
+            this.gridLookUpEdit1.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.zjq);
+            this.gridLookUpEdit1.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.zjr);
+            this.gridLookUpEdit1.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.zjo);
+            this.gridLookUpEdit1.Popup += new System.EventHandler(this.zjp);
+            this.gridLookUpEdit1.EditValueChanged += new System.EventHandler(this.zjl);
+            this.gridLookUpEdit1.DoubleClick += new System.EventHandler(this.zjs);
+            this.gridLookUpEdit1.Enter += new System.EventHandler(this.zjm);
+            this.gridLookUpEdit1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zkk);
+            this.gridLookUpEdit1.Validating += new System.ComponentModel.CancelEventHandler(this.zjn);
             // 
             // yxq
             // 
@@ -1997,19 +1997,19 @@ namespace LorveNia
             this.yxx.Text = "Qt&y";
             this.yxx.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // zbp
+            // tbNettAmt
             // 
-            this.zbp.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "BalanceAmt", true));
-            this.zbp.Location = new System.Drawing.Point(593, 10);
-            this.zbp.Name = "tbNettAmt";
-            this.zbp.Size = new System.Drawing.Size(81, 26);
-            this.zbp.TabIndex = 44;
-            this.zbp.TabStop = false;
-            this.zbp.Text = "0.00";
-            this.zbp.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.zbp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.zbp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zge);
-            this.zbp.Validated += new System.EventHandler(this.zgd);
+            this.tbNettAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "BalanceAmt", true));
+            this.tbNettAmt.Location = new System.Drawing.Point(593, 10);
+            this.tbNettAmt.Name = "tbNettAmt";
+            this.tbNettAmt.Size = new System.Drawing.Size(81, 26);
+            this.tbNettAmt.TabIndex = 44;
+            this.tbNettAmt.TabStop = false;
+            this.tbNettAmt.Text = "0.00";
+            this.tbNettAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbNettAmt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbNettAmt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zge);
+            this.tbNettAmt.Validated += new System.EventHandler(this.zgd);
             // 
             // yvo
             // 
@@ -2039,34 +2039,34 @@ namespace LorveNia
             this.zbq.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
             this.zbq.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfs);
             // 
-            // yvp
+            // cbPayMode
             // 
-            this.yvp.DisplayMember = "Description";
-            this.yvp.DropDownWidth = 300;
-            this.yvp.ForeColor = System.Drawing.Color.Blue;
-            this.yvp.Location = new System.Drawing.Point(542, 43);
-            this.yvp.Name = "cbPayMode";
-            this.yvp.Size = new System.Drawing.Size(132, 26);
-            this.yvp.TabIndex = 0;
-            this.yvp.TabStop = false;
-            this.yvp.ValueMember = "ID";
+            this.cbPayMode.DisplayMember = "Description";
+            this.cbPayMode.DropDownWidth = 300;
+            this.cbPayMode.ForeColor = System.Drawing.Color.Blue;
+            this.cbPayMode.Location = new System.Drawing.Point(542, 43);
+            this.cbPayMode.Name = "cbPayMode";
+            this.cbPayMode.Size = new System.Drawing.Size(132, 26);
+            this.cbPayMode.TabIndex = 0;
+            this.cbPayMode.TabStop = false;
+            this.cbPayMode.ValueMember = "ID";
             // 
-            // yxr
+            // tbNetAmt
             // 
-            this.yxr.BackColor = System.Drawing.SystemColors.ControlText;
-            this.yxr.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.yxr.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
-            this.yxr.ForeColor = System.Drawing.Color.Chartreuse;
-            this.yxr.Location = new System.Drawing.Point(304, 30);
-            this.yxr.Name = "tbNetAmt";
-            this.yxr.ReadOnly = true;
-            this.yxr.Size = new System.Drawing.Size(122, 26);
-            this.yxr.TabIndex = 31;
-            this.yxr.TabStop = false;
-            this.yxr.Text = "0.00";
-            this.yxr.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.yxr.WordWrap = false;
-            this.yxr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbNetAmt.BackColor = System.Drawing.SystemColors.ControlText;
+            this.tbNetAmt.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.tbNetAmt.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.tbNetAmt.ForeColor = System.Drawing.Color.Chartreuse;
+            this.tbNetAmt.Location = new System.Drawing.Point(304, 30);
+            this.tbNetAmt.Name = "tbNetAmt";
+            this.tbNetAmt.ReadOnly = true;
+            this.tbNetAmt.Size = new System.Drawing.Size(122, 26);
+            this.tbNetAmt.TabIndex = 31;
+            this.tbNetAmt.TabStop = false;
+            this.tbNetAmt.Text = "0.00";
+            this.tbNetAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbNetAmt.WordWrap = false;
+            this.tbNetAmt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
             // 
             // yxy
             // 
@@ -2080,19 +2080,19 @@ namespace LorveNia
             this.yxy.Text = "Discount";
             this.yxy.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // yxs
+            // tbDiscAmt
             // 
-            this.yxs.BackColor = System.Drawing.SystemColors.Info;
-            this.yxs.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.yxs.Location = new System.Drawing.Point(209, 30);
-            this.yxs.Name = "tbDiscAmt";
-            this.yxs.ReadOnly = true;
-            this.yxs.Size = new System.Drawing.Size(95, 26);
-            this.yxs.TabIndex = 30;
-            this.yxs.TabStop = false;
-            this.yxs.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.yxs.WordWrap = false;
-            this.yxs.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbDiscAmt.BackColor = System.Drawing.SystemColors.Info;
+            this.tbDiscAmt.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.tbDiscAmt.Location = new System.Drawing.Point(209, 30);
+            this.tbDiscAmt.Name = "tbDiscAmt";
+            this.tbDiscAmt.ReadOnly = true;
+            this.tbDiscAmt.Size = new System.Drawing.Size(95, 26);
+            this.tbDiscAmt.TabIndex = 30;
+            this.tbDiscAmt.TabStop = false;
+            this.tbDiscAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbDiscAmt.WordWrap = false;
+            this.tbDiscAmt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
             // 
             // yxw
             // 
@@ -2106,19 +2106,19 @@ namespace LorveNia
             this.yxw.Text = "Tax";
             this.yxw.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // yxt
+            // tbTaxAmt
             // 
-            this.yxt.BackColor = System.Drawing.SystemColors.Info;
-            this.yxt.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.yxt.Location = new System.Drawing.Point(114, 30);
-            this.yxt.Name = "tbTaxAmt";
-            this.yxt.ReadOnly = true;
-            this.yxt.Size = new System.Drawing.Size(95, 26);
-            this.yxt.TabIndex = 29;
-            this.yxt.TabStop = false;
-            this.yxt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.yxt.WordWrap = false;
-            this.yxt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbTaxAmt.BackColor = System.Drawing.SystemColors.Info;
+            this.tbTaxAmt.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.tbTaxAmt.Location = new System.Drawing.Point(114, 30);
+            this.tbTaxAmt.Name = "tbTaxAmt";
+            this.tbTaxAmt.ReadOnly = true;
+            this.tbTaxAmt.Size = new System.Drawing.Size(95, 26);
+            this.tbTaxAmt.TabIndex = 29;
+            this.tbTaxAmt.TabStop = false;
+            this.tbTaxAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbTaxAmt.WordWrap = false;
+            this.tbTaxAmt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
             // 
             // yxv
             // 
@@ -2132,19 +2132,19 @@ namespace LorveNia
             this.yxv.Text = "Net Amount";
             this.yxv.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // yxu
+            // tbSubTotal
             // 
-            this.yxu.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.yxu.Location = new System.Drawing.Point(19, 30);
-            this.yxu.Name = "tbSubTotal";
-            this.yxu.Size = new System.Drawing.Size(95, 26);
-            this.yxu.TabIndex = 28;
-            this.yxu.TabStop = false;
-            this.yxu.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.yxu.WordWrap = false;
-            this.yxu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.yxu.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zga);
-            this.yxu.Validated += new System.EventHandler(this.zit);
+            this.tbSubTotal.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.tbSubTotal.Location = new System.Drawing.Point(19, 30);
+            this.tbSubTotal.Name = "tbSubTotal";
+            this.tbSubTotal.Size = new System.Drawing.Size(95, 26);
+            this.tbSubTotal.TabIndex = 28;
+            this.tbSubTotal.TabStop = false;
+            this.tbSubTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbSubTotal.WordWrap = false;
+            this.tbSubTotal.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbSubTotal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zga);
+            this.tbSubTotal.Validated += new System.EventHandler(this.zit);
             // 
             // ywc
             // 
@@ -2277,7 +2277,7 @@ namespace LorveNia
             // 
             this.ytk.BackColor = System.Drawing.SystemColors.ControlLightLight;
             this.ytk.Controls.Add(this.yvk);
-            this.ytk.Controls.Add(this.yuv);
+            this.ytk.Controls.Add(this.tbRemark);
             this.ytk.Controls.Add(this.groupBox4);
             this.ytk.Controls.Add(this.yua);
             this.ytk.Controls.Add(this.groupBox2);
@@ -2300,17 +2300,17 @@ namespace LorveNia
             this.yvk.Text = "Sales Remarks";
             this.yvk.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // yuv
+            // tbRemark
             // 
-            this.yuv.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "Remark", true));
-            this.yuv.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
-            this.yuv.Location = new System.Drawing.Point(180, 389);
-            this.yuv.Multiline = true;
-            this.yuv.Name = "tbRemark";
-            this.yuv.Size = new System.Drawing.Size(496, 26);
-            this.yuv.TabIndex = 9;
-            this.yuv.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.yuv.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbRemark.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "Remark", true));
+            this.tbRemark.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.tbRemark.Location = new System.Drawing.Point(180, 389);
+            this.tbRemark.Multiline = true;
+            this.tbRemark.Name = "tbRemark";
+            this.tbRemark.Size = new System.Drawing.Size(496, 26);
+            this.tbRemark.TabIndex = 9;
+            this.tbRemark.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbRemark.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
             // 
             // groupBox4
             // 
@@ -2319,10 +2319,10 @@ namespace LorveNia
             this.groupBox4.Controls.Add(this.yvi);
             this.groupBox4.Controls.Add(this.yvh);
             this.groupBox4.Controls.Add(this.yvg);
-            this.groupBox4.Controls.Add(this.yuu);
-            this.groupBox4.Controls.Add(this.yut);
-            this.groupBox4.Controls.Add(this.yus);
-            this.groupBox4.Controls.Add(this.yur);
+            this.groupBox4.Controls.Add(this.cboFreightType);
+            this.groupBox4.Controls.Add(this.cboShipMode);
+            this.groupBox4.Controls.Add(this.tbDocNo);
+            this.groupBox4.Controls.Add(this.tbShipAgent);
             this.groupBox4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.groupBox4.Location = new System.Drawing.Point(381, 243);
             this.groupBox4.Name = "Shipping Detail";
@@ -2371,81 +2371,81 @@ namespace LorveNia
             this.yvg.Text = "Agent";
             this.yvg.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // yuu
+            // cboFreightType
             // 
-            this.yuu.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.ytt, "FreightUOM", true));
-            this.yuu.DisplayMember = "Value";
-            this.yuu.DropDownWidth = 250;
-            this.yuu.ItemHeight = 18;
-            this.yuu.Location = new System.Drawing.Point(139, 110);
-            this.yuu.Name = "cboFreightType";
-            this.yuu.Size = new System.Drawing.Size(130, 26);
-            this.yuu.TabIndex = 3;
-            this.yuu.ValueMember = "Value";
-            this.yuu.SelectedIndexChanged += new System.EventHandler(this.zfu);
-            this.yuu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zft);
-            this.yuu.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
-            this.yuu.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfv);
+            this.cboFreightType.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.ytt, "FreightUOM", true));
+            this.cboFreightType.DisplayMember = "Value";
+            this.cboFreightType.DropDownWidth = 250;
+            this.cboFreightType.ItemHeight = 18;
+            this.cboFreightType.Location = new System.Drawing.Point(139, 110);
+            this.cboFreightType.Name = "cboFreightType";
+            this.cboFreightType.Size = new System.Drawing.Size(130, 26);
+            this.cboFreightType.TabIndex = 3;
+            this.cboFreightType.ValueMember = "Value";
+            this.cboFreightType.SelectedIndexChanged += new System.EventHandler(this.zfu);
+            this.cboFreightType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zft);
+            this.cboFreightType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
+            this.cboFreightType.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfv);
             // 
-            // yut
+            // cboShipMode
             // 
-            this.yut.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.ytt, "ShipID", true));
-            this.yut.DisplayMember = "Description";
-            this.yut.DropDownWidth = 250;
-            this.yut.ItemHeight = 18;
-            this.yut.Location = new System.Drawing.Point(139, 79);
-            this.yut.Name = "cboShipMode";
-            this.yut.Size = new System.Drawing.Size(130, 26);
-            this.yut.TabIndex = 2;
-            this.yut.ValueMember = "ID";
-            this.yut.SelectedIndexChanged += new System.EventHandler(this.zfu);
-            this.yut.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zft);
-            this.yut.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
-            this.yut.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfv);
+            this.cboShipMode.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.ytt, "ShipID", true));
+            this.cboShipMode.DisplayMember = "Description";
+            this.cboShipMode.DropDownWidth = 250;
+            this.cboShipMode.ItemHeight = 18;
+            this.cboShipMode.Location = new System.Drawing.Point(139, 79);
+            this.cboShipMode.Name = "cboShipMode";
+            this.cboShipMode.Size = new System.Drawing.Size(130, 26);
+            this.cboShipMode.TabIndex = 2;
+            this.cboShipMode.ValueMember = "ID";
+            this.cboShipMode.SelectedIndexChanged += new System.EventHandler(this.zfu);
+            this.cboShipMode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zft);
+            this.cboShipMode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
+            this.cboShipMode.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfv);
             // 
-            // yus
+            // tbDocNo
             // 
-            this.yus.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "DocumentNo", true));
-            this.yus.Location = new System.Drawing.Point(139, 50);
-            this.yus.Name = "tbDocNo";
-            this.yus.Size = new System.Drawing.Size(130, 26);
-            this.yus.TabIndex = 1;
-            this.yus.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.yus.TextChanged += new System.EventHandler(this.zfx);
-            this.yus.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.yus.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
-            this.yus.Validated += new System.EventHandler(this.zfz);
+            this.tbDocNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "DocumentNo", true));
+            this.tbDocNo.Location = new System.Drawing.Point(139, 50);
+            this.tbDocNo.Name = "tbDocNo";
+            this.tbDocNo.Size = new System.Drawing.Size(130, 26);
+            this.tbDocNo.TabIndex = 1;
+            this.tbDocNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbDocNo.TextChanged += new System.EventHandler(this.zfx);
+            this.tbDocNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbDocNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbDocNo.Validated += new System.EventHandler(this.zfz);
             // 
-            // yur
+            // tbShipAgent
             // 
-            this.yur.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "ShippingAgent", true));
-            this.yur.Location = new System.Drawing.Point(139, 21);
-            this.yur.Name = "tbShipAgent";
-            this.yur.Size = new System.Drawing.Size(130, 26);
-            this.yur.TabIndex = 0;
-            this.yur.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.yur.TextChanged += new System.EventHandler(this.zfx);
-            this.yur.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.yur.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
-            this.yur.Validated += new System.EventHandler(this.zfz);
+            this.tbShipAgent.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "ShippingAgent", true));
+            this.tbShipAgent.Location = new System.Drawing.Point(139, 21);
+            this.tbShipAgent.Name = "tbShipAgent";
+            this.tbShipAgent.Size = new System.Drawing.Size(130, 26);
+            this.tbShipAgent.TabIndex = 0;
+            this.tbShipAgent.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbShipAgent.TextChanged += new System.EventHandler(this.zfx);
+            this.tbShipAgent.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbShipAgent.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbShipAgent.Validated += new System.EventHandler(this.zfz);
             // 
             // yua
             // 
             this.yua.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.yua.Controls.Add(this.zdv);
-            this.yua.Controls.Add(this.zdw);
-            this.yua.Controls.Add(this.zde);
+            this.yua.Controls.Add(this.tbInvPostal);
+            this.yua.Controls.Add(this.tbInvCountry);
+            this.yua.Controls.Add(this.tbInvState);
             this.yua.Controls.Add(this.zcu);
-            this.yua.Controls.Add(this.zct);
+            this.yua.Controls.Add(this.btnRandomBuyer);
             this.yua.Controls.Add(this.yvz);
             this.yua.Controls.Add(this.yvy);
-            this.yua.Controls.Add(this.yuq);
-            this.yua.Controls.Add(this.yup);
-            this.yua.Controls.Add(this.yuo);
-            this.yua.Controls.Add(this.yun);
-            this.yua.Controls.Add(this.yum);
-            this.yua.Controls.Add(this.yul);
-            this.yua.Controls.Add(this.yuk);
+            this.yua.Controls.Add(this.tbInvCity);
+            this.yua.Controls.Add(this.tbInvPhone1);
+            this.yua.Controls.Add(this.tbInvFax);
+            this.yua.Controls.Add(this.tbInvAddr4);
+            this.yua.Controls.Add(this.tbInvAddr3);
+            this.yua.Controls.Add(this.tbInvAddr2);
+            this.yua.Controls.Add(this.tbInvAddr1);
             this.yua.Location = new System.Drawing.Point(381, 4);
             this.yua.Name = "Group1";
             this.yua.Size = new System.Drawing.Size(295, 233);
@@ -2453,38 +2453,38 @@ namespace LorveNia
             this.yua.TabStop = false;
             this.yua.Text = "Address Info";
             // 
-            // zdv
+            // tbInvPostal
             // 
-            this.zdv.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvPostalCode", true));
-            this.zdv.Location = new System.Drawing.Point(153, 199);
-            this.zdv.MaxLength = 50;
-            this.zdv.Name = "tbInvPostal";
-            this.zdv.Size = new System.Drawing.Size(136, 26);
-            this.zdv.TabIndex = 9;
-            this.zdv.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.zdv.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbInvPostal.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvPostalCode", true));
+            this.tbInvPostal.Location = new System.Drawing.Point(153, 199);
+            this.tbInvPostal.MaxLength = 50;
+            this.tbInvPostal.Name = "tbInvPostal";
+            this.tbInvPostal.Size = new System.Drawing.Size(136, 26);
+            this.tbInvPostal.TabIndex = 9;
+            this.tbInvPostal.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbInvPostal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
             // 
-            // zdw
+            // tbInvCountry
             // 
-            this.zdw.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvCountry", true));
-            this.zdw.Location = new System.Drawing.Point(14, 199);
-            this.zdw.MaxLength = 50;
-            this.zdw.Name = "tbInvCountry";
-            this.zdw.Size = new System.Drawing.Size(133, 26);
-            this.zdw.TabIndex = 8;
-            this.zdw.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.zdw.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbInvCountry.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvCountry", true));
+            this.tbInvCountry.Location = new System.Drawing.Point(14, 199);
+            this.tbInvCountry.MaxLength = 50;
+            this.tbInvCountry.Name = "tbInvCountry";
+            this.tbInvCountry.Size = new System.Drawing.Size(133, 26);
+            this.tbInvCountry.TabIndex = 8;
+            this.tbInvCountry.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbInvCountry.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
             // 
-            // zde
+            // tbInvState
             // 
-            this.zde.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvState", true));
-            this.zde.Location = new System.Drawing.Point(153, 173);
-            this.zde.MaxLength = 50;
-            this.zde.Name = "tbInvState";
-            this.zde.Size = new System.Drawing.Size(136, 26);
-            this.zde.TabIndex = 7;
-            this.zde.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.zde.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbInvState.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvState", true));
+            this.tbInvState.Location = new System.Drawing.Point(153, 173);
+            this.tbInvState.MaxLength = 50;
+            this.tbInvState.Name = "tbInvState";
+            this.tbInvState.Size = new System.Drawing.Size(136, 26);
+            this.tbInvState.TabIndex = 7;
+            this.tbInvState.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbInvState.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
             // 
             // zcu
             // 
@@ -2519,17 +2519,17 @@ namespace LorveNia
             // 
             this.zcs.Table = this.ytr.Buyer;
             // 
-            // zct
+            // btnRandomBuyer
             // 
-            this.zct.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
-            this.zct.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.zct.Image = ((System.Drawing.Image)(resources.GetObject("btnRandomBuyer.Image")));
-            this.zct.Location = new System.Drawing.Point(272, 14);
-            this.zct.Name = "btnRandomBuyer";
-            this.zct.Size = new System.Drawing.Size(17, 26);
-            this.zct.TabIndex = 23;
-            this.zct.UseVisualStyleBackColor = false;
-            this.zct.Click += new System.EventHandler(this.zlb);
+            this.btnRandomBuyer.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
+            this.btnRandomBuyer.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnRandomBuyer.Image = ((System.Drawing.Image)(resources.GetObject("btnRandomBuyer.Image")));
+            this.btnRandomBuyer.Location = new System.Drawing.Point(272, 14);
+            this.btnRandomBuyer.Name = "btnRandomBuyer";
+            this.btnRandomBuyer.Size = new System.Drawing.Size(17, 26);
+            this.btnRandomBuyer.TabIndex = 23;
+            this.btnRandomBuyer.UseVisualStyleBackColor = false;
+            this.btnRandomBuyer.Click += new System.EventHandler(this.zlb);
             // 
             // yvz
             // 
@@ -2551,85 +2551,85 @@ namespace LorveNia
             this.yvy.Text = "Select";
             this.yvy.SelectedIndexChanged += new System.EventHandler(this.zhe);
             // 
-            // yuq
+            // tbInvCity
             // 
-            this.yuq.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvCity", true));
-            this.yuq.Location = new System.Drawing.Point(14, 173);
-            this.yuq.MaxLength = 50;
-            this.yuq.Name = "tbInvCity";
-            this.yuq.Size = new System.Drawing.Size(133, 26);
-            this.yuq.TabIndex = 6;
-            this.yuq.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.yuq.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbInvCity.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvCity", true));
+            this.tbInvCity.Location = new System.Drawing.Point(14, 173);
+            this.tbInvCity.MaxLength = 50;
+            this.tbInvCity.Name = "tbInvCity";
+            this.tbInvCity.Size = new System.Drawing.Size(133, 26);
+            this.tbInvCity.TabIndex = 6;
+            this.tbInvCity.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbInvCity.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
             // 
-            // yup
+            // tbInvPhone1
             // 
-            this.yup.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvPhone1", true));
-            this.yup.Location = new System.Drawing.Point(180, 147);
-            this.yup.Name = "tbInvPhone1";
-            this.yup.Size = new System.Drawing.Size(109, 26);
-            this.yup.TabIndex = 5;
-            this.yup.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.yup.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbInvPhone1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvPhone1", true));
+            this.tbInvPhone1.Location = new System.Drawing.Point(180, 147);
+            this.tbInvPhone1.Name = "tbInvPhone1";
+            this.tbInvPhone1.Size = new System.Drawing.Size(109, 26);
+            this.tbInvPhone1.TabIndex = 5;
+            this.tbInvPhone1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbInvPhone1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
             // 
-            // yuo
+            // tbInvFax
             // 
-            this.yuo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvFax1", true));
-            this.yuo.Location = new System.Drawing.Point(14, 147);
-            this.yuo.Name = "tbInvFax";
-            this.yuo.Size = new System.Drawing.Size(166, 26);
-            this.yuo.TabIndex = 4;
-            this.yuo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.yuo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbInvFax.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvFax1", true));
+            this.tbInvFax.Location = new System.Drawing.Point(14, 147);
+            this.tbInvFax.Name = "tbInvFax";
+            this.tbInvFax.Size = new System.Drawing.Size(166, 26);
+            this.tbInvFax.TabIndex = 4;
+            this.tbInvFax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbInvFax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
             // 
-            // yun
+            // tbInvAddr4
             // 
-            this.yun.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvAddress4", true));
-            this.yun.Location = new System.Drawing.Point(14, 121);
-            this.yun.Name = "tbInvAddr4";
-            this.yun.Size = new System.Drawing.Size(275, 26);
-            this.yun.TabIndex = 3;
-            this.yun.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.yun.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbInvAddr4.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvAddress4", true));
+            this.tbInvAddr4.Location = new System.Drawing.Point(14, 121);
+            this.tbInvAddr4.Name = "tbInvAddr4";
+            this.tbInvAddr4.Size = new System.Drawing.Size(275, 26);
+            this.tbInvAddr4.TabIndex = 3;
+            this.tbInvAddr4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbInvAddr4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
             // 
-            // yum
+            // tbInvAddr3
             // 
-            this.yum.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvAddress3", true));
-            this.yum.Location = new System.Drawing.Point(14, 95);
-            this.yum.Name = "tbInvAddr3";
-            this.yum.Size = new System.Drawing.Size(275, 26);
-            this.yum.TabIndex = 2;
-            this.yum.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.yum.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbInvAddr3.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvAddress3", true));
+            this.tbInvAddr3.Location = new System.Drawing.Point(14, 95);
+            this.tbInvAddr3.Name = "tbInvAddr3";
+            this.tbInvAddr3.Size = new System.Drawing.Size(275, 26);
+            this.tbInvAddr3.TabIndex = 2;
+            this.tbInvAddr3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbInvAddr3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
             // 
-            // yul
+            // tbInvAddr2
             // 
-            this.yul.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvAddress2", true));
-            this.yul.Location = new System.Drawing.Point(14, 69);
-            this.yul.Name = "tbInvAddr2";
-            this.yul.Size = new System.Drawing.Size(275, 26);
-            this.yul.TabIndex = 1;
-            this.yul.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.yul.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbInvAddr2.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvAddress2", true));
+            this.tbInvAddr2.Location = new System.Drawing.Point(14, 69);
+            this.tbInvAddr2.Name = "tbInvAddr2";
+            this.tbInvAddr2.Size = new System.Drawing.Size(275, 26);
+            this.tbInvAddr2.TabIndex = 1;
+            this.tbInvAddr2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbInvAddr2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
             // 
-            // yuk
+            // tbInvAddr1
             // 
-            this.yuk.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvAddress1", true));
-            this.yuk.Location = new System.Drawing.Point(14, 43);
-            this.yuk.Name = "tbInvAddr1";
-            this.yuk.Size = new System.Drawing.Size(275, 26);
-            this.yuk.TabIndex = 0;
-            this.yuk.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.yuk.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbInvAddr1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "InvAddress1", true));
+            this.tbInvAddr1.Location = new System.Drawing.Point(14, 43);
+            this.tbInvAddr1.Name = "tbInvAddr1";
+            this.tbInvAddr1.Size = new System.Drawing.Size(275, 26);
+            this.tbInvAddr1.TabIndex = 0;
+            this.tbInvAddr1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbInvAddr1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
             // 
             // groupBox2
             // 
             this.groupBox2.BackColor = System.Drawing.Color.WhiteSmoke;
             this.groupBox2.Controls.Add(this.zad);
-            this.groupBox2.Controls.Add(this.zae);
-            this.groupBox2.Controls.Add(this.yvu);
+            this.groupBox2.Controls.Add(this.cboInvAna6);
+            this.groupBox2.Controls.Add(this.tbNetAmt2);
             this.groupBox2.Controls.Add(this.yvt);
-            this.groupBox2.Controls.Add(this.yvs);
+            this.groupBox2.Controls.Add(this.cboInvAna5);
             this.groupBox2.Controls.Add(this.yvf);
             this.groupBox2.Controls.Add(this.yve);
             this.groupBox2.Controls.Add(this.yvd);
@@ -2640,16 +2640,16 @@ namespace LorveNia
             this.groupBox2.Controls.Add(this.yuy);
             this.groupBox2.Controls.Add(this.yux);
             this.groupBox2.Controls.Add(this.yuw);
-            this.groupBox2.Controls.Add(this.yvv);
-            this.groupBox2.Controls.Add(this.yuj);
-            this.groupBox2.Controls.Add(this.yui);
-            this.groupBox2.Controls.Add(this.yuh);
-            this.groupBox2.Controls.Add(this.yug);
-            this.groupBox2.Controls.Add(this.yuf);
-            this.groupBox2.Controls.Add(this.yue);
-            this.groupBox2.Controls.Add(this.yud);
-            this.groupBox2.Controls.Add(this.yuc);
-            this.groupBox2.Controls.Add(this.yub);
+            this.groupBox2.Controls.Add(this.cboCreditTerm2);
+            this.groupBox2.Controls.Add(this.cboCostCentreID);
+            this.groupBox2.Controls.Add(this.cboLedAnalysis2);
+            this.groupBox2.Controls.Add(this.tbTaxRegNo);
+            this.groupBox2.Controls.Add(this.tbForeignRate);
+            this.groupBox2.Controls.Add(this.tbTermOfPayment);
+            this.groupBox2.Controls.Add(this.tbCreditLimit);
+            this.groupBox2.Controls.Add(this.tbTaxRegNo2);
+            this.groupBox2.Controls.Add(this.tbTaxReg);
+            this.groupBox2.Controls.Add(this.tbSalesLedNo);
             this.groupBox2.Location = new System.Drawing.Point(25, 4);
             this.groupBox2.Name = "Others";
             this.groupBox2.Size = new System.Drawing.Size(351, 379);
@@ -2668,34 +2668,34 @@ namespace LorveNia
             this.zad.Text = "Tax Reg No 2";
             this.zad.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // zae
+            // cboInvAna6
             // 
-            this.zae.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.ytt, "TaxID2", true));
-            this.zae.DisplayMember = "Description";
-            this.zae.Location = new System.Drawing.Point(155, 349);
-            this.zae.Name = "cboInvAna6";
-            this.zae.Size = new System.Drawing.Size(130, 26);
-            this.zae.TabIndex = 22;
-            this.zae.ValueMember = "ID";
-            this.zae.SelectedIndexChanged += new System.EventHandler(this.zfu);
-            this.zae.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zft);
-            this.zae.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
-            this.zae.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfv);
+            this.cboInvAna6.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.ytt, "TaxID2", true));
+            this.cboInvAna6.DisplayMember = "Description";
+            this.cboInvAna6.Location = new System.Drawing.Point(155, 349);
+            this.cboInvAna6.Name = "cboInvAna6";
+            this.cboInvAna6.Size = new System.Drawing.Size(130, 26);
+            this.cboInvAna6.TabIndex = 22;
+            this.cboInvAna6.ValueMember = "ID";
+            this.cboInvAna6.SelectedIndexChanged += new System.EventHandler(this.zfu);
+            this.cboInvAna6.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zft);
+            this.cboInvAna6.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
+            this.cboInvAna6.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfv);
             // 
-            // yvu
+            // tbNetAmt2
             // 
-            this.yvu.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "BalanceAmt", true));
-            this.yvu.Location = new System.Drawing.Point(288, 317);
-            this.yvu.Name = "tbNetAmt2";
-            this.yvu.ReadOnly = true;
-            this.yvu.Size = new System.Drawing.Size(62, 26);
-            this.yvu.TabIndex = 0;
-            this.yvu.TabStop = false;
-            this.yvu.Text = "0.00";
-            this.yvu.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.yvu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.yvu.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zge);
-            this.yvu.Validated += new System.EventHandler(this.zgd);
+            this.tbNetAmt2.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "BalanceAmt", true));
+            this.tbNetAmt2.Location = new System.Drawing.Point(288, 317);
+            this.tbNetAmt2.Name = "tbNetAmt2";
+            this.tbNetAmt2.ReadOnly = true;
+            this.tbNetAmt2.Size = new System.Drawing.Size(62, 26);
+            this.tbNetAmt2.TabIndex = 0;
+            this.tbNetAmt2.TabStop = false;
+            this.tbNetAmt2.Text = "0.00";
+            this.tbNetAmt2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbNetAmt2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbNetAmt2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zge);
+            this.tbNetAmt2.Validated += new System.EventHandler(this.zgd);
             // 
             // yvt
             // 
@@ -2707,19 +2707,19 @@ namespace LorveNia
             this.yvt.Text = "Nett Amt 2";
             this.yvt.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // yvs
+            // cboInvAna5
             // 
-            this.yvs.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.ytt, "SaleTypeID", true));
-            this.yvs.DisplayMember = "Description";
-            this.yvs.Location = new System.Drawing.Point(155, 317);
-            this.yvs.Name = "cboInvAna5";
-            this.yvs.Size = new System.Drawing.Size(130, 26);
-            this.yvs.TabIndex = 8;
-            this.yvs.ValueMember = "ID";
-            this.yvs.SelectedIndexChanged += new System.EventHandler(this.zgy);
-            this.yvs.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zft);
-            this.yvs.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
-            this.yvs.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfv);
+            this.cboInvAna5.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.ytt, "SaleTypeID", true));
+            this.cboInvAna5.DisplayMember = "Description";
+            this.cboInvAna5.Location = new System.Drawing.Point(155, 317);
+            this.cboInvAna5.Name = "cboInvAna5";
+            this.cboInvAna5.Size = new System.Drawing.Size(130, 26);
+            this.cboInvAna5.TabIndex = 8;
+            this.cboInvAna5.ValueMember = "ID";
+            this.cboInvAna5.SelectedIndexChanged += new System.EventHandler(this.zgy);
+            this.cboInvAna5.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zft);
+            this.cboInvAna5.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
+            this.cboInvAna5.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfv);
             // 
             // yvf
             // 
@@ -2821,137 +2821,137 @@ namespace LorveNia
             this.yuw.Text = "Sales Ledger No";
             this.yuw.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // yvv
+            // cboCreditTerm2
             // 
-            this.yvv.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.ytt, "TermID", true));
-            this.yvv.DisplayMember = "Description";
-            this.yvv.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
-            this.yvv.ItemHeight = 18;
-            this.yvv.Location = new System.Drawing.Point(155, 287);
-            this.yvv.Name = "cboCreditTerm2";
-            this.yvv.Size = new System.Drawing.Size(130, 26);
-            this.yvv.TabIndex = 7;
-            this.yvv.ValueMember = "ID";
-            this.yvv.SelectedIndexChanged += new System.EventHandler(this.zfu);
-            this.yvv.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zft);
-            this.yvv.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
-            this.yvv.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfv);
+            this.cboCreditTerm2.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.ytt, "TermID", true));
+            this.cboCreditTerm2.DisplayMember = "Description";
+            this.cboCreditTerm2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.cboCreditTerm2.ItemHeight = 18;
+            this.cboCreditTerm2.Location = new System.Drawing.Point(155, 287);
+            this.cboCreditTerm2.Name = "cboCreditTerm2";
+            this.cboCreditTerm2.Size = new System.Drawing.Size(130, 26);
+            this.cboCreditTerm2.TabIndex = 7;
+            this.cboCreditTerm2.ValueMember = "ID";
+            this.cboCreditTerm2.SelectedIndexChanged += new System.EventHandler(this.zfu);
+            this.cboCreditTerm2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zft);
+            this.cboCreditTerm2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
+            this.cboCreditTerm2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfv);
             // 
-            // yuj
+            // cboCostCentreID
             // 
-            this.yuj.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.ytt, "CostCentreID", true));
-            this.yuj.DisplayMember = "Description";
-            this.yuj.Location = new System.Drawing.Point(155, 258);
-            this.yuj.Name = "cboCostCentreID";
-            this.yuj.Size = new System.Drawing.Size(130, 26);
-            this.yuj.TabIndex = 6;
-            this.yuj.ValueMember = "ID";
-            this.yuj.SelectedIndexChanged += new System.EventHandler(this.zfu);
-            this.yuj.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zft);
-            this.yuj.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
-            this.yuj.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfv);
+            this.cboCostCentreID.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.ytt, "CostCentreID", true));
+            this.cboCostCentreID.DisplayMember = "Description";
+            this.cboCostCentreID.Location = new System.Drawing.Point(155, 258);
+            this.cboCostCentreID.Name = "cboCostCentreID";
+            this.cboCostCentreID.Size = new System.Drawing.Size(130, 26);
+            this.cboCostCentreID.TabIndex = 6;
+            this.cboCostCentreID.ValueMember = "ID";
+            this.cboCostCentreID.SelectedIndexChanged += new System.EventHandler(this.zfu);
+            this.cboCostCentreID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zft);
+            this.cboCostCentreID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
+            this.cboCostCentreID.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfv);
             // 
-            // yui
+            // cboLedAnalysis2
             // 
-            this.yui.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.ytt, "AnaLedID2", true));
-            this.yui.DisplayMember = "Description";
-            this.yui.Location = new System.Drawing.Point(155, 228);
-            this.yui.Name = "cboLedAnalysis2";
-            this.yui.Size = new System.Drawing.Size(130, 26);
-            this.yui.TabIndex = 5;
-            this.yui.ValueMember = "ID";
-            this.yui.SelectedIndexChanged += new System.EventHandler(this.zfu);
-            this.yui.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zft);
-            this.yui.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
-            this.yui.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfv);
+            this.cboLedAnalysis2.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.ytt, "AnaLedID2", true));
+            this.cboLedAnalysis2.DisplayMember = "Description";
+            this.cboLedAnalysis2.Location = new System.Drawing.Point(155, 228);
+            this.cboLedAnalysis2.Name = "cboLedAnalysis2";
+            this.cboLedAnalysis2.Size = new System.Drawing.Size(130, 26);
+            this.cboLedAnalysis2.TabIndex = 5;
+            this.cboLedAnalysis2.ValueMember = "ID";
+            this.cboLedAnalysis2.SelectedIndexChanged += new System.EventHandler(this.zfu);
+            this.cboLedAnalysis2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zft);
+            this.cboLedAnalysis2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
+            this.cboLedAnalysis2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfv);
             // 
-            // yuh
+            // tbTaxRegNo
             // 
-            this.yuh.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "DOQuantity", true));
-            this.yuh.Location = new System.Drawing.Point(155, 197);
-            this.yuh.Name = "tbTaxRegNo";
-            this.yuh.Size = new System.Drawing.Size(130, 26);
-            this.yuh.TabIndex = 6;
-            this.yuh.TabStop = false;
-            this.yuh.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.yuh.TextChanged += new System.EventHandler(this.zfx);
-            this.yuh.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.yuh.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
-            this.yuh.Validated += new System.EventHandler(this.ziu);
+            this.tbTaxRegNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "DOQuantity", true));
+            this.tbTaxRegNo.Location = new System.Drawing.Point(155, 197);
+            this.tbTaxRegNo.Name = "tbTaxRegNo";
+            this.tbTaxRegNo.Size = new System.Drawing.Size(130, 26);
+            this.tbTaxRegNo.TabIndex = 6;
+            this.tbTaxRegNo.TabStop = false;
+            this.tbTaxRegNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbTaxRegNo.TextChanged += new System.EventHandler(this.zfx);
+            this.tbTaxRegNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbTaxRegNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbTaxRegNo.Validated += new System.EventHandler(this.ziu);
             // 
-            // yug
+            // tbForeignRate
             // 
-            this.yug.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "ExchangeRate", true));
-            this.yug.Location = new System.Drawing.Point(155, 166);
-            this.yug.Name = "tbForeignRate";
-            this.yug.Size = new System.Drawing.Size(130, 26);
-            this.yug.TabIndex = 4;
-            this.yug.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.yug.TextChanged += new System.EventHandler(this.zfx);
-            this.yug.Enter += new System.EventHandler(this.zhz);
-            this.yug.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.yug.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
-            this.yug.Leave += new System.EventHandler(this.zia);
-            this.yug.Validated += new System.EventHandler(this.zfz);
+            this.tbForeignRate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "ExchangeRate", true));
+            this.tbForeignRate.Location = new System.Drawing.Point(155, 166);
+            this.tbForeignRate.Name = "tbForeignRate";
+            this.tbForeignRate.Size = new System.Drawing.Size(130, 26);
+            this.tbForeignRate.TabIndex = 4;
+            this.tbForeignRate.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbForeignRate.TextChanged += new System.EventHandler(this.zfx);
+            this.tbForeignRate.Enter += new System.EventHandler(this.zhz);
+            this.tbForeignRate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbForeignRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbForeignRate.Leave += new System.EventHandler(this.zia);
+            this.tbForeignRate.Validated += new System.EventHandler(this.zfz);
             // 
-            // yuf
+            // tbTermOfPayment
             // 
-            this.yuf.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "TermOfPayment", true));
-            this.yuf.Location = new System.Drawing.Point(155, 138);
-            this.yuf.Name = "tbTermOfPayment";
-            this.yuf.Size = new System.Drawing.Size(130, 26);
-            this.yuf.TabIndex = 3;
-            this.yuf.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.yuf.TextChanged += new System.EventHandler(this.zfy);
-            this.yuf.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.yuf.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbTermOfPayment.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "TermOfPayment", true));
+            this.tbTermOfPayment.Location = new System.Drawing.Point(155, 138);
+            this.tbTermOfPayment.Name = "tbTermOfPayment";
+            this.tbTermOfPayment.Size = new System.Drawing.Size(130, 26);
+            this.tbTermOfPayment.TabIndex = 3;
+            this.tbTermOfPayment.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbTermOfPayment.TextChanged += new System.EventHandler(this.zfy);
+            this.tbTermOfPayment.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbTermOfPayment.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
             // 
-            // yue
+            // tbCreditLimit
             // 
-            this.yue.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "SDiscPercent", true));
-            this.yue.Location = new System.Drawing.Point(155, 109);
-            this.yue.Name = "tbCreditLimit";
-            this.yue.Size = new System.Drawing.Size(130, 26);
-            this.yue.TabIndex = 2;
-            this.yue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.yue.TextChanged += new System.EventHandler(this.zfx);
-            this.yue.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.yue.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
-            this.yue.Validated += new System.EventHandler(this.zfz);
+            this.tbCreditLimit.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "SDiscPercent", true));
+            this.tbCreditLimit.Location = new System.Drawing.Point(155, 109);
+            this.tbCreditLimit.Name = "tbCreditLimit";
+            this.tbCreditLimit.Size = new System.Drawing.Size(130, 26);
+            this.tbCreditLimit.TabIndex = 2;
+            this.tbCreditLimit.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbCreditLimit.TextChanged += new System.EventHandler(this.zfx);
+            this.tbCreditLimit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbCreditLimit.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbCreditLimit.Validated += new System.EventHandler(this.zfz);
             // 
-            // yud
+            // tbTaxRegNo2
             // 
-            this.yud.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "RegNo2", true));
-            this.yud.Location = new System.Drawing.Point(155, 81);
-            this.yud.Name = "tbTaxRegNo2";
-            this.yud.Size = new System.Drawing.Size(130, 26);
-            this.yud.TabIndex = 1;
-            this.yud.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.yud.TextChanged += new System.EventHandler(this.zfy);
-            this.yud.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.yud.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbTaxRegNo2.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "RegNo2", true));
+            this.tbTaxRegNo2.Location = new System.Drawing.Point(155, 81);
+            this.tbTaxRegNo2.Name = "tbTaxRegNo2";
+            this.tbTaxRegNo2.Size = new System.Drawing.Size(130, 26);
+            this.tbTaxRegNo2.TabIndex = 1;
+            this.tbTaxRegNo2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbTaxRegNo2.TextChanged += new System.EventHandler(this.zfy);
+            this.tbTaxRegNo2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbTaxRegNo2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
             // 
-            // yuc
+            // tbTaxReg
             // 
-            this.yuc.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "RegNo1", true));
-            this.yuc.Location = new System.Drawing.Point(155, 51);
-            this.yuc.Name = "tbTaxReg";
-            this.yuc.Size = new System.Drawing.Size(184, 26);
-            this.yuc.TabIndex = 0;
-            this.yuc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.yuc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
+            this.tbTaxReg.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytt, "RegNo1", true));
+            this.tbTaxReg.Location = new System.Drawing.Point(155, 51);
+            this.tbTaxReg.Name = "tbTaxReg";
+            this.tbTaxReg.Size = new System.Drawing.Size(184, 26);
+            this.tbTaxReg.TabIndex = 0;
+            this.tbTaxReg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
+            this.tbTaxReg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
             // 
-            // yub
+            // tbSalesLedNo
             // 
-            this.yub.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytu, "AccountID", true));
-            this.yub.Location = new System.Drawing.Point(155, 23);
-            this.yub.Name = "tbSalesLedNo";
-            this.yub.ReadOnly = true;
-            this.yub.Size = new System.Drawing.Size(130, 26);
-            this.yub.TabIndex = 0;
-            this.yub.TabStop = false;
-            this.yub.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.yub.TextChanged += new System.EventHandler(this.zfy);
+            this.tbSalesLedNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ytu, "AccountID", true));
+            this.tbSalesLedNo.Location = new System.Drawing.Point(155, 23);
+            this.tbSalesLedNo.Name = "tbSalesLedNo";
+            this.tbSalesLedNo.ReadOnly = true;
+            this.tbSalesLedNo.Size = new System.Drawing.Size(130, 26);
+            this.tbSalesLedNo.TabIndex = 0;
+            this.tbSalesLedNo.TabStop = false;
+            this.tbSalesLedNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbSalesLedNo.TextChanged += new System.EventHandler(this.zfy);
             // 
             // yvw
             // 
@@ -2976,13 +2976,13 @@ namespace LorveNia
             // ywr.Panel1
             // 
             this.ywr.Panel1.Controls.Add(this.yws);
-            this.ywr.Panel1.Controls.Add(this.ywt);
-            this.ywr.Panel1.Controls.Add(this.ywu);
+            this.ywr.Panel1.Controls.Add(this.cboInventory);
+            this.ywr.Panel1.Controls.Add(this.cboInventoryNo);
             this.ywr.Panel1.Text = "Panel1";
             // 
             // ywr.Panel2
             // 
-            this.ywr.Panel2.Controls.Add(this.ywv);
+            this.ywr.Panel2.Controls.Add(this.gcInventory);
             this.ywr.Panel2.Text = "Panel2";
             this.ywr.Size = new System.Drawing.Size(698, 424);
             this.ywr.SplitterPosition = 44;
@@ -3003,28 +3003,28 @@ namespace LorveNia
             this.yws.UseVisualStyleBackColor = false;
             this.yws.Click += new System.EventHandler(this.ziq);
             // 
-            // ywt
+            // cboInventory
             // 
-            this.ywt.DataSource = this.yvx;
-            this.ywt.DisplayMember = "Description";
-            this.ywt.DropDownWidth = 350;
-            this.ywt.FormattingEnabled = true;
-            this.ywt.Location = new System.Drawing.Point(173, 9);
-            this.ywt.Name = "cboInventory";
-            this.ywt.Size = new System.Drawing.Size(273, 26);
-            this.ywt.TabIndex = 4;
-            this.ywt.ValueMember = "Description";
+            this.cboInventory.DataSource = this.yvx;
+            this.cboInventory.DisplayMember = "Description";
+            this.cboInventory.DropDownWidth = 350;
+            this.cboInventory.FormattingEnabled = true;
+            this.cboInventory.Location = new System.Drawing.Point(173, 9);
+            this.cboInventory.Name = "cboInventory";
+            this.cboInventory.Size = new System.Drawing.Size(273, 26);
+            this.cboInventory.TabIndex = 4;
+            this.cboInventory.ValueMember = "Description";
             // 
-            // ywu
+            // cboInventoryNo
             // 
-            this.ywu.DataSource = this.yvx;
-            this.ywu.DisplayMember = "ItemCode";
-            this.ywu.FormattingEnabled = true;
-            this.ywu.Location = new System.Drawing.Point(37, 9);
-            this.ywu.Name = "cboInventoryNo";
-            this.ywu.Size = new System.Drawing.Size(130, 26);
-            this.ywu.TabIndex = 3;
-            this.ywu.ValueMember = "ItemCode";
+            this.cboInventoryNo.DataSource = this.yvx;
+            this.cboInventoryNo.DisplayMember = "ItemCode";
+            this.cboInventoryNo.FormattingEnabled = true;
+            this.cboInventoryNo.Location = new System.Drawing.Point(37, 9);
+            this.cboInventoryNo.Name = "cboInventoryNo";
+            this.cboInventoryNo.Size = new System.Drawing.Size(130, 26);
+            this.cboInventoryNo.TabIndex = 3;
+            this.cboInventoryNo.ValueMember = "ItemCode";
             // 
             // zah
             // 
@@ -3047,10 +3047,10 @@ namespace LorveNia
             // 
             // splitContainerControl2.Panel1
             // 
-            this.splitContainerControl2.Panel1.Controls.Add(this.zbs);
-            this.splitContainerControl2.Panel1.Controls.Add(this.zbt);
+            this.splitContainerControl2.Panel1.Controls.Add(this.btnSearchRange);
+            this.splitContainerControl2.Panel1.Controls.Add(this.dteEnd);
             this.splitContainerControl2.Panel1.Controls.Add(this.zbu);
-            this.splitContainerControl2.Panel1.Controls.Add(this.zbv);
+            this.splitContainerControl2.Panel1.Controls.Add(this.dteStrat);
             this.splitContainerControl2.Panel1.Controls.Add(this.zbw);
             this.splitContainerControl2.Panel1.Text = "Panel1";
             // 
@@ -3063,29 +3063,29 @@ namespace LorveNia
             this.splitContainerControl2.TabIndex = 2;
             this.splitContainerControl2.Text = "splitContainerControl2";
             // 
-            // zbs
+            // btnSearchRange
             // 
-            this.zbs.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-            this.zbs.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.zbs.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
-            this.zbs.Image = ((System.Drawing.Image)(resources.GetObject("btnSearchRange.Image")));
-            this.zbs.Location = new System.Drawing.Point(610, 7);
-            this.zbs.MaximumSize = new System.Drawing.Size(29, 24);
-            this.zbs.Name = "btnSearchRange";
-            this.zbs.Size = new System.Drawing.Size(29, 24);
-            this.zbs.TabIndex = 18;
-            this.zbs.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.zbs.UseVisualStyleBackColor = false;
-            this.zbs.Click += new System.EventHandler(this.zkn);
+            this.btnSearchRange.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+            this.btnSearchRange.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnSearchRange.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
+            this.btnSearchRange.Image = ((System.Drawing.Image)(resources.GetObject("btnSearchRange.Image")));
+            this.btnSearchRange.Location = new System.Drawing.Point(610, 7);
+            this.btnSearchRange.MaximumSize = new System.Drawing.Size(29, 24);
+            this.btnSearchRange.Name = "btnSearchRange";
+            this.btnSearchRange.Size = new System.Drawing.Size(29, 24);
+            this.btnSearchRange.TabIndex = 18;
+            this.btnSearchRange.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnSearchRange.UseVisualStyleBackColor = false;
+            this.btnSearchRange.Click += new System.EventHandler(this.zkn);
             // 
-            // zbt
+            // dteEnd
             // 
-            this.zbt.Location = new System.Drawing.Point(420, 8);
-            this.zbt.Name = "dteEnd";
-            this.zbt.Size = new System.Drawing.Size(179, 26);
-            this.zbt.TabIndex = 17;
-            this.zbt.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.zbt.ValueChanged += new System.EventHandler(this.zlg);
+            this.dteEnd.Location = new System.Drawing.Point(420, 8);
+            this.dteEnd.Name = "dteEnd";
+            this.dteEnd.Size = new System.Drawing.Size(179, 26);
+            this.dteEnd.TabIndex = 17;
+            this.dteEnd.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
+            this.dteEnd.ValueChanged += new System.EventHandler(this.zlg);
             // 
             // zbu
             // 
@@ -3097,14 +3097,14 @@ namespace LorveNia
             this.zbu.Text = "End Range";
             this.zbu.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // zbv
+            // dteStrat
             // 
-            this.zbv.Location = new System.Drawing.Point(122, 8);
-            this.zbv.Name = "dteStrat";
-            this.zbv.Size = new System.Drawing.Size(188, 26);
-            this.zbv.TabIndex = 15;
-            this.zbv.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.zbv.ValueChanged += new System.EventHandler(this.zlf);
+            this.dteStrat.Location = new System.Drawing.Point(122, 8);
+            this.dteStrat.Name = "dteStrat";
+            this.dteStrat.Size = new System.Drawing.Size(188, 26);
+            this.dteStrat.TabIndex = 15;
+            this.dteStrat.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
+            this.dteStrat.ValueChanged += new System.EventHandler(this.zlf);
             // 
             // zbw
             // 
@@ -3533,10 +3533,10 @@ namespace LorveNia
             // 
             // splitContainerControl3.Panel1
             // 
-            this.splitContainerControl3.Panel1.Controls.Add(this.zbl);
-            this.splitContainerControl3.Panel1.Controls.Add(this.zbj);
+            this.splitContainerControl3.Panel1.Controls.Add(this.dtpEnd);
+            this.splitContainerControl3.Panel1.Controls.Add(this.btnSearchRange2);
             this.splitContainerControl3.Panel1.Controls.Add(this.zbn);
-            this.splitContainerControl3.Panel1.Controls.Add(this.zbk);
+            this.splitContainerControl3.Panel1.Controls.Add(this.dtpStart);
             this.splitContainerControl3.Panel1.Controls.Add(this.zbm);
             this.splitContainerControl3.Panel1.Text = "Panel1";
             // 
@@ -3549,29 +3549,29 @@ namespace LorveNia
             this.splitContainerControl3.TabIndex = 17;
             this.splitContainerControl3.Text = "splitContainerControl3";
             // 
-            // zbl
+            // dtpEnd
             // 
-            this.zbl.Location = new System.Drawing.Point(133, 12);
-            this.zbl.Name = "dtpEnd";
-            this.zbl.Size = new System.Drawing.Size(188, 26);
-            this.zbl.TabIndex = 13;
-            this.zbl.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.zbl.ValueChanged += new System.EventHandler(this.zld);
+            this.dtpEnd.Location = new System.Drawing.Point(133, 12);
+            this.dtpEnd.Name = "dtpEnd";
+            this.dtpEnd.Size = new System.Drawing.Size(188, 26);
+            this.dtpEnd.TabIndex = 13;
+            this.dtpEnd.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
+            this.dtpEnd.ValueChanged += new System.EventHandler(this.zld);
             // 
-            // zbj
+            // btnSearchRange2
             // 
-            this.zbj.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-            this.zbj.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.zbj.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
-            this.zbj.Image = ((System.Drawing.Image)(resources.GetObject("btnSearchRange2.Image")));
-            this.zbj.Location = new System.Drawing.Point(612, 11);
-            this.zbj.MaximumSize = new System.Drawing.Size(29, 24);
-            this.zbj.Name = "btnSearchRange2";
-            this.zbj.Size = new System.Drawing.Size(29, 24);
-            this.zbj.TabIndex = 15;
-            this.zbj.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.zbj.UseVisualStyleBackColor = false;
-            this.zbj.Click += new System.EventHandler(this.zkg);
+            this.btnSearchRange2.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+            this.btnSearchRange2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnSearchRange2.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
+            this.btnSearchRange2.Image = ((System.Drawing.Image)(resources.GetObject("btnSearchRange2.Image")));
+            this.btnSearchRange2.Location = new System.Drawing.Point(612, 11);
+            this.btnSearchRange2.MaximumSize = new System.Drawing.Size(29, 24);
+            this.btnSearchRange2.Name = "btnSearchRange2";
+            this.btnSearchRange2.Size = new System.Drawing.Size(29, 24);
+            this.btnSearchRange2.TabIndex = 15;
+            this.btnSearchRange2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnSearchRange2.UseVisualStyleBackColor = false;
+            this.btnSearchRange2.Click += new System.EventHandler(this.zkg);
             // 
             // zbn
             // 
@@ -3583,14 +3583,14 @@ namespace LorveNia
             this.zbn.Text = "Start Range";
             this.zbn.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // zbk
+            // dtpStart
             // 
-            this.zbk.Location = new System.Drawing.Point(422, 12);
-            this.zbk.Name = "dtpStart";
-            this.zbk.Size = new System.Drawing.Size(179, 26);
-            this.zbk.TabIndex = 14;
-            this.zbk.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.zbk.ValueChanged += new System.EventHandler(this.zle);
+            this.dtpStart.Location = new System.Drawing.Point(422, 12);
+            this.dtpStart.Name = "dtpStart";
+            this.dtpStart.Size = new System.Drawing.Size(179, 26);
+            this.dtpStart.TabIndex = 14;
+            this.dtpStart.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
+            this.dtpStart.ValueChanged += new System.EventHandler(this.zle);
             // 
             // zbm
             // 
@@ -3832,13 +3832,13 @@ namespace LorveNia
             this.Enter += new System.EventHandler(this.zem);
             this.Move += new System.EventHandler(this.zhw);
             ((System.ComponentModel.ISupportInitialize)(this.yww)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ywv)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gcInventory)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.yvx)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ytx)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.yxa)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.yxk)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.yxm)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.yxo)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rlLookUp1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rlLookUp2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rlLookUp3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ypu)).EndInit();
             this.yti.ResumeLayout(false);
             this.ytj.ResumeLayout(false);
@@ -3858,7 +3858,7 @@ namespace LorveNia
             ((System.ComponentModel.ISupportInitialize)(this.yya)).EndInit();
             this.zcw.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.yyb)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.zdn)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridLookUpEdit1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.yxq)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.zdo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.zdp)).EndInit();

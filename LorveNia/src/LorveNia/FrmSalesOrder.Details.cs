@@ -418,21 +418,21 @@ namespace LorveNia
                 this.ywi.Width = num2;
                 this.ywj.Width = (((num - num2) - num3) - num3) - 5;
             }
-            this.zdb.Height = this.yub.Height;
+            this.zdb.Height = this.tbSalesLedNo.Height;
             // Each Select(0, 0) puts the caret at the start of its box, so the text is shown from
             // its first character after the resize.
-            this.yui.Select(0, 0);
-            this.yuj.Select(0, 0);
-            this.zae.Select(0, 0);
-            this.yvv.Select(0, 0);
-            this.yut.Select(0, 0);
-            this.yuu.Select(0, 0);
-            this.yvp.Select(0, 0);
+            this.cboLedAnalysis2.Select(0, 0);
+            this.cboCostCentreID.Select(0, 0);
+            this.cboInvAna6.Select(0, 0);
+            this.cboCreditTerm2.Select(0, 0);
+            this.cboShipMode.Select(0, 0);
+            this.cboFreightType.Select(0, 0);
+            this.cbPayMode.Select(0, 0);
             this.yvy.Select(0, 0);
-            this.yvs.Select(0, 0);
+            this.cboInvAna5.Select(0, 0);
             this.zbq.Select(0, 0);
-            this.ywt.Select(0, 0);
-            this.ywu.Select(0, 0);
+            this.cboInventory.Select(0, 0);
+            this.cboInventoryNo.Select(0, 0);
         }
 
         private void OnFormResizeEnd(object sender, EventArgs e)
@@ -519,13 +519,13 @@ namespace LorveNia
         {
             this.yqt = true;
             double rate;
-            double.TryParse(this.yug.Text, out rate);
+            double.TryParse(this.tbForeignRate.Text, out rate);
             this.yrj = rate;
         }
 
         private void OnValueLeave(object sender, EventArgs e)
         {
-            // yqt makes sure Leave only acts after a matching Enter. Text in yug that is not a
+            // yqt makes sure Leave only acts after a matching Enter. Text in tbForeignRate that is not a
             // number counts as 0 on Enter and rewrites no line on Leave.
             if (this.yqt)
             {
@@ -533,7 +533,7 @@ namespace LorveNia
                 // Values are compared after rounding to piDecimalC, so changes below that
                 // precision do not rewrite the lines. For example, with 2 digits, 1.234 and 1.231
                 // both round to 1.23.
-                if (double.TryParse(this.yug.Text, out num) && Math.Round(this.yrj, FrmMain.piDecimalC) != Math.Round(num, FrmMain.piDecimalC))
+                if (double.TryParse(this.tbForeignRate.Text, out num) && Math.Round(this.yrj, FrmMain.piDecimalC) != Math.Round(num, FrmMain.piDecimalC))
                 {
                     for (int i = 0; i < this.ypu.Count; i++)
                     {
@@ -664,7 +664,7 @@ namespace LorveNia
 
         private void LoadRecurring()
         {
-            this.yvl.Focus();
+            this.dtpSODate.Focus();
             string szReference = "";
             using (FrmRecurring recurring = new FrmRecurring())
             {
@@ -822,7 +822,7 @@ namespace LorveNia
                     {
                         // The expiry date is set to pdDate plus piExpiryDays only while yqh is
                         // set.
-                        this.yvm.Value = FrmMain.pdDate.AddDays((double)FrmMain.piExpiryDays);
+                        this.dtpSODeliveryDate.Value = FrmMain.pdDate.AddDays((double)FrmMain.piExpiryDays);
                     }
                     catch
                     {

@@ -62,8 +62,8 @@ namespace LorveNia
                 // controls keep their previous values.
                 try
                 {
-                    this.yvl.Value = (DateTime)this.ytt[position][bv.axad(18471)];
-                    this.yvm.Value = (DateTime)this.ytt[position][bv.axad(32655)];
+                    this.dtpSODate.Value = (DateTime)this.ytt[position][bv.axad(18471)];
+                    this.dtpSODeliveryDate.Value = (DateTime)this.ytt[position][bv.axad(32655)];
                 }
                 catch
                 {
@@ -140,10 +140,10 @@ namespace LorveNia
         private void ClearScrn()
         {
             int num = 0;
-            this.yxs.Text = num.ToString(bv.axad(18363));
-            this.yxu.Text = num.ToString(bv.axad(18363));
-            this.yxt.Text = num.ToString(bv.axad(18363));
-            this.yxr.Text = num.ToString(bv.axad(18363));
+            this.tbDiscAmt.Text = num.ToString(bv.axad(18363));
+            this.tbSubTotal.Text = num.ToString(bv.axad(18363));
+            this.tbTaxAmt.Text = num.ToString(bv.axad(18363));
+            this.tbNetAmt.Text = num.ToString(bv.axad(18363));
             this.ywa.Items.Clear();
         }
 
@@ -221,7 +221,7 @@ namespace LorveNia
             }
             if (this.yqh)
             {
-                this.yvm.Value = FrmMain.pdDate.AddDays(FrmMain.piExpiryDays);
+                this.dtpSODeliveryDate.Value = FrmMain.pdDate.AddDays(FrmMain.piExpiryDays);
             }
             try
             {
@@ -261,7 +261,7 @@ namespace LorveNia
             if (string.IsNullOrEmpty(code))
             {
                 this.yrm = 1d;
-                this.yvs.SelectedIndex = 0;
+                this.cboInvAna5.SelectedIndex = 0;
                 this.ypv[bv.axad(16723)] = 1;
             }
             else
@@ -334,7 +334,7 @@ namespace LorveNia
                     {
                         this.ypv[field] = this.ypp[field];
                     }
-                    this.yug.Text = this.ypp[bv.axad(20221)].ToString().Trim();
+                    this.tbForeignRate.Text = this.ypp[bv.axad(20221)].ToString().Trim();
                     strOrderNum = this.ypp[bv.axad(18031)].ToString().Trim();
                     this.ypv.EndEdit();
                 }
@@ -412,7 +412,7 @@ namespace LorveNia
                     this.ypv[bv.axad(33108)] = this.ypp[bv.axad(33108)];
                     this.ypv[bv.axad(18393)] = this.ypp[bv.axad(18393)];
                     this.ypv[bv.axad(19815)] = this.ypp[bv.axad(19815)];
-                    this.ypv[bv.axad(18471)] = this.yvl.Value.Date;
+                    this.ypv[bv.axad(18471)] = this.dtpSODate.Value.Date;
                     this.ypv.EndEdit();
                 }
                 catch
@@ -548,7 +548,7 @@ namespace LorveNia
                 textBox = (TextBox)sender;
                 int result;
                 result = int.Parse(textBox.Text);
-                if (textBox.Name == this.yub.Name)
+                if (textBox.Name == this.tbSalesLedNo.Name)
                 {
                     textBox.Text = result.ToString(bv.axad(18363));
                 }
@@ -885,9 +885,9 @@ namespace LorveNia
                     }
                 }
             }
-            this.yxs.Text = this.yrk.ToString(bv.axad(18363));
-            this.yxu.Text = this.yri.ToString(bv.axad(18363));
-            this.yxt.Text = charges.ToString(bv.axad(18363));
+            this.tbDiscAmt.Text = this.yrk.ToString(bv.axad(18363));
+            this.tbSubTotal.Text = this.yri.ToString(bv.axad(18363));
+            this.tbTaxAmt.Text = charges.ToString(bv.axad(18363));
             // When tax is exclusive it is added to the total. When it is inclusive it is already
             // inside the amounts, so adding it again would count it twice. For example, 100 - 10 +
             // 5.40 + 0 charges gives 95.40.
@@ -899,7 +899,7 @@ namespace LorveNia
             {
                 this.yrh = this.RoundAmount(this.yrh - this.yri + charges);
             }
-            this.yxr.Text = this.yrh.ToString(bv.axad(18363));
+            this.tbNetAmt.Text = this.yrh.ToString(bv.axad(18363));
             // This runs after the totals above, so those totals use the child rows' amounts as
             // they stood before this pass.
             double quantity;

@@ -224,7 +224,7 @@ namespace LorveNia
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             SODataSet SODs = new SODataSet();
             yoc = new DevExpress.XtraReports.UI.XtraReport();
-            yqe.CreateReport(yoc, Int32.Parse(yvp.SelectedValue.ToString()));
+            yqe.CreateReport(yoc, Int32.Parse(cbPayMode.SelectedValue.ToString()));
 
             // These four report tags get a header/detail dataset joined on DocReportNumber →
             // PrefDocNum. All other tags get the shape of yvn's table. Clone copies structure
@@ -257,7 +257,7 @@ namespace LorveNia
             }
 
             ReportDesigner dlg = new ReportDesigner();
-            dlg.iID = Int32.Parse(yvp.SelectedValue.ToString());
+            dlg.iID = Int32.Parse(cbPayMode.SelectedValue.ToString());
             dlg.szRepType = ysc;
             dlg.xrDesignPanel.OpenReport(yoc);
             // Kept in finally so the list refresh and Dispose run even if the designer throws.
@@ -283,19 +283,19 @@ namespace LorveNia
             int selectTab = yti.SelectedIndex;
             if (selectTab == 0)
             {
-                int CurrentItem = yvp.SelectedIndex;
+                int CurrentItem = cbPayMode.SelectedIndex;
                 int tmp1 = -1;
                 if (CurrentItem != tmp1)
                 {
-                    // yvp is moved to ysf before yse is cleared, so the combo is not bound to a
+                    // cbPayMode is moved to ysf before yse is cleared, so the combo is not bound to a
                     // list being emptied.
-                    yvp.DataSource = ysf;
+                    cbPayMode.DataSource = ysf;
                     yse.Clear();
                     yqe.SetComboBoxRep(ysc, yse);
-                    yvp.DataSource = yse;
+                    cbPayMode.DataSource = yse;
                     // FindString matches by prefix and gives -1 when the name is not found,
                     // leaving nothing selected.
-                    yvp.SelectedIndex = yvp.FindString(refreshName);
+                    cbPayMode.SelectedIndex = cbPayMode.FindString(refreshName);
                 }
             }
         }
@@ -343,7 +343,7 @@ namespace LorveNia
             {
                 SetEditMode();
             }
-            yvl.Focus();
+            dtpSODate.Focus();
         }
 
         private void EnableMiniStockGrid(bool enabled)
@@ -421,11 +421,11 @@ namespace LorveNia
                     break;
                 case 116: // ปุ่ม F5
                     yqb.Close();
-                    yvl.Focus();
+                    dtpSODate.Focus();
                     break;
                 case 117: // ปุ่ม F6
                     yqb.Close();
-                    yvl.Focus();
+                    dtpSODate.Focus();
                     break;
                 case 122:// ปุ่ม F11
                     cleardtInventoryDescription();
@@ -465,8 +465,8 @@ namespace LorveNia
             System.Windows.Forms.Cursor.Current = UserCursor;
             if (ytx.InventoryLocationR.Count > 0) { ytx.InventoryLocationR.Clear(); }
             if (ytx.InventoryR.Count > 0) { ytx.InventoryR.Clear(); }
-            // ywv is unbound while its tables are cleared and reloaded, and rebound at the end.
-            ywv.DataSource = null;
+            // gcInventory is unbound while its tables are cleared and reloaded, and rebound at the end.
+            gcInventory.DataSource = null;
             ypf.Parameters["pdDateInventory"].Value = FrmMain.pdDate;
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
             {
@@ -490,7 +490,7 @@ namespace LorveNia
             }
             // Closed even if the connection was open on entry.
             FrmMain.ConnectionStd.Close();
-            ywv.DataSource = yvx;
+            gcInventory.DataSource = yvx;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
         }
         #endregion
@@ -501,9 +501,9 @@ namespace LorveNia
         {
             // The text is saved before reloading inventory and reselected by exact match
             // afterwards. If it is no longer listed, the selection becomes -1.
-            string tmpValue = ywt.Text;
+            string tmpValue = cboInventory.Text;
             GetInventoy();
-            ywt.SelectedIndex = ywt.FindStringExact(tmpValue);
+            cboInventory.SelectedIndex = cboInventory.FindStringExact(tmpValue);
             RefreshDisplay();
         }
         #endregion
@@ -525,7 +525,7 @@ namespace LorveNia
 
         #region "เมื่อมีการเปลี่ยน ราคาน้ำหนัก"
         /// <summary>
-        /// Spreads the total typed in yxu over the lines in proportion to each line's IC_AMOUNT
+        /// Spreads the total typed in tbSubTotal over the lines in proportion to each line's IC_AMOUNT
         /// minus IC_NET_AMOUNT, on top of the net amounts already there. It runs only while yqu is
         /// set and clears yqu after one spread, so later keystrokes change nothing until yqu is set
         /// again.
@@ -536,7 +536,7 @@ namespace LorveNia
             double x = 0;
             try
             {
-                double.TryParse(yxu.Text, out x);          }
+                double.TryParse(tbSubTotal.Text, out x);          }
             catch{}
 
             double y = 0, m = 0, sum = 0, amount = 0 ;
@@ -623,7 +623,7 @@ namespace LorveNia
             bool parsed = false;
             try
             {
-                parsed = double.TryParse(yuh.Text, out x);
+                parsed = double.TryParse(tbTaxRegNo.Text, out x);
             }
             catch { }
 

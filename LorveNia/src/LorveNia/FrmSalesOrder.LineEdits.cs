@@ -817,9 +817,9 @@ namespace LorveNia {
             // The round trip through ToShortDateString drops the time of day. Adding one day makes
             // the upper bound midnight after the chosen end date, so choosing the 15th passes the
             // 16th at 00:00.
-            DateTime dateTo = DateTime.Parse(this.zbk.Value.ToShortDateString());
+            DateTime dateTo = DateTime.Parse(this.dtpStart.Value.ToShortDateString());
             dateTo = dateTo.AddDays(1d);
-            this.ypk.Parameters[bv.axad(18471)].Value = DateTime.Parse(this.zbl.Value.ToShortDateString());
+            this.ypk.Parameters[bv.axad(18471)].Value = DateTime.Parse(this.dtpEnd.Value.ToShortDateString());
             this.ypk.Parameters[bv.axad(841522)].Value = dateTo;
             // The connection is opened if needed but left open here. SaveDeliveryDates closes it.
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
@@ -841,7 +841,7 @@ namespace LorveNia {
         {
             // Moving focus away and ending the edit pushes the last typed cell into zbo before the
             // row-state filter is applied.
-            this.zbj.Focus();
+            this.btnSearchRange2.Focus();
             this.zbb.CloseEditor();
             this.zbb.UpdateCurrentRow();
             this.BindingContext[this.zbo].EndCurrentEdit();

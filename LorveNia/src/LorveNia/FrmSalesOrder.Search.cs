@@ -27,13 +27,13 @@ namespace LorveNia
 
             // ToShortDateString drops the time part. The end bound becomes midnight of the
             // following day, so an end date of 5 Mar gives 6 Mar 00:00.
-            DateTime dt = DateTime.Parse(zbt.Value.ToShortDateString());
+            DateTime dt = DateTime.Parse(dteEnd.Value.ToShortDateString());
             dt = dt.AddDays(1);
 
-            ypk.Parameters["@Docdate1"].Value = DateTime.Parse(zbv.Value.ToShortDateString());
+            ypk.Parameters["@Docdate1"].Value = DateTime.Parse(dteStrat.Value.ToShortDateString());
             ypk.Parameters["@Docdate2"].Value = dt;
 
-            ypl.Parameters["@Docdate1"].Value = DateTime.Parse(zbv.Value.ToShortDateString());
+            ypl.Parameters["@Docdate1"].Value = DateTime.Parse(dteStrat.Value.ToShortDateString());
             ypl.Parameters["@Docdate2"].Value = dt;
 
             // The connection may already be open. It is opened only when closed, and it is closed
@@ -352,22 +352,22 @@ namespace LorveNia
         {
             // The date pickers are mirrored in pairs. DateTimePicker raises ValueChanged only when
             // the value really changes, so the pairs do not loop.
-            zbv.Value = zbl.Value;
+            dteStrat.Value = dtpEnd.Value;
         }
 
         private void dtpfrom_ValueChanged(object sender, System.EventArgs e)
         {
-            zbt.Value = zbk.Value;
+            dteEnd.Value = dtpStart.Value;
         }
 
         private void dateTimePicker2_ValueChanged(object sender, System.EventArgs e)
         {
-            zbl.Value = zbv.Value;
+            dtpEnd.Value = dteStrat.Value;
         }
 
         private void dateTimePicker4_ValueChanged(object sender, System.EventArgs e)
         {
-            zbk.Value = zbt.Value;
+            dtpStart.Value = dteEnd.Value;
         }
 
         private void gridControl1_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)

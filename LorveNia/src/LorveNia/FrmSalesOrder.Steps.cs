@@ -52,7 +52,7 @@ namespace LorveNia
             // combo to ysf while yse is refilled).
             yqe.SetComboBoxRep(ysc, yse);
             ysf = (ArrayList)yse.Clone();
-            yvp.DataSource = yse;
+            cbPayMode.DataSource = yse;
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
             {
                 FrmMain.ConnectionStd.Open();
@@ -86,8 +86,8 @@ namespace LorveNia
             else
             {
                 zfm();
-                yvl.Value = FrmMain.pdDate;
-                yvm.Value = FrmMain.pdDate;
+                dtpSODate.Value = FrmMain.pdDate;
+                dtpSODeliveryDate.Value = FrmMain.pdDate;
                 zbr.Value = FrmMain.pdDate;
             }
             zgp();
@@ -107,7 +107,7 @@ namespace LorveNia
             // built never reach it; a maximized form raises no SizeChanged, so it runs once here.
             this.SizeChanged += new EventHandler(zhw);
             yqe.GetFormState(this);
-            yqe.SetCustomGridSize(this.Text + bv.axad(71282), zdn);
+            yqe.SetCustomGridSize(this.Text + bv.axad(71282), gridLookUpEdit1);
             zff(false);
             if (FrmMain.pbIsMaximized)
             {

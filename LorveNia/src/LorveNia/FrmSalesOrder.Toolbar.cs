@@ -85,7 +85,7 @@ namespace LorveNia
                     }
                 case LorveNiaEnum.TableMovementText.RecordRestore:
                     {
-                        this.ywq.Enabled = false;
+                        this.btnTax.Enabled = false;
                         if (this.yti.SelectedIndex == 0)
                         {
                             this.zew();
@@ -96,7 +96,7 @@ namespace LorveNia
                     }
                 case LorveNiaEnum.TableMovementText.RecordSave:
                     {
-                        this.ywq.Enabled = false;
+                        this.btnTax.Enabled = false;
                         // Only the header tabs 0 and 1 save the order, and only when zdb holds a
                         // number. Tab 4 saves through zki, and other tabs do nothing.
                         if ((this.yti.SelectedIndex == 0) | (this.yti.SelectedIndex == 1))
@@ -126,7 +126,7 @@ namespace LorveNia
                     }
                 case LorveNiaEnum.TableMovementText.RecordDelete:
                     {
-                        this.ywq.Enabled = false;
+                        this.btnTax.Enabled = false;
                         // Delete does nothing on tab 1.
                         if ((this.yti.SelectedIndex == 1))
                         {
@@ -235,7 +235,7 @@ namespace LorveNia
                     }
                 case LorveNiaEnum.TableMovementText.ReportEdit:
                     {
-                        if ((this.yti.SelectedIndex == 0 && this.yvp.SelectedIndex != -1))
+                        if ((this.yti.SelectedIndex == 0 && this.cbPayMode.SelectedIndex != -1))
                         {
                             this.zih();
                         }
@@ -245,12 +245,12 @@ namespace LorveNia
                     {
                         // The layout list must keep at least one entry, so delete is offered only
                         // when more than one exists.
-                        if ((this.yti.SelectedIndex == 0 && this.yvp.Items.Count > 1))
+                        if ((this.yti.SelectedIndex == 0 && this.cbPayMode.Items.Count > 1))
                         {
                             this.ysd = this.yqe.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_report);
                             if (this.ysd == System.Windows.Forms.DialogResult.Yes)
                             {
-                                this.yqe.DeleteReport(this.yse, this.ysf, this.yvp);
+                                this.yqe.DeleteReport(this.yse, this.ysf, this.cbPayMode);
                             }
                         }
                         return;
@@ -327,7 +327,7 @@ namespace LorveNia
 
         private void AddNewRecord()
         {
-            this.ywq.Enabled = true;
+            this.btnTax.Enabled = true;
             this.zjd(true);
             this.yrm = 1;
             // yql is true only while zdb.Select runs, so handlers fired by that focus change can
@@ -362,18 +362,18 @@ namespace LorveNia
             this.zdb.Select();
             this.checkBox1.Checked = FrmMain.pbExclusive;
             this.ytz.Checked = FrmMain.pbTaxOnTotal;
-            this.yvl.Value = FrmMain.pdDate;
-            this.yvm.Value = FrmMain.pdDate;
+            this.dtpSODate.Value = FrmMain.pdDate;
+            this.dtpSODeliveryDate.Value = FrmMain.pdDate;
             this.zbr.Value = FrmMain.pdDate;
             this.ywa.Items.Clear();
             this.yxz.SelectedTabPageIndex = 0;
             this.ytx.SalesDetail.Clear();
             // Totals reset to zero and display through "0.00####", which keeps at least two and at
             // most six decimals: 0 shows as "0.00", 1.5 as "1.50", 1.2345678 as "1.234568".
-            this.yxs.Text = (0).ToString("0.00####");
-            this.yxu.Text = (0).ToString("0.00####");
-            this.yxt.Text = (0).ToString("0.00####");
-            this.yxr.Text = (0).ToString("0.00####");
+            this.tbDiscAmt.Text = (0).ToString("0.00####");
+            this.tbSubTotal.Text = (0).ToString("0.00####");
+            this.tbTaxAmt.Text = (0).ToString("0.00####");
+            this.tbNetAmt.Text = (0).ToString("0.00####");
             this.zfc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
         }
 
@@ -454,7 +454,7 @@ namespace LorveNia
             {
                 this.yya.DataSource = this.ypu;
                 string totalMessage = FrmMain.GetWord("28337");
-                this.yoa.SetError(this.yxr, totalMessage);
+                this.yoa.SetError(this.tbNetAmt, totalMessage);
                 System.Windows.Forms.MessageBox.Show(totalMessage, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                 return;
             }
@@ -559,8 +559,8 @@ namespace LorveNia
         {
             // These fields are written into the row and committed with EndEdit before the
             // parameters are filled, because every parameter below is read back from ypv.
-            this.ypv["Date"] = this.yvl.Value.Date;
-            this.ypv["Delivery_Date"] = this.yvm.Value.Date;
+            this.ypv["Date"] = this.dtpSODate.Value.Date;
+            this.ypv["Delivery_Date"] = this.dtpSODeliveryDate.Value.Date;
             this.ypv["E_Mail"] = this.zbr.Value.Date;
             this.ypv["Last_Modified_Date"] = FrmMain.pdTimeStamp;
             // Every order is saved in currency "L" at rate yrm, which AddNewRecord sets to 1.
@@ -680,8 +680,8 @@ namespace LorveNia
             this.ypp.Close();
             oriDate = serverDate.ToString("yyyy-MM-dd HH:mm:ss");
             selectDate = rowDate.ToString("yyyy-MM-dd HH:mm:ss");
-            this.ypv["Date"] = this.yvl.Value.Date;
-            this.ypv["Delivery_Date"] = this.yvm.Value.Date;
+            this.ypv["Date"] = this.dtpSODate.Value.Date;
+            this.ypv["Delivery_Date"] = this.dtpSODeliveryDate.Value.Date;
             this.ypv["E_Mail"] = this.zbr.Value.Date;
             this.ypv["Currency_Id"] = "L";
             this.ypv["Currency_Rate"] = this.yrm;

@@ -98,9 +98,9 @@ namespace LorveNia
                 }
             }
 
-            yvu.Text = yrm.ToString();
-            yvu.Refresh();
-            zbp.Text = yvu.Text;
+            tbNetAmt2.Text = yrm.ToString();
+            tbNetAmt2.Refresh();
+            tbNettAmt.Text = tbNetAmt2.Text;
 
             // The currency and rate are stored only when ytt has a current row.
             if (this.BindingContext[ytt].Position != -1)
@@ -116,9 +116,9 @@ namespace LorveNia
 
             // The rate changes only when the user picks a currency with focus and yqq set. yqo is
             // false during the change.
-            if (yvs.Focused && yqq)
+            if (cboInvAna5.Focused && yqq)
             {
-                SetExchangeRate(yvs.SelectedValue.ToString());
+                SetExchangeRate(cboInvAna5.SelectedValue.ToString());
             }
 
             if (yqq)

@@ -12,7 +12,7 @@ namespace LorveNia
         {
             double dValue = 0;
 
-            foreach (TextBox tbDiscount in new TextBox[] { yub, yue, yug, yuh, yur, yus })
+            foreach (TextBox tbDiscount in new TextBox[] { tbSalesLedNo, tbCreditLimit, tbForeignRate, tbTaxRegNo, tbShipAgent, tbDocNo })
             {
                 try
                 {

@@ -335,7 +335,7 @@ namespace LorveNia
                 yoj.Parameters[bv.axad(4542)].Value = code;
                 yoj.Parameters[bv.axad(43905)].Value = yrz;
                 // The dated price lookup uses the from-date picker.
-                yoj.Parameters[bv.axad(18471)].Value = this.yvl.Value.Date;
+                yoj.Parameters[bv.axad(18471)].Value = this.dtpSODate.Value.Date;
                 try
                 {
                     price = double.Parse(yoj.ExecuteScalar().ToString());
@@ -428,41 +428,41 @@ namespace LorveNia
             // a to-time a few hours earlier on the same day gives 0 and is not clamped.
             if (yqh || yqf)
             {
-                TimeSpan dayDiff = yvm.Value.Subtract(yvl.Value);
+                TimeSpan dayDiff = dtpSODeliveryDate.Value.Subtract(dtpSODate.Value);
                 if (dayDiff.Days < 0)
                 {
-                    yvm.Value = yvl.Value.Date;
+                    dtpSODeliveryDate.Value = dtpSODate.Value.Date;
                 }
             }
         }
         private void loadLastReport()
         {
             String strRep = "";
-            if (yvp.Items.Count > 0)
+            if (cbPayMode.Items.Count > 0)
             {
                 strRep = yqe.GetLastReport(this.Text + bv.axad(85031));
                 // FindString matches the first item that starts with the saved text. If nothing
                 // matches, the first report is selected.
-                yvp.SelectedIndex = yvp.FindString(strRep);
-                if (yvp.SelectedIndex == -1)
-                    yvp.SelectedIndex = 0;
+                cbPayMode.SelectedIndex = cbPayMode.FindString(strRep);
+                if (cbPayMode.SelectedIndex == -1)
+                    cbPayMode.SelectedIndex = 0;
             }
         }
         private void CreateNewReport()
         {
-            if (yvp.SelectedIndex == -1) 
+            if (cbPayMode.SelectedIndex == -1) 
                 return;
 
             Cursor prevCursor = Cursors.WaitCursor;
             Cursor.Current = prevCursor;
             // The report is rebuilt and the choice saved only when the selection changes.
             // Otherwise the previous yoc is reused with a fresh data source.
-            if (zee != yvp.Text)
+            if (zee != cbPayMode.Text)
             {
-                zee = yvp.Text;
-                yqe.SaveLastReport(this.Text + bv.axad(85031), yvp.Text);
+                zee = cbPayMode.Text;
+                yqe.SaveLastReport(this.Text + bv.axad(85031), cbPayMode.Text);
                 yoc = new XtraReport();
-                yqe.CreateReport(yoc, int.Parse(yvp.SelectedValue.ToString()));
+                yqe.CreateReport(yoc, int.Parse(cbPayMode.SelectedValue.ToString()));
             }
             // The tag chooses both the data source and which of zgs or zgr prepares the data.
             String reportTag = yoc.Tag.ToString();
