@@ -343,7 +343,7 @@ namespace LorveNia
         private OdbcDataReader itemReader;
         private LookUpEdit lookUpParty { get { return NumberTextBox; } }
         // The attachment icon CheckAttached shows: the designer's only picture box PictureBox2 (26x26, zoomed, hidden, no tab
-        // stop), as FrmSalesDemoCS's same step shows its picChai (pvi, FrmSalesDemoCS.Records.cs:469, Designer.cs:676-685).
+        // stop), as FrmSalesDemoCS's same step shows its picChai (picChai, FrmSalesDemoCS.Records.cs:469, Designer.cs:676-685).
         private PictureBox picAttachment { get { return PictureBox2; } }
         private DialogResult saveAnswer;
         // RefreshToolbar and the tab handler read the form's tab control TabControl1 (argq), whose Click runs that handler,
