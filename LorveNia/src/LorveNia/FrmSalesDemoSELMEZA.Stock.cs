@@ -273,24 +273,24 @@ namespace LorveNia
         }
         /// <summary>
         /// When pbIsMaximized and shc are both set, no thread starts. Otherwise shc is reset, the
-        /// worker is told whether this form is maximized now, and sob runs on a new thread so the
+        /// worker is told whether this form is maximized now, and Run runs on a new thread so the
         /// UI thread is not held.
         /// </summary>
         private void smb(object sender, EventArgs e)
         {
-            FrmSalesDemoSELMEZA.w worker = new FrmSalesDemoSELMEZA.w();
-            worker.soa = this;
+            FrmSalesDemoSELMEZA.ResizeWorker worker = new FrmSalesDemoSELMEZA.ResizeWorker();
+            worker.form = this;
             if (FrmMain.pbIsMaximized && this.shc)
             {
                 return;
             }
             this.shc = false;
-            worker.snz = false;
+            worker.maximized = false;
             if (this.WindowState == FormWindowState.Maximized)
             {
-                worker.snz = true;
+                worker.maximized = true;
             }
-            ThreadStart start = new ThreadStart(worker.sob);
+            ThreadStart start = new ThreadStart(worker.Run);
             new Thread(start).Start();
         }
         /// <summary>
