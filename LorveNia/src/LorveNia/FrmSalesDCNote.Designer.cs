@@ -597,14 +597,14 @@ namespace LorveNia
 			this.textTranDesc.Size = new System.Drawing.Size(107, 26);
 			this.textTranDesc.TabIndex = 2;
 			this.textTranDesc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zxq);
-			this.textTranDesc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zxp);
+			this.textTranDesc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textTranDesc_KeyPress);
 			this.textUserId.ContextMenuStrip = this.contextMenuStrip1;
 			this.textUserId.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.zpu, "UserName", true));
 			this.textUserId.Location = new System.Drawing.Point(117, 97);
 			this.textUserId.Name = "textUserId";
 			this.textUserId.Size = new System.Drawing.Size(106, 26);
 			this.textUserId.TabIndex = 4;
-			this.textUserId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zzg);
+			this.textUserId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textUserId_KeyDown);
 			this.textUserId.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zxo);
 			this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.pasteToolStripMenuItem,

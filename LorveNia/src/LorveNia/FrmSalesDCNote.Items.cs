@@ -380,7 +380,7 @@ namespace LorveNia
 		// follow, where .FieldEvents's uncalled handlers stand (txt_refnbr_SelectedIndexChanged CodeComboBox_Validated ... cboCreatedBy_SelectedIndexChanged
 		// ReportNameSelectedIndexChanged, between the joins txt_refnbr_KeyPress Grid_KeyPress, txt_refnbr_Validating CodeComboBox_Validating,
 		// zxq TextBoxMoveField_KeyDown, zxz..zyd the check box handlers, zye, zyf, zyh), each with the
-		// signature its event needs; zzg is the number box's keys (EnforceEnterAsTab: F5 gives its
+		// signature its event needs; textUserId_KeyDown is the number box's keys (EnforceEnterAsTab: F5 gives its
 		// missing numbers).
 		private void zxo(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.AmountTextBox_KeyPress(sender, e); }
 		private void zxv(object sender, System.EventArgs e) { this.TotalGrid_LostFocus(sender, e); }
@@ -494,8 +494,8 @@ namespace LorveNia
 		// note is loaded by that text through the member declared next (.6's LoadNoteDetails), where zyw
 		// stands here. No file holds zyw or names the box, so the button is left without work.
 		private void btnCancel_Click(object sender, System.EventArgs e) { }
-		private void zxp(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.PercentTextBox_KeyPress(sender, e); }
-		private void zzg(object sender, System.Windows.Forms.KeyEventArgs e) { this.EnforceEnterAsTab(sender, e); }
+		private void textTranDesc_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.PercentTextBox_KeyPress(sender, e); }
+		private void textUserId_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.EnforceEnterAsTab(sender, e); }
 		private void copyToolStripMenuItem_Click(object sender, System.EventArgs e) { this.btnAddDel_Click(sender, e); }
 		private void dtpTranDate_ValueChanged(object sender, System.EventArgs e) { this.DetailGrid_LostFocus(sender, e); }
 		// The customer combo's change: a change the user made (zng, set by its keys and mouse, cboCreditAccount_KeyDown and
