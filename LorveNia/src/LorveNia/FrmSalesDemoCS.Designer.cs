@@ -2009,7 +2009,7 @@ namespace LorveNia {
             this.textItemNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.textItemNo.WordWrap = false;
             this.textItemNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.textItemNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxv);
+            this.textItemNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textItemNo_KeyPress);
             this.textItemNo.Validated += new System.EventHandler(this.txtUseSAmt_EditValueChanged);
             // 
             // ppf
@@ -2395,7 +2395,7 @@ namespace LorveNia {
             this.textPayNote.Name = "textPayNote";
             this.textPayNote.Size = new System.Drawing.Size(496, 22);
             this.textPayNote.TabIndex = 9;
-            this.textPayNote.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxx);
+            this.textPayNote.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textPayNote_KeyDown);
             this.textPayNote.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
             // 
             // groupBox4
@@ -2998,7 +2998,7 @@ namespace LorveNia {
             this.btnQry.TabIndex = 2;
             this.btnQry.Text = "查詢(&Q)";
             this.btnQry.UseVisualStyleBackColor = false;
-            this.btnQry.Click += new System.EventHandler(this.qay);
+            this.btnQry.Click += new System.EventHandler(this.btnQry_Click);
             // 
             // cmbSearchItemNo
             // 

@@ -765,7 +765,7 @@ namespace LorveNia
             ppt.DataSource = ppb;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
         }
-        private void qay(object e, System.EventArgs g)
+        private void btnQry_Click(object e, System.EventArgs g)
         {
             // The selected text is kept so the same entry can be selected again after the list is
             // rebuilt. FindStringExact returns -1 if it is gone.

@@ -363,7 +363,7 @@ namespace LorveNia
 			}
 		}
 
-		private void pxv(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		private void textItemNo_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			this.pjq = true;
 
@@ -405,7 +405,7 @@ namespace LorveNia
 			}
 		}
 
-		private void pxx(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void textPayNote_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if (!this.pjc && (!this.pjb & e.KeyCode == System.Windows.Forms.Keys.Delete))
 			{
