@@ -496,7 +496,7 @@ namespace LorveNia
             this.gcInventory.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.yxa,
             this.yww});
-            this.gcInventory.DoubleClick += new System.EventHandler(this.zei);
+            this.gcInventory.DoubleClick += new System.EventHandler(this.gcInventory_DoubleClick);
             // 
             // yvx
             // 
@@ -956,7 +956,7 @@ namespace LorveNia
             this.btnNewBuyer.TabIndex = 118;
             this.btnNewBuyer.TabStop = false;
             this.btnNewBuyer.UseVisualStyleBackColor = false;
-            this.btnNewBuyer.Click += new System.EventHandler(this.zir);
+            this.btnNewBuyer.Click += new System.EventHandler(this.btnNewBuyer_Click);
             // 
             // ytq
             // 
@@ -982,7 +982,7 @@ namespace LorveNia
             this.btnTax.TabIndex = 14;
             this.btnTax.TabStop = false;
             this.btnTax.UseVisualStyleBackColor = false;
-            this.btnTax.Click += new System.EventHandler(this.zik);
+            this.btnTax.Click += new System.EventHandler(this.btnTax_Click);
             // 
             // dtpSODeliveryDate
             // 
@@ -1221,15 +1221,15 @@ namespace LorveNia
             this.gridLookUpEdit1.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.gridLookUpEdit1.ValueMember = "ItemCode";
             this.gridLookUpEdit1.View = this.zdp;
-            this.gridLookUpEdit1.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.zjq);
-            this.gridLookUpEdit1.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.zjr);
-            this.gridLookUpEdit1.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.zjo);
-            this.gridLookUpEdit1.Popup += new System.EventHandler(this.zjp);
-            this.gridLookUpEdit1.EditValueChanged += new System.EventHandler(this.zjl);
-            this.gridLookUpEdit1.DoubleClick += new System.EventHandler(this.zjs);
-            this.gridLookUpEdit1.Enter += new System.EventHandler(this.zjm);
+            this.gridLookUpEdit1.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.gridLookUpEdit1_ProcessNewValue);
+            this.gridLookUpEdit1.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.gridLookUpEdit1_QueryPopUp);
+            this.gridLookUpEdit1.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.gridLookUpEdit1_CloseUp);
+            this.gridLookUpEdit1.Popup += new System.EventHandler(this.gridLookUpEdit1_Popup);
+            this.gridLookUpEdit1.EditValueChanged += new System.EventHandler(this.gridLookUpEdit1_EditValueChanged);
+            this.gridLookUpEdit1.DoubleClick += new System.EventHandler(this.gridLookUpEdit1_DoubleClick);
+            this.gridLookUpEdit1.Enter += new System.EventHandler(this.gridLookUpEdit1_Enter);
             this.gridLookUpEdit1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zkk);
-            this.gridLookUpEdit1.Validating += new System.ComponentModel.CancelEventHandler(this.zjn);
+            this.gridLookUpEdit1.Validating += new System.ComponentModel.CancelEventHandler(this.gridLookUpEdit1_Validating);
             // 
             // yxq
             // 
@@ -2143,8 +2143,8 @@ namespace LorveNia
             this.tbSubTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.tbSubTotal.WordWrap = false;
             this.tbSubTotal.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
-            this.tbSubTotal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zga);
-            this.tbSubTotal.Validated += new System.EventHandler(this.zit);
+            this.tbSubTotal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbSubTotal_KeyPress);
+            this.tbSubTotal.Validated += new System.EventHandler(this.tbSubTotal_Validated);
             // 
             // ywc
             // 
@@ -2529,7 +2529,7 @@ namespace LorveNia
             this.btnRandomBuyer.Size = new System.Drawing.Size(17, 26);
             this.btnRandomBuyer.TabIndex = 23;
             this.btnRandomBuyer.UseVisualStyleBackColor = false;
-            this.btnRandomBuyer.Click += new System.EventHandler(this.zlb);
+            this.btnRandomBuyer.Click += new System.EventHandler(this.btnRandomBuyer_Click);
             // 
             // yvz
             // 
@@ -2716,7 +2716,7 @@ namespace LorveNia
             this.cboInvAna5.Size = new System.Drawing.Size(130, 26);
             this.cboInvAna5.TabIndex = 8;
             this.cboInvAna5.ValueMember = "ID";
-            this.cboInvAna5.SelectedIndexChanged += new System.EventHandler(this.zgy);
+            this.cboInvAna5.SelectedIndexChanged += new System.EventHandler(this.cboInvAna5_SelectedIndexChanged);
             this.cboInvAna5.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zft);
             this.cboInvAna5.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zfq);
             this.cboInvAna5.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zfv);
@@ -2877,7 +2877,7 @@ namespace LorveNia
             this.tbTaxRegNo.TextChanged += new System.EventHandler(this.zfx);
             this.tbTaxRegNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
             this.tbTaxRegNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
-            this.tbTaxRegNo.Validated += new System.EventHandler(this.ziu);
+            this.tbTaxRegNo.Validated += new System.EventHandler(this.tbTaxRegNo_Validated);
             // 
             // tbForeignRate
             // 
@@ -2888,10 +2888,10 @@ namespace LorveNia
             this.tbForeignRate.TabIndex = 4;
             this.tbForeignRate.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.tbForeignRate.TextChanged += new System.EventHandler(this.zfx);
-            this.tbForeignRate.Enter += new System.EventHandler(this.zhz);
+            this.tbForeignRate.Enter += new System.EventHandler(this.tbForeignRate_Enter);
             this.tbForeignRate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zgc);
             this.tbForeignRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.zgb);
-            this.tbForeignRate.Leave += new System.EventHandler(this.zia);
+            this.tbForeignRate.Leave += new System.EventHandler(this.tbForeignRate_Leave);
             this.tbForeignRate.Validated += new System.EventHandler(this.zfz);
             // 
             // tbTermOfPayment
@@ -3076,7 +3076,7 @@ namespace LorveNia
             this.btnSearchRange.TabIndex = 18;
             this.btnSearchRange.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnSearchRange.UseVisualStyleBackColor = false;
-            this.btnSearchRange.Click += new System.EventHandler(this.zkn);
+            this.btnSearchRange.Click += new System.EventHandler(this.btnSearchRange_Click);
             // 
             // dteEnd
             // 
@@ -3085,7 +3085,7 @@ namespace LorveNia
             this.dteEnd.Size = new System.Drawing.Size(179, 26);
             this.dteEnd.TabIndex = 17;
             this.dteEnd.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.dteEnd.ValueChanged += new System.EventHandler(this.zlg);
+            this.dteEnd.ValueChanged += new System.EventHandler(this.dteEnd_ValueChanged);
             // 
             // zbu
             // 
@@ -3104,7 +3104,7 @@ namespace LorveNia
             this.dteStrat.Size = new System.Drawing.Size(188, 26);
             this.dteStrat.TabIndex = 15;
             this.dteStrat.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.dteStrat.ValueChanged += new System.EventHandler(this.zlf);
+            this.dteStrat.ValueChanged += new System.EventHandler(this.dteStrat_ValueChanged);
             // 
             // zbw
             // 
@@ -3556,7 +3556,7 @@ namespace LorveNia
             this.dtpEnd.Size = new System.Drawing.Size(188, 26);
             this.dtpEnd.TabIndex = 13;
             this.dtpEnd.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.dtpEnd.ValueChanged += new System.EventHandler(this.zld);
+            this.dtpEnd.ValueChanged += new System.EventHandler(this.dtpEnd_ValueChanged);
             // 
             // btnSearchRange2
             // 
@@ -3571,7 +3571,7 @@ namespace LorveNia
             this.btnSearchRange2.TabIndex = 15;
             this.btnSearchRange2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnSearchRange2.UseVisualStyleBackColor = false;
-            this.btnSearchRange2.Click += new System.EventHandler(this.zkg);
+            this.btnSearchRange2.Click += new System.EventHandler(this.btnSearchRange2_Click);
             // 
             // zbn
             // 
@@ -3590,7 +3590,7 @@ namespace LorveNia
             this.dtpStart.Size = new System.Drawing.Size(179, 26);
             this.dtpStart.TabIndex = 14;
             this.dtpStart.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.dtpStart.ValueChanged += new System.EventHandler(this.zle);
+            this.dtpStart.ValueChanged += new System.EventHandler(this.dtpStart_ValueChanged);
             // 
             // zbm
             // 

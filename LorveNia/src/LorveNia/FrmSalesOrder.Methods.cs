@@ -12,7 +12,7 @@ namespace LorveNia
     // paired by declaration order (the pieces keep the original order), signature and role.
     public partial class FrmSalesOrder
     {
-        private void zei(object sender, EventArgs e) { OpenLotNumbers(sender, e); }
+        private void gcInventory_DoubleClick(object sender, EventArgs e) { OpenLotNumbers(sender, e); }
         private void zeo(object sender, System.EventArgs e) { ToolBar_ButtonClick(sender, e); }
         private void zep() { EditRecord(); }
         private void zeq() { MarkEdited(); }
@@ -44,7 +44,7 @@ namespace LorveNia
         private void zfx(object sender, System.EventArgs e) { TextBoxNum_GotFocus(sender, e); }
         private void zfy(object sender, System.EventArgs e) { TextBoxNum_LostFocus(sender, e); }
         private void zfz(object sender, EventArgs e) { TxtBox_DetailRate_LostFocus(sender, e); }
-        private void zga(object sender, KeyPressEventArgs e) { TextBoxRemark_KeyPress(sender, e); }
+        private void tbSubTotal_KeyPress(object sender, KeyPressEventArgs e) { TextBoxRemark_KeyPress(sender, e); }
         private void zgb(object sender, KeyPressEventArgs e) { TextBoxField_KeyPress(sender, e); }
         private void zgc(object sender, KeyEventArgs e) { TextBoxField_KeyDown(sender, e); }
         private void zgd(object sender, EventArgs e) { TextBoxRate_Leave(sender, e); }
@@ -64,7 +64,7 @@ namespace LorveNia
         private void zgu(object sender, EventArgs e) { LookUpEditCode_EditValueChanged(sender, e); }
         private void zgv(object sender, ClosedEventArgs e) { LookUpEditCode_Closed(sender, e); }
         private void zgx(string sCurrency) { SetExchangeRate(sCurrency); }
-        private void zgy(object sender, EventArgs e) { ComboBoxCurrency_SelectedIndexChanged(sender, e); }
+        private void cboInvAna5_SelectedIndexChanged(object sender, EventArgs e) { ComboBoxCurrency_SelectedIndexChanged(sender, e); }
         private void zgz(object sender, EventArgs e) { ComboBoxLocCurrency_SelectedIndexChanged(sender, e); }
         private void zha(object sender, EventArgs e) { ComboBoxLocCurrency_DropDown(sender, e); }
         private void zhb() { FormatDiscountTextBoxes(); }
@@ -83,21 +83,21 @@ namespace LorveNia
         private void zhu(object sender, EventArgs e) { OnFormResizeEnd(sender, e); }
         private void zhv(object sender, EventArgs e) { OnFormShown(sender, e); }
         private void zhw(object sender, EventArgs e) { OnFormSizeChanged(sender, e); }
-        private void zhz(object sender, EventArgs e) { OnValueEnter(sender, e); }
-        private void zia(object sender, EventArgs e) { OnValueLeave(sender, e); }
+        private void tbForeignRate_Enter(object sender, EventArgs e) { OnValueEnter(sender, e); }
+        private void tbForeignRate_Leave(object sender, EventArgs e) { OnValueLeave(sender, e); }
         private double zib(string productId, string locationId, double quantity) { return CalculateBenefit(productId, locationId, quantity); }
         private void zic() { SaveRecurring(); }
         private void zid() { LoadRecurring(); }
         private void zig(string PrefixID) { ClearRowItemName(PrefixID); }
         private void zih() { printBill(); }
-        private void zik(object sender, EventArgs e) { DataGrid_Click(sender, e); }
+        private void btnTax_Click(object sender, EventArgs e) { DataGrid_Click(sender, e); }
         private void Edtcode_DoubleClick(object sender, EventArgs e) { DataGridMenu_Click(sender, e); }
         private void Edtshort_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { DataGridMenU_KeyUp(sender, e); }
         private void zip() { GetInventoy(); }
         private void ziq(object sender, System.EventArgs e) { ComboRunning_Change(sender, e); }
-        private void zir(object sender, EventArgs e) { DisplayData(); }
-        private void zit(object sender, System.EventArgs e) { txtTotalSumAmount_TextChanged(sender, e); }
-        private void ziu(object sender, System.EventArgs e) { txtInputGrid_TextChanged(sender, e); }
+        private void btnNewBuyer_Click(object sender, EventArgs e) { DisplayData(); }
+        private void tbSubTotal_Validated(object sender, System.EventArgs e) { txtTotalSumAmount_TextChanged(sender, e); }
+        private void tbTaxRegNo_Validated(object sender, System.EventArgs e) { txtInputGrid_TextChanged(sender, e); }
         private void ziv(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e) { OpenCalculator(sender, e); }
         private void ziw(object sender, System.Windows.Forms.KeyEventArgs e) { DateYear_KeyDown(sender, e); }
         private void zix(object sender, System.Windows.Forms.KeyPressEventArgs e) { DateYear_KeyPress(sender, e); }
@@ -110,14 +110,14 @@ namespace LorveNia
         private void zjh(object sender, System.EventArgs e) { TabSales_Enter(sender, e); }
         private void zji(object sender, EventArgs e) { CheckLastRow(sender, e); }
         private void zjj() { AddItemDescriptionLines(); }
-        private void zjl(object sender, EventArgs e) { txtItemID_EditValueChanged(sender, e); }
-        private void zjm(object sender, EventArgs e) { txtItemID_GotFocus(sender, e); }
-        private void zjn(object sender, CancelEventArgs e) { txtItemID_Validating(sender, e); }
-        private void zjo(object sender, CloseUpEventArgs e) { txtItemID_CloseUp(sender, e); }
-        private void zjp(object sender, EventArgs e) { txtItemID_Popup(sender, e); }
-        private void zjq(object sender, ProcessNewValueEventArgs e) { txtItemID_ProcessNewValue(sender, e); }
-        private void zjr(object sender, CancelEventArgs e) { txtItemID_QueryPopUp(sender, e); }
-        private void zjs(object sender, EventArgs e) { txtAmount_TextChanged(sender, e); }
+        private void gridLookUpEdit1_EditValueChanged(object sender, EventArgs e) { txtItemID_EditValueChanged(sender, e); }
+        private void gridLookUpEdit1_Enter(object sender, EventArgs e) { txtItemID_GotFocus(sender, e); }
+        private void gridLookUpEdit1_Validating(object sender, CancelEventArgs e) { txtItemID_Validating(sender, e); }
+        private void gridLookUpEdit1_CloseUp(object sender, CloseUpEventArgs e) { txtItemID_CloseUp(sender, e); }
+        private void gridLookUpEdit1_Popup(object sender, EventArgs e) { txtItemID_Popup(sender, e); }
+        private void gridLookUpEdit1_ProcessNewValue(object sender, ProcessNewValueEventArgs e) { txtItemID_ProcessNewValue(sender, e); }
+        private void gridLookUpEdit1_QueryPopUp(object sender, CancelEventArgs e) { txtItemID_QueryPopUp(sender, e); }
+        private void gridLookUpEdit1_DoubleClick(object sender, EventArgs e) { txtAmount_TextChanged(sender, e); }
         private void zjt(object sender, EventArgs e) { txtQuantity_EditValueChanged(sender, e); }
         private void zju(object sender, EventArgs e) { txtCurrentBaseQuantity_EditValueChanged(sender, e); }
         private void zjv(object sender, EventArgs e) { txtUnitPrice_EditValueChanged(sender, e); }
@@ -128,13 +128,13 @@ namespace LorveNia
         private void zkc(object sender, EventArgs e) { txtTax_EditValueChanged(sender, e); }
         private void zkd(object sender, EventArgs e) { txtDetailTax_EditValueChanged(sender, e); }
         private void zkf(object sender, EventArgs e) { btnViewItem_Click(sender, e); }
-        private void zkg(object sender, EventArgs e) { btnRefreshDeliveryDate_Click(sender, e); }
+        private void btnSearchRange2_Click(object sender, EventArgs e) { btnRefreshDeliveryDate_Click(sender, e); }
         private void zki() { SaveDeliveryDates(); }
         private void zkj(object sender, EventArgs e) { grdDeliveryDate_EditValueChanged(sender, e); }
         private void zkk(object sender, KeyPressEventArgs e) { grdDeliveryDate_KeyPress(sender, e); }
         private void zkl(object sender, EventArgs e) { EventOpenLinkToOrderH(sender, e); }
         private void zkm(object sender, EventArgs e) { EventOpenLinkToOrderO(sender, e); }
-        private void zkn(object sender, EventArgs e) { btnRefresh_Click(sender, e); }
+        private void btnSearchRange_Click(object sender, EventArgs e) { btnRefresh_Click(sender, e); }
         private void zko() { dofetch(); }
         private void zkp(object sender, EventArgs e) { FrmToolScreen_Resize(sender, e); }
         private void zkq(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e) { tabSalesOrder_SelectedPageChanged(sender, e); }
@@ -145,12 +145,12 @@ namespace LorveNia
         private void zkx(object sender, System.Windows.Forms.KeyPressEventArgs e) { gridView1_KeyPress(sender, e); }
         private bool zkz() { return menuItemSave(); }
         private void zla(object sender, System.ComponentModel.CancelEventArgs e) { searchControl1_Validating(sender, e); }
-        private void zlb(object sender, EventArgs e) { hidePanel(sender, e); }
+        private void btnRandomBuyer_Click(object sender, EventArgs e) { hidePanel(sender, e); }
         private void zlc(object sender, System.EventArgs e) { glookUpEdit1_EditValueChanged(sender, e); }
-        private void zld(object sender, System.EventArgs e) { dateTimePicker1_ValueChanged(sender, e); }
-        private void zle(object sender, System.EventArgs e) { dtpfrom_ValueChanged(sender, e); }
-        private void zlf(object sender, System.EventArgs e) { dateTimePicker2_ValueChanged(sender, e); }
-        private void zlg(object sender, System.EventArgs e) { dateTimePicker4_ValueChanged(sender, e); }
+        private void dtpEnd_ValueChanged(object sender, System.EventArgs e) { dateTimePicker1_ValueChanged(sender, e); }
+        private void dtpStart_ValueChanged(object sender, System.EventArgs e) { dtpfrom_ValueChanged(sender, e); }
+        private void dteStrat_ValueChanged(object sender, System.EventArgs e) { dateTimePicker2_ValueChanged(sender, e); }
+        private void dteEnd_ValueChanged(object sender, System.EventArgs e) { dateTimePicker4_ValueChanged(sender, e); }
         private void zlh(object sender, System.Windows.Forms.DragEventArgs e) { gridControl1_DragDrop(sender, e); }
         private void zli(object sender, System.Windows.Forms.DragEventArgs e) { gridControl1_DragOver(sender, e); }
         private void zlj(object sender, MouseEventArgs e) { grid_MouseUp(sender, e); }
