@@ -71,7 +71,7 @@ public partial class FrmSalesDCNote : MDIForm
 			{
 				// EditingValue is read first because it holds the value still in the editor. If it
 				// fails or is empty, the focused cell's display text is used instead.
-				text = ((object)((ColumnView)ztw).EditingValue).ToString();
+				text = ((ColumnView)ztw).EditingValue.ToString();
 			}
 			catch
 			{
@@ -139,7 +139,7 @@ public partial class FrmSalesDCNote : MDIForm
 				string text = "";
 				try
 				{
-					text = ((object)((ColumnView)ztw).EditingValue).ToString();
+					text = ((ColumnView)ztw).EditingValue.ToString();
 				}
 				catch
 				{
@@ -208,7 +208,7 @@ public partial class FrmSalesDCNote : MDIForm
 		string value = "";
 		try
 		{
-			value = ((object)((ColumnView)ztw).EditingValue).ToString();
+			value = ((ColumnView)ztw).EditingValue.ToString();
 		}
 		catch
 		{
@@ -225,7 +225,7 @@ public partial class FrmSalesDCNote : MDIForm
 		string value = "";
 		try
 		{
-			value = ((object)((ColumnView)zvb).EditingValue).ToString();
+			value = ((ColumnView)zvb).EditingValue.ToString();
 		}
 		catch
 		{
@@ -270,7 +270,7 @@ public partial class FrmSalesDCNote : MDIForm
 		string value = "";
 		try
 		{
-			value = ((object)((ColumnView)ztw).EditingValue).ToString();
+			value = ((ColumnView)ztw).EditingValue.ToString();
 		}
 		catch
 		{
@@ -287,7 +287,7 @@ public partial class FrmSalesDCNote : MDIForm
 		string value = "";
 		try
 		{
-			value = ((object)((ColumnView)zvb).EditingValue).ToString();
+			value = ((ColumnView)zvb).EditingValue.ToString();
 		}
 		catch
 		{
@@ -354,7 +354,7 @@ public partial class FrmSalesDCNote : MDIForm
 		string value = "";
 		try
 		{
-			value = ((object)((ColumnView)ztw).EditingValue).ToString();
+			value = ((ColumnView)ztw).EditingValue.ToString();
 		}
 		catch
 		{
@@ -371,7 +371,7 @@ public partial class FrmSalesDCNote : MDIForm
 		string value = "";
 		try
 		{
-			value = ((object)((ColumnView)zvb).EditingValue).ToString();
+			value = ((ColumnView)zvb).EditingValue.ToString();
 		}
 		catch
 		{
