@@ -145,7 +145,7 @@ namespace LorveNia {
             try
             {
                 // A null EditValue throws here and leaves the value empty.
-                editorvalue = ((object)edit.EditValue).ToString();
+                editorvalue = edit.EditValue.ToString();
             }
             catch
             {
@@ -177,7 +177,7 @@ namespace LorveNia {
             string editorvalue = "";
             try
             {
-                editorvalue = ((object)edit.EditValue).ToString();
+                editorvalue = edit.EditValue.ToString();
             }
             catch
             {
@@ -227,7 +227,7 @@ namespace LorveNia {
             string editorvalue = "";
             try
             {
-                editorvalue = ((object)edit.EditValue).ToString();
+                editorvalue = edit.EditValue.ToString();
             }
             catch
             {
@@ -278,7 +278,7 @@ namespace LorveNia {
             string text1 = "";
             try
             {
-                text1 = ((object)this.yyb.EditingValue).ToString();
+                text1 = this.yyb.EditingValue.ToString();
             }
             catch
             {
@@ -396,7 +396,7 @@ namespace LorveNia {
             string text1 = "";
             try
             {
-                text1 = ((object)this.yyb.EditingValue).ToString();
+                text1 = this.yyb.EditingValue.ToString();
             }
             catch
             {
@@ -486,7 +486,7 @@ namespace LorveNia {
             string text1 = "";
             try
             {
-                text1 = ((object)this.yyb.EditingValue).ToString();
+                text1 = this.yyb.EditingValue.ToString();
             }
             catch
             {
@@ -553,7 +553,7 @@ namespace LorveNia {
             string text1 = "";
             try
             {
-                text1 = ((object)this.yyb.EditingValue).ToString();
+                text1 = this.yyb.EditingValue.ToString();
             }
             catch
             {
@@ -572,7 +572,7 @@ namespace LorveNia {
             string text1 = "";
             try
             {
-                text1 = ((object)this.yyx.EditingValue).ToString();
+                text1 = this.yyx.EditingValue.ToString();
             }
             catch
             {
@@ -624,7 +624,7 @@ namespace LorveNia {
             string text1 = "";
             try
             {
-                text1 = ((object)this.yyb.EditingValue).ToString();
+                text1 = this.yyb.EditingValue.ToString();
             }
             catch
             {
@@ -641,7 +641,7 @@ namespace LorveNia {
             string text1 = "";
             try
             {
-                text1 = ((object)this.yyx.EditingValue).ToString();
+                text1 = this.yyx.EditingValue.ToString();
             }
             catch
             {
@@ -703,7 +703,7 @@ namespace LorveNia {
             string text1 = "";
             try
             {
-                text1 = ((object)this.yyb.EditingValue).ToString();
+                text1 = this.yyb.EditingValue.ToString();
             }
             catch
             {
@@ -720,7 +720,7 @@ namespace LorveNia {
             string text1 = "";
             try
             {
-                text1 = ((object)this.yyx.EditingValue).ToString();
+                text1 = this.yyx.EditingValue.ToString();
             }
             catch
             {
