@@ -142,7 +142,7 @@ namespace LorveNia
         /// </summary>
         private void GridSerialView_CustomSummaryCalculate(object sender, CustomSummaryEventArgs e)
         {
-            int summaryType = System.Convert.ToInt32((object)(e.Item as GridSummaryItem).Tag);
+            int summaryType = System.Convert.ToInt32((e.Item as GridSummaryItem).Tag);
             GridView view = sender as GridView;
             if (e.SummaryProcess == CustomSummaryProcess.Start)
             {
