@@ -488,11 +488,9 @@ namespace LorveNia
 		// reads, as FrmSalesInvoiceOnly's PublicDate_DropDown (SelectCredit) and FrmPurchaseOrderRG2C's
 		// DatePicker_DropDown set the flag their date changes read.
 		private void zyp(object sender, System.EventArgs e) { this.zng = true; }
-		// btnCancel ("btnTranDateChange", the image button beside textTranDesc): FrmPurchaseDCNote has its button at
-		// the same place (btnVendorQuery, TabIndex 3 beside its TabIndex 2 box), whose click step is .5's
-		// ctlButtonOK_Click, declared after SaveLog as btnCancel_Click is after zyu: unless its query box is blank, the
-		// note is loaded by that text through the member declared next (.6's LoadNoteDetails), where zyw
-		// stands here. No file holds zyw or names the box, so the button is left without work.
+		// btnCancel ("btnTranDateChange", the image button beside textTranDesc): its click does nothing.
+		// FrmPurchaseDCNote's button at the same place loads a note by the text of its query box; no step of
+		// this screen does that for this box.
 		private void btnCancel_Click(object sender, System.EventArgs e) { }
 		private void textTranDesc_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.PercentTextBox_KeyPress(sender, e); }
 		private void textUserId_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.EnforceEnterAsTab(sender, e); }
