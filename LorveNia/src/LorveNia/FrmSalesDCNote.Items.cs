@@ -59,7 +59,7 @@ namespace LorveNia
 				this.zlu = new DevExpress.XtraReports.UI.XtraReport();
 				this.zmw.CreateReport(this.zlu, int.Parse(this.zst.SelectedValue.ToString()));
 			}
-			this.zzc();
+			this.FillReportRows();
 			this.zlu.DataSource = this.zrn;
 			DevExpress.XtraReports.UI.ReportPrintTool tool = new DevExpress.XtraReports.UI.ReportPrintTool(this.zlu);
 			tool.Report.CreateDocument(false);

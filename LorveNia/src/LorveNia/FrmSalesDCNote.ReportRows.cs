@@ -11,7 +11,7 @@ namespace LorveNia
 		/// note at the current binding position is printed, since the outer loop runs from that
 		/// position to itself.
 		/// </summary>
-		private void zzc()
+		private void FillReportRows()
 		{
 			XtraReport xtraReport = this.zlu;
 			FrmMain.SetReportLines(xtraReport);
@@ -325,11 +325,11 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// This is the same layout as zzc, but item lines are grouped by the stock item's Sequence.
+		/// This is the same layout as FillReportRows, but item lines are grouped by the stock item's Sequence.
 		/// One report slot is filled per group, holding summed quantity, amount and difference.
 		/// Only rows with DCNoteID 0 are listed.
 		/// </summary>
-		private void zzd()
+		private void FillGroupedReportRows()
 		{
 			// The caller's sort is saved and restored at the end, together with clearing the
 			// filter.

@@ -10,7 +10,7 @@ namespace LorveNia
     {
         /// <summary>
         /// Builds an empty report, loads the stored layout chosen in zst into it and opens it in
-        /// the designer. When the designer returns a new name, that name is passed to zzs.
+        /// the designer. When the designer returns a new name, that name is passed to RefreshReportList.
         /// </summary>
         private void OpenReport()
         {
@@ -35,7 +35,7 @@ namespace LorveNia
             {
                 if (!string.IsNullOrEmpty(frmD.szNewName))
                 {
-                    zzs(frmD.szNewName);
+                    RefreshReportList(frmD.szNewName);
                 }
                 frmD.Dispose();
             }

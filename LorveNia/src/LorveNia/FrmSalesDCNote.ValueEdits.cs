@@ -13,7 +13,7 @@ namespace LorveNia;
 
 public partial class FrmSalesDCNote : MDIForm
 {
-	private void zzs(string value)
+	private void RefreshReportList(string value)
 	{
 		if (zph.SelectedIndex == 0)
 		{
