@@ -24,7 +24,7 @@ namespace LorveNia
         /// returns false if any one fails. It also removes ppj rows whose item is not in the item
         /// master.
         /// </summary>
-        private bool qac()
+        private bool ValidateSerialQuantities()
         {
             bool functionReturnValue = default(bool);
             functionReturnValue = true;
@@ -103,14 +103,14 @@ namespace LorveNia
         /// then unchanged. Each pass swaps RowStateFilter, so BindingContext[ppj].Count is read
         /// again for every pass.
         /// </summary>
-        private void qad()
+        private void SaveDetailRows()
         {
             bool DetailTrans = ptb.Checked;
             int iCount = default(int);
             int i = default(int);
             ppj.RowFilter = "";
             // Deleted rows are only visible through the Deleted row-state filter, and any
-            // RowFilter left over from qac is cleared first so none are hidden.
+            // RowFilter left over from ValidateSerialQuantities is cleared first so none are hidden.
             ppj.RowStateFilter = DataViewRowState.Deleted;
             iCount = BindingContext[ppj].Count;
             if (iCount > 0)
@@ -239,7 +239,7 @@ namespace LorveNia
         /// and line. Lines with an unreadable quantity are skipped silently. Lines without enough
         /// stock are reported and skipped, and the others are still posted.
         /// </summary>
-        private void qae()
+        private void PostStock()
         {
             System.Data.DataView ds = ppj;
             string fs = "";
@@ -325,7 +325,7 @@ namespace LorveNia
         /// Every line grouped as "S" or "N" must carry a serial number. It reports each offending
         /// item and returns false if any line lacks one.
         /// </summary>
-        private bool qaf()
+        private bool ValidateSerialNumbers()
         {
             bool functionReturnValue = default(bool);
             functionReturnValue = true;
@@ -351,7 +351,7 @@ namespace LorveNia
         /// Compares each serial or lot line's quantity with the stock returned for its item and
         /// serial. It opens the shared connection when closed and always closes it afterwards.
         /// </summary>
-        private bool qag()
+        private bool ValidateStock()
         {
             bool functionReturnValue = default(bool);
             functionReturnValue = true;
@@ -400,13 +400,13 @@ namespace LorveNia
         }
         private void qah(object e, System.EventArgs g)
         {
-            qai();
+            SelectDocumentNumber();
         }
         /// <summary>
         /// Lists existing document numbers from pif and lets the user pick one. The chosen number
         /// is passed through AddNumber before it is placed in the document number box.
         /// </summary>
-        private void qai()
+        private void SelectDocumentNumber()
         {
             var numberList = new ArrayList();
             ConnectionState tcs = FrmMain.ConnectionStd.State;
@@ -607,14 +607,14 @@ namespace LorveNia
                     piv[i]["disc_percent_amt"] = pfA;
                     piv[i].EndEdit();
                 }
-                pyh();
+                CalculateTotals();
             }
             pjp = false;
         }
         /// <summary>
         /// Saves the current invoice as a recurring template, but only when it has detail lines.
         /// </summary>
-        private void qau()
+        private void SaveRecurring()
         {
             if (piv.Count > 0)
             {
@@ -640,7 +640,7 @@ namespace LorveNia
             }
             if (!string.IsNullOrEmpty(szReference))
             {
-                qaw(szReference);
+                LoadRecurring(szReference);
             }
         }
         /// <summary>
@@ -648,7 +648,7 @@ namespace LorveNia
         /// customer, and then loads the template lines. pjl is true during the reload only when a
         /// header was found, and it ends true in both branches.
         /// </summary>
-        private void qaw(string refNo)
+        private void LoadRecurring(string refNo)
         {
             ConnectionState tcs = FrmMain.ConnectionStd.State;
             if (tcs == ConnectionState.Closed)
@@ -700,7 +700,7 @@ namespace LorveNia
             {
                 RefreshCustomerInfo();
                 FillDataGrid(refNo);
-                pyh();
+                CalculateTotals();
             }
             else
             {
@@ -713,7 +713,7 @@ namespace LorveNia
         /// does nothing once there are 40000 or more items, or when inventory is off. A failed load
         /// leaves that list empty.
         /// </summary>
-        private void qax()
+        private void ReloadInventory()
         {
             int iTotalItem = pnf.Inventory.Rows.Count;
             int LimitItem = 40000;
@@ -770,7 +770,7 @@ namespace LorveNia
             // The selected text is kept so the same entry can be selected again after the list is
             // rebuilt. FindStringExact returns -1 if it is gone.
             string sText = cmbSearchItemNo.Text;
-            qax();
+            ReloadInventory();
             cmbSearchItemNo.SelectedIndex = cmbSearchItemNo.FindStringExact(sText);
             UpdateStatusRecordCount();
         }
@@ -779,7 +779,7 @@ namespace LorveNia
         /// Lets the user pick a lot for the current line and writes the serial and expiry back. EditRecord
         /// runs only when neither pjc nor pjb is set.
         /// </summary>
-        private void qaz()
+        private void PickLot()
         {
             int pos = BindingContext[piv].Position;
             string szReference = "";
@@ -819,7 +819,7 @@ namespace LorveNia
         /// the last matching row wins. Rows with promo_payback apply to any customer, and the rest
         /// only to the named customer.
         /// </summary>
-        private double qba(string item_code, string customer_code, double qty)
+        private double GetPromotionValue(string item_code, string customer_code, double qty)
         {
             double functionReturnValue = 0;
             double promoValue = 0;

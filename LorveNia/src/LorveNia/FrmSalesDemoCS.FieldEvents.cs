@@ -144,8 +144,8 @@ namespace LorveNia
 			}
 			this.piq.Close();
 			FrmMain.ConnectionStd.Close();
-			// pjl is false while the rows load and is set true only after pyh has run.
-			this.pyh();
+			// pjl is false while the rows load and is set true only after CalculateTotals has run.
+			this.CalculateTotals();
 			this.pjl = true;
 			this.ShowCustomerAddress();
 		}
@@ -440,7 +440,7 @@ namespace LorveNia
 			if (this.pjo)
 			{
 				this.pjl = true;
-				this.pyh();
+				this.CalculateTotals();
 			}
 		}
 
@@ -459,7 +459,7 @@ namespace LorveNia
 				{
 					this.piz.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_print_before_closing);
 				}
-				this.pyh();
+				this.CalculateTotals();
 			}
 		}
 

@@ -68,7 +68,7 @@ namespace LorveNia
 		private int pvo;
 		private double pkp, pks, pku, taxRate;
 		private double pkg, pkh, pki, pkj, pkk, pkl, pkm, pkn, pko;
-		// The tax rate of the deduction step (pyh, pyi): the load's taxRate (FrmMain.pdTaxRate), as
+		// The tax rate of the deduction step (CalculateTotals, CalculatePrintTotals): the load's taxRate (FrmMain.pdTaxRate), as
 		// FrmSalesInvoice's same step reads bdj.
 		private double pkq { get { return taxRate; } set { taxRate = value; } }
 		// The flag the load sets once the document is shown: the toolbar step's and the add step's
@@ -208,7 +208,7 @@ namespace LorveNia
 		private DataView volumeDiscountView { get { return ppo; } }
 		/// <summary>The toolbar state that the pieces pass to RefreshToolbar (pis).</summary>
 		private LorveNiaEnum.RefreshToolbarText toolbarState { get { return pis; } set { pis = value; } }
-		/// <summary>The read command: qaw reads through pgn on the connection that the load gives it.</summary>
+		/// <summary>The read command: LoadRecurring reads through pgn on the connection that the load gives it.</summary>
 		private OdbcCommand command { get { return pgn; } }
 		/// <summary>
 		/// The grids' views: the item lookup pvb (the designer's only RepositoryItemCustomGridLookUpEdit)

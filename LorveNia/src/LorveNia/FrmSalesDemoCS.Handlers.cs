@@ -69,15 +69,15 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// The last report used is selected in the report list (.Print's pyj, uncalled before): the twins'
+		/// The last report used is selected in the report list (.Print's SelectLastReport, uncalled before): the twins'
 		/// loads run their SelectLastReport in this slot, after bringing the first page's panel to the
-		/// front (FrmSalesRTCS.Load.cs:357 aknv, .Print:188, the body of pyj line for line; FrmSalesDemo.Load.cs:216
-		/// aroo; FrmSalesDemoRT_Load.cs:308 khf, its .Requisitions:572 LoadLastReport), and pyj stands before pyk (print) as
+		/// front (FrmSalesRTCS.Load.cs:357 aknv, .Print:188, the body of SelectLastReport line for line; FrmSalesDemo.Load.cs:216
+		/// aroo; FrmSalesDemoRT_Load.cs:308 khf, its .Requisitions:572 LoadLastReport), and SelectLastReport stands before PrintReport (print) as
 		/// SelectLastReport before PrintReport.
 		/// </summary>
 		private void RefreshSummary()
 		{
-			this.pyj();
+			this.SelectLastReport();
 		}
 
 		/// <summary>

@@ -118,10 +118,10 @@ namespace LorveNia
                         }
                     }
 
-                    // EndEdit commits the row before pyh runs, so pyh sees the new values.
+                    // EndEdit commits the row before CalculateTotals runs, so CalculateTotals sees the new values.
                     piv[rPos].Row["amt"] = Amount;
                     piv[rPos].EndEdit();
-                    pyh();
+                    CalculateTotals();
                 }
                 // The flag is cleared even when no value was written, so each flagged edit is
                 // handled at most once.
@@ -176,7 +176,7 @@ namespace LorveNia
             if (valid) {
                 piv[rPos].Row["private_label"] = Amount1;
                 piv[rPos].EndEdit();
-                pyh();
+                CalculateTotals();
             }
             pjf = false;
         }
@@ -240,7 +240,7 @@ namespace LorveNia
                 }
                 piv[rPos].Row["commission"] = Amount1;
                 piv[rPos].EndEdit();
-                pyh();
+                CalculateTotals();
             }
             pjf = false;
         }
@@ -287,7 +287,7 @@ namespace LorveNia
             if (valid) {
                 piv[rPos].Row["fee_percentage"] = Amount1;
                 piv[rPos].EndEdit();
-                pyh();
+                CalculateTotals();
             }
             pjf = false;
         }
@@ -311,7 +311,7 @@ namespace LorveNia
                 return;
             }
             if (lineType == "TYPE_C" || lineType == "TAXINCLUDE") {
-                qaz();
+                PickLot();
                 return;
             }
             if (!FrmMain.pbIsInventory) {
@@ -324,7 +324,7 @@ namespace LorveNia
             }
             // The item list is loaded lazily on first use so that Find has rows to search.
             if (ppb.Count == 0) {
-                qax();
+                ReloadInventory();
             }
             // If the item is not found, Find returns -1 and the position is left for the binding
             // context to handle.
@@ -392,7 +392,7 @@ namespace LorveNia
                 piv[rPos].Row["DCLineText"] = 0;
             }
             piv[rPos].EndEdit();
-            pyh();
+            CalculateTotals();
             pjf = false;
         }
 

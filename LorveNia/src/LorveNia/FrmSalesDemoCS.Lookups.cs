@@ -202,7 +202,7 @@ namespace LorveNia
                 }
             }
 
-            pyh();
+            CalculateTotals();
 
             // The flag is cleared only after a successful spread. Another change to the total does
             // nothing until the flag is set again.
@@ -238,7 +238,7 @@ namespace LorveNia
                 piv[i].EndEdit();
             }
 
-            pyh();
+            CalculateTotals();
 
             pku = dQty;
         }
@@ -290,7 +290,7 @@ namespace LorveNia
                 string sType = piv[iPos][bv.axad(33108)].ToString().Trim();
                 if (sType == bv.axad(64356) || sType == bv.axad(33145))
                 {
-                    pyn();
+                    FillNameChoices();
                     pix.gridPopup.DataSource = pmd;
                 }
                 else
@@ -415,7 +415,7 @@ namespace LorveNia
             }
             piv[pkc].EndEdit();
 
-            pyh();
+            CalculateTotals();
         }
 
         private void SetGridEnabled(bool bEnabled)
@@ -505,7 +505,7 @@ namespace LorveNia
             }
             if (ppb.Count == 0)
             {
-                qax();
+                ReloadInventory();
             }
 
             pmr.SelectedIndex = 2;
@@ -869,7 +869,7 @@ namespace LorveNia
                         piv[iRow].Row["OrderQty"] = Convert.ToDouble(System.Math.Round(Convert.ToDecimal(dQty * dUOMRate), FrmMain.piDecimal, FrmMain.pMRound));
                         if (plh == plj)
                         {
-                            dAmount = qba(piv[iRow].Row[bv.axad(4542)].ToString(), pnb[BindingContext[pnb].Position][bv.axad(18157)].ToString(), dQty);
+                            dAmount = GetPromotionValue(piv[iRow].Row[bv.axad(4542)].ToString(), pnb[BindingContext[pnb].Position][bv.axad(18157)].ToString(), dQty);
                             piv[iRow].Row[bv.axad(16512)] = 0;
                             piv[iRow].Row[bv.axad(16555)] = dAmount;
                         }
@@ -918,7 +918,7 @@ namespace LorveNia
             if (pqy.VisibleIndex != 0)
             {
                 piv[iRow].EndEdit();
-                pyh();
+                CalculateTotals();
             }
 
             pjf = false;

@@ -986,7 +986,7 @@ namespace LorveNia
                 piv[iPos][bv.axad(16602)] = dTotalQty;
                 piv[iPos][bv.axad(18336)] = Math.Round(dTotalQty * dPrice, FrmMain.piDecimal, FrmMain.pMRound);
                 piv[iPos].EndEdit();
-                pyh();
+                CalculateTotals();
             }
             ShowLinesPanel();
         }

@@ -12,7 +12,7 @@ namespace LorveNia
 		/// editable, writes back each line's discount and tax. Every cast is guarded, so a missing,
 		/// null or non-double cell counts as zero instead of stopping the total.
 		/// </summary>
-		private void pyh()
+		private void CalculateTotals()
 		{
 			double charges = 0d;
 			string itemCode;
@@ -240,10 +240,10 @@ namespace LorveNia
 			this.prv.RefreshDataSource();
 		}
 		/// <summary>
-		/// Totals for printing. Same per-line rules as pyh but nothing is written to the grid, and
+		/// Totals for printing. Same per-line rules as CalculateTotals but nothing is written to the grid, and
 		/// header-level amounts are scaled by the rate pks.
 		/// </summary>
-		private void pyi()
+		private void CalculatePrintTotals()
 		{
 			double grossTotal = 0d;
 			double taxTotal = 0d;
@@ -393,7 +393,7 @@ namespace LorveNia
 		/// Restores the last chosen layout. FindString matches by prefix, and if nothing matches
 		/// the first entry is used. Nothing is selected when the list is empty.
 		/// </summary>
-		private void pyj()
+		private void SelectLastReport()
 		{
 			int count = this.pot.Items.Count;
 			if (count > 0)
@@ -410,7 +410,7 @@ namespace LorveNia
 		/// Prints or previews the chosen layout. A report is created again only when the selection
 		/// text changes, so repeated prints reuse the loaded layout.
 		/// </summary>
-		private void pyk()
+		private void PrintReport()
 		{
 			if (this.pot.SelectedIndex == -1)
 			{
@@ -420,7 +420,7 @@ namespace LorveNia
 			if (pvn != this.pot.Text)
 			{
 				pvn = this.pot.Text;
-				// The key suffix here differs from the one read in pyj; both are passed through
+				// The key suffix here differs from the one read in SelectLastReport; both are passed through
 				// bv.axad.
 				piz.SaveLastReport(this.Text + bv.axad(85031), this.pot.Text);
 				this.pgm = new XtraReport();
@@ -429,11 +429,11 @@ namespace LorveNia
 			// Checked fills data for every header row, otherwise only for the current invoice.
 			if (this.pos.Checked)
 			{
-				pym();
+				FillAllReports();
 			}
 			else
 			{
-				this.pyl();
+				this.FillCurrentReport();
 			}
 			this.pgm.DataSource = this.ppm;
 			this.pgm.DataMember = bv.axad(64432);
@@ -454,12 +454,12 @@ namespace LorveNia
 		}
 		/// <summary>
 		/// Fills the print data set for the current invoice: one header row, one row per line, plus
-		/// extra rows for serial numbers and variants. pyi runs first so pkg and pkl hold the
+		/// extra rows for serial numbers and variants. CalculatePrintTotals runs first so pkg and pkl hold the
 		/// converted totals.
 		/// </summary>
-		private void pyl()
+		private void FillCurrentReport()
 		{
-			this.pyi();
+			this.CalculatePrintTotals();
 			string firstLabel = FrmMain.GetWord(bv.axad(47438));
 			string secondLabel = FrmMain.GetWord(bv.axad(47424));
 			string description = "";
@@ -713,7 +713,7 @@ namespace LorveNia
 		/// Header totals, including the amount in words, come from each row's stored fields, not
 		/// recalculation.
 		/// </summary>
-		private void pym()
+		private void FillAllReports()
 		{
 			double balance = 0d;
 			double value = 0d;
@@ -841,7 +841,7 @@ namespace LorveNia
 		/// filter is cleared first so Find searches the whole catalog; an unknown item adds two
 		/// blank values.
 		/// </summary>
-		private void pyn()
+		private void FillNameChoices()
 		{
 			string firstValue = "";
 			string secondValue = "";

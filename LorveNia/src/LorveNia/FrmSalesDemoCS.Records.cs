@@ -51,7 +51,7 @@ namespace LorveNia
                 pjl = true;
 
                 pjh = true;
-                pyh();
+                CalculateTotals();
                 return;
             }
 
@@ -342,7 +342,7 @@ namespace LorveNia
                     {
                         RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur
                             );
-                        pyh();
+                        CalculateTotals();
                     }
                     else
                         RefreshToolbar(pis);
@@ -355,7 +355,7 @@ namespace LorveNia
 
                 case 2:
                     if (ppb.Count == 0)
-                        qax();
+                        ReloadInventory();
                     RefreshToolbar(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
                     break;
             }
@@ -457,7 +457,7 @@ namespace LorveNia
                         piv[i].EndEdit();
                     }
 
-                    pyh();
+                    CalculateTotals();
                     piv.Table.AcceptChanges();
                     pnb.Table.AcceptChanges();
                     piv.Sort = PelmeDexMsg.axad(36886);
@@ -700,7 +700,7 @@ namespace LorveNia
                     piw.EndEdit();
 
                     cbPCIndex.SelectedIndex = 0;
-                    pyh();
+                    CalculateTotals();
                 }
             }
             pjl = savedFlag;

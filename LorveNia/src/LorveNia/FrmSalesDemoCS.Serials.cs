@@ -579,7 +579,7 @@ namespace LorveNia
 				}
 				this.piv[pos]["Qty"] = dbQty;
 				this.piv[pos].EndEdit();
-				this.pyh();
+				this.CalculateTotals();
 			}
 			this.ShowLinesPanel();
 		}

@@ -182,7 +182,7 @@ namespace LorveNia
 
                 case TableMovementText.RecurringSave:
                     if(!string.IsNullOrEmpty(pth.Text))
-                        qau();
+                        SaveRecurring();
                     break;
 
                 case TableMovementText.RecurringUse:
@@ -191,12 +191,12 @@ namespace LorveNia
                     break;
 
                 case TableMovementText.Print:
-                    // pyk reads pjr to tell printing (true) from previewing (false).
+                    // PrintReport reads pjr to tell printing (true) from previewing (false).
                     pjr = true;
                     if(pmr.SelectedIndex == 0)
                     {
                         if(pnb.Count > 0)
-                            pyk();
+                            PrintReport();
                     }
                     else
                     {
@@ -209,7 +209,7 @@ namespace LorveNia
                     if(pmr.SelectedIndex == 0)
                     {
                         if(pnb.Count > 0)
-                            pyk();
+                            PrintReport();
                     }
                     else
                     {
@@ -413,18 +413,18 @@ namespace LorveNia
                 return;
             }
 
-            // Each check below can stop the save before any transaction is opened. qag runs only
+            // Each check below can stop the save before any transaction is opened. ValidateStock runs only
             // when ptb is checked.
-            pyh();
+            CalculateTotals();
             if(!ValidateLines())
                 return;
-            if(!qaf())
+            if(!ValidateSerialNumbers())
                 return;
-            if(ptb.Checked && !qag())
+            if(ptb.Checked && !ValidateStock())
                 return;
             if(!GetValidBeforeSave())
                 return;
-            if(!qac())
+            if(!ValidateSerialQuantities())
                 return;
 
             this.BindingContext[pnb].EndCurrentEdit();
@@ -449,7 +449,7 @@ namespace LorveNia
             pnb[position].EndEdit();
 
             pkj = pkg;
-            pyi();
+            CalculatePrintTotals();
 
             FrmMain.pdTimeStamp = piz.GetTimeStamp();
 
@@ -478,7 +478,7 @@ namespace LorveNia
                 SaveSerialNumbers();
 
             if(pji)
-                qad();
+                SaveDetailRows();
 
             if(pji)
             {
@@ -490,7 +490,7 @@ namespace LorveNia
                     UpdateInventory();
 
                     if(pji)
-                        qae();
+                        PostStock();
 
                     if(pji)
                         SaveStockLedger(invoiceNumber);
