@@ -11,7 +11,7 @@ namespace LorveNia
 		/// calendar day as the one loaded with the row. Otherwise it rolls back the shared
 		/// transaction and calls sia.
 		/// </summary>
-		private void shs()
+		private void UpdateHeader()
 		{
 			DateTime @ldDbTimeStamp = DateTime.Now;
 			DateTime @ldRowTimeStamp = DateTime.Now;
@@ -146,7 +146,7 @@ namespace LorveNia
 		/// Writes line changes in three passes: deleted, then added, then modified. Each pass
 		/// re-filters the same view by row state.
 		/// </summary>
-		private void sht()
+		private void SaveLines()
 		{
 			// A view filtered to Deleted exposes the rows' original values, which is why dbIndex
 			// can still be read from rows already removed from the table.
@@ -314,7 +314,7 @@ namespace LorveNia
 		/// Inserts the posted header record. The same order value goes into both dbSO_Order and
 		/// dbSO_OrderRef.
 		/// </summary>
-		private void shu(string @lspbRefNo, string @lspbDescription, string @lspbRemarks)
+		private void InsertPostedHeader(string @lspbRefNo, string @lspbDescription, string @lspbRemarks)
 		{
 			this.rqy.Parameters[@"dbModifiedBy"].Value = FrmMain.psEmployee_id;
 			this.rqy.Parameters[@"dbSO_Amount"].Value = this.rti;
@@ -354,7 +354,7 @@ namespace LorveNia
 		/// Writes a copy of each line with dbInvoiceNo set to VOID and the given invoice number
 		/// kept in dbRefNo.
 		/// </summary>
-		private void shv(string @lspbInvoiceNo)
+		private void InsertVoidLines(string @lspbInvoiceNo)
 		{
 			double @ldbQty = 0.0;
 			if (this.rrz.Count > 0)
@@ -426,7 +426,7 @@ namespace LorveNia
 		/// Posts stock for each live, non-filtered line, sets the line amount, and writes each
 		/// line's quantity back as the balance of the record named by Int02.
 		/// </summary>
-		private void shw()
+		private void PostStock()
 		{
 			double @ldbQty = 0.0;
 			double @ldbBaseQty = 0.0;
@@ -580,7 +580,7 @@ namespace LorveNia
 					try
 					{
 						this.rrn.Parameters[@"dbBalQty"].Value = this.rrz[@ind][@"dbQty"];
-						// A non-numeric Int02 throws here and is swallowed silently, unlike in shx
+						// A non-numeric Int02 throws here and is swallowed silently, unlike in CalculateLineAmounts
 						// where errors go to sll.
 						this.rrn.Parameters[@"dbIndex"].Value = int.Parse(@lsIndex);
 						this.rrn.ExecuteNonQuery();
@@ -598,10 +598,10 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Same filtering and unit conversion as shw, but no stock is posted. Only the amounts and
+		/// Same filtering and unit conversion as PostStock, but no stock is posted. Only the amounts and
 		/// the balance write-back change.
 		/// </summary>
-		private void shx()
+		private void CalculateLineAmounts()
 		{
 			double @ldbQty = 0.0;
 			double @ldbUnitPrice = 0.0;

@@ -455,7 +455,7 @@ namespace LorveNia
                                                 else
                                                 {
                                                     this.rqe.Transaction = FrmMain.pTransaction;
-                                                    this.shs();
+                                                    this.UpdateHeader();
                                                 }
                                                 if (this.rsn)
                                                 {
@@ -471,11 +471,11 @@ namespace LorveNia
                                                     {
                                                         if (this.rsx == 1)
                                                         {
-                                                            this.shw();
+                                                            this.PostStock();
                                                         }
                                                         else
                                                         {
-                                                            this.shx();
+                                                            this.CalculateLineAmounts();
                                                         }
                                                         if (this.rsn)
                                                         {
@@ -487,9 +487,9 @@ namespace LorveNia
                                                         }
                                                         else
                                                         {
-                                                            this.shv(transactionNo);
+                                                            this.InsertVoidLines(transactionNo);
                                                             this.rqy.Transaction = FrmMain.pTransaction;
-                                                            this.shu(transactionNo, this.rtv, this.rwf[position][LorveNiaStrings.customer_id].ToString());
+                                                            this.InsertPostedHeader(transactionNo, this.rtv, this.rwf[position][LorveNiaStrings.customer_id].ToString());
                                                             if (this.rsn)
                                                             {
                                                                 this.slg(this.rth, this.rtv);
@@ -501,7 +501,7 @@ namespace LorveNia
                                                             this.slf();
                                                         }
                                                     }
-                                                    this.sht();
+                                                    this.SaveLines();
                                                 }
                                                 if (this.rsn)
                                                 {
