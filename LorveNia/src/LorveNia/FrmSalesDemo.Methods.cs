@@ -49,7 +49,7 @@ namespace LorveNia
         private bool SerialNoCheck() { return arqa(); }
         private bool NegativeStockCheck() { return arpa(); }
         // As FrmSalesDemoCS's save runs SaveSerialNumbers (the serials' reference, date and flag)
-        // and then qad (the detail lines by row state) after the header: .Serials's arpq writes the
+        // and then SaveDetailRows (the detail lines by row state) after the header: .Serials's arpq writes the
         // serials (arhg) with arch, arqb the requisition detail lines (arig).
         private void SaveToRequisitionSerial() { arpq(); }
         private void SaveToRequisitionD() { arqb(); }
