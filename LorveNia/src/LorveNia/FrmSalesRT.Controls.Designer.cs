@@ -1059,8 +1059,8 @@ namespace LorveNia {
             this.Name = "FrmSalesRT";
             this.Load += new EventHandler(this.FrmSalesRT_Load);
             this.Activated += new EventHandler(this.FrmSalesRT_Activated);
-            // The toolbar step, on the event FrmMain raises for a command, as FrmSalesRTCS wires its aklk.
-            this.BackColorChanged += new EventHandler(this.glk);
+            // The toolbar step, on the event FrmMain raises for a command, as FrmSalesRTCS wires its ToolBar_ButtonClick.
+            this.BackColorChanged += new EventHandler(this.ToolBar_ButtonClick);
             this.Shown += new EventHandler(this.FrmSalesRT_Shown);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesRT_Closing);
         }

@@ -287,7 +287,7 @@ namespace LorveNia
         {
             if ((!this.fvu && !this.fvt) && (e.KeyChar != '\r') && (e.KeyChar != '\x001b'))
             {
-                this.gll();
+                this.EditRecord();
                 this.fwe = true;
             }
         }
@@ -318,10 +318,10 @@ namespace LorveNia
         private void gmy(object sender, EventArgs e)
         {
             // The change reacts only after gmx or gmz has set fwg, so value changes made before
-            // any user key or click do not call gll.
+            // any user key or click do not call EditRecord.
             if ((!this.fvu && !this.fvt) && this.fwg)
             {
-                this.gll();
+                this.EditRecord();
                 this.fwe = true;
             }
         }
@@ -339,7 +339,7 @@ namespace LorveNia
             }
             else if (((e.KeyCode == Keys.Down) | (e.KeyCode == Keys.Up)) && (!this.fvu && !this.fvt))
             {
-                this.gll();
+                this.EditRecord();
                 this.fwe = true;
             }
             this.fwf = true;
@@ -365,7 +365,7 @@ namespace LorveNia
         {
             if ((!this.fvu && !this.fvt) && (e.KeyChar != '\r') && (e.KeyChar != '\x001b'))
             {
-                this.gll();
+                this.EditRecord();
                 this.fwe = true;
             }
             if (e.KeyChar != '\r')
@@ -434,18 +434,18 @@ namespace LorveNia
         {
             if ((!this.fvu && !this.fvt) && (e.KeyChar != '\r') && (e.KeyChar != '\x001b'))
             {
-                this.gll();
+                this.EditRecord();
                 this.fwe = true;
             }
         }
 
         private void gnh(object sender, KeyEventArgs e)
         {
-            // Delete outside both modes goes to gll. Down or Enter moves focus forward and Up
+            // Delete outside both modes goes to EditRecord. Down or Enter moves focus forward and Up
             // moves it back.
             if ((!this.fvu && !this.fvt) && (e.KeyCode == Keys.Delete))
             {
-                this.gll();
+                this.EditRecord();
                 this.fwe = true;
                 return;
             }
@@ -476,7 +476,7 @@ namespace LorveNia
         {
             if ((!this.fvu && !this.fvt) && (e.KeyChar != '\r') && (e.KeyChar != '\x001b'))
             {
-                this.gll();
+                this.EditRecord();
                 this.fwe = true;
             }
         }
@@ -485,7 +485,7 @@ namespace LorveNia
         {
             if ((!this.fvu && !this.fvt) && (e.KeyCode == Keys.Delete))
             {
-                this.gll();
+                this.EditRecord();
                 this.fwe = true;
                 return;
             }
@@ -521,7 +521,7 @@ namespace LorveNia
             // only after a key or click on the box has set fwh.
             if ((!this.fvu && !this.fvt) && this.fwh)
             {
-                this.gll();
+                this.EditRecord();
             }
             this.fwe = true;
             if (this.fwh)
@@ -534,7 +534,7 @@ namespace LorveNia
         {
             if ((!this.fvu && !this.fvt) && this.fwh)
             {
-                this.gll();
+                this.EditRecord();
             }
             this.fwe = true;
             if (!this.fwh)

@@ -577,10 +577,10 @@ namespace LorveNia {
             this.gaa[currentIndex].EndEdit();
             this.gfz.Text = this.fwy.ToString("N2");
             this.gfy.Text = this.fxc.ToString("N2");
-            // gll runs only when neither fvu nor fvt is set.
+            // EditRecord runs only when neither fvu nor fvt is set.
             if ((!this.fvu 
                         && !this.fvt)) {
-                this.gll();
+                this.EditRecord();
             }
             FrmMain.ConnectionStd.Close();
         }

@@ -9,7 +9,7 @@ namespace LorveNia {
     public partial class FrmSalesRT {
         private void SetToolbar(LorveNiaEnum.RefreshToolbarText toolbarText) => RefreshToolbar(toolbarText);
         private void ShowRecordNo() => RefreshStatusBar();
-        private void AddNew() => glm();
+        private void AddNew() => AddRecord();
         private void LoadSales_Compose(string tranId) => FillRecord(tranId);
         private void FrmSalesRT_SizeChanged(object sender, EventArgs e) => FrmSalesRT_Resize(sender, e);
         private void AdjustSplitter(object sender, EventArgs e) => FrmSalesRT_Layout(sender, e);
@@ -17,9 +17,9 @@ namespace LorveNia {
         private void FrmChangedS(bool enabled) => SetOrderSetEnabled(enabled);
         private void RecalSelectedAmount() => gns();
 
-        // A line changed while the record is neither new nor in edit: the edit step gll, where FrmInventoryReq's same
-        // change steps run adgg, EditRecord (FrmInventoryReq.11.cs:597-616; EditRecord .4:317 is gll line for line).
-        private void DetailEdited() => gll();
+        // A line changed while the record is neither new nor in edit: the edit step EditRecord, where FrmInventoryReq's same
+        // change steps run adgg, EditRecord (FrmInventoryReq.11.cs:597-616; EditRecord .4:317 is EditRecord line for line).
+        private void DetailEdited() => EditRecord();
 
         /// <summary>The item's name from the item list, or an empty string when the item is not in it.</summary>
         private string GetItemName(string itemId)

@@ -225,7 +225,7 @@ namespace LorveNia
 		{
 			if (!this.fvu && !this.fvt && this.fwf)
 			{
-				this.gll();
+				this.EditRecord();
 				this.fwe = true;
 			}
 			if (this.fvu || this.fvt)

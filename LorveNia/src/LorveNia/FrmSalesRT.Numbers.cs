@@ -22,7 +22,7 @@ namespace LorveNia
             }
             if (!fvu && !fvt)
             {
-                gll();
+                EditRecord();
             }
             fwe = false;
             fvn = (DataRowView)BindingContext[gaa].Current;
@@ -64,7 +64,7 @@ namespace LorveNia
             }
             if (!fvu && !fvt)
             {
-                gll();
+                EditRecord();
             }
             fwe = false;
             gaa[BindingContext[gaa].Position].Row[bv.axad(18092)] = fvr.GetNewNumberCheck(gch.SelectedValue.ToString());
@@ -572,7 +572,7 @@ namespace LorveNia
             }
             if (!fvu && !fvt)
             {
-                gll();
+                EditRecord();
             }
             fwe = true;
             fzx.Text = fvr.GetNewNumber(bv.axad(63589));
@@ -635,7 +635,7 @@ namespace LorveNia
                         fzx.Focus();
                         if (!fvt)
                         {
-                            gll();
+                            EditRecord();
                         }
                     }
                 }
@@ -684,7 +684,7 @@ namespace LorveNia
                 fzx.Focus();
                 if (!fvt)
                 {
-                    gll();
+                    EditRecord();
                 }
             }
         }

@@ -207,7 +207,7 @@ namespace LorveNia
 			{
 				if (!this.fvu && !this.fvt)
 				{
-					this.gll();
+					this.EditRecord();
 				}
 
 				this.ggo.Focus();
@@ -374,7 +374,7 @@ namespace LorveNia
 			}
 			if (!this.fvu && !this.fvt)
 			{
-				this.gll();
+				this.EditRecord();
 			}
 			this.fwe = true;
 			this.fwa = true;
@@ -393,7 +393,7 @@ namespace LorveNia
 			}
 			if (!this.fvu && !this.fvt)
 			{
-				this.gll();
+				this.EditRecord();
 			}
 			this.fwe = true;
 			this.fwa = true;
@@ -415,7 +415,7 @@ namespace LorveNia
 					}
 					else
 					{
-						this.gln();
+						this.SaveRecord();
 					}
 				}
 				else

@@ -475,7 +475,7 @@ namespace LorveNia
 
         /// <summary>
         /// Each while ends with break, so it runs at most once and acts as an if. giu's focus is
-        /// tested again after gll, so ProcedureAddressAutoCustomer runs only if giu still has focus
+        /// tested again after EditRecord, so ProcedureAddressAutoCustomer runs only if giu still has focus
         /// then.
         /// </summary>
         private void DataNavigator_ButtonClick(object sender, EventArgs e)
@@ -483,10 +483,10 @@ namespace LorveNia
             Boolean _Cancel = giu.EditorContainsFocus;
             while (_Cancel)
             {
-                // gll is skipped when fvu or fvt is set.
+                // EditRecord is skipped when fvu or fvt is set.
                 if (fvu || fvt)
                     break;
-                gll();
+                EditRecord();
                 break;
             }
             while (giu.EditorContainsFocus)
@@ -726,10 +726,10 @@ namespace LorveNia
 
         private void IndexChanged(object sender, EventArgs e)
         {
-            // Both parts run only while fwg is set; gll and fwe also need fvu and fvt to be unset.
+            // Both parts run only while fwg is set; EditRecord and fwe also need fvu and fvt to be unset.
             if (!fvu && !fvt && fwg)
             {
-                gll();
+                EditRecord();
                 fwe = true;
             }
             if (fwg)

@@ -38,7 +38,7 @@ namespace LorveNia
                 cmdLine.Parameters.Add(bv.axad(16602), OdbcType.Double);
                 cmdLine.Parameters.Add(bv.axad(36750), OdbcType.DateTime);
             }
-            // The Int key uses the same field name that glo fills with the identity returned after
+            // The Int key uses the same field name that InsertHeader fills with the identity returned after
             // an insert.
             fup.Parameters.Add(bv.axad(36886), OdbcType.Int);
 
@@ -58,7 +58,7 @@ namespace LorveNia
             fur.Parameters.Add(bv.axad(36886), OdbcType.Int);
         }
 
-        void glk(object sender, EventArgs e)
+        void ToolBar_ButtonClick(object sender, EventArgs e)
         {
             // fvv makes this handler act only on every second call: a call that finds it clear
             // sets it and returns, and the next call clears it and runs.
@@ -107,7 +107,7 @@ namespace LorveNia
                         return;
                     }
                     fws = BindingContext[gaa].Position;
-                    glm();
+                    AddRecord();
                     break;
                 case LorveNiaEnum.TableMovementText.RecordRestore:
                     fwa = false;
@@ -117,7 +117,7 @@ namespace LorveNia
                     if (!string.IsNullOrEmpty(fzr.Text))
                     {
                         Cursor.Current = Cursors.WaitCursor;
-                        gln();
+                        SaveRecord();
                         Cursor.Current = Cursors.Default;
                     }
                     break;
@@ -176,7 +176,7 @@ namespace LorveNia
             }
         }
 
-        void gll()
+        void EditRecord()
         {
             if (gkq)
                 return;
@@ -186,7 +186,7 @@ namespace LorveNia
             {
                 fvr.SendMessageBox(LorveNiaEnum.ErrorMessage.No_record_found);
                 if (fvr.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new) == DialogResult.Yes)
-                    glm();
+                    AddRecord();
                 else
                     glw();
                 return;
@@ -200,7 +200,7 @@ namespace LorveNia
                 gmc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
-        void glm()
+        void AddRecord()
         {
             gri(true);
             fxi = 1d;
@@ -240,7 +240,7 @@ namespace LorveNia
             gmc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
-        void gln()
+        void SaveRecord()
         {
             fwa = false;
             // The grid editor is closed, focus is moved and the edit is ended, in that order, so
@@ -413,12 +413,12 @@ namespace LorveNia
             FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
             fvn = (DataRowView)BindingContext[gaa].Current;
 
-            // A new record is inserted (glo), and an existing one is updated (glp).
+            // A new record is inserted (InsertHeader), and an existing one is updated (glp).
             if (fvu)
             {
                 fto.Transaction = FrmMain.pTransaction;
                 fuh.Transaction = FrmMain.pTransaction;
-                glo();
+                InsertHeader();
             }
             else
             {
@@ -535,7 +535,7 @@ namespace LorveNia
             gmc(fvj);
         }
 
-        void glo()
+        void InsertHeader()
         {
             // Control values are copied into the row first because the loop below reads every
             // parameter value from the row.
