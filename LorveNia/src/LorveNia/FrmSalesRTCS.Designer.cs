@@ -3816,7 +3816,7 @@ namespace LorveNia {
             Load += aklf;
             Shown += akpv;
             ResizeEnd += akpu;
-            BackColorChanged += aklk;
+            BackColorChanged += ToolBar_ButtonClick;
             Enter += aklh;
             Move += akpw;
             ((System.ComponentModel.ISupportInitialize)akdp).EndInit();

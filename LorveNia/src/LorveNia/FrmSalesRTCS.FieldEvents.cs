@@ -573,11 +573,11 @@ namespace LorveNia
         {  
             if (ajvs == false)  
             {  
-                // In view mode, any key other than Esc or Enter starts editing (akll) and marks
+                // In view mode, any key other than Esc or Enter starts editing (EditRecord) and marks
                 // the form as changed.
                 if (ajvr == false && e.KeyChar != 27 && e.KeyChar != '\r')  
                 {  
-                    akll();  
+                    EditRecord();  
                     ajwc = true;  
                 }  
             }  
@@ -611,7 +611,7 @@ namespace LorveNia
                 // set ajwf. This ignores programmatic changes.
                 if (ajvr == false && ajwf)
                 {
-                    akll();
+                    EditRecord();
                     ajwc = true;  
                 }
             }  
@@ -634,7 +634,7 @@ namespace LorveNia
                 {  
                     if (!ajvr)  
                     {  
-                        akll();  
+                        EditRecord();  
                         ajwc = true;  
                     }  
                 }  
@@ -673,7 +673,7 @@ namespace LorveNia
             {  
                 if (ajvr == false && e.KeyChar != 27 && e.KeyChar != '\r')  
                 {  
-                    akll();  
+                    EditRecord();  
                     ajwc = true;  
                 }  
             }  
@@ -746,7 +746,7 @@ namespace LorveNia
             {  
                 if (ajvr == false && e.KeyChar != 27 && e.KeyChar != '\r')  
                 {  
-                    akll();  
+                    EditRecord();  
                     ajwc = true;  
                 }  
             }  
@@ -759,7 +759,7 @@ namespace LorveNia
                 // In view mode, Delete starts editing and returns, so it does not also move focus.
                 if (ajvr == false && e.KeyCode == Keys.Delete)  
                 {  
-                    akll();  
+                    EditRecord();  
                     ajwc = true;   
                     return;  
                 }  
@@ -781,7 +781,7 @@ namespace LorveNia
             {  
                 if (ajvr == false && e.KeyChar != 27 && e.KeyChar != '\r')  
                 {  
-                    akll();  
+                    EditRecord();  
                     ajwc = true;  
                 }  
             }  
@@ -792,7 +792,7 @@ namespace LorveNia
             {  
                 if (ajvr == false && e.KeyCode == Keys.Delete)  
                 {  
-                    akll();  
+                    EditRecord();  
                     ajwc = true;   
                     return;  
                 }  
@@ -830,7 +830,7 @@ namespace LorveNia
             // akns.
             if (ajvs == false && ajvr == false && ajwg)  
             {  
-                akll();  
+                EditRecord();  
             }  
             ajwc = true;  
             if (ajwg)  
@@ -842,7 +842,7 @@ namespace LorveNia
         {  
             if (ajvs == false && ajvr == false && ajwg)  
             {  
-                akll();  
+                EditRecord();  
             }  
             ajwc = true;  
             if (ajwg)  

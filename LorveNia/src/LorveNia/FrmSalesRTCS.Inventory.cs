@@ -370,7 +370,7 @@ namespace LorveNia
 			}
 			if (!this.ajvs && !this.ajvr)
 			{
-				this.akll();
+				this.EditRecord();
 			}
 			this.ajwc = false;
 			// ajwc is cleared while GetAddress writes into the current row and set again after
@@ -864,7 +864,7 @@ namespace LorveNia
 			}
 			if (!this.ajvs && !this.ajvr)
 			{
-				this.akll();
+				this.EditRecord();
 			}
 			this.ajwc = true;
 			this.ajzq.Text = this.ajvq.GetNewNumber("WEHOCS");

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace LorveNia {
     // Methods the word-named pieces (.Items, .Search, .Stock, .Numbers) call and no piece holds. Where the
-    // obfuscated pieces hold the same job (toolbar: akme, totals: akns, edit mode: akll) they go there.
+    // obfuscated pieces hold the same job (toolbar: akme, totals: akns, edit mode: EditRecord) they go there.
     public partial class FrmSalesRTCS {
         void SetButtonStatus(LorveNiaEnum.RefreshToolbarText state) => RefreshColor(state);
         void SetToolbar(LorveNiaEnum.RefreshToolbarText state) => RefreshColor(state);
@@ -12,8 +12,8 @@ namespace LorveNia {
         void subCalculateTotals() => CalculateTotals();
         void CalculateNetAmount() => CalculateTotals();
         void CalForBalance() => CalculateTotals();
-        void BeginEditMode() => akll();
-        void SetEditMode() => akll();
+        void BeginEditMode() => EditRecord();
+        void SetEditMode() => EditRecord();
         // The step a failed write of the save calls (.Stock's stock and ledger writes, .Items's order and
         // movement writes, each run only while ajvy holds): the save's own RollbackWithMessage (akpe), which
         // .DocSave and .Records call in the same place (try { if (ajvy) ...ExecuteNonQuery(); } catch { akpe(..); }) and the

@@ -174,7 +174,7 @@ namespace LorveNia
         {
             if (!this.ajvs && !this.ajvr && this.ajwe)
             {
-                akll();
+                EditRecord();
                 this.ajwc = true;
             }
             // In these modes the end date is kept no earlier than the start date, and it is pulled

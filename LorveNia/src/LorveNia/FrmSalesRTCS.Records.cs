@@ -455,7 +455,7 @@ namespace LorveNia
             {
                 if (!ajvs && !ajvr)
                 {
-                    akll();
+                    EditRecord();
                 }
 
                 // Set cursor focus on gridView
@@ -624,7 +624,7 @@ namespace LorveNia
         {
             if (!ajvs && !ajvr)
             {
-                akll();
+                EditRecord();
             }
 
             // Set cursor focus on gridView
@@ -653,7 +653,7 @@ namespace LorveNia
         {
             if (!ajvs && !ajvr)
             {
-                akll();
+                EditRecord();
             }
 
             // Set cursor focus on gridView
@@ -688,7 +688,7 @@ namespace LorveNia
                     ajxx = ajvq.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
 
                     // Answering No cancels and reloads. Any other answer, including Cancel, goes
-                    // on to save through akln.
+                    // on to save through SaveRecord.
                     if (ajxx == DialogResult.No)
                     {
                         ajvx = false;
@@ -696,7 +696,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        akln();
+                        SaveRecord();
                     }
                 }
                 else

@@ -86,7 +86,7 @@ namespace LorveNia
             #endregion
         }
 
-        private void aklk(object sender, EventArgs e)
+        private void ToolBar_ButtonClick(object sender, EventArgs e)
         {
             // Arms the flag that other handlers in this form check, so it is set before any early
             // return below.
@@ -146,7 +146,7 @@ namespace LorveNia
                         return;
                     }
                     ajwn = BindingContext[ajzt].Position;
-                    aklm();
+                    AddRecord();
                     break;
 
                 case LorveNiaEnum.TableMovementText.RecordRestore:
@@ -159,7 +159,7 @@ namespace LorveNia
                     if (!string.IsNullOrEmpty(ajzk.Text))
                     {
                         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                        akln();
+                        SaveRecord();
                         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                     }
                     break;
@@ -250,7 +250,7 @@ namespace LorveNia
             }
         }
 
-        private void akll()
+        private void EditRecord()
         {
             // akkv blocks edit mode entirely.
             if (akkv) return;
@@ -265,7 +265,7 @@ namespace LorveNia
                     aklz();
                     return;
                 }
-                aklm();
+                AddRecord();
                 return;
             }
 
@@ -279,7 +279,7 @@ namespace LorveNia
             if (ajzg.SelectedIndex == 0) akme(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
-        private void aklm()
+        private void AddRecord()
         {
             akqt(true);
             ajvs = true;
@@ -335,7 +335,7 @@ namespace LorveNia
 
             akgg.SelectedTabPageIndex = 0;
 
-            // A new voucher starts at exchange rate 1, so the multiplications in akln leave
+            // A new voucher starts at exchange rate 1, so the multiplications in SaveRecord leave
             // amounts unchanged until a rate is set.
             ajxe = 1;
 
@@ -347,7 +347,7 @@ namespace LorveNia
             akme(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
-        private void akln()
+        private void SaveRecord()
         {
             // The row filter is cleared so the position indexes below refer to the whole view.
             ajzs.RowFilter = "";
@@ -538,7 +538,7 @@ namespace LorveNia
                 ajtp.Transaction = FrmMain.pTransaction;
                 ajuh.Transaction = FrmMain.pTransaction;
 
-                aklo();
+                InsertHeader();
             }
             else
             {
@@ -695,7 +695,7 @@ namespace LorveNia
         /// Fills the row and the insert parameters for a new voucher, then runs the insert inside
         /// the open transaction.
         /// </summary>
-        private void aklo()
+        private void InsertHeader()
         {
             ajvp["Writing_Date"] = akbj.Value.Date;
             ajvp["Due_Date"] = akbk.Value.Date;
