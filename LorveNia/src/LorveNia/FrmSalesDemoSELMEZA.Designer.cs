@@ -271,7 +271,7 @@ namespace LorveNia
         {
             if (!rsh && !rsg && rsr)
             {
-                sho();
+                EditRecord();
                 rsq = true;
             }
             if (rsh || rsg)

@@ -586,7 +586,7 @@ namespace LorveNia
             }
             else
             {
-                sho();
+                EditRecord();
                 rsq = true;
             }
 
@@ -608,7 +608,7 @@ namespace LorveNia
         {
             if (!rsh & !rsg & rsr)
             {
-                sho();
+                EditRecord();
                 rsq = true;
             }
         }
@@ -631,7 +631,7 @@ namespace LorveNia
         {
             if (!rsh & !rsg & rss)
             {
-                sho();
+                EditRecord();
                 rsq = true;
             }
         }
@@ -651,7 +651,7 @@ namespace LorveNia
             {
                 if (!rsh && !rsg)
                 {
-                    sho();
+                    EditRecord();
                     rsq = true;
                 }
             }
@@ -675,7 +675,7 @@ namespace LorveNia
         {
             if (!rsh && !rsg && e.KeyChar != (char)13 && e.KeyChar != (char)27)
             {
-                sho();
+                EditRecord();
                 rsq = true;
             }
             // rsp records that the rate was typed into, so the rate is read back on leave only
@@ -749,7 +749,7 @@ namespace LorveNia
             {
                 return;
             }
-            sho();
+            EditRecord();
             rsq = true;
         }
 
@@ -758,7 +758,7 @@ namespace LorveNia
             // Delete counts as an edit, while Down and Return move forward and Up moves back.
             if (!rsh & !rsg & e.KeyCode == Keys.Delete)
             {
-                sho();
+                EditRecord();
                 rsq = true;
                 return;
             }
@@ -791,7 +791,7 @@ namespace LorveNia
         {
             if (!rsh & !rsg & rst)
             {
-                sho();
+                EditRecord();
             }
             // rsq is set even for a programmatic change, but totals are only recalculated when the
             // user made the change.
@@ -806,7 +806,7 @@ namespace LorveNia
         {
             if (!rsh & !rsg & rst)
             {
-                sho();
+                EditRecord();
             }
             rsq = true;
             if (!rst)

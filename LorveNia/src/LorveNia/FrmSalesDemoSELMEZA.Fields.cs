@@ -85,10 +85,10 @@ namespace LorveNia
 		// The screen's own.
 		// Set while Escape puts the focus back in the document number (.Keys): FrmSalesRTCS's akkv, which its
 		// ProcessCmdKey sets the same way (FrmSalesRTCS.cs:199-204) and its edit step tests first (.Toolbar:248), as .Toolbar's
-		// sho tests sgs.
+		// EditRecord tests sgs.
 		private bool fromEdit { get { return sgs; } set { sgs = value; } }
 		// Set where FrmSalesRTCS's Load sets ajvz (FrmSalesRTCS.Load.cs:338), the flag its toolbar step, new record
-		// and address step set and read (.Toolbar:85, .Toolbar:282, .Inventory:362) as .Toolbar's shn, shp and .Split's ShowAddress do rso.
+		// and address step set and read (.Toolbar:85, .Toolbar:282, .Inventory:362) as .Toolbar's ToolBar_ButtonClick, AddRecord and .Split's ShowAddress do rso.
 		private bool bFinishLoading { get { return rso; } set { rso = value; } }
 		private bool bFocus;
 		private bool bResizeInventory;
@@ -136,7 +136,7 @@ namespace LorveNia
 		private ArrayList alItemTypeFilter = new ArrayList();
 		private ArrayList alRepAccPeriod = new ArrayList();
 		// The report list and its copy: FrmSalesRTCS's Load fills ajxy, copies it to ajxz and binds akbn to it
-		// (FrmSalesRTCS.Load.cs:113-118), the lists its toolbar delete passes with akbn (.Toolbar:238) as .Toolbar's shn passes
+		// (FrmSalesRTCS.Load.cs:113-118), the lists its toolbar delete passes with akbn (.Toolbar:238) as .Toolbar's ToolBar_ButtonClick passes
 		// rup, ruq with rxy (.Toolbar:203).
 		private ArrayList alRepWhType { get { return rup; } set { rup = value; } }
 		private ArrayList alRepWhTypeAll { get { return ruq; } set { ruq = value; } }

@@ -61,10 +61,10 @@ namespace LorveNia
                 sdb.FocusedColumn = sdh;
             }
 
-            // A pick counts as an edit, with the same sho()/rsq rule as typed changes.
+            // A pick counts as an edit, with the same EditRecord()/rsq rule as typed changes.
             if (!rsh && !rsg)
             {
-                sho();
+                EditRecord();
                 rsq = true;
             }
         }
@@ -111,13 +111,13 @@ namespace LorveNia
 
         private void MainView_CellValueChanging(object sender, EventArgs e)
         {
-            // sho() runs only while both rsh and rsg are false. rsq is set alongside it.
+            // EditRecord() runs only while both rsh and rsg are false. rsq is set alongside it.
             if (!rsh && !rsg)
             {
-                sho();
+                EditRecord();
                 rsq = true;
             }
-            // This is set on every change, even when sho() is skipped, so the Validated handlers
+            // This is set on every change, even when EditRecord() is skipped, so the Validated handlers
             // know there is something to apply.
             rsk = true;
         }
@@ -126,7 +126,7 @@ namespace LorveNia
         {
             if (!rsh && !rsg)
             {
-                sho();
+                EditRecord();
                 rsq = true;
             }
         }
@@ -135,7 +135,7 @@ namespace LorveNia
         {
             if (!rsh && !rsg)
             {
-                // This sets rsg without calling sho(). After it, the other handlers skip sho()
+                // This sets rsg without calling EditRecord(). After it, the other handlers skip EditRecord()
                 // because rsg is now true.
                 rsg = true;
                 rsq = true;

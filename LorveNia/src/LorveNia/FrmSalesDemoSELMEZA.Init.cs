@@ -1055,12 +1055,12 @@ namespace LorveNia
 			this.Controls.Add(this.tabControl1);
 			this.Name = "FrmSalesDemoSELMEZA";
 			// As FrmSalesRTCS's designer (FrmSalesRTCS.Designer.cs:3814-3821): FrmMain's toolbar reaches the screen
-			// through its BackColor (shn); activating or entering it runs its activation step (aklh, whose body is
+			// through its BackColor (ToolBar_ButtonClick); activating or entering it runs its activation step (aklh, whose body is
 			// .Load's FrmSalesDemoSELMEZA_Resize: the tab step sin, then a pending size step); its end of a resize,
 			// its first show and its move run .Stock's slz, sma and smb (akpu, akpv, akpw, the same bodies).
 			this.Activated += new EventHandler(this.FrmSalesDemoSELMEZA_Resize);
 			this.Enter += new EventHandler(this.FrmSalesDemoSELMEZA_Resize);
-			this.BackColorChanged += new EventHandler(this.shn);
+			this.BackColorChanged += new EventHandler(this.ToolBar_ButtonClick);
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesDemoSELMEZA_Closing);
 			this.Load += new EventHandler(this.FrmSalesDemoSELMEZA_Load);
 			this.ResizeEnd += new EventHandler(this.slz);

@@ -323,7 +323,7 @@ namespace LorveNia
             {
                 // delete the focused item line
                 if (!rsh && !rsg)
-                    sho();
+                    EditRecord();
 
                 sbz.Focus();
                 sbz.SelectRow(sbz.FocusedRowHandle);
@@ -477,7 +477,7 @@ namespace LorveNia
 
         private void DeleteSerialRow()
         {
-            // rsq stays off while the row is removed. sho runs only when neither rsh nor rsg is
+            // rsq stays off while the row is removed. EditRecord runs only when neither rsh nor rsg is
             // set.
             rsq = false;
             sge.Focus();
@@ -488,7 +488,7 @@ namespace LorveNia
                 sge.SelectRow(0);
 
             if (!rsh && !rsg)
-                sho();
+                EditRecord();
 
             rsq = true;
             rsm = true;
@@ -505,7 +505,7 @@ namespace LorveNia
                 sfl.SelectRow(0);
 
             if (!rsh && !rsg)
-                sho();
+                EditRecord();
 
             rsq = true;
             rsm = true;
@@ -518,7 +518,7 @@ namespace LorveNia
                 if (this.BindingContext[rrz].Count != 0)
                 {
                     // Only when rsh or rsg is set does the user get asked. Any answer other than
-                    // No goes to shq.
+                    // No goes to SaveRecord.
                     if (rsh || rsg)
                     {
                         ruo = rse.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
@@ -531,7 +531,7 @@ namespace LorveNia
                         }
                         else
                         {
-                            shq();
+                            SaveRecord();
                         }
                     }
                     else

@@ -372,7 +372,7 @@ namespace LorveNia
 			// Only reacts while the editor has focus, so values set by code do not move the
 			// record.
 			if (this.sef.EditorContainsFocus && !this.rsh && !this.rsg) {
-				this.sho ();
+				this.EditRecord ();
 			}
 			if (this.sef.EditorContainsFocus) {
 				this.LocateRecord (this.sef.EditValue);
@@ -412,7 +412,7 @@ namespace LorveNia
 			// Changes are applied only while rss is set. Any exception, such as a null
 			// SelectedValue, is swallowed and the row is left unchanged.
 			if (!this.rsh && !this.rsg && this.rss) {
-				this.sho ();
+				this.EditRecord ();
 				this.rsq = true;
 			}
 			if (this.rss != true) {
@@ -650,7 +650,7 @@ namespace LorveNia
 				this.rxz [position] [bv.axad (17979)] = this.sfj [index] [bv.axad (17979)];
 				this.rxz [position].EndEdit ();
 			}
-			// Setting rsg keeps SearchEditValueChanged and CurrencyChanged from calling sho.
+			// Setting rsg keeps SearchEditValueChanged and CurrencyChanged from calling EditRecord.
 			this.rsg = true;
 		}
 

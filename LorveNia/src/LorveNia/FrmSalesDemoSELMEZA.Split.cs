@@ -503,7 +503,7 @@ namespace LorveNia
                 return;
 
             if (!rsh && !rsg)
-                sho();
+                EditRecord();
 
             // rsq is false only while the address is being copied into the current row.
             rsq = false;

@@ -442,11 +442,11 @@ namespace LorveNia
                 this.rwf[position2][bv.axad(19669)] = this.rzg[position][bv.axad(18031)];
                 this.rwf[position2].EndEdit();
                 this.sju();
-                // sho runs only when neither rsh nor rsg is set; otherwise the toolbar keeps only
+                // EditRecord runs only when neither rsh nor rsg is set; otherwise the toolbar keeps only
                 // save, restore and delete.
                 if (!this.rsh && !this.rsg)
                 {
-                    this.sho();
+                    this.EditRecord();
                 }
                 else
                 {

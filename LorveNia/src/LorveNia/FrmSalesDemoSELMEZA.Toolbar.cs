@@ -60,7 +60,7 @@ namespace LorveNia
             this.rrg.Parameters.Add("srid", OdbcType.Int);
         }
 
-        private void shn(object sender, EventArgs e)
+        private void ToolBar_ButtonClick(object sender, EventArgs e)
         {
             // The first call after rsi is cleared only sets rsi and returns. The toolbar action
             // runs on the following call, which clears rsi again, so one action takes two calls of
@@ -114,7 +114,7 @@ namespace LorveNia
                         return;
                     }
                     this.rtb = this.BindingContext[this.rwf].Position;
-                    this.shp();
+                    this.AddRecord();
                     return;
 
                 case LorveNiaEnum.TableMovementText.RecordRestore:
@@ -128,7 +128,7 @@ namespace LorveNia
                         return;
                     }
                     Cursor.Current = Cursors.WaitCursor;
-                    this.shq();
+                    this.SaveRecord();
                     Cursor.Current = Cursors.Default;
                     return;
 
@@ -207,7 +207,7 @@ namespace LorveNia
             }
         }
 
-        private void sho()
+        private void EditRecord()
         {
             if (!this.sgs)
             {
@@ -218,7 +218,7 @@ namespace LorveNia
                     this.rse.SendMessageBox(LorveNiaEnum.ErrorMessage.Cannot_edit_an_empty_database);
                     if (this.rse.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new) == DialogResult.Yes)
                     {
-                        this.shp();
+                        this.AddRecord();
                     }
                     else
                     {
@@ -240,7 +240,7 @@ namespace LorveNia
             }
         }
 
-        private void shp()
+        private void AddRecord()
         {
             this.smz(true);
             this.rtr = 1.0;
@@ -297,7 +297,7 @@ namespace LorveNia
             this.sig(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
-        private void shq()
+        private void SaveRecord()
         {
             this.rsm = false;
             this.sbz.CloseEditor();
@@ -450,7 +450,7 @@ namespace LorveNia
                                                 {
                                                     this.rqd.Transaction = FrmMain.pTransaction;
                                                     this.rqw.Transaction = FrmMain.pTransaction;
-                                                    this.shr();
+                                                    this.InsertHeader();
                                                 }
                                                 else
                                                 {
@@ -601,7 +601,7 @@ namespace LorveNia
             }
         }
 
-        private void shr()
+        private void InsertHeader()
         {
             // The form values are written into the row first, because every parameter below is
             // read from the row. date_promised takes the date from rxv.
