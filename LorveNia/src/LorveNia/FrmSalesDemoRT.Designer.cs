@@ -381,7 +381,7 @@ namespace LorveNia
             this.kbx.Name = "bcek2";
             this.kbx.OptionsBehavior.Editable = false;
             this.kbx.OptionsDetail.ShowDetailTabs = false;
-            this.kbx.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.kga);
+            this.kbx.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GroupPanelMenuShowing);
             // 
             // kby
             // 
@@ -966,7 +966,7 @@ namespace LorveNia
             this.kcr.OptionsView.ShowFooter = true;
             this.kcr.OptionsView.ShowGroupPanel = false;
             this.kcr.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.kjm);
-            this.kcr.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.kfz);
+            this.kcr.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridPopupMenuShowing);
             // 
             // kcs
             // 
@@ -1755,7 +1755,7 @@ namespace LorveNia
             this.Tag = "psek51";
             this.Text = "Current order";
             this.Activated += new System.EventHandler(this.kfd);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.kfx);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesDemoRT_Closing);
             this.Load += new System.EventHandler(this.kfc);
             this.Shown += new System.EventHandler(this.kir);
             this.ResizeEnd += new System.EventHandler(this.kiq);

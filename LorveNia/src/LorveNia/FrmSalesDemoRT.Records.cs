@@ -310,7 +310,7 @@ namespace LorveNia
             kcq.DataSource = jwx; jxe = false; jxd = false; jxo = false; jxj = true; jxm = false;
             jxn = false;
             jxl = true;
-            kfv(jwu);
+            RefreshToolbar(jwu);
         }
         private void kfq()
         {
@@ -415,7 +415,7 @@ namespace LorveNia
                 kcq.DataSource = jwx; jxe = false; jxd = false; jxo = false; jxj = true; jxm = false;
                 jxn = false;
                 jxl = true;
-                kfv(jwu);
+                RefreshToolbar(jwu);
             }
         }
         private void kfs()
@@ -482,7 +482,7 @@ namespace LorveNia
             jxj = false;
             jxl = true;
         }
-        private void kfv(LorveNiaEnum.RefreshToolbarText refreshText)
+        private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText refreshText)
         {
             if (jzo.SelectedIndex == 0)
             {
@@ -493,13 +493,13 @@ namespace LorveNia
                 jxb.RefreshColor(this, refreshText, bv.axad(4579));
             }
         }
-        private void kfw()
+        private void RepaintParent()
         {
             System.Drawing.Color originalColor = this.ParentForm.BackColor;
             this.ParentForm.BackColor = System.Drawing.Color.AliceBlue;
             this.ParentForm.BackColor = originalColor;
         }
-        private void kfx(object sender, System.ComponentModel.CancelEventArgs e)
+        private void FrmSalesDemoRT_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             jxb.SaveFormState(this, jxx, jxw);
             jxb.SaveGridSize(this.Text + bv.axad(71282), jxv, jxu);
@@ -508,7 +508,7 @@ namespace LorveNia
             FrmMain.pbMenu = true;
             FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionSalesDMRT;
             FrmMain.pTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAll;
-            kfw();
+            RepaintParent();
             base.Dispose();
         }
         private void kfy(bool save)
@@ -536,7 +536,7 @@ namespace LorveNia
                 kem.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + kem.Name);
             }
         }
-        private void kfz(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
+        private void GridPopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
         {
             DevExpress.XtraGrid.Views.Grid.GridMenuType menuType = e.MenuType;
             if (menuType == DevExpress.XtraGrid.Views.Grid.GridMenuType.Column)
@@ -546,7 +546,7 @@ namespace LorveNia
                 menu.Items[4].Enabled = false;
             }
         }
-        private void kga(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
+        private void GroupPanelMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
         {
             if (e.MenuType != DevExpress.XtraGrid.Views.Grid.GridMenuType.Group) return;
             DevExpress.XtraGrid.Menu.GridViewGroupPanelMenu gridViewHeaderPanelMenu = e.Menu as DevExpress.XtraGrid.Menu.GridViewGroupPanelMenu;

@@ -32,12 +32,12 @@ namespace LorveNia
 			{
 				case 0:
 					if (jxd || jxe)
-						kfv(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+						RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
 					else
-						kfv(jwu);
+						RefreshToolbar(jwu);
 					break;
 				case 1:
-					kfv(LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint);
+					RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint);
 					break;
 			}
 		}

@@ -157,7 +157,7 @@ namespace LorveNia
 
             jyb = 2;
             jxc.pbIsEdit = false;
-            kfv(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             kaw.BringToFront();
             // Keeps the line's unit price so SerialOk_Click can turn the serial count into an
             // amount.
@@ -395,11 +395,11 @@ namespace LorveNia
             jzq.BringToFront();
             if (this.jxe | this.jxd)
             {
-                kfv(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
             else
             {
-                kfv(jwu);
+                RefreshToolbar(jwu);
             }
 
             kcr.Focus();
@@ -710,7 +710,7 @@ namespace LorveNia
         private void ShowSerialCsPanel()
         {
             kax.BringToFront();
-            kfv(LorveNiaEnum.RefreshToolbarText.No_Edit);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.No_Edit);
 
             string lsitem = jwx[this.BindingContext[jwx].Position][bv.axad(4542)].ToString().Trim(); // iItem
             jyi = lsitem;

@@ -268,7 +268,7 @@ namespace LorveNia
             this.jxj = true;
             this.jxd = true;
             this.jxz = this.BindingContext[this.jzx].Position;
-            this.kfv(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+            this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
         }
 
         private void DataAdd()
@@ -296,7 +296,7 @@ namespace LorveNia
             this.jzr.Select();
             // A new document gets the application's working date, not the system clock.
             this.kab.Value = FrmMain.pdDate;
-            this.kfv(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+            this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
         }
 
         private void DataSave()
@@ -540,7 +540,7 @@ namespace LorveNia
             // reselected control.
             SendKeys.Flush();
             this.jzr.Select();
-            this.kfv(this.jwu);
+            this.RefreshToolbar(this.jwu);
         }
 
         private void InsertHeader()

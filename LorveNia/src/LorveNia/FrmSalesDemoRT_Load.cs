@@ -312,7 +312,7 @@ namespace LorveNia
 			this.jwv = this.BackColor;
 			this.jww = this.checkBox1.BackColor;
 			this.jwu = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreWithRecurringPrint;
-			this.kfv(this.jwu);
+			this.RefreshToolbar(this.jwu);
 			// jum is disposed here, so it must not be refreshed after this point.
 			this.jum.Dispose();
 			// The resize handler is attached only after the initial layout is done, so earlier
