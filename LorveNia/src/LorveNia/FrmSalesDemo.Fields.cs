@@ -347,7 +347,7 @@ namespace LorveNia
         private PictureBox picAttachment { get { return PictureBox2; } }
         private DialogResult saveAnswer;
         // RefreshToolbar and the tab handler read the form's tab control TabControl1 (argq), whose Click runs that handler,
-        // as FrmSalesDemoRT's kfv reads jzo (PL, at 0,0, TabIndex 0, Click wired to its tab handler, Designer.cs:553).
+        // as FrmSalesDemoRT's RefreshToolbar reads jzo (PL, at 0,0, TabIndex 0, Click wired to its tab handler, Designer.cs:553).
         private TabControl tabControlMain { get { return TabControl1; } }
         private double totalAmount;
         private ArrayList unitList = new ArrayList();
@@ -369,7 +369,7 @@ namespace LorveNia
         private int gridSizeHeight { get { return arew; } }
         // - the check box colour the load keeps (ardw, as FrmSalesDemoCS's leave restores piu), the toolbar
         //   state the load sets (ardu, as FrmSalesDemoRT's tab change restores jwu), the adding and editing
-        //   flags (aref, aree: arpn keeps the toolbar at save/restore/delete while either is set, and a row
+        //   flags (aref, aree: ShowMainPanel keeps the toolbar at save/restore/delete while either is set, and a row
         //   edit raises aree only when aref is not set) and the number the load reads with
         //   GetLastNumberDep (arfn, which FrmSalesDemoRT writes to the same header column as jyl).
         private Color normalBackColor { get { return ardw; } }

@@ -302,7 +302,7 @@ namespace LorveNia
             }
             if (itemType == bv.axad(33090))
             {
-                arpx();
+                ShowSerialPanel();
                 return;
             }
             if ((itemType == bv.axad(33088)) || (itemType == bv.axad(33145)))

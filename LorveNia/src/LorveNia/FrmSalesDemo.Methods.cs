@@ -31,8 +31,8 @@ namespace LorveNia
         private void arre(object sender, EventArgs e) { GridRowChanged(sender, e); }
 
         // Word-named callers -> obfuscated or other word-named pieces.
-        private void ShowError(string message) { arpv(message); }
-        private void MessageBoxViewSave(string message) { arpv(message); }
+        private void ShowError(string message) { RollbackWithMessage(message); }
+        private void MessageBoxViewSave(string message) { RollbackWithMessage(message); }
         private void SetupToolBarText(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void FuncRefreshToobarText(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void ExecSalesBufferQty(double qty, double altQty, string uom, string txCode, string grpCode) { arow(qty, altQty, uom, txCode, grpCode); }
@@ -49,12 +49,12 @@ namespace LorveNia
         private bool SerialNoCheck() { return arqa(); }
         private bool NegativeStockCheck() { return arpa(); }
         // As FrmSalesDemoCS's save runs SaveSerialNumbers (the serials' reference, date and flag)
-        // and then SaveDetailRows (the detail lines by row state) after the header: .Serials's arpq writes the
+        // and then SaveDetailRows (the detail lines by row state) after the header: .Serials's SaveSerials writes the
         // serials (arhg) with arch, arqb the requisition detail lines (arig).
-        private void SaveToRequisitionSerial() { arpq(); }
+        private void SaveToRequisitionSerial() { SaveSerials(); }
         private void SaveToRequisitionD() { arqb(); }
-        private void PostSerial() { arqd(); }
-        private void PostSerialDepartment() { arqc(); }
+        private void PostSerial() { SubtractSerialStock(); }
+        private void PostSerialDepartment() { AddSerialStock(); }
         private void PrintForm() { PrintReport(); }
         private void ReportEdit() { DesignReport(); }
         private void UseRecurring() { LoadRecurring(); }
@@ -71,7 +71,7 @@ namespace LorveNia
         private void SaveRecord() { RecordSave(); }
         private void BeginEditRecord() { ButtonMore(); }
         private void SalesCommision() { CalculateTotal(); }
-        private void ProgressBarReload() { arpn(); }
+        private void ProgressBarReload() { ShowMainPanel(); }
         private void FormReload(string code) { arnn(code); }
         // After a new record is saved and reloaded: the header's pending edit is dropped, as the
         // siblings' saves run the same body there (FrmSalesDemoCS DiscardCurrentEdit, FrmSalesDemoRT
@@ -81,8 +81,8 @@ namespace LorveNia
         private void IntialSalesTableStructure(bool enabled) { arra(enabled); }
         private void ApplyDetailSettings(string code) { LoadUnitOptions(); }
         private void UpdateDetailStatus(string code) { picAttachment.Visible = generalPurpose.CheckAttached(code, bv.axad(510265)); }
-        private void MasterRequisitionSet() { arpt(); }
-        private void FillInventorySerial() { arpo(arfk); }
+        private void MasterRequisitionSet() { SaveLastNumber(); }
+        private void FillInventorySerial() { LoadItemSerials(arfk); }
         private void PostRequisition() { UpdateFunc(); }
         private void PostRequisitionDepartment() { UpdateFunc(); }
         private void PostStock() { ClientExcludeUOM(); }

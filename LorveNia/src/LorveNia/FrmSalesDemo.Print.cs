@@ -563,7 +563,7 @@ namespace LorveNia
 
             try
             {
-                // Rows are written only while arel is set. Errors are reported through arpv and do
+                // Rows are written only while arel is set. Errors are reported through RollbackWithMessage and do
                 // not stop the remaining rows.
                 if (arel)
                 {
@@ -572,7 +572,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                arpv(ex.Message);
+                RollbackWithMessage(ex.Message);
             }
 
             for (pos = 0; pos <= lastEmp; pos++)
@@ -610,7 +610,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    arpv(ex.Message);
+                    RollbackWithMessage(ex.Message);
                 }
             }
         }
@@ -728,7 +728,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    arpv(ex.Message);
+                    RollbackWithMessage(ex.Message);
                 }
             }
 
@@ -758,7 +758,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                arpv(ex.Message);
+                RollbackWithMessage(ex.Message);
             }
         }
     }

@@ -123,7 +123,7 @@ namespace LorveNia
                         }
                         catch (Exception ex)
                         {
-                            arpv(ex.Message);
+                            RollbackWithMessage(ex.Message);
                         }
                         // A zero row count means the lot changed after it was loaded. Re-read its
                         // current remaining quantity and retry with that amount. If that updates no
@@ -173,11 +173,11 @@ namespace LorveNia
                                 }
                                 catch (Exception ex)
                                 {
-                                    arpv(ex.Message);
+                                    RollbackWithMessage(ex.Message);
                                 }
                                 if (lnAffected == 0 && arel)
                                 {
-                                    arpv(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct);
+                                    RollbackWithMessage(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct);
                                 }
                             }
                             // After a retry, the cost uses the quantity actually deducted, not the
@@ -212,7 +212,7 @@ namespace LorveNia
                     }
                     catch (Exception ex)
                     {
-                        arpv(ex.Message);
+                        RollbackWithMessage(ex.Message);
                     }
                     if (lnAffected == 0)
                     {
@@ -259,11 +259,11 @@ namespace LorveNia
                             }
                             catch (Exception ex)
                             {
-                                arpv(ex.Message);
+                                RollbackWithMessage(ex.Message);
                             }
                             if (lnAffected == 0 && arel)
                             {
-                                arpv(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct);
+                                RollbackWithMessage(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + psProduct);
                             }
                         }
                     }
@@ -333,7 +333,7 @@ namespace LorveNia
                     }
                     catch (Exception ex)
                     {
-                        arpv(ex.Message);
+                        RollbackWithMessage(ex.Message);
                     }
                     // A stock update that changed no row counts as a shortage, unless negative
                     // stock is allowed.
@@ -347,7 +347,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                arpv(ex.Message);
+                RollbackWithMessage(ex.Message);
             }
             // The sale's cost is handed back through arfi, not as a return value.
             arfi = lnTotalCost;
@@ -554,7 +554,7 @@ namespace LorveNia
                     catch (Exception ex)
                     {
                         arhi.RowFilter = "";
-                        arpv(ex.Message);
+                        RollbackWithMessage(ex.Message);
                     }
                     // Adds this lot's cost, rounded to cost precision after each lot. For example,
                     // 3 serials at 12.5 add 37.5.
@@ -603,7 +603,7 @@ namespace LorveNia
                 catch (Exception ex)
                 {
                     arhi.RowFilter = "";
-                    arpv(ex.Message);
+                    RollbackWithMessage(ex.Message);
                 }
             }
             catch (Exception ex)
@@ -691,7 +691,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    arpv(ex.Message);
+                    RollbackWithMessage(ex.Message);
                 }
                 // An existing row is updated in place and no new row is added.
                 return;
@@ -719,7 +719,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                arpv(ex.Message);
+                RollbackWithMessage(ex.Message);
             }
         }
 
@@ -927,7 +927,7 @@ namespace LorveNia
                 arom();
             }
 
-            arpn();
+            ShowMainPanel();
         }
 
         /// <summary>

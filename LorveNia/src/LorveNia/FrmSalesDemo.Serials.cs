@@ -19,7 +19,7 @@ namespace LorveNia
         /// Goes back to the main panel. If aref or aree is set, the toolbar keeps only save,
         /// restore and delete enabled.
         /// </summary>
-        private void arpn()
+        private void ShowMainPanel()
         {
             this.arfd = 0;
             this.argt.BringToFront();
@@ -51,7 +51,7 @@ namespace LorveNia
             bool num = this.arpz();
             if (!num)
                 return;
-            // Sums quantities over the rows arig currently shows, which arpx filtered to the
+            // Sums quantities over the rows arig currently shows, which ShowSerialPanel filtered to the
             // current item. A value that won't cast to double, such as DBNull, counts as 0. For
             // example, rows of 2, 1.5 and empty give 3.5.
             double num1 = 0.0;
@@ -89,14 +89,14 @@ namespace LorveNia
                 this.ardx[num2].EndEdit();
                 this.arom();
             }
-            this.arpn();
+            this.ShowMainPanel();
         }
 
         /// <summary>
         /// Switches to the serial panel for the current sale line. New serial rows default to this
         /// line's item, warehouse and status.
         /// </summary>
-        private void arpx()
+        private void ShowSerialPanel()
         {
             this.arif.BringToFront();
             this.arnf(RefreshToolbarText.DisableAllExceptSaveRestore);
@@ -145,7 +145,7 @@ namespace LorveNia
         /// Sends the deleted serial rows first, with their fields cleared, and then every current
         /// row. The command joins the shared transaction only when there are rows to send.
         /// </summary>
-        private void arpq()
+        private void SaveSerials()
         {
             this.arhg.RowFilter = "";
             this.arhg.RowStateFilter = DataViewRowState.Deleted;
@@ -167,7 +167,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.arpv(ex.Message);
+                    this.RollbackWithMessage(ex.Message);
                 }
             }
             this.arhg.RowStateFilter = DataViewRowState.CurrentRows;
@@ -206,7 +206,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.arpv(ex.Message);
+                    this.RollbackWithMessage(ex.Message);
                 }
             }
         }
@@ -268,7 +268,7 @@ namespace LorveNia
         /// <summary>
         /// Stores the last used number under a different key depending on arfb.
         /// </summary>
-        private void arpt()
+        private void SaveLastNumber()
         {
             this.arfn = this.arhq.SelectedValue.ToString();
             if (this.arfb == 1)
@@ -282,7 +282,7 @@ namespace LorveNia
         /// later commands in the same save are skipped. A rollback that fails is ignored so the
         /// message is still shown.
         /// </summary>
-        private void arpv(string psMessage)
+        private void RollbackWithMessage(string psMessage)
         {
             this.arel = false;
             try
@@ -331,7 +331,7 @@ namespace LorveNia
         /// Reloads the serial table for one item key. The connection is always closed after the
         /// read, even if it was already open on entry.
         /// </summary>
-        private void arpo(string fsKeyValue)
+        private void LoadItemSerials(string fsKeyValue)
         {
             this.arkt.DataSource = (object)null;
             try
@@ -512,7 +512,7 @@ namespace LorveNia
         /// record gets a new record holding just its quantity. For example, a balance of 5 plus 2
         /// gives 7.
         /// </summary>
-        private void arqc()
+        private void AddSerialStock()
         {
             this.arig.RowFilter = "";
             int count = this.arig.Count;
@@ -579,7 +579,7 @@ namespace LorveNia
                     }
                     catch (Exception ex)
                     {
-                        this.arpv(ex.Message);
+                        this.RollbackWithMessage(ex.Message);
                     }
                     continue;
                 }
@@ -600,7 +600,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.arpv(ex.Message);
+                    this.RollbackWithMessage(ex.Message);
                 }
             }
         }
@@ -608,7 +608,7 @@ namespace LorveNia
         /// <summary>
         /// Subtracts each serial line's quantity from its stock-card balance.
         /// </summary>
-        private void arqd()
+        private void SubtractSerialStock()
         {
             this.arig.RowFilter = "";
             int count = this.arig.Count;
@@ -665,7 +665,7 @@ namespace LorveNia
                 // minus 5 = 0 is allowed.
                 if (balance == 0.0 | balance - quantity < 0.0 | notFound)
                 {
-                    this.arpv(bv.axad(61048) + this.arig[index]["mItemNo"].ToString() + bv.axad(61036) + this.arig[index]["mVoucherNo"].ToString() + bv.axad(60954) + this.arig[index]["mStockcardNo"].ToString() + bv.axad(60947) + this.arig[index]["mWarehouse"].ToString());
+                    this.RollbackWithMessage(bv.axad(61048) + this.arig[index]["mItemNo"].ToString() + bv.axad(61036) + this.arig[index]["mVoucherNo"].ToString() + bv.axad(60954) + this.arig[index]["mStockcardNo"].ToString() + bv.axad(60947) + this.arig[index]["mWarehouse"].ToString());
                     continue;
                 }
                 this.ardm.Parameters[bv.axad(33151)].Value = (object)(balance - quantity);
@@ -677,7 +677,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.arpv(ex.Message);
+                    this.RollbackWithMessage(ex.Message);
                 }
             }
         }
@@ -705,7 +705,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.arpv(ex.Message);
+                    this.RollbackWithMessage(ex.Message);
                 }
             }
             this.arig.RowStateFilter = DataViewRowState.Added;
@@ -730,7 +730,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.arpv(ex.Message);
+                    this.RollbackWithMessage(ex.Message);
                 }
             }
             this.arig.RowStateFilter = DataViewRowState.ModifiedCurrent;
@@ -756,7 +756,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.arpv(ex.Message);
+                    this.RollbackWithMessage(ex.Message);
                 }
             }
             this.arig.RowStateFilter = DataViewRowState.Unchanged;
@@ -782,7 +782,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.arpv(ex.Message);
+                    this.RollbackWithMessage(ex.Message);
                 }
             }
             // Resets the state filter so the grid shows all current rows again.

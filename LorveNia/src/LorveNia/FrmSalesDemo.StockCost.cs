@@ -237,7 +237,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                this.arpv(ex.Message);
+                this.RollbackWithMessage(ex.Message);
             }
         }
         private void arov(double quantity, double altQuantity, string locationId, string itemId)
@@ -306,7 +306,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.arpv(ex.Message);
+                    this.RollbackWithMessage(ex.Message);
                 }
                 return;
             }
@@ -328,7 +328,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                this.arpv(ex.Message);
+                this.RollbackWithMessage(ex.Message);
             }
         }
         private void arow(double quantity, double altQuantity, string itemId, string reference, string lotNo)
@@ -487,7 +487,7 @@ namespace LorveNia
                             }
                             catch (Exception ex)
                             {
-                                this.arpv(ex.Message);
+                                this.RollbackWithMessage(ex.Message);
                             }
                             if ((rowsAffected == 0))
                             {
@@ -532,11 +532,11 @@ namespace LorveNia
                                     }
                                     catch (Exception ex)
                                     {
-                                        this.arpv(ex.Message);
+                                        this.RollbackWithMessage(ex.Message);
                                     }
                                     if ((rowsAffected == 0) && this.arel)
                                     {
-                                        this.arpv(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + itemId);
+                                        this.RollbackWithMessage(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + itemId);
                                     }
                                 }
                                 totalCost = totalCost + Math.Round(available * lotCost, FrmMain.piDecimalC);
@@ -564,7 +564,7 @@ namespace LorveNia
                         }
                         catch (Exception ex)
                         {
-                            this.arpv(ex.Message);
+                            this.RollbackWithMessage(ex.Message);
                         }
                         if ((rowsAffected == 0))
                         {
@@ -609,11 +609,11 @@ namespace LorveNia
                                 }
                                 catch (Exception ex)
                                 {
-                                    this.arpv(ex.Message);
+                                    this.RollbackWithMessage(ex.Message);
                                 }
                                 if ((rowsAffected == 0) && this.arel)
                                 {
-                                    this.arpv(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + itemId);
+                                    this.RollbackWithMessage(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + itemId);
                                 }
                             }
                         }
@@ -690,7 +690,7 @@ namespace LorveNia
                         }
                         catch (Exception ex)
                         {
-                            this.arpv(ex.Message);
+                            this.RollbackWithMessage(ex.Message);
                         }
                         if ((rowsAffected == 0 & !FrmMain.pbZeroStock))
                         {
@@ -744,7 +744,7 @@ namespace LorveNia
                             }
                             catch (Exception ex)
                             {
-                                this.arpv(ex.Message);
+                                this.RollbackWithMessage(ex.Message);
                             }
                             if ((rowsAffected == 0))
                             {
@@ -789,11 +789,11 @@ namespace LorveNia
                                     }
                                     catch (Exception ex)
                                     {
-                                        this.arpv(ex.Message);
+                                        this.RollbackWithMessage(ex.Message);
                                     }
                                     if ((rowsAffected == 0) && this.arel)
                                     {
-                                        this.arpv(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + itemId);
+                                        this.RollbackWithMessage(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + itemId);
                                     }
                                 }
                                 totalCost = totalCost + Math.Round(available * lotCost, FrmMain.piDecimalC);
@@ -821,7 +821,7 @@ namespace LorveNia
                         }
                         catch (Exception ex)
                         {
-                            this.arpv(ex.Message);
+                            this.RollbackWithMessage(ex.Message);
                         }
                         if ((rowsAffected == 0))
                         {
@@ -866,11 +866,11 @@ namespace LorveNia
                                 }
                                 catch (Exception ex)
                                 {
-                                    this.arpv(ex.Message);
+                                    this.RollbackWithMessage(ex.Message);
                                 }
                                 if ((rowsAffected == 0) && this.arel)
                                 {
-                                    this.arpv(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + itemId);
+                                    this.RollbackWithMessage(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + itemId);
                                 }
                             }
                         }
@@ -929,7 +929,7 @@ namespace LorveNia
                         }
                         catch (Exception ex)
                         {
-                            this.arpv(ex.Message);
+                            this.RollbackWithMessage(ex.Message);
                         }
                         if ((this.arel && rowsAffected == 0))
                         {
@@ -942,7 +942,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                this.arpv(ex.Message);
+                this.RollbackWithMessage(ex.Message);
             }
             this.arfi = totalCost;
         }
