@@ -7,7 +7,7 @@ namespace LorveNia
 
     public partial class FrmSalesRT : MDIForm
     {
-        private void gmm()
+        private void ClearTotals()
         {
             // All four totals are reset to zero using the same format that gns uses.
             int num = 0;

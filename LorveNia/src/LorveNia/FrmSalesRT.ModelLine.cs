@@ -10,7 +10,7 @@ namespace LorveNia
 {
 	public partial class FrmSalesRT : MDIForm
 	{
-        private void gnu(string modelCode)
+        private void FillLineFromModel(string modelCode)
 		{
 			double num = 0.0;
 			double num2 = 0.0;
@@ -240,7 +240,7 @@ namespace LorveNia
 			}
 		}
 
-        private void gnw()
+        private void SelectLastReport()
         {
             if (gbu.Items.Count > 0)
             {
@@ -255,7 +255,7 @@ namespace LorveNia
             }
         }
 
-		private void gnx()
+		private void PrintReport()
 		{
 			if (this.gbu.SelectedIndex == -1)
 			{

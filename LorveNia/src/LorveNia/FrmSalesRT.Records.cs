@@ -147,7 +147,7 @@ namespace LorveNia
 				{
 				}
 				this.gri(false);
-				this.gmm();
+				this.ClearTotals();
 			}
 			else
 			{
@@ -343,7 +343,7 @@ namespace LorveNia
 				{
 				}
 				this.gri(false);
-				this.gmm();
+				this.ClearTotals();
 			}
 			else
 			{
@@ -794,7 +794,7 @@ namespace LorveNia
 				else
 				{
 					// With no lines, one blank line is added for entry.
-					this.gmm();
+					this.ClearTotals();
 					this.BindingContext[this.fvm].AddNew();
 				}
 			}

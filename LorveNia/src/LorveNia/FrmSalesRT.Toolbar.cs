@@ -152,12 +152,12 @@ namespace LorveNia
                     // fwj picks between printing (true) and previewing (false). Either one runs
                     // only when the active tab (0 or 3) has rows to show.
                     if ((fzn.SelectedIndex == 0 && gaa.Count > 0) | (fzn.SelectedIndex == 3 && gcv.Count > 0))
-                        gnx();
+                        PrintReport();
                     break;
                 case LorveNiaEnum.TableMovementText.Preview:
                     fwj = false;
                     if ((fzn.SelectedIndex == 0 && gaa.Count > 0) | (fzn.SelectedIndex == 3 && gcv.Count > 0))
-                        gnx();
+                        PrintReport();
                     break;
                 case LorveNiaEnum.TableMovementText.ReportEdit:
                     if (fzn.SelectedIndex == 0 && gbu.SelectedIndex != -1)
@@ -235,7 +235,7 @@ namespace LorveNia
             gbq.Value = FrmMain.pdDate;
             gbr.Value = FrmMain.pdDate;
             ggm.SelectedTabPageIndex = 0;
-            gmm();
+            ClearTotals();
             fwc = true;
             gmc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
@@ -508,7 +508,7 @@ namespace LorveNia
                 catch
                 {
                 }
-                gmm();
+                ClearTotals();
                 gri(false);
                 gcg.Checked = false;
             }
