@@ -433,7 +433,7 @@ namespace LorveNia.Tests
             };
         }
 
-        /// <summary>Opens a screen of the data file (Backup isy, Restore isz: FrmMain opens them on engine 1 only) and clicks its OK.</summary>
+        /// <summary>Opens a screen of the data file (Backup rBBtBackup, Restore rBBRestore: FrmMain opens them on engine 1 only) and clicks its OK.</summary>
         static void RunFileScreen(string item, string dialogField, string path)
         {
             Form screen = null;

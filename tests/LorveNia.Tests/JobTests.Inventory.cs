@@ -501,7 +501,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Inventory reports (iuo): FrmMain's first toolbar command reaches the screen's toolbar step, as the twin report
+        /// Inventory reports (bbiInventoryReportsM): FrmMain's first toolbar command reaches the screen's toolbar step, as the twin report
         /// screens' do: Excel exports the report grid into a workbook window.
         /// </summary>
         [Fact]
@@ -805,7 +805,7 @@ namespace LorveNia.Tests
 
         /// <summary>
         /// Inventory kit (bbiInventoryKit): a double click in the item list that the kit box opens, while the list shows no
-        /// item, closes the list (FrmInventoryKit.6's ReclassItemEsc), where ToString of the empty cell threw.
+        /// item, closes the list (FrmInventoryKit.Events's ReclassItemEsc), where ToString of the empty cell threw.
         /// </summary>
         [Fact]
         public void InventoryKitItemListWithNoRowCloses()

@@ -269,7 +269,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales invoice only (iut): the button beside the customer combo asks FrmMain for the customer module while the
+        /// Sales invoice only (bbiSalesInvoiceOnly): the button beside the customer combo asks FrmMain for the customer module while the
         /// combo takes input (as FrmSalesDemoCS's button in that place), so the customer screen opens as a debtor's; with
         /// the combo locked it does nothing.
         /// </summary>
@@ -308,7 +308,7 @@ namespace LorveNia.Tests
 
         /// <summary>
         /// The screens whose constructors set the skin colour after LoadLabel, as their twins' do, and FrmBankBilling, whose
-        /// designer's BackColorChanged handler is its toolbar step: FrmMain's first toolbar command (Restore, isf) reaches
+        /// designer's BackColorChanged handler is its toolbar step: FrmMain's first toolbar command (Restore, rBBToolRestore) reaches
         /// the screen's toolbar step, which gives the window its colour back, so the next command reaches it too (before,
         /// the window stayed AliceBlue and no command reached the step).
         /// </summary>
@@ -493,7 +493,7 @@ namespace LorveNia.Tests
 
         /// <summary>
         /// Sales invoice (jbm): New (ise) empties the shown invoice's name list and zeroes its totals, the boxes
-        /// .9's ClearSalesAmount empties (agi, aie, aib, aid, aic), as FrmSalesInvoice's New (bvn) and ClearSalesAmount's
+        /// .9's ClearSalesAmount empties (agi, aie, aib, aid, aic), as FrmSalesInvoice's New (NewRecord) and ClearSalesAmount's
         /// twin (bwv) empty the same list and totals; the item tabs return to their first page.
         /// </summary>
         [Fact]
@@ -1049,7 +1049,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales invoice with the consignment option (ive opens FrmSalesDemoCS): FrmMain's first toolbar command reaches the
+        /// Sales invoice with the consignment option (bbiSalesDemo opens FrmSalesDemoCS): FrmMain's first toolbar command reaches the
         /// screen's toolbar step, as the twins' constructors set the skin colour that arms the step's toggle; New (ise) adds
         /// a document to the header list and dates it with the working date. (The Load first stops at a hidden string.)
         /// </summary>
@@ -1088,7 +1088,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales invoice with the consignment option (ive): after the button beside the customer lookup has asked FrmMain
+        /// Sales invoice with the consignment option (bbiSalesDemo): after the button beside the customer lookup has asked FrmMain
         /// for the customer screen, the window's next activation reloads its customer list (a row that is not in the
         /// database is gone), as FrmSalesInvoice's activation reloads its buyers after its button of that place.
         /// </summary>

@@ -1,11 +1,11 @@
 namespace LorveNia
 {
     /// <summary>
-    /// The names and pieces the point-of-sale pieces (FrmSalesInvoicePOS.10) use: column and
+    /// The names and pieces the point-of-sale pieces (FrmSalesInvoicePOS.Payment) use: column and
     /// parameter names (each holding its own name), the amount format and the zero it shows, the
     /// lookup filters (a code or description starting with the typed text), the separators of
     /// their messages, and the item type of a service ("SV", as the line checks of
-    /// FrmSalesInvoicePOS.12 name it).
+    /// FrmSalesInvoicePOS.DetailGrid name it).
     /// </summary>
     public static class FieldNames
     {

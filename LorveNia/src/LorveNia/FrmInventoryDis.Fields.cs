@@ -270,7 +270,7 @@ namespace LorveNia
 		// The browse state the Load sets (toolbarState, .Load and Methods) that the entry tab returns to.
 		private System.Data.DataRowView xss;
 		private GeneralPurpose xst = new GeneralPurpose();
-		// The two mode flags of .KitStock (edit and add, as FrmBankDepositRT's upt, upu): those .Records sets when a record is
+		// The two mode flags of .KitStock (edit and add, as FrmBankDepositRT's bIsEditing, bIsAdding): those .Records sets when a record is
 		// edited or added.
 		private bool xsz;
 		private bool postedFlag;

@@ -95,7 +95,7 @@ namespace LorveNia
 		private void Control_KeyDown(object sender, KeyEventArgs e) { OnEditKeyDown(sender, e); }
 		private void FrmInventoryDis_Activated(object sender, EventArgs e) { OnActivated_Common(sender, e); }
 		private void FrmInventoryDis_Shown(object sender, EventArgs e) { OnRefreshKitSelection(sender, e); }
-		// The main window's toolbar reaches the screen only by setting its BackColor (FrmMain.9.cs:650): the BackColorChanged
+		// The main window's toolbar reaches the screen only by setting its BackColor (FrmMain.Toolbar.cs:650): the BackColorChanged
 		// handler is the toolbar step, ToolBarButtonClick (.Load), which nothing else calls and which puts the Load's colour back
 		// (arming itself for the next click), as FrmInventoryTR's designer wires BackColorChanged to settingToolbar (FrmInventoryTR.Designer.cs:1592).
 		private void FrmInventoryDis_BackColorChanged(object sender, EventArgs e) { ToolBarButtonClick(sender, e); }

@@ -219,9 +219,9 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand selectToolsCmd = new System.Data.Odbc.OdbcCommand();
 		private string szLastReport;
 		// The current kit's code that the code box gets back before the popup (.Events) and after a lookup (.KitItemNo, szReclassItemID), as
-		// FrmInventoryAdj's number box gets asck back.
+		// FrmInventoryAdj's number box gets currentDocNo back.
 		private string szReportType;
-		// The date ProcessKit posts (.Events:233), where FrmInventoryDis's twin ProcessListTransferWhs posts xuu: the save's
+		// The date ProcessKit posts (.Events:233), where FrmInventoryDis's twin ProcessListTransferWhs posts DtpTrnDate: the save's
 		// document date, the screen's one date of the entry.
 		private System.Windows.Forms.DateTimePicker tDate => dtpTransactionDate;
 		// The tab control: the designer wires its Click to CmdTab_Click, which reads tViewer's tab (0 kit, 1 history).

@@ -202,7 +202,7 @@ namespace LorveNia
 		private void ReclassItemPass() { _BeforeAction(); }
 
 		// Designer-wired handlers whose bodies are in no file pass on to the pieces' handlers of the same job.
-		// BackColorChanged: the main window's toolbar reaches the screen by setting its BackColor (FrmMain.9.cs:650); the toolbar
+		// BackColorChanged: the main window's toolbar reaches the screen by setting its BackColor (FrmMain.Toolbar.cs:650); the toolbar
 		// step is FrmInventoryKit_Enter, which puts the Load's colour back (arming itself for the next click), as FrmInventoryTR's
 		// designer wires BackColorChanged (FrmInventoryTR.Designer.cs:1592) and FrmInventoryDis's runs its ToolBarButtonClick.
 		private void FrmInventoryKit_BackColorChanged(object sender, EventArgs e) { FrmInventoryKit_Enter(sender, e); }

@@ -6,7 +6,7 @@ namespace LorveNia
         // .Cancel's name of the save's period number, which .Ledger's UpdateTransactionAmount reads as nin (its dQty column),
         // as FrmSalesInvoiceCan's save keeps GetAccountPeriod in mmi for its balance column.
         private int AccountPeriod { get { return this.nin; } set { this.nin = value; } }
-        // .Cancel's Confirm is the twin FrmSalesInvoiceCan's SetChangedState line for line (FrmSalesInvoiceCan.3.cs:67):
+        // .Cancel's Confirm is the twin FrmSalesInvoiceCan's SetChangedState line for line (FrmSalesInvoiceCan.Toolbar.cs:67):
         // its two flags are the ones the twin sets there (mmc false, mly true), which the twin's CheckSaveChanges
         // and ResetForm read and reset as .Records's ConfirmSaveChanges and ClearForm do nih and nid (and mlz, nie); its
         // status test is the twin's test of its tab control's page (mof, nkw here) and its confirm label the
@@ -86,7 +86,7 @@ namespace LorveNia
         private System.Windows.Forms.TextBox TxtBCRate = new System.Windows.Forms.TextBox();
         // The save's period date and reference number are read where the twin's save reads mrj (its first date box,
         // dtpTxDate, set to the working date by the Load as nns is) and mon (its number box, nle here) with the same
-        // suffix (FrmSalesInvoiceCan.3.cs:215, :221).
+        // suffix (FrmSalesInvoiceCan.Toolbar.cs:215, :221).
         private System.Windows.Forms.DateTimePicker TxtOrderDate => this.dateTimePicker1;
         private System.Windows.Forms.TextBox TxtOrderNo => this.textBox1;
         private System.Windows.Forms.DateTimePicker TxtReceiveDate = new System.Windows.Forms.DateTimePicker();

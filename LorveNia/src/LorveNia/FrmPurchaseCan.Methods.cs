@@ -92,7 +92,7 @@ namespace LorveNia
         private void ClearLocks() { this.aCANItemsView.RowFilter = ""; this.itemSearchView.RowFilter = ""; }
         private void Confirm_Update() { this.IsConfirming = false; }
         // The toolbar's Restore and the save's end run MovingNext_First where the twin's toolbar handler and save run
-        // ResetForm (FrmSalesInvoiceCan.3.cs:33, :432), whose body is .Records's ClearForm; the twin's Delete removes a
+        // ResetForm (FrmSalesInvoiceCan.Toolbar.cs:33, :432), whose body is .Records's ClearForm; the twin's Delete removes a
         // serial line (mmj 2, vDGridCellDelete) or a stock line (3, vMasterDel) where .Cancel runs IntDel_Record and
         // IntDelete_Record: .Records's DeleteSerialGridRow and DeleteListGridRow, the same bodies, which .Records declares
         // right before ClearForm as .3 of the twin declares its two right before ResetForm.

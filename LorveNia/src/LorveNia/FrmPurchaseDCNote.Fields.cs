@@ -204,7 +204,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cpo = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cpp = new System.Data.Odbc.OdbcCommand();
         // The list refresh's (btnRefresh, LoadPurchaseReport) report lines and headers are the two two-date commands
-        // .FormLoad's showCombo sets up and no other step runs (17551, 17541): as FrmSalesDCNote's refresh (zyy) reads its
+        // .FormLoad's showCombo sets up and no other step runs (17551, 17541): as FrmSalesDCNote's refresh (bRefresh_Click) reads its
         // header list through zmm and its lines through zml, set up header first, cpr is odbcCommand10 (set up
         // first) and cpq odbcCommand9. The refresh fills them under other names (@BeginDate, @EndDate), so it stops there.
         private System.Data.Odbc.OdbcCommand cpq { get => odbcCommand9; set => odbcCommand9 = value; }

@@ -66,7 +66,7 @@ namespace LorveNia
         private void menuItemNew_Click(object sender, EventArgs e) { this.Record_Add(); }
         private void menuItemEdit_Click(object sender, EventArgs e) { this.Record_Edit(); }
         private void btnRefresh_Click(object sender, EventArgs e) { this.LoadPurchaseReport(); this.UpdateStatusBar(); }
-        // The query button's click runs .Journal's click step, as FrmSalesDCNote's query button runs zyv.
+        // The query button's click runs .Journal's click step, as FrmSalesDCNote's query button runs btnCancel_Click.
         private void btnVendorQuery_Click(object sender, EventArgs e) { this.ctlButtonOK_Click(sender, e); }
         private void dataView2_PositionChanged(object sender, EventArgs e) { this.GridViewDocFocusRowChanged(); }
         private void dataView3_PositionChanged(object sender, EventArgs e) { this.GridViewDocFocusRowChanged(); }

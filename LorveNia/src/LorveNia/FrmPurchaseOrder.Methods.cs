@@ -14,7 +14,7 @@ namespace LorveNia
         private void refreshToolbarPO(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void RefreshTotal() { CalculateTotals(); }
         private void calcTotalPO() { CalculateTotals(); }
-        // The report builders of MakeReport are .PrintData's first three methods, as FrmPurchaseOrderRG1's report step runs acje
+        // The report builders of MakeReport are .PrintData's first three methods, as FrmPurchaseOrderRG1's report step runs FillPurchaseOrderReport
         // (the current order, with pictures when asked), FillMultiOrderReport (every order, when all are checked) and acjg (the size matrix).
         private void CreatePurchInvRpt(bool pSent) { PreparePrintData(pSent); }
         // After a sheet is saved the view gets a new template sheet (.DetailGrid's BuildWorkbook: the captions in the cells whose
@@ -77,7 +77,7 @@ namespace LorveNia
     
         // The word names of the toolbar piece (.Toolbar), joined to the methods of the other pieces.
         // The moves and Add first ask to save, where FrmSalesOrder's same toolbar step runs zfb (RestoreForError,
-        // FrmSalesOrder.3.cs:42-67) and this screen's number lookups run AskSaveChanges (.DetailGrid.cs:101, :309).
+        // FrmSalesOrder.Toolbar.cs:42-67) and this screen's number lookups run AskSaveChanges (.DetailGrid.cs:101, :309).
         private void ProductOrderEnable() { AskSaveChanges(); }
         private void ProductOrderEnable(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void ProductOrderClear() { ClearTotals(); }

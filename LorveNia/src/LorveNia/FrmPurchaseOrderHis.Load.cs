@@ -30,7 +30,7 @@ namespace LorveNia
 			// The header's and the tax page's ranges run from the first day of the month three months before the
 			// working date to the working date, and the browse toolbar is DisableAllExceptPrintAttach, as the twin
 			// FrmSalesInvoiceHis's Load sets its two date pairs at the same places and its toolbar state
-			// (FrmSalesInvoiceHis.2.cs:196-209).
+			// (FrmSalesInvoiceHis.Load.cs:196-209).
 			DateTime from = FrmMain.pdDate.AddMonths(-3);
 			from = from.AddDays((from.Day - 1) * -1);
 			this.dtpPeriod.Value = from;
@@ -51,7 +51,7 @@ namespace LorveNia
 		}
 
 		// The activation sets the toolbar of the shown page (and clears the touch flags): the tab control's handler,
-		// as the twin's activation step starts with its tab control's (FrmSalesInvoiceHis.2.cs:383, Form_StyleChanged).
+		// as the twin's activation step starts with its tab control's (FrmSalesInvoiceHis.Load.cs:383, Form_StyleChanged).
 		private void FrmPurchaseOrderHis_Activated(object sender, EventArgs e)
 		{
 			this.TabControl_SelectedIndexChanged(sender, e);

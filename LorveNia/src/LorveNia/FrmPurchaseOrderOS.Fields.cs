@@ -200,8 +200,8 @@ namespace LorveNia
 		private Button accDLG = new Button(), accTax = new Button(), accDLCI = new Button(), accDLSel = new Button();
 		// LoadDocument's attachment mark and the date it sets from the order are the header's picture box (hidden by the
 		// designer, at the twin's PictureEdit7 place) and its date picker, as the history screens' document loads show
-		// their header's picture box (FrmPurchaseOrderHis's picStatus, FrmSalesInvoiceHis.3.cs:475 hcq) and set their header's
-		// date pickers from the row (FrmPurchaseOrderHis.Toolbar.cs:545, FrmSalesInvoiceHis.3.cs:393).
+		// their header's picture box (FrmPurchaseOrderHis's picStatus, FrmSalesInvoiceHis.Toolbar.cs:475 hcq) and set their header's
+		// date pickers from the row (FrmPurchaseOrderHis.Toolbar.cs:545, FrmSalesInvoiceHis.Toolbar.cs:393).
 		private Control wvu => this.pictureBox1;
 		// The totals row under the lines: where the twin's Load colours, captions and hides its row's captions and
 		// amounts (labelControl8, labelControl3; amountControl2, amountControl4: the third and first caption, the

@@ -90,7 +90,7 @@ namespace LorveNia
 		}
 
 		// The toolbar's Report Edit opens the chosen report in the designer and refreshes the list: .Search's PrintInvoice,
-		// the twin's ReportDesign line for line (FrmSalesInvoiceOS.2.cs), which the twin's Report Edit runs.
+		// the twin's ReportDesign line for line (FrmSalesInvoiceOS.FormEvents.cs), which the twin's Report Edit runs.
 		private void EditReport()
 		{
 			this.PrintInvoice();

@@ -118,7 +118,7 @@ namespace LorveNia
         private void SaveLayout(bool save) { SaveOrRestoreLayouts(save); }
         private void SelectFirstTab() { abpv.SelectedIndex = 0; }
         // The activation step's first call: the main tab's step, as FrmPurchaseOrder's same activation step
-        // (POForm_Activated) and FrmPurchaseRT's (abat, which calls abbu) start; the toolbar step
+        // (POForm_Activated) and FrmPurchaseRT's (FrmPurchaseRT_Activated, which calls TabControl_Click) start; the toolbar step
         // (FrmPurchaseOrderRG1_RefreshEvent) runs on BackColorChanged, which FrmMain sets for a command.
         private void ChildForm_Activated(object sender, System.EventArgs e) { TabControl_SelectedIndexChanged(sender, e); }
         private void FrmPurchaseOrderRG1_Resize(object sender, System.EventArgs e) { FormResize(sender, e); }

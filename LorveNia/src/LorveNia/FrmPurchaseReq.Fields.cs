@@ -98,7 +98,7 @@ namespace LorveNia
         private ArrayList psMenuFile { get => formatListCopy; set => formatListCopy = value; }
 
         // The .FormLoad piece's item search is the unit popup (popupGrid): its view, grid, code and name columns, as
-        // FrmInventoryReq's same Load lines use acwp's ory, orv, orw, orx (FrmInventoryReq.2.cs:53-56, 394-395).
+        // FrmInventoryReq's same Load lines use acwp's ory, orv, orw, orx (FrmInventoryReq.Load.cs:53-56, 394-395).
         private class ItemSearchPanel
         {
             readonly PopupDataGridUM p;
@@ -127,17 +127,17 @@ namespace LorveNia
         // The record count in the status bar follows the change at once (.LoadData ShowStatus).
         private void TmrRefresh_Tick() { ShowStatus(); }
         // The Load's last layout step: .LoadData's SaveLayoutNow(false) (the default layouts kept, the saved ones applied),
-        // as FrmInventoryReq's Load runs adhb(false), SaveVuItem, in that place (FrmInventoryReq.2.cs:273; SaveVuItem,
+        // as FrmInventoryReq's Load runs SaveVuItem(false), SaveVuItem, in that place (FrmInventoryReq.Load.cs:273; SaveVuItem,
         // .6:98, is SaveLayoutNow line for line).
         private void SetModified(bool modified) { SaveLayoutNow(modified); }
 
-        // The lines grid opened or closed: .GridEvents's goEnableGrid (dgDetail), where FrmInventoryReq runs adkx, SetGridEnabled on
+        // The lines grid opened or closed: .GridEvents's goEnableGrid (dgDetail), where FrmInventoryReq runs SetGridEnabled, SetGridEnabled on
         // its lines grid (Load .2:248/252, AddRecord .4:364, save .4:638, restore and delete .5:655/801).
         private void SetNavigationEnabled(bool enabled) { goEnableGrid(enabled); }
         private void SetEnable(bool enable) { goEnableGrid(enable); }
 
-        // The last report chosen in the format combo: .LoadData's LoadLastReport, as FrmInventoryReq's Load runs adie,
-        // SetLastReport, in that place (FrmInventoryReq.2.cs:258; SetLastReport, .6:778, is LoadLastReport line for line).
+        // The last report chosen in the format combo: .LoadData's LoadLastReport, as FrmInventoryReq's Load runs SetLastReport,
+        // SetLastReport, in that place (FrmInventoryReq.Load.cs:258; SetLastReport, .6:778, is LoadLastReport line for line).
         private void UpdateButtons() { LoadLastReport(); }
 
         // The toolbar of the requisition takes the shared colour step of .Toolbar (RefreshColor).

@@ -269,7 +269,7 @@ namespace LorveNia
 		}
 		/// <summary>After a save and on the list page: the four totals (ztp, zto, ztn, ztm) shown
 		/// again in the screen's number format (as ClearTotals writes them); a box that does not
-		/// parse shows 0. The same step as FrmSalesInvoiceHis.hen and FrmSalesInvoiceCan.mwh, which
+		/// parse shows 0. The same step as FrmSalesInvoiceHis.hen and FrmSalesInvoiceCan.FormatAmountBoxes, which
 		/// those screens run at the same places.</summary>
 		private void zys()
 		{
@@ -422,7 +422,7 @@ namespace LorveNia
 		/// other step runs: the first gives the list's rows (zsi's table SalesR, its text ending as the
 		/// twin FrmSalesRTCS's header load ends), the second their lines (SalesDetailR), as
 		/// FrmBankPayRecRT loads its SalesR and SalesDetailR pair for a date range. The record count is
-		/// shown again (ChangeLabelText), as FrmSalesInvoice's refresh ends with its count (bws).</summary>
+		/// shown again (ChangeLabelText), as FrmSalesInvoice's refresh ends with its count (ShowRecordCount).</summary>
 		private void bRefresh_Click(object sender, System.EventArgs e)
 		{
 			Cursor.Current = Cursors.WaitCursor;
@@ -473,7 +473,7 @@ namespace LorveNia
 		// lists the numbers used last (.Reports's btnAdd7_Click, EnforceEnterAsSpace, whose dialog takes the
 		// item's text zvy), its second the missing numbers (copyToolStripMenuItem_Click: btnAddDel_Click, ShowMissingNumber, titled
 		// zvz), as FrmSalesRTCS's designer wires the two items of the same words (48842, 48844) to its
-		// last- and missing-number steps and FrmSalesInvoiceC's its number boxes' menu (aul, aun); .Reports
+		// last- and missing-number steps and FrmSalesInvoiceC's its number boxes' menu (LastNumberMenu_Click, MissingNumberMenu_Click); .Reports
 		// declares the four in the order of zzh-zzk.
 		private void zzh(object sender, System.EventArgs e) { this.btnAdd7_Click(sender, e); }
 		// A key or a click in the number combo marks it touched by the user (znh), which its change
@@ -503,7 +503,7 @@ namespace LorveNia
 		private void cboCreditAccount_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.DetailGrid_KeyDown(sender, e); }
 		private void cboCreditAccount_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.DetailGrid_MouseDown(sender, e); }
 		// SizeChanged (hooked by the load, run again by the activation): .Reports's setWidth, which hides the tab
-		// control and sizes the controls, as FrmSalesInvoiceC's load hooks and its activation reruns aup,
+		// control and sizes the controls, as FrmSalesInvoiceC's load hooks and its activation reruns FrmSalesInvoiceC_SizeChanged,
 		// the same body, and FrmSalesDemoRT.Detail's xFormLoad holds it; ResizeEnd (zzm), Move (zzo) and Shown
 		// (zzn) show the tab control again.
 		private void zzl(object sender, System.EventArgs e) { this.setWidth(sender, e); }

@@ -83,7 +83,7 @@ namespace LorveNia
 		/// <summary>
 		/// After the customer screen was asked for, the activation reloads the customers (.Lookups's GetCustomer,
 		/// uncalled before, which follows the button's step FrmSalesCS_Load): as FrmSalesInvoice's same
-		/// step runs LoadBuyers, which follows its button step OnLookupEnter (FrmSalesInvoice.3.cs:315-318,
+		/// step runs LoadBuyers, which follows its button step OnLookupEnter (FrmSalesInvoice.Captions.cs:315-318,
 		/// .21:655-667), and FrmSalesDemo's FormActivated, the same body as FrmSalesCS_Load, by RefreshCustomers
 		/// (.Lookups:407-414).
 		/// </summary>

@@ -174,7 +174,7 @@ namespace LorveNia
 		/// the job or order lines the invoice's lines were taken from (their link column) get those
 		/// lines' quantities (.SaveLines's UpdateSourceLines), as FrmSalesInvoice's step at this place (bwa,
 		/// pUpdateStock: the linked stock lines' used quantity, keyed by the link) and the purchase
-		/// mirror's (FrmPurchaseOrderRG1C's aeoz, UpdateSourceLines' twin, run only for a posted
+		/// mirror's (FrmPurchaseOrderRG1C's UpdateSourceLines, UpdateSourceLines' twin, run only for a posted
 		/// order after its lines).</summary>
 		private void UpdateCost() { this.UpdateSourceLines(); }
 		/// <summary>A posted invoice's lot split: each split row (written by SaveDetails) is taken out

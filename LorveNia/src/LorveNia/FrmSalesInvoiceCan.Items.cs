@@ -614,7 +614,7 @@ namespace LorveNia
 		private void mxr(string salesNo) { this.LoadInventoryCS(salesNo); }
 		/// <summary>A found document with lines is put in the confirm state (its loads have already loaded
 		/// its stock and serial lines): .Toolbar's SetChangedState, which nothing else calls. The purchase twin's
-		/// number lookup (FrmPurchaseCan.7.cs BtnPODChange, this bInvoice_Click line for line) runs ntp,
+		/// number lookup (FrmPurchaseCan.Ledger.cs BtnPODChange, this bInvoice_Click line for line) runs Confirm,
 		/// .4's Confirm, in the same places, and Confirm is SetChangedState line for line (its view-only
 		/// guard is mmd, which LoadInvoiceByTaxNo sets when the customer is missing); mvl also stands right after mvk in
 		/// .Toolbar's member order (cpToolBar, SetChangedState).</summary>

@@ -129,7 +129,7 @@ namespace LorveNia
 		private string lsCountry;
 		private bool pbRec;
 		// The address source set back to its first entry after a new record takes the customer's address: in
-		// FrmSalesDemoCS's same step (.2.Designer.cs:692) ppc, its designer's combo at (141, 14) of the address
+		// FrmSalesDemoCS's same step (.2.Designer.cs:692) cbPCIndex, its designer's combo at (141, 14) of the address
 		// group; here CbAddrType at (141, 14), aqrk.
 		private ComboBox cboAddress => this.CbAddrType;
 		private bool pbRateTyped;

@@ -684,7 +684,7 @@ namespace LorveNia
 		// The button beside the customer combo: FrmSalesDemoCS's designer has a button of this look at this place
 		// beside its customer box (button6, psy at (654, 14) by survey at (395, 15); here (648, 5) by CbBuyer at
 		// (392, 6)), whose click (FrmSalesCS_Load, .11.cs:105-113) asks FrmMain for the customer module while the
-		// box is enabled, as FrmPurchaseOrder.10.cs:23 asks for it. The twin's own flag beside it is read by nothing.
+		// box is enabled, as FrmPurchaseOrder.References.cs:23 asks for it. The twin's own flag beside it is read by nothing.
 		private void BtCancelM_Click(object sender, System.EventArgs e)
 		{
 			if (CbBuyer.Enabled)

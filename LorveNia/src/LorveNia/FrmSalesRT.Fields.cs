@@ -553,7 +553,7 @@ namespace LorveNia {
         private bool pbAmountChanged;
         // .OrderSet's change steps guard on the new and edit flags and mark the record changed, as FrmInventoryReq's
         // same steps do with acww, acwu and acxg (gridView1_CellValueChanged, DetailChanged, DetailEditing,
-        // FrmInventoryReq.11.cs:597-625), which its AddRecord and EditRecord set where AddRecord and EditRecord set fvu, fvt
+        // FrmInventoryReq.ItemEntry.cs:597-625), which its AddRecord and EditRecord set where AddRecord and EditRecord set fvu, fvt
         // and fwe (.Toolbar:203-215, 179-199); .LineEdits:571-574 guards EditRecord on fvu and fvt the same way.
         private bool pbCanSave { get => fwe; set => fwe = value; }
         private bool pbEditClosedInvoice;

@@ -18,7 +18,7 @@ namespace LorveNia {
         private void RecalSelectedAmount() => gns();
 
         // A line changed while the record is neither new nor in edit: the edit step EditRecord, where FrmInventoryReq's same
-        // change steps run adgg, EditRecord (FrmInventoryReq.11.cs:597-616; EditRecord .4:317 is EditRecord line for line).
+        // change steps run EditRecord, EditRecord (FrmInventoryReq.ItemEntry.cs:597-616; EditRecord .4:317 is EditRecord line for line).
         private void DetailEdited() => EditRecord();
 
         /// <summary>The item's name from the item list, or an empty string when the item is not in it.</summary>

@@ -26,10 +26,10 @@ namespace LorveNia {
         private double GSTAmt, GSTDiscAmt, dblFCRate, dblSerialQty, oldValue;
         private int intEditMode;
         private string strSerialItemNo, szRecordRepInv, szRepType, szTransectionSType;
-        // ReFreshTemplate (.Numbers) is FrmPurchaseRT's resetReportList (FrmPurchaseRT.12.cs:169-188) and
+        // ReFreshTemplate (.Numbers) is FrmPurchaseRT's resetReportList (FrmPurchaseRT.ItemLookup.cs:169-188) and
         // FrmPurchaseRTCS's RefreshReportList statement for statement: its tab tctrlSales, list tcbTemplateNo and
         // lists szSOList/szTemplateNo stand where those use aaqa, aask, aapc, aapb; the toolbar step's report
-        // steps name the same four here (ajzg, akbn, ajxy, ajxz, FrmSalesRTCS.Toolbar.cs:222-238, as FrmPurchaseRT.4.cs
+        // steps name the same four here (ajzg, akbn, ajxy, ajxz, FrmSalesRTCS.Toolbar.cs:222-238, as FrmPurchaseRT.Toolbar.cs
         // :176-190 names aaqa, aask, aapb, aapc), and the Load fills ajxy into akbn (.Load:113-118).
         ArrayList szTemplateNo => ajxy;
         ArrayList szSOList => ajxz;
@@ -91,8 +91,8 @@ namespace LorveNia {
         ComboBox cboCurrency => akbq;
         private ComboBox tcbCategory = new ComboBox(), tcbDetailDeleveryPoint = new ComboBox(), tcbPOStatus = new ComboBox(), tcbPayTo = new ComboBox();
         private ComboBox tcbRepNo = new ComboBox(), tcbSaleType = new ComboBox(), tcbShipTo = new ComboBox(), tcbTerms = new ComboBox(), tcbWarehouse = new ComboBox();
-        // DetailTabPageShow (akpv, on Shown) is FrmPurchaseRT's TabControl_GotFocus (abfl, on Shown,
-        // FrmPurchaseRT.11.cs:836-841) line for line: its tab tctrlSales and number list tcbReceiptNo stand where
+        // DetailTabPageShow (akpv, on Shown) is FrmPurchaseRT's TabControl_GotFocus (FrmPurchaseRT_Shown, on Shown,
+        // FrmPurchaseRT.Validation.cs:836-841) line for line: its tab tctrlSales and number list tcbReceiptNo stand where
         // that one shows TabControl (aaqa) and selects txtDWno (aaqf); here the main tab ajzg and the number list
         // ajzk, which the toolbar step reads as FrmPurchaseRT's reads aaqa and aaqf. LastNumber and MissingNumber
         // write the chosen number into tcbReceiptNo as getNumber/getNumberGR write it into txtDWno.
@@ -124,12 +124,12 @@ namespace LorveNia {
         // DetailFieldsGetFocus/LostFocus are wired on akag's Enter/Leave (akpz, akqa).
         TextBox tbxDetailLineAmt => akag;
         private TextBox tbxRefNo = new TextBox(), txtSerialNo = new TextBox();
-        // SetExchangeRate (akod) writes the rate where FrmPurchaseRT's GetExchangeRate (abem) writes aasp
-        // (FrmPurchaseRT.10.cs:809) and FrmPurchaseRTCS's ahpg ahdr: the rate box akbs, at aasp's place in
+        // SetExchangeRate (akod) writes the rate where FrmPurchaseRT's GetExchangeRate (GetExchangeRate) writes aasp
+        // (FrmPurchaseRT.Post.cs:809) and FrmPurchaseRTCS's GetExchangeRate ahdr: the rate box akbs, at aasp's place in
         // groupBox2, read-only unless pbIsCurrency (.Load:64, as FrmPurchaseRT.designer.cs:28 does aasp), its
         // KeyPress and Validated the exchange-rate handlers (akne, aknd).
         TextBox txtFCRate => akbs;
-        // FormatAmountTextBoxes (akog) is FrmPurchaseRT's Summary (aber) and FrmPurchaseRTCS's ahpl, in the same
+        // FormatAmountTextBoxes (akog) is FrmPurchaseRT's Summary (Summary) and FrmPurchaseRTCS's FormatAmountBoxes, in the same
         // slots (CustomerCancel's end, FrmPurchaseRT2.Designer.cs:252): its third box is theirs (txtDisPerc1,
         // aarb; ahcd, txtInfo06), the box at that place whose Enter and Leave the designer wires: akag.
         private TextBox txtAmount1 = new TextBox(), txtAmount2 = new TextBox(), txtAmount4 = new TextBox(), txtAmount5 = new TextBox(), txtAmount6 = new TextBox();

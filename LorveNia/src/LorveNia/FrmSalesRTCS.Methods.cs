@@ -17,8 +17,8 @@ namespace LorveNia {
         // The step a failed write of the save calls (.Stock's stock and ledger writes, .Items's order and
         // movement writes, each run only while ajvy holds): the save's own RollbackWithMessage (akpe), which
         // .DocSave and .Records call in the same place (try { if (ajvy) ...ExecuteNonQuery(); } catch { akpe(..); }) and the
-        // save at its commit (.Toolbar.cs:619), as FrmPurchaseRT's writes all call abew (Show_ErrorMessage, .5.cs:179
-        // ff., .10's LogEorro) and FrmPurchaseRTCS's UpdateDT its ahpp: each clears the flag and rolls back.
+        // save at its commit (.Toolbar.cs:619), as FrmPurchaseRT's writes all call Show_ErrorMessage (Show_ErrorMessage, .5.cs:179
+        // ff., .10's LogEorro) and FrmPurchaseRTCS's UpdateDT its RollbackWithMessage: each clears the flag and rolls back.
         void subShowErrorMessage(string message) => RollbackWithMessage(message);
         void ShowWarningDialog(string message) => MessageBox.Show(this, message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         void SendErrorToTextFile(string message) => RollbackWithMessage(message);

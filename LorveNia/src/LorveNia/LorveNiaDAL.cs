@@ -1,4 +1,4 @@
-// LorveNiaDAL.GeneralPurpose: FrmSalesRTCS.6.cs names the screen's GeneralPurpose helper under the
+// LorveNiaDAL.GeneralPurpose: FrmSalesRTCS.Records.cs names the screen's GeneralPurpose helper under the
 // namespace LorveNiaDAL. It is the same helper: the program's GeneralPurpose converts
 // to it, and the one call made through it goes to that GeneralPurpose.
 namespace LorveNiaDAL

@@ -37,5 +37,5 @@ namespace LorveNia
     }
 }
 
-// FrmPurchaseOrderRG1.7.cs names it from the global namespace.
+// FrmPurchaseOrderRG1.SaveVoucher.cs names it from the global namespace.
 public class bv : LorveNia.be { }
