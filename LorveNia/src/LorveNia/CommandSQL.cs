@@ -2,8 +2,7 @@ namespace LorveNia
 {
     /// <summary>
     /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
-    /// name. They are not hidden: each holds the name it stands for (a column, table, parameter, key or GetWord id,
-    /// spelled as its name, the bindings and the SQL spell it), and the SQL texts do what their names and callers say.
+    /// name. Each holds the name it stands for (a column, table, parameter, key or GetWord id).
     /// FrmPurchaseCSHis' SQL: the history lines of the store chosen (SCHis, parameters store, from, to) and the closed
     /// lines (SCS, parameters from, to), each in a date range whose end is exclusive; a department filter
     /// ("AND Department=" / "AND AKDepartment=") goes between the WHERE and the ORDER BY.

@@ -2,8 +2,7 @@ namespace LorveNia.LorveNiaRes
 {
     /// <summary>
     /// Names and texts (columns, parameters, SQL pieces, message ids) that the screens use by
-    /// name. They are not hidden: each holds the name it stands for (a column, table, parameter, key or GetWord id,
-    /// spelled as its name, the bindings and the SQL spell it), and the SQL texts do what their names and callers say.
+    /// name. Each holds the name it stands for (a column, table, parameter, key or GetWord id).
     /// FrmBankDepositRT's SQL: the bank query is SQLBankDepositRT1 + kind (COL_BANKDEPOSIT/COL_BANKWITHDRAWAL, the rows'
     /// BDDT_Remark) + 2 + source (COL_CODE, BDDT_GLFrom) + 3 + FrmMain.pszFalse + 4 + FrmMain.pszFalse + 5; the In
     /// queries serve deposits (customers), the Out ones withdrawals (suppliers).
