@@ -1,5 +1,5 @@
 // FrmMain's instance constructor, and the creation of its items and controls in a designer's style.
-// FrmMain.Designer.cs (another version's ribbon) stays out of the build.
+// FrmMain.Designer.cs is left out of the build.
 // Ribbon: the seven pages that jbz selects, their groups, and the items whose handlers open that page's
 // screens. The toolbar is built by jbz. Items and groups that the code names only in ApplyMenuCaptions and
 // GetFormRole (bbiItem*, ripGroup*, mi*, bar*, iT*) exist but are placed on no page. Each piece FrmMain.X.cs

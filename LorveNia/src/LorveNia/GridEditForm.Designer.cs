@@ -111,10 +111,8 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// The rights step of this version's screens, run once the controls exist. The captions are
-        /// hidden strings whose ids no file shows, so only its last part is done: the list the screen
-        /// moves through (dataView2, whose position it follows) and the controls' layout recorded for
-        /// the language.
+        /// Runs once the controls exist: sets the list the screen moves through (dataView2, whose
+        /// position it follows) and applies the controls' layout recorded for the language.
         /// </summary>
         private void ApplySecurity()
         {
@@ -122,7 +120,7 @@ namespace LorveNia
             amountFormatter.ApplyLanguageLayout(this, originalWidth, originalHeight);
         }
 
-        /// <summary>Keeps intValue1 equal to the current row of dataView2, as the other position handlers do for theirs.</summary>
+        /// <summary>Keeps intValue1 equal to the current row of dataView2.</summary>
         private void DataView2_PositionChanged(object sender, EventArgs e)
         {
             intValue1 = this.BindingContext[dataView2].Position;

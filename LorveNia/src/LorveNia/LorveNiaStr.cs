@@ -18,8 +18,7 @@ namespace LorveNia
             Remark = "Remark", Remark1 = "Remark1", AddressSmall = "AddressSmall", BankName = "BankName", BankName1 = "BankName1",
             BankAccount = "BankAccount", BankAccount1 = "BankAccount1", Exclusive = "Exclusive", VMCode = "VMCode";
 
-        // The names of the sales invoice screen's tab pages (FrmSalesInvoice's bgb, whose pages are
-        // named after their fields, as its Print step's test of "bjs" shows): the sales order
+        // The names of the sales invoice screen's tab pages (FrmSalesInvoice's bgb): the sales order
         // entry, the list, the delivery, the cash sales and the other page.
         public const string SO = "bue", No = "bjt", DO = "bub", CS = "bjs", Other = "bju";
     }
