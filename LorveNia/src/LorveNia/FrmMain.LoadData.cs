@@ -149,23 +149,23 @@ namespace LorveNia
 			// The file connection is closed before the currency query runs on ConnectionStd.
 			ConnectionDb.Close();
 
-			OdbcCommand iri = new OdbcCommand();
-			iri.Connection = ConnectionStd;
-			iri.CommandText = "SELECT SYS.SYSTEM_RATE(?,?) AS Code1, SYS.SYSTEM_RATE(M.Code,?) AS Code2, Code AS Code3, ExchangeType AS Code4, Schedule AS Code5, Description AS Code6, Exchange1 AS Code7, Exchange2 AS Code8 FROM Currency M";
-			iri.CommandText = "SELECT SYSCURRATE(?,?) AS Code1, SYSCURRATE(M.Code,?) AS Code2, Code AS Code3, ExchangeType AS Code4, Schedule AS Code5, Description AS Code6, Exchange1 AS Code7, Exchange2 AS Code8 FROM Currency M";
+			OdbcCommand command = new OdbcCommand();
+			command.Connection = ConnectionStd;
+			command.CommandText = "SELECT SYS.SYSTEM_RATE(?,?) AS Code1, SYS.SYSTEM_RATE(M.Code,?) AS Code2, Code AS Code3, ExchangeType AS Code4, Schedule AS Code5, Description AS Code6, Exchange1 AS Code7, Exchange2 AS Code8 FROM Currency M";
+			command.CommandText = "SELECT SYSCURRATE(?,?) AS Code1, SYSCURRATE(M.Code,?) AS Code2, Code AS Code3, ExchangeType AS Code4, Schedule AS Code5, Description AS Code6, Exchange1 AS Code7, Exchange2 AS Code8 FROM Currency M";
 
 			// ODBC binds '?' placeholders by position, not by name. The order in which parameters
 			// are added is what matters. The range runs from 60 days before pdDate to the day
 			// after.
-			iri.Parameters.Add("@@Date1", OdbcType.DateTime).Value = pdDate.AddDays(-60);
-			iri.Parameters.Add("@@Date2", OdbcType.DateTime).Value = pdDate.AddDays(1);
-			iri.Parameters.Add("@@Date3", OdbcType.DateTime).Value = pdDate.AddDays(1);
+			command.Parameters.Add("@@Date1", OdbcType.DateTime).Value = pdDate.AddDays(-60);
+			command.Parameters.Add("@@Date2", OdbcType.DateTime).Value = pdDate.AddDays(1);
+			command.Parameters.Add("@@Date3", OdbcType.DateTime).Value = pdDate.AddDays(1);
 			if (ConnectionStd.State == ConnectionState.Closed)
 				ConnectionStd.Open();
 
 			try
 			{
-				dsCommon1.CurrencyTable.Load(iri.ExecuteReader());
+				dsCommon1.CurrencyTable.Load(command.ExecuteReader());
 			}
 			catch
 			{
@@ -180,9 +180,9 @@ namespace LorveNia
 		/// <returns></returns>
 		public static void LoadMiscTable()
 		{
-			OdbcCommand iri = new OdbcCommand();
-			iri.Connection = ConnectionStd;
-			iri.CommandText = "SELECT * FROM MiscTable";
+			OdbcCommand command = new OdbcCommand();
+			command.Connection = ConnectionStd;
+			command.CommandText = "SELECT * FROM MiscTable";
 			if (ConnectionStd.State == ConnectionState.Closed)
 				ConnectionStd.Open();
 
@@ -191,7 +191,7 @@ namespace LorveNia
 				// The table is cleared first so a reload replaces rows instead of adding to the
 				// existing ones.
 				dvMiscTable.Table.Clear();
-				dvMiscTable.Table.Load(iri.ExecuteReader());
+				dvMiscTable.Table.Load(command.ExecuteReader());
 			}
 			catch
 			{
@@ -205,13 +205,13 @@ namespace LorveNia
 		/// <returns></returns>
 		public static void LoadItemSet()
 		{
-			OdbcCommand iri = new OdbcCommand();
-			iri.Connection = ConnectionStd;
+			OdbcCommand command = new OdbcCommand();
+			command.Connection = ConnectionStd;
 
 			if (psLanguage == "English")
-				iri.CommandText = "SELECT * FROM InventoryManyUnits";
+				command.CommandText = "SELECT * FROM InventoryManyUnits";
 			else
-				iri.CommandText = "SELECT * FROM InventoryManyUnitsVie";
+				command.CommandText = "SELECT * FROM InventoryManyUnitsVie";
 
 			if (ConnectionStd.State == ConnectionState.Closed)
 				ConnectionStd.Open();
@@ -219,7 +219,7 @@ namespace LorveNia
 			try
 			{
 				dvItemSet.Table.Clear();
-				dvItemSet.Table.Load(iri.ExecuteReader());
+				dvItemSet.Table.Load(command.ExecuteReader());
 			}
 			catch
 			{
@@ -233,16 +233,16 @@ namespace LorveNia
 		/// <returns></returns>
 		public static void LoadBarcode()
 		{
-			OdbcCommand iri = new OdbcCommand();
-			iri.Connection = ConnectionStd;
+			OdbcCommand command = new OdbcCommand();
+			command.Connection = ConnectionStd;
 			if (ConnectionStd.State == ConnectionState.Closed)
 				ConnectionStd.Open();
 
-			iri.CommandText = "SELECT * FROM InventoryBarcode";
+			command.CommandText = "SELECT * FROM InventoryBarcode";
 			try
 			{
 				dvInventoryBarcode.Table.Clear();
-				dvInventoryBarcode.Table.Load(iri.ExecuteReader());
+				dvInventoryBarcode.Table.Load(command.ExecuteReader());
 			}
 			catch
 			{
@@ -830,19 +830,19 @@ namespace LorveNia
 		/// <param name="e"></param>
 		private void MenuItem35Click(System.Object s, System.EventArgs e)
 		{
-			String iiac = System.String.Empty;
+			String activeChildText = System.String.Empty;
 
 			try
 			{
 				// With no active child window, ActiveMdiChild is null. The exception leaves the
 				// text empty and all toolbar buttons are disabled.
-				iiac = ActiveMdiChild.Text;
+				activeChildText = ActiveMdiChild.Text;
 			}
 			catch
 			{
 			}
 
-			if (iiac == System.String.Empty)
+			if (activeChildText == System.String.Empty)
 			{
 				TbrRefresh(LorveNiaEnum.RefreshToolbarText.DisableAll);
 			}

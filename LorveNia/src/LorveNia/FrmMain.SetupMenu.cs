@@ -519,8 +519,8 @@ namespace LorveNia
         /// </summary>
         private void barButtonItemYearEnd_ItemClick(object sender, ItemClickEventArgs e)
         {
-            bool pil = UserLogedIn();
-            if (!pil)
+            bool childWindowOpen = UserLogedIn();
+            if (!childWindowOpen)
             {
                 pToolBar = LorveNiaEnum.TableMovementText.Delete;
                 Cursor.Current = Cursors.WaitCursor;
