@@ -1,8 +1,7 @@
 namespace LorveNia
 {
-    // The designer code of FrmInventory, which no piece holds: the creation of the controls and components the
-    // pieces use (their types from that use), the lookup columns and group summaries the pieces read back, each
-    // list grid's view, and the form's own events.
+    // The designer code of FrmInventory: the creation of its controls and components, the lookup columns and group
+    // summaries read back elsewhere, each list grid's view, and the form's own events.
     public partial class FrmInventory
     {
         private System.ComponentModel.IContainer components;

@@ -4,22 +4,19 @@ using System.Windows.Forms;
 
 namespace LorveNia
 {
-    // The fields, controls and components that FrmInventory.Commands.cs, .Pages.cs and .Adds.cs name by words and that no piece
-    // declared. Where a word name is the same object as a member the short-named pieces use (same role, same calls),
-    // it is joined to that member; the others are new, typed from their use, and created in InitializeWordComponents, which
-    // InitializeComponent (FrmInventory.Designer.cs) calls.
+    // Fields, controls and components of FrmInventory. Some are other names for members declared elsewhere; the others
+    // are created in InitializeWordComponents, which InitializeComponent (FrmInventory.Designer.cs) calls.
     public partial class FrmInventory
     {
         private GeneralPurpose AccMsg { get => generalPurpose; set => generalPurpose = value; }
         private DevExpress.XtraEditors.PictureEdit picImage { get => picInventory; set => picInventory = value; }
-        // The record load's captions by item type (.Pages:296-307) are .FormEvents' ItemTypeChanged captions line for line, with the
-        // same words under the same test (.FormEvents:71-84): tabPage3, tabPage7, tabPage4 and tabPage5 are albu, albv, alca and alcb.
+        // The captions set by item type: tabPage3, tabPage7, tabPage4 and tabPage5 are albu, albv, alca and alcb.
         private System.Windows.Forms.Button tabPage3 => this.albu;
         private System.Windows.Forms.Button tabPage7 => this.albv;
         private System.Windows.Forms.Button tabPage4 => this.alca;
         private System.Windows.Forms.Label tabPage5 => this.alcb;
-        // SavePicture sets the picture's bytes (4216) and number (36886) on ocmdPicInsert (.Pages:790-791); InitializeCommands gives exactly
-        // those two parameters to one command only, OdbcCmdStatusGroup (.Commands:405-409), which nothing else runs.
+        // SavePicture sets the picture's bytes and number on ocmdPicInsert: OdbcCmdStatusGroup, the one command that
+        // InitializeCommands gives those two parameters.
         private System.Data.Odbc.OdbcCommand ocmdPicInsert => this.OdbcCmdStatusGroup;
         private System.Data.Odbc.OdbcCommand OdbcAggiuntaCatSconto;
         private System.Data.Odbc.OdbcCommand OdbcAggiuntaEAN;

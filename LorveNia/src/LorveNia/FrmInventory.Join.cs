@@ -6,10 +6,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace LorveNia
 {
-    // The pieces of FrmInventory name its members under several forms: FrmInventory.cs, .Labels, .Commands, .Voucher and .Display by short
-    // names, .Load, .Toolbar, .FormEvents, .Pages and .Adds by words.
-    // The short names of the commands and lists follow the order FrmInventory.cs declares them in (39 commands,
-    // 35 lists). These join the forms to one member.
+    // Other names for the same members: parts of FrmInventory use short names, others words. These join them to one member.
     public partial class FrmInventory
     {
         private System.Data.Odbc.OdbcCommand akvk { get => odbcCommand1; set => odbcCommand1 = value; }
@@ -75,7 +72,7 @@ namespace LorveNia
         private System.Collections.ArrayList alal { get => arrayList34; set => arrayList34 = value; }
         private System.Collections.ArrayList alam { get => arrayList35; set => arrayList35 = value; }
 
-        // The popups' grids (FrmInventory.cs creates them) under the names the pieces give their parts.
+        // The popups' grids (FrmInventory.cs creates them) and names for their parts.
         private ProductCategoryParts productCategoryParts, secondProductCategoryParts;
         private ProductCategoryParts akxe => productCategoryParts ?? (productCategoryParts = new ProductCategoryParts(productCategoryGrid));
         private ProductCategoryParts akxg => secondProductCategoryParts ?? (secondProductCategoryParts = new ProductCategoryParts(secondProductCategoryGrid));
@@ -86,7 +83,7 @@ namespace LorveNia
             public readonly GridColumn jnh = new GridColumn(), jni = new GridColumn(), jnj = new GridColumn(), jnl = new GridColumn(), jnn = new GridColumn();
             public readonly RepositoryItemLookUpEdit jnm = new RepositoryItemLookUpEdit(), jno = new RepositoryItemLookUpEdit();
             public readonly TextBox jnp = new TextBox();
-            // The item search (FrmInventory.Adds.cs) names the popup's view, code column and search box by words.
+            // The item search (FrmInventory.Adds.cs) uses the popup's view, code column and search box by these names.
             public GridView viewItems => jnk;
             public GridColumn colItemCode => jnh;
             public TextBox txtSearch => jnp;

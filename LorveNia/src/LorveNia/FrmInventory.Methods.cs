@@ -6,11 +6,11 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia
 {
-    // The steps the pieces call that no piece holds, written from their callers and the same steps of the sibling
-    // screens. The word names of .Pages and .Adds that are the short-named steps are joined to them.
+    // Steps of FrmInventory: the edit state, the detail refresh, the lookup lists, the new number check, recurring
+    // templates and the unit and second item popups.
     public partial class FrmInventory
     {
-        /// <summary>A line of the lookup combo boxes (.Adds binds them by "itemtype" and "pkey").</summary>
+        /// <summary>A line of the lookup combo boxes (bound by "itemtype" and "pkey").</summary>
         private sealed class LookupItem
         {
             public LookupItem(string pkey, string itemtype) { this.pkey = pkey; this.itemtype = itemtype; }
@@ -20,7 +20,7 @@ namespace LorveNia
 
         // The first change of a field in view mode starts editing as the Edit command does.
         private void BeginEdit() => AssignEditRecord();
-        // Leaving the shown item through the search popup asks to save pending changes, as the other steps do.
+        // Browsing for an image picks a picture as SelectPicture does.
         private void BrowseImage() => SelectPicture();
 
         /// <summary>The item's detail grids and fields are editable only while a record is added or edited.</summary>
@@ -114,16 +114,14 @@ namespace LorveNia
             dvStockList.RowFilter = chkStockOption.Checked ? "str2 like '" + text + "%'" : "str2 like '%" + text + "%'";
         }
 
-        // A picture pasted, removed or cleared outside adding or editing starts an edit: .Adds' image handlers are .Pages'
-        // SelectPicture line for line (the flag, the picture into picImage, then outside add/edit BeginEdit, .Pages:700-715).
+        // A picture pasted, removed or cleared outside adding or editing starts an edit.
         private void ReloadImage() => AssignEditRecord();
 
-        // A unit option changed outside adding or editing starts an edit and marks the record changed, as .Pages' Field_KeyDown
-        // does (BeginEdit; HasChanged, .Pages:606-610) and .FormEvents' chkMultiUnit_CheckedChanged runs AssignEditRecord (.FormEvents:136-137).
+        // A unit option changed outside adding or editing starts an edit.
         private void UpdateUnitSettings() => AssignEditRecord();
 
         /// <summary>
-        /// A new item's number is checked before it is saved, as the sibling screens check a new code: a number that
+        /// A new item's number is checked before it is saved: a number that
         /// another item holds is refused; a free one is kept as the item's own (once a record) and saved as the last
         /// number of the series it was drawn from.
         /// </summary>
