@@ -17,7 +17,7 @@ namespace LorveNia
     using System.Globalization;
     using System.Windows.Forms;
 
-    // Fields for the controls and components that InitializeComponent (FrmInventoryAdj.Components.cs) creates; no piece declared them.
+    // Fields for the controls and components that InitializeComponent (FrmInventoryAdj.Components.cs) creates.
     // Those the constructor (FrmInventoryAdj.cs) uses under its declared names store there.
     public partial class FrmInventoryAdj
     {

@@ -12,11 +12,8 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia
 {
-    // The pieces of FrmInventoryAdj name its members under several forms: InitializeComponent (FrmInventoryAdj.Components.cs)
-    // by the designer's words, FrmInventoryAdj.cs by its own words, .Load, .DeductStock, .Posting, .designer and .Adds by short names,
-    // .Commands and .Save by other words. The short names of the commands follow the order FrmInventoryAdj.cs declares them in
-    // (43 each); the other short names are joined by their use (the designer's bindings, the handlers' events, the
-    // arguments of the calls). These join the forms to one member each.
+    // Other names for the same members: InitializeComponent (FrmInventoryAdj.Components.cs) uses the designer's words,
+    // FrmInventoryAdj.cs its own words, other parts short names or other words. These join them to one member each.
     public partial class FrmInventoryAdj
     {
         // The commands, in FrmInventoryAdj.cs's order.
@@ -28,7 +25,7 @@ namespace LorveNia
         private OdbcCommand asaq { get => cmdInsertInventoryAdjDtl; set => cmdInsertInventoryAdjDtl = value; }
         private OdbcCommand asas { get => cmdDeleteInventoryAdjDtl; set => cmdDeleteInventoryAdjDtl = value; }
 
-        // FrmInventoryAdj.cs's own fields under their short names and the names .Commands and .Save give them.
+        // FrmInventoryAdj.cs's own fields under their short names and the names the commands and the save use.
         private OdbcDataReader asbg { get => dtrCommon; set => dtrCommon = value; }
         private LorveNiaEnum.RefreshToolbarText toolbarMode { get => _RefreshToolbarText; set => _RefreshToolbarText = value; }
         private Color normalBackColor { get => _BackgroundColor; set => _BackgroundColor = value; }
@@ -47,7 +44,7 @@ namespace LorveNia
         private System.IO.MemoryStream layoutStream { get => ms; set => ms = value; }
 
         // The reference popup (pdgProdCat, which FrmInventoryAdj.cs wraps in poPopup): its grid and view, the
-        // columns its list shows and the lookups of its reason columns, under the pieces' names.
+        // columns its list shows and the lookups of its reason columns.
         private ReferencePopupParts referencePopup;
         private ReferencePopupParts asbm => referencePopup ?? (referencePopup = new ReferencePopupParts(pdgProdCat));
         private sealed class ReferencePopupParts
@@ -71,7 +68,7 @@ namespace LorveNia
             }
         }
 
-        // The designer's objects under the pieces' names.
+        // The designer's objects under their short names.
         private TabControl asdu { get => tabControl; set => tabControl = value; }
         private TabControl tabMain { get => tabControl; set => tabControl = value; }
         private TabPage lblTitle { get => tabPageC; set => tabPageC = value; }
@@ -133,7 +130,7 @@ namespace LorveNia
         private GridColumn askf { get => colLogAmount; set => colLogAmount = value; }
         private GridColumn askh { get => colLogDate; set => colLogDate = value; }
 
-        // Fields the pieces name by short names only, and those .Commands and .Save name by words, joined by their use.
+        // Fields under their short names, and the names the commands and the save use for them.
         private bool asby, asbz, asko, asbv;
         // entryMode: the panel shown (0 the adjustment, 3 its lines, 5 its serials), which the toolbar's Delete acts on.
         private int entryMode;
@@ -170,7 +167,7 @@ namespace LorveNia
         private OdbcCommand lotCommand = new OdbcCommand(), lotCloseCommand = new OdbcCommand(), lotIncreaseCommand = new OdbcCommand(), lotSelectCommand = new OdbcCommand(), lotUpdateCommand = new OdbcCommand();
         private OdbcCommand locationDecreaseCommand = new OdbcCommand(), locationIncreaseCommand = new OdbcCommand(), serialCommand = new OdbcCommand(), stockCardCommand = new OdbcCommand();
 
-        // Handlers InitializeComponent wires, joined to the pieces' methods by their controls and events.
+        // Handlers InitializeComponent wires, passed on to the form's methods for the same controls and events.
         private void FrmInv_Load(object sender, EventArgs e) => FrmInventoryAdj_Load(sender, e);
         private void FrmInv_Activated(object sender, EventArgs e) => FrmInventoryAdj_Activated(sender, e);
         private void FrmController_BackColorChanged(object sender, EventArgs e) => OnToolBarAction(sender, e);
@@ -216,14 +213,13 @@ namespace LorveNia
         private void pdgProdCat_KeyPress(object sender, KeyEventArgs e) => PopupKeyDown(sender, e);
         private void pdgProdCat_Resize(object sender, EventArgs e) => PopupDoubleClick(sender, e);
         private void CurrencyManager_InvAdjDetailGrid(object sender, EventArgs e) => InventoryTrans_PositionChanged(sender, e);
-        // InitializeComponent wires these; no piece holds them and nothing shows what they do: the hidden
-        // currency button, and the serial panel's date range, whose values nothing reads.
+        // Handlers InitializeComponent wires that do nothing: the hidden currency button, and the serial panel's date
+        // range, whose values nothing reads.
         private void btnCur_Click(object sender, EventArgs e) { }
         private void dteFrom_ValueChanged(object sender, EventArgs e) { }
         private void dteTo_ValueChanged(object sender, EventArgs e) { }
-        // The serial grid (gridView4): a serial whose expiry date is past is greyed and struck out, as the
-        // serial grids of the sibling screens do (FrmInventoryReq gvSerial_RowCellStyle, FrmSalesInvoice,
-        // FrmSalesRT, FrmPurchaseRTCS). A row with no date keeps its look.
+        // The serial grid (gridView4): a serial whose expiry date is past is greyed and struck out. A row with no
+        // date keeps its look.
         private void gridView3_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             GridView view = (GridView)sender;
@@ -272,7 +268,7 @@ namespace LorveNia
         private void PostServiceCost(double quantity, string costGroup, string creditAccount) => DeductStockByLot(quantity, costGroup, creditAccount);
 
         /// <summary>
-        /// The toolbar for the given state, coloured for this form's module (as the sibling screens do).
+        /// The toolbar for the given state, coloured for this form's module.
         /// </summary>
         private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state)
         {
@@ -351,8 +347,7 @@ namespace LorveNia
 
         /// <summary>
         /// With closing true, writes the layouts of the list and log views to the registry; otherwise keeps
-        /// the list view's designer layout in memory and then applies the saved ones (as the sibling screens
-        /// do with theirs).
+        /// the list view's designer layout in memory and then applies the saved ones.
         /// </summary>
         private void SaveOrLoadLayouts(bool closing)
         {
@@ -373,7 +368,7 @@ namespace LorveNia
 
         /// <summary>
         /// Closing (InitializeComponent): the form's state and layouts are saved, pending changes are offered
-        /// for saving, and the main window's menu and toolbar are reset, as the sibling screens do.
+        /// for saving, and the main window's menu and toolbar are reset.
         /// </summary>
         private void FrmInv_Closing(object sender, CancelEventArgs e)
         {
@@ -408,7 +403,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// The log's column menu: its items 3 and 4 are turned off, as in the sibling screens.
+        /// The log's column menu: its items 3 and 4 are turned off.
         /// </summary>
         private void gridViewLog_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
         {
