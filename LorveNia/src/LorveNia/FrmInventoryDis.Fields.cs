@@ -1,5 +1,5 @@
-// Fields of FrmInventoryDis that its pieces use but no piece declares (the designer's declarations are in no file);
-// types follow their uses. Those no piece creates are created here, so that the code that reads them runs.
+// Fields of FrmInventoryDis outside the designer code. Those that InitializeComponent does not create are created
+// here, so that the code that reads them runs.
 namespace LorveNia
 {
 	public partial class FrmInventoryDis
@@ -90,9 +90,7 @@ namespace LorveNia
 		private System.Windows.Forms.TabPage XtpGeneral2;
 		private System.Windows.Forms.TabPage XtpSummary;
 		private System.Windows.Forms.Button buttonGenerateQuickname = new System.Windows.Forms.Button();
-		// The unit combo that the save reads (.Records) is the designer's CboWarehouse: FrmInventoryKit's save reads cboKitValueItem
-		// in the same statement (FrmInventoryKit.Save.cs:120), the combo at the same place of its header (CboWarehouse 535,115,
-		// cboKitValueItem 525,131), which its .Calculate fills with the kit's units as SelectCurrentKit fills CboWarehouse (FrmInventoryKit.Calculate.cs:76-97).
+		// The unit combo that the save reads: the header's CboWarehouse, which SelectCurrentKit fills with the kit's units.
 		private System.Windows.Forms.ComboBox cboUnit => CboWarehouse;
 		private System.Data.Odbc.OdbcCommand cmdDeleteDetail = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand cmdDeleteItem = new System.Data.Odbc.OdbcCommand();
@@ -114,13 +112,12 @@ namespace LorveNia
 		private System.Windows.Forms.TextBox ctlItemCode = new System.Windows.Forms.TextBox();
 		private System.Data.DataRowView currentRow;
 		// The Load fills the kits, items and inventory (SQLMasterKit, SQLStock, SQLMaster) and the misc table
-		// into the datasets whose tables the designer's views show (.Components: DvInventoryKitDis, DvItemSet,
-		// DvInventory over dsInventory1, DvMiscTable over dsCommon1), which nothing else fills.
+		// into the datasets the designer's views show (DvInventoryKitDis, DvItemSet and DvInventory over
+		// dsInventory1, DvMiscTable over dsCommon1).
 		private dsInventory dataSetInventory => dsInventory1;
 		private dsCommon dataSetMisc => dsCommon1;
-		// The Load's three dates (.Load:125-128) are FrmInventoryAdj's (FrmInventoryAdj.Load.cs:195-198: the period start and now
-		// in the log dates its RefreshLog_Click reads, the working date in the document date): the log tab's DtpYearEndTrn and
-		// DtpOpenTime (FrmInventoryKit's dtpStartDate 125,10 and dtpEndDate 385,10 at the same places) and DtpTrnDate.
+		// The Load's three dates: the period start and now go into the log tab's DtpYearEndTrn and DtpOpenTime,
+		// which the log refresh reads, and the working date into the document date, DtpTrnDate.
 		private System.Windows.Forms.DateTimePicker dateTimePickerDate => DtpTrnDate;
 		private System.Windows.Forms.DateTimePicker dateTimePickerEnd => DtpOpenTime;
 		private System.Windows.Forms.DateTimePicker dateTimePickerStart => DtpYearEndTrn;
@@ -129,8 +126,7 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Views.Grid.GridView detailGridView => GvGeneral;
 		private System.Data.DataView detailView = new System.Data.DataView();
 		private dsCommon dsCommon1;
-		// The document date of the save's header (.Records:392) is FrmInventoryKit's dtpTransactionDate in the same statement
-		// (FrmInventoryKit.Save.cs:432), DtpTrnDate here (473,84; 463,102 there).
+		// The document date of the save's header.
 		private System.Windows.Forms.DateTimePicker dtpDocDate => DtpTrnDate;
 		private int editPosition;
 		private System.Drawing.Color formBackColor;
@@ -157,8 +153,7 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumnPriceLevelQuantityOnHand = new DevExpress.XtraGrid.Columns.GridColumn();
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumnPriceLevelQuickname = new DevExpress.XtraGrid.Columns.GridColumn();
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumnQuantityOnHand = new DevExpress.XtraGrid.Columns.GridColumn();
-		// Print and Preview of the second tab print its grid (.Load:565), as FrmInventoryKit's toolbar does on its second tab
-		// (FrmInventoryKit.Load.cs:502); the designer's second tab (XtpGeneral2) holds the one grid GcDetail.
+		// Print and Preview of the second tab print its grid: the second tab (XtpGeneral2) holds the one grid GcDetail.
 		private DevExpress.XtraGrid.GridControl gridControlItemSet => GcDetail;
 		private bool hasChanges;
 		private DevExpress.XtraGrid.Views.Grid.GridView headerGridView => GvOrderPolicy;
@@ -219,8 +214,6 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand odbcCommandStockAdd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand odbcCommandStockDelete = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand odbcCommandStockInsert = new System.Data.Odbc.OdbcCommand();
-		// PostStock clears it where FrmInventoryKit's _SaveMTDISASSY clears dkl (FrmInventoryKit.Save.cs:296), the flag that its
-		// InsertPrintPrice (FrmInventoryKit.Calculate.cs:1034) reads as UpdateLocationStock reads postedFlag (.KitStock:896).
 		private System.Collections.ArrayList priceLevelView = new System.Collections.ArrayList();
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemFXStatus = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemFXTransaction = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
@@ -231,8 +224,7 @@ namespace LorveNia
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemTaxStructure2 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemTaxStructure3 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 		private bool saveOk;
-		// The tab that the toolbar, restore and delete ask for (.Load:552, .Records:590, .Records:617) is the designer's one tab control,
-		// as FrmInventoryKit's toolbar asks tabControl1 in the same cases (FrmInventoryKit.Load.cs:495).
+		// The tab that the toolbar, restore and delete ask for: the form's one tab control.
 		private System.Windows.Forms.TabControl tabControlMain => XtcFrom;
 		private System.Windows.Forms.TabControl tabMain => XtcFrom;
 		private System.Windows.Forms.TabPage tabPageGeneral = new System.Windows.Forms.TabPage();
@@ -249,11 +241,9 @@ namespace LorveNia
 		private bool toolbarToggle;
 		private double totalCost;
 		private System.Windows.Forms.TextBox txtAmount = new System.Windows.Forms.TextBox();
-		// The save's posting number (.Records:72-87, 389) is FrmInventoryKit's txtReferenceNo in the same statements
-		// (FrmInventoryKit.Save.cs:68-91, 429), the box at the same place (TxtDescription 473,54; txtReferenceNo 463,73).
+		// The save's posting number.
 		private System.Windows.Forms.TextBox txtPostingNo => TxtDescription;
-		// The kit quantity the save reads (.Records:111): FrmInventoryKit's txtKitValue in the same statement (FrmInventoryKit.Save.cs:112),
-		// TxtCashMethod here (473,115; 463,131 there).
+		// The kit quantity the save reads.
 		private System.Windows.Forms.TextBox txtQuantity => TxtCashMethod;
 		private System.Windows.Forms.ErrorProvider xrj = new System.Windows.Forms.ErrorProvider();
 		private System.Data.Odbc.OdbcCommand xrp = new System.Data.Odbc.OdbcCommand();
@@ -284,42 +274,24 @@ namespace LorveNia
 		private System.Collections.ArrayList xtp = new System.Collections.ArrayList();
 		private System.Collections.ArrayList xtq = new System.Collections.ArrayList();
 		private System.Data.DataView xud = new System.Data.DataView();
-		// The designer's one dsInventory: every table the pieces use on xuf has a designer view over dsInventory1
-		// (the refresh buttons load the kit log GcDetail shows, DvInventoryKitLog; IssueStock the lots of
-		// DvPurchaseDetailLog; AddKitComponent the kit lines of DvInventoryKit).
+		// The designer's one dsInventory: the refresh buttons load the kit log GcDetail shows (DvInventoryKitLog),
+		// IssueStock the lots of DvPurchaseDetailLog, AddKitComponent the kit lines of DvInventoryKit.
 		private dsInventory xuf => dsInventory1;
-		// Not joined to DvInventoryKit: AddKitComponent (the Delete key's AddKitComponent) would clear the kit's lines and then stop
-		// at xxl, which no view is shown to be, and .Transfer's BindingIndex writes transfer columns into its rows.
 		private System.Data.DataView xug = new System.Data.DataView();
 		private System.Data.DataView xuh = new System.Data.DataView();
 		private System.Data.DataView xui = new System.Data.DataView();
 		// The purchase lots IssueStock loads into xuf.PurchaseDetailLog (clearing it when xuk has rows) and then walks.
 		private System.Data.DataView xuk => DvPurchaseDetailLog;
 		private System.Windows.Forms.TextBox xun = new System.Windows.Forms.TextBox();
-		// UpdateComponentQuantities' kit quantity and OnQtyLeave's next control: FrmInventoryKit's Calculate_Cost and
-		// calculate_Event read txtKitValue and focus btnKitValueLookup in the same statements (FrmInventoryKit.Calculate.cs:185, 205-222).
-		// The date ProcessListTransferWhs posts (.Transfer), where FrmInventoryKit's twin ProcessKit posts tDate: the save's
-		// document date (dtpDocDate).
-		// OnTransferNumber_Click draws the number into the box FrmInventoryKit's CmdSave_Click fills in the same statement
-		// (txtNumber, its txtReferenceNo; FrmInventoryKit.Events.cs:379): the posting number box.
-		// OnTabCommon_Selected is FrmInventoryTR's Tab_Click (FrmInventoryTR.FormEvents.cs:245), which its designer wires to the Click of its
-		// tab control aipt (FrmInventoryTR.Designer.cs:448), as this designer wires XtcFrom's Click.
 		private System.Collections.ArrayList xvb = new System.Collections.ArrayList();
 		// The log dates of OnRefresh_Click (from, to), as dateTimePickerStart and dateTimePickerEnd.
 		private System.Data.DataView xvg = new System.Data.DataView();
-		// SelectCurrentKit fills the unit combo as FrmInventoryKit's Invnumberbox fills cboKitValueItem (FrmInventoryKit.Calculate.cs:76-97).
 		private System.Data.DataView xvj = new System.Data.DataView();
-		// OnQtyLeave's next control: btnKitValueLookup's place (BtnWarehouse 637,115; 627,131 there), see TxtCashMethod.
-		// .KitStock's OnResetGridLayout is the item that OnGridPopupMenuShowing adds to the group panel menu, which
-		// only GvDetail's PopupMenuShowing (GvDetail_PopupMenuShowing) shows: the view it resets is GvDetail.
-		// AddKitComponent's grid: FrmInventoryKit's Invnumberbox detaches and reattaches gridKit in the same statements
-		// (FrmInventoryKit.Calculate.cs:105, 133), the lines grid, GcGeneral here.
 		private System.Windows.Forms.ComboBox xwq = new System.Windows.Forms.ComboBox();
 		private System.Windows.Forms.ComboBox xwt = new System.Windows.Forms.ComboBox();
 		private System.Data.DataView xwz = new System.Data.DataView();
 		private System.Data.DataView xxa = new System.Data.DataView();
-		// OnBar_Transfer finds the kit chosen in the header's kit lookup (the lookup over DvInventoryKitDis, at the place of
-		// FrmInventoryKit's kit code box btxtKitItemNo).
+		// OnBar_Transfer finds the kit chosen in the header's kit lookup (the lookup over DvInventoryKitDis).
 		private System.Data.DataView xxl = new System.Data.DataView();
 		private System.IO.MemoryStream xxn = new System.IO.MemoryStream();
 		private bool xxo;

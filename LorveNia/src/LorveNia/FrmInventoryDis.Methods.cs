@@ -1,6 +1,5 @@
-// Methods of FrmInventoryDis that its pieces call or wire but no piece holds, written from their callers.
-// Handlers that InitializeComponent wires under the designer's names pass on to the handlers of the
-// other pieces that take the same event (OnEditKeyDown, OnActivated_Common, ...).
+// Methods of FrmInventoryDis. Handlers that InitializeComponent wires under the designer's names pass on to
+// the handlers that take the same event (OnEditKeyDown, OnActivated_Common, ...).
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -77,13 +76,11 @@ namespace LorveNia
 			return rate > 0 ? rate : 1;
 		}
 
-		// PostStock's four stock steps, joined to the pieces' postings by signature and by the cost they
-		// pass on: the kit's step takes it out of stock through .KitStock's IssueStock, whose summed lot cost
-		// (xth) is the totalCost that PostStock then spreads over the components as their unit rate, and
-		// through .KitStock's UpdateLocationStock; each component's step takes its quantity and unit rate into
-		// stock through .Transfer's ProcessListTransferWhs (moving average cost) and
-		// ProcessListTransferLoc (the location's row, UpdateLocationStock's receiving twin: the same
-		// commands with the quantity the other way). They run on xsz; saveOk carries the result back.
+		// PostStock's four stock steps: the kit's step takes it out of stock through IssueStock, whose summed lot
+		// cost (xth) is the totalCost that PostStock then spreads over the components as their unit rate, and
+		// through UpdateLocationStock; each component's step takes its quantity and unit rate into stock through
+		// ProcessListTransferWhs (moving average cost) and ProcessListTransferLoc (the location's row: the same
+		// commands as UpdateLocationStock with the quantity the other way). They run on xsz; saveOk carries the result back.
 		private void UpdateIssueQuantity(double qty, double rate, string product) { xsz = saveOk; ProcessListTransferWhs(qty, rate, product); saveOk = xsz; }
 		private void UpdateIssueStock(double qty, string uom, string product) { xsz = saveOk; ProcessListTransferLoc(qty, uom, product); saveOk = xsz; }
 		private void UpdateReceiveQuantity(double qty, string product) { xsz = saveOk; IssueStock(qty, product); totalCost = xth; saveOk = xsz; }
@@ -95,18 +92,15 @@ namespace LorveNia
 		private void Control_KeyDown(object sender, KeyEventArgs e) { OnEditKeyDown(sender, e); }
 		private void FrmInventoryDis_Activated(object sender, EventArgs e) { OnActivated_Common(sender, e); }
 		private void FrmInventoryDis_Shown(object sender, EventArgs e) { OnRefreshKitSelection(sender, e); }
-		// The main window's toolbar reaches the screen only by setting its BackColor (FrmMain.Toolbar.cs:650): the BackColorChanged
-		// handler is the toolbar step, ToolBarButtonClick (.Load), which nothing else calls and which puts the Load's colour back
-		// (arming itself for the next click), as FrmInventoryTR's designer wires BackColorChanged to settingToolbar (FrmInventoryTR.Designer.cs:1592).
+		// The main window's toolbar reaches the screen by setting its BackColor: the BackColorChanged handler is the
+		// toolbar step, ToolBarButtonClick, which puts the Load's colour back (arming itself for the next click).
 		private void FrmInventoryDis_BackColorChanged(object sender, EventArgs e) { ToolBarButtonClick(sender, e); }
 		private void FrmInventoryDis_SizeChanged(object sender, EventArgs e) { if (FrmMain.pbFontChange) formHelper.ControlsSizeGet(this, formWidth, formHeight); }
 		private void XtcFrom_Click(object sender, EventArgs e) { OnTabCommon_Selected(sender, e); }
 		private void GvDetail_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { OnGridPopupMenuShowing(sender, e); }
 		private void GrlCboItemCode_CloseUp(object sender, CloseUpEventArgs e) { OnCloseUp_CommonComboBox(sender, e); }
-		// The lines grid's item editor: FrmInventoryKit's designer wires the same editor's CloseUp, EditValueChanged and Leave
-		// (repItemLookup, FrmInventoryKit.Components.cs:691-693) to Combo_Closeup, repItemLookup_EditValueChanged and repItemLookup_Leave (.Events' ItemChanger_KeyDown and
-		// Update_gvReclass), line for line .Transfer's
-		// OnCloseUp_CommonComboBox, OnFormClosing_Common (which nothing else calls) and OnClosed_Common.
+		// The lines grid's item editor: its CloseUp, EditValueChanged and Leave pass on to OnCloseUp_CommonComboBox,
+		// OnFormClosing_Common and OnClosed_Common.
 		private void GrlCboItemCode_EditValueChanged(object sender, EventArgs e) { OnFormClosing_Common(sender, e); }
 		private void GrlCboItemCode_Leave(object sender, EventArgs e) { OnClosed_Common(sender, e); }
 		private void GrlQty_EditValueChanged(object sender, EventArgs e) { OnQtyLeave(sender, e); }
