@@ -1792,7 +1792,7 @@ namespace LorveNia
           this.gvw.Name = "gvw";
           this.gvw.OptionsNavigation.EnterMoveNextColumn = true;
           this.gvw.OptionsSelection.EnableAppearanceFocusedRow = false;
-          // The account grid adds new rows at the bottom, the same as the other entry grids.
+          // The account grid adds new rows at the bottom.
           this.gvw.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
           this.gvw.OptionsView.ShowGroupPanel = false;
           // 

@@ -1,6 +1,6 @@
 namespace LorveNia
 {
-    // Fields for the controls and components that InitializeComponent (FrmInventoryFG.Components.cs) creates; no piece declared them.
+    // Fields for the controls and components that InitializeComponent (FrmInventoryFG.Components.cs) creates.
     // Those the constructor and ProcessCmdKey (FrmInventoryFG.cs) use under their declared names store there.
     public partial class FrmInventoryFG
     {

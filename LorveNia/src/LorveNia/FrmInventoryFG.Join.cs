@@ -9,11 +9,8 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia
 {
-    // The pieces of FrmInventoryFG name its members under several forms: InitializeComponent (FrmInventoryFG.Components.cs) by the
-    // designer's words, FrmInventoryFG.cs by its own words, .Load, .Commands, .ControlEvents, .Posting, .Panels, .GridEditors and .Method by short names, .Toolbar and
-    // .Serials by other words.
-    // The short names of the commands follow the order FrmInventoryFG.cs declares them in (37 each). These join the
-    // forms to one member each.
+    // Other names for the same members: InitializeComponent (FrmInventoryFG.Components.cs) uses the designer's words,
+    // FrmInventoryFG.cs its own words, other parts short names or other words. These join them to one member each.
     public partial class FrmInventoryFG
     {
         // The commands, in FrmInventoryFG.cs's order.
@@ -38,8 +35,8 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand xeb { get => pMyOdbcCommand4; set => pMyOdbcCommand4 = value; }
         private System.Data.Odbc.OdbcCommand xec { get => pMyOdbcCommand5; set => pMyOdbcCommand5 = value; }
 
-        // The commands under the names .Toolbar and .Serials give them, joined by their parameters (xcu and xcw write the
-        // header, xdb and xdc its lines, xde to xdg the layers, xdm the perpetual journal, pMyOdbcCommandCheckProduction checks a serial).
+        // The commands under the names the toolbar and the serial steps use (xcu and xcw write the header, xdb and xdc
+        // its lines, xde to xdg the layers, xdm the perpetual journal, pMyOdbcCommandCheckProduction checks a serial).
         private OdbcCommand cmdInsertHeader { get => xcu; set => xcu = value; }
         private OdbcCommand cmdUpdateHeader { get => xcw; set => xcw = value; }
         private OdbcCommand cmdSelectHeaderSysid { get => pMyOdbcCommandSale; set => pMyOdbcCommandSale = value; }
@@ -74,7 +71,7 @@ namespace LorveNia
         // The layouts of gv and xih as the designer left them (RefreshControl).
         private System.IO.MemoryStream xmp { get => stream1; set => stream1 = value; }
 
-        // The unit popup's grid (popupDataGridUM) under the names the pieces give its parts.
+        // The unit popup's grid (popupDataGridUM) and names for its parts.
         private PopupParts xek => new PopupParts(popupDataGridUM);
         private struct PopupParts
         {
@@ -89,27 +86,19 @@ namespace LorveNia
             public DevExpress.XtraGrid.Columns.GridColumn ColumnMISCNAME => p.colName;
         }
 
-        // The designer's objects under the pieces' names.
+        // The designer's objects under their short names.
         private TabControl xgr { get => tcInventoryFG; set => tcInventoryFG = value; }
         private TabControl tabMain { get => tcInventoryFG; set => tcInventoryFG = value; }
         private TabPage lblTitle { get => tpFGList; set => tpFGList = value; }
         private AccPanel mtnPanel { get => pbSerialQ; set => pbSerialQ = value; }
         private ComboBox xgu { get => cmbFGNumber; set => cmbFGNumber = value; }
         private ComboBox cboInvoiceNo { get => cmbFGNumber; set => cmbFGNumber = value; }
-        // The report combo (xhu, cboReport) is cmbPriceLevel: the Load fills xhu with the report list and gives it the report
-        // tool tip (.Load:43-46, 297) as FrmInventoryReq's Load does adao (FrmInventoryReq.Load.cs:74-80, 353), which its twin
-        // ResetComboSelections clears in the same place (FrmInventoryFG.GridEditors.cs:48-55, FrmInventoryReq.ItemEntry.cs:321-328), and
-        // cmbPriceLevel has adao's designer look (blue, 250 wide drop-down, no tab stop, no binding; FrmInventoryFG.Components.cs:1225-1236,
-        // FrmInventoryReq.Designer.cs:1284-1292). cmbIncomeAccount, which the Load fills with a list as FrmInventoryReq's adaf, is a header combo
-        // with the header combos' edit handlers: the one left besides lkeLocationX (below), cmbIncomeAccount (weaker).
+        // The report combo (xhu, cboReport) is cmbPriceLevel: the Load fills it with the report list and gives it the
+        // report tool tip, and ResetComboSelections clears it.
         private ComboBox cboStatus { get => cmbAccountID; set => cmbAccountID = value; }
         private ComboBox xhu { get => cmbPriceLevel; set => cmbPriceLevel = value; }
         private ComboBox cboReport { get => cmbPriceLevel; set => cmbPriceLevel = value; }
-        // lkeLocationX, which the Load fills item by item from a reader (.Load:188-194), as FrmInventoryReq's Load fills adez in
-        // the same statements (FrmInventoryReq.Load.cs:180-195), and its designer wires adez's Validated to lookVendorCode_Validating, whose body adds the
-        // typed text to the combo's items (lookVendorCode_Validating), the body of this class's uncalled addFactorToCombo (.Serials:282,
-        // cboFactor); lkeLocationX is the one combo here whose Validated the designer wires (mproject_InvFGStatus_Validated,
-        // FrmInventoryFG.Components.cs:697), with adez's other handlers (SelectedIndexChanged, KeyDown, KeyPress, MouseDown).
+        // cmbIncomeAccount: a header combo that the Load fills item by item from a reader.
         private ComboBox cboCustomer { get => cmbIncomeAccount; set => cmbIncomeAccount = value; }
         private CheckBox chkPosted { get => chkCleared; set => chkCleared = value; }
         private DateTimePicker dtpDate { get => dtpDepositDate; set => dtpDepositDate = value; }
@@ -181,7 +170,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn xmj { get => colInventoryFGDate1; set => colInventoryFGDate1 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn xmk { get => colInventoryFGStatus1; set => colInventoryFGStatus1 = value; }
 
-        // Fields the pieces name by short names only, and those .Toolbar and .Serials name by words, joined by their use.
+        // Fields under their short names, and the names the toolbar and the serial steps use for them.
         // bNewRecord: a new record is being added; xen: the record is being edited.
         private bool bNewRecord, xen;
         private bool bAdding { get => xen; set => xen = value; }
@@ -191,7 +180,7 @@ namespace LorveNia
         // bRecordLoaded: the record is loaded; bHeaderChanged: the header changed; bDetailChanged: the posted box changed; bGridEdited: the lines changed.
         private bool bRecordLoaded, bHeaderChanged, bDetailChanged, bGridEdited;
         private bool xeq, xer, xey, xfa, xfb, xmr;
-        // Print or preview (PrintReport, .ControlEvents): the flag the toolbar's Print and Preview set (.Toolbar), as FrmBankDeposit's.
+        // Print or preview (PrintReport): the flag the toolbar's Print and Preview set.
         private int xfc, xfd;
         // xfj: the panel shown (0 the document, 2 serials, 3 materials, 4 the item's serial quantities), which
         // the toolbar's Delete acts on.
@@ -216,7 +205,7 @@ namespace LorveNia
         private ComboBox cboSplitLine = new ComboBox();
         private ComboBox cboFactor => lkeLocationX;
 
-        // Handlers InitializeComponent wires, joined to the pieces' methods by their controls and events.
+        // Handlers InitializeComponent wires, passed on to the form's methods for the same controls and events.
         private void FrmStockCounts_Load(object sender, EventArgs e) => FrmManualFG_Load(sender, e);
         private void FrmFG_BackColorChanged(object sender, EventArgs e) => ToolBar_Click(sender, e);
         private void FrmFixedAsset_Shown(object sender, EventArgs e) => ResetComboSelections(sender, e);
@@ -262,12 +251,11 @@ namespace LorveNia
         private void popupGridView_KeyDown(object sender, KeyEventArgs e) => UnitPopup_KeyDown(sender, e);
         private void popupGrid_DoubleClick(object sender, EventArgs e) => UnitPopup_DoubleClick(sender, e);
 
-        // Methods the word-named pieces call by other names.
+        // Methods called under other names.
         private void OpenGID(string transNo) => FrmInventoryFG_LoadInventory(transNo);
         private void LoadRecord(string transNo) => FrmInventoryFG_LoadInventory(transNo);
-        // The Load's step after the main panel comes to front (.Load:229) is .ControlEvents' uncalled LoadLastReport: FrmInventoryReq's Load
-        // runs its SetLastReport (the same body) in the same place of the same statements (FrmInventoryReq.Load.cs:248-262
-        // against .Load:214-236, line for line); the list by dates (LoadFG) stays the refresh's (.Panels' btnSearch_Click).
+        // The Load's step after the main panel comes to front: LoadLastReport shows the last report; the list by dates
+        // (LoadFG) is the refresh's (btnSearch_Click).
         private void GetTransaction() => LoadLastReport();
         private void EnableIJButtons(bool enabled) => SetGridEnabled(enabled);
         private void EnableControls(bool enabled) => SetGridEnabled(enabled);
@@ -283,10 +271,7 @@ namespace LorveNia
         private void showdata_ListChanged() => FrmInventoryFG_UpdateQty();
         private void dvInventoryFG_PositionChanged(object sender, EventArgs e) => RefreshRecordCount();
 
-        // Activated and Enter (InitializeComponent) run .Load's OnActionEvent: .Load holds FrmManualFG_Load to xmw in order, the Load (FrmManualFG_Load),
-        // DisableEnablePlant and, after the public LoadLabel, OnActionEvent, the place where FrmInventoryReq (.Load.cs:30-449:
-        // Load, DisableUpdateOnlyControls, LoadLabel, FrmInventoryReq_Activated) and FrmInventoryAdj (.Load.cs:32-365: Load,
-        // HideUpdateAccountControls, LoadLabel, FrmInventoryAdj_Activated) hold their Activated handlers.
+        // Activated and Enter run OnActionEvent.
         private void FrmFG_Activated(object sender, EventArgs e) => OnActionEvent(sender, e);
 
         /// <summary>
