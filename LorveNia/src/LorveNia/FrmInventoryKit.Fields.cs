@@ -1,5 +1,5 @@
-// Fields of FrmInventoryKit that its pieces use but no piece declares (the designer's declarations are in no file);
-// types follow their uses. Those no piece creates are created here, so that the code that reads them runs.
+// Fields of FrmInventoryKit outside the designer code. Those that InitializeComponent does not create are created
+// here, so that the code that reads them runs.
 namespace LorveNia
 {
 	public partial class FrmInventoryKit
@@ -80,8 +80,7 @@ namespace LorveNia
 		private System.Windows.Forms.ComboBox comDate = new System.Windows.Forms.ComboBox();
 		private System.Windows.Forms.ComboBox comNumber = new System.Windows.Forms.ComboBox();
 		private System.Data.Odbc.OdbcCommand comPmsAdjList = new System.Data.Odbc.OdbcCommand();
-		// The report combo: ControlSizing sets the kit tab's splitter at its bottom; the designer's blue combo with the
-		// 250-wide list (the siblings' report combo style) is the lowest control of the kit header.
+		// The report combo: ControlSizing sets the kit tab's splitter at its bottom; it is the lowest control of the kit header.
 		private System.Windows.Forms.ComboBox comViewerFind => cboKitItem;
 		private System.Data.Odbc.OdbcCommand deleteCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand deleteLogCmd = new System.Data.Odbc.OdbcCommand();
@@ -89,8 +88,8 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand deleteRecurringCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand deleteRecurringCmd1 = new System.Data.Odbc.OdbcCommand();
 		private System.Windows.Forms.ErrorProvider diu = new System.Windows.Forms.ErrorProvider();
-		// The save's reload of the inventory after the commit (.Save, dlz.Inventory): the Load's inventory command (.Load loads
-		// ds.Inventory, the same table, from selectToolsCmd, which also takes no parameters).
+		// The save's reload of the inventory after the commit (dlz.Inventory); it takes no parameters, as selectToolsCmd,
+		// which the Load uses for the same table.
 		private System.Data.Odbc.OdbcCommand diy = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand djb = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand djc = new System.Data.Odbc.OdbcCommand();
@@ -138,11 +137,9 @@ namespace LorveNia
 		private System.Data.DataView dmc = new System.Data.DataView();
 		private System.Data.DataView dmd;
 		private System.Data.DataView dme;
-		// The kind of posting: the save takes the kit route (_SaveMTKIT, the kit tag's number) when rdoStockKit is checked and the
-		// disassembly route (FrmInventoryDis's number tag, 34870) otherwise, and writes rdoStockKit.Checked where FrmInventoryDis's same
-		// header statement writes false (FrmInventoryKit.Save.cs:433, FrmInventoryDis.Records.cs:393); rdoNonStockKit is checked for disassembly
-		// (Calculate_Cost's kit stock check, as FrmInventoryDis.KitStock.cs:203). The designer's two radio buttons, the first
-		// checked by default on the kit (assembly) screen.
+		// The kind of posting: the save takes the kit route (_SaveMTKIT) when rdoStockKit is checked and the disassembly
+		// route otherwise, and writes rdoStockKit.Checked in the header; rdoNonStockKit is checked for disassembly
+		// (Calculate_Cost's kit stock check). The first is checked by default on the kit (assembly) screen.
 		private System.Data.DataView dne;
 		private System.Data.DataView dng = new System.Data.DataView();
 		// The designer layout that the Load's layout step keeps for "Layout Default": the form's one stream, which Dispose disposes.
@@ -152,8 +149,8 @@ namespace LorveNia
 		private dsInventory dsInventoryKit => dsInventory1;
 		private System.Windows.Forms.DateTimePicker dtpLogFrom => dtpStartDate;
 		private System.Windows.Forms.DateTimePicker dtpLogTo => dtpEndDate;
-		// The Load's three dates (.Load:113-115) are FrmInventoryAdj's (FrmInventoryAdj.Load.cs:195-198): the period start and today
-		// in the history dates (dtpLogFrom, dtpLogTo), the working date in the document date.
+		// The Load's three dates: the period start and today go into the history dates (dtpLogFrom, dtpLogTo), the working
+		// date into the document date.
 		private System.Windows.Forms.DateTimePicker dtpOperation3 => dtpTransactionDate;
 		private System.Windows.Forms.DateTimePicker dtpOperationFrom3 => dtpStartDate;
 		private System.Windows.Forms.DateTimePicker dtpOperationTo3 => dtpEndDate;
@@ -218,11 +215,9 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand selectPeriodCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand selectToolsCmd = new System.Data.Odbc.OdbcCommand();
 		private string szLastReport;
-		// The current kit's code that the code box gets back before the popup (.Events) and after a lookup (.KitItemNo, szReclassItemID), as
-		// FrmInventoryAdj's number box gets currentDocNo back.
+		// The current kit's code that the code box gets back before the popup and after a lookup (szReclassItemID).
 		private string szReportType;
-		// The date ProcessKit posts (.Events:233), where FrmInventoryDis's twin ProcessListTransferWhs posts DtpTrnDate: the save's
-		// document date, the screen's one date of the entry.
+		// The date ProcessKit posts: the save's document date, the screen's one date of the entry.
 		private System.Windows.Forms.DateTimePicker tDate => dtpTransactionDate;
 		// The tab control: the designer wires its Click to CmdTab_Click, which reads tViewer's tab (0 kit, 1 history).
 		private System.Windows.Forms.TabControl tViewer => tabControl1;
@@ -230,7 +225,7 @@ namespace LorveNia
 		private System.Windows.Forms.ToolTip toolTip1 = new System.Windows.Forms.ToolTip();
 		private System.Windows.Forms.TextBox txtKitItem = new System.Windows.Forms.TextBox();
 		private System.Windows.Forms.TextBox txtKitQty = new System.Windows.Forms.TextBox();
-		// The reference number that the save draws and stores as the last number (.Save), as CmdSave_Click does.
+		// The reference number that the save draws and stores as the last number.
 		private System.Windows.Forms.TextBox txtNumber => txtReferenceNo;
 		private System.Data.Odbc.OdbcCommand updateCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand updateCostCmd = new System.Data.Odbc.OdbcCommand();
@@ -238,8 +233,7 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand updateLogCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand updateRecurringCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand updateRecurringCmd1 = new System.Data.Odbc.OdbcCommand();
-		// Print, Preview and Excel on the second tab print its grid (.Load:502), as FrmInventoryDis's toolbar prints its second
-		// tab's grid (FrmInventoryDis.Load.cs:565): the history tab's one grid.
+		// Print, Preview and Excel on the second tab print its grid: the history tab's one grid.
 		private DevExpress.XtraGrid.GridControl GridView2 => gridHistory;
 
 		/// <summary>Puts the controls created above, which no layout holds, in a plain panel at the foot of the form.</summary>

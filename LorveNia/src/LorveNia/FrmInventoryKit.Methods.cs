@@ -1,5 +1,4 @@
-// Methods of FrmInventoryKit that its pieces call or wire but no piece holds, written from their callers,
-// and the small holders the pieces name (cmsKit, mItemPopup, mObjSP) that no file declares.
+// Methods of FrmInventoryKit, and the small holders it uses (cmsKit, mItemPopup, mObjSP).
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -39,7 +38,7 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Misc table types and SQL text of the kit screen, written from their names and the steps' parameters.
+		/// Misc table types and SQL text of the kit screen.
 		/// </summary>
 		private sealed class KitSql
 		{
@@ -84,7 +83,7 @@ namespace LorveNia
 		private int iLayoutHeight => formHeight;
 		private int FormControl_Size => formHeight;
 
-		/// <summary>Creates what the pieces use and InitializeComponent does not create.</summary>
+		/// <summary>Creates the objects that InitializeComponent does not create.</summary>
 		private void InitializeItems()
 		{
 			cmsKit = new KitGrid();
@@ -109,9 +108,7 @@ namespace LorveNia
 		private void _RefreshButton(bool enable) { _RefreshButton(enable ? LorveNiaEnum.RefreshToolbarText.EnableAll : LorveNiaEnum.RefreshToolbarText.DisableAll); }
 		private void ReportInit(LorveNiaEnum.RefreshToolbarText state) { mReportToolbar = state; SetToolbar(state); }
 
-		// The toolbar's moves settle the pending changes first: FrmInventoryDis's twin toolbar step calls CheckPendingChanges
-		// there (FrmInventoryDis.Load.cs:510), its ConfirmPendingChanges (FrmInventoryDis.Records.cs:676), line for line .Save's _BeforeAction
-		// (asks before it saves).
+		// The toolbar's moves settle the pending changes first (_BeforeAction asks before it saves).
 		private void SaveRecord() { _BeforeAction(); }
 		private void UpdateRecord() { _SaveData(); }
 		private void RestoreRecord() { _CancelData(); }
@@ -119,9 +116,8 @@ namespace LorveNia
 		private void btnEdit_Click() { EditRecord(); }
 		private void EditReport() { EditRecord(); }
 
-		// The catch of .Save's and .Calculate's steps: FrmInventoryDis's twin steps (.KitStock's IssueStock and UpdateLocationStock, line for
-		// line .Calculate's Convertitem_Reduce and InsertPrintPrice here) call ShowError there, whose body is .Events' ExitSystem but
-		// clears the flag their own steps check (xsz there, dkk here).
+		// The catch of the save's and the cost steps: shows the error as ExitSystem does and clears dkk, the flag
+		// those steps check.
 		private void ShowErrorBox(string message) { ExitSystem(message); dkk = false; }
 
 		private void _ShowForUpdateError(string message) { ShowErrorBox(message); }
@@ -133,9 +129,8 @@ namespace LorveNia
 				c.Enabled = editing;
 		}
 
-		// Load (false) and Closing (true) call the layout step under these names, where FrmInventoryAdj's and
-		// FrmInventoryComRec's Load and Closing call theirs: false keeps the designer layout for "Layout Default"
-		// (resetLayout_Click) and applies the saved one, true saves the layouts.
+		// Load (false) and Closing (true) call the layout step under these names: false keeps the designer layout for
+		// "Layout Default" (resetLayout_Click) and applies the saved one, true saves the layouts.
 		private void tabControlSizeChange(bool save) { LoadLayoutDataGrid(save); }
 
 		private void RefreshValue() { _RefreshStatus(); }
@@ -158,30 +153,26 @@ namespace LorveNia
 		private void FrmInventoryKit_Resize(object sender, EventArgs e) { if (FrmMain.pbFontChange) mGeneral.ControlsSizeGet(this, iLayoutWidth, iLayoutHeight); }
 		private void FrmInventoryKit_SizeChanged(object sender, EventArgs e) { FrmInventoryKit_Resize(sender, e); }
 		private void dvKitDetail_PositionChanged(object sender, EventArgs e) { _RefreshStatus(); }
-		// The popup grid's keys and double-click (the constructor wires them) are .Events' popup steps, as FrmInventoryAdj's
-		// PopupKeyDown and PopupDoubleClick: Enter or F3 takes the focused item, F4 or F6 closes the list.
+		// The popup grid's keys and double-click (the constructor wires them): Enter or F3 takes the focused item, F4 or
+		// F6 closes the list.
 		private void popupGrid_DoubleClick(object sender, EventArgs e) { ReclassItem_Closeup(sender, e); }
 		private void popupGrid_KeyDown(object sender, KeyEventArgs e) { ReclassItem_KeyUp(sender, e); }
 
 		private void PrintReport() { btnPreview_Click(); }
 
-		// The stock postings of the save (.Save's _SaveMTKIT, _SaveMTDISASSY), as FrmInventoryDis's PostStock runs its twins: a
-		// quantity taken out of stock goes through .Calculate's Convertitem_Reduce and InsertPrintPrice (line for line FrmInventoryDis.KitStock's
-		// IssueStock and UpdateLocationStock, which its PostStock runs in the same place, FrmInventoryDis.Records.cs:251-258); a quantity
-		// taken in with its cost through .Events' ProcessKit and UpdateComponent (line for line FrmInventoryDis.Transfer's
-		// ProcessListTransferWhs and ProcessListTransferLoc, FrmInventoryDis.Records.cs:295-300). .Events checks bTransactionOk, .Save and .Calculate dkk.
+		// The stock postings of the save (_SaveMTKIT, _SaveMTDISASSY): a quantity taken out of stock goes through
+		// Convertitem_Reduce and InsertPrintPrice; a quantity taken in with its cost through ProcessKit and UpdateComponent.
+		// ProcessKit and UpdateComponent check bTransactionOk, the others dkk.
 		private void _UpdateItemQty(double qty, string item) { Convertitem_Reduce(qty, item); }
 		private void _UpdateLocationQty(double qty, string location, string item) { InsertPrintPrice(qty, location, item); }
 		private void _UpdateItemCost(double qty, double cost, string item) { bTransactionOk = dkk; ProcessKit(qty, cost, item); dkk = bTransactionOk; }
 		private void _UpdateLocationCost(double qty, string location, string item) { bTransactionOk = dkk; UpdateComponent(qty, location, item); dkk = bTransactionOk; }
 
-		// A line is deleted as FrmInventoryDis's DeleteRecord deletes one, which enters edit mode in this place
-		// (FrmInventoryDis.Records.cs:627-628).
+		// Deleting a line first enters edit mode.
 		private void _PrepareDelete() { EditRecord(); }
 
-		// After the kit's issue has summed its cost in dkt (Convertitem_Reduce), .Calculate's Calculate_Grid, which nothing else calls,
-		// spreads it over the lines, as FrmInventoryDis's PostStock spreads the kit's cost over its line in this place
-		// (FrmInventoryDis.Records.cs:261-286); dkt stays the cost that _SaveTRTR2 writes, as FrmInventoryDis's InsertHeader writes totalCost.
+		// After the kit's issue has summed its cost in dkt (Convertitem_Reduce), Calculate_Grid spreads it over the lines;
+		// dkt stays the cost that _SaveTRTR2 writes.
 		private void _PrepareDisassembly() { Calculate_Grid(); }
 
 		/// <summary>The kit value is the unit cost of the chosen unit times the quantity in the kit.</summary>
@@ -195,35 +186,29 @@ namespace LorveNia
 		/// <summary>A new kit starts with a fresh print list.</summary>
 		private void InsertPrintitem() { dli.Clear(); }
 
-		// .Events' steps under the names of the ones FrmInventoryAdj runs at the same places: a change outside add or
-		// edit first enters edit mode (ClearEntry there, EditRecord here), and the item popup first settles pending
-		// changes (BeginNavigate there, _BeforeAction here).
+		// A change outside add or edit first enters edit mode, and the item popup first settles pending changes.
 		private void ReclassItemCheck() { EditRecord(); }
 		private void ReclassItemPass() { _BeforeAction(); }
 
-		// Designer-wired handlers whose bodies are in no file pass on to the pieces' handlers of the same job.
-		// BackColorChanged: the main window's toolbar reaches the screen by setting its BackColor (FrmMain.Toolbar.cs:650); the toolbar
-		// step is FrmInventoryKit_Enter, which puts the Load's colour back (arming itself for the next click), as FrmInventoryTR's
-		// designer wires BackColorChanged (FrmInventoryTR.Designer.cs:1592) and FrmInventoryDis's runs its ToolBarButtonClick.
+		// Handlers the designer wires, passed on to the handlers of the same job.
+		// BackColorChanged: the main window's toolbar reaches the screen by setting its BackColor; the toolbar step is
+		// FrmInventoryKit_Enter, which puts the Load's colour back (arming itself for the next click).
 		private void FrmInventoryKit_BackColorChanged(object sender, EventArgs e) { FrmInventoryKit_Enter(sender, e); }
 		private void btnKitValueLookup_Click(object sender, EventArgs e) { cboKitValueItem.DroppedDown = true; }
-		// These pass on to .Events' handlers (GridViewPaintTab, SearchItem, CmdSave_Click, ShowViewer and
-		// _KeyPress): the history button beside the history tab's
-		// dates loads the kit log, the button beside the reference number draws the next number, ResizeEnd
-		// shows the tab control again as FrmInventory's and FrmInventoryAdj's do, and Shown lays out the kit
-		// header down to the report combo (comViewerFind) as FrmInventoryAdj's Shown does.
+		// These pass on to GridViewPaintTab, SearchItem, CmdSave_Click, ShowViewer and _KeyPress: the history button beside
+		// the history tab's dates loads the kit log, the button beside the reference number draws the next number,
+		// ResizeEnd shows the tab control again, and Shown lays out the kit header down to the report combo (comViewerFind).
 		private void Tab_Paint(object sender, PaintEventArgs e) { GridViewPaintTab(sender, e); }
 		private void btnShowHistory_Click(object sender, EventArgs e) { SearchItem(sender, e); }
 		private void btnReferenceLookup_Click(object sender, EventArgs e) { CmdSave_Click(sender, e); }
 		private void FrmInventoryKit_ResizeEnd(object sender, EventArgs e) { ShowViewer(sender, e); }
 		private void FrmInventoryKit_Shown(object sender, EventArgs e) { _KeyPress(sender, e); }
-		// The form's Move: .Events' ThreadCtrl, which nothing called (the move's delayed layout that WndProc
-		// records the maximize for), as FrmInventoryAdj's Move runs its MaximizeRestore.
+		// The form's Move: ThreadCtrl, the move's delayed layout that WndProc records the maximize for.
 		private void FrmInventoryKit_Move(object sender, EventArgs e) { ThreadCtrl(sender, e); }
-		// The kit grid's and the kit code box's handlers pass on to .Events' ones: a change in the kit grid's
-		// value cell marks the reclass change (ReclassItem_KeyDown), its item lookup posts its value as it changes
-		// (ItemChanger_KeyDown) and updates the row on leaving (Update_gvReclass); the kit code box opens the item
-		// list on a click (ReclassItem_Click) and on F4 or Down, and moves on with Enter (ReclassItemDown).
+		// The kit grid's and the kit code box's handlers: a change in the kit grid's value cell marks the reclass change
+		// (ReclassItem_KeyDown), its item lookup posts its value as it changes (ItemChanger_KeyDown) and updates the row on
+		// leaving (Update_gvReclass); the kit code box opens the item list on a click (ReclassItem_Click) and on F4 or Down,
+		// and moves on with Enter (ReclassItemDown).
 		private void repEstValue_EditValueChanged(object sender, EventArgs e) { ReclassItem_KeyDown(sender, e); }
 		private void repItemLookup_EditValueChanged(object sender, EventArgs e) { ItemChanger_KeyDown(sender, e); }
 		private void repItemLookup_Leave(object sender, EventArgs e) { Update_gvReclass(sender, e); }
