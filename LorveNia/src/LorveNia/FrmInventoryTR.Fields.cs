@@ -1,6 +1,6 @@
 namespace LorveNia
 {
-    // Fields for the controls and components that InitializeComponent (FrmInventoryTR.Designer.cs) creates; no piece declared them.
+    // Fields for the controls and components that InitializeComponent (FrmInventoryTR.Designer.cs) creates.
     public partial class FrmInventoryTR
     {
         private System.Data.DataView dvInvenMaster;

@@ -9,15 +9,13 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia
 {
-    // The pieces of FrmInventoryTR name its members under several forms: InitializeComponent (FrmInventoryTR.Designer.cs)
-    // and .FormEvents by short names, FrmInventoryTR.cs, .Toolbar and .QuickDetail by words.
-    // These join the forms to one member each.
+    // Other names for the same members: InitializeComponent (FrmInventoryTR.Designer.cs) and some steps use short names,
+    // the others words. These join them to one member each.
     public partial class FrmInventoryTR
     {
         public FrmInventoryTR()
         {
-            // The splash is shown before the designer code runs, as in the sibling screens; Load
-            // refreshes and disposes it.
+            // The splash is shown before the designer code runs; Load refreshes and disposes it.
             splash = new FrmSplash();
             splash.Show();
             Application.DoEvents();
@@ -43,7 +41,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// The controls and components that the word-named pieces use and InitializeComponent does not create.
+        /// The controls and components that InitializeComponent does not create.
         /// </summary>
         private void CreateJoinedControls()
         {
@@ -63,7 +61,7 @@ namespace LorveNia
             repositoryItemPopupEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemPopupEdit();
         }
 
-        // Designer objects the word-named pieces use under other names.
+        // Designer objects under other names.
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn1 { get => airf; set => airf = value; }
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn2 { get => airg; set => airg = value; }
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn3 { get => airh; set => airh = value; }
@@ -183,13 +181,13 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand odbcCommand20 { get => ainb; set => ainb = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand21 { get => ainc; set => ainc = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand25 { get => aing; set => aing = value; }
-        // The other pieces' names for the same commands, joined by their parameters and use.
+        // Other names for the same commands.
         private System.Data.Odbc.OdbcCommand cmdUpdateStock { get => aimu; set => aimu = value; }
         private System.Data.Odbc.OdbcCommand cmdUpdateStockValue { get => aimv; set => aimv = value; }
         // StockSI's two stock writers are the commands settingPostStock puts in the transaction before
         // it calls StockSI (which gives cmdSIInsert none of its own): cmdSIInsert's seven values and
         // cmdSIUpdate's four are odbcCommand17's and odbcCommand16's parameter lists in InitCommands.
-        // insertCommand3 and updateCommand3 (aimx, aimy) are .SaveDetail's Save_Detail's, whose values are theirs.
+        // insertCommand3 and updateCommand3 (aimx, aimy) are the ones Save_Detail uses.
         private System.Data.Odbc.OdbcCommand cmdSIInsert { get => aimv; set => aimv = value; }
         private System.Data.Odbc.OdbcCommand cmdSIUpdate { get => aimu; set => aimu = value; }
         private System.Windows.Forms.ComboBox comboBoxRecord { get => aipy; set => aipy = value; }
@@ -213,7 +211,7 @@ namespace LorveNia
         private dsInventory FrmMain_dst { get => aiqf; set => aiqf = value; }
         private dsInventory dsInven { get => aiqf; set => aiqf = value; }
         // The header list (InventoryTR), its lines (InventoryTRDetail), serials, products and the
-        // stock postings, under the names of the word-named pieces.
+        // stock postings, under their word names.
         private System.Data.DataView MainTableAdapter { get => aiqd; set => aiqd = value; }
         private System.Data.DataView recordList { get => aiqd; set => aiqd = value; }
         private System.Data.DataView dvInvenDetailStock { get => aiqd; set => aiqd = value; }
@@ -253,8 +251,7 @@ namespace LorveNia
         private DevExpress.XtraEditors.Repository.RepositoryItemPopupEdit repositoryItemPopupEdit1;
         private FrmSplash splash;
 
-        // Fields the pieces name by short names, with their word names where a word-named piece uses
-        // the same one.
+        // Fields under their short names, with their word names where they have one.
         private RepAccount ailx;
         private OdbcDataReader dataReader;
         private LorveNiaEnum.RefreshToolbarText ainj = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrint;
@@ -294,7 +291,7 @@ namespace LorveNia
         // The layouts of the first three grid views as the designer left them (SetChanged).
         private System.IO.MemoryStream aiut = new System.IO.MemoryStream(), aiuu = new System.IO.MemoryStream(), aiuv = new System.IO.MemoryStream();
 
-        // Fields only the word-named pieces use.
+        // Fields known only by word names.
         private ArrayList comboListA = new ArrayList(), comboListA1, comboListA2, comboListA3, comboListA4, comboListA5;
         private ArrayList comboListB = new ArrayList(), comboListB1, comboListB2, comboListC = new ArrayList(), comboListD = new ArrayList();
         private bool isReady, isLoading = true, isSubFormLoaded, isLocked, isEditTable, pRestore, pLocate, pAns, pUpdate, pCancel, pStockChecked;
@@ -307,27 +304,17 @@ namespace LorveNia
         private Color pColor, formBackColor, buttonBackColor;
         private ArrayList adrpTable = new ArrayList();
 
-        // Methods the word-named pieces call by other names.
+        // Steps called under other names.
         private void showSaveError(string message) => showErrorSave(message);
         private void RecordException(string message) => showErrorSave(message);
-        // The Load's step after the main panel comes to front (FrmInventoryTR.cs:187) is .FormEvents' uncalled RefreshDisplay, the last report
-        // chosen again: FrmInventoryReq's Load runs its SetLastReport (FrmInventoryReq.FieldEvents.cs:778, the same body on its
-        // report combo) in the same place of the same statements (FrmInventoryReq.Load.cs:248-262: the record controls off, on and
-        // the first record loaded when there are records, the panel to front, the step, the colours kept).
         private void AddList() => settingEdit();
         private void SelectPopupUM() => HideFrom();
         private void Form_SizeChanged(object sender, EventArgs e) => FrmInventory_Resize(sender, e);
         private void EnableRecordControls(bool enable) => EnableGrid(enable);
         private void settingColumnToolbar(bool enable) => EnableGrid(enable);
-        // The detail panel's confirm (.QuickDetail's DetailConfirm_Click) checks its lines with .SaveDetail's Validate_Data (zero lines dropped,
-        // repeated item and unit refused, on dvInvenMasterNotPosted, the lines it then sums): FrmInventoryReq's twin confirm, btnGoodsItemAdd_Click,
-        // runs verifyGoodsItem, the same body, in the same statement (FrmInventoryReq.GoodsItems.cs:418-422, 463).
+        // The detail panel's confirm checks its lines with Validate_Data: zero lines dropped, repeated item and unit
+        // refused (on dvInvenMasterNotPosted, the lines it then sums).
         private bool CheckDetail() => Validate_Data();
-        // The save's check for a new record (.Toolbar:361-365) is .FormEvents' checkDiscrepancy, the number check nothing called: FrmInventoryReq's
-        // SaveRecord starts with the same statements and runs there its cmbNo_ValidateData2 (FrmInventoryReq.Toolbar.cs:417-427,
-        // .FieldEvents.cs:451), the same body on its number box, as checkDiscrepancy's on aipy. (.SaveDetail's Check_Detail, the lines' totals against their
-        // details, is FrmInventoryReq's save check verifyInventoryHeader, FrmInventoryReq.GoodsItems.cs:510; no statement of this save
-        // lines up with that one, so nothing calls it.)
         private bool tableInventory() => Validate_Data();
         private bool checkReferenced_Qty() => Validate_PR();
         private bool checkStock_Qty() => IsSerialCountValid();
@@ -336,10 +323,6 @@ namespace LorveNia
         private void settingUpdateStock(double qty, string code) => StockSI(qty, code);
         private void settingUpdateStockTransfer(double qty, double qty2, string code) => StockSI(qty, qty2, code);
         private void settingDetailSave() => PrintPreview();
-        // The toolbar's Delete runs settingDeleteRecord, settingDiscard or settingDelete by the view (.Toolbar:114-124). .Toolbar names its
-        // own members by their .Toolbar names (settingRestore, settingDeleteRecord), so the other two are members outside .Toolbar: the two
-        // that follow settingDeleteRecord (aivq, the last of .Toolbar) in the members' order, .FormEvents' settingDiscard and settingDelete, each deleting the
-        // current line of a quick-detail view, which nothing called.
         private void ViewAfterFocusedRowChanged(object sender, EventArgs e) => gvQuickDetail_LostFocus(sender, e);
 
         /// <summary>

@@ -3,14 +3,9 @@ using System.Windows.Forms;
 
 namespace LorveNia
 {
-    // Members the pieces call and no piece holds, written from their callers and names.
+    // Steps of FrmInventoryTR: the save's decimal check, the sales units and the lines grid's panels.
     public partial class FrmInventoryTR
     {
-        // Activated and Enter (InitializeComponent) run ActionMenu_Click: the short names follow the members' order, FrmInventoryTR_Load the Load (FrmInventoryTR.cs:30),
-        // then (the public LoadLabel keeping its name) ActionMenu_Click and InitCommands, then .Toolbar's settingToolbar, so
-        // ActionMenu_Click is ActionMenu_Click, the Activated handler that FrmInventoryReq (FrmInventoryReq_Load Load, adgb, LoadLabel, FrmInventoryReq_Activated
-        // FrmInventoryReq_Activated, InitializeQueries, .Load.cs:30-449) and FrmInventoryAdj (.Load.cs:32-365) hold in the same place.
-
         /// <summary>
         /// A save refuses lines whose quantity has more than two decimals.
         /// </summary>
@@ -56,11 +51,8 @@ namespace LorveNia
             FrmMain.SetComboBoxDataUN(dvInvenMaster[pos][bv.axad(18387)].ToString(), aipl);
         }
 
-        // The double-click on the lines grid's editor (aisq, advancedView_ValidateRow: .ItemLookup's advancedView_ValidateRow) opens the panel of the line's
-        // type, as FrmInventoryReq's on its lines editor (adcg.DoubleClick, OnSelectDetailClick, FrmInventoryReq.LineEditors.cs:392-416)
-        // opens its serial panel (ShowSerialDetail) for the first type and its goods-item panel (writeGoodsItem) for "I". Their
-        // twins here are the two steps nothing called, line for line: .Reports' ShowSerialPanel (FrmInventoryReq.Serials.cs:513-525) and
-        // .QuickDetail's ShowDetailInput (FrmInventoryReq.GoodsItems.cs:396-416).
+        // The double-click on the lines grid's editor opens the panel of the line's type: the serial panel
+        // (ShowSerialPanel) for the first type and the detail input (ShowDetailInput) for "I".
         private void gridDetailsViewX() => ShowSerialPanel();
         private void gridDetailsViewI() => ShowDetailInput();
     }

@@ -554,7 +554,7 @@ namespace LorveNia
             const int SleepTime = 200;
 
             Thread.Sleep(SleepTime);
-            // aiuz is written from the worker thread, outside Invoke.
+            // aiuz is set from the worker thread, outside Invoke.
             aiuz = bval;
             try
             {

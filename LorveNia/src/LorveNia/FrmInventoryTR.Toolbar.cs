@@ -429,10 +429,8 @@ namespace LorveNia
             // iTransNo is the trimmed voucher number. New detail lines are keyed to it.
             settingSaveDetail(iTransNo);
             settingSaveSerial();
-            // The quick-detail lines (dvInvenMasterNotPosted) that checkDiscrepancy (.SaveDetail's Check_Detail) prunes and the
-            // postings (.SaveDetail's Save_detailog, Save_detailog1) move are written by .SaveDetail's Save_Detail, the
-            // step between them in .SaveDetail, with insertCommand3, updateCommand3 and deleteCommand3, whose
-            // parameter lists in InitCommands are its values.
+            // Save_Detail writes the quick-detail lines (dvInvenMasterNotPosted) that Check_Detail prunes and the
+            // postings (Save_detailog, Save_detailog1) move, with insertCommand3, updateCommand3 and deleteCommand3.
             Save_Detail();
 
             if (pSave == true)
