@@ -14,10 +14,8 @@ using DevExpress.XtraTab;
 
 namespace LorveNia
 {
-	// Fields that no piece of FrmInventoryReportsM declares. FrmInventoryReportsM.cs names the
-	// screen's parts in words and .Reports/.Filters in short names; where both name one part (the report list,
-	// the pivot grid, the date range, the report command, the datasets), the short name reads the
-	// named field.
+	// Fields of FrmInventoryReportsM. Where a part has both a word name and a short name (the report list, the pivot
+	// grid, the date range, the report command, the datasets), the short name reads the named field.
 	public partial class FrmInventoryReportsM
 	{
 		private GridColumn gridColumn1 = new GridColumn(), gridColumn2 = new GridColumn(), gridColumn3 = new GridColumn(), gridColumn4 = new GridColumn(), gridColumn5 = new GridColumn();

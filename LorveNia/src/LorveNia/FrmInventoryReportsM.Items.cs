@@ -14,9 +14,8 @@ using DevExpress.XtraTab;
 
 namespace LorveNia
 {
-	// The constructor, the controls of FrmInventoryReportsM (no designer piece is left) and the
-	// methods its pieces call but no piece holds. Layout is plain: a tab with the filter panel over
-	// the report grid, a tab with the pivot grid over its chart.
+	// The constructor, the controls of FrmInventoryReportsM and helper steps. Layout is plain: a tab with the filter
+	// panel over the report grid, a tab with the pivot grid over its chart.
 	public partial class FrmInventoryReportsM
 	{
 		/// <summary>The pivot grid's drill-down popup: the rows behind a cell.</summary>
@@ -58,9 +57,8 @@ namespace LorveNia
 		public FrmInventoryReportsM()
 		{
 			InitializeComponent();
-			// The skin colour, set after InitializeComponent wired BackColorChanged, as the twin report screens' constructors
-			// set it (FrmBankReportsM.cs:349, frmPurchaseReportsM.cs:166): that first change arms ToolBarClicked, which acts
-			// on every second change, so FrmMain's first toolbar command runs.
+			// The skin colour, set after InitializeComponent wired BackColorChanged: that first change arms ToolBarClicked,
+			// which acts on every second change, so FrmMain's first toolbar command runs.
 			this.BackColor = FrmMain.pcSkillColor;
 			// The designed size, against which ResizeControls and SaveFormState scale.
 			this.intFormWidth = this.Width;
@@ -202,8 +200,7 @@ namespace LorveNia
 
 			this.Controls.Add(this.afze);
 			this.ClientSize = new Size(820, 560);
-			// The designed colour, as the twins' designers set it before they wire BackColorChanged (FrmBankReportsM.cs:1396,
-			// frmPurchaseReportsM.cs:1475), so the skin colour is always a change.
+			// The designed colour, set before BackColorChanged is wired, so the skin colour is always a change.
 			this.BackColor = SystemColors.ControlLightLight;
 			this.Load += new EventHandler(this.FrmArappMinvoice_Load);
 			this.Activated += new EventHandler(this.FrmArappMinvoice_RefreshBindingContext);

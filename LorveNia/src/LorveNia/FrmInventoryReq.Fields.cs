@@ -6,8 +6,7 @@ using System.Windows.Forms;
 
 namespace LorveNia
 {
-    // Names that the pieces .Queries, .Ledger, .Fifo and .GridEvents (written against other names of the same form) and the
-    // constructor use and no piece declares.
+    // Other names of FrmInventoryReq's members, used by the queries, the ledger, FIFO and grid event steps and the constructor.
     public partial class FrmInventoryReq
     {
         private OdbcCommand OdbcDeleteCommand1 = new OdbcCommand(), OdbcDeleteCommand15 = new OdbcCommand(), OdbcDeleteCommand9 = new OdbcCommand(), OdbcInsCommand1 = new OdbcCommand(), OdbcInsCommand3 = new OdbcCommand(), OdbcReqCommand1 = new OdbcCommand();
@@ -26,7 +25,7 @@ namespace LorveNia
         private string cmdsqlhint23, cmdsqlhint24, vP_GLAccountName, vP_GLAccountNo;
         private OdbcDataReader vRd;
         private DataView dvDet, dvRecord;
-        // .Ledger's GL posting (tInsert, tInsert2 of the save) sums the document's lines, acwn (the
+        // The ledger's GL posting (tInsert, tInsert2 of the save) sums the document's lines, acwn (the
         // RequisitionDetail lines of the line grid adca), and its stock step (tAddInventory) finds the
         // item's costing in aczq, the inventory view sorted by item number that .ItemEntry finds item codes in.
         private DataView vDV => acwn;
@@ -34,10 +33,9 @@ namespace LorveNia
         private DataRowView vDRV, drvRecord;
         private double vTotalAmount;
         private bool vIsHasStokcBal, blChange, IsChangeData, IsQtyChange, IsTaxChange;
-        // .Ledger's guard of its writes, which its stock step clears with the rollback and message (.Ledger:293-298), is the save's running
-        // flag vIsTran, which SaveRecord sets before the steps (.Toolbar:462): .Fifo and .Serials clear vIsTran in the same statements (.Fifo:343-348,
-        // .Serials:151-155) and guard the same writes with it.
-        // The list refresh on activation, as FrmCustomer's: the button beside the list (lookTermType_EditValueChanged) asks the main
+        // The ledger's guard of its writes is the save's running flag vIsTran, which SaveRecord sets before the steps and
+        // a failed write clears with the rollback and message.
+        // The list refresh on activation: the button beside the list (lookTermType_EditValueChanged) asks the main
         // window for the list's module and sets the flag, Activated reloads the list while acxj is set, and
         // the reload (LoadLookDepartData) clears it.
         private bool IsTermChange { get => acxj; set => acxj = value; }
@@ -65,24 +63,21 @@ namespace LorveNia
         private void SetItemEditing() => EditRecord();
         private void CheckTotal() => CalculateTotal();
         private void LoadData() => GetDataDetail();
-        // The catch of .Fifo's posting writes (`if (vIsTran) acve.ExecuteNonQuery()`, .Fifo:181-189, 226-232, 265-271) is the step the
-        // same writes of .Serials and .ItemEntry call, abortTransaction (vIsTran cleared, rolled back, shown; .Serials:206-218).
+        // The catch of the FIFO posting writes (`if (vIsTran) acve.ExecuteNonQuery()`): abortTransaction clears vIsTran,
+        // rolls back and shows the message.
         private void CatatError(string message) => abortTransaction(message);
-        // And the catch of .Ledger's guarded writes, as of .Fifo's (CatatError) and .Serials': abortTransaction.
+        // The catch of the ledger's guarded writes: abortTransaction.
         private void ShowErrorMessage(string message) => abortTransaction(message);
 
-        // The document's serial lines come in with its lines (LoadSerialDetail, .LineEditors); on activation the
-        // department list is read again (LoadLookDepartData, .GridEvents).
+        // The document's serial lines come in with its lines (LoadSerialDetail); on activation the
+        // department list is read again (LoadLookDepartData).
         private void ShowDocumentDetail(string code) => LoadSerialDetail(code);
 
-        // After a document's lines are loaded, FrmInventoryFG (its GetDataRowH) loads the document's
-        // serials (InventorySerial), its serial list (InventorySerialQ) and its materials
-        // (InventoryCS), each by the document number. This screen's loaders of the two not yet
-        // loaded here, which nothing called: CheckSerial (.Serials) and loadInventoryCS (.GoodsItems).
+        // Loaders by document number: the document's serials (CheckSerial) and its materials (loadInventoryCS).
         private void ShowDocumentStatus(string code) => CheckSerial(code);
         private void ShowDocumentLock(string code) => loadInventoryCS(code);
-        // lookTermType_EditValueChanged is the image button beside the currency (ades): it asks the main window for the list's module
-        // as FrmCustomer's buttons beside its lists do (RefreshJobTitle_Click, ...); FrmInventoryReq_Paint is the check editor
-        // of the requisition list's Component column (adfh): it reads the list again.
+        // lookTermType_EditValueChanged is the image button beside the currency (ades): it asks the main window for the
+        // list's module; FrmInventoryReq_Paint is the check editor of the requisition list's Component column (adfh): it
+        // reads the list again.
     }
 }

@@ -9,7 +9,7 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace LorveNia
 {
     // InitializeComponent (FrmInventoryReq.Designer.cs) names the form's controls with short names; they are the fields
-    // FrmInventoryReq.cs declares, in the same order and of the same types. These join the two.
+    // FrmInventoryReq.cs declares. These join the two.
     public partial class FrmInventoryReq
     {
         private System.Data.DataView acwn { get => _dvwView; set => _dvwView = value; }
@@ -171,11 +171,11 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn adfm { get => gridColumn45; set => gridColumn45 = value; }
         private System.Windows.Forms.PictureBox adfn { get => pictureBox1; set => pictureBox1 = value; }
 
-        // Fields that the other pieces name by short names, joined by their one type and use.
+        // Fields under their short names.
         private RepAccount actt { get => _objAccount; set => _objAccount = value; }
         private System.Data.Odbc.OdbcDataReader acwi { get => _odrTable; set => _odrTable = value; }
         private System.Data.DataRowView acwo { get => _drvSearchRow; set => _drvSearchRow = value; }
-        // The pieces reach the popup grid's parts by short names (in PopupDataGridUM's field order).
+        // The popup grid's parts by short names.
         private PopupParts acwp => new PopupParts(_dgwPopup);
         private struct PopupParts
         {
@@ -188,8 +188,7 @@ namespace LorveNia
         }
         private GeneralPurpose acwr { get => GenPur; set => GenPur = value; }
 
-        // Fields the other pieces use by short names; those the constructor also reads join its fields
-        // (the ones it tracks positions and sizes with); the rest have their type from their use.
+        // Fields under their short names; some are the constructor's fields for tab positions and sizes.
         private int acxt { get => _intSelectedTab; set => _intSelectedTab = value; }
         private int acxu { get => _intCurrentRow; set => _intCurrentRow = value; }
         private OdbcCommand actu = new OdbcCommand(), actv = new OdbcCommand(), actw = new OdbcCommand(), actx = new OdbcCommand(), acty = new OdbcCommand(), actz = new OdbcCommand(), acua = new OdbcCommand(), acub = new OdbcCommand();
