@@ -707,7 +707,7 @@ namespace LorveNia
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabMain.Click += new System.EventHandler(this.tabMain_Click);
             this.tabMain.SelectedIndexChanged += new System.EventHandler(this.tabMain_SelectedIndexChanged);
-            // .FormEvents' handlers that act on their own controls (the item type list, the multi-unit and text boxes).
+            // Handlers that act on their own controls (the item type list, the multi-unit and text boxes).
             this.aldk.SelectedIndexChanged += new System.EventHandler(this.ItemTypeChanged);
             this.albn.CheckedChanged += new System.EventHandler(this.chkMultiUnit_CheckedChanged);
             this.aldt.CheckedChanged += new System.EventHandler(this.chkEnableText_CheckedChanged);

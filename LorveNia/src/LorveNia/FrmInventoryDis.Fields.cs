@@ -257,11 +257,10 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand xsf = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand xsi = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcDataReader xsn;
-		// The browse state the Load sets (toolbarState, .Load and Methods) that the entry tab returns to.
+		// The browse state the Load sets (toolbarState) that the entry tab returns to.
 		private System.Data.DataRowView xss;
 		private GeneralPurpose xst = new GeneralPurpose();
-		// The two mode flags of .KitStock (edit and add, as FrmBankDepositRT's bIsEditing, bIsAdding): those .Records sets when a record is
-		// edited or added.
+		// The mode flags of the stock steps, which the record steps set when a record is edited or added.
 		private bool xsz;
 		private bool postedFlag;
 		private bool xtb;

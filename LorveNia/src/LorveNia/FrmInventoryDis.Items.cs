@@ -32,7 +32,7 @@ namespace LorveNia
 			inventoryView.Table = dataSetInventory.Inventory;
 			miscTableView.Table = dataSetMisc.MiscTable;
 			// LoadLabel names the captions of two columns of each item lookup and four of the price level
-			// lookup; their field names are in no file.
+			// lookup; their field names are left empty.
 			foreach (LookUpEdit edit in new[] { lookUpEditItem1, lookUpEditItem2, lookUpEditPriceLevel })
 				for (int i = edit == lookUpEditPriceLevel ? 4 : 2; i > 0; i--)
 					edit.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("", ""));

@@ -275,9 +275,8 @@ namespace LorveNia
         private void FrmFG_Activated(object sender, EventArgs e) => OnActionEvent(sender, e);
 
         /// <summary>
-        /// OnActionEvent's step, the form's activation: the toolbar follows the selected tab and the edit mode again (tcInventoryFG_Click), as
-        /// FrmInventoryReq's and FrmInventoryAdj's activation run their tab steps (cmbItem_Changed, RefreshTabToolbar) first, and the tabs, hidden while
-        /// the form is resized, are shown.
+        /// OnActionEvent's step, the form's activation: the toolbar follows the selected tab and the edit mode again
+        /// (tcInventoryFG_Click), and the tabs, hidden while the form is resized, are shown.
         /// </summary>
         private void HandleAction(object sender, EventArgs e)
         {

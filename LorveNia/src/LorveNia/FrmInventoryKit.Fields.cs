@@ -4,8 +4,7 @@ namespace LorveNia
 {
 	public partial class FrmInventoryKit
 	{
-		// The kit code box: its Click (btxtKitItemNo_Click) and KeyDown (btxtKitItemNo_KeyDown) open the item list under comItem, as FrmInventoryAdj's
-		// number box (asji) does with its reference list.
+		// The kit code box: its Click (btxtKitItemNo_Click) and KeyDown (btxtKitItemNo_KeyDown) open the item list under comItem.
 		private ButtonEdit comItem => btxtKitItemNo;
 		private LorveNia.ButtonEdit btxtKitItemNo;
 		private bool AddRecord;
@@ -43,7 +42,7 @@ namespace LorveNia
 		private bool bAddMode;
 		private bool bComponentITransaction;
 		private bool bEditMode;
-		// Print or preview (btnPreview_Click, .Events): the flag the toolbar's Print and Preview set (PrintAll, .Load).
+		// Print or preview (btnPreview_Click): the flag the toolbar's Print and Preview set (PrintAll).
 		private bool bImmediatePrint { get => PrintAll; set => PrintAll = value; }
 		private bool bMaximizedLayout;
 		private bool bPosting;
@@ -107,7 +106,7 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand djt = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand djv = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcDataReader djw;
-		// The browse state the Load sets (RefreshToolbar, .Load) that a save or cancel returns to.
+		// The browse state the Load sets (RefreshToolbar) that a save or cancel returns to.
 		private dsCommon dka;
 		private System.Data.DataRowView dkb;
 		private GeneralPurpose dke = new GeneralPurpose();
@@ -132,7 +131,7 @@ namespace LorveNia
 		// .Save reloads dlz.Inventory and finds the saved item in dmb.
 		private dsInventory dlz => dsInventory1;
 		private System.Data.DataView dma => dvInventoryKit;
-		// The kit item list the header binds: .KitItemNo moves it to the item typed in btxtKitItemNo (bound to its ITEMNO), .Save finds the saved item in it.
+		// The kit item list the header binds: typing in btxtKitItemNo (bound to its ITEMNO) moves it to the item, and the save finds the saved item in it.
 		private System.Data.DataView dmb => dvInventoryKitItems;
 		private System.Data.DataView dmc = new System.Data.DataView();
 		private System.Data.DataView dmd;
@@ -145,7 +144,7 @@ namespace LorveNia
 		// The designer layout that the Load's layout step keeps for "Layout Default": the form's one stream, which Dispose disposes.
 		// The Load fills the inventory that the header's kit list (dmb) and the kit lookup (dne) show.
 		private dsInventory ds => dsInventory1;
-		// .Events' history load (SearchItem) reads the history tab's dates and fills the table the history grid shows.
+		// The history load (SearchItem) reads the history tab's dates and fills the table the history grid shows.
 		private dsInventory dsInventoryKit => dsInventory1;
 		private System.Windows.Forms.DateTimePicker dtpLogFrom => dtpStartDate;
 		private System.Windows.Forms.DateTimePicker dtpLogTo => dtpEndDate;

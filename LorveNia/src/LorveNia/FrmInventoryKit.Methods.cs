@@ -23,8 +23,8 @@ namespace LorveNia
 			public KitGrid() { grdKit.MainView = gvKit; gvKit.GridControl = grdKit; }
 		}
 
-		/// <summary>.Events' names for the item popup's parts: the view of the form's popup grid (popupDataGridProdCat),
-		/// the item column it reads, and the barcode box the popup clears (as FrmInventoryAdj's ReferencePopupParts).</summary>
+		/// <summary>The item popup's parts: the view of the form's popup grid (popupDataGridProdCat),
+		/// the item column it reads, and the barcode box the popup clears.</summary>
 		private sealed class ItemPopup
 		{
 			public TextBox txtBarCode = new TextBox();
@@ -90,12 +90,12 @@ namespace LorveNia
 			PlaceFieldControls();
 			mObjSP = new KitSql();
 			mItemPopup = new ItemPopup(popupDataGridProdCat);
-			// .Events' kit list (record count, the item popup's position) is the header's kit item list, dmb.
+			// The kit list (record count, the item popup's position) is the header's kit item list, dmb.
 			dvKit = dvInventoryKitItems;
-			// SearchItem's two dates; no file gives the log command's text.
+			// SearchItem's two dates; the log command is given no command text.
 			comPmsAdjList.Parameters.Add("@adj_dt_to", System.Data.Odbc.OdbcType.DateTime);
 			comPmsAdjList.Parameters.Add("@adj_dt_fr", System.Data.Odbc.OdbcType.DateTime);
-			// .Events' kit lines: the rows of gridReclass (the kit grid) that its item lookup updates.
+			// The kit lines: the rows of gridReclass (the kit grid) that its item lookup updates.
 			dvKitDetail = dvInventoryKit;
 			label1 = new Label();
 			gridColumn5 = new GridColumn();

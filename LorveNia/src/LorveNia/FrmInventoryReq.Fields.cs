@@ -43,7 +43,7 @@ namespace LorveNia
         private ArrayList arrayList3 = new ArrayList();
         private GeneralPurpose gp = new GeneralPurpose(), OdbcSelReqAdap = new GeneralPurpose();
         private ComboBox cmbGLAccount = new ComboBox(), cmbTranType = new ComboBox(), lookDepartCode = new ComboBox();
-        // The designer wires adez's Validated to .GridEvents' lookVendorCode_Validating, and adez is the one
+        // The designer wires adez's Validated to lookVendorCode_Validating, and adez is the one
         // combo the Load fills through its Items, which that handler adds the typed text to.
         private ComboBox lookVendorCode => adez;
         private RadioButton rdoCredit = new RadioButton(), rdoDebit = new RadioButton();

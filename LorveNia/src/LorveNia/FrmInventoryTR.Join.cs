@@ -327,8 +327,7 @@ namespace LorveNia
 
         /// <summary>
         /// ActionMenu_Click's step, the form's activation: the toolbar follows the selected tab and the edit mode
-        /// again (Tab_Click), as FrmInventoryReq's and FrmInventoryAdj's activation run their tab steps (cmbItem_Changed, RefreshTabToolbar) first, and
-        /// the tabs, hidden while the form is resized, are shown.
+        /// again (Tab_Click), and the tabs, hidden while the form is resized, are shown.
         /// </summary>
         private void Action_Click(object sender, EventArgs e)
         {
