@@ -257,18 +257,18 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand xsf = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand xsi = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcDataReader xsn;
-		// The browse state the Load sets (toolbarState) that the entry tab returns to.
-		private System.Data.DataRowView xss;
+		// The current kit row, whose stock the entered kit quantity may not exceed.
+		private System.Data.DataRowView currentKitRow;
 		private GeneralPurpose xst = new GeneralPurpose();
-		// The mode flags of the stock steps, which the record steps set when a record is edited or added.
-		private bool xsz;
+		// Whether the stock writes may go on: a failed write clears it (ShowError), and every later write checks it.
+		private bool stockOk;
 		private bool postedFlag;
 		private bool xtb;
 		private int xtc;
 		private int xtd;
 		private int xte;
 		private int xtf;
-		private double xth;
+		private double issuedLotCost;
 		private System.Collections.ArrayList xto = new System.Collections.ArrayList();
 		private System.Collections.ArrayList xtp = new System.Collections.ArrayList();
 		private System.Collections.ArrayList xtq = new System.Collections.ArrayList();
@@ -291,7 +291,7 @@ namespace LorveNia
 		private System.Data.DataView xwz = new System.Data.DataView();
 		private System.Data.DataView xxa = new System.Data.DataView();
 		// OnBar_Transfer finds the kit chosen in the header's kit lookup (the lookup over DvInventoryKitDis).
-		private System.Data.DataView xxl = new System.Data.DataView();
+		private System.Data.DataView kitLookupView = new System.Data.DataView();
 		private System.IO.MemoryStream xxn = new System.IO.MemoryStream();
 		private bool xxo;
 		private bool xxp;

@@ -129,12 +129,12 @@ namespace LorveNia
             int newRow = BindingContext[xug].Position;
             // If the detail product is not found, the new row is left blank. AcceptChanges below
             // still commits it.
-            int found = xui.Find(xxl[xtf][bv.axad(85033)]);
+            int found = xui.Find(kitLookupView[xtf][bv.axad(85033)]);
             if (found != -1)
             {
                 xug[newRow][bv.axad(4542)] = xuh[position][bv.axad(4542)];
-                xug[newRow][bv.axad(85033)] = xxl[xtf][bv.axad(85033)];
-                xug[newRow][bv.axad(16602)] = xxl[xtf][bv.axad(16602)];
+                xug[newRow][bv.axad(85033)] = kitLookupView[xtf][bv.axad(85033)];
+                xug[newRow][bv.axad(16602)] = kitLookupView[xtf][bv.axad(16602)];
 
                 xug[newRow][bv.axad(18387)] = xui[found][bv.axad(18387)];
                 xug[newRow][bv.axad(17584)] = xui[found][bv.axad(85014)];
@@ -197,10 +197,10 @@ namespace LorveNia
             catch { }
             if (qty == 0d | xug.Count == 0) return;
 
-            xss = (DataRowView)BindingContext[xuh].Current;
+            currentKitRow = (DataRowView)BindingContext[xuh].Current;
             // The entered kit quantity may not exceed the kit's stock. When it does, the error is
             // shown on the field and focus returns there.
-            if ((double)xss[bv.axad(4160)] < qty)
+            if ((double)currentKitRow[bv.axad(4160)] < qty)
             {
                 message = FrmMain.GetWord(bv.axad(64275));
                 xrj.SetError(TxtCashMethod, message);
@@ -244,8 +244,8 @@ namespace LorveNia
 
         /// <summary>
         /// Issues qty of product against purchase lots inside FrmMain.pTransaction, then writes one
-        /// stock movement. The summed lot cost is left in xth. On shortage the transaction is
-        /// rolled back and xsz is cleared. Callers must check xsz before committing.
+        /// stock movement. The summed lot cost is left in issuedLotCost. On shortage the transaction is
+        /// rolled back and stockOk is cleared. Callers must check stockOk before committing.
         /// </summary>
         private void IssueStock(double qty, string product)
         {
@@ -393,7 +393,7 @@ namespace LorveNia
                             xsf.Parameters[bv.axad(36886)].Value = xuk[i][bv.axad(36886)];
                             try
                             {
-                                if (xsz)
+                                if (stockOk)
                                     affected = xsf.ExecuteNonQuery();
                             }
                             catch (Exception ex)
@@ -407,7 +407,7 @@ namespace LorveNia
                                 // current unprocessed quantity, capped at the remainder. If that
                                 // updates no row either, the save stops with the no-stock message
                                 // and the transaction is rolled back.
-                                while (affected == 0 && xsz)
+                                while (affected == 0 && stockOk)
                                 {
                                     xru.Parameters[bv.axad(36886)].Value = xuk[i][bv.axad(36886)];
                                     xsn = xru.ExecuteReader();
@@ -440,14 +440,14 @@ namespace LorveNia
                                     xsf.Parameters[bv.axad(36886)].Value = xuk[i][bv.axad(36886)];
                                     try
                                     {
-                                        if (xsz)
+                                        if (stockOk)
                                             affected = xsf.ExecuteNonQuery();
                                     }
                                     catch (Exception ex)
                                     {
                                         ShowError(ex.Message);
                                     }
-                                    if (affected == 0 && xsz)
+                                    if (affected == 0 && stockOk)
                                         ShowError(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + product);
                                 }
                                 // When the retry path ran, cost is charged on the re-read quantity
@@ -471,7 +471,7 @@ namespace LorveNia
                         xsf.Parameters[bv.axad(36886)].Value = xuk[i][bv.axad(36886)];
                         try
                         {
-                            if (xsz)
+                            if (stockOk)
                                 affected = xsf.ExecuteNonQuery();
                         }
                         catch (Exception ex)
@@ -483,7 +483,7 @@ namespace LorveNia
                             // This is the same retry as above: the re-read quantity is capped
                             // at the remainder. For example, a lot that now shows 8 unprocessed
                             // while 5 remain is drawn for 5.
-                            while (affected == 0 && xsz)
+                            while (affected == 0 && stockOk)
                             {
                                 xru.Parameters[bv.axad(36886)].Value = xuk[i][bv.axad(36886)];
                                 xsn = xru.ExecuteReader();
@@ -516,14 +516,14 @@ namespace LorveNia
                                 xsf.Parameters[bv.axad(36886)].Value = xuk[i][bv.axad(36886)];
                                 try
                                 {
-                                    if (xsz)
+                                    if (stockOk)
                                         affected = xsf.ExecuteNonQuery();
                                 }
                                 catch (Exception ex)
                                 {
                                     ShowError(ex.Message);
                                 }
-                                if (affected == 0 && xsz)
+                                if (affected == 0 && stockOk)
                                     ShowError(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + product);
                             }
                         }
@@ -549,11 +549,11 @@ namespace LorveNia
                     }
 
                     // Any quantity still owed after every lot is drawn means stock is short. The
-                    // shared transaction is rolled back, and xsz is cleared so every later
+                    // shared transaction is rolled back, and stockOk is cleared so every later
                     // ExecuteNonQuery guarded by it is skipped.
                     if (remaining > 0d)
                     {
-                        xsz = false;
+                        stockOk = false;
                         try { FrmMain.pTransaction.Rollback(); }
                         catch { }
                         MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + product, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -592,7 +592,7 @@ namespace LorveNia
 
                         try
                         {
-                            if (xsz)
+                            if (stockOk)
                                 affected = xry.ExecuteNonQuery();
                         }
                         catch (Exception ex)
@@ -604,7 +604,7 @@ namespace LorveNia
                         // over-issue, and the transaction is rolled back.
                         if (affected == 0)
                         {
-                            xsz = false;
+                            stockOk = false;
                             FrmMain.pTransaction.Rollback();
                             xst.SendMessageBox(LorveNiaEnum.ErrorMessage.Quantity_greater_than_In_Stock_Quantity);
                         }
@@ -646,7 +646,7 @@ namespace LorveNia
                             xsf.Parameters[bv.axad(36886)].Value = xuk[index][bv.axad(36886)];
                             try
                             {
-                                if (xsz)
+                                if (stockOk)
                                     affected = xsf.ExecuteNonQuery();
                             }
                             catch (Exception ex)
@@ -656,7 +656,7 @@ namespace LorveNia
 
                             if (affected == 0)
                             {
-                                while (affected == 0 && xsz)
+                                while (affected == 0 && stockOk)
                                 {
                                     xru.Parameters[bv.axad(36886)].Value = xuk[index][bv.axad(36886)];
                                     xsn = xru.ExecuteReader();
@@ -689,14 +689,14 @@ namespace LorveNia
                                     xsf.Parameters[bv.axad(36886)].Value = xuk[index][bv.axad(36886)];
                                     try
                                     {
-                                        if (xsz)
+                                        if (stockOk)
                                             affected = xsf.ExecuteNonQuery();
                                     }
                                     catch (Exception ex)
                                     {
                                         ShowError(ex.Message);
                                     }
-                                    if (affected == 0 && xsz)
+                                    if (affected == 0 && stockOk)
                                         ShowError(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + product);
                                 }
                                 totalCost += Math.Round(available * unitCost, FrmMain.piDecimalC);
@@ -716,7 +716,7 @@ namespace LorveNia
                         xsf.Parameters[bv.axad(36886)].Value = xuk[index][bv.axad(36886)];
                         try
                         {
-                            if (xsz)
+                            if (stockOk)
                                 affected = xsf.ExecuteNonQuery();
                         }
                         catch (Exception ex)
@@ -725,7 +725,7 @@ namespace LorveNia
                         }
                         if (affected == 0)
                         {
-                            while (affected == 0 && xsz)
+                            while (affected == 0 && stockOk)
                             {
                                 xru.Parameters[bv.axad(36886)].Value = xuk[index][bv.axad(36886)];
                                 xsn = xru.ExecuteReader();
@@ -758,14 +758,14 @@ namespace LorveNia
                                 xsf.Parameters[bv.axad(36886)].Value = xuk[index][bv.axad(36886)];
                                 try
                                 {
-                                    if (xsz)
+                                    if (stockOk)
                                         affected = xsf.ExecuteNonQuery();
                                 }
                                 catch (Exception ex)
                                 {
                                     ShowError(ex.Message);
                                 }
-                                if (affected == 0 && xsz)
+                                if (affected == 0 && stockOk)
                                     ShowError(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + product);
                             }
                         }
@@ -788,7 +788,7 @@ namespace LorveNia
 
                     if (remaining > 0d)
                     {
-                        xsz = false;
+                        stockOk = false;
                         FrmMain.pTransaction.Rollback();
                         MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + product, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     }
@@ -812,7 +812,7 @@ namespace LorveNia
                         xry.Parameters[bv.axad(4542)].Value = product;
                         try
                         {
-                            if (xsz)
+                            if (stockOk)
                                 affected = xry.ExecuteNonQuery();
                         }
                         catch (Exception ex)
@@ -822,7 +822,7 @@ namespace LorveNia
 
                         if (affected == 0)
                         {
-                            xsz = false;
+                            stockOk = false;
                             FrmMain.pTransaction.Rollback();
                             MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + product, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         }
@@ -833,7 +833,7 @@ namespace LorveNia
             {
                 MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
-            xth = totalCost;
+            issuedLotCost = totalCost;
         }
 
         /// <summary>
@@ -893,7 +893,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (xsz)
+                    if (stockOk)
                         xse.ExecuteNonQuery();
                 }
                 catch (Exception ex)
@@ -915,7 +915,7 @@ namespace LorveNia
             xsb.Parameters[bv.axad(18279)].Value = uom;
             try
             {
-                if (xsz)
+                if (stockOk)
                     xsb.ExecuteNonQuery();
             }
             catch (Exception ex)

@@ -77,14 +77,14 @@ namespace LorveNia
 		}
 
 		// PostStock's four stock steps: the kit's step takes it out of stock through IssueStock, whose summed lot
-		// cost (xth) is the totalCost that PostStock then spreads over the components as their unit rate, and
+		// cost (issuedLotCost) is the totalCost that PostStock then spreads over the components as their unit rate, and
 		// through UpdateLocationStock; each component's step takes its quantity and unit rate into stock through
 		// ProcessListTransferWhs (moving average cost) and ProcessListTransferLoc (the location's row: the same
-		// commands as UpdateLocationStock with the quantity the other way). They run on xsz; saveOk carries the result back.
-		private void UpdateIssueQuantity(double qty, double rate, string product) { xsz = saveOk; ProcessListTransferWhs(qty, rate, product); saveOk = xsz; }
-		private void UpdateIssueStock(double qty, string uom, string product) { xsz = saveOk; ProcessListTransferLoc(qty, uom, product); saveOk = xsz; }
-		private void UpdateReceiveQuantity(double qty, string product) { xsz = saveOk; IssueStock(qty, product); totalCost = xth; saveOk = xsz; }
-		private void UpdateReceiveStock(double qty, string uom, string product) { xsz = saveOk; UpdateLocationStock(qty, uom, product); saveOk = xsz; }
+		// commands as UpdateLocationStock with the quantity the other way). They run on stockOk; saveOk carries the result back.
+		private void UpdateIssueQuantity(double qty, double rate, string product) { stockOk = saveOk; ProcessListTransferWhs(qty, rate, product); saveOk = stockOk; }
+		private void UpdateIssueStock(double qty, string uom, string product) { stockOk = saveOk; ProcessListTransferLoc(qty, uom, product); saveOk = stockOk; }
+		private void UpdateReceiveQuantity(double qty, string product) { stockOk = saveOk; IssueStock(qty, product); totalCost = issuedLotCost; saveOk = stockOk; }
+		private void UpdateReceiveStock(double qty, string uom, string product) { stockOk = saveOk; UpdateLocationStock(qty, uom, product); saveOk = stockOk; }
 
 		/// <summary>Rebuilds the component grid from the current kit.</summary>
 

@@ -207,9 +207,9 @@ namespace LorveNia
 
             try
             {
-                // xsz is cleared by ShowError. Once any command in the batch fails and the
+                // stockOk is cleared by ShowError. Once any command in the batch fails and the
                 // transaction is rolled back, every later command is skipped.
-                if (xsz)
+                if (stockOk)
                 {
                     xsa.ExecuteNonQuery();
                 }
@@ -262,7 +262,7 @@ namespace LorveNia
                 xse.Parameters[DbSchema.InventoryTransferDetail.REVISION_NO_IVTRD].Value = intRevNumber;
                 try
                 {
-                    if (xsz)
+                    if (stockOk)
                     {
                         xse.ExecuteNonQuery();
                     }
@@ -284,7 +284,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (xsz)
+                    if (stockOk)
                     {
                         xsb.ExecuteNonQuery();
                     }
@@ -301,7 +301,7 @@ namespace LorveNia
             // The flag is cleared before the rollback, so any remaining commands in the same save
             // are skipped. A rollback that fails, for example because the transaction is already
             // finished, is ignored.
-            xsz = false;
+            stockOk = false;
             try { FrmMain.pTransaction.Rollback(); }
             catch { }
 
@@ -636,7 +636,7 @@ namespace LorveNia
                 // The list and the second view are both positioned on the item selected in GdlCboKitTrnNo
                 // before xyt runs.
                 this.BindingContext[xuh].Position = xuh.Find(GdlCboKitTrnNo.EditValue);
-                xtf = xxl.Find(GdlCboKitTrnNo.EditValue);
+                xtf = kitLookupView.Find(GdlCboKitTrnNo.EditValue);
                 AddKitComponent();
             }
         }
