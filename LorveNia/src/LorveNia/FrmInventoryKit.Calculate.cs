@@ -402,7 +402,7 @@ namespace LorveNia
             int intCost;
 
             // Get Costing
-            int iIndex = dne.Find(sInvItemKit);
+            int iIndex = dvKitLookup.Find(sInvItemKit);
             // CLASS_CODE chooses the costing method. If it is missing or cannot be read, the value
             // falls back to FrmMain.piCost. Methods 0, 1 and 3 walk the lots from first to last.
             // Any other value walks them from last to first.
@@ -410,7 +410,7 @@ namespace LorveNia
             {
                 try
                 {
-                    intCost = int.Parse(dne[iIndex]["CLASS_CODE"].ToString().Trim());
+                    intCost = int.Parse(dvKitLookup[iIndex]["CLASS_CODE"].ToString().Trim());
                 }
                 catch
                 {

@@ -46,6 +46,9 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox cboKitValueItem;
         private System.Windows.Forms.Button btnReferenceLookup;
         private System.Windows.Forms.GroupBox groupBox2;
+        // The kind of posting: the save takes the kit route (_SaveMTKIT) when rdoStockKit is checked and the disassembly
+        // route otherwise, and writes rdoStockKit.Checked in the header; rdoNonStockKit is checked for disassembly
+        // (Calculate_Cost's kit stock check). The first is checked by default on the kit (assembly) screen.
         private System.Windows.Forms.RadioButton rdoStockKit;
         private System.Windows.Forms.RadioButton rdoNonStockKit;
         private System.Windows.Forms.Label lblKitValue2;
@@ -136,7 +139,7 @@ namespace LorveNia
             this.dvInventoryKit = new DataView();
             this.dvKitByDescription = new DataView();
             this.helpProvider1 = new System.Windows.Forms.HelpProvider();
-            this.dne = new DataView();
+            this.dvKitLookup = new DataView();
             this.dmd = new DataView();
             this.dme = new DataView();
             this.btnKitValueLookup = new System.Windows.Forms.Button();
@@ -214,7 +217,7 @@ namespace LorveNia
             ((System.ComponentModel.ISupportInitialize)(this.dsInventory1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvInventoryKit)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvKitByDescription)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dne)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dvKitLookup)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dmd)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dme)).BeginInit();
             this.groupBox2.SuspendLayout();
@@ -275,11 +278,11 @@ namespace LorveNia
             this.dvKitByDescription.Sort = "description";
             this.dvKitByDescription.Table = this.dsInventory1.Inventory;
             // 
-            // dne
+            // dvKitLookup
             // 
-            this.dne.RowFilter = "isKit=True";
-            this.dne.Sort = "ITEMNO";
-            this.dne.Table = this.dsInventory1.Inventory;
+            this.dvKitLookup.RowFilter = "isKit=True";
+            this.dvKitLookup.Sort = "ITEMNO";
+            this.dvKitLookup.Table = this.dsInventory1.Inventory;
             // 
             // dmd
             // 
@@ -681,7 +684,7 @@ namespace LorveNia
             this.repItemLookup.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
             this.repItemLookup.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.repItemLookup.DataSource = this.dne;
+            this.repItemLookup.DataSource = this.dvKitLookup;
             this.repItemLookup.DisplayMember = "description";
             this.repItemLookup.Name = "dob";
             this.repItemLookup.NullText = "";
@@ -1131,7 +1134,7 @@ namespace LorveNia
             ((System.ComponentModel.ISupportInitialize)(this.dsInventory1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvInventoryKit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dvKitByDescription)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dne)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dvKitLookup)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dmd)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dme)).EndInit();
             this.groupBox2.ResumeLayout(false);

@@ -136,13 +136,10 @@ namespace LorveNia
 		private System.Data.DataView dmc = new System.Data.DataView();
 		private System.Data.DataView dmd;
 		private System.Data.DataView dme;
-		// The kind of posting: the save takes the kit route (_SaveMTKIT) when rdoStockKit is checked and the disassembly
-		// route otherwise, and writes rdoStockKit.Checked in the header; rdoNonStockKit is checked for disassembly
-		// (Calculate_Cost's kit stock check). The first is checked by default on the kit (assembly) screen.
-		private System.Data.DataView dne;
+		// The kits (inventory items with isKit set, sorted by ITEMNO): the kit lookup's list, in which the cost step reads a kit's CLASS_CODE.
+		private System.Data.DataView dvKitLookup;
 		private System.Data.DataView dng = new System.Data.DataView();
-		// The designer layout that the Load's layout step keeps for "Layout Default": the form's one stream, which Dispose disposes.
-		// The Load fills the inventory that the header's kit list (dmb) and the kit lookup (dne) show.
+		// The Load fills the inventory that the header's kit list (dmb) and the kit lookup (dvKitLookup) show.
 		private dsInventory ds => dsInventory1;
 		// The history load (SearchItem) reads the history tab's dates and fills the table the history grid shows.
 		private dsInventory dsInventoryKit => dsInventory1;
