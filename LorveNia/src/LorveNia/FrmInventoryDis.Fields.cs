@@ -283,8 +283,8 @@ namespace LorveNia
 		private System.Data.DataView xuk => DvPurchaseDetailLog;
 		private System.Windows.Forms.TextBox xun = new System.Windows.Forms.TextBox();
 		private System.Collections.ArrayList xvb = new System.Collections.ArrayList();
-		// The log dates of OnRefresh_Click (from, to), as dateTimePickerStart and dateTimePickerEnd.
-		private System.Data.DataView xvg = new System.Data.DataView();
+		// The items' costing methods, which the stock steps find by item number.
+		private System.Data.DataView itemCostView = new System.Data.DataView();
 		private System.Data.DataView xvj = new System.Data.DataView();
 		private System.Windows.Forms.ComboBox xwq = new System.Windows.Forms.ComboBox();
 		private System.Windows.Forms.ComboBox xwt = new System.Windows.Forms.ComboBox();

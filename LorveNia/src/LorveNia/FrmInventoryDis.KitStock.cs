@@ -293,7 +293,7 @@ namespace LorveNia
             }
             xsn.Close();
 
-            int costRow = xvg.Find(product);
+            int costRow = itemCostView.Find(product);
             if (costRow != -1)
             {
                 try
@@ -301,7 +301,7 @@ namespace LorveNia
                     // The cost method comes from the product's own row when present. If that value
                     // does not parse, or the product has no row, the value in FrmMain.piCost is
                     // used.
-                    costMethod = int.Parse(xvg[costRow][bv.axad(64282)].ToString().Trim());
+                    costMethod = int.Parse(itemCostView[costRow][bv.axad(64282)].ToString().Trim());
                 }
                 catch
                 {

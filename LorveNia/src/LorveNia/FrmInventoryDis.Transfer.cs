@@ -21,12 +21,12 @@ namespace LorveNia
             double calcCost = 0;
             int intRevisionNo = 0;
             int miCostMethod = 0;
-            // When xvg has no row for the item, the form-wide costing method applies. The same
+            // When itemCostView has no row for the item, the form-wide costing method applies. The same
             // fallback is used when the stored method cannot be parsed.
-            int intFindRecords = xvg.Find(strItemNo);
+            int intFindRecords = itemCostView.Find(strItemNo);
             if (intFindRecords != -1)
             {
-                try { miCostMethod = Int32.Parse(xvg[intFindRecords][DbSchema.Inventory.COST_METHOD_INV].ToString().Trim()); }
+                try { miCostMethod = Int32.Parse(itemCostView[intFindRecords][DbSchema.Inventory.COST_METHOD_INV].ToString().Trim()); }
                 catch { miCostMethod = FrmMain.piCost; }
                 // Only for costing method 3 is a cost taken up front. It is read from xsn before
                 // xsn is reassigned at line 45, so it comes from whatever reader xsn last held,

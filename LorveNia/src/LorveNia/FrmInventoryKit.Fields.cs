@@ -106,7 +106,7 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand djt = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand djv = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcDataReader djw;
-		// The browse state the Load sets (RefreshToolbar) that a save or cancel returns to.
+		// A misc dataset that the designer code creates and sets up; nothing else reads it.
 		private dsCommon dka;
 		private System.Data.DataRowView dkb;
 		private GeneralPurpose dke = new GeneralPurpose();
