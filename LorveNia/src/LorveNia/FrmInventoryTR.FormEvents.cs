@@ -160,11 +160,11 @@ namespace LorveNia
 				// before the saved registry layouts are applied over them; the group-panel menu
 				// item restores from these snapshots, so this must run before the
 				// RestoreLayoutFromRegistry calls below.
-				aiut.Seek(0, SeekOrigin.Begin);
-				((DevExpress.XtraGrid.Views.Base.BaseView)aire).SaveLayoutToStream(aiut);
+				defaultLayoutStream.Seek(0, SeekOrigin.Begin);
+				((DevExpress.XtraGrid.Views.Base.BaseView)aire).SaveLayoutToStream(defaultLayoutStream);
 				// Rewinds after writing so a later RestoreLayoutFromStream reads from the start;
 				// without it the restore would read nothing.
-				aiut.Seek(0, SeekOrigin.Begin);
+				defaultLayoutStream.Seek(0, SeekOrigin.Begin);
 
 				aiuu.Seek(0, SeekOrigin.Begin);
 				((DevExpress.XtraGrid.Views.Base.BaseView)aird).SaveLayoutToStream(aiuu);
@@ -221,9 +221,9 @@ namespace LorveNia
 					case 0:
 					// Each stream is rewound both before and after restoring so repeated resets
 					// keep working from the same snapshot.
-					aiut.Seek(0, SeekOrigin.Begin);
-					((DevExpress.XtraGrid.Views.Base.BaseView)aire).RestoreLayoutFromStream(aiut);
-					aiut.Seek(0, SeekOrigin.Begin);
+					defaultLayoutStream.Seek(0, SeekOrigin.Begin);
+					((DevExpress.XtraGrid.Views.Base.BaseView)aire).RestoreLayoutFromStream(defaultLayoutStream);
+					defaultLayoutStream.Seek(0, SeekOrigin.Begin);
 
 					aiuu.Seek(0, SeekOrigin.Begin);
 					((DevExpress.XtraGrid.Views.Base.BaseView)aird).RestoreLayoutFromStream(aiuu);

@@ -267,9 +267,9 @@ namespace LorveNia
         // pModify: the record is being edited; pAdd: a new record is being added.
         private bool pModify, pAdd;
         private bool ainw, ainx, ainy, aioa, aiob, aioc, aiof, aioh, aioi, aioj, aiuz;
-        // ainz: the save goes on (showErrorSave clears it).
-        private bool ainz;
-        private bool pSave { get => ainz; set => ainz = value; }
+        // saveOk: the save goes on (showErrorSave clears it).
+        private bool saveOk;
+        private bool pSave { get => saveOk; set => saveOk = value; }
         // lbChangedData: the record has changes to save.
         private bool lbChangedData;
         // isPrint: print straight to the printer rather than preview.
@@ -289,7 +289,7 @@ namespace LorveNia
         private ArrayList oMiscTableUNList { get => aipo; set => aipo = value; }
         private ArrayList oMiscTableStockLocationList { get => aipq; set => aipq = value; }
         // The layouts of the first three grid views as the designer left them (SetChanged).
-        private System.IO.MemoryStream aiut = new System.IO.MemoryStream(), aiuu = new System.IO.MemoryStream(), aiuv = new System.IO.MemoryStream();
+        private System.IO.MemoryStream defaultLayoutStream = new System.IO.MemoryStream(), aiuu = new System.IO.MemoryStream(), aiuv = new System.IO.MemoryStream();
 
         // Fields known only by word names.
         private ArrayList comboListA = new ArrayList(), comboListA1, comboListA2, comboListA3, comboListA4, comboListA5;

@@ -143,10 +143,10 @@ namespace LorveNia
             for (i = 0; i < ct; i++) {
                 aimw.Parameters["rowid"].Value = dv[i]["rowid"];
                 try {
-                    // ainz turns false after the first failure, through showErrorSave. The
+                    // saveOk turns false after the first failure, through showErrorSave. The
                     // remaining rows are then skipped instead of running against a transaction
                     // that has been rolled back.
-                    if (ainz)
+                    if (saveOk)
                         aimw.ExecuteNonQuery();
                 }
                 catch (Exception ex) {
@@ -170,7 +170,7 @@ namespace LorveNia
                 aimx.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
 
                 try {
-                    if (ainz)
+                    if (saveOk)
                         aimx.ExecuteNonQuery();
                 }
                 catch (Exception ex) {
@@ -195,7 +195,7 @@ namespace LorveNia
                 aimy.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 aimy.Parameters["rowid"].Value = dv[i]["rowid"];
                 try {
-                    if (ainz)
+                    if (saveOk)
                         aimy.ExecuteNonQuery();
                 }
                 catch (Exception ex) {
@@ -222,7 +222,7 @@ namespace LorveNia
                 aimy.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 aimy.Parameters["rowid"].Value = dv[i]["rowid"];
                 try {
-                    if (ainz)
+                    if (saveOk)
                         aimy.ExecuteNonQuery();
                 }
                 catch (Exception ex) {
@@ -302,7 +302,7 @@ namespace LorveNia
                     ainb.Parameters["rowid"].Value = rowid;
                     try
                     {
-                        if (ainz)
+                        if (saveOk)
                             ainb.ExecuteNonQuery();
                     }
                     catch (Exception ex) {
@@ -323,7 +323,7 @@ namespace LorveNia
                 aina.Parameters["LocationCodeOut"].Value = lsPosting;
                 try
                 {
-                    if (ainz)
+                    if (saveOk)
                         aina.ExecuteNonQuery();
                 }
                 catch (Exception ex)
@@ -383,7 +383,7 @@ namespace LorveNia
                 // so it fails on the first test either way. For example, with stock 2 and qty 3, 2
                 // - 3 = -1 and the line is rejected.
                 if (inqty == 0 | inqty - qty < 0 | nr) {
-                    // showErrorSave rolls back the whole transaction and sets ainz to false, so no
+                    // showErrorSave rolls back the whole transaction and sets saveOk to false, so no
                     // later statement in this save is executed.
                     showErrorSave(bv.axad(61048) + dvInvenMasterNotPosted[i]["doc_number"].ToString() + bv.axad(61036) + dvInvenMasterNotPosted[i]["prod_code"].ToString() + bv.axad(60954) + dvInvenMasterNotPosted[i]["unit_measr"].ToString() + bv.axad(60947) + dvInvenMasterNotPosted[i]["LocationCodeOut"].ToString());
                     continue;
@@ -391,7 +391,7 @@ namespace LorveNia
                 ainb.Parameters[bv.axad(33151)].Value = inqty - qty;
                 ainb.Parameters["rowid"].Value = rowid;
                 try {
-                    if (ainz)
+                    if (saveOk)
                         ainb.ExecuteNonQuery();
                 }
                 catch (Exception ex) {
@@ -401,13 +401,13 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// This is the single failure path during a save. It clears ainz so later ExecuteNonQuery
+        /// This is the single failure path during a save. It clears saveOk so later ExecuteNonQuery
         /// calls are skipped, and it tries a rollback. A rollback error is swallowed, so the
         /// message always appears.
         /// </summary>
         private void showErrorSave(string s)
         {
-            ainz = false;
+            saveOk = false;
             try
             {
                 FrmMain.pTransaction.Rollback();
