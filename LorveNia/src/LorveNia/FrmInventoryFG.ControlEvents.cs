@@ -320,7 +320,7 @@ namespace LorveNia
             {
                 cmbIncomeAccount.SelectedIndex = 0;
             }
-            xei[xfi].Row["Item_no"] = ItemNo;
+            xei[liItemRow].Row["Item_no"] = ItemNo;
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
             {
                 FrmMain.ConnectionStd.Open();
@@ -333,40 +333,40 @@ namespace LorveNia
                 {
                     if (FrmMain.pbIsNoPOSODesc)
                     {
-                        xei[xfi].Row["item_desc"] = xed["item_desc"];
+                        xei[liItemRow].Row["item_desc"] = xed["item_desc"];
                     }
                     else if (FrmMain.pbIsEngThai)
                     {
                         if (FrmMain.psLanguage == "th")
                         {
-                            xei[xfi].Row["item_desc"] = xed["item_namethai"];
+                            xei[liItemRow].Row["item_desc"] = xed["item_namethai"];
                         }
                         else
                         {
-                            xei[xfi].Row["item_desc"] = xed["Item_nameEng"];
+                            xei[liItemRow].Row["item_desc"] = xed["Item_nameEng"];
                         }
                     }
                     else
                     {
-                        xei[xfi].Row["item_desc"] = xed["Item_nameEng"];
+                        xei[liItemRow].Row["item_desc"] = xed["Item_nameEng"];
                     }
 
-                    xei[xfi].Row["Net_Weight"] = xed["Net_Weight"];
-                    xei[xfi].Row["unit_qty"] = 1;
+                    xei[liItemRow].Row["Net_Weight"] = xed["Net_Weight"];
+                    xei[liItemRow].Row["unit_qty"] = 1;
                     // This value is overwritten at once by the product's own unit, so the product
                     // record's unit always wins.
-                    xei[xfi].Row["unit_measure"] = cmbIncomeAccount.SelectedValue.ToString();
-                    xei[xfi].Row["unit_measure"] = xed["unit_measure"];
+                    xei[liItemRow].Row["unit_measure"] = cmbIncomeAccount.SelectedValue.ToString();
+                    xei[liItemRow].Row["unit_measure"] = xed["unit_measure"];
 
                     try
                     {
-                        xei[xfi].Row["location_no"] = xed["location_no"].ToString();
+                        xei[liItemRow].Row["location_no"] = xed["location_no"].ToString();
                     }
                     catch
                     {
                         MiscTable table = new MiscTable();
                         table = (MiscTable)xgi[0];
-                        xei[xfi].Row["location_no"] = table.Code;
+                        xei[liItemRow].Row["location_no"] = table.Code;
                     }
                     try
                     {
@@ -378,19 +378,19 @@ namespace LorveNia
                     }
                     try
                     {
-                        xei[xfi].Row["serial_flag"] = (bool)xed["serial_flag"];
+                        xei[liItemRow].Row["serial_flag"] = (bool)xed["serial_flag"];
                     }
                     catch
                     {
-                        xei[xfi].Row["serial_flag"] = false;
+                        xei[liItemRow].Row["serial_flag"] = false;
                     }
                     try
                     {
-                        xei[xfi].Row["nolabel"] = (bool)xed["nolabel"];
+                        xei[liItemRow].Row["nolabel"] = (bool)xed["nolabel"];
                     }
                     catch
                     {
-                        xei[xfi].Row["nolabel"] = false;
+                        xei[liItemRow].Row["nolabel"] = false;
                     }
                 }
                 catch (Exception exception)
@@ -401,9 +401,9 @@ namespace LorveNia
             xed.Close();
             // Both cost fields are set from the last product row read, or 0 if the reader returned
             // none.
-            xei[xfi].Row["previous_cost"] = Product_cost;
-            xei[xfi].Row["Product_cost"] = Product_cost;
-            xei[xfi].EndEdit();
+            xei[liItemRow].Row["previous_cost"] = Product_cost;
+            xei[liItemRow].Row["Product_cost"] = Product_cost;
+            xei[liItemRow].EndEdit();
             FrmMain.ConnectionStd.Close();
             gcInventoryFGDetail.RefreshDataSource();
             xfp = ItemNo;

@@ -243,13 +243,13 @@ namespace LorveNia
             string s = "";
             try
             {
-                // If xfi has no valid row, the status stays empty and no colour is applied.
-                s = this.xei[this.xfi]["StatusID"].ToString();
+                // If liItemRow has no valid row, the status stays empty and no colour is applied.
+                s = this.xei[this.liItemRow]["StatusID"].ToString();
             }
             catch (Exception)
             {
             }
-            // Only the focused row's quantity cell is coloured, using the status of row xfi.
+            // Only the focused row's quantity cell is coloured, using the status of row liItemRow.
             if ((e.RowHandle == view.FocusedRowHandle) && (e.Column.Name == this.xji.Name))
             {
                 if (s == "ST100")
@@ -305,7 +305,7 @@ namespace LorveNia
         {
             bool pbIsPOSNextLine = false;
             bool notFound = true;
-            if (this.xfi == -1)
+            if (this.liItemRow == -1)
             {
                 return;
             }
@@ -342,12 +342,12 @@ namespace LorveNia
                     stock_ID = this.xjv[index]["Stock_ID"].ToString();
                 }
                 this.xjv.Sort = sort;
-                this.xei[this.xfi]["Stock_ID"] = stock_ID;
-                this.xei[this.xfi]["Batch"] = batch;
+                this.xei[this.liItemRow]["Stock_ID"] = stock_ID;
+                this.xei[this.liItemRow]["Batch"] = batch;
                 // The lot date was checked above; an invalid yyMMdd date stops the barcode entry
                 // before the row is changed.
-                this.xei[this.xfi]["BatchNo"] = lotDate;
-                this.xei[this.xfi].EndEdit();
+                this.xei[this.liItemRow]["BatchNo"] = lotDate;
+                this.xei[this.liItemRow].EndEdit();
                 str3 = stock_ID;
                 if (FrmMain.pbIsPOSNextLine)
                 {
@@ -398,8 +398,8 @@ namespace LorveNia
                 this.UpDateItemToDataView(str3);
                 if (!string.IsNullOrEmpty(itemIDManyUnits.ItemID))
                 {
-                    this.xei[this.xfi]["Unit"] = itemIDManyUnits.UnitOfMeasure;
-                    this.xei[this.xfi].EndEdit();
+                    this.xei[this.liItemRow]["Unit"] = itemIDManyUnits.UnitOfMeasure;
+                    this.xei[this.liItemRow].EndEdit();
                 }
             }
             // This only runs for a composite barcode when FrmMain.pbIsPOSNextLine is set. The
@@ -577,7 +577,7 @@ namespace LorveNia
             {
                 editingValue = this.xje.GetFocusedRowCellDisplayText(this.xji).ToString();
             }
-            int xfi = this.xfi;
+            int liItemRow = this.liItemRow;
             try
             {
                 double.TryParse(editingValue, out quantity);
@@ -588,36 +588,36 @@ namespace LorveNia
             }
             try
             {
-                unitPrice = (double)this.xei[xfi].Row["UnitPrice"];
+                unitPrice = (double)this.xei[liItemRow].Row["UnitPrice"];
             }
             catch (Exception)
             {
             }
             try
             {
-                secondQuantity = (double)this.xei[xfi].Row["Qty"];
+                secondQuantity = (double)this.xei[liItemRow].Row["Qty"];
             }
             catch (Exception)
             {
             }
             if (parsed && (quantity != 0.0))
             {
-                if (xfi != -1)
+                if (liItemRow != -1)
                 {
-                    this.xei[xfi].Row["MQty"] = quantity;
+                    this.xei[liItemRow].Row["MQty"] = quantity;
                     if (unitPrice != 0.0)
                     {
                         // Amounts are rounded through decimal to FrmMain.piDecimal places with
                         // FrmMain.pMRound. For example, 3 × 1.235 at 2 places gives 3.7, or 3.71,
                         // depending on the rounding mode.
-                        this.xei[xfi].Row["UnitCost"] = Convert.ToDouble(Math.Round(Convert.ToDecimal(quantity * unitPrice), FrmMain.piDecimal, FrmMain.pMRound));
+                        this.xei[liItemRow].Row["UnitCost"] = Convert.ToDouble(Math.Round(Convert.ToDecimal(quantity * unitPrice), FrmMain.piDecimal, FrmMain.pMRound));
                     }
-                    string status = this.xei[xfi].Row["StatusID"].ToString().Trim();
+                    string status = this.xei[liItemRow].Row["StatusID"].ToString().Trim();
                     // Qty is only derived when it is still zero, so a second quantity the user
                     // typed is never overwritten.
                     if (((status == "FG0001") || (status == "ST104")) && (secondQuantity == 0.0))
                     {
-                        int index = this.xgz.Find(this.xei[xfi].Row["Stock_ID"].ToString());
+                        int index = this.xgz.Find(this.xei[liItemRow].Row["Stock_ID"].ToString());
                         if (index != -1)
                         {
                             try
@@ -633,13 +633,13 @@ namespace LorveNia
                                 // row's unit matches the item's listed unit, Qty = MQty × factor;
                                 // otherwise Qty = MQty ÷ factor. With factor 12, MQty 2 gives Qty
                                 // 24 or 0.16667, rounded to 5 places.
-                                if (this.xei[xfi]["Unit"].ToString().Trim() == this.xgz[index]["Unit"].ToString().Trim())
+                                if (this.xei[liItemRow]["Unit"].ToString().Trim() == this.xgz[index]["Unit"].ToString().Trim())
                                 {
-                                    this.xei[xfi].Row["Qty"] = Math.Round(quantity * factor, 5);
+                                    this.xei[liItemRow].Row["Qty"] = Math.Round(quantity * factor, 5);
                                 }
                                 else
                                 {
-                                    this.xei[xfi].Row["Qty"] = Math.Round(quantity / factor, 5);
+                                    this.xei[liItemRow].Row["Qty"] = Math.Round(quantity / factor, 5);
                                 }
                             }
                         }
@@ -648,15 +648,15 @@ namespace LorveNia
             }
             else
             {
-                // Unparsable or zero input clears MQty and UnitCost. If no row is current, xfi is
+                // Unparsable or zero input clears MQty and UnitCost. If no row is current, liItemRow is
                 // -1 and this indexing throws.
-                this.xei[xfi].Row["MQty"] = 0;
-                this.xei[xfi].Row["UnitCost"] = 0;
+                this.xei[liItemRow].Row["MQty"] = 0;
+                this.xei[liItemRow].Row["UnitCost"] = 0;
             }
             // The row is only committed here when the column is not first in visible order.
             if (this.xji.VisibleIndex != 0)
             {
-                this.xei[xfi].EndEdit();
+                this.xei[liItemRow].EndEdit();
                 this.FrmInventoryFG_UpdateQty();
             }
             this.xeq = false;
@@ -685,7 +685,7 @@ namespace LorveNia
             {
                 editValue = this.xje.GetFocusedRowCellDisplayText(this.xjk).ToString();
             }
-            int xfi = this.xfi;
+            int liItemRow = this.liItemRow;
             try
             {
                 double.TryParse(editValue, out secondQuantity);
@@ -696,14 +696,14 @@ namespace LorveNia
             }
             try
             {
-                quantity = (double)this.xei[xfi].Row["MQty"];
+                quantity = (double)this.xei[liItemRow].Row["MQty"];
             }
             catch (Exception)
             {
             }
             try
             {
-                unitPrice = (double)this.xei[xfi].Row["UnitPrice"];
+                unitPrice = (double)this.xei[liItemRow].Row["UnitPrice"];
             }
             catch (Exception)
             {
@@ -713,12 +713,12 @@ namespace LorveNia
             // factor 12, Qty 24 gives MQty 2.
             if (parsed && (secondQuantity != 0.0) && (quantity == 0.0))
             {
-                if (xfi != -1)
+                if (liItemRow != -1)
                 {
-                    string status = this.xei[xfi].Row["StatusID"].ToString().Trim();
+                    string status = this.xei[liItemRow].Row["StatusID"].ToString().Trim();
                     if ((status == "FG0001") || (status == "ST104"))
                     {
-                        int index = this.xgz.Find(this.xei[xfi].Row["Stock_ID"].ToString());
+                        int index = this.xgz.Find(this.xei[liItemRow].Row["Stock_ID"].ToString());
                         if (index != -1)
                         {
                             try
@@ -730,7 +730,7 @@ namespace LorveNia
                             }
                             if (factor != 0.0)
                             {
-                                if (this.xei[xfi]["Unit"].ToString().Trim() == this.xgz[index]["Unit"].ToString().Trim())
+                                if (this.xei[liItemRow]["Unit"].ToString().Trim() == this.xgz[index]["Unit"].ToString().Trim())
                                 {
                                     quantity = Math.Round(secondQuantity / factor, 5);
                                 }
@@ -741,23 +741,23 @@ namespace LorveNia
                             }
                             // This is written even when the factor is zero; quantity then keeps
                             // the value read from the row.
-                            this.xei[xfi].Row["MQty"] = quantity;
+                            this.xei[liItemRow].Row["MQty"] = quantity;
                             if (unitPrice != 0.0)
                             {
-                                this.xei[xfi].Row["UnitCost"] = Convert.ToDouble(Math.Round(Convert.ToDecimal(quantity * unitPrice), FrmMain.piDecimal, FrmMain.pMRound));
+                                this.xei[liItemRow].Row["UnitCost"] = Convert.ToDouble(Math.Round(Convert.ToDecimal(quantity * unitPrice), FrmMain.piDecimal, FrmMain.pMRound));
                             }
                         }
                     }
                     // Qty is stored for every status once the checks above pass. Other statuses
                     // just keep the typed value.
-                    this.xei[xfi].Row["Qty"] = secondQuantity;
+                    this.xei[liItemRow].Row["Qty"] = secondQuantity;
                 }
             }
             else
             {
-                this.xei[xfi].Row["Qty"] = 0;
+                this.xei[liItemRow].Row["Qty"] = 0;
             }
-            this.xei[xfi].EndEdit();
+            this.xei[liItemRow].EndEdit();
             this.FrmInventoryFG_UpdateQty();
             this.xeq = false;
         }
@@ -783,7 +783,7 @@ namespace LorveNia
             {
                 focusedRowCellDisplayText = this.xje.GetFocusedRowCellDisplayText(this.xjm).ToString();
             }
-            // This handler uses the binding position, not xfi like the quantity handlers do.
+            // This handler uses the binding position, not liItemRow like the quantity handlers do.
             int position = this.BindingContext[this.xei].Position;
             try
             {

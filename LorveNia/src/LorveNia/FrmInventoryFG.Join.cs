@@ -66,10 +66,6 @@ namespace LorveNia
         private GeneralPurpose gp { get => generalPurpose; set => generalPurpose = value; }
         private ErrorProvider errorProvider { get => pMyErrorProvider; set => pMyErrorProvider = value; }
         private DialogResult drResult { get => pResult; set => pResult = value; }
-        // iWidth, iHeight: the form's width and height; xfi: the current line (dvW's position).
-        private int xfi { get => liItemRow; set => liItemRow = value; }
-        // The layouts of gv and xih as the designer left them (RefreshControl).
-        private System.IO.MemoryStream xmp { get => stream1; set => stream1 = value; }
 
         // The unit popup's grid (popupDataGridUM) and names for its parts.
         private PopupParts xek => new PopupParts(popupDataGridUM);
@@ -135,13 +131,11 @@ namespace LorveNia
         private GridView xkx { get => gvw; set => gvw = value; }
         private CustomGridView xmh { get => (CustomGridView)gridView2; set => gridView2 = value; }
         // The lookups the load fills (their lists) and captions.
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xjb { get => repositoryItemLookUpEdit1; set => repositoryItemLookUpEdit1 = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xke { get => repositoryItemLookUpEdit3; set => repositoryItemLookUpEdit3 = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xkg { get => repositoryItemLookUpEdit4; set => repositoryItemLookUpEdit4 = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xki { get => repositoryItemLookUpEdit5; set => repositoryItemLookUpEdit5 = value; }
         // Captions: the header panel's labels and buttons, the columns of the list (gv, gridView1), of the
         // lines (gvInventoryFGDetail), of the serials (gvSerial, gvSerialQ), of gvw and of the item lookup.
-        private Label xgv { get => label1; set => label1 = value; }
         private Label xgw { get => label2; set => label2 = value; }
         private Label xlg { get => lblSerial1; set => lblSerial1 = value; }
         private Label xlo { get => lblSerial2; set => lblSerial2 = value; }
@@ -182,11 +176,11 @@ namespace LorveNia
         private bool xeq, xer, xey, xfa, xfb, xmr;
         // Print or preview (PrintReport): the flag the toolbar's Print and Preview set.
         private int xfc, xfd;
-        // xfj: the panel shown (0 the document, 2 serials, 3 materials, 4 the item's serial quantities), which
+        // shownPanel: the panel shown (0 the document, 2 serials, 3 materials, 4 the item's serial quantities), which
         // the toolbar's Delete acts on.
-        private int xfj;
-        private int iDeleteMode { get => xfj; set => xfj = value; }
-        private int _iKey { get => xfj; set => xfj = value; }
+        private int shownPanel;
+        private int iDeleteMode { get => shownPanel; set => shownPanel = value; }
+        private int _iKey { get => shownPanel; set => shownPanel = value; }
         // iAddPosition: the position of the header row being added.
         private int iAddPosition;
         // dTotalAmount: the total quantity of the lines (FrmInventoryFG_UpdateQty).

@@ -60,7 +60,7 @@ namespace LorveNia
 				xem.SetComboBoxData(CurrRD.axad(30115), xgc);
 			}
 
-			// Cloned after xgc is filled, so xjb is bound to its own list object with the same
+			// Cloned after xgc is filled, so repositoryItemLookUpEdit1 is bound to its own list object with the same
 			// entries as the one bound to cmbPaymentMethod.
 			xge = (ArrayList)xgc.Clone();
 			FrmMain.SetComboBoxData(CurrRD.axad(4617), xgi);
@@ -85,7 +85,7 @@ namespace LorveNia
 			cmbPaymentMethod.DataSource = xgc;
 			lkeExpenseAccount.DataSource = xfz;
 			lkeLocation.DataSource = xgd;
-			xjb.DataSource = xge;
+			repositoryItemLookUpEdit1.DataSource = xge;
 			lkeAccountID.DataSource = xgn;
 			riSerialLocation.DataSource = xfy;
 			xke.DataSource = xgo;
@@ -277,7 +277,7 @@ namespace LorveNia
 		/// </summary>
 		public void LoadLabel()
 		{
-			xgv.Text = FrmMain.GetWord(CurrRD.axad(814788));
+			label1.Text = FrmMain.GetWord(CurrRD.axad(814788));
 			xgw.Text = FrmMain.GetWord(CurrRD.axad(814846));
 			txtSalesAccountPercentage.Text = FrmMain.GetWord(CurrRD.axad(31098));
 			lblCheckNo.Text = FrmMain.GetWord(CurrRD.axad(84731));
@@ -328,7 +328,7 @@ namespace LorveNia
 			xmk.Caption = FrmMain.GetWord(CurrRD.axad(71377));
 			xek.ColumnMISCCODE.Caption = FrmMain.GetWord(CurrRD.axad(30986));
 			xek.ColumnMISCNAME.Caption = FrmMain.GetWord(CurrRD.axad(30988));
-			colInventoryFGNumber.Caption = xgv.Text;
+			colInventoryFGNumber.Caption = label1.Text;
 			colInventoryFGDate.Caption = xgw.Text;
 			colInventoryFGDocNo.Caption = FrmMain.GetWord(CurrRD.axad(502697));
 			colInventoryFGStatus.Caption = txtSalesAccountPercentage.Text;

@@ -738,9 +738,9 @@ namespace LorveNia
                 stream.Seek(0, SeekOrigin.Begin);
                 gv.SaveLayoutToStream(stream);
                 stream.Seek(0, SeekOrigin.Begin);
-                xmp.Seek(0, SeekOrigin.Begin);
-                xih.SaveLayoutToStream(xmp);
-                xmp.Seek(0, SeekOrigin.Begin);
+                stream1.Seek(0, SeekOrigin.Begin);
+                xih.SaveLayoutToStream(stream1);
+                stream1.Seek(0, SeekOrigin.Begin);
 
                 gv.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + gv.Name);
                 xih.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + xih.Name);
@@ -793,9 +793,9 @@ namespace LorveNia
             stream.Seek(0, SeekOrigin.Begin);
             gv.RestoreLayoutFromStream(stream);
             stream.Seek(0, SeekOrigin.Begin);
-            xmp.Seek(0, SeekOrigin.Begin);
-            xih.RestoreLayoutFromStream(xmp);
-            xmp.Seek(0, SeekOrigin.Begin);
+            stream1.Seek(0, SeekOrigin.Begin);
+            xih.RestoreLayoutFromStream(stream1);
+            stream1.Seek(0, SeekOrigin.Begin);
         }
 
         /// <summary>

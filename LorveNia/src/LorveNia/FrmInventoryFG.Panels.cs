@@ -182,7 +182,7 @@ namespace LorveNia
         /// </summary>
         private void ShowSerialPanel()
         {
-            xfj = 2;
+            shownPanel = 2;
 
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
 
@@ -472,7 +472,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Returns to the main panel and sets the toolbar back for the current mode. xfj 0 marks
+        /// Returns to the main panel and sets the toolbar back for the current mode. shownPanel 0 marks
         /// that no sub-panel is open.
         /// </summary>
         private void ShowFGGrid()
@@ -490,7 +490,7 @@ namespace LorveNia
             {
                 RefreshToolbar(iRefreshToolbar_Text);
             }
-            xfj = 0;
+            shownPanel = 0;
 
             gcInventoryFGDetail.Focus();
         }
@@ -564,7 +564,7 @@ namespace LorveNia
             int r;
             r = 3;
 
-            xfj = r;
+            shownPanel = r;
 
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
 
