@@ -764,8 +764,8 @@ namespace LorveNia
         private void ListDoubleClick(object sender, EventArgs e)
         {
             DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo vrHit =
-                asjk.CalcHitInfo((sender as Control).PointToClient(Control.MousePosition));
-            DataRow vrRow = asjk.GetDataRow(vrHit.RowHandle);
+                gridViewList.CalcHitInfo((sender as Control).PointToClient(Control.MousePosition));
+            DataRow vrRow = gridViewList.GetDataRow(vrHit.RowHandle);
             if (vrRow == null)
                 return;
 

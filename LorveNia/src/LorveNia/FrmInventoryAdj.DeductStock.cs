@@ -115,14 +115,14 @@ namespace LorveNia
                 // lot's batches are loaded.
                 if (string.IsNullOrEmpty(lotNo))
                 {
-                    this.arzy.Parameters[bv.axad(4542)].Value = itemId;
-                    this.asbg = this.arzy.ExecuteReader();
+                    this.cmdUpdateCategory2.Parameters[bv.axad(4542)].Value = itemId;
+                    this.asbg = this.cmdUpdateCategory2.ExecuteReader();
                 }
                 else
                 {
-                    this.arzz.Parameters[bv.axad(4542)].Value = itemId;
-                    this.arzz.Parameters[bv.axad(17936)].Value = lotNo;
-                    this.asbg = this.arzz.ExecuteReader();
+                    this.cmdUpdateCategory3.Parameters[bv.axad(4542)].Value = itemId;
+                    this.cmdUpdateCategory3.Parameters[bv.axad(17936)].Value = lotNo;
+                    this.asbg = this.cmdUpdateCategory3.ExecuteReader();
                 }
                 try
                 {
@@ -802,11 +802,11 @@ namespace LorveNia
                 {
                     this.dsInventory.PurchaseDetailLog.Clear();
                 }
-                this.arzz.Parameters[bv.axad(4542)].Value = itemId;
-                this.arzz.Parameters[bv.axad(17936)].Value = lotNo;
+                this.cmdUpdateCategory3.Parameters[bv.axad(4542)].Value = itemId;
+                this.cmdUpdateCategory3.Parameters[bv.axad(17936)].Value = lotNo;
                 // Here a load failure is reported to the user, and the deduction still goes on
                 // with whatever rows asfa holds.
-                this.dsInventory.PurchaseDetailLog.Load(this.arzz.ExecuteReader());
+                this.dsInventory.PurchaseDetailLog.Load(this.cmdUpdateCategory3.ExecuteReader());
             }
             catch (Exception exception)
             {

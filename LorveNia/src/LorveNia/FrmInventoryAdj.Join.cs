@@ -16,9 +16,7 @@ namespace LorveNia
     // FrmInventoryAdj.cs its own words, other parts short names or other words. These join them to one member each.
     public partial class FrmInventoryAdj
     {
-        // The commands, in FrmInventoryAdj.cs's order.
-        private OdbcCommand arzy { get => cmdUpdateCategory2; set => cmdUpdateCategory2 = value; }
-        private OdbcCommand arzz { get => cmdUpdateCategory3; set => cmdUpdateCategory3 = value; }
+        // The commands under their short names.
         private OdbcCommand asag { get => cmdListPriceLQT; set => cmdListPriceLQT = value; }
         private OdbcCommand asah { get => cmdListPriceLT; set => cmdListPriceLT = value; }
         private OdbcCommand asai { get => cmdListPriceLTP; set => cmdListPriceLTP = value; }
@@ -96,8 +94,6 @@ namespace LorveNia
         private GridView asgy { get => gridView2; set => gridView2 = value; }
         private GridView detailGridView { get => gridView2; set => gridView2 = value; }
         private GridView ashn { get => gridView8; set => gridView8 = value; }
-        private GridView asjk { get => gridViewList; set => gridViewList = value; }
-        private GridView asip { get => gridViewLog; set => gridViewLog = value; }
         // The header panel's editors.
         private DateTimePicker adjustDateEdit { get => dteAdjDate; set => dteAdjDate = value; }
         private DateTimePicker expireDateEdit { get => dateEdit; set => dateEdit = value; }
@@ -118,17 +114,11 @@ namespace LorveNia
         private ComboBox asei { get => comboBox2; set => comboBox2 = value; }
         // The lookups the load fills.
         private RepositoryItemLookUpEdit asit { get => repositoryItemLookUpEdit3; set => repositoryItemLookUpEdit3 = value; }
-        private RepositoryItemLookUpEdit asgj { get => repositoryItemLookUpEdit1; set => repositoryItemLookUpEdit1 = value; }
-        private RepositoryItemLookUpEdit asgl { get => repositoryItemLookUpEdit2; set => repositoryItemLookUpEdit2 = value; }
         private ComboBox asif { get => comboBox1; set => comboBox1 = value; }
         private Label asey { get => label5; set => label5 = value; }
         private Label asex { get => label3; set => label3 = value; }
         private Label asim { get => Label16; set => Label16 = value; }
         private Label asij { get => Label8; set => Label8 = value; }
-        private GridColumn asjq { get => colLAmount; set => colLAmount = value; }
-        private GridColumn askd { get => colLogQty; set => colLogQty = value; }
-        private GridColumn askf { get => colLogAmount; set => colLogAmount = value; }
-        private GridColumn askh { get => colLogDate; set => colLogDate = value; }
 
         // Fields under their short names, and the names the commands and the save use for them.
         private bool asby, asbz, asko, asbv;
@@ -353,16 +343,16 @@ namespace LorveNia
         {
             if (closing)
             {
-                asjk.SaveLayoutToRegistry(bv.axad(36935) + this.Text + asjk.Name);
-                asip.SaveLayoutToRegistry(bv.axad(36935) + this.Text + asip.Name);
+                gridViewList.SaveLayoutToRegistry(bv.axad(36935) + this.Text + gridViewList.Name);
+                gridViewLog.SaveLayoutToRegistry(bv.axad(36935) + this.Text + gridViewLog.Name);
             }
             else
             {
                 layoutStream.Seek(0, System.IO.SeekOrigin.Begin);
-                asjk.SaveLayoutToStream(layoutStream);
+                gridViewList.SaveLayoutToStream(layoutStream);
                 layoutStream.Seek(0, System.IO.SeekOrigin.Begin);
-                asjk.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + asjk.Name);
-                asip.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + asip.Name);
+                gridViewList.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + gridViewList.Name);
+                gridViewLog.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + gridViewLog.Name);
             }
         }
 

@@ -52,8 +52,8 @@ namespace LorveNia
                 {
                     dsInventory.PurchaseDetailLog.Clear();
                 }
-                arzy.Parameters[bv.axad(4542)].Value = itemCode;
-                dsInventory.PurchaseDetailLog.Load(arzy.ExecuteReader());
+                cmdUpdateCategory2.Parameters[bv.axad(4542)].Value = itemCode;
+                dsInventory.PurchaseDetailLog.Load(cmdUpdateCategory2.ExecuteReader());
             }
             catch (Exception ex)
             {
