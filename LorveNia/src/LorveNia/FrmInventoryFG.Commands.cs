@@ -42,10 +42,10 @@ namespace LorveNia
             xcu.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandCount.Connection = FrmMain.ConnectionStd;
             xcw.Connection = FrmMain.ConnectionStd;
-            xcx.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommand2.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandAcc.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandSale.Connection = FrmMain.ConnectionStd;
-            xda.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandGet33.Connection = FrmMain.ConnectionStd;
             xdb.Connection = FrmMain.ConnectionStd;
             xdc.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandDeleteLebel.Connection = FrmMain.ConnectionStd;
@@ -70,10 +70,10 @@ namespace LorveNia
             pMyOdbcCommandUpdateSR.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandSumSR.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandGetCen.Connection = FrmMain.ConnectionStd;
-            xdz.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandSumInvCen_1.Connection = FrmMain.ConnectionStd;
             xea.Connection = FrmMain.ConnectionStd;
             xec.Connection = FrmMain.ConnectionStd;
-            xeb.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommand4.Connection = FrmMain.ConnectionStd;
 
             xem.SetInsertCommand("TABLE5", xdm);
             // ODBC binds "?" placeholders by position, not by name. The order of the
@@ -85,8 +85,8 @@ namespace LorveNia
             pMyOdbcCommandSale.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
             pMyOdbcCommandSale.Parameters.Add("DOCDATE", OdbcType.DateTime);
 
-            xcx.CommandText = "SELECT DOCNO, DOCDATE, TYPE, FROMTOCODE, POSTED FROM ICTRNFG WHERE DOCNO = ?";
-            xcx.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
+            pMyOdbcCommand2.CommandText = "SELECT DOCNO, DOCDATE, TYPE, FROMTOCODE, POSTED FROM ICTRNFG WHERE DOCNO = ?";
+            pMyOdbcCommand2.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
 
             // Users who have a department number and are not supervisors see only their own
             // department's codes. Supervisors, and users without a department number, see every
@@ -103,8 +103,8 @@ namespace LorveNia
                 pMyOdbcCommandAcc.CommandText = "SELECT ICDEPARTMENT.CODE FROM ICDEPARTMENT WHERE ICDEPARTMENT.ACTIVE = " + FrmMain.pszFalse + " ";    
             }
 
-            xda.CommandText = "SELECT CODE FROM FAM WHERE (CODE = ?)";
-            xda.Parameters.Add("CODE", OdbcType.NVarChar, 40);
+            pMyOdbcCommandGet33.CommandText = "SELECT CODE FROM FAM WHERE (CODE = ?)";
+            pMyOdbcCommandGet33.Parameters.Add("CODE", OdbcType.NVarChar, 40);
 
             // CREATEDATE and MODIFYDATE come from the database server's GETDATE(), not the client
             // clock. EDITVERSION starts at the literal 1 and TYPE is fixed to 'I', so neither of
@@ -274,8 +274,8 @@ namespace LorveNia
             pMyOdbcCommandGetCen.Parameters.Add("DOCNO", OdbcType.NVarChar, 30);
             pMyOdbcCommandGetCen.Parameters.Add("LINE", OdbcType.Int);
 
-            xdz.CommandText = "SELECT CODE FROM FAM WHERE ACTIVE = " + FrmMain.pszFalse + " AND CODE = ?";
-            xdz.Parameters.Add("CODE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandSumInvCen_1.CommandText = "SELECT CODE FROM FAM WHERE ACTIVE = " + FrmMain.pszFalse + " AND CODE = ?";
+            pMyOdbcCommandSumInvCen_1.Parameters.Add("CODE", OdbcType.NVarChar, 15);
 
             // This variant also carries DEBITAMT and CREDITAMT for 'M' rows.
             xea.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
@@ -313,8 +313,8 @@ namespace LorveNia
             xec.Parameters.Add("DOCDATE", OdbcType.DateTime);
             xec.Parameters.Add("LINE", OdbcType.Int);
 
-            xeb.CommandText = "INSERT INTO ICTRNTMP (LINE) VALUES (?)";
-            xeb.Parameters.Add("LINE", OdbcType.Int);
+            pMyOdbcCommand4.CommandText = "INSERT INTO ICTRNTMP (LINE) VALUES (?)";
+            pMyOdbcCommand4.Parameters.Add("LINE", OdbcType.Int);
 
             pMyOdbcCommandTrackingSerial.CommandText = "SELECT CODE FROM POSTER WHERE CODE = ?";
             pMyOdbcCommandTrackingSerial.Parameters.Add("CODE", OdbcType.NVarChar, 40);

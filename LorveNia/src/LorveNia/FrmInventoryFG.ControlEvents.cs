@@ -325,8 +325,8 @@ namespace LorveNia
             {
                 FrmMain.ConnectionStd.Open();
             }
-            xda.Parameters["Item_no"].Value = ItemNo;
-            xed = xda.ExecuteReader();
+            pMyOdbcCommandGet33.Parameters["Item_no"].Value = ItemNo;
+            xed = pMyOdbcCommandGet33.ExecuteReader();
             while (xed.Read())
             {
                 try
@@ -447,7 +447,7 @@ namespace LorveNia
 
                 // Reloads the detail table for one document number; the grid rows and every total
                 // below are derived from what this reader returns.
-                xcx.Parameters["@key_number"].Value = TransNo;
+                pMyOdbcCommand2.Parameters["@key_number"].Value = TransNo;
                 if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                 {
                     try
@@ -467,7 +467,7 @@ namespace LorveNia
 
                 try
                 {
-                    xhd.InventoryFGDetail.Load(xcx.ExecuteReader());
+                    xhd.InventoryFGDetail.Load(pMyOdbcCommand2.ExecuteReader());
                 }
                 catch (Exception exc)
                 {
@@ -672,7 +672,7 @@ namespace LorveNia
             if (xcr.Tag.ToString() == bv.axad(64388))
             {
                 GenerateDetailReport();
-                xcr.DataSource = xjy;
+                xcr.DataSource = dsInventoryR1;
                 xcr.DataMember = bv.axad(112001);
             }
             else

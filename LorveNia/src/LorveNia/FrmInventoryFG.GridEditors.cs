@@ -89,9 +89,9 @@ namespace LorveNia
             // bind to an empty copy of the current table's schema.
             if (this.xcr.Tag.ToString() == "User")
             {
-                table = this.xjy.Tables["Master"].Clone();
+                table = this.dsInventoryR1.Tables["Master"].Clone();
                 ds.Tables.Add(table);
-                table = this.xjy.Tables["Detail"].Clone();
+                table = this.dsInventoryR1.Tables["Detail"].Clone();
                 ds.Tables.Add(table);
                 DataColumn parentColumn = ds.Tables["Master"].Columns["TransID"];
                 DataColumn childColumn = ds.Tables["Detail"].Columns["TransID"];
@@ -127,7 +127,7 @@ namespace LorveNia
 
         private void RefreshReportList(string reportName)
         {
-            switch (this.xgr.SelectedIndex)
+            switch (this.tcInventoryFG.SelectedIndex)
             {
                 case 0:
                     if (this.xhu.SelectedIndex != -1)
@@ -221,10 +221,10 @@ namespace LorveNia
         {
             GridView xje = this.xje;
             object focusedRowCellValue = this.xek.ory.GetFocusedRowCellValue(this.xek.orw);
-            xje.SetFocusedRowCellValue(this.xjp, focusedRowCellValue);
+            xje.SetFocusedRowCellValue(this.colArchived1, focusedRowCellValue);
             this.popup.Close();
             this.xje.Focus();
-            this.xje.FocusedColumn = this.xjp;
+            this.xje.FocusedColumn = this.colArchived1;
             if (!this.bNewRecord && !this.xen)
             {
                 this.BeginRecordEdit();
@@ -250,7 +250,7 @@ namespace LorveNia
             {
             }
             // Only the focused row's quantity cell is coloured, using the status of row liItemRow.
-            if ((e.RowHandle == view.FocusedRowHandle) && (e.Column.Name == this.xji.Name))
+            if ((e.RowHandle == view.FocusedRowHandle) && (e.Column.Name == this.colDescription1.Name))
             {
                 if (s == "ST100")
                 {
@@ -331,17 +331,17 @@ namespace LorveNia
                 // characters.
                 batch = (str3.Length >= 0x1A) ? str3.Substring(0x12, str3.Length - 0x1A) : "";
                 // The filter is cleared so Find searches every row, not just the visible subset.
-                this.xjv.RowFilter = "";
-                string sort = this.xjv.Sort;
+                this.gv1.RowFilter = "";
+                string sort = this.gv1.Sort;
                 // DataView.Find only works on the current Sort column, so the sort is switched to
                 // ItemIDOld for the lookup and put back afterwards.
-                this.xjv.Sort = "ItemIDOld";
-                int index = this.xjv.Find(stock_ID);
+                this.gv1.Sort = "ItemIDOld";
+                int index = this.gv1.Find(stock_ID);
                 if (index != -1)
                 {
-                    stock_ID = this.xjv[index]["Stock_ID"].ToString();
+                    stock_ID = this.gv1[index]["Stock_ID"].ToString();
                 }
-                this.xjv.Sort = sort;
+                this.gv1.Sort = sort;
                 this.xei[this.liItemRow]["Stock_ID"] = stock_ID;
                 this.xei[this.liItemRow]["Batch"] = batch;
                 // The lot date was checked above; an invalid yyMMdd date stops the barcode entry
@@ -411,7 +411,7 @@ namespace LorveNia
                 this.BindingContext[this.xei].AddNew();
                 this.BindingContext[this.xei].EndCurrentEdit();
                 this.gcInventoryFGDetail.RefreshDataSource();
-                this.xje.FocusedColumn = this.xjf;
+                this.xje.FocusedColumn = this.colInventoryFGID1;
                 this.xje.FocusedRowHandle++;
                 this.gcInventoryFGDetail.Focus();
             }
@@ -575,7 +575,7 @@ namespace LorveNia
             }
             if (string.IsNullOrEmpty(editingValue))
             {
-                editingValue = this.xje.GetFocusedRowCellDisplayText(this.xji).ToString();
+                editingValue = this.xje.GetFocusedRowCellDisplayText(this.colDescription1).ToString();
             }
             int liItemRow = this.liItemRow;
             try
@@ -654,7 +654,7 @@ namespace LorveNia
                 this.xei[liItemRow].Row["UnitCost"] = 0;
             }
             // The row is only committed here when the column is not first in visible order.
-            if (this.xji.VisibleIndex != 0)
+            if (this.colDescription1.VisibleIndex != 0)
             {
                 this.xei[liItemRow].EndEdit();
                 this.FrmInventoryFG_UpdateQty();
@@ -683,7 +683,7 @@ namespace LorveNia
             }
             if (string.IsNullOrEmpty(editValue))
             {
-                editValue = this.xje.GetFocusedRowCellDisplayText(this.xjk).ToString();
+                editValue = this.xje.GetFocusedRowCellDisplayText(this.colWarehouseID1).ToString();
             }
             int liItemRow = this.liItemRow;
             try
@@ -781,7 +781,7 @@ namespace LorveNia
             }
             if (string.IsNullOrEmpty(focusedRowCellDisplayText))
             {
-                focusedRowCellDisplayText = this.xje.GetFocusedRowCellDisplayText(this.xjm).ToString();
+                focusedRowCellDisplayText = this.xje.GetFocusedRowCellDisplayText(this.colCheckNo1).ToString();
             }
             // This handler uses the binding position, not liItemRow like the quantity handlers do.
             int position = this.BindingContext[this.xei].Position;
@@ -850,7 +850,7 @@ namespace LorveNia
         {
             // The grid is detached while the serial table is cleared and reloaded, then rebound. A
             // failed query leaves the table empty.
-            this.xkw.DataSource = null;
+            this.dgv.DataSource = null;
             try
             {
                 if (this.xlc.Count > 0)
@@ -861,15 +861,15 @@ namespace LorveNia
             catch (Exception)
             {
             }
-            this.xdz.Parameters["@pcSearch"].Value = search;
+            this.pMyOdbcCommandSumInvCen_1.Parameters["@pcSearch"].Value = search;
             try
             {
-                this.xhd.InventorySerialQ.Load(this.xdz.ExecuteReader());
+                this.xhd.InventorySerialQ.Load(this.pMyOdbcCommandSumInvCen_1.ExecuteReader());
             }
             catch (Exception)
             {
             }
-            this.xkw.DataSource = this.xlc;
+            this.dgv.DataSource = this.xlc;
             // AcceptChanges makes the loaded rows count as unchanged, so they are not treated as
             // pending edits.
             this.xhd.InventorySerialQ.AcceptChanges();

@@ -13,11 +13,9 @@ namespace LorveNia
     // FrmInventoryFG.cs its own words, other parts short names or other words. These join them to one member each.
     public partial class FrmInventoryFG
     {
-        // The commands, in FrmInventoryFG.cs's order.
+        // The commands under their short names.
         private System.Data.Odbc.OdbcCommand xcu { get => pMyOdbcCommandSum; set => pMyOdbcCommandSum = value; }
         private System.Data.Odbc.OdbcCommand xcw { get => pMyOdbcCommandSave; set => pMyOdbcCommandSave = value; }
-        private System.Data.Odbc.OdbcCommand xcx { get => pMyOdbcCommand2; set => pMyOdbcCommand2 = value; }
-        private System.Data.Odbc.OdbcCommand xda { get => pMyOdbcCommandGet33; set => pMyOdbcCommandGet33 = value; }
         private System.Data.Odbc.OdbcCommand xdb { get => pMyOdbcCommandGet31; set => pMyOdbcCommandGet31 = value; }
         private System.Data.Odbc.OdbcCommand xdc { get => pMyOdbcCommandInsertLebel; set => pMyOdbcCommandInsertLebel = value; }
         private System.Data.Odbc.OdbcCommand xde { get => pMyOdbcCommandInsertSerial; set => pMyOdbcCommandInsertSerial = value; }
@@ -30,9 +28,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand xds { get => pMyOdbcCommandTransInMS; set => pMyOdbcCommandTransInMS = value; }
         private System.Data.Odbc.OdbcCommand xdt { get => pMyOdbcCommandTransCenAcc; set => pMyOdbcCommandTransCenAcc = value; }
         private System.Data.Odbc.OdbcCommand xdv { get => pMyOdbcCommandUpdateInv; set => pMyOdbcCommandUpdateInv = value; }
-        private System.Data.Odbc.OdbcCommand xdz { get => pMyOdbcCommandSumInvCen_1; set => pMyOdbcCommandSumInvCen_1 = value; }
         private System.Data.Odbc.OdbcCommand xea { get => pMyOdbcCommandGetTrans; set => pMyOdbcCommandGetTrans = value; }
-        private System.Data.Odbc.OdbcCommand xeb { get => pMyOdbcCommand4; set => pMyOdbcCommand4 = value; }
         private System.Data.Odbc.OdbcCommand xec { get => pMyOdbcCommand5; set => pMyOdbcCommand5 = value; }
 
         // The commands under the names the toolbar and the serial steps use (xcu and xcw write the header, xdb and xdc
@@ -54,7 +50,6 @@ namespace LorveNia
         private RepAccount xcr { get => pRep; set => pRep = value; }
         private OdbcDataReader xed { get => myOdbcDataReader; set => myOdbcDataReader = value; }
         private OdbcDataReader rdrHeaderEdit { get => myOdbcDataReader; set => myOdbcDataReader = value; }
-        private ToolTip xee { get => toolTip1; set => toolTip1 = value; }
         private LorveNiaEnum.RefreshToolbarText tbState { get => iRefreshToolbar_Text; set => iRefreshToolbar_Text = value; }
         private Color cFormColor { get => iLeft; set => iLeft = value; }
         private DataView xei { get => dvW; set => dvW = value; }
@@ -83,7 +78,6 @@ namespace LorveNia
         }
 
         // The designer's objects under their short names.
-        private TabControl xgr { get => tcInventoryFG; set => tcInventoryFG = value; }
         private TabControl tabMain { get => tcInventoryFG; set => tcInventoryFG = value; }
         private TabPage lblTitle { get => tpFGList; set => tpFGList = value; }
         private AccPanel mtnPanel { get => pbSerialQ; set => pbSerialQ = value; }
@@ -98,19 +92,14 @@ namespace LorveNia
         private ComboBox cboCustomer { get => cmbIncomeAccount; set => cmbIncomeAccount = value; }
         private CheckBox chkPosted { get => chkCleared; set => chkCleared = value; }
         private DateTimePicker dtpDate { get => dtpDepositDate; set => dtpDepositDate = value; }
-        private DateTimePicker xlh { get => dtpSerial1; set => dtpSerial1 = value; }
-        private DateTimePicker xlf { get => dtpSerial2; set => dtpSerial2 = value; }
-        private DateTimePicker xli { get => dtpSerial3; set => dtpSerial3 = value; }
         private TextBox txtSerial { get => txtSerialQDocNo; set => txtSerialQDocNo = value; }
         private TextBox txtNum { get => txtInventoryFGStatus; set => txtInventoryFGStatus = value; }
         private TextBox txtQty { get => txtSalesAccountFixedAmount; set => txtSalesAccountFixedAmount = value; }
         private PictureBox xml { get => pb; set => pb = value; }
         private dsInventory xhd { get => dsInventory1; set => dsInventory1 = value; }
-        private dsInventoryR xjy { get => dsInventoryR1; set => dsInventoryR1 = value; }
         private DataView xha { get => dvFinishedGoods; set => dvFinishedGoods = value; }
         private DataView dvHeader { get => dvFinishedGoods; set => dvFinishedGoods = value; }
         private DataView xgz { get => dvInventoryFG1; set => dvInventoryFG1 = value; }
-        private DataView xjv { get => gv1; set => gv1 = value; }
         private DataView xhf { get => dvSOReport; set => dvSOReport = value; }
         private DataView xhg { get => dvInventorySerial; set => dvInventorySerial = value; }
         private DataView dvFifo { get => dvInventorySerial; set => dvInventorySerial = value; }
@@ -122,47 +111,22 @@ namespace LorveNia
         private DataView xka { get => dvInventoryOrderDetailR; set => dvInventoryOrderDetailR = value; }
         private DevExpress.XtraGrid.GridControl gridDetail { get => gcInventoryFGDetail; set => gcInventoryFGDetail = value; }
         private DevExpress.XtraGrid.GridControl gridList { get => dtgList; set => dtgList = value; }
-        private DevExpress.XtraGrid.GridControl xkw { get => dgv; set => dgv = value; }
         private GridView xje { get => gvInventoryFGDetail; set => gvInventoryFGDetail = value; }
         private GridView gridViewDetail { get => gvInventoryFGDetail; set => gvInventoryFGDetail = value; }
         private GridView xih { get => gridView1; set => gridView1 = value; }
         private GridView gridViewList { get => gridView1; set => gridView1 = value; }
         private GridView GridView1 { get => gvSerialQ; set => gvSerialQ = value; }
-        private GridView xkx { get => gvw; set => gvw = value; }
         private CustomGridView xmh { get => (CustomGridView)gridView2; set => gridView2 = value; }
         // The lookups the load fills (their lists) and captions.
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xke { get => repositoryItemLookUpEdit3; set => repositoryItemLookUpEdit3 = value; }
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xkg { get => repositoryItemLookUpEdit4; set => repositoryItemLookUpEdit4 = value; }
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit xki { get => repositoryItemLookUpEdit5; set => repositoryItemLookUpEdit5 = value; }
         // Captions: the header panel's labels and buttons, the columns of the list (gv, gridView1), of the
         // lines (gvInventoryFGDetail), of the serials (gvSerial, gvSerialQ), of gvw and of the item lookup.
         private Label xgw { get => label2; set => label2 = value; }
-        private Label xlg { get => lblSerial1; set => lblSerial1 = value; }
-        private Label xlo { get => lblSerial2; set => lblSerial2 = value; }
-        private Label xlq { get => lblSerial3; set => lblSerial3 = value; }
         private Label xls { get => lblSerial4; set => lblSerial4 = value; }
         private Label xko { get => label43; set => label43 = value; }
         private Label xkt { get => label21; set => label21 = value; }
         private Label xkv { get => label11; set => label11 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xis { get => colCheckNo; set => colCheckNo = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xiv { get => colDebit; set => colDebit = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xix { get => colCredit; set => colCredit = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xjf { get => colInventoryFGID1; set => colInventoryFGID1 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xjg { get => colNotes1; set => colNotes1 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xji { get => colDescription1; set => colDescription1 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xjk { get => colWarehouseID1; set => colWarehouseID1 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xjm { get => colCheckNo1; set => colCheckNo1 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xjo { get => colAccountID1; set => colAccountID1 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xjp { get => colArchived1; set => colArchived1 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xjr { get => colHasSerial1; set => colHasSerial1 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xjt { get => colInventoryFGID2; set => colInventoryFGID2 = value; }
         private DevExpress.XtraGrid.Columns.GridColumn xkd { get => col1; set => col1 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xkf { get => colInventoryFGDetailID2; set => colInventoryFGDetailID2 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xkh { get => colInventoryFGNumber2; set => colInventoryFGNumber2 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xkj { get => colInventoryFGDate2; set => colInventoryFGDate2 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xmi { get => colInventoryFGNumber1; set => colInventoryFGNumber1 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xmj { get => colInventoryFGDate1; set => colInventoryFGDate1 = value; }
-        private DevExpress.XtraGrid.Columns.GridColumn xmk { get => colInventoryFGStatus1; set => colInventoryFGStatus1 = value; }
 
         // Fields under their short names, and the names the toolbar and the serial steps use for them.
         // bNewRecord: a new record is being added; xen: the record is being edited.
@@ -275,9 +239,9 @@ namespace LorveNia
         private void HandleAction(object sender, EventArgs e)
         {
             tcInventoryFG_Click(sender, e);
-            if (!xgr.Visible)
+            if (!tcInventoryFG.Visible)
             {
-                xgr.Visible = true;
+                tcInventoryFG.Visible = true;
             }
         }
     }

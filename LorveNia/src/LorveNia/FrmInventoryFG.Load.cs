@@ -26,16 +26,16 @@ namespace LorveNia
 			FrmMain.SetGridViewFont(gv);
 			FrmMain.SetGridViewFont(xih);
 			FrmMain.SetGridViewFont(gvSerial);
-			FrmMain.SetGridViewFont(xkx);
+			FrmMain.SetGridViewFont(gvw);
 			FrmMain.SetGridViewFont(gvSerialQ);
 
 			if (FrmMain.pbIsParallel)
 			{
-				xjk.Visible = true;
+				colWarehouseID1.Visible = true;
 			}
 			else
 			{
-				xjk.Visible = false;
+				colWarehouseID1.Visible = false;
 			}
 
 			xem.SetComboBoxRep(CurrRD.axad(815004), sReportModule);
@@ -73,7 +73,7 @@ namespace LorveNia
 			FrmMain.SetComboBoxData(CurrRD.axad(35239), xgo);
 			FrmMain.SetComboBoxData(CurrRD.axad(34906), xgp);
 
-			// Each clone gives a lookup its own list object, because cmbIncomeAccount, riSerialLocation, cmbSerialLocation, lkeExpenseAccount and xki
+			// Each clone gives a lookup its own list object, because cmbIncomeAccount, riSerialLocation, cmbSerialLocation, lkeExpenseAccount and repositoryItemLookUpEdit5
 			// are bound below. cmbSerialLocation and lkeExpenseAccount share xfz.
 			xfy = (ArrayList)xfx.Clone();
 			xfz = (ArrayList)xfx.Clone();
@@ -89,8 +89,8 @@ namespace LorveNia
 			lkeAccountID.DataSource = xgn;
 			riSerialLocation.DataSource = xfy;
 			xke.DataSource = xgo;
-			xkg.DataSource = xgp;
-			xki.DataSource = xga;
+			repositoryItemLookUpEdit4.DataSource = xgp;
+			repositoryItemLookUpEdit5.DataSource = xga;
 			SetupLookups();
 
 			// The same GetPeriodSE instance is processed twice, so StartDate is read before the
@@ -102,8 +102,8 @@ namespace LorveNia
 			PeriodSE.Process(CurrRD.axad(4630));
 			txtProjectDone.Value = PeriodSE.EndDate;
 			dtpDepositDate.Value = FrmMain.pdDate;
-			xlh.Value = FrmMain.pdDate;
-			xlf.Value = FrmMain.pdDate;
+			dtpSerial1.Value = FrmMain.pdDate;
+			dtpSerial2.Value = FrmMain.pdDate;
 
 			FrmSplash.piProgress = 40;
 			frmSplash.Refresh();
@@ -292,27 +292,27 @@ namespace LorveNia
 			btnSerialRefresh.Text = FrmMain.GetWord(CurrRD.axad(48676));
 			checkBox1.Text = FrmMain.GetWord(CurrRD.axad(71189));
 			chkCleared.Text = FrmMain.GetWord(CurrRD.axad(48888));
-			xee.SetToolTip(checkBox1, FrmMain.GetWord(CurrRD.axad(48884)));
-			xee.SetToolTip(chkCleared, FrmMain.GetWord(CurrRD.axad(48882)));
-			xee.SetToolTip(xhu, FrmMain.GetWord(CurrRD.axad(48864)));
-			xee.SetToolTip(lblCheckNo, FrmMain.GetWord(CurrRD.axad(502711)));
-			xjf.Caption = FrmMain.GetWord(CurrRD.axad(32410));
-			xjg.Caption = FrmMain.GetWord(CurrRD.axad(32412));
-			xji.Caption = FrmMain.GetWord(CurrRD.axad(31076));
-			xjm.Caption = FrmMain.GetWord(CurrRD.axad(106129));
-			xjo.Caption = FrmMain.GetWord(CurrRD.axad(32446));
-			xjk.Caption = FrmMain.GetWord(CurrRD.axad(31175));
-			xjp.Caption = FrmMain.GetWord(CurrRD.axad(84713));
-			xjr.Caption = FrmMain.GetWord(CurrRD.axad(31215));
-			xjt.Caption = FrmMain.GetWord(CurrRD.axad(31221));
+			toolTip1.SetToolTip(checkBox1, FrmMain.GetWord(CurrRD.axad(48884)));
+			toolTip1.SetToolTip(chkCleared, FrmMain.GetWord(CurrRD.axad(48882)));
+			toolTip1.SetToolTip(xhu, FrmMain.GetWord(CurrRD.axad(48864)));
+			toolTip1.SetToolTip(lblCheckNo, FrmMain.GetWord(CurrRD.axad(502711)));
+			colInventoryFGID1.Caption = FrmMain.GetWord(CurrRD.axad(32410));
+			colNotes1.Caption = FrmMain.GetWord(CurrRD.axad(32412));
+			colDescription1.Caption = FrmMain.GetWord(CurrRD.axad(31076));
+			colCheckNo1.Caption = FrmMain.GetWord(CurrRD.axad(106129));
+			colAccountID1.Caption = FrmMain.GetWord(CurrRD.axad(32446));
+			colWarehouseID1.Caption = FrmMain.GetWord(CurrRD.axad(31175));
+			colArchived1.Caption = FrmMain.GetWord(CurrRD.axad(84713));
+			colHasSerial1.Caption = FrmMain.GetWord(CurrRD.axad(31215));
+			colInventoryFGID2.Caption = FrmMain.GetWord(CurrRD.axad(31221));
 			colSerialNo.Caption = FrmMain.GetWord(CurrRD.axad(47482));
 			colSerialLocation.Caption = FrmMain.GetWord(CurrRD.axad(31098));
 			colSerialQuantity.Caption = FrmMain.GetWord(CurrRD.axad(47448));
 			colSerialDate.Caption = FrmMain.GetWord(CurrRD.axad(47484));
 			colSerialExpiryDate.Caption = FrmMain.GetWord(CurrRD.axad(31221));
-			xlg.Text = colSerialDate.Caption;
-			xlo.Text = colSerialExpiryDate.Caption;
-			xlq.Text = FrmMain.GetWord(CurrRD.axad(814832));
+			lblSerial1.Text = colSerialDate.Caption;
+			lblSerial2.Text = colSerialExpiryDate.Caption;
+			lblSerial3.Text = FrmMain.GetWord(CurrRD.axad(814832));
 			xls.Text = FrmMain.GetWord(CurrRD.axad(31098));
 			lblSerialStatus.Text = FrmMain.GetWord(CurrRD.axad(814826));
 			lblSerialWorkOrder.Text = FrmMain.GetWord(CurrRD.axad(814828));
@@ -323,9 +323,9 @@ namespace LorveNia
 			colSerialQLocation.Caption = colSerialLocation.Caption;
 			colSerialQDocNo.Caption = xko.Text;
 			btnRestock.Text = btnSerialRefresh.Text;
-			xmi.Caption = FrmMain.GetWord(CurrRD.axad(32410));
-			xmj.Caption = FrmMain.GetWord(CurrRD.axad(31181));
-			xmk.Caption = FrmMain.GetWord(CurrRD.axad(71377));
+			colInventoryFGNumber1.Caption = FrmMain.GetWord(CurrRD.axad(32410));
+			colInventoryFGDate1.Caption = FrmMain.GetWord(CurrRD.axad(31181));
+			colInventoryFGStatus1.Caption = FrmMain.GetWord(CurrRD.axad(71377));
 			xek.ColumnMISCCODE.Caption = FrmMain.GetWord(CurrRD.axad(30986));
 			xek.ColumnMISCNAME.Caption = FrmMain.GetWord(CurrRD.axad(30988));
 			colInventoryFGNumber.Caption = label1.Text;
@@ -336,15 +336,15 @@ namespace LorveNia
 			colWarehouseID.Caption = txtDepositNumber.Text;
 			colHasSerial.Caption = lblCredit.Text;
 			colNotes.Caption = lblDescription.Text;
-			colInventoryFGDetailID.Caption = xjf.Caption;
-			colAccountID.Caption = xjg.Caption;
-			xis.Caption = xji.Caption;
-			colDescription.Caption = xjm.Caption;
-			colDepositID.Caption = xjo.Caption;
-			xiv.Caption = xjp.Caption;
-			xix.Caption = xjk.Caption;
-			colClearedOff.Caption = xjr.Caption;
-			colInventoryFGID.Caption = xjt.Caption;
+			colInventoryFGDetailID.Caption = colInventoryFGID1.Caption;
+			colAccountID.Caption = colNotes1.Caption;
+			colCheckNo.Caption = colDescription1.Caption;
+			colDescription.Caption = colCheckNo1.Caption;
+			colDepositID.Caption = colAccountID1.Caption;
+			colDebit.Caption = colArchived1.Caption;
+			colCredit.Caption = colWarehouseID1.Caption;
+			colClearedOff.Caption = colHasSerial1.Caption;
+			colInventoryFGID.Caption = colInventoryFGID2.Caption;
 			txtDate.Text = FrmMain.GetWord(CurrRD.axad(48676));
 			riSerialLocation.Columns[0].Caption = FrmMain.GetWord(CurrRD.axad(30986));
 			riSerialLocation.Columns[1].Caption = FrmMain.GetWord(CurrRD.axad(30988));
@@ -352,17 +352,17 @@ namespace LorveNia
 			riSerialLocation.AppearanceDropDown.Font = FrmMain.pfFont;
 			xke.Columns[0].Caption = FrmMain.GetWord(CurrRD.axad(30986));
 			xke.Columns[1].Caption = FrmMain.GetWord(CurrRD.axad(30988));
-			xkg.Columns[0].Caption = xke.Columns[0].Caption;
-			xkg.Columns[1].Caption = xke.Columns[1].Caption;
-			xki.Columns[0].Caption = xke.Columns[0].Caption;
-			xki.Columns[1].Caption = xke.Columns[1].Caption;
+			repositoryItemLookUpEdit4.Columns[0].Caption = xke.Columns[0].Caption;
+			repositoryItemLookUpEdit4.Columns[1].Caption = xke.Columns[1].Caption;
+			repositoryItemLookUpEdit5.Columns[0].Caption = xke.Columns[0].Caption;
+			repositoryItemLookUpEdit5.Columns[1].Caption = xke.Columns[1].Caption;
 			xke.AppearanceDropDown.Font = FrmMain.pfFont;
-			xkg.AppearanceDropDown.Font = FrmMain.pfFont;
-			xki.AppearanceDropDown.Font = FrmMain.pfFont;
+			repositoryItemLookUpEdit4.AppearanceDropDown.Font = FrmMain.pfFont;
+			repositoryItemLookUpEdit5.AppearanceDropDown.Font = FrmMain.pfFont;
 			xkd.Caption = FrmMain.GetWord(CurrRD.axad(47438));
-			xkf.Caption = FrmMain.GetWord(CurrRD.axad(47424));
-			xkh.Caption = FrmMain.GetWord(CurrRD.axad(31098));
-			xkj.Caption = FrmMain.GetWord(CurrRD.axad(31076));
+			colInventoryFGDetailID2.Caption = FrmMain.GetWord(CurrRD.axad(47424));
+			colInventoryFGNumber2.Caption = FrmMain.GetWord(CurrRD.axad(31098));
+			colInventoryFGDate2.Caption = FrmMain.GetWord(CurrRD.axad(31076));
 
 			// Control sizes are saved only after every caption has been set, because a font change
 			// can alter their measured size.

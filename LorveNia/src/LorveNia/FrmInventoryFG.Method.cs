@@ -63,18 +63,18 @@ namespace LorveNia
             {
                 // The transaction is attached only when there is something to run. The same rule
                 // applies to xea below, but xec always gets it.
-                xeb.Transaction = FrmMain.pTransaction;
+                pMyOdbcCommand4.Transaction = FrmMain.pTransaction;
             }
             for (Int32 i1 = 0; i1 < xlc.Count; i1++)
             {
-                xeb.Parameters[bv.axad(36886)].Value = xlc[i1][bv.axad(36886)];
+                pMyOdbcCommand4.Parameters[bv.axad(36886)].Value = xlc[i1][bv.axad(36886)];
                 try
                 {
                     // bTransactionOk gates every statement. Once it is false, the rest of the loop is skipped
                     // without another error.
                     if (bTransactionOk)
                     {
-                        xeb.ExecuteNonQuery();
+                        pMyOdbcCommand4.ExecuteNonQuery();
                     }
                 }
                 catch (Exception Err)
@@ -678,7 +678,7 @@ namespace LorveNia
         private void RefreshToolbar(RefreshToolbarText pQuaryType)
         {
 
-            if (xgr.SelectedIndex == 0)
+            if (tcInventoryFG.SelectedIndex == 0)
             {
                 xem.RefreshColor(this, pQuaryType, bv.axad(17597));
             }
@@ -804,7 +804,7 @@ namespace LorveNia
         /// </summary>
         private void tcInventoryFG_Click(object sender, EventArgs e)
         {
-            switch (xgr.SelectedIndex)
+            switch (tcInventoryFG.SelectedIndex)
             {
                 case 0:
                     if (bNewRecord == true || xen == true)
@@ -828,7 +828,7 @@ namespace LorveNia
         /// </summary>
         private void RefreshRecordCount()
         {
-            switch (xgr.SelectedIndex)
+            switch (tcInventoryFG.SelectedIndex)
             {
                 case 0:
                     FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + this.xha.Count.ToString(FrmMain.pszNumberF);

@@ -191,10 +191,10 @@ namespace LorveNia
 
             x.BringToFront();
 
-            xli.Value = dtpDepositDate.Value.Date;
-            xlh.Value = DateTime.Today;
-            xlf.Value = DateTime.Today;
-            xlh.Focus();
+            dtpSerial3.Value = dtpDepositDate.Value.Date;
+            dtpSerial1.Value = DateTime.Today;
+            dtpSerial2.Value = DateTime.Today;
+            dtpSerial1.Focus();
 
             xfo = cmbIncomeAccount.SelectedValue.ToString();
             xfm = (double)(xei[this.BindingContext[xei].Position]["product_qty"]);
@@ -222,8 +222,8 @@ namespace LorveNia
             {
                 xmr = true;
                 xhg.Table.Columns["lotserial_id"].DefaultValue = cmbSerialLocation.SelectedValue.ToString();
-                xhg.Table.Columns["mfg_date"].DefaultValue = xlh.Value.Date;
-                xhg.Table.Columns["exp_date"].DefaultValue = xlf.Value.Date;
+                xhg.Table.Columns["mfg_date"].DefaultValue = dtpSerial1.Value.Date;
+                xhg.Table.Columns["exp_date"].DefaultValue = dtpSerial2.Value.Date;
             }
         }
 
@@ -397,8 +397,8 @@ namespace LorveNia
 
                 // make sure date
 
-                xhg.Table.Columns["mfg_date"].DefaultValue = xlh.Value.Date;
-                xhg.Table.Columns["exp_date"].DefaultValue = xlf.Value.Date;
+                xhg.Table.Columns["mfg_date"].DefaultValue = dtpSerial1.Value.Date;
+                xhg.Table.Columns["exp_date"].DefaultValue = dtpSerial2.Value.Date;
             }
 
             pnCount = 0;
@@ -459,7 +459,7 @@ namespace LorveNia
         {
             if (xmr)
             {
-                xhg.Table.Columns["mfg_date"].DefaultValue = xlh.Value.Date;
+                xhg.Table.Columns["mfg_date"].DefaultValue = dtpSerial1.Value.Date;
             }
         }
 
@@ -467,7 +467,7 @@ namespace LorveNia
         {
             if (xmr)
             {
-                xhg.Table.Columns["exp_date"].DefaultValue = xlf.Value.Date;
+                xhg.Table.Columns["exp_date"].DefaultValue = dtpSerial2.Value.Date;
             }
         }
 

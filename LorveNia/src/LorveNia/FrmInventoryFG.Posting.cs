@@ -76,7 +76,7 @@ namespace LorveNia
                 xhf[piRows]["J_COMMENT"] = FrmMain.GetDescription(xha[piC]["J_DIALOG"].ToString().Trim(), xge);
                 xhf[piRows]["J_ACCOUNT"] = FrmMain.GetDescription(xha[piC]["J_ACCOUNT"].ToString().Trim(), xgd);
                 xhf[piRows]["J_MOVE"] = xha[piC]["J_MOVEMENT"];
-                xcx.Parameters["TRANSID"].Value = xha[piC]["TRANSID"];
+                pMyOdbcCommand2.Parameters["TRANSID"].Value = xha[piC]["TRANSID"];
                 sqlS2.Parameters["psCode"].Value = xha[piC]["TRANSID"];
                 sqlSA.Parameters["TRANSID"].Value = xha[piC]["TRANSID"];
                 sqlS.Parameters["TRANSID_S"].Value = xha[piC]["TRANSID"];
@@ -84,7 +84,7 @@ namespace LorveNia
                 // opened after the last line. If the query fails, the total stays 0.
                 try { piTotal = int.Parse(sqlS2.ExecuteScalar().ToString()); }
                 catch { }
-                xed = xcx.ExecuteReader();
+                xed = pMyOdbcCommand2.ExecuteReader();
                 piR = 1;
                 while (xed.Read())
                 {
@@ -263,8 +263,8 @@ namespace LorveNia
             string psItemName;
             int piRow;
             int piPos;
-            try { xjy.Tables["InventoryH"].Clear(); } catch {}
-            try { xjy.Tables["InventoryD"].Clear(); } catch {}
+            try { dsInventoryR1.Tables["InventoryH"].Clear(); } catch {}
+            try { dsInventoryR1.Tables["InventoryD"].Clear(); } catch {}
             this.BindingContext[dvInventoryOrderR].AddNew();
             piRow = this.BindingContext[dvInventoryOrderR].Position;
             piPos = this.BindingContext[xha].Position;
