@@ -126,9 +126,8 @@ namespace LorveNia
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit9 { get => aitj; set => aitj = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit10 { get => aitv; set => aitv = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookUpEdit1 { get => aitx; set => aitx = value; }
-        // The commands, in the order InitCommands (FrmInventoryTR.cs) gives them their connection; the short
-        // names follow that order (aimd reads the transfer's lines by its code, aimf a product, aimj its serials,
-        // ainb updates a stock row by its key, aing lists the recent numbers).
+        // The commands, which InitCommands (FrmInventoryTR.cs) gives their connection (aimd reads the transfer's lines by
+        // its code, aimf a product, aimj its serials, ainb updates a stock row by its key, aing lists the recent numbers).
         private System.Data.Odbc.OdbcCommand commandLoad = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand commandRead = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cmdInsertInventory_Child = new System.Data.Odbc.OdbcCommand();
