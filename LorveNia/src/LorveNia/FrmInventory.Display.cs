@@ -97,7 +97,7 @@ namespace LorveNia
                     {
                         if (bNew | bEdit)
                         {
-                            if (akxd.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes) == DialogResult.No)
+                            if (generalPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes) == DialogResult.No)
                             {
                                 CancelEdits();
                             }
@@ -116,7 +116,7 @@ namespace LorveNia
         }
         private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText salt)
         {
-            akxd.RefreshColor(this, salt, "");
+            generalPurpose.RefreshColor(this, salt, "");
         }
         /// <summary>
         /// Setting the parent's BackColor to another color and back forces the parent form to
@@ -146,11 +146,11 @@ namespace LorveNia
             m_gvGeneral.ActiveFilterString = f_psGVGeneral;
 
             this.akxm = true;
-            akxd.SaveFormState(this, piSizex, piSizey);
+            generalPurpose.SaveFormState(this, piSizex, piSizey);
 
             //=========Save Grid Size
-            akxd.SaveGridSize(this.Text + "_" + "aljr", aljr.SplitterPosition, splitMain.SplitterPosition);
-            akxd.SaveGridSize(this.Text + "_" + "akxf", frmItemPopup.Width, frmItemPopup.Height);
+            generalPurpose.SaveGridSize(this.Text + "_" + "aljr", aljr.SplitterPosition, splitMain.SplitterPosition);
+            generalPurpose.SaveGridSize(this.Text + "_" + "akxf", frmItemPopup.Width, frmItemPopup.Height);
 
             SaveOrLoadLayouts(true);
             RestoreItemFields();
@@ -381,7 +381,7 @@ namespace LorveNia
                     }
                     if (akyi)
                     {
-                        akxd.ControlsPanelSizeSet(this, splitMain.Panel1, iPanelWidth, iPanelHeight);
+                        generalPurpose.ControlsPanelSizeSet(this, splitMain.Panel1, iPanelWidth, iPanelHeight);
                         akyi = false;
                     }
                     break;

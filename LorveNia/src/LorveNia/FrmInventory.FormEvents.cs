@@ -148,7 +148,7 @@ namespace LorveNia
                 // else branch.
                 if (aldk.SelectedValue.ToString() == bv.axad(64356) || aldk.SelectedValue.ToString() == bv.axad(33145))
                 {
-                    akxd.SendMessageBox(LorveNiaEnum.ErrorMessage.Serail_number_product_can_not_have_many_units);
+                    generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Serail_number_product_can_not_have_many_units);
                     albn.Checked = false;
                     return;
                 }

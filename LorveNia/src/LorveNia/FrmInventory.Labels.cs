@@ -318,8 +318,8 @@ namespace LorveNia
 			akxi.orx.Caption = FrmMain.GetWord(30988);
 			// Size saving runs after all text is set, so the saved sizes reflect the translated
 			// captions. ControlsPanelSizeSave also covers the controls in splitMain.Panel1.
-			akxd.ControlsSizeSave(this, piSizex, piSizey);
-			akxd.ControlsPanelSizeSave(this, splitMain.Panel1, piSizex, piSizey);
+			generalPurpose.ControlsSizeSave(this, piSizex, piSizey);
+			generalPurpose.ControlsPanelSizeSave(this, splitMain.Panel1, piSizex, piSizey);
 		}
 	}
 }

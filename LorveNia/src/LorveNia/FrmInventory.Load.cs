@@ -375,10 +375,10 @@ namespace LorveNia
             // The resize handler is attached only after the initial layout, so setup does not
             // trigger it.
             SizeChanged += new EventHandler(Form_Resize);
-            akxd.GetFormState(this);
+            generalPurpose.GetFormState(this);
             // Grid sizes are stored under the form text plus "ProdCat". Changing Text changes the
             // key, and saved sizes will no longer be found.
-            akxd.SetGridSize(Text + "ProdCat", frmItemPopup);
+            generalPurpose.SetGridSize(Text + "ProdCat", frmItemPopup);
             SaveOrLoadLayouts(false);
             // A form that opens maximized raises no further SizeChanged, so the handler is called
             // once by hand.
@@ -389,7 +389,7 @@ namespace LorveNia
             alhz.OptionsView.ShowGroupPanel = false;
             // Splitter positions are restored after the resize, so the saved locations are applied
             // to the final form size.
-            akxd.SetSplitterLocation(Text, aljr, splitMain);
+            generalPurpose.SetSplitterLocation(Text, aljr, splitMain);
             // akxm is cleared last, so handlers that ran during load saw it in its earlier state.
             akxm = false;
             // Users without update rights get the period, currency and UOM selectors and the

@@ -128,16 +128,16 @@ namespace LorveNia
         private bool CheckNewNumber()
         {
             string code = almy.Text.Trim();
-            if (!akxd.CheckExisting(30, code))
+            if (!generalPurpose.CheckExisting(30, code))
             {
                 if (string.IsNullOrEmpty(szOriginalItemCode))
                 {
                     szOriginalItemCode = code;
-                    akxd.SaveLastNumber("FrmIN_Inventory", code);
+                    generalPurpose.SaveLastNumber("FrmIN_Inventory", code);
                 }
                 return true;
             }
-            akxd.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+            generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
             almy.Select();
             szOriginalItemCode = string.Empty;
             return false;

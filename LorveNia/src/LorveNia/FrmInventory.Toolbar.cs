@@ -132,7 +132,7 @@ namespace LorveNia
                 case LorveNiaEnum.TableMovementText.RecordDelete:
                     HasChanged = false;
                     // The delete routine is picked by akyq. Values outside 0 to 4 delete nothing.
-                    akzd = akxd.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record);
+                    akzd = generalPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record);
                     if (akzd == DialogResult.Yes)
                     {
                         switch (akyq)
@@ -235,8 +235,8 @@ namespace LorveNia
             }
             else
             {
-                akxd.SendMessageBox(LorveNiaEnum.ErrorMessage.Data_Not_Found);
-                DialogResult dlgAdd = akxd.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new);
+                generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Data_Not_Found);
+                DialogResult dlgAdd = generalPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new);
                 if (dlgAdd == DialogResult.Yes)
                 {
                     CreateNewData();
@@ -257,7 +257,7 @@ namespace LorveNia
             int iRow = dvInventory.Count;
             if (iRow == 0)
             {
-                akxd.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_Click_Add_Button_Before_Any_Change);
+                generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_Click_Add_Button_Before_Any_Change);
                 return;
             }
             akys = BindingContext[dvInventory].Position;
@@ -307,7 +307,7 @@ namespace LorveNia
             almy.Select();
             // The record number is generated from the number series "FrmIN_Inventory", and both
             // dates default to the main form's working date.
-            almy.Text = akxd.GetNewNumber("FrmIN_Inventory");
+            almy.Text = generalPurpose.GetNewNumber("FrmIN_Inventory");
             dateRegDate.Value = FrmMain.pdDate;
             dateChangeDate.Value = FrmMain.pdDate;
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
@@ -339,7 +339,7 @@ namespace LorveNia
             // CheckNewNumber and the duplicate-number check run only for new records (bNew). Edits of an
             // existing record skip both.
             if (bNew && !CheckNewNumber()) return;
-            if (bNew && akxd.CheckExisting(30, almy.Text))
+            if (bNew && generalPurpose.CheckExisting(30, almy.Text))
             {
                 psError = FrmMain.GetWord("Data Sudah Ada");
                 errorProvider.SetError(almy, psError);
@@ -376,7 +376,7 @@ namespace LorveNia
             }
             // A single timestamp is taken per save and stamped on every row the commands write, so
             // those rows can be matched to each other.
-            FrmMain.pdTimeStamp = akxd.GetTimeStamp();
+            FrmMain.pdTimeStamp = generalPurpose.GetTimeStamp();
             // The connection is opened only when it is closed. It is always closed again after the
             // writes, even if it was already open on entry.
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed) FrmMain.ConnectionStd.Open();

@@ -789,7 +789,7 @@ namespace LorveNia
             // CheckOpeningRecords must return true. Otherwise records in this year block the delete.
             if (!CheckOpeningRecords())
             {
-                akxd.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_delete_there_are_records_this_year);
+                generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_delete_there_are_records_this_year);
                 return;
             };
 
