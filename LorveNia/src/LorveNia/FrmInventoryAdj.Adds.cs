@@ -132,13 +132,13 @@ namespace LorveNia
 
             // The tab control stays hidden during resizing; ShowTabs or InitialLayout makes it
             // visible again.
-            asdu.Visible = false;
+            tabControl.Visible = false;
             if (FrmMain.pbFontChange)
             {
                 objGeneralPurpose.ControlsSizeGet(this, intWidth, intHeight);
                 objGeneralPurpose.SetSplitterLocationS(tabPageC.Top + tabPageC.Height, splitLog);
             }
-            asji.Height = txtAmount.Height;
+            buttonEdit.Height = txtAmount.Height;
             cboSerialLoc.Select(0, 0);
             asei.Select(0, 0);
             cboWarehouse.Select(0, 0);
@@ -148,14 +148,14 @@ namespace LorveNia
 
         private void ShowTabs(object sender, EventArgs e)
         {
-            asdu.Visible = true;
+            tabControl.Visible = true;
         }
 
         private void InitialLayout(object sender, EventArgs e)
         {
             AdjustLayout(sender, e);
-            asdu.Visible = true;
-            asji.Select();
+            tabControl.Visible = true;
+            buttonEdit.Select();
         }
         #endregion
 
@@ -213,7 +213,7 @@ namespace LorveNia
             try
             {
                 //Switch to Main Thread to Execute Methods
-                asdu.Invoke(new MethodInvoker(ShowTabControl));
+                tabControl.Invoke(new MethodInvoker(ShowTabControl));
             }
             catch
             { }
@@ -221,7 +221,7 @@ namespace LorveNia
 
         private void ShowTabControl()
         {
-            asdu.Visible = true;
+            tabControl.Visible = true;
         }
         #endregion
 
@@ -688,13 +688,13 @@ namespace LorveNia
             if (flgEdit)
                 return;
 
-            string vsText = asji.Text;
+            string vsText = buttonEdit.Text;
             // The typed text is restored to currentDocNo and then passed to the popup as its initial
             // search text.
-            asji.Text = currentDocNo;
+            buttonEdit.Text = currentDocNo;
             BeginNavigate();
             asbm.jnp.Text = "";
-            FrmMain.PopupDataGridShow(asbm.jnk, poPopup, asji, vsText, "Reference", "Description");
+            FrmMain.PopupDataGridShow(asbm.jnk, poPopup, buttonEdit, vsText, "Reference", "Description");
         }
 
         private void PopupKeyDown(object sender, KeyEventArgs e)
@@ -708,7 +708,7 @@ namespace LorveNia
                 case Keys.F4:
                 case Keys.F6:
                     poPopup.Close();
-                    asji.Focus();
+                    buttonEdit.Focus();
                     break;
             }
         }
@@ -731,7 +731,7 @@ namespace LorveNia
                     this.BindingContext[asek].Position = vnPos;
             }
             poPopup.Close();
-            asji.Focus();
+            buttonEdit.Focus();
             Cursor.Current = Cursors.Default;
         }
 
@@ -748,10 +748,10 @@ namespace LorveNia
 
         private void ReferenceValidating(object sender, CancelEventArgs e)
         {
-            int vnPos = FrmMain.GetRecordPosition(asek, "Reference", asji.Text);
+            int vnPos = FrmMain.GetRecordPosition(asek, "Reference", buttonEdit.Text);
             // The editor text always reverts to currentDocNo; the position moves only to a different,
             // existing record.
-            asji.Text = currentDocNo;
+            buttonEdit.Text = currentDocNo;
             if (vnPos != this.BindingContext[asek].Position && vnPos != -1)
             {
                 BeginNavigate();
@@ -770,10 +770,10 @@ namespace LorveNia
                 return;
 
             // Switches to the first tab before navigating to the clicked record.
-            asdu.SelectedIndex = 0;
-            asji.Focus();
+            tabControl.SelectedIndex = 0;
+            buttonEdit.Focus();
             int vnPos = FrmMain.GetRecordPosition(asek, "Reference", vrRow["Reference"].ToString());
-            asji.Text = currentDocNo;
+            buttonEdit.Text = currentDocNo;
             if (vnPos != -1)
             {
                 BeginNavigate();

@@ -67,7 +67,6 @@ namespace LorveNia
         }
 
         // The designer's objects under their short names.
-        private TabControl asdu { get => tabControl; set => tabControl = value; }
         private TabControl tabMain { get => tabControl; set => tabControl = value; }
         private TabPage lblTitle { get => tabPageC; set => tabPageC = value; }
         private TabPage asfm { get => tabPage1; set => tabPage1 = value; }
@@ -82,7 +81,6 @@ namespace LorveNia
         private DataView asfa { get => dvPurchaseLog; set => dvPurchaseLog = value; }
         private DataView asfp { get => dvSerial3; set => dvSerial3 = value; }
         private DataView lotView { get => dvSerial3; set => dvSerial3 = value; }
-        private DataView ashf { get => dvSIL2; set => dvSIL2 = value; }
         private DataView detailView { get => dvSIL2; set => dvSIL2 = value; }
         private DataView ashi { get => dvSILQD; set => dvSILQD = value; }
         private DataView askj { get => dvSIQ1; set => dvSIQ1 = value; }
@@ -98,7 +96,6 @@ namespace LorveNia
         private DateTimePicker adjustDateEdit { get => dteAdjDate; set => dteAdjDate = value; }
         private DateTimePicker expireDateEdit { get => dateEdit; set => dateEdit = value; }
         private RadioButton increaseCheckBox { get => rbPurChgNa; set => rbPurChgNa = value; }
-        private ButtonEdit asji { get => buttonEdit; set => buttonEdit = value; }
         private ButtonEdit txtDocNo { get => buttonEdit; set => buttonEdit = value; }
         private TextBox qtyTextEdit { get => txtADis; set => txtADis = value; }
         private TextBox costTextEdit { get => txtAmount; set => txtAmount = value; }
@@ -290,7 +287,7 @@ namespace LorveNia
         /// </summary>
         private void RefreshTabToolbar(object sender, EventArgs e)
         {
-            switch (asdu.SelectedIndex)
+            switch (tabControl.SelectedIndex)
             {
                 case 0:
                     if (flgEdit || flgNew)
@@ -317,7 +314,7 @@ namespace LorveNia
         private void RefreshStatus()
         {
             DataView shown;
-            switch (asdu.SelectedIndex)
+            switch (tabControl.SelectedIndex)
             {
                 case 1:
                     shown = dvMultiPage;

@@ -374,9 +374,9 @@ namespace LorveNia
                     AdjustLayout(e, g);
                 }
             }
-            if (!asdu.Visible)
+            if (!tabControl.Visible)
             {
-                asdu.Visible = true;
+                tabControl.Visible = true;
             }
         }
     }

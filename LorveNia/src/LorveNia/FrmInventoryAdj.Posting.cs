@@ -626,7 +626,7 @@ namespace LorveNia
             asfp.Table.Columns[bv.axad(16602)].DefaultValue = 0;
             asfp.Table.Columns[bv.axad(4542)].DefaultValue = curProdCode;
             asfp.Table.Columns[bv.axad(18279)].DefaultValue = asek[BindingContext[asek].Position][bv.axad(18279)].ToString().Trim();
-            asfp.Table.Columns[bv.axad(19073)].DefaultValue = asji.Text;
+            asfp.Table.Columns[bv.axad(19073)].DefaultValue = buttonEdit.Text;
             // The item code is quoted and escaped for the RowFilter expression so the detail grid
             // shows only this item's lines.
             asfp.RowFilter = bv.axad(57456) + curProdCode.Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);

@@ -24,12 +24,12 @@ namespace LorveNia {
             }catch{}
 
             for(int iRoop = 1; iRoop <= iQty; iRoop++){
-                this.BindingContext[ashf].AddNew();
-				int iPos = this.BindingContext[ashf].Position;
-				ashf[iPos]["Item_id"] = sItem;
-				ashf[iPos]["Cost"] = dCost;
-				ashf[iPos]["Unit_Cost"] = dCost;
-                ashf[iPos].EndEdit(); 
+                this.BindingContext[dvSIL2].AddNew();
+				int iPos = this.BindingContext[dvSIL2].Position;
+				dvSIL2[iPos]["Item_id"] = sItem;
+				dvSIL2[iPos]["Cost"] = dCost;
+				dvSIL2[iPos]["Unit_Cost"] = dCost;
+                dvSIL2[iPos].EndEdit(); 
 
                 sItem = objGeneralPurpose.AddNumber(sItem);
             }
@@ -43,10 +43,10 @@ namespace LorveNia {
             asgy.Focus();
             
             asgy.SelectRow(asgy.FocusedRowHandle);
-            this.BindingContext[ashf].RemoveAt(this.BindingContext[ashf].Position);
+            this.BindingContext[dvSIL2].RemoveAt(this.BindingContext[dvSIL2].Position);
             asgy.Focus();
 
-            if(this.ashf.Count > 0){asgy.SelectRow(0);}
+            if(this.dvSIL2.Count > 0){asgy.SelectRow(0);}
         }
 
         private void InvTransSerialDelete() {
@@ -65,12 +65,12 @@ namespace LorveNia {
             bool Located = true;
 
             string SearchCriteria = "Item_Id = \'" + ItemVar.Replace("\'","\'\'") + "\'";
-            ashf.RowFilter = SearchCriteria;
-            int rowCount = ashf.Count;
+            dvSIL2.RowFilter = SearchCriteria;
+            int rowCount = dvSIL2.Count;
 
             if(rowCount == 0){
                 Located = false;
-            }else if(QtyVar != (double)(ashf.Table.Compute("SUM(Quantity)",
+            }else if(QtyVar != (double)(dvSIL2.Table.Compute("SUM(Quantity)",
                     SearchCriteria))){
                 Located = false;
             }
@@ -118,7 +118,7 @@ namespace LorveNia {
             try{
                 this.asfp.Table.Clear();
                 this.dvSIL.Table.Clear();
-                this.ashf.Table.Clear();
+                this.dvSIL2.Table.Clear();
                 this.ashi.Table.Clear();
             }catch{}
             
