@@ -39,39 +39,39 @@ namespace LorveNia
         {
             // All commands share FrmMain.ConnectionStd, so they run in the same session as the
             // rest of the application.
-            xcu.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandSum.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandCount.Connection = FrmMain.ConnectionStd;
-            xcw.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandSave.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommand2.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandAcc.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandSale.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandGet33.Connection = FrmMain.ConnectionStd;
-            xdb.Connection = FrmMain.ConnectionStd;
-            xdc.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandGet31.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandInsertLebel.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandDeleteLebel.Connection = FrmMain.ConnectionStd;
-            xde.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandInsertSerial.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandDeleteSerial.Connection = FrmMain.ConnectionStd;
-            xdg.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandCode.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandTrackingSerial.Connection = FrmMain.ConnectionStd;
             xdi.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandOtherInfo.Connection = FrmMain.ConnectionStd;
             xdk.Connection = FrmMain.ConnectionStd;
-            xdl.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandDeleteL.Connection = FrmMain.ConnectionStd;
             xdm.Connection = FrmMain.ConnectionStd;
             xdn.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandGetWip.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandSumG.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandCheckProduction.Connection = FrmMain.ConnectionStd;
-            xds.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandTransInMS.Connection = FrmMain.ConnectionStd;
             xdt.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandGetL.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandUpdateCen.Connection = FrmMain.ConnectionStd;
-            xdv.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandUpdateInv.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandUpdateSR.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandSumSR.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandGetCen.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandSumInvCen_1.Connection = FrmMain.ConnectionStd;
-            xea.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandGetTrans.Connection = FrmMain.ConnectionStd;
             xec.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommand4.Connection = FrmMain.ConnectionStd;
 
@@ -109,112 +109,112 @@ namespace LorveNia
             // CREATEDATE and MODIFYDATE come from the database server's GETDATE(), not the client
             // clock. EDITVERSION starts at the literal 1 and TYPE is fixed to 'I', so neither of
             // them uses a parameter.
-            xcu.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, LOGNUM, " +
+            pMyOdbcCommandSum.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, LOGNUM, " +
                   "BARCODE, DISCOUNT, DISCOUNTAMT, DOCNO, POSTED, WAREHOUSE, DOCDATE, EDITVERSION, SHIPDATE, MODIFYBY, MODIFYDATE, NETAMT, " +
                   "COMPUTERNAME, REFNO, REFCODE, FROMTOCODE, QTY, SERIALNO, TYPE, UNITCOST) VALUES (?, GETDATE(), ?, ?, ?, ?, ?, " +
                   "?, ?, ?, 1, ?, ?, GETDATE(), ?, ?, ?, ?, ?, ?, ?, 'I', ?)";
 
-            xcu.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
-            xcu.Parameters.Add("LOGNUM", OdbcType.Double);
-            xcu.Parameters.Add("BARCODE", OdbcType.NVarChar, 200);
-            xcu.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
-            xcu.Parameters.Add("DISCOUNTAMT", OdbcType.Bit);
-            xcu.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
-            xcu.Parameters.Add("POSTED", OdbcType.NVarChar, 30);
-            xcu.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
-            xcu.Parameters.Add("DOCDATE", OdbcType.NVarChar, 15);
-            xcu.Parameters.Add("EDITVERSION", OdbcType.Bit);
-            xcu.Parameters.Add("SHIPDATE", OdbcType.Double);
-            xcu.Parameters.Add("MODIFYBY", OdbcType.Double);
-            xcu.Parameters.Add("MODIFYDATE", OdbcType.Bit);
-            xcu.Parameters.Add("NETAMT", OdbcType.NVarChar, 15);
-            xcu.Parameters.Add("COMPUTERNAME", OdbcType.NVarChar, 2);
-            xcu.Parameters.Add("COMPUTERDATE", OdbcType.Double);
-            xcu.Parameters.Add("REFNO", OdbcType.NVarChar, 15);
-            xcu.Parameters.Add("REFCODE", OdbcType.NVarChar, 15);
-            xcu.Parameters.Add("QTY", OdbcType.DateTime, 0);
-            xcu.Parameters.Add("SERIALNO", OdbcType.DateTime);
+            pMyOdbcCommandSum.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
+            pMyOdbcCommandSum.Parameters.Add("LOGNUM", OdbcType.Double);
+            pMyOdbcCommandSum.Parameters.Add("BARCODE", OdbcType.NVarChar, 200);
+            pMyOdbcCommandSum.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
+            pMyOdbcCommandSum.Parameters.Add("DISCOUNTAMT", OdbcType.Bit);
+            pMyOdbcCommandSum.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
+            pMyOdbcCommandSum.Parameters.Add("POSTED", OdbcType.NVarChar, 30);
+            pMyOdbcCommandSum.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
+            pMyOdbcCommandSum.Parameters.Add("DOCDATE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandSum.Parameters.Add("EDITVERSION", OdbcType.Bit);
+            pMyOdbcCommandSum.Parameters.Add("SHIPDATE", OdbcType.Double);
+            pMyOdbcCommandSum.Parameters.Add("MODIFYBY", OdbcType.Double);
+            pMyOdbcCommandSum.Parameters.Add("MODIFYDATE", OdbcType.Bit);
+            pMyOdbcCommandSum.Parameters.Add("NETAMT", OdbcType.NVarChar, 15);
+            pMyOdbcCommandSum.Parameters.Add("COMPUTERNAME", OdbcType.NVarChar, 2);
+            pMyOdbcCommandSum.Parameters.Add("COMPUTERDATE", OdbcType.Double);
+            pMyOdbcCommandSum.Parameters.Add("REFNO", OdbcType.NVarChar, 15);
+            pMyOdbcCommandSum.Parameters.Add("REFCODE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandSum.Parameters.Add("QTY", OdbcType.DateTime, 0);
+            pMyOdbcCommandSum.Parameters.Add("SERIALNO", OdbcType.DateTime);
 
             // This differs from the insert above mainly by also writing LINE, for rows whose line
             // number is chosen by the caller.
-            xcw.CommandText = "INSERT INTO ICTRNFG (CREATEDATE, LOGNUM, BARCODE, COSTDIFF, DISCOUNT, " +
+            pMyOdbcCommandSave.CommandText = "INSERT INTO ICTRNFG (CREATEDATE, LOGNUM, BARCODE, COSTDIFF, DISCOUNT, " +
                 "DISCOUNTAMT, DOCNO, WAREHOUSE, DOCDATE, EDITVERSION, SHIPDATE, NETAMT, COMPUTERNAME, REFNO, REFCODE, CREATEBY, NETUNITCOST, " +
                 "COMPUTERDATE, FROMTOCODE, QTY, SERIALNO, TYPE, UNITCOST, LINE) VALUES (" +
                 "GETDATE(), ?, ?, ?, ?, ?, ?, " +
                 "?, ?, 1, ?, ?, ?, ?, ?, ?, ?, ?, " +
                 "?, ?, ?, ?, 'I', ?, ?)";
 
-            xcw.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
-            xcw.Parameters.Add("LOGNUM", OdbcType.Double);
-            xcw.Parameters.Add("BARCODE", OdbcType.NVarChar, 200);
-            xcw.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
-            xcw.Parameters.Add("DISCOUNTAMT", OdbcType.Bit);
-            xcw.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
-            xcw.Parameters.Add("POSTED", OdbcType.NVarChar, 30);
-            xcw.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
-            xcw.Parameters.Add("DOCDATE", OdbcType.NVarChar, 15);
-            xcw.Parameters.Add("EDITVERSION", OdbcType.Bit);
-            xcw.Parameters.Add("SHIPDATE", OdbcType.Double);
-            xcw.Parameters.Add("MODIFYBY", OdbcType.Double);
-            xcw.Parameters.Add("MODIFYDATE", OdbcType.Bit);
-            xcw.Parameters.Add("NETAMT", OdbcType.NVarChar, 15);
-            xcw.Parameters.Add("COMPUTERNAME", OdbcType.NVarChar, 2);
-            xcw.Parameters.Add("NETUNITCOST", OdbcType.Double);
-            xcw.Parameters.Add("REFNO", OdbcType.NVarChar, 15);
-            xcw.Parameters.Add("REFCODE", OdbcType.NVarChar, 15);
-            xcw.Parameters.Add("QTY", OdbcType.DateTime, 0);
-            xcw.Parameters.Add("SERIALNO", OdbcType.DateTime);
-            xcw.Parameters.Add("LINE", OdbcType.Int);
+            pMyOdbcCommandSave.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
+            pMyOdbcCommandSave.Parameters.Add("LOGNUM", OdbcType.Double);
+            pMyOdbcCommandSave.Parameters.Add("BARCODE", OdbcType.NVarChar, 200);
+            pMyOdbcCommandSave.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
+            pMyOdbcCommandSave.Parameters.Add("DISCOUNTAMT", OdbcType.Bit);
+            pMyOdbcCommandSave.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
+            pMyOdbcCommandSave.Parameters.Add("POSTED", OdbcType.NVarChar, 30);
+            pMyOdbcCommandSave.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
+            pMyOdbcCommandSave.Parameters.Add("DOCDATE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandSave.Parameters.Add("EDITVERSION", OdbcType.Bit);
+            pMyOdbcCommandSave.Parameters.Add("SHIPDATE", OdbcType.Double);
+            pMyOdbcCommandSave.Parameters.Add("MODIFYBY", OdbcType.Double);
+            pMyOdbcCommandSave.Parameters.Add("MODIFYDATE", OdbcType.Bit);
+            pMyOdbcCommandSave.Parameters.Add("NETAMT", OdbcType.NVarChar, 15);
+            pMyOdbcCommandSave.Parameters.Add("COMPUTERNAME", OdbcType.NVarChar, 2);
+            pMyOdbcCommandSave.Parameters.Add("NETUNITCOST", OdbcType.Double);
+            pMyOdbcCommandSave.Parameters.Add("REFNO", OdbcType.NVarChar, 15);
+            pMyOdbcCommandSave.Parameters.Add("REFCODE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandSave.Parameters.Add("QTY", OdbcType.DateTime, 0);
+            pMyOdbcCommandSave.Parameters.Add("SERIALNO", OdbcType.DateTime);
+            pMyOdbcCommandSave.Parameters.Add("LINE", OdbcType.Int);
 
             // Records a line number in the scratch table ICTRNTMP so it can be matched or deleted
             // later by LINE.
             pMyOdbcCommandCount.CommandText = "INSERT INTO ICTRNTMP (LINE) VALUES (?)";
             pMyOdbcCommandCount.Parameters.Add("LINE", OdbcType.Int);
 
-            xdb.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
+            pMyOdbcCommandGet31.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
                    "DISCOUNTAMT, DOCNO, LOCATION, POSTED, WAREHOUSE, DOCDATE, EDITVERSION, SHIPDATE, EDITSEQ, EDITWARNING, EDITDOCNO, NETAMT, " +
                    "REFNO, REFCODE, REFLINE, COMPUTERNAME, COMPUTERDATE, TYPE, UNITCOST, RETAILPRICE) VALUES (?, GETDATE(), ?, " +
                    "?, ?, ?, ?, ?, ?, 1, ?, ?, 0, ?, ?, " +
                    "?, ?, ?, ?, ?, 'I', ?, ?)";
 
-            xdb.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
-            xdb.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 15);
-            xdb.Parameters.Add("DISCOUNTAMT", OdbcType.Bit);
-            xdb.Parameters.Add("REFNO", OdbcType.NVarChar, 15);
-            xdb.Parameters.Add("REFLINE", OdbcType.NVarChar, 15);
-            xdb.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
-            xdb.Parameters.Add("COMPUTERDATE", OdbcType.NVarChar, 200);
-            xdb.Parameters.Add("SERIALNO", OdbcType.DateTime, 0);
-            xdb.Parameters.Add("COMPUTERNAME", OdbcType.NVarChar, 15);
-            xdb.Parameters.Add("QTY", OdbcType.Double);
-            xdb.Parameters.Add("EDITDOCNO", OdbcType.Bit);
-            xdb.Parameters.Add("EDITSEQ", OdbcType.Bit);
-            xdb.Parameters.Add("MODIFYBY", OdbcType.NVarChar, 15);
-            xdb.Parameters.Add("MODIFYDATE", OdbcType.NVarChar, 15);
-            xdb.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
-            xdb.Parameters.Add("DOCDATE", OdbcType.DateTime);
+            pMyOdbcCommandGet31.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
+            pMyOdbcCommandGet31.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 15);
+            pMyOdbcCommandGet31.Parameters.Add("DISCOUNTAMT", OdbcType.Bit);
+            pMyOdbcCommandGet31.Parameters.Add("REFNO", OdbcType.NVarChar, 15);
+            pMyOdbcCommandGet31.Parameters.Add("REFLINE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandGet31.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            pMyOdbcCommandGet31.Parameters.Add("COMPUTERDATE", OdbcType.NVarChar, 200);
+            pMyOdbcCommandGet31.Parameters.Add("SERIALNO", OdbcType.DateTime, 0);
+            pMyOdbcCommandGet31.Parameters.Add("COMPUTERNAME", OdbcType.NVarChar, 15);
+            pMyOdbcCommandGet31.Parameters.Add("QTY", OdbcType.Double);
+            pMyOdbcCommandGet31.Parameters.Add("EDITDOCNO", OdbcType.Bit);
+            pMyOdbcCommandGet31.Parameters.Add("EDITSEQ", OdbcType.Bit);
+            pMyOdbcCommandGet31.Parameters.Add("MODIFYBY", OdbcType.NVarChar, 15);
+            pMyOdbcCommandGet31.Parameters.Add("MODIFYDATE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandGet31.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
+            pMyOdbcCommandGet31.Parameters.Add("DOCDATE", OdbcType.DateTime);
 
-            xdc.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
+            pMyOdbcCommandInsertLebel.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
                   "DISCOUNTAMT, DOCNO, LOCATION, POSTED, WAREHOUSE, DOCDATE, EDITVERSION, SHIPDATE, EDITSEQ, EDITWARNING, EDITDOCNO, NETAMT, " +
                   "REFNO, REFCODE, REFLINE, COMPUTERNAME, COMPUTERDATE, TYPE, UNITCOST, RETAILPRICE, LINE) VALUES (?, GETDATE(), ?, " +
                   "?, ?, ?, ?, ?, ?, 1, ?, ?, 0, ?, ?, " +
                   "?, ?, ?, ?, ?, 'I', ?, ?, ?)";
 
-            xdc.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
-            xdc.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 15);
-            xdc.Parameters.Add("DISCOUNTAMT", OdbcType.Bit);
-            xdc.Parameters.Add("REFNO", OdbcType.NVarChar, 15);
-            xdc.Parameters.Add("REFLINE", OdbcType.NVarChar, 15);
-            xdc.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
-            xdc.Parameters.Add("COMPUTERDATE", OdbcType.NVarChar, 200);
-            xdc.Parameters.Add("SERIALNO", OdbcType.DateTime, 0);
-            xdc.Parameters.Add("COMPUTERNAME", OdbcType.NVarChar, 15);
-            xdc.Parameters.Add("QTY", OdbcType.Double);
-            xdc.Parameters.Add("EDITDOCNO", OdbcType.Bit);
-            xdc.Parameters.Add("EDITSEQ", OdbcType.Bit);
-            xdc.Parameters.Add("MODIFYBY", OdbcType.NVarChar, 15);
-            xdc.Parameters.Add("DOCDATE", OdbcType.DateTime);
-            xdc.Parameters.Add("LINE", OdbcType.Int);
+            pMyOdbcCommandInsertLebel.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
+            pMyOdbcCommandInsertLebel.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 15);
+            pMyOdbcCommandInsertLebel.Parameters.Add("DISCOUNTAMT", OdbcType.Bit);
+            pMyOdbcCommandInsertLebel.Parameters.Add("REFNO", OdbcType.NVarChar, 15);
+            pMyOdbcCommandInsertLebel.Parameters.Add("REFLINE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandInsertLebel.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            pMyOdbcCommandInsertLebel.Parameters.Add("COMPUTERDATE", OdbcType.NVarChar, 200);
+            pMyOdbcCommandInsertLebel.Parameters.Add("SERIALNO", OdbcType.DateTime, 0);
+            pMyOdbcCommandInsertLebel.Parameters.Add("COMPUTERNAME", OdbcType.NVarChar, 15);
+            pMyOdbcCommandInsertLebel.Parameters.Add("QTY", OdbcType.Double);
+            pMyOdbcCommandInsertLebel.Parameters.Add("EDITDOCNO", OdbcType.Bit);
+            pMyOdbcCommandInsertLebel.Parameters.Add("EDITSEQ", OdbcType.Bit);
+            pMyOdbcCommandInsertLebel.Parameters.Add("MODIFYBY", OdbcType.NVarChar, 15);
+            pMyOdbcCommandInsertLebel.Parameters.Add("DOCDATE", OdbcType.DateTime);
+            pMyOdbcCommandInsertLebel.Parameters.Add("LINE", OdbcType.Int);
 
             // Lists the line numbers of the type 'I' rows of one document, using the same filter
             // on EDITDOCNO and TYPE as the copy into ICTRNTMP below.
@@ -228,40 +228,40 @@ namespace LorveNia
 
             // These inserts write TYPE 'M' rows. The variants with a trailing LINE column are for
             // callers that supply the line number themselves.
-            xde.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
+            pMyOdbcCommandInsertSerial.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
                               "LOCALRETAILPRICE, LOCALUNITCOST, QTY, WAREHOUSE, DOCDATE, FTOLOCATION, LINENOTE, LOCATION, EDITVERSION, SHIPDATE, POSTED, TOLOCATION, POSTEDDATE, FTOWAREHOUSE, COMPUTERNAME, COMPUTERDATE, TYPE, CANCELLED, UNITCOST, RETAILPRICE) " +
                               "VALUES (?, GETDATE(), ?, ?, ?, ?, ?, ?, ?, ?, ?, 1, ?, ?, ?, ?, ?, ?, ?, 'M', ?, ?, ?)";
 
-            xde.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
-            xde.Parameters.Add("QTY", OdbcType.Double);
-            xde.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
-            xde.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
-            xde.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
-            xde.Parameters.Add("FROMTOCODE", OdbcType.NVarChar, 15);
-            xde.Parameters.Add("POSTED", OdbcType.NVarChar, 25);
-            xde.Parameters.Add("CANCELLED", OdbcType.Bit);
-            xde.Parameters.Add("TOLOCATION", OdbcType.NVarChar, 30);
-            xde.Parameters.Add("FTOLOCATION", OdbcType.DateTime, 0);
-            xde.Parameters.Add("COMPUTERDATE", OdbcType.DateTime, 0);
-            xde.Parameters.Add("DOCDATE", OdbcType.DateTime);
+            pMyOdbcCommandInsertSerial.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
+            pMyOdbcCommandInsertSerial.Parameters.Add("QTY", OdbcType.Double);
+            pMyOdbcCommandInsertSerial.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
+            pMyOdbcCommandInsertSerial.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            pMyOdbcCommandInsertSerial.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
+            pMyOdbcCommandInsertSerial.Parameters.Add("FROMTOCODE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandInsertSerial.Parameters.Add("POSTED", OdbcType.NVarChar, 25);
+            pMyOdbcCommandInsertSerial.Parameters.Add("CANCELLED", OdbcType.Bit);
+            pMyOdbcCommandInsertSerial.Parameters.Add("TOLOCATION", OdbcType.NVarChar, 30);
+            pMyOdbcCommandInsertSerial.Parameters.Add("FTOLOCATION", OdbcType.DateTime, 0);
+            pMyOdbcCommandInsertSerial.Parameters.Add("COMPUTERDATE", OdbcType.DateTime, 0);
+            pMyOdbcCommandInsertSerial.Parameters.Add("DOCDATE", OdbcType.DateTime);
 
-            xdg.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
+            pMyOdbcCommandCode.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
                 "LOCALRETAILPRICE, LOCALUNITCOST, QTY, WAREHOUSE, DOCDATE, FTOLOCATION, LINENOTE, LOCATION, EDITVERSION, SHIPDATE, POSTED, TOLOCATION, POSTEDDATE, FTOWAREHOUSE, COMPUTERNAME, COMPUTERDATE, TYPE, CANCELLED, UNITCOST, RETAILPRICE, LINE) " +
                 "VALUES (?, GETDATE(), ?, ?, ?, ?, ?, ?, ?, ?, ?, 1, ?, ?, ?, ?, ?, ?, ?, 'M', ?, ?, ?, ?)";
 
-            xdg.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
-            xdg.Parameters.Add("QTY", OdbcType.Double);
-            xdg.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
-            xdg.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
-            xdg.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
-            xdg.Parameters.Add("FROMTOCODE", OdbcType.NVarChar, 15);
-            xdg.Parameters.Add("POSTED", OdbcType.NVarChar, 25);
-            xdg.Parameters.Add("CANCELLED", OdbcType.Bit);
-            xdg.Parameters.Add("TOLOCATION", OdbcType.NVarChar, 30);
-            xdg.Parameters.Add("FTOLOCATION", OdbcType.DateTime, 0);
-            xdg.Parameters.Add("COMPUTERDATE", OdbcType.DateTime, 0);
-            xdg.Parameters.Add("DOCDATE", OdbcType.DateTime);
-            xdg.Parameters.Add("LINE", OdbcType.Int);
+            pMyOdbcCommandCode.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
+            pMyOdbcCommandCode.Parameters.Add("QTY", OdbcType.Double);
+            pMyOdbcCommandCode.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
+            pMyOdbcCommandCode.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            pMyOdbcCommandCode.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
+            pMyOdbcCommandCode.Parameters.Add("FROMTOCODE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandCode.Parameters.Add("POSTED", OdbcType.NVarChar, 25);
+            pMyOdbcCommandCode.Parameters.Add("CANCELLED", OdbcType.Bit);
+            pMyOdbcCommandCode.Parameters.Add("TOLOCATION", OdbcType.NVarChar, 30);
+            pMyOdbcCommandCode.Parameters.Add("FTOLOCATION", OdbcType.DateTime, 0);
+            pMyOdbcCommandCode.Parameters.Add("COMPUTERDATE", OdbcType.DateTime, 0);
+            pMyOdbcCommandCode.Parameters.Add("DOCDATE", OdbcType.DateTime);
+            pMyOdbcCommandCode.Parameters.Add("LINE", OdbcType.Int);
 
             pMyOdbcCommandDeleteSerial.CommandText = "INSERT INTO ICTRNTMP (LINE) VALUES (?)";
             pMyOdbcCommandDeleteSerial.Parameters.Add("LINE", OdbcType.Int);
@@ -278,22 +278,22 @@ namespace LorveNia
             pMyOdbcCommandSumInvCen_1.Parameters.Add("CODE", OdbcType.NVarChar, 15);
 
             // This variant also carries DEBITAMT and CREDITAMT for 'M' rows.
-            xea.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
+            pMyOdbcCommandGetTrans.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
                 "LOCALRETAILPRICE, LOCALUNITCOST, QTY, WAREHOUSE, DOCDATE, FTOLOCATION, LINENOTE, LOCATION, EDITVERSION, SHIPDATE, POSTED, TOLOCATION, POSTEDDATE, FTOWAREHOUSE, COMPUTERNAME, COMPUTERDATE, TYPE, UNITCOST, RETAILPRICE, DEBITAMT, CREDITAMT) " +
                 "VALUES (?, GETDATE(), ?, ?, ?, ?, ?, ?, ?, ?, ?, 1, ?, ?, ?, ?, ?, ?, ?, 'M', ?, ?, ?, ?)";
 
-            xea.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
-            xea.Parameters.Add("QTY", OdbcType.Double);
-            xea.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
-            xea.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
-            xea.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
-            xea.Parameters.Add("FROMTOCODE", OdbcType.NVarChar, 15);
-            xea.Parameters.Add("POSTED", OdbcType.NVarChar, 25);
-            xea.Parameters.Add("CANCELLED", OdbcType.Bit);
-            xea.Parameters.Add("TOLOCATION", OdbcType.NVarChar, 30);
-            xea.Parameters.Add("CREDITAMT", OdbcType.Double);
-            xea.Parameters.Add("DEBITAMT", OdbcType.Double);
-            xea.Parameters.Add("DOCDATE", OdbcType.DateTime);
+            pMyOdbcCommandGetTrans.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
+            pMyOdbcCommandGetTrans.Parameters.Add("QTY", OdbcType.Double);
+            pMyOdbcCommandGetTrans.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
+            pMyOdbcCommandGetTrans.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            pMyOdbcCommandGetTrans.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
+            pMyOdbcCommandGetTrans.Parameters.Add("FROMTOCODE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandGetTrans.Parameters.Add("POSTED", OdbcType.NVarChar, 25);
+            pMyOdbcCommandGetTrans.Parameters.Add("CANCELLED", OdbcType.Bit);
+            pMyOdbcCommandGetTrans.Parameters.Add("TOLOCATION", OdbcType.NVarChar, 30);
+            pMyOdbcCommandGetTrans.Parameters.Add("CREDITAMT", OdbcType.Double);
+            pMyOdbcCommandGetTrans.Parameters.Add("DEBITAMT", OdbcType.Double);
+            pMyOdbcCommandGetTrans.Parameters.Add("DOCDATE", OdbcType.DateTime);
 
             xec.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
                 "LOCALRETAILPRICE, LOCALUNITCOST, QTY, WAREHOUSE, DOCDATE, FTOLOCATION, LINENOTE, LOCATION, EDITVERSION, SHIPDATE, POSTED, TOLOCATION, POSTEDDATE, FTOWAREHOUSE, COMPUTERNAME, COMPUTERDATE, TYPE, UNITCOST, RETAILPRICE, DEBITAMT, CREDITAMT, LINE) " +
@@ -344,14 +344,14 @@ namespace LorveNia
             xdk.Parameters.Add("QTY", OdbcType.Double);
             xdk.Parameters.Add("UNITCOST", OdbcType.Double);
 
-            xdl.CommandText = "INSERT INTO ICBOM (CODE, BOMCODE, UNITCOST, LOCALUNITCOST, RECEIVEDQTY, RETAILPRICE, EDITVERSION) VALUES (?, ?, ?, ?, ?, ?, ?)";
-            xdl.Parameters.Add("CODE", OdbcType.NVarChar, 40);
-            xdl.Parameters.Add("BOMCODE", OdbcType.NVarChar, 15);
-            xdl.Parameters.Add("UNITCOST", OdbcType.Double);
-            xdl.Parameters.Add("LOCALUNITCOST", OdbcType.Double);
-            xdl.Parameters.Add("RECEIVEDQTY", OdbcType.Double);
-            xdl.Parameters.Add("RETAILPRICE", OdbcType.Double);
-            xdl.Parameters.Add("EDITVERSION", OdbcType.Int);
+            pMyOdbcCommandDeleteL.CommandText = "INSERT INTO ICBOM (CODE, BOMCODE, UNITCOST, LOCALUNITCOST, RECEIVEDQTY, RETAILPRICE, EDITVERSION) VALUES (?, ?, ?, ?, ?, ?, ?)";
+            pMyOdbcCommandDeleteL.Parameters.Add("CODE", OdbcType.NVarChar, 40);
+            pMyOdbcCommandDeleteL.Parameters.Add("BOMCODE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandDeleteL.Parameters.Add("UNITCOST", OdbcType.Double);
+            pMyOdbcCommandDeleteL.Parameters.Add("LOCALUNITCOST", OdbcType.Double);
+            pMyOdbcCommandDeleteL.Parameters.Add("RECEIVEDQTY", OdbcType.Double);
+            pMyOdbcCommandDeleteL.Parameters.Add("RETAILPRICE", OdbcType.Double);
+            pMyOdbcCommandDeleteL.Parameters.Add("EDITVERSION", OdbcType.Int);
 
             // LINE is computed as CASE WHEN ? < 1 THEN 1 ELSE ? END, which uses two placeholders.
             // A value of 0 or less is stored as 1, so 5 gives 5 and 0 gives 1. DEBITMC and
@@ -413,19 +413,19 @@ namespace LorveNia
 
             // Finds a row by its full identity. Every listed column must be equal, so a null in
             // any compared column never matches.
-            xds.CommandText = "SELECT DOCNO, DOCDATE, CODE, WAREHOUSE, LOCATION, POSTED, POSTEDDATE, QTY, CANCELLED FROM ICTRNFG " +
+            pMyOdbcCommandTransInMS.CommandText = "SELECT DOCNO, DOCDATE, CODE, WAREHOUSE, LOCATION, POSTED, POSTEDDATE, QTY, CANCELLED FROM ICTRNFG " +
                               "WHERE DOCNO = ? AND DOCDATE = ? AND CODE = ? AND WAREHOUSE = ? AND LOCATION = ? " +
                               "AND POSTEDDATE = ? AND CANCELLED = ?";
 
-            xds.Parameters.Add("DOCNO", OdbcType.NVarChar, 10);
-            xds.Parameters.Add("DOCDATE", OdbcType.DateTime);
-            xds.Parameters.Add("CODE", OdbcType.NVarChar, 40);
-            xds.Parameters.Add("WAREHOUSE", OdbcType.NVarChar, 15);
-            xds.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
-            xds.Parameters.Add("POSTEDDATE", OdbcType.NVarChar, 15);
-            xds.Parameters.Add("CANCELLED", OdbcType.Bit);
-            xds.Parameters.Add("POSTED", OdbcType.NVarChar, 15);
-            xds.Parameters.Add("QTY", OdbcType.Double);
+            pMyOdbcCommandTransInMS.Parameters.Add("DOCNO", OdbcType.NVarChar, 10);
+            pMyOdbcCommandTransInMS.Parameters.Add("DOCDATE", OdbcType.DateTime);
+            pMyOdbcCommandTransInMS.Parameters.Add("CODE", OdbcType.NVarChar, 40);
+            pMyOdbcCommandTransInMS.Parameters.Add("WAREHOUSE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandTransInMS.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            pMyOdbcCommandTransInMS.Parameters.Add("POSTEDDATE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandTransInMS.Parameters.Add("CANCELLED", OdbcType.Bit);
+            pMyOdbcCommandTransInMS.Parameters.Add("POSTED", OdbcType.NVarChar, 15);
+            pMyOdbcCommandTransInMS.Parameters.Add("QTY", OdbcType.Double);
 
             // The WHERE clause repeats the current values and adds LINE, so this updates only a
             // row that is still exactly as it was read. If another change came first, zero rows
@@ -450,7 +450,7 @@ namespace LorveNia
             pMyOdbcCommandGetL.Parameters.Add("LINE", OdbcType.Int);
 
             // Clears the scratch total for one code, document, warehouse and location. It uses the
-            // same four keys that xdv fills.
+            // same four keys that pMyOdbcCommandUpdateInv fills.
             pMyOdbcCommandSumSR.CommandText = "DELETE FROM ICTRNTMP WHERE CODE = ? AND DOCNO = ? AND WAREHOUSE = ? AND LOCATION = ?";
             pMyOdbcCommandSumSR.Parameters.Add("CODE", OdbcType.NVarChar, 40);
             pMyOdbcCommandSumSR.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
@@ -460,14 +460,14 @@ namespace LorveNia
             // Stores one summed quantity per code, document, warehouse and location. For example,
             // rows of 3 and -1 become a single row with QTY 2. Running it again without first
             // clearing those keys through pMyOdbcCommandSumSR adds a second total row.
-            xdv.CommandText = "INSERT INTO ICTRNTMP (CODE, DOCNO, WAREHOUSE, LOCATION, QTY) SELECT CODE, DOCNO, WAREHOUSE, LOCATION, SUM(QTY) AS QTY " +
+            pMyOdbcCommandUpdateInv.CommandText = "INSERT INTO ICTRNTMP (CODE, DOCNO, WAREHOUSE, LOCATION, QTY) SELECT CODE, DOCNO, WAREHOUSE, LOCATION, SUM(QTY) AS QTY " +
                               "FROM ICTRNFG WHERE CODE = ? AND DOCNO = ? AND WAREHOUSE = ? AND LOCATION = ? GROUP BY CODE, DOCNO, WAREHOUSE, LOCATION";
 
-            xdv.Parameters.Add("CODE", OdbcType.NVarChar, 40);
-            xdv.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
-            xdv.Parameters.Add("WAREHOUSE", OdbcType.NVarChar, 15);
-            xdv.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
-            xdv.Parameters.Add("QTY", OdbcType.Double);
+            pMyOdbcCommandUpdateInv.Parameters.Add("CODE", OdbcType.NVarChar, 40);
+            pMyOdbcCommandUpdateInv.Parameters.Add("DOCNO", OdbcType.NVarChar, 15);
+            pMyOdbcCommandUpdateInv.Parameters.Add("WAREHOUSE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandUpdateInv.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            pMyOdbcCommandUpdateInv.Parameters.Add("QTY", OdbcType.Double);
 
             // Overwrites the scratch quantity for one line, for example after a running total is
             // adjusted on the client.

@@ -70,11 +70,11 @@ namespace LorveNia
 
         void Code_Verify()
         {
-            string key_number = xgu.Text.Trim();
+            string key_number = cmbFGNumber.Text.Trim();
             if (string.IsNullOrEmpty(key_number))
             {
                 xem.SendMessageBox(ErrorMessage.Empty_Code);
-                xgu.Select();
+                cmbFGNumber.Select();
                 return;
             }
             // CheckExisting returns false when the number is free; only then is it written to the
@@ -112,7 +112,7 @@ namespace LorveNia
             // When the number is taken, the next number from AddNumber is put back into the row at
             // iAddPosition and the reservation is cleared, so the user can accept it or type another.
             xem.SendMessageBox(ErrorMessage.Existing_Code);
-            xgu.Select();
+            cmbFGNumber.Select();
             sNewNumber = xem.AddNumber(sNewNumber);
             xha[iAddPosition]["Inventory_no"] = sNewNumber;
             this.BindingContext[xha].Position = iAddPosition;
@@ -121,13 +121,13 @@ namespace LorveNia
 
         bool Code_VerifyNoMessageBox()
         {
-            string key_number = xgu.Text.Trim();
+            string key_number = cmbFGNumber.Text.Trim();
             // Unlike Code_Verify, an empty number is not rejected here first; it goes straight to
             // the existence check.
             if (xem.CheckExisting(0x23, key_number))
             {
                 xem.SendMessageBox(ErrorMessage.Existing_Code);
-                xgu.Select();
+                cmbFGNumber.Select();
                 xfn = string.Empty;
                 return false;
             }
@@ -439,7 +439,7 @@ namespace LorveNia
 
                 try
                 {
-                    xhd.InventoryFGDetail.Clear();
+                    dsInventory1.InventoryFGDetail.Clear();
                 }
                 catch
                 {
@@ -467,7 +467,7 @@ namespace LorveNia
 
                 try
                 {
-                    xhd.InventoryFGDetail.Load(pMyOdbcCommand2.ExecuteReader());
+                    dsInventory1.InventoryFGDetail.Load(pMyOdbcCommand2.ExecuteReader());
                 }
                 catch (Exception exc)
                 {
@@ -508,9 +508,9 @@ namespace LorveNia
             gcSerial.DataSource = null;
             try
             {
-                if (xhd.InventorySerial.Rows.Count > 0)
+                if (dsInventory1.InventorySerial.Rows.Count > 0)
                 {
-                    xhd.InventorySerial.Clear();
+                    dsInventory1.InventorySerial.Clear();
                 }
             }
             catch
@@ -519,7 +519,7 @@ namespace LorveNia
             pMyOdbcCommandDeleteLebel.Parameters["@key_number"].Value = TransNo;
             try
             {
-                xhd.InventorySerial.Load(pMyOdbcCommandDeleteLebel.ExecuteReader());
+                dsInventory1.InventorySerial.Load(pMyOdbcCommandDeleteLebel.ExecuteReader());
             }
             catch
             {
@@ -531,7 +531,7 @@ namespace LorveNia
                 xhg[i]["Selected"] = true;
                 xhg[i].EndEdit();
             }
-            xhd.InventorySerial.AcceptChanges();
+            dsInventory1.InventorySerial.AcceptChanges();
             gcSerial.DataSource = xhg;
         }
 
@@ -559,13 +559,13 @@ namespace LorveNia
             {
                 // Both tables are emptied before loading so a new range never mixes with rows from
                 // the last one.
-                if (xhd.FGDetailR.Rows.Count > 0)
+                if (dsInventory1.FGDetailR.Rows.Count > 0)
                 {
-                    xhd.FGDetailR.Clear();
+                    dsInventory1.FGDetailR.Clear();
                 }
-                if (xhd.FinishedGoods.Rows.Count > 0)
+                if (dsInventory1.FinishedGoods.Rows.Count > 0)
                 {
-                    xhd.FinishedGoods.Clear();
+                    dsInventory1.FinishedGoods.Clear();
                 }
             }
             catch
@@ -579,14 +579,14 @@ namespace LorveNia
 
             try
             {
-                xhd.FinishedGoods.Load(pMyOdbcCommandSumG.ExecuteReader());
+                dsInventory1.FinishedGoods.Load(pMyOdbcCommandSumG.ExecuteReader());
             }
             catch
             {
             }
             try
             {
-                xhd.FGDetailR.Load(pMyOdbcCommandGetWip.ExecuteReader());
+                dsInventory1.FGDetailR.Load(pMyOdbcCommandGetWip.ExecuteReader());
             }
             catch
             {
@@ -636,21 +636,21 @@ namespace LorveNia
         void LoadLastReport()
         {
             string LastReport = "";
-            if (xhu.Items.Count > 0)
+            if (cmbPriceLevel.Items.Count > 0)
             {
                 LastReport = xem.GetLastReport(this.Text + bv.axad(85031));
                 // When the saved report name is no longer in the list, the first report is chosen.
-                xhu.SelectedIndex = xhu.FindString(LastReport);
-                if (xhu.SelectedIndex == -1)
+                cmbPriceLevel.SelectedIndex = cmbPriceLevel.FindString(LastReport);
+                if (cmbPriceLevel.SelectedIndex == -1)
                 {
-                    xhu.SelectedIndex = 0;
+                    cmbPriceLevel.SelectedIndex = 0;
                 }
             }
         }
 
         void PrintReport()
         {
-            if (xhu.SelectedIndex == -1)
+            if (cmbPriceLevel.SelectedIndex == -1)
             {
                 return;
             }
@@ -659,32 +659,32 @@ namespace LorveNia
 
             // The report is rebuilt only when a different report is chosen; the choice is saved so
             // LoadLastReport can restore it the next time.
-            if (xmq != xhu.Text)
+            if (xmq != cmbPriceLevel.Text)
             {
-                xmq = xhu.Text;
-                xem.SaveLastReport(this.Text + bv.axad(85031), xhu.Text);
-                xcr = new RepAccount();
-                xem.CreateReport(xcr, int.Parse(xhu.SelectedValue.ToString()));
+                xmq = cmbPriceLevel.Text;
+                xem.SaveLastReport(this.Text + bv.axad(85031), cmbPriceLevel.Text);
+                pRep = new RepAccount();
+                xem.CreateReport(pRep, int.Parse(cmbPriceLevel.SelectedValue.ToString()));
             }
 
             // The report's Tag decides which data source and loader are used before the document
             // is built.
-            if (xcr.Tag.ToString() == bv.axad(64388))
+            if (pRep.Tag.ToString() == bv.axad(64388))
             {
                 GenerateDetailReport();
-                xcr.DataSource = dsInventoryR1;
-                xcr.DataMember = bv.axad(112001);
+                pRep.DataSource = dsInventoryR1;
+                pRep.DataMember = bv.axad(112001);
             }
             else
             {
                 GenerateReport();
-                xcr.DataSource = xhf;
+                pRep.DataSource = xhf;
             }
 
-            FrmMain.SetRepAccount(xcr);
-            ReportPrintTool printTool = new ReportPrintTool(xcr);
+            FrmMain.SetRepAccount(pRep);
+            ReportPrintTool printTool = new ReportPrintTool(pRep);
             // The document is built before showing either the print dialog or the preview.
-            xcr.CreateDocument(false);
+            pRep.CreateDocument(false);
             // The wait cursor is reset before the print dialog appears; preview leaves it to the
             // preview window.
             if (bDirectPrint)

@@ -45,13 +45,13 @@ namespace LorveNia
                 this.xem.ControlsSizeGet(this, this.iWidth, this.iHeight);
                 this.xem.SetSplitterLocationS(this.dview.Top + this.dview.Height, this.scFGIssue);
             }
-            this.xgu.Select(0, 0);
+            this.cmbFGNumber.Select(0, 0);
             this.cmbIncomeAccount.Select(0, 0);
             this.cmbAccountID.Select(0, 0);
             this.cmbWarehouse.Select(0, 0);
             this.cmbDeferralAccountID.Select(0, 0);
             this.cmbPaymentMethod.Select(0, 0);
-            this.xhu.Select(0, 0);
+            this.cmbPriceLevel.Select(0, 0);
             this.cmbSerialLocation.Select(0, 0);
         }
 
@@ -79,15 +79,15 @@ namespace LorveNia
             this.xmq = "";
             Cursor.Current = Cursors.WaitCursor;
             INDataSet ds = new INDataSet();
-            this.xcr = new RepAccount();
+            this.pRep = new RepAccount();
             GeneralPurpose xem = this.xem;
-            RepAccount xcr = this.xcr;
-            int iD = int.Parse(this.xhu.SelectedValue.ToString());
-            xem.CreateReport(xcr, iD);
+            RepAccount pRep = this.pRep;
+            int iD = int.Parse(this.cmbPriceLevel.SelectedValue.ToString());
+            xem.CreateReport(pRep, iD);
             DataTable table;
             // User report layouts get a Master/Detail DataSet linked on TransID. Other layouts
             // bind to an empty copy of the current table's schema.
-            if (this.xcr.Tag.ToString() == "User")
+            if (this.pRep.Tag.ToString() == "User")
             {
                 table = this.dsInventoryR1.Tables["Master"].Clone();
                 ds.Tables.Add(table);
@@ -97,18 +97,18 @@ namespace LorveNia
                 DataColumn childColumn = ds.Tables["Detail"].Columns["TransID"];
                 DataRelation relation = new DataRelation("CustomersOrders", parentColumn, childColumn);
                 ds.Relations.Add(relation);
-                this.xcr.DataSource = ds;
-                this.xcr.DataMember = "Master";
+                this.pRep.DataSource = ds;
+                this.pRep.DataMember = "Master";
             }
             else
             {
                 table = this.xhf.Table.Clone();
-                this.xcr.DataSource = table;
+                this.pRep.DataSource = table;
             }
             ReportDesigner designer = new ReportDesigner();
-            designer.iID = int.Parse(this.xhu.SelectedValue.ToString());
+            designer.iID = int.Parse(this.cmbPriceLevel.SelectedValue.ToString());
             designer.szRepType = this.xft;
-            designer.xrDesignPanel.OpenReport(this.xcr);
+            designer.xrDesignPanel.OpenReport(this.pRep);
             try
             {
                 designer.ShowDialog();
@@ -130,15 +130,15 @@ namespace LorveNia
             switch (this.tcInventoryFG.SelectedIndex)
             {
                 case 0:
-                    if (this.xhu.SelectedIndex != -1)
+                    if (this.cmbPriceLevel.SelectedIndex != -1)
                     {
                         // The combo is pointed at xfw before sReportModule is cleared, so it is not bound to
                         // a list while that list is being rebuilt.
-                        this.xhu.DataSource = this.xfw;
+                        this.cmbPriceLevel.DataSource = this.xfw;
                         this.sReportModule.Clear();
                         this.xem.SetComboBoxRep(this.xft, this.sReportModule);
-                        this.xhu.DataSource = this.sReportModule;
-                        this.xhu.SelectedIndex = this.xhu.FindString(reportName);
+                        this.cmbPriceLevel.DataSource = this.sReportModule;
+                        this.cmbPriceLevel.SelectedIndex = this.cmbPriceLevel.FindString(reportName);
                     }
                     break;
             }
@@ -544,7 +544,7 @@ namespace LorveNia
         {
             if (FrmMain.pbIsOnlineInv)
             {
-                this.xem.GetInventoryPIx(this.xhd.Inventory);
+                this.xem.GetInventoryPIx(this.dsInventory1.Inventory);
             }
         }
 
@@ -855,7 +855,7 @@ namespace LorveNia
             {
                 if (this.xlc.Count > 0)
                 {
-                    this.xhd.InventorySerialQ.Clear();
+                    this.dsInventory1.InventorySerialQ.Clear();
                 }
             }
             catch (Exception)
@@ -864,7 +864,7 @@ namespace LorveNia
             this.pMyOdbcCommandSumInvCen_1.Parameters["@pcSearch"].Value = search;
             try
             {
-                this.xhd.InventorySerialQ.Load(this.pMyOdbcCommandSumInvCen_1.ExecuteReader());
+                this.dsInventory1.InventorySerialQ.Load(this.pMyOdbcCommandSumInvCen_1.ExecuteReader());
             }
             catch (Exception)
             {
@@ -872,7 +872,7 @@ namespace LorveNia
             this.dgv.DataSource = this.xlc;
             // AcceptChanges makes the loaded rows count as unchanged, so they are not treated as
             // pending edits.
-            this.xhd.InventorySerialQ.AcceptChanges();
+            this.dsInventory1.InventorySerialQ.AcceptChanges();
         }
     }
 }

@@ -14,40 +14,29 @@ namespace LorveNia
     public partial class FrmInventoryFG
     {
         // The commands under their short names.
-        private System.Data.Odbc.OdbcCommand xcu { get => pMyOdbcCommandSum; set => pMyOdbcCommandSum = value; }
-        private System.Data.Odbc.OdbcCommand xcw { get => pMyOdbcCommandSave; set => pMyOdbcCommandSave = value; }
-        private System.Data.Odbc.OdbcCommand xdb { get => pMyOdbcCommandGet31; set => pMyOdbcCommandGet31 = value; }
-        private System.Data.Odbc.OdbcCommand xdc { get => pMyOdbcCommandInsertLebel; set => pMyOdbcCommandInsertLebel = value; }
-        private System.Data.Odbc.OdbcCommand xde { get => pMyOdbcCommandInsertSerial; set => pMyOdbcCommandInsertSerial = value; }
-        private System.Data.Odbc.OdbcCommand xdg { get => pMyOdbcCommandCode; set => pMyOdbcCommandCode = value; }
         private System.Data.Odbc.OdbcCommand xdi { get => pMyOdbcCommandReadSerial; set => pMyOdbcCommandReadSerial = value; }
         private System.Data.Odbc.OdbcCommand xdk { get => pMyOdbcCommand3; set => pMyOdbcCommand3 = value; }
-        private System.Data.Odbc.OdbcCommand xdl { get => pMyOdbcCommandDeleteL; set => pMyOdbcCommandDeleteL = value; }
         private System.Data.Odbc.OdbcCommand xdm { get => pMyOdbcCommandUpdateREC; set => pMyOdbcCommandUpdateREC = value; }
         private System.Data.Odbc.OdbcCommand xdn { get => pMyOdbcCommandGetAcc; set => pMyOdbcCommandGetAcc = value; }
-        private System.Data.Odbc.OdbcCommand xds { get => pMyOdbcCommandTransInMS; set => pMyOdbcCommandTransInMS = value; }
         private System.Data.Odbc.OdbcCommand xdt { get => pMyOdbcCommandTransCenAcc; set => pMyOdbcCommandTransCenAcc = value; }
-        private System.Data.Odbc.OdbcCommand xdv { get => pMyOdbcCommandUpdateInv; set => pMyOdbcCommandUpdateInv = value; }
-        private System.Data.Odbc.OdbcCommand xea { get => pMyOdbcCommandGetTrans; set => pMyOdbcCommandGetTrans = value; }
         private System.Data.Odbc.OdbcCommand xec { get => pMyOdbcCommand5; set => pMyOdbcCommand5 = value; }
 
-        // The commands under the names the toolbar and the serial steps use (xcu and xcw write the header, xdb and xdc
-        // its lines, xde to xdg the layers, xdm the perpetual journal, pMyOdbcCommandCheckProduction checks a serial).
-        private OdbcCommand cmdInsertHeader { get => xcu; set => xcu = value; }
-        private OdbcCommand cmdUpdateHeader { get => xcw; set => xcw = value; }
+        // The commands under the names the toolbar and the serial steps use (pMyOdbcCommandSum and pMyOdbcCommandSave write the header, pMyOdbcCommandGet31 and pMyOdbcCommandInsertLebel
+        // its lines, pMyOdbcCommandInsertSerial to pMyOdbcCommandCode the layers, xdm the perpetual journal, pMyOdbcCommandCheckProduction checks a serial).
+        private OdbcCommand cmdInsertHeader { get => pMyOdbcCommandSum; set => pMyOdbcCommandSum = value; }
+        private OdbcCommand cmdUpdateHeader { get => pMyOdbcCommandSave; set => pMyOdbcCommandSave = value; }
         private OdbcCommand cmdSelectHeaderSysid { get => pMyOdbcCommandSale; set => pMyOdbcCommandSale = value; }
         private OdbcCommand cmdHeaderEdit { get => pMyOdbcCommand; set => pMyOdbcCommand = value; }
-        private OdbcCommand cmdInsertDetail { get => xdb; set => xdb = value; }
-        private OdbcCommand cmdUpdateDetail { get => xdc; set => xdc = value; }
+        private OdbcCommand cmdInsertDetail { get => pMyOdbcCommandGet31; set => pMyOdbcCommandGet31 = value; }
+        private OdbcCommand cmdUpdateDetail { get => pMyOdbcCommandInsertLebel; set => pMyOdbcCommandInsertLebel = value; }
         private OdbcCommand cmdDeleteDetail { get => pMyOdbcCommandCount; set => pMyOdbcCommandCount = value; }
-        private OdbcCommand cmdInsertFifo { get => xde; set => xde = value; }
-        private OdbcCommand cmdUpdateFifo { get => xdg; set => xdg = value; }
+        private OdbcCommand cmdInsertFifo { get => pMyOdbcCommandInsertSerial; set => pMyOdbcCommandInsertSerial = value; }
+        private OdbcCommand cmdUpdateFifo { get => pMyOdbcCommandCode; set => pMyOdbcCommandCode = value; }
         private OdbcCommand cmdDeleteFifo { get => pMyOdbcCommandDeleteSerial; set => pMyOdbcCommandDeleteSerial = value; }
         private OdbcCommand cmdPerpetual { get => xdm; set => xdm = value; }
         private OdbcCommand cmd { get => pMyOdbcCommandCheckProduction; set => pMyOdbcCommandCheckProduction = value; }
 
         // FrmInventoryFG.cs's own fields under their short names.
-        private RepAccount xcr { get => pRep; set => pRep = value; }
         private OdbcDataReader xed { get => myOdbcDataReader; set => myOdbcDataReader = value; }
         private OdbcDataReader rdrHeaderEdit { get => myOdbcDataReader; set => myOdbcDataReader = value; }
         private LorveNiaEnum.RefreshToolbarText tbState { get => iRefreshToolbar_Text; set => iRefreshToolbar_Text = value; }
@@ -81,12 +70,10 @@ namespace LorveNia
         private TabControl tabMain { get => tcInventoryFG; set => tcInventoryFG = value; }
         private TabPage lblTitle { get => tpFGList; set => tpFGList = value; }
         private AccPanel mtnPanel { get => pbSerialQ; set => pbSerialQ = value; }
-        private ComboBox xgu { get => cmbFGNumber; set => cmbFGNumber = value; }
         private ComboBox cboInvoiceNo { get => cmbFGNumber; set => cmbFGNumber = value; }
-        // The report combo (xhu, cboReport) is cmbPriceLevel: the Load fills it with the report list and gives it the
+        // The report combo (cmbPriceLevel, cboReport) is cmbPriceLevel: the Load fills it with the report list and gives it the
         // report tool tip, and ResetComboSelections clears it.
         private ComboBox cboStatus { get => cmbAccountID; set => cmbAccountID = value; }
-        private ComboBox xhu { get => cmbPriceLevel; set => cmbPriceLevel = value; }
         private ComboBox cboReport { get => cmbPriceLevel; set => cmbPriceLevel = value; }
         // cmbIncomeAccount: a header combo that the Load fills item by item from a reader.
         private ComboBox cboCustomer { get => cmbIncomeAccount; set => cmbIncomeAccount = value; }
@@ -96,7 +83,6 @@ namespace LorveNia
         private TextBox txtNum { get => txtInventoryFGStatus; set => txtInventoryFGStatus = value; }
         private TextBox txtQty { get => txtSalesAccountFixedAmount; set => txtSalesAccountFixedAmount = value; }
         private PictureBox xml { get => pb; set => pb = value; }
-        private dsInventory xhd { get => dsInventory1; set => dsInventory1 = value; }
         private DataView xha { get => dvFinishedGoods; set => dvFinishedGoods = value; }
         private DataView dvHeader { get => dvFinishedGoods; set => dvFinishedGoods = value; }
         private DataView xgz { get => dvInventoryFG1; set => dvInventoryFG1 = value; }
@@ -108,7 +94,6 @@ namespace LorveNia
         private DataView dvAttachment { get => dvInventorySerialQ; set => dvInventorySerialQ = value; }
         private DataView xlc { get => dvInventorySO; set => dvInventorySO = value; }
         private DataView dvCost { get => dvInventorySO; set => dvInventorySO = value; }
-        private DataView xka { get => dvInventoryOrderDetailR; set => dvInventoryOrderDetailR = value; }
         private DevExpress.XtraGrid.GridControl gridDetail { get => gcInventoryFGDetail; set => gcInventoryFGDetail = value; }
         private DevExpress.XtraGrid.GridControl gridList { get => dtgList; set => dtgList = value; }
         private GridView xje { get => gvInventoryFGDetail; set => gvInventoryFGDetail = value; }

@@ -14,7 +14,7 @@ namespace LorveNia
 		/// </summary>
 		private void FrmManualFG_Load(object eventSender, System.EventArgs eventArgs)
 		{
-			xem.GetInventorySDI(xhd.Inventory);
+			xem.GetInventorySDI(dsInventory1.Inventory);
 			FrmMain.SetGridViewFont(xmh);
 
 			xek.gridView1.Appearance.HeaderPanel.Font = FrmMain.pfFont;
@@ -40,10 +40,10 @@ namespace LorveNia
 
 			xem.SetComboBoxRep(CurrRD.axad(815004), sReportModule);
 			xft = CurrRD.axad(815004);
-			// Taken after sReportModule is filled, so the copy holds the same entries, and xhu is then bound
+			// Taken after sReportModule is filled, so the copy holds the same entries, and cmbPriceLevel is then bound
 			// to the original list.
 			xfw = (ArrayList)sReportModule.Clone();
-			xhu.DataSource = sReportModule;
+			cmbPriceLevel.DataSource = sReportModule;
 
 			string selected = "";
 			pMyOdbcCommand_InventoryFG.Connection = FrmMain.ConnectionStd;
@@ -197,7 +197,7 @@ namespace LorveNia
 			// as they were.
 			try
 			{
-				xhd.InventoryFG.Load(pMyOdbcCommandAcc.ExecuteReader());
+				dsInventory1.InventoryFG.Load(pMyOdbcCommandAcc.ExecuteReader());
 			}
 
 			catch
@@ -219,10 +219,10 @@ namespace LorveNia
 			if (xha.Count > 0)
 			{
 				EnableIJButtons(true);
-				// The first entry is selected before OpenGID, so xgu.Text holds the value that
+				// The first entry is selected before OpenGID, so cmbFGNumber.Text holds the value that
 				// gets opened.
-				xgu.SelectedIndex = 0;
-				OpenGID(xgu.Text);
+				cmbFGNumber.SelectedIndex = 0;
+				OpenGID(cmbFGNumber.Text);
 			}
 
 			apFGList.BringToFront();
@@ -239,7 +239,7 @@ namespace LorveNia
 			frmSplash.Dispose();
 
 
-			xgu.Select();
+			cmbFGNumber.Select();
 			// The handler is attached only after loading, so resize events raised while the form
 			// fills do not reach FormSize_SizeChanged. When the main form is maximized, the
 			// handler is called once by hand.
@@ -294,7 +294,7 @@ namespace LorveNia
 			chkCleared.Text = FrmMain.GetWord(CurrRD.axad(48888));
 			toolTip1.SetToolTip(checkBox1, FrmMain.GetWord(CurrRD.axad(48884)));
 			toolTip1.SetToolTip(chkCleared, FrmMain.GetWord(CurrRD.axad(48882)));
-			toolTip1.SetToolTip(xhu, FrmMain.GetWord(CurrRD.axad(48864)));
+			toolTip1.SetToolTip(cmbPriceLevel, FrmMain.GetWord(CurrRD.axad(48864)));
 			toolTip1.SetToolTip(lblCheckNo, FrmMain.GetWord(CurrRD.axad(502711)));
 			colInventoryFGID1.Caption = FrmMain.GetWord(CurrRD.axad(32410));
 			colNotes1.Caption = FrmMain.GetWord(CurrRD.axad(32412));

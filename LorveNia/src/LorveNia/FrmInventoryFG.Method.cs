@@ -62,7 +62,7 @@ namespace LorveNia
             if (xlc.Count > 0)
             {
                 // The transaction is attached only when there is something to run. The same rule
-                // applies to xea below, but xec always gets it.
+                // applies to pMyOdbcCommandGetTrans below, but xec always gets it.
                 pMyOdbcCommand4.Transaction = FrmMain.pTransaction;
             }
             for (Int32 i1 = 0; i1 < xlc.Count; i1++)
@@ -89,32 +89,32 @@ namespace LorveNia
 
             if (xlc.Count > 0)
             {
-                xea.Transaction = FrmMain.pTransaction;
+                pMyOdbcCommandGetTrans.Transaction = FrmMain.pTransaction;
             }
             for (Int32 i1 = 0; i1 < xlc.Count; i1++)
             {
-                xea.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                xea.Parameters[bv.axad(33032)].Value = xlc[i1][bv.axad(33032)];
-                xea.Parameters[bv.axad(4542)].Value = xlc[i1][bv.axad(4542)];
-                xea.Parameters[bv.axad(18279)].Value = xlc[i1][bv.axad(18279)];
-                xea.Parameters[bv.axad(36002)].Value = xlc[i1][bv.axad(36002)];
-                xea.Parameters[bv.axad(40268)].Value = xlc[i1][bv.axad(40268)];
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(33032)].Value = xlc[i1][bv.axad(33032)];
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(4542)].Value = xlc[i1][bv.axad(4542)];
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(18279)].Value = xlc[i1][bv.axad(18279)];
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(36002)].Value = xlc[i1][bv.axad(36002)];
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(40268)].Value = xlc[i1][bv.axad(40268)];
                 // Every inserted row is stamped with the same caller reference, employee and
                 // FrmMain.pdTimeStamp. Rows written in one save therefore share a single
                 // timestamp.
-                xea.Parameters[bv.axad(49854)].Value = pReference;
-                xea.Parameters[bv.axad(36219)].Value = pTrans;
-                xea.Parameters[bv.axad(33428)].Value = xlc[i1][bv.axad(33428)];
-                xea.Parameters[bv.axad(16602)].Value = xlc[i1][bv.axad(16602)];
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(49854)].Value = pReference;
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(36219)].Value = pTrans;
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(33428)].Value = xlc[i1][bv.axad(33428)];
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(16602)].Value = xlc[i1][bv.axad(16602)];
                 // Parameter 70930 deliberately receives the same column, 16602, as parameter
                 // 16602.
-                xea.Parameters[bv.axad(70930)].Value = xlc[i1][bv.axad(16602)];
-                xea.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(70930)].Value = xlc[i1][bv.axad(16602)];
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
                     if (bTransactionOk)
                     {
-                        xea.ExecuteNonQuery();
+                        pMyOdbcCommandGetTrans.ExecuteNonQuery();
                     }
                 }
                 catch (Exception Err)
@@ -221,7 +221,7 @@ namespace LorveNia
                 pMyOdbcCommandTrackingSerial.Transaction = FrmMain.pTransaction;
                 xdi.Transaction = FrmMain.pTransaction;
                 pMyOdbcCommandOtherInfo.Transaction = FrmMain.pTransaction;
-                xdl.Transaction = FrmMain.pTransaction;
+                pMyOdbcCommandDeleteL.Transaction = FrmMain.pTransaction;
                 // xey is cleared only when there is at least one line. With no lines the commands
                 // keep their previous transaction.
                 xey = false;
@@ -452,7 +452,7 @@ namespace LorveNia
             // The grid is unbound during the reload and rebound afterwards, so it does not react
             // to the intermediate table state.
             gcInventoryFGDetail.DataSource = null;
-            xgu.Select();
+            cmbFGNumber.Select();
             if (xha.Count == 0)
             {
                 // Clearing may throw when xei has no table yet. That case is ignored because there
@@ -468,7 +468,7 @@ namespace LorveNia
             }
             else
             {
-                FrmInventoryFG_LoadInventory(xgu.Text);
+                FrmInventoryFG_LoadInventory(cmbFGNumber.Text);
             }
             gcInventoryFGDetail.DataSource = xei;
             bNewRecord = false; xen = false; bGridEdited = false; bSaved = true;
@@ -485,7 +485,7 @@ namespace LorveNia
         /// </summary>
         private void DeleteTransaction()
         {
-            if (xgu.Focused == false && xei.Count > 0)
+            if (cmbFGNumber.Focused == false && xei.Count > 0)
             {
                 if (bNewRecord == false && xen == false)
                 {
@@ -572,7 +572,7 @@ namespace LorveNia
                     // open before this method ran.
                     FrmMain.ConnectionStd.Close();
                     gcInventoryFGDetail.DataSource = null;
-                    xgu.Select();
+                    cmbFGNumber.Select();
                     if (xha.Count == 0)
                     {
                         try
@@ -586,7 +586,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        FrmInventoryFG_LoadInventory(xgu.Text);
+                        FrmInventoryFG_LoadInventory(cmbFGNumber.Text);
                     }
                     gcInventoryFGDetail.DataSource = xei;
                     bNewRecord = false; xen = false; bGridEdited = false; bSaved = true;

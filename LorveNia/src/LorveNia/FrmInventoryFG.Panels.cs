@@ -203,7 +203,7 @@ namespace LorveNia
 
             xhg.Table.Columns["part_id"].DefaultValue = xfp;
             xhg.Table.Columns["price_unit_id"].DefaultValue = xha[this.BindingContext[xha].Position]["price_unit_id"].ToString().Trim();
-            xhg.Table.Columns["qty_location_id"].DefaultValue = xgu.Text;
+            xhg.Table.Columns["qty_location_id"].DefaultValue = cmbFGNumber.Text;
             // The line's product_qty becomes each serial row's price_amt and is kept in xfm for
             // the later qty_amt calculation.
             xhg.Table.Columns["price_amt"].DefaultValue = xfm;
@@ -533,8 +533,8 @@ namespace LorveNia
 
             try
             {
-                if (xhd.InventoryCS.Rows.Count > 0)
-                    xhd.InventoryCS.Clear();
+                if (dsInventory1.InventoryCS.Rows.Count > 0)
+                    dsInventory1.InventoryCS.Clear();
             }
             catch
             {
@@ -543,7 +543,7 @@ namespace LorveNia
             try
             {
 
-                xhd.InventoryCS.Load(pMyOdbcCommandUpdateCen.ExecuteReader());
+                dsInventory1.InventoryCS.Load(pMyOdbcCommandUpdateCen.ExecuteReader());
             }
             catch
             {
@@ -552,7 +552,7 @@ namespace LorveNia
 
             // Loaded rows are marked Unchanged, so the save only sends later changes as inserts or
             // updates.
-            xhd.InventoryCS.AcceptChanges();
+            dsInventory1.InventoryCS.AcceptChanges();
         }
 
         /// <summary>
@@ -577,7 +577,7 @@ namespace LorveNia
             xie.Table.Columns["qty_amt"].DefaultValue = 0;
             xie.Table.Columns["part_id"].DefaultValue = xfp;
             xie.Table.Columns["price_unit_id"].DefaultValue = xei[this.BindingContext[xei].Position]["price_unit_id"].ToString().Trim();
-            xie.Table.Columns["qty_location_id"].DefaultValue = xgu.Text;
+            xie.Table.Columns["qty_location_id"].DefaultValue = cmbFGNumber.Text;
             xie.RowFilter = "part_id = " + "\'" + xfp.Replace("\'", "\'\'") + "" + "\'";
 
             if (xie.Count == 0)
@@ -779,13 +779,13 @@ namespace LorveNia
 
             // Delete row that can't find material for MO
             xie.RowFilter = "";
-            xhd.Tables["Inventory_OrderItem"].DefaultView.Sort = "part_id";
+            dsInventory1.Tables["Inventory_OrderItem"].DefaultView.Sort = "part_id";
 
             // After a delete it restarts at index 0, so every remaining row is checked against the
             // order items again.
             for (I = 0; I <= xie.Count - 1; I++)
             {
-                int lbtem = xhd.Tables["Inventory_OrderItem"].DefaultView.Find(xie[I]["part_id"]);
+                int lbtem = dsInventory1.Tables["Inventory_OrderItem"].DefaultView.Find(xie[I]["part_id"]);
                 if (lbtem == -1)
                 {
                     xie.Delete(I);
@@ -793,7 +793,7 @@ namespace LorveNia
                 }
             }
 
-            xhd.Tables["Inventory_OrderItem"].DefaultView.Sort = "";
+            dsInventory1.Tables["Inventory_OrderItem"].DefaultView.Sort = "";
 
             return lblnOK;
         }
@@ -850,26 +850,26 @@ namespace LorveNia
 
             if (yy > 0)
             {
-                xds.Transaction = FrmMain.pTransaction;
+                pMyOdbcCommandTransInMS.Transaction = FrmMain.pTransaction;
             }
             for (I = 0; I < yy; I++)
             {
-                xds.Parameters["employee_id"].Value = FrmMain.psEmployee_id;
-                xds.Parameters["part_id"].Value = xie[I]["part_id"];
-                xds.Parameters["qty_location_id"].Value = xie[I]["qty_location_id"];
-                xds.Parameters["price_unit_id"].Value = xie[I]["price_unit_id"];
-                xds.Parameters["lotserial_id"].Value = xie[I]["lotserial_id"];
-                xds.Parameters["product_qty"].Value = xie[I]["product_qty"];
+                pMyOdbcCommandTransInMS.Parameters["employee_id"].Value = FrmMain.psEmployee_id;
+                pMyOdbcCommandTransInMS.Parameters["part_id"].Value = xie[I]["part_id"];
+                pMyOdbcCommandTransInMS.Parameters["qty_location_id"].Value = xie[I]["qty_location_id"];
+                pMyOdbcCommandTransInMS.Parameters["price_unit_id"].Value = xie[I]["price_unit_id"];
+                pMyOdbcCommandTransInMS.Parameters["lotserial_id"].Value = xie[I]["lotserial_id"];
+                pMyOdbcCommandTransInMS.Parameters["product_qty"].Value = xie[I]["product_qty"];
                 // Every row takes the form's chkCleared checkbox value, not its own is_priceqty.
-                xds.Parameters["is_priceqty"].Value = mlngedittype;
-                xds.Parameters["qty_amt"].Value = xie[I]["qty_amt"];
-                xds.Parameters["sys_updated"].Value = FrmMain.pdTimeStamp;
+                pMyOdbcCommandTransInMS.Parameters["is_priceqty"].Value = mlngedittype;
+                pMyOdbcCommandTransInMS.Parameters["qty_amt"].Value = xie[I]["qty_amt"];
+                pMyOdbcCommandTransInMS.Parameters["sys_updated"].Value = FrmMain.pdTimeStamp;
 
                 try
                 {
                     if (bTransactionOk)
                     {
-                        xds.ExecuteNonQuery();
+                        pMyOdbcCommandTransInMS.ExecuteNonQuery();
                     }
                 }
                 catch (Exception Ex)
@@ -1009,7 +1009,7 @@ namespace LorveNia
                 pMyOdbcCommandSumSR.Parameters["qty_location_id"].Value = xie[I]["qty_location_id"];
                 pMyOdbcCommandSumSR.Parameters["price_unit_id"].Value = xie[I]["price_unit_id"];
                 pMyOdbcCommandSumSR.Parameters["lotserial_id"].Value = xie[I]["lotserial_id"];
-                // The reader is closed before pMyOdbcCommandUpdateSR or xdv runs, since both share the same
+                // The reader is closed before pMyOdbcCommandUpdateSR or pMyOdbcCommandUpdateInv runs, since both share the same
                 // connection and transaction.
                 xed = pMyOdbcCommandSumSR.ExecuteReader();
 
@@ -1073,21 +1073,21 @@ namespace LorveNia
 
                 if ((blnReset == false))
                 {
-                    xdv.Transaction = FrmMain.pTransaction;
+                    pMyOdbcCommandUpdateInv.Transaction = FrmMain.pTransaction;
                 }
                 blnReset = true;
 
-                xdv.Parameters["product_qty"].Value = pdused;
-                xdv.Parameters["part_id"].Value = xie[I]["part_id"];
-                xdv.Parameters["qty_location_id"].Value = xie[I]["qty_location_id"];
-                xdv.Parameters["price_unit_id"].Value = xie[I]["price_unit_id"];
-                xdv.Parameters["lotserial_id"].Value = xie[I]["lotserial_id"];
+                pMyOdbcCommandUpdateInv.Parameters["product_qty"].Value = pdused;
+                pMyOdbcCommandUpdateInv.Parameters["part_id"].Value = xie[I]["part_id"];
+                pMyOdbcCommandUpdateInv.Parameters["qty_location_id"].Value = xie[I]["qty_location_id"];
+                pMyOdbcCommandUpdateInv.Parameters["price_unit_id"].Value = xie[I]["price_unit_id"];
+                pMyOdbcCommandUpdateInv.Parameters["lotserial_id"].Value = xie[I]["lotserial_id"];
 
                 try
                 {
                     if (bTransactionOk)
                     {
-                        xdv.ExecuteNonQuery();
+                        pMyOdbcCommandUpdateInv.ExecuteNonQuery();
                     }
                 }
                 catch (Exception Ex)

@@ -25,7 +25,7 @@ namespace LorveNia
             OdbcCommand sqlS;
             OdbcCommand sqlSA;
             OdbcDataReader reader2;
-            repA = xcr;
+            repA = pRep;
             FrmMain.SetReportLines(repA);
             strDesign = FrmMain.GetWord("108435");
             strColor = FrmMain.GetWord("108408");
@@ -60,9 +60,9 @@ namespace LorveNia
             string psItemName;
             string psSerials;
             // The previous report rows are cleared first, so repeated runs do not pile up.
-            if (xhd.Tables["IR"].Rows.Count > 0)
+            if (dsInventory1.Tables["IR"].Rows.Count > 0)
             {
-                try { xhd.Tables["IR"].Clear(); } catch {}
+                try { dsInventory1.Tables["IR"].Clear(); } catch {}
             }
             piLine = 1; piIndex = this.BindingContext[xha].Position;
             for (piC = piIndex; piC <= piIndex; piC++)
@@ -298,32 +298,32 @@ namespace LorveNia
                 {
                     psLastSerial = psSerial;
                 }
-                this.BindingContext[xka].AddNew();
-                piRow = this.BindingContext[xka].Position;
-                xka[piRow]["TRANSID"] = xha[piPos]["TRANSID"];
-                xka[piRow]["I_SERIAL"] = xei[cc]["I_SERIAL"];
-                xka[piRow]["J_ITEM"] = xei[cc]["J_ITEM"];
+                this.BindingContext[dvInventoryOrderDetailR].AddNew();
+                piRow = this.BindingContext[dvInventoryOrderDetailR].Position;
+                dvInventoryOrderDetailR[piRow]["TRANSID"] = xha[piPos]["TRANSID"];
+                dvInventoryOrderDetailR[piRow]["I_SERIAL"] = xei[cc]["I_SERIAL"];
+                dvInventoryOrderDetailR[piRow]["J_ITEM"] = xei[cc]["J_ITEM"];
                 psItemName = FrmMain.GetDescription(xei[cc]["ITEMID"].ToString().Trim(), xgl);
-                xka[piRow]["ITEMID"] = psItemName;
-                xka[piRow]["J_COST"] = xei[cc]["J_COST"];
-                xka[piRow]["J_PRICE"] = xei[cc]["J_PRICE"];
+                dvInventoryOrderDetailR[piRow]["ITEMID"] = psItemName;
+                dvInventoryOrderDetailR[piRow]["J_COST"] = xei[cc]["J_COST"];
+                dvInventoryOrderDetailR[piRow]["J_PRICE"] = xei[cc]["J_PRICE"];
                 try { dUnits = double.Parse(xei[cc]["J_UNITS"].ToString()); }
                 catch { dUnits = 0; }
                 if (dUnits > 0)
                 {
-                    xka[piRow]["J_UNITS"] = xei[cc]["J_UNITS"];
-                    xka[piRow]["Q_COST"] = xei[cc]["Q_COST"];
-                    xka[piRow]["J_UNITS_BL"] = xei[cc]["J_UNITS_BL"];
-                    xka[piRow]["J_AMOUNT_BL"] = xei[cc]["J_AMOUNT_BL"];
+                    dvInventoryOrderDetailR[piRow]["J_UNITS"] = xei[cc]["J_UNITS"];
+                    dvInventoryOrderDetailR[piRow]["Q_COST"] = xei[cc]["Q_COST"];
+                    dvInventoryOrderDetailR[piRow]["J_UNITS_BL"] = xei[cc]["J_UNITS_BL"];
+                    dvInventoryOrderDetailR[piRow]["J_AMOUNT_BL"] = xei[cc]["J_AMOUNT_BL"];
                 }
                 else
                 {
-                    xka[piRow]["J_UNITS"] = DBNull.Value;
-                    xka[piRow]["Q_COST"] = DBNull.Value;
-                    xka[piRow]["J_UNITS_BL"] = DBNull.Value;
-                    xka[piRow]["J_AMOUNT_BL"] = DBNull.Value;
+                    dvInventoryOrderDetailR[piRow]["J_UNITS"] = DBNull.Value;
+                    dvInventoryOrderDetailR[piRow]["Q_COST"] = DBNull.Value;
+                    dvInventoryOrderDetailR[piRow]["J_UNITS_BL"] = DBNull.Value;
+                    dvInventoryOrderDetailR[piRow]["J_AMOUNT_BL"] = DBNull.Value;
                 }
-                xka[piRow].EndEdit();
+                dvInventoryOrderDetailR[piRow].EndEdit();
             }
         }
 
@@ -654,27 +654,27 @@ namespace LorveNia
                 // leftover J_STOCK2 value is not carried forward.
                 if (pfStock == 0)
                 {
-                    xdl.Parameters["J_STOCK2"].Value = 0;
-                    xdl.Parameters["J_ADD"].Value = tQ;
-                    xdl.Parameters["J_OLD2"].Value = 0;
-                    xdl.Parameters["J_ADD2"].Value = tQ2;
+                    pMyOdbcCommandDeleteL.Parameters["J_STOCK2"].Value = 0;
+                    pMyOdbcCommandDeleteL.Parameters["J_ADD"].Value = tQ;
+                    pMyOdbcCommandDeleteL.Parameters["J_OLD2"].Value = 0;
+                    pMyOdbcCommandDeleteL.Parameters["J_ADD2"].Value = tQ2;
                 }
                 else
                 {
-                    xdl.Parameters["J_STOCK2"].Value = pfStock;
-                    xdl.Parameters["J_ADD"].Value = tQ;
-                    xdl.Parameters["J_OLD2"].Value = pfStock2;
-                    xdl.Parameters["J_ADD2"].Value = tQ2;
+                    pMyOdbcCommandDeleteL.Parameters["J_STOCK2"].Value = pfStock;
+                    pMyOdbcCommandDeleteL.Parameters["J_ADD"].Value = tQ;
+                    pMyOdbcCommandDeleteL.Parameters["J_OLD2"].Value = pfStock2;
+                    pMyOdbcCommandDeleteL.Parameters["J_ADD2"].Value = tQ2;
                 }
 
-                xdl.Parameters["I_SERIAL"].Value = psSerial;
-                xdl.Parameters["WH_ID"].Value = psWH;
-                xdl.Parameters["J_LINE"].Value = piLineId;
+                pMyOdbcCommandDeleteL.Parameters["I_SERIAL"].Value = psSerial;
+                pMyOdbcCommandDeleteL.Parameters["WH_ID"].Value = psWH;
+                pMyOdbcCommandDeleteL.Parameters["J_LINE"].Value = piLineId;
                 try
                 {
                     if (bTransactionOk)
                     {
-                        xdl.ExecuteNonQuery();
+                        pMyOdbcCommandDeleteL.ExecuteNonQuery();
                     }
                 }
                 catch (System.Exception e)
@@ -792,7 +792,7 @@ namespace LorveNia
                 xdm.Parameters["J_EXPL"].Value = psModuleTemp;
                 xdm.Parameters["J_DEBIT"].Value = 0;
                 xdm.Parameters["J_CREDIT"].Value = subTotal[cc];
-                xdm.Parameters["J_ORDER"].Value = xgu.Text;
+                xdm.Parameters["J_ORDER"].Value = cmbFGNumber.Text;
                 xdm.Parameters["J_ACCOUNT"].Value = xej["J_ACCOUNT"];
                 xdm.Parameters["J_DIALOG"].Value = xej["J_DIALOG"];
                 xdm.Parameters["TIMESTAMP"].Value = FrmMain.pdTimeStamp;
@@ -817,7 +817,7 @@ namespace LorveNia
             xdm.Parameters["J_EXPL"].Value = psModuleTemp;
             xdm.Parameters["J_DEBIT"].Value = dTotalAmount;
             xdm.Parameters["J_CREDIT"].Value = 0;
-            xdm.Parameters["J_ORDER"].Value = xgu.Text;
+            xdm.Parameters["J_ORDER"].Value = cmbFGNumber.Text;
             xdm.Parameters["J_ACCOUNT"].Value = xej["J_ACCOUNT"];
             xdm.Parameters["J_DIALOG"].Value = xej["J_DIALOG"];
             xdm.Parameters["TIMESTAMP"].Value = FrmMain.pdTimeStamp;
