@@ -53,9 +53,9 @@ namespace LorveNia
             this.aczm = new System.Windows.Forms.Label();
             this.adap = new System.Windows.Forms.Label();
             this.aczl = new System.Windows.Forms.ComboBox();
-            this.adeu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.adev = new System.Windows.Forms.ToolStripMenuItem();
-            this.adew = new System.Windows.Forms.ToolStripMenuItem();
+            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.adan = new System.Windows.Forms.Label();
             this.aczn = new System.Windows.Forms.Label();
             this.adam = new System.Windows.Forms.Label();
@@ -160,12 +160,12 @@ namespace LorveNia
             this.adar = new System.Windows.Forms.Button();
             this.adav = new System.Windows.Forms.Label();
             this.aczq = new System.Data.DataView();
-            this.aczp = new LorveNia.dsCommon();
+            this.dsCommon1 = new LorveNia.dsCommon();
             this.aczs = new System.Data.DataView();
             this.aczt = new System.Data.DataView();
             this.aczw = new System.Data.DataView();
             this.aczz = new System.Data.DataView();
-            this.adcp = new LorveNia.dsInventoryR();
+            this.dsInventoryR1 = new LorveNia.dsInventoryR();
             this.adcq = new System.Data.DataView();
             this.adcr = new System.Data.DataView();
             this.addl = new System.Data.DataView();
@@ -190,7 +190,7 @@ namespace LorveNia
             this.aczk.SuspendLayout();
             this.addm.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.aczr)).BeginInit();
-            this.adeu.SuspendLayout();
+            this.contextMenuStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.adca)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.adcb)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.adfb)).BeginInit();
@@ -232,12 +232,12 @@ namespace LorveNia
             ((System.ComponentModel.ISupportInitialize)(this.adbz)).BeginInit();
             this.adbz.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.aczq)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.aczp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dsCommon1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.aczs)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.aczt)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.aczw)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.aczz)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.adcp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dsInventoryR1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.adcq)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.adcr)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.addl)).BeginInit();
@@ -731,7 +731,7 @@ namespace LorveNia
             // 
             // 控制器物件 - aczl
             // 
-            this.aczl.ContextMenuStrip = this.adeu;
+            this.aczl.ContextMenuStrip = this.contextMenuStrip1;
             this.aczl.DataSource = this.aczr;
             this.aczl.DisplayMember = "RequisitionNo";
             this.aczl.Location = new System.Drawing.Point(129, 8);
@@ -744,27 +744,27 @@ namespace LorveNia
             this.aczl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.grcReg_KeyPress);
             this.aczl.Validating += new System.ComponentModel.CancelEventHandler(this.cmbNo_ValidateData);
             // 
-            // 快顯功能表物件 - adeu
+            // 快顯功能表物件 - contextMenuStrip1
             // 
-            this.adeu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.adev,
-            this.adew});
-            this.adeu.Name = "单据";
-            this.adeu.Size = new System.Drawing.Size(227, 52);
+            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItem1,
+            this.toolStripMenuItem2});
+            this.contextMenuStrip1.Name = "单据";
+            this.contextMenuStrip1.Size = new System.Drawing.Size(227, 52);
             // 
-            // 功能表項目物件 - adev
+            // 功能表項目物件 - toolStripMenuItem1
             // 
-            this.adev.Name = "bmiSend";
-            this.adev.Size = new System.Drawing.Size(226, 24);
-            this.adev.Text = "發送單據...";
-            this.adev.Click += new System.EventHandler(this.lastNumberToolStripMenuItem_Click);
+            this.toolStripMenuItem1.Name = "bmiSend";
+            this.toolStripMenuItem1.Size = new System.Drawing.Size(226, 24);
+            this.toolStripMenuItem1.Text = "發送單據...";
+            this.toolStripMenuItem1.Click += new System.EventHandler(this.lastNumberToolStripMenuItem_Click);
             // 
-            // 功能表項目物件 - adew
+            // 功能表項目物件 - toolStripMenuItem2
             // 
-            this.adew.Name = "bmiRun";
-            this.adew.Size = new System.Drawing.Size(226, 24);
-            this.adew.Text = "執行已發送的單據...";
-            this.adew.Click += new System.EventHandler(this.lastNumberToolStripMenuItem1_Click);
+            this.toolStripMenuItem2.Name = "bmiRun";
+            this.toolStripMenuItem2.Size = new System.Drawing.Size(226, 24);
+            this.toolStripMenuItem2.Text = "執行已發送的單據...";
+            this.toolStripMenuItem2.Click += new System.EventHandler(this.lastNumberToolStripMenuItem1_Click);
             // 
             // 標籤物件 - adan
             // 
@@ -1966,11 +1966,11 @@ namespace LorveNia
             this.aczq.Sort = "ProductNum";
             this.aczq.Table = this.aczu.Inventory;
             // 
-            // 資料來源物件 - aczp
+            // 資料來源物件 - dsCommon1
             // 
-            this.aczp.DataSetName = "dsCommon";
-            this.aczp.Locale = new System.Globalization.CultureInfo("zh-TW");
-            this.aczp.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+            this.dsCommon1.DataSetName = "dsCommon";
+            this.dsCommon1.Locale = new System.Globalization.CultureInfo("zh-TW");
+            this.dsCommon1.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
             // 
             // 資料視景物件 - aczs
             // 
@@ -1979,7 +1979,7 @@ namespace LorveNia
             this.aczs.AllowNew = false;
             this.aczs.RowFilter = "ItemNo = \'08\'";
             this.aczs.Sort = "ID";
-            this.aczs.Table = this.aczp.MiscTable;
+            this.aczs.Table = this.dsCommon1.MiscTable;
             // 
             // 資料視景物件 - aczt
             // 
@@ -1988,7 +1988,7 @@ namespace LorveNia
             this.aczt.AllowNew = false;
             this.aczt.RowFilter = "ItemNo = \'07\'";
             this.aczt.Sort = "ID";
-            this.aczt.Table = this.aczp.MiscTable;
+            this.aczt.Table = this.dsCommon1.MiscTable;
             // 
             // 資料視景物件 - aczw
             // 
@@ -1998,19 +1998,19 @@ namespace LorveNia
             // 
             this.aczz.Table = this.aczu.PurchaseDetailLog;
             // 
-            // 資料來源物件 - adcp
+            // 資料來源物件 - dsInventoryR1
             // 
-            this.adcp.DataSetName = "dsInventoryR";
-            this.adcp.Locale = new System.Globalization.CultureInfo("zh-CN");
-            this.adcp.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+            this.dsInventoryR1.DataSetName = "dsInventoryR";
+            this.dsInventoryR1.Locale = new System.Globalization.CultureInfo("zh-CN");
+            this.dsInventoryR1.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
             // 
             // 資料視景物件 - adcq
             // 
-            this.adcq.Table = this.adcp.InventoryOrderR;
+            this.adcq.Table = this.dsInventoryR1.InventoryOrderR;
             // 
             // 資料視景物件 - adcr
             // 
-            this.adcr.Table = this.adcp.InventoryOrderDetailR;
+            this.adcr.Table = this.dsInventoryR1.InventoryOrderDetailR;
             // 
             // 資料視景物件 - addl
             // 
@@ -2084,7 +2084,7 @@ namespace LorveNia
             this.aczk.PerformLayout();
             this.addm.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.aczr)).EndInit();
-            this.adeu.ResumeLayout(false);
+            this.contextMenuStrip1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.adca)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.adcb)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.adfb)).EndInit();
@@ -2127,12 +2127,12 @@ namespace LorveNia
             ((System.ComponentModel.ISupportInitialize)(this.adbz)).EndInit();
             this.adbz.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.aczq)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.aczp)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dsCommon1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.aczs)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.aczt)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.aczw)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.aczz)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.adcp)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dsInventoryR1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.adcq)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.adcr)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.addl)).EndInit();

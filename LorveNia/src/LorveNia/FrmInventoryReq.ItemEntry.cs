@@ -252,7 +252,7 @@ namespace LorveNia
 
             using (FrmLastNumber f = new FrmLastNumber())
             {
-                f.Text = adev.Text;
+                f.Text = toolStripMenuItem1.Text;
 
                 f.ListBoxLastNumber.DataSource = arra;
 
@@ -287,7 +287,7 @@ namespace LorveNia
 
             using (FrmLastNumber f = new FrmLastNumber())
             {
-                f.Text = adew.Text;
+                f.Text = toolStripMenuItem2.Text;
 
                 f.ListBoxLastNumber.DataSource = arra;
 
@@ -416,15 +416,15 @@ namespace LorveNia
             adfs = "";
             Cursor.Current = Cursors.WaitCursor;
             INDataSet N = new INDataSet();
-            actt = new RepAccount();
-            acwr.CreateReport(actt, int.Parse(adao.SelectedValue.ToString()));
+            _objAccount = new RepAccount();
+            acwr.CreateReport(_objAccount, int.Parse(adao.SelectedValue.ToString()));
             // One report kind binds a master and detail table joined by a relation; any other
             // binds an empty copy of the detail table's schema.
-            if (actt.Tag.ToString() == bv.axad(64388))
+            if (_objAccount.Tag.ToString() == bv.axad(64388))
             {
-                DataTable dtMaster = adcp.Tables[bv.axad(743255)].Clone();
+                DataTable dtMaster = dsInventoryR1.Tables[bv.axad(743255)].Clone();
                 N.Tables.Add(dtMaster);
-                dtMaster = adcp.Tables[bv.axad(743180)].Clone();
+                dtMaster = dsInventoryR1.Tables[bv.axad(743180)].Clone();
                 N.Tables.Add(dtMaster);
 
                 DataColumn columnM = N.Tables[bv.axad(743255)].Columns[bv.axad(19073)];
@@ -433,18 +433,18 @@ namespace LorveNia
 
                 N.Relations.Add(relationMD);
 
-                actt.DataSource = N;
-                actt.DataMember = bv.axad(743255);
+                _objAccount.DataSource = N;
+                _objAccount.DataMember = bv.axad(743255);
             }
             else
             {
-                actt.DataSource = aczw.Table.Clone();
+                _objAccount.DataSource = aczw.Table.Clone();
             }
 
             ReportDesigner z = new ReportDesigner();
             z.iID = int.Parse(adao.SelectedValue.ToString());
             z.szRepType = acyj;
-            z.xrDesignPanel.OpenReport(actt);
+            z.xrDesignPanel.OpenReport(_objAccount);
             try
             {
                 z.ShowDialog();

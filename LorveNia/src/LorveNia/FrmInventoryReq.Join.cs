@@ -20,7 +20,6 @@ namespace LorveNia
         private System.Windows.Forms.Label aczm { get => label1; set => label1 = value; }
         private System.Windows.Forms.Label aczn { get => label2; set => label2 = value; }
         private System.Windows.Forms.Label aczo { get => label3; set => label3 = value; }
-        private dsCommon aczp { get => dsCommon1; set => dsCommon1 = value; }
         private System.Data.DataView aczq { get => dataView1; set => dataView1 = value; }
         private System.Data.DataView aczr { get => _dvwSearchTableD; set => _dvwSearchTableD = value; }
         private System.Data.DataView aczs { get => dataView2; set => dataView2 = value; }
@@ -96,7 +95,6 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn adcm { get => gridColumn19; set => gridColumn19 = value; }
         private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit adcn { get => repositoryItemButtonEdit1; set => repositoryItemButtonEdit1 = value; }
         private System.Data.DataView adco { get => dataView8; set => dataView8 = value; }
-        private dsInventoryR adcp { get => dsInventoryR1; set => dsInventoryR1 = value; }
         private System.Data.DataView adcq { get => dataView9; set => dataView9 = value; }
         private System.Data.DataView adcr { get => dataView10; set => dataView10 = value; }
         private System.Data.DataView adcs { get => dataView11; set => dataView11 = value; }
@@ -150,9 +148,6 @@ namespace LorveNia
         private System.Data.DataView ader { get => dataView14; set => dataView14 = value; }
         private System.Windows.Forms.Button ades { get => button7; set => button7 = value; }
         private System.Data.DataView adet { get => dataView15; set => dataView15 = value; }
-        private System.Windows.Forms.ContextMenuStrip adeu { get => contextMenuStrip1; set => contextMenuStrip1 = value; }
-        private System.Windows.Forms.ToolStripMenuItem adev { get => toolStripMenuItem1; set => toolStripMenuItem1 = value; }
-        private System.Windows.Forms.ToolStripMenuItem adew { get => toolStripMenuItem2; set => toolStripMenuItem2 = value; }
         private System.Data.DataView adex { get => dataView16; set => dataView16 = value; }
         private System.Windows.Forms.CheckBox adey { get => checkBox2; set => checkBox2 = value; }
         private System.Windows.Forms.ComboBox adez { get => comboBox7; set => comboBox7 = value; }
@@ -172,7 +167,6 @@ namespace LorveNia
         private System.Windows.Forms.PictureBox adfn { get => pictureBox1; set => pictureBox1 = value; }
 
         // Fields under their short names.
-        private RepAccount actt { get => _objAccount; set => _objAccount = value; }
         private System.Data.Odbc.OdbcDataReader acwi { get => _odrTable; set => _odrTable = value; }
         private System.Data.DataRowView acwo { get => _drvSearchRow; set => _drvSearchRow = value; }
         // The popup grid's parts by short names.

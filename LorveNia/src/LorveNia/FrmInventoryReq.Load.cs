@@ -339,8 +339,8 @@ namespace LorveNia
             this.adap.Text = FrmMain.GetWord(Conversions.ToString(84733));
             this.adav.Text = FrmMain.GetWord(Conversions.ToString(4762));
             this.adau.Text = FrmMain.GetWord(Conversions.ToString(4764));
-            this.adev.Text = FrmMain.GetWord(Conversions.ToString(48842));
-            this.adew.Text = FrmMain.GetWord(Conversions.ToString(48844));
+            this.toolStripMenuItem1.Text = FrmMain.GetWord(Conversions.ToString(48842));
+            this.toolStripMenuItem2.Text = FrmMain.GetWord(Conversions.ToString(48844));
             this.aczj.Text = FrmMain.GetWord(Conversions.ToString(32290));
             this.adad.Text = FrmMain.GetWord(Conversions.ToString(32464));
             this.adeq.Text = FrmMain.GetWord(Conversions.ToString(48676));

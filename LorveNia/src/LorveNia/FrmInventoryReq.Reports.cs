@@ -32,13 +32,13 @@ namespace LorveNia
                 {
                     this.acwr.SaveLastReport(this.Text + " (Non C) - ", this.adao.Text);
                 }
-                this.actt = new RepAccount();
-                this.acwr.CreateReport(this.actt, int.Parse(this.adao.SelectedValue.ToString()));
+                this._objAccount = new RepAccount();
+                this.acwr.CreateReport(this._objAccount, int.Parse(this.adao.SelectedValue.ToString()));
             }
             // Layouts tagged "R" bind to the line-per-row table dtInventoryR; every other layout
             // binds to aczw, which holds one row per page. aczi index 0 prints the current
             // requisition, any other index prints from the history list.
-            if (this.actt.Tag.ToString() == "R")
+            if (this._objAccount.Tag.ToString() == "R")
             {
                 if (this.aczi.SelectedIndex == 0)
                 {
@@ -48,8 +48,8 @@ namespace LorveNia
                 {
                     this.FillInventoryHistoryReportR();
                 }
-                this.actt.DataSource = this.adcp;
-                this.actt.DataMember = "dtInventoryR";
+                this._objAccount.DataSource = this.dsInventoryR1;
+                this._objAccount.DataMember = "dtInventoryR";
             }
             else
             {
@@ -61,10 +61,10 @@ namespace LorveNia
                 {
                     this.FillInventoryHistoryReport();
                 }
-                this.actt.DataSource = this.aczw;
+                this._objAccount.DataSource = this.aczw;
             }
-            FrmMain.SetRepAccount(this.actt);
-            DevExpress.XtraReports.UI.ReportPrintTool tool = new DevExpress.XtraReports.UI.ReportPrintTool(this.actt);
+            FrmMain.SetRepAccount(this._objAccount);
+            DevExpress.XtraReports.UI.ReportPrintTool tool = new DevExpress.XtraReports.UI.ReportPrintTool(this._objAccount);
             // The document is built before the dialog opens so that both print and preview show
             // the filled data.
             tool.Report.CreateDocument(false);
@@ -88,7 +88,7 @@ namespace LorveNia
         /// </summary>
         private void FillInventoryReport()
         {
-            RepAccount report = this.actt;
+            RepAccount report = this._objAccount;
             FrmMain.SetReportLines(report);
             string codeWord = FrmMain.GetWord("Stockitem code");
             string descriptionWord = FrmMain.GetWord("Stockitem description");
@@ -435,14 +435,14 @@ namespace LorveNia
             string lastLine = "";
             try
             {
-                this.adcp.Tables["dtReport"].Clear();
+                this.dsInventoryR1.Tables["dtReport"].Clear();
             }
             catch
             {
             }
             try
             {
-                this.adcp.Tables["dtInventoryR"].Clear();
+                this.dsInventoryR1.Tables["dtInventoryR"].Clear();
             }
             catch
             {
@@ -548,7 +548,7 @@ namespace LorveNia
         /// </summary>
         private void FillInventoryHistoryReport()
         {
-            RepAccount report = this.actt;
+            RepAccount report = this._objAccount;
             FrmMain.SetReportLines(report);
             if (this.aczu.Tables["dtInventory"].Rows.Count > 0)
             {
@@ -686,14 +686,14 @@ namespace LorveNia
             string lastLine = "";
             try
             {
-                this.adcp.Tables["dtReport"].Clear();
+                this.dsInventoryR1.Tables["dtReport"].Clear();
             }
             catch
             {
             }
             try
             {
-                this.adcp.Tables["dtInventoryR"].Clear();
+                this.dsInventoryR1.Tables["dtInventoryR"].Clear();
             }
             catch
             {
