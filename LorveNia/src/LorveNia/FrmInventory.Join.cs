@@ -36,7 +36,6 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand akwl { get => odbcCommand28; set => odbcCommand28 = value; }
         private System.Data.Odbc.OdbcCommand akwt { get => odbcCommand36; set => odbcCommand36 = value; }
         private System.Data.Odbc.OdbcCommand akwv { get => odbcCommand38; set => odbcCommand38 = value; }
-        private System.Windows.Forms.ToolTip akwy { get => toolTip; set => toolTip = value; }
         private System.Collections.ArrayList akze { get => arrayList1; set => arrayList1 = value; }
         private System.Collections.ArrayList akzf { get => arrayList2; set => arrayList2 = value; }
         private System.Collections.ArrayList akzg { get => arrayList3; set => arrayList3 = value; }
