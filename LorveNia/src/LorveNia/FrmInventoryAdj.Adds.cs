@@ -327,30 +327,30 @@ namespace LorveNia
             #region "Clear all Zero Quantity Serial"
             // The loop runs backwards so deleting a row does not shift the indexes still to visit;
             // rows with a missing or unreadable Qty count as zero and are removed.
-            for (int vnX = ashi.Count - 1; vnX >= 0; vnX--)
+            for (int vnX = dvSILQD.Count - 1; vnX >= 0; vnX--)
             {
                 try
                 {
-                    vnQty = (double)ashi[vnX]["Qty"];
+                    vnQty = (double)dvSILQD[vnX]["Qty"];
                 }
                 catch
                 {
                     vnQty = 0;
                 }
                 if (vnQty == 0)
-                    ashi[vnX].Delete();
+                    dvSILQD[vnX].Delete();
             }
             #endregion
 
             #region "Qty Calculation"
             // The quote is doubled so a reference containing an apostrophe still forms a valid
             // filter.
-            ashi.RowFilter = "Reference = '" + g.Replace("'", "''") + "'";
-            for (int vnI = 0; vnI < ashi.Count; vnI++)
+            dvSILQD.RowFilter = "Reference = '" + g.Replace("'", "''") + "'";
+            for (int vnI = 0; vnI < dvSILQD.Count; vnI++)
             {
                 try
                 {
-                    vnQtyTotal += (double)ashi[vnI]["Qty"];
+                    vnQtyTotal += (double)dvSILQD[vnI]["Qty"];
                 }
                 catch
                 { }
@@ -415,9 +415,9 @@ namespace LorveNia
             #region "Clear Existing Rows"
             // All currently visible rows are deleted backwards so indexes stay valid during
             // deletion.
-            for (int vnI = ashi.Count - 1; vnI >= 0; vnI--)
+            for (int vnI = dvSILQD.Count - 1; vnI >= 0; vnI--)
             {
-                ashi[vnI].Delete();
+                dvSILQD[vnI].Delete();
             }
             #endregion
 
@@ -425,16 +425,16 @@ namespace LorveNia
             for (int vnX = 0; vnX < askj.Count; vnX++)
             {
                 // AddNew moves the position to the new row, which is then read back to fill it.
-                this.BindingContext[ashi].AddNew();
-                int vnPos = this.BindingContext[ashi].Position;
+                this.BindingContext[dvSILQD].AddNew();
+                int vnPos = this.BindingContext[dvSILQD].Position;
                 // The serial's Line is stored in CodeNum.
-                ashi[vnPos]["CodeNum"] = askj[vnX]["Line"];
-                ashi[vnPos]["SerialNo"] = askj[vnX]["SerialNo"];
-                ashi[vnPos]["LocationCode"] = askj[vnX]["LocationCode"];
-                ashi[vnPos]["PhantomMarker"] = false;
-                ashi[vnPos]["Qty"] = 0;
-                ashi[vnPos]["Cost"] = askj[vnX]["Cost"];
-                ashi[vnPos].EndEdit();
+                dvSILQD[vnPos]["CodeNum"] = askj[vnX]["Line"];
+                dvSILQD[vnPos]["SerialNo"] = askj[vnX]["SerialNo"];
+                dvSILQD[vnPos]["LocationCode"] = askj[vnX]["LocationCode"];
+                dvSILQD[vnPos]["PhantomMarker"] = false;
+                dvSILQD[vnPos]["Qty"] = 0;
+                dvSILQD[vnPos]["Cost"] = askj[vnX]["Cost"];
+                dvSILQD[vnPos].EndEdit();
             }
             #endregion
 
@@ -457,20 +457,20 @@ namespace LorveNia
             curProdCode = asek[this.BindingContext[asek].Position]["Reference"].ToString();
             // New detail rows default to the current reference, and to this record's location or
             // the global one when it is blank.
-            ashi.Table.Columns["Reference"].DefaultValue = curProdCode;
+            dvSILQD.Table.Columns["Reference"].DefaultValue = curProdCode;
             if (string.IsNullOrEmpty(asek[this.BindingContext[asek].Position]["LocationCode"].ToString().Trim()))
             {
-                ashi.Table.Columns["LocationCode"].DefaultValue = FrmMain.pszLocation;
+                dvSILQD.Table.Columns["LocationCode"].DefaultValue = FrmMain.pszLocation;
             }
             else
             {
-                ashi.Table.Columns["LocationCode"].DefaultValue = asek[this.BindingContext[asek].Position]["LocationCode"].ToString().Trim();
+                dvSILQD.Table.Columns["LocationCode"].DefaultValue = asek[this.BindingContext[asek].Position]["LocationCode"].ToString().Trim();
             }
-            ashi.Table.Columns["UserUpdated"].DefaultValue = FrmMain.pdTimeStamp;
+            dvSILQD.Table.Columns["UserUpdated"].DefaultValue = FrmMain.pdTimeStamp;
 
             // Both views are restricted to the current reference, so later index lookups refer
             // only to its rows.
-            ashi.RowFilter = "Reference = '" + curProdCode.Replace("'", "''") + "'";
+            dvSILQD.RowFilter = "Reference = '" + curProdCode.Replace("'", "''") + "'";
             askj.RowFilter = "Reference = '" + curProdCode.Replace("'", "''") + "'";
         }
         #endregion
@@ -479,32 +479,32 @@ namespace LorveNia
         private bool MatchSerial()
         {
             bool vbRetVal = false;
-            if (ashi.Count == 0)
+            if (dvSILQD.Count == 0)
                 return vbRetVal;
 
             // Find uses askj's sort key and returns -1 when the serial is absent.
-            int vnFound = askj.Find(ashi[ascf]["SerialNo"]);
+            int vnFound = askj.Find(dvSILQD[ascf]["SerialNo"]);
             if (vnFound != -1)
             {
-                ashi[ascf]["CodeNum"] = askj[vnFound]["Line"];
-                ashi[ascf]["LocationCode"] = askj[vnFound]["LocationCode"];
-                ashi[ascf]["PhantomMarker"] = false;
-                ashi[ascf]["Selected"] = true;
+                dvSILQD[ascf]["CodeNum"] = askj[vnFound]["Line"];
+                dvSILQD[ascf]["LocationCode"] = askj[vnFound]["LocationCode"];
+                dvSILQD[ascf]["PhantomMarker"] = false;
+                dvSILQD[ascf]["Selected"] = true;
                 // Qty is taken from Cost here, matching SelectedChanged.
-                ashi[ascf]["Qty"] = askj[vnFound]["Cost"];
-                ashi[ascf]["Cost"] = askj[vnFound]["Cost"];
-                ashi[ascf].EndEdit();
+                dvSILQD[ascf]["Qty"] = askj[vnFound]["Cost"];
+                dvSILQD[ascf]["Cost"] = askj[vnFound]["Cost"];
+                dvSILQD[ascf].EndEdit();
                 vbRetVal = true;
             }
             else
             {
                 // An unmatched serial is marked phantom, so the duplicate check ignores it.
-                ashi[ascf]["PhantomMarker"] = true;
+                dvSILQD[ascf]["PhantomMarker"] = true;
                 objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Reocord_Founded);
             }
 
             // If no rows remain, ascf is reset to -1.
-            if (ashi.Count == 0)
+            if (dvSILQD.Count == 0)
                 ascf = -1;
             return vbRetVal;
         }
@@ -552,32 +552,32 @@ namespace LorveNia
             #region "Delete the Empty Serial"
             // Backward loop so deletions do not skip rows; blank or whitespace-only serials are
             // removed.
-            for (int vnX = ashi.Count - 1; vnX >= 0; vnX--)
+            for (int vnX = dvSILQD.Count - 1; vnX >= 0; vnX--)
             {
                 try
                 {
-                    vsSerial = ashi[vnX]["SerialNo"].ToString().Trim();
+                    vsSerial = dvSILQD[vnX]["SerialNo"].ToString().Trim();
                 }
                 catch
                 {
                     vsSerial = "";
                 }
                 if (string.IsNullOrEmpty(vsSerial))
-                    ashi[vnX].Delete();
+                    dvSILQD[vnX].Delete();
             }
             #endregion
 
             #region "Check Duplicate Serial"
             // Sorting by serial places duplicates next to each other, so one comparison with the
             // previous value finds them; phantom rows are excluded.
-            ashi.Sort = "SerialNo";
-            ashi.RowFilter = "PhantomMarker = false";
+            dvSILQD.Sort = "SerialNo";
+            dvSILQD.RowFilter = "PhantomMarker = false";
             vsPrevious = "";
-            for (int vnX = 0; vnX < ashi.Count; vnX++)
+            for (int vnX = 0; vnX < dvSILQD.Count; vnX++)
             {
-                if (vsPrevious != ashi[vnX]["SerialNo"].ToString().Trim())
+                if (vsPrevious != dvSILQD[vnX]["SerialNo"].ToString().Trim())
                 {
-                    vsPrevious = ashi[vnX]["SerialNo"].ToString().Trim();
+                    vsPrevious = dvSILQD[vnX]["SerialNo"].ToString().Trim();
                 }
                 else
                 {
@@ -586,8 +586,8 @@ namespace LorveNia
                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     // The second and later copies are marked phantom, so a repeated check no
                     // longer counts them.
-                    ashi[vnX]["PhantomMarker"] = true;
-                    ashi[vnX].EndEdit();
+                    dvSILQD[vnX]["PhantomMarker"] = true;
+                    dvSILQD[vnX].EndEdit();
                 }
             }
             #endregion
@@ -596,20 +596,20 @@ namespace LorveNia
                 SumTotal();
 
             // Sort and filter are cleared so later code sees all rows in their original order.
-            ashi.Sort = "";
-            ashi.RowFilter = "";
+            dvSILQD.Sort = "";
+            dvSILQD.RowFilter = "";
             return !vbDuplicate;
         }
 
         private void SumTotal()
         {
             double vnTotal = 0;
-            for (int vnX = 0; vnX < ashi.Count; vnX++)
+            for (int vnX = 0; vnX < dvSILQD.Count; vnX++)
             {
                 try
                 {
                     // Values that are not doubles are skipped, so they add nothing to the total.
-                    vnTotal += (double)ashi[vnX]["LocationCode"];
+                    vnTotal += (double)dvSILQD[vnX]["LocationCode"];
                 }
                 catch
                 { }

@@ -8,7 +8,7 @@ namespace LorveNia
         /// <summary>
         /// Removes quantity from the item's purchase batches in the order the costing method sets,
         /// prices what is removed into totalCost, then writes the movement and stock update through
-        /// asai. Every write runs only while asbx is true, and any rollback clears asbx so later
+        /// cmdListPriceLTP. Every write runs only while asbx is true, and any rollback clears asbx so later
         /// writes in the same transaction are skipped. On return, sngCostTotal and sngCostAmtTotal both hold
         /// totalCost, even when the deduction was rolled back.
         /// </summary>
@@ -103,11 +103,11 @@ namespace LorveNia
             }
             try
             {
-                // asfa reads the rows of PurchaseDetailLog, so the table is cleared before it is
+                // dvPurchaseLog reads the rows of PurchaseDetailLog, so the table is cleared before it is
                 // reloaded. This stops batches of an earlier item from being deducted twice. Any
-                // load failure is swallowed and leaves asfa empty, which then shows up as
+                // load failure is swallowed and leaves dvPurchaseLog empty, which then shows up as
                 // insufficient stock.
-                if (this.asfa.Count > 0)
+                if (this.dvPurchaseLog.Count > 0)
                 {
                     this.dsInventory.PurchaseDetailLog.Clear();
                 }
@@ -144,7 +144,7 @@ namespace LorveNia
                 // the batch cost, and method 1 uses the batch cost.
                 if ((costMethod == 0) || (costMethod == 1) || (costMethod == 3))
                 {
-                    for (int i = 0; i < this.asfa.Count; i++)
+                    for (int i = 0; i < this.dvPurchaseLog.Count; i++)
                     {
                         if (costMethod == 0)
                         {
@@ -158,7 +158,7 @@ namespace LorveNia
                         {
                             try
                             {
-                                unitCost = (double) this.asfa[i][bv.axad(33032)];
+                                unitCost = (double) this.dvPurchaseLog[i][bv.axad(33032)];
                             }
                             catch
                             {
@@ -167,7 +167,7 @@ namespace LorveNia
                         }
                         try
                         {
-                            usedQty = (double) this.asfa[i][bv.axad(50447)];
+                            usedQty = (double) this.dvPurchaseLog[i][bv.axad(50447)];
                         }
                         catch
                         {
@@ -177,21 +177,21 @@ namespace LorveNia
                         // use their own update statement.
                         if (usedQty == 0.0)
                         {
-                            this.asas.CommandText = bv.axad(57345);
+                            this.cmdDeleteInventoryAdjDtl.CommandText = bv.axad(57345);
                         }
                         else
                         {
-                            this.asas.CommandText = bv.axad(49633);
+                            this.cmdDeleteInventoryAdjDtl.CommandText = bv.axad(49633);
                         }
                         // rowQty is what is still unissued in this batch. availableQty keeps a
                         // running total for the insufficient-stock message, so it only counts the
                         // batches visited before the loop stopped.
-                        double rowQty = ((double) this.asfa[i][bv.axad(57592)]) - usedQty;
+                        double rowQty = ((double) this.dvPurchaseLog[i][bv.axad(57592)]) - usedQty;
                         availableQty += rowQty;
                         // In a full clear-out, the last batch is emptied no matter what quantity
                         // asked for. For example, with quantity 10 and a last batch holding 3,
                         // remaining becomes 3, so the loop ends with remaining at zero.
-                        if (this.asbz && (i == (this.asfa.Count - 1)))
+                        if (this.asbz && (i == (this.dvPurchaseLog.Count - 1)))
                         {
                             this.sngTotal = availableQty;
                             remaining = rowQty;
@@ -200,14 +200,14 @@ namespace LorveNia
                         // it.
                         if (remaining <= rowQty)
                         {
-                            this.asas.Parameters[bv.axad(49237)].Value = remaining;
-                            this.asas.Parameters[bv.axad(49231)].Value = remaining;
-                            this.asas.Parameters[bv.axad(36886)].Value = this.asfa[i][bv.axad(36886)];
+                            this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49237)].Value = remaining;
+                            this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49231)].Value = remaining;
+                            this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(36886)].Value = this.dvPurchaseLog[i][bv.axad(36886)];
                             try
                             {
                                 if (this.asbx)
                                 {
-                                    rows = this.asas.ExecuteNonQuery();
+                                    rows = this.cmdDeleteInventoryAdjDtl.ExecuteNonQuery();
                                 }
                             }
                             catch (Exception exception)
@@ -223,7 +223,7 @@ namespace LorveNia
                             {
                                 while ((rows == 0) && this.asbx)
                                 {
-                                    this.cmdListPriceGS.Parameters[bv.axad(36886)].Value = this.asfa[i][bv.axad(36886)];
+                                    this.cmdListPriceGS.Parameters[bv.axad(36886)].Value = this.dvPurchaseLog[i][bv.axad(36886)];
                                     this.asbg = this.cmdListPriceGS.ExecuteReader();
                                     while (this.asbg.Read())
                                     {
@@ -252,14 +252,14 @@ namespace LorveNia
                                     {
                                         rowQty = remaining;
                                     }
-                                    this.asas.Parameters[bv.axad(49237)].Value = rowQty;
-                                    this.asas.Parameters[bv.axad(49231)].Value = rowQty;
-                                    this.asas.Parameters[bv.axad(36886)].Value = this.asfa[i][bv.axad(36886)];
+                                    this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49237)].Value = rowQty;
+                                    this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49231)].Value = rowQty;
+                                    this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(36886)].Value = this.dvPurchaseLog[i][bv.axad(36886)];
                                     try
                                     {
                                         if (this.asbx)
                                         {
-                                            rows = this.asas.ExecuteNonQuery();
+                                            rows = this.cmdDeleteInventoryAdjDtl.ExecuteNonQuery();
                                         }
                                     }
                                     catch (Exception exception2)
@@ -292,14 +292,14 @@ namespace LorveNia
                         {
                             // The batch holds less than remaining, so all of it is taken and the
                             // loop moves to the next batch.
-                            this.asas.Parameters[bv.axad(49237)].Value = rowQty;
-                            this.asas.Parameters[bv.axad(49231)].Value = rowQty;
-                            this.asas.Parameters[bv.axad(36886)].Value = this.asfa[i][bv.axad(36886)];
+                            this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49237)].Value = rowQty;
+                            this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49231)].Value = rowQty;
+                            this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(36886)].Value = this.dvPurchaseLog[i][bv.axad(36886)];
                             try
                             {
                                 if (this.asbx)
                                 {
-                                    rows = this.asas.ExecuteNonQuery();
+                                    rows = this.cmdDeleteInventoryAdjDtl.ExecuteNonQuery();
                                 }
                             }
                             catch (Exception exception3)
@@ -310,7 +310,7 @@ namespace LorveNia
                             {
                                 while ((rows == 0) && this.asbx)
                                 {
-                                    this.cmdListPriceGS.Parameters[bv.axad(36886)].Value = this.asfa[i][bv.axad(36886)];
+                                    this.cmdListPriceGS.Parameters[bv.axad(36886)].Value = this.dvPurchaseLog[i][bv.axad(36886)];
                                     this.asbg = this.cmdListPriceGS.ExecuteReader();
                                     while (this.asbg.Read())
                                     {
@@ -340,14 +340,14 @@ namespace LorveNia
                                     {
                                         rowQty = remaining;
                                     }
-                                    this.asas.Parameters[bv.axad(49237)].Value = rowQty;
-                                    this.asas.Parameters[bv.axad(49231)].Value = rowQty;
-                                    this.asas.Parameters[bv.axad(36886)].Value = this.asfa[i][bv.axad(36886)];
+                                    this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49237)].Value = rowQty;
+                                    this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49231)].Value = rowQty;
+                                    this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(36886)].Value = this.dvPurchaseLog[i][bv.axad(36886)];
                                     try
                                     {
                                         if (this.asbx)
                                         {
-                                            rows = this.asas.ExecuteNonQuery();
+                                            rows = this.cmdDeleteInventoryAdjDtl.ExecuteNonQuery();
                                         }
                                     }
                                     catch (Exception exception4)
@@ -367,7 +367,7 @@ namespace LorveNia
                             {
                                 try
                                 {
-                                    unitCost = (double) this.asfa[i][bv.axad(33032)];
+                                    unitCost = (double) this.dvPurchaseLog[i][bv.axad(33032)];
                                 }
                                 catch
                                 {
@@ -406,21 +406,21 @@ namespace LorveNia
                         // clear-out.
                         if ((costMethod == 0) || (costMethod == 3))
                         {
-                            this.asai.CommandText = bv.axad(57590) + FrmMain.pszRoundMoney + bv.axad(58118);
-                            this.asai.Parameters[bv.axad(33032)].Value = 0;
-                            this.asai.Parameters[bv.axad(50677)].Value = quantity;
+                            this.cmdListPriceLTP.CommandText = bv.axad(57590) + FrmMain.pszRoundMoney + bv.axad(58118);
+                            this.cmdListPriceLTP.Parameters[bv.axad(33032)].Value = 0;
+                            this.cmdListPriceLTP.Parameters[bv.axad(50677)].Value = quantity;
                         }
                         else
                         {
-                            this.asai.CommandText = bv.axad(557097);
-                            this.asai.Parameters[bv.axad(33032)].Value = unitCost;
+                            this.cmdListPriceLTP.CommandText = bv.axad(557097);
+                            this.cmdListPriceLTP.Parameters[bv.axad(33032)].Value = unitCost;
                             if (this.asbz)
                             {
-                                this.asai.Parameters[bv.axad(50677)].Value = stockAmount;
+                                this.cmdListPriceLTP.Parameters[bv.axad(50677)].Value = stockAmount;
                             }
                             else
                             {
-                                this.asai.Parameters[bv.axad(50677)].Value = totalCost;
+                                this.cmdListPriceLTP.Parameters[bv.axad(50677)].Value = totalCost;
                             }
                         }
                         // A clear-out switches to its own statement and zeroes the amount, cost
@@ -429,10 +429,10 @@ namespace LorveNia
                         if (this.asbz)
                         {
                             this.sngTotal = availableQty;
-                            this.asai.CommandText = bv.axad(1252497);
-                            this.asai.Parameters[bv.axad(50677)].Value = 0;
-                            this.asai.Parameters[bv.axad(33032)].Value = 0;
-                            this.asai.Parameters[bv.axad(50684)].Value = 0;
+                            this.cmdListPriceLTP.CommandText = bv.axad(1252497);
+                            this.cmdListPriceLTP.Parameters[bv.axad(50677)].Value = 0;
+                            this.cmdListPriceLTP.Parameters[bv.axad(33032)].Value = 0;
+                            this.cmdListPriceLTP.Parameters[bv.axad(50684)].Value = 0;
                             if (stockAmount > 0.0)
                             {
                                 totalCost = stockAmount;
@@ -443,22 +443,22 @@ namespace LorveNia
                             // The new balance is the stock balance minus adjustment, rounded to
                             // piDecimalC. For example, a balance of 12.5 with an adjustment of
                             // 2.25 gives 10.25.
-                            this.asai.Parameters[bv.axad(50684)].Value = Math.Round((double) (stockBalance - adjustment), FrmMain.piDecimalC);
+                            this.cmdListPriceLTP.Parameters[bv.axad(50684)].Value = Math.Round((double) (stockBalance - adjustment), FrmMain.piDecimalC);
                         }
-                        this.asai.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                        this.cmdListPriceLTP.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
                         // In this branch the cost goes into the 50638 slot and 50631 is zero. The
                         // reverse-order branch below swaps the two.
-                        this.asai.Parameters[bv.axad(50638)].Value = unitCost;
-                        this.asai.Parameters[bv.axad(50631)].Value = 0;
-                        this.asai.Parameters[bv.axad(4160)].Value = quantity;
-                        this.asai.Parameters[bv.axad(33151)].Value = quantity;
-                        this.asai.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-                        this.asai.Parameters[bv.axad(4542)].Value = itemId;
+                        this.cmdListPriceLTP.Parameters[bv.axad(50638)].Value = unitCost;
+                        this.cmdListPriceLTP.Parameters[bv.axad(50631)].Value = 0;
+                        this.cmdListPriceLTP.Parameters[bv.axad(4160)].Value = quantity;
+                        this.cmdListPriceLTP.Parameters[bv.axad(33151)].Value = quantity;
+                        this.cmdListPriceLTP.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                        this.cmdListPriceLTP.Parameters[bv.axad(4542)].Value = itemId;
                         try
                         {
                             if (this.asbx)
                             {
-                                rows = this.asai.ExecuteNonQuery();
+                                rows = this.cmdListPriceLTP.ExecuteNonQuery();
                             }
                         }
                         catch (Exception exception5)
@@ -480,12 +480,12 @@ namespace LorveNia
                 {
                     // The reverse walk starts at the last batch. For that reason a clear-out
                     // empties the first batch, which is the final one visited here.
-                    int last = this.asfa.Count - 1;
+                    int last = this.dvPurchaseLog.Count - 1;
                     for (int j = last; j >= 0; j--)
                     {
                         try
                         {
-                            unitCost = (double) this.asfa[j][bv.axad(33032)];
+                            unitCost = (double) this.dvPurchaseLog[j][bv.axad(33032)];
                         }
                         catch
                         {
@@ -493,7 +493,7 @@ namespace LorveNia
                         }
                         try
                         {
-                            usedQty = (double) this.asfa[j][bv.axad(50447)];
+                            usedQty = (double) this.dvPurchaseLog[j][bv.axad(50447)];
                         }
                         catch
                         {
@@ -501,13 +501,13 @@ namespace LorveNia
                         }
                         if (usedQty == 0.0)
                         {
-                            this.asas.CommandText = bv.axad(57345);
+                            this.cmdDeleteInventoryAdjDtl.CommandText = bv.axad(57345);
                         }
                         else
                         {
-                            this.asas.CommandText = bv.axad(49633);
+                            this.cmdDeleteInventoryAdjDtl.CommandText = bv.axad(49633);
                         }
-                        double rowQty = ((double) this.asfa[j][bv.axad(57592)]) - usedQty;
+                        double rowQty = ((double) this.dvPurchaseLog[j][bv.axad(57592)]) - usedQty;
                         availableQty += rowQty;
                         if (this.asbz && (j == 0))
                         {
@@ -516,14 +516,14 @@ namespace LorveNia
                         }
                         if (remaining <= rowQty)
                         {
-                            this.asas.Parameters[bv.axad(49237)].Value = remaining;
-                            this.asas.Parameters[bv.axad(49231)].Value = remaining;
-                            this.asas.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
+                            this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49237)].Value = remaining;
+                            this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49231)].Value = remaining;
+                            this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(36886)].Value = this.dvPurchaseLog[j][bv.axad(36886)];
                             try
                             {
                                 if (this.asbx)
                                 {
-                                    rows = this.asas.ExecuteNonQuery();
+                                    rows = this.cmdDeleteInventoryAdjDtl.ExecuteNonQuery();
                                 }
                             }
                             catch (Exception exception6)
@@ -534,7 +534,7 @@ namespace LorveNia
                             {
                                 while ((rows == 0) && this.asbx)
                                 {
-                                    this.cmdListPriceGS.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
+                                    this.cmdListPriceGS.Parameters[bv.axad(36886)].Value = this.dvPurchaseLog[j][bv.axad(36886)];
                                     this.asbg = this.cmdListPriceGS.ExecuteReader();
                                     while (this.asbg.Read())
                                     {
@@ -561,14 +561,14 @@ namespace LorveNia
                                     {
                                         rowQty = remaining;
                                     }
-                                    this.asas.Parameters[bv.axad(49237)].Value = rowQty;
-                                    this.asas.Parameters[bv.axad(49231)].Value = rowQty;
-                                    this.asas.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
+                                    this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49237)].Value = rowQty;
+                                    this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49231)].Value = rowQty;
+                                    this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(36886)].Value = this.dvPurchaseLog[j][bv.axad(36886)];
                                     try
                                     {
                                         if (this.asbx)
                                         {
-                                            rows = this.asas.ExecuteNonQuery();
+                                            rows = this.cmdDeleteInventoryAdjDtl.ExecuteNonQuery();
                                         }
                                     }
                                     catch (Exception exception7)
@@ -595,14 +595,14 @@ namespace LorveNia
                         }
                         else
                         {
-                            this.asas.Parameters[bv.axad(49237)].Value = rowQty;
-                            this.asas.Parameters[bv.axad(49231)].Value = rowQty;
-                            this.asas.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
+                            this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49237)].Value = rowQty;
+                            this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49231)].Value = rowQty;
+                            this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(36886)].Value = this.dvPurchaseLog[j][bv.axad(36886)];
                             try
                             {
                                 if (this.asbx)
                                 {
-                                    rows = this.asas.ExecuteNonQuery();
+                                    rows = this.cmdDeleteInventoryAdjDtl.ExecuteNonQuery();
                                 }
                             }
                             catch (Exception exception8)
@@ -613,7 +613,7 @@ namespace LorveNia
                             {
                                 while ((rows == 0) && this.asbx)
                                 {
-                                    this.cmdListPriceGS.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
+                                    this.cmdListPriceGS.Parameters[bv.axad(36886)].Value = this.dvPurchaseLog[j][bv.axad(36886)];
                                     this.asbg = this.cmdListPriceGS.ExecuteReader();
                                     while (this.asbg.Read())
                                     {
@@ -640,14 +640,14 @@ namespace LorveNia
                                     {
                                         rowQty = remaining;
                                     }
-                                    this.asas.Parameters[bv.axad(49237)].Value = rowQty;
-                                    this.asas.Parameters[bv.axad(49231)].Value = rowQty;
-                                    this.asas.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
+                                    this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49237)].Value = rowQty;
+                                    this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49231)].Value = rowQty;
+                                    this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(36886)].Value = this.dvPurchaseLog[j][bv.axad(36886)];
                                     try
                                     {
                                         if (this.asbx)
                                         {
-                                            rows = this.asas.ExecuteNonQuery();
+                                            rows = this.cmdDeleteInventoryAdjDtl.ExecuteNonQuery();
                                         }
                                     }
                                     catch (Exception exception9)
@@ -663,7 +663,7 @@ namespace LorveNia
                             }
                             try
                             {
-                                unitCost = (double) this.asfa[j][bv.axad(33032)];
+                                unitCost = (double) this.dvPurchaseLog[j][bv.axad(33032)];
                             }
                             catch
                             {
@@ -687,16 +687,16 @@ namespace LorveNia
                     }
                     else
                     {
-                        this.asai.CommandText = bv.axad(867643);
-                        this.asai.Parameters[bv.axad(33032)].Value = unitCost;
+                        this.cmdListPriceLTP.CommandText = bv.axad(867643);
+                        this.cmdListPriceLTP.Parameters[bv.axad(33032)].Value = unitCost;
                         // A clear-out is detected here by comparing with the stock record's
                         // quantity, not by asbz. With a clear-out, the stock amount is removed and
                         // the balance is set to zero.
                         if (stockQty == quantity)
                         {
                             this.sngTotal = availableQty;
-                            this.asai.Parameters[bv.axad(50677)].Value = stockAmount;
-                            this.asai.Parameters[bv.axad(50684)].Value = 0;
+                            this.cmdListPriceLTP.Parameters[bv.axad(50677)].Value = stockAmount;
+                            this.cmdListPriceLTP.Parameters[bv.axad(50684)].Value = 0;
                             if (stockAmount > 0.0)
                             {
                                 totalCost = stockAmount;
@@ -704,21 +704,21 @@ namespace LorveNia
                         }
                         else
                         {
-                            this.asai.Parameters[bv.axad(50677)].Value = totalCost;
-                            this.asai.Parameters[bv.axad(50684)].Value = Math.Round((double) (stockBalance - adjustment), FrmMain.piDecimalC);
+                            this.cmdListPriceLTP.Parameters[bv.axad(50677)].Value = totalCost;
+                            this.cmdListPriceLTP.Parameters[bv.axad(50684)].Value = Math.Round((double) (stockBalance - adjustment), FrmMain.piDecimalC);
                         }
-                        this.asai.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                        this.asai.Parameters[bv.axad(50638)].Value = 0;
-                        this.asai.Parameters[bv.axad(50631)].Value = unitCost;
-                        this.asai.Parameters[bv.axad(4160)].Value = quantity;
-                        this.asai.Parameters[bv.axad(33151)].Value = quantity;
-                        this.asai.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-                        this.asai.Parameters[bv.axad(4542)].Value = itemId;
+                        this.cmdListPriceLTP.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                        this.cmdListPriceLTP.Parameters[bv.axad(50638)].Value = 0;
+                        this.cmdListPriceLTP.Parameters[bv.axad(50631)].Value = unitCost;
+                        this.cmdListPriceLTP.Parameters[bv.axad(4160)].Value = quantity;
+                        this.cmdListPriceLTP.Parameters[bv.axad(33151)].Value = quantity;
+                        this.cmdListPriceLTP.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                        this.cmdListPriceLTP.Parameters[bv.axad(4542)].Value = itemId;
                         try
                         {
                             if (this.asbx)
                             {
-                                rows = this.asai.ExecuteNonQuery();
+                                rows = this.cmdListPriceLTP.ExecuteNonQuery();
                             }
                         }
                         catch (Exception exception10)
@@ -756,7 +756,7 @@ namespace LorveNia
 
         /// <summary>
         /// Deducts quantity from one lot's batches, from the first row onward and priced at each
-        /// batch cost. It then rewrites the stock record through asah with the quantity, amount and
+        /// batch cost. It then rewrites the stock record through cmdListPriceLT with the quantity, amount and
         /// average cost that are left. As in DeductStock, writes depend on asbx, and sngCostTotal and sngCostAmtTotal
         /// receive totalCost.
         /// </summary>
@@ -798,14 +798,14 @@ namespace LorveNia
             this.asbg.Close();
             try
             {
-                if (this.asfa.Count > 0)
+                if (this.dvPurchaseLog.Count > 0)
                 {
                     this.dsInventory.PurchaseDetailLog.Clear();
                 }
                 this.cmdUpdateCategory3.Parameters[bv.axad(4542)].Value = itemId;
                 this.cmdUpdateCategory3.Parameters[bv.axad(17936)].Value = lotNo;
                 // Here a load failure is reported to the user, and the deduction still goes on
-                // with whatever rows asfa holds.
+                // with whatever rows dvPurchaseLog holds.
                 this.dsInventory.PurchaseDetailLog.Load(this.cmdUpdateCategory3.ExecuteReader());
             }
             catch (Exception exception)
@@ -814,11 +814,11 @@ namespace LorveNia
             }
             try
             {
-                for (int j = 0; j < this.asfa.Count; j++)
+                for (int j = 0; j < this.dvPurchaseLog.Count; j++)
                 {
                     try
                     {
-                        unitCost = (double) this.asfa[j][bv.axad(33032)];
+                        unitCost = (double) this.dvPurchaseLog[j][bv.axad(33032)];
                     }
                     catch
                     {
@@ -826,7 +826,7 @@ namespace LorveNia
                     }
                     try
                     {
-                        usedQty = (double) this.asfa[j][bv.axad(50447)];
+                        usedQty = (double) this.dvPurchaseLog[j][bv.axad(50447)];
                     }
                     catch
                     {
@@ -834,23 +834,23 @@ namespace LorveNia
                     }
                     if (usedQty == 0.0)
                     {
-                        this.asas.CommandText = bv.axad(57345);
+                        this.cmdDeleteInventoryAdjDtl.CommandText = bv.axad(57345);
                     }
                     else
                     {
-                        this.asas.CommandText = bv.axad(49633);
+                        this.cmdDeleteInventoryAdjDtl.CommandText = bv.axad(49633);
                     }
-                    double rowQty = ((double) this.asfa[j][bv.axad(57592)]) - usedQty;
+                    double rowQty = ((double) this.dvPurchaseLog[j][bv.axad(57592)]) - usedQty;
                     if (remaining <= rowQty)
                     {
-                        this.asas.Parameters[bv.axad(49237)].Value = remaining;
-                        this.asas.Parameters[bv.axad(49231)].Value = remaining;
-                        this.asas.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
+                        this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49237)].Value = remaining;
+                        this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49231)].Value = remaining;
+                        this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(36886)].Value = this.dvPurchaseLog[j][bv.axad(36886)];
                         try
                         {
                             if (this.asbx)
                             {
-                                rows = this.asas.ExecuteNonQuery();
+                                rows = this.cmdDeleteInventoryAdjDtl.ExecuteNonQuery();
                             }
                         }
                         catch (Exception exception2)
@@ -861,7 +861,7 @@ namespace LorveNia
                         {
                             while ((rows == 0) && this.asbx)
                             {
-                                this.cmdListPriceGS.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
+                                this.cmdListPriceGS.Parameters[bv.axad(36886)].Value = this.dvPurchaseLog[j][bv.axad(36886)];
                                 this.asbg = this.cmdListPriceGS.ExecuteReader();
                                 while (this.asbg.Read())
                                 {
@@ -888,14 +888,14 @@ namespace LorveNia
                                 {
                                     rowQty = remaining;
                                 }
-                                this.asas.Parameters[bv.axad(49237)].Value = rowQty;
-                                this.asas.Parameters[bv.axad(49231)].Value = rowQty;
-                                this.asas.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
+                                this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49237)].Value = rowQty;
+                                this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49231)].Value = rowQty;
+                                this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(36886)].Value = this.dvPurchaseLog[j][bv.axad(36886)];
                                 try
                                 {
                                     if (this.asbx)
                                     {
-                                        rows = this.asas.ExecuteNonQuery();
+                                        rows = this.cmdDeleteInventoryAdjDtl.ExecuteNonQuery();
                                     }
                                 }
                                 catch (Exception exception3)
@@ -924,14 +924,14 @@ namespace LorveNia
                     }
                     else
                     {
-                        this.asas.Parameters[bv.axad(49237)].Value = rowQty;
-                        this.asas.Parameters[bv.axad(49231)].Value = rowQty;
-                        this.asas.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
+                        this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49237)].Value = rowQty;
+                        this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49231)].Value = rowQty;
+                        this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(36886)].Value = this.dvPurchaseLog[j][bv.axad(36886)];
                         try
                         {
                             if (this.asbx)
                             {
-                                rows = this.asas.ExecuteNonQuery();
+                                rows = this.cmdDeleteInventoryAdjDtl.ExecuteNonQuery();
                             }
                         }
                         catch (Exception exception4)
@@ -942,7 +942,7 @@ namespace LorveNia
                         {
                             while ((rows == 0) && this.asbx)
                             {
-                                this.cmdListPriceGS.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
+                                this.cmdListPriceGS.Parameters[bv.axad(36886)].Value = this.dvPurchaseLog[j][bv.axad(36886)];
                                 this.asbg = this.cmdListPriceGS.ExecuteReader();
                                 while (this.asbg.Read())
                                 {
@@ -969,14 +969,14 @@ namespace LorveNia
                                 {
                                     rowQty = remaining;
                                 }
-                                this.asas.Parameters[bv.axad(49237)].Value = rowQty;
-                                this.asas.Parameters[bv.axad(49231)].Value = rowQty;
-                                this.asas.Parameters[bv.axad(36886)].Value = this.asfa[j][bv.axad(36886)];
+                                this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49237)].Value = rowQty;
+                                this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49231)].Value = rowQty;
+                                this.cmdDeleteInventoryAdjDtl.Parameters[bv.axad(36886)].Value = this.dvPurchaseLog[j][bv.axad(36886)];
                                 try
                                 {
                                     if (this.asbx)
                                     {
-                                        rows = this.asas.ExecuteNonQuery();
+                                        rows = this.cmdDeleteInventoryAdjDtl.ExecuteNonQuery();
                                     }
                                 }
                                 catch (Exception exception5)
@@ -1008,17 +1008,17 @@ namespace LorveNia
                 }
                 else
                 {
-                    this.asah.CommandText = bv.axad(60696);
+                    this.cmdListPriceLT.CommandText = bv.axad(60696);
                     // Taking the whole stock, or leaving a quantity that rounds to zero, zeroes
                     // every quantity, amount and cost field, and reports the full stock amount as
                     // the cost.
                     if ((stockQty == quantity) || (Math.Round(Convert.ToDecimal((double) (stockQty - quantity)), FrmMain.piDecimalC, FrmMain.pMRound) == 0M))
                     {
-                        this.asah.Parameters[bv.axad(50663)].Value = 0;
-                        this.asah.Parameters[bv.axad(50576)].Value = 0;
-                        this.asah.Parameters[bv.axad(4160)].Value = 0;
-                        this.asah.Parameters[bv.axad(33055)].Value = 0;
-                        this.asah.Parameters[bv.axad(50631)].Value = 0;
+                        this.cmdListPriceLT.Parameters[bv.axad(50663)].Value = 0;
+                        this.cmdListPriceLT.Parameters[bv.axad(50576)].Value = 0;
+                        this.cmdListPriceLT.Parameters[bv.axad(4160)].Value = 0;
+                        this.cmdListPriceLT.Parameters[bv.axad(33055)].Value = 0;
+                        this.cmdListPriceLT.Parameters[bv.axad(50631)].Value = 0;
                         if (stockAmount > 0.0)
                         {
                             totalCost = stockAmount;
@@ -1038,20 +1038,20 @@ namespace LorveNia
                         amount = Convert.ToDouble(Math.Round(Convert.ToDecimal((double) (stockAmount - totalCost)), FrmMain.piDecimal, FrmMain.pMRound));
                         qty = Convert.ToDouble(Math.Round(Convert.ToDecimal((double) (stockQty - quantity)), FrmMain.piDecimalC, FrmMain.pMRound));
                         cost = Convert.ToDouble(Math.Round(Convert.ToDecimal((double) (amount / qty)), FrmMain.piDecimalC, FrmMain.pMRound));
-                        this.asah.Parameters[bv.axad(50663)].Value = cost;
-                        this.asah.Parameters[bv.axad(50576)].Value = cost;
-                        this.asah.Parameters[bv.axad(4160)].Value = qty;
-                        this.asah.Parameters[bv.axad(33055)].Value = amount;
-                        this.asah.Parameters[bv.axad(50631)].Value = unitCost;
+                        this.cmdListPriceLT.Parameters[bv.axad(50663)].Value = cost;
+                        this.cmdListPriceLT.Parameters[bv.axad(50576)].Value = cost;
+                        this.cmdListPriceLT.Parameters[bv.axad(4160)].Value = qty;
+                        this.cmdListPriceLT.Parameters[bv.axad(33055)].Value = amount;
+                        this.cmdListPriceLT.Parameters[bv.axad(50631)].Value = unitCost;
                     }
-                    this.asah.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                    this.asah.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-                    this.asah.Parameters[bv.axad(36886)].Value = stockId;
+                    this.cmdListPriceLT.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                    this.cmdListPriceLT.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                    this.cmdListPriceLT.Parameters[bv.axad(36886)].Value = stockId;
                     try
                     {
                         if (this.asbx)
                         {
-                            rows = this.asah.ExecuteNonQuery();
+                            rows = this.cmdListPriceLT.ExecuteNonQuery();
                         }
                     }
                     catch (Exception exception6)

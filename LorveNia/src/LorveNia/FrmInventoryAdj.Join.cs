@@ -17,11 +17,6 @@ namespace LorveNia
     public partial class FrmInventoryAdj
     {
         // The commands under their short names.
-        private OdbcCommand asag { get => cmdListPriceLQT; set => cmdListPriceLQT = value; }
-        private OdbcCommand asah { get => cmdListPriceLT; set => cmdListPriceLT = value; }
-        private OdbcCommand asai { get => cmdListPriceLTP; set => cmdListPriceLTP = value; }
-        private OdbcCommand asaq { get => cmdInsertInventoryAdjDtl; set => cmdInsertInventoryAdjDtl = value; }
-        private OdbcCommand asas { get => cmdDeleteInventoryAdjDtl; set => cmdDeleteInventoryAdjDtl = value; }
 
         // FrmInventoryAdj.cs's own fields under their short names and the names the commands and the save use.
         private OdbcDataReader asbg { get => dtrCommon; set => dtrCommon = value; }
@@ -78,11 +73,9 @@ namespace LorveNia
         private DataView asek { get => dvIH; set => dvIH = value; }
         private DataView headerView { get => dvIH; set => dvIH = value; }
         private DataView adjustView { get => dvIH; set => dvIH = value; }
-        private DataView asfa { get => dvPurchaseLog; set => dvPurchaseLog = value; }
         private DataView asfp { get => dvSerial3; set => dvSerial3 = value; }
         private DataView lotView { get => dvSerial3; set => dvSerial3 = value; }
         private DataView detailView { get => dvSIL2; set => dvSIL2 = value; }
-        private DataView ashi { get => dvSILQD; set => dvSILQD = value; }
         private DataView askj { get => dvSIQ1; set => dvSIQ1 = value; }
         private DevExpress.XtraGrid.GridControl asio { get => gridControl4; set => gridControl4 = value; }
         private DevExpress.XtraGrid.GridControl gridList { get => gridControlList; set => gridControlList = value; }

@@ -31,7 +31,7 @@ namespace LorveNia
         /// </summary>
         private void FrmInventoryAdj_Load(object e, EventArgs g)
         {
-            sqProdCheck = new GridCheckMarksSQ(ashn, "ProductFlag", "D04", "ComputerName", repositoryCChk, colCChk, ashi);
+            sqProdCheck = new GridCheckMarksSQ(ashn, "ProductFlag", "D04", "ComputerName", repositoryCChk, colCChk, dvSILQD);
             asbm.jnk.Appearance.EvenRow.BackColor = FrmMain.pcGridBackColor;
             asbm.jnk.Appearance.GroupPanel.Font = FrmMain.pfFont;
             asbm.jnk.Appearance.HeaderPanel.Font = FrmMain.pfFont;

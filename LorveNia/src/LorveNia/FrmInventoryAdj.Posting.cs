@@ -46,9 +46,9 @@ namespace LorveNia
             asbg.Close();
             try
             {
-                // asfa's count is checked before clearing the purchase log, which assumes asfa is
+                // dvPurchaseLog's count is checked before clearing the purchase log, which assumes dvPurchaseLog is
                 // a view over PurchaseDetailLog.
-                if (asfa.Count > 0)
+                if (dvPurchaseLog.Count > 0)
                 {
                     dsInventory.PurchaseDetailLog.Clear();
                 }
@@ -60,45 +60,45 @@ namespace LorveNia
                 MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
             int index;
-            // First pass: for each row in dvPurchase, look for a matching record in asfa. If one exists,
+            // First pass: for each row in dvPurchase, look for a matching record in dvPurchaseLog. If one exists,
             // mark the dvPurchase row and add one to the counter on the first match, treating a null or
             // non-double counter as zero.
             for (index = 0; index < dvPurchase.Count; index++)
             {
-                asfa.RowFilter = string.Format(bv.axad(60836), dvPurchase[index][bv.axad(40268)]);
-                if (asfa.Count > 0)
+                dvPurchaseLog.RowFilter = string.Format(bv.axad(60836), dvPurchase[index][bv.axad(40268)]);
+                if (dvPurchaseLog.Count > 0)
                 {
                     dvPurchase[index][bv.axad(60527)] = true;
                     double count = 0;
                     try
                     {
-                        count = (double) asfa[0][bv.axad(60844)];
+                        count = (double) dvPurchaseLog[0][bv.axad(60844)];
                     }
                     catch
                     {
                     }
-                    asfa[0][bv.axad(60844)] = count + 1;
+                    dvPurchaseLog[0][bv.axad(60844)] = count + 1;
                 }
             }
             // Second pass: only rows the first pass left unmarked stay visible. Each one takes one
-            // more unit from the first asfa record that passes the fixed filter.
+            // more unit from the first dvPurchaseLog record that passes the fixed filter.
             dvPurchase.RowFilter = bv.axad(60517);
             int row;
             for (row = 0; row < dvPurchase.Count; row++)
             {
-                asfa.RowFilter = bv.axad(60479);
-                if (asfa.Count > 0)
+                dvPurchaseLog.RowFilter = bv.axad(60479);
+                if (dvPurchaseLog.Count > 0)
                 {
                     dvPurchase[row][bv.axad(60527)] = true;
                     double count = 0;
                     try
                     {
-                        count = (double) asfa[0][bv.axad(60844)];
+                        count = (double) dvPurchaseLog[0][bv.axad(60844)];
                     }
                     catch
                     {
                     }
-                    asfa[0][bv.axad(60844)] = count + 1;
+                    dvPurchaseLog[0][bv.axad(60844)] = count + 1;
                     // Setting row to -1 makes the loop restart from the first row of the filtered
                     // view after each match, because the row just marked drops out of the filter.
                     // The loop ends only when no remaining row finds a matching detail record.
@@ -111,22 +111,22 @@ namespace LorveNia
             if (dvPurchase.Count > 0)
             {
                 dvPurchase.RowFilter = "";
-                asfa.RowFilter = "";
+                dvPurchaseLog.RowFilter = "";
                 asbx = false;
                 FrmMain.pTransaction.Rollback();
                 MessageBox.Show(FrmMain.GetWord(bv.axad(64275)) + bv.axad(64276) + itemCode, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 return;
             }
             dvPurchase.RowFilter = "";
-            asfa.RowFilter = bv.axad(60637);
+            dvPurchaseLog.RowFilter = bv.axad(60637);
             double usedCount = 0;
             try
             {
-                for (int i = 0; i < asfa.Count; i++)
+                for (int i = 0; i < dvPurchaseLog.Count; i++)
                 {
                     try
                     {
-                        unitCost = (double) asfa[i][bv.axad(33032)];
+                        unitCost = (double) dvPurchaseLog[i][bv.axad(33032)];
                     }
                     catch
                     {
@@ -134,7 +134,7 @@ namespace LorveNia
                     }
                     try
                     {
-                        detailQuantity = (double) asfa[i][bv.axad(50447)];
+                        detailQuantity = (double) dvPurchaseLog[i][bv.axad(50447)];
                     }
                     catch
                     {
@@ -142,7 +142,7 @@ namespace LorveNia
                     }
                     try
                     {
-                        usedCount = (double) asfa[i][bv.axad(60844)];
+                        usedCount = (double) dvPurchaseLog[i][bv.axad(60844)];
                     }
                     catch
                     {
@@ -152,25 +152,25 @@ namespace LorveNia
                     // the record id.
                     if (detailQuantity == 0)
                     {
-                        asas.CommandText = bv.axad(60617);
+                        cmdDeleteInventoryAdjDtl.CommandText = bv.axad(60617);
                     }
                     else
                     {
-                        asas.CommandText = bv.axad(60560);
+                        cmdDeleteInventoryAdjDtl.CommandText = bv.axad(60560);
                     }
-                    asas.Parameters[bv.axad(49237)].Value = usedCount;
-                    asas.Parameters[bv.axad(49231)].Value = 0;
-                    asas.Parameters[bv.axad(36886)].Value = asfa[i][bv.axad(36886)];
+                    cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49237)].Value = usedCount;
+                    cmdDeleteInventoryAdjDtl.Parameters[bv.axad(49231)].Value = 0;
+                    cmdDeleteInventoryAdjDtl.Parameters[bv.axad(36886)].Value = dvPurchaseLog[i][bv.axad(36886)];
                     try
                     {
                         if (asbx)
                         {
-                            asas.ExecuteNonQuery();
+                            cmdDeleteInventoryAdjDtl.ExecuteNonQuery();
                         }
                     }
                     catch (Exception ex)
                     {
-                        asfa.RowFilter = "";
+                        dvPurchaseLog.RowFilter = "";
                         AbortTransaction(ex.Message);
                     }
                     // Cost builds up as used count times unit cost and is rounded after each line
@@ -178,17 +178,17 @@ namespace LorveNia
                     // 24.25 before rounding.
                     totalCost = Convert.ToDouble(Math.Round(Convert.ToDecimal(totalCost + usedCount * unitCost), FrmMain.piDecimalC, FrmMain.pMRound));
                 }
-                asah.CommandText = bv.axad(60696);
+                cmdListPriceLT.CommandText = bv.axad(60696);
                 // Only an exact match of the stock quantity with the adjusted quantity clears
                 // every stock figure. If a stock amount is recorded, it becomes the cost in place
                 // of the summed purchase cost, so the full remaining value is taken out.
                 if (stockQuantity == quantity)
                 {
-                    asah.Parameters[bv.axad(50663)].Value = 0;
-                    asah.Parameters[bv.axad(50576)].Value = 0;
-                    asah.Parameters[bv.axad(4160)].Value = 0;
-                    asah.Parameters[bv.axad(33055)].Value = 0;
-                    asah.Parameters[bv.axad(50631)].Value = 0;
+                    cmdListPriceLT.Parameters[bv.axad(50663)].Value = 0;
+                    cmdListPriceLT.Parameters[bv.axad(50576)].Value = 0;
+                    cmdListPriceLT.Parameters[bv.axad(4160)].Value = 0;
+                    cmdListPriceLT.Parameters[bv.axad(33055)].Value = 0;
+                    cmdListPriceLT.Parameters[bv.axad(50631)].Value = 0;
                     if (stockAmount > 0)
                     {
                         totalCost = stockAmount;
@@ -206,27 +206,27 @@ namespace LorveNia
                     remainingAmount = Convert.ToDouble(Math.Round(Convert.ToDecimal(stockAmount - totalCost), FrmMain.piDecimal, FrmMain.pMRound));
                     remainingQuantity = Convert.ToDouble(Math.Round(Convert.ToDecimal(stockQuantity - quantity), FrmMain.piDecimalC, FrmMain.pMRound));
                     averageCost = remainingQuantity == 0 ? 0 : Convert.ToDouble(Math.Round(Convert.ToDecimal(remainingAmount / remainingQuantity), FrmMain.piDecimalC, FrmMain.pMRound));
-                    asah.Parameters[bv.axad(50663)].Value = averageCost;
-                    asah.Parameters[bv.axad(50576)].Value = averageCost;
-                    asah.Parameters[bv.axad(4160)].Value = remainingQuantity;
-                    asah.Parameters[bv.axad(33055)].Value = remainingAmount;
-                    // The last unit cost read in the detail loop is stored. It stays 0 if asfa had
+                    cmdListPriceLT.Parameters[bv.axad(50663)].Value = averageCost;
+                    cmdListPriceLT.Parameters[bv.axad(50576)].Value = averageCost;
+                    cmdListPriceLT.Parameters[bv.axad(4160)].Value = remainingQuantity;
+                    cmdListPriceLT.Parameters[bv.axad(33055)].Value = remainingAmount;
+                    // The last unit cost read in the detail loop is stored. It stays 0 if dvPurchaseLog had
                     // no rows.
-                    asah.Parameters[bv.axad(50631)].Value = unitCost;
+                    cmdListPriceLT.Parameters[bv.axad(50631)].Value = unitCost;
                 }
-                asah.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                asah.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-                asah.Parameters[bv.axad(36886)].Value = stockId;
+                cmdListPriceLT.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                cmdListPriceLT.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                cmdListPriceLT.Parameters[bv.axad(36886)].Value = stockId;
                 try
                 {
                     if (asbx)
                     {
-                        asah.ExecuteNonQuery();
+                        cmdListPriceLT.ExecuteNonQuery();
                     }
                 }
                 catch (Exception ex)
                 {
-                    asfa.RowFilter = "";
+                    dvPurchaseLog.RowFilter = "";
                     AbortTransaction(ex.Message);
                 }
             }
@@ -238,7 +238,7 @@ namespace LorveNia
             // a message. PostJournal reads sngCostTotal for the journal amount.
             sngCostTotal = totalCost;
             sngCostAmtTotal = totalCost;
-            asfa.RowFilter = "";
+            dvPurchaseLog.RowFilter = "";
         }
 
         /// <summary>
@@ -356,7 +356,7 @@ namespace LorveNia
             string adjustType;
             string counterAccount = "";
             string counterAccountName = "";
-            asaq.Transaction = FrmMain.pTransaction;
+            cmdInsertInventoryAdjDtl.Transaction = FrmMain.pTransaction;
             string memo = txtExcRate.Text;
             double amount = Math.Round(sngCostTotal, FrmMain.piDecimal);
             DateTime date = dteAdjDate.Value.Date;
@@ -375,54 +375,54 @@ namespace LorveNia
             if (rbPurChgNa.Checked)
             {
                 adjustType = rbPurChgNa.Text;
-                asaq.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                asaq.Parameters[bv.axad(61266)].Value = bv.axad(33019);
-                asaq.Parameters[bv.axad(49763)].Value = date;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61266)].Value = bv.axad(33019);
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(49763)].Value = date;
                 if (string.IsNullOrEmpty(accountCode))
                 {
-                    asaq.Parameters[bv.axad(61259)].Value = ascn;
-                    asaq.Parameters[bv.axad(61249)].Value = asco;
+                    cmdInsertInventoryAdjDtl.Parameters[bv.axad(61259)].Value = ascn;
+                    cmdInsertInventoryAdjDtl.Parameters[bv.axad(61249)].Value = asco;
                 }
                 else
                 {
-                    asaq.Parameters[bv.axad(61259)].Value = accountCode;
-                    asaq.Parameters[bv.axad(61249)].Value = FrmMain.GetAccountName(accountCode);
+                    cmdInsertInventoryAdjDtl.Parameters[bv.axad(61259)].Value = accountCode;
+                    cmdInsertInventoryAdjDtl.Parameters[bv.axad(61249)].Value = FrmMain.GetAccountName(accountCode);
                 }
-                asaq.Parameters[bv.axad(61311)].Value = adjustType;
-                asaq.Parameters[bv.axad(61281)].Value = 0;
-                asaq.Parameters[bv.axad(61289)].Value = amount;
-                asaq.Parameters[bv.axad(42904)].Value = memo;
-                asaq.Parameters[bv.axad(20400)].Value = ascm;
-                asaq.Parameters[bv.axad(18393)].Value = "";
-                asaq.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61311)].Value = adjustType;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61281)].Value = 0;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61289)].Value = amount;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(42904)].Value = memo;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(20400)].Value = ascm;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(18393)].Value = "";
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
                     if (asbx)
                     {
-                        asaq.ExecuteNonQuery();
+                        cmdInsertInventoryAdjDtl.ExecuteNonQuery();
                     }
                 }
                 catch (Exception ex)
                 {
                     AbortTransaction(ex.Message);
                 }
-                asaq.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                asaq.Parameters[bv.axad(61266)].Value = bv.axad(33019);
-                asaq.Parameters[bv.axad(49763)].Value = date;
-                asaq.Parameters[bv.axad(61259)].Value = counterAccount;
-                asaq.Parameters[bv.axad(61249)].Value = counterAccountName;
-                asaq.Parameters[bv.axad(61311)].Value = adjustType;
-                asaq.Parameters[bv.axad(61281)].Value = amount;
-                asaq.Parameters[bv.axad(61289)].Value = 0;
-                asaq.Parameters[bv.axad(42904)].Value = memo;
-                asaq.Parameters[bv.axad(20400)].Value = ascm;
-                asaq.Parameters[bv.axad(18393)].Value = "";
-                asaq.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61266)].Value = bv.axad(33019);
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(49763)].Value = date;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61259)].Value = counterAccount;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61249)].Value = counterAccountName;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61311)].Value = adjustType;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61281)].Value = amount;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61289)].Value = 0;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(42904)].Value = memo;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(20400)].Value = ascm;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(18393)].Value = "";
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
                     if (asbx)
                     {
-                        asaq.ExecuteNonQuery();
+                        cmdInsertInventoryAdjDtl.ExecuteNonQuery();
                     }
                 }
                 catch (Exception ex)
@@ -433,54 +433,54 @@ namespace LorveNia
             else
             {
                 adjustType = rbPurChg.Text;
-                asaq.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                asaq.Parameters[bv.axad(61266)].Value = bv.axad(33019);
-                asaq.Parameters[bv.axad(49763)].Value = date;
-                asaq.Parameters[bv.axad(61259)].Value = counterAccount;
-                asaq.Parameters[bv.axad(61249)].Value = counterAccountName;
-                asaq.Parameters[bv.axad(61311)].Value = adjustType;
-                asaq.Parameters[bv.axad(61281)].Value = 0;
-                asaq.Parameters[bv.axad(61289)].Value = amount;
-                asaq.Parameters[bv.axad(42904)].Value = memo;
-                asaq.Parameters[bv.axad(20400)].Value = ascm;
-                asaq.Parameters[bv.axad(18393)].Value = "";
-                asaq.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61266)].Value = bv.axad(33019);
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(49763)].Value = date;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61259)].Value = counterAccount;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61249)].Value = counterAccountName;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61311)].Value = adjustType;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61281)].Value = 0;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61289)].Value = amount;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(42904)].Value = memo;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(20400)].Value = ascm;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(18393)].Value = "";
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
                     if (asbx)
                     {
-                        asaq.ExecuteNonQuery();
+                        cmdInsertInventoryAdjDtl.ExecuteNonQuery();
                     }
                 }
                 catch (Exception ex)
                 {
                     AbortTransaction(ex.Message);
                 }
-                asaq.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                asaq.Parameters[bv.axad(61266)].Value = bv.axad(33019);
-                asaq.Parameters[bv.axad(49763)].Value = date;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61266)].Value = bv.axad(33019);
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(49763)].Value = date;
                 if (string.IsNullOrEmpty(accountCode))
                 {
-                    asaq.Parameters[bv.axad(61259)].Value = ascn;
-                    asaq.Parameters[bv.axad(61249)].Value = asco;
+                    cmdInsertInventoryAdjDtl.Parameters[bv.axad(61259)].Value = ascn;
+                    cmdInsertInventoryAdjDtl.Parameters[bv.axad(61249)].Value = asco;
                 }
                 else
                 {
-                    asaq.Parameters[bv.axad(61259)].Value = accountCode;
-                    asaq.Parameters[bv.axad(61249)].Value = FrmMain.GetAccountName(accountCode);
+                    cmdInsertInventoryAdjDtl.Parameters[bv.axad(61259)].Value = accountCode;
+                    cmdInsertInventoryAdjDtl.Parameters[bv.axad(61249)].Value = FrmMain.GetAccountName(accountCode);
                 }
-                asaq.Parameters[bv.axad(61311)].Value = adjustType;
-                asaq.Parameters[bv.axad(61281)].Value = amount;
-                asaq.Parameters[bv.axad(61289)].Value = 0;
-                asaq.Parameters[bv.axad(42904)].Value = memo;
-                asaq.Parameters[bv.axad(20400)].Value = ascm;
-                asaq.Parameters[bv.axad(18393)].Value = "";
-                asaq.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61311)].Value = adjustType;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61281)].Value = amount;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(61289)].Value = 0;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(42904)].Value = memo;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(20400)].Value = ascm;
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(18393)].Value = "";
+                cmdInsertInventoryAdjDtl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
                     if (asbx)
                     {
-                        asaq.ExecuteNonQuery();
+                        cmdInsertInventoryAdjDtl.ExecuteNonQuery();
                     }
                 }
                 catch (Exception ex)

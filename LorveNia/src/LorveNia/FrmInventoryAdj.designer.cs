@@ -55,10 +55,10 @@ namespace LorveNia {
             ashn.Focus();
             
             ashn.SelectRow(ashn.FocusedRowHandle);
-            this.BindingContext[ashi].RemoveAt(this.BindingContext[ashi].Position);
+            this.BindingContext[dvSILQD].RemoveAt(this.BindingContext[dvSILQD].Position);
             ashn.Focus();
 
-            if(this.ashi.Count > 0){ashn.SelectRow(0);}
+            if(this.dvSILQD.Count > 0){ashn.SelectRow(0);}
         }
 
         private bool Item_Located(double QtyVar, string ItemVar) {
@@ -119,7 +119,7 @@ namespace LorveNia {
                 this.asfp.Table.Clear();
                 this.dvSIL.Table.Clear();
                 this.dvSIL2.Table.Clear();
-                this.ashi.Table.Clear();
+                this.dvSILQD.Table.Clear();
             }catch{}
             
             int iPos = this.BindingContext[this.asek].Position;
@@ -336,7 +336,7 @@ namespace LorveNia {
             switch(iCostingMethod){
                 case 0:
                     if(dDBCost == 0 | dDBCost < 0){
-                        asag.CommandText= @"UPDATE [Inventory_Qty] SET
+                        cmdListPriceLQT.CommandText= @"UPDATE [Inventory_Qty] SET
                             [QTY_OnHand] = [QTY_OnHand] 
                             + @QtyIn,
                             [Cost] = @Cost,
@@ -346,17 +346,17 @@ namespace LorveNia {
                             [Location_ID] = @Location_ID
                             ";
                         if(dRoundCost > 0){
-                            asag.Parameters["@Cost"].Value = dRoundCost;
-                            asag.Parameters["@UnitCost"].Value = dRoundCost;
+                            cmdListPriceLQT.Parameters["@Cost"].Value = dRoundCost;
+                            cmdListPriceLQT.Parameters["@UnitCost"].Value = dRoundCost;
                         }else{
-                            asag.Parameters["@Cost"].Value = dUnitCost;
-                            asag.Parameters["@UnitCost"].Value = dUnitCost;
+                            cmdListPriceLQT.Parameters["@Cost"].Value = dUnitCost;
+                            cmdListPriceLQT.Parameters["@UnitCost"].Value = dUnitCost;
                         }
 
-                        asag.Parameters["@QtyOnHand"].Value = 0;
-                        asag.Parameters["@WIPQty"].Value = 0;
+                        cmdListPriceLQT.Parameters["@QtyOnHand"].Value = 0;
+                        cmdListPriceLQT.Parameters["@WIPQty"].Value = 0;
                     }else{
-                        asag.CommandText = @"UPDATE [Inventory_Qty] SET 
+                        cmdListPriceLQT.CommandText = @"UPDATE [Inventory_Qty] SET 
 								[QTY_OnHand] = [QTY_OnHand] 
                                 + @QtyIn,
                                 [Cost] = 
@@ -379,15 +379,15 @@ namespace LorveNia {
                                 AND
                                 [Location_ID] = @Location_ID
                                 ";
-                        asag.Parameters["@UnitCost"].Value = dRoundCostIn;
-                        asag.Parameters["@WIPQty"].Value = dQty;
-                        asag.Parameters["@Cost"].Value = dRoundCostIn;
-                        asag.Parameters["@QtyOnHand"].Value = dQty;
+                        cmdListPriceLQT.Parameters["@UnitCost"].Value = dRoundCostIn;
+                        cmdListPriceLQT.Parameters["@WIPQty"].Value = dQty;
+                        cmdListPriceLQT.Parameters["@Cost"].Value = dRoundCostIn;
+                        cmdListPriceLQT.Parameters["@QtyOnHand"].Value = dQty;
                     }
                     break;
                 case 1:
                     if(dDBCost == 0 | dDBCost < 0){
-                        asag.CommandText = @"UPDATE [Inventory_Qty] SET
+                        cmdListPriceLQT.CommandText = @"UPDATE [Inventory_Qty] SET
                                 [QTY_OnHand] = [QTY_OnHand]
                                 + @QtyIn,
                                 [Cost] = @CostIn
@@ -396,14 +396,14 @@ namespace LorveNia {
                                 [Location_ID] = @Location_ID
                                 ";
                         if(dRoundCost > 0){
-                            asag.Parameters["@Cost"].Value = dRoundCost;
+                            cmdListPriceLQT.Parameters["@Cost"].Value = dRoundCost;
                         }else{
-                            asag.Parameters["@Cost"].Value = dUnitCost;
+                            cmdListPriceLQT.Parameters["@Cost"].Value = dUnitCost;
                         }
 
-                        asag.Parameters["@QtyOnHand"].Value = 0;
+                        cmdListPriceLQT.Parameters["@QtyOnHand"].Value = 0;
                     }else{
-                        asag.CommandText = @"UPDATE [Inventory_Qty] SET 
+                        cmdListPriceLQT.CommandText = @"UPDATE [Inventory_Qty] SET 
                             [QTY_OnHand] = [QTY_OnHand]
                             + @QtyIn,
                             [Cost] = 
@@ -414,21 +414,21 @@ namespace LorveNia {
                             AND
                             [Location_ID] = @Location_ID
                             ";
-                        asag.Parameters["@Cost"].Value = dRoundCostIn;
-                        asag.Parameters["@QtyOnHand"].Value = dQty;
+                        cmdListPriceLQT.Parameters["@Cost"].Value = dRoundCostIn;
+                        cmdListPriceLQT.Parameters["@QtyOnHand"].Value = dQty;
                     }
 
                     if(dDBUnitcost == 0){
-                        asag.Parameters["@UnitCost"].Value = dUnitCost;
+                        cmdListPriceLQT.Parameters["@UnitCost"].Value = dUnitCost;
                     }else{
-                        asag.Parameters["@UnitCost"].Value = 0;
+                        cmdListPriceLQT.Parameters["@UnitCost"].Value = 0;
                     }
 
-                    asag.Parameters["@WIPQty"].Value = 0;
+                    cmdListPriceLQT.Parameters["@WIPQty"].Value = 0;
                     break;
                 case 2:
                     if(dDBCost == 0 | dDBCost < 0){
-                        asag.CommandText = @"UPDATE [Inventory_Qty] SET
+                        cmdListPriceLQT.CommandText = @"UPDATE [Inventory_Qty] SET
 								[QTY_OnHand] = [QTY_OnHand] 
 								+ @QtyIn
                                 WHERE [Item_Id] = @Item_Id
@@ -436,14 +436,14 @@ namespace LorveNia {
                                 [Location_ID] = @Location_ID
                                 ";
                         if(dRoundCost > 0){
-                            asag.Parameters["@Cost"].Value = dRoundCost;
+                            cmdListPriceLQT.Parameters["@Cost"].Value = dRoundCost;
                         }else{
-                            asag.Parameters["@Cost"].Value = dUnitCost;
+                            cmdListPriceLQT.Parameters["@Cost"].Value = dUnitCost;
                         }
 
-                        asag.Parameters["@QtyOnHand"].Value = 0;
+                        cmdListPriceLQT.Parameters["@QtyOnHand"].Value = 0;
                     }else{
-                        asag.CommandText = @"UPDATE [Inventory_Qty] SET 
+                        cmdListPriceLQT.CommandText = @"UPDATE [Inventory_Qty] SET 
 										[QTY_OnHand] =
 										[QTY_OnHand] + @QtyIn,
 										[Cost] = 
@@ -454,16 +454,16 @@ namespace LorveNia {
 										AND
 										[Location_ID] = @Location_ID
                                         ";
-                        asag.Parameters["@Cost"].Value = dRoundCostIn;
-                        asag.Parameters["@QtyOnHand"].Value = dQty;
+                        cmdListPriceLQT.Parameters["@Cost"].Value = dRoundCostIn;
+                        cmdListPriceLQT.Parameters["@QtyOnHand"].Value = dQty;
                     }
 
-                    asag.Parameters["@UnitCost"].Value = dUnitCost;
-                    asag.Parameters["@WIPQty"].Value = 0;
+                    cmdListPriceLQT.Parameters["@UnitCost"].Value = dUnitCost;
+                    cmdListPriceLQT.Parameters["@WIPQty"].Value = 0;
                     break;
                 case 3:
                     if(dDBCost == 0 | dDBCost < 0){
-                        asag.CommandText = @"UPDATE [Inventory_Qty] SET
+                        cmdListPriceLQT.CommandText = @"UPDATE [Inventory_Qty] SET
 								[QTY_OnHand] = [QTY_OnHand]
 								+ @QtyIn,
 								[Cost] = @CostIn
@@ -472,17 +472,17 @@ namespace LorveNia {
 								[Location_ID] = @Location_ID
                                 ";
                         if(dRoundCost > 0){
-                            asag.Parameters["@Cost"].Value = dRoundCost;
-                            asag.Parameters["@UnitCost"].Value = dRoundCost;
+                            cmdListPriceLQT.Parameters["@Cost"].Value = dRoundCost;
+                            cmdListPriceLQT.Parameters["@UnitCost"].Value = dRoundCost;
                         }else{
-                            asag.Parameters["@Cost"].Value = dStandardCost;
-                            asag.Parameters["@UnitCost"].Value = dStandardCost;
+                            cmdListPriceLQT.Parameters["@Cost"].Value = dStandardCost;
+                            cmdListPriceLQT.Parameters["@UnitCost"].Value = dStandardCost;
                         }
 
-                        asag.Parameters["@QtyOnHand"].Value = 0;
-                        asag.Parameters["@WIPQty"].Value = 0;
+                        cmdListPriceLQT.Parameters["@QtyOnHand"].Value = 0;
+                        cmdListPriceLQT.Parameters["@WIPQty"].Value = 0;
                     }else{
-                        asag.CommandText = @"UPDATE [Inventory_Qty] SET 
+                        cmdListPriceLQT.CommandText = @"UPDATE [Inventory_Qty] SET 
 								[QTY_OnHand] = [QTY_OnHand] 
                                 + @QtyIn,
                                 [Cost] = 
@@ -496,25 +496,25 @@ namespace LorveNia {
 										AND
 										[Location_ID] = @Location_ID
 										";
-                        asag.Parameters["@Cost"].Value = dRoundCostIn;
-                        asag.Parameters["@QtyOnHand"].Value = dQty;
-                        asag.Parameters["@UnitCost"].Value = dStandardCost;
-                        asag.Parameters["@WIPQty"].Value = 0;
+                        cmdListPriceLQT.Parameters["@Cost"].Value = dRoundCostIn;
+                        cmdListPriceLQT.Parameters["@QtyOnHand"].Value = dQty;
+                        cmdListPriceLQT.Parameters["@UnitCost"].Value = dStandardCost;
+                        cmdListPriceLQT.Parameters["@WIPQty"].Value = 0;
                         dRoundCostIn = System.Math.Round((dQty * dStandardCost), FrmMain.piDecimal, FrmMain.pMRound);
                     }
                     break;
             }
 
-            asag.Parameters["@Created_By"].Value = FrmMain.psEmployee_id;
-            asag.Parameters["Quantity"].Value = dQty;
-            asag.Parameters["Cost"].Value = dCost;
-            asag.Parameters["Total"].Value = dRoundCostIn;
-            asag.Parameters["@trans_date"].Value = dteAdjDate.Value.Date;
-            asag.Parameters["@Item_id"].Value = dUnitCost;
-            asag.Parameters["@Updated"].Value = FrmMain.pdTimeStamp;
-            asag.Parameters["Location_ID"].Value = loc;
+            cmdListPriceLQT.Parameters["@Created_By"].Value = FrmMain.psEmployee_id;
+            cmdListPriceLQT.Parameters["Quantity"].Value = dQty;
+            cmdListPriceLQT.Parameters["Cost"].Value = dCost;
+            cmdListPriceLQT.Parameters["Total"].Value = dRoundCostIn;
+            cmdListPriceLQT.Parameters["@trans_date"].Value = dteAdjDate.Value.Date;
+            cmdListPriceLQT.Parameters["@Item_id"].Value = dUnitCost;
+            cmdListPriceLQT.Parameters["@Updated"].Value = FrmMain.pdTimeStamp;
+            cmdListPriceLQT.Parameters["Location_ID"].Value = loc;
 
-            try{if(asbx){asag.ExecuteNonQuery();}}catch(Exception ex){AbortTransaction(ex.Message);}
+            try{if(asbx){cmdListPriceLQT.ExecuteNonQuery();}}catch(Exception ex){AbortTransaction(ex.Message);}
             
         }
 
