@@ -58,12 +58,12 @@ namespace LorveNia
             xdk.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandDeleteL.Connection = FrmMain.ConnectionStd;
             xdm.Connection = FrmMain.ConnectionStd;
-            xdn.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandGetAcc.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandGetWip.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandSumG.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandCheckProduction.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandTransInMS.Connection = FrmMain.ConnectionStd;
-            xdt.Connection = FrmMain.ConnectionStd;
+            pMyOdbcCommandTransCenAcc.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandGetL.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandUpdateCen.Connection = FrmMain.ConnectionStd;
             pMyOdbcCommandUpdateInv.Connection = FrmMain.ConnectionStd;
@@ -357,35 +357,35 @@ namespace LorveNia
             // A value of 0 or less is stored as 1, so 5 gives 5 and 0 gives 1. DEBITMC and
             // CREDITMC are cast to NUMERIC(18,6), which rounds to six decimals, so 1.23456789 is
             // stored as 1.234568. EDITSEQ is fixed at 0, POSTED at 'Y' and TYPE at 'R'.
-            xdn.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
+            pMyOdbcCommandGetAcc.CommandText = "INSERT INTO ICTRNFG (CREATEBY, CREATEDATE, DISCOUNT, " +
                 "LOCALRETAILPRICE, LOCALUNITCOST, LOCATION, QTY, WAREHOUSE, DOCDATE, REFDATE, LINENOTE, LOCATION, EDITVERSION, SHIPDATE, POSTEDDATE, COMPUTERNAME, COMPUTERDATE, EDITSEQ, POSTED, EDITITEM, CANCELLED, TYPE, FTOLOCATION, FTOWAREHOUSE, UNITCOST, RETAILPRICE, REFNO, REFCODE, DEBITAMT, CREDITAMT, EDITWARNING, LINE, DEBITMC, CREDITMC, REFLINE) " +
                 "VALUES (?, GETDATE(), ?, ?, ?, ?, ?, ?, ?, ?, ?, 1, ?, ?, ?, ?, 0, 'Y', 0, ?, 'R', ?, ?, ?, ?, ?, ?, ?, 1, CASE WHEN ? < 1 THEN 1 ELSE ? END, CAST(? AS NUMERIC(18,6)), CAST(? AS NUMERIC(18,6)), 0)";
 
-            xdn.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
-            xdn.Parameters.Add("QTY", OdbcType.Double);
-            xdn.Parameters.Add("LOCALUNITCOST", OdbcType.Double);
-            xdn.Parameters.Add("BARCODE", OdbcType.NVarChar, 200);
-            xdn.Parameters.Add("PROJECTNO", OdbcType.NVarChar, 15);
-            xdn.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
-            xdn.Parameters.Add("EDITITEM", OdbcType.Bit);
-            xdn.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
-            xdn.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
-            xdn.Parameters.Add("FROMTOCODE", OdbcType.NVarChar, 15);
-            xdn.Parameters.Add("CANCELLED", OdbcType.Bit);
-            xdn.Parameters.Add("TOLOCATION", OdbcType.Double);
-            xdn.Parameters.Add("LOCALRETAILPRICE", OdbcType.Double);
-            xdn.Parameters.Add("UNITCOST", OdbcType.Double);
-            xdn.Parameters.Add("EDITSEQ", OdbcType.NVarChar, 1);
-            xdn.Parameters.Add("USERFLD1", OdbcType.NVarChar, 20);
-            xdn.Parameters.Add("REFCODE", OdbcType.NVarChar, 15);
-            xdn.Parameters.Add("EDITWARNING", OdbcType.Bit);
-            xdn.Parameters.Add("RETAILPRICE", OdbcType.Double);
-            xdn.Parameters.Add("REFNO", OdbcType.NVarChar, 15);
-            xdn.Parameters.Add("COMPUTERNAME", OdbcType.NVarChar, 2);
-            xdn.Parameters.Add("DEBITAMT", OdbcType.Double);
-            xdn.Parameters.Add("REFLINE", OdbcType.NVarChar, 15);
-            xdn.Parameters.Add("REFDATE", OdbcType.DateTime, 0);
-            xdn.Parameters.Add("DOCDATE", OdbcType.DateTime);
+            pMyOdbcCommandGetAcc.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
+            pMyOdbcCommandGetAcc.Parameters.Add("QTY", OdbcType.Double);
+            pMyOdbcCommandGetAcc.Parameters.Add("LOCALUNITCOST", OdbcType.Double);
+            pMyOdbcCommandGetAcc.Parameters.Add("BARCODE", OdbcType.NVarChar, 200);
+            pMyOdbcCommandGetAcc.Parameters.Add("PROJECTNO", OdbcType.NVarChar, 15);
+            pMyOdbcCommandGetAcc.Parameters.Add("DISCOUNT", OdbcType.NVarChar, 40);
+            pMyOdbcCommandGetAcc.Parameters.Add("EDITITEM", OdbcType.Bit);
+            pMyOdbcCommandGetAcc.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            pMyOdbcCommandGetAcc.Parameters.Add("WAREHOUSE", OdbcType.DateTime, 0);
+            pMyOdbcCommandGetAcc.Parameters.Add("FROMTOCODE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandGetAcc.Parameters.Add("CANCELLED", OdbcType.Bit);
+            pMyOdbcCommandGetAcc.Parameters.Add("TOLOCATION", OdbcType.Double);
+            pMyOdbcCommandGetAcc.Parameters.Add("LOCALRETAILPRICE", OdbcType.Double);
+            pMyOdbcCommandGetAcc.Parameters.Add("UNITCOST", OdbcType.Double);
+            pMyOdbcCommandGetAcc.Parameters.Add("EDITSEQ", OdbcType.NVarChar, 1);
+            pMyOdbcCommandGetAcc.Parameters.Add("USERFLD1", OdbcType.NVarChar, 20);
+            pMyOdbcCommandGetAcc.Parameters.Add("REFCODE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandGetAcc.Parameters.Add("EDITWARNING", OdbcType.Bit);
+            pMyOdbcCommandGetAcc.Parameters.Add("RETAILPRICE", OdbcType.Double);
+            pMyOdbcCommandGetAcc.Parameters.Add("REFNO", OdbcType.NVarChar, 15);
+            pMyOdbcCommandGetAcc.Parameters.Add("COMPUTERNAME", OdbcType.NVarChar, 2);
+            pMyOdbcCommandGetAcc.Parameters.Add("DEBITAMT", OdbcType.Double);
+            pMyOdbcCommandGetAcc.Parameters.Add("REFLINE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandGetAcc.Parameters.Add("REFDATE", OdbcType.DateTime, 0);
+            pMyOdbcCommandGetAcc.Parameters.Add("DOCDATE", OdbcType.DateTime);
 
             // The department rule here is the same as the one for ICDEPARTMENT above, with the
             // literal quoted the same way.
@@ -430,19 +430,19 @@ namespace LorveNia
             // The WHERE clause repeats the current values and adds LINE, so this updates only a
             // row that is still exactly as it was read. If another change came first, zero rows
             // are affected.
-            xdt.CommandText = "UPDATE ICTRNFG SET DOCNO = ?, DOCDATE = ?, CODE = ?, WAREHOUSE = ?, LOCATION = ?, POSTEDDATE = ?, QTY = ?, CANCELLED = ? " +
+            pMyOdbcCommandTransCenAcc.CommandText = "UPDATE ICTRNFG SET DOCNO = ?, DOCDATE = ?, CODE = ?, WAREHOUSE = ?, LOCATION = ?, POSTEDDATE = ?, QTY = ?, CANCELLED = ? " +
                               "WHERE DOCNO = ? AND DOCDATE = ? AND CODE = ? AND WAREHOUSE = ? AND LOCATION = ? AND POSTEDDATE = ? AND CANCELLED = ? AND LINE = ?";
 
-            xdt.Parameters.Add("DOCNO", OdbcType.NVarChar, 10);
-            xdt.Parameters.Add("CODE", OdbcType.NVarChar, 40);
-            xdt.Parameters.Add("WAREHOUSE", OdbcType.NVarChar, 15);
-            xdt.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
-            xdt.Parameters.Add("POSTED", OdbcType.NVarChar, 15);
-            xdt.Parameters.Add("POSTEDDATE", OdbcType.NVarChar, 15);
-            xdt.Parameters.Add("CANCELLED", OdbcType.Bit);
-            xdt.Parameters.Add("QTY", OdbcType.Double);
-            xdt.Parameters.Add("DOCDATE", OdbcType.DateTime);
-            xdt.Parameters.Add("LINE", OdbcType.Int);
+            pMyOdbcCommandTransCenAcc.Parameters.Add("DOCNO", OdbcType.NVarChar, 10);
+            pMyOdbcCommandTransCenAcc.Parameters.Add("CODE", OdbcType.NVarChar, 40);
+            pMyOdbcCommandTransCenAcc.Parameters.Add("WAREHOUSE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandTransCenAcc.Parameters.Add("LOCATION", OdbcType.NVarChar, 15);
+            pMyOdbcCommandTransCenAcc.Parameters.Add("POSTED", OdbcType.NVarChar, 15);
+            pMyOdbcCommandTransCenAcc.Parameters.Add("POSTEDDATE", OdbcType.NVarChar, 15);
+            pMyOdbcCommandTransCenAcc.Parameters.Add("CANCELLED", OdbcType.Bit);
+            pMyOdbcCommandTransCenAcc.Parameters.Add("QTY", OdbcType.Double);
+            pMyOdbcCommandTransCenAcc.Parameters.Add("DOCDATE", OdbcType.DateTime);
+            pMyOdbcCommandTransCenAcc.Parameters.Add("LINE", OdbcType.Int);
 
             // Removes one line from the scratch table, the reverse of the ICTRNTMP inserts by
             // LINE.

@@ -189,7 +189,7 @@ namespace LorveNia
                     FrmMain.SetComboBoxDataUN(this.xei[position]["Unit"].ToString(), this.xgk);
                     this.xek.orv.DataSource = this.xgk;
                 }
-                Rectangle cellRect = FrmMain.GetCellRect(this.xje, this.xje.FocusedRowHandle, this.xje.FocusedColumn);
+                Rectangle cellRect = FrmMain.GetCellRect(this.gvInventoryFGDetail, this.gvInventoryFGDetail.FocusedRowHandle, this.gvInventoryFGDetail.FocusedColumn);
                 this.popup.Show(this.gcInventoryFGDetail, cellRect);
             }
         }
@@ -203,7 +203,7 @@ namespace LorveNia
                 if (keyValue == 0x73)
                 {
                     this.popup.Close();
-                    this.xje.Focus();
+                    this.gvInventoryFGDetail.Focus();
                 }
             }
             else
@@ -219,12 +219,12 @@ namespace LorveNia
 
         private void ApplyUnitFromPopup()
         {
-            GridView xje = this.xje;
+            GridView gvInventoryFGDetail = this.gvInventoryFGDetail;
             object focusedRowCellValue = this.xek.ory.GetFocusedRowCellValue(this.xek.orw);
-            xje.SetFocusedRowCellValue(this.colArchived1, focusedRowCellValue);
+            gvInventoryFGDetail.SetFocusedRowCellValue(this.colArchived1, focusedRowCellValue);
             this.popup.Close();
-            this.xje.Focus();
-            this.xje.FocusedColumn = this.colArchived1;
+            this.gvInventoryFGDetail.Focus();
+            this.gvInventoryFGDetail.FocusedColumn = this.colArchived1;
             if (!this.bNewRecord && !this.xen)
             {
                 this.BeginRecordEdit();
@@ -407,15 +407,15 @@ namespace LorveNia
             // on a fresh line.
             if (pbIsPOSNextLine)
             {
-                this.xje.UpdateCurrentRow();
+                this.gvInventoryFGDetail.UpdateCurrentRow();
                 this.BindingContext[this.xei].AddNew();
                 this.BindingContext[this.xei].EndCurrentEdit();
                 this.gcInventoryFGDetail.RefreshDataSource();
-                this.xje.FocusedColumn = this.colInventoryFGID1;
-                this.xje.FocusedRowHandle++;
+                this.gvInventoryFGDetail.FocusedColumn = this.colInventoryFGID1;
+                this.gvInventoryFGDetail.FocusedRowHandle++;
                 this.gcInventoryFGDetail.Focus();
             }
-            this.xje.Focus();
+            this.gvInventoryFGDetail.Focus();
         }
 
         private void ItemLookUp_EditValueChanged(object sender, EventArgs e)
@@ -440,9 +440,9 @@ namespace LorveNia
             catch (Exception)
             {
             }
-            this.xje.PostEditor();
-            this.xje.CloseEditor();
-            this.xje.UpdateCurrentRow();
+            this.gvInventoryFGDetail.PostEditor();
+            this.gvInventoryFGDetail.CloseEditor();
+            this.gvInventoryFGDetail.UpdateCurrentRow();
             this.UpDateItemToDataView(text);
             // The two tabs move focus past the item cells once the item has been applied.
             SendKeys.Send("{TAB}");
@@ -472,9 +472,9 @@ namespace LorveNia
             }
             if (!string.IsNullOrEmpty(text))
             {
-                this.xje.PostEditor();
-                this.xje.CloseEditor();
-                this.xje.UpdateCurrentRow();
+                this.gvInventoryFGDetail.PostEditor();
+                this.gvInventoryFGDetail.CloseEditor();
+                this.gvInventoryFGDetail.UpdateCurrentRow();
                 this.UpDateItemToDataView(text);
                 SendKeys.Send("{TAB}");
                 if (!this.bNewRecord && !this.xen)
@@ -568,14 +568,14 @@ namespace LorveNia
             string editingValue = "";
             try
             {
-                editingValue = this.xje.EditingValue.ToString();
+                editingValue = this.gvInventoryFGDetail.EditingValue.ToString();
             }
             catch (Exception)
             {
             }
             if (string.IsNullOrEmpty(editingValue))
             {
-                editingValue = this.xje.GetFocusedRowCellDisplayText(this.colDescription1).ToString();
+                editingValue = this.gvInventoryFGDetail.GetFocusedRowCellDisplayText(this.colDescription1).ToString();
             }
             int liItemRow = this.liItemRow;
             try
@@ -676,14 +676,14 @@ namespace LorveNia
             string editValue = "";
             try
             {
-                editValue = this.xje.EditingValue.ToString();
+                editValue = this.gvInventoryFGDetail.EditingValue.ToString();
             }
             catch (Exception)
             {
             }
             if (string.IsNullOrEmpty(editValue))
             {
-                editValue = this.xje.GetFocusedRowCellDisplayText(this.colWarehouseID1).ToString();
+                editValue = this.gvInventoryFGDetail.GetFocusedRowCellDisplayText(this.colWarehouseID1).ToString();
             }
             int liItemRow = this.liItemRow;
             try
@@ -774,14 +774,14 @@ namespace LorveNia
             string focusedRowCellDisplayText = "";
             try
             {
-                focusedRowCellDisplayText = this.xje.EditingValue.ToString();
+                focusedRowCellDisplayText = this.gvInventoryFGDetail.EditingValue.ToString();
             }
             catch (Exception)
             {
             }
             if (string.IsNullOrEmpty(focusedRowCellDisplayText))
             {
-                focusedRowCellDisplayText = this.xje.GetFocusedRowCellDisplayText(this.colCheckNo1).ToString();
+                focusedRowCellDisplayText = this.gvInventoryFGDetail.GetFocusedRowCellDisplayText(this.colCheckNo1).ToString();
             }
             // This handler uses the binding position, not liItemRow like the quantity handlers do.
             int position = this.BindingContext[this.xei].Position;
@@ -853,7 +853,7 @@ namespace LorveNia
             this.dgv.DataSource = null;
             try
             {
-                if (this.xlc.Count > 0)
+                if (this.dvInventorySO.Count > 0)
                 {
                     this.dsInventory1.InventorySerialQ.Clear();
                 }
@@ -869,7 +869,7 @@ namespace LorveNia
             catch (Exception)
             {
             }
-            this.dgv.DataSource = this.xlc;
+            this.dgv.DataSource = this.dvInventorySO;
             // AcceptChanges makes the loaded rows count as unchanged, so they are not treated as
             // pending edits.
             this.dsInventory1.InventorySerialQ.AcceptChanges();

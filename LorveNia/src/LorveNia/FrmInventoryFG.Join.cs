@@ -17,8 +17,6 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand xdi { get => pMyOdbcCommandReadSerial; set => pMyOdbcCommandReadSerial = value; }
         private System.Data.Odbc.OdbcCommand xdk { get => pMyOdbcCommand3; set => pMyOdbcCommand3 = value; }
         private System.Data.Odbc.OdbcCommand xdm { get => pMyOdbcCommandUpdateREC; set => pMyOdbcCommandUpdateREC = value; }
-        private System.Data.Odbc.OdbcCommand xdn { get => pMyOdbcCommandGetAcc; set => pMyOdbcCommandGetAcc = value; }
-        private System.Data.Odbc.OdbcCommand xdt { get => pMyOdbcCommandTransCenAcc; set => pMyOdbcCommandTransCenAcc = value; }
         private System.Data.Odbc.OdbcCommand xec { get => pMyOdbcCommand5; set => pMyOdbcCommand5 = value; }
 
         // The commands under the names the toolbar and the serial steps use (pMyOdbcCommandSum and pMyOdbcCommandSave write the header, pMyOdbcCommandGet31 and pMyOdbcCommandInsertLebel
@@ -92,11 +90,9 @@ namespace LorveNia
         private DataView xie { get => dvInventorySerialQ; set => dvInventorySerialQ = value; }
         private DataView ds { get => dvInventorySerialQ; set => dvInventorySerialQ = value; }
         private DataView dvAttachment { get => dvInventorySerialQ; set => dvInventorySerialQ = value; }
-        private DataView xlc { get => dvInventorySO; set => dvInventorySO = value; }
         private DataView dvCost { get => dvInventorySO; set => dvInventorySO = value; }
         private DevExpress.XtraGrid.GridControl gridDetail { get => gcInventoryFGDetail; set => gcInventoryFGDetail = value; }
         private DevExpress.XtraGrid.GridControl gridList { get => dtgList; set => dtgList = value; }
-        private GridView xje { get => gvInventoryFGDetail; set => gvInventoryFGDetail = value; }
         private GridView gridViewDetail { get => gvInventoryFGDetail; set => gvInventoryFGDetail = value; }
         private GridView xih { get => gridView1; set => gridView1 = value; }
         private GridView gridViewList { get => gridView1; set => gridView1 = value; }

@@ -22,7 +22,7 @@ namespace LorveNia
 			xek.dgcPDG.DataSource = xgl;
 
 			FrmMain.SetGridViewFont(xek.gridView1);
-			FrmMain.SetGridViewFont(xje);
+			FrmMain.SetGridViewFont(gvInventoryFGDetail);
 			FrmMain.SetGridViewFont(gv);
 			FrmMain.SetGridViewFont(xih);
 			FrmMain.SetGridViewFont(gvSerial);

@@ -33,41 +33,41 @@ namespace LorveNia
                 pTrans = true;
             }
             // The first loop copies column 84158 of each matching xei row into column 33032 of
-            // every xlc row for the same product. This has to run before the row-state passes
+            // every dvInventorySO row for the same product. This has to run before the row-state passes
             // below so that the added and modified rows carry the new value when they are written.
             xei.RowFilter = bv.axad(825777);
             for (Int32 i1 = 0; i1 < xei.Count; i1++)
             {
                 // The product id is put into a filter expression, after one substring is replaced,
-                // and the trailing fragment closes it. A product with no xlc rows leaves the inner
+                // and the trailing fragment closes it. A product with no dvInventorySO rows leaves the inner
                 // loop empty.
-                xlc.RowFilter = bv.axad(57456) + xei[i1][bv.axad(4542)].ToString().Trim().Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
-                for (Int32 i2 = 0; i2 < xlc.Count; i2++)
+                dvInventorySO.RowFilter = bv.axad(57456) + xei[i1][bv.axad(4542)].ToString().Trim().Replace(bv.axad(5791), bv.axad(57455)) + bv.axad(5791);
+                for (Int32 i2 = 0; i2 < dvInventorySO.Count; i2++)
                 {
-                    xlc[i2][bv.axad(33032)] = xei[i1][bv.axad(84158)];
+                    dvInventorySO[i2][bv.axad(33032)] = xei[i1][bv.axad(84158)];
                     // EndEdit commits the assigned value, so the row's state and its current
                     // version hold it when it is read under the row-state filters below.
-                    xlc[i2].EndEdit();
+                    dvInventorySO[i2].EndEdit();
                 }
             }
             // Both filters are cleared before the RowStateFilter passes, so each pass sees every
             // row in that state and not only the last product's rows.
             xei.RowFilter = "";
-            xlc.RowFilter = "";
+            dvInventorySO.RowFilter = "";
 
             // The passes run in this order: deleted, added, modified, then unchanged when pTrans
             // is set. Under the Deleted filter the row view reads the original version, which is
             // why the key in column 36886 can still be read here.
-            xlc.RowStateFilter = DataViewRowState.Deleted;
-            if (xlc.Count > 0)
+            dvInventorySO.RowStateFilter = DataViewRowState.Deleted;
+            if (dvInventorySO.Count > 0)
             {
                 // The transaction is attached only when there is something to run. The same rule
                 // applies to pMyOdbcCommandGetTrans below, but xec always gets it.
                 pMyOdbcCommand4.Transaction = FrmMain.pTransaction;
             }
-            for (Int32 i1 = 0; i1 < xlc.Count; i1++)
+            for (Int32 i1 = 0; i1 < dvInventorySO.Count; i1++)
             {
-                pMyOdbcCommand4.Parameters[bv.axad(36886)].Value = xlc[i1][bv.axad(36886)];
+                pMyOdbcCommand4.Parameters[bv.axad(36886)].Value = dvInventorySO[i1][bv.axad(36886)];
                 try
                 {
                     // bTransactionOk gates every statement. Once it is false, the rest of the loop is skipped
@@ -85,30 +85,30 @@ namespace LorveNia
                 }
             }
 
-            xlc.RowStateFilter = DataViewRowState.Added;
+            dvInventorySO.RowStateFilter = DataViewRowState.Added;
 
-            if (xlc.Count > 0)
+            if (dvInventorySO.Count > 0)
             {
                 pMyOdbcCommandGetTrans.Transaction = FrmMain.pTransaction;
             }
-            for (Int32 i1 = 0; i1 < xlc.Count; i1++)
+            for (Int32 i1 = 0; i1 < dvInventorySO.Count; i1++)
             {
                 pMyOdbcCommandGetTrans.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                pMyOdbcCommandGetTrans.Parameters[bv.axad(33032)].Value = xlc[i1][bv.axad(33032)];
-                pMyOdbcCommandGetTrans.Parameters[bv.axad(4542)].Value = xlc[i1][bv.axad(4542)];
-                pMyOdbcCommandGetTrans.Parameters[bv.axad(18279)].Value = xlc[i1][bv.axad(18279)];
-                pMyOdbcCommandGetTrans.Parameters[bv.axad(36002)].Value = xlc[i1][bv.axad(36002)];
-                pMyOdbcCommandGetTrans.Parameters[bv.axad(40268)].Value = xlc[i1][bv.axad(40268)];
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(33032)].Value = dvInventorySO[i1][bv.axad(33032)];
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(4542)].Value = dvInventorySO[i1][bv.axad(4542)];
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(18279)].Value = dvInventorySO[i1][bv.axad(18279)];
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(36002)].Value = dvInventorySO[i1][bv.axad(36002)];
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(40268)].Value = dvInventorySO[i1][bv.axad(40268)];
                 // Every inserted row is stamped with the same caller reference, employee and
                 // FrmMain.pdTimeStamp. Rows written in one save therefore share a single
                 // timestamp.
                 pMyOdbcCommandGetTrans.Parameters[bv.axad(49854)].Value = pReference;
                 pMyOdbcCommandGetTrans.Parameters[bv.axad(36219)].Value = pTrans;
-                pMyOdbcCommandGetTrans.Parameters[bv.axad(33428)].Value = xlc[i1][bv.axad(33428)];
-                pMyOdbcCommandGetTrans.Parameters[bv.axad(16602)].Value = xlc[i1][bv.axad(16602)];
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(33428)].Value = dvInventorySO[i1][bv.axad(33428)];
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(16602)].Value = dvInventorySO[i1][bv.axad(16602)];
                 // Parameter 70930 deliberately receives the same column, 16602, as parameter
                 // 16602.
-                pMyOdbcCommandGetTrans.Parameters[bv.axad(70930)].Value = xlc[i1][bv.axad(16602)];
+                pMyOdbcCommandGetTrans.Parameters[bv.axad(70930)].Value = dvInventorySO[i1][bv.axad(16602)];
                 pMyOdbcCommandGetTrans.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
@@ -124,24 +124,24 @@ namespace LorveNia
             }
             // Modified rows reuse the update command and add key 36886 to locate the existing
             // record.
-            xlc.RowStateFilter = DataViewRowState.ModifiedCurrent;
+            dvInventorySO.RowStateFilter = DataViewRowState.ModifiedCurrent;
             xec.Transaction = FrmMain.pTransaction;
 
-            for (Int32 i1 = 0; i1 < xlc.Count; i1++)
+            for (Int32 i1 = 0; i1 < dvInventorySO.Count; i1++)
             {
                 xec.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                xec.Parameters[bv.axad(33032)].Value = xlc[i1][bv.axad(33032)];
-                xec.Parameters[bv.axad(4542)].Value = xlc[i1][bv.axad(4542)];
-                xec.Parameters[bv.axad(18279)].Value = xlc[i1][bv.axad(18279)];
-                xec.Parameters[bv.axad(36002)].Value = xlc[i1][bv.axad(36002)];
-                xec.Parameters[bv.axad(40268)].Value = xlc[i1][bv.axad(40268)];
+                xec.Parameters[bv.axad(33032)].Value = dvInventorySO[i1][bv.axad(33032)];
+                xec.Parameters[bv.axad(4542)].Value = dvInventorySO[i1][bv.axad(4542)];
+                xec.Parameters[bv.axad(18279)].Value = dvInventorySO[i1][bv.axad(18279)];
+                xec.Parameters[bv.axad(36002)].Value = dvInventorySO[i1][bv.axad(36002)];
+                xec.Parameters[bv.axad(40268)].Value = dvInventorySO[i1][bv.axad(40268)];
                 xec.Parameters[bv.axad(49854)].Value = pReference;
                 xec.Parameters[bv.axad(36219)].Value = pTrans;
-                xec.Parameters[bv.axad(33428)].Value = xlc[i1][bv.axad(33428)];
-                xec.Parameters[bv.axad(16602)].Value = xlc[i1][bv.axad(16602)];
-                xec.Parameters[bv.axad(70930)].Value = xlc[i1][bv.axad(16602)];
+                xec.Parameters[bv.axad(33428)].Value = dvInventorySO[i1][bv.axad(33428)];
+                xec.Parameters[bv.axad(16602)].Value = dvInventorySO[i1][bv.axad(16602)];
+                xec.Parameters[bv.axad(70930)].Value = dvInventorySO[i1][bv.axad(16602)];
                 xec.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-                xec.Parameters[bv.axad(36886)].Value = xlc[i1][bv.axad(36886)];
+                xec.Parameters[bv.axad(36886)].Value = dvInventorySO[i1][bv.axad(36886)];
                 try
                 {
                     if (bTransactionOk)
@@ -159,22 +159,22 @@ namespace LorveNia
             // reaches every line of the document.
             if (pTrans == true)
             {
-                xlc.RowStateFilter = DataViewRowState.Unchanged;
-                for (Int32 i1 = 0; i1 < xlc.Count; i1++)
+                dvInventorySO.RowStateFilter = DataViewRowState.Unchanged;
+                for (Int32 i1 = 0; i1 < dvInventorySO.Count; i1++)
                 {
                     xec.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                    xec.Parameters[bv.axad(33032)].Value = xlc[i1][bv.axad(33032)];
-                    xec.Parameters[bv.axad(4542)].Value = xlc[i1][bv.axad(4542)];
-                    xec.Parameters[bv.axad(18279)].Value = xlc[i1][bv.axad(18279)];
-                    xec.Parameters[bv.axad(36002)].Value = xlc[i1][bv.axad(36002)];
-                    xec.Parameters[bv.axad(40268)].Value = xlc[i1][bv.axad(40268)];
+                    xec.Parameters[bv.axad(33032)].Value = dvInventorySO[i1][bv.axad(33032)];
+                    xec.Parameters[bv.axad(4542)].Value = dvInventorySO[i1][bv.axad(4542)];
+                    xec.Parameters[bv.axad(18279)].Value = dvInventorySO[i1][bv.axad(18279)];
+                    xec.Parameters[bv.axad(36002)].Value = dvInventorySO[i1][bv.axad(36002)];
+                    xec.Parameters[bv.axad(40268)].Value = dvInventorySO[i1][bv.axad(40268)];
                     xec.Parameters[bv.axad(49854)].Value = pReference;
                     xec.Parameters[bv.axad(36219)].Value = pTrans;
-                    xec.Parameters[bv.axad(33428)].Value = xlc[i1][bv.axad(33428)];
-                    xec.Parameters[bv.axad(16602)].Value = xlc[i1][bv.axad(16602)];
-                    xec.Parameters[bv.axad(70930)].Value = xlc[i1][bv.axad(16602)];
+                    xec.Parameters[bv.axad(33428)].Value = dvInventorySO[i1][bv.axad(33428)];
+                    xec.Parameters[bv.axad(16602)].Value = dvInventorySO[i1][bv.axad(16602)];
+                    xec.Parameters[bv.axad(70930)].Value = dvInventorySO[i1][bv.axad(16602)];
                     xec.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-                    xec.Parameters[bv.axad(36886)].Value = xlc[i1][bv.axad(36886)];
+                    xec.Parameters[bv.axad(36886)].Value = dvInventorySO[i1][bv.axad(36886)];
                     try
                     {
                         if (bTransactionOk)
@@ -190,7 +190,7 @@ namespace LorveNia
             }
             // The view is reset to CurrentRows so the bound grid shows the normal set again after
             // the state passes.
-            xlc.RowStateFilter = DataViewRowState.CurrentRows;
+            dvInventorySO.RowStateFilter = DataViewRowState.CurrentRows;
         }
 
         private void PostInventory()
@@ -336,7 +336,7 @@ namespace LorveNia
             Int32 pBoxCount = BindingContext[xei].Count;
             if (pBoxCount > 0)
             {
-                xdn.Transaction = FrmMain.pTransaction;
+                pMyOdbcCommandGetAcc.Transaction = FrmMain.pTransaction;
             }
             for (Int32 pRowH = 0; pRowH < pBoxCount; pRowH++)
             {
@@ -363,16 +363,16 @@ namespace LorveNia
                         // quantity, mirroring the swap used in the stock update.
                         if (xei[pRowH][bv.axad(18387)].ToString().Trim() == xgz[pRow][bv.axad(18387)].ToString().Trim())
                         {
-                            xdn.Parameters[bv.axad(57592)].Value = xei[pRowH][bv.axad(16602)];
+                            pMyOdbcCommandGetAcc.Parameters[bv.axad(57592)].Value = xei[pRowH][bv.axad(16602)];
                         }
                         else
                         {
-                            xdn.Parameters[bv.axad(57592)].Value = xei[pRowH][bv.axad(16636)];
+                            pMyOdbcCommandGetAcc.Parameters[bv.axad(57592)].Value = xei[pRowH][bv.axad(16636)];
                         }
                     }
                     else
                     {
-                        xdn.Parameters[bv.axad(57592)].Value = xei[pRowH][bv.axad(16602)];
+                        pMyOdbcCommandGetAcc.Parameters[bv.axad(57592)].Value = xei[pRowH][bv.axad(16602)];
                     }
                 }
                 else
@@ -385,46 +385,46 @@ namespace LorveNia
 
                     if (pMultiply && xei[pRowH][bv.axad(33108)].ToString().Trim() != bv.axad(64267) && xei[pRowH][bv.axad(33108)].ToString().Trim() != bv.axad(4577) && FrmMain.GetBaseUnit(xei[pRowH][bv.axad(4542)].ToString(), xei[pRowH][bv.axad(18387)].ToString().Trim()) > 0)
                     {
-                        xdn.Parameters[bv.axad(57592)].Value = pQty * FrmMain.GetBaseUnit(xei[pRowH][bv.axad(4542)].ToString(), xei[pRowH][bv.axad(18387)].ToString().Trim());
+                        pMyOdbcCommandGetAcc.Parameters[bv.axad(57592)].Value = pQty * FrmMain.GetBaseUnit(xei[pRowH][bv.axad(4542)].ToString(), xei[pRowH][bv.axad(18387)].ToString().Trim());
                     }
                     else
                     {
-                        xdn.Parameters[bv.axad(57592)].Value = xei[pRowH][bv.axad(16602)];
+                        pMyOdbcCommandGetAcc.Parameters[bv.axad(57592)].Value = xei[pRowH][bv.axad(16602)];
                     }
                 }
-                xdn.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                xdn.Parameters[bv.axad(18336)].Value = xei[pRowH][bv.axad(18336)];
-                xdn.Parameters[bv.axad(33032)].Value = xei[pRowH][bv.axad(84158)];
-                xdn.Parameters[bv.axad(4525)].Value = xei[pRowH][bv.axad(4525)];
-                xdn.Parameters[bv.axad(19815)].Value = xei[pRowH][bv.axad(19815)];
-                xdn.Parameters[bv.axad(4542)].Value = xei[pRowH][bv.axad(4542)];
-                xdn.Parameters[bv.axad(53514)].Value = xei[pRowH][bv.axad(53514)];
-                xdn.Parameters[bv.axad(18279)].Value = xei[pRowH][bv.axad(18279)];
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(18336)].Value = xei[pRowH][bv.axad(18336)];
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(33032)].Value = xei[pRowH][bv.axad(84158)];
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(4525)].Value = xei[pRowH][bv.axad(4525)];
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(19815)].Value = xei[pRowH][bv.axad(19815)];
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(4542)].Value = xei[pRowH][bv.axad(4542)];
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(53514)].Value = xei[pRowH][bv.axad(53514)];
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(18279)].Value = xei[pRowH][bv.axad(18279)];
                 // Only the date part of the picker is stored, without the time of day.
-                xdn.Parameters[bv.axad(98009)].Value = dtpDepositDate.Value.Date;
-                xdn.Parameters[bv.axad(40268)].Value = xej[bv.axad(19073)];
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(98009)].Value = dtpDepositDate.Value.Date;
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(40268)].Value = xej[bv.axad(19073)];
                 // The history record is always written with flag 36219 set to true, regardless of
                 // the checkbox used in the stock save.
-                xdn.Parameters[bv.axad(36219)].Value = true;
-                xdn.Parameters[bv.axad(16602)].Value = xei[pRowH][bv.axad(16602)];
-                xdn.Parameters[bv.axad(16636)].Value = xei[pRowH][bv.axad(16636)];
-                xdn.Parameters[bv.axad(93552)].Value = bv.axad(4579);
-                xdn.Parameters[bv.axad(49854)].Value = xej[bv.axad(19073)];
-                xdn.Parameters[bv.axad(18387)].Value = xei[pRowH][bv.axad(18387)];
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(36219)].Value = true;
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(16602)].Value = xei[pRowH][bv.axad(16602)];
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(16636)].Value = xei[pRowH][bv.axad(16636)];
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(93552)].Value = bv.axad(4579);
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(49854)].Value = xej[bv.axad(19073)];
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(18387)].Value = xei[pRowH][bv.axad(18387)];
 
-                xdn.Parameters[bv.axad(53722)].Value = xei[pRowH][bv.axad(53722)];
-                xdn.Parameters[bv.axad(18361)].Value = xei[pRowH][bv.axad(84158)];
-                xdn.Parameters[bv.axad(18393)].Value = xej[bv.axad(18393)];
-                xdn.Parameters[bv.axad(33108)].Value = xei[pRowH][bv.axad(33108)];
-                xdn.Parameters[bv.axad(50447)].Value = 0;
-                xdn.Parameters[bv.axad(17936)].Value = xei[pRowH][bv.axad(17936)];
-                xdn.Parameters[bv.axad(17979)].Value = xei[pRowH][bv.axad(17979)];
-                xdn.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(53722)].Value = xei[pRowH][bv.axad(53722)];
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(18361)].Value = xei[pRowH][bv.axad(84158)];
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(18393)].Value = xej[bv.axad(18393)];
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(33108)].Value = xei[pRowH][bv.axad(33108)];
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(50447)].Value = 0;
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(17936)].Value = xei[pRowH][bv.axad(17936)];
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(17979)].Value = xei[pRowH][bv.axad(17979)];
+                pMyOdbcCommandGetAcc.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
                     if (bTransactionOk)
                     {
-                        xdn.ExecuteNonQuery();
+                        pMyOdbcCommandGetAcc.ExecuteNonQuery();
                     }
                 }
                 catch (Exception Err)
@@ -492,8 +492,8 @@ namespace LorveNia
                     // The first delete of an edit session calls BeginRecordEdit before any row is removed.
                     BeginRecordEdit();
                 }
-                xje.Focus();
-                xje.SelectRow(xje.FocusedRowHandle);
+                gvInventoryFGDetail.Focus();
+                gvInventoryFGDetail.SelectRow(gvInventoryFGDetail.FocusedRowHandle);
                 Int32 r1 = BindingContext[xei].Position;
                 // Removing a line of this type also deletes every row in xhg. The loop runs
                 // backwards so the deletions do not shift the rows still to be visited.
@@ -508,11 +508,11 @@ namespace LorveNia
                 bGridEdited = true;
                 bSaved = true;
                 FrmInventoryFG_UpdateQty();
-                xje.Focus();
+                gvInventoryFGDetail.Focus();
                 if (BindingContext[xei].Count > 0)
                 {
-                    xje.SelectRow(0);
-                    xje.CloseEditor();
+                    gvInventoryFGDetail.SelectRow(0);
+                    gvInventoryFGDetail.CloseEditor();
                 }
             }
             else
@@ -727,7 +727,7 @@ namespace LorveNia
             {
                 gv.SaveLayoutToRegistry(bv.axad(36935) + this.Text + gv.Name);
                 xih.SaveLayoutToRegistry(bv.axad(36935) + this.Text + xih.Name);
-                xje.SaveLayoutToRegistry(bv.axad(36935) + this.Text + xje.Name);
+                gvInventoryFGDetail.SaveLayoutToRegistry(bv.axad(36935) + this.Text + gvInventoryFGDetail.Name);
                 gvSerial.SaveLayoutToRegistry(bv.axad(36935) + this.Text + gvSerial.Name);
                 xmh.SaveLayoutToRegistry(bv.axad(36935) + this.Text + xmh.Name);
             }
@@ -744,7 +744,7 @@ namespace LorveNia
 
                 gv.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + gv.Name);
                 xih.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + xih.Name);
-                xje.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + xje.Name);
+                gvInventoryFGDetail.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + gvInventoryFGDetail.Name);
                 gvSerial.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + gvSerial.Name);
                 xmh.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + xmh.Name);
             }

@@ -885,26 +885,26 @@ namespace LorveNia
 
             if (yy > 0)
             {
-                xdt.Transaction = FrmMain.pTransaction;
+                pMyOdbcCommandTransCenAcc.Transaction = FrmMain.pTransaction;
             }
             for (I = 0; I < yy; I++)
             {
-                xdt.Parameters["employee_id"].Value = FrmMain.psEmployee_id;
-                xdt.Parameters["part_id"].Value = xie[I]["part_id"];
-                xdt.Parameters["qty_location_id"].Value = xie[I]["qty_location_id"];
-                xdt.Parameters["price_unit_id"].Value = xie[I]["price_unit_id"];
-                xdt.Parameters["lotserial_id"].Value = xie[I]["lotserial_id"];
-                xdt.Parameters["product_qty"].Value = xie[I]["product_qty"];
-                xdt.Parameters["is_priceqty"].Value = mlngedittype;
-                xdt.Parameters["qty_amt"].Value = xie[I]["qty_amt"];
-                xdt.Parameters["sys_updated"].Value = FrmMain.pdTimeStamp;
-                xdt.Parameters["date_id"].Value = xie[I]["date_id"];
+                pMyOdbcCommandTransCenAcc.Parameters["employee_id"].Value = FrmMain.psEmployee_id;
+                pMyOdbcCommandTransCenAcc.Parameters["part_id"].Value = xie[I]["part_id"];
+                pMyOdbcCommandTransCenAcc.Parameters["qty_location_id"].Value = xie[I]["qty_location_id"];
+                pMyOdbcCommandTransCenAcc.Parameters["price_unit_id"].Value = xie[I]["price_unit_id"];
+                pMyOdbcCommandTransCenAcc.Parameters["lotserial_id"].Value = xie[I]["lotserial_id"];
+                pMyOdbcCommandTransCenAcc.Parameters["product_qty"].Value = xie[I]["product_qty"];
+                pMyOdbcCommandTransCenAcc.Parameters["is_priceqty"].Value = mlngedittype;
+                pMyOdbcCommandTransCenAcc.Parameters["qty_amt"].Value = xie[I]["qty_amt"];
+                pMyOdbcCommandTransCenAcc.Parameters["sys_updated"].Value = FrmMain.pdTimeStamp;
+                pMyOdbcCommandTransCenAcc.Parameters["date_id"].Value = xie[I]["date_id"];
 
                 try
                 {
                     if (bTransactionOk)
                     {
-                        xdt.ExecuteNonQuery();
+                        pMyOdbcCommandTransCenAcc.ExecuteNonQuery();
                     }
                 }
                 catch (Exception Ex)
@@ -920,27 +920,27 @@ namespace LorveNia
 
             if (yy > 0)
             {
-                xdt.Transaction = FrmMain.pTransaction;
+                pMyOdbcCommandTransCenAcc.Transaction = FrmMain.pTransaction;
             }
 
             for (I = 0; I < yy; I++)
             {
-                xdt.Parameters["employee_id"].Value = FrmMain.psEmployee_id;
-                xdt.Parameters["part_id"].Value = xie[I]["part_id"];
-                xdt.Parameters["qty_location_id"].Value = xie[I]["qty_location_id"];
-                xdt.Parameters["price_unit_id"].Value = xie[I]["price_unit_id"];
-                xdt.Parameters["lotserial_id"].Value = xie[I]["lotserial_id"];
-                xdt.Parameters["product_qty"].Value = xie[I]["product_qty"];
-                xdt.Parameters["is_priceqty"].Value = mlngedittype;
-                xdt.Parameters["qty_amt"].Value = xie[I]["qty_amt"];
-                xdt.Parameters["sys_updated"].Value = FrmMain.pdTimeStamp;
-                xdt.Parameters["date_id"].Value = xie[I]["date_id"];
+                pMyOdbcCommandTransCenAcc.Parameters["employee_id"].Value = FrmMain.psEmployee_id;
+                pMyOdbcCommandTransCenAcc.Parameters["part_id"].Value = xie[I]["part_id"];
+                pMyOdbcCommandTransCenAcc.Parameters["qty_location_id"].Value = xie[I]["qty_location_id"];
+                pMyOdbcCommandTransCenAcc.Parameters["price_unit_id"].Value = xie[I]["price_unit_id"];
+                pMyOdbcCommandTransCenAcc.Parameters["lotserial_id"].Value = xie[I]["lotserial_id"];
+                pMyOdbcCommandTransCenAcc.Parameters["product_qty"].Value = xie[I]["product_qty"];
+                pMyOdbcCommandTransCenAcc.Parameters["is_priceqty"].Value = mlngedittype;
+                pMyOdbcCommandTransCenAcc.Parameters["qty_amt"].Value = xie[I]["qty_amt"];
+                pMyOdbcCommandTransCenAcc.Parameters["sys_updated"].Value = FrmMain.pdTimeStamp;
+                pMyOdbcCommandTransCenAcc.Parameters["date_id"].Value = xie[I]["date_id"];
 
                 try
                 {
                     if (bTransactionOk)
                     {
-                        xdt.ExecuteNonQuery();
+                        pMyOdbcCommandTransCenAcc.ExecuteNonQuery();
                     }
                 }
                 catch (Exception Ex)
