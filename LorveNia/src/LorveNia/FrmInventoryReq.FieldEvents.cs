@@ -82,7 +82,7 @@ namespace LorveNia
             SaveVuItem(true);
             NewRecord();
             FrmMain.pbMenu = true;
-            if (acxt == 1)
+            if (_intSelectedTab == 1)
             {
                 FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionProductsReq1;
             }
@@ -420,10 +420,10 @@ namespace LorveNia
             acwo[bv.axad(113806)] = FrmMain.psEmployee_id;
             acwo.EndEdit();
             // The last used number is stored per department when department numbering is on, and
-            // globally otherwise. The key depends on the form kind held in acxt.
+            // globally otherwise. The key depends on the form kind held in _intSelectedTab.
             if (FrmMain.pbDepartmentNo)
             {
-                if (acxt == 1)
+                if (_intSelectedTab == 1)
                 {
                     acwr.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(64401), tmpDocNo);
                 }
@@ -432,7 +432,7 @@ namespace LorveNia
                     acwr.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(64404), tmpDocNo);
                 }
             }
-            else if (acxt == 1)
+            else if (_intSelectedTab == 1)
             {
                 acwr.SaveLastNumber(bv.axad(64401), tmpDocNo);
             }
@@ -470,7 +470,7 @@ namespace LorveNia
                 acwo.EndEdit();
                 if (FrmMain.pbDepartmentNo)
                 {
-                    if (acxt == 1)
+                    if (_intSelectedTab == 1)
                     {
                         acwr.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(64401), tmpDocNo);
                     }
@@ -479,7 +479,7 @@ namespace LorveNia
                         acwr.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(64404), tmpDocNo);
                     }
                 }
-                else if (acxt == 1)
+                else if (_intSelectedTab == 1)
                 {
                     acwr.SaveLastNumber(bv.axad(64401), tmpDocNo);
                 }
@@ -673,10 +673,10 @@ namespace LorveNia
         {
             double tmpPrice = 0;
             DataRow tmpDataRow;
-            // Fills detail row acxu from the item lookup. If the reader returns several rows, the
+            // Fills detail row _intCurrentRow from the item lookup. If the reader returns several rows, the
             // last row's values win. If it returns none, only the code is set and the price
             // becomes 0.
-            tmpDataRow = acwn[acxu].Row;
+            tmpDataRow = acwn[_intCurrentRow].Row;
             tmpDataRow[bv.axad(4542)] = pszDocNo;
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
             {
@@ -690,42 +690,42 @@ namespace LorveNia
                 {
                     if (FrmMain.pbIsNoPOSODesc)
                     {
-                        acwn[acxu].Row[bv.axad(4525)] = acwi[bv.axad(4525)];
-                        acwn[acxu].Row[bv.axad(17936)] = acwi[bv.axad(59201)];
+                        acwn[_intCurrentRow].Row[bv.axad(4525)] = acwi[bv.axad(4525)];
+                        acwn[_intCurrentRow].Row[bv.axad(17936)] = acwi[bv.axad(59201)];
                     }
                     else if (FrmMain.pbIsEngThai)
                     {
                         if (FrmMain.psLanguage == bv.axad(4583))
                         {
-                            acwn[acxu].Row[bv.axad(4525)] = acwi[bv.axad(58531)];
+                            acwn[_intCurrentRow].Row[bv.axad(4525)] = acwi[bv.axad(58531)];
                         }
                         else
                         {
-                            acwn[acxu].Row[bv.axad(4525)] = acwi[bv.axad(59208)];
+                            acwn[_intCurrentRow].Row[bv.axad(4525)] = acwi[bv.axad(59208)];
                         }
                     }
                     else
                     {
-                        acwn[acxu].Row[bv.axad(4525)] = acwi[bv.axad(59208)];
+                        acwn[_intCurrentRow].Row[bv.axad(4525)] = acwi[bv.axad(59208)];
                     }
-                    acwn[acxu].Row[bv.axad(19815)] = acwi[bv.axad(19815)];
+                    acwn[_intCurrentRow].Row[bv.axad(19815)] = acwi[bv.axad(19815)];
                     // Both quantity fields start at 1, so the amount written after the loop equals
                     // the unit price. For example, a price of 25 gives an amount of 25.
-                    acwn[acxu].Row[bv.axad(16602)] = 1;
-                    acwn[acxu].Row[bv.axad(18322)] = 1;
-                    acwn[acxu].Row[bv.axad(18279)] = FrmMain.pszLocation;
-                    acwn[acxu].Row[bv.axad(33108)] = acwi[bv.axad(33108)];
+                    acwn[_intCurrentRow].Row[bv.axad(16602)] = 1;
+                    acwn[_intCurrentRow].Row[bv.axad(18322)] = 1;
+                    acwn[_intCurrentRow].Row[bv.axad(18279)] = FrmMain.pszLocation;
+                    acwn[_intCurrentRow].Row[bv.axad(33108)] = acwi[bv.axad(33108)];
                     try
                     {
                         // If the price unit cannot be read, the first entry of the unit list is
                         // used instead.
-                        acwn[acxu].Row[bv.axad(18387)] = acwi[bv.axad(58779)].ToString();
+                        acwn[_intCurrentRow].Row[bv.axad(18387)] = acwi[bv.axad(58779)].ToString();
                     }
                     catch
                     {
                         MiscTable tmpUnit = new MiscTable();
                         tmpUnit = (MiscTable)acyy[0];
-                        acwn[acxu].Row[bv.axad(18387)] = tmpUnit.Code;
+                        acwn[_intCurrentRow].Row[bv.axad(18387)] = tmpUnit.Code;
                     }
                     try
                     {
@@ -737,19 +737,19 @@ namespace LorveNia
                     }
                     try
                     {
-                        acwn[acxu].Row[bv.axad(53722)] = (bool)acwi[bv.axad(53722)];
+                        acwn[_intCurrentRow].Row[bv.axad(53722)] = (bool)acwi[bv.axad(53722)];
                     }
                     catch
                     {
-                        acwn[acxu].Row[bv.axad(53722)] = false;
+                        acwn[_intCurrentRow].Row[bv.axad(53722)] = false;
                     }
                     try
                     {
-                        acwn[acxu].Row[bv.axad(53514)] = (bool)acwi[bv.axad(53514)];
+                        acwn[_intCurrentRow].Row[bv.axad(53514)] = (bool)acwi[bv.axad(53514)];
                     }
                     catch
                     {
-                        acwn[acxu].Row[bv.axad(53514)] = false;
+                        acwn[_intCurrentRow].Row[bv.axad(53514)] = false;
                     }
                 }
                 catch (Exception ex)
@@ -760,17 +760,17 @@ namespace LorveNia
             // The reader is closed before the connection. The price fields are written after the
             // loop so a failed row still leaves a defined value.
             acwi.Close();
-            acwn[acxu].Row[bv.axad(84158)] = tmpPrice;
-            acwn[acxu].Row[bv.axad(18336)] = tmpPrice;
-            if (acxt == 1)
+            acwn[_intCurrentRow].Row[bv.axad(84158)] = tmpPrice;
+            acwn[_intCurrentRow].Row[bv.axad(18336)] = tmpPrice;
+            if (_intSelectedTab == 1)
             {
-                acwn[acxu].Row[bv.axad(113808)] = bv.axad(4579);
+                acwn[_intCurrentRow].Row[bv.axad(113808)] = bv.axad(4579);
             }
             else
             {
-                acwn[acxu].Row[bv.axad(113808)] = bv.axad(318905);
+                acwn[_intCurrentRow].Row[bv.axad(113808)] = bv.axad(318905);
             }
-            acwn[acxu].EndEdit();
+            acwn[_intCurrentRow].EndEdit();
             FrmMain.ConnectionStd.Close();
             adca.RefreshDataSource();
         }
@@ -780,7 +780,7 @@ namespace LorveNia
             string tmpReport = "";
             if (adao.Items.Count > 0)
             {
-                if (acxt == 1)
+                if (_intSelectedTab == 1)
                 {
                     tmpReport = acwr.GetLastReport(this.Text + bv.axad(64401));
                 }

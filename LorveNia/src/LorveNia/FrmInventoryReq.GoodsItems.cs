@@ -297,7 +297,7 @@ namespace LorveNia
 			// SQL text.
 			string sWhIn = (acyg ?? "").Replace("'", "''");
 			string sWhOut = (acyh ?? "").Replace("'", "''");
-			if(acxt==1)
+			if(_intSelectedTab==1)
 				oCommand.CommandText = bv.axad(775250) + sWhIn + bv.axad(775665) + sWhOut + bv.axad(899594);
 			else
 				oCommand.CommandText = bv.axad(775250) + sWhIn + bv.axad(775665) + sWhOut + bv.axad(899640);

@@ -575,7 +575,7 @@ namespace LorveNia
             string i = "";
             try
             {
-                i = acwn[acxu]["szProcessType"].ToString();
+                i = acwn[_intCurrentRow]["szProcessType"].ToString();
             }
             catch { }
             int a = e.RowHandle;
@@ -628,7 +628,7 @@ namespace LorveNia
             bool boolNextLine = false;
             bool boolNotFound = true;
             // -1 means no current detail row to write a scanned item into.
-            if (acxu == -1) { return; }
+            if (_intCurrentRow == -1) { return; }
 
             string szItem = szCode;
             if (szItem.Length > 20)
@@ -659,10 +659,10 @@ namespace LorveNia
                     szCode = adco[intFound]["szItem_ID"].ToString();
                 }
                 adco.Sort = szSort;
-                acwn[acxu]["szItem_ID"] = szCode;
-                acwn[acxu][bv.axad(17936)] = szSerial;
-                acwn[acxu][bv.axad(17979)] = dtExpired;
-                acwn[acxu].EndEdit();
+                acwn[_intCurrentRow]["szItem_ID"] = szCode;
+                acwn[_intCurrentRow][bv.axad(17936)] = szSerial;
+                acwn[_intCurrentRow][bv.axad(17979)] = dtExpired;
+                acwn[_intCurrentRow].EndEdit();
                 szItem = szCode;
                 if (FrmMain.pbIsPOSNextLine) { boolNextLine = true; }
             }
@@ -705,8 +705,8 @@ namespace LorveNia
                 Getinventory(szItem);
                 if (!string.IsNullOrEmpty(detail.ItemID))
                 {
-                    acwn[acxu]["szUnit"] = detail.UnitOfMeasure;
-                    acwn[acxu].EndEdit();
+                    acwn[_intCurrentRow]["szUnit"] = detail.UnitOfMeasure;
+                    acwn[_intCurrentRow].EndEdit();
                 }
             }
 

@@ -183,8 +183,6 @@ namespace LorveNia
         private GeneralPurpose acwr { get => GenPur; set => GenPur = value; }
 
         // Fields under their short names; some are the constructor's fields for tab positions and sizes.
-        private int acxt { get => _intSelectedTab; set => _intSelectedTab = value; }
-        private int acxu { get => _intCurrentRow; set => _intCurrentRow = value; }
         private OdbcCommand actu = new OdbcCommand(), actv = new OdbcCommand(), actw = new OdbcCommand(), actx = new OdbcCommand(), acty = new OdbcCommand(), actz = new OdbcCommand(), acua = new OdbcCommand(), acub = new OdbcCommand();
         private OdbcCommand acuc = new OdbcCommand(), acuh = new OdbcCommand(), acui = new OdbcCommand(), acuj = new OdbcCommand(), acuk = new OdbcCommand(), acum = new OdbcCommand(), acun = new OdbcCommand(), acup = new OdbcCommand();
         private OdbcCommand acur = new OdbcCommand(), acus = new OdbcCommand(), acut = new OdbcCommand(), acuu = new OdbcCommand(), acuv = new OdbcCommand(), acux = new OdbcCommand(), acva = new OdbcCommand(), acvb = new OdbcCommand();

@@ -93,7 +93,7 @@ public partial class FrmInventoryReq : MDIForm
                 text = this.adcb.GetFocusedRowCellDisplayText(this.adcf).ToString();
             }
 
-            int num4 = this.acxu;
+            int num4 = this._intCurrentRow;
             double result = 0.0;
             try
             {
@@ -222,7 +222,7 @@ public partial class FrmInventoryReq : MDIForm
                 text = this.adcb.GetFocusedRowCellDisplayText(this.adch).ToString();
             }
 
-            int num4 = this.acxu;
+            int num4 = this._intCurrentRow;
             double result = 0.0;
             try
             {
@@ -314,7 +314,7 @@ public partial class FrmInventoryReq : MDIForm
     }
 
     /// <summary>
-    /// This handler uses the binding position rather than acxu to pick the row, and it runs
+    /// This handler uses the binding position rather than _intCurrentRow to pick the row, and it runs
     /// regardless of acww and acwu.
     /// </summary>
     private void OnPackQtyValidated(object e, EventArgs g)
@@ -692,7 +692,7 @@ public partial class FrmInventoryReq : MDIForm
     /// <summary>
     /// When the item is found in addl, Qty goes up by 1 and Weight is recomputed (Qty 2 to 3 with
     /// PackQty 0.5 gives Weight 1.5). Otherwise a new acwn row is added, its position is stored in
-    /// acxu, and the method returns false.
+    /// _intCurrentRow, and the method returns false.
     /// </summary>
     private bool IncrementExistingItem(string e)
     {
@@ -723,7 +723,7 @@ public partial class FrmInventoryReq : MDIForm
         }
 
         this.BindingContext[this.acwn].AddNew();
-        this.acxu = this.BindingContext[this.acwn].Position;
+        this._intCurrentRow = this.BindingContext[this.acwn].Position;
         return false;
     }
 

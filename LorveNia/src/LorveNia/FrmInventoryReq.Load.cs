@@ -34,7 +34,7 @@ namespace LorveNia
             LorveNia.dsInventory.InventoryDataTable dtRequisition = this.aczu.Inventory;
             vpPi.GetInventoryPI(dtRequisition);
 
-            if (this.acxt == 1)
+            if (this._intSelectedTab == 1)
             {
                 // In mode 1 the check-mark helper is bound to the grid and its columns. In the
                 // other mode an empty helper is created, so _GroupCheckQR is never null.
@@ -43,7 +43,7 @@ namespace LorveNia
             else
             {
                 // The column is both hidden and made read-only, so it can be neither seen nor
-                // edited when acxt is not 1.
+                // edited when _intSelectedTab is not 1.
                 this.adds.Visible = false;
                 this.adds.OptionsColumn.ReadOnly = true;
                 this._GroupCheckQR = new GridCheckMarksSQ();
@@ -134,7 +134,7 @@ namespace LorveNia
             this.adda.DataSource = this.acyp;
             this.InitializeQueries();
             this.AddParameterRequisitionMaster();
-            if (this.acxt == 1)
+            if (this._intSelectedTab == 1)
                 this.ukErrorProvider.SetHelpKeyword(this, Conversions.ToString(735450));
             else
                 this.ukErrorProvider.SetHelpKeyword(this, Conversions.ToString(501976));
@@ -177,7 +177,7 @@ namespace LorveNia
             this.acye = FrmMain.GetControl(Conversions.ToString(17597));
             this.acyf = FrmMain.GetAccountName(this.acye);
 
-            if (this.acxt == 1)
+            if (this._intSelectedTab == 1)
             {
                 this.actu.CommandText = Conversions.ToString(879508);
             }
@@ -218,7 +218,7 @@ namespace LorveNia
             catch
             {
             }
-            if (this.acxt == 1)
+            if (this._intSelectedTab == 1)
             {
                 this.actu.CommandText = Conversions.ToString(879164);
             }
@@ -289,9 +289,9 @@ namespace LorveNia
             // filled.
             this.acxk = false;
 
-            // Cost columns are hidden only when acxt is 1 and the user lacks cost rights. In the
+            // Cost columns are hidden only when _intSelectedTab is 1 and the user lacks cost rights. In the
             // other mode they stay visible.
-            if ((this.acxt == 1) && !FrmMain.pbIsCost)
+            if ((this._intSelectedTab == 1) && !FrmMain.pbIsCost)
             {
                 this.adcj.Visible = false;
                 this.adcl.Visible = false;
@@ -320,7 +320,7 @@ namespace LorveNia
             this.aczo.Text = FrmMain.GetWord(Conversions.ToString(31098));
             this.aczy.Text = FrmMain.GetWord(Conversions.ToString(84731));
             this.addk.Text = FrmMain.GetWord(Conversions.ToString(31040));
-            if (this.acxt == 1)
+            if (this._intSelectedTab == 1)
             {
                 this.aczm.Text = FrmMain.GetWord(Conversions.ToString(879232));
                 this.aczn.Text = FrmMain.GetWord(Conversions.ToString(879290));

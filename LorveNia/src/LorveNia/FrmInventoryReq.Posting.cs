@@ -90,10 +90,10 @@ namespace LorveNia
                 this.actw.Parameters[bv.axad(18387)].Value = this.acwn[lngPos][bv.axad(18387)];
                 this.actw.Parameters[bv.axad(33108)].Value = this.acwn[lngPos][bv.axad(33108)];
                 this.actw.Parameters[bv.axad(84158)].Value = this.acwn[lngPos][bv.axad(84158)];
-                // When acxt is 1, the line's own value in this column is sent. Otherwise the value
+                // When _intSelectedTab is 1, the line's own value in this column is sent. Otherwise the value
                 // from the 18336 column is copied into it, so both parameters carry the same
                 // number.
-                if (this.acxt == 1)
+                if (this._intSelectedTab == 1)
                 {
                     this.actw.Parameters[bv.axad(111094)].Value = this.acwn[lngPos][bv.axad(111094)];
                 }
@@ -143,7 +143,7 @@ namespace LorveNia
                 this.acty.Parameters[bv.axad(18387)].Value = this.acwn[lngPos][bv.axad(18387)];
                 this.acty.Parameters[bv.axad(33108)].Value = this.acwn[lngPos][bv.axad(33108)];
                 this.acty.Parameters[bv.axad(84158)].Value = this.acwn[lngPos][bv.axad(84158)];
-                if (this.acxt == 1)
+                if (this._intSelectedTab == 1)
                 {
                     this.acty.Parameters[bv.axad(111094)].Value = this.acwn[lngPos][bv.axad(111094)];
                 }

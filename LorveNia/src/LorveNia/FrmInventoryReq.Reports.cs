@@ -23,8 +23,8 @@ namespace LorveNia
             {
                 this.adfs = this.adao.Text;
                 // The last used layout is saved under a key built from the form title; the " (Non
-                // C)" suffix keeps a separate choice for the mode where acxt is not 1.
-                if (this.acxt == 1)
+                // C)" suffix keeps a separate choice for the mode where _intSelectedTab is not 1.
+                if (this._intSelectedTab == 1)
                 {
                     this.acwr.SaveLastReport(this.Text + " - ", this.adao.Text);
                 }
@@ -201,9 +201,9 @@ namespace LorveNia
                         {
                             amount = 0.0;
                         }
-                        // With acxt equal to 1 and no cost rights, quantities and values are
+                        // With _intSelectedTab equal to 1 and no cost rights, quantities and values are
                         // blanked so users without cost rights never see them on the report.
-                        if ((this.acxt == 1) && !FrmMain.pbIsCost)
+                        if ((this._intSelectedTab == 1) && !FrmMain.pbIsCost)
                         {
                             amount = 0.0;
                             quantity = 0.0;
@@ -379,7 +379,7 @@ namespace LorveNia
                 // Totals and amount words go only on the last page row, which is also where the
                 // "No" page number ends.
                 this.aczw[row]["acCost3"] = totalQuantity;
-                if ((this.acxt == 1) && !FrmMain.pbIsCost)
+                if ((this._intSelectedTab == 1) && !FrmMain.pbIsCost)
                 {
                     this.aczw[row]["memoCurrencyRate"] = 0;
                 }
@@ -390,7 +390,7 @@ namespace LorveNia
                 this.aczw[row]["No"] = reportNo;
                 // Amount in words is left blank when the numeric amount above is blanked for users
                 // without cost rights.
-                if (!((this.acxt == 1) && !FrmMain.pbIsCost))
+                if (!((this._intSelectedTab == 1) && !FrmMain.pbIsCost))
                 {
                     this.aczw[row]["memoDocText"] = this.acwr.StrNumber(this.aczr[docRow]["acAmnt"].ToString().Trim());
                 }
@@ -457,7 +457,7 @@ namespace LorveNia
             this.adcq[position]["acCurrency"] = FrmMain.GetDescription(this.aczr[source]["acCurrency"].ToString().Trim(), this.acyu);
             this.adcq[position]["acRemark"] = this.aczr[source]["acRemark"];
             this.adcq[position]["acWarehousecvDestination"] = FrmMain.GetDescription(this.aczr[source]["acWarehousecvDestination"].ToString().Trim(), this.acyn);
-            if ((this.acxt == 1) && !FrmMain.pbIsCost)
+            if ((this._intSelectedTab == 1) && !FrmMain.pbIsCost)
             {
                 this.adcq[position]["acAmnt"] = 0;
             }
@@ -520,7 +520,7 @@ namespace LorveNia
                 {
                     this.adcr[position]["acQnty"] = this.acwn[index]["acQnty"];
                     this.adcr[position]["acNetL"] = this.acwn[index]["acNetL"];
-                    if ((this.acxt == 1) && !FrmMain.pbIsCost)
+                    if ((this._intSelectedTab == 1) && !FrmMain.pbIsCost)
                     {
                         this.adcr[position]["memoQnty"] = 0;
                         this.adcr[position]["memoNet"] = 0;
@@ -621,7 +621,7 @@ namespace LorveNia
                         {
                             amount = 0.0;
                         }
-                        if ((this.acxt == 1) && !FrmMain.pbIsCost)
+                        if ((this._intSelectedTab == 1) && !FrmMain.pbIsCost)
                         {
                             amount = 0.0;
                             quantity = 0.0;
@@ -649,7 +649,7 @@ namespace LorveNia
                     column++;
                     lineNo++;
                 }
-                if ((this.acxt == 1) && !FrmMain.pbIsCost)
+                if ((this._intSelectedTab == 1) && !FrmMain.pbIsCost)
                 {
                     this.aczw[row]["memoCurrencyRate"] = 0;
                 }
@@ -660,7 +660,7 @@ namespace LorveNia
                 this.aczw[row]["No"] = reportNo;
                 // Amount in words is left blank when the numeric amount above is blanked for users
                 // without cost rights.
-                if (!((this.acxt == 1) && !FrmMain.pbIsCost))
+                if (!((this._intSelectedTab == 1) && !FrmMain.pbIsCost))
                 {
                     this.aczw[row]["memoDocText"] = this.acwr.StrNumber(this.adaq[docRow]["acAmnt"].ToString().Trim());
                 }
@@ -712,7 +712,7 @@ namespace LorveNia
             this.adcq[position]["acCurrency"] = FrmMain.GetDescription(this.adaq[source]["acCurrency"].ToString().Trim(), this.acyu);
             this.adcq[position]["acRemark"] = this.adaq[source]["acRemark"];
             this.adcq[position]["acWarehousecvDestination"] = FrmMain.GetDescription(this.adaq[source]["acWarehousecvDestination"].ToString().Trim(), this.acyn);
-            if ((this.acxt == 1) && !FrmMain.pbIsCost)
+            if ((this._intSelectedTab == 1) && !FrmMain.pbIsCost)
             {
                 this.adcq[position]["acAmnt"] = 0;
             }
@@ -771,7 +771,7 @@ namespace LorveNia
                 {
                     this.adcr[position]["acQnty"] = this.adex[index]["acQnty"];
                     this.adcr[position]["acNetL"] = this.adex[index]["acNetL"];
-                    if ((this.acxt == 1) && !FrmMain.pbIsCost)
+                    if ((this._intSelectedTab == 1) && !FrmMain.pbIsCost)
                     {
                         this.adcr[position]["memoQnty"] = 0;
                         this.adcr[position]["memoNet"] = 0;

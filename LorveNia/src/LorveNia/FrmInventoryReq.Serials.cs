@@ -887,11 +887,11 @@ namespace LorveNia
                 acum.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
                 acum.Parameters[bv.axad(18031)].Value = acwo[bv.axad(19073)];
                 // When the date option is checked, the chosen date is used and the flag equals
-                // acxt == 1. Otherwise each row keeps its own date and the flag is reversed.
+                // _intSelectedTab == 1. Otherwise each row keeps its own date and the flag is reversed.
                 if (adab.Checked)
                 {
                     acum.Parameters[bv.axad(50454)].Value = aczv.Value.Date;
-                    if (acxt == 1)
+                    if (_intSelectedTab == 1)
                     {
                         acum.Parameters[bv.axad(50447)].Value = true;
                     }
@@ -903,7 +903,7 @@ namespace LorveNia
                 else
                 {
                     acum.Parameters[bv.axad(50454)].Value = aczx[i][bv.axad(50454)];
-                    if (acxt == 1)
+                    if (_intSelectedTab == 1)
                     {
                         acum.Parameters[bv.axad(50447)].Value = false;
                     }

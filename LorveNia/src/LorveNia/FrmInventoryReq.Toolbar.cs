@@ -377,7 +377,7 @@ namespace LorveNia
             this.acxz = this.BindingContext[this.aczr].Position;
             if (FrmMain.pbDepartmentNo)
             {
-                if (this.acxt == 1)
+                if (this._intSelectedTab == 1)
                 {
                     this.acyi = this.acwr.GetNewNumberDep(FrmMain.pszDepartmentNo, bv.axad(64401));
                 }
@@ -386,7 +386,7 @@ namespace LorveNia
                     this.acyi = this.acwr.GetNewNumberDep(FrmMain.pszDepartmentNo, bv.axad(64404));
                 }
             }
-            else if (this.acxt == 1)
+            else if (this._intSelectedTab == 1)
             {
                 this.acyi = this.acwr.GetNewNumber(bv.axad(64401));
             }
@@ -502,7 +502,7 @@ namespace LorveNia
                     // write succeeded.
                     if (this.vIsTran)
                     {
-                        if (this.acxt == 1)
+                        if (this._intSelectedTab == 1)
                         {
                             this.SaveSerialStatus();
                             if (this.vIsTran)
@@ -527,7 +527,7 @@ namespace LorveNia
                     // added only when perpetual inventory and ledger update are both enabled.
                     if (this.adab.Checked)
                     {
-                        if (this.acxt == 1)
+                        if (this._intSelectedTab == 1)
                         {
                             if (this.vIsTran)
                             {
@@ -715,7 +715,7 @@ namespace LorveNia
             }
             // The document type column follows the requisition/return mode. A mode value of 1 uses
             // one type code, and any other value uses the other.
-            if (this.acxt == 1)
+            if (this._intSelectedTab == 1)
             {
                 this.acwo[bv.axad(113808)] = bv.axad(4579);
             }
