@@ -46,9 +46,9 @@ namespace LorveNia
 			dvInvenMaster = new System.Data.DataView();
 			aiqf = new dsInventory();
 			aips = new System.Windows.Forms.HelpProvider();
-			aipt = new System.Windows.Forms.TabControl();
+			xtraTabControl3 = new System.Windows.Forms.TabControl();
 			aipu = new System.Windows.Forms.TabPage();
-			aipw = new AccPanel();
+			panelMain = new AccPanel();
 			aitn = new System.Windows.Forms.TextBox();
 			aito = new System.Windows.Forms.Label();
 			pnlQuickInput = new System.Windows.Forms.Panel();
@@ -58,15 +58,15 @@ namespace LorveNia
 			aiqo = new System.Windows.Forms.Label();
 			aipz = new System.Windows.Forms.Label();
 			aiqn = new System.Windows.Forms.Label();
-			aipy = new System.Windows.Forms.ComboBox();
+			comboBoxRecord = new System.Windows.Forms.ComboBox();
 			aiuh = new System.Windows.Forms.ContextMenuStrip(aiur);
 			aiui = new System.Windows.Forms.ToolStripMenuItem();
 			aiuj = new System.Windows.Forms.ToolStripMenuItem();
 			cmbStockTo = new System.Windows.Forms.ComboBox();
 			aiqa = new System.Windows.Forms.Label();
 			cmbStockFrom = new System.Windows.Forms.ComboBox();
-			aiqg = new System.Windows.Forms.DateTimePicker();
-			aiqj = new System.Windows.Forms.CheckBox();
+			pDate = new System.Windows.Forms.DateTimePicker();
+			pCheckPost = new System.Windows.Forms.CheckBox();
 			subGridControl = new DevExpress.XtraGrid.GridControl();
 			aisl = new DevExpress.XtraGrid.Views.Grid.GridView();
 			aism = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -118,16 +118,16 @@ namespace LorveNia
 			aitj = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 			aitk = new DevExpress.XtraGrid.Columns.GridColumn();
 			aitl = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-			aiqy = new System.Windows.Forms.Button();
+			buttonOption = new System.Windows.Forms.Button();
 			aipv = new System.Windows.Forms.TabPage();
 			airb = new DevExpress.XtraEditors.SplitContainerControl();
-			aiuk = new System.Windows.Forms.CheckBox();
+			pCheckSpreadsheet = new System.Windows.Forms.CheckBox();
 			dateEditStart = new System.Windows.Forms.DateTimePicker();
-			aiqq = new System.Windows.Forms.DateTimePicker();
-			aiqu = new System.Windows.Forms.Button();
+			dtpEndDate = new System.Windows.Forms.DateTimePicker();
+			buttonAction = new System.Windows.Forms.Button();
 			aiqs = new System.Windows.Forms.Label();
 			aiqt = new System.Windows.Forms.Label();
-			aiue = new DevExpress.XtraTab.XtraTabControl();
+			xtraTabMovement = new DevExpress.XtraTab.XtraTabControl();
 			xtraTabPage1 = new DevExpress.XtraTab.XtraTabPage();
 			tppageChildLedger = new DevExpress.XtraTab.XtraTabPage();
 			airu = new DevExpress.XtraGrid.GridControl();
@@ -164,9 +164,9 @@ namespace LorveNia
 			((System.ComponentModel.ISupportInitialize)(airk)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(dvInvenMaster)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(aiqf)).BeginInit();
-			aipt.SuspendLayout();
+			xtraTabControl3.SuspendLayout();
 			aipu.SuspendLayout();
-			aipw.SuspendLayout();
+			panelMain.SuspendLayout();
 			pnlQuickInput.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(aiqd)).BeginInit();
 			aiuh.SuspendLayout();
@@ -199,8 +199,8 @@ namespace LorveNia
 			aipv.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(airb)).BeginInit();
 			((System.Windows.Forms.Control)(airb)).SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(aiue)).BeginInit();
-			((System.Windows.Forms.Control)(aiue)).SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(xtraTabMovement)).BeginInit();
+			((System.Windows.Forms.Control)(xtraTabMovement)).SuspendLayout();
 			((System.Windows.Forms.Control)(xtraTabPage1)).SuspendLayout();
 			((System.Windows.Forms.Control)(tppageChildLedger)).SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(airu)).BeginInit();
@@ -434,23 +434,23 @@ namespace LorveNia
 			aiqf.Locale = new System.Globalization.CultureInfo(AccRemoting.BaseConstant.axad(5037));
 			aiqf.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
 			// 
-			// aipt
+			// xtraTabControl3
 			// 
-			aipt.Controls.Add(aipu);
-			aipt.Controls.Add(aipv);
-			aipt.Dock = System.Windows.Forms.DockStyle.Fill;
-			aipt.Location = new System.Drawing.Point(0, 0);
-			aipt.Name = AccRemoting.BaseConstant.axad(16696);
-			aipt.SelectedIndex = 0;
-			aipt.Size = new System.Drawing.Size(703, 418);
-			aipt.TabIndex = 0;
-			aipt.TabStop = false;
-			aipt.Click += new System.EventHandler(Tab_Click);
+			xtraTabControl3.Controls.Add(aipu);
+			xtraTabControl3.Controls.Add(aipv);
+			xtraTabControl3.Dock = System.Windows.Forms.DockStyle.Fill;
+			xtraTabControl3.Location = new System.Drawing.Point(0, 0);
+			xtraTabControl3.Name = AccRemoting.BaseConstant.axad(16696);
+			xtraTabControl3.SelectedIndex = 0;
+			xtraTabControl3.Size = new System.Drawing.Size(703, 418);
+			xtraTabControl3.TabIndex = 0;
+			xtraTabControl3.TabStop = false;
+			xtraTabControl3.Click += new System.EventHandler(Tab_Click);
 			// 
 			// aipu
 			// 
 			aipu.BackColor = System.Drawing.SystemColors.ControlLightLight;
-			aipu.Controls.Add(aipw);
+			aipu.Controls.Add(panelMain);
 			aipu.Controls.Add(pnlDetail);
 			aipu.Controls.Add(aiqx);
 			aipu.Location = new System.Drawing.Point(4, 27);
@@ -460,20 +460,20 @@ namespace LorveNia
 			aipu.Text = AccRemoting.BaseConstant.axad(16692);
 			aipu.Paint += new System.Windows.Forms.PaintEventHandler(tabPage_Paint);
 			// 
-			// aipw
+			// panelMain
 			// 
-			aipw.BackColor = System.Drawing.SystemColors.ControlLightLight;
-			aipw.Controls.Add(aitn);
-			aipw.Controls.Add(aito);
-			aipw.Controls.Add(pnlQuickInput);
-			aipw.Controls.Add(subGridControl);
-			aipw.Controls.Add(aiqp);
-			aipw.Controls.Add(cmbReport);
-			aipw.Dock = System.Windows.Forms.DockStyle.Fill;
-			aipw.Location = new System.Drawing.Point(0, 0);
-			aipw.Name = AccRemoting.BaseConstant.axad(4140);
-			aipw.Size = new System.Drawing.Size(695, 387);
-			aipw.TabIndex = 0;
+			panelMain.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			panelMain.Controls.Add(aitn);
+			panelMain.Controls.Add(aito);
+			panelMain.Controls.Add(pnlQuickInput);
+			panelMain.Controls.Add(subGridControl);
+			panelMain.Controls.Add(aiqp);
+			panelMain.Controls.Add(cmbReport);
+			panelMain.Dock = System.Windows.Forms.DockStyle.Fill;
+			panelMain.Location = new System.Drawing.Point(0, 0);
+			panelMain.Name = AccRemoting.BaseConstant.axad(4140);
+			panelMain.Size = new System.Drawing.Size(695, 387);
+			panelMain.TabIndex = 0;
 			// 
 			// aitn
 			// 
@@ -504,12 +504,12 @@ namespace LorveNia
 			pnlQuickInput.Controls.Add(aiqo);
 			pnlQuickInput.Controls.Add(aipz);
 			pnlQuickInput.Controls.Add(aiqn);
-			pnlQuickInput.Controls.Add(aipy);
+			pnlQuickInput.Controls.Add(comboBoxRecord);
 			pnlQuickInput.Controls.Add(cmbStockTo);
 			pnlQuickInput.Controls.Add(aiqa);
 			pnlQuickInput.Controls.Add(cmbStockFrom);
-			pnlQuickInput.Controls.Add(aiqg);
-			pnlQuickInput.Controls.Add(aiqj);
+			pnlQuickInput.Controls.Add(pDate);
+			pnlQuickInput.Controls.Add(pCheckPost);
 			pnlQuickInput.Location = new System.Drawing.Point(18, 14);
 			pnlQuickInput.Name = AccRemoting.BaseConstant.axad(60297);
 			pnlQuickInput.Size = new System.Drawing.Size(658, 119);
@@ -569,20 +569,20 @@ namespace LorveNia
 			aiqn.Text = AccRemoting.BaseConstant.axad(16823);
 			aiqn.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
-			// aipy
+			// comboBoxRecord
 			// 
-			aipy.ContextMenuStrip = aiuh;
-			aipy.DataSource = aiqd;
-			aipy.DisplayMember = AccRemoting.BaseConstant.axad(110829);
-			aipy.Location = new System.Drawing.Point(111, 17);
-			aipy.MaxLength = 15;
-			aipy.Name = AccRemoting.BaseConstant.axad(16798);
-			aipy.Size = new System.Drawing.Size(141, 26);
-			aipy.TabIndex = 0;
-			aipy.ValueMember = AccRemoting.BaseConstant.axad(110829);
-			aipy.SelectedIndexChanged += new System.EventHandler(Number_SelectedIndexChanged);
-			aipy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(Number_KeyPress);
-			aipy.Validating += new System.ComponentModel.CancelEventHandler(Number_Validating);
+			comboBoxRecord.ContextMenuStrip = aiuh;
+			comboBoxRecord.DataSource = aiqd;
+			comboBoxRecord.DisplayMember = AccRemoting.BaseConstant.axad(110829);
+			comboBoxRecord.Location = new System.Drawing.Point(111, 17);
+			comboBoxRecord.MaxLength = 15;
+			comboBoxRecord.Name = AccRemoting.BaseConstant.axad(16798);
+			comboBoxRecord.Size = new System.Drawing.Size(141, 26);
+			comboBoxRecord.TabIndex = 0;
+			comboBoxRecord.ValueMember = AccRemoting.BaseConstant.axad(110829);
+			comboBoxRecord.SelectedIndexChanged += new System.EventHandler(Number_SelectedIndexChanged);
+			comboBoxRecord.KeyPress += new System.Windows.Forms.KeyPressEventHandler(Number_KeyPress);
+			comboBoxRecord.Validating += new System.ComponentModel.CancelEventHandler(Number_Validating);
 			// 
 			// aiuh
 			// 
@@ -643,31 +643,31 @@ namespace LorveNia
 			cmbStockFrom.KeyPress += new System.Windows.Forms.KeyPressEventHandler(Item_KeyPress);
 			cmbStockFrom.MouseDown += new System.Windows.Forms.MouseEventHandler(cboItem_MouseDown);
 			// 
-			// aiqg
+			// pDate
 			// 
-			aiqg.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-			aiqg.Location = new System.Drawing.Point(111, 49);
-			aiqg.Name = AccRemoting.BaseConstant.axad(4965);
-			aiqg.Size = new System.Drawing.Size(143, 26);
-			aiqg.TabIndex = 1;
-			aiqg.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-			aiqg.ValueChanged += new System.EventHandler(Item_Changed);
-			aiqg.DropDown += new System.EventHandler(dtpItem_DropDown);
-			aiqg.KeyDown += new System.Windows.Forms.KeyEventHandler(dtpItem_KeyDown);
-			aiqg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(Item_KeyPress);
+			pDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+			pDate.Location = new System.Drawing.Point(111, 49);
+			pDate.Name = AccRemoting.BaseConstant.axad(4965);
+			pDate.Size = new System.Drawing.Size(143, 26);
+			pDate.TabIndex = 1;
+			pDate.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
+			pDate.ValueChanged += new System.EventHandler(Item_Changed);
+			pDate.DropDown += new System.EventHandler(dtpItem_DropDown);
+			pDate.KeyDown += new System.Windows.Forms.KeyEventHandler(dtpItem_KeyDown);
+			pDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(Item_KeyPress);
 			// 
-			// aiqj
+			// pCheckPost
 			// 
-			aiqj.DataBindings.Add(new System.Windows.Forms.Binding(AccRemoting.BaseConstant.axad(16788), aiqd, AccRemoting.BaseConstant.axad(57337), true));
-			aiqj.ForeColor = System.Drawing.Color.Red;
-			aiqj.Location = new System.Drawing.Point(543, 17);
-			aiqj.Name = AccRemoting.BaseConstant.axad(32977);
-			aiqj.Size = new System.Drawing.Size(101, 20);
-			aiqj.TabIndex = 10;
-			aiqj.TabStop = false;
-			aiqj.Text = AccRemoting.BaseConstant.axad(32977);
-			aiqj.CheckedChanged += new System.EventHandler(chkItem_CheckedChanged);
-			aiqj.MouseDown += new System.Windows.Forms.MouseEventHandler(chkItem_MouseDown);
+			pCheckPost.DataBindings.Add(new System.Windows.Forms.Binding(AccRemoting.BaseConstant.axad(16788), aiqd, AccRemoting.BaseConstant.axad(57337), true));
+			pCheckPost.ForeColor = System.Drawing.Color.Red;
+			pCheckPost.Location = new System.Drawing.Point(543, 17);
+			pCheckPost.Name = AccRemoting.BaseConstant.axad(32977);
+			pCheckPost.Size = new System.Drawing.Size(101, 20);
+			pCheckPost.TabIndex = 10;
+			pCheckPost.TabStop = false;
+			pCheckPost.Text = AccRemoting.BaseConstant.axad(32977);
+			pCheckPost.CheckedChanged += new System.EventHandler(chkItem_CheckedChanged);
+			pCheckPost.MouseDown += new System.Windows.Forms.MouseEventHandler(chkItem_MouseDown);
 			// 
 			// subGridControl
 			// 
@@ -1117,7 +1117,7 @@ namespace LorveNia
 			// aiqx
 			// 
 			aiqx.Controls.Add(gcQuickDetail);
-			aiqx.Controls.Add(aiqy);
+			aiqx.Controls.Add(buttonOption);
 			aiqx.Dock = System.Windows.Forms.DockStyle.Fill;
 			aiqx.Location = new System.Drawing.Point(0, 0);
 			aiqx.Name = AccRemoting.BaseConstant.axad(36304);
@@ -1226,18 +1226,18 @@ namespace LorveNia
 			aitl.Name = AccRemoting.BaseConstant.axad(35953);
 			aitl.EditValueChanged += new System.EventHandler(cCustomGridLookUpEdit1_Enter);
 			// 
-			// aiqy
+			// buttonOption
 			// 
-			aiqy.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-			aiqy.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			aiqy.Location = new System.Drawing.Point(507, 27);
-			aiqy.Name = AccRemoting.BaseConstant.axad(35937);
-			aiqy.Size = new System.Drawing.Size(79, 25);
-			aiqy.TabIndex = 4;
-			aiqy.TabStop = false;
-			aiqy.Text = AccRemoting.BaseConstant.axad(35937);
-			aiqy.UseVisualStyleBackColor = false;
-			aiqy.Click += new System.EventHandler(DetailConfirm_Click);
+			buttonOption.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			buttonOption.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			buttonOption.Location = new System.Drawing.Point(507, 27);
+			buttonOption.Name = AccRemoting.BaseConstant.axad(35937);
+			buttonOption.Size = new System.Drawing.Size(79, 25);
+			buttonOption.TabIndex = 4;
+			buttonOption.TabStop = false;
+			buttonOption.Text = AccRemoting.BaseConstant.axad(35937);
+			buttonOption.UseVisualStyleBackColor = false;
+			buttonOption.Click += new System.EventHandler(DetailConfirm_Click);
 			// 
 			// aipv
 			// 
@@ -1259,28 +1259,28 @@ namespace LorveNia
 			airb.Horizontal = false;
 			airb.Location = new System.Drawing.Point(0, 0);
 			airb.Name = AccRemoting.BaseConstant.axad(18808);
-			airb.Panel1.Controls.Add(aiuk);
+			airb.Panel1.Controls.Add(pCheckSpreadsheet);
 			airb.Panel1.Controls.Add(dateEditStart);
-			airb.Panel1.Controls.Add(aiqq);
-			airb.Panel1.Controls.Add(aiqu);
+			airb.Panel1.Controls.Add(dtpEndDate);
+			airb.Panel1.Controls.Add(buttonAction);
 			airb.Panel1.Controls.Add(aiqs);
 			airb.Panel1.Controls.Add(aiqt);
 			airb.Panel1.Text = AccRemoting.BaseConstant.axad(16852);
-			airb.Panel2.Controls.Add(aiue);
+			airb.Panel2.Controls.Add(xtraTabMovement);
 			airb.Panel2.Text = AccRemoting.BaseConstant.axad(16847);
 			airb.Size = new System.Drawing.Size(695, 387);
 			airb.SplitterPosition = 35;
 			airb.TabIndex = 7;
 			airb.Text = AccRemoting.BaseConstant.axad(18808);
 			// 
-			// aiuk
+			// pCheckSpreadsheet
 			// 
-			aiuk.Location = new System.Drawing.Point(597, 7);
-			aiuk.Name = AccRemoting.BaseConstant.axad(16805);
-			aiuk.Size = new System.Drawing.Size(90, 21);
-			aiuk.TabIndex = 6;
-			aiuk.Text = AccRemoting.BaseConstant.axad(735303);
-			aiuk.UseVisualStyleBackColor = true;
+			pCheckSpreadsheet.Location = new System.Drawing.Point(597, 7);
+			pCheckSpreadsheet.Name = AccRemoting.BaseConstant.axad(16805);
+			pCheckSpreadsheet.Size = new System.Drawing.Size(90, 21);
+			pCheckSpreadsheet.TabIndex = 6;
+			pCheckSpreadsheet.Text = AccRemoting.BaseConstant.axad(735303);
+			pCheckSpreadsheet.UseVisualStyleBackColor = true;
 			// 
 			// dateEditStart
 			// 
@@ -1291,30 +1291,30 @@ namespace LorveNia
 			dateEditStart.TabStop = false;
 			dateEditStart.ValueChanged += new System.EventHandler(dtpDate_ValueChanged);
 			// 
-			// aiqq
+			// dtpEndDate
 			// 
-			aiqq.Location = new System.Drawing.Point(102, 6);
-			aiqq.Name = AccRemoting.BaseConstant.axad(4981);
-			aiqq.Size = new System.Drawing.Size(173, 26);
-			aiqq.TabIndex = 1;
-			aiqq.TabStop = false;
-			aiqq.ValueChanged += new System.EventHandler(dtpDate_ValueChanged);
+			dtpEndDate.Location = new System.Drawing.Point(102, 6);
+			dtpEndDate.Name = AccRemoting.BaseConstant.axad(4981);
+			dtpEndDate.Size = new System.Drawing.Size(173, 26);
+			dtpEndDate.TabIndex = 1;
+			dtpEndDate.TabStop = false;
+			dtpEndDate.ValueChanged += new System.EventHandler(dtpDate_ValueChanged);
 			// 
-			// aiqu
+			// buttonAction
 			// 
-			aiqu.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-			aiqu.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			aiqu.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
-			aiqu.Image = (System.Drawing.Image)(resources.GetObject(AccRemoting.BaseConstant.axad(35986)));
-			aiqu.Location = new System.Drawing.Point(541, 6);
-			aiqu.MaximumSize = new System.Drawing.Size(29, 24);
-			aiqu.Name = AccRemoting.BaseConstant.axad(35980);
-			aiqu.Size = new System.Drawing.Size(29, 24);
-			aiqu.TabIndex = 5;
-			aiqu.TabStop = false;
-			aiqu.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			aiqu.UseVisualStyleBackColor = false;
-			aiqu.Click += new System.EventHandler(PrintReport_Click);
+			buttonAction.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			buttonAction.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			buttonAction.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
+			buttonAction.Image = (System.Drawing.Image)(resources.GetObject(AccRemoting.BaseConstant.axad(35986)));
+			buttonAction.Location = new System.Drawing.Point(541, 6);
+			buttonAction.MaximumSize = new System.Drawing.Size(29, 24);
+			buttonAction.Name = AccRemoting.BaseConstant.axad(35980);
+			buttonAction.Size = new System.Drawing.Size(29, 24);
+			buttonAction.TabIndex = 5;
+			buttonAction.TabStop = false;
+			buttonAction.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			buttonAction.UseVisualStyleBackColor = false;
+			buttonAction.Click += new System.EventHandler(PrintReport_Click);
 			// 
 			// aiqs
 			// 
@@ -1336,15 +1336,15 @@ namespace LorveNia
 			aiqt.Text = AccRemoting.BaseConstant.axad(32840);
 			aiqt.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
-			// aiue
+			// xtraTabMovement
 			// 
-			aiue.Dock = System.Windows.Forms.DockStyle.Fill;
-			aiue.Location = new System.Drawing.Point(0, 0);
-			aiue.Name = AccRemoting.BaseConstant.axad(16506);
-			aiue.SelectedTabPage = xtraTabPage1;
-			aiue.Size = new System.Drawing.Size(695, 346);
-			aiue.TabIndex = 7;
-			aiue.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { xtraTabPage1, tppageChildLedger });
+			xtraTabMovement.Dock = System.Windows.Forms.DockStyle.Fill;
+			xtraTabMovement.Location = new System.Drawing.Point(0, 0);
+			xtraTabMovement.Name = AccRemoting.BaseConstant.axad(16506);
+			xtraTabMovement.SelectedTabPage = xtraTabPage1;
+			xtraTabMovement.Size = new System.Drawing.Size(695, 346);
+			xtraTabMovement.TabIndex = 7;
+			xtraTabMovement.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { xtraTabPage1, tppageChildLedger });
 			// 
 			// xtraTabPage1
 			// 
@@ -1574,7 +1574,7 @@ namespace LorveNia
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
 			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
 			this.ClientSize = new System.Drawing.Size(703, 418);
-			this.Controls.Add(aipt);
+			this.Controls.Add(xtraTabControl3);
 			this.DoubleBuffered = true;
 			this.Font = new System.Drawing.Font(AccRemoting.BaseConstant.axad(4318), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
 			aips.SetHelpKeyword(this, AccRemoting.BaseConstant.axad(521196));
@@ -1602,10 +1602,10 @@ namespace LorveNia
 			((System.ComponentModel.ISupportInitialize)(airk)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(dvInvenMaster)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(aiqf)).EndInit();
-			aipt.ResumeLayout(false);
+			xtraTabControl3.ResumeLayout(false);
 			aipu.ResumeLayout(false);
-			aipw.ResumeLayout(false);
-			aipw.PerformLayout();
+			panelMain.ResumeLayout(false);
+			panelMain.PerformLayout();
 			pnlQuickInput.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(aiqd)).EndInit();
 			aiuh.ResumeLayout(false);
@@ -1639,8 +1639,8 @@ namespace LorveNia
 			aipv.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(airb)).EndInit();
 			((System.Windows.Forms.Control)(airb)).ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(aiue)).EndInit();
-			((System.Windows.Forms.Control)(aiue)).ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(xtraTabMovement)).EndInit();
+			((System.Windows.Forms.Control)(xtraTabMovement)).ResumeLayout(false);
 			((System.Windows.Forms.Control)(xtraTabPage1)).ResumeLayout(false);
 			((System.Windows.Forms.Control)(tppageChildLedger)).ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(airu)).EndInit();

@@ -77,8 +77,8 @@ namespace LorveNia
 				{
 					if ((pAdd || pModify))
 					{
-						aipc = generalPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
-						if (aipc != DialogResult.No)
+						pResult = generalPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
+						if (pResult != DialogResult.No)
 						{
 							settingSave();
 						}
@@ -216,7 +216,7 @@ namespace LorveNia
 			{
 				// Tab 0 resets the two views snapshotted from that page and tab 1 resets the
 				// third; other tabs have no snapshot and do nothing.
-				switch (aiue.SelectedTabPageIndex)
+				switch (xtraTabMovement.SelectedTabPageIndex)
 				{
 					case 0:
 					// Each stream is rewound both before and after restoring so repeated resets
@@ -244,7 +244,7 @@ namespace LorveNia
 
 		private void Tab_Click(object sender, EventArgs e)
 		{
-			switch (aipt.SelectedIndex)
+			switch (xtraTabControl3.SelectedIndex)
 			{
 				case 0:
 				if ((pAdd || pModify))
@@ -270,14 +270,14 @@ namespace LorveNia
 
 		private void settingStatusToken3rd()
 		{
-			switch (aipt.SelectedIndex)
+			switch (xtraTabControl3.SelectedIndex)
 			{
 				case 0:
 				FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + dvInvenMaster.Count.ToString(FrmMain.pszNumberF);
 				break;
 
 				case 1:
-				if (aiue.SelectedTabPageIndex == 0)
+				if (xtraTabMovement.SelectedTabPageIndex == 0)
 				{
 					FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + dvInvenMasterPosted.Count.ToString(FrmMain.pszNumberF);
 				}
@@ -304,7 +304,7 @@ namespace LorveNia
 			int position = this.BindingContext[aiqd].Position;
 			try
 			{
-				aiqg.Value = (DateTime)aiqd[position][bv.axad(111354)];
+				pDate.Value = (DateTime)aiqd[position][bv.axad(111354)];
 			}
 			catch
 			{
@@ -362,7 +362,7 @@ namespace LorveNia
 		{
 			if (this.aioa)
 			{
-				LoadRecord(this.aipy.Text);
+				LoadRecord(this.comboBoxRecord.Text);
 			}
 		}
 
@@ -402,11 +402,11 @@ namespace LorveNia
 
 		private void CheckNumber()
 		{
-			string text = this.aipy.Text.Trim();
+			string text = this.comboBoxRecord.Text.Trim();
 			if (string.IsNullOrEmpty(text))
 			{
 				generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_enter_code);
-				this.aipy.Select();
+				this.comboBoxRecord.Select();
 				return;
 			}
 
@@ -415,10 +415,10 @@ namespace LorveNia
 			if (generalPurpose.CheckExisting(9, text))
 			{
 				generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
-				this.aipy.Select();
-				this.aipa = generalPurpose.AddNumber(this.aipa);
-				((DataRowView)aiqd[aiot])[bv.axad(110829)] = this.aipa;
-				this.BindingContext[aiqd].Position = aiot;
+				this.comboBoxRecord.Select();
+				this.pVoucher = generalPurpose.AddNumber(this.pVoucher);
+				((DataRowView)aiqd[pPosition])[bv.axad(110829)] = this.pVoucher;
+				this.BindingContext[aiqd].Position = pPosition;
 				this.aiow = string.Empty;
 			}
 			else
@@ -444,11 +444,11 @@ namespace LorveNia
 		/// </summary>
 		private bool checkDiscrepancy()
 		{
-			string text = this.aipy.Text.Trim();
+			string text = this.comboBoxRecord.Text.Trim();
 			if (generalPurpose.CheckExisting(9, text))
 			{
 				generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
-				this.aipy.Select();
+				this.comboBoxRecord.Select();
 				this.aiow = string.Empty;
 				return false;
 			}
@@ -756,11 +756,11 @@ namespace LorveNia
 					generalPurpose.CreateReport(this.ailx, int.Parse(cmbReport.SelectedValue.ToString()));
 				}
 
-				// The report Tag selects which data set and member feed it; aipt decides which
+				// The report Tag selects which data set and member feed it; xtraTabControl3 decides which
 				// fill method runs.
 				if (this.ailx.Tag.ToString() == bv.axad(64388))
 				{
-					if (this.aipt.SelectedIndex == 0)
+					if (this.xtraTabControl3.SelectedIndex == 0)
 					{
 						PrepareTransferVoucher();
 					}
@@ -774,7 +774,7 @@ namespace LorveNia
 				}
 				else
 				{
-					if (this.aipt.SelectedIndex == 0)
+					if (this.xtraTabControl3.SelectedIndex == 0)
 					{
 						PrepareTransferReport();
 					}

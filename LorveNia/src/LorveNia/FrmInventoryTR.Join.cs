@@ -152,9 +152,9 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cmdSICheckQD = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aimu = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aimv = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aimw = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aimx = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aimy = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand deleteCommand3 = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand insertCommand3 = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand updateCommand3 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aimz = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aina = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand ainb = new System.Data.Odbc.OdbcCommand();
@@ -172,9 +172,6 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand odbcCommand14 { get => aims; set => aims = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand16 { get => aimu; set => aimu = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand17 { get => aimv; set => aimv = value; }
-        private System.Data.Odbc.OdbcCommand deleteCommand3 { get => aimw; set => aimw = value; }
-        private System.Data.Odbc.OdbcCommand insertCommand3 { get => aimx; set => aimx = value; }
-        private System.Data.Odbc.OdbcCommand updateCommand3 { get => aimy; set => aimy = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand18 { get => aimz; set => aimz = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand19 { get => aina; set => aina = value; }
         private System.Data.Odbc.OdbcCommand odbcCommand20 { get => ainb; set => ainb = value; }
@@ -186,21 +183,10 @@ namespace LorveNia
         // StockSI's two stock writers are the commands settingPostStock puts in the transaction before
         // it calls StockSI (which gives cmdSIInsert none of its own): cmdSIInsert's seven values and
         // cmdSIUpdate's four are odbcCommand17's and odbcCommand16's parameter lists in InitCommands.
-        // insertCommand3 and updateCommand3 (aimx, aimy) are the ones Save_Detail uses.
+        // insertCommand3 and updateCommand3 (insertCommand3, updateCommand3) are the ones Save_Detail uses.
         private System.Data.Odbc.OdbcCommand cmdSIInsert { get => aimv; set => aimv = value; }
         private System.Data.Odbc.OdbcCommand cmdSIUpdate { get => aimu; set => aimu = value; }
-        private System.Windows.Forms.ComboBox comboBoxRecord { get => aipy; set => aipy = value; }
-        private System.Windows.Forms.ComboBox pName { get => aipy; set => aipy = value; }
-        private System.Windows.Forms.DateTimePicker pDate { get => aiqg; set => aiqg = value; }
-        private System.Windows.Forms.DateTimePicker dateEditEnd { get => aiqq; set => aiqq = value; }
-        private System.Windows.Forms.DateTimePicker dtpEndDate { get => aiqq; set => aiqq = value; }
-        private System.Windows.Forms.CheckBox pCheckPost { get => aiqj; set => aiqj = value; }
-        private System.Windows.Forms.CheckBox pCheckSpreadsheet { get => aiuk; set => aiuk = value; }
-        private System.Windows.Forms.Button buttonAction { get => aiqu; set => aiqu = value; }
-        private System.Windows.Forms.Button buttonOption { get => aiqy; set => aiqy = value; }
-        private System.Windows.Forms.TabControl xtraTabControl3 { get => aipt; set => aipt = value; }
-        private DevExpress.XtraTab.XtraTabControl xtraTabMovement { get => aiue; set => aiue = value; }
-        private AccPanel panelMain { get => aipw; set => aipw = value; }
+        private System.Windows.Forms.DateTimePicker dateEditEnd { get => dtpEndDate; set => dtpEndDate = value; }
         private DevExpress.XtraGrid.GridControl Spreadsheet1 { get => airc; set => airc = value; }
         private DevExpress.XtraGrid.GridControl Spreadsheet4 { get => airu; set => airu = value; }
         private DevExpress.XtraGrid.Views.Grid.GridView xtraGridView { get => aisl; set => aisl = value; }
@@ -260,9 +246,8 @@ namespace LorveNia
         private DataRowView ainn;
         private DataRowView pCurrentRow { get => ainn; set => ainn = value; }
         private GeneralPurpose generalPurpose = new GeneralPurpose();
-        private GridCheckMarksSR ainr = new GridCheckMarksSR();
-        private GridCheckMarksSR gridCheckMarks { get => ainr; set => ainr = value; }
-        private GridCheckMarksSR GridMenu { get => ainr; set => ainr = value; }
+        private GridCheckMarksSR GridMenu = new GridCheckMarksSR();
+        private GridCheckMarksSR gridCheckMarks { get => GridMenu; set => GridMenu = value; }
         // pModify: the record is being edited; pAdd: a new record is being added.
         private bool pModify, pAdd;
         private bool ainw, ainx, ainy, aioa, aiob, aioc, aiof, aioh, aioi, aioj, aiuz;
@@ -275,13 +260,10 @@ namespace LorveNia
         private bool isPrint;
         // controlSizes, controlFontSizes: the form's width and height; aiol, aiok: the grid's.
         private int controlSizes, controlFontSizes, aiol, aiok;
-        private int aioq, liModuleButtonIndex, aiot;
-        private int pPosition { get => aiot; set => aiot = value; }
+        private int aioq, liModuleButtonIndex, pPosition;
         private double aiou, aiov;
-        private string aiow, lsPosting, lsInvenNoTrn, aipa, repKey, aiuw;
-        private string pVoucher { get => aipa; set => aipa = value; }
-        private DialogResult aipc;
-        private DialogResult pResult { get => aipc; set => aipc = value; }
+        private string aiow, lsPosting, lsInvenNoTrn, pVoucher, repKey, aiuw;
+        private DialogResult pResult;
         private ArrayList repList = new ArrayList(), aipe = new ArrayList(), aipl = new ArrayList(), aipm = new ArrayList(), aipn = new ArrayList(), aipo = new ArrayList(), aipq = new ArrayList(), aipr = new ArrayList();
         private ArrayList repListCopy { get => aipe; set => aipe = value; }
         private ArrayList pReportVersion { get => aipe; set => aipe = value; }
@@ -331,9 +313,9 @@ namespace LorveNia
         private void Action_Click(object sender, EventArgs e)
         {
             Tab_Click(sender, e);
-            if (!aipt.Visible)
+            if (!xtraTabControl3.Visible)
             {
-                aipt.Visible = true;
+                xtraTabControl3.Visible = true;
             }
         }
     }

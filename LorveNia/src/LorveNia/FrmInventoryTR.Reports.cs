@@ -987,7 +987,7 @@ namespace LorveNia
         private void SerialSelectionReset(object sender, EventArgs e)
         {
             RestoreSerialList(lsInvenNoTrn);
-            ainr.pbIsSelectAll = false;
+            GridMenu.pbIsSelectAll = false;
         }
 
         private void LoadItemSerials(object itemCode)
@@ -1054,7 +1054,7 @@ namespace LorveNia
             LoadItemSerials(dvInvenMaster[this.BindingContext[dvInvenMaster].Position][bv.axad(4542)]);
 
             liModuleButtonIndex = 2;
-            ainr.pbIsEdit = false;
+            GridMenu.pbIsEdit = false;
 
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             pnlDetail.BringToFront();

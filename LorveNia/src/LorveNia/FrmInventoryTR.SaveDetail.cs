@@ -127,7 +127,7 @@ namespace LorveNia
         /// again for unchanged rows. Every statement uses the shared transaction from FrmMain.
         /// </summary>
         private void Save_Detail() {
-            bool bChecked = aiqj.Checked;
+            bool bChecked = pCheckPost.Checked;
             DataView dv = dvInvenMasterNotPosted;
             // The filter from Check_Detail is cleared so every row of each row state is written,
             // not just the last document's.
@@ -138,16 +138,16 @@ namespace LorveNia
             if (ct > 0) {
                 // The transaction is attached only when there is work to do. The command keeps the
                 // transaction it had from an earlier save when ct is zero.
-                aimw.Transaction = FrmMain.pTransaction;
+                deleteCommand3.Transaction = FrmMain.pTransaction;
             }
             for (i = 0; i < ct; i++) {
-                aimw.Parameters["rowid"].Value = dv[i]["rowid"];
+                deleteCommand3.Parameters["rowid"].Value = dv[i]["rowid"];
                 try {
                     // saveOk turns false after the first failure, through showErrorSave. The
                     // remaining rows are then skipped instead of running against a transaction
                     // that has been rolled back.
                     if (saveOk)
-                        aimw.ExecuteNonQuery();
+                        deleteCommand3.ExecuteNonQuery();
                 }
                 catch (Exception ex) {
                     showErrorSave(ex.Message);
@@ -156,22 +156,22 @@ namespace LorveNia
             dv.RowStateFilter = DataViewRowState.Added;
             ct = this.BindingContext[dv].Count;
             if (ct > 0) {
-                 aimx.Transaction = FrmMain.pTransaction;
+                 insertCommand3.Transaction = FrmMain.pTransaction;
             }
             for (i = 0; i < ct; i++) {
-                aimx.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                aimx.Parameters["doc_number"].Value = dv[i]["doc_number"];
-                aimx.Parameters["prod_code"].Value = dv[i]["prod_code"];
-                aimx.Parameters["unit_measr"].Value = dv[i]["unit_measr"];
-                aimx.Parameters["LocationCodeOut"].Value = dv[i]["LocationCodeOut"];
-                aimx.Parameters[bv.axad(19073)].Value = dv[i][bv.axad(19073)];
-                aimx.Parameters[bv.axad(36219)].Value = bChecked;
-                aimx.Parameters["ORD_QTY"].Value = dv[i]["ORD_QTY"];
-                aimx.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                insertCommand3.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                insertCommand3.Parameters["doc_number"].Value = dv[i]["doc_number"];
+                insertCommand3.Parameters["prod_code"].Value = dv[i]["prod_code"];
+                insertCommand3.Parameters["unit_measr"].Value = dv[i]["unit_measr"];
+                insertCommand3.Parameters["LocationCodeOut"].Value = dv[i]["LocationCodeOut"];
+                insertCommand3.Parameters[bv.axad(19073)].Value = dv[i][bv.axad(19073)];
+                insertCommand3.Parameters[bv.axad(36219)].Value = bChecked;
+                insertCommand3.Parameters["ORD_QTY"].Value = dv[i]["ORD_QTY"];
+                insertCommand3.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
 
                 try {
                     if (saveOk)
-                        aimx.ExecuteNonQuery();
+                        insertCommand3.ExecuteNonQuery();
                 }
                 catch (Exception ex) {
                     showErrorSave(ex.Message);
@@ -181,22 +181,22 @@ namespace LorveNia
             dv.RowStateFilter = DataViewRowState.ModifiedCurrent;
             ct = this.BindingContext[dv].Count;
             if (ct > 0) {
-                aimy.Transaction = FrmMain.pTransaction;
+                updateCommand3.Transaction = FrmMain.pTransaction;
             }
             for (i = 0; i < ct; i++) {
-                aimy.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                aimy.Parameters["doc_number"].Value = dv[i]["doc_number"];
-                aimy.Parameters["prod_code"].Value = dv[i]["prod_code"];
-                aimy.Parameters["unit_measr"].Value = dv[i]["unit_measr"];
-                aimy.Parameters["LocationCodeOut"].Value = dv[i]["LocationCodeOut"];
-                aimy.Parameters[bv.axad(19073)].Value = dv[i][bv.axad(19073)];
-                aimy.Parameters[bv.axad(36219)].Value = bChecked;
-                aimy.Parameters["ORD_QTY"].Value = dv[i]["ORD_QTY"];
-                aimy.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-                aimy.Parameters["rowid"].Value = dv[i]["rowid"];
+                updateCommand3.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                updateCommand3.Parameters["doc_number"].Value = dv[i]["doc_number"];
+                updateCommand3.Parameters["prod_code"].Value = dv[i]["prod_code"];
+                updateCommand3.Parameters["unit_measr"].Value = dv[i]["unit_measr"];
+                updateCommand3.Parameters["LocationCodeOut"].Value = dv[i]["LocationCodeOut"];
+                updateCommand3.Parameters[bv.axad(19073)].Value = dv[i][bv.axad(19073)];
+                updateCommand3.Parameters[bv.axad(36219)].Value = bChecked;
+                updateCommand3.Parameters["ORD_QTY"].Value = dv[i]["ORD_QTY"];
+                updateCommand3.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                updateCommand3.Parameters["rowid"].Value = dv[i]["rowid"];
                 try {
                     if (saveOk)
-                        aimy.ExecuteNonQuery();
+                        updateCommand3.ExecuteNonQuery();
                 }
                 catch (Exception ex) {
                     showErrorSave(ex.Message);
@@ -208,22 +208,22 @@ namespace LorveNia
             ct = this.BindingContext[dv].Count;
 
             if (ct > 0) {
-                aimy.Transaction = FrmMain.pTransaction;
+                updateCommand3.Transaction = FrmMain.pTransaction;
             }
             for (i = 0; i < ct; i++) {
-                aimy.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                aimy.Parameters["doc_number"].Value = dv[i]["doc_number"];
-                aimy.Parameters["prod_code"].Value = dv[i]["prod_code"];
-                aimy.Parameters["unit_measr"].Value = dv[i]["unit_measr"];
-                aimy.Parameters["LocationCodeOut"].Value = dv[i]["LocationCodeOut"];
-                aimy.Parameters[bv.axad(19073)].Value = dv[i][bv.axad(19073)];
-                aimy.Parameters[bv.axad(36219)].Value = bChecked;
-                aimy.Parameters["ORD_QTY"].Value = dv[i]["ORD_QTY"];
-                aimy.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-                aimy.Parameters["rowid"].Value = dv[i]["rowid"];
+                updateCommand3.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                updateCommand3.Parameters["doc_number"].Value = dv[i]["doc_number"];
+                updateCommand3.Parameters["prod_code"].Value = dv[i]["prod_code"];
+                updateCommand3.Parameters["unit_measr"].Value = dv[i]["unit_measr"];
+                updateCommand3.Parameters["LocationCodeOut"].Value = dv[i]["LocationCodeOut"];
+                updateCommand3.Parameters[bv.axad(19073)].Value = dv[i][bv.axad(19073)];
+                updateCommand3.Parameters[bv.axad(36219)].Value = bChecked;
+                updateCommand3.Parameters["ORD_QTY"].Value = dv[i]["ORD_QTY"];
+                updateCommand3.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                updateCommand3.Parameters["rowid"].Value = dv[i]["rowid"];
                 try {
                     if (saveOk)
-                        aimy.ExecuteNonQuery();
+                        updateCommand3.ExecuteNonQuery();
                 }
                 catch (Exception ex) {
                     showErrorSave(ex.Message);
@@ -446,11 +446,11 @@ namespace LorveNia
                 frmLast.Text = this.aiui.Text;
                 frmLast.ListBoxLastNumber.DataSource = alCbpIN;
                 frmLast.ShowDialog(this);
-                // The chosen number is written into aipy only when pAdd is set and the dialog
+                // The chosen number is written into comboBoxRecord only when pAdd is set and the dialog
                 // returned a number. In this case the number first goes through generalPurpose.AddNumber.
                 if (pAdd && !String.IsNullOrEmpty(frmLast.szNumber)) {
-                    aipy.ResetText();
-                    aipy.SelectedText = generalPurpose.AddNumber(frmLast.szNumber);
+                    comboBoxRecord.ResetText();
+                    comboBoxRecord.SelectedText = generalPurpose.AddNumber(frmLast.szNumber);
                 }
             }
         }
@@ -472,10 +472,10 @@ namespace LorveNia
                 frmLast.ListBoxLastNumber.DataSource = alCbpIN;
                 frmLast.ShowDialog(this);
                 if (pAdd && !String.IsNullOrEmpty(frmLast.szNumber)) {
-                    aipy.ResetText();
+                    comboBoxRecord.ResetText();
                     // A missing number is inserted exactly as chosen, with no AddNumber step,
                     // unlike in newNumberGet.
-                    aipy.SelectedText = frmLast.szNumber;
+                    comboBoxRecord.SelectedText = frmLast.szNumber;
                 }
             }
         }
@@ -484,7 +484,7 @@ namespace LorveNia
         {
             // Skips the layout work while aiuz is set, unless aioh is also set.
             if (aiuz && !aioh) return;
-            this.aipt.Visible = false;
+            this.xtraTabControl3.Visible = false;
             if (FrmMain.pbFontChange) {
                 generalPurpose.ControlsSizeGet(this, controlSizes, controlFontSizes);
                 // The splitter is placed at the bottom edge of aiqs. For example, Top 40 plus
@@ -492,7 +492,7 @@ namespace LorveNia
                 generalPurpose.SetSplitterLocationS(this.aiqs.Top + this.aiqs.Height, airb);
             }
             // Select(0, 0) sets the caret to the start with no selection in each field.
-            this.aipy.Select(0, 0);
+            this.comboBoxRecord.Select(0, 0);
             this.cmbStockFrom.Select(0, 0);
             this.cmbStockTo.Select(0, 0);
             this.cmbReport.Select(0, 0);
@@ -501,7 +501,7 @@ namespace LorveNia
 
         private void tabControl2_Enter(object sender, System.EventArgs e)
         {
-            this.aipt.Visible = true;
+            this.xtraTabControl3.Visible = true;
         }
 
         private void tabControl2_MouseEnter(object sender, System.EventArgs e)
@@ -509,10 +509,10 @@ namespace LorveNia
             object sender1 = sender;
             System.EventArgs e1 = e;
             this.FrmInventory_Resize(sender1, e1);
-            this.aipt.Visible = true;
+            this.xtraTabControl3.Visible = true;
             this.subGridControl.DataSource = null;
             this.subGridControl.DataSource = dvInvenMaster;
-            aipy.Select();
+            comboBoxRecord.Select();
         }
 
         protected override void WndProc(ref System.Windows.Forms.Message m)
@@ -560,9 +560,9 @@ namespace LorveNia
             {
                 // Control changes must happen on the UI thread, so the update goes through Invoke.
                 // The empty catch absorbs the exception thrown when the form has already closed.
-                aipt.Invoke(new MethodInvoker(delegate()
+                xtraTabControl3.Invoke(new MethodInvoker(delegate()
                 {
-                    aipt.Visible = true;
+                    xtraTabControl3.Visible = true;
                 }));
             }
             catch { }
@@ -666,7 +666,7 @@ namespace LorveNia
         }
 
         private void ReportTRRefresh(string szNewName) {
-            int selectedIndexData = aipt.SelectedIndex;
+            int selectedIndexData = xtraTabControl3.SelectedIndex;
             int selectedIndexRep = this.cmbReport.SelectedIndex;
             const int noneSelected = -1;
             // The report combo is refilled only when the first tab is active and a report is

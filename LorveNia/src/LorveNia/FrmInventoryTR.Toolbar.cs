@@ -86,9 +86,9 @@ namespace LorveNia
 
                     case LorveNiaEnum.TableMovementText.RecordSave:
 
-                        // A save needs a voucher number. With an empty pName nothing is written
+                        // A save needs a voucher number. With an empty comboBoxRecord nothing is written
                         // and the toolbar stays as it is.
-                        if (!string.IsNullOrEmpty(pName.Text))
+                        if (!string.IsNullOrEmpty(comboBoxRecord.Text))
                         {
                             Cursor.Current = Cursors.WaitCursor;
 
@@ -295,7 +295,7 @@ namespace LorveNia
             isEditTable = true;
             settingColumnToolbar(true);
             pAdd = true;
-            pName.Select();
+            comboBoxRecord.Select();
 
             this.BindingContext[dvInvenMaster].AddNew();
             // isEditTable is set only around the blank child AddNew, so handlers that check it
@@ -309,11 +309,11 @@ namespace LorveNia
             this.BindingContext[MainTableAdapter].AddNew();
             nPosition = this.BindingContext[MainTableAdapter].Position;
             // The new voucher number comes from the number series for psMasterTRCode and is typed
-            // into pName as selected text.
+            // into comboBoxRecord as selected text.
             pVoucher = generalPurpose.GetNewNumber(LorveNiaMsg.psMasterTRCode);
-            pName.ResetText();
-            pName.SelectedText = pVoucher;
-            pName.Select();
+            comboBoxRecord.ResetText();
+            comboBoxRecord.SelectedText = pVoucher;
+            comboBoxRecord.Select();
             pDate.Value = FrmMain.pdDate;
             // Detail, serial and CS rows from the previous voucher are dropped. The new voucher
             // starts with empty detail tables.
@@ -349,7 +349,7 @@ namespace LorveNia
             // pSave works as a running success flag. Each later write runs only while it is still
             // true, and the commit happens only if it stayed true to the end.
             pRestore = false;
-            pName.Select();
+            comboBoxRecord.Select();
             // The open grid editor and the current row are committed first. Without this the last
             // typed value would not be in the table when the rows are read.
             xtraGridView.CloseEditor();
@@ -368,7 +368,7 @@ namespace LorveNia
             string iTransNo = "";
 
             pSave = true;
-            iTransNo = pName.Text.Trim();
+            iTransNo = comboBoxRecord.Text.Trim();
             if (string.IsNullOrEmpty(iTransNo))
                 return;
 
@@ -493,7 +493,7 @@ namespace LorveNia
                     this.BindingContext[MainTableAdapter].RemoveAt(iDetail_ID);
                     iDetail_ID = this.BindingContext[MainTableAdapter].Position;
                     if (iDetail_ID >= 0)
-                        pName.SelectedIndex = iDetail_ID;
+                        comboBoxRecord.SelectedIndex = iDetail_ID;
                 }
 
                 MainTableAdapter.Table.AcceptChanges();
@@ -524,10 +524,10 @@ namespace LorveNia
                 pAns = false;
                 pUpdate = true;
 
-                // Keystrokes buffered during the save are flushed, so they do not reach pName
+                // Keystrokes buffered during the save are flushed, so they do not reach comboBoxRecord
                 // after focus returns.
                 SendKeys.Flush();
-                pName.Select();
+                comboBoxRecord.Select();
 
                 RefreshToolbar(ExceptToken);
             }
@@ -880,7 +880,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Drops unsaved changes to the current header and reloads its details from pName.
+        /// Drops unsaved changes to the current header and reloads its details from comboBoxRecord.
         /// </summary>
         private void settingRestore()
         {
@@ -898,12 +898,12 @@ namespace LorveNia
             if (FrmMain_dst.InventorySerial.Rows.Count > 0)
                 FrmMain_dst.InventorySerial.Clear();
 
-            pName.Select();
+            comboBoxRecord.Select();
             // The grid is unbound while the detail tables are cleared and reloaded, then bound
             // again at the end.
             subGridControl.DataSource = null;
 
-            pName.Select();
+            comboBoxRecord.Select();
 
             if (FrmMain_dst.InventorySerial.Rows.Count > 0)
                 FrmMain_dst.InventorySerial.Clear();
@@ -925,7 +925,7 @@ namespace LorveNia
                 settingColumnToolbar(false);
             }
             else
-                LoadRecord(pName.Text);
+                LoadRecord(comboBoxRecord.Text);
 
             subGridControl.DataSource = dvInvenMaster;
             pLocate = false;
@@ -942,7 +942,7 @@ namespace LorveNia
         /// </summary>
         private void settingDeleteRecord()
         {
-            bool isDetail = !pName.Focused & dvInvenMaster.Count > 0;
+            bool isDetail = !comboBoxRecord.Focused & dvInvenMaster.Count > 0;
 
             if (isDetail)
             {
@@ -1070,7 +1070,7 @@ namespace LorveNia
                     this.BindingContext[MainTableAdapter].RemoveAt(iPosition);
 
                 subGridControl.DataSource = null;
-                pName.Select();
+                comboBoxRecord.Select();
 
                 if (MainTableAdapter.Count == 0)
                 {
@@ -1085,7 +1085,7 @@ namespace LorveNia
                     settingColumnToolbar(false);
                 }
                 else
-                    LoadRecord(pName.Text);
+                    LoadRecord(comboBoxRecord.Text);
 
                 subGridControl.DataSource = dvInvenMaster;
                 pAdd = false;
