@@ -34,7 +34,7 @@ namespace LorveNia
                 this.BindingContext[ally].RemoveAt(this.BindingContext[ally].Position);
             }
         }
-        private void alpi()
+        private void DeleteOtherRow()
         {
             if (!bNew && !bEdit)
             {
@@ -655,7 +655,7 @@ namespace LorveNia
             alej.Text = num1.ToString(FrmMain.pszNumberF0);
         }
 
-        private void alpw(object sender, System.EventArgs e)
+        private void FocusedText_TextChanged(object sender, System.EventArgs e)
         {
             System.Windows.Forms.TextBox txt = (TextBox)sender;
             if (!bNew && !bEdit)
@@ -668,7 +668,7 @@ namespace LorveNia
             }
         }
 
-        private void alpx(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void NavigateField_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             // Both && and & join the conditions here. Because & binds tighter, the test reads
             // !bNew && (!bEdit & isDelete).
@@ -692,7 +692,7 @@ namespace LorveNia
         /// <summary>
         /// Enter and Escape are ignored so that navigation keys do not mark the record as edited.
         /// </summary>
-        private void alpy(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void EditKey_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (!bNew && !bEdit)
             {
@@ -705,7 +705,7 @@ namespace LorveNia
             }
         }
 
-        private void alpz(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void NumericField_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (!bNew && !bEdit)
             {
@@ -734,7 +734,7 @@ namespace LorveNia
         /// When parsing fails, ldbl stays 0, so invalid text is replaced with a zero in pszNumberF0
         /// format.
         /// </summary>
-        private void alqa(object sender, System.EventArgs e)
+        private void NumericField_Format(object sender, System.EventArgs e)
         {
             if (bNew | bEdit)
             {
@@ -847,7 +847,7 @@ namespace LorveNia
             alap.RowFilter = "";
         }
 
-        private void alqd(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void EditTextKey_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (!bNew && !bEdit)
             {
@@ -862,12 +862,12 @@ namespace LorveNia
             }
         }
 
-        private void alqe(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void UserInput_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             CantallowEscape = true;
         }
 
-        private void alqf(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void UserInput_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             CantallowEscape = true;
             if (e.KeyCode == Keys.Return)
@@ -881,7 +881,7 @@ namespace LorveNia
         /// CantallowEscape is set only by the mouse and key handlers above, so programmatic changes, such as
         /// the ones ShowUnitsAndStock makes after resetting CantallowEscape, do not mark the record as edited.
         /// </summary>
-        private void alqg(object sender, System.EventArgs e)
+        private void UserField_Changed(object sender, System.EventArgs e)
         {
             if (!bNew && !bEdit & CantallowEscape)
             {
@@ -890,7 +890,7 @@ namespace LorveNia
             }
         }
 
-        private void alqh(object sender, System.EventArgs e)
+        private void UserGrid_Changed(object sender, System.EventArgs e)
         {
             if (!bNew && !bEdit & CantallowEscape)
             {

@@ -139,7 +139,7 @@ namespace LorveNia
                         {
                             case 0: DeleteRecord(); break;
                             case 1: DeleteUnitRow(); break;
-                            case 2: alpi(); break;
+                            case 2: DeleteOtherRow(); break;
                             case 3: DeleteLocationRow(); break;
                             case 4: DeletePriceLevelRow(); break;
                             default: break;
