@@ -358,7 +358,7 @@ namespace LorveNia
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 		}
 
-		private void aiwe(object sender, EventArgs e)
+		private void RecordNumber_Changed(object sender, EventArgs e)
 		{
 			if (this.aioa)
 			{
