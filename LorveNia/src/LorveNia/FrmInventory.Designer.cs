@@ -16,13 +16,13 @@ namespace LorveNia
         private Popup akxh;
         private Popup akxj;
         private GridViewFilterHelperInv akxk;
-        private bool akxl;
+        private bool bDeleteOk;
         private bool akxm;
         private bool akxn;
         private bool bEdit;
         private bool bNew;
-        private bool akxq;
-        private bool akxr;
+        private bool bToolbarArmed;
+        private bool bAddingRow;
         private bool akxs;
         private bool CantallowEscape;
         private bool akxu;
@@ -38,18 +38,18 @@ namespace LorveNia
         private int piSizex;
         private int iPanelHeight;
         private int iPanelWidth;
-        private int akyq;
-        private int akyr;
-        private int akys;
+        private int iDeleteMode;
+        private int iSavedPosition;
+        private int iEditPosition;
         private string szOriginalItemCode;
         private string akyu;
         private string szSavedItemCode;
-        private string akyw;
+        private string costMessage;
         private string szDetailItemCode;
         private string akza;
         private string akzb;
         private System.Drawing.Color akzc;
-        private System.Windows.Forms.DialogResult akzd;
+        private System.Windows.Forms.DialogResult deleteAnswer;
         private System.Windows.Forms.TabControl tabMain;
         private System.Windows.Forms.Label alao;
         private System.Data.DataView alap;
@@ -348,8 +348,8 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn aloh;
         private DevExpress.XtraGrid.Columns.GridColumn aloi;
         private System.Windows.Forms.Form aloj;
-        private bool alok;
-        private bool alol;
+        private bool bSuppressEdit;
+        private bool bRestorePending;
 
         private void InitializeComponent()
         {

@@ -348,7 +348,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        if (akyq != 0)
+                        if (iDeleteMode != 0)
                         {
                             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
                         }

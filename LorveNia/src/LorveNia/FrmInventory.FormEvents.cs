@@ -18,13 +18,13 @@ namespace LorveNia
                 String s = aldk.SelectedValue.ToString();
 
                 // Index 4 is accepted only for the three item types listed; any other type snaps
-                // the selection back to FrmMain.piCost and shows akyw, and no dirty flag is set.
+                // the selection back to FrmMain.piCost and shows costMessage, and no dirty flag is set.
                 if (aleh.SelectedIndex == 4)
                 {
                     if (!(s == bv.axad(18222) || s == bv.axad(33088) || s == bv.axad(84258)))
                     {
                         aleh.SelectedIndex = FrmMain.piCost;
-                        MessageBox.Show(akyw, FrmMain.psTitle,
+                        MessageBox.Show(costMessage, FrmMain.psTitle,
                                       MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                                       MessageBoxDefaultButton.Button1);
                         return;
@@ -501,7 +501,7 @@ namespace LorveNia
 
             this.BindingContext[dvInventory].EndCurrentEdit();
             akxx = false;
-            akyq = 1;
+            iDeleteMode = 1;
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
 
             // The unit table always needs a base row; when it is empty, a row with factor 1 is
@@ -592,7 +592,7 @@ namespace LorveNia
 
             this.BindingContext[dvInventory].EndCurrentEdit();
             akxx = false;
-            akyq = 3;
+            iDeleteMode = 3;
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
             dvLocations.Table.Columns[bv.axad(4542)].DefaultValue = dvInventory[this.BindingContext[dvInventory].Position][bv.axad(4542)];
             albc.BringToFront();
@@ -644,7 +644,7 @@ namespace LorveNia
             if (dvInventory.Count == 0) return;
 
             akxx = false;
-            akyq = 4;
+            iDeleteMode = 4;
             this.BindingContext[dvInventory].EndCurrentEdit();
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
             dvPriceLevels.Table.Columns[bv.axad(4542)].DefaultValue = dvInventory[this.BindingContext[dvInventory].Position][bv.axad(4542)];

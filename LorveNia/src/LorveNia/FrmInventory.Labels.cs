@@ -14,14 +14,14 @@ namespace LorveNia
 			// tabMain_Click runs first, so the restore and tab steps below act on the layout it has just
 			// set.
 			tabMain_Click(e, g);
-			// alol is a one-shot flag. It is cleared before Form_Resize runs, so the restore happens at
+			// bRestorePending is a one-shot flag. It is cleared before Form_Resize runs, so the restore happens at
 			// most once and only while the main window is not maximized. If the main window is
 			// maximized, the flag stays set and the restore is retried on a later activation.
-			if (alol)
+			if (bRestorePending)
 			{
 				if (!FrmMain.pbIsMaximized)
 				{
-					alol = false;
+					bRestorePending = false;
 					Form_Resize(e, g);
 				}
 			}

@@ -233,7 +233,7 @@ namespace LorveNia
                 // The same separator joins the last three words, while the first words are joined
                 // by bv.axad(4589) alone.
                 string separator = bv.axad(4589) + FrmMain.GetWord(bv.axad(1071997)) + bv.axad(4589);
-                akyw = FrmMain.GetWord(bv.axad(288622)) + bv.axad(4589)
+                costMessage = FrmMain.GetWord(bv.axad(288622)) + bv.axad(4589)
                     + FrmMain.GetWord(bv.axad(1071991)) + bv.axad(4589)
                     + FrmMain.GetWord(bv.axad(287928)) + separator
                     + FrmMain.GetWord(bv.axad(288602)) + separator

@@ -50,15 +50,15 @@ namespace LorveNia
         /// </summary>
         private void tbrInventory_Click(object sender, EventArgs e)
         {
-            // While akxq is false, a click only sets it and returns without acting. Only a click
-            // that arrives with akxq already true runs an action, and that click resets it to
+            // While bToolbarArmed is false, a click only sets it and returns without acting. Only a click
+            // that arrives with bToolbarArmed already true runs an action, and that click resets it to
             // false.
-            if (!akxq)
+            if (!bToolbarArmed)
             {
-                akxq = true;
+                bToolbarArmed = true;
                 return;
             }
-            akxq = false;
+            bToolbarArmed = false;
             BackColor = akxa;
             CantallowEscape = false;
             akxs = false;
@@ -92,8 +92,8 @@ namespace LorveNia
                 case LorveNiaEnum.TableMovementText.RecordAdd:
                     RestoreItemFields();
                     // Keeps the position from before the pending edit is committed. EndCurrentEdit
-                    // can move or reject the current row, so akys is read again afterwards.
-                    akyr = BindingContext[dvInventory].Position;
+                    // can move or reject the current row, so iEditPosition is read again afterwards.
+                    iSavedPosition = BindingContext[dvInventory].Position;
                     try
                     {
                         // A failed commit of the current edit is ignored here, so adding a new
@@ -101,7 +101,7 @@ namespace LorveNia
                         BindingContext[dvInventory].EndCurrentEdit();
                     }
                     catch { }
-                    akys = BindingContext[dvInventory].Position;
+                    iEditPosition = BindingContext[dvInventory].Position;
                     // AllowNew is switched on only for the add and switched off again after save
                     // or restore.
                     dvInventory.AllowNew = true;
@@ -131,11 +131,11 @@ namespace LorveNia
                     break;
                 case LorveNiaEnum.TableMovementText.RecordDelete:
                     HasChanged = false;
-                    // The delete routine is picked by akyq. Values outside 0 to 4 delete nothing.
-                    akzd = generalPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record);
-                    if (akzd == DialogResult.Yes)
+                    // The delete routine is picked by iDeleteMode. Values outside 0 to 4 delete nothing.
+                    deleteAnswer = generalPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record);
+                    if (deleteAnswer == DialogResult.Yes)
                     {
-                        switch (akyq)
+                        switch (iDeleteMode)
                         {
                             case 0: DeleteRecord(); break;
                             case 1: DeleteUnitRow(); break;
@@ -223,12 +223,12 @@ namespace LorveNia
         /// </summary>
         private void AssignEditRecord()
         {
-            // When alok is set, the request is ignored completely.
-            if (alok) return;
+            // When bSuppressEdit is set, the request is ignored completely.
+            if (bSuppressEdit) return;
             int iRow = dvInventory.Count;
             if (iRow != 0)
             {
-                akys = BindingContext[dvInventory].Position;
+                iEditPosition = BindingContext[dvInventory].Position;
                 HasChanged = false;
                 bEdit = true;
                 RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
@@ -249,7 +249,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Grid edits need an existing header row. Only akyq 0 keeps save and restore enabled;
+        /// Grid edits need an existing header row. Only iDeleteMode 0 keeps save and restore enabled;
         /// every other grid mode allows delete only.
         /// </summary>
         private void AssignGridOther()
@@ -260,10 +260,10 @@ namespace LorveNia
                 generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_Click_Add_Button_Before_Any_Change);
                 return;
             }
-            akys = BindingContext[dvInventory].Position;
+            iEditPosition = BindingContext[dvInventory].Position;
             HasChanged = false;
             bEdit = true;
-            if (akyq == 0)
+            if (iDeleteMode == 0)
             {
                 RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
             }
@@ -284,12 +284,12 @@ namespace LorveNia
                 return;
             }
             bNew = true;
-            akyr = BindingContext[dvInventory].Position;
-            // akxr is true only while AddNew runs. Handlers that react to the row being added can
+            iSavedPosition = BindingContext[dvInventory].Position;
+            // bAddingRow is true only while AddNew runs. Handlers that react to the row being added can
             // check it to tell this case from user edits.
-            akxr = true;
+            bAddingRow = true;
             BindingContext[dvInventory].AddNew();
-            akxr = false;
+            bAddingRow = false;
             HasChanged = true;
             szOriginalItemCode = string.Empty;
             alof.Image = null;
@@ -422,11 +422,11 @@ namespace LorveNia
             {
                 FrmMain.LoadBarcode();
             }
-            // Toolbar state after a save: rtt when akxx is set, delete only for non-zero akyq,
+            // Toolbar state after a save: rtt when akxx is set, delete only for non-zero iDeleteMode,
             // otherwise everything disabled.
             if (akxx)
                 RefreshToolbar(rtt);
-            else if (akyq != 0)
+            else if (iDeleteMode != 0)
                 RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DeleteOnly);
             else
                 RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);

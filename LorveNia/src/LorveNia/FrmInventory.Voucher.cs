@@ -745,11 +745,11 @@ namespace LorveNia
             {
             };
 
-            // Return to the saved position akyr only when bNew is set and there are rows to move
+            // Return to the saved position iSavedPosition only when bNew is set and there are rows to move
             // to.
             if (dvInventory.Count > 0 & bNew)
             {
-                BindingContext[dvInventory].Position = akyr;
+                BindingContext[dvInventory].Position = iSavedPosition;
             };
 
             if (tabMain.SelectedIndex == 0)
@@ -764,7 +764,7 @@ namespace LorveNia
             CantallowEscape = false;
             akxs = false;
             FormatNumbers();
-            // The toolbar state depends on the flags: akxx refreshes and uses rtt, akyq of zero
+            // The toolbar state depends on the flags: akxx refreshes and uses rtt, iDeleteMode of zero
             // disables everything, and any other case allows delete only.
             if (akxx)
             {
@@ -772,7 +772,7 @@ namespace LorveNia
                 RefreshToolbar(rtt);
                 return;
             };
-            if (akyq == 0)
+            if (iDeleteMode == 0)
             {
                 RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                 return;
@@ -828,9 +828,9 @@ namespace LorveNia
                     FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
                     alco.Transaction = FrmMain.pTransaction;
 
-                    // akxl starts true and is cleared by AbortDelete on any failure. Commit runs only if
+                    // bDeleteOk starts true and is cleared by AbortDelete on any failure. Commit runs only if
                     // every statement succeeded.
-                    akxl = true;
+                    bDeleteOk = true;
 
                     ////////////////////
                     //    LorveNia 
@@ -933,7 +933,7 @@ namespace LorveNia
                     // number.
                     alco.Parameters.Clear();
 
-                    if (akxl)
+                    if (bDeleteOk)
                     {
                         try
                         {
@@ -970,12 +970,12 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Failure handler for the delete transaction. It clears akxl so the commit is skipped,
+        /// Failure handler for the delete transaction. It clears bDeleteOk so the commit is skipped,
         /// then rolls back.
         /// </summary>
         private void AbortDelete(string message)
         {
-            akxl = false;
+            bDeleteOk = false;
             // Rollback can throw when the transaction is already finished, for example after an
             // earlier statement failed in the same delete. The empty catch keeps that from hiding
             // the message below.

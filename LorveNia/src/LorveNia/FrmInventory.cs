@@ -243,7 +243,7 @@ namespace LorveNia
 						// The flag is raised only while focus moves and is cleared right after, so
 						// handlers that run during Select can tell this move apart from a user
 						// one.
-						case 0: this.alok = true; this.almy.Select(); this.alok = false; break;
+						case 0: this.bSuppressEdit = true; this.almy.Select(); this.bSuppressEdit = false; break;
 					}
 					break;
 			}
