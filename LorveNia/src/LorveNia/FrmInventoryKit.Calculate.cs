@@ -1060,13 +1060,13 @@ namespace LorveNia
                 }
                 return;
             }
-            // djn is attached to the shared transaction only on the first insert. dkl remembers
+            // djn is attached to the shared transaction only on the first insert. bInsertInTransaction remembers
             // that this was done.
-            if (!(dkl))
+            if (!(bInsertInTransaction))
             {
                 djn.Transaction = FrmMain.pTransaction;
             }
-            dkl = true;
+            bInsertInTransaction = true;
             djn.Parameters["ITEM_COST"].Value = dKit * -1;
             djn.Parameters["INVNUMBER"].Value = sInvItem;
             djn.Parameters["PRICELEVEL_ID"].Value = sInvItemKit;

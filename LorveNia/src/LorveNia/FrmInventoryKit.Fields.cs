@@ -114,7 +114,7 @@ namespace LorveNia
 		private bool dkh;
 		private bool dkj;
 		private bool dkk;
-		private bool dkl;
+		private bool bInsertInTransaction;
 		private bool dkn;
 		private bool dko;
 		private int dkq;
@@ -122,7 +122,7 @@ namespace LorveNia
 		private double dkt;
 		private double dku;
 		private double dkv;
-		private double dkw;
+		private double kitUnitCost;
 		private string szReclassItemID;
 		private System.Collections.ArrayList dlg = new System.Collections.ArrayList();
 		private System.Collections.ArrayList dlh = new System.Collections.ArrayList();

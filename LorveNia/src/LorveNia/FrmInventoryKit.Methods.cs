@@ -180,7 +180,7 @@ namespace LorveNia
 		{
 			double qty, value;
 			if (double.TryParse(txtQuantityInKit.Text, out qty) && double.TryParse(txtKitValue.Text, out value) && qty != 0)
-				dkw = value / qty;
+				kitUnitCost = value / qty;
 		}
 
 		/// <summary>A new kit starts with a fresh print list.</summary>

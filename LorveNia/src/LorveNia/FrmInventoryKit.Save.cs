@@ -215,7 +215,7 @@ namespace LorveNia
         /// <summary>
         /// Assembly: moves each component with positive quantity through the item and location
         /// quantity updates, then applies the accumulated cost to the kit item. Returns early with
-        /// no lines, leaving dkw unset.
+        /// no lines, leaving kitUnitCost unset.
         /// </summary>
         private void _SaveMTKIT()
         {
@@ -237,7 +237,7 @@ namespace LorveNia
             djf.Transaction = FrmMain.pTransaction;
             djg.Transaction = FrmMain.pTransaction;
             djr.Transaction = FrmMain.pTransaction;
-            dkl = false;
+            bInsertInTransaction = false;
             int i;
             for (i = 0; i < intCount; i++)
             {
@@ -262,10 +262,10 @@ namespace LorveNia
                 }
             }
             // Unit cost of the kit is the accumulated component cost divided by the kit quantity
-            // in base units, e.g. dkt 120 and dkv 4 give dkw 30. A dkv of zero yields infinity or
+            // in base units, e.g. dkt 120 and dkv 4 give kitUnitCost 30. A dkv of zero yields infinity or
             // NaN in double arithmetic, not an exception.
-            dkw = dkt / dkv;
-            _UpdateItemCost(dkv, dkw, (string)dkb[bv.axad(4542)]);
+            kitUnitCost = dkt / dkv;
+            _UpdateItemCost(dkv, kitUnitCost, (string)dkb[bv.axad(4542)]);
             if (dkk)
             {
                 _UpdateLocationCost(dkv, (string)dkb[bv.axad(18279)], (string)dkb[bv.axad(4542)]);
@@ -293,7 +293,7 @@ namespace LorveNia
                 djf.Transaction = FrmMain.pTransaction;
                 djg.Transaction = FrmMain.pTransaction;
                 djr.Transaction = FrmMain.pTransaction;
-                dkl = false;
+                bInsertInTransaction = false;
                 if (dkk)
                 {
                     _UpdateItemQty(dkv, (string)dkb[bv.axad(4542)]);
@@ -461,7 +461,7 @@ namespace LorveNia
             bool bolUnitFlag = false;
             djv.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
             djv.Parameters[bv.axad(18336)].Value = this.dkt;
-            djv.Parameters[bv.axad(33032)].Value = this.dkw;
+            djv.Parameters[bv.axad(33032)].Value = this.kitUnitCost;
             djv.Parameters[bv.axad(4525)].Value = dmb[iPosition][bv.axad(4525)];
             djv.Parameters[bv.axad(16512)].Value = 0;
             djv.Parameters[bv.axad(16555)].Value = 0;
@@ -500,7 +500,7 @@ namespace LorveNia
             djv.Parameters[bv.axad(49854)].Value = "";
             djv.Parameters[bv.axad(18387)].Value = this.cboKitValueItem.SelectedValue.ToString();
             djv.Parameters[bv.axad(53722)].Value = dmb[iPosition][bv.axad(53722)];
-            djv.Parameters[bv.axad(18361)].Value = this.dkw;
+            djv.Parameters[bv.axad(18361)].Value = this.kitUnitCost;
             djv.Parameters[bv.axad(18393)].Value = "";
             djv.Parameters[bv.axad(33108)].Value = dmb[iPosition][bv.axad(33108)];
             djv.Parameters[bv.axad(50447)].Value = 0;
