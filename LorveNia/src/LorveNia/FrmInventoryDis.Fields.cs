@@ -266,8 +266,8 @@ namespace LorveNia
 		private bool xtb;
 		private int xtc;
 		private int xtd;
-		private int xte;
-		private int xtf;
+		private int targetRow;
+		private int kitLookupRow;
 		private double issuedLotCost;
 		private System.Collections.ArrayList xto = new System.Collections.ArrayList();
 		private System.Collections.ArrayList xtp = new System.Collections.ArrayList();
@@ -292,7 +292,7 @@ namespace LorveNia
 		private System.Data.DataView xxa = new System.Data.DataView();
 		// OnBar_Transfer finds the kit chosen in the header's kit lookup (the lookup over DvInventoryKitDis).
 		private System.Data.DataView kitLookupView = new System.Data.DataView();
-		private System.IO.MemoryStream xxn = new System.IO.MemoryStream();
+		private System.IO.MemoryStream detailLayoutStream = new System.IO.MemoryStream();
 		private bool xxo;
 		private bool xxp;
 

@@ -27,9 +27,9 @@ namespace LorveNia
         /// </summary>
         private void OnResetGridLayout(object sender, EventArgs e)
         {
-            xxn.Seek(0, SeekOrigin.Begin);
-            GvDetail.RestoreLayoutFromStream(xxn);
-            xxn.Seek(0, SeekOrigin.Begin);
+            detailLayoutStream.Seek(0, SeekOrigin.Begin);
+            GvDetail.RestoreLayoutFromStream(detailLayoutStream);
+            detailLayoutStream.Seek(0, SeekOrigin.Begin);
         }
 
         /// <summary>
@@ -129,12 +129,12 @@ namespace LorveNia
             int newRow = BindingContext[xug].Position;
             // If the detail product is not found, the new row is left blank. AcceptChanges below
             // still commits it.
-            int found = xui.Find(kitLookupView[xtf][bv.axad(85033)]);
+            int found = xui.Find(kitLookupView[kitLookupRow][bv.axad(85033)]);
             if (found != -1)
             {
                 xug[newRow][bv.axad(4542)] = xuh[position][bv.axad(4542)];
-                xug[newRow][bv.axad(85033)] = kitLookupView[xtf][bv.axad(85033)];
-                xug[newRow][bv.axad(16602)] = kitLookupView[xtf][bv.axad(16602)];
+                xug[newRow][bv.axad(85033)] = kitLookupView[kitLookupRow][bv.axad(85033)];
+                xug[newRow][bv.axad(16602)] = kitLookupView[kitLookupRow][bv.axad(16602)];
 
                 xug[newRow][bv.axad(18387)] = xui[found][bv.axad(18387)];
                 xug[newRow][bv.axad(17584)] = xui[found][bv.axad(85014)];

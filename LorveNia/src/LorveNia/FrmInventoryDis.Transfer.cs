@@ -584,10 +584,10 @@ namespace LorveNia
             {
                 if (isAdding || isEditing)
                 {
-                    int iCtr = xte;
+                    int iCtr = targetRow;
                     try
                     {
-                        // xte set to -1 means there is no target row. Any failure while copying
+                        // targetRow set to -1 means there is no target row. Any failure while copying
                         // into the row is ignored.
                         if (iCtr != -1)
                         {
@@ -636,7 +636,7 @@ namespace LorveNia
                 // The list and the second view are both positioned on the item selected in GdlCboKitTrnNo
                 // before xyt runs.
                 this.BindingContext[xuh].Position = xuh.Find(GdlCboKitTrnNo.EditValue);
-                xtf = kitLookupView.Find(GdlCboKitTrnNo.EditValue);
+                kitLookupRow = kitLookupView.Find(GdlCboKitTrnNo.EditValue);
                 AddKitComponent();
             }
         }
