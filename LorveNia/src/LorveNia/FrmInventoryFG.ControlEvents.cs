@@ -659,9 +659,9 @@ namespace LorveNia
 
             // The report is rebuilt only when a different report is chosen; the choice is saved so
             // LoadLastReport can restore it the next time.
-            if (xmq != cmbPriceLevel.Text)
+            if (lastReport != cmbPriceLevel.Text)
             {
-                xmq = cmbPriceLevel.Text;
+                lastReport = cmbPriceLevel.Text;
                 xem.SaveLastReport(this.Text + bv.axad(85031), cmbPriceLevel.Text);
                 pRep = new RepAccount();
                 xem.CreateReport(pRep, int.Parse(cmbPriceLevel.SelectedValue.ToString()));

@@ -76,7 +76,7 @@ namespace LorveNia
 
         private void DesignReport()
         {
-            this.xmq = "";
+            this.lastReport = "";
             Cursor.Current = Cursors.WaitCursor;
             INDataSet ds = new INDataSet();
             this.pRep = new RepAccount();
@@ -491,8 +491,8 @@ namespace LorveNia
             if (popupWindow != null)
             {
                 // The popup size is kept so it can be reopened at the same size.
-                this.xfc = popupWindow.Size.Height;
-                this.xfd = popupWindow.Size.Width;
+                this.popupHeight = popupWindow.Size.Height;
+                this.popupWidth = popupWindow.Size.Width;
             }
             if (this.xfa)
             {

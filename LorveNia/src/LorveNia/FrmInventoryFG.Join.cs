@@ -119,8 +119,8 @@ namespace LorveNia
         // bRecordLoaded: the record is loaded; bHeaderChanged: the header changed; bDetailChanged: the posted box changed; bGridEdited: the lines changed.
         private bool bRecordLoaded, bHeaderChanged, bDetailChanged, bGridEdited;
         private bool xeq, xer, xey, xfa, xfb, xmr;
-        // Print or preview (PrintReport): the flag the toolbar's Print and Preview set.
-        private int xfc, xfd;
+        // The popup's height and width, kept when it closes and saved with the grid sizes.
+        private int popupHeight, popupWidth;
         // shownPanel: the panel shown (0 the document, 2 serials, 3 materials, 4 the item's serial quantities), which
         // the toolbar's Delete acts on.
         private int shownPanel;
@@ -130,7 +130,7 @@ namespace LorveNia
         private int iAddPosition;
         // dTotalAmount: the total quantity of the lines (FrmInventoryFG_UpdateQty).
         private double dTotalAmount, xfm;
-        private string xfn, xfo, xfp, xfq, xfr, xft, xmq;
+        private string xfn, xfo, xfp, defaultAccount, defaultAccountName, xft, lastReport;
         private string sNewNumber;
         private ArrayList sReportModule = new ArrayList(), xfw = new ArrayList();
         private ArrayList sReportName { get => xfw; set => xfw = value; }

@@ -181,8 +181,8 @@ namespace LorveNia
 			lkeIncomeAccount.DataSource = xgg;
 			FrmSplash.piProgress = 70;
 			frmSplash.Refresh();
-			xfq = FrmMain.GetControl(CurrRD.axad(17597));
-			xfr = FrmMain.GetAccountName(xfq);
+			defaultAccount = FrmMain.GetControl(CurrRD.axad(17597));
+			defaultAccountName = FrmMain.GetAccountName(defaultAccount);
 			FrmSplash.piProgress = 80;
 			frmSplash.Refresh();
 			pMyOdbcCommand_InventoryFG.CommandText = CurrRD.axad(814642);

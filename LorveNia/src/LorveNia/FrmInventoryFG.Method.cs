@@ -706,7 +706,7 @@ namespace LorveNia
         private void frmFG_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             xem.SaveFormState(this, iWidth, iHeight);
-            xem.SaveGridSize(this.Text + bv.axad(71282), xfd, xfc);
+            xem.SaveGridSize(this.Text + bv.axad(71282), popupWidth, popupHeight);
             RefreshControl(true);
             EndEditing();
             FrmMain.pbMenu = true;

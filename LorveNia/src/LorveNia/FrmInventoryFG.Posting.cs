@@ -780,10 +780,10 @@ namespace LorveNia
                 xdm.Parameters["psEmployee_id"].Value = FrmMain.psEmployee_id;
                 xdm.Parameters["J_TYPE"].Value = "INI";
                 xdm.Parameters["psLedgerClass"].Value = vCode;
-                // Lines with an empty ledger are posted to the default account in xfq and xfr.
+                // Lines with an empty ledger are posted to the default account in defaultAccount and defaultAccountName.
                 if (string.IsNullOrEmpty(accStr[cc]))
                 {
-                    xdm.Parameters["psnAccount"].Value = xfq; xdm.Parameters["psAccountName"].Value = xfr;
+                    xdm.Parameters["psnAccount"].Value = defaultAccount; xdm.Parameters["psAccountName"].Value = defaultAccountName;
                 }
                 else
                 {
