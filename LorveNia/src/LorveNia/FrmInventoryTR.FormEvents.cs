@@ -121,7 +121,7 @@ namespace LorveNia
 		{
 			generalPurpose.SaveFormState(this, controlSizes, controlFontSizes);
 
-			generalPurpose.SaveGridSize(this.Text + bv.axad(71282), aiol, aiok);
+			generalPurpose.SaveGridSize(this.Text + bv.axad(71282), popupWidth, popupHeight);
 
 			bool flag = true;
 			SetChanged(flag);
@@ -748,9 +748,9 @@ namespace LorveNia
 
 				// The report is rebuilt only when the selection changed, so repeated prints reuse
 				// the same instance.
-				if (this.aiuw != cmbReport.Text)
+				if (this.lastReport != cmbReport.Text)
 				{
-					this.aiuw = cmbReport.Text;
+					this.lastReport = cmbReport.Text;
 					generalPurpose.SaveLastReport(this.Text + bv.axad(85031), cmbReport.Text);
 					this.ailx = new RepAccount();
 					generalPurpose.CreateReport(this.ailx, int.Parse(cmbReport.SelectedValue.ToString()));

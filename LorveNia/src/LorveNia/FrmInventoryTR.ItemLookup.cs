@@ -313,9 +313,9 @@ namespace LorveNia
             if (ctrl != null)
             {
                 int H = ctrl.Size.Height;
-                // The popup size is kept in aiok and aiol each time it closes.
-                this.aiok = H;
-                this.aiol = ctrl.Size.Width;
+                // The popup size is kept in popupHeight and popupWidth each time it closes.
+                this.popupHeight = H;
+                this.popupWidth = ctrl.Size.Width;
             }
             if (!aioi)
             {

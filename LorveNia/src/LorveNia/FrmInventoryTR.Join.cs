@@ -258,11 +258,11 @@ namespace LorveNia
         private bool lbChangedData;
         // isPrint: print straight to the printer rather than preview.
         private bool isPrint;
-        // controlSizes, controlFontSizes: the form's width and height; aiol, aiok: the grid's.
-        private int controlSizes, controlFontSizes, aiol, aiok;
+        // controlSizes, controlFontSizes: the form's width and height; popupWidth, popupHeight: the grid's.
+        private int controlSizes, controlFontSizes, popupWidth, popupHeight;
         private int aioq, liModuleButtonIndex, pPosition;
         private double aiou, aiov;
-        private string aiow, lsPosting, lsInvenNoTrn, pVoucher, repKey, aiuw;
+        private string aiow, lsPosting, lsInvenNoTrn, pVoucher, repKey, lastReport;
         private DialogResult pResult;
         private ArrayList repList = new ArrayList(), aipe = new ArrayList(), aipl = new ArrayList(), aipm = new ArrayList(), aipn = new ArrayList(), aipo = new ArrayList(), aipq = new ArrayList(), aipr = new ArrayList();
         private ArrayList repListCopy { get => aipe; set => aipe = value; }

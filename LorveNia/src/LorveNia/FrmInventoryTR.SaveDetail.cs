@@ -624,7 +624,7 @@ namespace LorveNia
 
         private void PrintPreview()
         {
-            aiuw = "";
+            lastReport = "";
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             INDataSet lcdsDataSource = new INDataSet();
             ailx = new RepAccount();
