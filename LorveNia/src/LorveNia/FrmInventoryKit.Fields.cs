@@ -211,7 +211,7 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand selectPeriodCmd = new System.Data.Odbc.OdbcCommand();
 		private System.Data.Odbc.OdbcCommand selectToolsCmd = new System.Data.Odbc.OdbcCommand();
 		private string szLastReport;
-		// The current kit's code that the code box gets back before the popup and after a lookup (szReclassItemID).
+		// The report type the report designer and the report list are given.
 		private string szReportType;
 		// The date ProcessKit posts: the save's document date, the screen's one date of the entry.
 		private System.Windows.Forms.DateTimePicker tDate => dtpTransactionDate;

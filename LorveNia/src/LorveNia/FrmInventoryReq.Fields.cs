@@ -27,7 +27,7 @@ namespace LorveNia
         private DataView dvDet, dvRecord;
         // The ledger's GL posting (tInsert, tInsert2 of the save) sums the document's lines, acwn (the
         // RequisitionDetail lines of the line grid adca), and its stock step (tAddInventory) finds the
-        // item's costing in aczq, the inventory view sorted by item number that .ItemEntry finds item codes in.
+        // item's costing in aczq, the inventory view sorted by item number that the item entry finds item codes in.
         private DataView vDV => acwn;
         private DataView AccDV => aczq;
         private DataRowView vDRV, drvRecord;
