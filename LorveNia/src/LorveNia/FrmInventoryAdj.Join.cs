@@ -16,8 +16,6 @@ namespace LorveNia
     // FrmInventoryAdj.cs its own words, other parts short names or other words. These join them to one member each.
     public partial class FrmInventoryAdj
     {
-        // The commands under their short names.
-
         // FrmInventoryAdj.cs's own fields under their short names and the names the commands and the save use.
         private OdbcDataReader asbg { get => dtrCommon; set => dtrCommon = value; }
         private LorveNiaEnum.RefreshToolbarText toolbarMode { get => _RefreshToolbarText; set => _RefreshToolbarText = value; }
@@ -127,7 +125,7 @@ namespace LorveNia
         private double adjustQty, adjustCost, adjustAmount;
         private string itemType, docType, locationCode;
         private DataView groupItemView = new DataView(), assemblyView = new DataView();
-        // The commands of .Commands (InitializeCommands gives them their SQL) and of .Save.
+        // The commands (InitializeCommands gives them their SQL) and those of the save.
         private OdbcCommand cmdAddItemAdjQty = new OdbcCommand(), cmdAddItemAdjQtyPur = new OdbcCommand(), cmdAddWarehouseAdjQty = new OdbcCommand();
         private OdbcCommand cmdClearVoucher = new OdbcCommand(), cmdDeleteAdjustmentHistory = new OdbcCommand(), cmdDeleteHistory = new OdbcCommand();
         private OdbcCommand cmdDeleteVoucher = new OdbcCommand(), cmdDeleteVoucherById = new OdbcCommand(), cmdDeleteVoucherItem = new OdbcCommand(), cmdDeleteVoucherItems = new OdbcCommand();
@@ -221,7 +219,7 @@ namespace LorveNia
             }
         }
 
-        // Methods .Commands and .Save call by other names.
+        // Steps called under other names.
         private void EndNavigate() => LoadTransaction();
         private void ShowCurrent() => LoadTransaction();
         private void RefreshDetails() => LoadAdjustmentDetails();

@@ -127,8 +127,8 @@ namespace LorveNia
 		private System.Collections.ArrayList dlg = new System.Collections.ArrayList();
 		private System.Collections.ArrayList dlh = new System.Collections.ArrayList();
 		private System.Collections.ArrayList dli = new System.Collections.ArrayList();
-		// The designer's dataset and the kit grid's lines: .Calculate loads dlz.InventoryKit and sets the kit grid's source to dma,
-		// .Save reloads dlz.Inventory and finds the saved item in dmb.
+		// The designer's dataset and the kit grid's lines: the kit selection loads dlz.InventoryKit and sets the kit grid's source to dma,
+		// the save reloads dlz.Inventory and finds the saved item in dmb.
 		private dsInventory dlz => dsInventory1;
 		private System.Data.DataView dma => dvInventoryKit;
 		// The kit item list the header binds: typing in btxtKitItemNo (bound to its ITEMNO) moves it to the item, and the save finds the saved item in it.
