@@ -66,7 +66,7 @@ namespace LorveNia
 
 		/// <summary>
 		/// Prompts to save only when lbChangedData is set, lines exist and the form is in either mode; any
-		/// answer other than No saves. ainy is always cleared afterwards and aioa set, re-enabling
+		/// answer other than No saves. ainy is always cleared afterwards and bCodeLoadEnabled set, re-enabling
 		/// code-change loading.
 		/// </summary>
 		private void settingMovedSubForm()
@@ -96,7 +96,7 @@ namespace LorveNia
 			}
 
 			ainy = false;
-			aioa = true;
+			bCodeLoadEnabled = true;
 		}
 
 		private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state)
@@ -360,7 +360,7 @@ namespace LorveNia
 
 		private void RecordNumber_Changed(object sender, EventArgs e)
 		{
-			if (this.aioa)
+			if (this.bCodeLoadEnabled)
 			{
 				LoadRecord(this.comboBoxRecord.Text);
 			}

@@ -70,7 +70,7 @@ namespace LorveNia
                 AddList();
                 lbChangedData = true;
             }
-            ainw = true;
+            bLookupEntered = true;
         }
 
         private void cCustomGridLookUpEdit1_Enter(object sender, EventArgs e)
@@ -246,7 +246,7 @@ namespace LorveNia
 
             if (!aioi) return;
 
-            aioj = false;
+            bLineNotFilled = false;
             CustomGridLookUpEdit gridlookupeditK = sender as CustomGridLookUpEdit;
             String sMyWallDes = "";
             try
@@ -271,14 +271,14 @@ namespace LorveNia
 
         private void cCustomGridLookUpEdit1_EditValueChanged(object sender, EventArgs e)
         {
-            aioj = true;
+            bLineNotFilled = true;
         }
 
         private void cCustomGridLookUpEdit1_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // aioj is set when the lookup is entered (cCustomGridLookUpEdit1_EditValueChanged) and cleared once the change has filled
+            // bLineNotFilled is set when the lookup is entered (cCustomGridLookUpEdit1_EditValueChanged) and cleared once the change has filled
             // the line (cCustomGridLookUpEdit1_Validated), so leaving it fills the line only when no change has done so.
-            if (!aioj) return;
+            if (!bLineNotFilled) return;
 
             CustomGridLookUpEdit gridlookupeditK = sender as CustomGridLookUpEdit;
             String sMyWallDes = "";
@@ -304,7 +304,7 @@ namespace LorveNia
                 }
             }
 
-            aioj = false;
+            bLineNotFilled = false;
         }
 
         private void cCustomGridLookUpEdit1_CloseUp(object sender, DevExpress.XtraEditors.Controls.CloseUpEventArgs e)
@@ -363,7 +363,7 @@ namespace LorveNia
                     }
                 }
             }
-            aioj = false;
+            bLineNotFilled = false;
             // Handled stops the editor from treating the typed text as a new list value; the line
             // has already been added above.
             e.Handled = true;
@@ -388,9 +388,9 @@ namespace LorveNia
             double dQuantity = 0;
             double dPrice = 0;
             double dRate = 0;
-            // This runs only once per edit: ainw is set when the lookup is entered and cleared at
+            // This runs only once per edit: bLookupEntered is set when the lookup is entered and cleared at
             // the end of this block.
-            if ((pAdd || pModify) && ainw)
+            if ((pAdd || pModify) && bLookupEntered)
             {
                 string sText = "";
                 try
@@ -494,7 +494,7 @@ namespace LorveNia
                     CalculateTotals();
                 }
 
-                ainw = false;
+                bLookupEntered = false;
             }
         }
 
@@ -505,7 +505,7 @@ namespace LorveNia
             double dQuantity = 0;
             double dPrice = 0;
             double dRate = 0;
-            if ((pAdd || pModify) && ainw)
+            if ((pAdd || pModify) && bLookupEntered)
             {
                 string sText = "";
                 try
@@ -601,7 +601,7 @@ namespace LorveNia
 
                 CalculateTotals();
 
-                ainw = false;
+                bLookupEntered = false;
             }
         }
 

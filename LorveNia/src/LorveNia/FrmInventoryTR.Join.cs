@@ -250,7 +250,7 @@ namespace LorveNia
         private GridCheckMarksSR gridCheckMarks { get => GridMenu; set => GridMenu = value; }
         // pModify: the record is being edited; pAdd: a new record is being added.
         private bool pModify, pAdd;
-        private bool ainw, ainx, ainy, aioa, aiob, aioc, aiof, aioh, aioi, aioj, aiuz;
+        private bool bLookupEntered, ainx, ainy, bCodeLoadEnabled, aiob, aioc, aiof, aioh, aioi, bLineNotFilled, aiuz;
         // saveOk: the save goes on (showErrorSave clears it).
         private bool saveOk;
         private bool pSave { get => saveOk; set => saveOk = value; }
