@@ -621,8 +621,8 @@ namespace LorveNia
         #region "GRID EDITING"
         private void SelectedChanged(object sender, EventArgs e)
         {
-            // Acts only after an editor change set asbv; otherwise the Selected toggle is ignored.
-            if (!asbv)
+            // Acts only after an editor change set bEditorChanged; otherwise the Selected toggle is ignored.
+            if (!bEditorChanged)
                 return;
 
             ashn.CloseEditor();
@@ -638,41 +638,41 @@ namespace LorveNia
 
         private void SerialEditorClosed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
         {
-            if (asbv)
+            if (bEditorChanged)
             {
                 ashn.CloseEditor();
                 ashn.UpdateCurrentRow();
-                // asbv is cleared before MatchSerial so the close and leave handlers match the
+                // bEditorChanged is cleared before MatchSerial so the close and leave handlers match the
                 // serial only once.
-                asbv = false;
+                bEditorChanged = false;
                 MatchSerial();
             }
         }
 
         private void SerialEditorLeave(object sender, EventArgs e)
         {
-            if (asbv)
+            if (bEditorChanged)
             {
                 ashn.CloseEditor();
                 ashn.UpdateCurrentRow();
-                asbv = false;
+                bEditorChanged = false;
                 MatchSerial();
             }
         }
 
         private void SerialEditorChanged(object sender, EventArgs e)
         {
-            asbv = true;
+            bEditorChanged = true;
         }
 
         private void SelectedEditorChanged(object sender, EventArgs e)
         {
-            asbv = true;
+            bEditorChanged = true;
         }
 
         private void EditorReset(object sender, EventArgs e)
         {
-            asbv = false;
+            bEditorChanged = false;
         }
         #endregion
 

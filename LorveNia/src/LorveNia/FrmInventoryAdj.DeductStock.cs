@@ -24,17 +24,17 @@ namespace LorveNia
             double receivedQty = 0.0;
             double issuedQty = 0.0;
             int rows = 0;
-            // asbz marks an adjustment that removes the whole on-hand quantity shown in txtSerialQty. In
+            // bClearOut marks an adjustment that removes the whole on-hand quantity shown in txtSerialQty. In
             // that case the last batch row takes whatever it still holds instead of a share of
             // quantity. double.Parse throws here if txtSerialQty is empty or not a number, and nothing in
             // this method catches it.
             if (double.Parse(this.txtSerialQty.Text) == quantity)
             {
-                this.asbz = true;
+                this.bClearOut = true;
             }
             else
             {
-                this.asbz = false;
+                this.bClearOut = false;
             }
             // Each field of the stock record is parsed in its own try, so a missing or null column
             // leaves that value at zero. A bad column does not stop the others from being read. If
@@ -191,7 +191,7 @@ namespace LorveNia
                         // In a full clear-out, the last batch is emptied no matter what quantity
                         // asked for. For example, with quantity 10 and a last batch holding 3,
                         // remaining becomes 3, so the loop ends with remaining at zero.
-                        if (this.asbz && (i == (this.dvPurchaseLog.Count - 1)))
+                        if (this.bClearOut && (i == (this.dvPurchaseLog.Count - 1)))
                         {
                             this.sngTotal = availableQty;
                             remaining = rowQty;
@@ -386,7 +386,7 @@ namespace LorveNia
                     // setting allows negative stock, the transaction is undone and the user is
                     // told how much was available. A full clear-out never lands here, because the
                     // last batch forces remaining to zero.
-                    if ((!this.asbz && (remaining > 0.0)) && !FrmMain.pbZeroStock)
+                    if ((!this.bClearOut && (remaining > 0.0)) && !FrmMain.pbZeroStock)
                     {
                         this.asbx = false;
                         try
@@ -414,7 +414,7 @@ namespace LorveNia
                         {
                             this.cmdListPriceLTP.CommandText = bv.axad(557097);
                             this.cmdListPriceLTP.Parameters[bv.axad(33032)].Value = unitCost;
-                            if (this.asbz)
+                            if (this.bClearOut)
                             {
                                 this.cmdListPriceLTP.Parameters[bv.axad(50677)].Value = stockAmount;
                             }
@@ -426,7 +426,7 @@ namespace LorveNia
                         // A clear-out switches to its own statement and zeroes the amount, cost
                         // and balance parameters. The reported cost becomes the full stock amount,
                         // when there is one, so no value is left behind in stock.
-                        if (this.asbz)
+                        if (this.bClearOut)
                         {
                             this.sngTotal = availableQty;
                             this.cmdListPriceLTP.CommandText = bv.axad(1252497);
@@ -509,7 +509,7 @@ namespace LorveNia
                         }
                         double rowQty = ((double) this.dvPurchaseLog[j][bv.axad(57592)]) - usedQty;
                         availableQty += rowQty;
-                        if (this.asbz && (j == 0))
+                        if (this.bClearOut && (j == 0))
                         {
                             this.sngTotal = availableQty;
                             remaining = rowQty;
@@ -690,7 +690,7 @@ namespace LorveNia
                         this.cmdListPriceLTP.CommandText = bv.axad(867643);
                         this.cmdListPriceLTP.Parameters[bv.axad(33032)].Value = unitCost;
                         // A clear-out is detected here by comparing with the stock record's
-                        // quantity, not by asbz. With a clear-out, the stock amount is removed and
+                        // quantity, not by bClearOut. With a clear-out, the stock amount is removed and
                         // the balance is set to zero.
                         if (stockQty == quantity)
                         {

@@ -109,7 +109,7 @@ namespace LorveNia
         private Label asij { get => Label8; set => Label8 = value; }
 
         // Fields under their short names, and the names the commands and the save use for them.
-        private bool asby, asbz, asko, asbv;
+        private bool bInTransaction, bClearOut, asko, bEditorChanged;
         // entryMode: the panel shown (0 the adjustment, 3 its lines, 5 its serials), which the toolbar's Delete acts on.
         private int entryMode;
         private int ascf;

@@ -318,13 +318,13 @@ namespace LorveNia
             else
             {
                 // The insert command is attached to the current transaction only once per form
-                // instance, tracked by asby. If pTransaction is replaced later, this command keeps
+                // instance, tracked by bInTransaction. If pTransaction is replaced later, this command keeps
                 // the earlier transaction.
-                if (!asby)
+                if (!bInTransaction)
                 {
                     cmdCommon.Transaction = FrmMain.pTransaction;
                 }
-                asby = true;
+                bInTransaction = true;
                 // Quantity and amount are negated for the insert.
                 cmdCommon.Parameters[bv.axad(4160)].Value = quantity * -1;
                 cmdCommon.Parameters[bv.axad(33151)].Value = amount * -1;

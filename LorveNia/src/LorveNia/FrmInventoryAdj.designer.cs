@@ -573,10 +573,10 @@ namespace LorveNia {
                 }catch(Exception ex){AbortTransaction(ex.Message);}
 				
             }else{
-                if(!asby){
+                if(!bInTransaction){
                     cmdCommon.Transaction = FrmMain.pTransaction;
                 }
-                asby = true;
+                bInTransaction = true;
                 cmdCommon.Parameters["Quantity"].Value = dQty;
                 cmdCommon.Parameters["Cost"].Value = dCost;
                 
