@@ -13,8 +13,7 @@ namespace LorveNia
 	using DevExpress.XtraGrid.Views.Grid;
 	using DevExpress.XtraReports.UI;
 
-	// Fields of FrmPurchaseAdj that no piece declares: the controls that its
-	// InitializeComponent creates, and the names the other pieces use.
+	// Fields of FrmPurchaseAdj: the controls its InitializeComponent creates, and other names the pieces use.
 	public partial class FrmPurchaseAdj
 	{
 		// Controls that InitializeComponent creates.
@@ -147,7 +146,7 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Columns.GridColumn GridColumn23;
 		private DevExpress.XtraGrid.Columns.GridColumn GridColumn24;
 		private DevExpress.XtraGrid.Columns.GridColumn GridColumn25;
-		// Names the pieces use that no piece declares.
+		// Other names the pieces use for members of this class.
 		private int ArrSizeHeigt { get { return pnFormHeight; } }
 		private int ArrSizeWidth { get { return pnFormWidth; } }
 		private GridView anpf { get { return GridView3; } }
@@ -169,10 +168,9 @@ namespace LorveNia
 		private bool saveSucceeded, anjj, anje, anjd, anjg, blnToolbarToggle, blnShow, blnPrint, anji, blnRec, blnEdit;
 		private DbDataReader aniw;
 		private DataRowView anjb;
-		// The save's commands (SaveData and its steps): no file sets them up.
+		// The save's commands (SaveData and its steps), which nothing sets up.
 		private OdbcCommand anir, aniu, anij, anic, anip, anio, anii, anin, anid;
-		// The commands the Load's PopulateOption1 gives their connection, text and parameters: the designer that
-		// created them is not in the repository and no other member is them.
+		// The commands the Load's PopulateOption1 gives their connection, text and parameters.
 		private OdbcCommand cmdMain1 = new OdbcCommand(), cmdMain3 = new OdbcCommand(), cmdMain2 = new OdbcCommand(), cmdExist1 = new OdbcCommand(), cmdExist2 = new OdbcCommand(), cmdExistJL = new OdbcCommand(), cmdExist3 = new OdbcCommand(), cmdExist = new OdbcCommand(), cmdNoFormat = new OdbcCommand(), cmdNoFormatSuffix = new OdbcCommand(), cmdBillNo = new OdbcCommand(), cmdInsertCost = new OdbcCommand(), cmdAux1 = new OdbcCommand(), cmdAux2 = new OdbcCommand(), cmdAux3 = new OdbcCommand(), cmdAux5 = new OdbcCommand(), cmdAux4 = new OdbcCommand(), cmdExist4 = new OdbcCommand(), InsertPCSId = new OdbcCommand(), cmdAux6 = new OdbcCommand(), cmdAux7 = new OdbcCommand(), cmdAux8 = new OdbcCommand(), cmdAux9 = new OdbcCommand(), InsertPCSIa = new OdbcCommand(), cmdInsertPrice = new OdbcCommand(), cmdAux10 = new OdbcCommand(), DeletePCSId = new OdbcCommand(), cmdAux11 = new OdbcCommand(), cmdAux12 = new OdbcCommand(), cmdAux13 = new OdbcCommand(), cmdAux14 = new OdbcCommand(), cmdExist10 = new OdbcCommand(), extractPCSId = new OdbcCommand();
 		private int anjn, anjp, intPosition, anjq;
 		private ArrayList comboBoxAvailableProject = new ArrayList(), comboBoxTaxCode = new ArrayList(), comboBoxAccount = new ArrayList(), comboBoxFiscalYear = new ArrayList(), comboBoxBusinessTitle = new ArrayList(), comboBoxAvailableProject2 = new ArrayList(), anls = new ArrayList(), comboBoxTerms = new ArrayList(), comboBoxTerms1 = new ArrayList(), comboBoxTaxCode1 = new ArrayList(), comboBoxDepartment = new ArrayList(), comboBoxPriceType = new ArrayList(), comboBoxAccount1 = new ArrayList(), comboBoxSalesID = new ArrayList(), comboBoxBusinessTitle1 = new ArrayList(), comboBoxSalesID1 = new ArrayList(), comboBoxType = new ArrayList(), comboBoxProject = new ArrayList(), comboBoxGrid = new ArrayList(), comboBoxBranch = new ArrayList(), comboAvailableJob = new ArrayList(), comboProject = new ArrayList(), comboBoxLocalDepartmentID = new ArrayList(), comboBoxItemParent = new ArrayList(), comboBoxOrderSource = new ArrayList(), comboBoxAccountTitle = new ArrayList(), comboBoxList1 = new ArrayList(), comboBoxList2 = new ArrayList(), comboBoxFiscalYear1 = new ArrayList(), comboBoxAvailableProject1 = new ArrayList(), comboBoxAvailableProject3 = new ArrayList(), comboBoxAvailableProject4 = new ArrayList();
@@ -180,19 +178,14 @@ namespace LorveNia
 		private string ankj, ankk, txtInventory, txtVAT, txtOutputSales, txtSalesDiscount, txtCash, txtADS, txtTotalTitle, txtSalesDepartmentTitle, txtOutputSalesTitle, txtADSTitle, txtSalesDiscountTitle, txtCashTitle, ankf, ankg, ankh, anki, anjx, anka, anjy, ankb, ankc, ankd, anjz, anke;
 		private MemoryStream anqv = new MemoryStream();
 		private DataView arlTerm = new DataView(), arlTaxCode = new DataView(), anqt = new DataView(), anmh = new DataView();
-		// The list the toolbar's delete counts on the entry tab before DeleteRecord (.Save's DeleteDetailRow) removes its current
-		// row: the lines dvPurchaseDetail.
+		// The lines (dvPurchaseDetail), which the toolbar's delete counts on the entry tab before DeleteRecord removes
+		// the current row.
 		private DataView dvPosted { get { return dvPurchaseDetail; } }
 		private ComboBox cboLocalDepartmentID = new ComboBox(), anqr = new ComboBox();
-		// The tab that the toolbar's delete and EditRecord ask for (.FormLoad: "index 0 deletes from dvPosted, index 1 from
-		// bindingSource2", "the save/restore toolbar is enabled only on the first tab"), as TabControl_SelectedIndexChanged
-		// and the closing ask anlu (.Save:588, 659): the designer's one TabControl.
+		// The tab control: the entry tab first, the posted list second.
 		private TabControl FultiViewerPosted { get { return TabControl1; } }
 		private Color colorDefault;
-		// The Load restores cboDocumentUpdate's state and the closing saves cboDocumentUpdate's (.FormLoad:237, .Save:587), as FrmPurchaseOrderRG1C's
-		// Load restores aekr under the key this closing saves (FrmPurchaseOrderRG1C.Load.cs:396), whose LoadLabel sets aekr's text
-		// in the slot where this one sets cboDocumentUpdate's, keeping "the checkbox text set in the designer" when there is no
-		// word (FrmPurchaseOrderRG1C.Labels.cs:149-155, .FormLoad:314-316): one check box, the designer's only one, CheckBoxPending.
+		// The check box whose state the Load restores and the closing saves.
 		private CheckBox cboDocumentUpdate { get { return CheckBoxPending; } }
 		private GridColumn gridViewSpecFieldsID = new GridColumn(), gridViewSpecFieldsDiscount = new GridColumn(), gridViewSpecFieldsAmount = new GridColumn(), gridViewSpecFieldsVAT = new GridColumn(), gridViewSpecFieldsNetAmount = new GridColumn(), gridViewSpecFieldsWarehouse = new GridColumn(), gridViewSpecFieldsBranch = new GridColumn(), gridViewSpecFieldsAvailableJob = new GridColumn(), gridViewSpecFieldsJob = new GridColumn(), gridViewSpecFieldsTitle = new GridColumn(), gridViewSpecFieldsBarcode = new GridColumn(), gridViewSpecFieldsQty = new GridColumn(), gridViewSpecFieldsUOM = new GridColumn(), gridViewSpecFieldsCost = new GridColumn(), gridViewOptionGridID = new GridColumn(), gridViewOptionGridDiscount = new GridColumn(), gridViewOptionGridAmount = new GridColumn(), gridViewOptionGridVAT = new GridColumn(), gridViewOptionGridNetAmount = new GridColumn(), gridViewOptionGridWarehouse = new GridColumn(), gridViewOptionGridBranch = new GridColumn(), gridViewOptionGridAvailableJob = new GridColumn(), gridViewOptionGridJob = new GridColumn(), gridViewOptionGridAccount = new GridColumn(), gridViewOptionGridProject = new GridColumn(), gridViewOptionGridAvailableProject = new GridColumn(), gridViewOptionGridPriceCategory = new GridColumn(), gridViewDetailType = new GridColumn(), gridViewDetailLotNo = new GridColumn(), gridViewDetailDepartment = new GridColumn(), gridViewDetailLocation = new GridColumn(), gridViewDetailItemParent = new GridColumn(), gridViewDetailItemDescription = new GridColumn(), gridViewDetailTaxCode = new GridColumn(), gridViewDetailPaymentTerms = new GridColumn(), gridViewDetailOrderSource = new GridColumn(), gridViewDetailReferenceNo = new GridColumn(), gridViewDetailCompany = new GridColumn(), gridViewDetailGarage = new GridColumn(), gridViewDetailCostCenter = new GridColumn(), gridViewDetailModel = new GridColumn(), gridViewDetailSalesID = new GridColumn(), gridViewTypeID = new GridColumn(), anpr = new GridColumn(), anpt = new GridColumn(), anpm = new GridColumn(), anpo = new GridColumn();
 		private Label anml = new Label(), labelTotalTitle = new Label(), labelSalesDepartment = new Label(), labelOutputSales = new Label(), labelCash = new Label(), labelADS = new Label(), labelSalesDiscount = new Label(), labelDate = new Label();
@@ -200,7 +193,7 @@ namespace LorveNia
 		private GridView gridViewSpecFields = new GridView(), gridViewOptionGrid = new GridView(), gridViewDetail = new GridView();
 		private XtraReport frmSync = new XtraReport();
 		private TextBox anmv = new TextBox();
-		// The panel the Load brings to front (.FormLoad:211): the designer's one panel, AccPanel1 (the entry tab's).
+		// The entry tab's panel, which the Load brings to front.
 		private Panel panel1 { get { return AccPanel1; } }
 		private LorveNiaEnum.RefreshToolbarText toolBar;
 		private ArrayList comboBox1List = new ArrayList();

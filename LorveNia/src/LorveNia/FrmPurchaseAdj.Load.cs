@@ -5,7 +5,7 @@ namespace LorveNia
 	using System.Windows.Forms;
 	using DevExpress.XtraGrid.Columns;
 
-	// Methods of FrmPurchaseAdj that its pieces and InitializeComponent call and no piece holds.
+	// Methods of FrmPurchaseAdj that its pieces and InitializeComponent call.
 	public partial class FrmPurchaseAdj
 	{
 		/// <summary>Objects the constructor reads that InitializeComponent does not create.</summary>
@@ -120,9 +120,7 @@ namespace LorveNia
 			this.SaveData();
 		}
 
-		// The toolbar's delete runs DeleteRecord on the entry tab and DeleteRecordPosted on the second (.FormLoad:562-588): .Save's two
-		// delete steps, which nothing else calls, by the grids they focus: DeleteDetailRow's
-		// GridView3 (anpf) is on TabPage1's GridControl2, DeleteMasterRow's GridControl1 (anna, annb) on TabPage2.
+		// The toolbar's delete: the detail row on the entry tab, the record on the posted tab.
 		private void DeleteRecord() { this.DeleteDetailRow(); }
 		private void DeleteRecordPosted() { this.DeleteMasterRow(); }
 
