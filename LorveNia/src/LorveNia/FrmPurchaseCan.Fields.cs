@@ -1,17 +1,11 @@
-// Fields of FrmPurchaseCan that the code uses and no piece declares; types from their uses.
+// Fields of FrmPurchaseCan that the pieces use.
 namespace LorveNia
 {
     public partial class FrmPurchaseCan
     {
-        // .Cancel's name of the save's period number, which .Ledger's UpdateTransactionAmount reads as nin (its dQty column),
-        // as FrmSalesInvoiceCan's save keeps GetAccountPeriod in mmi for its balance column.
+        // The account period of the save.
         private int AccountPeriod { get { return this.nin; } set { this.nin = value; } }
-        // .Cancel's Confirm is the twin FrmSalesInvoiceCan's SetChangedState line for line (FrmSalesInvoiceCan.Toolbar.cs:67):
-        // its two flags are the ones the twin sets there (mmc false, mly true), which the twin's CheckSaveChanges
-        // and ResetForm read and reset as .Records's ConfirmSaveChanges and ClearForm do nih and nid (and mlz, nie); its
-        // status test is the twin's test of its tab control's page (mof, nkw here) and its confirm label the
-        // twin's mom, label4 (nld here). The save clears IsCanceled where the
-        // twin's clears mmc.
+        // The label that asks to confirm the cancel.
         private System.Windows.Forms.Label ConfirmText => this.label4;
         private GeneralPurpose GP = new GeneralPurpose();
         private System.Data.Odbc.OdbcCommand InUpdateCommand = new System.Data.Odbc.OdbcCommand();
@@ -76,27 +70,19 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand OdbcCommand9 = new System.Data.Odbc.OdbcCommand();
         private GeneralPurpose OdbcCommandGroup = new GeneralPurpose();
         private System.Data.Odbc.OdbcDataReader OdbcReader { get { return this.nhv; } set { this.nhv = value; } }
-        // The document amount FormUpdate stores in the header's column 97854, a Double in InitializeCommands's OdbcCommand2.
+        // The document amount FormUpdate stores in the header.
         private double OrderID;
-        // .Cancel's names of the toolbar state, the toolbar handler's colour and its delete choice are the ones the Load and
-        // ShowMainPanel set (nhx, nhy, nio), as the twin's save ends on mls, its toolbar handler restores mlt and
-        // switches on mmj, which its Load and mwl set at the same places.
+        // The toolbar state, colour and delete choice that the Load and ShowMainPanel set.
         private LorveNia.LorveNiaEnum.RefreshToolbarText RefreshText => this.nhx;
         private System.Windows.Forms.DialogResult ResDel;
         private System.Windows.Forms.TextBox TxtBCRate = new System.Windows.Forms.TextBox();
-        // The save's period date and reference number are read where the twin's save reads mrj (its first date box,
-        // dtpTxDate, set to the working date by the Load as nns is) and mon (its number box, nle here) with the same
-        // suffix (FrmSalesInvoiceCan.Toolbar.cs:215, :221).
+        // The save's period date and reference number.
         private System.Windows.Forms.DateTimePicker TxtOrderDate => this.dateTimePicker1;
         private System.Windows.Forms.TextBox TxtOrderNo => this.textBox1;
         private System.Windows.Forms.DateTimePicker TxtReceiveDate = new System.Windows.Forms.DateTimePicker();
-        // FormUpdate fills 17979, 49854 and 40268 of it: InitializeCommands's OdbcCommand45 (nhn), which .Ledger's UpdatePurchaseOrderMain runs.
+        // The header update that UpdatePurchaseOrderMain runs.
         private System.Data.Odbc.OdbcCommand UpdateCommand_Temp { get { return this.nhn; } }
-        // .Cancel's names of the save's views and grid: the header row it reads at the binding position is nlh
-        // (Purchase, read so by .Records), as the twin FrmSalesInvoiceCan's save reads moy (Sales); the lines
-        // it walks and unbinds from grdItems during the save are nhz (PurchaseDetail), which ClearForm
-        // likewise unbinds from noq and puts back; .Ledger's nno, read at the binding position for the
-        // document's number and date, is the same header (the twin's NewTransaction reads moy there).
+        // The lines the save walks and unbinds from grdItems while it runs.
         private System.Data.DataView aCANItemsView { get { return this.nhz; } }
         private System.Windows.Forms.TextBox cbCodec = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox cbCodec2 = new System.Windows.Forms.TextBox();
@@ -106,31 +92,22 @@ namespace LorveNia
         private System.Windows.Forms.TextBox cbUnit2 = new System.Windows.Forms.TextBox();
         private System.Data.Odbc.OdbcCommand cmDOPrintList = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cmSelectIESub = new System.Data.Odbc.OdbcCommand();
-        // .StockOut's serial balance read and stock-out update are the two commands InitializeCommands sets up one after the other
-        // and no other piece runs: OdbcCommand36 (item first, then three codes) and OdbcCommand35 (two
-        // quantities and the row's number, its text chosen by the document type as .StockOut's new and edit steps).
+        // The serial balance read and the stock-out update.
         private System.Data.Odbc.OdbcCommand cmSiO { get { return this.OdbcCommand36; } }
         private System.Data.Odbc.OdbcCommand cmUpDO { get { return this.OdbcCommand35; } }
         private System.Windows.Forms.TabControl cmbStatus => this.tabControl1;
-        // Weak: .Cancel's linked-order close fills only the row number; of InitializeCommands's three commands with that one
-        // parameter (39, 42, 49), OdbcCommand49 is the one set up right before OdbcCommand50, which the same
-        // step runs next (cmdUpdateLinkedOrder).
+        // The update that closes the linked order.
         private System.Data.Odbc.OdbcCommand cmdCloseLinkedOrder { get { return this.OdbcCommand49; } }
-        // The commands only .Cancel runs are InitializeCommands's that no other piece runs, each by the parameter list its step
-        // fills: OdbcCommand28 the order line insert (the same twenty-one), OdbcCommand43 the quantity update
-        // (50447 and the row number), OdbcCommand10 the condition update (employee, 110836, date, row number;
-        // its 36219 preset), OdbcCommand50 the linked order update (employee, date, row number; 36219 preset),
-        // OdbcCommand30 the credit-note line update (305216, date, 63693, 53548).
+        // The commands only the cancel runs: the order line insert, the quantity update, the condition update,
+        // the linked order update and the credit-note line update.
         private System.Data.Odbc.OdbcCommand cmdInsertOrderItem { get { return this.OdbcCommand28; } }
-        // .Cancel's balance read and write are the pair .Ledger's UpdateTransactionAmount runs the same way (the read's
-        // text built with the period column, no parameters; then the write): ngk (OdbcCommand16, no text nor
-        // parameters in InitializeCommands) and ngm; the reader .Cancel reads it with is .Ledger's nhv.
+        // The balance read and write of .Cancel, run as .Ledger's UpdateTransactionAmount runs them: the read's text is
+        // built with the period column, then the write runs; the reader is .Ledger's nhv.
         private System.Data.Odbc.OdbcCommand cmdSelectAccountBalance { get { return this.ngk; } }
         // The seven commands .Cancel's stock steps enlist in the save's transaction are the seven that
         // .Stock's Stock/FirstCostDiff and .Ledger's UpdatePO run without enlisting them (UpdatePO enlists ngi).
         private System.Data.Odbc.OdbcCommand cmdSelectItemsLocal { get { return this.ngf; } }
-        // Weak: the open quantity read fills only the row number before OdbcCommand43 updates it; InitializeCommands sets
-        // OdbcCommand42 up right after OdbcCommand43.
+        // The read of an order line's open quantity.
         private System.Data.Odbc.OdbcCommand cmdSelectOrderItemQty { get { return this.OdbcCommand42; } }
         private System.Data.Odbc.OdbcCommand cmdSelectStockCard { get { return this.ngh; } }
         private System.Data.Odbc.OdbcCommand cmdStockIn { get { return this.ngn; } }
@@ -138,13 +115,11 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cmdStockInServing { get { return this.ngq; } }
         private System.Data.Odbc.OdbcCommand cmdStockOut { get { return this.ngg; } }
         private System.Data.Odbc.OdbcCommand cmdStockOutServing { get { return this.ngp; } }
-        // The balance update whose text .Cancel builds from the period column: InitializeCommands's OdbcCommand18 (ngm), the one
-        // command with that list (employee, period, total, year balances, date, row number) and no text,
-        // which .Ledger's UpdateTransactionAmount likewise gives its text before running it.
+        // The balance update whose text .Cancel builds from the period column (employee, period, total, year balances,
+        // date, row number).
         private System.Data.Odbc.OdbcCommand cmdUpdateAccountBalance { get { return this.ngm; } }
         private System.Data.Odbc.OdbcCommand cmdUpdateCondition { get { return this.OdbcCommand10; } }
-        // Weak: the credit-note header update fills only the row number; OdbcCommand39 is the one of InitializeCommands's
-        // commands with that single parameter that no other step runs (42 and 49 above).
+        // The credit-note header update.
         private System.Data.Odbc.OdbcCommand cmdUpdateCreditNote { get { return this.OdbcCommand39; } }
         private System.Data.Odbc.OdbcCommand cmdUpdateCreditNoteItem { get { return this.OdbcCommand30; } }
         private System.Data.Odbc.OdbcCommand cmdUpdateLinkedOrder { get { return this.OdbcCommand50; } }
@@ -168,12 +143,9 @@ namespace LorveNia
         private DevExpress.XtraGrid.GridControl grdItems { get { return this.noq; } }
         // .StockOut's name of the save's go-on flag (saveSucceeded): its writes run only while it is set, its failures clear it.
         private bool iAdd { get { return this.saveSucceeded; } set { this.saveSucceeded = value; } }
-        // .Cancel's save searches it by the line's item (4542) for the item's unit, as the twin's save searches mox,
-        // the one item view its cost steps also search: .Stock's nlg.
+        // The item view the save searches by the line's item for the item's unit.
         private System.Data.DataView itemSearchView { get { return this.nlg; } }
-        // .StockOut's size step (the twin's bInvoice_Validated) sets the list page's splitter under lbStock: the twin's
-        // mue there is its list page's from-date caption (label35, lbFromDate), here label34 (nra below, which
-        // LoadLabel gives the from word 11360 as the twin gives mue 4762); spcContainer is the one split container.
+        // The list page's from-date caption; the size step puts the splitter under it.
         private System.Windows.Forms.Label lbStock => this.label34;
         private System.Data.DataView linkedOrdersView = new System.Data.DataView();
         private int md_Height { get { return this.Iheight; } }
@@ -283,14 +255,7 @@ namespace LorveNia
         private System.Collections.ArrayList nks = new System.Collections.ArrayList();
         private System.Collections.ArrayList nkt = new System.Collections.ArrayList();
         private System.Collections.ArrayList nku = new System.Collections.ArrayList();
-        // The short names from nkw to noo are the controls the class declares (FrmPurchaseCan.cs, tabControl1 to
-        // label32), leaving out those the pieces name by their own names (groupBox2,
-        // groupBox4, checkBox1, dsInventory1, dsAccount1): nlf falls on dsCommon1, and each name's use
-        // fits its place as FrmPurchaseCanPO's same steps (the same Load, LoadLabel and FormatNumbers) show theirs:
-        // the Load colours groupBox2, nln, groupBox4 as the twin groupBox2, grpDelivery, groupBox4; nlo, nlr, nlt,
-        // nlu, nme, nmf are formatted as txtHeader1, 4, 6, 7, txtOther1, 2 (textBox2, 5, 7, 8, 16, 17); nmj, nmk take
-        // lblHeader1, 2's words (label5, 6); nnk takes cboDelivery's five entries (comboBox7); nnm chkOnTotal's word
-        // (checkBox2); nkx, nky, nob the tab pages' words (tabPage1, 2, 3); noh..noo the totals row (label25..32).
+        // Short names for the class's controls (tabControl1 to label32).
         private System.Windows.Forms.TabControl nkw => this.tabControl1;
         private System.Windows.Forms.TabPage nkx => this.tabPage1;
         private System.Windows.Forms.TabPage nky => this.tabPage2;
@@ -299,12 +264,8 @@ namespace LorveNia
         private System.Windows.Forms.Label nlc => this.label3;
         private System.Windows.Forms.Label nld => this.label4;
         private System.Windows.Forms.TextBox nle => this.textBox1;
-        // The data set the pieces load as nlf is the class's dsCommon1, as the twin FrmSalesInvoiceCan's moo is its
-        // designer's.
         private dsCommon nlf => this.dsCommon1;
-        // The item view that .Stock's cost steps search by item (as the twin's mox, dvStockLog on Inventory): its
-        // table would be dsInventory1.Inventory, but nothing names the key it is sorted on (the Load reads only iCode,
-        // which the data set's Inventory lacks), so it stays without a table.
+        // The item view the cost steps search by item; it has no table.
         private System.Data.DataView nlg = new System.Data.DataView();
         private System.Data.DataView nlh = new System.Data.DataView();
         private System.Data.DataView nli = new System.Data.DataView();
@@ -359,9 +320,7 @@ namespace LorveNia
         private System.Data.DataView nnz = new System.Data.DataView();
         private System.Windows.Forms.Button noa => this.button3;
         private System.Windows.Forms.TabPage nob => this.tabPage3;
-        // ClearForm empties the lines' table and then noc's: the header (nlh, Purchase), as the sibling
-        // FrmPurchaseCanPO's RestoreRecord clears PurchaseDetail and then Purchase; .Ledger runs it when a loaded
-        // header has no lines.
+        // The header view (Purchase), which ClearForm empties after the lines.
         private System.Data.DataView noc { get { return this.nlh; } }
         private System.Data.DataView nod = new System.Data.DataView();
         private System.Data.DataView noe = new System.Data.DataView();
@@ -424,10 +383,8 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn nqp = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit nqq = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private DevExpress.XtraGrid.Columns.GridColumn nqr = new DevExpress.XtraGrid.Columns.GridColumn();
-        // The list page, as the twin's (tabPage3 mtz, splitContainerControl1 mua, dateTimePicker3
-        // mub, label34 muc, dateTimePicker4 mud, label35 mue): LoadLabel captions the fourth tab page after the
-        // other three (nqu) and then the from and to captions (nra, nqy), and the Load puts the from date three
-        // months back (nqz) and the to date on the working date (nqx), as the twin's SetValue and LoadLabel do.
+        // The list page: LoadLabel captions it and its from and to captions; the Load puts the from date three
+        // months back and the to date on the working date.
         private System.Windows.Forms.TabPage nqu => this.tabPage4;
         private System.Windows.Forms.DateTimePicker nqx => this.dateTimePicker3;
         private System.Windows.Forms.Label nqy => this.label33;
@@ -475,9 +432,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn nte = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit ntf = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private System.Data.DataView ntg = new System.Data.DataView();
-        // The list's last two names are the class's last two controls in the same order (ntf and ntg fall on
-        // repositoryItemLookUpEdit15 and dataView19): LoadLabel captions the label and gives the button the first
-        // button's caption, as the twin gives its two Refresh buttons one caption.
+        // The list page's last label and button, which LoadLabel captions.
         private System.Windows.Forms.Label nth => this.label35;
         private System.Windows.Forms.Button nti => this.button5;
         private System.Windows.Forms.Panel pan_pur_can = new System.Windows.Forms.Panel();
@@ -494,8 +449,8 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox tcMain = new System.Windows.Forms.ComboBox();
         private System.Drawing.Color tmpColor => this.nhy;
         private System.Windows.Forms.TextBox txtCur = new System.Windows.Forms.TextBox();
-        // .Cancel's document number box (the save runs only when it holds a number, and writes it) is the number
-        // box the user fills and the lookup and .Ledger's save steps read: nle.
+        // The document number box: the save runs only when it holds a number, and writes it; the lookup and .Ledger's
+        // save steps read it.
         private System.Windows.Forms.TextBox txtDONo { get { return this.nle; } }
         private System.Windows.Forms.TextBox txtRefCode = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtRefName = new System.Windows.Forms.TextBox();

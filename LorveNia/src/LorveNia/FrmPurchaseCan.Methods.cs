@@ -1,4 +1,4 @@
-// Methods of FrmPurchaseCan that its pieces call and no piece holds, written from their callers.
+// Methods of FrmPurchaseCan that its pieces call.
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -28,10 +28,7 @@ namespace LorveNia
             this.ShowMainPanel();
         }
 
-        // The size step the Load hooks is .StockOut's FrmPurchaseCan_MaximumSizeChanged, which nothing else calls: the twin
-        // FrmSalesInvoiceCan's Load hooks at the same place .Records's bInvoice_Validated, the same body (sizes when the
-        // font has been changed, the list's splitter under its date caption, the combos' text unselected), which
-        // its piece likewise declares right before WndProc.
+        // The size step the Load hooks.
         private void Form5_SizeChanged(object sender, EventArgs e) { this.FrmPurchaseCan_MaximumSizeChanged(sender, e); }
 
         private void ShowRecords(object sender, EventArgs e)
@@ -91,15 +88,10 @@ namespace LorveNia
         private void BeginUpdate() { Cursor.Current = Cursors.WaitCursor; }
         private void ClearLocks() { this.aCANItemsView.RowFilter = ""; this.itemSearchView.RowFilter = ""; }
         private void Confirm_Update() { this.IsConfirming = false; }
-        // The toolbar's Restore and the save's end run MovingNext_First where the twin's toolbar handler and save run
-        // ResetForm (FrmSalesInvoiceCan.Toolbar.cs:33, :432), whose body is .Records's ClearForm; the twin's Delete removes a
-        // serial line (mmj 2, vDGridCellDelete) or a stock line (3, vMasterDel) where .Cancel runs IntDel_Record and
-        // IntDelete_Record: .Records's DeleteSerialGridRow and DeleteListGridRow, the same bodies, which .Records declares
-        // right before ClearForm as .3 of the twin declares its two right before ResetForm.
+        // The toolbar's Restore and the save's end clear the form; the toolbar's Delete removes a serial line or a
+        // stock line.
         private void MovingNext_First() { this.ClearForm(); }
-        // .StockOut's stock-out by serial is FrmSalesInvoiceCan's DeductStock (the balance check, the message, the
-        // update by the row's number) and its _Back RestoreStock (only the row's presence checked); the twin's
-        // save runs them at these places: third step of the new path and second of the third, second of the edit path.
+        // Stock-out by serial, and its reversal.
         private void Insert_tSales_OrderItems() { this.UpdateDataOut(); }
         // The save's accounting step (run when FrmMain.pbIsUpdateAC), on the new path and on the edit
         // path: .Ledger's ledger reversal, over the document's orders and over the one document.
@@ -108,16 +100,10 @@ namespace LorveNia
         // The stock card of the document (the InventoryCS rows ListInventory loads into nnz) is stamped by .Ledger's
         // UpdateSerialNo; FormUpdate has already moved the stock itself (UpdateStockOut) before this step.
         private void Update_stock_Card() { this.UpdateSerialNo(); }
-        // The supplier's balance by the document amount: .Ledger's UpdateTransactionAmount, at the place and with the
-        // shape of FrmSalesInvoiceCan's mww(amount, account) (three balances, the period's column, by voucher id).
+        // The supplier's balance by the document amount (three balances, the period's column, by voucher id).
         private void UpdateInventory(double amount, string account) { this.UpdateTransactionAmount(amount, account); }
         private void UpdateInventoryEdit() { this.UpdateDataOut_Back(); }
-        // After the balance step the twin runs mwx and mwy, declared right after mww as .Ledger declares
-        // UpdateCancelTransaction and UpdateCoreLcation right after UpdateTransactionAmount.
         private void UpdateTable_aiv_invoice() { this.UpdateCancelTransaction(); }
-        // FrmSalesInvoiceCan's save runs here UpdateInventoryDocs, or ApplyDeliveryQtyToSalesDetail and
-        // UpdateSalesDetailQty, before its mlj: their twins in .Ledger are UpdatePurchaseOrderMain, DeletePOSub and
-        // UpdateRetunedQty, before UpdateCommand_Temp.
         private void UpdateTable_aiv_invoice2() { this.UpdatePurchaseOrderMain(); }
         private void Update_tSales_Order_Series() { this.UpdateCoreLcation(); }
         private void UpdateTemp() { this.DeletePOSub(); }
