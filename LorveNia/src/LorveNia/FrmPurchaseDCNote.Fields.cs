@@ -1,4 +1,4 @@
-// Fields of FrmPurchaseDCNote that the code uses and no piece declares; types from their uses.
+// Fields of FrmPurchaseDCNote that the pieces use.
 namespace LorveNia
 {
     public partial class FrmPurchaseDCNote
@@ -14,8 +14,7 @@ namespace LorveNia
         private bool IsFormReady;
         private bool IsOtherComboTouched;
         private bool IsQuerySave;
-        // The Load's tax, vendor and item tables are those the designer's views show (dvTaxTable, dvVendor of
-        // cboVendor, dvInventory), as FrmSalesDCNote's Load fills its designer's data sets (zps, zpy).
+        // The Load's tax, vendor and item tables (dvTaxTable, dvVendor of cboVendor, dvInventory).
         private dsCommon accDataSet => this.dsCommon1;
         private dsInventory accInventoryDataSet => this.dsInventory1;
         private int alControlLocation => initialHeight;
@@ -43,16 +42,9 @@ namespace LorveNia
         private System.Drawing.Color cBackColor;
         private System.Drawing.Color cDefaultBackColor => checkboxColor;
         private GeneralPurpose cGenPur = new GeneralPurpose();
-        // .Save's and .FieldEvents's number box (txtNoteNo, cboDocNo) is the designer's number combo cboRef, where FrmSalesDCNote's
-        // same steps read its zpl (txt_refnbr, "cboRefNbr" at the same place): the toolbar's save and delete (.2:112, 122),
-        // the add (.2:300-304), the save (.2:337, 473, 562), the cancel (.2:881, 907), AutoGenNumber and CheckChangeCode
-        // (.3:232, 292).
+        // The number combo, under the names the save and field steps use.
         private System.Windows.Forms.ComboBox cboDocNo => this.cboRef;
-        // .Save's edit, .FieldEvents's tab and status steps and .FormLoad's Load and resize read the form's tab control under four names
-        // (cboMode, tabControl1, cmbPrintStyle, tabHeaderArea): the designer's tabHeaderArea, where FrmSalesDCNote's same steps
-        // read its zph (Name "tabControl1", the same three-page tab control): EditRecord (.2:251), the closing (.2:1007),
-        // RefreshButtonStatus and ChangeLabelText (.3:135, 165), the Load's 1-then-0 toggle before its line tabs'
-        // (.cs:213) and the resize's showing it again (.cs:402, .5:858).
+        // The form's tab control, under the four names the pieces use.
         private System.Windows.Forms.TabControl cboMode => this.tabHeaderArea;
         private System.Windows.Forms.ComboBox cboRef;
         private System.Windows.Forms.ComboBox cboSellingPerson;
@@ -72,11 +64,8 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker cldBillDate2 = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker cldDeliveryDate = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker cldDueDate = new System.Windows.Forms.DateTimePicker();
-        // .FormLoad's Load fills these as FrmPurchaseCanPO's Load fills its designer's combos and rate box at the same places
-        // (FrmPurchaseCanPO.cs:2534, 2544-2549, 2567-2570, 2611-2612, 2691-2692): cboHeader1-4 in groupBox2 with the
-        // currency 96524, allocation, sub-job 30124 and item 29784 lists, cboOther1-2 in groupBox4 with the sale type
-        // 30117 and bank account lists, cboDelivery's five statuses in grpDelivery, txtHeader8 (editable with currencies,
-        // bound to the rate 16723).
+        // The Load fills these: the currency, allocation, sub-job and item lists in groupBox2, the sale type and bank
+        // account lists in groupBox4, cboDelivery's five statuses in grpDelivery, and the rate box txtHeader8.
         private System.Windows.Forms.ComboBox cmbAccount => this.cboTaxOption2;
         private System.Windows.Forms.ComboBox cmbBankAccount => this.cboUnitDescr;
         private System.Windows.Forms.ComboBox cmbCurrency => this.cboTaxOption1;
@@ -85,16 +74,8 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox cmbSaleType => this.cboTotalUnit;
         private System.Windows.Forms.ComboBox cmbStatus => this.cboShopAddress;
         private System.Windows.Forms.ComboBox cmbSubJob => this.cboTaxOption3;
-        // The save's commands (.Save, .Journal) are the commands .FormLoad's showCombo gives the connection, text and
-        // parameters: each takes there exactly the parameters its step fills. cmdDetail (SaveAdvT) is
-        // odbcCommand1, cmdDeliveryNote (Update_Outstanding) odbcCommand3, cmdItemRead (Save_ItemCost's
-        // reader, the item key alone) odbcCommandLoadVatCode, cmdItemCost odbcCommand4, cph/cpi/cpj
-        // (UpdateAccountBalance's read, SaveJournal's insert, UpdateAccountBalance's update)
-        // odbcCommand5/6/7, cmdPerson (Save_Person) odbcCommand8 and cmdHeader (SaveSettings)
-        // odbcCommandLoadCustomer. The two insert commands take their text from SetInsertCommand as
-        // FrmSalesDCNote's do: the ledger's (42904) is odbcCommand6, the one the save gives the
-        // transaction with cmdPerson right before Journal_SaveIt (cmdItemUpdate), as FrmSalesDCNote's
-        // save gives its ledger insert zmf the transaction with zmh (97040, here odbcCommand8).
+        // The save's commands, which showCombo gives their connection, text and parameters; the two insert
+        // commands take their text from SetInsertCommand.
         private System.Data.Odbc.OdbcCommand cmdDeliveryNote { get => odbcCommand3; set => odbcCommand3 = value; }
         private System.Data.Odbc.OdbcCommand cmdDetail { get => odbcCommand1; set => odbcCommand1 = value; }
         private System.Data.Odbc.OdbcCommand cmdHeader { get => odbcCommandLoadCustomer; set => odbcCommandLoadCustomer = value; }
@@ -142,11 +123,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn colJournal7 => this.colSerialExtraCost;
         private DevExpress.XtraGrid.Columns.GridColumn colJournal8 => this.colSerialDescription;
         private DevExpress.XtraGrid.Columns.GridColumn colJournal9 => this.colSerialItemRef;
-        // LoadLabel's list columns, 8 captioned from header labels and 6 from the words of the first six
-        // detail columns, are the document page's two list grids as FrmSalesDCNote's designer has them (8
-        // and 6): colList1-8 the transaction grid's (gridViewTransaction; the first, on RefNo, takes the
-        // "Ref. No." label's word), colList9-14 the return grid's (gridViewReturnDetail, whose first three
-        // fields are the first three detail columns' InventoryCode, Descr, StkUnit), in column order.
+        // LoadLabel's list columns: colList1-8 the transaction grid's, colList9-14 the return grid's, in column order.
         private DevExpress.XtraGrid.Columns.GridColumn colList1 => this.colTranDate;
         private DevExpress.XtraGrid.Columns.GridColumn colList10 => this.colReturnVendor;
         private DevExpress.XtraGrid.Columns.GridColumn colList11 => this.colReturnAmount;
@@ -203,10 +180,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cpj { get => odbcCommand7; set => odbcCommand7 = value; }
         private System.Data.Odbc.OdbcCommand cpo = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cpp = new System.Data.Odbc.OdbcCommand();
-        // The list refresh's (btnRefresh, LoadPurchaseReport) report lines and headers are the two two-date commands
-        // .FormLoad's showCombo sets up and no other step runs (17551, 17541): as FrmSalesDCNote's refresh (bRefresh_Click) reads its
-        // header list through zmm and its lines through zml, set up header first, cpr is odbcCommand10 (set up
-        // first) and cpq odbcCommand9. The refresh fills them under other names (@BeginDate, @EndDate), so it stops there.
+        // The list refresh's header and line commands (two dates each).
         private System.Data.Odbc.OdbcCommand cpq { get => odbcCommand9; set => odbcCommand9 = value; }
         private System.Data.Odbc.OdbcCommand cpr { get => odbcCommand10; set => odbcCommand10 = value; }
         private System.Data.Odbc.OdbcCommand cps = new System.Data.Odbc.OdbcCommand();
@@ -236,8 +210,7 @@ namespace LorveNia
         private System.Windows.Forms.TextBox csp = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox csu = new System.Windows.Forms.TextBox();
         private System.Data.DataView csy = new System.Data.DataView();
-        // Left its own: .Details's steps that fill it read the other model's tables and columns (PURCHASE_2,
-        // PURCHASEDETAIL_2, PNU, UN) and clear the lines before that query, which finds nothing here.
+        // The data set .Details's steps fill from PURCHASE_2 and PURCHASEDETAIL_2.
         private dsInventory ctb = new dsInventory();
         private System.Windows.Forms.TextBox ctf = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox cti = new System.Windows.Forms.TextBox();
@@ -276,34 +249,26 @@ namespace LorveNia
         private LorveNia.LorveNiaEnum.RefreshToolbarText defaultToolbarText => sRefreshButtonText;
         private System.Data.DataRowView drvCurrent;
         private System.Data.DataRowView drvHeader;
-        // .FieldEvents's note lines and header (ResetForm clears them, QuerySaveData counts the lines, SumCalculate and the
-        // number steps write their amount, discount, tax and number columns 18336, 16512, 17250, 16555, 17172,
-        // 40268, 18157) are .Save's dvDetail and dvHeader, which read and write the same columns.
+        // The note's lines and header under the names the field steps use.
         private System.Data.DataView dsData => this.dvDetail;
         private System.Data.DataView dsDocument => this.dvHeader;
         private System.Data.DataView dsLookup = new System.Data.DataView();
-        // The new note's lines cleared before its header is added: the designer's, as FrmSalesDCNote's add clears
-        // its designer's zpy.PurchaseDetail before adding to zpu.
+        // The data set whose lines a new note clears before its header is added.
         private dsInventory dsPurchase => this.dsInventory1;
         private System.Data.DataView dsTax = new System.Data.DataView();
         private System.Windows.Forms.DateTimePicker dtpDate;
-        // The document page's date range (Start Date, End Date beside its refresh button), which the Load
-        // sets to the 30 days ending on the working date and LoadPurchaseReport reads as dtpStartDate and dtpEndDate, as
-        // FrmSalesDCNote's list range (zsm, zsl) is its designer's pickers.
+        // The document page's date range, which the Load sets to the 30 days ending on the working date.
         private System.Windows.Forms.DateTimePicker dtpDateFrom => this.dtpStartDate;
         private System.Windows.Forms.DateTimePicker dtpDateTo => this.dtpEndDate;
         private System.Windows.Forms.DateTimePicker dtpDeliveryDate => this.dtpTranAmt;
-        // The posting's document date (41169) and its 57223 are the header's two other pickers, at the places
-        // of the pickers FrmSalesDCNote's save fills the same ids from (zsk, dtpTranDate, above the due date
-        // picker; zsa, dtpPerPost, left of it): dtpPostDate and dtpTranAmt, which no piece reads otherwise.
+        // The posting's document date and the header's other date.
         private System.Windows.Forms.DateTimePicker dtpDocumentDate => this.dtpPostDate;
         private System.Windows.Forms.DateTimePicker dtpDueDate;
         private System.Windows.Forms.DateTimePicker dtpEndDate;
         private System.Windows.Forms.DateTimePicker dtpPostDate;
         private System.Windows.Forms.DateTimePicker dtpStartDate;
         private System.Windows.Forms.DateTimePicker dtpTranAmt;
-        // The note's lines and header are the designer's lines view (grdInvoiceDetail's dvPurchaseDetail) and the
-        // header view its editors bind and the number combo lists (dvPurchase), as FrmSalesDCNote's zmu and zpu.
+        // The note's lines and header views.
         private System.Data.DataView dvDetail { get => this.dvPurchaseDetail; set => this.dvPurchaseDetail = value; }
         private System.Data.DataView dvGLTran;
         private System.Data.DataView dvHeader { get => this.dvPurchase; set => this.dvPurchase = value; }
@@ -311,8 +276,7 @@ namespace LorveNia
         private System.Data.DataView dvInventoryByDescr;
         private System.Data.DataView dvInventorySerial;
         private System.Data.DataView dvInvoiceNbrCodes;
-        // The item view that Save_ItemCost finds by item code and reads the cost method (64282) from: the
-        // designer's dvInventory (Inventory sorted on InventoryCode), as FrmPurchaseAdj's dvVend.
+        // The item view Save_ItemCost finds by item code (Inventory sorted on InventoryCode).
         private System.Data.DataView dvItem => this.dvInventory;
         private System.Data.DataView dvPOReport;
         private System.Data.DataView dvPrint = new System.Data.DataView();
@@ -326,10 +290,7 @@ namespace LorveNia
         private System.Data.DataView dvVendorList;
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider errProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
         private GeneralPurpose formHelper = new GeneralPurpose();
-        // The lines grid (.Save's save, .FieldEvents's reset and totals), the second line page's grid and the list grid (the
-        // toolbar's print, preview and sheet), where FrmSalesDCNote's same steps use ztv (DetailGridControl: SaveRecord
-        // .2:435/555, CancelRecord .2:883/909, CalculateTotal .3:719), zva (DetailSOGridControl, .3:720) and zsv
-        // (detailGridControl, under the list page zse's caption, .2:153, 169, 197).
+        // The lines grid, the second line page's grid and the list grid.
         private DevExpress.XtraGrid.GridControl grdDetail => this.grdInvoiceDetail;
         private DevExpress.XtraGrid.GridControl grdInvoiceDetail;
         private DevExpress.XtraGrid.GridControl grdInvoiceDetailSerial;
@@ -339,9 +300,8 @@ namespace LorveNia
         private DevExpress.XtraGrid.GridControl gridControlSummary => this.grdInvoiceDetailSerial;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView8 = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.Views.Grid.GridView gridView9 = new DevExpress.XtraGrid.Views.Grid.GridView();
-        // .FieldEvents's layout step is FrmSalesDCNote's SaveRestoreGridLayout line for line (.3:35-60: zsx, zsw, ztw, zvb, the
-        // first two kept as defaults): the list grid's main and level views, the lines view and the second page's view.
-        // The save's and delete's lines view (gvDetail) is the delete's ztw (.2:847-857).
+        // The views the layout step saves and restores: the list grid's main and level views, the lines view and
+        // the second page's view.
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewData => this.gridViewReturnDetail;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewDetail => this.gridViewInvoiceDetail;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewDocument => this.gridViewTransaction;
@@ -364,25 +324,16 @@ namespace LorveNia
         private System.Windows.Forms.Label lblAddressId;
         private System.Windows.Forms.Label lblCity;
         private System.Windows.Forms.Label lblDescription;
-        // .FieldEvents's totals (TextBoxClear, SumCalculate; FrmSalesDCNote's ClearTotals and CalculateTotal write its ztp, zto, ztn,
-        // ztm at the same places, .3:189-192, 704-718) are the designer's total strip: the value labels under the
-        // captions Tax, Discount, Subtotal and Total.
+        // The total strip: the value labels under the captions Tax, Discount, Subtotal and Total.
         private System.Windows.Forms.Label lblDiscountAmount => this.lblDiscountValue;
         private System.Windows.Forms.Label lblDiscountCaption;
         private System.Windows.Forms.Label lblDiscountCategory;
         private System.Windows.Forms.Label lblDiscountValue;
         private System.Windows.Forms.Label lblDocDesc;
         private System.Windows.Forms.Label lblEndDate;
-        // LoadLabel's labels that have the words of FrmSalesDCNote's designer labels at the same places: the
-        // number's (96392, zpn, top left beside the number combo) lblReferenceNo; the list range's (4762, 4764,
-        // zsf and its "to" label, left of and between the range pickers) lblStartDate and lblEndDate; the due
-        // date's (48700, zsj, beside the due date picker) lblState and the document date's (48698, zsb, beside
-        // the picker above it) lblPostDate.
+        // LoadLabel's labels beside the number combo, the list range's pickers, the due date and the document date.
         private System.Windows.Forms.Label lblField1 => this.lblReferenceNo;
-        // .FormLoad's Load and LoadLabel are FrmPurchaseCanPO's line for line (FrmPurchaseCanPO.cs:2502-2512, 2698-2743, the
-        // same words in the same order), whose designer lays out the same pages: its lblHeader1-11 in groupBox2, lblOther1-4
-        // in groupBox4, lblRemark on the page, lblDelivery in grpDelivery, the total captions lblSummary1-4, grpDelivery
-        // and chkHeader are at the places of the designer's labels, captions, group box and check box that these are.
+        // LoadLabel's labels of the header, the other group, the remark, the delivery group and the totals.
         private System.Windows.Forms.Label lblField10 => this.lblTaxCategory;
         private System.Windows.Forms.Label lblField11 => this.lblTaxAssembly;
         private System.Windows.Forms.Label lblField12 => this.lblTaxOption4;
@@ -403,17 +354,14 @@ namespace LorveNia
         private System.Windows.Forms.Label lblField26 => this.lblState;
         private System.Windows.Forms.Label lblField27 = new System.Windows.Forms.Label();
         private System.Windows.Forms.Label lblField28 => this.lblPostDate;
-        // LoadLabel's tab captions (32290, 32292, 32464) are the designer's three tab pages, as FrmSalesDCNote's LoadLabel
-        // gives those words to its tab pages zpi, zpj, zse (.cs:292-294); the toolbar's sheet takes the list page's caption
-        // (lblTitle) where the twin takes zse's (.2:197).
+        // The three tab pages, which LoadLabel captions.
         private System.Windows.Forms.TabPage lblField29 => this.tabHeader;
         private System.Windows.Forms.Label lblField3 = new System.Windows.Forms.Label();
         private System.Windows.Forms.TabPage lblField30 => this.tabDetail;
         private System.Windows.Forms.TabPage lblField31 => this.tabDocument;
         private System.Windows.Forms.ToolStripMenuItem lblField32 => this.menuItemEdit;
         private System.Windows.Forms.ToolStripMenuItem lblField33 => this.menuItemNew;
-        // LoadLabel's fourth to sixth labels are the designer's at the places of FrmSalesDCNote's zpp, zpq, zrw (.cs:259-261;
-        // zpq and zrw with the same words 96432, 35135): lblVendor beside cboVendor, lblInvoiceNbr and lblRefNbr.
+        // LoadLabel's fourth to sixth labels: lblVendor beside cboVendor, lblInvoiceNbr and lblRefNbr.
         private System.Windows.Forms.Label lblField4 => this.lblVendor;
         private System.Windows.Forms.Label lblField5 => this.lblInvoiceNbr;
         private System.Windows.Forms.Label lblField6 => this.lblRefNbr;
@@ -458,9 +406,8 @@ namespace LorveNia
         private System.Windows.Forms.Label lblVendor;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit locationRepositoryItemLookUpEdit = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private GeneralPurpose mGeneral = new GeneralPurpose();
-        // .Save's names for .Journal's discount (cqy) and tax (cqz) totals: the save writes them to the header
-        // beside the total and the tax to the party row (17172), where FrmSalesDCNote's save writes its
-        // discount (znu) and VAT (znv), which its totals step zeroes with the total as .Journal's does.
+        // The discount and tax totals under the names the save uses: the save writes both to the header and the tax to
+        // the party row.
         private double mRecNo { get => cqz; set => cqz = value; }
         private double mTransNo { get => cqy; set => cqy = value; }
         private bool mbDetailChanged;
@@ -474,10 +421,9 @@ namespace LorveNia
         private bool mbShowError;
         private bool mbToolbarActive;
         private System.Drawing.Color mcBackColor => cBackColor;
-        // .Save's names for .Journal's note total (cqw) and exchange rate (crc). The save refuses a zero total,
-        // writes it to the header and the party row, keeps it (mdLastAccPeriod) and passes it to the
-        // vendor's balance (Update_Vendor), and keeps the rate non-zero, at the places where
-        // FrmSalesDCNote's save does the same with its total (zns, kept as znt; zyl) and rate (zny).
+        // The note total and exchange rate under the names the save uses. The save refuses a zero total, writes it to
+        // the header and the party row, keeps it (mdLastAccPeriod), passes it to the vendor's balance (Update_Vendor)
+        // and keeps the rate non-zero.
         private double mdAccPeriod { get => cqw; set => cqw = value; }
         private double mdExchangeRate { get => crc; set => crc = value; }
         private double mdLastAccPeriod;
@@ -509,9 +455,9 @@ namespace LorveNia
         private System.Windows.Forms.Panel panelHeader;
         private bool pbShowBox;
         // The splash whose progress the Load carries on (30 to 100) and then disposes: the one the constructor
-        // shows and takes to 10 before the Load runs, as FrmSalesDCNote's Load ends with its constructor's (zlt).
+        // shows and takes to 10 before the Load runs.
         private FrmSplash pnlSplash => this.splash;
-        // The panel the Load brings to the front: the designer's header panel, FrmSalesDCNote's zpk.
+        // The panel the Load brings to the front: the header panel.
         private System.Windows.Forms.Panel pnlTransaction => this.panelHeader;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit projectRepositoryItemLookUpEdit = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         private string pszAccount76;
@@ -564,7 +510,7 @@ namespace LorveNia
         private System.Windows.Forms.TextBox tbxContactName = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox tbxRefNo = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox tbxRemark = new System.Windows.Forms.TextBox();
-        // FrmPurchaseCanPO's rate box txtHeader8 (groupBox2, 287,304) at the same place (see cmbAccount).
+        // The rate box.
         private System.Windows.Forms.TextBox textBoxExchangeRate => this.txtDiscPct;
         private System.Windows.Forms.TextBox txtDesc;
         private System.Windows.Forms.TextBox txtDiscPct;
@@ -575,8 +521,7 @@ namespace LorveNia
         private System.Windows.Forms.ComboBox txtNoteNo => this.cboRef;
         private System.Windows.Forms.TextBox txtPriceClassId;
         private System.Windows.Forms.TextBox txtRefNbr;
-        // .Save's remark (the header's and the party row's) is .FieldEvents's tbxRemark, which TextBoxClear empties: FrmSalesDCNote's zrt
-        // in the same three places (UpdateMovement .2:619, UpdateMember .2:790, ClearTotals .3:195).
+        // The remark box: the save writes it to the header and the party row, TextBoxClear empties it.
         private System.Windows.Forms.TextBox txtRemark => this.tbxRemark;
         private System.Windows.Forms.TextBox txtShipAddr;
         private System.Windows.Forms.TextBox txtShipAddr3;
@@ -591,9 +536,7 @@ namespace LorveNia
         private System.Windows.Forms.TextBox txtTaxCatId;
         private System.Windows.Forms.TextBox txtTaxOption4;
         private System.Windows.Forms.TextBox txtTotalQty;
-        // The reference the save requires (63587) and passes to the party row (53548): FrmSalesDCNote's SaveRecord reads
-        // its zsp there (.2:350, 376-379, 515), the designer's text box at (117, 97) beside its label zpq (96432); here the
-        // box at that place beside lblInvoiceNbr (lblField5, 96432), txtInvoice.
+        // The reference box the save requires and passes to the party row.
         private System.Windows.Forms.TextBox txtVendor => this.txtInvoice;
         private System.Windows.Forms.TextBox txtVendorId;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit vatRepositoryItemLookUpEdit = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();

@@ -76,9 +76,8 @@ namespace LorveNia
             this.label29 = new Label(); this.label30 = new Label(); this.label31 = new Label();
             this.label32 = new Label(); this.label33 = new Label(); this.label34 = new Label();
             this.label35 = new Label(); this.label36 = new Label();
-            // The Load's and the new record's tab control (xtraTabControl1, tabMain) and LoadLabel's second tab page
-            // are the designer's line tab control (invoiceItemTab, its only XtraTabControl) and its second page,
-            // beside its first page xtraTabPage1, which LoadLabel captions just before.
+            // The Load's and the new record's tab control and LoadLabel's second tab page: the line tab control
+            // (invoiceItemTab) and its second page.
             this.xtraTabControl1 = this.invoiceItemTab;
             this.gridControl2 = new DevExpress.XtraGrid.GridControl();
             this.gridView3 = new DevExpress.XtraGrid.Views.Grid.GridView();

@@ -1,5 +1,5 @@
-// Methods of FrmPurchaseDCNote that its pieces call or its designer wires and no piece holds,
-// written from their callers; the handlers the designer names pass on to the pieces' own ones.
+// Methods of FrmPurchaseDCNote that its pieces call or its designer wires; the handlers the designer names
+// pass on to the pieces' own ones.
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -51,22 +51,20 @@ namespace LorveNia
         private void cboRef_Validating(object sender, CancelEventArgs e) { this.tbxDocumentNoValidating(sender, e); }
         private void TabPage_Paint(object sender, PaintEventArgs e) { this.generalPurpose.PaintTab(sender, e); }
         private void DatePicker_DropDown(object sender, EventArgs e) { this.NoAction(sender, e); }
-        // The tab control's Click runs .FieldEvents's tab step (tabControl1_SelectedIndexChanged), as FrmSalesDCNote's designer wires
-        // its zph's Click to zxd, RefreshButtonStatus, the same step line for line.
+        // The tab control's Click runs the tab step.
         private void tabHeaderArea_Click(object sender, EventArgs e) { this.tabControl1_SelectedIndexChanged(sender, e); }
         private void gridViewInvoiceDetail_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { this.GridView_CustomDrawCell(sender, e); }
         private void FrmPurchaseDCNote_Activated(object sender, EventArgs e) { this.RefreshFormState(); }
         private void FrmPurchaseDCNote_Shown(object sender, EventArgs e) { this.RefreshFormState(); }
         private void FrmPurchaseDCNote_ResizeEnd(object sender, EventArgs e) { this.ResetSize(sender, e); }
-        // .Details's Form_SizeChanged is the Move step of the twins: FrmPurchaseOrderHis's designer wires its same-bodied
-        // Form_SizeChanged to Move, FrmPurchaseRT's Move runs thisNumber (the same delayed show of the tabs).
+        // A move of the form shows the tabs again after a delay, as a size change does.
         private void FrmPurchaseDCNote_Move(object sender, EventArgs e) { this.Form_SizeChanged(sender, e); }
         // FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
         private void FrmPurchaseDCNote_BackColorChanged(object sender, EventArgs e) { this.Toolbar_Clicked(sender, e); }
         private void menuItemNew_Click(object sender, EventArgs e) { this.Record_Add(); }
         private void menuItemEdit_Click(object sender, EventArgs e) { this.Record_Edit(); }
         private void btnRefresh_Click(object sender, EventArgs e) { this.LoadPurchaseReport(); this.UpdateStatusBar(); }
-        // The query button's click runs .Journal's click step, as FrmSalesDCNote's query button runs btnCancel_Click.
+        // The query button's click runs .Journal's click step.
         private void btnVendorQuery_Click(object sender, EventArgs e) { this.ctlButtonOK_Click(sender, e); }
         private void dataView2_PositionChanged(object sender, EventArgs e) { this.GridViewDocFocusRowChanged(); }
         private void dataView3_PositionChanged(object sender, EventArgs e) { this.GridViewDocFocusRowChanged(); }
@@ -82,9 +80,7 @@ namespace LorveNia
         private void CheckThenSaveChange() { this.QuerySaveData(); }
         private void StartEditing() { if (!this.IsAddNew && !this.IsEdit) this.Record_Edit(); }
         private bool Validate_NewNumber() { return this.SearchValidateDocNoRe(); }
-        // The pieces' names for .FieldEvents's TextBoxClear and .Details's SetGridEnabled, as FrmSalesDCNote runs its ClearTotals
-        // (zxf) and its lines grid's switch (zzu) in the same places: the Load (zxf, zzu(false)), edit and
-        // add (zzu(true)) and the cancel (zzu(false), zxf).
+        // Other names for TextBoxClear and SetGridEnabled.
         private void PrepareForm() { this.TextBoxClear(); }
         private void SetEditMode(bool editing) { this.SetGridEnabled(editing); }
         private void Enable_Panal_Memo(bool enabled) { this.SetGridEnabled(enabled); }
@@ -93,9 +89,7 @@ namespace LorveNia
         // Turns the designer-wired editor handlers on or off while records load.
         private void AssignAllActionAndEventHandler(bool assign) { this.IsFormReady = assign; }
 
-        // .Save's name, in the New step, for .FieldEvents's TextBoxClear: FrmSalesDCNote's add step, the same step
-        // line for line, clears its totals (zxf, ClearTotals) right after enabling its lines (zzu), as
-        // .FieldEvents's ResetForm runs TextBoxClear after EnableControls.
+        // The New step's name for TextBoxClear: a new note starts with its totals cleared.
         private void SetColumnVechicleSite() { this.TextBoxClear(); }
 
         // .Save's name for .Journal's SaveLog: the save flag cleared, the transaction rolled back, the error shown.
@@ -118,19 +112,15 @@ namespace LorveNia
             }
         }
 
-        // Once per save, right after the rate is made non-zero: the lines' net amounts, contra amounts and
-        // costs in the home currency (.Journal's CalculateNet, which adds to each line's cost and so runs once),
-        // which the ledger lines (CreateJournal) post; FrmSalesDCNote's save converts its totals by its
-        // rate at the same place (zyf).
+        // Once per save, right after the rate is made non-zero: the lines' net amounts, contra amounts and costs in the
+        // home currency (CalculateNet adds to each line's cost, so it runs once), which the ledger lines post.
         private void Save_PurchaseD() { this.CalculateNet(); }
         // The delivery-note and header rows are written when a transaction is open.
         private void Save_DeliveryNoteD() { if (FrmMain.pTransaction != null && FrmMain.pTransaction.Connection != null) this.SaveRows(this.cmdDeliveryNote, this.dvDetail); }
         private void Save_PurchaseT() { if (FrmMain.pTransaction != null && FrmMain.pTransaction.Connection != null) this.SaveRows(this.cmdHeader, this.dvHeader); }
-        // The note's ledger lines built (CreateJournal) and written in the open transaction (SaveJournal),
-        // as FrmSalesDCNote's save builds (zyj) and writes (zyk) its note's.
+        // The note's ledger lines built (CreateJournal) and written in the open transaction (SaveJournal).
         private void Journal_SaveIt() { this.CreateJournal(); this.SaveJournal(); }
-        // The note's total added to the vendor's balance of the note's period, as FrmSalesDCNote's save
-        // adds its total to the customer's (zyl) after the ledger lines.
+        // The note's total added to the vendor's balance of the note's period.
         private void Update_Vendor(double amount, string vendorId) { this.UpdateAccountBalance(amount, vendorId); }
     }
 }
