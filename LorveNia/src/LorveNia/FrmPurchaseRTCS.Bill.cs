@@ -1,6 +1,5 @@
 // The bill steps of the save (FrmPurchaseRTCS.Save.cs's ahdn branch) and of the save as (.Toolbar's
-// SaveData_Processing) under the names they are called by, written from their callers and joined to the
-// pieces' steps of the same work where a piece holds it.
+// SaveData_Processing) under the names they are called by, joined to the pieces' steps of the same work.
 using System;
 
 namespace LorveNia

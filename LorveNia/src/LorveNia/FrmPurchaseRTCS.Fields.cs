@@ -1,4 +1,4 @@
-// Fields of FrmPurchaseRTCS that the code uses and no piece declares; types from their uses.
+// Fields of FrmPurchaseRTCS that the pieces use.
 namespace LorveNia
 {
     public partial class FrmPurchaseRTCS
@@ -61,8 +61,8 @@ namespace LorveNia
         private bool agyk;
         private bool agyl;
         private bool agym;
-        // Piece 5's flags under the other pieces' names (FrmPurchaseRT uses one set for both): adding, editing,
-        // changed, events handled, the header/detail/serial/cost touched, idle.
+        // The flags under the other pieces' names: adding, editing, changed, events handled, the header/detail/
+        // serial/cost touched, idle.
         private bool isAdding { get { return agya; } set { agya = value; } }
         private bool isEditing { get { return agxz; } set { agxz = value; } }
         private bool trackChanges { get { return agyi; } set { agyi = value; } }
@@ -114,58 +114,47 @@ namespace LorveNia
         private System.Windows.Forms.TabControl ahbc => tabControl;
         /// <summary>The designer's dsInventoryData, under the name the pieces use (dsPurchase).</summary>
         private dsInventory dsPurchase => dsInventoryData;
-        /// <summary>The tax-on-total box that a new return takes from FrmMain.pbTaxOnTotal and the totals read: the designer's
-        /// chkFlag2, where FrmPurchaseRT's AddNew and totals use its chkClosed (aaqu, same place and size).</summary>
+        /// <summary>The tax-on-total box that a new return takes from FrmMain.pbTaxOnTotal and the totals read.</summary>
         private System.Windows.Forms.CheckBox ahbw => chkFlag2;
-        // FormatAmountBoxes's amount boxes, FrmPurchaseRT's Summary's (aaqw, aaqz, aarb, aarc, aarm, aarn: same places, bindings' kind
-        // and handlers).
+        // The amount boxes FormatAmountBoxes formats.
         private System.Windows.Forms.TextBox ahby => txtInfo01;
         private System.Windows.Forms.TextBox ahcb => txtInfo04;
-        // The vendor step's boxes are the designer's where FrmPurchaseRT's same step (ShowSupplier) sets its own (txtPostingDate
-        // aarb, cboPaymentTerm aaso, chkTaxIncl aasq, comboBox1 aasy), same places, sizes and bound columns; the handlers the
-        // designer wires on them read them under these names (ExchangeRate_Enter/Leave ahcd, ApplyCurrencyChoice ahdq, AfterFind cboAddressSelect).
+        // The vendor step's boxes; the handlers the designer wires on them read them under these names.
         private System.Windows.Forms.TextBox ahcd => txtInfo06;
         private System.Windows.Forms.TextBox ahce => txtInfo07;
         private System.Windows.Forms.TextBox ahco => txtPayment1;
         private System.Windows.Forms.TextBox ahcp => txtPayment2;
-        // The header's dates: ahdi, ahdj are FrmPurchaseRT's aasg, aash (its AddNew sets both, its period check and the
-        // due-date step read aasg, its save writes 57324, 98009, 32655 from aasg, aash, aath as FrmPurchaseRTCS.Save.cs:733-736 from
-        // ahdi, ahdj, ahee); aasg sits at (131,96) tab 5 as dtpDueDate, aash at (131,39) tab 2 as dtpDate, aath at
-        // (261,68) tab 4 without tab stop as dtpReceiveDate, with the same handlers (the designer's names mislead).
+        // The header's dates, which the save writes; the period check and the due-date step read ahdi.
         private System.Windows.Forms.DateTimePicker ahdi => dtpDueDate;
         private System.Windows.Forms.DateTimePicker ahdj => dtpDate;
-        /// <summary>The bill flag the save reads (bill number required, 57337, lcrdcard, the saved bill leaving the list):
-        /// the designer's red chkVoid, at the place, size and colour of FrmPurchaseRT's aasl, which its twin save reads
-        /// the same way (FrmSalesRTCS's akbz); LoadLabel captions it as labelControl42 with aasl's words (48888, 48882).</summary>
+        /// <summary>The bill flag the save reads (bill number required, the saved bill leaving the list); LoadLabel
+        /// captions it as labelControl42.</summary>
         private System.Windows.Forms.CheckBox ahdn => chkVoid;
         private System.Windows.Forms.ComboBox ahdq => cboTax;
-        // The rate box GetExchangeRate writes, as FrmPurchaseRT's GetExchangeRate writes aasp (FrmPurchaseRT.Post.cs:809), at its place.
+        // The rate box GetExchangeRate writes.
         private System.Windows.Forms.TextBox ahdr => txtTaxRate;
-        /// <summary>The list the save puts on its first entry when none is chosen (FrmPurchaseRT's cboCurrencyCode aasr, same
-        /// step): the designer's cboInfo08, at its place and size.</summary>
+        /// <summary>The list the save puts on its first entry when none is chosen.</summary>
         private System.Windows.Forms.ComboBox ahdt => cboInfo08;
         /// <summary>The vendor info button (ToggleVendorInfo) shows one of the two at the vendor's place: the designer's
         /// hidden text box (the document's description, ahdu) or the vendor's address list (ahdw).</summary>
         private System.Windows.Forms.TextBox ahdu => txtHidden;
         private System.Windows.Forms.ListBox ahdw => lstVendorAddress;
         private System.Data.DataView ahec = new System.Data.DataView();
-        // ahee is aath (.Amounts's DocDate_ValueChanged sets it from ahdi as FrmPurchaseRT.PrintData.cs:215 sets aath from aasg).
+        // The third date, which DocDate_ValueChanged sets from ahdi.
         private System.Windows.Forms.DateTimePicker ahee => dtpReceiveDate;
-        // .Ledger's cost rows stay its own: its steps read another model's columns (f_DefaultCost, f_Account_id, f_ItemNumber,
-        // f_Serial) that InventoryCS lacks, and btnCSClose's check (CloseCsPanel -> CheckCsRows) removes every row whose f_DefaultCost it
-        // can't read, so on the cost grid's rows (dvInventoryCS) closing the panel would drop them all.
+        // The cost rows of .Ledger's steps, which read the columns f_DefaultCost, f_Account_id, f_ItemNumber and
+        // f_Serial.
         private System.Data.DataView aheh = new System.Data.DataView();
-        /// <summary>The check box tbRefresh_Click reads (checked, the lines go under the current number): the designer's
-        /// chkOption1, checked by design and read nowhere else, in the place of FrmSalesRTCS's akdh in its twin step.</summary>
+        /// <summary>The check box tbRefresh_Click reads (checked, the lines go under the current number): the
+        /// designer's chkOption1, checked by design.</summary>
         private System.Windows.Forms.CheckBox aher => chkOption1;
         /// <summary>The header box whose caption joins the document description and which, checked, skips the account
-        /// lines: FrmSalesRTCS's akdg (same statements), at the place of the designer's chkOption2.</summary>
+        /// lines: the designer's chkOption2.</summary>
         private System.Windows.Forms.CheckBox ahes => chkOption2;
         // LoadInventoryCs unbinds ahjx and binds it to aheh (above, its own): the cost grid gridCS would lose dvInventoryCS.
         private DevExpress.XtraGrid.GridControl ahjx = new DevExpress.XtraGrid.GridControl();
         // The last- and missing-number dialogs take their titles from the number menu's items that open them
-        // (toolStripMenuItem1 -> tbSaveAS, toolStripMenuItem2 -> tbSearch), as FrmSalesRTCS's dialog takes its
-        // title from lastNumberToolStripMenuItem1.
+        // (toolStripMenuItem1 -> tbSaveAS, toolStripMenuItem2 -> tbSearch).
         private System.Windows.Forms.ToolStripMenuItem ahky => toolStripMenuItem2;
         private System.Windows.Forms.ToolStripMenuItem ahkz => toolStripMenuItem1;
         private bool ahla;
@@ -176,8 +165,7 @@ namespace LorveNia
         private bool bIsChangeDocument;
         private System.Windows.Forms.Button btnCSClose;
         private System.Windows.Forms.Button btnHistoryRefresh;
-        // .FormLoad's LoadLabel captions, with the same words, the controls FrmPurchaseRT's LoadLabel captions
-        // (FrmPurchaseRT.FormLoad.cs:203-300: 96422 aawh, 32296 aaqu, ...): the designer's controls at their places.
+        // Controls that LoadLabel captions.
         private System.Windows.Forms.Label btnQuit => lblSummaryHeader4;
         private System.Windows.Forms.Button btnReference;
         private System.Windows.Forms.CheckBox btnSearchAccuLinx => chkFlag2;
@@ -188,11 +176,7 @@ namespace LorveNia
         private System.Windows.Forms.Button btnVendorInfo;
         private string cbExchangeRate;
         private string cbZone;
-        // The Load (FrmPurchaseRTCS.FormLoad.cs) is FrmPurchaseRT's (FrmPurchaseRT.FormLoad.cs FrmPurchaseRT_Load) line for line; the
-        // names it gives the controls FrmPurchaseRT's Load sets are the designer's controls at their places and sizes:
-        // aasr, aasy, aaqf, aarp, aask (cboAccLinkSales, cboPeriod, cboSalesRefNo, cboSalesRep, cboSalesVendor), aata,
-        // aatb, aato, aats (dateEdit3, 1, 4, 2), aaqv (groupControl4), aaqo (htBillRefTo), aaqa (tabControl1), aaqd
-        // (tabPageSearch), aawl (tabStrip1), aasp (txtExchangeRate).
+        // The names the Load gives the designer's controls.
         private System.Windows.Forms.ComboBox cboAccLinkSales => cboInfo08;
         private System.Windows.Forms.ComboBox cboAddressSelect;
         private System.Windows.Forms.ComboBox cboDetailOption;
@@ -361,7 +345,7 @@ namespace LorveNia
         private System.Windows.Forms.ContextMenuStrip contextMenuPurchase;
         private int controlPositionList => gnHeight;
         private int controlSizeList => gnWidth;
-        // .FormLoad's load sets dateTransaction, dateDue, dateShippingDate where FrmPurchaseRT's sets aasg, aash, aath.
+        // The header's dates, which the load sets.
         private System.Windows.Forms.DateTimePicker dateDue => dtpDate;
         private System.Windows.Forms.DateTimePicker dateEdit1 => dtpTaxTo;
         private System.Windows.Forms.DateTimePicker dateEdit2 => dtpHistoryTo;
@@ -369,8 +353,7 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker dateEdit4 => dtpHistoryFrom;
         private System.Windows.Forms.DateTimePicker dateShippingDate => dtpReceiveDate;
         private System.Windows.Forms.DateTimePicker dateTransaction => dtpDueDate;
-        // .FormLoad's load builds its check marks on the serial grid as FrmPurchaseRT's builds aams on aazk with aazr,
-        // aazq and aasm (the serial grid's check editor and column and the serial rows).
+        // The serial rows, over which the load builds the serial grid's check marks.
         private System.Data.DataView deleteToolStripMenuItem1 => dvInventorySerial;
         private System.Windows.Forms.DialogResult dialogResult { get { return ahac; } set { ahac = value; } }
         private System.Windows.Forms.DateTimePicker dptSRTDate = new System.Windows.Forms.DateTimePicker();
@@ -384,15 +367,14 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker dtpDueDate;
         private System.Windows.Forms.DateTimePicker dtpHistoryFrom;
         private System.Windows.Forms.DateTimePicker dtpHistoryTo;
-        // .Records's load shows the record's dates under its own names, by the save's columns: 98009 ahdj, 57324 ahdi.
+        // The record's dates under the names the record load uses.
         private System.Windows.Forms.DateTimePicker dtpPostDate => ahdj;
         private System.Windows.Forms.DateTimePicker dtpPurchaseDate => ahdi;
         private System.Windows.Forms.DateTimePicker dtpReceiveDate;
         private System.Windows.Forms.DateTimePicker dtpTaxFrom;
         private System.Windows.Forms.DateTimePicker dtpTaxTo;
-        // The History tab (index 4): its step finds the current vendor's 4342 value in the designer's view sorted
-        // on 4342 (dvVendorSorted), then loads PurchaseDetailR (GetDataByDate), whose view (dvPurchaseDetailR, the
-        // history grid's) the status bar counts for that tab.
+        // The History tab (index 4): its step finds the current vendor in dvVendorSorted, then loads PurchaseDetailR
+        // (GetDataByDate), whose view (dvPurchaseDetailR, the history grid's) the status bar counts for that tab.
         private System.Data.DataView dvDepartment => dvVendorSorted;
         private System.Data.DataView dvDepartmentItem => dvPurchaseDetailR;
         private System.Data.DataView dvHistory = new System.Data.DataView();
@@ -414,7 +396,7 @@ namespace LorveNia
         private System.Data.DataView dvReportPurchaseDetailR;
         private System.Data.DataView dvReportPurchaseR;
         private System.Data.DataView dvSerial => dvInventorySerial;
-        // Piece 5's names for the vendor rows and list (FrmPurchaseRT's LoadVoucher finds the vendor the same way).
+        // Other names for the vendor rows and list.
         private System.Data.DataView dvStore => dvVendor;
         private AccLookUpEdit lueStore => lookUpVendor;
         private System.Data.DataView dvSummary = new System.Data.DataView();
@@ -749,8 +731,7 @@ namespace LorveNia
         private System.Windows.Forms.TextBox txtAddress5;
         private System.Windows.Forms.TextBox txtAddress6;
         private System.Windows.Forms.TextBox txtAddress7;
-        /// <summary>The box btnGetNewNumber_Click puts a new number in: the reference box (FrmSalesRTCS's NewDocument, its
-        /// twin, puts it in ajzq).</summary>
+        /// <summary>The box btnGetNewNumber_Click puts a new number in: the reference box.</summary>
         private System.Windows.Forms.TextBox txtDocNoSR => txtReference;
         private System.Windows.Forms.TextBox txtExchangeRate => txtTaxRate;
         private System.Windows.Forms.TextBox txtHidden;
@@ -775,7 +756,7 @@ namespace LorveNia
         private LorveNia.LorveNiaEnum.RefreshToolbarText toolbarState { get { return journalStatus; } set { journalStatus = value; } }
         /// <summary>Lets FrmPurchaseRTCS_VisibleChanged reset the layout while ahlj is set.</summary>
         private bool agyr;
-        /// <summary>The check marks of the serial grid (gvSerial's select column over dvInventorySerial), as FrmPurchaseRT builds its own.</summary>
+        /// <summary>The check marks of the serial grid (gvSerial's select column over dvInventorySerial).</summary>
         private LorveNia.GridCheckMarksSR _agxy;
         private LorveNia.GridCheckMarksSR agxy => _agxy ?? (_agxy = new LorveNia.GridCheckMarksSR(gvSerial, colSerialSelect.FieldName, repoSerialCheck, colSerialSelect, dvInventorySerial));
         // The names of the ledger's fall-back accounts in the .Stock and .Ledger postings.
@@ -786,8 +767,7 @@ namespace LorveNia
         private string agzx => FrmMain.GetAccountName(cnFreight);
         /// <summary>The designer's dsCommonData under the name the .FormLoad piece uses.</summary>
         private dsCommon dsCommon => dsCommonData;
-        /// <summary>The search list of codes, its code and description columns (LoadLabel captions them),
-        /// as FrmPurchaseOrder's lookUpPanel1.</summary>
+        /// <summary>The search list of codes, its code and description columns (LoadLabel captions them).</summary>
         private class SearchLookupPanel
         {
             internal readonly DevExpress.XtraGrid.GridControl Grid = new DevExpress.XtraGrid.GridControl();
@@ -805,7 +785,7 @@ namespace LorveNia
             }
         }
         /// <summary>The item lookup editor: its list of items, code and name (LoadLabel captions both
-        /// columns and sets the drop-down font), as FrmPurchaseOrder's lookUpEdit1.</summary>
+        /// columns and sets the drop-down font).</summary>
         private class ItemLookUpEditor
         {
             internal readonly DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit Repository = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();

@@ -34,12 +34,9 @@ namespace LorveNia
         private void lookUpVendor_EditValueChanged(object sender, EventArgs e) { SourceEdit_EditValueChanged(sender, e); }
         private void lookUpVendor_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e) { SourceEdit_Closed(sender, e); }
 
-        // The header's controls, joined to the pieces' handlers in the places where FrmPurchaseRT's
-        // designer wires its same controls (its handlers in brackets): the amount and number boxes are
-        // formatted (DecimalTextBox_Leave, IntegerTextBox_Leave), the rate box's keys and validation
-        // (RateTextBox_*), the rate of the lines (txtDisPerc1_*), the address source (AddressSourceChanged),
-        // the tax list (txtCi_edit), the address/description switch (btnFilter_click), the cost grid's
-        // close (GridView1_CellValueChanged).
+        // The header's controls, joined to the pieces' handlers: the amount and number boxes are formatted; the
+        // rate box's keys and validation, the rate of the lines, the address source, the tax list, the
+        // address/description switch and the cost grid's close.
         private void Amount_TextChanged(object sender, EventArgs e) { DoubleFormat_Leave(sender, e); }
         private void Number_TextChanged(object sender, EventArgs e) { IntegerFormat_Leave(sender, e); }
         private void txtTaxRate_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { tbCurrencyRate_KeyPress(sender, e); }
@@ -56,33 +53,25 @@ namespace LorveNia
         private void repoSerialLookUp_Enter(object sender, EventArgs e) { gridViewS_FormEditorClosing(sender, e); }
         private void repoSerialLookUp_Leave(object sender, EventArgs e) { gridViewS_MouseUp(sender, e); }
         private void btnSerialClose_Click(object sender, EventArgs e) { ControlPanel(); }
-        // The void check box, where FrmPurchaseRT wires aasl's PrintCheckBox_CheckedChanged: .FieldEvents's
-        // cbTaxOnTotal_Leave, its body line for line (the print warning on ahdn), and the tabs' click
-        // (TabControl_SelectedIndexChanged).
+        // The void check box shows the print warning (cbTaxOnTotal_Leave); the tabs' click runs the tab step.
         private void chkVoid_CheckedChanged(object sender, EventArgs e) { cbTaxOnTotal_Leave(sender, e); }
         private void tabControl_Click(object sender, EventArgs e) { tabMain_SelectedIndexChanged(sender, e); }
-        // The list's menu items (btnNumber_click, btnNumberGR_click), the serial button (AddNewRecord, which
-        // opens the serial panel of the line), the quantity cell's double click (the line's serial or
-        // lot detail, FrmPurchaseRT's last piece handler) and the serial list's change (gvPOD_CellValueChanging).
+        // The list's menu items, the serial button (which opens the serial panel of the line), the quantity cell's
+        // double click (the line's serial or lot detail) and the serial list's change.
         private void toolStripMenuItem1_Click(object sender, EventArgs e) { tbSaveAS_Click(sender, e); }
         private void toolStripMenuItem2_Click(object sender, EventArgs e) { tbSearch_Click(sender, e); }
         private void btnSerialAction_Click(object sender, EventArgs e) { ShowSerialDetail(); }
         private void repoDetailText03_DoubleClick(object sender, EventArgs e) { ShowLineDetail(sender, e); }
         private void repoSerialLookUp_EditValueChanged(object sender, EventArgs e) { gdvItemDetail_CellValueChanging(sender, e); }
-    // The reference box: a key begins the edit as the header's other text boxes do (FrmPurchaseRT
-        // wires its reference box, txtCompanyRef, in the same place to its text boxes' KeyPress).
+        // The reference box: a key begins the edit as the header's other text boxes do.
         private void txtReference_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { TextBox_KeyPress(sender, e); }
-        // The constructor's wiring: a move of the returns list (viewGroup) loads the return, as FrmPurchaseRT's
-        // same hook (OnpositionChangedCM) runs NumberComboBox_Changed, whose twin is .FieldEvents's cbInvoices_Changed;
-        // the unit list's keys and double click take the focused unit as the unit picker's do (FrmPurchaseRT's
-        // mscPopupContainerQ_KeyDown and _DoubleClick).
+        // The constructor's wiring: a move of the returns list (viewGroup) loads the return; the unit list's keys and
+        // double click take the focused unit as the unit picker's do.
         private void M_OnChangeEx(object sender, EventArgs e) { cbInvoices_Changed(sender, e); }
         private void grdForum_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { gridView1_KeyDown(sender, e); }
         private void grdForum_DoubleClick(object sender, EventArgs e) { button1_Click(sender, e); }
-        // The buttons beside the reference box and the vendor list, in the places of FrmSalesRTCS's akcv and
-        // akdi (its designer wires akpn, NewDocument_Click, and akqj, tbxReceiptNo_Leave): .ItemDetail's
-        // btnGetNewNumber_Click (the reference box gets a new number) and .Toolbar's tbRefresh_Click (the
-        // lines of the current document are loaded), the same steps line for line.
+        // The buttons beside the reference box and the vendor list: the reference box gets a new number
+        // (btnGetNewNumber_Click); the lines of the current document are loaded (tbRefresh_Click).
         private void btnReference_Click(object sender, EventArgs e) { btnGetNewNumber_Click(sender, e); }
         private void btnVendorFind_Click(object sender, EventArgs e) { tbRefresh_Click(sender, e); }
     }

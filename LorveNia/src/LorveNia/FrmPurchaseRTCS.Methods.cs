@@ -1,6 +1,5 @@
-// Steps the toolbar handler (FrmPurchaseRTCS_LoadEvent) and the other pieces call under names no piece
-// holds, joined to the pieces' members of the same work, in the order FrmPurchaseRT's handler calls its
-// own (PromptSaveChanges, UpdateRecordCount, DeleteRecord, DeleteSerialRow, DeleteExtraRow, Process, designReport).
+// Steps the toolbar handler (FrmPurchaseRTCS_LoadEvent) and the other pieces call under other names, joined
+// to the pieces' members of the same work.
 using System.Windows.Forms;
 
 namespace LorveNia
@@ -8,7 +7,7 @@ namespace LorveNia
     public partial class FrmPurchaseRTCS
     {
         /// <summary>Before the toolbar moves to another record, a pending change is saved or dropped as
-        /// the user answers (.Records's RestoreRecord, FrmPurchaseRT's PromptSaveChanges).</summary>
+        /// the user answers.</summary>
         private void StopEvent() { RestoreRecord(); }
 
         /// <summary>The record count in the status bar after an add or a delete.</summary>
@@ -27,8 +26,7 @@ namespace LorveNia
         /// <summary>The totals of the lines after a rate change or a reload.</summary>
         private void SumValue() { SubTotal(); }
 
-        // The steps of the load and of add and edit under the FormLoad.cs and Save.cs pieces' names, as
-        // FrmPurchaseRT's load and AddRecord call theirs (setGridEnabled, LoadVoucher, ShowSupplier, ClearTotals, LoadLastReport, RefreshToolbar, SaveGridLayouts, FrmPurchaseRT_Resize).
+        // The steps of the load and of add and edit under the FormLoad.cs and Save.cs pieces' names.
         /// <summary>The line grid is enabled while a record is shown, disabled with none.</summary>
         private void RecordView(bool enabled) { SetItemDetailEnabled(enabled); }
         private void ViewIsEnable(bool enabled) { SetItemDetailEnabled(enabled); }
@@ -44,13 +42,10 @@ namespace LorveNia
         /// <summary>A resize lays the controls out again, as the screen's VisibleChanged does.</summary>
         private void FormSizeChanged(object sender, System.EventArgs e) { FrmPurchaseRTCS_VisibleChanged(sender, e); }
 
-        // The save's steps under the Save.cs piece's names, as FrmPurchaseRT's SaveRecord calls its own
-        // (ReserveNumber, CalculateTotals, RefreshData, SaveHeader,
-        // UpdateLinkedEntries, saveParent, InsertLedgerEntry, InsertDetailHistory,
-        // PostRT, SaveDetails): the number is checked for a new record, the totals and amounts are
-        // worked out again, the header is updated through agwa, the referenced documents are written,
-        // the serial/cost rows are written by state, the contra and main book entries (agwt), the
-        // return's journal, and the pending line changes.
+        // The save's steps under the Save.cs piece's names: the number is checked for a new record, the totals and
+        // amounts are worked out again, the header is updated through agwa, the referenced documents are written,
+        // the serial/cost rows are written by state, the contra and main book entries (agwt), the return's journal,
+        // and the pending line changes.
         private bool CheckAddBill() { return CheckChangeDocNo(); }
         private void ChangeNumberUsed() { SubTotal(); }
         private void CalRecordDiscount() { SetAmounts(); }
@@ -61,37 +56,32 @@ namespace LorveNia
         private void InsertTransactionBillTotal(string key) { InsertBookEntry(key); }
         private void UpdateAccount() { PostJournal(); }
         private void SaveRecordExtra() { InsertDetail(); }
-        // The load's command set-up (FrmPurchaseRT's InitCommands, InitializeReceiptCommands).
+        // The load's command set-up.
         private void function_next() { InitializeCommands(); }
         private void LoadLookupData() { InitializeBillCommands(); }
-        /// <summary>The bill's amount comes off its account's balances (DeductAccountBalance), in the place of
-        /// FrmPurchaseRT's UpdateToPT(amount, code) in its save.</summary>
+        /// <summary>The bill's amount comes off its account's balances (DeductAccountBalance).</summary>
         private void UpdateBillAmount(double amount, string account) { DeductAccountBalance(amount, account); }
-        /// <summary>The amount boxes are shown again in the amount format after the save (FrmPurchaseRT's Summary).</summary>
+        /// <summary>The amount boxes are shown again in the amount format after the save.</summary>
         private void InquiryRecord() { FormatAmountBoxes(); }
-        /// <summary>The save's first check of the lines (FrmPurchaseRT's isInputValid).</summary>
+        /// <summary>The save's first check of the lines.</summary>
         private bool CheckCreditor() { return CheckDetailAccounts(); }
-        // Piece 5's steps, as FrmPurchaseRT's same steps call theirs: a line or serial deletion outside add
-        // and edit begins the edit (EditRecord); the tab change works the totals out again (CalculateTotals) and
-        // shows the amounts (Summary).
+        // A line or serial deletion outside add and edit begins the edit; the tab change works the totals out again
+        // and shows the amounts.
         private void AddReconClearRow() { NewRecord(); }
         private void CalcAmount() { SubTotal(); }
         private void FirstTextData() { FormatAmountBoxes(); }
-        // Piece 12's steps: a cell change works the totals out again (FrmPurchaseRT's cell handlers call
-        // CalculateTotals); the toolbar state; the unit list of an item (LoadUnitChoices fills ahap).
+        // A cell change works the totals out again; the toolbar state; the unit list of an item (LoadUnitChoices
+        // fills ahap).
         private void CalculateSummary() { SubTotal(); }
         private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state) { ChangeRefreshText(state); }
         private void LoadUnitCodeSet() { FillUnitList(); }
         private System.Collections.ArrayList adsUnitCodeSet => ahap;
-        // The save's checks of the lines, as FrmPurchaseRT's SaveRecord makes its own after isInputValid:
-        // the serial rows against the quantities (SaveDetail), the returned amounts against the order
-        // (isInputValidQty), the order number of every PO or NS line (isInputValidMas; CheckCsRows, before CheckOrderNumbers
-        // in the pieces' order, is isInputValidMat's twin, btnCSClose's check).
+        // The save's checks of the lines: the serial rows against the quantities, the returned amounts against the
+        // order, the order number of every PO or NS line, and the cost rows.
         private bool CheckAll() { return DeleteJpRows(); }
         private bool CheckCreditorAccountDebit() { return CheckOrderQuantities(); }
         private bool CheckAllTaInvoice() { return CheckOrderNumbers(); }
-        // The record's serial rows and cost rows, loaded after its lines, as FrmPurchaseRT's LoadVoucher
-        // loads them (InventorySerial, GetDetail).
+        // The record's serial rows and cost rows, loaded after its lines.
         private void FindVoucherAndSetTitle(string documentNo) { LoadInventorySerial(documentNo); }
         private void LoadSerialData(string documentNo) { LoadInventoryCs(documentNo); }
         /// <summary>The toolbar returns to its state after the list is reloaded.</summary>
@@ -121,24 +111,17 @@ namespace LorveNia
             pbCellChanged = false;
         }
 
-        // A lot chosen outside add and edit begins the edit (FrmPurchaseRT's getLotNumber calls EditRecord);
-        // the address copied from its source is followed by the totals (its UpdateDisplay); a header
-        // whose stored timestamp changed drops the pending edit after the rollback (its SaveHeader
-        // calls CancelChanges).
+        // A lot chosen outside add and edit begins the edit; the address copied from its source is followed by the
+        // totals; a header whose stored timestamp changed drops the pending edit after the rollback.
         private void RunNumber() { NewRecord(); }
         private void RefreshAmounts() { SubTotal(); }
         private void clear_Details() { CancelChanges(); }
 
-        // Piece 5's steps as FrmPurchaseRT's LoadVoucher and tab change call theirs: the vendor's
-        // addresses are shown (ShowSupplier); the report tab loads the returns of the chosen dates
-        // (retrievingData).
+        // The vendor's addresses are shown; the report tab loads the returns of the chosen dates.
         private void SelectDept() { ShowSourceDocument(); }
         private void CollectItemInDepartment() { GetDataByDate(); }
 
-        // The stock steps of the save, in the places of FrmPurchaseRT's UpdateStock and the two steps it
-        // calls per line (RTLogCost, RTJournal; .Stock and .Ledger keep FrmPurchaseRT's order: UpdateDT,
-        // UpdateDTBySeq, SetCost, PostJournal, DeductAccountBalance, GetExchangeRate as RTLogCost, RTJournal, PostRT, UpdateToPT,
-        // GetExchangeRate): each line's quantity comes off its receipt rows and its cost is recorded.
+        // The stock steps of the save: each line's quantity comes off its receipt rows and its cost is recorded.
         private void InsertTransactionBill() { InsertGLPosting(); }
         private void ProcessGLPosting(double quantity, double altQuantity, string stockCode, string transaction, int sequence) { UpdateDT(quantity, altQuantity, stockCode, transaction, sequence); }
         private void ProcessGLControl(double quantity, string stockCode, int sequence) { UpdateDTBySeq(quantity, stockCode, sequence); }

@@ -515,7 +515,7 @@ public partial class FrmPurchaseRTCS: MDIForm {
 		// A read failure leaves the date pickers showing their previous values.
 		dtpPurchaseDate.Value =(DateTime)dvPurchase[pos][bv.axad(57324)];
 		dtpPostDate.Value=(DateTime)dvPurchase[pos][bv.axad(98009)];
-		// 32655 is ahee's column (the save writes it from ahee, FrmPurchaseRTCS.Save.cs:736, .Posting:63): this piece's dtpDueDate.
+		// The column the save writes from ahee.
 		ahee.Value=(DateTime)dvPurchase[pos][bv.axad(32655)];
        }catch {
        }

@@ -1,6 +1,6 @@
-// LorveNiaUtility.GeneralPurpose: the named constants FrmPurchaseRTCS.Serials.cs reads under that name, which
-// no file holds. The unit document types of a line (a set, its child lines, their parent line) and the
-// empty string the messages put between their words; values from the names and their uses.
+// LorveNiaUtility.GeneralPurpose: the named constants FrmPurchaseRTCS.Serials.cs reads under that name. The
+// unit document types of a line (a set, its child lines, their parent line) and the empty string the messages
+// put between their words.
 namespace LorveNiaUtility
 {
     public static class GeneralPurpose

@@ -97,8 +97,7 @@ namespace LorveNia
         DataView viewDetail, viewBranch, viewCustomer, viewDept, viewEntry, viewEntryQty,
                 viewEntryRT, dvPRhistoQty, viewGroup2, viewJob, viewWorkList, viewUnit,
                 viewPurchase, viewPurchaseRT, viewReport1, viewReport2, viewReport3, viewReport4;
-        // The list whose position change the constructor hooks (M_OnChangeEx) is the returns list, as FrmPurchaseRT's
-        // constructor hooks dvQComp (its returns list aaqo, bound to its number list) in the same place.
+        // The returns list, whose position change the constructor hooks (M_OnChangeEx).
         DataView viewGroup => dvPurchase;
         DataRowView rowP;
 
