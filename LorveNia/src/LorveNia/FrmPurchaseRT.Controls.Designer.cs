@@ -2430,7 +2430,7 @@ namespace LorveNia{
 			this.aazl.FieldName = "SerialLotNo";
 			this.aazl.Name = "aazl";
 			// A Custom summary computes nothing itself. The footer value for this column exists
-			// only if the CustomSummaryCalculate handler SerialView_CustomSummaryCalculate (line 2292) supplies it. The Tag
+			// only if the CustomSummaryCalculate handler SerialView_CustomSummaryCalculate supplies it. The Tag
 			// value "1" travels with the summary item, and code can read it from there.
 			this.aazl.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
 			this.aazl.SummaryItem.Tag = "1";
@@ -2827,7 +2827,7 @@ namespace LorveNia{
 			this.aarp.TabIndex = 3;
 			this.aarp.ValueMember = "CostCode";
 			// ComboBox_SelectedIndexChanged is shared with aaro, aare, aard and aasr, so it runs for every one of these
-			// lookup combos. aaso uses CurrencyComboBox_SelectedIndexChanged instead (line 2904).
+			// lookup combos. aaso uses CurrencyComboBox_SelectedIndexChanged instead.
 			this.aarp.SelectedIndexChanged += new System.EventHandler(this.ComboBox_SelectedIndexChanged);
 			this.aarp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ComboBox_KeyDown);
 			// abcp takes KeyPress for these combos and for the three DateTimePickers. ComboBox_KeyDown and
@@ -3816,17 +3816,17 @@ namespace LorveNia{
 			this.aapz.SetShowHelp(this, true);
 			this.Tag = "PORT";
 			this.Text = "RALTAZA Purchase Order Entry";
-			// FrmPurchaseRT_Activated runs on both Activated and Enter (line 3633). Switching to this MDI child can
+			// FrmPurchaseRT_Activated runs on both Activated and Enter. Switching to this MDI child can
 			// raise both, so FrmPurchaseRT_Activated may run twice in a row and should tolerate repeats.
 			this.Activated += new System.EventHandler(this.FrmPurchaseRT_Activated);
 			// Closing takes a CancelEventArgs, so abbp can keep the form open by setting Cancel.
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmPurchaseRT_Closing);
 			this.Load += new System.EventHandler(this.FrmPurchaseRT_Load);
-			// Shown is raised once, after Load (FrmPurchaseRT_Load, line 3629) has finished and the form is
+			// Shown is raised once, after Load (FrmPurchaseRT_Load) has finished and the form is
 			// first displayed.
 			this.Shown += new System.EventHandler(this.FrmPurchaseRT_Shown);
 			// ResizeEnd fires once when the user finishes dragging, whether the form was moved or
-			// resized. Move (FrmPurchaseRT_Move, line 3634) fires on every position step during the drag.
+			// resized. Move (FrmPurchaseRT_Move) fires on every position step during the drag.
 			this.ResizeEnd += new System.EventHandler(this.FrmPurchaseRT_ResizeEnd);
 			// This handler is attached after BackColor was set at line 3615, so that assignment
 			// does not raise FrmPurchaseRT_BackColorChanged. Only later changes do. Moving this line above line 3615 would

@@ -1,15 +1,11 @@
-// Fields of FrmPurchaseRT that the code uses and no piece declares; types from their uses (not yet
-// complete: the screen's methods and the rest of its names are still missing).
+// Fields of FrmPurchaseRT that the pieces use.
 namespace LorveNia
 {
     public partial class FrmPurchaseRT
     {
-        // .Serials's print step (PrintData_Fill, DSFull) is .PrintPages's Query_Trn_Current over every document: it adds the print
-        // headers to aatx (PurchaseR of aatv, which it clears as dsInventoryR1) for the documents (aaqo) with the
-        // vendor's address (aatm), then walks the printed lines (aatw, aatv's PurchaseDetailR) and finds their item
-        // in aaqn. .Serials's serial steps are FrmPurchaseRTCS's ShowSerialDetail and SetSerialAppendRow: the current
-        // document's vendor (aaqo), the current line (aamn), the vendor's serials InventoryDataView loads into
-        // InventorySerial1 (aayu) and the batch grid's serials (aasm).
+        // The print step's views: the documents (aaqo) with the vendor's address (aatm), the printed headers and lines
+        // (aatx, aatw) and the items (aaqn); the serial steps' views: the current line (aamn), the vendor's serials
+        // (aayu) and the batch grid's serials (aasm).
         private System.Data.DataView ARPayment => aaqn;
         private System.Data.DataView ARPaymentView => aaqo;
         private System.Data.DataView Amend => aayu;
@@ -24,31 +20,18 @@ namespace LorveNia
         private System.Data.DataView PurchaseOrderDataView => aatm;
         private System.Data.DataView PurchaseOrderDetailsDataView => aatw;
         /// <summary>The tab control that Resize hides and ResizeEnd, Shown and Move (thisNumber) show again: the
-        /// designer's form-filling tab control aaqa, as FrmPurchaseOrderHis shows its tabs after a move.</summary>
+        /// form-filling tab control aaqa.</summary>
         private System.Windows.Forms.TabControl TabControl => aaqa;
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider aakj = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
         private DevExpress.XtraReports.UI.XtraReport aakl = new DevExpress.XtraReports.UI.XtraReport();
         private System.Data.Odbc.OdbcCommand aakm = new System.Data.Odbc.OdbcCommand();
-        // The save's, cost and print steps' commands are InitCommands' (run by the Load) under the short names:
-        // each step fills that set-up's parameter list (the hidden ids' types, in the order the sibling set-ups with
-        // those ids add them: FrmPurchaseDCNote's showCombo, FrmPeriodBFPurchase's pSetupDB), and the short names
-        // follow InitCommands' connection order (cusCommand17, 16, 21, 2, 1, 27, 4, 5, 6, .., 36, 8, 19, 9, 10, 11,
-        // 12, 13, 20, 22, 23, 32, 24, 14, 18, .., 38, 39, 40, 15, 45, 46, 37), as FrmPurchaseRTCS's twin steps run
-        // their short names in the same order (agvq-agwa are aakn-aakx, agwe-agwt aalb-aalq). aakn the line insert
-        // (17, 32 parameters), aakp the line update by id (16, 33), aakq the document's lines by number (2, the one text parameter between 16 and
-        // 1; weaker: its readers fill it under another model's name, memo_no), aakr the item read by code (1), aakv
-        // and aakx the header insert and update (4, 6: 53, 55), aakw the stock line (5, 31), aalb the flags update
-        // by id (36, 7); .Post's cost steps: aalc the item's cost read (19), aald (9, 10), aale/aalf/aalg the return
-        // log read, insert and update (10, 11, 12), aalk/aall/aalm/aaln the PurchaseDetailLog reads by product,
-        // product and document, and id (20, 22, 23, 24), aalo (32), aalj (18); aalq the ledger line (14, built by
-        // SetInsertCommand as FrmPeriodBFPurchase's same step's tkq is; it gets nothing for the name given), aamd
-        // the lines by id (40), aame the report lines between two dates (15), aamg the Load's InventoryR by date
-        // (46). Some of these set-ups carry another table's text (16, 36, 1, 2, 19, 32, 40, 15: the same kind of
-        // statement as the step's), left as given. Their parameter names are hidden (blank, or Column names, in
-        // InitCommands), so the steps stop at their first parameter. Left without a set-up: aaku (its one
-        // same-shaped set-up, 55, lies elsewhere in the order), aali (no twelve-parameter set-up), aako (the lines'
-        // delete; the one-id set-up beside 17 and 16, 21, is a read) and comVendor (the batch button's vendor serial
-        // read, in the twin's agvv's place, aaks's, is 27, an insert).
+        // The commands of the save, cost and print steps, which InitCommands (run by the Load) sets up: aakn the line
+        // insert, aakp the line update by id, aakq the document's lines by number, aakr the item read by code, aakv and
+        // aakx the header insert and update, aakw the stock line, aalb the flags update by id; the cost steps' aalc (the
+        // item's cost read), aale/aalf/aalg (the return log read, insert and update), aalk/aall/aalm/aaln (the
+        // PurchaseDetailLog reads by product, product and document, and id); aalq the ledger line, aamd the lines by
+        // id, aame the report lines between two dates, aamg the Load's InventoryR by date. aaku, aali, aako and
+        // comVendor have no set-up.
         private System.Data.Odbc.OdbcCommand aakn => cusCommand17;
         private System.Data.Odbc.OdbcCommand aako = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aakp => cusCommand16;
@@ -442,11 +425,7 @@ namespace LorveNia
         private bool abam;
         private int bModifyOpt;
         private System.Collections.ArrayList branchAddressCollection = new System.Collections.ArrayList();
-        // The combos that Resize (FrmPurchaseRT_Resize) clears the selection of: where FrmPurchaseRTCS's same step
-        // (FrmPurchaseRTCS.Toolbar.cs:185-189) selects the designer's report list cboDetailOption and
-        // address list cboAddressSelect, this one selects cboVendor and cboCurrency: the report list aask (at
-        // (540,15), 135 wide, the list .ItemLookup's designReport reads as FrmPurchaseRTCS.Toolbar.cs:357 reads cboDetailOption) and the
-        // address list aasy (at (143,17), 149 wide, as cboAddressSelect).
+        // The combos whose selection Resize clears: the report list aask and the address list aasy.
         private System.Windows.Forms.ComboBox cboCurrency => aasy;
         private System.Windows.Forms.ComboBox cboLocation = new System.Windows.Forms.ComboBox();
         private System.Windows.Forms.ComboBox cboVendor => aask;
@@ -504,43 +483,37 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cusCommand8 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cusCommand9 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader dr;
-        /// <summary>The data set .Serials's serial steps load (InventorySerial, InventorySerial1): the designer's aaqs, whose
-        /// views aasm and aayu they read, as FrmPurchaseRTCS's twin steps load dsInventoryData.</summary>
+        /// <summary>The data set the serial steps load (InventorySerial, InventorySerial1), whose views aasm and aayu
+        /// they read.</summary>
         private dsInventory dsInvenotry => aaqs;
         /// <summary>The button beside the vendor (aast, btnFilter_click) shows one of the two at the same place: the
-        /// designer's hidden description box (aass) or the vendor's address list (aasu), as FrmPurchaseRTCS's
-        /// vendor info button shows its ahdu and ahdw.</summary>
+        /// hidden description box (aass) or the vendor's address list (aasu).</summary>
         private System.Windows.Forms.TextBox gpbFilter => aass;
         /// <summary>The view the tax panel's Close (aatl -> GridView1_CellValueChanged) commits: its grid aayv's view
-        /// aayw, as FrmPurchaseRTCS's twin step (CloseCsPanel, on btnCSClose) commits gvCS.</summary>
+        /// aayw.</summary>
         private DevExpress.XtraGrid.Views.Grid.GridView grdVw => aayw;
         private double iSerialAmount;
         private int iSerialCounter;
-        // The number dialogs of the number combo's menu (aazf on aaqf) take their item's text as title (words
-        // 48842, 48844, as FrmSalesDCNote's zvy and zvz): lblDOno the first item's (abac, getNumber), Label17
-        // the second's (aazw, getNumberGR).
+        // The number menu's items (aazf on aaqf), whose text the number dialogs take as title: lblDOno the first
+        // item's (getNumber), Label17 the second's (getNumberGR).
         private System.Windows.Forms.ToolStripMenuItem lblDOno => abac;
         private GeneralPurpose mMF = new GeneralPurpose();
         private bool mbAmend;
         private bool mbCiReady;
         private bool mbDataChange;
-        // .Validation's txtCi_* flags are the form's, as FrmPurchaseRTCS's same handlers (ApplyCurrencyChoice and ahpi..ahpk, FrmPurchaseRTCS.Ledger.cs:263-
-        // 301) set and read agyi, agyj, agyk where these set and read mbDataChanged, mdsRows, mdbEditFinish: aanc (set
-        // beside every EditRecord call, as agyi beside NewRecord's), aand (the dates' flag, as agyj) and aane (as agyk).
+        // The change flags the txtCi_* handlers set and read: aanc (set beside every EditRecord call), aand (the
+        // dates' flag) and aane.
         private bool mbDataChanged { get => aanc; set => aanc = value; }
         private bool mbDisPercEdit;
         private bool mbFocus;
         private bool mbIsRunning;
-        // The new-record flag the number dialogs (getNumber, getNumberGR) and the edit steps read: aamu, which
-        // AddRecord sets and the save/restore clears (FrmPurchaseRTCS's same steps read agya, its isAdding).
+        // The new-record flag the number dialogs (getNumber, getNumberGR) and the edit steps read, which AddRecord
+        // sets and the save/restore clears.
         private bool mbModified => aamu;
         private double mdDisPercOld;
         private double mdExchangeRate;
         private bool mdbEditFinish { get => aane; set => aane = value; }
-        // Piece 11's order list, its lines and its order view stay its own: its steps read another model's columns
-        // (po_no, cn_type, tax_rate, qty_rcv, comp_cd, branch_cd) that none of this screen's tables has, and its
-        // line check (the save's isInputValid) removes every row without a po_no, so on the screen's lines (aamn) a save
-        // would drop them all.
+        // Views of the order steps, which read the columns po_no, cn_type, tax_rate, qty_rcv, comp_cd and branch_cd.
         private System.Data.DataView mdsDetx = new System.Data.DataView();
         private System.Data.DataView mdsFaci = new System.Data.DataView();
         private System.Data.DataView mdsMas = new System.Data.DataView();
@@ -567,15 +540,13 @@ namespace LorveNia
         private System.Collections.ArrayList rateCollection = new System.Collections.ArrayList();
         private GeneralPurpose tableAdapterManager = new GeneralPurpose();
         private string temp_po_no;
-        // The number box that the number menu's dialogs write the chosen number into, that Resize and Shown
-        // select: the number combo aaqf, which the menu opens from (FrmPurchaseRTCS's same steps write
-        // its number combo cboPurchaseNo).
+        // The number combo that the number menu opens from: its dialogs write the chosen number into it, and Resize
+        // and Shown select it.
         private System.Windows.Forms.ComboBox txtDWno => aaqf;
         private System.Windows.Forms.TextBox txtDisComp = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtDisCompRM = new System.Windows.Forms.TextBox();
-        // The box whose Enter and Leave the designer wires to txtDisPerc1_Enter/_Leave (on aarb); the
-        // third of Summary's six boxes, as FrmPurchaseRTCS's ahcd (txtInfo06, at the same place) and FrmSalesRTCS's
-        // tbxDetailLineAmt (akag) in their same steps.
+        // The box whose Enter and Leave the designer wires to txtDisPerc1_Enter/_Leave: the third of Summary's six
+        // boxes.
         private System.Windows.Forms.TextBox txtDisPerc1 => aarb;
         private System.Windows.Forms.TextBox txtDisPerc2 = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtTaxAmtComp = new System.Windows.Forms.TextBox();

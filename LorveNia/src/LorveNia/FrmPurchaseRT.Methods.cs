@@ -1,5 +1,5 @@
-// Members of FrmPurchaseRT that its pieces call and no piece holds, written from their callers: names the pieces
-// call joined to the piece method that does the work, and the objects the pieces use.
+// Members of FrmPurchaseRT that its pieces call: names the pieces call joined to the piece method that does
+// the work, and the objects the pieces use.
 using System.Windows.Forms;
 
 namespace LorveNia
@@ -11,9 +11,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView GridView => aazk;
         private DevExpress.XtraGrid.Columns.GridColumn Item => aazl;
 
-        // A failed save step: .Validation's Show_ErrorMessage,
-        // the step FrmSalesRTCS's same save calls at the commit (akpe, RollbackWithMessage) and FrmPurchaseRTCS's
-        // UpdateDT at RTLogCost's writes (LogMessage, RollbackWithMessage).
+        // A failed save step.
         private void LogEorro(string msg) { Show_ErrorMessage(msg); }
 
         // Names the designer-side pieces call, joined to the word-named methods of the other pieces.
@@ -71,22 +69,18 @@ namespace LorveNia
         private void Save_Click(object sender, System.EventArgs e) { SaveRecord(); }
         private LorveNiaEnum.RefreshToolbarText iToolbarText => aamk;
         private bool mbFormLoaded => aanb;
-        // The editing flag read beside mbModified (aamu): aamt, which the first edit sets and the save clears, as
-        // FrmPurchaseRTCS's same steps read agxz beside agya.
+        // The editing flag, which the first edit sets and the save clears.
         private bool mbReadOnly => aamt;
         private string aaor => FrmMain.GetAccountName(aaon);
         private string aaos => FrmMain.GetAccountName(aaoo);
         private string aaot => FrmMain.GetAccountName(aaop);
         private string aaou => FrmMain.GetAccountName(aaoq);
         private string aaow => FrmMain.GetAccountName(aaov);
-        // A move in the returns list loads the return (NumberComboBox_Changed, abcb), as FrmSalesRTCS's same hook runs
-        // akmr (SaleId_Changed, .7:457, abcb's body line for line); the number list's SelectedIndexChanged is NumberComboBox_SelectedIndexChanged.
+        // A move in the returns list loads the return.
         private void OnpositionChangedCM(object sender, System.EventArgs e) { NumberComboBox_Changed(sender, e); }
         // The designer's list, date and number-list handlers: the lists (ComboBox_*) run .FieldEvents's HeaderList_*
         // bodies, which use the aanf flag, and the dates (DateTimePicker_*) run its HeaderDate_* bodies, which use the
-        // aand flag; DocumentDate_Changed runs .PrintData's DocDateChanged. FrmSalesRTCS's lists and
-        // dates run ComboBox_KeyDown/_SelectedIndexChanged/_MouseDown and DateValue_KeyDown/OnDateValueChanged with the
-        // same flags, and its number list SaleId_Modified (akmt) as NumberComboBox_SelectedIndexChanged here.
+        // aand flag; DocumentDate_Changed runs .PrintData's DocDateChanged.
         private void NumberComboBox_SelectedIndexChanged(object s, System.EventArgs e) { NumberComboBox_Leave(s, e); }
         private void ComboBox_KeyDown(object s, KeyEventArgs e) { HeaderList_KeyDown(s, e); }
         private void ComboBox_SelectedIndexChanged(object s, System.EventArgs e) { HeaderList_SelectedIndexChanged(s, e); }
@@ -112,9 +106,7 @@ namespace LorveNia
         private void controls_gotFocus() { RefreshToolbar(aamk); }
         private void controls_lostFocus() { BindingContext[aaqo].EndCurrentEdit(); }
         private void permit_validating() { mbCiReady = !mbReadOnly; }
-        // txtCi_edit (CurrencyComboBox_SelectedIndexChanged) is FrmPurchaseRTCS's ApplyCurrencyChoice line for line (FrmPurchaseRTCS.Ledger.cs:263-281): where it writes the
-        // chosen value to its row and calls its GetExchangeRate (FrmPurchaseRTCS.Ledger.cs:243), this calls
-        // credit_validating: GetExchangeRate.
+        // The currency choice (txtCi_edit) reads the chosen currency's exchange rate.
         private void credit_validating(string code) { GetExchangeRate(code); }
 
 

@@ -30,13 +30,11 @@ namespace LorveNia
             this.label4 = new Label();
             this.label5 = new Label();
             this.textBox1 = new TextBox();
-            // FrmPurchaseRT.cs's data set members (beside textBox1 and the data views, as FrmPurchaseDCNote.cs's, which
-            // its designer creates and fills) are the designer piece's aaqm and aaqs, which InitializeComponent has just created.
+            // FrmPurchaseRT.cs's data set members are the designer piece's aaqm and aaqs, which InitializeComponent has
+            // just created.
             this.dsCommon1 = this.aaqm;
             this.dataView1 = new DataView();
-            // The list whose position change the constructor hooks (OnpositionChangedCM) is the returns list aaqo:
-            // FrmSalesRTCS's constructor hooks its list ajzt's PositionChanged in the same place (after the same
-            // group-summary formats, FrmSalesRTCS.cs:163-168).
+            // The returns list, whose position change the constructor hooks (OnpositionChangedCM).
             this.dvQComp = this.aaqo;
             this.dataView2 = new DataView();
             this.dataView3 = new DataView();
@@ -220,8 +218,7 @@ namespace LorveNia
             this.gridColumn40 = new GridColumn();
             this.repositoryItemTextEdit9 = new RepositoryItemTextEdit();
             this.xtraTabPage2 = new DevExpress.XtraTab.XtraTabPage();
-            // GetDetail's grid (.Validation) is likely the tax panel's aayv (it reloads mDataSet.InventoryCS, aatk's table),
-            // but it binds it to .Validation's own mdsDetx, which stays loose: on aayv it would take the panel's rows off.
+            // GetDetail (.Validation) binds its grid to its own mdsDetx.
             this.gridControl5 = new GridControl();
             this.gridView6 = new GridView();
             this.gridColumn41 = new GridColumn();
