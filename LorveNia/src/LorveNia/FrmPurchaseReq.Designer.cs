@@ -96,10 +96,8 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn colSequence;
         private DevExpress.XtraGrid.Columns.GridColumn colStatus;
         private DevExpress.XtraGrid.Columns.GridColumn colUnit;
-        // The lines' code, quantity and unit columns stand at FrmInventoryReq's adcc, adcf and the unit
-        // column: the new line's focus goes to colCode where ProcessItemCode's goes to the code column, the quantity
-        // steps read colQuantity where OnQtyValidated reads adcf (.12:25 / .GridEvents:409) and the cell drawing tests colQuantity where
-        // gridView1_CustomDrawCell tests adcf (.11:587 / .GridEvents:114), the unit popup's choice goes to colUnit.
+        // The lines' code, quantity and unit columns: a new line's focus goes to colCode, the quantity steps and the
+        // cell drawing read colQuantity, the unit popup's choice goes to colUnit.
         private DevExpress.XtraGrid.Columns.GridColumn tdm;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repApprovalCategory;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repApprovalLocation;
@@ -586,10 +584,7 @@ namespace LorveNia
             this.grdDglWait.ColumnEdit = this.grdDgrWaitBy;
             this.grdDgrWaitBy.View = this.grvWaitBy;
             this.grvWaitBy.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn1, this.gridColumn2, this.gridColumn3, this.gridColumn4 });
-            // The lines' item lookup on the code column, as FrmInventoryReq's designer sets adfb over adco with its
-            // view adfc (the code, name and quantity columns) and wires it to the pieces' lookup steps (Designer.cs:
-            // 1038, 1048-1081): its Load sets adfc's font where .FormLoad sets gridViewMain's, its item code step reads adco
-            // where .GridEvents reads tdr, its new-value step reads adfc's search text where .GridEvents reads gridViewMain's.
+            // The lines' item lookup on the code column.
             this.colCode.ColumnEdit = this.gridMain;
             this.gridMain.DataSource = this.tdr;
             this.gridMain.DisplayMember = "ProductNum";

@@ -7,8 +7,8 @@ using System.Windows.Forms;
 
 namespace LorveNia
 {
-    // Names that the pieces .FormLoad to .GridEvents use and no piece declares: the commands, lists, flags and
-    // positions of the requisition screen, typed from their uses.
+    // Names that the pieces .FormLoad to .GridEvents use: the commands, lists, flags and positions of the
+    // requisition screen.
     public partial class FrmPurchaseReq
     {
         // Commands of the header, the lines and the serial rows (.FormLoad InitializeCommands, .Toolbar saves).
@@ -17,10 +17,8 @@ namespace LorveNia
         private OdbcCommand cmdDetail = new OdbcCommand(), cmdDetailDelete = new OdbcCommand(), cmd4Update = new OdbcCommand(), cmdHeader = new OdbcCommand();
         private OdbcCommand cmdHeader4Insert = new OdbcCommand(), cmdHeader4Update = new OdbcCommand();
         private OdbcCommand cmdSelectByCode = new OdbcCommand(), cmdSelectById = new OdbcCommand(), cmdSelectByNo = new OdbcCommand();
-        // .Toolbar's save reads the new header's key back by its number and save stamp (cmdCheck's two parameters, as
-        // FrmPurchaseOrder's save reads aewa back by number and stamp), reads the stored stamp and user by the
-        // header's id (the one id command that no step runs, as FrmPurchaseOrder's stamp check runs aewj), and
-        // writes a serial row's status flag and id (cmdUpdateFlag, flag first and id second).
+        // .Toolbar's save reads the new header's key back by its number and save stamp, reads the stored stamp and
+        // user by the header's id, and writes a serial row's status flag and id (flag first and id second).
         private OdbcCommand cmdHeaderKey => cmdCheck;
         private OdbcCommand cmdSavedStamp => cmdSelectById;
         private OdbcCommand cmdSNQ => cmdUpdateFlag;
@@ -28,9 +26,8 @@ namespace LorveNia
         private OdbcCommand cmdSelectRecent = new OdbcCommand(), cmdUpdateFlag = new OdbcCommand();
         // Commands of the report and search pieces (.LoadData, .Report).
         private OdbcCommand syo = new OdbcCommand(), syp = new OdbcCommand(), sys = new OdbcCommand();
-        // The requisition's lines by its number (.Report fills the one number parameter 19073, cmdSelectByNo's), a line's
-        // descriptions by the code typed (the one code command, 4542), and the last-numbers picker (the recent list,
-        // whose date the set-up gives, as FrmPurchaseOrderRG1's ShowLastNumber reads its recent-date selects).
+        // The requisition's lines by its number, a line's descriptions by the code typed, and the last-numbers picker
+        // (the recent list).
         private OdbcDataReader reader, syu, SqlReaderStamp;
 
         private GeneralPurpose gpOC = new GeneralPurpose(), szc = new GeneralPurpose();
@@ -65,8 +62,8 @@ namespace LorveNia
         // The toolbar state the Load sets (.FormLoad toolbarState), which a save, a restore (.Toolbar) and the
         // entry page (.LoadData) go back to.
         private LorveNiaEnum.RefreshToolbarText eDefaultToolbar { get => toolbarState; set => toolbarState = value; }
-        // The form's size as the designer gave it (FrmPurchaseReq.cs originalWidth and
-        // originalHeight), which .FormLoad (savedWidth, savedHeight) and .LoadData, .Report (originalWidth, originalHeight) save and read.
+        // The form's size as the designer gave it (originalWidth, originalHeight), under the names the pieces save and
+        // read it by.
         private int savedWidth { get => originalWidth; set => originalWidth = value; }
         private int savedHeight { get => originalHeight; set => originalHeight = value; }
 
@@ -97,8 +94,7 @@ namespace LorveNia
         private ArrayList psFormName { get => formatList; set => formatList = value; }
         private ArrayList psMenuFile { get => formatListCopy; set => formatListCopy = value; }
 
-        // The .FormLoad piece's item search is the unit popup (popupGrid): its view, grid, code and name columns, as
-        // FrmInventoryReq's same Load lines use acwp's ory, orv, orw, orx (FrmInventoryReq.Load.cs:53-56, 394-395).
+        // The .FormLoad piece's item search is the unit popup (popupGrid): its view, grid, code and name columns.
         private class ItemSearchPanel
         {
             readonly PopupDataGridUM p;
@@ -126,18 +122,14 @@ namespace LorveNia
         private void CheckEditNumber(string number) { LoadRequest(number); }
         // The record count in the status bar follows the change at once (.LoadData ShowStatus).
         private void TmrRefresh_Tick() { ShowStatus(); }
-        // The Load's last layout step: .LoadData's SaveLayoutNow(false) (the default layouts kept, the saved ones applied),
-        // as FrmInventoryReq's Load runs SaveVuItem(false), SaveVuItem, in that place (FrmInventoryReq.Load.cs:273; SaveVuItem,
-        // .6:98, is SaveLayoutNow line for line).
+        // The Load's last layout step: the default layouts kept, the saved ones applied.
         private void SetModified(bool modified) { SaveLayoutNow(modified); }
 
-        // The lines grid opened or closed: .GridEvents's goEnableGrid (dgDetail), where FrmInventoryReq runs SetGridEnabled, SetGridEnabled on
-        // its lines grid (Load .2:248/252, AddRecord .4:364, save .4:638, restore and delete .5:655/801).
+        // The lines grid opened or closed.
         private void SetNavigationEnabled(bool enabled) { goEnableGrid(enabled); }
         private void SetEnable(bool enable) { goEnableGrid(enable); }
 
-        // The last report chosen in the format combo: .LoadData's LoadLastReport, as FrmInventoryReq's Load runs SetLastReport,
-        // SetLastReport, in that place (FrmInventoryReq.Load.cs:258; SetLastReport, .6:778, is LoadLastReport line for line).
+        // The last report chosen in the format combo.
         private void UpdateButtons() { LoadLastReport(); }
 
         // The toolbar of the requisition takes the shared colour step of .Toolbar (RefreshColor).
