@@ -3829,7 +3829,7 @@ namespace LorveNia{
 			// resized. Move (FrmPurchaseRT_Move) fires on every position step during the drag.
 			this.ResizeEnd += new System.EventHandler(this.FrmPurchaseRT_ResizeEnd);
 			// This handler is attached after BackColor was set at line 3615, so that assignment
-			// does not raise FrmPurchaseRT_BackColorChanged. Only later changes do. Moving this line above line 3615 would
+			// does not raise FrmPurchaseRT_BackColorChanged. Only later changes do. Moving this line above that assignment would
 			// run FrmPurchaseRT_BackColorChanged during construction, before the controls are fully initialised.
 			this.BackColorChanged += new System.EventHandler(this.FrmPurchaseRT_BackColorChanged);
 			this.Enter += new System.EventHandler(this.FrmPurchaseRT_Activated);
