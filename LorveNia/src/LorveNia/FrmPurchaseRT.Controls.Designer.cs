@@ -63,7 +63,7 @@ namespace LorveNia{
 			this.aaue = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.aauf = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.aaub = new DevExpress.XtraGrid.GridControl();
-			this.aasw = new System.Data.DataView();
+			this.dvInventoryR = new System.Data.DataView();
 			this.aaqs = new dsInventory();
 			this.aaug = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.aauh = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -95,7 +95,7 @@ namespace LorveNia{
 			this.aayr = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.aays = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.aaux = new DevExpress.XtraGrid.GridControl();
-			this.aatg = new System.Data.DataView();
+			this.dvTaxDataR = new System.Data.DataView();
 			this.aauz = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.aava = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.aavb = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -110,7 +110,7 @@ namespace LorveNia{
 			this.aapz = new System.Windows.Forms.HelpProvider();
 			this.aaqa = new System.Windows.Forms.TabControl();
 			this.aaqb = new System.Windows.Forms.TabPage();
-			this.aaqd = new AccPanel();
+			this.pnlHeader = new AccPanel();
 			this.splitContainerControl4 = new DevExpress.XtraEditors.SplitContainerControl();
 			this.aayp = new bk();
 			this.aaqo = new System.Data.DataView();
@@ -133,7 +133,7 @@ namespace LorveNia{
 			this.aasl = new System.Windows.Forms.CheckBox();
 			this.aaqi = new System.Windows.Forms.Label();
 			this.aaqk = new System.Windows.Forms.Label();
-			this.aast = new System.Windows.Forms.Button();
+			this.cmdVendorInfo = new System.Windows.Forms.Button();
 			this.aass = new System.Windows.Forms.TextBox();
 			this.aaqj = new System.Windows.Forms.Label();
 			this.aazv = new DevExpress.XtraEditors.SplitContainerControl();
@@ -211,15 +211,15 @@ namespace LorveNia{
 			this.aawg = new System.Windows.Forms.Label();
 			this.aawi = new System.Windows.Forms.Label();
 			this.aawh = new System.Windows.Forms.Label();
-			this.aaqe = new AccPanel();
-			this.aazh = new System.Windows.Forms.Button();
+			this.pnlBatch = new AccPanel();
+			this.cmdSelectBatch = new System.Windows.Forms.Button();
 			this.aazi = new System.Windows.Forms.TextBox();
-			this.aazj = new DevExpress.XtraGrid.GridControl();
-			this.aasm = new System.Data.DataView();
-			this.aazk = new DevExpress.XtraGrid.Views.Grid.GridView();
+			this.grdSerial = new DevExpress.XtraGrid.GridControl();
+			this.dvInventorySerial = new System.Data.DataView();
+			this.gvSerial = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.aazl = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.aazm = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-			this.aayu = new System.Data.DataView();
+			this.dvInventorySerial1 = new System.Data.DataView();
 			this.aazn = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.aazo = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 			this.aazp = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -227,11 +227,11 @@ namespace LorveNia{
 			this.aazr = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
 			this.aazs = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.aazt = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.aazu = new System.Windows.Forms.Button();
-			this.aatj = new AccPanel();
-			this.aayv = new DevExpress.XtraGrid.GridControl();
-			this.aatk = new System.Data.DataView();
-			this.aayw = new DevExpress.XtraGrid.Views.Grid.GridView();
+			this.cmdReturn = new System.Windows.Forms.Button();
+			this.pnlTax = new AccPanel();
+			this.grdTax = new DevExpress.XtraGrid.GridControl();
+			this.dvInventoryCS = new System.Data.DataView();
+			this.gvTax = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.aayx = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.aayy = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 			this.aayz = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -240,7 +240,7 @@ namespace LorveNia{
 			this.aazc = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 			this.aazd = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.aaze = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-			this.aatl = new System.Windows.Forms.Button();
+			this.cmdCloseTax = new System.Windows.Forms.Button();
 			this.aaqc = new System.Windows.Forms.TabPage();
 			this.aasf = new System.Windows.Forms.Label();
 			this.aarq = new System.Windows.Forms.TextBox();
@@ -302,9 +302,9 @@ namespace LorveNia{
 			this.aatn = new System.Windows.Forms.TabPage();
 			this.splitContainerControl3 = new DevExpress.XtraEditors.SplitContainerControl();
 			this.aats = new System.Windows.Forms.DateTimePicker();
-			this.aaty = new System.Windows.Forms.CheckBox();
+			this.chkShowDetail = new System.Windows.Forms.CheckBox();
 			this.aatp = new System.Windows.Forms.Label();
-			this.aatq = new System.Windows.Forms.Button();
+			this.cmdRefresh = new System.Windows.Forms.Button();
 			this.aato = new System.Windows.Forms.DateTimePicker();
 			this.aatr = new System.Windows.Forms.Label();
 			this.aavq = new DevExpress.XtraGrid.GridControl();
@@ -321,19 +321,19 @@ namespace LorveNia{
 			this.aawa = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.aawb = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.aatt = new System.Data.DataView();
-			this.aaqn = new System.Data.DataView();
+			this.dvInventory = new System.Data.DataView();
 			this.aaqq = new System.Data.DataView();
 			this.aaqr = new System.Data.DataView();
 			this.aaqt = new System.Data.DataView();
 			this.aasi = new System.Data.DataView();
 			this.aatc = new System.Data.DataView();
-			this.aatm = new System.Data.DataView();
+			this.dvVendor = new System.Data.DataView();
 			this.aatv = new dsInventoryR();
-			this.aatw = new System.Data.DataView();
-			this.aatx = new System.Data.DataView();
+			this.dvPurchaseDetailR = new System.Data.DataView();
+			this.dvPurchaseR = new System.Data.DataView();
 			((System.ComponentModel.ISupportInitialize)(this.aauc)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaub)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aasw)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvInventoryR)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaqs)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaug)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaus)).BeginInit();
@@ -343,7 +343,7 @@ namespace LorveNia{
 			((System.ComponentModel.ISupportInitialize)(this.aavo)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aavp)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaux)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aatg)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvTaxDataR)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aauz)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aamn)).BeginInit();
 			// The BeginInit calls above and these SuspendLayout calls hold back change
@@ -352,7 +352,7 @@ namespace LorveNia{
 			// settings.
 			this.aaqa.SuspendLayout();
 			this.aaqb.SuspendLayout();
-			this.aaqd.SuspendLayout();
+			this.pnlHeader.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.splitContainerControl4)).BeginInit();
 			this.splitContainerControl4.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.aayp.Properties)).BeginInit();
@@ -399,18 +399,18 @@ namespace LorveNia{
 			((System.ComponentModel.ISupportInitialize)(this.aayk)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaym)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aayo)).BeginInit();
-			this.aaqe.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.aazj)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aasm)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aazk)).BeginInit();
+			this.pnlBatch.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.grdSerial)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvInventorySerial)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.gvSerial)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aazm)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aayu)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvInventorySerial1)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aazo)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aazr)).BeginInit();
-			this.aatj.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.aayv)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aatk)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aayw)).BeginInit();
+			this.pnlTax.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.grdTax)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvInventoryCS)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.gvTax)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aayy)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaza)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aazc)).BeginInit();
@@ -432,16 +432,16 @@ namespace LorveNia{
 			((System.ComponentModel.ISupportInitialize)(this.aatu)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aavr)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aatt)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aaqn)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvInventory)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaqq)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaqr)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaqt)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aasi)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aatc)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aatm)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvVendor)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aatv)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aatw)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aatx)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvPurchaseDetailR)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvPurchaseR)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// aauc
@@ -486,9 +486,9 @@ namespace LorveNia{
 			// 
 			// aaub
 			// 
-			this.aaub.DataSource = this.aasw;
+			this.aaub.DataSource = this.dvInventoryR;
 			this.aaub.Dock = System.Windows.Forms.DockStyle.Fill;
-			// The detail level only fills when the table behind aasw (InventoryR) has a
+			// The detail level only fills when the table behind dvInventoryR (InventoryR) has a
 			// DataRelation named exactly InventoryInventoryD. With any other name, no child rows
 			// appear. aauc is a template: its settings, such as Editable false, are copied to each
 			// expanded detail view and are not used directly.
@@ -517,12 +517,12 @@ namespace LorveNia{
             this.aaug,
             this.aauc});
 			// 
-			// aasw
+			// dvInventoryR
 			// 
-			this.aasw.AllowDelete = false;
-			this.aasw.AllowEdit = false;
-			this.aasw.Sort = "ItemNumber";
-			this.aasw.Table = this.aaqs.InventoryR;
+			this.dvInventoryR.AllowDelete = false;
+			this.dvInventoryR.AllowEdit = false;
+			this.dvInventoryR.Sort = "ItemNumber";
+			this.dvInventoryR.Table = this.aaqs.InventoryR;
 			// 
 			// aaqs
 			// 
@@ -864,7 +864,7 @@ namespace LorveNia{
 			// 
 			// aaux
 			// 
-			this.aaux.DataSource = this.aatg;
+			this.aaux.DataSource = this.dvTaxDataR;
 			this.aaux.Dock = System.Windows.Forms.DockStyle.Fill;
 			// The same rule holds here: TaxDataR must carry a relation named
 			// PurchaseReceiptRPurchaseRD for aauy to show detail rows. If the dataset schema
@@ -885,9 +885,9 @@ namespace LorveNia{
             this.aauz,
             this.aauy});
 			// 
-			// aatg
+			// dvTaxDataR
 			// 
-			this.aatg.Table = this.aaqs.TaxDataR;
+			this.dvTaxDataR.Table = this.aaqs.TaxDataR;
 			// 
 			// aauz
 			// 
@@ -1025,14 +1025,14 @@ namespace LorveNia{
 			// aaqb
 			// 
 			this.aaqb.BackColor = System.Drawing.SystemColors.ControlLightLight;
-			// aaqd, aaqe and aatj all dock Fill into the same page with the same size, so they sit
+			// pnlHeader, pnlBatch and pnlTax all dock Fill into the same page with the same size, so they sit
 			// exactly on top of each other. The first control added has index 0 and is drawn
-			// topmost, so aaqd covers the batch and tax panels. Showing either of the other two
+			// topmost, so pnlHeader covers the batch and tax panels. Showing either of the other two
 			// needs a z-order or Visible change. Reordering these Add calls changes which panel
 			// the user sees first.
-			this.aaqb.Controls.Add(this.aaqd);
-			this.aaqb.Controls.Add(this.aaqe);
-			this.aaqb.Controls.Add(this.aatj);
+			this.aaqb.Controls.Add(this.pnlHeader);
+			this.aaqb.Controls.Add(this.pnlBatch);
+			this.aaqb.Controls.Add(this.pnlTax);
 			this.aaqb.Location = new System.Drawing.Point(4, 27);
 			this.aaqb.Name = "xtraTabPage1";
 			this.aaqb.Size = new System.Drawing.Size(695, 418);
@@ -1043,14 +1043,14 @@ namespace LorveNia{
 			// other tab pages.
 			this.aaqb.UseVisualStyleBackColor = true;
 			// 
-			// aaqd
+			// pnlHeader
 			// 
-			this.aaqd.Controls.Add(this.splitContainerControl4);
-			this.aaqd.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.aaqd.Location = new System.Drawing.Point(0, 0);
-			this.aaqd.Name = "PanelHeaderBackground";
-			this.aaqd.Size = new System.Drawing.Size(695, 418);
-			this.aaqd.TabIndex = 0;
+			this.pnlHeader.Controls.Add(this.splitContainerControl4);
+			this.pnlHeader.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.pnlHeader.Location = new System.Drawing.Point(0, 0);
+			this.pnlHeader.Name = "PanelHeaderBackground";
+			this.pnlHeader.Size = new System.Drawing.Size(695, 418);
+			this.pnlHeader.TabIndex = 0;
 			// 
 			// splitContainerControl4
 			// 
@@ -1080,7 +1080,7 @@ namespace LorveNia{
 			this.splitContainerControl4.Panel1.Controls.Add(this.aasl);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aaqi);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aaqk);
-			this.splitContainerControl4.Panel1.Controls.Add(this.aast);
+			this.splitContainerControl4.Panel1.Controls.Add(this.cmdVendorInfo);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aass);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aaqj);
 			this.splitContainerControl4.Panel1.Text = "Panel1";
@@ -1365,28 +1365,28 @@ namespace LorveNia{
 			this.aaqk.Text = "Payment Date";
 			this.aaqk.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
-			// aast
+			// cmdVendorInfo
 			// 
-			this.aast.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-			this.aast.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.aast.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
+			this.cmdVendorInfo.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			this.cmdVendorInfo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.cmdVendorInfo.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
 			// Image resources are looked up by these exact keys in the form's resources:
 			// "repeat_button.Image", "Button4.Image", "cmdRefresh.Image" and "$this.Icon".
 			// Renaming a key here without the resource gives a null image.
-			this.aast.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("repeat_button.Image")));
-			this.aast.Location = new System.Drawing.Point(638, 12);
+			this.cmdVendorInfo.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("repeat_button.Image")));
+			this.cmdVendorInfo.Location = new System.Drawing.Point(638, 12);
 			// The maximum size keeps the image button at 29 by 24 when auto-scaling would
 			// otherwise enlarge it.
-			this.aast.MaximumSize = new System.Drawing.Size(29, 24);
-			this.aast.MinimumSize = new System.Drawing.Size(0, 24);
-			this.aast.Name = "cmdRepeat";
-			this.aast.Size = new System.Drawing.Size(29, 24);
-			this.aast.TabIndex = 0;
-			this.aast.TabStop = false;
+			this.cmdVendorInfo.MaximumSize = new System.Drawing.Size(29, 24);
+			this.cmdVendorInfo.MinimumSize = new System.Drawing.Size(0, 24);
+			this.cmdVendorInfo.Name = "cmdRepeat";
+			this.cmdVendorInfo.Size = new System.Drawing.Size(29, 24);
+			this.cmdVendorInfo.TabIndex = 0;
+			this.cmdVendorInfo.TabStop = false;
 			// UseVisualStyleBackColor false is what lets the BackColor at line 1292 show on this
 			// flat button.
-			this.aast.UseVisualStyleBackColor = false;
-			this.aast.Click += new System.EventHandler(this.FilterButton_Click);
+			this.cmdVendorInfo.UseVisualStyleBackColor = false;
+			this.cmdVendorInfo.Click += new System.EventHandler(this.FilterButton_Click);
 			// 
 			// aass
 			// 
@@ -2339,31 +2339,31 @@ namespace LorveNia{
 			this.aawh.Text = "Amount";
 			this.aawh.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
-			// aaqe
+			// pnlBatch
 			// 
-			this.aaqe.Controls.Add(this.aazh);
-			this.aaqe.Controls.Add(this.aazi);
-			this.aaqe.Controls.Add(this.aazj);
-			this.aaqe.Controls.Add(this.aazu);
-			this.aaqe.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.aaqe.Location = new System.Drawing.Point(0, 0);
-			this.aaqe.Name = "BatchPanel";
-			this.aaqe.Size = new System.Drawing.Size(695, 418);
-			this.aaqe.TabIndex = 1;
+			this.pnlBatch.Controls.Add(this.cmdSelectBatch);
+			this.pnlBatch.Controls.Add(this.aazi);
+			this.pnlBatch.Controls.Add(this.grdSerial);
+			this.pnlBatch.Controls.Add(this.cmdReturn);
+			this.pnlBatch.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.pnlBatch.Location = new System.Drawing.Point(0, 0);
+			this.pnlBatch.Name = "BatchPanel";
+			this.pnlBatch.Size = new System.Drawing.Size(695, 418);
+			this.pnlBatch.TabIndex = 1;
 			// 
-			// aazh
+			// cmdSelectBatch
 			// 
-			this.aazh.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-			this.aazh.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.aazh.Location = new System.Drawing.Point(415, 11);
-			this.aazh.Name = "cmdChange";
-			this.aazh.Size = new System.Drawing.Size(156, 26);
-			this.aazh.TabIndex = 23;
-			this.aazh.TabStop = false;
-			this.aazh.Text = "Select Batch";
-			this.aazh.UseVisualStyleBackColor = false;
-			// Select Batch calls abdt.
-			this.aazh.Click += new System.EventHandler(this.abdt);
+			this.cmdSelectBatch.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			this.cmdSelectBatch.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.cmdSelectBatch.Location = new System.Drawing.Point(415, 11);
+			this.cmdSelectBatch.Name = "cmdChange";
+			this.cmdSelectBatch.Size = new System.Drawing.Size(156, 26);
+			this.cmdSelectBatch.TabIndex = 23;
+			this.cmdSelectBatch.TabStop = false;
+			this.cmdSelectBatch.Text = "Select Batch";
+			this.cmdSelectBatch.UseVisualStyleBackColor = false;
+			// Select Batch calls cmdSelectBatch_Click.
+			this.cmdSelectBatch.Click += new System.EventHandler(this.cmdSelectBatch_Click);
 			// 
 			// aazi
 			// 
@@ -2378,50 +2378,50 @@ namespace LorveNia{
 			this.aazi.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.aazi.Visible = false;
 			// 
-			// aazj
+			// grdSerial
 			// 
-			this.aazj.DataSource = this.aasm;
+			this.grdSerial.DataSource = this.dvInventorySerial;
 			// The serial grid is placed, not docked. It ends at y = 47 + 351 = 398 inside a
 			// 418-high panel, so a resize does not stretch it.
-			this.aazj.Location = new System.Drawing.Point(32, 47);
-			this.aazj.MainView = this.aazk;
-			this.aazj.Name = "InfoPOSerial";
-			this.aazj.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+			this.grdSerial.Location = new System.Drawing.Point(32, 47);
+			this.grdSerial.MainView = this.gvSerial;
+			this.grdSerial.Name = "InfoPOSerial";
+			this.grdSerial.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.aazo,
             this.aazm,
             this.aazr});
-			this.aazj.Size = new System.Drawing.Size(630, 351);
-			this.aazj.TabIndex = 21;
-			this.aazj.TabStop = false;
-			this.aazj.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.aazk});
+			this.grdSerial.Size = new System.Drawing.Size(630, 351);
+			this.grdSerial.TabIndex = 21;
+			this.grdSerial.TabStop = false;
+			this.grdSerial.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvSerial});
 			// 
-			// aasm
+			// dvInventorySerial
 			// 
-			this.aasm.Table = this.aaqs.InventorySerial;
+			this.dvInventorySerial.Table = this.aaqs.InventorySerial;
 			// 
-			// aazk
+			// gvSerial
 			// 
-			this.aazk.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+			this.gvSerial.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.aazl,
             this.aazn,
             this.aazp,
             this.aazq,
             this.aazs,
             this.aazt});
-			this.aazk.GridControl = this.aazj;
-			this.aazk.Name = "POSerialView";
-			this.aazk.NewItemRowText = "New Line";
+			this.gvSerial.GridControl = this.grdSerial;
+			this.gvSerial.Name = "POSerialView";
+			this.gvSerial.NewItemRowText = "New Line";
 			// After a row is added through the bottom new-item row, focus moves onto that new row,
 			// so entry continues on it.
-			this.aazk.OptionsNavigation.AutoFocusNewRow = true;
-			this.aazk.OptionsNavigation.EnterMoveNextColumn = true;
-			this.aazk.OptionsSelection.EnableAppearanceFocusedRow = false;
-			this.aazk.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
-			this.aazk.OptionsView.ShowFooter = true;
-			this.aazk.OptionsView.ShowGroupPanel = false;
-			this.aazk.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.GridView_RowCellStyle);
-			this.aazk.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.SerialView_CustomSummaryCalculate);
+			this.gvSerial.OptionsNavigation.AutoFocusNewRow = true;
+			this.gvSerial.OptionsNavigation.EnterMoveNextColumn = true;
+			this.gvSerial.OptionsSelection.EnableAppearanceFocusedRow = false;
+			this.gvSerial.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+			this.gvSerial.OptionsView.ShowFooter = true;
+			this.gvSerial.OptionsView.ShowGroupPanel = false;
+			this.gvSerial.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.GridView_RowCellStyle);
+			this.gvSerial.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.SerialView_CustomSummaryCalculate);
 			// 
 			// aazl
 			// 
@@ -2448,7 +2448,7 @@ namespace LorveNia{
 			// The serial picker lists from InventorySerial1, a different table from the grid's own
 			// InventorySerial (line 2270). A SerialLotNo must exist in InventorySerial1 to
 			// display. Anything else shows blank because of NullText.
-			this.aazm.DataSource = this.aayu;
+			this.aazm.DataSource = this.dvInventorySerial1;
 			this.aazm.DisplayMember = "SerialLotNo";
 			this.aazm.Name = "repositoryItemPLookUpEdit6";
 			this.aazm.NullText = "";
@@ -2462,10 +2462,10 @@ namespace LorveNia{
 			this.aazm.Enter += new System.EventHandler(this.GridView_ShowingEditor);
 			this.aazm.Leave += new System.EventHandler(this.DetailQty_Validated);
 			// 
-			// aayu
+			// dvInventorySerial1
 			// 
-			this.aayu.Sort = "SerialLotNo";
-			this.aayu.Table = this.aaqs.InventorySerial1;
+			this.dvInventorySerial1.Sort = "SerialLotNo";
+			this.dvInventorySerial1.Table = this.aaqs.InventorySerial1;
 			// 
 			// aazn
 			// 
@@ -2554,66 +2554,66 @@ namespace LorveNia{
 			this.aazt.VisibleIndex = 5;
 			this.aazt.Width = 113;
 			// 
-			// aazu
+			// cmdReturn
 			// 
-			this.aazu.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-			this.aazu.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.aazu.Location = new System.Drawing.Point(577, 11);
-			this.aazu.Name = "cmdPrintSerial";
-			this.aazu.Size = new System.Drawing.Size(85, 26);
-			this.aazu.TabIndex = 20;
-			this.aazu.TabStop = false;
-			this.aazu.Text = "Return";
-			this.aazu.UseVisualStyleBackColor = false;
-			// The button's Name is cmdPrintSerial but its caption is Return. It calls abea.
-			this.aazu.Click += new System.EventHandler(this.abea);
+			this.cmdReturn.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			this.cmdReturn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.cmdReturn.Location = new System.Drawing.Point(577, 11);
+			this.cmdReturn.Name = "cmdPrintSerial";
+			this.cmdReturn.Size = new System.Drawing.Size(85, 26);
+			this.cmdReturn.TabIndex = 20;
+			this.cmdReturn.TabStop = false;
+			this.cmdReturn.Text = "Return";
+			this.cmdReturn.UseVisualStyleBackColor = false;
+			// The button's Name is cmdPrintSerial but its caption is Return. It calls cmdReturn_Click.
+			this.cmdReturn.Click += new System.EventHandler(this.cmdReturn_Click);
 			// 
-			// aatj
+			// pnlTax
 			// 
-			this.aatj.Controls.Add(this.aayv);
-			this.aatj.Controls.Add(this.aatl);
-			this.aatj.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.aatj.Location = new System.Drawing.Point(0, 0);
-			this.aatj.Name = "TaxPanel";
-			this.aatj.Size = new System.Drawing.Size(695, 418);
-			this.aatj.TabIndex = 2;
+			this.pnlTax.Controls.Add(this.grdTax);
+			this.pnlTax.Controls.Add(this.cmdCloseTax);
+			this.pnlTax.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.pnlTax.Location = new System.Drawing.Point(0, 0);
+			this.pnlTax.Name = "TaxPanel";
+			this.pnlTax.Size = new System.Drawing.Size(695, 418);
+			this.pnlTax.TabIndex = 2;
 			// 
-			// aayv
+			// grdTax
 			// 
-			this.aayv.DataSource = this.aatk;
+			this.grdTax.DataSource = this.dvInventoryCS;
 			// The tax grid is also fixed in place, ending at y = 53 + 345 = 398.
-			this.aayv.Location = new System.Drawing.Point(101, 53);
-			this.aayv.MainView = this.aayw;
-			this.aayv.Name = "sjTaxTOGrid";
-			this.aayv.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+			this.grdTax.Location = new System.Drawing.Point(101, 53);
+			this.grdTax.MainView = this.gvTax;
+			this.grdTax.Name = "sjTaxTOGrid";
+			this.grdTax.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.aayy,
             this.aaza,
             this.aazc,
             this.aaze});
-			this.aayv.Size = new System.Drawing.Size(483, 345);
-			this.aayv.TabIndex = 5;
-			this.aayv.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.aayw});
+			this.grdTax.Size = new System.Drawing.Size(483, 345);
+			this.grdTax.TabIndex = 5;
+			this.grdTax.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvTax});
 			// 
-			// aatk
+			// dvInventoryCS
 			// 
-			this.aatk.Table = this.aaqs.InventoryCS;
+			this.dvInventoryCS.Table = this.aaqs.InventoryCS;
 			// 
-			// aayw
+			// gvTax
 			// 
-			this.aayw.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+			this.gvTax.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.aayx,
             this.aayz,
             this.aazb,
             this.aazd});
-			this.aayw.GridControl = this.aayv;
-			this.aayw.Name = "SjTaxTOView";
+			this.gvTax.GridControl = this.grdTax;
+			this.gvTax.Name = "SjTaxTOView";
 			// Enter moves to the next column while entering tax lines, and new lines are added
 			// through the bottom row at line 2464.
-			this.aayw.OptionsNavigation.EnterMoveNextColumn = true;
-			this.aayw.OptionsSelection.EnableAppearanceFocusedRow = false;
-			this.aayw.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
-			this.aayw.OptionsView.ShowGroupPanel = false;
+			this.gvTax.OptionsNavigation.EnterMoveNextColumn = true;
+			this.gvTax.OptionsSelection.EnableAppearanceFocusedRow = false;
+			this.gvTax.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+			this.gvTax.OptionsView.ShowGroupPanel = false;
 			// 
 			// aayx
 			// 
@@ -2701,19 +2701,19 @@ namespace LorveNia{
 			this.aaze.Name = "repositoryItemPTextEdit29";
 			this.aaze.EditValueChanged += new System.EventHandler(this.gvPOD_CellValueChanged);
 			// 
-			// aatl
+			// cmdCloseTax
 			// 
-			this.aatl.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-			this.aatl.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.aatl.Location = new System.Drawing.Point(505, 23);
-			this.aatl.Name = "cmdCloseTrans";
-			this.aatl.Size = new System.Drawing.Size(79, 25);
-			this.aatl.TabIndex = 2;
-			this.aatl.TabStop = false;
-			this.aatl.Text = "Close";
-			this.aatl.UseVisualStyleBackColor = false;
+			this.cmdCloseTax.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			this.cmdCloseTax.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.cmdCloseTax.Location = new System.Drawing.Point(505, 23);
+			this.cmdCloseTax.Name = "cmdCloseTrans";
+			this.cmdCloseTax.Size = new System.Drawing.Size(79, 25);
+			this.cmdCloseTax.TabIndex = 2;
+			this.cmdCloseTax.TabStop = false;
+			this.cmdCloseTax.Text = "Close";
+			this.cmdCloseTax.UseVisualStyleBackColor = false;
 			// The Close button on the tax panel calls GridView1_CellValueChanged.
-			this.aatl.Click += new System.EventHandler(this.GridView1_CellValueChanged);
+			this.cmdCloseTax.Click += new System.EventHandler(this.GridView1_CellValueChanged);
 			// 
 			// aaqc
 			// 
@@ -3358,7 +3358,7 @@ namespace LorveNia{
 			// 
 			// aaua
 			// 
-			this.aaua.DataSource = this.aasw;
+			this.aaua.DataSource = this.dvInventoryR;
 			this.aaua.DisplayMember = "Desc";
 			this.aaua.DropDownWidth = 350;
 			this.aaua.FormattingEnabled = true;
@@ -3370,7 +3370,7 @@ namespace LorveNia{
 			// 
 			// comboBox12
 			// 
-			this.comboBox12.DataSource = this.aasw;
+			this.comboBox12.DataSource = this.dvInventoryR;
 			this.comboBox12.DisplayMember = "ItemNumber";
 			this.comboBox12.FormattingEnabled = true;
 			this.comboBox12.Location = new System.Drawing.Point(56, 9);
@@ -3491,9 +3491,9 @@ namespace LorveNia{
 			// splitContainerControl3.Panel1
 			// 
 			this.splitContainerControl3.Panel1.Controls.Add(this.aats);
-			this.splitContainerControl3.Panel1.Controls.Add(this.aaty);
+			this.splitContainerControl3.Panel1.Controls.Add(this.chkShowDetail);
 			this.splitContainerControl3.Panel1.Controls.Add(this.aatp);
-			this.splitContainerControl3.Panel1.Controls.Add(this.aatq);
+			this.splitContainerControl3.Panel1.Controls.Add(this.cmdRefresh);
 			this.splitContainerControl3.Panel1.Controls.Add(this.aato);
 			this.splitContainerControl3.Panel1.Controls.Add(this.aatr);
 			this.splitContainerControl3.Panel1.Text = "Panel1";
@@ -3515,16 +3515,16 @@ namespace LorveNia{
 			this.aats.TabIndex = 64;
 			this.aats.TabStop = false;
 			// 
-			// aaty
+			// chkShowDetail
 			// 
-			this.aaty.Location = new System.Drawing.Point(540, 11);
-			this.aaty.Name = "chkDetail";
-			this.aaty.Size = new System.Drawing.Size(131, 23);
-			this.aaty.TabIndex = 70;
-			this.aaty.Text = "Show Detail";
-			this.aaty.UseVisualStyleBackColor = true;
+			this.chkShowDetail.Location = new System.Drawing.Point(540, 11);
+			this.chkShowDetail.Name = "chkDetail";
+			this.chkShowDetail.Size = new System.Drawing.Size(131, 23);
+			this.chkShowDetail.TabIndex = 70;
+			this.chkShowDetail.Text = "Show Detail";
+			this.chkShowDetail.UseVisualStyleBackColor = true;
 			// Toggling Show Detail calls FilterCheckBox_CheckedChanged.
-			this.aaty.CheckedChanged += new System.EventHandler(this.FilterCheckBox_CheckedChanged);
+			this.chkShowDetail.CheckedChanged += new System.EventHandler(this.FilterCheckBox_CheckedChanged);
 			// 
 			// aatp
 			// 
@@ -3536,23 +3536,23 @@ namespace LorveNia{
 			this.aatp.Text = "From:";
 			this.aatp.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
-			// aatq
+			// cmdRefresh
 			// 
-			this.aatq.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-			this.aatq.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.aatq.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
-			this.aatq.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
-			this.aatq.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("cmdRefresh.Image")));
-			this.aatq.Location = new System.Drawing.Point(506, 10);
-			this.aatq.MinimumSize = new System.Drawing.Size(0, 24);
-			this.aatq.Name = "cmdRefresh";
-			this.aatq.Size = new System.Drawing.Size(28, 24);
-			this.aatq.TabIndex = 66;
-			this.aatq.TabStop = false;
-			this.aatq.UseVisualStyleBackColor = false;
+			this.cmdRefresh.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+			this.cmdRefresh.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.cmdRefresh.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+			this.cmdRefresh.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
+			this.cmdRefresh.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("cmdRefresh.Image")));
+			this.cmdRefresh.Location = new System.Drawing.Point(506, 10);
+			this.cmdRefresh.MinimumSize = new System.Drawing.Size(0, 24);
+			this.cmdRefresh.Name = "cmdRefresh";
+			this.cmdRefresh.Size = new System.Drawing.Size(28, 24);
+			this.cmdRefresh.TabIndex = 66;
+			this.cmdRefresh.TabStop = false;
+			this.cmdRefresh.UseVisualStyleBackColor = false;
 			// The refresh button calls FrmAdmSalesInvoice_Deactivate, and the date range comes from aato and aats beside
 			// it.
-			this.aatq.Click += new System.EventHandler(this.FrmAdmSalesInvoice_Deactivate);
+			this.cmdRefresh.Click += new System.EventHandler(this.FrmAdmSalesInvoice_Deactivate);
 			// 
 			// aato
 			// 
@@ -3726,16 +3726,16 @@ namespace LorveNia{
 			this.aatt.Sort = "VendorKey";
 			this.aatt.Table = this.aaqm.Vendor;
 			// 
-			// aaqn
+			// dvInventory
 			// 
-			this.aaqn.AllowDelete = false;
-			this.aaqn.AllowEdit = false;
-			this.aaqn.AllowNew = false;
-			// aaqn and aawc (line 1470) are two separate views of Inventory. Each has its own
-			// sort, filter and position, but they share the same rows. aaqn is sorted by
+			this.dvInventory.AllowDelete = false;
+			this.dvInventory.AllowEdit = false;
+			this.dvInventory.AllowNew = false;
+			// dvInventory and aawc (line 1470) are two separate views of Inventory. Each has its own
+			// sort, filter and position, but they share the same rows. dvInventory is sorted by
 			// InventoryKey and refuses edits, adds and deletes.
-			this.aaqn.Sort = "InventoryKey";
-			this.aaqn.Table = this.aaqs.Inventory;
+			this.dvInventory.Sort = "InventoryKey";
+			this.dvInventory.Table = this.aaqs.Inventory;
 			// 
 			// aaqq
 			// 
@@ -3774,10 +3774,10 @@ namespace LorveNia{
 			// 
 			this.aatc.Table = this.aaqs.PurchaseDetailLog;
 			// 
-			// aatm
+			// dvVendor
 			// 
-			this.aatm.Sort = "Desc";
-			this.aatm.Table = this.aaqm.Vendor;
+			this.dvVendor.Sort = "Desc";
+			this.dvVendor.Table = this.aaqm.Vendor;
 			// 
 			// aatv
 			// 
@@ -3785,13 +3785,13 @@ namespace LorveNia{
 			this.aatv.Locale = new System.Globalization.CultureInfo("en-US");
 			this.aatv.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
 			// 
-			// aatw
+			// dvPurchaseDetailR
 			// 
-			this.aatw.Table = this.aatv.PurchaseDetailR;
+			this.dvPurchaseDetailR.Table = this.aatv.PurchaseDetailR;
 			// 
-			// aatx
+			// dvPurchaseR
 			// 
-			this.aatx.Table = this.aatv.PurchaseR;
+			this.dvPurchaseR.Table = this.aatv.PurchaseR;
 			// 
 			// FrmPurchaseRT
 			// 
@@ -3836,7 +3836,7 @@ namespace LorveNia{
 			this.Move += new System.EventHandler(this.FrmPurchaseRT_Move);
 			((System.ComponentModel.ISupportInitialize)(this.aauc)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaub)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aasw)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvInventoryR)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaqs)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaug)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaus)).EndInit();
@@ -3846,12 +3846,12 @@ namespace LorveNia{
 			((System.ComponentModel.ISupportInitialize)(this.aavo)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aavp)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaux)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aatg)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvTaxDataR)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aauz)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aamn)).EndInit();
 			this.aaqa.ResumeLayout(false);
 			this.aaqb.ResumeLayout(false);
-			this.aaqd.ResumeLayout(false);
+			this.pnlHeader.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.splitContainerControl4)).EndInit();
 			this.splitContainerControl4.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.aayp.Properties)).EndInit();
@@ -3898,21 +3898,21 @@ namespace LorveNia{
 			((System.ComponentModel.ISupportInitialize)(this.aayk)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaym)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aayo)).EndInit();
-			this.aaqe.ResumeLayout(false);
+			this.pnlBatch.ResumeLayout(false);
 			// ResumeLayout(false) skips the immediate layout pass. PerformLayout then applies the
 			// pending layout to the panel's placed, non-docked children at once.
-			this.aaqe.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.aazj)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aasm)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aazk)).EndInit();
+			this.pnlBatch.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.grdSerial)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvInventorySerial)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.gvSerial)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aazm)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aayu)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvInventorySerial1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aazo)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aazr)).EndInit();
-			this.aatj.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.aayv)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aatk)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aayw)).EndInit();
+			this.pnlTax.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.grdTax)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvInventoryCS)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.gvTax)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aayy)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaza)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aazc)).EndInit();
@@ -3938,16 +3938,16 @@ namespace LorveNia{
 			((System.ComponentModel.ISupportInitialize)(this.aatu)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aavr)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aatt)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aaqn)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvInventory)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaqq)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaqr)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaqt)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aasi)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aatc)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aatm)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvVendor)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aatv)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aatw)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aatx)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvPurchaseDetailR)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvPurchaseR)).EndInit();
 			// The form's own layout is resumed without forcing a pass. Layout runs when the form
 			// is first shown.
 			this.ResumeLayout(false);

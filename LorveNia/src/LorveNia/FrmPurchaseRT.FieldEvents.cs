@@ -655,8 +655,8 @@ namespace LorveNia
 		{
 			// The filter is cleared so Find searches every row. aaom gets the matched row's value,
 			// or "" when nothing matches.
-			this.aaqn.RowFilter = "";
-			int num = this.aaqn.Find(text);
+			this.dvInventory.RowFilter = "";
+			int num = this.dvInventory.Find(text);
 			this.aaom = "";
 			string result;
 			if (num == -1)
@@ -665,8 +665,8 @@ namespace LorveNia
 			}
 			else
 			{
-				this.aaom = this.aaqn[num][bv.axad(4542)].ToString().Trim();
-				result = this.aaqn[num][bv.axad(4525)].ToString().Trim();
+				this.aaom = this.dvInventory[num][bv.axad(4542)].ToString().Trim();
+				result = this.dvInventory[num][bv.axad(4525)].ToString().Trim();
 			}
 			return result;
 		}
@@ -676,12 +676,12 @@ namespace LorveNia
 			string text = "";
 			string text2 = "";
 			int position = this.BindingContext[this.aamn].Position;
-			this.aaqn.RowFilter = "";
-			int num = this.aaqn.Find(this.aamn[position][bv.axad(4542)].ToString().Trim());
+			this.dvInventory.RowFilter = "";
+			int num = this.dvInventory.Find(this.aamn[position][bv.axad(4542)].ToString().Trim());
 			if (num != -1)
 			{
-				text = this.aaqn[num][bv.axad(18387)].ToString().Trim();
-				text2 = this.aaqn[num][bv.axad(58779)].ToString().Trim();
+				text = this.dvInventory[num][bv.axad(18387)].ToString().Trim();
+				text2 = this.dvInventory[num][bv.axad(58779)].ToString().Trim();
 			}
 			// Both unit lists are appended after clearing. When the item is not found, both texts
 			// are empty.

@@ -3,22 +3,22 @@ namespace LorveNia
 {
     public partial class FrmPurchaseRT
     {
-        // The print step's views: the documents (aaqo) with the vendor's address (aatm), the printed headers and lines
-        // (aatx, aatw) and the items (aaqn); the serial steps' views: the current line (aamn), the vendor's serials
-        // (aayu) and the batch grid's serials (aasm).
-        private System.Data.DataView ARPayment => aaqn;
+        // The print step's views: the documents (aaqo) with the vendor's address (dvVendor), the printed headers and lines
+        // (dvPurchaseR, dvPurchaseDetailR) and the items (dvInventory); the serial steps' views: the current line (aamn), the vendor's serials
+        // (dvInventorySerial1) and the batch grid's serials (dvInventorySerial).
+        private System.Data.DataView ARPayment => dvInventory;
         private System.Data.DataView ARPaymentView => aaqo;
-        private System.Data.DataView Amend => aayu;
+        private System.Data.DataView Amend => dvInventorySerial1;
         private System.Data.DataView AmendDetailDataView => aamn;
-        // The three panels filling the first page (aaqd header, aaqe batch with the serial grid aazj, aatj tax):
+        // The three panels filling the first page (pnlHeader header, pnlBatch batch with the serial grid grdSerial, pnlTax tax):
         // ControllerPanel_Show (miPanel 0, the record) brings the header panel to the front as the Load does,
-        // AddNewRecord (miPanel 2, the serial rows it loads into aazj) the batch panel (panel2).
-        private AccPanel ControllerPanel => aaqd;
-        private System.Data.DataView InventorySerialDataView => aasm;
+        // AddNewRecord (miPanel 2, the serial rows it loads into grdSerial) the batch panel (panel2).
+        private AccPanel ControllerPanel => pnlHeader;
+        private System.Data.DataView InventorySerialDataView => dvInventorySerial;
         private System.Windows.Forms.ToolStripMenuItem Label17 => aazw;
-        private System.Data.DataView PurchaseDetailDataView => aatx;
-        private System.Data.DataView PurchaseOrderDataView => aatm;
-        private System.Data.DataView PurchaseOrderDetailsDataView => aatw;
+        private System.Data.DataView PurchaseDetailDataView => dvPurchaseR;
+        private System.Data.DataView PurchaseOrderDataView => dvVendor;
+        private System.Data.DataView PurchaseOrderDetailsDataView => dvPurchaseDetailR;
         /// <summary>The tab control that Resize hides and ResizeEnd, Shown and Move (thisNumber) show again: the
         /// form-filling tab control aaqa.</summary>
         private System.Windows.Forms.TabControl TabControl => aaqa;
@@ -155,8 +155,8 @@ namespace LorveNia
         private System.Windows.Forms.TabControl aaqa;
         private System.Windows.Forms.TabPage aaqb;
         private System.Windows.Forms.TabPage aaqc;
-        private AccPanel aaqd;
-        private AccPanel aaqe;
+        private AccPanel pnlHeader;
+        private AccPanel pnlBatch;
         private System.Windows.Forms.ComboBox aaqf;
         private System.Windows.Forms.Label aaqg;
         private System.Windows.Forms.Label aaqh;
@@ -165,7 +165,7 @@ namespace LorveNia
         private System.Windows.Forms.Label aaqk;
         private System.Windows.Forms.TextBox aaql;
         private dsCommon aaqm;
-        private System.Data.DataView aaqn;
+        private System.Data.DataView dvInventory;
         private System.Data.DataView aaqo;
         private System.Data.DataView aaqp;
         private System.Data.DataView aaqq;
@@ -216,17 +216,17 @@ namespace LorveNia
         private System.Windows.Forms.CheckBox aasj;
         private System.Windows.Forms.ComboBox aask;
         private System.Windows.Forms.CheckBox aasl;
-        private System.Data.DataView aasm;
+        private System.Data.DataView dvInventorySerial;
         private System.Windows.Forms.Label aasn;
         private System.Windows.Forms.ComboBox aaso;
         private System.Windows.Forms.TextBox aasp;
         private System.Windows.Forms.CheckBox aasq;
         private System.Windows.Forms.ComboBox aasr;
         private System.Windows.Forms.TextBox aass;
-        private System.Windows.Forms.Button aast;
+        private System.Windows.Forms.Button cmdVendorInfo;
         private System.Windows.Forms.ListBox aasu;
         private System.Windows.Forms.TabPage aasv;
-        private System.Data.DataView aasw;
+        private System.Data.DataView dvInventoryR;
         private System.Windows.Forms.Label aasx;
         private System.Windows.Forms.ComboBox aasy;
         private System.Windows.Forms.TabPage aasz;
@@ -236,25 +236,25 @@ namespace LorveNia
         private System.Windows.Forms.Label aatd;
         private System.Windows.Forms.Label aate;
         private System.Windows.Forms.Button aatf;
-        private System.Data.DataView aatg;
+        private System.Data.DataView dvTaxDataR;
         private System.Windows.Forms.DateTimePicker aath;
         private System.Windows.Forms.Label aati;
-        private AccPanel aatj;
-        private System.Data.DataView aatk;
-        private System.Windows.Forms.Button aatl;
-        private System.Data.DataView aatm;
+        private AccPanel pnlTax;
+        private System.Data.DataView dvInventoryCS;
+        private System.Windows.Forms.Button cmdCloseTax;
+        private System.Data.DataView dvVendor;
         private System.Windows.Forms.TabPage aatn;
         private System.Windows.Forms.DateTimePicker aato;
         private System.Windows.Forms.Label aatp;
-        private System.Windows.Forms.Button aatq;
+        private System.Windows.Forms.Button cmdRefresh;
         private System.Windows.Forms.Label aatr;
         private System.Windows.Forms.DateTimePicker aats;
         private System.Data.DataView aatt;
         private System.Data.DataView aatu;
         private dsInventoryR aatv;
-        private System.Data.DataView aatw;
-        private System.Data.DataView aatx;
-        private System.Windows.Forms.CheckBox aaty;
+        private System.Data.DataView dvPurchaseDetailR;
+        private System.Data.DataView dvPurchaseR;
+        private System.Windows.Forms.CheckBox chkShowDetail;
         private DevExpress.XtraEditors.SplitContainerControl aatz;
         private System.Windows.Forms.ComboBox aaua;
         private DevExpress.XtraGrid.GridControl aaub;
@@ -380,9 +380,9 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn aayr;
         private DevExpress.XtraGrid.Columns.GridColumn aays;
         private DevExpress.XtraGrid.Columns.GridColumn aayt;
-        private System.Data.DataView aayu;
-        private DevExpress.XtraGrid.GridControl aayv;
-        private DevExpress.XtraGrid.Views.Grid.GridView aayw;
+        private System.Data.DataView dvInventorySerial1;
+        private DevExpress.XtraGrid.GridControl grdTax;
+        private DevExpress.XtraGrid.Views.Grid.GridView gvTax;
         private DevExpress.XtraGrid.Columns.GridColumn aayx;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit aayy;
         private DevExpress.XtraGrid.Columns.GridColumn aayz;
@@ -393,10 +393,10 @@ namespace LorveNia
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit aaze;
         private System.Windows.Forms.ContextMenuStrip aazf;
         private System.ComponentModel.Container aazg;
-        private System.Windows.Forms.Button aazh;
+        private System.Windows.Forms.Button cmdSelectBatch;
         private System.Windows.Forms.TextBox aazi;
-        private DevExpress.XtraGrid.GridControl aazj;
-        private DevExpress.XtraGrid.Views.Grid.GridView aazk;
+        private DevExpress.XtraGrid.GridControl grdSerial;
+        private DevExpress.XtraGrid.Views.Grid.GridView gvSerial;
         private DevExpress.XtraGrid.Columns.GridColumn aazl;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit aazm;
         private DevExpress.XtraGrid.Columns.GridColumn aazn;
@@ -406,7 +406,7 @@ namespace LorveNia
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit aazr;
         private DevExpress.XtraGrid.Columns.GridColumn aazs;
         private DevExpress.XtraGrid.Columns.GridColumn aazt;
-        private System.Windows.Forms.Button aazu;
+        private System.Windows.Forms.Button cmdReturn;
         private DevExpress.XtraEditors.SplitContainerControl aazv;
         private System.Windows.Forms.ToolStripMenuItem aazw;
         private RepositoryItemCustomGridLookUpEdit aazx;
@@ -483,15 +483,15 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand cusCommand8 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cusCommand9 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader dr;
-        /// <summary>The data set the serial steps load (InventorySerial, InventorySerial1), whose views aasm and aayu
+        /// <summary>The data set the serial steps load (InventorySerial, InventorySerial1), whose views dvInventorySerial and dvInventorySerial1
         /// they read.</summary>
         private dsInventory dsInvenotry => aaqs;
-        /// <summary>The button beside the vendor (aast, btnFilter_click) shows one of the two at the same place: the
+        /// <summary>The button beside the vendor (cmdVendorInfo, btnFilter_click) shows one of the two at the same place: the
         /// hidden description box (aass) or the vendor's address list (aasu).</summary>
         private System.Windows.Forms.TextBox gpbFilter => aass;
-        /// <summary>The view the tax panel's Close (aatl -> GridView1_CellValueChanged) commits: its grid aayv's view
-        /// aayw.</summary>
-        private DevExpress.XtraGrid.Views.Grid.GridView grdVw => aayw;
+        /// <summary>The view the tax panel's Close (cmdCloseTax -> GridView1_CellValueChanged) commits: its grid grdTax's view
+        /// gvTax.</summary>
+        private DevExpress.XtraGrid.Views.Grid.GridView grdVw => gvTax;
         private double iSerialAmount;
         private int iSerialCounter;
         // The number menu's items (aazf on aaqf), whose text the number dialogs take as title: lblDOno the first
@@ -532,7 +532,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand oc_trx = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand oc_updBal = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand oc_updDet = new System.Data.Odbc.OdbcCommand();
-        private AccPanel panel2 => aaqe;
+        private AccPanel panel2 => pnlBatch;
         private System.Windows.Forms.ListBox pnlFilter => aasu;
         private AccPanel pnlMat = new AccPanel();
         /// <summary>The list whose choice txtCi_edit reads: the combo that raises it (aaso's SelectedIndexChanged -> CurrencyComboBox_SelectedIndexChanged).</summary>

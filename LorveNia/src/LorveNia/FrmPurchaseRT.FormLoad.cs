@@ -6,7 +6,7 @@ namespace LorveNia
     {
         private void FrmPurchaseRT_Load(object e, System.EventArgs g)
         {
-            aams = new GridCheckMarksSR(aazk, bv.axad(36219), aazr, aazq, aasm);
+            aams = new GridCheckMarksSR(gvSerial, bv.axad(36219), aazr, aazq, dvInventorySerial);
             aawh.BackColor = FrmMain.pcButtonColor; aawi.BackColor = FrmMain.pcButtonColor; aawj.BackColor = FrmMain.pcButtonColor; aawk.BackColor = FrmMain.pcButtonColor;
             aawk.ForeColor = FrmMain.pcForeColor; aawj.ForeColor = FrmMain.pcForeColor; aawi.ForeColor = FrmMain.pcForeColor; aawh.ForeColor = FrmMain.pcForeColor;
             groupBox2.BackColor = FrmMain.pcMainBackColor; aaqv.BackColor = FrmMain.pcMainBackColor; groupBox4.BackColor = FrmMain.pcMainBackColor;
@@ -14,7 +14,7 @@ namespace LorveNia
             FrmMain.SetGridViewFont(aazy); aamp.ory.Appearance.HeaderPanel.Font = (System.Drawing.Font)FrmMain.pfFont; aamp.ory.Appearance.Row.Font = (System.Drawing.Font)FrmMain.pfFont;
             aamp.orv.DataSource = aapr;
             FrmMain.SetGridViewFont(aamp.ory); FrmMain.SetGridViewFont(aawn); FrmMain.SetGridViewFont(aaxq); FrmMain.SetGridViewFont(aaug); FrmMain.SetGridViewFont(aauc);
-            FrmMain.SetGridViewFont(aauz); FrmMain.SetGridViewFont(aauy); FrmMain.SetGridViewFont(aavr); FrmMain.SetGridViewFont(aazk); FrmMain.SetGridViewFont(aayw);
+            FrmMain.SetGridViewFont(aauz); FrmMain.SetGridViewFont(aauy); FrmMain.SetGridViewFont(aavr); FrmMain.SetGridViewFont(gvSerial); FrmMain.SetGridViewFont(gvTax);
 
             aazm.AppearanceDropDown.Font = (System.Drawing.Font)FrmMain.pfFont;
 
@@ -22,7 +22,7 @@ namespace LorveNia
             else { aawt.Visible = false; }
 
             aanq = FrmMain.piFormNo;
-            if (aanq == 1) { aaty.Visible = false; aavz.Visible = false; aawa.Visible = false; aavr.OptionsView.ColumnAutoWidth = true; }
+            if (aanq == 1) { chkShowDetail.Visible = false; aavz.Visible = false; aawa.Visible = false; aavr.OptionsView.ColumnAutoWidth = true; }
 
             if (!FrmMain.pbIsInventory) { aaqa.TabPages.RemoveAt(2); }
             if (FrmMain.pbIsCurrency) { aasp.ReadOnly = false; }
@@ -163,7 +163,7 @@ namespace LorveNia
             if (aaqo.Count > 0) { aaqf.SelectedIndex = 0; setGridEnabled(true); LoadVoucher(aaqf.Text); ShowSupplier(); }
             else { ClearTotals(); setGridEnabled(false); aasg.Value = FrmMain.pdDate; aash.Value = FrmMain.pdDate; aath.Value = FrmMain.pdDate; }
 
-            aaqd.BringToFront();
+            pnlHeader.BringToFront();
             LoadLastReport();
 
             FrmSplash.piProgress = 100; aakk.Refresh();
@@ -233,7 +233,7 @@ namespace LorveNia
             aate.Text = FrmMain.GetWord(bv.axad(32460));
             aati.Text = FrmMain.GetWord(bv.axad(745291));
             aatp.Text = aatd.Text; aatr.Text = aate.Text;
-            aazu.Text = FrmMain.GetWord(bv.axad(48676));
+            cmdReturn.Text = FrmMain.GetWord(bv.axad(48676));
 
             aaqb.Text = FrmMain.GetWord(bv.axad(32290));
             aaqc.Text = FrmMain.GetWord(bv.axad(32292));
@@ -253,13 +253,13 @@ namespace LorveNia
             aasl.Text = FrmMain.GetWord(bv.axad(48888));
             aasq.Text = FrmMain.GetWord(bv.axad(97148));
 
-            aaty.Text = FrmMain.GetWord(bv.axad(71391));
+            chkShowDetail.Text = FrmMain.GetWord(bv.axad(71391));
             aamj.SetToolTip(checkBox1, FrmMain.GetWord(bv.axad(48884)));
             aamj.SetToolTip(aaqu, FrmMain.GetWord(bv.axad(48878)));
             aamj.SetToolTip(aasl, FrmMain.GetWord(bv.axad(48882)));
             aamj.SetToolTip(aaqv, FrmMain.GetWord(bv.axad(32494)));
             aamj.SetToolTip(aask, FrmMain.GetWord(bv.axad(48864)));
-            aamj.SetToolTip(aast, FrmMain.GetWord(bv.axad(48794)));
+            aamj.SetToolTip(cmdVendorInfo, FrmMain.GetWord(bv.axad(48794)));
 
             aauh.Caption = FrmMain.GetWord(bv.axad(32410));
             aaui.Caption = FrmMain.GetWord(bv.axad(32412));
@@ -361,9 +361,9 @@ namespace LorveNia
             aazp.Caption = FrmMain.GetWord(bv.axad(47448));
             aazs.Caption = FrmMain.GetWord(bv.axad(47484));
             aazt.Caption = FrmMain.GetWord(bv.axad(31221));
-            aazh.Text = FrmMain.GetWord(bv.axad(847318));
+            cmdSelectBatch.Text = FrmMain.GetWord(bv.axad(847318));
 
-            aatl.Text = FrmMain.GetWord(bv.axad(48676));
+            cmdCloseTax.Text = FrmMain.GetWord(bv.axad(48676));
             aayx.Caption = FrmMain.GetWord(bv.axad(47438));
             aayz.Caption = FrmMain.GetWord(bv.axad(47424));
             aazb.Caption = FrmMain.GetWord(bv.axad(31098));

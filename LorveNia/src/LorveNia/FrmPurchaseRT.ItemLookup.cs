@@ -204,7 +204,7 @@ namespace LorveNia
 
 		private void dvFilter()
 		{
-			if (aaty.Checked)
+			if (chkShowDetail.Checked)
 			{
 				aatu.RowFilter = bv.axad(867426);
 			}
@@ -704,19 +704,19 @@ namespace LorveNia
 					// divided: with a ratio of 12, 2 becomes 24 or 24 becomes 2.
 					if (((aamn[iRow].Row[bv.axad(33108)].ToString().Trim() == bv.axad(64356)) || (aamn[iRow].Row[bv.axad(33108)].ToString().Trim() == bv.axad(33145))) && dConvertQty == 0d)
 					{
-						int iItem = aaqn.Find(aamn[iRow].Row[bv.axad(4542)].ToString());
+						int iItem = dvInventory.Find(aamn[iRow].Row[bv.axad(4542)].ToString());
 						if (iItem != -1)
 						{
 							try
 							{
-								dRatio = (double)aaqn[iItem][bv.axad(61169)];
+								dRatio = (double)dvInventory[iItem][bv.axad(61169)];
 							}
 							catch
 							{
 							}
 							if (dRatio != 0d)
 							{
-								if (aamn[iRow][bv.axad(18387)].ToString().Trim() == aaqn[iItem][bv.axad(18387)].ToString().Trim())
+								if (aamn[iRow][bv.axad(18387)].ToString().Trim() == dvInventory[iItem][bv.axad(18387)].ToString().Trim())
 								{
 									aamn[iRow].Row[bv.axad(16636)] = Math.Round(dQty * dRatio, 5);
 								}
@@ -798,19 +798,19 @@ namespace LorveNia
 			{
 				if ((aamn[iRow].Row[bv.axad(33108)].ToString().Trim() == bv.axad(64356)) || (aamn[iRow].Row[bv.axad(33108)].ToString().Trim() == bv.axad(33145)))
 				{
-					int iItem = aaqn.Find(aamn[iRow].Row[bv.axad(4542)].ToString());
+					int iItem = dvInventory.Find(aamn[iRow].Row[bv.axad(4542)].ToString());
 					if (iItem != -1)
 					{
 						try
 						{
-							dRatio = (double)aaqn[iItem][bv.axad(61169)];
+							dRatio = (double)dvInventory[iItem][bv.axad(61169)];
 						}
 						catch
 						{
 						}
 						if (dRatio != 0d)
 						{
-							if (aamn[iRow][bv.axad(18387)].ToString().Trim() == aaqn[iItem][bv.axad(18387)].ToString().Trim())
+							if (aamn[iRow][bv.axad(18387)].ToString().Trim() == dvInventory[iItem][bv.axad(18387)].ToString().Trim())
 							{
 								dQty = Math.Round(dConvertQty / dRatio, 5);
 							}

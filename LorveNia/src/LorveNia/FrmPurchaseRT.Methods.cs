@@ -6,9 +6,9 @@ namespace LorveNia
 {
     public partial class FrmPurchaseRT
     {
-        // The serial-number grid (aazj / view aazk) under the word names the serial code uses.
-        private DevExpress.XtraGrid.GridControl GridControl => aazj;
-        private DevExpress.XtraGrid.Views.Grid.GridView GridView => aazk;
+        // The serial-number grid (grdSerial / view gvSerial) under the word names the serial code uses.
+        private DevExpress.XtraGrid.GridControl GridControl => grdSerial;
+        private DevExpress.XtraGrid.Views.Grid.GridView GridView => gvSerial;
         private DevExpress.XtraGrid.Columns.GridColumn Item => aazl;
 
         // A failed save step.
@@ -58,9 +58,9 @@ namespace LorveNia
         private void EditValue() { CalculateTotals(); }
         // Process's print data by tab and choice: DSFull (tab 0, every document) .Serials's PrintData_Fill; DSNotFull
         // (tab 0, the document on screen) .PrintPages's Query_Trn_Current; DSPartial (another tab, the document chosen
-        // in aatg) .PrintPages's Query_Trn_Detail; the two fill aatv's PurchaseR/PurchaseDetailR, which Process hands
+        // in dvTaxDataR) .PrintPages's Query_Trn_Detail; the two fill aatv's PurchaseR/PurchaseDetailR, which Process hands
         // to the report. DataFull (another tab, report on aasi) is .PrintPages's SendDocument, which fills aasi for the
-        // document chosen in aatg, as DataNotFull does for tab 0's documents.
+        // document chosen in dvTaxDataR, as DataNotFull does for tab 0's documents.
         private void DSFull() { PrintData_Fill(); }
         private void DSNotFull() { Query_Trn_Current(); }
         private void DSPartial() { Query_Trn_Detail(); }
@@ -91,7 +91,7 @@ namespace LorveNia
 
         /// <summary>The check marks of the serial grid (column Reconcile of POSerialView).</summary>
         private GridCheckMarksSR _sel;
-        private GridCheckMarksSR sel => _sel ?? (_sel = new GridCheckMarksSR(aazk, "Reconcile", aazr, aazq, InventorySerialDataView));
+        private GridCheckMarksSR sel => _sel ?? (_sel = new GridCheckMarksSR(gvSerial, "Reconcile", aazr, aazq, InventorySerialDataView));
 
         /// <summary>The edit format of the amount boxes ("A") of the .Validation piece: the program's number format.</summary>
         private sealed class EditFormat { internal string EditFormatString => FrmMain.pszNumberF0; }
@@ -116,9 +116,9 @@ namespace LorveNia
         private void NumberComboBox_MouseDown(object s, MouseEventArgs e) { txtCi_mouseEnter(s, e); }
         private void DateTimePicker_DropDown(object s, System.EventArgs e) { txtCi_enter(s, e); }
         private void DateTimePicker_ValueChanged(object s, System.EventArgs e) { HeaderDate_ValueChanged(s, e); }
-        private void abdt(object s, System.EventArgs e) { AddNewRecord(); }
+        private void cmdSelectBatch_Click(object s, System.EventArgs e) { AddNewRecord(); }
         private void SerialView_CustomSummaryCalculate(object s, DevExpress.Data.CustomSummaryEventArgs e) { GridView_CustomSummary(s, e); }
-        private void abea(object s, System.EventArgs e) { ControllerPanel_Show(); }
+        private void cmdReturn_Click(object s, System.EventArgs e) { ControllerPanel_Show(); }
         private void RateTextBox_Validated(object s, System.EventArgs e) { RateTextBox_Leave(s, e); }
         private void AmountTextBox_Validated(object s, System.EventArgs e) { AmountTextBox_Leave(s, e); }
         private void AddressSource_SelectedIndexChanged(object s, System.EventArgs e) { AddressSourceChanged(s, e); }

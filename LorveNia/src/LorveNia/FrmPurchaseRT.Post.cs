@@ -52,14 +52,14 @@ namespace LorveNia {
                 catch { }
             }
             aami.Close();
-            // A product missing from aaqn, or an unparsable ProductCostMethod, falls back to the
+            // A product missing from dvInventory, or an unparsable ProductCostMethod, falls back to the
             // global FrmMain.piCost.
-            int iIndex = aaqn.Find(asProductCode);
+            int iIndex = dvInventory.Find(asProductCode);
             if (iIndex != -1)
             {
                 try
                 {
-                    iCostMethod = int.Parse(aaqn[iIndex]["ProductCostMethod"].ToString().Trim());
+                    iCostMethod = int.Parse(dvInventory[iIndex]["ProductCostMethod"].ToString().Trim());
                 }
                 catch { iCostMethod = FrmMain.piCost; }
                 if (iCostMethod == 3)

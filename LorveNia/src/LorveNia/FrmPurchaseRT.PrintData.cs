@@ -450,7 +450,7 @@ namespace LorveNia
                 // row's position.
                 BindingContext[aasi].AddNew();
                 liCount = BindingContext[aasi].Position;
-                lAddress = aatm.Find(aaqo[li][bv.axad(18157)]);
+                lAddress = dvVendor.Find(aaqo[li][bv.axad(18157)]);
                 FrmMain.SetCompanyAddress(aasi[liCount].Row);
                 aasi[liCount][bv.axad(40268)] = aaqo[li][bv.axad(40268)];
                 aasi[liCount][bv.axad(98009)] = aaqo[li][bv.axad(98009)];
@@ -459,7 +459,7 @@ namespace LorveNia
                 aasi[liCount][bv.axad(20400)] = aaqo[li][bv.axad(20400)];
                 if (lAddress != -1)
                 {
-                    FrmMain.SetCustomerAddress(aasi[liCount].Row, aatm[lAddress].Row);
+                    FrmMain.SetCustomerAddress(aasi[liCount].Row, dvVendor[lAddress].Row);
                 }
                 FrmMain.SetShipAddress(aasi[liCount].Row, aaqo[li].Row);
                 lcmdItemCD.Parameters[bv.axad(19073)].Value = aaqo[li][bv.axad(40268)];
@@ -584,7 +584,7 @@ namespace LorveNia
                                 aasi[liCount][bv.axad(20400)] = aaqo[li][bv.axad(20400)];
                                 if (lAddress != -1)
                                 {
-                                    FrmMain.SetCustomerAddress(aasi[liCount].Row, aatm[lAddress].Row);
+                                    FrmMain.SetCustomerAddress(aasi[liCount].Row, dvVendor[lAddress].Row);
                                 }
                                 FrmMain.SetShipAddress(aasi[liCount].Row, aaqo[li].Row);
                                 lcInvoice = 1;
@@ -653,7 +653,7 @@ namespace LorveNia
                                 aasi[liCount][bv.axad(20400)] = aaqo[li][bv.axad(20400)];
                                 if (lAddress != -1)
                                 {
-                                    FrmMain.SetCustomerAddress(aasi[liCount].Row, aatm[lAddress].Row);
+                                    FrmMain.SetCustomerAddress(aasi[liCount].Row, dvVendor[lAddress].Row);
                                 }
                                 FrmMain.SetShipAddress(aasi[liCount].Row, aaqo[li].Row);
                                 // Set to 0 because the increment on 576 follows, so the first
@@ -667,7 +667,7 @@ namespace LorveNia
                         lcInvoice--;
                         lPRecordset.Close();
                     }
-                    // Free quantity is shown in the unit from aaqn. Which aaqn column supplies the
+                    // Free quantity is shown in the unit from dvInventory. Which dvInventory column supplies the
                     // unit depends on whether the item's unit matches the one stored there.
                     if (aami[bv.axad(33108)].ToString().Trim() == bv.axad(64356) ||
                        aami[bv.axad(33108)].ToString().Trim() == bv.axad(33145))
@@ -681,17 +681,17 @@ namespace LorveNia
                             lcQuantity = 0;
                         }
                         mcTotalFree += lcQuantity;
-                        lPos = aaqn.Find(aami[bv.axad(4542)]);
+                        lPos = dvInventory.Find(aami[bv.axad(4542)]);
                         if (lPos != -1)
                         {
-                            if (aami[bv.axad(18387)].ToString().Trim() == aaqn[lPos][bv.axad(18387)].ToString().Trim())
+                            if (aami[bv.axad(18387)].ToString().Trim() == dvInventory[lPos][bv.axad(18387)].ToString().Trim())
                             {
                                 aasi[liCount][LnFree] = lcQuantity.ToString(FrmMain.pszNumberF0) + bv.axad(4589) +
-                                FrmMain.GetDescription(aaqn[lPos][bv.axad(58779)].ToString().Trim(), aapr);
+                                FrmMain.GetDescription(dvInventory[lPos][bv.axad(58779)].ToString().Trim(), aapr);
                             }
                             else
                                 aasi[liCount][LnFree] = lcQuantity.ToString(FrmMain.pszNumberF0) + bv.axad(4589) +
-                                FrmMain.GetDescription(aaqn[lPos][bv.axad(18387)].ToString().Trim(), aapr);
+                                FrmMain.GetDescription(dvInventory[lPos][bv.axad(18387)].ToString().Trim(), aapr);
                         }
                     }
                     // A new page row is opened only while items remain (lItemCount > lItem), so
@@ -713,7 +713,7 @@ namespace LorveNia
                         aasi[liCount][bv.axad(20400)] = aaqo[li][bv.axad(20400)];
                         if (lAddress != -1)
                         {
-                            FrmMain.SetCustomerAddress(aasi[liCount].Row, aatm[lAddress].Row);
+                            FrmMain.SetCustomerAddress(aasi[liCount].Row, dvVendor[lAddress].Row);
                         }
                         FrmMain.SetShipAddress(aasi[liCount].Row, aaqo[li].Row);
                         lcInvoice = 0;
@@ -786,7 +786,7 @@ namespace LorveNia
             aasi[liCount][bv.axad(20400)] = aaqo[li][bv.axad(20400)];
             if (lAddress != -1)
             {
-                FrmMain.SetCustomerAddress(aasi[liCount].Row, aatm[lAddress].Row);
+                FrmMain.SetCustomerAddress(aasi[liCount].Row, dvVendor[lAddress].Row);
             }
             FrmMain.SetShipAddress(aasi[liCount].Row, aaqo[li].Row);
             return liCount;

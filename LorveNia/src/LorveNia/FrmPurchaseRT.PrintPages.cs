@@ -28,14 +28,14 @@ namespace LorveNia
     public partial class FrmPurchaseRT : MDIForm
     {
         /// <summary>
-        /// Fills aasi with one row per printed page for the document selected in aatg. Header,
+        /// Fills aasi with one row per printed page for the document selected in dvTaxDataR. Header,
         /// lines, serials and lots are read from the database. Item, serial and lot entries share
         /// numbered slots, and a new page row is added whenever piReportLine slots are used.
         /// </summary>
         private void SendDocument()
         {
             // -1 when the list is empty or nothing is selected, and nothing is printed then.
-            int iQ = BindingContext[aatg].Position;
+            int iQ = BindingContext[dvTaxDataR].Position;
             if (iQ == -1)
                 return;
 
@@ -57,7 +57,7 @@ namespace LorveNia
 
             comP.CommandText = "Select * from DA_MTD where memo_no =?";
             comP.Parameters.Add("memo_no", OdbcType.NVarChar, 15);
-            comP.Parameters["memo_no"].Value = aatg[iQ]["memo_no"];
+            comP.Parameters["memo_no"].Value = dvTaxDataR[iQ]["memo_no"];
 
             // A failed load is swallowed. If it left no rows, the method returns below with the
             // connection closed.
@@ -119,9 +119,9 @@ namespace LorveNia
 
             iC = this.BindingContext[aasi].Position;
 
-            // -1 when the customer code is not in aatm. Every page row then goes without a
+            // -1 when the customer code is not in dvVendor. Every page row then goes without a
             // customer address.
-            i3 = aatm.Find(aamo["cus_no"]);
+            i3 = dvVendor.Find(aamo["cus_no"]);
 
             FrmMain.SetCompanyAddress(aasi[iC].Row);
 
@@ -133,7 +133,7 @@ namespace LorveNia
 
             if (i3 != -1)
             {
-                FrmMain.SetCustomerAddress(aasi[iC].Row, aatm[i3].Row);
+                FrmMain.SetCustomerAddress(aasi[iC].Row, dvVendor[i3].Row);
             }
 
             FrmMain.SetShipAddress(aasi[iC].Row, aamo.Row);
@@ -307,7 +307,7 @@ namespace LorveNia
 
                             if (i3 != -1)
                             {
-                                FrmMain.SetCustomerAddress(aasi[iC].Row, aatm[i3].Row);
+                                FrmMain.SetCustomerAddress(aasi[iC].Row, dvVendor[i3].Row);
                             }
 
                             FrmMain.SetShipAddress(aasi[iC].Row, aamo.Row);
@@ -401,7 +401,7 @@ namespace LorveNia
 
                             if (i3 != -1)
                             {
-                                FrmMain.SetCustomerAddress(aasi[iC].Row, aatm[i3].Row);
+                                FrmMain.SetCustomerAddress(aasi[iC].Row, dvVendor[i3].Row);
                             }
 
                             FrmMain.SetShipAddress(aasi[iC].Row, aamo.Row);
@@ -435,16 +435,16 @@ namespace LorveNia
                     // The second unit shown is the product's other name: it_name2 when the line
                     // uses it_name, otherwise it_name. With no matching product the slot stays
                     // empty, but sub_quantity is still summed.
-                    i4 = aaqn.Find(aami["it_code"]);
+                    i4 = dvInventory.Find(aami["it_code"]);
                     if (i4 != -1)
                     {
-                        if (aami["it_name"].ToString().Trim() == aaqn[i4]["it_name"].ToString().Trim())
+                        if (aami["it_name"].ToString().Trim() == dvInventory[i4]["it_name"].ToString().Trim())
                         {
-                            aasi[iC][msg7] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + FrmMain.GetDescription(aaqn[i4]["it_name2"].ToString().Trim(), aapr);
+                            aasi[iC][msg7] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + FrmMain.GetDescription(dvInventory[i4]["it_name2"].ToString().Trim(), aapr);
                         }
                         else
                         {
-                            aasi[iC][msg7] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + FrmMain.GetDescription(aaqn[i4]["it_name"].ToString().Trim(), aapr);
+                            aasi[iC][msg7] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + FrmMain.GetDescription(dvInventory[i4]["it_name"].ToString().Trim(), aapr);
                         }
                     }
                 }
@@ -473,7 +473,7 @@ namespace LorveNia
 
                     if (i3 != -1)
                     {
-                        FrmMain.SetCustomerAddress(aasi[iC].Row, aatm[i3].Row);
+                        FrmMain.SetCustomerAddress(aasi[iC].Row, dvVendor[i3].Row);
                     }
 
                     FrmMain.SetShipAddress(aasi[iC].Row, aamo.Row);
@@ -560,7 +560,7 @@ namespace LorveNia
 
             if (i3 != -1)
             {
-                FrmMain.SetCustomerAddress(aasi[iC].Row, aatm[i3].Row);
+                FrmMain.SetCustomerAddress(aasi[iC].Row, dvVendor[i3].Row);
             }
 
             FrmMain.SetShipAddress(aasi[iC].Row, aamo.Row);
@@ -598,17 +598,17 @@ namespace LorveNia
             catch
             { }
 
-            this.BindingContext[aatx].AddNew();
+            this.BindingContext[dvPurchaseR].AddNew();
 
-            iC = this.BindingContext[aatx].Position;
+            iC = this.BindingContext[dvPurchaseR].Position;
             iQ = this.BindingContext[aaqo].Position;
 
-            FrmMain.SetCompanyAddress(aatx[iC].Row);
+            FrmMain.SetCompanyAddress(dvPurchaseR[iC].Row);
 
-            i3 = aatm.Find(aaqo[iQ]["cus_no"]);
+            i3 = dvVendor.Find(aaqo[iQ]["cus_no"]);
             if (i3 != -1)
             {
-                FrmMain.SetVendorAddressS(aatx[iC].Row, aatm[i3].Row);
+                FrmMain.SetVendorAddressS(dvPurchaseR[iC].Row, dvVendor[i3].Row);
             }
 
             // If total or tax_amt is null or not stored as Double, the cast throws and npTaxAmt
@@ -619,72 +619,72 @@ namespace LorveNia
             }
             catch { }
 
-            aatx[iC]["memo_no"] = aaqo[iQ]["memo_no"];
-            aatx[iC]["date"] = aaqo[iQ]["date"];
-            aatx[iC]["date_y"] = aaqo[iQ]["date_y"];
-            aatx[iC]["date_m"] = aaqo[iQ]["date_m"];
-            aatx[iC]["date_d"] = aaqo[iQ]["date_d"];
-            aatx[iC]["otax_risk_amt"] = aaqo[iQ]["otax_risk_amt"];
-            aatx[iC]["tax_amt"] = aaqo[iQ]["tax_amt"];
-            aatx[iC]["VatRate"] = aaqo[iQ]["VatRate"];
-            aatx[iC]["ggs_name"] = aaqo[iQ]["ggs_name"];
-            aatx[iC]["arr_date"] = aaqo[iQ]["arr_date"];
-            aatx[iC]["npTaxAmt"] = dSumOut;
-            aatx[iC]["total"] = aaqo[iQ]["total"];
-            aatx[iC]["cus_chn"] = aaqo[iQ]["cus_chn"];
-            aatx[iC]["source"] = aaqo[iQ]["source"];
-            aatx[iC]["TaxMoney"] = aaoe;
+            dvPurchaseR[iC]["memo_no"] = aaqo[iQ]["memo_no"];
+            dvPurchaseR[iC]["date"] = aaqo[iQ]["date"];
+            dvPurchaseR[iC]["date_y"] = aaqo[iQ]["date_y"];
+            dvPurchaseR[iC]["date_m"] = aaqo[iQ]["date_m"];
+            dvPurchaseR[iC]["date_d"] = aaqo[iQ]["date_d"];
+            dvPurchaseR[iC]["otax_risk_amt"] = aaqo[iQ]["otax_risk_amt"];
+            dvPurchaseR[iC]["tax_amt"] = aaqo[iQ]["tax_amt"];
+            dvPurchaseR[iC]["VatRate"] = aaqo[iQ]["VatRate"];
+            dvPurchaseR[iC]["ggs_name"] = aaqo[iQ]["ggs_name"];
+            dvPurchaseR[iC]["arr_date"] = aaqo[iQ]["arr_date"];
+            dvPurchaseR[iC]["npTaxAmt"] = dSumOut;
+            dvPurchaseR[iC]["total"] = aaqo[iQ]["total"];
+            dvPurchaseR[iC]["cus_chn"] = aaqo[iQ]["cus_chn"];
+            dvPurchaseR[iC]["source"] = aaqo[iQ]["source"];
+            dvPurchaseR[iC]["TaxMoney"] = aaoe;
             // NoTaxMoney is aaoa less aaoe.
-            aatx[iC]["NoTaxMoney"] = aaoa - aaoe;
-            aatx[iC]["SumMoney"] = aaoa;
-            aatx[iC]["pay_code"] = FrmMain.GetDescription(aaqo[iQ]["pay_code"].ToString().Trim(), aapm);
-            aatx[iC]["cur_code"] = FrmMain.GetDescription(aaqo[iQ]["cur_code"].ToString().Trim(), aapt);
-            aatx[iC]["CTotal"] = aamr.StrNumber(aaqo[iQ]["total"].ToString(), aaqo[iQ]["cur_code"]);
-            aatx[iC]["CSumMoney"] = aamr.StrNumber(aaoa.ToString("#,##0.00"), aaqo[iQ]["cur_code"]);
-            aatx[iC]["memo"] = aaqo[iQ]["memo"];
-            aatx[iC]["emp_no"] = FrmMain.GetDescription(aaqo[iQ]["emp_no"].ToString().Trim(), aaph);
-            aatx[iC]["contact"] = aaqo[iQ]["contact"];
-            aatx[iC]["tel"] = aaqo[iQ]["tel"];
-            aatx[iC]["fax"] = aaqo[iQ]["fax"];
-            aatx[iC]["ref_no"] = aaqo[iQ]["ref_no"];
-            aatx[iC]["inv_no"] = aaqo[iQ]["inv_no"];
-            aatx[iC]["inv_date"] = aaqo[iQ]["inv_date"];
+            dvPurchaseR[iC]["NoTaxMoney"] = aaoa - aaoe;
+            dvPurchaseR[iC]["SumMoney"] = aaoa;
+            dvPurchaseR[iC]["pay_code"] = FrmMain.GetDescription(aaqo[iQ]["pay_code"].ToString().Trim(), aapm);
+            dvPurchaseR[iC]["cur_code"] = FrmMain.GetDescription(aaqo[iQ]["cur_code"].ToString().Trim(), aapt);
+            dvPurchaseR[iC]["CTotal"] = aamr.StrNumber(aaqo[iQ]["total"].ToString(), aaqo[iQ]["cur_code"]);
+            dvPurchaseR[iC]["CSumMoney"] = aamr.StrNumber(aaoa.ToString("#,##0.00"), aaqo[iQ]["cur_code"]);
+            dvPurchaseR[iC]["memo"] = aaqo[iQ]["memo"];
+            dvPurchaseR[iC]["emp_no"] = FrmMain.GetDescription(aaqo[iQ]["emp_no"].ToString().Trim(), aaph);
+            dvPurchaseR[iC]["contact"] = aaqo[iQ]["contact"];
+            dvPurchaseR[iC]["tel"] = aaqo[iQ]["tel"];
+            dvPurchaseR[iC]["fax"] = aaqo[iQ]["fax"];
+            dvPurchaseR[iC]["ref_no"] = aaqo[iQ]["ref_no"];
+            dvPurchaseR[iC]["inv_no"] = aaqo[iQ]["inv_no"];
+            dvPurchaseR[iC]["inv_date"] = aaqo[iQ]["inv_date"];
 
-            FrmMain.SetShipAddress(aatx[iC].Row, aaqo[iQ].Row);
+            FrmMain.SetShipAddress(dvPurchaseR[iC].Row, aaqo[iQ].Row);
 
-            aatx[iC].EndEdit();
+            dvPurchaseR[iC].EndEdit();
 
             string sUnit;
 
             for (int i = 0; i < aamn.Count; i++)
             {
-                this.BindingContext[aatw].AddNew();
+                this.BindingContext[dvPurchaseDetailR].AddNew();
 
-                iC = this.BindingContext[aatw].Position;
+                iC = this.BindingContext[dvPurchaseDetailR].Position;
 
-                i4 = aaqn.Find(aamn[i]["it_code"]);
+                i4 = dvInventory.Find(aamn[i]["it_code"]);
 
                 // Only second-unit items get it_name2.
                 if (aamn[i]["serial_mode"].ToString().Trim() == "PC_TOQTY2" || aamn[i]["serial_mode"].ToString().Trim() == "PC_TOQTYB")
                 {
                     if (i4 != -1)
                     {
-                        if (aamn[i]["it_name"].ToString().Trim() == aaqn[i4]["it_name"].ToString().Trim())
+                        if (aamn[i]["it_name"].ToString().Trim() == dvInventory[i4]["it_name"].ToString().Trim())
                         {
-                            aatw[iC]["it_name2"] = FrmMain.GetDescription(aaqn[i4]["it_name2"].ToString().Trim(), aapr);
+                            dvPurchaseDetailR[iC]["it_name2"] = FrmMain.GetDescription(dvInventory[i4]["it_name2"].ToString().Trim(), aapr);
                         }
                         else
                         {
-                            aatw[iC]["it_name2"] = FrmMain.GetDescription(aaqn[i4]["it_name"].ToString().Trim(), aapr);
+                            dvPurchaseDetailR[iC]["it_name2"] = FrmMain.GetDescription(dvInventory[i4]["it_name"].ToString().Trim(), aapr);
                         }
                     }
                 }
 
                 sUnit = FrmMain.GetDescription(aamn[i]["it_name"].ToString().Trim(), aapr);
-                aatw[iC]["it_name"] = sUnit;
-                aatw[iC]["spec"] = aamn[i]["spec"];
-                aatw[iC]["money"] = aamn[i]["money"];
-                aatw[iC]["SubQuantity"] = aamn[i]["SubQuantity"];
+                dvPurchaseDetailR[iC]["it_name"] = sUnit;
+                dvPurchaseDetailR[iC]["spec"] = aamn[i]["spec"];
+                dvPurchaseDetailR[iC]["money"] = aamn[i]["money"];
+                dvPurchaseDetailR[iC]["SubQuantity"] = aamn[i]["SubQuantity"];
 
                 try
                 {
@@ -695,7 +695,7 @@ namespace LorveNia
                     dQuantity = 0;
                 }
 
-                aatw[iC]["QuantityUnit"] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + sUnit;
+                dvPurchaseDetailR[iC]["QuantityUnit"] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + sUnit;
                 dSumQuantity += dQuantity;
 
                 try
@@ -708,38 +708,38 @@ namespace LorveNia
                 }
                 dSumQuantity2 += dQuantity;
 
-                aatw[iC]["memo_no"] = aaqo[iQ]["memo_no"];
-                aatw[iC]["it_code"] = aamn[i]["it_code"];
-                aatw[iC]["remark"] = aamn[i]["remark"];
-                aatw[iC]["Quantity"] = aamn[i]["Quantity"];
-                aatw[iC]["sub_quantity"] = aamn[i]["sub_quantity"];
-                aatw[iC]["QuantityPerPackage"] = aamn[i]["QuantityPerPackage"];
-                aatw[iC]["tax_money"] = aamn[i]["tax_money"];
-                aatw[iC]["SubQuantity"] = aamn[i]["SubQuantity"];
-                aatw[iC]["warehouse"] = aamn[i]["warehouse"];
+                dvPurchaseDetailR[iC]["memo_no"] = aaqo[iQ]["memo_no"];
+                dvPurchaseDetailR[iC]["it_code"] = aamn[i]["it_code"];
+                dvPurchaseDetailR[iC]["remark"] = aamn[i]["remark"];
+                dvPurchaseDetailR[iC]["Quantity"] = aamn[i]["Quantity"];
+                dvPurchaseDetailR[iC]["sub_quantity"] = aamn[i]["sub_quantity"];
+                dvPurchaseDetailR[iC]["QuantityPerPackage"] = aamn[i]["QuantityPerPackage"];
+                dvPurchaseDetailR[iC]["tax_money"] = aamn[i]["tax_money"];
+                dvPurchaseDetailR[iC]["SubQuantity"] = aamn[i]["SubQuantity"];
+                dvPurchaseDetailR[iC]["warehouse"] = aamn[i]["warehouse"];
 
                 if (i4 != -1)
                 {
-                    aatw[iC]["Barcode"] = aaqn[i4]["barcode"];
-                    aatw[iC]["Brand"] = aaqn[i4]["brand"];
-                    aatw[iC]["Color"] = aaqn[i4]["Color"];
-                    aatw[iC]["Size"] = aaqn[i4]["Size"];
-                    aatw[iC]["origin"] = aaqn[i4]["origin"];
+                    dvPurchaseDetailR[iC]["Barcode"] = dvInventory[i4]["barcode"];
+                    dvPurchaseDetailR[iC]["Brand"] = dvInventory[i4]["brand"];
+                    dvPurchaseDetailR[iC]["Color"] = dvInventory[i4]["Color"];
+                    dvPurchaseDetailR[iC]["Size"] = dvInventory[i4]["Size"];
+                    dvPurchaseDetailR[iC]["origin"] = dvInventory[i4]["origin"];
                 }
 
-                aatw[iC].EndEdit();
+                dvPurchaseDetailR[iC].EndEdit();
             }
         }
 
 
         /// <summary>
         /// Gives the same output as Query_Trn_Current, but reads header and lines from the database
-        /// for the document selected in aatg. Here emp_no is copied as stored rather than as its
+        /// for the document selected in dvTaxDataR. Here emp_no is copied as stored rather than as its
         /// description. Ship address, contact fields and it_name2 are not filled.
         /// </summary>
         private void Query_Trn_Detail()
         {
-            int iQ = BindingContext[aatg].Position;
+            int iQ = BindingContext[dvTaxDataR].Position;
             if (iQ == -1)
                 return;
 
@@ -753,7 +753,7 @@ namespace LorveNia
 
             comP.CommandText = "Select * from DA_MTD where memo_no =?";
             comP.Parameters.Add("memo_no", OdbcType.NVarChar, 15);
-            comP.Parameters["memo_no"].Value = aatg[iQ]["memo_no"];
+            comP.Parameters["memo_no"].Value = dvTaxDataR[iQ]["memo_no"];
 
             try
             {
@@ -794,16 +794,16 @@ namespace LorveNia
             catch
             { }
 
-            this.BindingContext[aatx].AddNew();
+            this.BindingContext[dvPurchaseR].AddNew();
 
-            iC = this.BindingContext[aatx].Position;
+            iC = this.BindingContext[dvPurchaseR].Position;
 
-            FrmMain.SetCompanyAddress(aatx[iC].Row);
+            FrmMain.SetCompanyAddress(dvPurchaseR[iC].Row);
 
-            i3 = aatm.Find(aamo["cus_no"]);
+            i3 = dvVendor.Find(aamo["cus_no"]);
             if (i3 != -1)
             {
-                FrmMain.SetVendorAddressS(aatx[iC].Row, aatm[i3].Row);
+                FrmMain.SetVendorAddressS(dvPurchaseR[iC].Row, dvVendor[i3].Row);
             }
 
             try
@@ -814,31 +814,31 @@ namespace LorveNia
             }
             catch { }
 
-            aatx[iC]["memo_no"] = aamo["memo_no"];
-            aatx[iC]["date"] = aamo["date"];
-            aatx[iC]["date_y"] = aamo["date_y"];
-            aatx[iC]["date_m"] = aamo["date_m"];
-            aatx[iC]["date_d"] = aamo["date_d"];
-            aatx[iC]["otax_risk_amt"] = aamo["otax_risk_amt"];
-            aatx[iC]["tax_amt"] = aamo["tax_amt"];
-            aatx[iC]["VatRate"] = aamo["VatRate"];
-            aatx[iC]["ggs_name"] = aamo["ggs_name"];
-            aatx[iC]["arr_date"] = aamo["arr_date"];
-            aatx[iC]["npTaxAmt"] = dSumOut;
-            aatx[iC]["total"] = aamo["total"];
-            aatx[iC]["cus_chn"] = aamo["cus_chn"];
-            aatx[iC]["source"] = aamo["source"];
-            aatx[iC]["TaxMoney"] = aaoe;
-            aatx[iC]["NoTaxMoney"] = aaoa - aaoe;
-            aatx[iC]["SumMoney"] = aaoa;
-            aatx[iC]["pay_code"] = FrmMain.GetDescription(aamo["pay_code"].ToString().Trim(), aapm);
-            aatx[iC]["cur_code"] = FrmMain.GetDescription(aamo["cur_code"].ToString().Trim(), aapt);
-            aatx[iC]["CTotal"] = aamr.StrNumber(aamo["total"].ToString(), aamo["cur_code"]);
-            aatx[iC]["CSumMoney"] = aamr.StrNumber(aaoa.ToString("#,##0.00"), aamo["cur_code"]);
-            aatx[iC]["memo"] = aamo["memo"];
-            aatx[iC]["emp_no"] = aamo["emp_no"];
+            dvPurchaseR[iC]["memo_no"] = aamo["memo_no"];
+            dvPurchaseR[iC]["date"] = aamo["date"];
+            dvPurchaseR[iC]["date_y"] = aamo["date_y"];
+            dvPurchaseR[iC]["date_m"] = aamo["date_m"];
+            dvPurchaseR[iC]["date_d"] = aamo["date_d"];
+            dvPurchaseR[iC]["otax_risk_amt"] = aamo["otax_risk_amt"];
+            dvPurchaseR[iC]["tax_amt"] = aamo["tax_amt"];
+            dvPurchaseR[iC]["VatRate"] = aamo["VatRate"];
+            dvPurchaseR[iC]["ggs_name"] = aamo["ggs_name"];
+            dvPurchaseR[iC]["arr_date"] = aamo["arr_date"];
+            dvPurchaseR[iC]["npTaxAmt"] = dSumOut;
+            dvPurchaseR[iC]["total"] = aamo["total"];
+            dvPurchaseR[iC]["cus_chn"] = aamo["cus_chn"];
+            dvPurchaseR[iC]["source"] = aamo["source"];
+            dvPurchaseR[iC]["TaxMoney"] = aaoe;
+            dvPurchaseR[iC]["NoTaxMoney"] = aaoa - aaoe;
+            dvPurchaseR[iC]["SumMoney"] = aaoa;
+            dvPurchaseR[iC]["pay_code"] = FrmMain.GetDescription(aamo["pay_code"].ToString().Trim(), aapm);
+            dvPurchaseR[iC]["cur_code"] = FrmMain.GetDescription(aamo["cur_code"].ToString().Trim(), aapt);
+            dvPurchaseR[iC]["CTotal"] = aamr.StrNumber(aamo["total"].ToString(), aamo["cur_code"]);
+            dvPurchaseR[iC]["CSumMoney"] = aamr.StrNumber(aaoa.ToString("#,##0.00"), aamo["cur_code"]);
+            dvPurchaseR[iC]["memo"] = aamo["memo"];
+            dvPurchaseR[iC]["emp_no"] = aamo["emp_no"];
 
-            aatx[iC].EndEdit();
+            dvPurchaseR[iC].EndEdit();
 
             aakq.Parameters["memo_no"].Value = aamo["memo_no"];
             aami = aakq.ExecuteReader();
@@ -847,13 +847,13 @@ namespace LorveNia
 
             while (aami.Read())
             {
-                this.BindingContext[aatw].AddNew();
+                this.BindingContext[dvPurchaseDetailR].AddNew();
 
-                iC = this.BindingContext[aatw].Position;
+                iC = this.BindingContext[dvPurchaseDetailR].Position;
 
                 sUnit = FrmMain.GetDescription(aami["it_name"].ToString().Trim(), aapr);
-                aatw[iC]["it_name"] = sUnit;
-                aatw[iC]["spec"] = aami["spec"];
+                dvPurchaseDetailR[iC]["it_name"] = sUnit;
+                dvPurchaseDetailR[iC]["spec"] = aami["spec"];
 
                 try
                 {
@@ -864,7 +864,7 @@ namespace LorveNia
                     dQuantity = 0;
                 }
 
-                aatw[iC]["QuantityUnit"] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + sUnit;
+                dvPurchaseDetailR[iC]["QuantityUnit"] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + sUnit;
                 dSumQuantity += dQuantity;
 
                 try
@@ -877,27 +877,27 @@ namespace LorveNia
                 }
                 dSumQuantity2 += dQuantity;
 
-                aatw[iC]["memo_no"] = aamo["memo_no"];
-                aatw[iC]["it_code"] = aami["it_code"];
-                aatw[iC]["remark"] = aami["remark"];
-                aatw[iC]["Quantity"] = aami["Quantity"];
-                aatw[iC]["sub_quantity"] = aami["sub_quantity"];
-                aatw[iC]["QuantityPerPackage"] = aami["QuantityPerPackage"];
-                aatw[iC]["tax_money"] = aami["tax_money"];
-                aatw[iC]["SubQuantity"] = aami["SubQuantity"];
-                aatw[iC]["warehouse"] = aami["warehouse"];
+                dvPurchaseDetailR[iC]["memo_no"] = aamo["memo_no"];
+                dvPurchaseDetailR[iC]["it_code"] = aami["it_code"];
+                dvPurchaseDetailR[iC]["remark"] = aami["remark"];
+                dvPurchaseDetailR[iC]["Quantity"] = aami["Quantity"];
+                dvPurchaseDetailR[iC]["sub_quantity"] = aami["sub_quantity"];
+                dvPurchaseDetailR[iC]["QuantityPerPackage"] = aami["QuantityPerPackage"];
+                dvPurchaseDetailR[iC]["tax_money"] = aami["tax_money"];
+                dvPurchaseDetailR[iC]["SubQuantity"] = aami["SubQuantity"];
+                dvPurchaseDetailR[iC]["warehouse"] = aami["warehouse"];
 
-                i4 = aaqn.Find(aami["it_code"]);
+                i4 = dvInventory.Find(aami["it_code"]);
                 if (i4 != -1)
                 {
-                    aatw[iC]["Barcode"] = aaqn[i4]["barcode"];
-                    aatw[iC]["Brand"] = aaqn[i4]["brand"];
-                    aatw[iC]["Color"] = aaqn[i4]["Color"];
-                    aatw[iC]["Size"] = aaqn[i4]["Size"];
-                    aatw[iC]["origin"] = aaqn[i4]["origin"];
+                    dvPurchaseDetailR[iC]["Barcode"] = dvInventory[i4]["barcode"];
+                    dvPurchaseDetailR[iC]["Brand"] = dvInventory[i4]["brand"];
+                    dvPurchaseDetailR[iC]["Color"] = dvInventory[i4]["Color"];
+                    dvPurchaseDetailR[iC]["Size"] = dvInventory[i4]["Size"];
+                    dvPurchaseDetailR[iC]["origin"] = dvInventory[i4]["origin"];
                 }
 
-                aatw[iC].EndEdit();
+                dvPurchaseDetailR[iC].EndEdit();
             }
 
             aami.Close();

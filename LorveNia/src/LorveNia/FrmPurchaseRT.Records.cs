@@ -19,9 +19,9 @@ namespace LorveNia
                     position = this.BindingContext[aamn].Position;
                     if (aamn[position]["payingChoose"].ToString() == "Check")
                     {
-                        for (int p = aasm.Count - 1; p >= 0; p--)
+                        for (int p = dvInventorySerial.Count - 1; p >= 0; p--)
                         {
-                            aasm[p].Delete();
+                            dvInventorySerial[p].Delete();
                         }
                     }
                     this.BindingContext[aamn].RemoveAt(position);
@@ -134,15 +134,15 @@ namespace LorveNia
         private void DeleteSerialRow()
         {
             aanc = false;
-            aazk.Focus();
+            gvSerial.Focus();
             int GetFocusRowHandle_Application;
-            GetFocusRowHandle_Application = aazk.FocusedRowHandle;
-            aazk.SelectRow(GetFocusRowHandle_Application);
-            this.BindingContext[aasm].RemoveAt(this.BindingContext[aasm].Position);
-            aazk.Focus();
-            if (aasm.Count > 0)
+            GetFocusRowHandle_Application = gvSerial.FocusedRowHandle;
+            gvSerial.SelectRow(GetFocusRowHandle_Application);
+            this.BindingContext[dvInventorySerial].RemoveAt(this.BindingContext[dvInventorySerial].Position);
+            gvSerial.Focus();
+            if (dvInventorySerial.Count > 0)
             {
-                aazk.SelectRow(0);
+                gvSerial.SelectRow(0);
             }
             if (!aamu)
             {
@@ -157,15 +157,15 @@ namespace LorveNia
         private void DeleteExtraRow()
         {
             aanc = false;
-            aayw.Focus();
+            gvTax.Focus();
             int GetFocusRowHandle_Application;
-            GetFocusRowHandle_Application = aayw.FocusedRowHandle;
-            aayw.SelectRow(GetFocusRowHandle_Application);
-            this.BindingContext[aatk].RemoveAt(this.BindingContext[aatk].Position);
-            aayw.Focus();
-            if (aatk.Count > 0)
+            GetFocusRowHandle_Application = gvTax.FocusedRowHandle;
+            gvTax.SelectRow(GetFocusRowHandle_Application);
+            this.BindingContext[dvInventoryCS].RemoveAt(this.BindingContext[dvInventoryCS].Position);
+            gvTax.Focus();
+            if (dvInventoryCS.Count > 0)
             {
-                aayw.SelectRow(0);
+                gvTax.SelectRow(0);
             }
             if (!aamu)
             {
@@ -212,7 +212,7 @@ namespace LorveNia
                     }
                 }
             }
-            if (aasm.Count > 0)
+            if (dvInventorySerial.Count > 0)
             {
                 aaqs.InventorySerial.Clear();
             }
@@ -359,7 +359,7 @@ namespace LorveNia
 
                 aawn.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + aawn.Name);
                 aaxq.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + aaxq.Name);
-                aazk.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + aazk.Name);
+                gvSerial.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + gvSerial.Name);
                 aazy.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + aazy.Name);
             }
             else
@@ -400,7 +400,7 @@ namespace LorveNia
                 
                 aawn.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + aawn.Name);
                 aaxq.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + aaxq.Name);
-                aazk.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + aazk.Name);
+                gvSerial.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + gvSerial.Name);
                 aazy.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + aazy.Name);
             }
         }
@@ -526,10 +526,10 @@ namespace LorveNia
                     FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + aaqo.Count.ToString(FrmMain.pszNumberF);
                     break;
                 case 2:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + aasw.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + dvInventoryR.Count.ToString(FrmMain.pszNumberF);
                     break;
                 case 3:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + aatg.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + dvTaxDataR.Count.ToString(FrmMain.pszNumberF);
                     break;
                 case 4:
                     FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + aatu.Count.ToString(FrmMain.pszNumberF);

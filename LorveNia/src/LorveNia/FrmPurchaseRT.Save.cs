@@ -398,14 +398,14 @@ namespace LorveNia
 							{
 								altQuantity = 0;
 							}
-							// Two-unit items need an entry in aaqn. With no entry, nothing is
+							// Two-unit items need an entry in dvInventory. With no entry, nothing is
 							// posted for the line.
-							int found = this.aaqn.Find(itemCode);
+							int found = this.dvInventory.Find(itemCode);
 							if (found != -1)
 							{
-								// If the line's unit equals the unit in aaqn, the quantities are
+								// If the line's unit equals the unit in dvInventory, the quantities are
 								// passed in their stored order. Otherwise the two are swapped.
-								if (this.aamn[row][(bv.axad(18387))].ToString().Trim() == this.aaqn[found][(bv.axad(18387))].ToString().Trim())
+								if (this.aamn[row][(bv.axad(18387))].ToString().Trim() == this.dvInventory[found][(bv.axad(18387))].ToString().Trim())
 								{
 									if (this.mbTransSucceed)
 									{
@@ -454,11 +454,11 @@ namespace LorveNia
 		{
 			// The row filter is cleared first so no deleted or current row is hidden from either
 			// pass.
-			this.aasm.RowFilter = "";
+			this.dvInventorySerial.RowFilter = "";
 			// Deleted rows unlink the entry: an empty reference, a null value, and the flags false
 			// and true.
-			this.aasm.RowStateFilter = DataViewRowState.Deleted;
-			int count = base.BindingContext[this.aasm].Count;
+			this.dvInventorySerial.RowStateFilter = DataViewRowState.Deleted;
+			int count = base.BindingContext[this.dvInventorySerial].Count;
 			if (count > 0)
 			{
 				this.aalb.Transaction = FrmMain.pTransaction;
@@ -472,7 +472,7 @@ namespace LorveNia
 				this.aalb.Parameters[(bv.axad(110836))].Value = false;
 				this.aalb.Parameters[(bv.axad(36219))].Value = true;
 				this.aalb.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
-				this.aalb.Parameters[(bv.axad(36886))].Value = this.aasm[row][(bv.axad(36886))];
+				this.aalb.Parameters[(bv.axad(36886))].Value = this.dvInventorySerial[row][(bv.axad(36886))];
 				try
 				{
 					if (this.mbTransSucceed)
@@ -486,8 +486,8 @@ namespace LorveNia
 				}
 			}
 			// CurrentRows also includes unchanged rows, so every remaining link is rewritten.
-			this.aasm.RowStateFilter = DataViewRowState.CurrentRows;
-			count = base.BindingContext[this.aasm].Count;
+			this.dvInventorySerial.RowStateFilter = DataViewRowState.CurrentRows;
+			count = base.BindingContext[this.dvInventorySerial].Count;
 			if (count > 0)
 			{
 				this.aalb.Transaction = FrmMain.pTransaction;
@@ -496,7 +496,7 @@ namespace LorveNia
 			{
 				this.aalb.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
 				this.aalb.Parameters[(bv.axad(314254))].Value = this.aamo[(bv.axad(40268))];
-				this.aalb.Parameters[(bv.axad(50454))].Value = this.aasm[row][(bv.axad(50454))];
+				this.aalb.Parameters[(bv.axad(50454))].Value = this.dvInventorySerial[row][(bv.axad(50454))];
 				// Both flags follow the aasl checkbox, the same flag that was stored in the
 				// header.
 				if (this.aasl.Checked)
@@ -510,7 +510,7 @@ namespace LorveNia
 					this.aalb.Parameters[(bv.axad(36219))].Value = false;
 				}
 				this.aalb.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
-				this.aalb.Parameters[(bv.axad(36886))].Value = this.aasm[row][(bv.axad(36886))];
+				this.aalb.Parameters[(bv.axad(36886))].Value = this.dvInventorySerial[row][(bv.axad(36886))];
 				try
 				{
 					if (this.mbTransSucceed)
@@ -592,13 +592,13 @@ namespace LorveNia
 				if (quantity != 0)
 				{
 					// For two-unit items, the history quantity is the column that matches the unit
-					// in aaqn. With no aaqn entry, the first quantity is used.
+					// in dvInventory. With no dvInventory entry, the first quantity is used.
 					if (this.aamn[row][(bv.axad(33108))].ToString() == (bv.axad(64356)) || this.aamn[row][(bv.axad(33108))].ToString() == (bv.axad(33145)))
 					{
-						int found = this.aaqn.Find(this.aamn[row][(bv.axad(4542))].ToString());
+						int found = this.dvInventory.Find(this.aamn[row][(bv.axad(4542))].ToString());
 						if (found != -1)
 						{
-							if (this.aamn[row][(bv.axad(18387))].ToString().Trim() == this.aaqn[found][(bv.axad(18387))].ToString().Trim())
+							if (this.aamn[row][(bv.axad(18387))].ToString().Trim() == this.dvInventory[found][(bv.axad(18387))].ToString().Trim())
 							{
 								this.aakw.Parameters[(bv.axad(57592))].Value = this.aamn[row][(bv.axad(16602))];
 							}

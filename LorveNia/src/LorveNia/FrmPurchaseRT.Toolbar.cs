@@ -161,15 +161,15 @@ namespace LorveNia
 				case LorveNiaEnum.TableMovementText.Print:
 					this.aank = true;
 					// Print and Preview share Process and differ only in aank. Output runs on tab 0
-					// with rows in aaqo, or on tab 3 with rows in aatg.
-					if ((this.aaqa.SelectedIndex == 0 && this.aaqo.Count > 0) || (this.aaqa.SelectedIndex == 3 && this.aatg.Count > 0))
+					// with rows in aaqo, or on tab 3 with rows in dvTaxDataR.
+					if ((this.aaqa.SelectedIndex == 0 && this.aaqo.Count > 0) || (this.aaqa.SelectedIndex == 3 && this.dvTaxDataR.Count > 0))
 					{
 						this.Process();
 					}
 					break;
 				case LorveNiaEnum.TableMovementText.Preview:
 					this.aank = false;
-					if ((this.aaqa.SelectedIndex == 0 && this.aaqo.Count > 0) || (this.aaqa.SelectedIndex == 3 && this.aatg.Count > 0))
+					if ((this.aaqa.SelectedIndex == 0 && this.aaqo.Count > 0) || (this.aaqa.SelectedIndex == 3 && this.dvTaxDataR.Count > 0))
 					{
 						this.Process();
 					}
@@ -291,7 +291,7 @@ namespace LorveNia
 			}
 			// The filter is cleared before positions are read, so the position indexes the
 			// unfiltered view.
-			this.aaqn.RowFilter = "";
+			this.dvInventory.RowFilter = "";
 			string memo = this.aaql.Text;
 			// mbTransSucceed is the success flag. Each later step runs only while it is still true, and the
 			// commit happens only if it stays true to the end.
@@ -542,7 +542,7 @@ namespace LorveNia
 				// modified again later.
 				this.aaqo.Table.AcceptChanges();
 				this.aamn.Table.AcceptChanges();
-				this.aasm.Table.AcceptChanges();
+				this.dvInventorySerial.Table.AcceptChanges();
 				this.aaqs.InventorySerialQ.AcceptChanges();
 				this.aaqs.InventoryCS.AcceptChanges();
 
