@@ -238,47 +238,47 @@ namespace LorveNia
                     // ODBC placeholders are positional, so the parameter name is ignored and only
                     // the order of '?' and added parameters matters.
                     cmd.Parameters.AddWithValue("mAccNo", dvVendor[intR]["mReportNo"].ToString().Trim());
-                    agxo = cmd.ExecuteReader();
+                    dataReader = cmd.ExecuteReader();
                     // Only the first matching row is used, and with no match the document keeps
                     // its earlier values. A failure part way through leaves the fields assigned
                     // before it.
-                    if (agxo.Read())
+                    if (dataReader.Read())
                     {
                         try
                         {
-                            agxw["mDescription"] = agxo["mDescription"];
-                            agxw["mTerms"] = agxo["mTerms"];
+                            agxw["mDescription"] = dataReader["mDescription"];
+                            agxw["mTerms"] = dataReader["mTerms"];
                             // In every lookup case the customer's mName goes into mShipment.
-                            agxw["mShipment"] = agxo["mName"];
-                            agxw["mSegment"] = agxo["mSegment"];
-                            agxw["mCostCentre"] = agxo["mCostCentre"];
-                            agxw["mSalesAc"] = agxo["mSalesAc"];
-                            agxw["mARAccount"] = agxo["mARAccount"];
+                            agxw["mShipment"] = dataReader["mName"];
+                            agxw["mSegment"] = dataReader["mSegment"];
+                            agxw["mCostCentre"] = dataReader["mCostCentre"];
+                            agxw["mSalesAc"] = dataReader["mSalesAc"];
+                            agxw["mARAccount"] = dataReader["mARAccount"];
                         }
                         catch { }
                     }
-                    agxo.Close();
+                    dataReader.Close();
                     break;
                 case 2:
                     // This case matches on customer name and blanks the description.
                     cmd.CommandText = "SELECT '' AS mDescription, Customer.mTerms, Customer.mName, Customer.mActive, Customer.mAddr1, Customer.mAddr2, Customer.mAddr3, Customer.mAddr4, Customer.mContact, Customer.mSalesName, Customer.mSegment, Customer.mCostCentre, Customer.mJobNo, Customer.mSalesAc, Customer.mARAccount FROM Customer WHERE Customer.mName = ?";
                     cmd.Parameters.AddWithValue("mName", dvVendor[intR]["mReportNo"].ToString().Trim());
-                    agxo = cmd.ExecuteReader();
-                    if (agxo.Read())
+                    dataReader = cmd.ExecuteReader();
+                    if (dataReader.Read())
                     {
                         try
                         {
-                            agxw["mDescription"] = agxo["mDescription"];
-                            agxw["mTerms"] = agxo["mTerms"];
-                            agxw["mShipment"] = agxo["mName"];
-                            agxw["mSegment"] = agxo["mSegment"];
-                            agxw["mCostCentre"] = agxo["mCostCentre"];
-                            agxw["mSalesAc"] = agxo["mSalesAc"];
-                            agxw["mARAccount"] = agxo["mARAccount"];
+                            agxw["mDescription"] = dataReader["mDescription"];
+                            agxw["mTerms"] = dataReader["mTerms"];
+                            agxw["mShipment"] = dataReader["mName"];
+                            agxw["mSegment"] = dataReader["mSegment"];
+                            agxw["mCostCentre"] = dataReader["mCostCentre"];
+                            agxw["mSalesAc"] = dataReader["mSalesAc"];
+                            agxw["mARAccount"] = dataReader["mARAccount"];
                         }
                         catch { }
                     }
-                    agxo.Close();
+                    dataReader.Close();
                     break;
                 case 3:
                     // Cases 3 and 4 take account fields from SalesAc, and terms and name from the
@@ -286,42 +286,42 @@ namespace LorveNia
                     // SalesAc.mDescription instead.
                     cmd.CommandText = "SELECT SalesAc.mDescription, Customer.mTerms, Customer.mName, Customer.mActive, Customer.mAddr1, Customer.mAddr2, Customer.mAddr3, Customer.mAddr4, Customer.mContact, SalesAc.mSalesName, SalesAc.mSegment, SalesAc.mCostCentre, SalesAc.mJobNo, SalesAc.mSalesAc, SalesAc.mARAccount FROM SalesAc INNER JOIN Customer ON SalesAc.mSalesName = Customer.mAccNo WHERE (SalesAc.mAccNo = ?)";
                     cmd.Parameters.AddWithValue("mAccNo", dvVendor[intR]["mReportNo"].ToString().Trim());
-                    agxo = cmd.ExecuteReader();
-                    if (agxo.Read())
+                    dataReader = cmd.ExecuteReader();
+                    if (dataReader.Read())
                     {
                         try
                         {
-                            agxw["mDescription"] = agxo["mDescription"];
-                            agxw["mTerms"] = agxo["mTerms"];
-                            agxw["mShipment"] = agxo["mName"];
-                            agxw["mSegment"] = agxo["mSegment"];
-                            agxw["mCostCentre"] = agxo["mCostCentre"];
-                            agxw["mSalesAc"] = agxo["mSalesAc"];
-                            agxw["mARAccount"] = agxo["mARAccount"];
+                            agxw["mDescription"] = dataReader["mDescription"];
+                            agxw["mTerms"] = dataReader["mTerms"];
+                            agxw["mShipment"] = dataReader["mName"];
+                            agxw["mSegment"] = dataReader["mSegment"];
+                            agxw["mCostCentre"] = dataReader["mCostCentre"];
+                            agxw["mSalesAc"] = dataReader["mSalesAc"];
+                            agxw["mARAccount"] = dataReader["mARAccount"];
                         }
                         catch { }
                     }
-                    agxo.Close();
+                    dataReader.Close();
                     break;
                 case 4:
                     cmd.CommandText = "SELECT SalesAc.mDescription, Customer.mTerms, Customer.mName, Customer.mActive, Customer.mAddr1, Customer.mAddr2, Customer.mAddr3, Customer.mAddr4, Customer.mContact, SalesAc.mSalesName, SalesAc.mSegment, SalesAc.mCostCentre, SalesAc.mJobNo, SalesAc.mSalesAc, SalesAc.mARAccount FROM SalesAc INNER JOIN Customer ON SalesAc.mSalesName = Customer.mAccNo WHERE (SalesAc.mDescription = ?)";
                     cmd.Parameters.AddWithValue("mDescription", dvVendor[intR]["mReportNo"].ToString().Trim());
-                    agxo = cmd.ExecuteReader();
-                    if (agxo.Read())
+                    dataReader = cmd.ExecuteReader();
+                    if (dataReader.Read())
                     {
                         try
                         {
-                            agxw["mDescription"] = agxo["mDescription"];
-                            agxw["mTerms"] = agxo["mTerms"];
-                            agxw["mShipment"] = agxo["mName"];
-                            agxw["mSegment"] = agxo["mSegment"];
-                            agxw["mCostCentre"] = agxo["mCostCentre"];
-                            agxw["mSalesAc"] = agxo["mSalesAc"];
-                            agxw["mARAccount"] = agxo["mARAccount"];
+                            agxw["mDescription"] = dataReader["mDescription"];
+                            agxw["mTerms"] = dataReader["mTerms"];
+                            agxw["mShipment"] = dataReader["mName"];
+                            agxw["mSegment"] = dataReader["mSegment"];
+                            agxw["mCostCentre"] = dataReader["mCostCentre"];
+                            agxw["mSalesAc"] = dataReader["mSalesAc"];
+                            agxw["mARAccount"] = dataReader["mARAccount"];
                         }
                         catch { }
                     }
-                    agxo.Close();
+                    dataReader.Close();
                     break;
             }
             // EndEdit runs even when no case matched, committing whatever was set.
@@ -341,12 +341,12 @@ namespace LorveNia
             {
                 ahlg = cboDetailOption.Text;
                 agxx.SaveLastReport(this.Text + bv.axad(85031), cboDetailOption.Text);
-                agvo = new XtraReport();
-                agxx.CreateReport(agvo, int.Parse(cboDetailOption.SelectedValue.ToString()));
+                currentReport = new XtraReport();
+                agxx.CreateReport(currentReport, int.Parse(cboDetailOption.SelectedValue.ToString()));
             }
             // The report's Tag selects between the detail layout bound to dsInventoryRData and the total
             // layout bound to dvPOReport.
-            if (agvo.Tag.ToString() == bv.axad(64388))
+            if (currentReport.Tag.ToString() == bv.axad(64388))
             {
                 if (chkDetailOption.Checked)
                 {
@@ -356,18 +356,18 @@ namespace LorveNia
                 {
                     SetReportWithAmountBfTax();
                 }
-                agvo.DataSource = dsInventoryRData;
-                agvo.DataMember = bv.axad(112001);
+                currentReport.DataSource = dsInventoryRData;
+                currentReport.DataMember = bv.axad(112001);
             }
             else
             {
                 SetReportTotal();
-                agvo.DataSource = dvPOReport;
+                currentReport.DataSource = dvPOReport;
             }
-            ReportPrintTool rpt = new ReportPrintTool(agvo);
+            ReportPrintTool rpt = new ReportPrintTool(currentReport);
             // Passing false builds all pages before the dialog opens.
             rpt.Report.CreateDocument(false);
-            if (agyq)
+            if (isPrint)
             {
                 // The wait cursor is cleared before the print dialog, which waits for the user.
                 Cursor.Current = Cursors.Default;
@@ -386,7 +386,7 @@ namespace LorveNia
         /// </summary>
         private void SetReportTotal()
         {
-            XtraReport report = agvo;
+            XtraReport report = currentReport;
             FrmMain.SetReportLines(report);
             string strWord1 = FrmMain.GetWord(bv.axad(47438));
             string strWord2 = FrmMain.GetWord(bv.axad(47424));
@@ -468,13 +468,13 @@ namespace LorveNia
                 cmdTax.Parameters["mAccNo"].Value = dvPurchase[ipr]["mAccNo"];
                 intCount = int.Parse(cmd.ExecuteScalar().ToString());
                 intRead = 1;
-                agxo = agvt.ExecuteReader();
+                dataReader = agvt.ExecuteReader();
                 intLine = 1;
                 dblNet = 0.0;
                 dblDiscTotal = 0.0;
                 dblQtyTotal = 0.0;
                 dblOtherQty = 0.0;
-                while (agxo.Read())
+                while (dataReader.Read())
                 {
                     // Column names carry the line number; line 3, for example, writes
                     // mDescription3 and mDAmount3.
@@ -486,13 +486,13 @@ namespace LorveNia
                     strDiscCol = "mDAmount" + intLine.ToString();
                     strAmtCol = "mOtherAmount" + intLine.ToString();
                     strOtherCol = bv.axad(17936) + intLine.ToString();
-                    dvPOReport[intR][strDescCol] = agxo["mDescription"];
-                    dvPOReport[intR][strLineCol] = agxo[bv.axad(4525)];
-                    strUnitDesc = FrmMain.GetDescription(agxo[bv.axad(18387)].ToString().Trim(), ahat);
+                    dvPOReport[intR][strDescCol] = dataReader["mDescription"];
+                    dvPOReport[intR][strLineCol] = dataReader[bv.axad(4525)];
+                    strUnitDesc = FrmMain.GetDescription(dataReader[bv.axad(18387)].ToString().Trim(), ahat);
                     dvPOReport[intR][strUnitCol] = strUnitDesc;
                     try
                     {
-                        dbl = double.Parse(agxo[bv.axad(16602)].ToString());
+                        dbl = double.Parse(dataReader[bv.axad(16602)].ToString());
                     }
                     catch
                     {
@@ -502,7 +502,7 @@ namespace LorveNia
                     dblQtyTotal += dbl;
                     try
                     {
-                        dbl = double.Parse(agxo[bv.axad(18361)].ToString());
+                        dbl = double.Parse(dataReader[bv.axad(18361)].ToString());
                     }
                     catch
                     {
@@ -511,7 +511,7 @@ namespace LorveNia
                     dvPOReport[intR][strPriceCol] = dbl.ToString(FrmMain.pszNumberF000);
                     try
                     {
-                        dblDisc = double.Parse(agxo["mDAmount"].ToString());
+                        dblDisc = double.Parse(dataReader["mDAmount"].ToString());
                     }
                     catch
                     {
@@ -521,7 +521,7 @@ namespace LorveNia
                     dvPOReport[intR][strDiscCol] = dblDisc.ToString(bv.axad(18363));
                     try
                     {
-                        dblAmount = double.Parse(agxo["mOtherAmount"].ToString());
+                        dblAmount = double.Parse(dataReader["mOtherAmount"].ToString());
                     }
                     catch
                     {
@@ -532,7 +532,7 @@ namespace LorveNia
                     dblAmount -= dblDisc;
                     dblNet += dblAmount;
                     dvPOReport[intR][strAmtCol] = dblAmount.ToString(bv.axad(18363));
-                    if (intLine == FrmMain.piReportLine && (agxo["mJobType"].ToString().Trim() == bv.axad(18222) || agxo["mJobType"].ToString().Trim() == bv.axad(33090)))
+                    if (intLine == FrmMain.piReportLine && (dataReader["mJobType"].ToString().Trim() == bv.axad(18222) || dataReader["mJobType"].ToString().Trim() == bv.axad(33090)))
                     {
                         dvPOReport[intR].EndEdit();
                         dvPOReport[intR]["mSerial"] = intC;
@@ -553,13 +553,13 @@ namespace LorveNia
                         FrmMain.SetShipAddress(dvPOReport[intR].Row, dvPurchase[ipr].Row);
                         intLine = 0;
                     }
-                    if (agxo["mJobType"].ToString().Trim() == bv.axad(18222))
+                    if (dataReader["mJobType"].ToString().Trim() == bv.axad(18222))
                     {
                         // Tax rates start on the line after the item, with FrmMain.piSerial rates
                         // per line joined by ", ". Example: with piSerial 3, five rates put three
                         // on the next line and two on the line after.
                         intLine++;
-                        cmdTax.Parameters["mDescription"].Value = agxo["mDescription"];
+                        cmdTax.Parameters["mDescription"].Value = dataReader["mDescription"];
                         dbReader = cmdTax.ExecuteReader();
                         intT = 0;
                         strLine = "";
@@ -612,11 +612,11 @@ namespace LorveNia
                         }
                         dbReader.Close();
                     }
-                    if (agxo["mJobType"].ToString().Trim() == bv.axad(33090))
+                    if (dataReader["mJobType"].ToString().Trim() == bv.axad(33090))
                     {
                         // Each adjustment row gets its own line, starting after the item's line.
                         intLine++;
-                        cmdAdj.Parameters["mDescription"].Value = agxo["mDescription"];
+                        cmdAdj.Parameters["mDescription"].Value = dataReader["mDescription"];
                         dbReader = cmdAdj.ExecuteReader();
                         strLine = "";
                         while (dbReader.Read())
@@ -680,11 +680,11 @@ namespace LorveNia
                         intLine--;
                         dbReader.Close();
                     }
-                    if (agxo["mJobType"].ToString().Trim() == bv.axad(64356) || agxo["mJobType"].ToString().Trim() == bv.axad(33145))
+                    if (dataReader["mJobType"].ToString().Trim() == bv.axad(64356) || dataReader["mJobType"].ToString().Trim() == bv.axad(33145))
                     {
                         try
                         {
-                            dbl = double.Parse(agxo[bv.axad(16636)].ToString());
+                            dbl = double.Parse(dataReader[bv.axad(16636)].ToString());
                         }
                         catch
                         {
@@ -694,10 +694,10 @@ namespace LorveNia
                         // When the item's unit matches the unit stored in dvInventory, the description
                         // from the other unit column is shown; otherwise the stored unit's own
                         // description is used.
-                        intFound = dvInventory.Find(agxo["mDescription"]);
+                        intFound = dvInventory.Find(dataReader["mDescription"]);
                         if (intFound != -1)
                         {
-                            if (agxo[bv.axad(18387)].ToString().Trim() == dvInventory[intFound][bv.axad(18387)].ToString().Trim())
+                            if (dataReader[bv.axad(18387)].ToString().Trim() == dvInventory[intFound][bv.axad(18387)].ToString().Trim())
                             {
                                 dvPOReport[intR][strOtherCol] = dbl.ToString(FrmMain.pszNumberF0) + " " + FrmMain.GetDescription(dvInventory[intFound][bv.axad(58779)].ToString().Trim(), ahat);
                             }
@@ -734,7 +734,7 @@ namespace LorveNia
                     intLine++;
                     intRead++;
                 }
-                agxo.Close();
+                dataReader.Close();
                 try
                 {
                     // A missing or non-boolean flag counts as false, so the document discount is

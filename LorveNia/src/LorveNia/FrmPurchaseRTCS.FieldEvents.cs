@@ -611,9 +611,9 @@ namespace LorveNia
 				szSecondUnit = dvInventory[index][bv.axad(58779)].ToString().Trim();
 			}
 
-			ahap.Clear();
-			FrmMain.SetComboBoxDataUN(szFirstUnit, ahap);
-			FrmMain.SetComboBoxDataUN(szSecondUnit, ahap);
+			unitChoices.Clear();
+			FrmMain.SetComboBoxDataUN(szFirstUnit, unitChoices);
+			FrmMain.SetComboBoxDataUN(szSecondUnit, unitChoices);
 		}
 
 		/// <summary>

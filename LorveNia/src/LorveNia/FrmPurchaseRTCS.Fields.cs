@@ -5,8 +5,8 @@ namespace LorveNia
     {
         private System.Collections.ArrayList adsUnitCode = new System.Collections.ArrayList();
         private System.Collections.ArrayList adsUnitCodeUN = new System.Collections.ArrayList();
-        private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider agvm = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
-        private DevExpress.XtraReports.UI.XtraReport agvo = new DevExpress.XtraReports.UI.XtraReport();
+        private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider errorProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
+        private DevExpress.XtraReports.UI.XtraReport currentReport = new DevExpress.XtraReports.UI.XtraReport();
         private System.Data.Odbc.OdbcCommand agvq = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agvr = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agvs = new System.Data.Odbc.OdbcCommand();
@@ -18,13 +18,13 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand agwb = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agwe = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agwf = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand agwg = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdUpdateTransactionCost = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agwh = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agwi = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agwj = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand agwk = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand agwl = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand agwm = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdReadAccountBalance = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdInsertLedger = new System.Data.Odbc.OdbcCommand();
+        private System.Data.Odbc.OdbcCommand cmdUpdateAccountBalance = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agwn = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agwo = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agwp = new System.Data.Odbc.OdbcCommand();
@@ -43,13 +43,13 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand agxi = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agxj = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agxk = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcDataReader agxo;
+        private System.Data.Odbc.OdbcDataReader dataReader;
         private System.Data.DataRowView agxw;
         private GeneralPurpose agxx = new GeneralPurpose();
         private GeneralPurpose general => agxx;
         private bool agxz;
         private bool agya;
-        private bool agyb;
+        private bool raisedOnce;
         private bool agyc;
         private bool agyd;
         private bool agye;
@@ -75,13 +75,13 @@ namespace LorveNia
         private bool agyn;
         private bool agyo;
         private bool agyp;
-        private bool agyq;
+        private bool isPrint;
         private int agys => gnHeight;
         private int agyt => gnWidth;
         private int agyu;
         private int agyv;
-        private int agyx => this.BindingContext[this.dvInventorySerial].Position;
-        private int agyy;
+        private int serialPosition => this.BindingContext[this.dvInventorySerial].Position;
+        private int deleteChoice;
         private int agyz;
         private int agza;
         private double agzb;
@@ -105,7 +105,7 @@ namespace LorveNia
         private System.Collections.ArrayList ahae = new System.Collections.ArrayList();
         private System.Collections.ArrayList ahaj = new System.Collections.ArrayList();
         private System.Collections.ArrayList ahao = new System.Collections.ArrayList();
-        private System.Collections.ArrayList ahap = new System.Collections.ArrayList();
+        private System.Collections.ArrayList unitChoices = new System.Collections.ArrayList();
         private System.Collections.ArrayList ahat = new System.Collections.ArrayList();
         private System.Collections.ArrayList ahav = new System.Collections.ArrayList();
         private System.Collections.ArrayList ahaz = new System.Collections.ArrayList();
@@ -760,11 +760,11 @@ namespace LorveNia
         private LorveNia.GridCheckMarksSR _agxy;
         private LorveNia.GridCheckMarksSR agxy => _agxy ?? (_agxy = new LorveNia.GridCheckMarksSR(gvSerial, colSerialSelect.FieldName, repoSerialCheck, colSerialSelect, dvInventorySerial));
         // The names of the ledger's fall-back accounts in the .Stock and .Ledger postings.
-        private string agzs => FrmMain.GetAccountName(cnPurchaseRTC);
-        private string agzt => FrmMain.GetAccountName(cbExchangeRate);
-        private string agzu => FrmMain.GetAccountName(cbZone);
-        private string agzv => FrmMain.GetAccountName(cnTerm);
-        private string agzx => FrmMain.GetAccountName(cnFreight);
+        private string cnPurchaseRTCName => FrmMain.GetAccountName(cnPurchaseRTC);
+        private string cbExchangeRateName => FrmMain.GetAccountName(cbExchangeRate);
+        private string cbZoneName => FrmMain.GetAccountName(cbZone);
+        private string cnTermName => FrmMain.GetAccountName(cnTerm);
+        private string cnFreightName => FrmMain.GetAccountName(cnFreight);
         /// <summary>The designer's dsCommonData under the name the .FormLoad piece uses.</summary>
         private dsCommon dsCommon => dsCommonData;
         /// <summary>The search list of codes, its code and description columns (LoadLabel captions them).</summary>

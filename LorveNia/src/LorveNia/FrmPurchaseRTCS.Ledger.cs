@@ -79,12 +79,12 @@ namespace LorveNia
             dInvenSum = dOtherSum;// For Keeping Balance
 
             // The debit account is the currency code from agxw when one is set; otherwise it is
-            // cnTerm with the name agzv.
+            // cnTerm with the name cnTermName.
             if (agzh > 0)
             {
-                agwl.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
-                agwl.Parameters["@f_Module"].Value = "PUR";
-                agwl.Parameters["@f_Date"].Value = dt;
+                cmdInsertLedger.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
+                cmdInsertLedger.Parameters["@f_Module"].Value = "PUR";
+                cmdInsertLedger.Parameters["@f_Date"].Value = dt;
                 try
                 {
                     tConvert = agxw["f_Currency"].ToString().Trim();
@@ -95,25 +95,25 @@ namespace LorveNia
                 }
                 if (string.IsNullOrEmpty(tConvert))
                 {
-                    agwl.Parameters["@f_AccountID"].Value = cnTerm;
-                    agwl.Parameters["@f_AccountName"].Value = agzv;
+                    cmdInsertLedger.Parameters["@f_AccountID"].Value = cnTerm;
+                    cmdInsertLedger.Parameters["@f_AccountName"].Value = cnTermName;
                 }
                 else
                 {
-                    agwl.Parameters["@f_AccountID"].Value = tConvert;
-                    agwl.Parameters["@f_AccountName"].Value = FrmMain.GetAccountName(tConvert);
+                    cmdInsertLedger.Parameters["@f_AccountID"].Value = tConvert;
+                    cmdInsertLedger.Parameters["@f_AccountName"].Value = FrmMain.GetAccountName(tConvert);
                 }
-                agwl.Parameters["@f_Remark"].Value = sRemark;
-                agwl.Parameters["@f_DAmount"].Value = agzh;
-                agwl.Parameters["@f_CAmount"].Value = 0;
-                agwl.Parameters["@f_Type"].Value = agzz;
-                agwl.Parameters["f_CurrencyRate"].Value = agxw["f_CurrencyRate"];
-                agwl.Parameters["f_Doc_id"].Value = agxw["f_Doc_id"];
-                agwl.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
+                cmdInsertLedger.Parameters["@f_Remark"].Value = sRemark;
+                cmdInsertLedger.Parameters["@f_DAmount"].Value = agzh;
+                cmdInsertLedger.Parameters["@f_CAmount"].Value = 0;
+                cmdInsertLedger.Parameters["@f_Type"].Value = agzz;
+                cmdInsertLedger.Parameters["f_CurrencyRate"].Value = agxw["f_CurrencyRate"];
+                cmdInsertLedger.Parameters["f_Doc_id"].Value = agxw["f_Doc_id"];
+                cmdInsertLedger.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
                 try
                 {
                     // Skipped once RollbackWithMessage has cleared saveSucceeded after an earlier failure.
-                    if (saveSucceeded) agwl.ExecuteNonQuery();
+                    if (saveSucceeded) cmdInsertLedger.ExecuteNonQuery();
                 }
                 catch (System.Exception what)
                 {
@@ -123,21 +123,21 @@ namespace LorveNia
 
             if (agzf > 0)
             {
-                agwl.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
-                agwl.Parameters["@f_Module"].Value = "PUR";
-                agwl.Parameters["@f_Date"].Value = dt;
-                agwl.Parameters["@f_AccountID"].Value = cbExchangeRate;
-                agwl.Parameters["@f_AccountName"].Value = agzt;
-                agwl.Parameters["@f_Remark"].Value = sRemark;
-                agwl.Parameters["@f_DAmount"].Value = agzf;
-                agwl.Parameters["@f_CAmount"].Value = 0;
-                agwl.Parameters["@f_Type"].Value = agzz;
-                agwl.Parameters["f_CurrencyRate"].Value = agxw["f_CurrencyRate"];
-                agwl.Parameters["f_Doc_id"].Value = agxw["f_Doc_id"];
-                agwl.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
+                cmdInsertLedger.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
+                cmdInsertLedger.Parameters["@f_Module"].Value = "PUR";
+                cmdInsertLedger.Parameters["@f_Date"].Value = dt;
+                cmdInsertLedger.Parameters["@f_AccountID"].Value = cbExchangeRate;
+                cmdInsertLedger.Parameters["@f_AccountName"].Value = cbExchangeRateName;
+                cmdInsertLedger.Parameters["@f_Remark"].Value = sRemark;
+                cmdInsertLedger.Parameters["@f_DAmount"].Value = agzf;
+                cmdInsertLedger.Parameters["@f_CAmount"].Value = 0;
+                cmdInsertLedger.Parameters["@f_Type"].Value = agzz;
+                cmdInsertLedger.Parameters["f_CurrencyRate"].Value = agxw["f_CurrencyRate"];
+                cmdInsertLedger.Parameters["f_Doc_id"].Value = agxw["f_Doc_id"];
+                cmdInsertLedger.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (saveSucceeded) agwl.ExecuteNonQuery();
+                    if (saveSucceeded) cmdInsertLedger.ExecuteNonQuery();
                 }
                 catch (System.Exception what)
                 {
@@ -150,30 +150,30 @@ namespace LorveNia
             // This read has no try around it, so an exception here propagates out of PostLedgerLines before
             // the credit line is posted.
             tCr = agxw["f_Currency"].ToString();
-            agwl.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
-            agwl.Parameters["@f_Module"].Value = "PUR";
-            agwl.Parameters["@f_Date"].Value = dt;
+            cmdInsertLedger.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
+            cmdInsertLedger.Parameters["@f_Module"].Value = "PUR";
+            cmdInsertLedger.Parameters["@f_Date"].Value = dt;
             if (string.IsNullOrEmpty(tCr))
             {
-                agwl.Parameters["@f_AccountID"].Value = cbZone;
-                agwl.Parameters["@f_AccountName"].Value = agzu;
+                cmdInsertLedger.Parameters["@f_AccountID"].Value = cbZone;
+                cmdInsertLedger.Parameters["@f_AccountName"].Value = cbZoneName;
             }
             else
             {
-                agwl.Parameters["@f_AccountID"].Value = tCr;
-                agwl.Parameters["@f_AccountName"].Value = FrmMain.GetAccountName(tCr);
+                cmdInsertLedger.Parameters["@f_AccountID"].Value = tCr;
+                cmdInsertLedger.Parameters["@f_AccountName"].Value = FrmMain.GetAccountName(tCr);
             }
-            agwl.Parameters["@f_Remark"].Value = sRemark;
-            agwl.Parameters["@f_DAmount"].Value = 0;
-            agwl.Parameters["@f_CAmount"].Value = agzb;
-            agwl.Parameters["@f_Type"].Value = agzz;
-            agwl.Parameters["f_CurrencyRate"].Value = agxw["f_CurrencyRate"];
-            agwl.Parameters["f_Doc_id"].Value = agxw["f_Doc_id"];
-            agwl.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
+            cmdInsertLedger.Parameters["@f_Remark"].Value = sRemark;
+            cmdInsertLedger.Parameters["@f_DAmount"].Value = 0;
+            cmdInsertLedger.Parameters["@f_CAmount"].Value = agzb;
+            cmdInsertLedger.Parameters["@f_Type"].Value = agzz;
+            cmdInsertLedger.Parameters["f_CurrencyRate"].Value = agxw["f_CurrencyRate"];
+            cmdInsertLedger.Parameters["f_Doc_id"].Value = agxw["f_Doc_id"];
+            cmdInsertLedger.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
 
             try
             {
-                if (saveSucceeded) agwl.ExecuteNonQuery();
+                if (saveSucceeded) cmdInsertLedger.ExecuteNonQuery();
             }
             catch (System.Exception what)
             {
@@ -197,45 +197,45 @@ namespace LorveNia
             // the update use the same name.
             sPeriod = "M" + agza.ToString();
             // Doubling single quotes keeps the account id inside the SQL literal.
-            agwk.CommandText = "select " + sPeriod + ", M00B, M00E, cashid from tcoa where f_Account_id = '"
+            cmdReadAccountBalance.CommandText = "select " + sPeriod + ", M00B, M00E, cashid from tcoa where f_Account_id = '"
                     + (g == null ? g : g.Replace("'", "''")) + "'";
-            agwk.Transaction = FrmMain.pTransaction;
-            agxo = agwk.ExecuteReader();
-            if (agxo.Read())
+            cmdReadAccountBalance.Transaction = FrmMain.pTransaction;
+            dataReader = cmdReadAccountBalance.ExecuteReader();
+            if (dataReader.Read())
             {
                 // A value that is null or won't parse stays 0, so the update then stores minus e
                 // for it.
-                try { dBegin = double.Parse(agxo["M00B"].ToString()); }
+                try { dBegin = double.Parse(dataReader["M00B"].ToString()); }
                 catch { }
-                try { dEnd = double.Parse(agxo["M00E"].ToString()); }
+                try { dEnd = double.Parse(dataReader["M00E"].ToString()); }
                 catch { }
-                try { s = double.Parse(agxo[sPeriod].ToString()); }
+                try { s = double.Parse(dataReader[sPeriod].ToString()); }
                 catch { }
-                try { cashID = int.Parse(agxo["cashid"].ToString()); }
+                try { cashID = int.Parse(dataReader["cashid"].ToString()); }
                 catch { }
                 noData = false;
             }
             // The reader is closed before the update runs on the same transaction.
-            agxo.Close();
+            dataReader.Close();
 
             // With no matching account row nothing is changed and no message is shown.
             if (!noData)
             {
-                agwm.Transaction = FrmMain.pTransaction;
+                cmdUpdateAccountBalance.Transaction = FrmMain.pTransaction;
                 // The row is located by the cashid read above, not by account id.
-                agwm.CommandText = "Update tcoa set " + sPeriod + " = ?, M00E = ?, M00B = ? "
+                cmdUpdateAccountBalance.CommandText = "Update tcoa set " + sPeriod + " = ?, M00E = ?, M00B = ? "
                                 + " where cashid = ?;";
-                agwm.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
+                cmdUpdateAccountBalance.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
                 // All three balances drop by e. Example: period 500, opening 800 and closing 900
                 // with e 120 become 380, 680 and 780.
-                agwm.Parameters["M"].Value = s - e;
-                agwm.Parameters["M00E"].Value = dEnd - e;
-                agwm.Parameters["M00B"].Value = dBegin - e;
-                agwm.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
-                agwm.Parameters["cashid"].Value = cashID;
+                cmdUpdateAccountBalance.Parameters["M"].Value = s - e;
+                cmdUpdateAccountBalance.Parameters["M00E"].Value = dEnd - e;
+                cmdUpdateAccountBalance.Parameters["M00B"].Value = dBegin - e;
+                cmdUpdateAccountBalance.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
+                cmdUpdateAccountBalance.Parameters["cashid"].Value = cashID;
                 try
                 {
-                    if (saveSucceeded) agwm.ExecuteNonQuery();
+                    if (saveSucceeded) cmdUpdateAccountBalance.ExecuteNonQuery();
                 }
                 catch (System.Exception what)
                 {
@@ -522,7 +522,7 @@ namespace LorveNia
 
         void ShowCsPanel()
         {
-            agyy = 3;
+            deleteChoice = 3;
             ChangeRefreshText(LorveNiaEnum.RefreshToolbarText.LE);
             panelCS.BringToFront();
 

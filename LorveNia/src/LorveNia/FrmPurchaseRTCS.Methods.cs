@@ -12,12 +12,12 @@ namespace LorveNia
 
         /// <summary>The record count in the status bar after an add or a delete.</summary>
         private void GetExitText() { CheckRecordCount(); }
-        // The delete choices of the toolbar's delete (agyy 0, 2, 3): the record, the serial row, the
+        // The delete choices of the toolbar's delete (deleteChoice 0, 2, 3): the record, the serial row, the
         // cost row.
         private void DeleteBill() { DeleteRecord(); }
         private void DeleteTaxInvoice() { DeleteSerialRow(); }
         private void DeleteFixedAsset() { DeleteInventoryCsRow(); }
-        /// <summary>Print (agyq set) or preview of the selected report.</summary>
+        /// <summary>Print (isPrint set) or preview of the selected report.</summary>
         private void PrintPreviewRecord() { ShowReport(); }
         /// <summary>Opens the report designer on the selected report.</summary>
         private void CreateUserReport() { tbCreate_Click_Processing(); }
@@ -71,11 +71,11 @@ namespace LorveNia
         private void CalcAmount() { SubTotal(); }
         private void FirstTextData() { FormatAmountBoxes(); }
         // A cell change works the totals out again; the toolbar state; the unit list of an item (LoadUnitChoices
-        // fills ahap).
+        // fills unitChoices).
         private void CalculateSummary() { SubTotal(); }
         private void RefreshToolbar(LorveNiaEnum.RefreshToolbarText state) { ChangeRefreshText(state); }
         private void LoadUnitCodeSet() { FillUnitList(); }
-        private System.Collections.ArrayList adsUnitCodeSet => ahap;
+        private System.Collections.ArrayList adsUnitCodeSet => unitChoices;
         // The save's checks of the lines: the serial rows against the quantities, the returned amounts against the
         // order, the order number of every PO or NS line, and the cost rows.
         private bool CheckAll() { return DeleteJpRows(); }

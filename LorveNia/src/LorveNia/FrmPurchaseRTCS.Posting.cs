@@ -25,19 +25,19 @@ namespace LorveNia
             // before it executes, so this read runs inside the same save.
             agxg.Transaction = FrmMain.pTransaction;
             agxg.Parameters["@irecid"].Value = agxw["irecid"];
-            agxo = agxg.ExecuteReader();
+            dataReader = agxg.ExecuteReader();
 
             // With no stored row, dt1 and dt2 keep the two DateTime.Now readings taken at entry.
             // They then match only if the format below hides the gap between those readings.
-            if (agxo.Read())
+            if (dataReader.Read())
             {
                 try
                 {
                     // st is assigned last, so if either cast throws it stays empty and the message
                     // shows no employee id.
                     dt2 = (DateTime)agxw["cTimeStamp"];
-                    dt1 = agxo.GetDateTime(0);
-                    st = agxo["cempid"].ToString();
+                    dt1 = dataReader.GetDateTime(0);
+                    st = dataReader["cempid"].ToString();
                 }
                 catch
                 {
@@ -46,7 +46,7 @@ namespace LorveNia
                     dt1 = dt2;
                 }
             }
-            agxo.Close();
+            dataReader.Close();
 
             // check concurrency
             st1 = dt1.ToString(bv.axad(63509));
@@ -351,7 +351,7 @@ namespace LorveNia
                 agwf.Transaction = FrmMain.pTransaction;
                 agwh.Transaction = FrmMain.pTransaction;
                 agwj.Transaction = FrmMain.pTransaction;
-                agwg.Transaction = FrmMain.pTransaction;
+                cmdUpdateTransactionCost.Transaction = FrmMain.pTransaction;
                 agwn.Transaction = FrmMain.pTransaction;
                 agwo.Transaction = FrmMain.pTransaction;
                 agwp.Transaction = FrmMain.pTransaction;

@@ -53,21 +53,21 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Acts only on every second raise. The first call sets agyb and returns; the next call
+        /// Acts only on every second raise. The first call sets raisedOnce and returns; the next call
         /// clears it and does the work.
         /// </summary>
         void FrmPurchaseRTCS_LoadEvent(object sender, System.EventArgs e)
         {
-            if (!agyb)
+            if (!raisedOnce)
             {
-                agyb = true;
+                raisedOnce = true;
                 return;
             }
 
-            agyb = false;
+            raisedOnce = false;
             agyj = false;
             this.BackColor = pcBackColor;
-            agvm.Clear();
+            errorProvider.Clear();
             switch (FrmMain.pToolBar)
             {
                 case LorveNiaEnum.TableMovementText.MoveFirst:
@@ -120,9 +120,9 @@ namespace LorveNia
 
                     if (ahac == System.Windows.Forms.DialogResult.Yes)
                     {
-                        // Only the values 0, 2 and 3 delete anything. Any other agyy value deletes
+                        // Only the values 0, 2 and 3 delete anything. Any other deleteChoice value deletes
                         // nothing even after Yes.
-                        switch (agyy)
+                        switch (deleteChoice)
                         {
                             case 0:
                                 DeleteBill();
@@ -138,14 +138,14 @@ namespace LorveNia
                     GetExitText();
                     break;
                 case LorveNiaEnum.TableMovementText.Print:
-                    agyq = true;
+                    isPrint = true;
                     if (dvPurchase.Count > 0)
                     {
                         PrintPreviewRecord();
                     }
                     break;
                 case LorveNiaEnum.TableMovementText.Preview:
-                    agyq = false;
+                    isPrint = false;
                     if (dvPurchase.Count > 0)
                     {
                         PrintPreviewRecord();
@@ -319,7 +319,7 @@ namespace LorveNia
             if (agza == 0)
             {
                 string szValidate = FrmMain.GetWord("This date cannot store in any of account periods");
-                agvm.SetError(ahdi, szValidate);
+                errorProvider.SetError(ahdi, szValidate);
                 System.Windows.Forms.MessageBox.Show(szValidate, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK,
                                                          System.Windows.Forms.MessageBoxIcon.Exclamation,
                                                          System.Windows.Forms.MessageBoxDefaultButton.Button1);
@@ -331,7 +331,7 @@ namespace LorveNia
             if (lookUpVendor.ItemIndex == -1 && agya)
             {
                 string szValidate = FrmMain.GetWord("Please insert creditor for this record");
-                agvm.SetError(lookUpVendor, szValidate);
+                errorProvider.SetError(lookUpVendor, szValidate);
                 System.Windows.Forms.MessageBox.Show(szValidate, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK,
                                                          System.Windows.Forms.MessageBoxIcon.Exclamation,
                                                          System.Windows.Forms.MessageBoxDefaultButton.Button1);
@@ -342,7 +342,7 @@ namespace LorveNia
             if (ahdn.Checked && string.IsNullOrEmpty(txtReference.Text))
             {
                 string szValidate = FrmMain.GetWord("Please insert bill no");
-                agvm.SetError(txtReference, szValidate);
+                errorProvider.SetError(txtReference, szValidate);
                 System.Windows.Forms.MessageBox.Show(szValidate, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK,
                                                          System.Windows.Forms.MessageBoxIcon.Exclamation,
                                                          System.Windows.Forms.MessageBoxDefaultButton.Button1);
@@ -363,7 +363,7 @@ namespace LorveNia
                 else
                 {
                     string szValidate = FrmMain.GetWord("This Bill No already exists");
-                    agvm.SetError(txtReference, szValidate);
+                    errorProvider.SetError(txtReference, szValidate);
                     System.Windows.Forms.MessageBox.Show(szValidate, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK,
                                                          System.Windows.Forms.MessageBoxIcon.Exclamation,
                                                          System.Windows.Forms.MessageBoxDefaultButton.Button1);
@@ -535,7 +535,7 @@ namespace LorveNia
                             InsertTransactionBillAccountSet(wspNo, cboPurchaseNo.Text, agzk, "");
                         }
 
-                        agwl.Transaction = FrmMain.pTransaction;
+                        cmdInsertLedger.Transaction = FrmMain.pTransaction;
                         agwt.Transaction = FrmMain.pTransaction;
 
                         if (saveSucceeded == true)
@@ -597,7 +597,7 @@ namespace LorveNia
 
                         }
 
-                        agwl.Transaction = FrmMain.pTransaction;
+                        cmdInsertLedger.Transaction = FrmMain.pTransaction;
                         agwt.Transaction = FrmMain.pTransaction;
 
                         if (saveSucceeded == true)

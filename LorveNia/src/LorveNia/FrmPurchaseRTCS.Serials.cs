@@ -444,7 +444,7 @@ namespace LorveNia
         private void ShowSerialDetail()
         {
             LoadInventorySerialR(dvPurchase[this.BindingContext[dvPurchase].Position][FrmMain.picCustomerVendorCode]);
-            agyy = 2;
+            deleteChoice = 2;
             agxy.pbIsEdit = false;
             ChangeRefreshText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             panelSerial.BringToFront();
@@ -655,8 +655,8 @@ namespace LorveNia
         #region Control
         private void ControlPanel()
         {
-            // agyy is 0 for this panel and 2 for the serial panel opened in ShowSerialDetail.
-            agyy = 0;
+            // deleteChoice is 0 for this panel and 2 for the serial panel opened in ShowSerialDetail.
+            deleteChoice = 0;
             panelMain.BringToFront();
             // While serial changes are pending (agya or agxz), only Save, Restore and Delete stay
             // enabled. Otherwise the toolbar returns to agxs.
@@ -682,27 +682,27 @@ namespace LorveNia
                 return;
             }
 
-            // agyx is the index of the dvInventorySerial row being filled. An unknown serial leaves the row as
+            // serialPosition is the index of the dvInventorySerial row being filled. An unknown serial leaves the row as
             // it is. The message is shown only when something was actually entered.
-            int li_Find = dvInventorySerial1.Find(dvInventorySerial[agyx][FrmMain.pic_SerialNo]);
+            int li_Find = dvInventorySerial1.Find(dvInventorySerial[serialPosition][FrmMain.pic_SerialNo]);
             if (li_Find == -1)
             {
-                if (!string.IsNullOrEmpty(dvInventorySerial[agyx][FrmMain.pic_SerialNo].ToString()))
+                if (!string.IsNullOrEmpty(dvInventorySerial[serialPosition][FrmMain.pic_SerialNo].ToString()))
                 {
                     agxx.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Reocord_Founded);
                 }
                 return;
             }
 
-            dvInventorySerial[agyx][FrmMain.pic_SerialRefDocNo] = dvInventorySerial1[li_Find][FrmMain.pic_SerialRefDocNo];
-            dvInventorySerial[agyx][FrmMain.pic_LotNo] = dvInventorySerial1[li_Find][FrmMain.pic_LotNo];
-            dvInventorySerial[agyx][FrmMain.pic_WarehouseCode] = dvInventorySerial1[li_Find][FrmMain.pic_WarehouseCode];
-            dvInventorySerial[agyx][FrmMain.pic_ShelfCode] = dvInventorySerial1[li_Find][FrmMain.pic_ShelfCode];
-            dvInventorySerial[agyx][FrmMain.pic_ExpireDate] = dvInventorySerial1[li_Find][FrmMain.pic_ExpireDate];
+            dvInventorySerial[serialPosition][FrmMain.pic_SerialRefDocNo] = dvInventorySerial1[li_Find][FrmMain.pic_SerialRefDocNo];
+            dvInventorySerial[serialPosition][FrmMain.pic_LotNo] = dvInventorySerial1[li_Find][FrmMain.pic_LotNo];
+            dvInventorySerial[serialPosition][FrmMain.pic_WarehouseCode] = dvInventorySerial1[li_Find][FrmMain.pic_WarehouseCode];
+            dvInventorySerial[serialPosition][FrmMain.pic_ShelfCode] = dvInventorySerial1[li_Find][FrmMain.pic_ShelfCode];
+            dvInventorySerial[serialPosition][FrmMain.pic_ExpireDate] = dvInventorySerial1[li_Find][FrmMain.pic_ExpireDate];
             // A serial found in dvInventorySerial1 is marked selected, so RemoveBlankSerial and the summaries
             // count it.
-            dvInventorySerial[agyx][FrmMain.pic_Select] = true;
-            dvInventorySerial[agyx].EndEdit();
+            dvInventorySerial[serialPosition][FrmMain.pic_Select] = true;
+            dvInventorySerial[serialPosition].EndEdit();
             gvSerial.UpdateCurrentRow();
             // A blank row is appended and focus moves down into column colSerialNo, so the next scan
             // lands in an empty row.

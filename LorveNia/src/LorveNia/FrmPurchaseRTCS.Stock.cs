@@ -37,46 +37,46 @@ namespace LorveNia
             // If several stock rows come back, the last one's values stand. A field that does not
             // parse keeps the value it had, which starts at 0.
             agwf.Parameters[bv.axad(4542)].Value = sStock_id;
-            agxo = agwf.ExecuteReader();
-            while (agxo.Read())
+            dataReader = agwf.ExecuteReader();
+            while (dataReader.Read())
             {
                 try
                 {
-                    dStockAmount = double.Parse(agxo["Amount"].ToString());
+                    dStockAmount = double.Parse(dataReader["Amount"].ToString());
                 }
                 catch
                 {
                 }
                 try
                 {
-                    dFOB = double.Parse(agxo["FOB"].ToString());
+                    dFOB = double.Parse(dataReader["FOB"].ToString());
                 }
                 catch
                 {
                 }
                 try
                 {
-                    dStockCost = double.Parse(agxo["Cost"].ToString());
+                    dStockCost = double.Parse(dataReader["Cost"].ToString());
                 }
                 catch
                 {
                 }
                 try
                 {
-                    dCosting = double.Parse(agxo["Costing"].ToString());
+                    dCosting = double.Parse(dataReader["Costing"].ToString());
                 }
                 catch
                 {
                 }
                 try
                 {
-                    dStockStandard = double.Parse(agxo["Standard_Cost"].ToString());
+                    dStockStandard = double.Parse(dataReader["Standard_Cost"].ToString());
                 }
                 catch
                 {
                 }
             }
-            agxo.Close();
+            dataReader.Close();
             // The item's own Pur_Cost_Method wins. An unknown item or an unreadable value falls
             // back to FrmMain.piCost.
             int iRow = dvInventory.Find(sStock_id);
@@ -118,28 +118,28 @@ namespace LorveNia
                 {
                     agwo.Parameters[bv.axad(4542)].Value = sStock_id;
                     agwo.Parameters[bv.axad(17936)].Value = sTrans;
-                    agxo = agwo.ExecuteReader();
+                    dataReader = agwo.ExecuteReader();
                 }
                 else if (iTrans_SEQ != -1)
                 {
                     agwp.Parameters["Transaction_SEQ"].Value = iTrans_SEQ;
-                    agxo = agwp.ExecuteReader();
+                    dataReader = agwp.ExecuteReader();
                 }
                 else
                 {
                     agwn.Parameters[bv.axad(4542)].Value = sStock_id;
-                    agxo = agwn.ExecuteReader();
+                    dataReader = agwn.ExecuteReader();
                 }
                 try
                 {
                     // A failed Load is ignored, and the walk below runs on whatever rows are
                     // present.
-                    dsInventoryData.PurchaseDetailLog.Load(agxo);
+                    dsInventoryData.PurchaseDetailLog.Load(dataReader);
                 }
                 catch
                 {
                 }
-                agxo.Close();
+                dataReader.Close();
             }
             catch (Exception ex)
             {
@@ -213,12 +213,12 @@ namespace LorveNia
                                 while (iRows == 0 && saveSucceeded)
                                 {
                                     agwq.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
-                                    agxo = agwq.ExecuteReader();
-                                    while (agxo.Read())
+                                    dataReader = agwq.ExecuteReader();
+                                    while (dataReader.Read())
                                     {
                                         try
                                         {
-                                            dLogAmount = double.Parse(agxo["Amount"].ToString());
+                                            dLogAmount = double.Parse(dataReader["Amount"].ToString());
                                         }
                                         catch
                                         {
@@ -226,14 +226,14 @@ namespace LorveNia
                                         }
                                         try
                                         {
-                                            dLogCosting = double.Parse(agxo["Costing_Amount"].ToString());
+                                            dLogCosting = double.Parse(dataReader["Costing_Amount"].ToString());
                                         }
                                         catch
                                         {
                                             dLogCosting = 0;
                                         }
                                     }
-                                    agxo.Close();
+                                    dataReader.Close();
                                     dQty = Math.Round(dLogAmount - dLogCosting, FrmMain.piDecimalC);
                                     if (dQty > dRemain)
                                         dQty = dRemain;
@@ -290,12 +290,12 @@ namespace LorveNia
                             while (iRows == 0 && saveSucceeded)
                             {
                                 agwq.Parameters["Transaction_SEQ"].Value = ahec[i]["Transaction_SEQ"];
-                                agxo = agwq.ExecuteReader();
-                                while (agxo.Read())
+                                dataReader = agwq.ExecuteReader();
+                                while (dataReader.Read())
                                 {
                                     try
                                     {
-                                        dLogAmount = double.Parse(agxo["Amount"].ToString());
+                                        dLogAmount = double.Parse(dataReader["Amount"].ToString());
                                     }
                                     catch
                                     {
@@ -303,14 +303,14 @@ namespace LorveNia
                                     }
                                     try
                                     {
-                                        dLogCosting = double.Parse(agxo["Costing_Amount"].ToString());
+                                        dLogCosting = double.Parse(dataReader["Costing_Amount"].ToString());
                                     }
                                     catch
                                     {
                                         dLogCosting = 0;
                                     }
                                 }
-                                agxo.Close();
+                                dataReader.Close();
                                 dQty = Math.Round(dLogAmount - dLogCosting, FrmMain.piDecimalC);
                                 // A re-read quantity is capped at what is still to be returned.
                                 if (dQty > dRemain)
@@ -372,28 +372,28 @@ namespace LorveNia
                         if (iCostMethod == 0 | iCostMethod == 3)
                         {
                             // ODBC binds each ? by its position in the parameter list, not by
-                            // name. The order in which agwg's parameters were added decides where
+                            // name. The order in which cmdUpdateTransactionCost's parameters were added decides where
                             // each value lands.
-                            agwg.CommandText = "Update Purchases_Transaction Set Cost_Amount= Round(Amount*?," + FrmMain.pszRoundMoney + ")-? Where Rec_id=?";
-                            agwg.Parameters["orig_cost_amount"].Value = 0;
-                            agwg.Parameters[bv.axad(50677)].Value = dSub;
+                            cmdUpdateTransactionCost.CommandText = "Update Purchases_Transaction Set Cost_Amount= Round(Amount*?," + FrmMain.pszRoundMoney + ")-? Where Rec_id=?";
+                            cmdUpdateTransactionCost.Parameters["orig_cost_amount"].Value = 0;
+                            cmdUpdateTransactionCost.Parameters[bv.axad(50677)].Value = dSub;
                         }
                         else
                         {
-                            agwg.CommandText = "Update Purchases_Transaction Set Cost_Amount= Round(Amount*?,2)-?, Costing_Amount=Round(Amount*?,2), Costing_Paid=1 Where Rec_id=?";
+                            cmdUpdateTransactionCost.CommandText = "Update Purchases_Transaction Set Cost_Amount= Round(Amount*?,2)-?, Costing_Amount=Round(Amount*?,2), Costing_Paid=1 Where Rec_id=?";
                             // The row visited last supplies the unit cost written for the item.
-                            agwg.Parameters["orig_cost_amount"].Value = dCost;
+                            cmdUpdateTransactionCost.Parameters["orig_cost_amount"].Value = dCost;
                             // Only an exact match with the stored stock amount counts as a full
                             // return, and then the stored Cost replaces the summed row costs. Even
                             // 10 against 10.000001 counts as a part return.
                             if (dStockAmount == dSub)
-                                agwg.Parameters[bv.axad(50677)].Value = dStockCost;
+                                cmdUpdateTransactionCost.Parameters[bv.axad(50677)].Value = dStockCost;
                             else
-                                agwg.Parameters[bv.axad(50677)].Value = dTotalCost;
+                                cmdUpdateTransactionCost.Parameters[bv.axad(50677)].Value = dTotalCost;
                         }
                         if (dStockAmount == dSub)
                         {
-                            agwg.Parameters[bv.axad(50684)].Value = 0;
+                            cmdUpdateTransactionCost.Parameters[bv.axad(50684)].Value = 0;
                             if (dStockCost > 0.0)
                                 dTotalCost = dStockCost;
                         }
@@ -401,19 +401,19 @@ namespace LorveNia
                         {
                             // A part return lowers the stored FOB by dSubM (500 - 120 = 380),
                             // while a full return writes 0.
-                            agwg.Parameters[bv.axad(50684)].Value = Math.Round(dFOB - dSubM, FrmMain.piDecimalC);
+                            cmdUpdateTransactionCost.Parameters[bv.axad(50684)].Value = Math.Round(dFOB - dSubM, FrmMain.piDecimalC);
                         }
-                        agwg.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                        agwg.Parameters[bv.axad(50638)].Value = dCost;
-                        agwg.Parameters[bv.axad(50631)].Value = 0;
-                        agwg.Parameters["Amount"].Value = dSub;
-                        agwg.Parameters["FOB"].Value = dSub;
-                        agwg.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-                        agwg.Parameters[bv.axad(4542)].Value = sStock_id;
+                        cmdUpdateTransactionCost.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                        cmdUpdateTransactionCost.Parameters[bv.axad(50638)].Value = dCost;
+                        cmdUpdateTransactionCost.Parameters[bv.axad(50631)].Value = 0;
+                        cmdUpdateTransactionCost.Parameters["Amount"].Value = dSub;
+                        cmdUpdateTransactionCost.Parameters["FOB"].Value = dSub;
+                        cmdUpdateTransactionCost.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                        cmdUpdateTransactionCost.Parameters[bv.axad(4542)].Value = sStock_id;
                         try
                         {
                             if (saveSucceeded)
-                                iRows = agwg.ExecuteNonQuery();
+                                iRows = cmdUpdateTransactionCost.ExecuteNonQuery();
                         }
                         catch (Exception ex6)
                         {
@@ -476,12 +476,12 @@ namespace LorveNia
                                 while (iRows == 0 && saveSucceeded)
                                 {
                                     agwq.Parameters["Transaction_SEQ"].Value = ahec[j]["Transaction_SEQ"];
-                                    agxo = agwq.ExecuteReader();
-                                    while (agxo.Read())
+                                    dataReader = agwq.ExecuteReader();
+                                    while (dataReader.Read())
                                     {
                                         try
                                         {
-                                            dLogAmount = double.Parse(agxo["Amount"].ToString());
+                                            dLogAmount = double.Parse(dataReader["Amount"].ToString());
                                         }
                                         catch
                                         {
@@ -489,14 +489,14 @@ namespace LorveNia
                                         }
                                         try
                                         {
-                                            dLogCosting = double.Parse(agxo["Costing_Amount"].ToString());
+                                            dLogCosting = double.Parse(dataReader["Costing_Amount"].ToString());
                                         }
                                         catch
                                         {
                                             dLogCosting = 0;
                                         }
                                     }
-                                    agxo.Close();
+                                    dataReader.Close();
                                     dQty = Math.Round(dLogAmount - dLogCosting, FrmMain.piDecimalC);
                                     if (dQty > dRemain)
                                         dQty = dRemain;
@@ -547,12 +547,12 @@ namespace LorveNia
                             while (iRows == 0 && saveSucceeded)
                             {
                                 agwq.Parameters["Transaction_SEQ"].Value = ahec[j]["Transaction_SEQ"];
-                                agxo = agwq.ExecuteReader();
-                                while (agxo.Read())
+                                dataReader = agwq.ExecuteReader();
+                                while (dataReader.Read())
                                 {
                                     try
                                     {
-                                        dLogAmount = double.Parse(agxo["Amount"].ToString());
+                                        dLogAmount = double.Parse(dataReader["Amount"].ToString());
                                     }
                                     catch
                                     {
@@ -560,14 +560,14 @@ namespace LorveNia
                                     }
                                     try
                                     {
-                                        dLogCosting = double.Parse(agxo["Costing_Amount"].ToString());
+                                        dLogCosting = double.Parse(dataReader["Costing_Amount"].ToString());
                                     }
                                     catch
                                     {
                                         dLogCosting = 0;
                                     }
                                 }
-                                agxo.Close();
+                                dataReader.Close();
                                 dQty = Math.Round(dLogAmount - dLogCosting, FrmMain.piDecimalC);
                                 if (dQty > dRemain)
                                     dQty = dRemain;
@@ -615,31 +615,31 @@ namespace LorveNia
                     }
                     else
                     {
-                        agwg.CommandText = "Update Purchases_Transaction Set Cost_Amount=?, Costing_Amount=Round(Amount*?,2), Cost=?, Cost_Paid=1 Where Rec_id=?";
-                        agwg.Parameters["orig_cost_amount"].Value = dCost;
+                        cmdUpdateTransactionCost.CommandText = "Update Purchases_Transaction Set Cost_Amount=?, Costing_Amount=Round(Amount*?,2), Cost=?, Cost_Paid=1 Where Rec_id=?";
+                        cmdUpdateTransactionCost.Parameters["orig_cost_amount"].Value = dCost;
                         if (dStockAmount == dSub)
                         {
-                            agwg.Parameters[bv.axad(50677)].Value = dStockCost;
-                            agwg.Parameters[bv.axad(50684)].Value = 0;
+                            cmdUpdateTransactionCost.Parameters[bv.axad(50677)].Value = dStockCost;
+                            cmdUpdateTransactionCost.Parameters[bv.axad(50684)].Value = 0;
                             if (dStockCost > 0.0)
                                 dTotalCost = dStockCost;
                         }
                         else
                         {
-                            agwg.Parameters[bv.axad(50677)].Value = dTotalCost;
-                            agwg.Parameters[bv.axad(50684)].Value = Math.Round(dFOB - dSubM, FrmMain.piDecimalC);
+                            cmdUpdateTransactionCost.Parameters[bv.axad(50677)].Value = dTotalCost;
+                            cmdUpdateTransactionCost.Parameters[bv.axad(50684)].Value = Math.Round(dFOB - dSubM, FrmMain.piDecimalC);
                         }
-                        agwg.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                        agwg.Parameters[bv.axad(50638)].Value = 0;
-                        agwg.Parameters[bv.axad(50631)].Value = dCost;
-                        agwg.Parameters["Amount"].Value = dSub;
-                        agwg.Parameters["FOB"].Value = dSub;
-                        agwg.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-                        agwg.Parameters[bv.axad(4542)].Value = sStock_id;
+                        cmdUpdateTransactionCost.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                        cmdUpdateTransactionCost.Parameters[bv.axad(50638)].Value = 0;
+                        cmdUpdateTransactionCost.Parameters[bv.axad(50631)].Value = dCost;
+                        cmdUpdateTransactionCost.Parameters["Amount"].Value = dSub;
+                        cmdUpdateTransactionCost.Parameters["FOB"].Value = dSub;
+                        cmdUpdateTransactionCost.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                        cmdUpdateTransactionCost.Parameters[bv.axad(4542)].Value = sStock_id;
                         try
                         {
                             if (saveSucceeded)
-                                iRows = agwg.ExecuteNonQuery();
+                                iRows = cmdUpdateTransactionCost.ExecuteNonQuery();
                         }
                         catch (Exception ex11)
                         {
@@ -675,10 +675,10 @@ namespace LorveNia
             if (ahec.Count > 0)
                 dsInventoryData.PurchaseDetailLog.Clear();
             agwp.Parameters["Transaction_SEQ"].Value = iTrans_SEQ;
-            agxo = agwp.ExecuteReader();
+            dataReader = agwp.ExecuteReader();
             try
             {
-                dsInventoryData.PurchaseDetailLog.Load(agxo);
+                dsInventoryData.PurchaseDetailLog.Load(dataReader);
             }
             catch
             {
@@ -750,14 +750,14 @@ namespace LorveNia
             bool flag = true;
             agwh.Parameters[bv.axad(4542)].Value = sStock_id;
             agwh.Parameters[bv.axad(18279)].Value = sTrans;
-            agxo = agwh.ExecuteReader();
+            dataReader = agwh.ExecuteReader();
             // Only the first row returned is used.
-            if (agxo.HasRows)
+            if (dataReader.HasRows)
             {
-                agxo.Read();
+                dataReader.Read();
                 try
                 {
-                    dOldAmount = double.Parse(agxo["Amount"].ToString());
+                    dOldAmount = double.Parse(dataReader["Amount"].ToString());
                 }
                 catch
                 {
@@ -765,7 +765,7 @@ namespace LorveNia
                 }
                 try
                 {
-                    dOldCost = double.Parse(agxo["FOB"].ToString());
+                    dOldCost = double.Parse(dataReader["FOB"].ToString());
                 }
                 catch
                 {
@@ -773,7 +773,7 @@ namespace LorveNia
                 }
                 try
                 {
-                    iSeq = int.Parse(agxo["Transaction_SEQ"].ToString());
+                    iSeq = int.Parse(dataReader["Transaction_SEQ"].ToString());
                 }
                 catch (Exception ex)
                 {
@@ -783,7 +783,7 @@ namespace LorveNia
                 }
                 flag = false;
             }
-            agxo.Close();
+            dataReader.Close();
             if (!flag)
             {
                 // An old amount of 0 also sends 0 as the old FOB, whatever FOB was stored.
@@ -912,31 +912,31 @@ namespace LorveNia
             // The single-line case posts dNet itself.
             dSum = dNet;
             string sAccount = agxw[bv.axad(97968)].ToString();
-            agwl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-            agwl.Parameters[bv.axad(61266)].Value = bv.axad(96524);
-            agwl.Parameters[bv.axad(49763)].Value = dDate;
-            // An empty account on agxw falls back to cbZone and agzu.
+            cmdInsertLedger.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+            cmdInsertLedger.Parameters[bv.axad(61266)].Value = bv.axad(96524);
+            cmdInsertLedger.Parameters[bv.axad(49763)].Value = dDate;
+            // An empty account on agxw falls back to cbZone and cbZoneName.
             if (string.IsNullOrEmpty(sAccount))
             {
-                agwl.Parameters[bv.axad(61259)].Value = cbZone;
-                agwl.Parameters[bv.axad(61249)].Value = agzu;
+                cmdInsertLedger.Parameters[bv.axad(61259)].Value = cbZone;
+                cmdInsertLedger.Parameters[bv.axad(61249)].Value = cbZoneName;
             }
             else
             {
-                agwl.Parameters[bv.axad(61259)].Value = sAccount;
-                agwl.Parameters[bv.axad(61249)].Value = FrmMain.GetAccountName(sAccount);
+                cmdInsertLedger.Parameters[bv.axad(61259)].Value = sAccount;
+                cmdInsertLedger.Parameters[bv.axad(61249)].Value = FrmMain.GetAccountName(sAccount);
             }
-            agwl.Parameters[bv.axad(61311)].Value = sRef;
-            agwl.Parameters[bv.axad(61281)].Value = 0;
-            agwl.Parameters[bv.axad(61289)].Value = agzb;
-            agwl.Parameters[bv.axad(42904)].Value = agzy;
-            agwl.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
-            agwl.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
-            agwl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+            cmdInsertLedger.Parameters[bv.axad(61311)].Value = sRef;
+            cmdInsertLedger.Parameters[bv.axad(61281)].Value = 0;
+            cmdInsertLedger.Parameters[bv.axad(61289)].Value = agzb;
+            cmdInsertLedger.Parameters[bv.axad(42904)].Value = agzy;
+            cmdInsertLedger.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
+            cmdInsertLedger.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
+            cmdInsertLedger.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
             try
             {
                 if (saveSucceeded)
-                    agwl.ExecuteNonQuery();
+                    cmdInsertLedger.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -952,31 +952,31 @@ namespace LorveNia
                 {
                     for (int k = 0; k <= iLast; k++)
                     {
-                        agwl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                        agwl.Parameters[bv.axad(61266)].Value = bv.axad(96524);
-                        agwl.Parameters[bv.axad(49763)].Value = dDate;
-                        // A blank account on the detail rows falls back to cnFreight and agzx.
+                        cmdInsertLedger.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                        cmdInsertLedger.Parameters[bv.axad(61266)].Value = bv.axad(96524);
+                        cmdInsertLedger.Parameters[bv.axad(49763)].Value = dDate;
+                        // A blank account on the detail rows falls back to cnFreight and cnFreightName.
                         if (string.IsNullOrEmpty(sAccounts[k]))
                         {
-                            agwl.Parameters[bv.axad(61259)].Value = cnFreight;
-                            agwl.Parameters[bv.axad(61249)].Value = agzx;
+                            cmdInsertLedger.Parameters[bv.axad(61259)].Value = cnFreight;
+                            cmdInsertLedger.Parameters[bv.axad(61249)].Value = cnFreightName;
                         }
                         else
                         {
-                            agwl.Parameters[bv.axad(61259)].Value = sAccounts[k];
-                            agwl.Parameters[bv.axad(61249)].Value = FrmMain.GetAccountName(sAccounts[k]);
+                            cmdInsertLedger.Parameters[bv.axad(61259)].Value = sAccounts[k];
+                            cmdInsertLedger.Parameters[bv.axad(61249)].Value = FrmMain.GetAccountName(sAccounts[k]);
                         }
-                        agwl.Parameters[bv.axad(61311)].Value = sRef;
-                        agwl.Parameters[bv.axad(61281)].Value = dAmounts[k];
-                        agwl.Parameters[bv.axad(61289)].Value = 0;
-                        agwl.Parameters[bv.axad(42904)].Value = agzy;
-                        agwl.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
-                        agwl.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
-                        agwl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                        cmdInsertLedger.Parameters[bv.axad(61311)].Value = sRef;
+                        cmdInsertLedger.Parameters[bv.axad(61281)].Value = dAmounts[k];
+                        cmdInsertLedger.Parameters[bv.axad(61289)].Value = 0;
+                        cmdInsertLedger.Parameters[bv.axad(42904)].Value = agzy;
+                        cmdInsertLedger.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
+                        cmdInsertLedger.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
+                        cmdInsertLedger.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                         try
                         {
                             if (saveSucceeded)
-                                agwl.ExecuteNonQuery();
+                                cmdInsertLedger.ExecuteNonQuery();
                         }
                         catch (Exception ex2)
                         {
@@ -986,22 +986,22 @@ namespace LorveNia
                 }
                 else
                 {
-                    agwl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                    agwl.Parameters[bv.axad(61266)].Value = bv.axad(96524);
-                    agwl.Parameters[bv.axad(49763)].Value = dDate;
-                    agwl.Parameters[bv.axad(61259)].Value = cnPurchaseRTC;
-                    agwl.Parameters[bv.axad(61249)].Value = agzs;
-                    agwl.Parameters[bv.axad(61311)].Value = sRef;
-                    agwl.Parameters[bv.axad(61281)].Value = dSum;
-                    agwl.Parameters[bv.axad(61289)].Value = 0;
-                    agwl.Parameters[bv.axad(42904)].Value = agzy;
-                    agwl.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
-                    agwl.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
-                    agwl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                    cmdInsertLedger.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                    cmdInsertLedger.Parameters[bv.axad(61266)].Value = bv.axad(96524);
+                    cmdInsertLedger.Parameters[bv.axad(49763)].Value = dDate;
+                    cmdInsertLedger.Parameters[bv.axad(61259)].Value = cnPurchaseRTC;
+                    cmdInsertLedger.Parameters[bv.axad(61249)].Value = cnPurchaseRTCName;
+                    cmdInsertLedger.Parameters[bv.axad(61311)].Value = sRef;
+                    cmdInsertLedger.Parameters[bv.axad(61281)].Value = dSum;
+                    cmdInsertLedger.Parameters[bv.axad(61289)].Value = 0;
+                    cmdInsertLedger.Parameters[bv.axad(42904)].Value = agzy;
+                    cmdInsertLedger.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
+                    cmdInsertLedger.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
+                    cmdInsertLedger.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                     try
                     {
                         if (saveSucceeded)
-                            agwl.ExecuteNonQuery();
+                            cmdInsertLedger.ExecuteNonQuery();
                     }
                     catch (Exception ex3)
                     {
@@ -1013,9 +1013,9 @@ namespace LorveNia
             // that is blank or can't be read.
             if (agzh > 0.0)
             {
-                agwl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                agwl.Parameters[bv.axad(61266)].Value = bv.axad(96524);
-                agwl.Parameters[bv.axad(49763)].Value = dDate;
+                cmdInsertLedger.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                cmdInsertLedger.Parameters[bv.axad(61266)].Value = bv.axad(96524);
+                cmdInsertLedger.Parameters[bv.axad(49763)].Value = dDate;
                 try
                 {
                     sVatAccount = agxw[bv.axad(19586)].ToString().Trim();
@@ -1026,25 +1026,25 @@ namespace LorveNia
                 }
                 if (string.IsNullOrEmpty(sVatAccount))
                 {
-                    agwl.Parameters[bv.axad(61259)].Value = cnTerm;
-                    agwl.Parameters[bv.axad(61249)].Value = agzv;
+                    cmdInsertLedger.Parameters[bv.axad(61259)].Value = cnTerm;
+                    cmdInsertLedger.Parameters[bv.axad(61249)].Value = cnTermName;
                 }
                 else
                 {
-                    agwl.Parameters[bv.axad(61259)].Value = sVatAccount;
-                    agwl.Parameters[bv.axad(61249)].Value = FrmMain.GetAccountName(sVatAccount);
+                    cmdInsertLedger.Parameters[bv.axad(61259)].Value = sVatAccount;
+                    cmdInsertLedger.Parameters[bv.axad(61249)].Value = FrmMain.GetAccountName(sVatAccount);
                 }
-                agwl.Parameters[bv.axad(61311)].Value = sRef;
-                agwl.Parameters[bv.axad(61281)].Value = agzh;
-                agwl.Parameters[bv.axad(61289)].Value = 0;
-                agwl.Parameters[bv.axad(42904)].Value = agzy;
-                agwl.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
-                agwl.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
-                agwl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                cmdInsertLedger.Parameters[bv.axad(61311)].Value = sRef;
+                cmdInsertLedger.Parameters[bv.axad(61281)].Value = agzh;
+                cmdInsertLedger.Parameters[bv.axad(61289)].Value = 0;
+                cmdInsertLedger.Parameters[bv.axad(42904)].Value = agzy;
+                cmdInsertLedger.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
+                cmdInsertLedger.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
+                cmdInsertLedger.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
                     if (saveSucceeded)
-                        agwl.ExecuteNonQuery();
+                        cmdInsertLedger.ExecuteNonQuery();
                 }
                 catch (Exception ex4)
                 {
@@ -1054,22 +1054,22 @@ namespace LorveNia
             // agzf is posted only when above zero, and always to cbExchangeRate.
             if (agzf > 0.0)
             {
-                agwl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-                agwl.Parameters[bv.axad(61266)].Value = bv.axad(96524);
-                agwl.Parameters[bv.axad(49763)].Value = dDate;
-                agwl.Parameters[bv.axad(61259)].Value = cbExchangeRate;
-                agwl.Parameters[bv.axad(61249)].Value = agzt;
-                agwl.Parameters[bv.axad(61311)].Value = sRef;
-                agwl.Parameters[bv.axad(61281)].Value = agzf;
-                agwl.Parameters[bv.axad(61289)].Value = 0;
-                agwl.Parameters[bv.axad(42904)].Value = agzy;
-                agwl.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
-                agwl.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
-                agwl.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                cmdInsertLedger.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                cmdInsertLedger.Parameters[bv.axad(61266)].Value = bv.axad(96524);
+                cmdInsertLedger.Parameters[bv.axad(49763)].Value = dDate;
+                cmdInsertLedger.Parameters[bv.axad(61259)].Value = cbExchangeRate;
+                cmdInsertLedger.Parameters[bv.axad(61249)].Value = cbExchangeRateName;
+                cmdInsertLedger.Parameters[bv.axad(61311)].Value = sRef;
+                cmdInsertLedger.Parameters[bv.axad(61281)].Value = agzf;
+                cmdInsertLedger.Parameters[bv.axad(61289)].Value = 0;
+                cmdInsertLedger.Parameters[bv.axad(42904)].Value = agzy;
+                cmdInsertLedger.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
+                cmdInsertLedger.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
+                cmdInsertLedger.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
                     if (saveSucceeded)
-                        agwl.ExecuteNonQuery();
+                        cmdInsertLedger.ExecuteNonQuery();
                 }
                 catch (Exception ex5)
                 {

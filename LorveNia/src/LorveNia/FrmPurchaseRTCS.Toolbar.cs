@@ -41,12 +41,12 @@ namespace LorveNia
                 agxc.Parameters["Aver_Cost"].Value = aheh[iv]["Aver_Cost"];
                 // The reader is closed before agxb runs, so only one command is active on the
                 // connection at a time.
-                this.agxo = agxc.ExecuteReader();
-                if (agxo.HasRows && agxo.Read())
+                this.dataReader = agxc.ExecuteReader();
+                if (dataReader.HasRows && dataReader.Read())
                 {
                     try
                     {
-                        dQtyBalance = double.Parse(agxo["Balance"].ToString());
+                        dQtyBalance = double.Parse(dataReader["Balance"].ToString());
                     }
                     catch
                     {
@@ -56,7 +56,7 @@ namespace LorveNia
                     {
                         // If seq fails to parse, the message is shown and iSeqD stays 0, but the
                         // line is still posted.
-                        iSeqD = int.Parse(agxo["seq"].ToString());
+                        iSeqD = int.Parse(dataReader["seq"].ToString());
                     }
                     catch (Exception ex)
                     {
@@ -64,7 +64,7 @@ namespace LorveNia
                     }
                     bClearWH1 = false;
                 }
-                agxo.Close();
+                dataReader.Close();
                 // The line is logged and skipped when no balance row was found, the balance is
                 // zero, or the balance cannot cover the quantity. For example, a balance of 5
                 // against a quantity of 8 gives 5 - 8 < 0.
@@ -109,18 +109,18 @@ namespace LorveNia
             }
             // Each row's first column is trimmed and listed. Rows that throw while being read are
             // dropped.
-            agxo = agxd.ExecuteReader();
-            while (agxo.Read())
+            dataReader = agxd.ExecuteReader();
+            while (dataReader.Read())
             {
                 try
                 {
-                    qq.Add(agxo[0].ToString().Trim());
+                    qq.Add(dataReader[0].ToString().Trim());
                 }
                 catch
                 {
                 }
             }
-            agxo.Close();
+            dataReader.Close();
             // The connection is closed before the modal dialog so it is not held open while the
             // user chooses.
             FrmMain.ConnectionStd.Close();
@@ -353,15 +353,15 @@ namespace LorveNia
         {
             this.ahlg = "";
             Cursor.Current = Cursors.WaitCursor;
-            agvo = new DevExpress.XtraReports.UI.XtraReport();
-            agxx.CreateReport(agvo, int.Parse(this.cboDetailOption.SelectedValue.ToString()));
+            currentReport = new DevExpress.XtraReports.UI.XtraReport();
+            agxx.CreateReport(currentReport, int.Parse(this.cboDetailOption.SelectedValue.ToString()));
             // Clone copies only the schema, so the designer sees the fields without any rows.
             DataTable accpayable000 = this.dvPOReport.Table.Clone();
-            agvo.DataSource = accpayable000;
+            currentReport.DataSource = accpayable000;
             ReportDesigner zzz = new ReportDesigner();
             zzz.iID = int.Parse(this.cboDetailOption.SelectedValue.ToString());
             zzz.szRepType = strAppCode;
-            zzz.xrDesignPanel.OpenReport(agvo);
+            zzz.xrDesignPanel.OpenReport(currentReport);
             try
             {
                 zzz.ShowDialog();
