@@ -69,7 +69,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand OdbcCommand8 = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand OdbcCommand9 = new System.Data.Odbc.OdbcCommand();
         private GeneralPurpose OdbcCommandGroup = new GeneralPurpose();
-        private System.Data.Odbc.OdbcDataReader OdbcReader { get { return this.nhv; } set { this.nhv = value; } }
+        private System.Data.Odbc.OdbcDataReader OdbcReader { get { return this.dataReader; } set { this.dataReader = value; } }
         // The document amount FormUpdate stores in the header.
         private double OrderID;
         // The toolbar state, colour and delete choice that the Load and ShowMainPanel set.
@@ -83,7 +83,7 @@ namespace LorveNia
         // The header update that UpdatePurchaseOrderMain runs.
         private System.Data.Odbc.OdbcCommand UpdateCommand_Temp { get { return this.nhn; } }
         // The lines the save walks and unbinds from grdItems while it runs.
-        private System.Data.DataView aCANItemsView { get { return this.nhz; } }
+        private System.Data.DataView aCANItemsView { get { return this.dvPurchaseDetail; } }
         private System.Windows.Forms.TextBox cbCodec = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox cbCodec2 = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox cbDepartment = new System.Windows.Forms.TextBox();
@@ -102,7 +102,7 @@ namespace LorveNia
         // the linked order update and the credit-note line update.
         private System.Data.Odbc.OdbcCommand cmdInsertOrderItem { get { return this.OdbcCommand28; } }
         // The balance read and write of .Cancel, run as .Ledger's UpdateTransactionAmount runs them: the read's text is
-        // built with the period column, then the write runs; the reader is .Ledger's nhv.
+        // built with the period column, then the write runs; the reader is .Ledger's dataReader.
         private System.Data.Odbc.OdbcCommand cmdSelectAccountBalance { get { return this.ngk; } }
         // The seven commands .Cancel's stock steps enlist in the save's transaction are the seven that
         // .Stock's Stock/FirstCostDiff and .Ledger's UpdatePO run without enlisting them (UpdatePO enlists ngi).
@@ -184,11 +184,11 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand nhn { get { return this.OdbcCommand45; } }
         private System.Data.Odbc.OdbcCommand nho { get { return this.OdbcCommand46; } }
         private System.Data.Odbc.OdbcCommand nhu { get { return this.OdbcCommand52; } }
-        private System.Data.Odbc.OdbcDataReader nhv;
+        private System.Data.Odbc.OdbcDataReader dataReader;
         private System.Windows.Forms.ToolTip nhw = new System.Windows.Forms.ToolTip();
         private LorveNia.LorveNiaEnum.RefreshToolbarText nhx;
         private System.Drawing.Color nhy;
-        private System.Data.DataView nhz = new System.Data.DataView();
+        private System.Data.DataView dvPurchaseDetail = new System.Data.DataView();
         private System.Data.DataRowView nia;
         private System.Data.DataTable nib = new System.Data.DataTable();
         private GeneralPurpose nic = new GeneralPurpose();
@@ -263,11 +263,11 @@ namespace LorveNia
         private System.Windows.Forms.Label nlb => this.label2;
         private System.Windows.Forms.Label nlc => this.label3;
         private System.Windows.Forms.Label nld => this.label4;
-        private System.Windows.Forms.TextBox nle => this.textBox1;
+        private System.Windows.Forms.TextBox txtDocumentNo => this.textBox1;
         private dsCommon nlf => this.dsCommon1;
         // The item view the cost steps search by item; it has no table.
         private System.Data.DataView nlg = new System.Data.DataView();
-        private System.Data.DataView nlh = new System.Data.DataView();
+        private System.Data.DataView dvPurchase = new System.Data.DataView();
         private System.Data.DataView nli = new System.Data.DataView();
         private System.Data.DataView nlm = new System.Data.DataView();
         private System.Windows.Forms.GroupBox nln => this.groupBox3;
@@ -296,18 +296,18 @@ namespace LorveNia
         private System.Windows.Forms.Label nmv => this.label17;
         private System.Windows.Forms.Label nmw => this.label18;
         private System.Windows.Forms.Label nmx => this.label19;
-        private System.Data.DataView nmy = new System.Data.DataView();
+        private System.Data.DataView dvInventorySerial = new System.Data.DataView();
         private System.Windows.Forms.ComboBox nmz => this.comboBox5;
         private System.Windows.Forms.Label nna => this.label20;
         private System.Windows.Forms.ComboBox nnc => this.comboBox6;
         private System.Windows.Forms.Button nng => this.button1;
-        private System.Data.DataView nnh = new System.Data.DataView();
+        private System.Data.DataView dvPurchaseDetailLog = new System.Data.DataView();
         private System.Windows.Forms.TextBox nni => this.textBox20;
         private System.Windows.Forms.Label nnj => this.label21;
         private System.Windows.Forms.ComboBox nnk => this.comboBox7;
         private System.Windows.Forms.Button nnl => this.button2;
         private System.Windows.Forms.CheckBox nnm => this.checkBox2;
-        private System.Data.DataView nno { get { return this.nlh; } }
+        private System.Data.DataView nno { get { return this.dvPurchase; } }
         private System.Windows.Forms.TextBox nnp => this.textBox21;
         private System.Windows.Forms.TextBox nnq => this.textBox22;
         private System.Windows.Forms.Label nnr => this.label22;
@@ -317,12 +317,12 @@ namespace LorveNia
         private System.Windows.Forms.Label nnv => this.label23;
         private System.Windows.Forms.Label nnw => this.label24;
         private System.Windows.Forms.TextBox nnx => this.textBox24;
-        private System.Data.DataView nnz = new System.Data.DataView();
+        private System.Data.DataView dvInventoryCS = new System.Data.DataView();
         private System.Windows.Forms.Button noa => this.button3;
         private System.Windows.Forms.TabPage nob => this.tabPage3;
         // The header view (Purchase), which ClearForm empties after the lines.
-        private System.Data.DataView noc { get { return this.nlh; } }
-        private System.Data.DataView nod = new System.Data.DataView();
+        private System.Data.DataView noc { get { return this.dvPurchase; } }
+        private System.Data.DataView dvGLTran = new System.Data.DataView();
         private System.Data.DataView noe = new System.Data.DataView();
         private System.Windows.Forms.CheckBox nof => this.checkBox3;
         private System.Windows.Forms.Label noh => this.label25;
@@ -445,13 +445,13 @@ namespace LorveNia
         private string pszRecordedBy;
         private string pszReferenceNo;
         private DevExpress.XtraEditors.SplitContainerControl spcContainer => this.splitContainerControl1;
-        private System.Data.DataView tCANView { get { return this.nlh; } }
+        private System.Data.DataView tCANView { get { return this.dvPurchase; } }
         private System.Windows.Forms.ComboBox tcMain = new System.Windows.Forms.ComboBox();
         private System.Drawing.Color tmpColor => this.nhy;
         private System.Windows.Forms.TextBox txtCur = new System.Windows.Forms.TextBox();
         // The document number box: the save runs only when it holds a number, and writes it; the lookup and .Ledger's
         // save steps read it.
-        private System.Windows.Forms.TextBox txtDONo { get { return this.nle; } }
+        private System.Windows.Forms.TextBox txtDONo { get { return this.txtDocumentNo; } }
         private System.Windows.Forms.TextBox txtRefCode = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtRefName = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtTaxRate = new System.Windows.Forms.TextBox();

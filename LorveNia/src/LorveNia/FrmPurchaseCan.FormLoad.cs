@@ -207,18 +207,18 @@ namespace LorveNia
                 nfx.CommandText = "SELECT Account.AccountCode, Account.AccountName, Account.NGroup FROM Account Where Account.Editable = " + FrmMain.pszFalse + " order by NGroup asc";
             else
                 nfx.CommandText = "SELECT Account.AccountCode, Account.AccountName, Account.NGroup FROM Account Where Account.Editable = " + FrmMain.pszFalse + " order by NGroup asc";
-            nhv = nfx.ExecuteReader();
-            while (nhv.Read())
+            dataReader = nfx.ExecuteReader();
+            while (dataReader.Read())
             {
                 // A row that cannot be added is skipped silently, so the account list can come out
                 // shorter than the query result without any error.
                 try {
-                    njz.Add(new AccTable(nhv[0].ToString().Trim(), nhv[1].ToString().Trim()));
+                    njz.Add(new AccTable(dataReader[0].ToString().Trim(), dataReader[1].ToString().Trim()));
                 } catch { }
             }
             // The reader must be closed before nfx runs another command on the same connection;
             // ODBC allows only one open reader per command here.
-            nhv.Close();
+            dataReader.Close();
 
             FrmSplash.piProgress = 70;
             fSplash.Refresh();
@@ -313,10 +313,10 @@ namespace LorveNia
             if (FrmMain.pbIsMaximized) Form5_SizeChanged(this, new EventArgs());
 
             // Without pbIsUpdateAC the two lookups are disabled and npz is hidden, so this happens
-            // before focus moves to nle.
+            // before focus moves to txtDocumentNo.
             if (!FrmMain.pbIsUpdateAC)
                 Form5_Load1();
-            nle.Select();
+            txtDocumentNo.Select();
         }
         #endregion
 

@@ -24,18 +24,18 @@ namespace LorveNia
             bool NotFound = true;
             ngh.Parameters[@"sDocNo"].Value = sParentItemCodeId;
             ngh.Parameters[@"siSupId"].Value = sDcN;
-            nhv = ngh.ExecuteReader();
-            if (nhv.Read())
+            dataReader = ngh.ExecuteReader();
+            if (dataReader.Read())
             {
-                try{ SAmt1 = double.Parse(nhv[@"iNoItemReq"].ToString());}
+                try{ SAmt1 = double.Parse(dataReader[@"iNoItemReq"].ToString());}
                 catch { SAmt1 = 0;}
-                try{SAmt2 = double.Parse(nhv[@"dAmt2"].ToString());}
+                try{SAmt2 = double.Parse(dataReader[@"dAmt2"].ToString());}
                 catch {SAmt2 = 0;}
-                try{VoucherId = int.Parse(nhv[@"iVoucherId"].ToString());}catch{}
+                try{VoucherId = int.Parse(dataReader[@"iVoucherId"].ToString());}catch{}
                 NotFound = false;
             }
             // Closed here, before ngj or ngi execute on the same connection.
-            nhv.Close();
+            dataReader.Close();
             if (! NotFound)
             {
                 // When no requested quantity is stored, the stored dAmt2 and dAmt3 are written as
@@ -84,7 +84,7 @@ namespace LorveNia
         {
             AddNewLedger();
             // nij, set in AddNewLedger, picks the path. True updates existing ledger rows; false
-            // inserts the reversed rows built in nod.
+            // inserts the reversed rows built in dvGLTran.
             if (nij)
             {
                 nhu.Transaction = FrmMain.pTransaction;
@@ -124,7 +124,7 @@ namespace LorveNia
             // The new record is flagged as the latest version.
             nho.Parameters[@"bitLatest_Version"].Value = true;
             nho.Parameters[@"iDateUser"].Value = FrmMain.pdTimeStamp;
-            nho.Parameters[@"mCashAmt"].Value = nle.Text;
+            nho.Parameters[@"mCashAmt"].Value = txtDocumentNo.Text;
             try
             {
                 if (saveSucceeded == true)
@@ -142,11 +142,11 @@ namespace LorveNia
         {
             try
             {
-                if (nod.Count > 0)
+                if (dvGLTran.Count > 0)
                 {
-                    // nod is a view over the table. Clearing the table removes any rows left from
+                    // dvGLTran is a view over the table. Clearing the table removes any rows left from
                     // an earlier run before the new rows are loaded.
-                    nod.Table.Clear();
+                    dvGLTran.Table.Clear();
                 }
             }
             catch{}
@@ -171,7 +171,7 @@ namespace LorveNia
             // by voucher id. It turns false only when nhj loads without throwing, and that path
             // swaps the amounts and inserts new rows.
             nij = true;
-            if (nod.Count == 0)
+            if (dvGLTran.Count == 0)
             {
                 nhj.Parameters[@"sPONo"].Value = sPONo;
                 nhj.Parameters[@"dTransDate"].Value = DT;
@@ -202,7 +202,7 @@ namespace LorveNia
             }
             // The filter is cleared so that other code reading ntg sees every row again.
             ntg.RowFilter = "";
-            if (nod.Count == 0)
+            if (dvGLTran.Count == 0)
             {
                 // With no ledger rows found, nothing is reversed. SaveLedger still continues to
                 // its update or insert branch, which loops over an empty set.
@@ -217,9 +217,9 @@ namespace LorveNia
         {
             try
             {
-                if (nod.Count > 0)
+                if (dvGLTran.Count > 0)
                 {
-                    nod.Table.Clear();
+                    dvGLTran.Table.Clear();
                 }
             }
             catch{}
@@ -239,7 +239,7 @@ namespace LorveNia
             nhi.Parameters[@"dTransDate2"].Value = DT.AddDays(1);
             try{dsAccount1.GLTran.Load(nhi.ExecuteReader());}catch {}
             nij = true;
-            if (nod.Count == 0)
+            if (dvGLTran.Count == 0)
             {
                 nhj.Parameters[@"sPONo"].Value = SDocNo;
                 nhj.Parameters[@"dTransDate"].Value = DT;
@@ -247,7 +247,7 @@ namespace LorveNia
                 try{dsAccount1.GLTran.Load(nhj.ExecuteReader());nij = false;}
                 catch{}
             }
-            if (nod.Count == 0)
+            if (dvGLTran.Count == 0)
             {
                 MessageBox.Show(@"No SubItem Balance !",FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                 return;
@@ -257,46 +257,46 @@ namespace LorveNia
 
         private void GainLoss()
         {
-            if (nod.Count == 0)
+            if (dvGLTran.Count == 0)
             {
                 return;
             }
             int I = 0;
-            while (I < nod.Count)
+            while (I < dvGLTran.Count)
             {
                 double Samt = 0;
                 double Samt2 = 0;
                 // A missing or non-double value counts as 0, so a row with one side empty still
                 // swaps cleanly.
-                try{ Samt = (double) nod[I][@"mAmt1"];}catch{}
-                try{Samt2 = (double) nod[I][@"mAmt"];}catch{}
+                try{ Samt = (double) dvGLTran[I][@"mAmt1"];}catch{}
+                try{Samt2 = (double) dvGLTran[I][@"mAmt"];}catch{}
                 // Reversal step: each row's document number gets " [CN]" appended and mAmt1 and
                 // mAmt are swapped, so the entry posts to the opposite side. For example,
                 // mAmt1=100 and mAmt=0 becomes mAmt1=0 and mAmt=100. Running this twice on the
                 // same rows would swap the amounts back and append the suffix a second time.
-                nod[I][@"sPONo"] = nod[I][@"sPONo"].ToString().Trim() + @" [CN]";
-                nod[I][@"mAmt1"] = Samt2;
-                nod[I][@"mAmt"] = Samt;
-                nod[I].EndEdit();
+                dvGLTran[I][@"sPONo"] = dvGLTran[I][@"sPONo"].ToString().Trim() + @" [CN]";
+                dvGLTran[I][@"mAmt1"] = Samt2;
+                dvGLTran[I][@"mAmt"] = Samt;
+                dvGLTran[I].EndEdit();
                 I++;
             }    
         }
 
         private void InsertGL()
         {
-            for (int i = 0; i < nod.Count; i++)
+            for (int i = 0; i < dvGLTran.Count; i++)
             {
                 ngl.Parameters[@"lEmployee_ID"].Value = FrmMain.psEmployee_id;
-                ngl.Parameters[@"siItem_ID"].Value = nod[i].Row[@"siItem_ID"];
+                ngl.Parameters[@"siItem_ID"].Value = dvGLTran[i].Row[@"siItem_ID"];
                 ngl.Parameters[@"dTransDate"].Value = nns.Value.Date;
-                ngl.Parameters[@"lLocation_ID"].Value = nod[i].Row[@"lLocation_ID"];
-                ngl.Parameters[@"mLocalAmt"].Value = nod[i].Row[@"mLocalAmt"];
-                ngl.Parameters[@"siCurrFxRate"].Value = nod[i].Row[@"siCurrFxRate"];
-                ngl.Parameters[@"mAmt"].Value = nod[i].Row[@"mAmt"];
-                ngl.Parameters[@"mAmt1"].Value = nod[i].Row[@"mAmt1"];
-                ngl.Parameters[@"sPONo"].Value = nod[i].Row[@"sPONo"];
-                ngl.Parameters[@"dBCAmt"].Value = nod[i].Row[@"dBCAmt"];
-                ngl.Parameters[@"sParentItemCodeId"].Value = nod[i].Row[@"sParentItemCodeId"];
+                ngl.Parameters[@"lLocation_ID"].Value = dvGLTran[i].Row[@"lLocation_ID"];
+                ngl.Parameters[@"mLocalAmt"].Value = dvGLTran[i].Row[@"mLocalAmt"];
+                ngl.Parameters[@"siCurrFxRate"].Value = dvGLTran[i].Row[@"siCurrFxRate"];
+                ngl.Parameters[@"mAmt"].Value = dvGLTran[i].Row[@"mAmt"];
+                ngl.Parameters[@"mAmt1"].Value = dvGLTran[i].Row[@"mAmt1"];
+                ngl.Parameters[@"sPONo"].Value = dvGLTran[i].Row[@"sPONo"];
+                ngl.Parameters[@"dBCAmt"].Value = dvGLTran[i].Row[@"dBCAmt"];
+                ngl.Parameters[@"sParentItemCodeId"].Value = dvGLTran[i].Row[@"sParentItemCodeId"];
                 ngl.Parameters[@"iDateUser"].Value = FrmMain.pdTimeStamp;
                 try {
                     if (saveSucceeded == true)
@@ -309,9 +309,9 @@ namespace LorveNia
 
         private void UpdateGL()
         {
-            for (int i = 0; i < nod.Count; i++)
+            for (int i = 0; i < dvGLTran.Count; i++)
             {
-                nhu.Parameters[@"iVoucherId"].Value = nod[i].Row[@"iVoucherId"];
+                nhu.Parameters[@"iVoucherId"].Value = dvGLTran[i].Row[@"iVoucherId"];
                 try {
                     if (saveSucceeded == true)
                     {
@@ -335,21 +335,21 @@ namespace LorveNia
             ngk.Parameters.Clear();
             ngk.Parameters.AddWithValue(@"sPONo", R ?? "");
             ngk.Transaction = FrmMain.pTransaction;
-            nhv = ngk.ExecuteReader();
-            if (nhv.Read())
+            dataReader = ngk.ExecuteReader();
+            if (dataReader.Read())
             {
-                try{QtyOnHand = double.Parse(nhv[@"dQtyOnHand"].ToString());}
+                try{QtyOnHand = double.Parse(dataReader[@"dQtyOnHand"].ToString());}
                 catch {}
-                try{QtyBalance = double.Parse(nhv[@"dQtyBalance"].ToString());}
+                try{QtyBalance = double.Parse(dataReader[@"dQtyBalance"].ToString());}
                 catch {}
-                try{Qty = double.Parse(nhv[QtyColumn].ToString());}
+                try{Qty = double.Parse(dataReader[QtyColumn].ToString());}
                 catch {}
-                try{VoucherId = int.Parse(nhv[@"iVoucherId"].ToString());}
+                try{VoucherId = int.Parse(dataReader[@"iVoucherId"].ToString());}
                 catch {}
                 NotFound = false;
             }
             // The shared reader must be closed before another command runs on the same connection.
-            nhv.Close();
+            dataReader.Close();
             // When no inventory row exists for the document, nothing is written.
             if (NotFound)
             {
@@ -394,10 +394,10 @@ namespace LorveNia
         private void UpdateCoreLcation()
         {
             ngz.Transaction = FrmMain.pTransaction;
-            for (int i = 0; i < nhz.Count; i++)
+            for (int i = 0; i < dvPurchaseDetail.Count; i++)
             {
                 ngz.Parameters[@"iDateUser"].Value = FrmMain.pdTimeStamp;
-                ngz.Parameters[@"iVoucherId"].Value = nhz[i][@"iVoucherId"];
+                ngz.Parameters[@"iVoucherId"].Value = dvPurchaseDetail[i][@"iVoucherId"];
                 try{ if (saveSucceeded == true){ngz.ExecuteNonQuery();}}
                 catch (Exception E) { Rollback_Transaction(E.Message);}
             }
@@ -411,18 +411,18 @@ namespace LorveNia
             double OrderAmt = 0;
             double UsedAmt = 0;
             double mContinue = 0;
-            for (int i = 0; i < nhz.Count; i++)
+            for (int i = 0; i < dvPurchaseDetail.Count; i++)
             {
                 try
                 {
-                    if (nnh.Count > 0)
+                    if (dvPurchaseDetailLog.Count > 0)
                     {
                         // The detail log is reloaded for each receipt row, so the allocation below
                         // sees only that receipt's lines.
                         dsInventory1.PurchaseDetailLog.Clear();
                     }
-                    nfz.Parameters[@"sTranNo"].Value = nhz[i][@"sTranNo"];
-                    nfz.Parameters[@"sDocNo"].Value = nhz[i][@"sDocNo"];
+                    nfz.Parameters[@"sTranNo"].Value = dvPurchaseDetail[i][@"sTranNo"];
+                    nfz.Parameters[@"sDocNo"].Value = dvPurchaseDetail[i][@"sDocNo"];
                     try{ dsInventory1.PurchaseDetailLog.Load(nfz.ExecuteReader());}catch{}
                 }
                 catch (Exception E)
@@ -431,15 +431,15 @@ namespace LorveNia
                 }
                 // The amount to spread is reset for each receipt row. It falls back to 0 when the
                 // value is missing, and then no line is touched.
-                try{Samt2 = (double) nhz[i][@"mReceiveAmt"];}
+                try{Samt2 = (double) dvPurchaseDetail[i][@"mReceiveAmt"];}
                 catch{Samt2 = 0;}
-                for (int j = 0; j < nnh.Count; j++)
+                for (int j = 0; j < dvPurchaseDetailLog.Count; j++)
                 {
                     if (Samt2 > 0)
                     {
-                        try{OrderAmt = double.Parse(nnh[j][@"mOrderAmt"].ToString());}
+                        try{OrderAmt = double.Parse(dvPurchaseDetailLog[j][@"mOrderAmt"].ToString());}
                         catch{OrderAmt = 0;}
-                        try{mContinue = double.Parse(nnh[j][@"mContinue"].ToString());}
+                        try{mContinue = double.Parse(dvPurchaseDetailLog[j][@"mContinue"].ToString());}
                         catch{mContinue = 0;}
                         // Only lines with outstanding quantity absorb the receipt. Samt2 is drawn
                         // down across lines in view order until it reaches zero.
@@ -464,16 +464,16 @@ namespace LorveNia
                                 mContinue = 0;
                             }
                             // The in-memory row and the database row are set to the same values,
-                            // so later steps reading nnh see the new balances.
-                            nnh[j][@"mContinue"] = mContinue;
-                            nnh[j][@"mUsedAmt"] = UsedAmt;
-                            nnh[j][@"mReceiveAmt"] = UsedAmt;
-                            nnh[j].EndEdit();
+                            // so later steps reading dvPurchaseDetailLog see the new balances.
+                            dvPurchaseDetailLog[j][@"mContinue"] = mContinue;
+                            dvPurchaseDetailLog[j][@"mUsedAmt"] = UsedAmt;
+                            dvPurchaseDetailLog[j][@"mReceiveAmt"] = UsedAmt;
+                            dvPurchaseDetailLog[j].EndEdit();
                             nha.Parameters[@"mContinue"].Value = mContinue;
                             nha.Parameters[@"mUsedAmt"].Value = UsedAmt;
                             nha.Parameters[@"mReceiveAmt"].Value = UsedAmt;
                             nha.Parameters[@"iDateUser"].Value = FrmMain.pdTimeStamp;
-                            nha.Parameters[@"iVoucherId"].Value = nnh[j][@"iVoucherId"];
+                            nha.Parameters[@"iVoucherId"].Value = dvPurchaseDetailLog[j][@"iVoucherId"];
                             try{if (saveSucceeded == true){nha.ExecuteNonQuery();}}
                             catch (Exception E){Rollback_Transaction(E.Message);}
                         }
@@ -486,7 +486,7 @@ namespace LorveNia
         {
             try
             {
-                if (nnh.Count > 0)
+                if (dvPurchaseDetailLog.Count > 0)
                 {
                     dsInventory1.PurchaseDetailLog.Clear();
                 }
@@ -499,14 +499,14 @@ namespace LorveNia
                 MessageBox.Show(E.Message, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
             }
             nhm.Transaction = FrmMain.pTransaction;
-            for (int i = 0; i < nnh.Count; i++)
+            for (int i = 0; i < dvPurchaseDetailLog.Count; i++)
             {
-                nhm.Parameters[@"mReceiveAmt"].Value = nnh[i][@"mReceiveAmt"];
-                nhm.Parameters[@"dContinue"].Value = nnh[i][@"mReceiveAmt"];
-                nhm.Parameters[@"dAmt"].Value = nnh[i][@"mReceiveAmt"];
-                nhm.Parameters[@"mStockReturn"].Value = nnh[i][@"mReceiveAmt"];
+                nhm.Parameters[@"mReceiveAmt"].Value = dvPurchaseDetailLog[i][@"mReceiveAmt"];
+                nhm.Parameters[@"dContinue"].Value = dvPurchaseDetailLog[i][@"mReceiveAmt"];
+                nhm.Parameters[@"dAmt"].Value = dvPurchaseDetailLog[i][@"mReceiveAmt"];
+                nhm.Parameters[@"mStockReturn"].Value = dvPurchaseDetailLog[i][@"mReceiveAmt"];
                 // The order line id is used as the voucher key of the row to update.
-                nhm.Parameters[@"iVoucherId"].Value = int.Parse(nnh[i][@"lPOrderId"].ToString());
+                nhm.Parameters[@"iVoucherId"].Value = int.Parse(dvPurchaseDetailLog[i][@"lPOrderId"].ToString());
                 try{if (saveSucceeded == true){nhm.ExecuteNonQuery();}}
                 catch (Exception E){Rollback_Transaction(E.Message);}
             }
@@ -517,13 +517,13 @@ namespace LorveNia
             string LastDocNo = "";
             // Sorting groups the rows by parent, so each parent is updated once. Without the sort,
             // a repeated parent could run again after a different one.
-            nnh.Sort = @"sParentItemCodeId";
-            for (int i = 0; i < nnh.Count; i++)
+            dvPurchaseDetailLog.Sort = @"sParentItemCodeId";
+            for (int i = 0; i < dvPurchaseDetailLog.Count; i++)
             {
-                if (LastDocNo != nnh[i][@"sParentItemCodeId"].ToString())
+                if (LastDocNo != dvPurchaseDetailLog[i][@"sParentItemCodeId"].ToString())
                 {
-                    LastDocNo = nnh[i][@"sParentItemCodeId"].ToString();
-                    nhn.Parameters[@"sTranNo"].Value = nnh[i][@"sParentItemCodeId"];
+                    LastDocNo = dvPurchaseDetailLog[i][@"sParentItemCodeId"].ToString();
+                    nhn.Parameters[@"sTranNo"].Value = dvPurchaseDetailLog[i][@"sParentItemCodeId"];
                     try{if (saveSucceeded == true){nhn.ExecuteNonQuery();}}
                     catch (Exception E){Rollback_Transaction(E.Message);}
                 }
@@ -555,8 +555,8 @@ namespace LorveNia
             // reference first.
             if (nim == 3)
             {
-                LoadPurchaseOrder(nle.Text);
-                if (nhz.Count == 0)
+                LoadPurchaseOrder(txtDocumentNo.Text);
+                if (dvPurchaseDetail.Count == 0)
                 {
                     nic.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_ReceiveNo);
                     return;
@@ -564,7 +564,7 @@ namespace LorveNia
                 Confirm();
                 return;
             }
-            string temp = nle.Text;
+            string temp = txtDocumentNo.Text;
             LoadPurchase(temp);
             if (nno.Count == 0)
             {
@@ -572,7 +572,7 @@ namespace LorveNia
                 return;
             }
             // When receipt rows already exist, the existing-receipt path runs instead of ClearForm.
-            if (nhz.Count != 0)
+            if (dvPurchaseDetail.Count != 0)
             {
                 Confirm();
                 return;
@@ -588,7 +588,7 @@ namespace LorveNia
             objPicRef.DataSource = null;
             try
             {
-                if (nnz.Count > 0)
+                if (dvInventoryCS.Count > 0)
                 {
                     dsInventory1.InventoryCS.Clear();
                 }
@@ -596,7 +596,7 @@ namespace LorveNia
             catch{}
             nhc.Parameters[@"sRefNo"].Value = temp;
             try{dsInventory1.InventoryCS.Load(nhc.ExecuteReader());}catch{}
-            nqj.DataSource = nnz;
+            nqj.DataSource = dvInventoryCS;
             dsInventory1.InventoryCS.AcceptChanges();
         }
 
@@ -632,16 +632,16 @@ namespace LorveNia
         private void UpdateSerialNo()
         {
             // The filter is removed so every serial row is stamped, not just the visible ones.
-            nnz.RowFilter = "";
-            if (nnz.Count > 0)
+            dvInventoryCS.RowFilter = "";
+            if (dvInventoryCS.Count > 0)
             {
                 nhb.Transaction = FrmMain.pTransaction;
             }
-            for (int i = 0; i < nnz.Count; i++)
+            for (int i = 0; i < dvInventoryCS.Count; i++)
             {
                 nhb.Parameters[@"lEmployee_ID"].Value = FrmMain.psEmployee_id;
                 nhb.Parameters[@"iDateUser"].Value = FrmMain.pdTimeStamp;
-                nhb.Parameters[@"iVoucherId"].Value = nnz[i][@"iVoucherId"];
+                nhb.Parameters[@"iVoucherId"].Value = dvInventoryCS[i][@"iVoucherId"];
                 try{ if (saveSucceeded == true){nhb.ExecuteNonQuery();}}
                 catch (Exception E) { Rollback_Transaction(E.Message);}
             }

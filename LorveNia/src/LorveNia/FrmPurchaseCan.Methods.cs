@@ -33,8 +33,8 @@ namespace LorveNia
 
         private void ShowRecords(object sender, EventArgs e)
         {
-            this.LoadPurchaseOrder(this.nle.Text);
-            if (this.nhz.Count > 0)
+            this.LoadPurchaseOrder(this.txtDocumentNo.Text);
+            if (this.dvPurchaseDetail.Count > 0)
             {
                 this.Confirm();
             }
@@ -97,7 +97,7 @@ namespace LorveNia
         // path: .Ledger's ledger reversal, over the document's orders and over the one document.
         private void Update_Invoice() { this.SaveLedger(); }
         private void Update_Invoice2() { this.SaveLedger1(); }
-        // The stock card of the document (the InventoryCS rows ListInventory loads into nnz) is stamped by .Ledger's
+        // The stock card of the document (the InventoryCS rows ListInventory loads into dvInventoryCS) is stamped by .Ledger's
         // UpdateSerialNo; FormUpdate has already moved the stock itself (UpdateStockOut) before this step.
         private void Update_stock_Card() { this.UpdateSerialNo(); }
         // The supplier's balance by the document amount (three balances, the period's column, by voucher id).

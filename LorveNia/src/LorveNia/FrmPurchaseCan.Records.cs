@@ -29,10 +29,10 @@ namespace LorveNia
             nqd.Focus();
             lastSelectRow = nqd.FocusedRowHandle;
             nqd.SelectRow(lastSelectRow);
-            position = this.BindingContext[nmy].Position;
-            this.BindingContext[nmy].RemoveAt(position);
+            position = this.BindingContext[dvInventorySerial].Position;
+            this.BindingContext[dvInventorySerial].RemoveAt(position);
             nqd.Focus();
-            if (this.nmy.Count > 0)
+            if (this.dvInventorySerial.Count > 0)
             {
                 nqd.SelectRow(0);
             }
@@ -48,10 +48,10 @@ namespace LorveNia
             nqk.Focus();
             lastSelectRow = nqk.FocusedRowHandle;
             nqk.SelectRow(lastSelectRow);
-            position = this.BindingContext[nnz].Position;
-            this.BindingContext[nnz].RemoveAt(position);
+            position = this.BindingContext[dvInventoryCS].Position;
+            this.BindingContext[dvInventoryCS].RemoveAt(position);
             nqk.Focus();
-            if (this.nnz.Count > 0)
+            if (this.dvInventoryCS.Count > 0)
             {
                 nqk.SelectRow(0);
             }
@@ -65,18 +65,18 @@ namespace LorveNia
         {
             this.nih = false;
             this.noq.DataSource = null;
-            this.nle.Focus();
-            this.nle.Text = "";
+            this.txtDocumentNo.Focus();
+            this.txtDocumentNo.Text = "";
             this.nnp.Text = "";
             this.nni.Text = "";
             this.nnq.Text = "";
             this.nnu.Text = "";
             this.nnx.Text = "";
-            this.nhz.Table.Clear();
+            this.dvPurchaseDetail.Table.Clear();
             this.noc.Table.Clear();
-            // ResetTotals also empties nle, the document number box.
+            // ResetTotals also empties txtDocumentNo, the document number box.
             ResetTotals();
-            this.noq.DataSource = this.nhz;
+            this.noq.DataSource = this.dvPurchaseDetail;
             // All edit flags are reset, so closing right after a clear never asks to save.
             this.nie = false;
             this.nid = false;
@@ -92,7 +92,7 @@ namespace LorveNia
         {
             if (nih)
             {
-                int c = this.BindingContext[nhz].Count;
+                int c = this.BindingContext[dvPurchaseDetail].Count;
                 if (c != 0)
                 {
                     if (nie | nid)
@@ -221,7 +221,7 @@ namespace LorveNia
             taxCommand.Connection = FrmMain.ConnectionStd;
             // An empty document number also clears the transfer date, so the query without a date
             // is used.
-            if (string.IsNullOrEmpty(nle.Text))
+            if (string.IsNullOrEmpty(txtDocumentNo.Text))
             {
                 this.nnu.Text = "";
             }
@@ -305,7 +305,7 @@ namespace LorveNia
                     cashAmount = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(cashAmount), FrmMain.piDecimal, FrmMain.pMRound));
                 }
                 catch { }
-                this.nni.Text = this.Text + " - " + this.nle.Text;
+                this.nni.Text = this.Text + " - " + this.txtDocumentNo.Text;
 
                 ngu.Parameters["@iTax"].Value = billNo;
                 ngu.Parameters["iBILLNO"].Value = this.nnu.Text;
@@ -319,10 +319,10 @@ namespace LorveNia
                 }
                 catch { }
 
-                if (this.nhz.Count > 0)
+                if (this.dvPurchaseDetail.Count > 0)
                 {
-                    int p = this.BindingContext[this.nhz].Position;
-                    ngv.Parameters["iBILLNO"].Value = this.nhz[p]["iBILLNO"];
+                    int p = this.BindingContext[this.dvPurchaseDetail].Position;
+                    ngv.Parameters["iBILLNO"].Value = this.dvPurchaseDetail[p]["iBILLNO"];
                     if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed)
                     {
                         FrmMain.ConnectionStd.Open();
@@ -335,33 +335,33 @@ namespace LorveNia
 
                     // No header row came back for a bill that has detail lines. The bill number is
                     // shown and nii records the failure.
-                    if (this.nlh.Count == 0)
+                    if (this.dvPurchase.Count == 0)
                     {
-                        System.Windows.Forms.MessageBox.Show("การซื้อ No. : " + this.nhz[p]["iBILLNO"].ToString(), FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK,
+                        System.Windows.Forms.MessageBox.Show("การซื้อ No. : " + this.dvPurchaseDetail[p]["iBILLNO"].ToString(), FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK,
                            System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                         this.nii = true;
                     }
                 }
-                if (this.nhz.Count > 0)
+                if (this.dvPurchaseDetail.Count > 0)
                 {
                     // Binding the combo to a copy first and then back to nku makes it rebind after
                     // SetComboBoxItemDetail has updated nku.
                     ArrayList itemList = new ArrayList();
                     itemList = (ArrayList)this.nku.Clone();
                     this.ntf.DataSource = itemList;
-                    nic.SetComboBoxItemDetail(this.nhz, this.nku);
+                    nic.SetComboBoxItemDetail(this.dvPurchaseDetail, this.nku);
                     this.ntf.DataSource = this.nku;
                 }
-                LoadSerials(this.nle.Text);
-                GetInventoryExpenseDetail(this.nle.Text);
-                ListInventory(this.nle.Text);
-                RefreshGL(this.nle.Text);
+                LoadSerials(this.txtDocumentNo.Text);
+                GetInventoryExpenseDetail(this.txtDocumentNo.Text);
+                ListInventory(this.txtDocumentNo.Text);
+                RefreshGL(this.txtDocumentNo.Text);
                 CalculateTotals();
                 // Accepting changes here marks the freshly loaded and recalculated rows as
                 // unchanged, so later edits are the only pending changes.
-                this.nhz.Table.AcceptChanges();
-                this.nlh.Table.AcceptChanges();
-                this.nhz.Sort = "iPurchaseID, siStatus";
+                this.dvPurchaseDetail.Table.AcceptChanges();
+                this.dvPurchase.Table.AcceptChanges();
+                this.dvPurchaseDetail.Sort = "iPurchaseID, siStatus";
                 // Only the integer parts are compared, so differences in the decimals alone never
                 // trigger the VAT mode switch.
                 if (System.Math.Floor(cashAmount) != (System.Math.Floor(this.nip)))
@@ -398,7 +398,7 @@ namespace LorveNia
         {
             try
             {
-                if (this.nhz.Count > 0)
+                if (this.dvPurchaseDetail.Count > 0)
                 {
                     this.dsInventory1.PurchaseDetail.Clear();
                 }
@@ -408,7 +408,7 @@ namespace LorveNia
             }
             try
             {
-                if (this.nlh.Count > 0)
+                if (this.dvPurchase.Count > 0)
                 {
                     this.dsInventory1.Purchase.Clear();
                 }
@@ -427,19 +427,19 @@ namespace LorveNia
             }
             catch { }
             FrmMain.ConnectionStd.Close();
-            if (this.nhz.Count > 0)
+            if (this.dvPurchaseDetail.Count > 0)
             {
-                int p = this.BindingContext[this.nhz].Position;
-                this.nni.Text = this.Text + " - " + this.nle.Text;
+                int p = this.BindingContext[this.dvPurchaseDetail].Position;
+                this.nni.Text = this.Text + " - " + this.txtDocumentNo.Text;
                 try
                 {
-                    this.nnt.Value = (System.DateTime)this.nhz[p]["dPaymentDate"];
+                    this.nnt.Value = (System.DateTime)this.dvPurchaseDetail[p]["dPaymentDate"];
                 }
                 catch { }
                 // The bill number from the order line becomes the transfer field. It is also the
                 // key used to load the header and serials.
-                this.nnu.Text = this.nhz[p]["iBILLNO"].ToString().Trim();
-                ngv.Parameters["iBILLNO"].Value = this.nhz[p]["iBILLNO"];
+                this.nnu.Text = this.dvPurchaseDetail[p]["iBILLNO"].ToString().Trim();
+                ngv.Parameters["iBILLNO"].Value = this.dvPurchaseDetail[p]["iBILLNO"];
                 if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed)
                 {
                     FrmMain.ConnectionStd.Open();
@@ -450,12 +450,12 @@ namespace LorveNia
                 }
                 catch { }
                 FrmMain.ConnectionStd.Close();
-                int q = this.BindingContext[this.nlh].Position;
+                int q = this.BindingContext[this.dvPurchase].Position;
                 // The tax code is shown only if the header's iTaxID is found in nli. Otherwise the
                 // field is left empty.
                 if (q != -1)
                 {
-                    int r = this.nli.Find(this.nlh[q]["iTaxID"]);
+                    int r = this.nli.Find(this.dvPurchase[q]["iTaxID"]);
                     if (r != -1)
                     {
                         this.nnp.Text = this.nli[r]["iCode"].ToString();
@@ -465,12 +465,12 @@ namespace LorveNia
                         this.nnp.Text = "";
                     }
                 }
-                LoadSerials(this.nhz[p]["iBILLNO"].ToString().Trim());
-                ListInventory(this.nhz[p]["iBILLNO"].ToString().Trim());
+                LoadSerials(this.dvPurchaseDetail[p]["iBILLNO"].ToString().Trim());
+                ListInventory(this.dvPurchaseDetail[p]["iBILLNO"].ToString().Trim());
                 CalculateTotals();
-                this.nhz.Table.AcceptChanges();
-                this.nlh.Table.AcceptChanges();
-                this.nhz.Sort = "iPurchaseID, siStatus";
+                this.dvPurchaseDetail.Table.AcceptChanges();
+                this.dvPurchase.Table.AcceptChanges();
+                this.dvPurchaseDetail.Sort = "iPurchaseID, siStatus";
             }
         }	// Find Data on Header.
         /// <summary>
@@ -483,7 +483,7 @@ namespace LorveNia
             noj.Text = zero.ToString("#,##0.00");
             noi.Text = zero.ToString("#,##0.00");
             noh.Text = zero.ToString("#,##0.00");
-            nle.Text = "";
+            txtDocumentNo.Text = "";
         }	// Setup data Display 0.00
         /// <summary>
         /// Amounts are reformatted with thousands separators only in add or edit mode.
@@ -533,9 +533,9 @@ namespace LorveNia
             nip = 0;
             nir = 0;
             nis = 0;
-            for (int _nhz = 0; _nhz < nhz.Count; _nhz++)
+            for (int _nhz = 0; _nhz < dvPurchaseDetail.Count; _nhz++)
             {
-                DataRowView _dataRowView = this.nhz[_nhz];
+                DataRowView _dataRowView = this.dvPurchaseDetail[_nhz];
                 double _amt = 0, discountPercent = 0;
                 double discountAmount = 0;
                 double vatAmount = 0;
@@ -618,12 +618,12 @@ namespace LorveNia
             }
             try
             {
-                headerDiscount = (double)this.nlh[this.BindingContext[this.nlh].Position]["cCashDiscount"];
+                headerDiscount = (double)this.dvPurchase[this.BindingContext[this.dvPurchase].Position]["cCashDiscount"];
             }
             catch { }
             try
             {
-                baseDiscount = (double)this.nlh[this.BindingContext[this.nlh].Position]["cBaseDiscount"];
+                baseDiscount = (double)this.dvPurchase[this.BindingContext[this.dvPurchase].Position]["cBaseDiscount"];
             }
             catch { }
             // nit and niu keep the header cash discount and base discount separately before they
@@ -639,7 +639,7 @@ namespace LorveNia
                 double netAmount;
                 try
                 {
-                    vatRate = (double)this.nlh[this.BindingContext[this.nlh].Position]["cRate1"];
+                    vatRate = (double)this.dvPurchase[this.BindingContext[this.dvPurchase].Position]["cRate1"];
                 }
                 catch { }
                 if (checkBox1.Checked)
@@ -654,7 +654,7 @@ namespace LorveNia
             }
             try
             {
-                invoiceAmount = (double)this.nlh[this.BindingContext[this.nlh].Position]["cPurchaseInvoiceAmount"];
+                invoiceAmount = (double)this.dvPurchase[this.BindingContext[this.dvPurchase].Position]["cPurchaseInvoiceAmount"];
             }
             catch { }
             // If VAT differs from the header invoice amount by less than 1, the header figure is
@@ -692,7 +692,7 @@ namespace LorveNia
             nir = 0;
             nis = 0;
 
-            for (int _nhz = 0; _nhz < nhz.Count; _nhz++)
+            for (int _nhz = 0; _nhz < dvPurchaseDetail.Count; _nhz++)
             {
                 amount = 0;
                 discountPercent = 0;
@@ -700,17 +700,17 @@ namespace LorveNia
                 vatRate = 0;
                 try
                 {
-                    amount = (double)nhz[_nhz]["cAmount"];
+                    amount = (double)dvPurchaseDetail[_nhz]["cAmount"];
                 }
                 catch { }
                 try
                 {
-                    discountPercent = (double)nhz[_nhz]["cIDiscount"];
+                    discountPercent = (double)dvPurchaseDetail[_nhz]["cIDiscount"];
                 }
                 catch { }
                 try
                 {
-                    vatRate = (double)nhz[_nhz]["cRate1"];
+                    vatRate = (double)dvPurchaseDetail[_nhz]["cRate1"];
                 }
                 catch
                 {
@@ -726,7 +726,7 @@ namespace LorveNia
                     {
                         try
                         {
-                            discountAmount = (double)nhz[_nhz]["cIDiscountAmount"];
+                            discountAmount = (double)dvPurchaseDetail[_nhz]["cIDiscountAmount"];
                         }
                         catch { }
                     }
@@ -743,12 +743,12 @@ namespace LorveNia
             }
             try
             {
-                headerDiscount = (double)this.nlh[this.BindingContext[this.nlh].Position]["cCashDiscount"];
+                headerDiscount = (double)this.dvPurchase[this.BindingContext[this.dvPurchase].Position]["cCashDiscount"];
             }
             catch { }
             try
             {
-                baseDiscount = (double)this.nlh[this.BindingContext[this.nlh].Position]["cBaseDiscount"];
+                baseDiscount = (double)this.dvPurchase[this.BindingContext[this.dvPurchase].Position]["cBaseDiscount"];
                 // The base discount is added only if it could be read. If reading it fails, the
                 // header discount is just the cash discount.
                 headerDiscount = headerDiscount + baseDiscount;
@@ -757,7 +757,7 @@ namespace LorveNia
             vatRate = 0;
             try
             {
-                vatRate = (double)this.nlh[this.BindingContext[this.nlh].Position]["cRate1"];
+                vatRate = (double)this.dvPurchase[this.BindingContext[this.dvPurchase].Position]["cRate1"];
             }
             catch { }
             niu = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(baseDiscount * nix), FrmMain.piDecimal, FrmMain.pMRound));
@@ -886,7 +886,7 @@ namespace LorveNia
             this.nqc.DataSource = null;
             try
             {
-                if (nmy.Count > 0)
+                if (dvInventorySerial.Count > 0)
                 {
                     dsInventory1.InventorySerial.Clear();
                 }
@@ -901,13 +901,13 @@ namespace LorveNia
             catch { }
             // Each loaded serial is flagged nNew. The flags are then accepted, so they do not
             // count as pending changes.
-            for (int row = 0; row < this.nmy.Count; row++)
+            for (int row = 0; row < this.dvInventorySerial.Count; row++)
             {
-                this.nmy[row]["nNew"] = true;
-                this.nmy[row].EndEdit();
+                this.dvInventorySerial[row]["nNew"] = true;
+                this.dvInventorySerial[row].EndEdit();
             }
             this.dsInventory1.InventorySerial.AcceptChanges();
-            this.nqc.DataSource = this.nmy;
+            this.nqc.DataSource = this.dvInventorySerial;
         }
     }
 }

@@ -88,13 +88,13 @@ namespace LorveNia
             #endregion
 
             this.ngf.Parameters[bv.axad(4542)].Value = psProduct_id;
-            nhv = ngf.ExecuteReader();
+            dataReader = ngf.ExecuteReader();
             // If more than one row comes back, the last row's values win.
-            while (nhv.Read())
+            while (dataReader.Read())
             {
                 try
                 {
-                    ldCost = Convert.ToDouble(nhv[bv.axad(57373)].ToString());
+                    ldCost = Convert.ToDouble(dataReader[bv.axad(57373)].ToString());
                 }
                 catch
                 {
@@ -102,7 +102,7 @@ namespace LorveNia
 
                 try
                 {
-                    ldFreeQty = Convert.ToDouble(nhv[bv.axad(33032)].ToString());
+                    ldFreeQty = Convert.ToDouble(dataReader[bv.axad(33032)].ToString());
                     // A caller that passes 0 as the last cost gets the value read from this column
                     // instead. That keeps ldTotalAmount from being 0 just because the screen had
                     // no cost.
@@ -121,7 +121,7 @@ namespace LorveNia
 
                 try
                 {
-                    ldSalePrice = Convert.ToDouble(nhv[bv.axad(4160)].ToString());
+                    ldSalePrice = Convert.ToDouble(dataReader[bv.axad(4160)].ToString());
                 }
                 catch
                 {
@@ -131,7 +131,7 @@ namespace LorveNia
                 //Get AVG Cost
                 try
                 {
-                    ldCostAverage = Convert.ToDouble(nhv[bv.axad(33055)].ToString());
+                    ldCostAverage = Convert.ToDouble(dataReader[bv.axad(33055)].ToString());
                 }
                 catch
                 {
@@ -139,10 +139,10 @@ namespace LorveNia
                 }
 
                 //Get Stock_id
-                liChange = int.Parse(nhv[bv.axad(36886)].ToString());
+                liChange = int.Parse(dataReader[bv.axad(36886)].ToString());
 
             }
-            nhv.Close();
+            dataReader.Close();
 
             // With no stock row there is nothing to reverse. saveSucceeded is cleared so every later
             // ExecuteNonQuery in this save is skipped, including the one at the end of this
@@ -399,12 +399,12 @@ namespace LorveNia
             #region "Get Data for Process"
 
             this.ngf.Parameters[bv.axad(4542)].Value = psProduct_id;
-            nhv = ngf.ExecuteReader();
-            while (nhv.Read())
+            dataReader = ngf.ExecuteReader();
+            while (dataReader.Read())
             {
                 try
                 {
-                    ldLastAddCost = Convert.ToDouble(nhv[bv.axad(4160)].ToString());
+                    ldLastAddCost = Convert.ToDouble(dataReader[bv.axad(4160)].ToString());
                 }
                 catch
                 {
@@ -412,7 +412,7 @@ namespace LorveNia
 
                 try
                 {
-                    ldStockCost = Convert.ToDouble(nhv[bv.axad(33151)].ToString());
+                    ldStockCost = Convert.ToDouble(dataReader[bv.axad(33151)].ToString());
                 }
                 catch
                 {
@@ -421,7 +421,7 @@ namespace LorveNia
                 //AVG Cost
                 try
                 {
-                    ldLastCostInput = Convert.ToDouble(nhv[bv.axad(33055)].ToString());
+                    ldLastCostInput = Convert.ToDouble(dataReader[bv.axad(33055)].ToString());
                 }
                 catch
                 {
@@ -429,13 +429,13 @@ namespace LorveNia
 
                 try
                 {
-                    ldLastCost = Convert.ToDouble(nhv[bv.axad(57373)].ToString());
+                    ldLastCost = Convert.ToDouble(dataReader[bv.axad(57373)].ToString());
                 }
                 catch
                 {
                 }
             }
-            nhv.Close();
+            dataReader.Close();
             #endregion
 
             #region "Query Cost Method"
@@ -477,7 +477,7 @@ namespace LorveNia
             {
                 // The previous product's rows are cleared first, because Load would otherwise
                 // merge them with this product's lots.
-                if (nnh.Count > 0)
+                if (dvPurchaseDetailLog.Count > 0)
                 {
                     dsInventory1.PurchaseDetailLog.Clear();
                 }
@@ -505,7 +505,7 @@ namespace LorveNia
                 // consumes from the last row backward.
                 if (liCostMethod == 0 | liCostMethod == 1 | liCostMethod == 3)
                 {
-                    for (liRow = 0; liRow < nnh.Count; liRow++)
+                    for (liRow = 0; liRow < dvPurchaseDetailLog.Count; liRow++)
                     {
                         // Unit cost per method: 0 uses the stored stock cost, 3 uses the special
                         // cost when it is positive, otherwise the lot's own cost.
@@ -521,7 +521,7 @@ namespace LorveNia
                         {
                             try
                             {
-                                ldCost = (double)nnh[liRow][bv.axad(33032)];
+                                ldCost = (double)dvPurchaseDetailLog[liRow][bv.axad(33032)];
                             }
                             catch
                             {
@@ -531,7 +531,7 @@ namespace LorveNia
 
                         try
                         {
-                            ldQtyOut = (double)nnh[liRow][bv.axad(50447)];
+                            ldQtyOut = (double)dvPurchaseDetailLog[liRow][bv.axad(50447)];
                         }
                         catch
                         {
@@ -551,7 +551,7 @@ namespace LorveNia
 
                         // Available quantity in this lot. Example: received 10, already out 4,
                         // gives 6.
-                        ldQty = (double)nnh[liRow][bv.axad(57592)] - ldQtyOut;
+                        ldQty = (double)dvPurchaseDetailLog[liRow][bv.axad(57592)] - ldQtyOut;
 
                         // This lot covers the rest. Only ldQtyRemain is taken, and ldQtyRemain
                         // minus ldQty then drops to 0 or below, which ends the loop. Example: 3
@@ -560,7 +560,7 @@ namespace LorveNia
                         {
                             this.ngp.Parameters[bv.axad(49237)].Value = ldQtyRemain;
                             this.ngp.Parameters[bv.axad(49231)].Value = ldQtyRemain;
-                            this.ngp.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
+                            this.ngp.Parameters[bv.axad(36886)].Value = dvPurchaseDetailLog[liRow][bv.axad(36886)];
 
                             try
                             {
@@ -580,13 +580,13 @@ namespace LorveNia
                                 while (liChange == 0 && saveSucceeded == true)
                                 {
                                     //Update qty out again
-                                    ngq.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
-                                    nhv = ngq.ExecuteReader();
-                                    while (nhv.Read())
+                                    ngq.Parameters[bv.axad(36886)].Value = dvPurchaseDetailLog[liRow][bv.axad(36886)];
+                                    dataReader = ngq.ExecuteReader();
+                                    while (dataReader.Read())
                                     {
                                         try
                                         {
-                                            ldAdjust = Convert.ToDouble(nhv[bv.axad(57592)].ToString());
+                                            ldAdjust = Convert.ToDouble(dataReader[bv.axad(57592)].ToString());
                                         }
                                         catch
                                         {
@@ -595,14 +595,14 @@ namespace LorveNia
 
                                         try
                                         {
-                                            ldOut = Convert.ToDouble(nhv[bv.axad(50447)].ToString());
+                                            ldOut = Convert.ToDouble(dataReader[bv.axad(50447)].ToString());
                                         }
                                         catch
                                         {
                                             ldOut = 0;
                                         }
                                     }
-                                    nhv.Close();
+                                    dataReader.Close();
                                     // Rounded to piDecimalC so float residue such as
                                     // 0.30000000000000004 does not leave a tiny remainder.
                                     ldQty = Math.Round(ldAdjust - ldOut, FrmMain.piDecimalC);
@@ -613,7 +613,7 @@ namespace LorveNia
 
                                     ngp.Parameters[bv.axad(49237)].Value = ldQty;
                                     ngp.Parameters[bv.axad(49231)].Value = ldQty;
-                                    ngp.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
+                                    ngp.Parameters[bv.axad(36886)].Value = dvPurchaseDetailLog[liRow][bv.axad(36886)];
                                     try
                                     {
                                         if (saveSucceeded == true)
@@ -652,7 +652,7 @@ namespace LorveNia
                         {
                             this.ngp.Parameters[bv.axad(49237)].Value = ldQty;
                             this.ngp.Parameters[bv.axad(49231)].Value = ldQty;
-                            this.ngp.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
+                            this.ngp.Parameters[bv.axad(36886)].Value = dvPurchaseDetailLog[liRow][bv.axad(36886)];
 
                             try
                             {
@@ -672,13 +672,13 @@ namespace LorveNia
                                 while (liChange == 0 && saveSucceeded == true)
                                 {
                                     //Update qty out again
-                                    ngq.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
-                                    nhv = ngq.ExecuteReader();
-                                    while (nhv.Read())
+                                    ngq.Parameters[bv.axad(36886)].Value = dvPurchaseDetailLog[liRow][bv.axad(36886)];
+                                    dataReader = ngq.ExecuteReader();
+                                    while (dataReader.Read())
                                     {
                                         try
                                         {
-                                            ldAdjust = Convert.ToDouble(nhv[bv.axad(57592)].ToString());
+                                            ldAdjust = Convert.ToDouble(dataReader[bv.axad(57592)].ToString());
                                         }
                                         catch
                                         {
@@ -687,14 +687,14 @@ namespace LorveNia
 
                                         try
                                         {
-                                            ldOut = Convert.ToDouble(nhv[bv.axad(50447)].ToString());
+                                            ldOut = Convert.ToDouble(dataReader[bv.axad(50447)].ToString());
                                         }
                                         catch
                                         {
                                             ldOut = 0;
                                         }
                                     }
-                                    nhv.Close();
+                                    dataReader.Close();
                                     ldQty = Math.Round(ldAdjust - ldOut, FrmMain.piDecimalC);
                                     // On retry, never take more than is still needed, even if the
                                     // lot now shows more available.
@@ -705,7 +705,7 @@ namespace LorveNia
 
                                     ngp.Parameters[bv.axad(49237)].Value = ldQty;
                                     ngp.Parameters[bv.axad(49231)].Value = ldQty;
-                                    ngp.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
+                                    ngp.Parameters[bv.axad(36886)].Value = dvPurchaseDetailLog[liRow][bv.axad(36886)];
                                     try
                                     {
                                         if (saveSucceeded == true)
@@ -733,7 +733,7 @@ namespace LorveNia
                             {
                                 try
                                 {
-                                    ldCost = (double)nnh[liRow][bv.axad(33032)];
+                                    ldCost = (double)dvPurchaseDetailLog[liRow][bv.axad(33032)];
                                 }
                                 catch
                                 {
@@ -838,11 +838,11 @@ namespace LorveNia
                 {
                     // Reverse order: the last lot row is consumed first, and each lot is charged
                     // at its own cost.
-                    for (liRow = nnh.Count - 1; liRow >= 0; liRow--)
+                    for (liRow = dvPurchaseDetailLog.Count - 1; liRow >= 0; liRow--)
                     {
                         try
                         {
-                            ldCost = (double)nnh[liRow][bv.axad(33032)];
+                            ldCost = (double)dvPurchaseDetailLog[liRow][bv.axad(33032)];
                         }
                         catch
                         {
@@ -851,7 +851,7 @@ namespace LorveNia
 
                         try
                         {
-                            ldQtyOut = (double)nnh[liRow][bv.axad(50447)];
+                            ldQtyOut = (double)dvPurchaseDetailLog[liRow][bv.axad(50447)];
                         }
                         catch
                         {
@@ -867,13 +867,13 @@ namespace LorveNia
                             ngp.CommandText = bv.axad(49633);
                         }
 
-                        ldQty = (double)nnh[liRow][bv.axad(57592)] - ldQtyOut;
+                        ldQty = (double)dvPurchaseDetailLog[liRow][bv.axad(57592)] - ldQtyOut;
 
                         if (ldQtyRemain <= ldQty)
                         {
                             this.ngp.Parameters[bv.axad(49237)].Value = ldQtyRemain;
                             this.ngp.Parameters[bv.axad(49231)].Value = ldQtyRemain;
-                            this.ngp.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
+                            this.ngp.Parameters[bv.axad(36886)].Value = dvPurchaseDetailLog[liRow][bv.axad(36886)];
 
                             try
                             {
@@ -893,13 +893,13 @@ namespace LorveNia
                                 while (liChange == 0 && saveSucceeded == true)
                                 {
                                     //Update qty out again
-                                    ngq.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
-                                    nhv = ngq.ExecuteReader();
-                                    while (nhv.Read())
+                                    ngq.Parameters[bv.axad(36886)].Value = dvPurchaseDetailLog[liRow][bv.axad(36886)];
+                                    dataReader = ngq.ExecuteReader();
+                                    while (dataReader.Read())
                                     {
                                         try
                                         {
-                                            ldAdjust = Convert.ToDouble(nhv[bv.axad(57592)].ToString());
+                                            ldAdjust = Convert.ToDouble(dataReader[bv.axad(57592)].ToString());
                                         }
                                         catch
                                         {
@@ -908,14 +908,14 @@ namespace LorveNia
 
                                         try
                                         {
-                                            ldOut = Convert.ToDouble(nhv[bv.axad(50447)].ToString());
+                                            ldOut = Convert.ToDouble(dataReader[bv.axad(50447)].ToString());
                                         }
                                         catch
                                         {
                                             ldOut = 0;
                                         }
                                     }
-                                    nhv.Close();
+                                    dataReader.Close();
                                     ldQty = Math.Round(ldAdjust - ldOut, FrmMain.piDecimalC);
                                     if (ldQty > ldQtyRemain)
                                     {
@@ -924,7 +924,7 @@ namespace LorveNia
 
                                     ngp.Parameters[bv.axad(49237)].Value = ldQty;
                                     ngp.Parameters[bv.axad(49231)].Value = ldQty;
-                                    ngp.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
+                                    ngp.Parameters[bv.axad(36886)].Value = dvPurchaseDetailLog[liRow][bv.axad(36886)];
                                     try
                                     {
                                         if (saveSucceeded == true)
@@ -961,7 +961,7 @@ namespace LorveNia
                         {
                             this.ngp.Parameters[bv.axad(49237)].Value = ldQty;
                             this.ngp.Parameters[bv.axad(49231)].Value = ldQty;
-                            this.ngp.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
+                            this.ngp.Parameters[bv.axad(36886)].Value = dvPurchaseDetailLog[liRow][bv.axad(36886)];
 
                             try
                             {
@@ -981,13 +981,13 @@ namespace LorveNia
                                 while (liChange == 0 && saveSucceeded == true)
                                 {
                                     //Update qty out again
-                                    ngq.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
-                                    nhv = ngq.ExecuteReader();
-                                    while (nhv.Read())
+                                    ngq.Parameters[bv.axad(36886)].Value = dvPurchaseDetailLog[liRow][bv.axad(36886)];
+                                    dataReader = ngq.ExecuteReader();
+                                    while (dataReader.Read())
                                     {
                                         try
                                         {
-                                            ldAdjust = Convert.ToDouble(nhv[bv.axad(57592)].ToString());
+                                            ldAdjust = Convert.ToDouble(dataReader[bv.axad(57592)].ToString());
                                         }
                                         catch
                                         {
@@ -996,14 +996,14 @@ namespace LorveNia
 
                                         try
                                         {
-                                            ldOut = Convert.ToDouble(nhv[bv.axad(50447)].ToString());
+                                            ldOut = Convert.ToDouble(dataReader[bv.axad(50447)].ToString());
                                         }
                                         catch
                                         {
                                             ldOut = 0;
                                         }
                                     }
-                                    nhv.Close();
+                                    dataReader.Close();
                                     ldQty = Math.Round(ldAdjust - ldOut, FrmMain.piDecimalC);
                                     if (ldQty > ldQtyRemain)
                                     {
@@ -1012,7 +1012,7 @@ namespace LorveNia
 
                                     ngp.Parameters[bv.axad(49237)].Value = ldQty;
                                     ngp.Parameters[bv.axad(49231)].Value = ldQty;
-                                    ngp.Parameters[bv.axad(36886)].Value = nnh[liRow][bv.axad(36886)];
+                                    ngp.Parameters[bv.axad(36886)].Value = dvPurchaseDetailLog[liRow][bv.axad(36886)];
                                     try
                                     {
                                         if (saveSucceeded == true)
@@ -1036,7 +1036,7 @@ namespace LorveNia
 
                             try
                             {
-                                ldCost = (double)nnh[liRow][bv.axad(33032)];
+                                ldCost = (double)dvPurchaseDetailLog[liRow][bv.axad(33032)];
                             }
                             catch
                             {
@@ -1169,12 +1169,12 @@ namespace LorveNia
             #region "Get Data for Process"
 
             this.ngf.Parameters[bv.axad(4542)].Value = psProduct_id;
-            nhv = ngf.ExecuteReader();
-            while (nhv.Read())
+            dataReader = ngf.ExecuteReader();
+            while (dataReader.Read())
             {
                 try
                 {
-                    ldLastAddCost = Convert.ToDouble(nhv[bv.axad(4160)].ToString());
+                    ldLastAddCost = Convert.ToDouble(dataReader[bv.axad(4160)].ToString());
                 }
                 catch
                 {
@@ -1183,7 +1183,7 @@ namespace LorveNia
 
                 try
                 {
-                    ldStockCost = Convert.ToDouble(nhv[bv.axad(33151)].ToString());
+                    ldStockCost = Convert.ToDouble(dataReader[bv.axad(33151)].ToString());
                 }
                 catch
                 {
@@ -1193,14 +1193,14 @@ namespace LorveNia
                 //Get AVG Cost
                 try
                 {
-                    ldAddCost = Convert.ToDouble(nhv[bv.axad(33055)].ToString());
+                    ldAddCost = Convert.ToDouble(dataReader[bv.axad(33055)].ToString());
                 }
                 catch
                 {
                     ldAddCost = 0;
                 }
             }
-            nhv.Close();
+            dataReader.Close();
             #endregion
 
             #region "Process"
