@@ -64,63 +64,63 @@ namespace LorveNia
             }
             this.cpo.Parameters["@UN"].Value = unitCode;
             this.cpo.Parameters["PNU"].Value = item;
-            this.cpt = this.cpo.ExecuteReader();
+            this.odbcReader = this.cpo.ExecuteReader();
             try
             {
-                this.ctb.PurchaseDetail.Load(this.cpt);
+                this.ctb.PurchaseDetail.Load(this.odbcReader);
             }
             catch (Exception)
             {
             }
-            this.cpt.Close();
+            this.odbcReader.Close();
             if (this.dvDetail.Count > 0)
             {
                 int position = this.BindingContext[this.dvDetail].Position;
                 this.cpp.Parameters["PNU"].Value = this.dvDetail[position]["PNU"];
                 this.cpz = (DataRowView) this.BindingContext[this.dvHeader].Current;
-                this.cpt = this.cpp.ExecuteReader();
+                this.odbcReader = this.cpp.ExecuteReader();
                 // Every reader row is written into the same current dvHeader row, so when several rows
                 // come back, the last one's values are the ones that stay.
-                while (this.cpt.Read())
+                while (this.odbcReader.Read())
                 {
                     try
                     {
                         DataRowView rview2 = this.cpz;
-                        rview2["Name"] = this.cpt["Name"];
-                        rview2["B_A"] = this.cpt["B_A"];
-                        rview2["DISCOUNTPERCENTAGE"] = this.cpt["DISCOUNTPERCENTAGE"];
-                        rview2["DFC"] = this.cpt["DFC"];
-                        rview2["UN"] = this.cpt["UN"];
-                        rview2["FCCODE"] = this.cpt["FCCODE"];
-                        rview2["TAX"] = this.cpt["TAX"];
-                        rview2["Unit"] = this.cpt["Unit"];
-                        rview2["MFC"] = this.cpt["MFC"];
-                        rview2["PRODUCTIONID"] = this.cpt["PRODUCTIONID"];
-                        rview2["BDISCOUNT"] = this.cpt["BDISCOUNT"];
-                        rview2["STORE"] = this.cpt["STORE"];
-                        rview2["PCODE"] = this.cpt["PCODE"];
-                        rview2["TAX_CODE_ID"] = this.cpt["TAX_CODE_ID"];
-                        rview2["TAX_RATE_ID"] = this.cpt["TAX_RATE_ID"];
-                        rview2["TAX_CLASS_ID"] = this.cpt["TAX_CLASS_ID"];
-                        rview2["TAX_ACCOUNT_ID"] = this.cpt["TAX_ACCOUNT_ID"];
-                        rview2["TAXRATE1"] = this.cpt["TAXRATE1"];
-                        rview2["WEIGHT"] = this.cpt["WEIGHT"];
-                        rview2["STORECODE"] = this.cpt["STORECODE"];
-                        rview2["PD2ID"] = this.cpt["PD2ID"];
-                        rview2["GDISCOUNT"] = this.cpt["GDISCOUNT"];
-                        rview2["CINCOME"] = this.cpt["CINCOME"];
-                        rview2["BINCOME"] = this.cpt["BINCOME"];
-                        rview2["CDISCOUNT"] = this.cpt["CDISCOUNT"];
-                        rview2["BFreeTax"] = this.cpt["BFreeTax"];
-                        rview2["GOINVENTORY"] = this.cpt["GOINVENTORY"];
-                        this.ctk.Text = this.cpt["UN"].ToString().Trim();
+                        rview2["Name"] = this.odbcReader["Name"];
+                        rview2["B_A"] = this.odbcReader["B_A"];
+                        rview2["DISCOUNTPERCENTAGE"] = this.odbcReader["DISCOUNTPERCENTAGE"];
+                        rview2["DFC"] = this.odbcReader["DFC"];
+                        rview2["UN"] = this.odbcReader["UN"];
+                        rview2["FCCODE"] = this.odbcReader["FCCODE"];
+                        rview2["TAX"] = this.odbcReader["TAX"];
+                        rview2["Unit"] = this.odbcReader["Unit"];
+                        rview2["MFC"] = this.odbcReader["MFC"];
+                        rview2["PRODUCTIONID"] = this.odbcReader["PRODUCTIONID"];
+                        rview2["BDISCOUNT"] = this.odbcReader["BDISCOUNT"];
+                        rview2["STORE"] = this.odbcReader["STORE"];
+                        rview2["PCODE"] = this.odbcReader["PCODE"];
+                        rview2["TAX_CODE_ID"] = this.odbcReader["TAX_CODE_ID"];
+                        rview2["TAX_RATE_ID"] = this.odbcReader["TAX_RATE_ID"];
+                        rview2["TAX_CLASS_ID"] = this.odbcReader["TAX_CLASS_ID"];
+                        rview2["TAX_ACCOUNT_ID"] = this.odbcReader["TAX_ACCOUNT_ID"];
+                        rview2["TAXRATE1"] = this.odbcReader["TAXRATE1"];
+                        rview2["WEIGHT"] = this.odbcReader["WEIGHT"];
+                        rview2["STORECODE"] = this.odbcReader["STORECODE"];
+                        rview2["PD2ID"] = this.odbcReader["PD2ID"];
+                        rview2["GDISCOUNT"] = this.odbcReader["GDISCOUNT"];
+                        rview2["CINCOME"] = this.odbcReader["CINCOME"];
+                        rview2["BINCOME"] = this.odbcReader["BINCOME"];
+                        rview2["CDISCOUNT"] = this.odbcReader["CDISCOUNT"];
+                        rview2["BFreeTax"] = this.odbcReader["BFreeTax"];
+                        rview2["GOINVENTORY"] = this.odbcReader["GOINVENTORY"];
+                        this.ctk.Text = this.odbcReader["UN"].ToString().Trim();
                         rview2.EndEdit();
                     }
                     catch (Exception)
                     {
                     }
                 }
-                this.cpt.Close();
+                this.odbcReader.Close();
                 // cvi is set to the number that was actually loaded, so a later call with the same
                 // text reloads the same purchase.
                 this.cvi.Text = item;
@@ -144,10 +144,10 @@ namespace LorveNia
             DateTime time1 = DateTime.Parse(this.dtpStartDate.Value.ToShortDateString());
             DateTime time2 = DateTime.Parse(this.dtpEndDate.Value.ToShortDateString());
             time2 = time2.AddDays(1.0);
-            this.cpr.Parameters["@BeginDate"].Value = time1;
-            this.cpr.Parameters["@EndDate"].Value = time2;
-            this.cpq.Parameters["@BeginDate"].Value = time1;
-            this.cpq.Parameters["@EndDate"].Value = time2;
+            this.cmdReportHeaders.Parameters["@BeginDate"].Value = time1;
+            this.cmdReportHeaders.Parameters["@EndDate"].Value = time2;
+            this.cmdReportLines.Parameters["@BeginDate"].Value = time1;
+            this.cmdReportLines.Parameters["@EndDate"].Value = time2;
             try
             {
                 if (this.ctb.PurchaseDetailR.Rows.Count > 0)
@@ -168,14 +168,14 @@ namespace LorveNia
             }
             try
             {
-                this.ctb.PurchaseR.Load(this.cpr.ExecuteReader());
+                this.ctb.PurchaseR.Load(this.cmdReportHeaders.ExecuteReader());
             }
             catch (Exception)
             {
             }
             try
             {
-                this.ctb.PurchaseDetailR.Load(this.cpq.ExecuteReader());
+                this.ctb.PurchaseDetailR.Load(this.cmdReportLines.ExecuteReader());
             }
             catch (Exception)
             {
@@ -206,18 +206,18 @@ namespace LorveNia
             {
                 FrmMain.ConnectionStd.Open();
             }
-            this.cpt = this.cps.ExecuteReader();
-            while (this.cpt.Read())
+            this.odbcReader = this.cps.ExecuteReader();
+            while (this.odbcReader.Read())
             {
                 try
                 {
-                    list.Add(this.cpt[0].ToString().Trim());
+                    list.Add(this.odbcReader[0].ToString().Trim());
                 }
                 catch (Exception)
                 {
                 }
             }
-            this.cpt.Close();
+            this.odbcReader.Close();
             FrmMain.ConnectionStd.Close();
             using (FrmLastNumber number = new FrmLastNumber())
             {

@@ -175,16 +175,16 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn colUnitDisc;
         private DevExpress.XtraGrid.Columns.GridColumn colUom;
         private System.Windows.Forms.ContextMenuStrip contextMenuRef;
-        private System.Data.Odbc.OdbcCommand cph { get => odbcCommand5; set => odbcCommand5 = value; }
-        private System.Data.Odbc.OdbcCommand cpi { get => odbcCommand6; set => odbcCommand6 = value; }
-        private System.Data.Odbc.OdbcCommand cpj { get => odbcCommand7; set => odbcCommand7 = value; }
+        private System.Data.Odbc.OdbcCommand cmdReadAccountBalance { get => odbcCommand5; set => odbcCommand5 = value; }
+        private System.Data.Odbc.OdbcCommand cmdInsertJournal { get => odbcCommand6; set => odbcCommand6 = value; }
+        private System.Data.Odbc.OdbcCommand cmdUpdateAccountBalance { get => odbcCommand7; set => odbcCommand7 = value; }
         private System.Data.Odbc.OdbcCommand cpo = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand cpp = new System.Data.Odbc.OdbcCommand();
         // The list refresh's header and line commands (two dates each).
-        private System.Data.Odbc.OdbcCommand cpq { get => odbcCommand9; set => odbcCommand9 = value; }
-        private System.Data.Odbc.OdbcCommand cpr { get => odbcCommand10; set => odbcCommand10 = value; }
+        private System.Data.Odbc.OdbcCommand cmdReportLines { get => odbcCommand9; set => odbcCommand9 = value; }
+        private System.Data.Odbc.OdbcCommand cmdReportHeaders { get => odbcCommand10; set => odbcCommand10 = value; }
         private System.Data.Odbc.OdbcCommand cps = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcDataReader cpt;
+        private System.Data.Odbc.OdbcDataReader odbcReader;
         private System.Data.DataRowView cpz;
         private GeneralPurpose cqa = new GeneralPurpose();
         private bool cqe;
@@ -194,12 +194,12 @@ namespace LorveNia
         private bool cqm;
         private bool cqp;
         private int cqt => this.BindingContext[this.dvDetail].Position;
-        private double cqw;
-        private double cqy;
-        private double cqz;
+        private double noteTotal;
+        private double discountTotal;
+        private double taxTotal;
         private double cra;
         private double crb;
-        private double crc;
+        private double exchangeRate;
         private string crf;
         private string crg;
         private string cri;
@@ -408,8 +408,8 @@ namespace LorveNia
         private GeneralPurpose mGeneral = new GeneralPurpose();
         // The discount and tax totals under the names the save uses: the save writes both to the header and the tax to
         // the party row.
-        private double mRecNo { get => cqz; set => cqz = value; }
-        private double mTransNo { get => cqy; set => cqy = value; }
+        private double mRecNo { get => taxTotal; set => taxTotal = value; }
+        private double mTransNo { get => discountTotal; set => discountTotal = value; }
         private bool mbDetailChanged;
         private bool mbEditRecord;
         private bool mbLoading;
@@ -424,8 +424,8 @@ namespace LorveNia
         // The note total and exchange rate under the names the save uses. The save refuses a zero total, writes it to
         // the header and the party row, keeps it (mdLastAccPeriod), passes it to the vendor's balance (Update_Vendor)
         // and keeps the rate non-zero.
-        private double mdAccPeriod { get => cqw; set => cqw = value; }
-        private double mdExchangeRate { get => crc; set => crc = value; }
+        private double mdAccPeriod { get => noteTotal; set => noteTotal = value; }
+        private double mdExchangeRate { get => exchangeRate; set => exchangeRate = value; }
         private double mdLastAccPeriod;
         private System.Windows.Forms.DialogResult mdrResult;
         private System.Windows.Forms.ToolStripMenuItem menuItemEdit;

@@ -20,9 +20,9 @@ namespace LorveNia
             double lngGrandTotalAmount2 = 0;
             double lngtax2 = 0;
 
-            cqw = 0;
-            cqy = 0;
-            cqz = 0;
+            noteTotal = 0;
+            discountTotal = 0;
+            taxTotal = 0;
 
             for (int i = 0; i < dvDetail.Count; i++)
             {
@@ -112,9 +112,9 @@ namespace LorveNia
             {
             }
             // crb holds the header tax in local currency.
-            crb = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngtax2 * crc), FrmMain.piDecimal, FrmMain.pMRound));
-            lngGrandTotalAmount = Convert.ToDouble(Math.Round(Convert.ToDecimal((lngGrandTotalAmount - lngTotalDisc) * crc), FrmMain.piDecimal, FrmMain.pMRound));
-            cra = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngGrandTotalAmount2 * crc), FrmMain.piDecimal, FrmMain.pMRound));
+            crb = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngtax2 * exchangeRate), FrmMain.piDecimal, FrmMain.pMRound));
+            lngGrandTotalAmount = Convert.ToDouble(Math.Round(Convert.ToDecimal((lngGrandTotalAmount - lngTotalDisc) * exchangeRate), FrmMain.piDecimal, FrmMain.pMRound));
+            cra = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngGrandTotalAmount2 * exchangeRate), FrmMain.piDecimal, FrmMain.pMRound));
 
             // When chkTaxOnTotal is checked, tax comes from the header rate applied to the item total, not
             // from the per-item taxes.
@@ -122,28 +122,28 @@ namespace LorveNia
             {
                 if (checkBox1.Checked)
                 {
-                    // lngGrandTotalAmount was already multiplied by crc above, so the rate is
+                    // lngGrandTotalAmount was already multiplied by exchangeRate above, so the rate is
                     // not applied again here.
-                    cqz = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngGrandTotalAmount * lngTaxPercent / 100), FrmMain.piDecimal, FrmMain.pMRound));
+                    taxTotal = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngGrandTotalAmount * lngTaxPercent / 100), FrmMain.piDecimal, FrmMain.pMRound));
                 }
                 else
                 {
-                    cqz = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngGrandTotalAmount - (lngGrandTotalAmount / (1 + (lngTaxPercent / 100)))), FrmMain.piDecimal, FrmMain.pMRound));
+                    taxTotal = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngGrandTotalAmount - (lngGrandTotalAmount / (1 + (lngTaxPercent / 100)))), FrmMain.piDecimal, FrmMain.pMRound));
                 }
             }
             else
             {
-                cqz = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngTotalTax * crc), FrmMain.piDecimal, FrmMain.pMRound));
+                taxTotal = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngTotalTax * exchangeRate), FrmMain.piDecimal, FrmMain.pMRound));
             }
 
             if (checkBox1.Checked)
             {
                 // Only tax-exclusive totals add tax on top; inclusive totals already contain it.
-                cqw = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngGrandTotalAmount + cqz + lngGrandTotalAmount2), FrmMain.piDecimal, FrmMain.pMRound));
+                noteTotal = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngGrandTotalAmount + taxTotal + lngGrandTotalAmount2), FrmMain.piDecimal, FrmMain.pMRound));
             }
             else
             {
-                cqw = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngGrandTotalAmount + lngGrandTotalAmount2), FrmMain.piDecimal, FrmMain.pMRound));
+                noteTotal = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngGrandTotalAmount + lngGrandTotalAmount2), FrmMain.piDecimal, FrmMain.pMRound));
             }
         }
         private void CalculateNet()
@@ -219,12 +219,12 @@ namespace LorveNia
                     }
 
                     //For the accumulative error in Item_Amount
-                    lngTemp = Math.Round(((lngAmount - lngDisc) * crc), FrmMain.piDecimal, FrmMain.pMRound);
+                    lngTemp = Math.Round(((lngAmount - lngDisc) * exchangeRate), FrmMain.piDecimal, FrmMain.pMRound);
                     // When tax is included in the price, the tax part is removed so only the net
                     // cost is spread onto stock.
                     if (!checkBox1.Checked)
                     {
-                        lngTax_Amount = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngTax_Amount * crc), FrmMain.piDecimal, FrmMain.pMRound));
+                        lngTax_Amount = Convert.ToDouble(Math.Round(Convert.ToDecimal(lngTax_Amount * exchangeRate), FrmMain.piDecimal, FrmMain.pMRound));
                         lngTemp = lngTemp - lngTax_Amount;
                     }
 
@@ -350,16 +350,16 @@ namespace LorveNia
             if (lngTotal != 0)
             {
                 // Absorbs the gap between the header total and the summed item amounts into the
-                // first account so the journal balances. Example: cqw 110, cqz 10, items 99,
+                // first account so the journal balances. Example: noteTotal 110, taxTotal 10, items 99,
                 // contra 0 gives 1 added to the first account's 99, making debits and credits
                 // equal.
-                lngAccAmount[0] = lngAccAmount[0] + cqw - cqz - lngTotal - lngContraTotal;
+                lngAccAmount[0] = lngAccAmount[0] + noteTotal - taxTotal - lngTotal - lngContraTotal;
             }
             else
             {
-                // With no item amounts to spread, the whole net of tax (cqw - cqz) is posted as
+                // With no item amounts to spread, the whole net of tax (noteTotal - taxTotal) is posted as
                 // contra, so the journal still balances against the payable.
-                lngContraTotal = cqw - cqz;
+                lngContraTotal = noteTotal - taxTotal;
             }
 
             string lstrPayable = "";
@@ -368,7 +368,7 @@ namespace LorveNia
             // A positive total posts the goods side as credits and the payable as a debit;
             // otherwise every line is sign-flipped into the opposite column so amounts stay
             // positive.
-            if (cqw > 0)
+            if (noteTotal > 0)
             {
                 // Perpetual mode credits each item account plus contra; the other mode posts one
                 // line to the default purchases account for the amount net of tax.
@@ -385,11 +385,11 @@ namespace LorveNia
                 }
                 else
                 {
-                    AddJournalEntry(ldDate, crf, cri, lstrDesc, 0, cqw - cqz);
+                    AddJournalEntry(ldDate, crf, cri, lstrDesc, 0, noteTotal - taxTotal);
                 }
-                if (cqz != 0)
+                if (taxTotal != 0)
                 {
-                    AddJournalEntry(ldDate, crg, crj, lstrDesc, 0, cqz);
+                    AddJournalEntry(ldDate, crg, crj, lstrDesc, 0, taxTotal);
                 }
                 try
                 {
@@ -398,7 +398,7 @@ namespace LorveNia
                 catch
                 {
                 }
-                AddAccountEntry(ldDate, lstrPayable, pszAccountEDI, pszAccountEDIDesc, lstrDesc, cqw, 0);
+                AddAccountEntry(ldDate, lstrPayable, pszAccountEDI, pszAccountEDIDesc, lstrDesc, noteTotal, 0);
                 // Returning here keeps the negative-total branch below from also posting.
                 return;
             }
@@ -410,10 +410,10 @@ namespace LorveNia
             catch
             {
             }
-            AddAccountEntry(ldDate, lstrPayable, pszAccountEDI, pszAccountEDIDesc, lstrDesc, 0, cqw * -1);
-            if (cqz != 0)
+            AddAccountEntry(ldDate, lstrPayable, pszAccountEDI, pszAccountEDIDesc, lstrDesc, 0, noteTotal * -1);
+            if (taxTotal != 0)
             {
-                AddJournalEntry(ldDate, crg, crj, lstrDesc, cqz * -1, 0);
+                AddJournalEntry(ldDate, crg, crj, lstrDesc, taxTotal * -1, 0);
             }
 
             if (FrmMain.pbPerpetual)
@@ -428,7 +428,7 @@ namespace LorveNia
                 }
                 return;
             }
-            AddJournalEntry(ldDate, crf, cri, lstrDesc, (cqw - cqz) * -1, 0);
+            AddJournalEntry(ldDate, crf, cri, lstrDesc, (noteTotal - taxTotal) * -1, 0);
         }
 
         private void AddAccountEntry(DateTime ldDate, string lstrAccount, string lstrDefaultAccount, string lstrDefaultName, string lstrDesc, double lngDebit, double lngCredit)
@@ -474,17 +474,17 @@ namespace LorveNia
             // failure mbSaveOk is false, so later rows are skipped.
             for (int i = 0; i < dvGLTran.Count; i++)
             {
-                cpi.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+                cmdInsertJournal.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
                 foreach (string lstrColumn in lstrColumns)
                 {
-                    cpi.Parameters[lstrColumn].Value = dvGLTran[i].Row[lstrColumn];
+                    cmdInsertJournal.Parameters[lstrColumn].Value = dvGLTran[i].Row[lstrColumn];
                 }
-                cpi.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+                cmdInsertJournal.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
                     if (mbSaveOk)
                     {
-                        cpi.ExecuteNonQuery();
+                        cmdInsertJournal.ExecuteNonQuery();
                     }
                 }
                 catch (Exception ex)
@@ -507,42 +507,42 @@ namespace LorveNia
             // Quotes are doubled because the account id is placed in the SQL text directly.
             string lstrAccount = lstrAccount_id == null ? "" : lstrAccount_id.Replace("'", "''");
 
-            cph.CommandText = bv.axad(93096) + lstrPeriod + bv.axad(92744) + lstrAccount + bv.axad(5791);
-            cph.Transaction = FrmMain.pTransaction;
-            cpt = cph.ExecuteReader();
-            if (cpt.Read())
+            cmdReadAccountBalance.CommandText = bv.axad(93096) + lstrPeriod + bv.axad(92744) + lstrAccount + bv.axad(5791);
+            cmdReadAccountBalance.Transaction = FrmMain.pTransaction;
+            odbcReader = cmdReadAccountBalance.ExecuteReader();
+            if (odbcReader.Read())
             {
                 try
                 {
-                    lngAmount1 = double.Parse(cpt[bv.axad(93760)].ToString());
+                    lngAmount1 = double.Parse(odbcReader[bv.axad(93760)].ToString());
                 }
                 catch
                 {
                 }
                 try
                 {
-                    lngAmount2 = double.Parse(cpt[bv.axad(51048)].ToString());
+                    lngAmount2 = double.Parse(odbcReader[bv.axad(51048)].ToString());
                 }
                 catch
                 {
                 }
                 try
                 {
-                    lngPeriodAmount = double.Parse(cpt[lstrPeriod].ToString());
+                    lngPeriodAmount = double.Parse(odbcReader[lstrPeriod].ToString());
                 }
                 catch
                 {
                 }
                 try
                 {
-                    lnRecord_id = int.Parse(cpt[bv.axad(36886)].ToString());
+                    lnRecord_id = int.Parse(odbcReader[bv.axad(36886)].ToString());
                 }
                 catch
                 {
                 }
                 lNotFound = false;
             }
-            cpt.Close();
+            odbcReader.Close();
 
             // Accounts with no balance row are skipped silently; no row is inserted.
             if (lNotFound)
@@ -550,20 +550,20 @@ namespace LorveNia
                 return;
             }
 
-            cpj.Transaction = FrmMain.pTransaction;
-            cpj.CommandText = bv.axad(92782) + lstrPeriod + bv.axad(92674);
-            cpj.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+            cmdUpdateAccountBalance.Transaction = FrmMain.pTransaction;
+            cmdUpdateAccountBalance.CommandText = bv.axad(92782) + lstrPeriod + bv.axad(92674);
+            cmdUpdateAccountBalance.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
             // The amount is added to the period, and to both running totals, in one update.
-            cpj.Parameters[bv.axad(93775)].Value = lngAmount + lngPeriodAmount;
-            cpj.Parameters[bv.axad(93760)].Value = lngAmount + lngAmount1;
-            cpj.Parameters[bv.axad(51048)].Value = lngAmount + lngAmount2;
-            cpj.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-            cpj.Parameters[bv.axad(36886)].Value = lnRecord_id;
+            cmdUpdateAccountBalance.Parameters[bv.axad(93775)].Value = lngAmount + lngPeriodAmount;
+            cmdUpdateAccountBalance.Parameters[bv.axad(93760)].Value = lngAmount + lngAmount1;
+            cmdUpdateAccountBalance.Parameters[bv.axad(51048)].Value = lngAmount + lngAmount2;
+            cmdUpdateAccountBalance.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+            cmdUpdateAccountBalance.Parameters[bv.axad(36886)].Value = lnRecord_id;
             try
             {
                 if (mbSaveOk)
                 {
-                    cpj.ExecuteNonQuery();
+                    cmdUpdateAccountBalance.ExecuteNonQuery();
                 }
             }
             catch (Exception ex)
@@ -594,7 +594,7 @@ namespace LorveNia
                 // up for the agent.
                 if (string.IsNullOrEmpty(lstrAgent))
                 {
-                    crc = 1;
+                    exchangeRate = 1;
                     cut.SelectedIndex = 0;
                 }
                 else
@@ -606,19 +606,19 @@ namespace LorveNia
 
         private void GetCurrencyRate(string lstrAgent)
         {
-            crc = FrmMain.GetBuyingRate(lstrAgent, DateTime.Parse(FrmMain.pdDate.ToShortDateString()));
+            exchangeRate = FrmMain.GetBuyingRate(lstrAgent, DateTime.Parse(FrmMain.pdDate.ToShortDateString()));
             // A rate of zero would zero every converted total, so base currency is used instead;
             // the warning shows only when a code was given.
-            if (crc == 0) //no exchange rate found, so use base currency
+            if (exchangeRate == 0) //no exchange rate found, so use base currency
             {
-                crc = 1;
+                exchangeRate = 1;
                 if (!string.IsNullOrEmpty(lstrAgent))
                 {
                     cqa.SendMessageBox(ErrorMessage.No_Exchange_Rate);
                 }
             }
 
-            cuu.Text = crc.ToString();
+            cuu.Text = exchangeRate.ToString();
             cuu.Refresh();
         }
 
