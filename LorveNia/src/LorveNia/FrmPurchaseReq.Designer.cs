@@ -113,14 +113,14 @@ namespace LorveNia
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repUnit;
         private System.Data.DataView tblSerialQDetail;
         private System.Data.DataView listView;
-        private System.Data.DataView tbn;
-        private System.Data.DataView tcc;
+        private System.Data.DataView dvReport;
+        private System.Data.DataView dvRequisitionR;
         private System.Data.DataView tdt;
         private System.Data.DataView tdu;
-        private System.Data.DataView tee;
-        private System.Data.DataView tbi;
-        private System.Data.DataView tdr;
-        private System.Data.DataView teu;
+        private System.Data.DataView dvRequisitionDetailR;
+        private System.Data.DataView dvInventory;
+        private System.Data.DataView dvItemLookup;
+        private System.Data.DataView dvReference;
         private System.Windows.Forms.BindingSource listSource;
 
         // The pieces name some of FrmPurchaseReq.cs's controls under other names; these join them.
@@ -397,14 +397,14 @@ namespace LorveNia
             this.repUnit = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.tblSerialQDetail = new System.Data.DataView();
             this.listView = new System.Data.DataView();
-            this.tbn = new System.Data.DataView();
-            this.tcc = new System.Data.DataView();
+            this.dvReport = new System.Data.DataView();
+            this.dvRequisitionR = new System.Data.DataView();
             this.tdt = new System.Data.DataView();
             this.tdu = new System.Data.DataView();
-            this.tee = new System.Data.DataView();
-            this.tbi = new System.Data.DataView();
-            this.tdr = new System.Data.DataView();
-            this.teu = new System.Data.DataView();
+            this.dvRequisitionDetailR = new System.Data.DataView();
+            this.dvInventory = new System.Data.DataView();
+            this.dvItemLookup = new System.Data.DataView();
+            this.dvReference = new System.Data.DataView();
             this.listSource = new System.Windows.Forms.BindingSource();
 
             this.tabControl1.SuspendLayout();
@@ -422,11 +422,11 @@ namespace LorveNia
             this.listSource.DataSource = this.listView;
             this.listSource.CurrentChanged += new System.EventHandler(this.purchaseReqBindingSource_CurrentChanged);
             this.tblSerialQDetail.Table = this.dsInventory.InventorySerialQDetail;
-            this.tbi.Table = this.dsInventory.Inventory;
-            this.tdr.Table = this.dsInventory.Inventory;
-            this.tcc.Table = this.dsInventory.RequisitionR;
-            this.tee.Table = this.dsInventory.RequisitionDetailR;
-            this.teu.Table = this.dsInventoryR.PurchaseReqDetail1;
+            this.dvInventory.Table = this.dsInventory.Inventory;
+            this.dvItemLookup.Table = this.dsInventory.Inventory;
+            this.dvRequisitionR.Table = this.dsInventory.RequisitionR;
+            this.dvRequisitionDetailR.Table = this.dsInventory.RequisitionDetailR;
+            this.dvReference.Table = this.dsInventoryR.PurchaseReqDetail1;
             //
             // tabControl1: the entry page and the search page
             //
@@ -586,7 +586,7 @@ namespace LorveNia
             this.grvWaitBy.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn1, this.gridColumn2, this.gridColumn3, this.gridColumn4 });
             // The lines' item lookup on the code column.
             this.colCode.ColumnEdit = this.gridMain;
-            this.gridMain.DataSource = this.tdr;
+            this.gridMain.DataSource = this.dvItemLookup;
             this.gridMain.DisplayMember = "ProductNum";
             this.gridMain.ValueMember = "ProductNum";
             this.gridMain.View = this.gridViewMain;
@@ -645,7 +645,7 @@ namespace LorveNia
             this.xtraTabPage2.Controls.Add(this.dgReference);
             this.tabDetailsList.Controls.Add(this.gridList);
             this.dgBill.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dgBill.DataSource = this.tcc;
+            this.dgBill.DataSource = this.dvRequisitionR;
             this.dgBill.MainView = this.dgvBill;
             this.dgBill.Name = "dgBill";
             this.dgBill.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
@@ -666,7 +666,7 @@ namespace LorveNia
             this.dgvBillDetail.Name = "dgvBillDetail";
             this.dgvBillDetail.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.grdDgcItem, this.grdDgcQtyRcv, this.grdDgcQtyOutStand });
             this.dgReference.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dgReference.DataSource = this.teu;
+            this.dgReference.DataSource = this.dvReference;
             this.dgReference.MainView = this.gridView1;
             this.dgReference.Name = "dgReference";
             this.dgReference.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {

@@ -31,7 +31,7 @@ namespace LorveNia
         private OdbcDataReader reader, syu, SqlReaderStamp;
 
         private GeneralPurpose gpOC = new GeneralPurpose(), szc = new GeneralPurpose();
-        private RepAccount syc = new RepAccount();
+        private RepAccount rptRequisition = new RepAccount();
         private DataRowView drHeader, syz;
         private DialogResult dr;
         private Hashtable htAdd = new Hashtable();

@@ -175,13 +175,13 @@ namespace LorveNia
                 // Clearing the filter lets Find search every row, not only the visible ones. Find
                 // needs the view sorted on the column being searched, so the old sort is saved
                 // here and put back after the lookup.
-                this.tdr.RowFilter = "";
-                string sSort = this.tdr.Sort;
-                this.tdr.Sort = bv.axad(19219);
-                int nFound = this.tdr.Find(sCode);
+                this.dvItemLookup.RowFilter = "";
+                string sSort = this.dvItemLookup.Sort;
+                this.dvItemLookup.Sort = bv.axad(19219);
+                int nFound = this.dvItemLookup.Find(sCode);
                 if (nFound != -1)
-                    sCode = this.tdr[nFound][bv.axad(4542)].ToString();
-                this.tdr.Sort = sSort;
+                    sCode = this.dvItemLookup[nFound][bv.axad(4542)].ToString();
+                this.dvItemLookup.Sort = sSort;
                 this.dvDetailEdit[this.detailEditPosition][bv.axad(4542)] = sCode;
                 this.dvDetailEdit[this.detailEditPosition][bv.axad(17936)] = sLot;
                 // The date was checked above; a scan whose last six characters do not match the
@@ -446,19 +446,19 @@ namespace LorveNia
                     // and 24 other units give 2.
                     if ((sType == bv.axad(64356) || sType == bv.axad(33145)) && dQty2 == 0d)
                     {
-                        int nItem = this.tbi.Find(this.dvDetailEdit[nRow].Row[bv.axad(4542)].ToString());
+                        int nItem = this.dvInventory.Find(this.dvDetailEdit[nRow].Row[bv.axad(4542)].ToString());
                         if (nItem != -1)
                         {
                             try
                             {
-                                dRate = (double)this.tbi[nItem][bv.axad(61169)];
+                                dRate = (double)this.dvInventory[nItem][bv.axad(61169)];
                             }
                             catch
                             {
                             }
                             if (dRate != 0d)
                             {
-                                if (this.dvDetailEdit[nRow][bv.axad(18387)].ToString().Trim() == this.tbi[nItem][bv.axad(18387)].ToString().Trim())
+                                if (this.dvDetailEdit[nRow][bv.axad(18387)].ToString().Trim() == this.dvInventory[nItem][bv.axad(18387)].ToString().Trim())
                                     this.dvDetailEdit[nRow].Row[bv.axad(16636)] = Math.Round(dQty * dRate, 5);
                                 else
                                     this.dvDetailEdit[nRow].Row[bv.axad(16636)] = Math.Round(dQty / dRate, 5);
@@ -531,19 +531,19 @@ namespace LorveNia
                 string sType = this.dvDetailEdit[nRow].Row[bv.axad(33108)].ToString().Trim();
                 if (sType == bv.axad(64356) || sType == bv.axad(33145))
                 {
-                    int nItem = this.tbi.Find(this.dvDetailEdit[nRow].Row[bv.axad(4542)].ToString());
+                    int nItem = this.dvInventory.Find(this.dvDetailEdit[nRow].Row[bv.axad(4542)].ToString());
                     if (nItem != -1)
                     {
                         try
                         {
-                            dRate = (double)this.tbi[nItem][bv.axad(61169)];
+                            dRate = (double)this.dvInventory[nItem][bv.axad(61169)];
                         }
                         catch
                         {
                         }
                         if (dRate != 0d)
                         {
-                            if (this.dvDetailEdit[nRow][bv.axad(18387)].ToString().Trim() == this.tbi[nItem][bv.axad(18387)].ToString().Trim())
+                            if (this.dvDetailEdit[nRow][bv.axad(18387)].ToString().Trim() == this.dvInventory[nItem][bv.axad(18387)].ToString().Trim())
                                 dQty = Math.Round(dQty2 / dRate, 5);
                             else
                                 dQty = Math.Round(dQty2 * dRate, 5);

@@ -170,11 +170,11 @@ namespace LorveNia
                 case 1:
                     if (xtraTabControl1.SelectedTabPageIndex == 0)
                     {
-                        FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " : " + tcc.Count.ToString(FrmMain.pszNumberF);
+                        FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " : " + dvRequisitionR.Count.ToString(FrmMain.pszNumberF);
                     }
                     else
                     {
-                        FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " : " + teu.Count.ToString(FrmMain.pszNumberF);
+                        FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " : " + dvReference.Count.ToString(FrmMain.pszNumberF);
                     }
                     break;
             }
@@ -556,12 +556,12 @@ namespace LorveNia
             string _sActive = "";
             string _sDeclare = "";
             int _iPosition = BindingContext[dvDetailEdit].Position;
-            tbi.RowFilter = "";
-            int _index = tbi.Find(dvDetailEdit[_iPosition]["DocNo"].ToString().Trim());
+            dvInventory.RowFilter = "";
+            int _index = dvInventory.Find(dvDetailEdit[_iPosition]["DocNo"].ToString().Trim());
             if (_index != -1)
             {
-                _sActive = tbi[_index]["MiscField1"].ToString().Trim();
-                _sDeclare = tbi[_index]["MiscField5"].ToString().Trim();
+                _sActive = dvInventory[_index]["MiscField1"].ToString().Trim();
+                _sDeclare = dvInventory[_index]["MiscField5"].ToString().Trim();
             }
             tas.Clear();
             FrmMain.SetComboBoxDataUN(_sActive, tas);
@@ -680,13 +680,13 @@ namespace LorveNia
             {
                 tge = cboForm.Text;
                 szc.SaveLastReport(Text + "Report", cboForm.Text);
-                syc = new RepAccount();
-                szc.CreateReport(syc, int.Parse(cboForm.SelectedValue.ToString()));
+                rptRequisition = new RepAccount();
+                szc.CreateReport(rptRequisition, int.Parse(cboForm.SelectedValue.ToString()));
             }
             // A report tagged "New" binds to the typed dataset member, and any other report binds
             // to the other source. On each branch the data is prepared for whichever tab is
             // active.
-            if (syc.Tag.ToString() == "New")
+            if (rptRequisition.Tag.ToString() == "New")
             {
                 if (tba.SelectedIndex == 0)
                 {
@@ -696,8 +696,8 @@ namespace LorveNia
                 {
                     FillDesignDataFromList();
                 }
-                syc.DataSource = dsInventoryR;
-                syc.DataMember = "PurchaseRequisition2";
+                rptRequisition.DataSource = dsInventoryR;
+                rptRequisition.DataMember = "PurchaseRequisition2";
             }
             else
             {
@@ -709,10 +709,10 @@ namespace LorveNia
                 {
                     LoadReportRowsFromList();
                 }
-                syc.DataSource = tbn;
+                rptRequisition.DataSource = dvReport;
             }
-            FrmMain.SetRepAccount(syc);
-            ReportPrintTool _print = new ReportPrintTool(syc);
+            FrmMain.SetRepAccount(rptRequisition);
+            ReportPrintTool _print = new ReportPrintTool(rptRequisition);
             _print.Report.CreateDocument(false);
             // Direct printing resets the cursor before the modal print dialog opens; the preview
             // is shown otherwise.

@@ -13,7 +13,7 @@ namespace LorveNia
     {
         private void LoadReportRowsFromDatabase()
         {
-            FrmMain.SetReportLines(this.syc);
+            FrmMain.SetReportLines(this.rptRequisition);
             FrmMain.GetWord(bv.axad(47438));
             FrmMain.GetWord(bv.axad(47424));
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
@@ -45,15 +45,15 @@ namespace LorveNia
             for (int designLoop = lastRow; designLoop <= lastRow; designLoop++)
             {
                 // AddNew moves the binding position to the new row, so Position gives its index.
-                this.BindingContext[this.tbn].AddNew();
-                rows = this.BindingContext[this.tbn].Position;
-                this.tbn[rows][bv.axad(4345)] = this.dvLookUP[designLoop][bv.axad(19073)];
-                this.tbn[rows][bv.axad(4334)] = this.dvLookUP[designLoop][bv.axad(36002)];
-                this.tbn[rows][bv.axad(18436)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(113806)].ToString().Trim(), this.tao);
-                this.tbn[rows][bv.axad(85885)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(18393)].ToString().Trim(), this.taq);
-                this.tbn[rows][bv.axad(20400)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(20400)].ToString().Trim(), this.tap);
-                this.tbn[rows][bv.axad(18393)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(18279)].ToString().Trim(), this.tai);
-                this.tbn[rows][bv.axad(19669)] = this.dvLookUP[designLoop][bv.axad(33656)];
+                this.BindingContext[this.dvReport].AddNew();
+                rows = this.BindingContext[this.dvReport].Position;
+                this.dvReport[rows][bv.axad(4345)] = this.dvLookUP[designLoop][bv.axad(19073)];
+                this.dvReport[rows][bv.axad(4334)] = this.dvLookUP[designLoop][bv.axad(36002)];
+                this.dvReport[rows][bv.axad(18436)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(113806)].ToString().Trim(), this.tao);
+                this.dvReport[rows][bv.axad(85885)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(18393)].ToString().Trim(), this.taq);
+                this.dvReport[rows][bv.axad(20400)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(20400)].ToString().Trim(), this.tap);
+                this.dvReport[rows][bv.axad(18393)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(18279)].ToString().Trim(), this.tai);
+                this.dvReport[rows][bv.axad(19669)] = this.dvLookUP[designLoop][bv.axad(33656)];
                 this.cmdSelectByNo.Parameters[bv.axad(19073)].Value = this.dvLookUP[designLoop][bv.axad(19073)];
                 cmdMaxline.Parameters[bv.axad(18031)].Value = this.dvLookUP[designLoop][bv.axad(19073)];
                 // The scalar is the line count for this requisition and is compared with lineNo to
@@ -74,10 +74,10 @@ namespace LorveNia
                         string secondQuantityColumn = bv.axad(18361) + column.ToString();
                         string amountColumn = bv.axad(18336) + column.ToString();
                         string lineColumn = bv.axad(58821) + column.ToString();
-                        this.tbn[rows][codeColumn] = this.syu[bv.axad(4542)];
-                        this.tbn[rows][nameColumn] = this.syu[bv.axad(4525)];
+                        this.dvReport[rows][codeColumn] = this.syu[bv.axad(4542)];
+                        this.dvReport[rows][nameColumn] = this.syu[bv.axad(4525)];
                         string unit = FrmMain.GetDescription(this.syu[bv.axad(18387)].ToString().Trim(), this.taw);
-                        this.tbn[rows][unitColumn] = unit;
+                        this.dvReport[rows][unitColumn] = unit;
                         // A value that fails to parse prints as zero instead of stopping the
                         // report.
                         double value;
@@ -89,7 +89,7 @@ namespace LorveNia
                         {
                             value = 0.0;
                         }
-                        this.tbn[rows][quantityColumn] = value.ToString(FrmMain.pszNumberF0);
+                        this.dvReport[rows][quantityColumn] = value.ToString(FrmMain.pszNumberF0);
                         // Only the first quantity is totalled; the total is written to the last
                         // page row only.
                         totalQuantity += value;
@@ -101,7 +101,7 @@ namespace LorveNia
                         {
                             value = 0.0;
                         }
-                        this.tbn[rows][secondQuantityColumn] = value.ToString(FrmMain.pszNumberF0);
+                        this.dvReport[rows][secondQuantityColumn] = value.ToString(FrmMain.pszNumberF0);
                         double amount;
                         try
                         {
@@ -111,8 +111,8 @@ namespace LorveNia
                         {
                             amount = 0.0;
                         }
-                        this.tbn[rows][amountColumn] = amount.ToString(bv.axad(18363));
-                        this.tbn[rows][lineColumn] = lineNo.ToString();
+                        this.dvReport[rows][amountColumn] = amount.ToString(bv.axad(18363));
+                        this.dvReport[rows][lineColumn] = lineNo.ToString();
                         // A page is full when column reaches FrmMain.piReportLine; a new header
                         // row is started only if more lines follow (maxLine > lineNo), so the last
                         // page never ends up as an empty row. Example: with 10 lines per page and
@@ -122,18 +122,18 @@ namespace LorveNia
                             // The row is committed, then the page number is set, then it is
                             // committed again, so the page number is saved before the next row is
                             // added.
-                            this.tbn[rows].EndEdit();
-                            this.tbn[rows][bv.axad(58857)] = page;
-                            this.tbn[rows].EndEdit();
+                            this.dvReport[rows].EndEdit();
+                            this.dvReport[rows][bv.axad(58857)] = page;
+                            this.dvReport[rows].EndEdit();
                             page++;
-                            this.BindingContext[this.tbn].AddNew();
-                            rows = this.BindingContext[this.tbn].Position;
-                            this.tbn[rows][bv.axad(4345)] = this.dvLookUP[designLoop][bv.axad(19073)];
-                            this.tbn[rows][bv.axad(4334)] = this.dvLookUP[designLoop][bv.axad(36002)];
-                            this.tbn[rows][bv.axad(18436)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(113806)].ToString().Trim(), this.tao);
-                            this.tbn[rows][bv.axad(85885)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(18393)].ToString().Trim(), this.taq);
-                            this.tbn[rows][bv.axad(20400)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(20400)].ToString().Trim(), this.tap);
-                            this.tbn[rows][bv.axad(18393)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(18279)].ToString().Trim(), this.tai);
+                            this.BindingContext[this.dvReport].AddNew();
+                            rows = this.BindingContext[this.dvReport].Position;
+                            this.dvReport[rows][bv.axad(4345)] = this.dvLookUP[designLoop][bv.axad(19073)];
+                            this.dvReport[rows][bv.axad(4334)] = this.dvLookUP[designLoop][bv.axad(36002)];
+                            this.dvReport[rows][bv.axad(18436)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(113806)].ToString().Trim(), this.tao);
+                            this.dvReport[rows][bv.axad(85885)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(18393)].ToString().Trim(), this.taq);
+                            this.dvReport[rows][bv.axad(20400)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(20400)].ToString().Trim(), this.tap);
+                            this.dvReport[rows][bv.axad(18393)] = FrmMain.GetDescription(this.dvLookUP[designLoop][bv.axad(18279)].ToString().Trim(), this.tai);
                             // Reset to 0 because the column++ below brings it to 1 for the first
                             // line of the new page.
                             column = 0;
@@ -147,13 +147,13 @@ namespace LorveNia
                 this.syu.Close();
                 // The totals and page number go on the final row, so only the last page carries
                 // them.
-                this.tbn[rows][bv.axad(59236)] = totalQuantity;
-                this.tbn[rows][bv.axad(18120)] = this.dvLookUP[designLoop][bv.axad(113893)];
-                this.tbn[rows][bv.axad(58857)] = page;
-                this.tbn[rows][bv.axad(58461)] = this.szc.StrNumber(this.dvLookUP[designLoop][bv.axad(113893)].ToString().Trim());
+                this.dvReport[rows][bv.axad(59236)] = totalQuantity;
+                this.dvReport[rows][bv.axad(18120)] = this.dvLookUP[designLoop][bv.axad(113893)];
+                this.dvReport[rows][bv.axad(58857)] = page;
+                this.dvReport[rows][bv.axad(58461)] = this.szc.StrNumber(this.dvLookUP[designLoop][bv.axad(113893)].ToString().Trim());
                 try
                 {
-                    this.tbn[rows].EndEdit();
+                    this.dvReport[rows].EndEdit();
                 }
                 catch (Exception exception)
                 {
@@ -234,12 +234,12 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Same paging as the database version, but the lines come from tee, filtered to the
+        /// Same paging as the database version, but the lines come from dvRequisitionDetailR, filtered to the
         /// selected requisition, and there is no running total.
         /// </summary>
         private void LoadReportRowsFromList()
         {
-            FrmMain.SetReportLines(this.syc);
+            FrmMain.SetReportLines(this.rptRequisition);
             if (this.dsInventory.Tables[bv.axad(58688)].Rows.Count > 0)
             {
                 try
@@ -251,27 +251,27 @@ namespace LorveNia
                 }
             }
             int page = 1;
-            int lastRow = this.BindingContext[this.tcc].Position;
-            // The filter limits tee to the current requisition before itemCount is read; the
+            int lastRow = this.BindingContext[this.dvRequisitionR].Position;
+            // The filter limits dvRequisitionDetailR to the current requisition before itemCount is read; the
             // paging check depends on that count.
-            this.tee.RowFilter = bv.axad(743222) + this.tcc[lastRow][bv.axad(19073)].ToString() + bv.axad(5791);
+            this.dvRequisitionDetailR.RowFilter = bv.axad(743222) + this.dvRequisitionR[lastRow][bv.axad(19073)].ToString() + bv.axad(5791);
             for (int designLoop = lastRow; designLoop <= lastRow; designLoop++)
             {
-                this.BindingContext[this.tbn].AddNew();
-                int rows = this.BindingContext[this.tbn].Position;
-                this.tbn[rows][bv.axad(4345)] = this.tcc[designLoop][bv.axad(19073)];
-                this.tbn[rows][bv.axad(4334)] = this.tcc[designLoop][bv.axad(36002)];
-                this.tbn[rows][bv.axad(18436)] = FrmMain.GetDescription(this.tcc[designLoop][bv.axad(113806)].ToString().Trim(), this.tao);
-                this.tbn[rows][bv.axad(85885)] = FrmMain.GetDescription(this.tcc[designLoop][bv.axad(18393)].ToString().Trim(), this.taq);
-                this.tbn[rows][bv.axad(20400)] = FrmMain.GetDescription(this.tcc[designLoop][bv.axad(20400)].ToString().Trim(), this.tap);
-                this.tbn[rows][bv.axad(18393)] = FrmMain.GetDescription(this.tcc[designLoop][bv.axad(18279)].ToString().Trim(), this.tai);
-                this.tbn[rows][bv.axad(19669)] = this.tcc[designLoop][bv.axad(33656)];
-                int itemCount = this.tee.Count;
+                this.BindingContext[this.dvReport].AddNew();
+                int rows = this.BindingContext[this.dvReport].Position;
+                this.dvReport[rows][bv.axad(4345)] = this.dvRequisitionR[designLoop][bv.axad(19073)];
+                this.dvReport[rows][bv.axad(4334)] = this.dvRequisitionR[designLoop][bv.axad(36002)];
+                this.dvReport[rows][bv.axad(18436)] = FrmMain.GetDescription(this.dvRequisitionR[designLoop][bv.axad(113806)].ToString().Trim(), this.tao);
+                this.dvReport[rows][bv.axad(85885)] = FrmMain.GetDescription(this.dvRequisitionR[designLoop][bv.axad(18393)].ToString().Trim(), this.taq);
+                this.dvReport[rows][bv.axad(20400)] = FrmMain.GetDescription(this.dvRequisitionR[designLoop][bv.axad(20400)].ToString().Trim(), this.tap);
+                this.dvReport[rows][bv.axad(18393)] = FrmMain.GetDescription(this.dvRequisitionR[designLoop][bv.axad(18279)].ToString().Trim(), this.tai);
+                this.dvReport[rows][bv.axad(19669)] = this.dvRequisitionR[designLoop][bv.axad(33656)];
+                int itemCount = this.dvRequisitionDetailR.Count;
                 int lineNo = 1;
                 int column = 1;
-                for (int index = 0; index < this.tee.Count; index++)
+                for (int index = 0; index < this.dvRequisitionDetailR.Count; index++)
                 {
-                    if (this.tee[index][bv.axad(33108)].ToString().Trim() != bv.axad(64267))
+                    if (this.dvRequisitionDetailR[index][bv.axad(33108)].ToString().Trim() != bv.axad(64267))
                     {
                         string codeColumn = bv.axad(4542) + column.ToString();
                         string nameColumn = bv.axad(4525) + column.ToString();
@@ -280,68 +280,68 @@ namespace LorveNia
                         string secondQuantityColumn = bv.axad(18361) + column.ToString();
                         string amountColumn = bv.axad(18336) + column.ToString();
                         string lineColumn = bv.axad(58821) + column.ToString();
-                        this.tbn[rows][codeColumn] = this.tee[index][bv.axad(4542)];
-                        this.tbn[rows][nameColumn] = this.tee[index][bv.axad(4525)];
-                        string unit = FrmMain.GetDescription(this.tee[index][bv.axad(18387)].ToString().Trim(), this.taw);
-                        this.tbn[rows][unitColumn] = unit;
+                        this.dvReport[rows][codeColumn] = this.dvRequisitionDetailR[index][bv.axad(4542)];
+                        this.dvReport[rows][nameColumn] = this.dvRequisitionDetailR[index][bv.axad(4525)];
+                        string unit = FrmMain.GetDescription(this.dvRequisitionDetailR[index][bv.axad(18387)].ToString().Trim(), this.taw);
+                        this.dvReport[rows][unitColumn] = unit;
                         double value;
                         try
                         {
-                            value = double.Parse(this.tee[index][bv.axad(16602)].ToString());
+                            value = double.Parse(this.dvRequisitionDetailR[index][bv.axad(16602)].ToString());
                         }
                         catch
                         {
                             value = 0.0;
                         }
-                        this.tbn[rows][quantityColumn] = value.ToString(FrmMain.pszNumberF0);
+                        this.dvReport[rows][quantityColumn] = value.ToString(FrmMain.pszNumberF0);
                         try
                         {
-                            value = double.Parse(this.tee[index][bv.axad(84158)].ToString());
+                            value = double.Parse(this.dvRequisitionDetailR[index][bv.axad(84158)].ToString());
                         }
                         catch
                         {
                             value = 0.0;
                         }
-                        this.tbn[rows][secondQuantityColumn] = value.ToString(FrmMain.pszNumberF0);
+                        this.dvReport[rows][secondQuantityColumn] = value.ToString(FrmMain.pszNumberF0);
                         double amount;
                         try
                         {
-                            amount = double.Parse(this.tee[index][bv.axad(18336)].ToString());
+                            amount = double.Parse(this.dvRequisitionDetailR[index][bv.axad(18336)].ToString());
                         }
                         catch
                         {
                             amount = 0.0;
                         }
-                        this.tbn[rows][amountColumn] = amount.ToString(bv.axad(18363));
-                        this.tbn[rows][lineColumn] = lineNo.ToString();
+                        this.dvReport[rows][amountColumn] = amount.ToString(bv.axad(18363));
+                        this.dvReport[rows][lineColumn] = lineNo.ToString();
                         // itemCount includes lines that the check above skips, so the page break
                         // follows the same rule as maxLine in the database version.
                         if ((column == FrmMain.piReportLine) & (itemCount > lineNo))
                         {
-                            this.tbn[rows].EndEdit();
-                            this.tbn[rows][bv.axad(58857)] = page;
-                            this.tbn[rows].EndEdit();
+                            this.dvReport[rows].EndEdit();
+                            this.dvReport[rows][bv.axad(58857)] = page;
+                            this.dvReport[rows].EndEdit();
                             page++;
-                            this.BindingContext[this.tbn].AddNew();
-                            rows = this.BindingContext[this.tbn].Position;
-                            this.tbn[rows][bv.axad(4345)] = this.tcc[designLoop][bv.axad(19073)];
-                            this.tbn[rows][bv.axad(4334)] = this.tcc[designLoop][bv.axad(36002)];
-                            this.tbn[rows][bv.axad(18436)] = FrmMain.GetDescription(this.tcc[designLoop][bv.axad(113806)].ToString().Trim(), this.tao);
-                            this.tbn[rows][bv.axad(85885)] = FrmMain.GetDescription(this.tcc[designLoop][bv.axad(18393)].ToString().Trim(), this.taq);
-                            this.tbn[rows][bv.axad(20400)] = FrmMain.GetDescription(this.tcc[designLoop][bv.axad(20400)].ToString().Trim(), this.tap);
-                            this.tbn[rows][bv.axad(18393)] = FrmMain.GetDescription(this.tcc[designLoop][bv.axad(18279)].ToString().Trim(), this.tai);
+                            this.BindingContext[this.dvReport].AddNew();
+                            rows = this.BindingContext[this.dvReport].Position;
+                            this.dvReport[rows][bv.axad(4345)] = this.dvRequisitionR[designLoop][bv.axad(19073)];
+                            this.dvReport[rows][bv.axad(4334)] = this.dvRequisitionR[designLoop][bv.axad(36002)];
+                            this.dvReport[rows][bv.axad(18436)] = FrmMain.GetDescription(this.dvRequisitionR[designLoop][bv.axad(113806)].ToString().Trim(), this.tao);
+                            this.dvReport[rows][bv.axad(85885)] = FrmMain.GetDescription(this.dvRequisitionR[designLoop][bv.axad(18393)].ToString().Trim(), this.taq);
+                            this.dvReport[rows][bv.axad(20400)] = FrmMain.GetDescription(this.dvRequisitionR[designLoop][bv.axad(20400)].ToString().Trim(), this.tap);
+                            this.dvReport[rows][bv.axad(18393)] = FrmMain.GetDescription(this.dvRequisitionR[designLoop][bv.axad(18279)].ToString().Trim(), this.tai);
                             column = 0;
                         }
                     }
                     column++;
                     lineNo++;
                 }
-                this.tbn[rows][bv.axad(18120)] = this.tcc[designLoop][bv.axad(113893)];
-                this.tbn[rows][bv.axad(58857)] = page;
-                this.tbn[rows][bv.axad(58461)] = this.szc.StrNumber(this.tcc[designLoop][bv.axad(113893)].ToString().Trim());
+                this.dvReport[rows][bv.axad(18120)] = this.dvRequisitionR[designLoop][bv.axad(113893)];
+                this.dvReport[rows][bv.axad(58857)] = page;
+                this.dvReport[rows][bv.axad(58461)] = this.szc.StrNumber(this.dvRequisitionR[designLoop][bv.axad(113893)].ToString().Trim());
                 try
                 {
-                    this.tbn[rows].EndEdit();
+                    this.dvReport[rows].EndEdit();
                 }
                 catch (Exception exception)
                 {
@@ -370,39 +370,39 @@ namespace LorveNia
             }
             this.BindingContext[this.tdt].AddNew();
             int rows = this.BindingContext[this.tdt].Position;
-            int current = this.BindingContext[this.tcc].Position;
+            int current = this.BindingContext[this.dvRequisitionR].Position;
             // The header row has already been added at this point; with no current row it is left
             // empty.
             if (current == -1)
             {
                 return;
             }
-            this.tdt[rows][bv.axad(19073)] = this.tcc[current][bv.axad(19073)];
-            this.tdt[rows][bv.axad(36002)] = this.tcc[current][bv.axad(36002)];
-            this.tdt[rows][bv.axad(16655)] = this.tcc[current][bv.axad(16655)];
-            this.tdt[rows][bv.axad(113806)] = FrmMain.GetDescription(this.tcc[current][bv.axad(113806)].ToString().Trim(), this.tao);
-            this.tdt[rows][bv.axad(85885)] = FrmMain.GetDescription(this.tcc[current][bv.axad(18393)].ToString().Trim(), this.taq);
-            this.tdt[rows][bv.axad(20400)] = FrmMain.GetDescription(this.tcc[current][bv.axad(20400)].ToString().Trim(), this.tap);
-            this.tdt[rows][bv.axad(33656)] = this.tcc[current][bv.axad(33656)];
-            this.tdt[rows][bv.axad(18279)] = FrmMain.GetDescription(this.tcc[current][bv.axad(18279)].ToString().Trim(), this.tai);
+            this.tdt[rows][bv.axad(19073)] = this.dvRequisitionR[current][bv.axad(19073)];
+            this.tdt[rows][bv.axad(36002)] = this.dvRequisitionR[current][bv.axad(36002)];
+            this.tdt[rows][bv.axad(16655)] = this.dvRequisitionR[current][bv.axad(16655)];
+            this.tdt[rows][bv.axad(113806)] = FrmMain.GetDescription(this.dvRequisitionR[current][bv.axad(113806)].ToString().Trim(), this.tao);
+            this.tdt[rows][bv.axad(85885)] = FrmMain.GetDescription(this.dvRequisitionR[current][bv.axad(18393)].ToString().Trim(), this.taq);
+            this.tdt[rows][bv.axad(20400)] = FrmMain.GetDescription(this.dvRequisitionR[current][bv.axad(20400)].ToString().Trim(), this.tap);
+            this.tdt[rows][bv.axad(33656)] = this.dvRequisitionR[current][bv.axad(33656)];
+            this.tdt[rows][bv.axad(18279)] = FrmMain.GetDescription(this.dvRequisitionR[current][bv.axad(18279)].ToString().Trim(), this.tai);
             this.tdt[rows].EndEdit();
             // The filter is set before counting so only this requisition's items are copied.
-            this.tee.RowFilter = bv.axad(743222) + this.tcc[current][bv.axad(19073)].ToString() + bv.axad(5791);
-            for (int index = 0; index < this.tee.Count; index++)
+            this.dvRequisitionDetailR.RowFilter = bv.axad(743222) + this.dvRequisitionR[current][bv.axad(19073)].ToString() + bv.axad(5791);
+            for (int index = 0; index < this.dvRequisitionDetailR.Count; index++)
             {
                 this.BindingContext[this.tdu].AddNew();
                 rows = this.BindingContext[this.tdu].Position;
-                this.tdu[rows][bv.axad(19073)] = this.tcc[current][bv.axad(19073)];
-                this.tdu[rows][bv.axad(4542)] = this.tee[index][bv.axad(4542)];
-                this.tdu[rows][bv.axad(4525)] = this.tee[index][bv.axad(4525)];
-                string unit = FrmMain.GetDescription(this.tee[index][bv.axad(18387)].ToString().Trim(), this.taw);
+                this.tdu[rows][bv.axad(19073)] = this.dvRequisitionR[current][bv.axad(19073)];
+                this.tdu[rows][bv.axad(4542)] = this.dvRequisitionDetailR[index][bv.axad(4542)];
+                this.tdu[rows][bv.axad(4525)] = this.dvRequisitionDetailR[index][bv.axad(4525)];
+                string unit = FrmMain.GetDescription(this.dvRequisitionDetailR[index][bv.axad(18387)].ToString().Trim(), this.taw);
                 this.tdu[rows][bv.axad(18387)] = unit;
-                this.tdu[rows][bv.axad(17936)] = this.tee[index][bv.axad(17936)];
-                this.tdu[rows][bv.axad(16655)] = this.tee[index][bv.axad(16655)];
+                this.tdu[rows][bv.axad(17936)] = this.dvRequisitionDetailR[index][bv.axad(17936)];
+                this.tdu[rows][bv.axad(16655)] = this.dvRequisitionDetailR[index][bv.axad(16655)];
                 double quantity;
                 try
                 {
-                    quantity = double.Parse(this.tee[index][bv.axad(16602)].ToString());
+                    quantity = double.Parse(this.dvRequisitionDetailR[index][bv.axad(16602)].ToString());
                 }
                 catch
                 {
@@ -410,8 +410,8 @@ namespace LorveNia
                 }
                 if (quantity > 0.0)
                 {
-                    this.tdu[rows][bv.axad(16602)] = this.tee[index][bv.axad(16602)];
-                    this.tdu[rows][bv.axad(16636)] = this.tee[index][bv.axad(16636)];
+                    this.tdu[rows][bv.axad(16602)] = this.dvRequisitionDetailR[index][bv.axad(16602)];
+                    this.tdu[rows][bv.axad(16636)] = this.dvRequisitionDetailR[index][bv.axad(16636)];
                 }
                 else
                 {
@@ -622,20 +622,20 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Looks up a code in tbi and returns its description, or an empty string if the code is
+        /// Looks up a code in dvInventory and returns its description, or an empty string if the code is
         /// not found; as a side effect tac is set to the matched code, or to empty.
         /// </summary>
         private string FindDescription(string code)
         {
             // The filter is cleared first so Find searches every row.
-            this.tbi.RowFilter = "";
-            int index = this.tbi.Find(code);
+            this.dvInventory.RowFilter = "";
+            int index = this.dvInventory.Find(code);
             string description = "";
             this.tac = "";
             if (index != -1)
             {
-                this.tac = this.tbi[index][bv.axad(4542)].ToString().Trim();
-                description = this.tbi[index][bv.axad(4525)].ToString().Trim();
+                this.tac = this.dvInventory[index][bv.axad(4542)].ToString().Trim();
+                description = this.dvInventory[index][bv.axad(4525)].ToString().Trim();
             }
             return description;
         }
@@ -650,13 +650,13 @@ namespace LorveNia
             this.tge = "";
             Cursor.Current = Cursors.WaitCursor;
             INDataSet dataSet = new INDataSet();
-            this.syc = new RepAccount();
+            this.rptRequisition = new RepAccount();
             if (this.cboForm.SelectedIndex != -1)
             {
-                this.szc.CreateReport(this.syc, int.Parse(this.cboForm.SelectedValue.ToString()));
+                this.szc.CreateReport(this.rptRequisition, int.Parse(this.cboForm.SelectedValue.ToString()));
             }
             DataTable table;
-            if (this.syc.Tag.ToString() == bv.axad(64388))
+            if (this.rptRequisition.Tag.ToString() == bv.axad(64388))
             {
                 table = this.dsInventoryR.Tables[bv.axad(743255)].Clone();
                 dataSet.Tables.Add(table);
@@ -668,13 +668,13 @@ namespace LorveNia
                 DataColumn childColumn = dataSet.Tables[bv.axad(743180)].Columns[bv.axad(19073)];
                 DataRelation relation = new DataRelation(bv.axad(743202), parentColumn, childColumn);
                 dataSet.Relations.Add(relation);
-                this.syc.DataSource = dataSet;
-                this.syc.DataMember = bv.axad(743255);
+                this.rptRequisition.DataSource = dataSet;
+                this.rptRequisition.DataMember = bv.axad(743255);
             }
             else
             {
-                table = this.tbn.Table.Clone();
-                this.syc.DataSource = table;
+                table = this.dvReport.Table.Clone();
+                this.rptRequisition.DataSource = table;
             }
             ReportDesigner designer = new ReportDesigner();
             // The selected value is parsed only when something is selected, as in the check above.
@@ -683,7 +683,7 @@ namespace LorveNia
                 designer.iID = int.Parse(this.cboForm.SelectedValue.ToString());
             }
             designer.szRepType = this.formatKey;
-            designer.xrDesignPanel.OpenReport(this.syc);
+            designer.xrDesignPanel.OpenReport(this.rptRequisition);
             try
             {
                 designer.ShowDialog();
