@@ -166,7 +166,7 @@ namespace LorveNia
 		private DbCommand oleDbCmd1;
 		private RepositoryItemLookUpEdit repositoryItemLookUpEditAvailableProject = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditTaxCode = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditTerms = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditAvailableProject1 = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditPriceCategory = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditAccount = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditFiscalYear = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditSalesID = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditType = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditBusinessTitle = new RepositoryItemLookUpEdit(), repositoryItemLookUpEditBusinessTitle1 = new RepositoryItemLookUpEdit();
 		private bool saveSucceeded, anjj, anje, anjd, anjg, blnToolbarToggle, blnShow, blnPrint, anji, blnRec, blnEdit;
-		private DbDataReader aniw;
+		private DbDataReader dataReader;
 		private DataRowView anjb;
 		// The save's commands (SaveData and its steps), which nothing sets up.
 		private OdbcCommand anir, aniu, anij, anic, anip, anio, anii, anin, anid;
@@ -176,7 +176,7 @@ namespace LorveNia
 		private ArrayList comboBoxAvailableProject = new ArrayList(), comboBoxTaxCode = new ArrayList(), comboBoxAccount = new ArrayList(), comboBoxFiscalYear = new ArrayList(), comboBoxBusinessTitle = new ArrayList(), comboBoxAvailableProject2 = new ArrayList(), anls = new ArrayList(), comboBoxTerms = new ArrayList(), comboBoxTerms1 = new ArrayList(), comboBoxTaxCode1 = new ArrayList(), comboBoxDepartment = new ArrayList(), comboBoxPriceType = new ArrayList(), comboBoxAccount1 = new ArrayList(), comboBoxSalesID = new ArrayList(), comboBoxBusinessTitle1 = new ArrayList(), comboBoxSalesID1 = new ArrayList(), comboBoxType = new ArrayList(), comboBoxProject = new ArrayList(), comboBoxGrid = new ArrayList(), comboBoxBranch = new ArrayList(), comboAvailableJob = new ArrayList(), comboProject = new ArrayList(), comboBoxLocalDepartmentID = new ArrayList(), comboBoxItemParent = new ArrayList(), comboBoxOrderSource = new ArrayList(), comboBoxAccountTitle = new ArrayList(), comboBoxList1 = new ArrayList(), comboBoxList2 = new ArrayList(), comboBoxFiscalYear1 = new ArrayList(), comboBoxAvailableProject1 = new ArrayList(), comboBoxAvailableProject3 = new ArrayList(), comboBoxAvailableProject4 = new ArrayList();
 		private DialogResult dlgResult, ankl;
 		private string ankj, ankk, txtInventory, txtVAT, txtOutputSales, txtSalesDiscount, txtCash, txtADS, txtTotalTitle, txtSalesDepartmentTitle, txtOutputSalesTitle, txtADSTitle, txtSalesDiscountTitle, txtCashTitle, ankf, ankg, ankh, anki, anjx, anka, anjy, ankb, ankc, ankd, anjz, anke;
-		private MemoryStream anqv = new MemoryStream();
+		private MemoryStream detailLayoutStream = new MemoryStream();
 		private DataView arlTerm = new DataView(), arlTaxCode = new DataView(), anqt = new DataView(), anmh = new DataView();
 		// The lines (dvPurchaseDetail), which the toolbar's delete counts on the entry tab before DeleteRecord removes
 		// the current row.

@@ -372,33 +372,33 @@ namespace LorveNia
                 // given the connection's open transaction, or executing it throws.
                 anin.CommandText = StringTable.Get(93096) + sPeriodField + StringTable.Get(92744) + sCodeSort[iRow].Replace("'", "''") + StringTable.Get(5791);
                 anin.Transaction = FrmMain.pTransaction;
-                aniw = anin.ExecuteReader();
-                if (aniw.HasRows && aniw.Read())
+                dataReader = anin.ExecuteReader();
+                if (dataReader.HasRows && dataReader.Read())
                 {
                     try
                     {
-                        dBalance1 = double.Parse(aniw[StringTable.Get(93760)].ToString());
+                        dBalance1 = double.Parse(dataReader[StringTable.Get(93760)].ToString());
                     }
                     catch
                     {
                     }
                     try
                     {
-                        dBalance2 = double.Parse(aniw[StringTable.Get(51048)].ToString());
+                        dBalance2 = double.Parse(dataReader[StringTable.Get(51048)].ToString());
                     }
                     catch
                     {
                     }
                     try
                     {
-                        dPeriod = double.Parse(aniw[sPeriodField].ToString());
+                        dPeriod = double.Parse(dataReader[sPeriodField].ToString());
                     }
                     catch
                     {
                     }
                     try
                     {
-                        iRecId = int.Parse(aniw[StringTable.Get(36886)].ToString());
+                        iRecId = int.Parse(dataReader[StringTable.Get(36886)].ToString());
                     }
                     catch
                     {
@@ -407,7 +407,7 @@ namespace LorveNia
                 }
                 // Closed before moving on so the next iteration's ExecuteReader doesn't find it
                 // still open.
-                aniw.Close();
+                dataReader.Close();
 
                 // A code with no balance row is skipped, not created. Values that fail to parse
                 // are treated as 0.

@@ -400,21 +400,21 @@ namespace LorveNia
             }
 
             anii.Parameters[bv.axad(4542)].Value = productId;
-            aniw = anii.ExecuteReader();
+            dataReader = anii.ExecuteReader();
             // If the reader returns several rows, the values from the last one win. rowId stays -1
             // when none is returned.
-            while (aniw.Read())
+            while (dataReader.Read())
             {
-                try { lastCost = double.Parse(aniw[bv.axad(33032)].ToString()); }
+                try { lastCost = double.Parse(dataReader[bv.axad(33032)].ToString()); }
                 catch { lastCost = 0; }
-                try { balanceQty = double.Parse(aniw[bv.axad(4160)].ToString()); }
+                try { balanceQty = double.Parse(dataReader[bv.axad(4160)].ToString()); }
                 catch { balanceQty = 0; }
-                try { balanceAmount = double.Parse(aniw[bv.axad(33055)].ToString()); }
+                try { balanceAmount = double.Parse(dataReader[bv.axad(33055)].ToString()); }
                 catch { balanceAmount = 0; }
 
-                rowId = int.Parse(aniw[bv.axad(36886)].ToString());
+                rowId = int.Parse(dataReader[bv.axad(36886)].ToString());
             }
-            aniw.Close();
+            dataReader.Close();
 
             // No matching row: saveSucceeded goes false and the transaction is rolled back here. Later
             // steps in SaveData and the execute below are all gated on saveSucceeded, so nothing more runs
@@ -618,8 +618,8 @@ namespace LorveNia
             // Snapshots the current detail layout before the saved one is restored, so
             // ResetLayoutClick can return to it. The rewind lets the next read start at the
             // beginning.
-            anpf.SaveLayoutToStream(anqv);
-            anqv.Seek(0, SeekOrigin.Begin);
+            anpf.SaveLayoutToStream(detailLayoutStream);
+            detailLayoutStream.Seek(0, SeekOrigin.Begin);
 
             annb.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + annb.Name);
             anof.RestoreLayoutFromRegistry(bv.axad(36935) + this.Text + anof.Name);
@@ -650,8 +650,8 @@ namespace LorveNia
         private void ResetLayoutClick(object sender, EventArgs e)
         {
             // Rewinding after the read allows the reset to be used again.
-            anpf.RestoreLayoutFromStream(anqv);
-            anqv.Seek(0, SeekOrigin.Begin);
+            anpf.RestoreLayoutFromStream(detailLayoutStream);
+            detailLayoutStream.Seek(0, SeekOrigin.Begin);
         }
 
         private void TabControl_SelectedIndexChanged(object sender, EventArgs e)
