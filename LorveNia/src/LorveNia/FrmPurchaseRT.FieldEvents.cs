@@ -11,15 +11,15 @@ namespace LorveNia
 	public partial class FrmPurchaseRT : MDIForm
 	{
 		/// <summary>
-		/// Lists the current aaqp row as address lines in aasu. While aamu is set, or aamt is set
+		/// Lists the current aaqp row as address lines in aasu. While isAdding is set, or isEditing is set
 		/// with focus in aayp, it also copies that row's fields into the current aaqo row and
 		/// recalculates totals.
 		/// </summary>
 		private void ShowSupplier()
 		{
-			// && binds tighter than ||, so this returns when aaqo is empty, or when aamu is set
+			// && binds tighter than ||, so this returns when aaqo is empty, or when isAdding is set
 			// but aamy is not yet.
-			if (!this.aamy && this.aamu || this.aaqo.Count == 0)
+			if (!this.aamy && this.isAdding || this.aaqo.Count == 0)
 			{
 				return;
 			}
@@ -87,12 +87,12 @@ namespace LorveNia
 				catch
 				{
 				}
-				if (this.aamu)
+				if (this.isAdding)
 				{
 					// A new entry gets the program date plus piExpiryDays.
 					this.aath.Value = FrmMain.pdDate.AddDays((double)FrmMain.piExpiryDays);
 				}
-				if (this.aamu || (this.aamt && this.aayp.EditorContainsFocus))
+				if (this.isAdding || (this.isEditing && this.aayp.EditorContainsFocus))
 				{
 					this.aamo = (DataRowView)this.BindingContext[this.aaqo].Current;
 					this.aamo[bv.axad(18157)] = this.aaqp[position][bv.axad(18157)];
@@ -249,7 +249,7 @@ namespace LorveNia
 			else
 			{
 				// Once aaok holds a number for a new entry, typing in the box is refused.
-				if (this.aamu && !string.IsNullOrEmpty(this.aaok))
+				if (this.isAdding && !string.IsNullOrEmpty(this.aaok))
 				{
 					this.aamr.SendMessageBox(ErrorMessage.Can_not_change);
 					e.Handled = true;
@@ -259,7 +259,7 @@ namespace LorveNia
 
 		private void NumberComboBox_Leave(object sender, EventArgs e)
 		{
-			if ((this.aamt || this.aamu) && this.aamz && this.aane)
+			if ((this.isEditing || this.isAdding) && this.aamz && this.aane)
 			{
 				this.PromptSaveChanges();
 			}
@@ -352,7 +352,7 @@ namespace LorveNia
 		{
 			// ApplyNewNumber runs only until it sets aamy, so the number is applied once per new
 			// entry.
-			if (this.aamu && !this.aamy)
+			if (this.isAdding && !this.aamy)
 			{
 				this.ApplyNewNumber();
 			}
@@ -362,7 +362,7 @@ namespace LorveNia
 		private void RateTextBox_Leave(object sender, EventArgs e)
 		{
 			// aanh is set by any key except Enter, so the rate is reparsed only after typing.
-			if ((this.aamt || this.aamu) && this.aanh)
+			if ((this.isEditing || this.isAdding) && this.aanh)
 			{
 				this.aanh = false;
 				TextBox textBox = (TextBox)sender;
@@ -376,7 +376,7 @@ namespace LorveNia
 
 		private void RateTextBox_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (!this.aamu && !this.aamt)
+			if (!this.isAdding && !this.isEditing)
 			{
 				if (e.KeyChar != '\r' && e.KeyChar != (char)27)
 				{
@@ -434,7 +434,7 @@ namespace LorveNia
 
 		private void AmountTextBox_Leave(object sender, EventArgs e)
 		{
-			if (this.aamu || this.aamt)
+			if (this.isAdding || this.isEditing)
 			{
 				TextBox textBox = (TextBox)sender;
 				decimal num;
@@ -447,9 +447,9 @@ namespace LorveNia
 
 		private void EditField_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			// Any key except Enter or Escape, while neither aamu nor aamt is set, calls EditRecord and
+			// Any key except Enter or Escape, while neither isAdding nor isEditing is set, calls EditRecord and
 			// sets aanc.
-			if (!this.aamu && !this.aamt)
+			if (!this.isAdding && !this.isEditing)
 			{
 				if (e.KeyChar != '\r' && e.KeyChar != (char)27)
 				{
@@ -461,7 +461,7 @@ namespace LorveNia
 
 		private void EditCombo_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (!this.aamu && !this.aamt)
+			if (!this.isAdding && !this.isEditing)
 			{
 				if (e.KeyChar != '\r' && e.KeyChar != (char)27)
 				{
@@ -474,7 +474,7 @@ namespace LorveNia
 		private void EditField_KeyDown(object sender, KeyEventArgs e)
 		{
 			// Delete counts as an edit too. Down and Enter move focus forward; Up moves it back.
-			if (!this.aamu && !this.aamt && e.KeyCode == Keys.Delete)
+			if (!this.isAdding && !this.isEditing && e.KeyCode == Keys.Delete)
 			{
 				this.EditRecord();
 				this.aanc = true;
@@ -493,7 +493,7 @@ namespace LorveNia
 
 		private void EditDate_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (!this.aamu && !this.aamt)
+			if (!this.isAdding && !this.isEditing)
 			{
 				if (e.KeyChar != '\r' && e.KeyChar != (char)27)
 				{
@@ -505,9 +505,9 @@ namespace LorveNia
 
 		private void HeaderDate_ValueChanged(object sender, EventArgs e)
 		{
-			if (!this.aamu)
+			if (!this.isAdding)
 			{
-				if (!this.aamt&&this.aand)
+				if (!this.isEditing&&this.aand)
 				{
 					this.EditRecord();
 					this.aanc = true;
@@ -529,9 +529,9 @@ namespace LorveNia
 
 		private void HeaderList_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (!this.aamu)
+			if (!this.isAdding)
 			{
-				if (!this.aamt && this.aanf)
+				if (!this.isEditing && this.aanf)
 				{
 					this.EditRecord();
 					this.aanc = true;
@@ -551,7 +551,7 @@ namespace LorveNia
 			{
 				if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up)
 				{
-					if (!this.aamu && !this.aamt)
+					if (!this.isAdding && !this.isEditing)
 					{
 						this.EditRecord();
 						this.aanc = true;
@@ -571,7 +571,7 @@ namespace LorveNia
 		{
 			// Only changes made while the editor has focus count, so updates coming from binding
 			// are ignored.
-			if (this.aayp.EditorContainsFocus && !this.aamu && !this.aamt)
+			if (this.aayp.EditorContainsFocus && !this.isAdding && !this.isEditing)
 			{
 				this.EditRecord();
 			}
@@ -611,7 +611,7 @@ namespace LorveNia
 
 		private void OptionCheckBox_CheckedChanged(object sender, EventArgs e)
 		{
-			if (!this.aamu && !this.aamt && this.aang)
+			if (!this.isAdding && !this.isEditing && this.aang)
 			{
 				this.EditRecord();
 			}
@@ -624,7 +624,7 @@ namespace LorveNia
 
 		private void PrintCheckBox_CheckedChanged(object sender, EventArgs e)
 		{
-			if (!this.aamu && !this.aamt && this.aang)
+			if (!this.isAdding && !this.isEditing && this.aang)
 			{
 				this.EditRecord();
 			}
@@ -788,9 +788,9 @@ namespace LorveNia
 							}
 						}
 						this.aaoc += num5;
-						// Computed values go back into the row only while aamu or aamt is set.
+						// Computed values go back into the row only while isAdding or isEditing is set.
 						// Otherwise the totals are shown but the rows stay as loaded.
-						if (this.aamu || this.aamt)
+						if (this.isAdding || this.isEditing)
 						{
 							if (num4 != 0.0)
 							{
@@ -830,7 +830,7 @@ namespace LorveNia
 							}
 						}
 						this.aaoe += num6;
-						if (this.aamu || this.aamt)
+						if (this.isAdding || this.isEditing)
 						{
 							if (num4 != 0.0)
 							{

@@ -22,27 +22,27 @@ namespace LorveNia
         /// <summary>The tab control that Resize hides and ResizeEnd, Shown and Move (thisNumber) show again: the
         /// form-filling tab control aaqa.</summary>
         private System.Windows.Forms.TabControl TabControl => aaqa;
-        private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider aakj = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
-        private DevExpress.XtraReports.UI.XtraReport aakl = new DevExpress.XtraReports.UI.XtraReport();
+        private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider errorProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
+        private DevExpress.XtraReports.UI.XtraReport currentReport = new DevExpress.XtraReports.UI.XtraReport();
         private System.Data.Odbc.OdbcCommand aakm = new System.Data.Odbc.OdbcCommand();
-        // The commands of the save, cost and print steps, which InitCommands (run by the Load) sets up: aakn the line
-        // insert, aakp the line update by id, aakq the document's lines by number, aakr the item read by code, aakv and
-        // aakx the header insert and update, aakw the stock line, aalb the flags update by id; the cost steps' aalc (the
+        // The commands of the save, cost and print steps, which InitCommands (run by the Load) sets up: cmdInsertLine the line
+        // insert, cmdUpdateLine the line update by id, aakq the document's lines by number, aakr the item read by code, cmdInsertHeader and
+        // cmdUpdateHeader the header insert and update, aakw the stock line, cmdUpdateFlags the flags update by id; the cost steps' aalc (the
         // item's cost read), aale/aalf/aalg (the return log read, insert and update), aalk/aall/aalm/aaln (the
-        // PurchaseDetailLog reads by product, product and document, and id); aalq the ledger line, aamd the lines by
+        // PurchaseDetailLog reads by product, product and document, and id); cmdInsertLedger the ledger line, aamd the lines by
         // id, aame the report lines between two dates, aamg the Load's InventoryR by date. aaku, aali, aako and
         // comVendor have no set-up.
-        private System.Data.Odbc.OdbcCommand aakn => cusCommand17;
+        private System.Data.Odbc.OdbcCommand cmdInsertLine => cusCommand17;
         private System.Data.Odbc.OdbcCommand aako = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aakp => cusCommand16;
+        private System.Data.Odbc.OdbcCommand cmdUpdateLine => cusCommand16;
         private System.Data.Odbc.OdbcCommand aakq => cusCommand2;
         private System.Data.Odbc.OdbcCommand aakr => cusCommand1;
         private System.Data.Odbc.OdbcCommand aaks = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aaku = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcCommand aakv => cusCommand4;
+        private System.Data.Odbc.OdbcCommand cmdInsertHeader => cusCommand4;
         private System.Data.Odbc.OdbcCommand aakw => cusCommand5;
-        private System.Data.Odbc.OdbcCommand aakx => cusCommand6;
-        private System.Data.Odbc.OdbcCommand aalb => cusCommand36;
+        private System.Data.Odbc.OdbcCommand cmdUpdateHeader => cusCommand6;
+        private System.Data.Odbc.OdbcCommand cmdUpdateFlags => cusCommand36;
         private System.Data.Odbc.OdbcCommand aalc => cusCommand19;
         private System.Data.Odbc.OdbcCommand aald => cusCommand9;
         private System.Data.Odbc.OdbcCommand aale => cusCommand10;
@@ -56,7 +56,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand aalm => cusCommand23;
         private System.Data.Odbc.OdbcCommand aaln => cusCommand24;
         private System.Data.Odbc.OdbcCommand aalo => cusCommand32;
-        private System.Data.Odbc.OdbcCommand aalq => cusCommand14;
+        private System.Data.Odbc.OdbcCommand cmdInsertLedger => cusCommand14;
         private System.Data.Odbc.OdbcCommand aals = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aalt = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand aalu = new System.Data.Odbc.OdbcCommand();
@@ -71,7 +71,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand aame => cusCommand15;
         private System.Data.Odbc.OdbcCommand aamg => cusCommand46;
         private System.Data.Odbc.OdbcCommand aamh = new System.Data.Odbc.OdbcCommand();
-        private System.Data.Odbc.OdbcDataReader aami;
+        private System.Data.Odbc.OdbcDataReader dataReader;
         private System.Windows.Forms.ToolTip aamj = new System.Windows.Forms.ToolTip();
         private LorveNia.LorveNiaEnum.RefreshToolbarText aamk;
         private System.Drawing.Color aaml;
@@ -80,8 +80,8 @@ namespace LorveNia
         private System.Data.DataRowView aamo;
         private LorveNia.GeneralPurpose aamr = new GeneralPurpose();
         private LorveNia.GridCheckMarksSR aams = new LorveNia.GridCheckMarksSR();
-        private bool aamt;
-        private bool aamu;
+        private bool isEditing;
+        private bool isAdding;
         private bool aamv;
         private bool aamx;
         private bool aamy;
@@ -509,7 +509,7 @@ namespace LorveNia
         private bool mbIsRunning;
         // The new-record flag the number dialogs (getNumber, getNumberGR) and the edit steps read, which AddRecord
         // sets and the save/restore clears.
-        private bool mbModified => aamu;
+        private bool mbModified => isAdding;
         private double mdDisPercOld;
         private double mdExchangeRate;
         private bool mdbEditFinish { get => aane; set => aane = value; }

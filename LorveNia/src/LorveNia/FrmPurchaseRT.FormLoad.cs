@@ -39,7 +39,7 @@ namespace LorveNia
             localDateTime = localDateTime.AddDays((localDateTime.Day - 1)*-1);
             aato.Value = localDateTime;
             aats.Value = aatb.Value.Date;
-            aakl = new DevExpress.XtraReports.UI.XtraReport();
+            currentReport = new DevExpress.XtraReports.UI.XtraReport();
 
             aamr.SetComboBoxRep(bv.axad(845701), aapb); aaoz = bv.axad(845701); aapc = (System.Collections.ArrayList)aapb.Clone();
             aask.DataSource = aapb;
@@ -108,9 +108,9 @@ namespace LorveNia
             else
                 aakm.CommandText = bv.axad(96762) + FrmMain.pszFalse + bv.axad(29698);
 
-            aami = aakm.ExecuteReader();
-            while (aami.Read()) { try { aapl.Add(new AccTable(aami[0].ToString().Trim(), aami[1].ToString().Trim())); } catch { } }
-            aami.Close();
+            dataReader = aakm.ExecuteReader();
+            while (dataReader.Read()) { try { aapl.Add(new AccTable(dataReader[0].ToString().Trim(), dataReader[1].ToString().Trim())); } catch { } }
+            dataReader.Close();
             FrmSplash.piProgress = 70; aakk.Refresh();
 
             aaon = FrmMain.GetControl(bv.axad(576782));
@@ -179,7 +179,7 @@ namespace LorveNia
             SizeChanged += new System.EventHandler(FrmPurchaseRT_Resize);
             aamr.GetFormState(this);aamr.SetCustomGridSize(Text + bv.axad(71282), aazx);
 
-            aakl.DesignerLoaded += new DevExpress.XtraReports.UserDesigner.DesignerLoadedEventHandler(xrxtraReport3_DesignerLoaded);
+            currentReport.DesignerLoaded += new DevExpress.XtraReports.UserDesigner.DesignerLoadedEventHandler(xrxtraReport3_DesignerLoaded);
             SaveGridLayouts(false);
 
             if (FrmMain.pbIsMaximized) { FrmPurchaseRT_Resize(this, new System.EventArgs()); }

@@ -99,9 +99,9 @@ namespace LorveNia
 			aaqo[iPurcRT][bv.axad(98000)] = aatu[iPurchase][bv.axad(40268)];
 			aaqo[iPurcRT].EndEdit();
 			CalculateTotals();
-			// EditRecord runs only when neither aamu nor aamt is set. Otherwise the toolbar is limited
+			// EditRecord runs only when neither isAdding nor isEditing is set. Otherwise the toolbar is limited
 			// to save, restore and delete.
-			if (aamu || aamt)
+			if (isAdding || isEditing)
 			{
 				RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
 			}
@@ -117,11 +117,11 @@ namespace LorveNia
 			abaj = "";
 			Cursor.Current = Cursors.WaitCursor;
 			PODataSet dsPO = new PODataSet();
-			aakl = new XtraReport();
+			currentReport = new XtraReport();
 			GeneralPurpose oGeneralPurpose = aamr;
-			oGeneralPurpose.CreateReport(aakl, (int.Parse(aask.SelectedValue.ToString())));
+			oGeneralPurpose.CreateReport(currentReport, (int.Parse(aask.SelectedValue.ToString())));
 			DataTable dt;
-			if (aakl.Tag.ToString() == bv.axad(64388))
+			if (currentReport.Tag.ToString() == bv.axad(64388))
 			{
 				// Clone copies only the table schema, so the designer gets the columns without any
 				// data rows.
@@ -136,18 +136,18 @@ namespace LorveNia
 				// matches the detail table name.
 				relation = new DataRelation(bv.axad(112063), pc, cc);
 				dsPO.Relations.Add(relation);
-				aakl.DataSource = dsPO;
-				aakl.DataMember = bv.axad(112001);
+				currentReport.DataSource = dsPO;
+				currentReport.DataMember = bv.axad(112001);
 			}
 			else
 			{
 				dt = aasi.Table.Clone();
-				aakl.DataSource = dt;
+				currentReport.DataSource = dt;
 			}
 			ReportDesigner lzframe = new ReportDesigner();
 			lzframe.iID = int.Parse(aask.SelectedValue.ToString());
 			lzframe.szRepType = aaoz;
-			lzframe.xrDesignPanel.OpenReport(aakl);
+			lzframe.xrDesignPanel.OpenReport(currentReport);
 			// The finally block makes sure the designer is disposed and the report list refreshed
 			// even if the dialog throws.
 			try
@@ -318,7 +318,7 @@ namespace LorveNia
 				((ColumnView)aaxq).Focus();
 				((ColumnView)aaxq).FocusedColumn = aaxw;
 			}
-			if (!aamu && !aamt)
+			if (!isAdding && !isEditing)
 			{
 				EditRecord();
 				aanc = true;
@@ -369,7 +369,7 @@ namespace LorveNia
 
 		private void qtyEdit_EditValueChanged(object sender, EventArgs e)
 		{
-			if (!aamu && !aamt)
+			if (!isAdding && !isEditing)
 			{
 				EditRecord();
 				aanc = true;
@@ -379,7 +379,7 @@ namespace LorveNia
 
 		private void gvPOD_CellValueChanged(object sender, EventArgs e)
 		{
-			if (!aamu && !aamt)
+			if (!isAdding && !isEditing)
 			{
 				EditRecord();
 				aanc = true;
@@ -388,11 +388,11 @@ namespace LorveNia
 
 		private void gvPOD_CellValueChanging(object sender, EventArgs e)
 		{
-			if (!aamu && !aamt)
+			if (!isAdding && !isEditing)
 			{
-				// Setting aamt here stops EditRecord from running again in CellValueChanged while the
+				// Setting isEditing here stops EditRecord from running again in CellValueChanged while the
 				// same edit is still in progress.
-				aamt = true;
+				isEditing = true;
 				aanc = true;
 			}
 		}
@@ -510,7 +510,7 @@ namespace LorveNia
 
 		private void itemLookUp_EditValueChanged(object sender, EventArgs e)
 		{
-			if (aanm && !aamu && !aamt)
+			if (aanm && !isAdding && !isEditing)
 			{
 				EditRecord();
 			}
@@ -568,7 +568,7 @@ namespace LorveNia
 				((ColumnView)aawn).UpdateCurrentRow();
 				DefaultData(sValue);
 				SendKeys.Send(bv.axad(64415));
-				if (!aamu && !aamt)
+				if (!isAdding && !isEditing)
 				{
 					EditRecord();
 				}
@@ -751,8 +751,8 @@ namespace LorveNia
 			double dConvertQty = 0d;
 			double dRatio = 0d;
 			double dPrice = 0d;
-			// Unlike the quantity cell, this runs only while aamu or aamt is set.
-			if ((!aamu && !aamt) || !aamx)
+			// Unlike the quantity cell, this runs only while isAdding or isEditing is set.
+			if ((!isAdding && !isEditing) || !aamx)
 			{
 				return;
 			}

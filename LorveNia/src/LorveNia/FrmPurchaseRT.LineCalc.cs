@@ -13,9 +13,9 @@ namespace LorveNia
             var parsed = true;
             var unitValue = 0.0;
             var enteredValue = 0.0;
-            // Runs only while aamx is set and either aamu or aamt is set. Every path below clears
+            // Runs only while aamx is set and either isAdding or isEditing is set. Every path below clears
             // aamx, so each armed edit is applied once.
-            if ((!this.aamu && !this.aamt) || !this.aamx)
+            if ((!this.isAdding && !this.isEditing) || !this.aamx)
             {
                 return;
             }
@@ -129,7 +129,7 @@ namespace LorveNia
         {
             var parsed = true;
             var value = 0.0;
-            if ((!this.aamu && !this.aamt) || !this.aamx)
+            if ((!this.isAdding && !this.isEditing) || !this.aamx)
             {
                 return;
             }
@@ -193,7 +193,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Unlike the sibling calculations, this runs without checking aamx, aamu or aamt, but it
+        /// Unlike the sibling calculations, this runs without checking aamx, isAdding or isEditing, but it
         /// still clears aamx.
         /// </summary>
         private void dgvDetail_CalcDisc(string sEdit)
@@ -294,7 +294,7 @@ namespace LorveNia
         {
             var parsed = true;
             var value = 0.0;
-            if ((!this.aamu && !this.aamt) || !this.aamx)
+            if ((!this.isAdding && !this.isEditing) || !this.aamx)
             {
                 return;
             }

@@ -70,7 +70,7 @@ namespace LorveNia
         private LorveNiaEnum.RefreshToolbarText iToolbarText => aamk;
         private bool mbFormLoaded => aanb;
         // The editing flag, which the first edit sets and the save clears.
-        private bool mbReadOnly => aamt;
+        private bool mbReadOnly => isEditing;
         private string aaor => FrmMain.GetAccountName(aaon);
         private string aaos => FrmMain.GetAccountName(aaoo);
         private string aaot => FrmMain.GetAccountName(aaop);

@@ -20,38 +20,38 @@ namespace LorveNia {
             double adCostNoExclude = 0, adCost = 0, adCostExcludeTax = 0;
             int iAffectedRow = 0, iCostMethod = 0;
             aalc.Parameters[LorveNiaEnum.SOURCEPRODUCTCODE.enumDescription()].Value = asProductCode;
-            aami = aalc.ExecuteReader();
+            dataReader = aalc.ExecuteReader();
             // Only the last row read is kept. Each column is parsed on its own, so one unreadable
             // column leaves its value at 0 and does not stop the others.
-            while (aami.Read())
+            while (dataReader.Read())
             {
                 try
                 {
-                    adCostNoExclude = double.Parse(aami[LorveNiaEnum.piStockQty.enumDescription()].ToString());
+                    adCostNoExclude = double.Parse(dataReader[LorveNiaEnum.piStockQty.enumDescription()].ToString());
                 }
                 catch { }
                 try
                 {
-                    adCost = double.Parse(aami[LorveNiaEnum.StockOut.enumDescription()].ToString());
+                    adCost = double.Parse(dataReader[LorveNiaEnum.StockOut.enumDescription()].ToString());
                 }
                 catch { }
                 try
                 {
-                    adCostExcludeTax = double.Parse(aami["CostInLocal"].ToString());
+                    adCostExcludeTax = double.Parse(dataReader["CostInLocal"].ToString());
                 }
                 catch { }
                 try
                 {
-                    adUnitCost = double.Parse(aami["StockoutPrice"].ToString());
+                    adUnitCost = double.Parse(dataReader["StockoutPrice"].ToString());
                 }
                 catch { }
                 try
                 {
-                    adStockSellingPrice = double.Parse(aami["StockSellingPrice"].ToString());
+                    adStockSellingPrice = double.Parse(dataReader["StockSellingPrice"].ToString());
                 }
                 catch { }
             }
-            aami.Close();
+            dataReader.Close();
             // A product missing from dvInventory, or an unparsable ProductCostMethod, falls back to the
             // global FrmMain.piCost.
             int iIndex = dvInventory.Find(asProductCode);
@@ -78,24 +78,24 @@ namespace LorveNia {
                 {
                     aall.Parameters[LorveNiaEnum.SOURCEPRODUCTCODE.enumDescription()].Value = asProductCode;
                     aall.Parameters[LorveNiaEnum.SourceDocumentNumber.enumDescription()].Value = asRTNum;
-                    aami = aall.ExecuteReader();
+                    dataReader = aall.ExecuteReader();
                 }
                 else if (aiDataSet != -1)
                 {
                     aalm.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aiDataSet;
-                    aami = aalm.ExecuteReader();
+                    dataReader = aalm.ExecuteReader();
                 }
                 else
                 {
                     aalk.Parameters[LorveNiaEnum.SOURCEPRODUCTCODE.enumDescription()].Value = asProductCode;
-                    aami = aalk.ExecuteReader();
+                    dataReader = aalk.ExecuteReader();
                 }
                 try
                 {
-                    aaqs.PurchaseDetailLog.Load(aami);
+                    aaqs.PurchaseDetailLog.Load(dataReader);
                 }
                 catch { }
-                aami.Close();
+                dataReader.Close();
             }
             catch (Exception ex)
             { MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1); }
@@ -158,15 +158,15 @@ namespace LorveNia {
                                 while (iAffectedRow == 0 && mbTransSucceed)
                                 {
                                     aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
-                                    aami = aaln.ExecuteReader();
-                                    while (aami.Read())
+                                    dataReader = aaln.ExecuteReader();
+                                    while (dataReader.Read())
                                     {
-                                        try { adStockOut = double.Parse(aami[LorveNiaEnum.Quantity.enumDescription()].ToString()); }
+                                        try { adStockOut = double.Parse(dataReader[LorveNiaEnum.Quantity.enumDescription()].ToString()); }
                                         catch { adStockOut = 0; }
-                                        try { adQtyStockIn = double.Parse(aami["UsedQty"].ToString()); }
+                                        try { adQtyStockIn = double.Parse(dataReader["UsedQty"].ToString()); }
                                         catch { adQtyStockIn = 0; }
                                     }
-                                    aami.Close();
+                                    dataReader.Close();
                                     adQtyStockOut = System.Math.Round(adStockOut - adQtyStockIn, (int)FrmMain.piDecimalC);
                                     if (adQtyStockOut > adRemain)
                                         adQtyStockOut = adRemain;
@@ -205,15 +205,15 @@ namespace LorveNia {
                             while (iAffectedRow == 0 && mbTransSucceed)
                             {
                                 aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
-                                aami = aaln.ExecuteReader();
-                                while (aami.Read())
+                                dataReader = aaln.ExecuteReader();
+                                while (dataReader.Read())
                                 {
-                                    try { adStockOut = double.Parse(aami[LorveNiaEnum.Quantity.enumDescription()].ToString()); }
+                                    try { adStockOut = double.Parse(dataReader[LorveNiaEnum.Quantity.enumDescription()].ToString()); }
                                     catch { adStockOut = 0; }
-                                    try { adQtyStockIn = double.Parse(aami["UsedQty"].ToString()); }
+                                    try { adQtyStockIn = double.Parse(dataReader["UsedQty"].ToString()); }
                                     catch { adQtyStockIn = 0; }
                                 }
-                                aami.Close();
+                                dataReader.Close();
                                 adQtyStockOut = System.Math.Round(adStockOut - adQtyStockIn, (int)FrmMain.piDecimalC);
                                 if (adQtyStockOut > adRemain)
                                     adQtyStockOut = adRemain;
@@ -333,15 +333,15 @@ namespace LorveNia {
                                 while (iAffectedRow == 0 && mbTransSucceed)
                                 {
                                     aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
-                                    aami = aaln.ExecuteReader();
-                                    while (aami.Read())
+                                    dataReader = aaln.ExecuteReader();
+                                    while (dataReader.Read())
                                     {
-                                        try { adStockOut = double.Parse(aami[LorveNiaEnum.Quantity.enumDescription()].ToString()); }
+                                        try { adStockOut = double.Parse(dataReader[LorveNiaEnum.Quantity.enumDescription()].ToString()); }
                                         catch { adStockOut = 0; }
-                                        try { adQtyStockIn = double.Parse(aami["UsedQty"].ToString()); }
+                                        try { adQtyStockIn = double.Parse(dataReader["UsedQty"].ToString()); }
                                         catch { adQtyStockIn = 0; }
                                     }
-                                    aami.Close();
+                                    dataReader.Close();
                                     adQtyStockOut = System.Math.Round(adStockOut - adQtyStockIn, (int)FrmMain.piDecimalC);
                                     if (adQtyStockOut > adRemain)
                                         adQtyStockOut = adRemain;
@@ -376,15 +376,15 @@ namespace LorveNia {
                             while (iAffectedRow == 0 && mbTransSucceed)
                             {
                                 aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
-                                aami = aaln.ExecuteReader();
-                                while (aami.Read())
+                                dataReader = aaln.ExecuteReader();
+                                while (dataReader.Read())
                                 {
-                                    try { adStockOut = double.Parse(aami[LorveNiaEnum.Quantity.enumDescription()].ToString()); }
+                                    try { adStockOut = double.Parse(dataReader[LorveNiaEnum.Quantity.enumDescription()].ToString()); }
                                     catch { adStockOut = 0; }
-                                    try { adQtyStockIn = double.Parse(aami["UsedQty"].ToString()); }
+                                    try { adQtyStockIn = double.Parse(dataReader["UsedQty"].ToString()); }
                                     catch { adQtyStockIn = 0; }
                                 }
-                                aami.Close();
+                                dataReader.Close();
                                 adQtyStockOut = System.Math.Round(adStockOut - adQtyStockIn, (int)FrmMain.piDecimalC);
                                 if (adQtyStockOut > adRemain)
                                     adQtyStockOut = adRemain;
@@ -469,22 +469,22 @@ namespace LorveNia {
             bool bHaRows = true;
             aale.Parameters[LorveNiaEnum.SOURCEPRODUCTCODE.enumDescription()].Value = asProductCode;
             aale.Parameters[LorveNiaEnum.SourceDocumentNumber.enumDescription()].Value = asRTNum;
-            aami = aale.ExecuteReader();
-            if (aami.Read())
+            dataReader = aale.ExecuteReader();
+            if (dataReader.Read())
             {
                 try
                 {
-                    aaExcludeTax = double.Parse(aami[LorveNiaEnum.piStockQty.enumDescription()].ToString());
+                    aaExcludeTax = double.Parse(dataReader[LorveNiaEnum.piStockQty.enumDescription()].ToString());
                 }
                 catch { aaExcludeTax = 0; }
                 try
                 {
-                    aaUsedAmount = double.Parse(aami[LorveNiaEnum.StockOut.enumDescription()].ToString());
+                    aaUsedAmount = double.Parse(dataReader[LorveNiaEnum.StockOut.enumDescription()].ToString());
                 }
                 catch { aaUsedAmount = 0; }
                 try
                 {
-                    aiDataset = int.Parse(aami[LorveNiaEnum.planMAINID.enumDescription()].ToString());
+                    aiDataset = int.Parse(dataReader[LorveNiaEnum.planMAINID.enumDescription()].ToString());
                 }
                 catch (Exception ex)
                 {
@@ -494,7 +494,7 @@ namespace LorveNia {
                 // row added.
                 bHaRows = false;
             }
-            aami.Close();
+            dataReader.Close();
             if (!bHaRows)
             {
                 // When the stored piStockQty is 0, StockOut and planUsedPrice are written as 0
@@ -786,33 +786,33 @@ namespace LorveNia {
             // keep the literal intact.
             aalh.CommandText = LorveNiaEnum.selectBalPoint.enumDescription() + szRTTable + LorveNiaEnum.selectBalPoint2.enumDescription() + (aszProductCode == null ? "" : aszProductCode.Replace("'", "''")) + LorveNiaEnum.selectBalPoint3.enumDescription();
             aalh.Transaction = FrmMain.pTransaction;
-            aami = aalh.ExecuteReader();
-            if (aami.Read())
+            dataReader = aalh.ExecuteReader();
+            if (dataReader.Read())
             {
                 try
                 {
-                    adStockOut = double.Parse(aami[LorveNiaEnum.TotalDebit.enumDescription()].ToString());
+                    adStockOut = double.Parse(dataReader[LorveNiaEnum.TotalDebit.enumDescription()].ToString());
                 }
                 catch { }
                 try
                 {
-                    adStockCost = double.Parse(aami[LorveNiaEnum.StockIn.enumDescription()].ToString());
+                    adStockCost = double.Parse(dataReader[LorveNiaEnum.StockIn.enumDescription()].ToString());
                 }
                 catch { }
                 try
                 {
                     // The column read here has the same name as the table built above.
-                    adStockIn = double.Parse(aami[szRTTable].ToString());
+                    adStockIn = double.Parse(dataReader[szRTTable].ToString());
                 }
                 catch { }
                 try
                 {
-                    iMAIN_ID = int.Parse(aami[LorveNiaEnum.planMAINID.enumDescription()].ToString());
+                    iMAIN_ID = int.Parse(dataReader[LorveNiaEnum.planMAINID.enumDescription()].ToString());
                 }
                 catch { }
                 bHaRows = false;
             }
-            aami.Close();
+            dataReader.Close();
             if (bHaRows) return;
 
             aalj.Transaction = FrmMain.pTransaction;

@@ -133,46 +133,46 @@ namespace LorveNia
             // whatever its state on entry.
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed) FrmMain.ConnectionStd.Open();
             aakr.Parameters[bv.axad(4542)].Value = code;
-            aami = aakr.ExecuteReader();
+            dataReader = aakr.ExecuteReader();
             // Every returned row writes the same line, so the last row wins. One try covers all
             // the assignments, so a failure partway leaves the earlier fields set and skips the
             // rest silently.
-            while (aami.Read())
+            while (dataReader.Read())
             {
                 try
                 {
                     if (FrmMain.pbIsNoPOSODesc)
                     {
-                        aamn[aanv].Row[bv.axad(4525)] = aami[bv.axad(4525)];
-                        aamn[aanv].Row[bv.axad(17936)] = aami[bv.axad(59201)];
+                        aamn[aanv].Row[bv.axad(4525)] = dataReader[bv.axad(4525)];
+                        aamn[aanv].Row[bv.axad(17936)] = dataReader[bv.axad(59201)];
                     }
                     else if (FrmMain.pbIsEngThai)
                     {
                         if (FrmMain.psLanguage == bv.axad(4583))
-                            aamn[aanv].Row[bv.axad(4525)] = aami[bv.axad(58531)];
+                            aamn[aanv].Row[bv.axad(4525)] = dataReader[bv.axad(58531)];
                         else
-                            aamn[aanv].Row[bv.axad(4525)] = aami[bv.axad(59208)];
+                            aamn[aanv].Row[bv.axad(4525)] = dataReader[bv.axad(59208)];
                     }
                     else
-                        aamn[aanv].Row[bv.axad(4525)] = aami[bv.axad(58531)];
+                        aamn[aanv].Row[bv.axad(4525)] = dataReader[bv.axad(58531)];
                     // Both quantity fields start at 1. Line 144 therefore sets the line total from
                     // the same source column as the price, so a price of 250 gives a total of 250.
                     aamn[aanv].Row[bv.axad(16602)] = 1;
                     aamn[aanv].Row[bv.axad(18322)] = 1;
-                    aamn[aanv].Row[bv.axad(18361)] = aami[bv.axad(50631)];
+                    aamn[aanv].Row[bv.axad(18361)] = dataReader[bv.axad(50631)];
                     aamn[aanv].Row[bv.axad(18279)] = FrmMain.pszLocation;
-                    aamn[aanv].Row[bv.axad(18387)] = aami[bv.axad(18387)];
-                    aamn[aanv].Row[bv.axad(33108)] = aami[bv.axad(33108)];
-                    aamn[aanv].Row[bv.axad(19815)] = aami[bv.axad(19815)];
-                    aamn[aanv].Row[bv.axad(53722)] = aami[bv.axad(53722)];
-                    aamn[aanv].Row[bv.axad(53514)] = aami[bv.axad(53514)];
-                    aamn[aanv].Row[bv.axad(18336)] = aami[bv.axad(50631)];
+                    aamn[aanv].Row[bv.axad(18387)] = dataReader[bv.axad(18387)];
+                    aamn[aanv].Row[bv.axad(33108)] = dataReader[bv.axad(33108)];
+                    aamn[aanv].Row[bv.axad(19815)] = dataReader[bv.axad(19815)];
+                    aamn[aanv].Row[bv.axad(53722)] = dataReader[bv.axad(53722)];
+                    aamn[aanv].Row[bv.axad(53514)] = dataReader[bv.axad(53514)];
+                    aamn[aanv].Row[bv.axad(18336)] = dataReader[bv.axad(50631)];
                     // A header VAT rate takes precedence. When it is empty or DBNull, the rate is
                     // looked up in aaqt by the product's column. If the lookup finds nothing, the
                     // line keeps whatever rate it had.
                     if (string.IsNullOrEmpty(aaqo[BindingContext[aaqo].Position][bv.axad(17250)].ToString()))
                     {
-                        int index = aaqt.Find(aami[bv.axad(64448)].ToString());
+                        int index = aaqt.Find(dataReader[bv.axad(64448)].ToString());
                         if (index != -1)
                         {
                             aamn[aanv].Row[bv.axad(17250)] = aaqt[index][bv.axad(17250)];
@@ -188,17 +188,17 @@ namespace LorveNia
             aawm.RefreshDataSource();
             aaxp.RefreshDataSource();
             aaom = code;
-            aami.Close();
+            dataReader.Close();
             FrmMain.ConnectionStd.Close();
         }
         private void DocDateChanged(object sender, EventArgs e)
         {
-            if (!aamu && !aamt && aand)
+            if (!isAdding && !isEditing && aand)
             {
                 BeginEditMode();
                 aanc = true;
             }
-            if (!aamu && !aamt) return;
+            if (!isAdding && !isEditing) return;
             int days = 0;
             int pos = BindingContext[aaqo].Position;
             if (pos != -1)
@@ -232,7 +232,7 @@ namespace LorveNia
             // The method returns when aanb is false or either list is empty, because both aaqo and
             // aaqp are indexed below.
             if (!aanb | aaqo.Count == 0 | aaqp.Count == 0) return;
-            if (!aamu && !aamt) BeginEditMode();
+            if (!isAdding && !isEditing) BeginEditMode();
             // aanc is held false while address fields are copied, and it is set back to true only
             // when line 295 is reached.
             aanc = false;
@@ -260,79 +260,79 @@ namespace LorveNia
                     // A quote in the key is doubled so it is read as part of the string literal
                     // rather than ending it.
                     cmdAddress.CommandText = bv.axad(637945) + aaqp[pos][bv.axad(18157)].ToString().Trim().Replace("'", "''") + bv.axad(5791);
-                    aami = cmdAddress.ExecuteReader();
-                    if (aami.Read())
+                    dataReader = cmdAddress.ExecuteReader();
+                    if (dataReader.Read())
                     {
                         try
                         {
-                            aamo[bv.axad(20372)] = aami[bv.axad(59306)];
-                            aamo[bv.axad(20449)] = aami[bv.axad(59308)];
-                            aamo[bv.axad(20466)] = aami[bv.axad(58970)];
-                            aamo[bv.axad(20431)] = aami[bv.axad(58960)];
-                            aamo[bv.axad(20443)] = aami[bv.axad(58954)];
-                            aamo[bv.axad(20277)] = aami[bv.axad(58957)];
-                            aamo[bv.axad(20225)] = aami[bv.axad(59002)];
+                            aamo[bv.axad(20372)] = dataReader[bv.axad(59306)];
+                            aamo[bv.axad(20449)] = dataReader[bv.axad(59308)];
+                            aamo[bv.axad(20466)] = dataReader[bv.axad(58970)];
+                            aamo[bv.axad(20431)] = dataReader[bv.axad(58960)];
+                            aamo[bv.axad(20443)] = dataReader[bv.axad(58954)];
+                            aamo[bv.axad(20277)] = dataReader[bv.axad(58957)];
+                            aamo[bv.axad(20225)] = dataReader[bv.axad(59002)];
                         }
                         catch { }
                     }
-                    aami.Close();
+                    dataReader.Close();
                     break;
                 case 2:
                     cmdAddress.CommandText = bv.axad(637521) + aaqp[pos][bv.axad(18157)].ToString().Trim().Replace("'", "''") + bv.axad(5791);
-                    aami = cmdAddress.ExecuteReader();
-                    if (aami.Read())
+                    dataReader = cmdAddress.ExecuteReader();
+                    if (dataReader.Read())
                     {
                         try
                         {
-                            aamo[bv.axad(20372)] = aami[bv.axad(59072)];
-                            aamo[bv.axad(20449)] = aami[bv.axad(59130)];
-                            aamo[bv.axad(20466)] = aami[bv.axad(59120)];
-                            aamo[bv.axad(20431)] = aami[bv.axad(59118)];
-                            aamo[bv.axad(20443)] = aami[bv.axad(59104)];
-                            aamo[bv.axad(20277)] = aami[bv.axad(59035)];
-                            aamo[bv.axad(20225)] = aami[bv.axad(59024)];
+                            aamo[bv.axad(20372)] = dataReader[bv.axad(59072)];
+                            aamo[bv.axad(20449)] = dataReader[bv.axad(59130)];
+                            aamo[bv.axad(20466)] = dataReader[bv.axad(59120)];
+                            aamo[bv.axad(20431)] = dataReader[bv.axad(59118)];
+                            aamo[bv.axad(20443)] = dataReader[bv.axad(59104)];
+                            aamo[bv.axad(20277)] = dataReader[bv.axad(59035)];
+                            aamo[bv.axad(20225)] = dataReader[bv.axad(59024)];
                         }
                         catch { }
                     }
-                    aami.Close();
+                    dataReader.Close();
                     break;
                 case 3:
                     cmdAddress.CommandText = bv.axad(637481) + aaqp[pos][bv.axad(18157)].ToString().Trim().Replace("'", "''") + bv.axad(5791);
-                    aami = cmdAddress.ExecuteReader();
-                    if (aami.Read())
+                    dataReader = cmdAddress.ExecuteReader();
+                    if (dataReader.Read())
                     {
                         try
                         {
-                            aamo[bv.axad(20372)] = aami[bv.axad(57630)];
-                            aamo[bv.axad(20449)] = aami[bv.axad(57616)];
-                            aamo[bv.axad(20466)] = aami[bv.axad(57614)];
-                            aamo[bv.axad(20431)] = aami[bv.axad(57604)];
-                            aamo[bv.axad(20443)] = aami[bv.axad(57662)];
-                            aamo[bv.axad(20277)] = aami[bv.axad(57649)];
-                            aamo[bv.axad(20225)] = aami[bv.axad(57646)];
+                            aamo[bv.axad(20372)] = dataReader[bv.axad(57630)];
+                            aamo[bv.axad(20449)] = dataReader[bv.axad(57616)];
+                            aamo[bv.axad(20466)] = dataReader[bv.axad(57614)];
+                            aamo[bv.axad(20431)] = dataReader[bv.axad(57604)];
+                            aamo[bv.axad(20443)] = dataReader[bv.axad(57662)];
+                            aamo[bv.axad(20277)] = dataReader[bv.axad(57649)];
+                            aamo[bv.axad(20225)] = dataReader[bv.axad(57646)];
                         }
                         catch { }
                     }
-                    aami.Close();
+                    dataReader.Close();
                     break;
                 case 4:
                     cmdAddress.CommandText = bv.axad(637569) + aaqp[pos][bv.axad(18157)].ToString().Trim().Replace("'", "''") + bv.axad(5791);
-                    aami = cmdAddress.ExecuteReader();
-                    if (aami.Read())
+                    dataReader = cmdAddress.ExecuteReader();
+                    if (dataReader.Read())
                     {
                         try
                         {
-                            aamo[bv.axad(20372)] = aami[bv.axad(57780)];
-                            aamo[bv.axad(20449)] = aami[bv.axad(57774)];
-                            aamo[bv.axad(20466)] = aami[bv.axad(57764)];
-                            aamo[bv.axad(20431)] = aami[bv.axad(57426)];
-                            aamo[bv.axad(20443)] = aami[bv.axad(57428)];
-                            aamo[bv.axad(20277)] = aami[bv.axad(57423)];
-                            aamo[bv.axad(20225)] = aami[bv.axad(57412)];
+                            aamo[bv.axad(20372)] = dataReader[bv.axad(57780)];
+                            aamo[bv.axad(20449)] = dataReader[bv.axad(57774)];
+                            aamo[bv.axad(20466)] = dataReader[bv.axad(57764)];
+                            aamo[bv.axad(20431)] = dataReader[bv.axad(57426)];
+                            aamo[bv.axad(20443)] = dataReader[bv.axad(57428)];
+                            aamo[bv.axad(20277)] = dataReader[bv.axad(57423)];
+                            aamo[bv.axad(20225)] = dataReader[bv.axad(57412)];
                         }
                         catch { }
                     }
-                    aami.Close();
+                    dataReader.Close();
                     break;
             }
             aamo.EndEdit();
@@ -345,16 +345,16 @@ namespace LorveNia
             if (aask.SelectedIndex == -1) return;
             Cursor.Current = Cursors.WaitCursor;
             // The report is rebuilt and the choice saved only when the selected name differs from
-            // the cached one. Otherwise the existing aakl is reused with fresh data.
+            // the cached one. Otherwise the existing currentReport is reused with fresh data.
             if (abaj != aask.Text)
             {
                 abaj = aask.Text;
                 aamr.SaveLastReport(this.Text + bv.axad(85031), aask.Text);
-                aakl = new XtraReport();
-                aamr.CreateReport(aakl, int.Parse(aask.SelectedValue.ToString()));
+                currentReport = new XtraReport();
+                aamr.CreateReport(currentReport, int.Parse(aask.SelectedValue.ToString()));
             }
             // Tag selects the data-building path, and a report with no Tag throws here.
-            if (aakl.Tag.ToString() == bv.axad(64388))
+            if (currentReport.Tag.ToString() == bv.axad(64388))
             {
                 if (aaqa.SelectedIndex == 0)
                 {
@@ -365,8 +365,8 @@ namespace LorveNia
                 }
                 else
                     DSPartial();
-                aakl.DataSource = aatv;
-                aakl.DataMember = bv.axad(112001);
+                currentReport.DataSource = aatv;
+                currentReport.DataMember = bv.axad(112001);
             }
             else
             {
@@ -374,12 +374,12 @@ namespace LorveNia
                     DataNotFull();
                 else
                     DataFull();
-                aakl.DataSource = aasi;
+                currentReport.DataSource = aasi;
             }
-            ReportPrintTool prntrep = new ReportPrintTool(aakl);
+            ReportPrintTool prntrep = new ReportPrintTool(currentReport);
             // The document is built before the dialog opens, so both printing and preview see the
             // data filled above.
-            aakl.CreateDocument(false);
+            currentReport.CreateDocument(false);
             if (aank)
             {
                 Cursor.Current = Cursors.Default;
@@ -387,12 +387,12 @@ namespace LorveNia
             }
             else
                 prntrep.ShowPreviewDialog();
-            // Only the print tool is disposed. aakl stays cached for reuse by line 303.
+            // Only the print tool is disposed. currentReport stays cached for reuse by line 303.
             prntrep.Dispose();
         }
         private void DataNotFull()
         {
-            FrmMain.SetReportLines(aakl);
+            FrmMain.SetReportLines(currentReport);
             string lsWord1 = FrmMain.GetWord(bv.axad(47438));
             string lsWord2 = FrmMain.GetWord(bv.axad(47424));
             string lsDesc = "";
@@ -466,13 +466,13 @@ namespace LorveNia
                 lcmdSerial.Parameters[bv.axad(40268)].Value = aaqo[li][bv.axad(40268)];
                 lItemCount = aamn.Count;
                 lItem = 1;
-                aami = aakq.ExecuteReader();
+                dataReader = aakq.ExecuteReader();
                 lcInvoice = 1;
                 mcTotalAmount = 0;
                 mcDiscount = 0;
                 mcTotalQty = 0;
                 mcTotalFree = 0;
-                while (aami.Read())
+                while (dataReader.Read())
                 {
                     // Report columns are addressed by a base name plus the 1-based slot number, so
                     // lcInvoice must stay within 1..FrmMain.piReportLine.
@@ -484,13 +484,13 @@ namespace LorveNia
                     LnDiscount = bv.axad(16555) + lcInvoice.ToString();
                     LnTotalAmount = bv.axad(18336) + lcInvoice.ToString();
                     LnFree = bv.axad(17936) + lcInvoice.ToString();
-                    aasi[liCount][LnStatementNo] = aami[bv.axad(4542)];
-                    aasi[liCount][LnDescription] = aami[bv.axad(4525)];
-                    lsUnit = FrmMain.GetDescription(aami[bv.axad(18387)].ToString().Trim(), aapr);
+                    aasi[liCount][LnStatementNo] = dataReader[bv.axad(4542)];
+                    aasi[liCount][LnDescription] = dataReader[bv.axad(4525)];
+                    lsUnit = FrmMain.GetDescription(dataReader[bv.axad(18387)].ToString().Trim(), aapr);
                     aasi[liCount][LnUnit] = lsUnit;
                     try
                     {
-                        lcQuantity = double.Parse(aami[bv.axad(16602)].ToString());
+                        lcQuantity = double.Parse(dataReader[bv.axad(16602)].ToString());
                     }
                     catch
                     {
@@ -508,7 +508,7 @@ namespace LorveNia
                     mcTotalQty += lcQuantity;
                     try
                     {
-                        lcQuantity = double.Parse(aami[bv.axad(18361)].ToString());
+                        lcQuantity = double.Parse(dataReader[bv.axad(18361)].ToString());
                     }
                     catch
                     {
@@ -517,7 +517,7 @@ namespace LorveNia
                     aasi[liCount][LnPrice] = lcQuantity.ToString(FrmMain.pszNumberF000);
                     try
                     {
-                        lcDiscount = double.Parse(aami[bv.axad(16555)].ToString());
+                        lcDiscount = double.Parse(dataReader[bv.axad(16555)].ToString());
                     }
                     catch
                     {
@@ -527,7 +527,7 @@ namespace LorveNia
                     aasi[liCount][LnDiscount] = lcDiscount.ToString(bv.axad(18363));
                     try
                     {
-                        lcAmount = double.Parse(aami[bv.axad(18336)].ToString());
+                        lcAmount = double.Parse(dataReader[bv.axad(18336)].ToString());
                     }
                     catch
                     {
@@ -538,7 +538,7 @@ namespace LorveNia
                     aasi[liCount][LnTotalAmount] = lcAmount.ToString(bv.axad(18363));
                     // Serial numbers take the slots after the item line. FrmMain.piSerial serials
                     // share one slot, joined by a separator.
-                    if (aami[bv.axad(33108)].ToString().Trim() == bv.axad(18222))
+                    if (dataReader[bv.axad(33108)].ToString().Trim() == bv.axad(18222))
                     {
                         if (lcInvoice == FrmMain.piReportLine)
                         {
@@ -547,7 +547,7 @@ namespace LorveNia
                             lcInvoice = 0;
                         }
                         lcInvoice++;
-                        lcmdSerial.Parameters[bv.axad(4542)].Value = aami[bv.axad(4542)];
+                        lcmdSerial.Parameters[bv.axad(4542)].Value = dataReader[bv.axad(4542)];
                         lPRecordset = lcmdSerial.ExecuteReader();
                         lSerialCount = 0;
                         lsNote = "";
@@ -598,7 +598,7 @@ namespace LorveNia
                             lcInvoice--;
                         lPRecordset.Close();
                     }
-                    if (aami[bv.axad(33108)].ToString().Trim() == bv.axad(33090))
+                    if (dataReader[bv.axad(33108)].ToString().Trim() == bv.axad(33090))
                     {
                         if (lcInvoice == FrmMain.piReportLine)
                         {
@@ -607,7 +607,7 @@ namespace LorveNia
                             lcInvoice = 0;
                         }
                         lcInvoice++;
-                        lcmdItemCD.Parameters[bv.axad(4542)].Value = aami[bv.axad(4542)];
+                        lcmdItemCD.Parameters[bv.axad(4542)].Value = dataReader[bv.axad(4542)];
                         lPRecordset = lcmdItemCD.ExecuteReader();
                         lsNote = "";
                         while (lPRecordset.Read())
@@ -669,22 +669,22 @@ namespace LorveNia
                     }
                     // Free quantity is shown in the unit from dvInventory. Which dvInventory column supplies the
                     // unit depends on whether the item's unit matches the one stored there.
-                    if (aami[bv.axad(33108)].ToString().Trim() == bv.axad(64356) ||
-                       aami[bv.axad(33108)].ToString().Trim() == bv.axad(33145))
+                    if (dataReader[bv.axad(33108)].ToString().Trim() == bv.axad(64356) ||
+                       dataReader[bv.axad(33108)].ToString().Trim() == bv.axad(33145))
                     {
                         try
                         {
-                            lcQuantity = double.Parse(aami[bv.axad(16636)].ToString());
+                            lcQuantity = double.Parse(dataReader[bv.axad(16636)].ToString());
                         }
                         catch
                         {
                             lcQuantity = 0;
                         }
                         mcTotalFree += lcQuantity;
-                        lPos = dvInventory.Find(aami[bv.axad(4542)]);
+                        lPos = dvInventory.Find(dataReader[bv.axad(4542)]);
                         if (lPos != -1)
                         {
-                            if (aami[bv.axad(18387)].ToString().Trim() == dvInventory[lPos][bv.axad(18387)].ToString().Trim())
+                            if (dataReader[bv.axad(18387)].ToString().Trim() == dvInventory[lPos][bv.axad(18387)].ToString().Trim())
                             {
                                 aasi[liCount][LnFree] = lcQuantity.ToString(FrmMain.pszNumberF0) + bv.axad(4589) +
                                 FrmMain.GetDescription(dvInventory[lPos][bv.axad(58779)].ToString().Trim(), aapr);
@@ -721,7 +721,7 @@ namespace LorveNia
                     lcInvoice++;
                     lItem++;
                 }
-                aami.Close();
+                dataReader.Close();
                 try
                 {
                     lcTax = (bool)aaqo[li][bv.axad(16780)];

@@ -61,16 +61,16 @@ namespace LorveNia
 
             // A failed load is swallowed. If it left no rows, the method returns below with the
             // connection closed.
-            aami = comP.ExecuteReader();
+            dataReader = comP.ExecuteReader();
             try
             {
-                TableS.Load(aami);
+                TableS.Load(dataReader);
             }
             catch
             {
 
             }
-            aami.Close();
+            dataReader.Close();
             if (TableS.Rows.Count == 0)
             {
                 FrmMain.ConnectionStd.Close();
@@ -150,7 +150,7 @@ namespace LorveNia
             iReport = Int32.Parse(comTemp.ExecuteScalar().ToString());
             iRead = 1;
 
-            aami = aakq.ExecuteReader();
+            dataReader = aakq.ExecuteReader();
             int iLine = 1;
             dOut = 0;
 
@@ -158,7 +158,7 @@ namespace LorveNia
             bool isinc;
 
             /*生成Serial欄位資料 */
-            while (aami.Read())
+            while (dataReader.Read())
             {
                 // Each page row holds piReportLine item slots in columns ending in the slot
                 // number. For slot 3 these are it_code3, remark3 and so on.
@@ -172,17 +172,17 @@ namespace LorveNia
                 string msg6 = "tax_money" + iLine.ToString();
                 string msg7 = "SubQuantity" + iLine.ToString();
 
-                aasi[iC][msg] = aami["it_code"];
-                aasi[iC][msg1] = aami["remark"];
+                aasi[iC][msg] = dataReader["it_code"];
+                aasi[iC][msg1] = dataReader["remark"];
 
-                imsg = FrmMain.GetDescription(aami["it_name"].ToString().Trim(), aapr);
+                imsg = FrmMain.GetDescription(dataReader["it_name"].ToString().Trim(), aapr);
                 aasi[iC][msg2] = imsg;
 
                 // Empty, null or non-numeric quantities count as 0 rather than stopping the
                 // document.
                 try
                 {
-                    dQuantity = Double.Parse(aami["Quantity"].ToString());
+                    dQuantity = Double.Parse(dataReader["Quantity"].ToString());
                 }
                 catch
                 {
@@ -201,7 +201,7 @@ namespace LorveNia
 
                 try
                 {
-                    dQuantity = Double.Parse(aami["QuantityPerPackage"].ToString());
+                    dQuantity = Double.Parse(dataReader["QuantityPerPackage"].ToString());
                 }
                 catch
                 {
@@ -212,7 +212,7 @@ namespace LorveNia
 
                 try
                 {
-                    dTemp = Double.Parse(aami["money"].ToString());
+                    dTemp = Double.Parse(dataReader["money"].ToString());
                 }
                 catch
                 {
@@ -223,7 +223,7 @@ namespace LorveNia
 
                 try
                 {
-                    dTax = Double.Parse(aami["tax_money"].ToString());
+                    dTax = Double.Parse(dataReader["tax_money"].ToString());
                 }
                 catch
                 {
@@ -240,7 +240,7 @@ namespace LorveNia
                 aasi[iC][msg6] = dTax.ToString("#,##0.00");
 
                 /*判斷是否印出序號明細*/
-                if (aami["serial_mode"].ToString().Trim() == "PC_TOSRIALN")
+                if (dataReader["serial_mode"].ToString().Trim() == "PC_TOSRIALN")
                 {
                     // Serial numbers go into the remark slots below the item, piSerial to a slot,
                     // joined by a full-width comma. Example: with piSerial 3, seven serials fill
@@ -253,7 +253,7 @@ namespace LorveNia
                     }
                     iLine++;
 
-                    comU.Parameters["it_code"].Value = aami["it_code"];
+                    comU.Parameters["it_code"].Value = dataReader["it_code"];
 
                     readerS = comU.ExecuteReader();
 
@@ -325,7 +325,7 @@ namespace LorveNia
                 }
 
                 /*判斷是否印出Lot明細*/
-                if (aami["serial_mode"].ToString().Trim() == "PC_TOLOTNO")
+                if (dataReader["serial_mode"].ToString().Trim() == "PC_TOLOTNO")
                 {
                     // Each lot row takes one remark slot. It holds the lot description, the lot
                     // date description, then the shipped quantity with the item's unit text from
@@ -338,7 +338,7 @@ namespace LorveNia
                     }
                     iLine++;
 
-                    comP.Parameters["it_code"].Value = aami["it_code"];
+                    comP.Parameters["it_code"].Value = dataReader["it_code"];
 
                     readerS = comP.ExecuteReader();
 
@@ -420,11 +420,11 @@ namespace LorveNia
                     readerS.Close();
                 }
 
-                if (aami["serial_mode"].ToString().Trim() == "PC_TOQTY2" || aami["serial_mode"].ToString().Trim() == "PC_TOQTYB")
+                if (dataReader["serial_mode"].ToString().Trim() == "PC_TOQTY2" || dataReader["serial_mode"].ToString().Trim() == "PC_TOQTYB")
                 {
                     try
                     {
-                        dQuantity = Double.Parse(aami["sub_quantity"].ToString());
+                        dQuantity = Double.Parse(dataReader["sub_quantity"].ToString());
                     }
                     catch
                     {
@@ -435,10 +435,10 @@ namespace LorveNia
                     // The second unit shown is the product's other name: it_name2 when the line
                     // uses it_name, otherwise it_name. With no matching product the slot stays
                     // empty, but sub_quantity is still summed.
-                    i4 = dvInventory.Find(aami["it_code"]);
+                    i4 = dvInventory.Find(dataReader["it_code"]);
                     if (i4 != -1)
                     {
-                        if (aami["it_name"].ToString().Trim() == dvInventory[i4]["it_name"].ToString().Trim())
+                        if (dataReader["it_name"].ToString().Trim() == dvInventory[i4]["it_name"].ToString().Trim())
                         {
                             aasi[iC][msg7] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + FrmMain.GetDescription(dvInventory[i4]["it_name2"].ToString().Trim(), aapr);
                         }
@@ -483,7 +483,7 @@ namespace LorveNia
                 iRead++;
             }
 
-            aami.Close();
+            dataReader.Close();
 
             try
             {
@@ -841,23 +841,23 @@ namespace LorveNia
             dvPurchaseR[iC].EndEdit();
 
             aakq.Parameters["memo_no"].Value = aamo["memo_no"];
-            aami = aakq.ExecuteReader();
+            dataReader = aakq.ExecuteReader();
 
             string sUnit;
 
-            while (aami.Read())
+            while (dataReader.Read())
             {
                 this.BindingContext[dvPurchaseDetailR].AddNew();
 
                 iC = this.BindingContext[dvPurchaseDetailR].Position;
 
-                sUnit = FrmMain.GetDescription(aami["it_name"].ToString().Trim(), aapr);
+                sUnit = FrmMain.GetDescription(dataReader["it_name"].ToString().Trim(), aapr);
                 dvPurchaseDetailR[iC]["it_name"] = sUnit;
-                dvPurchaseDetailR[iC]["spec"] = aami["spec"];
+                dvPurchaseDetailR[iC]["spec"] = dataReader["spec"];
 
                 try
                 {
-                    dQuantity = Double.Parse(aami["Quantity"].ToString());
+                    dQuantity = Double.Parse(dataReader["Quantity"].ToString());
                 }
                 catch
                 {
@@ -869,7 +869,7 @@ namespace LorveNia
 
                 try
                 {
-                    dQuantity = Double.Parse(aami["sub_quantity"].ToString());
+                    dQuantity = Double.Parse(dataReader["sub_quantity"].ToString());
                 }
                 catch
                 {
@@ -878,16 +878,16 @@ namespace LorveNia
                 dSumQuantity2 += dQuantity;
 
                 dvPurchaseDetailR[iC]["memo_no"] = aamo["memo_no"];
-                dvPurchaseDetailR[iC]["it_code"] = aami["it_code"];
-                dvPurchaseDetailR[iC]["remark"] = aami["remark"];
-                dvPurchaseDetailR[iC]["Quantity"] = aami["Quantity"];
-                dvPurchaseDetailR[iC]["sub_quantity"] = aami["sub_quantity"];
-                dvPurchaseDetailR[iC]["QuantityPerPackage"] = aami["QuantityPerPackage"];
-                dvPurchaseDetailR[iC]["tax_money"] = aami["tax_money"];
-                dvPurchaseDetailR[iC]["SubQuantity"] = aami["SubQuantity"];
-                dvPurchaseDetailR[iC]["warehouse"] = aami["warehouse"];
+                dvPurchaseDetailR[iC]["it_code"] = dataReader["it_code"];
+                dvPurchaseDetailR[iC]["remark"] = dataReader["remark"];
+                dvPurchaseDetailR[iC]["Quantity"] = dataReader["Quantity"];
+                dvPurchaseDetailR[iC]["sub_quantity"] = dataReader["sub_quantity"];
+                dvPurchaseDetailR[iC]["QuantityPerPackage"] = dataReader["QuantityPerPackage"];
+                dvPurchaseDetailR[iC]["tax_money"] = dataReader["tax_money"];
+                dvPurchaseDetailR[iC]["SubQuantity"] = dataReader["SubQuantity"];
+                dvPurchaseDetailR[iC]["warehouse"] = dataReader["warehouse"];
 
-                i4 = dvInventory.Find(aami["it_code"]);
+                i4 = dvInventory.Find(dataReader["it_code"]);
                 if (i4 != -1)
                 {
                     dvPurchaseDetailR[iC]["Barcode"] = dvInventory[i4]["barcode"];
@@ -900,7 +900,7 @@ namespace LorveNia
                 dvPurchaseDetailR[iC].EndEdit();
             }
 
-            aami.Close();
+            dataReader.Close();
         }
     }
 }

@@ -25,7 +25,7 @@ namespace LorveNia
                         }
                     }
                     this.BindingContext[aamn].RemoveAt(position);
-                    if (!aamu && !aamt) { 
+                    if (!isAdding && !isEditing) { 
 
                         EditRecord();
                     }
@@ -119,8 +119,8 @@ namespace LorveNia
                 }
 
                 aawm.DataSource = aamn;
-                aamu = false;
-                aamt = false;
+                isAdding = false;
+                isEditing = false;
                 aanc = false;
                 aamz = true;
                 aand = false;
@@ -144,9 +144,9 @@ namespace LorveNia
             {
                 gvSerial.SelectRow(0);
             }
-            if (!aamu)
+            if (!isAdding)
             {
-                if (!aamt)
+                if (!isEditing)
                 {
                     EditRecord();
                 }
@@ -167,9 +167,9 @@ namespace LorveNia
             {
                 gvTax.SelectRow(0);
             }
-            if (!aamu)
+            if (!isAdding)
             {
-                if (!aamt)
+                if (!isEditing)
                 {
                     EditRecord();
                 }
@@ -205,9 +205,9 @@ namespace LorveNia
                     }
                     catch { }
 
-                    if (aamu)
+                    if (isAdding)
                     {
-                        aamu = false;
+                        isAdding = false;
                         aayp.EditValue = vouNo;
                     }
                 }
@@ -240,8 +240,8 @@ namespace LorveNia
             }
 
             aawm.DataSource = aamn;
-            aamu = false;
-            aamt = false;
+            isAdding = false;
+            isEditing = false;
             aanc = false;
             aamz = true;
             aand = false;
@@ -276,7 +276,7 @@ namespace LorveNia
         {
             if (aanc && this.BindingContext[aamn].Count != 0)
             {
-                if (aamu || aamt)
+                if (isAdding || isEditing)
                 {
                     aapa = this.aamr.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
                     if (aapa == DialogResult.No)
@@ -324,8 +324,8 @@ namespace LorveNia
             Cancel = true;
             this.SaveGridLayouts(Cancel);
             PromptSaveChanges();
-            aamu = false;
-            aamt = false;
+            isAdding = false;
+            isEditing = false;
             aanc = false;
             FrmMain.pbMenu = true;
             if (aanq == 1)
@@ -477,7 +477,7 @@ namespace LorveNia
             switch (aaqa.SelectedIndex)
             {
                 case 0:
-                    if (aamu || aamt)
+                    if (isAdding || isEditing)
                     {
                         RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                         CalculateTotals();

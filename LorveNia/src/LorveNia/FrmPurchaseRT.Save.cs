@@ -23,17 +23,17 @@ namespace LorveNia
 			this.aamd.Parameters[(bv.axad(36886))].Value = this.aamo[(bv.axad(36886))];
 			// The lookup runs inside FrmMain.pTransaction, so it sees what this transaction has
 			// already written.
-			this.aami = this.aamd.ExecuteReader();
-			if (this.aami.HasRows)
+			this.dataReader = this.aamd.ExecuteReader();
+			if (this.dataReader.HasRows)
 			{
 				try
 				{
 					// Column 0 of the reader is the server stamp. The local stamp comes from the
 					// loaded row.
 					localStamp = (DateTime)this.aamo[(bv.axad(36750))];
-					this.aami.Read();
-					serverStamp = this.aami.GetDateTime(0);
-					lastEditor = this.aami[(bv.axad(36834))].ToString();
+					this.dataReader.Read();
+					serverStamp = this.dataReader.GetDateTime(0);
+					lastEditor = this.dataReader[(bv.axad(36834))].ToString();
 				}
 				catch
 				{
@@ -43,7 +43,7 @@ namespace LorveNia
 				}
 			}
 			// The reader is closed before any other command runs on the same connection.
-			this.aami.Close();
+			this.dataReader.Close();
 			// The stamps are compared as text in one format, so only differences that the format
 			// shows count as a conflict.
 			serverText = serverStamp.ToString(bv.axad(63509));
@@ -57,63 +57,63 @@ namespace LorveNia
 			this.aamo[bv.axad(16723)] = this.aaoi;
 			// EndEdit commits the pending edits so the parameter reads below see the new values.
 			this.aamo.EndEdit();
-			this.aakx.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
-			this.aakx.Parameters[(bv.axad(57337))].Value = this.aamo[(bv.axad(57337))];
-			this.aakx.Parameters[(bv.axad(18157))].Value = this.aaol;
-			this.aakx.Parameters[(bv.axad(20400))].Value = this.aamo[(bv.axad(20400))];
-			this.aakx.Parameters[(bv.axad(16512))].Value = this.aamo[(bv.axad(16512))];
-			this.aakx.Parameters[(bv.axad(16555))].Value = this.aamo[(bv.axad(16555))];
-			this.aakx.Parameters[(bv.axad(20099))].Value = this.aamo[(bv.axad(20099))];
-			this.aakx.Parameters[(bv.axad(94122))].Value = this.aamo[(bv.axad(94122))];
-			this.aakx.Parameters[(bv.axad(32655))].Value = this.aamo[(bv.axad(32655))];
-			this.aakx.Parameters[(bv.axad(20122))].Value = this.aamo[(bv.axad(20122))];
-			this.aakx.Parameters[(bv.axad(16780))].Value = this.aamo[(bv.axad(16780))];
-			this.aakx.Parameters[(bv.axad(57328))].Value = this.aamo[(bv.axad(57328))];
-			this.aakx.Parameters[(bv.axad(20221))].Value = this.aamo[(bv.axad(20221))];
-			this.aakx.Parameters[(bv.axad(64495))].Value = this.aamo[(bv.axad(64495))];
-			this.aakx.Parameters[(bv.axad(36219))].Value = this.aamo[(bv.axad(36219))];
-			this.aakx.Parameters[(bv.axad(97854))].Value = this.aamo[(bv.axad(97854))];
-			this.aakx.Parameters[(bv.axad(32867))].Value = this.aamo[(bv.axad(32867))];
-			this.aakx.Parameters[(bv.axad(18393))].Value = this.aamo[(bv.axad(18393))];
-			this.aakx.Parameters[(bv.axad(97968))].Value = this.aamo[(bv.axad(97968))];
-			this.aakx.Parameters[(bv.axad(98009))].Value = this.aamo[(bv.axad(98009))];
-			this.aakx.Parameters[(bv.axad(57324))].Value = this.aamo[(bv.axad(57324))];
-			this.aakx.Parameters[(bv.axad(97826))].Value = this.aamo[(bv.axad(97826))];
-			this.aakx.Parameters[(bv.axad(98000))].Value = this.aamo[(bv.axad(98000))];
-			this.aakx.Parameters[(bv.axad(16761))].Value = this.aamo[(bv.axad(16761))];
-			this.aakx.Parameters[(bv.axad(16723))].Value = this.aamo[(bv.axad(16723))];
-			this.aakx.Parameters[(bv.axad(97846))].Value = this.aamo[(bv.axad(97846))];
-			this.aakx.Parameters[(bv.axad(18874))].Value = this.aamo[(bv.axad(18874))];
-			this.aakx.Parameters[(bv.axad(93508))].Value = this.aamo[(bv.axad(93508))];
-			this.aakx.Parameters[(bv.axad(94115))].Value = this.aamo[(bv.axad(94115))];
-			this.aakx.Parameters[(bv.axad(93552))].Value = this.aaoj;
-			this.aakx.Parameters[(bv.axad(19586))].Value = this.aamo[(bv.axad(19586))];
-			this.aakx.Parameters[(bv.axad(20449))].Value = this.aamo[(bv.axad(20449))];
-			this.aakx.Parameters[(bv.axad(20466))].Value = this.aamo[(bv.axad(20466))];
-			this.aakx.Parameters[(bv.axad(20431))].Value = this.aamo[(bv.axad(20431))];
-			this.aakx.Parameters[(bv.axad(20351))].Value = this.aamo[(bv.axad(20351))];
-			this.aakx.Parameters[(bv.axad(97922))].Value = this.aamo[(bv.axad(97922))];
-			this.aakx.Parameters[(bv.axad(20372))].Value = this.aamo[(bv.axad(20372))];
-			this.aakx.Parameters[(bv.axad(20225))].Value = this.aamo[(bv.axad(20225))];
-			this.aakx.Parameters[(bv.axad(35895))].Value = this.aamo[(bv.axad(35895))];
-			this.aakx.Parameters[(bv.axad(20443))].Value = this.aamo[(bv.axad(20443))];
-			this.aakx.Parameters[(bv.axad(57232))].Value = this.aamo[(bv.axad(57232))];
-			this.aakx.Parameters[(bv.axad(19620))].Value = this.aamo[(bv.axad(19620))];
-			this.aakx.Parameters[(bv.axad(20277))].Value = this.aamo[(bv.axad(20277))];
-			this.aakx.Parameters[(bv.axad(17250))].Value = this.aamo[(bv.axad(17250))];
-			this.aakx.Parameters[(bv.axad(49854))].Value = this.aamo[(bv.axad(49854))];
-			this.aakx.Parameters[(bv.axad(16814))].Value = this.aamo[(bv.axad(16814))];
-			this.aakx.Parameters[(bv.axad(20148))].Value = this.aamo[(bv.axad(20148))];
-			this.aakx.Parameters[(bv.axad(33737))].Value = this.aamo[(bv.axad(33737))];
-			this.aakx.Parameters[(bv.axad(33685))].Value = this.aamo[(bv.axad(33685))];
-			this.aakx.Parameters[(bv.axad(33542))].Value = this.aamo[(bv.axad(33542))];
-			this.aakx.Parameters[(bv.axad(57267))].Value = this.aamo[(bv.axad(57267))];
-			this.aakx.Parameters[(bv.axad(57256))].Value = this.aamo[(bv.axad(57256))];
-			this.aakx.Parameters[(bv.axad(57249))].Value = this.aamo[(bv.axad(57249))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
+			this.cmdUpdateHeader.Parameters[(bv.axad(57337))].Value = this.aamo[(bv.axad(57337))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(18157))].Value = this.aaol;
+			this.cmdUpdateHeader.Parameters[(bv.axad(20400))].Value = this.aamo[(bv.axad(20400))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(16512))].Value = this.aamo[(bv.axad(16512))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(16555))].Value = this.aamo[(bv.axad(16555))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20099))].Value = this.aamo[(bv.axad(20099))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(94122))].Value = this.aamo[(bv.axad(94122))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(32655))].Value = this.aamo[(bv.axad(32655))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20122))].Value = this.aamo[(bv.axad(20122))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(16780))].Value = this.aamo[(bv.axad(16780))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(57328))].Value = this.aamo[(bv.axad(57328))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20221))].Value = this.aamo[(bv.axad(20221))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(64495))].Value = this.aamo[(bv.axad(64495))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(36219))].Value = this.aamo[(bv.axad(36219))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(97854))].Value = this.aamo[(bv.axad(97854))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(32867))].Value = this.aamo[(bv.axad(32867))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(18393))].Value = this.aamo[(bv.axad(18393))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(97968))].Value = this.aamo[(bv.axad(97968))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(98009))].Value = this.aamo[(bv.axad(98009))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(57324))].Value = this.aamo[(bv.axad(57324))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(97826))].Value = this.aamo[(bv.axad(97826))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(98000))].Value = this.aamo[(bv.axad(98000))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(16761))].Value = this.aamo[(bv.axad(16761))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(16723))].Value = this.aamo[(bv.axad(16723))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(97846))].Value = this.aamo[(bv.axad(97846))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(18874))].Value = this.aamo[(bv.axad(18874))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(93508))].Value = this.aamo[(bv.axad(93508))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(94115))].Value = this.aamo[(bv.axad(94115))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(93552))].Value = this.aaoj;
+			this.cmdUpdateHeader.Parameters[(bv.axad(19586))].Value = this.aamo[(bv.axad(19586))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20449))].Value = this.aamo[(bv.axad(20449))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20466))].Value = this.aamo[(bv.axad(20466))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20431))].Value = this.aamo[(bv.axad(20431))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20351))].Value = this.aamo[(bv.axad(20351))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(97922))].Value = this.aamo[(bv.axad(97922))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20372))].Value = this.aamo[(bv.axad(20372))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20225))].Value = this.aamo[(bv.axad(20225))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(35895))].Value = this.aamo[(bv.axad(35895))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20443))].Value = this.aamo[(bv.axad(20443))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(57232))].Value = this.aamo[(bv.axad(57232))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(19620))].Value = this.aamo[(bv.axad(19620))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20277))].Value = this.aamo[(bv.axad(20277))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(17250))].Value = this.aamo[(bv.axad(17250))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(49854))].Value = this.aamo[(bv.axad(49854))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(16814))].Value = this.aamo[(bv.axad(16814))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20148))].Value = this.aamo[(bv.axad(20148))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(33737))].Value = this.aamo[(bv.axad(33737))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(33685))].Value = this.aamo[(bv.axad(33685))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(33542))].Value = this.aamo[(bv.axad(33542))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(57267))].Value = this.aamo[(bv.axad(57267))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(57256))].Value = this.aamo[(bv.axad(57256))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(57249))].Value = this.aamo[(bv.axad(57249))];
 			// Writes FrmMain.pdTimeStamp, not the loaded stamp. Later saves from other forms
 			// compare against this value.
-			this.aakx.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
-			this.aakx.Parameters[(bv.axad(36886))].Value = this.aamo[(bv.axad(36886))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
+			this.cmdUpdateHeader.Parameters[(bv.axad(36886))].Value = this.aamo[(bv.axad(36886))];
 			if (serverText == localText)
 			{
 				try
@@ -122,7 +122,7 @@ namespace LorveNia
 					// skipped.
 					if (this.mbTransSucceed)
 					{
-						this.aakx.ExecuteNonQuery();
+						this.cmdUpdateHeader.ExecuteNonQuery();
 					}
 				}
 				catch (Exception ex)
@@ -184,7 +184,7 @@ namespace LorveNia
 			string lineCode = "";
 			if (this.aamn.Count > 0)
 			{
-				this.aakn.Transaction = FrmMain.pTransaction;
+				this.cmdInsertLine.Transaction = FrmMain.pTransaction;
 			}
 			for (int row = 0; row < this.aamn.Count; row++)
 			{
@@ -204,46 +204,46 @@ namespace LorveNia
 					this.aamn[row][(bv.axad(18393))] = this.aamo[(bv.axad(18393))];
 					this.aamn[row].EndEdit();
 				}
-				this.aakn.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
-				this.aakn.Parameters[(bv.axad(18336))].Value = this.aamn[row][(bv.axad(18336))];
-				this.aakn.Parameters[(bv.axad(33032))].Value = this.aamn[row][(bv.axad(33032))];
-				this.aakn.Parameters[(bv.axad(4525))].Value = this.aamn[row][(bv.axad(4525))];
-				this.aakn.Parameters[(bv.axad(16512))].Value = this.aamn[row][(bv.axad(16512))];
-				this.aakn.Parameters[(bv.axad(16555))].Value = this.aamn[row][(bv.axad(16555))];
-				this.aakn.Parameters[(bv.axad(19815))].Value = this.aamn[row][(bv.axad(19815))];
-				this.aakn.Parameters[(bv.axad(4542))].Value = this.aamn[row][(bv.axad(4542))];
-				this.aakn.Parameters[(bv.axad(53514))].Value = this.aamn[row][(bv.axad(53514))];
-				this.aakn.Parameters[(bv.axad(53507))].Value = this.aamn[row][(bv.axad(53507))];
-				this.aakn.Parameters[(bv.axad(18279))].Value = this.aamn[row][(bv.axad(18279))];
-				this.aakn.Parameters[(bv.axad(98009))].Value = this.aasg.Value.Date;
-				this.aakn.Parameters[(bv.axad(40268))].Value = this.aamo[(bv.axad(40268))];
-				this.aakn.Parameters[(bv.axad(36219))].Value = false;
-				this.aakn.Parameters[(bv.axad(16602))].Value = this.aamn[row][(bv.axad(16602))];
-				this.aakn.Parameters[(bv.axad(16636))].Value = this.aamn[row][(bv.axad(16636))];
+				this.cmdInsertLine.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
+				this.cmdInsertLine.Parameters[(bv.axad(18336))].Value = this.aamn[row][(bv.axad(18336))];
+				this.cmdInsertLine.Parameters[(bv.axad(33032))].Value = this.aamn[row][(bv.axad(33032))];
+				this.cmdInsertLine.Parameters[(bv.axad(4525))].Value = this.aamn[row][(bv.axad(4525))];
+				this.cmdInsertLine.Parameters[(bv.axad(16512))].Value = this.aamn[row][(bv.axad(16512))];
+				this.cmdInsertLine.Parameters[(bv.axad(16555))].Value = this.aamn[row][(bv.axad(16555))];
+				this.cmdInsertLine.Parameters[(bv.axad(19815))].Value = this.aamn[row][(bv.axad(19815))];
+				this.cmdInsertLine.Parameters[(bv.axad(4542))].Value = this.aamn[row][(bv.axad(4542))];
+				this.cmdInsertLine.Parameters[(bv.axad(53514))].Value = this.aamn[row][(bv.axad(53514))];
+				this.cmdInsertLine.Parameters[(bv.axad(53507))].Value = this.aamn[row][(bv.axad(53507))];
+				this.cmdInsertLine.Parameters[(bv.axad(18279))].Value = this.aamn[row][(bv.axad(18279))];
+				this.cmdInsertLine.Parameters[(bv.axad(98009))].Value = this.aasg.Value.Date;
+				this.cmdInsertLine.Parameters[(bv.axad(40268))].Value = this.aamo[(bv.axad(40268))];
+				this.cmdInsertLine.Parameters[(bv.axad(36219))].Value = false;
+				this.cmdInsertLine.Parameters[(bv.axad(16602))].Value = this.aamn[row][(bv.axad(16602))];
+				this.cmdInsertLine.Parameters[(bv.axad(16636))].Value = this.aamn[row][(bv.axad(16636))];
 				// On insert this parameter is filled from column 18322, not from its own column.
-				this.aakn.Parameters[(bv.axad(18874))].Value = this.aamn[row][(bv.axad(18322))];
+				this.cmdInsertLine.Parameters[(bv.axad(18874))].Value = this.aamn[row][(bv.axad(18322))];
 				// New lines start with zero in these two fields. The update path below sends the
 				// row's values instead.
-				this.aakn.Parameters[(bv.axad(93508))].Value = 0;
-				this.aakn.Parameters[(bv.axad(18322))].Value = this.aamn[row][(bv.axad(18322))];
-				this.aakn.Parameters[(bv.axad(93552))].Value = this.aaoj;
-				this.aakn.Parameters[(bv.axad(50447))].Value = 0;
-				this.aakn.Parameters[(bv.axad(17250))].Value = this.aamn[row][(bv.axad(17250))];
-				this.aakn.Parameters[(bv.axad(17172))].Value = this.aamn[row][(bv.axad(17172))];
-				this.aakn.Parameters[(bv.axad(18387))].Value = this.aamn[row][(bv.axad(18387))];
-				this.aakn.Parameters[(bv.axad(53722))].Value = this.aamn[row][(bv.axad(53722))];
-				this.aakn.Parameters[(bv.axad(18361))].Value = this.aamn[row][(bv.axad(18361))];
-				this.aakn.Parameters[(bv.axad(33108))].Value = this.aamn[row][(bv.axad(33108))];
-				this.aakn.Parameters[(bv.axad(18393))].Value = this.aamn[row][(bv.axad(18393))];
-				this.aakn.Parameters[(bv.axad(17936))].Value = this.aamn[row][(bv.axad(17936))];
-				this.aakn.Parameters[(bv.axad(53712))].Value = this.aamn[row][(bv.axad(53712))];
-				this.aakn.Parameters[(bv.axad(17979))].Value = this.aamn[row][(bv.axad(17979))];
-				this.aakn.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
+				this.cmdInsertLine.Parameters[(bv.axad(93508))].Value = 0;
+				this.cmdInsertLine.Parameters[(bv.axad(18322))].Value = this.aamn[row][(bv.axad(18322))];
+				this.cmdInsertLine.Parameters[(bv.axad(93552))].Value = this.aaoj;
+				this.cmdInsertLine.Parameters[(bv.axad(50447))].Value = 0;
+				this.cmdInsertLine.Parameters[(bv.axad(17250))].Value = this.aamn[row][(bv.axad(17250))];
+				this.cmdInsertLine.Parameters[(bv.axad(17172))].Value = this.aamn[row][(bv.axad(17172))];
+				this.cmdInsertLine.Parameters[(bv.axad(18387))].Value = this.aamn[row][(bv.axad(18387))];
+				this.cmdInsertLine.Parameters[(bv.axad(53722))].Value = this.aamn[row][(bv.axad(53722))];
+				this.cmdInsertLine.Parameters[(bv.axad(18361))].Value = this.aamn[row][(bv.axad(18361))];
+				this.cmdInsertLine.Parameters[(bv.axad(33108))].Value = this.aamn[row][(bv.axad(33108))];
+				this.cmdInsertLine.Parameters[(bv.axad(18393))].Value = this.aamn[row][(bv.axad(18393))];
+				this.cmdInsertLine.Parameters[(bv.axad(17936))].Value = this.aamn[row][(bv.axad(17936))];
+				this.cmdInsertLine.Parameters[(bv.axad(53712))].Value = this.aamn[row][(bv.axad(53712))];
+				this.cmdInsertLine.Parameters[(bv.axad(17979))].Value = this.aamn[row][(bv.axad(17979))];
+				this.cmdInsertLine.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
 				try
 				{
 					if (this.mbTransSucceed)
 					{
-						this.aakn.ExecuteNonQuery();
+						this.cmdInsertLine.ExecuteNonQuery();
 					}
 				}
 				catch (Exception ex)
@@ -255,48 +255,48 @@ namespace LorveNia
 			this.aamn.RowStateFilter = DataViewRowState.ModifiedCurrent;
 			if (this.aamn.Count > 0)
 			{
-				this.aakp.Transaction = FrmMain.pTransaction;
+				this.cmdUpdateLine.Transaction = FrmMain.pTransaction;
 			}
 			for (int row = 0; row < this.aamn.Count; row++)
 			{
-				this.aakp.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
-				this.aakp.Parameters[(bv.axad(18336))].Value = this.aamn[row][(bv.axad(18336))];
-				this.aakp.Parameters[(bv.axad(33032))].Value = this.aamn[row][(bv.axad(33032))];
-				this.aakp.Parameters[(bv.axad(4525))].Value = this.aamn[row][(bv.axad(4525))];
-				this.aakp.Parameters[(bv.axad(16512))].Value = this.aamn[row][(bv.axad(16512))];
-				this.aakp.Parameters[(bv.axad(16555))].Value = this.aamn[row][(bv.axad(16555))];
-				this.aakp.Parameters[(bv.axad(19815))].Value = this.aamn[row][(bv.axad(19815))];
-				this.aakp.Parameters[(bv.axad(4542))].Value = this.aamn[row][(bv.axad(4542))];
-				this.aakp.Parameters[(bv.axad(53514))].Value = this.aamn[row][(bv.axad(53514))];
-				this.aakp.Parameters[(bv.axad(53507))].Value = this.aamn[row][(bv.axad(53507))];
-				this.aakp.Parameters[(bv.axad(18279))].Value = this.aamn[row][(bv.axad(18279))];
-				this.aakp.Parameters[(bv.axad(98009))].Value = this.aasg.Value.Date;
-				this.aakp.Parameters[(bv.axad(40268))].Value = this.aamo[(bv.axad(40268))];
-				this.aakp.Parameters[(bv.axad(36219))].Value = false;
-				this.aakp.Parameters[(bv.axad(16602))].Value = this.aamn[row][(bv.axad(16602))];
-				this.aakp.Parameters[(bv.axad(16636))].Value = this.aamn[row][(bv.axad(16636))];
-				this.aakp.Parameters[(bv.axad(18874))].Value = this.aamn[row][(bv.axad(18874))];
-				this.aakp.Parameters[(bv.axad(18322))].Value = this.aamn[row][(bv.axad(18322))];
-				this.aakp.Parameters[(bv.axad(93508))].Value = this.aamn[row][(bv.axad(93508))];
-				this.aakp.Parameters[(bv.axad(93552))].Value = this.aaoj;
-				this.aakp.Parameters[(bv.axad(50447))].Value = this.aamn[row][(bv.axad(50447))];
-				this.aakp.Parameters[(bv.axad(17250))].Value = this.aamn[row][(bv.axad(17250))];
-				this.aakp.Parameters[(bv.axad(17172))].Value = this.aamn[row][(bv.axad(17172))];
-				this.aakp.Parameters[(bv.axad(18387))].Value = this.aamn[row][(bv.axad(18387))];
-				this.aakp.Parameters[(bv.axad(53722))].Value = this.aamn[row][(bv.axad(53722))];
-				this.aakp.Parameters[(bv.axad(18361))].Value = this.aamn[row][(bv.axad(18361))];
-				this.aakp.Parameters[(bv.axad(33108))].Value = this.aamn[row][(bv.axad(33108))];
-				this.aakp.Parameters[(bv.axad(18393))].Value = this.aamn[row][(bv.axad(18393))];
-				this.aakp.Parameters[(bv.axad(17936))].Value = this.aamn[row][(bv.axad(17936))];
-				this.aakp.Parameters[(bv.axad(53712))].Value = this.aamn[row][(bv.axad(53712))];
-				this.aakp.Parameters[(bv.axad(17979))].Value = this.aamn[row][(bv.axad(17979))];
-				this.aakp.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
-				this.aakp.Parameters[(bv.axad(36886))].Value = this.aamn[row][(bv.axad(36886))];
+				this.cmdUpdateLine.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
+				this.cmdUpdateLine.Parameters[(bv.axad(18336))].Value = this.aamn[row][(bv.axad(18336))];
+				this.cmdUpdateLine.Parameters[(bv.axad(33032))].Value = this.aamn[row][(bv.axad(33032))];
+				this.cmdUpdateLine.Parameters[(bv.axad(4525))].Value = this.aamn[row][(bv.axad(4525))];
+				this.cmdUpdateLine.Parameters[(bv.axad(16512))].Value = this.aamn[row][(bv.axad(16512))];
+				this.cmdUpdateLine.Parameters[(bv.axad(16555))].Value = this.aamn[row][(bv.axad(16555))];
+				this.cmdUpdateLine.Parameters[(bv.axad(19815))].Value = this.aamn[row][(bv.axad(19815))];
+				this.cmdUpdateLine.Parameters[(bv.axad(4542))].Value = this.aamn[row][(bv.axad(4542))];
+				this.cmdUpdateLine.Parameters[(bv.axad(53514))].Value = this.aamn[row][(bv.axad(53514))];
+				this.cmdUpdateLine.Parameters[(bv.axad(53507))].Value = this.aamn[row][(bv.axad(53507))];
+				this.cmdUpdateLine.Parameters[(bv.axad(18279))].Value = this.aamn[row][(bv.axad(18279))];
+				this.cmdUpdateLine.Parameters[(bv.axad(98009))].Value = this.aasg.Value.Date;
+				this.cmdUpdateLine.Parameters[(bv.axad(40268))].Value = this.aamo[(bv.axad(40268))];
+				this.cmdUpdateLine.Parameters[(bv.axad(36219))].Value = false;
+				this.cmdUpdateLine.Parameters[(bv.axad(16602))].Value = this.aamn[row][(bv.axad(16602))];
+				this.cmdUpdateLine.Parameters[(bv.axad(16636))].Value = this.aamn[row][(bv.axad(16636))];
+				this.cmdUpdateLine.Parameters[(bv.axad(18874))].Value = this.aamn[row][(bv.axad(18874))];
+				this.cmdUpdateLine.Parameters[(bv.axad(18322))].Value = this.aamn[row][(bv.axad(18322))];
+				this.cmdUpdateLine.Parameters[(bv.axad(93508))].Value = this.aamn[row][(bv.axad(93508))];
+				this.cmdUpdateLine.Parameters[(bv.axad(93552))].Value = this.aaoj;
+				this.cmdUpdateLine.Parameters[(bv.axad(50447))].Value = this.aamn[row][(bv.axad(50447))];
+				this.cmdUpdateLine.Parameters[(bv.axad(17250))].Value = this.aamn[row][(bv.axad(17250))];
+				this.cmdUpdateLine.Parameters[(bv.axad(17172))].Value = this.aamn[row][(bv.axad(17172))];
+				this.cmdUpdateLine.Parameters[(bv.axad(18387))].Value = this.aamn[row][(bv.axad(18387))];
+				this.cmdUpdateLine.Parameters[(bv.axad(53722))].Value = this.aamn[row][(bv.axad(53722))];
+				this.cmdUpdateLine.Parameters[(bv.axad(18361))].Value = this.aamn[row][(bv.axad(18361))];
+				this.cmdUpdateLine.Parameters[(bv.axad(33108))].Value = this.aamn[row][(bv.axad(33108))];
+				this.cmdUpdateLine.Parameters[(bv.axad(18393))].Value = this.aamn[row][(bv.axad(18393))];
+				this.cmdUpdateLine.Parameters[(bv.axad(17936))].Value = this.aamn[row][(bv.axad(17936))];
+				this.cmdUpdateLine.Parameters[(bv.axad(53712))].Value = this.aamn[row][(bv.axad(53712))];
+				this.cmdUpdateLine.Parameters[(bv.axad(17979))].Value = this.aamn[row][(bv.axad(17979))];
+				this.cmdUpdateLine.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
+				this.cmdUpdateLine.Parameters[(bv.axad(36886))].Value = this.aamn[row][(bv.axad(36886))];
 				try
 				{
 					if (this.mbTransSucceed)
 					{
-						this.aakp.ExecuteNonQuery();
+						this.cmdUpdateLine.ExecuteNonQuery();
 					}
 				}
 				catch (Exception ex)
@@ -461,23 +461,23 @@ namespace LorveNia
 			int count = base.BindingContext[this.dvInventorySerial].Count;
 			if (count > 0)
 			{
-				this.aalb.Transaction = FrmMain.pTransaction;
+				this.cmdUpdateFlags.Transaction = FrmMain.pTransaction;
 			}
 			for (int row = 0; row < count; row++)
 			{
-				this.aalb.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
-				// Both passes reuse aalb, so every parameter is set again on each row.
-				this.aalb.Parameters[(bv.axad(314254))].Value = "";
-				this.aalb.Parameters[(bv.axad(50454))].Value = System.DBNull.Value;
-				this.aalb.Parameters[(bv.axad(110836))].Value = false;
-				this.aalb.Parameters[(bv.axad(36219))].Value = true;
-				this.aalb.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
-				this.aalb.Parameters[(bv.axad(36886))].Value = this.dvInventorySerial[row][(bv.axad(36886))];
+				this.cmdUpdateFlags.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
+				// Both passes reuse cmdUpdateFlags, so every parameter is set again on each row.
+				this.cmdUpdateFlags.Parameters[(bv.axad(314254))].Value = "";
+				this.cmdUpdateFlags.Parameters[(bv.axad(50454))].Value = System.DBNull.Value;
+				this.cmdUpdateFlags.Parameters[(bv.axad(110836))].Value = false;
+				this.cmdUpdateFlags.Parameters[(bv.axad(36219))].Value = true;
+				this.cmdUpdateFlags.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
+				this.cmdUpdateFlags.Parameters[(bv.axad(36886))].Value = this.dvInventorySerial[row][(bv.axad(36886))];
 				try
 				{
 					if (this.mbTransSucceed)
 					{
-						this.aalb.ExecuteNonQuery();
+						this.cmdUpdateFlags.ExecuteNonQuery();
 					}
 				}
 				catch (Exception ex)
@@ -490,32 +490,32 @@ namespace LorveNia
 			count = base.BindingContext[this.dvInventorySerial].Count;
 			if (count > 0)
 			{
-				this.aalb.Transaction = FrmMain.pTransaction;
+				this.cmdUpdateFlags.Transaction = FrmMain.pTransaction;
 			}
 			for (int row = 0; row < count; row++)
 			{
-				this.aalb.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
-				this.aalb.Parameters[(bv.axad(314254))].Value = this.aamo[(bv.axad(40268))];
-				this.aalb.Parameters[(bv.axad(50454))].Value = this.dvInventorySerial[row][(bv.axad(50454))];
+				this.cmdUpdateFlags.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
+				this.cmdUpdateFlags.Parameters[(bv.axad(314254))].Value = this.aamo[(bv.axad(40268))];
+				this.cmdUpdateFlags.Parameters[(bv.axad(50454))].Value = this.dvInventorySerial[row][(bv.axad(50454))];
 				// Both flags follow the aasl checkbox, the same flag that was stored in the
 				// header.
 				if (this.aasl.Checked)
 				{
-					this.aalb.Parameters[(bv.axad(110836))].Value = true;
-					this.aalb.Parameters[(bv.axad(36219))].Value = true;
+					this.cmdUpdateFlags.Parameters[(bv.axad(110836))].Value = true;
+					this.cmdUpdateFlags.Parameters[(bv.axad(36219))].Value = true;
 				}
 				else
 				{
-					this.aalb.Parameters[(bv.axad(110836))].Value = false;
-					this.aalb.Parameters[(bv.axad(36219))].Value = false;
+					this.cmdUpdateFlags.Parameters[(bv.axad(110836))].Value = false;
+					this.cmdUpdateFlags.Parameters[(bv.axad(36219))].Value = false;
 				}
-				this.aalb.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
-				this.aalb.Parameters[(bv.axad(36886))].Value = this.dvInventorySerial[row][(bv.axad(36886))];
+				this.cmdUpdateFlags.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
+				this.cmdUpdateFlags.Parameters[(bv.axad(36886))].Value = this.dvInventorySerial[row][(bv.axad(36886))];
 				try
 				{
 					if (this.mbTransSucceed)
 					{
-						this.aalb.ExecuteNonQuery();
+						this.cmdUpdateFlags.ExecuteNonQuery();
 					}
 				}
 				catch (Exception ex)
@@ -530,34 +530,34 @@ namespace LorveNia
 		/// </summary>
 		private void InsertLedgerEntry(string reference, string account, string description)
 		{
-			this.aalq.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
-			this.aalq.Parameters[(bv.axad(18336))].Value = this.aaoa;
-			this.aalq.Parameters[(bv.axad(36619))].Value = this.aaob;
-			this.aalq.Parameters[(bv.axad(63532))].Value = this.aaoa;
+			this.cmdInsertLedger.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
+			this.cmdInsertLedger.Parameters[(bv.axad(18336))].Value = this.aaoa;
+			this.cmdInsertLedger.Parameters[(bv.axad(36619))].Value = this.aaob;
+			this.cmdInsertLedger.Parameters[(bv.axad(63532))].Value = this.aaoa;
 			// The amount is stored with its sign reversed. For example, 150.0 is written as
 			// -150.0.
-			this.aalq.Parameters[(bv.axad(17172))].Value = this.aaoe * -1.0;
-			this.aalq.Parameters[(bv.axad(4525))].Value = this.aass.Text;
-			this.aalq.Parameters[(bv.axad(18157))].Value = account;
-			this.aalq.Parameters[(bv.axad(42904))].Value = this.aaox;
-			this.aalq.Parameters[(bv.axad(63704))].Value = true;
-			this.aalq.Parameters[(bv.axad(36219))].Value = true;
-			this.aalq.Parameters[(bv.axad(63697))].Value = true;
-			this.aalq.Parameters[(bv.axad(63693))].Value = description;
-			this.aalq.Parameters[(bv.axad(53548))].Value = reference;
-			this.aalq.Parameters[(bv.axad(41169))].Value = this.aasg.Value.Date;
-			this.aalq.Parameters[(bv.axad(57223))].Value = this.aash.Value.Date;
-			this.aalq.Parameters[(bv.axad(32655))].Value = this.aath.Value.Date;
-			this.aalq.Parameters[(bv.axad(33350))].Value = 0;
-			this.aalq.Parameters[(bv.axad(63739))].Value = true;
-			this.aalq.Parameters[(bv.axad(57324))].Value = System.DBNull.Value;
-			this.aalq.Parameters[(bv.axad(18279))].Value = FrmMain.pszLocation;
-			this.aalq.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
+			this.cmdInsertLedger.Parameters[(bv.axad(17172))].Value = this.aaoe * -1.0;
+			this.cmdInsertLedger.Parameters[(bv.axad(4525))].Value = this.aass.Text;
+			this.cmdInsertLedger.Parameters[(bv.axad(18157))].Value = account;
+			this.cmdInsertLedger.Parameters[(bv.axad(42904))].Value = this.aaox;
+			this.cmdInsertLedger.Parameters[(bv.axad(63704))].Value = true;
+			this.cmdInsertLedger.Parameters[(bv.axad(36219))].Value = true;
+			this.cmdInsertLedger.Parameters[(bv.axad(63697))].Value = true;
+			this.cmdInsertLedger.Parameters[(bv.axad(63693))].Value = description;
+			this.cmdInsertLedger.Parameters[(bv.axad(53548))].Value = reference;
+			this.cmdInsertLedger.Parameters[(bv.axad(41169))].Value = this.aasg.Value.Date;
+			this.cmdInsertLedger.Parameters[(bv.axad(57223))].Value = this.aash.Value.Date;
+			this.cmdInsertLedger.Parameters[(bv.axad(32655))].Value = this.aath.Value.Date;
+			this.cmdInsertLedger.Parameters[(bv.axad(33350))].Value = 0;
+			this.cmdInsertLedger.Parameters[(bv.axad(63739))].Value = true;
+			this.cmdInsertLedger.Parameters[(bv.axad(57324))].Value = System.DBNull.Value;
+			this.cmdInsertLedger.Parameters[(bv.axad(18279))].Value = FrmMain.pszLocation;
+			this.cmdInsertLedger.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
 			try
 			{
 				if (this.mbTransSucceed)
 				{
-					this.aalq.ExecuteNonQuery();
+					this.cmdInsertLedger.ExecuteNonQuery();
 				}
 			}
 			catch (Exception ex)

@@ -82,7 +82,7 @@ namespace LorveNia
 			this.aamv = false;
 			this.aand = false;
 			this.BackColor = this.aaml;
-			this.aakj.Clear();
+			this.errorProvider.Clear();
 			switch (FrmMain.pToolBar)
 			{
 				case LorveNiaEnum.TableMovementText.MoveFirst:
@@ -125,7 +125,7 @@ namespace LorveNia
 					}
 					break;
 				case LorveNiaEnum.TableMovementText.RecordDelete:
-					if (this.aamu || this.aamt || (this.aaqf.Focused == false))
+					if (this.isAdding || this.isEditing || (this.aaqf.Focused == false))
 					{
 						this.aapa = this.aamr.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record);
 					}
@@ -214,7 +214,7 @@ namespace LorveNia
 				this.setGridEnabled(true);
 				this.aanc = false;
 				this.aamz = true;
-				this.aamt = true;
+				this.isEditing = true;
 			}
 			else
 			{
@@ -245,7 +245,7 @@ namespace LorveNia
 			this.aanb = false;
 			this.aamy = false;
 			this.aanc = true;
-			this.aamu = true;
+			this.isAdding = true;
 			this.aaoi = 1;
 			this.aaqs.PurchaseDetail.Clear();
 			this.aaqs.InventorySerial.Clear();
@@ -285,7 +285,7 @@ namespace LorveNia
 			this.aawn.UpdateCurrentRow();
 			this.aaqf.Select();
 			this.BindingContext[this.aaqo].EndCurrentEdit();
-			if (this.aamu && this.ReserveNumber() == false)
+			if (this.isAdding && this.ReserveNumber() == false)
 			{
 				return;
 			}
@@ -296,9 +296,9 @@ namespace LorveNia
 			// mbTransSucceed is the success flag. Each later step runs only while it is still true, and the
 			// commit happens only if it stays true to the end.
 			this.mbTransSucceed = true;
-			// This is captured here because aamu is reset after saving, but CancelHeaderEdit must still know
+			// This is captured here because isAdding is reset after saving, but CancelHeaderEdit must still know
 			// whether the row was new.
-			bool wasNew = this.aamu;
+			bool wasNew = this.isAdding;
 			if (string.IsNullOrEmpty(this.aaqo[this.BindingContext[this.aaqo].Position][bv.axad(20400)].ToString()))
 			{
 				if (FrmMain.pbDepartmentNo)
@@ -312,14 +312,14 @@ namespace LorveNia
 				this.aaqo[this.BindingContext[this.aaqo].Position].EndEdit();
 			}
 			int position = this.BindingContext[this.aaqo].Position;
-			if (this.aamu)
+			if (this.isAdding)
 			{
 				FrmMain.ShowMessageBox(this, this.aasl.Text);
 			}
 			if (string.IsNullOrEmpty(this.aaqo[position][bv.axad(16761)].ToString()) == false && this.aaoi == 1)
 			{
 				string message = FrmMain.GetWord(bv.axad(63613));
-				this.aakj.SetError(this.aasp, message);
+				this.errorProvider.SetError(this.aasp, message);
 				System.Windows.Forms.MessageBox.Show(message, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 				this.aaqa.SelectedIndex = 1;
 				this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
@@ -332,15 +332,15 @@ namespace LorveNia
 			if (this.aanz == 0)
 			{
 				string periodMessage = FrmMain.GetWord(bv.axad(63506));
-				this.aakj.SetError(this.aasg, periodMessage);
+				this.errorProvider.SetError(this.aasg, periodMessage);
 				System.Windows.Forms.MessageBox.Show(periodMessage, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 				return;
 			}
 			this.aaol = this.aaqo[position][bv.axad(18157)].ToString();
-			if (this.aayp.ItemIndex == -1 && this.aamu)
+			if (this.aayp.ItemIndex == -1 && this.isAdding)
 			{
 				string accountMessage = FrmMain.GetWord(bv.axad(63607));
-				this.aakj.SetError(this.aayp, accountMessage);
+				this.errorProvider.SetError(this.aayp, accountMessage);
 				System.Windows.Forms.MessageBox.Show(accountMessage, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 				this.aayp.Focus();
 				return;
@@ -348,7 +348,7 @@ namespace LorveNia
 			if (this.aasl.Checked && string.IsNullOrEmpty(this.aaql.Text))
 			{
 				string memoMessage = FrmMain.GetWord(bv.axad(63587));
-				this.aakj.SetError(this.aaql, memoMessage);
+				this.errorProvider.SetError(this.aaql, memoMessage);
 				System.Windows.Forms.MessageBox.Show(memoMessage, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 				return;
 			}
@@ -395,7 +395,7 @@ namespace LorveNia
 			this.aaqo[position][bv.axad(97826)] = this.aaoc;
 			this.aaqo[position][bv.axad(97854)] = this.aaoa;
 			this.aaqo[position][bv.axad(97846)] = this.aaoe;
-			if (this.aamu && FrmMain.pbDepartmentNo && FrmMain.pbIsSupervisor == false )
+			if (this.isAdding && FrmMain.pbDepartmentNo && FrmMain.pbIsSupervisor == false )
 			{
 				this.aaqo[position][bv.axad(20400)] = FrmMain.pszDepartmentNo;
 			}
@@ -438,15 +438,15 @@ namespace LorveNia
 			// InsertReceipt writes through this row view, so it must point at the current row
 			// before that call.
 			this.aamo = (System.Data.DataRowView)this.BindingContext[this.aaqo].Current;
-			if (this.aamu)
+			if (this.isAdding)
 			{
-				this.aakv.Transaction = FrmMain.pTransaction;
+				this.cmdInsertHeader.Transaction = FrmMain.pTransaction;
 				this.aaku.Transaction = FrmMain.pTransaction;
 				this.InsertReceipt();
 			}
 			else
 			{
-				this.aakx.Transaction = FrmMain.pTransaction;
+				this.cmdUpdateHeader.Transaction = FrmMain.pTransaction;
 				this.SaveHeader();
 			}
 			if (this.mbTransSucceed)
@@ -482,7 +482,7 @@ namespace LorveNia
 					}
 					// These commands must be enlisted before InsertLedgerEntry, PostRT and UpdateToPT use them.
 					this.aali.Transaction = FrmMain.pTransaction;
-					this.aalq.Transaction = FrmMain.pTransaction;
+					this.cmdInsertLedger.Transaction = FrmMain.pTransaction;
 					if (this.mbTransSucceed)
 					{
 						this.InsertLedgerEntry(memo, this.aaol, this.aaqo[position][bv.axad(40268)].ToString());
@@ -512,13 +512,13 @@ namespace LorveNia
 					this.Show_ErrorMessage(ex.Message);
 					// On failure, only rows that already existed are reverted in memory. A new row
 					// keeps its values so the entry can be retried.
-					if (this.aamu == false)
+					if (this.isAdding == false)
 					{
 						this.aaqo[this.BindingContext[this.aaqo].Position].Row.RejectChanges();
 					}
 				}
 			}
-			else if (this.aamu == false)
+			else if (this.isAdding == false)
 			{
 				this.aaqo[this.BindingContext[this.aaqo].Position].Row.RejectChanges();
 			}
@@ -569,8 +569,8 @@ namespace LorveNia
 					}
 					this.Summary();
 				}
-				this.aamu = false;
-				this.aamt = false;
+				this.isAdding = false;
+				this.isEditing = false;
 				this.aanc = false;
 				this.aamz = true;
 				this.aand = false;
@@ -595,65 +595,65 @@ namespace LorveNia
 			this.aamo[bv.axad(32655)] = this.aath.Value.Date;
 			this.aamo[bv.axad(16723)] = this.aaoi;
 			this.aamo.EndEdit();
-			this.aakv.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-			this.aakv.Parameters[bv.axad(57337)].Value = this.aamo[bv.axad(57337)];
-			this.aakv.Parameters[bv.axad(18157)].Value = this.aaol;
-			this.aakv.Parameters[bv.axad(20400)].Value = this.aamo[bv.axad(20400)];
-			this.aakv.Parameters[bv.axad(16512)].Value = this.aamo[bv.axad(16512)];
-			this.aakv.Parameters[bv.axad(16555)].Value = this.aamo[bv.axad(16555)];
-			this.aakv.Parameters[bv.axad(20099)].Value = this.aamo[bv.axad(20099)];
-			this.aakv.Parameters[bv.axad(94122)].Value = this.aamo[bv.axad(94122)];
-			this.aakv.Parameters[bv.axad(32655)].Value = this.aamo[bv.axad(32655)];
-			this.aakv.Parameters[bv.axad(20122)].Value = this.aamo[bv.axad(20122)];
-			this.aakv.Parameters[bv.axad(16780)].Value = this.aamo[bv.axad(16780)];
-			this.aakv.Parameters[bv.axad(57328)].Value = this.aamo[bv.axad(57328)];
-			this.aakv.Parameters[bv.axad(20221)].Value = this.aamo[bv.axad(20221)];
-			this.aakv.Parameters[bv.axad(64495)].Value = this.aamo[bv.axad(64495)];
-			this.aakv.Parameters[bv.axad(36219)].Value = this.aamo[bv.axad(36219)];
-			this.aakv.Parameters[bv.axad(97854)].Value = this.aamo[bv.axad(97854)];
-			this.aakv.Parameters[bv.axad(18393)].Value = this.aamo[bv.axad(18393)];
-			this.aakv.Parameters[bv.axad(97968)].Value = this.aamo[bv.axad(97968)];
-			this.aakv.Parameters[bv.axad(98009)].Value = this.aamo[bv.axad(98009)];
-			this.aakv.Parameters[bv.axad(57324)].Value = this.aamo[bv.axad(57324)];
-			this.aakv.Parameters[bv.axad(97826)].Value = this.aamo[bv.axad(97826)];
-			this.aakv.Parameters[bv.axad(98000)].Value = this.aamo[bv.axad(98000)];
-			this.aakv.Parameters[bv.axad(40268)].Value = this.aamo[bv.axad(40268)];
-			this.aakv.Parameters[bv.axad(97846)].Value = this.aamo[bv.axad(97846)];
+			this.cmdInsertHeader.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
+			this.cmdInsertHeader.Parameters[bv.axad(57337)].Value = this.aamo[bv.axad(57337)];
+			this.cmdInsertHeader.Parameters[bv.axad(18157)].Value = this.aaol;
+			this.cmdInsertHeader.Parameters[bv.axad(20400)].Value = this.aamo[bv.axad(20400)];
+			this.cmdInsertHeader.Parameters[bv.axad(16512)].Value = this.aamo[bv.axad(16512)];
+			this.cmdInsertHeader.Parameters[bv.axad(16555)].Value = this.aamo[bv.axad(16555)];
+			this.cmdInsertHeader.Parameters[bv.axad(20099)].Value = this.aamo[bv.axad(20099)];
+			this.cmdInsertHeader.Parameters[bv.axad(94122)].Value = this.aamo[bv.axad(94122)];
+			this.cmdInsertHeader.Parameters[bv.axad(32655)].Value = this.aamo[bv.axad(32655)];
+			this.cmdInsertHeader.Parameters[bv.axad(20122)].Value = this.aamo[bv.axad(20122)];
+			this.cmdInsertHeader.Parameters[bv.axad(16780)].Value = this.aamo[bv.axad(16780)];
+			this.cmdInsertHeader.Parameters[bv.axad(57328)].Value = this.aamo[bv.axad(57328)];
+			this.cmdInsertHeader.Parameters[bv.axad(20221)].Value = this.aamo[bv.axad(20221)];
+			this.cmdInsertHeader.Parameters[bv.axad(64495)].Value = this.aamo[bv.axad(64495)];
+			this.cmdInsertHeader.Parameters[bv.axad(36219)].Value = this.aamo[bv.axad(36219)];
+			this.cmdInsertHeader.Parameters[bv.axad(97854)].Value = this.aamo[bv.axad(97854)];
+			this.cmdInsertHeader.Parameters[bv.axad(18393)].Value = this.aamo[bv.axad(18393)];
+			this.cmdInsertHeader.Parameters[bv.axad(97968)].Value = this.aamo[bv.axad(97968)];
+			this.cmdInsertHeader.Parameters[bv.axad(98009)].Value = this.aamo[bv.axad(98009)];
+			this.cmdInsertHeader.Parameters[bv.axad(57324)].Value = this.aamo[bv.axad(57324)];
+			this.cmdInsertHeader.Parameters[bv.axad(97826)].Value = this.aamo[bv.axad(97826)];
+			this.cmdInsertHeader.Parameters[bv.axad(98000)].Value = this.aamo[bv.axad(98000)];
+			this.cmdInsertHeader.Parameters[bv.axad(40268)].Value = this.aamo[bv.axad(40268)];
+			this.cmdInsertHeader.Parameters[bv.axad(97846)].Value = this.aamo[bv.axad(97846)];
 			// This parameter is taken from a field rather than from the row.
-			this.aakv.Parameters[bv.axad(93552)].Value = this.aaoj;
-			this.aakv.Parameters[bv.axad(19586)].Value = this.aamo[bv.axad(19586)];
-			this.aakv.Parameters[bv.axad(20449)].Value = this.aamo[bv.axad(20449)];
-			this.aakv.Parameters[bv.axad(20466)].Value = this.aamo[bv.axad(20466)];
-			this.aakv.Parameters[bv.axad(20431)].Value = this.aamo[bv.axad(20431)];
-			this.aakv.Parameters[bv.axad(20351)].Value = this.aamo[bv.axad(20351)];
-			this.aakv.Parameters[bv.axad(20372)].Value = this.aamo[bv.axad(20372)];
-			this.aakv.Parameters[bv.axad(20225)].Value = this.aamo[bv.axad(20225)];
-			this.aakv.Parameters[bv.axad(35895)].Value = this.aamo[bv.axad(35895)];
-			this.aakv.Parameters[bv.axad(20443)].Value = this.aamo[bv.axad(20443)];
-			this.aakv.Parameters[bv.axad(97922)].Value = this.aamo[bv.axad(97922)];
-			this.aakv.Parameters[bv.axad(57232)].Value = this.aamo[bv.axad(57232)];
-			this.aakv.Parameters[bv.axad(19620)].Value = this.aamo[bv.axad(19620)];
-			this.aakv.Parameters[bv.axad(20277)].Value = this.aamo[bv.axad(20277)];
-			this.aakv.Parameters[bv.axad(16761)].Value = this.aamo[bv.axad(16761)];
-			this.aakv.Parameters[bv.axad(16723)].Value = this.aamo[bv.axad(16723)];
-			this.aakv.Parameters[bv.axad(17250)].Value = this.aamo[bv.axad(17250)];
-			this.aakv.Parameters[bv.axad(16814)].Value = this.aamo[bv.axad(16814)];
-			this.aakv.Parameters[bv.axad(49854)].Value = this.aamo[bv.axad(49854)];
-			this.aakv.Parameters[bv.axad(20148)].Value = this.aamo[bv.axad(20148)];
-			this.aakv.Parameters[bv.axad(33737)].Value = this.aamo[bv.axad(33737)];
-			this.aakv.Parameters[bv.axad(33685)].Value = this.aamo[bv.axad(33685)];
-			this.aakv.Parameters[bv.axad(33542)].Value = this.aamo[bv.axad(33542)];
-			this.aakv.Parameters[bv.axad(57267)].Value = this.aamo[bv.axad(57267)];
-			this.aakv.Parameters[bv.axad(57256)].Value = this.aamo[bv.axad(57256)];
-			this.aakv.Parameters[bv.axad(57249)].Value = this.aamo[bv.axad(57249)];
-			this.aakv.Parameters[bv.axad(56926)].Value = FrmMain.psEmployee_id;
-			this.aakv.Parameters[bv.axad(56918)].Value = FrmMain.pszDepartmentNo;
-			this.aakv.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
+			this.cmdInsertHeader.Parameters[bv.axad(93552)].Value = this.aaoj;
+			this.cmdInsertHeader.Parameters[bv.axad(19586)].Value = this.aamo[bv.axad(19586)];
+			this.cmdInsertHeader.Parameters[bv.axad(20449)].Value = this.aamo[bv.axad(20449)];
+			this.cmdInsertHeader.Parameters[bv.axad(20466)].Value = this.aamo[bv.axad(20466)];
+			this.cmdInsertHeader.Parameters[bv.axad(20431)].Value = this.aamo[bv.axad(20431)];
+			this.cmdInsertHeader.Parameters[bv.axad(20351)].Value = this.aamo[bv.axad(20351)];
+			this.cmdInsertHeader.Parameters[bv.axad(20372)].Value = this.aamo[bv.axad(20372)];
+			this.cmdInsertHeader.Parameters[bv.axad(20225)].Value = this.aamo[bv.axad(20225)];
+			this.cmdInsertHeader.Parameters[bv.axad(35895)].Value = this.aamo[bv.axad(35895)];
+			this.cmdInsertHeader.Parameters[bv.axad(20443)].Value = this.aamo[bv.axad(20443)];
+			this.cmdInsertHeader.Parameters[bv.axad(97922)].Value = this.aamo[bv.axad(97922)];
+			this.cmdInsertHeader.Parameters[bv.axad(57232)].Value = this.aamo[bv.axad(57232)];
+			this.cmdInsertHeader.Parameters[bv.axad(19620)].Value = this.aamo[bv.axad(19620)];
+			this.cmdInsertHeader.Parameters[bv.axad(20277)].Value = this.aamo[bv.axad(20277)];
+			this.cmdInsertHeader.Parameters[bv.axad(16761)].Value = this.aamo[bv.axad(16761)];
+			this.cmdInsertHeader.Parameters[bv.axad(16723)].Value = this.aamo[bv.axad(16723)];
+			this.cmdInsertHeader.Parameters[bv.axad(17250)].Value = this.aamo[bv.axad(17250)];
+			this.cmdInsertHeader.Parameters[bv.axad(16814)].Value = this.aamo[bv.axad(16814)];
+			this.cmdInsertHeader.Parameters[bv.axad(49854)].Value = this.aamo[bv.axad(49854)];
+			this.cmdInsertHeader.Parameters[bv.axad(20148)].Value = this.aamo[bv.axad(20148)];
+			this.cmdInsertHeader.Parameters[bv.axad(33737)].Value = this.aamo[bv.axad(33737)];
+			this.cmdInsertHeader.Parameters[bv.axad(33685)].Value = this.aamo[bv.axad(33685)];
+			this.cmdInsertHeader.Parameters[bv.axad(33542)].Value = this.aamo[bv.axad(33542)];
+			this.cmdInsertHeader.Parameters[bv.axad(57267)].Value = this.aamo[bv.axad(57267)];
+			this.cmdInsertHeader.Parameters[bv.axad(57256)].Value = this.aamo[bv.axad(57256)];
+			this.cmdInsertHeader.Parameters[bv.axad(57249)].Value = this.aamo[bv.axad(57249)];
+			this.cmdInsertHeader.Parameters[bv.axad(56926)].Value = FrmMain.psEmployee_id;
+			this.cmdInsertHeader.Parameters[bv.axad(56918)].Value = FrmMain.pszDepartmentNo;
+			this.cmdInsertHeader.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
 			try
 			{
 				if (this.mbTransSucceed)
 				{
-					this.aakv.ExecuteNonQuery();
+					this.cmdInsertHeader.ExecuteNonQuery();
 					// The new row's key is looked up by this value together with the timestamp
 					// just inserted. If nothing matches, ExecuteScalar returns null and the parse
 					// throws, which ends in the catch.
