@@ -1359,14 +1359,14 @@ namespace LorveNia.Tests
                     Application.DoEvents();
                     errors.Clear();
                     Form screen = main.MdiChildren.Single();
-                    ((TabControl)Field(screen, "aaqa")).SelectedTab = (TabPage)Field(screen, "aaqc");
+                    ((TabControl)Field(screen, "tabMain")).SelectedTab = (TabPage)Field(screen, "aaqc");
                     Application.DoEvents();
                     TextBox box = (TextBox)Field(screen, "aarb");
                     box.Text = "";
                     box.Focus();
                     Application.DoEvents();
                     entered = box.Focused;
-                    ((Control)Field(screen, "aaqf")).Focus();
+                    ((Control)Field(screen, "cboPurchaseNo")).Focus();
                     Application.DoEvents();
                 }
                 finally

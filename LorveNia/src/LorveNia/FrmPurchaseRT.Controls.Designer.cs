@@ -108,7 +108,7 @@ namespace LorveNia{
 			this.aayt = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.aamn = new System.Data.DataView();
 			this.aapz = new System.Windows.Forms.HelpProvider();
-			this.aaqa = new System.Windows.Forms.TabControl();
+			this.tabMain = new System.Windows.Forms.TabControl();
 			this.aaqb = new System.Windows.Forms.TabPage();
 			this.pnlHeader = new AccPanel();
 			this.splitContainerControl4 = new DevExpress.XtraEditors.SplitContainerControl();
@@ -117,7 +117,7 @@ namespace LorveNia{
 			this.aaqp = new System.Data.DataView();
 			this.aaqm = new dsCommon();
 			this.aaqg = new System.Windows.Forms.Label();
-			this.aaqf = new System.Windows.Forms.ComboBox();
+			this.cboPurchaseNo = new System.Windows.Forms.ComboBox();
 			this.aazf = new System.Windows.Forms.ContextMenuStrip(this.aazg);
 			this.abac = new System.Windows.Forms.ToolStripMenuItem();
 			this.aazw = new System.Windows.Forms.ToolStripMenuItem();
@@ -129,12 +129,12 @@ namespace LorveNia{
 			this.aash = new System.Windows.Forms.DateTimePicker();
 			this.aaqh = new System.Windows.Forms.Label();
 			this.aaql = new System.Windows.Forms.TextBox();
-			this.aasu = new System.Windows.Forms.ListBox();
+			this.lstVendorAddress = new System.Windows.Forms.ListBox();
 			this.aasl = new System.Windows.Forms.CheckBox();
 			this.aaqi = new System.Windows.Forms.Label();
 			this.aaqk = new System.Windows.Forms.Label();
 			this.cmdVendorInfo = new System.Windows.Forms.Button();
-			this.aass = new System.Windows.Forms.TextBox();
+			this.txtVendorDesc = new System.Windows.Forms.TextBox();
 			this.aaqj = new System.Windows.Forms.Label();
 			this.aazv = new DevExpress.XtraEditors.SplitContainerControl();
 			this.aawl = new DevExpress.XtraTab.XtraTabControl();
@@ -205,7 +205,7 @@ namespace LorveNia{
 			this.aawd = new System.Windows.Forms.Label();
 			this.aasj = new System.Windows.Forms.CheckBox();
 			this.aawe = new System.Windows.Forms.Label();
-			this.aask = new System.Windows.Forms.ComboBox();
+			this.cboReport = new System.Windows.Forms.ComboBox();
 			this.aawf = new System.Windows.Forms.Label();
 			this.aawk = new System.Windows.Forms.Label();
 			this.aawg = new System.Windows.Forms.Label();
@@ -255,7 +255,7 @@ namespace LorveNia{
 			this.aarm = new System.Windows.Forms.TextBox();
 			this.aaqv = new System.Windows.Forms.GroupBox();
 			this.aasx = new System.Windows.Forms.Label();
-			this.aasy = new System.Windows.Forms.ComboBox();
+			this.cboAddressSource = new System.Windows.Forms.ComboBox();
 			this.aarl = new System.Windows.Forms.TextBox();
 			this.aark = new System.Windows.Forms.TextBox();
 			this.aarj = new System.Windows.Forms.TextBox();
@@ -350,7 +350,7 @@ namespace LorveNia{
 			// notifications and layout until the matching EndInit and ResumeLayout near the end.
 			// Every BeginInit needs its EndInit, or the control never applies its pending
 			// settings.
-			this.aaqa.SuspendLayout();
+			this.tabMain.SuspendLayout();
 			this.aaqb.SuspendLayout();
 			this.pnlHeader.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.splitContainerControl4)).BeginInit();
@@ -1004,23 +1004,23 @@ namespace LorveNia{
 			// 
 			this.aamn.Table = this.aaqs.PurchaseDetail;
 			// 
-			// aaqa
+			// tabMain
 			// 
-			this.aaqa.Controls.Add(this.aaqb);
-			this.aaqa.Controls.Add(this.aaqc);
-			this.aaqa.Controls.Add(this.aasv);
-			this.aaqa.Controls.Add(this.aasz);
-			this.aaqa.Controls.Add(this.aatn);
-			this.aaqa.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.aaqa.Location = new System.Drawing.Point(0, 0);
-			this.aaqa.Name = "xtraTabControl1";
-			this.aaqa.SelectedIndex = 0;
-			this.aaqa.Size = new System.Drawing.Size(703, 449);
-			this.aaqa.TabIndex = 0;
-			this.aaqa.TabStop = false;
+			this.tabMain.Controls.Add(this.aaqb);
+			this.tabMain.Controls.Add(this.aaqc);
+			this.tabMain.Controls.Add(this.aasv);
+			this.tabMain.Controls.Add(this.aasz);
+			this.tabMain.Controls.Add(this.aatn);
+			this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tabMain.Location = new System.Drawing.Point(0, 0);
+			this.tabMain.Name = "xtraTabControl1";
+			this.tabMain.SelectedIndex = 0;
+			this.tabMain.Size = new System.Drawing.Size(703, 449);
+			this.tabMain.TabIndex = 0;
+			this.tabMain.TabStop = false;
 			// TabControl_Click runs on Click of the tab control itself. Changing the selected tab by keyboard
 			// does not raise Click.
-			this.aaqa.Click += new System.EventHandler(this.TabControl_Click);
+			this.tabMain.Click += new System.EventHandler(this.TabControl_Click);
 			// 
 			// aaqb
 			// 
@@ -1067,7 +1067,7 @@ namespace LorveNia{
 			// 
 			this.splitContainerControl4.Panel1.Controls.Add(this.aayp);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aaqg);
-			this.splitContainerControl4.Panel1.Controls.Add(this.aaqf);
+			this.splitContainerControl4.Panel1.Controls.Add(this.cboPurchaseNo);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aaqu);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aati);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aasg);
@@ -1076,12 +1076,12 @@ namespace LorveNia{
 			this.splitContainerControl4.Panel1.Controls.Add(this.aash);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aaqh);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aaql);
-			this.splitContainerControl4.Panel1.Controls.Add(this.aasu);
+			this.splitContainerControl4.Panel1.Controls.Add(this.lstVendorAddress);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aasl);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aaqi);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aaqk);
 			this.splitContainerControl4.Panel1.Controls.Add(this.cmdVendorInfo);
-			this.splitContainerControl4.Panel1.Controls.Add(this.aass);
+			this.splitContainerControl4.Panel1.Controls.Add(this.txtVendorDesc);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aaqj);
 			this.splitContainerControl4.Panel1.Text = "Panel1";
 			// 
@@ -1165,28 +1165,28 @@ namespace LorveNia{
 			this.aaqg.Text = "Purchase No";
 			this.aaqg.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
-			// aaqf
+			// cboPurchaseNo
 			// 
-			this.aaqf.ContextMenuStrip = this.aazf;
+			this.cboPurchaseNo.ContextMenuStrip = this.aazf;
 			// The context menu aazf, with the shipping method items, opens from this combo only.
-			this.aaqf.DataSource = this.aaqo;
-			this.aaqf.DisplayMember = "PurchaseNumber";
-			this.aaqf.Location = new System.Drawing.Point(131, 11);
+			this.cboPurchaseNo.DataSource = this.aaqo;
+			this.cboPurchaseNo.DisplayMember = "PurchaseNumber";
+			this.cboPurchaseNo.Location = new System.Drawing.Point(131, 11);
 			// MaxLength limits only what the user types, to 15 characters. Purchase numbers loaded
 			// from data are shown in full whatever their length.
-			this.aaqf.MaxLength = 15;
-			this.aaqf.Name = "cboPurchaseNo";
-			this.aaqf.Size = new System.Drawing.Size(126, 26);
-			// The header's keyboard path runs aaqf 0, aayp 1, aash 2, aaql 3, aasg 5. aath holds 4
-			// but has TabStop false, so Tab skips it. The checkboxes and aasu also have TabStop
+			this.cboPurchaseNo.MaxLength = 15;
+			this.cboPurchaseNo.Name = "cboPurchaseNo";
+			this.cboPurchaseNo.Size = new System.Drawing.Size(126, 26);
+			// The header's keyboard path runs cboPurchaseNo 0, aayp 1, aash 2, aaql 3, aasg 5. aath holds 4
+			// but has TabStop false, so Tab skips it. The checkboxes and lstVendorAddress also have TabStop
 			// false and are reached only with the mouse.
-			this.aaqf.TabIndex = 0;
-			this.aaqf.ValueMember = "PurchaseNumber";
-			this.aaqf.SelectedIndexChanged += new System.EventHandler(this.NumberComboBox_SelectedIndexChanged);
-			this.aaqf.KeyDown += new System.Windows.Forms.KeyEventHandler(this.NumberComboBox_KeyDown);
-			this.aaqf.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumberComboBox_KeyPress);
-			this.aaqf.MouseDown += new System.Windows.Forms.MouseEventHandler(this.NumberComboBox_MouseDown);
-			this.aaqf.Validating += new System.ComponentModel.CancelEventHandler(this.NumberComboBox_Validating);
+			this.cboPurchaseNo.TabIndex = 0;
+			this.cboPurchaseNo.ValueMember = "PurchaseNumber";
+			this.cboPurchaseNo.SelectedIndexChanged += new System.EventHandler(this.NumberComboBox_SelectedIndexChanged);
+			this.cboPurchaseNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.NumberComboBox_KeyDown);
+			this.cboPurchaseNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumberComboBox_KeyPress);
+			this.cboPurchaseNo.MouseDown += new System.Windows.Forms.MouseEventHandler(this.NumberComboBox_MouseDown);
+			this.cboPurchaseNo.Validating += new System.ComponentModel.CancelEventHandler(this.NumberComboBox_Validating);
 			// 
 			// aazf
 			// 
@@ -1201,7 +1201,7 @@ namespace LorveNia{
 			this.abac.Name = "toolStripMenuItem1";
 			this.abac.Size = new System.Drawing.Size(226, 24);
 			this.abac.Text = "Change Shipping Method";
-			// Both menu items act on the purchase chosen in aaqf, the only control that uses aazf.
+			// Both menu items act on the purchase chosen in cboPurchaseNo, the only control that uses aazf.
 			this.abac.Click += new System.EventHandler(this.btnNumber_click);
 			// 
 			// aazw
@@ -1318,19 +1318,19 @@ namespace LorveNia{
 			this.aaql.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
 			this.aaql.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditCombo_KeyPress);
 			// 
-			// aasu
+			// lstVendorAddress
 			// 
-			this.aasu.Font = new System.Drawing.Font("Arial", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
-			this.aasu.ItemHeight = 16;
-			this.aasu.Location = new System.Drawing.Point(380, 40);
-			this.aasu.Name = "lstTotal";
+			this.lstVendorAddress.Font = new System.Drawing.Font("Arial", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+			this.lstVendorAddress.ItemHeight = 16;
+			this.lstVendorAddress.Location = new System.Drawing.Point(380, 40);
+			this.lstVendorAddress.Name = "lstTotal";
 			// SelectionMode None makes the list display-only. Items cannot be selected, and
 			// UseTabStops false leaves tab characters in item text unexpanded.
-			this.aasu.SelectionMode = System.Windows.Forms.SelectionMode.None;
-			this.aasu.Size = new System.Drawing.Size(284, 52);
-			this.aasu.TabIndex = 0;
-			this.aasu.TabStop = false;
-			this.aasu.UseTabStops = false;
+			this.lstVendorAddress.SelectionMode = System.Windows.Forms.SelectionMode.None;
+			this.lstVendorAddress.Size = new System.Drawing.Size(284, 52);
+			this.lstVendorAddress.TabIndex = 0;
+			this.lstVendorAddress.TabStop = false;
+			this.lstVendorAddress.UseTabStops = false;
 			// 
 			// aasl
 			// 
@@ -1388,16 +1388,16 @@ namespace LorveNia{
 			this.cmdVendorInfo.UseVisualStyleBackColor = false;
 			this.cmdVendorInfo.Click += new System.EventHandler(this.FilterButton_Click);
 			// 
-			// aass
+			// txtVendorDesc
 			// 
-			this.aass.Location = new System.Drawing.Point(380, 42);
-			this.aass.Name = "txtVendorDesc";
-			this.aass.Size = new System.Drawing.Size(283, 26);
-			this.aass.TabIndex = 12;
-			this.aass.TabStop = false;
-			// The hidden box sits at nearly the same rectangle as aasu (380,42 against 380,40).
+			this.txtVendorDesc.Location = new System.Drawing.Point(380, 42);
+			this.txtVendorDesc.Name = "txtVendorDesc";
+			this.txtVendorDesc.Size = new System.Drawing.Size(283, 26);
+			this.txtVendorDesc.TabIndex = 12;
+			this.txtVendorDesc.TabStop = false;
+			// The hidden box sits at nearly the same rectangle as lstVendorAddress (380,42 against 380,40).
 			// Making it visible covers the totals list.
-			this.aass.Visible = false;
+			this.txtVendorDesc.Visible = false;
 			// 
 			// aaqj
 			// 
@@ -1428,7 +1428,7 @@ namespace LorveNia{
 			this.aazv.Panel2.Controls.Add(this.aawd);
 			this.aazv.Panel2.Controls.Add(this.aasj);
 			this.aazv.Panel2.Controls.Add(this.aawe);
-			this.aazv.Panel2.Controls.Add(this.aask);
+			this.aazv.Panel2.Controls.Add(this.cboReport);
 			this.aazv.Panel2.Controls.Add(this.aawf);
 			this.aazv.Panel2.Controls.Add(this.aawk);
 			this.aazv.Panel2.Controls.Add(this.aawg);
@@ -2266,20 +2266,20 @@ namespace LorveNia{
 			this.aawe.TabIndex = 23;
 			this.aawe.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
-			// aask
+			// cboReport
 			// 
-			this.aask.DisplayMember = "Desc";
+			this.cboReport.DisplayMember = "Desc";
 			// The drop-down is 250 wide, while the closed combo is only 135, so long Desc values
 			// can be read.
-			this.aask.DropDownWidth = 250;
-			this.aask.ForeColor = System.Drawing.Color.Blue;
-			this.aask.Location = new System.Drawing.Point(540, 15);
-			this.aask.Name = "cboTaxClass";
-			this.aask.Size = new System.Drawing.Size(135, 26);
-			this.aask.TabIndex = 0;
-			this.aask.TabStop = false;
-			this.aask.Text = "cboTaxClass";
-			this.aask.ValueMember = "CostCode";
+			this.cboReport.DropDownWidth = 250;
+			this.cboReport.ForeColor = System.Drawing.Color.Blue;
+			this.cboReport.Location = new System.Drawing.Point(540, 15);
+			this.cboReport.Name = "cboTaxClass";
+			this.cboReport.Size = new System.Drawing.Size(135, 26);
+			this.cboReport.TabIndex = 0;
+			this.cboReport.TabStop = false;
+			this.cboReport.Text = "cboTaxClass";
+			this.cboReport.ValueMember = "CostCode";
 			// 
 			// aawf
 			// 
@@ -2820,7 +2820,7 @@ namespace LorveNia{
 			this.aarp.DisplayMember = "Desc";
 			this.aarp.ItemHeight = 18;
 			this.aarp.Location = new System.Drawing.Point(139, 110);
-			// aarp has the same Name, cboTaxClass, as aask at line 2152.
+			// aarp has the same Name, cboTaxClass, as cboReport at line 2152.
 			// Controls.Find("cboTaxClass", true) on the form returns both controls.
 			this.aarp.Name = "cboTaxClass";
 			this.aarp.Size = new System.Drawing.Size(130, 26);
@@ -2879,7 +2879,7 @@ namespace LorveNia{
 			// aaqv
 			// 
 			this.aaqv.Controls.Add(this.aasx);
-			this.aaqv.Controls.Add(this.aasy);
+			this.aaqv.Controls.Add(this.cboAddressSource);
 			this.aaqv.Controls.Add(this.aarl);
 			this.aaqv.Controls.Add(this.aark);
 			this.aaqv.Controls.Add(this.aarj);
@@ -2905,15 +2905,15 @@ namespace LorveNia{
 			this.aasx.Text = "Detailed Address:";
 			this.aasx.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
-			// aasy
+			// cboAddressSource
 			// 
-			this.aasy.Location = new System.Drawing.Point(143, 17);
-			this.aasy.Name = "comboBox1";
-			this.aasy.Size = new System.Drawing.Size(149, 26);
-			this.aasy.TabIndex = 0;
-			this.aasy.TabStop = false;
-			this.aasy.Text = "comboBox1";
-			this.aasy.SelectedIndexChanged += new System.EventHandler(this.AddressSource_SelectedIndexChanged);
+			this.cboAddressSource.Location = new System.Drawing.Point(143, 17);
+			this.cboAddressSource.Name = "comboBox1";
+			this.cboAddressSource.Size = new System.Drawing.Size(149, 26);
+			this.cboAddressSource.TabIndex = 0;
+			this.cboAddressSource.TabStop = false;
+			this.cboAddressSource.Text = "comboBox1";
+			this.cboAddressSource.SelectedIndexChanged += new System.EventHandler(this.AddressSource_SelectedIndexChanged);
 			// 
 			// aarl
 			// 
@@ -3800,9 +3800,9 @@ namespace LorveNia{
 			// 3632, so it does not fire here.
 			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
 			this.ClientSize = new System.Drawing.Size(703, 449);
-			// aaqa is added to the form only after all its pages and children are configured, so
+			// tabMain is added to the form only after all its pages and children are configured, so
 			// the whole tree joins the form in one step.
-			this.Controls.Add(this.aaqa);
+			this.Controls.Add(this.tabMain);
 			// Double buffering paints the form off-screen first, which limits flicker while the
 			// stacked panels and grids redraw.
 			this.DoubleBuffered = true;
@@ -3849,7 +3849,7 @@ namespace LorveNia{
 			((System.ComponentModel.ISupportInitialize)(this.dvTaxDataR)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aauz)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aamn)).EndInit();
-			this.aaqa.ResumeLayout(false);
+			this.tabMain.ResumeLayout(false);
 			this.aaqb.ResumeLayout(false);
 			this.pnlHeader.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.splitContainerControl4)).EndInit();

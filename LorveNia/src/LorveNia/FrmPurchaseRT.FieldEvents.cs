@@ -11,7 +11,7 @@ namespace LorveNia
 	public partial class FrmPurchaseRT : MDIForm
 	{
 		/// <summary>
-		/// Lists the current aaqp row as address lines in aasu. While isAdding is set, or isEditing is set
+		/// Lists the current aaqp row as address lines in lstVendorAddress. While isAdding is set, or isEditing is set
 		/// with focus in aayp, it also copies that row's fields into the current aaqo row and
 		/// recalculates totals.
 		/// </summary>
@@ -30,7 +30,7 @@ namespace LorveNia
 			// -1 means no supplier is current. The address list is then left empty and nothing
 			// else changes.
 			int position = this.BindingContext[this.aaqp].Position;
-			this.aasu.Items.Clear();
+			this.lstVendorAddress.Items.Clear();
 			if (position != -1)
 			{
 				try
@@ -39,8 +39,8 @@ namespace LorveNia
 					// line.
 					if (!string.IsNullOrEmpty(this.aaqp[position][bv.axad(64258)].ToString().Trim()))
 					{
-						this.aasu.Items.Add(this.aaqp[position][bv.axad(64258)].ToString().Trim().TrimEnd(new char[0]));
-						this.aass.Text = FrmMain.GetWord(bv.axad(590476)) + bv.axad(63511) + this.aaqp[position][bv.axad(64258)].ToString().Trim();
+						this.lstVendorAddress.Items.Add(this.aaqp[position][bv.axad(64258)].ToString().Trim().TrimEnd(new char[0]));
+						this.txtVendorDesc.Text = FrmMain.GetWord(bv.axad(590476)) + bv.axad(63511) + this.aaqp[position][bv.axad(64258)].ToString().Trim();
 					}
 				}
 				catch
@@ -50,7 +50,7 @@ namespace LorveNia
 				{
 					if (!string.IsNullOrEmpty(this.aaqp[position][bv.axad(64318)].ToString().Trim()))
 					{
-						this.aasu.Items.Add(this.aaqp[position][bv.axad(64318)].ToString().Trim().TrimEnd(new char[0]));
+						this.lstVendorAddress.Items.Add(this.aaqp[position][bv.axad(64318)].ToString().Trim().TrimEnd(new char[0]));
 					}
 				}
 				catch
@@ -60,7 +60,7 @@ namespace LorveNia
 				{
 					if (!string.IsNullOrEmpty(this.aaqp[position][bv.axad(64308)].ToString().Trim()))
 					{
-						this.aasu.Items.Add(this.aaqp[position][bv.axad(64308)].ToString().Trim().TrimEnd(new char[0]));
+						this.lstVendorAddress.Items.Add(this.aaqp[position][bv.axad(64308)].ToString().Trim().TrimEnd(new char[0]));
 					}
 				}
 				catch
@@ -70,7 +70,7 @@ namespace LorveNia
 				{
 					if (!string.IsNullOrEmpty(this.aaqp[position][bv.axad(64290)].ToString().Trim()))
 					{
-						this.aasu.Items.Add(this.aaqp[position][bv.axad(64290)].ToString().Trim().TrimEnd(new char[0]));
+						this.lstVendorAddress.Items.Add(this.aaqp[position][bv.axad(64290)].ToString().Trim().TrimEnd(new char[0]));
 					}
 				}
 				catch
@@ -81,7 +81,7 @@ namespace LorveNia
 					if (!string.IsNullOrEmpty(this.aaqp[position][bv.axad(64292)].ToString().Trim()))
 					{
 						// This line joins two columns with a separator.
-						this.aasu.Items.Add(this.aaqp[position][bv.axad(64292)].ToString().Trim().TrimEnd(new char[0]) + bv.axad(64479) + this.aaqp[position][bv.axad(64464)].ToString().Trim().TrimEnd(new char[0]));
+						this.lstVendorAddress.Items.Add(this.aaqp[position][bv.axad(64292)].ToString().Trim().TrimEnd(new char[0]) + bv.axad(64479) + this.aaqp[position][bv.axad(64464)].ToString().Trim().TrimEnd(new char[0]));
 					}
 				}
 				catch
@@ -142,7 +142,7 @@ namespace LorveNia
 					// The edit is committed and both check boxes are set before CalculateTotals,
 					// which reads both boxes to choose its tax mode.
 					this.aamo.EndEdit();
-					this.aasy.SelectedIndex = 0;
+					this.cboAddressSource.SelectedIndex = 0;
 					this.CalculateTotals();
 				}
 				// Serials are reloaded for any current supplier, even when the header was not
@@ -236,7 +236,7 @@ namespace LorveNia
 		{
 			if (this.aanb)
 			{
-				this.LoadVoucher(this.aaqf.Text);
+				this.LoadVoucher(this.cboPurchaseNo.Text);
 			}
 		}
 
@@ -272,7 +272,7 @@ namespace LorveNia
 		/// </summary>
 		private void ApplyNewNumber()
 		{
-			string text = this.aaqf.Text.Trim();
+			string text = this.cboPurchaseNo.Text.Trim();
 			if (!string.IsNullOrEmpty(text))
 			{
 				if (!this.aamr.CheckExisting(2, text))
@@ -287,7 +287,7 @@ namespace LorveNia
 						this.aamo[bv.axad(16814)] = FrmMain.pbTaxOnTotal;
 						this.aamo[bv.axad(18157)] = "";
 						this.aamo.EndEdit();
-						this.aasu.Items.Clear();
+						this.lstVendorAddress.Items.Clear();
 						if (FrmMain.pbDepartmentNo)
 						{
 							this.aamr.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(30124), text);
@@ -303,7 +303,7 @@ namespace LorveNia
 				else
 				{
 					this.aamr.SendMessageBox(ErrorMessage.Existing_Code);
-					this.aaqf.Select();
+					this.cboPurchaseNo.Select();
 					this.aaoy = this.aamr.AddNumber(this.aaoy);
 					this.aaqo[this.aany][bv.axad(40268)] = this.aaoy;
 					this.BindingContext[this.aaqo].Position = this.aany;
@@ -313,17 +313,17 @@ namespace LorveNia
 			else
 			{
 				this.aamr.SendMessageBox(ErrorMessage.Please_enter);
-				this.aaqf.Select();
+				this.cboPurchaseNo.Select();
 			}
 		}
 
 		private bool ReserveNumber()
 		{
-			string text = this.aaqf.Text.Trim();
+			string text = this.cboPurchaseNo.Text.Trim();
 			if (this.aamr.CheckExisting(2, text))
 			{
 				this.aamr.SendMessageBox(ErrorMessage.Existing_Code);
-				this.aaqf.Select();
+				this.cboPurchaseNo.Select();
 				this.aaok = string.Empty;
 				return false;
 			}

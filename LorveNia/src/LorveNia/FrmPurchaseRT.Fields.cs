@@ -20,8 +20,8 @@ namespace LorveNia
         private System.Data.DataView PurchaseOrderDataView => dvVendor;
         private System.Data.DataView PurchaseOrderDetailsDataView => dvPurchaseDetailR;
         /// <summary>The tab control that Resize hides and ResizeEnd, Shown and Move (thisNumber) show again: the
-        /// form-filling tab control aaqa.</summary>
-        private System.Windows.Forms.TabControl TabControl => aaqa;
+        /// form-filling tab control tabMain.</summary>
+        private System.Windows.Forms.TabControl TabControl => tabMain;
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider errorProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
         private DevExpress.XtraReports.UI.XtraReport currentReport = new DevExpress.XtraReports.UI.XtraReport();
         private System.Data.Odbc.OdbcCommand aakm = new System.Data.Odbc.OdbcCommand();
@@ -152,12 +152,12 @@ namespace LorveNia
         private System.Collections.ArrayList aapx = new System.Collections.ArrayList();
         private System.Collections.ArrayList aapy = new System.Collections.ArrayList();
         private System.Windows.Forms.HelpProvider aapz;
-        private System.Windows.Forms.TabControl aaqa;
+        private System.Windows.Forms.TabControl tabMain;
         private System.Windows.Forms.TabPage aaqb;
         private System.Windows.Forms.TabPage aaqc;
         private AccPanel pnlHeader;
         private AccPanel pnlBatch;
-        private System.Windows.Forms.ComboBox aaqf;
+        private System.Windows.Forms.ComboBox cboPurchaseNo;
         private System.Windows.Forms.Label aaqg;
         private System.Windows.Forms.Label aaqh;
         private System.Windows.Forms.Label aaqi;
@@ -214,7 +214,7 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker aash;
         private System.Data.DataView aasi;
         private System.Windows.Forms.CheckBox aasj;
-        private System.Windows.Forms.ComboBox aask;
+        private System.Windows.Forms.ComboBox cboReport;
         private System.Windows.Forms.CheckBox aasl;
         private System.Data.DataView dvInventorySerial;
         private System.Windows.Forms.Label aasn;
@@ -222,13 +222,13 @@ namespace LorveNia
         private System.Windows.Forms.TextBox aasp;
         private System.Windows.Forms.CheckBox aasq;
         private System.Windows.Forms.ComboBox aasr;
-        private System.Windows.Forms.TextBox aass;
+        private System.Windows.Forms.TextBox txtVendorDesc;
         private System.Windows.Forms.Button cmdVendorInfo;
-        private System.Windows.Forms.ListBox aasu;
+        private System.Windows.Forms.ListBox lstVendorAddress;
         private System.Windows.Forms.TabPage aasv;
         private System.Data.DataView dvInventoryR;
         private System.Windows.Forms.Label aasx;
-        private System.Windows.Forms.ComboBox aasy;
+        private System.Windows.Forms.ComboBox cboAddressSource;
         private System.Windows.Forms.TabPage aasz;
         private System.Windows.Forms.DateTimePicker aata;
         private System.Windows.Forms.DateTimePicker aatb;
@@ -425,10 +425,10 @@ namespace LorveNia
         private bool abam;
         private int bModifyOpt;
         private System.Collections.ArrayList branchAddressCollection = new System.Collections.ArrayList();
-        // The combos whose selection Resize clears: the report list aask and the address list aasy.
-        private System.Windows.Forms.ComboBox cboCurrency => aasy;
+        // The combos whose selection Resize clears: the report list cboReport and the address list cboAddressSource.
+        private System.Windows.Forms.ComboBox cboCurrency => cboAddressSource;
         private System.Windows.Forms.ComboBox cboLocation = new System.Windows.Forms.ComboBox();
-        private System.Windows.Forms.ComboBox cboVendor => aask;
+        private System.Windows.Forms.ComboBox cboVendor => cboReport;
         private System.Windows.Forms.CheckBox chkDelete = new System.Windows.Forms.CheckBox();
         private GeneralPurpose clsGeneralPurpose = new GeneralPurpose();
         private System.Data.Odbc.OdbcCommand comInventory = new System.Data.Odbc.OdbcCommand();
@@ -487,14 +487,14 @@ namespace LorveNia
         /// they read.</summary>
         private dsInventory dsInvenotry => aaqs;
         /// <summary>The button beside the vendor (cmdVendorInfo, btnFilter_click) shows one of the two at the same place: the
-        /// hidden description box (aass) or the vendor's address list (aasu).</summary>
-        private System.Windows.Forms.TextBox gpbFilter => aass;
+        /// hidden description box (txtVendorDesc) or the vendor's address list (lstVendorAddress).</summary>
+        private System.Windows.Forms.TextBox gpbFilter => txtVendorDesc;
         /// <summary>The view the tax panel's Close (cmdCloseTax -> GridView1_CellValueChanged) commits: its grid grdTax's view
         /// gvTax.</summary>
         private DevExpress.XtraGrid.Views.Grid.GridView grdVw => gvTax;
         private double iSerialAmount;
         private int iSerialCounter;
-        // The number menu's items (aazf on aaqf), whose text the number dialogs take as title: lblDOno the first
+        // The number menu's items (aazf on cboPurchaseNo), whose text the number dialogs take as title: lblDOno the first
         // item's (getNumber), Label17 the second's (getNumberGR).
         private System.Windows.Forms.ToolStripMenuItem lblDOno => abac;
         private GeneralPurpose mMF = new GeneralPurpose();
@@ -533,7 +533,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand oc_updBal = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand oc_updDet = new System.Data.Odbc.OdbcCommand();
         private AccPanel panel2 => pnlBatch;
-        private System.Windows.Forms.ListBox pnlFilter => aasu;
+        private System.Windows.Forms.ListBox pnlFilter => lstVendorAddress;
         private AccPanel pnlMat = new AccPanel();
         /// <summary>The list whose choice txtCi_edit reads: the combo that raises it (aaso's SelectedIndexChanged -> CurrencyComboBox_SelectedIndexChanged).</summary>
         private System.Windows.Forms.ComboBox psdPO => aaso;
@@ -542,7 +542,7 @@ namespace LorveNia
         private string temp_po_no;
         // The number combo that the number menu opens from: its dialogs write the chosen number into it, and Resize
         // and Shown select it.
-        private System.Windows.Forms.ComboBox txtDWno => aaqf;
+        private System.Windows.Forms.ComboBox txtDWno => cboPurchaseNo;
         private System.Windows.Forms.TextBox txtDisComp = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox txtDisCompRM = new System.Windows.Forms.TextBox();
         // The box whose Enter and Leave the designer wires to txtDisPerc1_Enter/_Leave: the third of Summary's six

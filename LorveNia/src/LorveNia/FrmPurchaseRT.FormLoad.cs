@@ -24,7 +24,7 @@ namespace LorveNia
             aanq = FrmMain.piFormNo;
             if (aanq == 1) { chkShowDetail.Visible = false; aavz.Visible = false; aawa.Visible = false; aavr.OptionsView.ColumnAutoWidth = true; }
 
-            if (!FrmMain.pbIsInventory) { aaqa.TabPages.RemoveAt(2); }
+            if (!FrmMain.pbIsInventory) { tabMain.TabPages.RemoveAt(2); }
             if (FrmMain.pbIsCurrency) { aasp.ReadOnly = false; }
 
             aaoj = bv.axad(318905);
@@ -42,16 +42,16 @@ namespace LorveNia
             currentReport = new DevExpress.XtraReports.UI.XtraReport();
 
             aamr.SetComboBoxRep(bv.axad(845701), aapb); aaoz = bv.axad(845701); aapc = (System.Collections.ArrayList)aapb.Clone();
-            aask.DataSource = aapb;
+            cboReport.DataSource = aapb;
 
             string localString;
             localString = FrmMain.GetWord(bv.axad(30139));
-            aasy.Items.Add(localString + bv.axad(30141));
-            aasy.Items.Add(localString + bv.axad(30128));
-            aasy.Items.Add(localString + bv.axad(30135));
-            aasy.Items.Add(localString + bv.axad(30122));
-            aasy.Items.Add(localString + bv.axad(30121));
-            aasy.SelectedIndex = 0;
+            cboAddressSource.Items.Add(localString + bv.axad(30141));
+            cboAddressSource.Items.Add(localString + bv.axad(30128));
+            cboAddressSource.Items.Add(localString + bv.axad(30135));
+            cboAddressSource.Items.Add(localString + bv.axad(30122));
+            cboAddressSource.Items.Add(localString + bv.axad(30121));
+            cboAddressSource.SelectedIndex = 0;
 
             aakm.Connection = FrmMain.ConnectionStd;
             if (FrmMain.pbIsJob) { aamr.SetComboBoxData(bv.axad(30124), aapi); }
@@ -160,7 +160,7 @@ namespace LorveNia
 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 
-            if (aaqo.Count > 0) { aaqf.SelectedIndex = 0; setGridEnabled(true); LoadVoucher(aaqf.Text); ShowSupplier(); }
+            if (aaqo.Count > 0) { cboPurchaseNo.SelectedIndex = 0; setGridEnabled(true); LoadVoucher(cboPurchaseNo.Text); ShowSupplier(); }
             else { ClearTotals(); setGridEnabled(false); aasg.Value = FrmMain.pdDate; aash.Value = FrmMain.pdDate; aath.Value = FrmMain.pdDate; }
 
             pnlHeader.BringToFront();
@@ -173,7 +173,7 @@ namespace LorveNia
 
             aakk.Dispose(); aanb = true;
 
-            aaqa.SelectedIndex = 1; aaqa.SelectedIndex = 0;
+            tabMain.SelectedIndex = 1; tabMain.SelectedIndex = 0;
             aawl.SelectedTabPageIndex = 1; aawl.SelectedTabPageIndex = 0;
 
             SizeChanged += new System.EventHandler(FrmPurchaseRT_Resize);
@@ -258,7 +258,7 @@ namespace LorveNia
             aamj.SetToolTip(aaqu, FrmMain.GetWord(bv.axad(48878)));
             aamj.SetToolTip(aasl, FrmMain.GetWord(bv.axad(48882)));
             aamj.SetToolTip(aaqv, FrmMain.GetWord(bv.axad(32494)));
-            aamj.SetToolTip(aask, FrmMain.GetWord(bv.axad(48864)));
+            aamj.SetToolTip(cboReport, FrmMain.GetWord(bv.axad(48864)));
             aamj.SetToolTip(cmdVendorInfo, FrmMain.GetWord(bv.axad(48794)));
 
             aauh.Caption = FrmMain.GetWord(bv.axad(32410));
@@ -403,10 +403,10 @@ namespace LorveNia
             TabControl_Click(e, g);
             if (abam && !FrmMain.pbIsMaximized) { abam = false; FrmPurchaseRT_Resize(e, g); }
 
-            if (aaqa.Visible == false)
-                aaqa.Visible = true;
+            if (tabMain.Visible == false)
+                tabMain.Visible = true;
 
-            aaqf.Select();
+            cboPurchaseNo.Select();
         }
     }
 }

@@ -67,7 +67,7 @@ namespace LorveNia
 				return;
 			}
 			// Switches to the first tab before the new row is added.
-			aaqa.SelectedIndex = 0;
+			tabMain.SelectedIndex = 0;
 			this.BindingContext[aamn].AddNew();
 			aamo = (DataRowView)(this.BindingContext[aamn].Current);
 			aamo[bv.axad(4542)] = aatu[iPurchase][bv.axad(4542)];
@@ -81,7 +81,7 @@ namespace LorveNia
 			aamo[bv.axad(18279)] = aatu[iPurchase][bv.axad(18279)];
 			aamo[bv.axad(18387)] = aatu[iPurchase][bv.axad(18387)];
 			aamo[bv.axad(53722)] = aatu[iPurchase][bv.axad(53722)];
-			aamo[bv.axad(40268)] = aaqf.Text;
+			aamo[bv.axad(40268)] = cboPurchaseNo.Text;
 			// Column 18322 starts with the same value as column 16602. convertQuantityEdit_Leave
 			// keeps the two equal.
 			aamo[bv.axad(18322)] = aatu[iPurchase][bv.axad(16602)];
@@ -119,7 +119,7 @@ namespace LorveNia
 			PODataSet dsPO = new PODataSet();
 			currentReport = new XtraReport();
 			GeneralPurpose oGeneralPurpose = aamr;
-			oGeneralPurpose.CreateReport(currentReport, (int.Parse(aask.SelectedValue.ToString())));
+			oGeneralPurpose.CreateReport(currentReport, (int.Parse(cboReport.SelectedValue.ToString())));
 			DataTable dt;
 			if (currentReport.Tag.ToString() == bv.axad(64388))
 			{
@@ -145,7 +145,7 @@ namespace LorveNia
 				currentReport.DataSource = dt;
 			}
 			ReportDesigner lzframe = new ReportDesigner();
-			lzframe.iID = int.Parse(aask.SelectedValue.ToString());
+			lzframe.iID = int.Parse(cboReport.SelectedValue.ToString());
 			lzframe.szRepType = aaoz;
 			lzframe.xrDesignPanel.OpenReport(currentReport);
 			// The finally block makes sure the designer is disposed and the report list refreshed
@@ -166,20 +166,20 @@ namespace LorveNia
 
 		private void resetReportList(string szNewName)
 		{
-			if (aaqa.SelectedIndex == 0)
+			if (tabMain.SelectedIndex == 0)
 			{
-				int iCbRLIndex = aask.SelectedIndex;
+				int iCbRLIndex = cboReport.SelectedIndex;
 				int iRow = -1;
 				if (iCbRLIndex != iRow)
 				{
 					// The combo is pointed at aapc before aapb is cleared, so it is never bound to
 					// a list that is being rebuilt. If szNewName is not found, FindString returns
 					// -1 and nothing is selected.
-					aask.DataSource = aapc;
+					cboReport.DataSource = aapc;
 					aapb.Clear();
 					aamr.SetComboBoxRep(aaoz, aapb);
-					aask.DataSource = aapb;
-					aask.SelectedIndex = aask.FindString(szNewName);
+					cboReport.DataSource = aapb;
+					cboReport.SelectedIndex = cboReport.FindString(szNewName);
 				}
 			}
 		}

@@ -554,7 +554,7 @@ namespace LorveNia {
             DateTime aaDate = aasg.Value.Date;
             double[] ffAmount = new double[10];
             string[] aszAccNum = new string[10];
-            string aszRTNum = aass.Text;
+            string aszRTNum = txtVendorDesc.Text;
             string aszRemark;
             bool bFound;
             int aiIndex, aiIndex0, aaI, aaIndex, aaXI;

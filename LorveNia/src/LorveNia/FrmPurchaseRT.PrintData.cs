@@ -217,14 +217,14 @@ namespace LorveNia
         private void LoadLastReport()
         {
             string lastReport = "";
-            if (aask.Items.Count > 0)
+            if (cboReport.Items.Count > 0)
             {
                 lastReport = aamr.GetLastReport(this.Text + bv.axad(85031));
                 // FindString matches the first item that starts with the saved name. When nothing
                 // matches, the first report is chosen.
-                aask.SelectedIndex = aask.FindString(lastReport);
-                if (aask.SelectedIndex == -1)
-                    aask.SelectedIndex = 0;
+                cboReport.SelectedIndex = cboReport.FindString(lastReport);
+                if (cboReport.SelectedIndex == -1)
+                    cboReport.SelectedIndex = 0;
             }
         }
         private void AddressSourceChanged(object sender, EventArgs e)
@@ -245,7 +245,7 @@ namespace LorveNia
             // key at 18157 and take only the first row found. With no row, or any other index, the
             // address fields stay unchanged, but the edit is still committed and the display
             // updated.
-            switch (aasy.SelectedIndex)
+            switch (cboAddressSource.SelectedIndex)
             {
                 case 0:
                     aamo[bv.axad(20372)] = aaqp[pos][bv.axad(64258)];
@@ -342,21 +342,21 @@ namespace LorveNia
         }
         private void Process()
         {
-            if (aask.SelectedIndex == -1) return;
+            if (cboReport.SelectedIndex == -1) return;
             Cursor.Current = Cursors.WaitCursor;
             // The report is rebuilt and the choice saved only when the selected name differs from
             // the cached one. Otherwise the existing currentReport is reused with fresh data.
-            if (abaj != aask.Text)
+            if (abaj != cboReport.Text)
             {
-                abaj = aask.Text;
-                aamr.SaveLastReport(this.Text + bv.axad(85031), aask.Text);
+                abaj = cboReport.Text;
+                aamr.SaveLastReport(this.Text + bv.axad(85031), cboReport.Text);
                 currentReport = new XtraReport();
-                aamr.CreateReport(currentReport, int.Parse(aask.SelectedValue.ToString()));
+                aamr.CreateReport(currentReport, int.Parse(cboReport.SelectedValue.ToString()));
             }
             // Tag selects the data-building path, and a report with no Tag throws here.
             if (currentReport.Tag.ToString() == bv.axad(64388))
             {
-                if (aaqa.SelectedIndex == 0)
+                if (tabMain.SelectedIndex == 0)
                 {
                     if (aasj.Checked)
                         DSFull();
@@ -370,7 +370,7 @@ namespace LorveNia
             }
             else
             {
-                if (aaqa.SelectedIndex == 0)
+                if (tabMain.SelectedIndex == 0)
                     DataNotFull();
                 else
                     DataFull();

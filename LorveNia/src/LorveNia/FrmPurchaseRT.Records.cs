@@ -7,7 +7,7 @@ namespace LorveNia
         private void DeleteRecord()
         {
             bool Focused;
-            Focused = !aaqf.Focused & aamn.Count > 0;
+            Focused = !cboPurchaseNo.Focused & aamn.Count > 0;
             if (Focused)
             {
                 aawn.Focus();
@@ -99,7 +99,7 @@ namespace LorveNia
 
                 aawm.DataSource = null;
 
-                aaqf.Select();
+                cboPurchaseNo.Select();
                 if (aaqo.Count == 0)
                 {
                     try
@@ -114,7 +114,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    LoadVoucher(aaqf.Text);
+                    LoadVoucher(cboPurchaseNo.Text);
                     ShowSupplier();
                 }
 
@@ -180,7 +180,7 @@ namespace LorveNia
         private void CancelChanges()
         {
             aanc = false;
-            aaqf.Select();
+            cboPurchaseNo.Select();
             aawm.DataSource = null;
             if (aaqo.Count > 0)
             {
@@ -236,7 +236,7 @@ namespace LorveNia
             }
             else
             {
-                LoadVoucher(aaqf.Text);
+                LoadVoucher(cboPurchaseNo.Text);
             }
 
             aawm.DataSource = aamn;
@@ -256,7 +256,7 @@ namespace LorveNia
         {
             aanc = false;
             aand = false;
-            aaqf.Select();
+            cboPurchaseNo.Select();
             aawm.DataSource = null;
             if (aaqo.Count > 0)
             {
@@ -268,7 +268,7 @@ namespace LorveNia
                 }
                 catch { }
             }
-            aaqf.Select();
+            cboPurchaseNo.Select();
             aawm.DataSource = aamn;
         }
 
@@ -433,7 +433,7 @@ namespace LorveNia
         private void LayoutSelection_Click(object sender, System.EventArgs e)
         {
             {
-                switch (aaqa.SelectedIndex)
+                switch (tabMain.SelectedIndex)
                 {
                     case 2:
                         abae.Seek(0, System.IO.SeekOrigin.Begin);
@@ -474,7 +474,7 @@ namespace LorveNia
             this.BindingContext[aaqo].EndCurrentEdit();
             aamz = true;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-            switch (aaqa.SelectedIndex)
+            switch (tabMain.SelectedIndex)
             {
                 case 0:
                     if (isAdding || isEditing)
@@ -517,7 +517,7 @@ namespace LorveNia
         }
         private void UpdateRecordCount()
         {
-            switch (aaqa.SelectedIndex)
+            switch (tabMain.SelectedIndex)
             {
                 case 0:
                     FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + aaqo.Count.ToString(FrmMain.pszNumberF);
@@ -652,7 +652,7 @@ namespace LorveNia
                         break;
                 }
             }
-            aasu.Items.Clear();
+            lstVendorAddress.Items.Clear();
         }
     }
 }

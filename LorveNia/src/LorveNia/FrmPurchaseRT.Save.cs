@@ -537,7 +537,7 @@ namespace LorveNia
 			// The amount is stored with its sign reversed. For example, 150.0 is written as
 			// -150.0.
 			this.cmdInsertLedger.Parameters[(bv.axad(17172))].Value = this.aaoe * -1.0;
-			this.cmdInsertLedger.Parameters[(bv.axad(4525))].Value = this.aass.Text;
+			this.cmdInsertLedger.Parameters[(bv.axad(4525))].Value = this.txtVendorDesc.Text;
 			this.cmdInsertLedger.Parameters[(bv.axad(18157))].Value = account;
 			this.cmdInsertLedger.Parameters[(bv.axad(42904))].Value = this.aaox;
 			this.cmdInsertLedger.Parameters[(bv.axad(63704))].Value = true;

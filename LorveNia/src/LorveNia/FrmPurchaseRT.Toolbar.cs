@@ -117,7 +117,7 @@ namespace LorveNia
 					this.CancelChanges();
 					break;
 				case LorveNiaEnum.TableMovementText.RecordSave:
-					if (string.IsNullOrEmpty(this.aaqf.Text) == false)
+					if (string.IsNullOrEmpty(this.cboPurchaseNo.Text) == false)
 					{
 						System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 						this.SaveRecord();
@@ -125,7 +125,7 @@ namespace LorveNia
 					}
 					break;
 				case LorveNiaEnum.TableMovementText.RecordDelete:
-					if (this.isAdding || this.isEditing || (this.aaqf.Focused == false))
+					if (this.isAdding || this.isEditing || (this.cboPurchaseNo.Focused == false))
 					{
 						this.aapa = this.aamr.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record);
 					}
@@ -162,20 +162,20 @@ namespace LorveNia
 					this.aank = true;
 					// Print and Preview share Process and differ only in aank. Output runs on tab 0
 					// with rows in aaqo, or on tab 3 with rows in dvTaxDataR.
-					if ((this.aaqa.SelectedIndex == 0 && this.aaqo.Count > 0) || (this.aaqa.SelectedIndex == 3 && this.dvTaxDataR.Count > 0))
+					if ((this.tabMain.SelectedIndex == 0 && this.aaqo.Count > 0) || (this.tabMain.SelectedIndex == 3 && this.dvTaxDataR.Count > 0))
 					{
 						this.Process();
 					}
 					break;
 				case LorveNiaEnum.TableMovementText.Preview:
 					this.aank = false;
-					if ((this.aaqa.SelectedIndex == 0 && this.aaqo.Count > 0) || (this.aaqa.SelectedIndex == 3 && this.dvTaxDataR.Count > 0))
+					if ((this.tabMain.SelectedIndex == 0 && this.aaqo.Count > 0) || (this.tabMain.SelectedIndex == 3 && this.dvTaxDataR.Count > 0))
 					{
 						this.Process();
 					}
 					break;
 				case LorveNiaEnum.TableMovementText.ReportEdit:
-					if (this.aaqa.SelectedIndex == 0 && this.aask.SelectedIndex != -1)
+					if (this.tabMain.SelectedIndex == 0 && this.cboReport.SelectedIndex != -1)
 					{
 						this.designReport();
 					}
@@ -183,12 +183,12 @@ namespace LorveNia
 				case LorveNiaEnum.TableMovementText.ReportDelete:
 				{
 					// At least two layouts must exist, so deleting never leaves the list empty.
-					if (this.aaqa.SelectedIndex == 0 && this.aask.Items.Count > 1)
+					if (this.tabMain.SelectedIndex == 0 && this.cboReport.Items.Count > 1)
 					{
 						this.aapa = this.aamr.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_report);
 						if (this.aapa == System.Windows.Forms.DialogResult.Yes)
 						{
-							this.aamr.DeleteReport(this.aapb, this.aapc, this.aask);
+							this.aamr.DeleteReport(this.aapb, this.aapc, this.cboReport);
 						}
 					}
 					break;
@@ -232,7 +232,7 @@ namespace LorveNia
 				}
 			}
 			this.aanu = this.BindingContext[this.aaqo].Position;
-			if (this.aaqa.SelectedIndex == 0)
+			if (this.tabMain.SelectedIndex == 0)
 			{
 				this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
 			}
@@ -262,11 +262,11 @@ namespace LorveNia
 			{
 				this.aaoy = this.aamr.GetNewNumberLo(5);
 			}
-			this.aaqf.ResetText();
+			this.cboPurchaseNo.ResetText();
 			// Calling ResetText first makes SelectedText hold exactly the new number.
-			this.aaqf.SelectedText = this.aaoy;
-			this.aaqf.Select();
-			this.aasu.Items.Clear();
+			this.cboPurchaseNo.SelectedText = this.aaoy;
+			this.cboPurchaseNo.Select();
+			this.lstVendorAddress.Items.Clear();
 			this.aaqu.Checked = FrmMain.pbTaxOnTotal;
 			this.aasg.Value = FrmMain.pdDate;
 			this.aash.Value = FrmMain.pdDate;
@@ -283,7 +283,7 @@ namespace LorveNia
 			// below would read stale values.
 			this.aawn.CloseEditor();
 			this.aawn.UpdateCurrentRow();
-			this.aaqf.Select();
+			this.cboPurchaseNo.Select();
 			this.BindingContext[this.aaqo].EndCurrentEdit();
 			if (this.isAdding && this.ReserveNumber() == false)
 			{
@@ -321,7 +321,7 @@ namespace LorveNia
 				string message = FrmMain.GetWord(bv.axad(63613));
 				this.errorProvider.SetError(this.aasp, message);
 				System.Windows.Forms.MessageBox.Show(message, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
-				this.aaqa.SelectedIndex = 1;
+				this.tabMain.SelectedIndex = 1;
 				this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
 				this.aasp.Focus();
 				return;
@@ -465,11 +465,11 @@ namespace LorveNia
 					{
 						// pbIsNoDescription decides whether the memo is placed before or after the
 						// existing text.
-						this.aass.Text = this.aaql.Text + bv.axad(63511) + this.aass.Text;
+						this.txtVendorDesc.Text = this.aaql.Text + bv.axad(63511) + this.txtVendorDesc.Text;
 					}
 					else
 					{
-						this.aass.Text = this.aass.Text + bv.axad(63511) + this.aaql.Text;
+						this.txtVendorDesc.Text = this.txtVendorDesc.Text + bv.axad(63511) + this.aaql.Text;
 					}
 					this.UpdateStock();
 					if (this.mbTransSucceed)
@@ -535,7 +535,7 @@ namespace LorveNia
 					currentPosition = this.BindingContext[this.aaqo].Position;
 					if (currentPosition >= 0)
 					{
-						this.aaqf.SelectedIndex = currentPosition;
+						this.cboPurchaseNo.SelectedIndex = currentPosition;
 					}
 				}
 				// Changes are accepted only after commit, so the saved rows are not seen as
@@ -582,7 +582,7 @@ namespace LorveNia
 				// Keystrokes queued during the save are processed before focus returns to the
 				// number field.
 				System.Windows.Forms.SendKeys.Flush();
-				this.aaqf.Select();
+				this.cboPurchaseNo.Select();
 			}
 		}
 		private void InsertReceipt()
