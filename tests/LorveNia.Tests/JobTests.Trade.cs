@@ -989,9 +989,9 @@ namespace LorveNia.Tests
                     Form screen = main.MdiChildren.Single();
                     ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
                     Application.DoEvents();
-                    ((DateTimePicker)Field(screen, "aasg")).Value = day;
+                    ((DateTimePicker)Field(screen, "dtpDocumentDate")).Value = day;
                     Application.DoEvents();
-                    due = ((DateTimePicker)Field(screen, "aath")).Value;
+                    due = ((DateTimePicker)Field(screen, "dtpDueDate")).Value;
                     ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
                 }

@@ -123,9 +123,9 @@ namespace LorveNia{
 			this.aazw = new System.Windows.Forms.ToolStripMenuItem();
 			this.aaqu = new System.Windows.Forms.CheckBox();
 			this.aati = new System.Windows.Forms.Label();
-			this.aasg = new System.Windows.Forms.DateTimePicker();
+			this.dtpDocumentDate = new System.Windows.Forms.DateTimePicker();
 			this.checkBox1 = new System.Windows.Forms.CheckBox();
-			this.aath = new System.Windows.Forms.DateTimePicker();
+			this.dtpDueDate = new System.Windows.Forms.DateTimePicker();
 			this.aash = new System.Windows.Forms.DateTimePicker();
 			this.aaqh = new System.Windows.Forms.Label();
 			this.aaql = new System.Windows.Forms.TextBox();
@@ -1070,9 +1070,9 @@ namespace LorveNia{
 			this.splitContainerControl4.Panel1.Controls.Add(this.cboPurchaseNo);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aaqu);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aati);
-			this.splitContainerControl4.Panel1.Controls.Add(this.aasg);
+			this.splitContainerControl4.Panel1.Controls.Add(this.dtpDocumentDate);
 			this.splitContainerControl4.Panel1.Controls.Add(this.checkBox1);
-			this.splitContainerControl4.Panel1.Controls.Add(this.aath);
+			this.splitContainerControl4.Panel1.Controls.Add(this.dtpDueDate);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aash);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aaqh);
 			this.splitContainerControl4.Panel1.Controls.Add(this.aaql);
@@ -1177,7 +1177,7 @@ namespace LorveNia{
 			this.cboPurchaseNo.MaxLength = 15;
 			this.cboPurchaseNo.Name = "cboPurchaseNo";
 			this.cboPurchaseNo.Size = new System.Drawing.Size(126, 26);
-			// The header's keyboard path runs cboPurchaseNo 0, aayp 1, aash 2, aaql 3, aasg 5. aath holds 4
+			// The header's keyboard path runs cboPurchaseNo 0, aayp 1, aash 2, aaql 3, dtpDocumentDate 5. dtpDueDate holds 4
 			// but has TabStop false, so Tab skips it. The checkboxes and lstVendorAddress also have TabStop
 			// false and are reached only with the mouse.
 			this.cboPurchaseNo.TabIndex = 0;
@@ -1237,20 +1237,20 @@ namespace LorveNia{
 			this.aati.Text = "Req. Ship Date";
 			this.aati.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
 			// 
-			// aasg
+			// dtpDocumentDate
 			// 
-			this.aasg.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-			this.aasg.Location = new System.Drawing.Point(131, 96);
-			this.aasg.Name = "dtpNextOrderDate";
-			this.aasg.Size = new System.Drawing.Size(128, 26);
-			this.aasg.TabIndex = 5;
-			this.aasg.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
+			this.dtpDocumentDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+			this.dtpDocumentDate.Location = new System.Drawing.Point(131, 96);
+			this.dtpDocumentDate.Name = "dtpNextOrderDate";
+			this.dtpDocumentDate.Size = new System.Drawing.Size(128, 26);
+			this.dtpDocumentDate.TabIndex = 5;
+			this.dtpDocumentDate.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
 			// ValueChanged is hooked after Value is set at line 1176, so the starting value does
-			// not call DocumentDate_Changed. aath and aash follow the same order with DateTimePicker_ValueChanged.
-			this.aasg.ValueChanged += new System.EventHandler(this.DocumentDate_Changed);
-			this.aasg.DropDown += new System.EventHandler(this.DateTimePicker_DropDown);
-			this.aasg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateTimePicker_KeyDown);
-			this.aasg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
+			// not call DocumentDate_Changed. dtpDueDate and aash follow the same order with DateTimePicker_ValueChanged.
+			this.dtpDocumentDate.ValueChanged += new System.EventHandler(this.DocumentDate_Changed);
+			this.dtpDocumentDate.DropDown += new System.EventHandler(this.DateTimePicker_DropDown);
+			this.dtpDocumentDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateTimePicker_KeyDown);
+			this.dtpDocumentDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			// 
 			// checkBox1
 			// 
@@ -1267,20 +1267,20 @@ namespace LorveNia{
 			this.checkBox1.Leave += new System.EventHandler(this.CheckBox_Leave);
 			this.checkBox1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OptionCheckBox_MouseDown);
 			// 
-			// aath
+			// dtpDueDate
 			// 
-			this.aath.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-			this.aath.Location = new System.Drawing.Point(261, 68);
-			this.aath.Name = "dtpOrigRecptDate";
-			this.aath.Size = new System.Drawing.Size(116, 26);
-			this.aath.TabIndex = 4;
-			this.aath.TabStop = false;
-			this.aath.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-			// aath and aash share DateTimePicker_ValueChanged, so either date changing runs the same code.
-			this.aath.ValueChanged += new System.EventHandler(this.DateTimePicker_ValueChanged);
-			this.aath.DropDown += new System.EventHandler(this.DateTimePicker_DropDown);
-			this.aath.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateTimePicker_KeyDown);
-			this.aath.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
+			this.dtpDueDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+			this.dtpDueDate.Location = new System.Drawing.Point(261, 68);
+			this.dtpDueDate.Name = "dtpOrigRecptDate";
+			this.dtpDueDate.Size = new System.Drawing.Size(116, 26);
+			this.dtpDueDate.TabIndex = 4;
+			this.dtpDueDate.TabStop = false;
+			this.dtpDueDate.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
+			// dtpDueDate and aash share DateTimePicker_ValueChanged, so either date changing runs the same code.
+			this.dtpDueDate.ValueChanged += new System.EventHandler(this.DateTimePicker_ValueChanged);
+			this.dtpDueDate.DropDown += new System.EventHandler(this.DateTimePicker_DropDown);
+			this.dtpDueDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateTimePicker_KeyDown);
+			this.dtpDueDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
 			// 
 			// aash
 			// 
@@ -1294,7 +1294,7 @@ namespace LorveNia{
 			this.aash.DropDown += new System.EventHandler(this.DateTimePicker_DropDown);
 			this.aash.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateTimePicker_KeyDown);
 			this.aash.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EditDate_KeyPress);
-			// DocumentDate_Changed is wired to both aasg.ValueChanged and aash.Leave. It therefore runs when the
+			// DocumentDate_Changed is wired to both dtpDocumentDate.ValueChanged and aash.Leave. It therefore runs when the
 			// next-order date changes and also whenever focus leaves the posting date picker.
 			this.aash.Leave += new System.EventHandler(this.DocumentDate_Changed);
 			// 

@@ -90,7 +90,7 @@ namespace LorveNia
 				if (this.isAdding)
 				{
 					// A new entry gets the program date plus piExpiryDays.
-					this.aath.Value = FrmMain.pdDate.AddDays((double)FrmMain.piExpiryDays);
+					this.dtpDueDate.Value = FrmMain.pdDate.AddDays((double)FrmMain.piExpiryDays);
 				}
 				if (this.isAdding || (this.isEditing && this.aayp.EditorContainsFocus))
 				{

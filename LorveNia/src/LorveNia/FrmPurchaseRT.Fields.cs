@@ -210,7 +210,7 @@ namespace LorveNia
         private System.Windows.Forms.Label aasd;
         private System.Windows.Forms.Label aase;
         private System.Windows.Forms.Label aasf;
-        private System.Windows.Forms.DateTimePicker aasg;
+        private System.Windows.Forms.DateTimePicker dtpDocumentDate;
         private System.Windows.Forms.DateTimePicker aash;
         private System.Data.DataView aasi;
         private System.Windows.Forms.CheckBox aasj;
@@ -237,7 +237,7 @@ namespace LorveNia
         private System.Windows.Forms.Label aate;
         private System.Windows.Forms.Button aatf;
         private System.Data.DataView dvTaxDataR;
-        private System.Windows.Forms.DateTimePicker aath;
+        private System.Windows.Forms.DateTimePicker dtpDueDate;
         private System.Windows.Forms.Label aati;
         private AccPanel pnlTax;
         private System.Data.DataView dvInventoryCS;

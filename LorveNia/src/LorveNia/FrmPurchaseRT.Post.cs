@@ -551,7 +551,7 @@ namespace LorveNia {
         {
             double adPayable = 0;
             string asProdCode = "";
-            DateTime aaDate = aasg.Value.Date;
+            DateTime aaDate = dtpDocumentDate.Value.Date;
             double[] ffAmount = new double[10];
             string[] aszAccNum = new string[10];
             string aszRTNum = txtVendorDesc.Text;

@@ -212,7 +212,7 @@ namespace LorveNia
                 }
                 catch { }
             }
-            aath.Value = aasg.Value.AddDays(days);
+            dtpDueDate.Value = dtpDocumentDate.Value.AddDays(days);
         }
         private void LoadLastReport()
         {

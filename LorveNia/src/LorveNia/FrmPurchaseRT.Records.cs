@@ -557,9 +557,9 @@ namespace LorveNia
             ShowSupplier();
             try
             {
-                aasg.Value = (System.DateTime)aaqo[trIndex]["memoDate"];
+                dtpDocumentDate.Value = (System.DateTime)aaqo[trIndex]["memoDate"];
                 aash.Value = (System.DateTime)aaqo[trIndex]["duedate"];
-                aath.Value = (System.DateTime)aaqo[trIndex]["time"];
+                dtpDueDate.Value = (System.DateTime)aaqo[trIndex]["time"];
             }
             catch { }
             try

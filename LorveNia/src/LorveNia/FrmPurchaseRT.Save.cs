@@ -52,8 +52,8 @@ namespace LorveNia
 			// read them from aamo, not from the controls.
 			this.aamo[bv.axad(98009)] = this.aash.Value.Date;
 			this.aamo[bv.axad(57337)] = this.aasl.Checked;
-			this.aamo[bv.axad(57324)] = this.aasg.Value.Date;
-			this.aamo[bv.axad(32655)] = this.aath.Value.Date;
+			this.aamo[bv.axad(57324)] = this.dtpDocumentDate.Value.Date;
+			this.aamo[bv.axad(32655)] = this.dtpDueDate.Value.Date;
 			this.aamo[bv.axad(16723)] = this.aaoi;
 			// EndEdit commits the pending edits so the parameter reads below see the new values.
 			this.aamo.EndEdit();
@@ -215,7 +215,7 @@ namespace LorveNia
 				this.cmdInsertLine.Parameters[(bv.axad(53514))].Value = this.aamn[row][(bv.axad(53514))];
 				this.cmdInsertLine.Parameters[(bv.axad(53507))].Value = this.aamn[row][(bv.axad(53507))];
 				this.cmdInsertLine.Parameters[(bv.axad(18279))].Value = this.aamn[row][(bv.axad(18279))];
-				this.cmdInsertLine.Parameters[(bv.axad(98009))].Value = this.aasg.Value.Date;
+				this.cmdInsertLine.Parameters[(bv.axad(98009))].Value = this.dtpDocumentDate.Value.Date;
 				this.cmdInsertLine.Parameters[(bv.axad(40268))].Value = this.aamo[(bv.axad(40268))];
 				this.cmdInsertLine.Parameters[(bv.axad(36219))].Value = false;
 				this.cmdInsertLine.Parameters[(bv.axad(16602))].Value = this.aamn[row][(bv.axad(16602))];
@@ -270,7 +270,7 @@ namespace LorveNia
 				this.cmdUpdateLine.Parameters[(bv.axad(53514))].Value = this.aamn[row][(bv.axad(53514))];
 				this.cmdUpdateLine.Parameters[(bv.axad(53507))].Value = this.aamn[row][(bv.axad(53507))];
 				this.cmdUpdateLine.Parameters[(bv.axad(18279))].Value = this.aamn[row][(bv.axad(18279))];
-				this.cmdUpdateLine.Parameters[(bv.axad(98009))].Value = this.aasg.Value.Date;
+				this.cmdUpdateLine.Parameters[(bv.axad(98009))].Value = this.dtpDocumentDate.Value.Date;
 				this.cmdUpdateLine.Parameters[(bv.axad(40268))].Value = this.aamo[(bv.axad(40268))];
 				this.cmdUpdateLine.Parameters[(bv.axad(36219))].Value = false;
 				this.cmdUpdateLine.Parameters[(bv.axad(16602))].Value = this.aamn[row][(bv.axad(16602))];
@@ -545,9 +545,9 @@ namespace LorveNia
 			this.cmdInsertLedger.Parameters[(bv.axad(63697))].Value = true;
 			this.cmdInsertLedger.Parameters[(bv.axad(63693))].Value = description;
 			this.cmdInsertLedger.Parameters[(bv.axad(53548))].Value = reference;
-			this.cmdInsertLedger.Parameters[(bv.axad(41169))].Value = this.aasg.Value.Date;
+			this.cmdInsertLedger.Parameters[(bv.axad(41169))].Value = this.dtpDocumentDate.Value.Date;
 			this.cmdInsertLedger.Parameters[(bv.axad(57223))].Value = this.aash.Value.Date;
-			this.cmdInsertLedger.Parameters[(bv.axad(32655))].Value = this.aath.Value.Date;
+			this.cmdInsertLedger.Parameters[(bv.axad(32655))].Value = this.dtpDueDate.Value.Date;
 			this.cmdInsertLedger.Parameters[(bv.axad(33350))].Value = 0;
 			this.cmdInsertLedger.Parameters[(bv.axad(63739))].Value = true;
 			this.cmdInsertLedger.Parameters[(bv.axad(57324))].Value = System.DBNull.Value;
@@ -644,7 +644,7 @@ namespace LorveNia
 					this.aakw.Parameters[(bv.axad(4542))].Value = this.aamn[row][(bv.axad(4542))];
 					this.aakw.Parameters[(bv.axad(53514))].Value = this.aamn[row][(bv.axad(53514))];
 					this.aakw.Parameters[(bv.axad(18279))].Value = this.aamn[row][(bv.axad(18279))];
-					this.aakw.Parameters[(bv.axad(98009))].Value = this.aasg.Value.Date;
+					this.aakw.Parameters[(bv.axad(98009))].Value = this.dtpDocumentDate.Value.Date;
 					this.aakw.Parameters[(bv.axad(40268))].Value = this.aamo[(bv.axad(40268))];
 					this.aakw.Parameters[(bv.axad(36219))].Value = true;
 					this.aakw.Parameters[(bv.axad(16602))].Value = this.aamn[row][(bv.axad(16602))];

@@ -268,7 +268,7 @@ namespace LorveNia
 			this.cboPurchaseNo.Select();
 			this.lstVendorAddress.Items.Clear();
 			this.aaqu.Checked = FrmMain.pbTaxOnTotal;
-			this.aasg.Value = FrmMain.pdDate;
+			this.dtpDocumentDate.Value = FrmMain.pdDate;
 			this.aash.Value = FrmMain.pdDate;
 			this.aawl.SelectedTabPageIndex = 0;
 			this.setGridEnabled(true);
@@ -328,11 +328,11 @@ namespace LorveNia
 			}
 			// A result of 0 means the date falls in no account period, and the save stops before
 			// any database work.
-			this.aanz = FrmMain.GetAccountPeriod(this.aasg.Value);
+			this.aanz = FrmMain.GetAccountPeriod(this.dtpDocumentDate.Value);
 			if (this.aanz == 0)
 			{
 				string periodMessage = FrmMain.GetWord(bv.axad(63506));
-				this.errorProvider.SetError(this.aasg, periodMessage);
+				this.errorProvider.SetError(this.dtpDocumentDate, periodMessage);
 				System.Windows.Forms.MessageBox.Show(periodMessage, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 				return;
 			}
@@ -591,8 +591,8 @@ namespace LorveNia
 			// below read the stored values.
 			this.aamo[bv.axad(98009)] = this.aash.Value.Date;
 			this.aamo[bv.axad(57337)] = this.aasl.Checked;
-			this.aamo[bv.axad(57324)] = this.aasg.Value.Date;
-			this.aamo[bv.axad(32655)] = this.aath.Value.Date;
+			this.aamo[bv.axad(57324)] = this.dtpDocumentDate.Value.Date;
+			this.aamo[bv.axad(32655)] = this.dtpDueDate.Value.Date;
 			this.aamo[bv.axad(16723)] = this.aaoi;
 			this.aamo.EndEdit();
 			this.cmdInsertHeader.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
