@@ -106,15 +106,15 @@ namespace LorveNia{
 			this.aavg = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.aayq = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.aayt = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.aamn = new System.Data.DataView();
+			this.dvPurchaseDetail = new System.Data.DataView();
 			this.aapz = new System.Windows.Forms.HelpProvider();
 			this.tabMain = new System.Windows.Forms.TabControl();
 			this.aaqb = new System.Windows.Forms.TabPage();
 			this.pnlHeader = new AccPanel();
 			this.splitContainerControl4 = new DevExpress.XtraEditors.SplitContainerControl();
 			this.aayp = new bk();
-			this.aaqo = new System.Data.DataView();
-			this.aaqp = new System.Data.DataView();
+			this.dvPurchase = new System.Data.DataView();
+			this.dvVendorByKey = new System.Data.DataView();
 			this.aaqm = new dsCommon();
 			this.aaqg = new System.Windows.Forms.Label();
 			this.cboPurchaseNo = new System.Windows.Forms.ComboBox();
@@ -322,11 +322,11 @@ namespace LorveNia{
 			this.aawb = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.aatt = new System.Data.DataView();
 			this.dvInventory = new System.Data.DataView();
-			this.aaqq = new System.Data.DataView();
-			this.aaqr = new System.Data.DataView();
-			this.aaqt = new System.Data.DataView();
-			this.aasi = new System.Data.DataView();
-			this.aatc = new System.Data.DataView();
+			this.dvUnits = new System.Data.DataView();
+			this.dvCostCentres = new System.Data.DataView();
+			this.dvTaxTable = new System.Data.DataView();
+			this.dvPOReport = new System.Data.DataView();
+			this.dvPurchaseDetailLog = new System.Data.DataView();
 			this.dvVendor = new System.Data.DataView();
 			this.aatv = new dsInventoryR();
 			this.dvPurchaseDetailR = new System.Data.DataView();
@@ -345,7 +345,7 @@ namespace LorveNia{
 			((System.ComponentModel.ISupportInitialize)(this.aaux)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.dvTaxDataR)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aauz)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aamn)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvPurchaseDetail)).BeginInit();
 			// The BeginInit calls above and these SuspendLayout calls hold back change
 			// notifications and layout until the matching EndInit and ResumeLayout near the end.
 			// Every BeginInit needs its EndInit, or the control never applies its pending
@@ -356,8 +356,8 @@ namespace LorveNia{
 			((System.ComponentModel.ISupportInitialize)(this.splitContainerControl4)).BeginInit();
 			this.splitContainerControl4.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.aayp.Properties)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aaqo)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aaqp)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvPurchase)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvVendorByKey)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaqm)).BeginInit();
 			this.aazf.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.aazv)).BeginInit();
@@ -433,11 +433,11 @@ namespace LorveNia{
 			((System.ComponentModel.ISupportInitialize)(this.aavr)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aatt)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.dvInventory)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aaqq)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aaqr)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aaqt)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aasi)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aatc)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvUnits)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvCostCentres)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvTaxTable)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvPOReport)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvPurchaseDetailLog)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.dvVendor)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aatv)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.dvPurchaseDetailR)).BeginInit();
@@ -1000,9 +1000,9 @@ namespace LorveNia{
 			this.aayt.Visible = true;
 			this.aayt.VisibleIndex = 8;
 			// 
-			// aamn
+			// dvPurchaseDetail
 			// 
-			this.aamn.Table = this.aaqs.PurchaseDetail;
+			this.dvPurchaseDetail.Table = this.aaqs.PurchaseDetail;
 			// 
 			// tabMain
 			// 
@@ -1100,7 +1100,7 @@ namespace LorveNia{
 			// 
 			// aayp
 			// 
-			this.aayp.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.aaqo, "VendorKey", true));
+			this.aayp.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.dvPurchase, "VendorKey", true));
 			// Enter moves focus to the next control in tab order. After aayp (TabIndex 1) that is
 			// aash (TabIndex 2).
 			this.aayp.EnterMoveNextControl = true;
@@ -1117,7 +1117,7 @@ namespace LorveNia{
 			this.aayp.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("VendorKey", "VendorKey", 75, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Desc", "Desc", 175, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.Ascending)});
-			this.aayp.Properties.DataSource = this.aaqp;
+			this.aayp.Properties.DataSource = this.dvVendorByKey;
 			// DisplayMember Desc shows the vendor's name in the box, while VendorKey is the value
 			// written back.
 			this.aayp.Properties.DisplayMember = "Desc";
@@ -1131,7 +1131,7 @@ namespace LorveNia{
 			this.aayp.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
 			this.aayp.Properties.ShowFooter = false;
 			// Index 1 is the second column, Desc, so the drop-down lists vendors by name even
-			// though aaqp is sorted by VendorKey. The Ascending sort in the column info at line
+			// though dvVendorByKey is sorted by VendorKey. The Ascending sort in the column info at line
 			// 1066 agrees with this.
 			this.aayp.Properties.SortColumnIndex = 1;
 			this.aayp.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
@@ -1141,14 +1141,14 @@ namespace LorveNia{
 			this.aayp.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.SupplierLookup_Closed);
 			this.aayp.EditValueChanged += new System.EventHandler(this.SupplierLookup_EditValueChanged);
 			// 
-			// aaqo
+			// dvPurchase
 			// 
-			this.aaqo.Table = this.aaqs.Purchase;
+			this.dvPurchase.Table = this.aaqs.Purchase;
 			// 
-			// aaqp
+			// dvVendorByKey
 			// 
-			this.aaqp.Sort = "VendorKey";
-			this.aaqp.Table = this.aaqm.Vendor;
+			this.dvVendorByKey.Sort = "VendorKey";
+			this.dvVendorByKey.Table = this.aaqm.Vendor;
 			// 
 			// aaqm
 			// 
@@ -1169,7 +1169,7 @@ namespace LorveNia{
 			// 
 			this.cboPurchaseNo.ContextMenuStrip = this.aazf;
 			// The context menu aazf, with the shipping method items, opens from this combo only.
-			this.cboPurchaseNo.DataSource = this.aaqo;
+			this.cboPurchaseNo.DataSource = this.dvPurchase;
 			this.cboPurchaseNo.DisplayMember = "PurchaseNumber";
 			this.cboPurchaseNo.Location = new System.Drawing.Point(131, 11);
 			// MaxLength limits only what the user types, to 15 characters. Purchase numbers loaded
@@ -1213,7 +1213,7 @@ namespace LorveNia{
 			// 
 			// aaqu
 			// 
-			this.aaqu.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.aaqo, "Closed", true));
+			this.aaqu.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dvPurchase, "Closed", true));
 			this.aaqu.Location = new System.Drawing.Point(403, 96);
 			this.aaqu.Name = "chkClosed";
 			this.aaqu.Size = new System.Drawing.Size(138, 20);
@@ -1254,7 +1254,7 @@ namespace LorveNia{
 			// 
 			// checkBox1
 			// 
-			this.checkBox1.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.aaqo, "PayToAgent", true));
+			this.checkBox1.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dvPurchase, "PayToAgent", true));
 			this.checkBox1.Location = new System.Drawing.Point(272, 96);
 			this.checkBox1.Name = "chkPayToAgent";
 			this.checkBox1.Size = new System.Drawing.Size(127, 20);
@@ -1309,7 +1309,7 @@ namespace LorveNia{
 			// 
 			// aaql
 			// 
-			this.aaql.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "CompanyRef", true));
+			this.aaql.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvPurchase, "CompanyRef", true));
 			this.aaql.Location = new System.Drawing.Point(131, 68);
 			this.aaql.Name = "txtCompanyRef";
 			this.aaql.Size = new System.Drawing.Size(126, 26);
@@ -1467,7 +1467,7 @@ namespace LorveNia{
 			// 
 			// aawm
 			// 
-			this.aawm.DataSource = this.aamn;
+			this.aawm.DataSource = this.dvPurchaseDetail;
 			this.aawm.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.aawm.Location = new System.Drawing.Point(0, 0);
 			this.aawm.MainView = this.aawn;
@@ -1887,7 +1887,7 @@ namespace LorveNia{
 			// 
 			// aaxp
 			// 
-			this.aaxp.DataSource = this.aamn;
+			this.aaxp.DataSource = this.dvPurchaseDetail;
 			this.aaxp.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.aaxp.Location = new System.Drawing.Point(0, 0);
 			this.aaxp.MainView = this.aaxq;
@@ -2745,7 +2745,7 @@ namespace LorveNia{
 			// 
 			// aarq
 			// 
-			this.aarq.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "Notes", true));
+			this.aarq.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvPurchase, "Notes", true));
 			this.aarq.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
 			this.aarq.Location = new System.Drawing.Point(179, 359);
 			this.aarq.Multiline = true;
@@ -2816,7 +2816,7 @@ namespace LorveNia{
 			// 
 			// aarp
 			// 
-			this.aarp.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.aaqo, "UDF_TaxClass", true));
+			this.aarp.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.dvPurchase, "UDF_TaxClass", true));
 			this.aarp.DisplayMember = "Desc";
 			this.aarp.ItemHeight = 18;
 			this.aarp.Location = new System.Drawing.Point(139, 110);
@@ -2837,7 +2837,7 @@ namespace LorveNia{
 			// 
 			// aaro
 			// 
-			this.aaro.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.aaqo, "UDF_CV_TaxCCode", true));
+			this.aaro.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.dvPurchase, "UDF_CV_TaxCCode", true));
 			this.aaro.DisplayMember = "Desc";
 			this.aaro.ItemHeight = 18;
 			this.aaro.Location = new System.Drawing.Point(139, 79);
@@ -2852,7 +2852,7 @@ namespace LorveNia{
 			// 
 			// aarn
 			// 
-			this.aarn.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "UDF_CV_TaxTDate", true));
+			this.aarn.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvPurchase, "UDF_CV_TaxTDate", true));
 			this.aarn.Location = new System.Drawing.Point(139, 50);
 			this.aarn.Name = "txtTaxTDate";
 			this.aarn.Size = new System.Drawing.Size(130, 26);
@@ -2865,7 +2865,7 @@ namespace LorveNia{
 			// 
 			// aarm
 			// 
-			this.aarm.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "UDF_CV_TaxFDate", true));
+			this.aarm.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvPurchase, "UDF_CV_TaxFDate", true));
 			this.aarm.Location = new System.Drawing.Point(139, 21);
 			this.aarm.Name = "txtTaxFDate";
 			this.aarm.Size = new System.Drawing.Size(130, 26);
@@ -2917,7 +2917,7 @@ namespace LorveNia{
 			// 
 			// aarl
 			// 
-			this.aarl.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "UDF_ShipPostcode", true));
+			this.aarl.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvPurchase, "UDF_ShipPostcode", true));
 			this.aarl.Location = new System.Drawing.Point(16, 177);
 			this.aarl.Name = "txtPostcode";
 			this.aarl.Size = new System.Drawing.Size(275, 26);
@@ -2927,7 +2927,7 @@ namespace LorveNia{
 			// 
 			// aark
 			// 
-			this.aark.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "UDF_ShipCountry", true));
+			this.aark.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvPurchase, "UDF_ShipCountry", true));
 			this.aark.Location = new System.Drawing.Point(182, 151);
 			this.aark.Name = "txtCountry";
 			this.aark.Size = new System.Drawing.Size(109, 26);
@@ -2937,7 +2937,7 @@ namespace LorveNia{
 			// 
 			// aarj
 			// 
-			this.aarj.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "UDF_ShipState", true));
+			this.aarj.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvPurchase, "UDF_ShipState", true));
 			this.aarj.Location = new System.Drawing.Point(16, 151);
 			this.aarj.Name = "txtState";
 			this.aarj.Size = new System.Drawing.Size(166, 26);
@@ -2947,7 +2947,7 @@ namespace LorveNia{
 			// 
 			// aari
 			// 
-			this.aari.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "UDF_ShipCity", true));
+			this.aari.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvPurchase, "UDF_ShipCity", true));
 			this.aari.Location = new System.Drawing.Point(16, 125);
 			this.aari.Name = "txtcity";
 			this.aari.Size = new System.Drawing.Size(275, 26);
@@ -2957,7 +2957,7 @@ namespace LorveNia{
 			// 
 			// aarh
 			// 
-			this.aarh.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "UDF_ShipStreet1", true));
+			this.aarh.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvPurchase, "UDF_ShipStreet1", true));
 			this.aarh.Location = new System.Drawing.Point(16, 99);
 			this.aarh.Name = "txtStreet";
 			this.aarh.Size = new System.Drawing.Size(275, 26);
@@ -2967,7 +2967,7 @@ namespace LorveNia{
 			// 
 			// aarg
 			// 
-			this.aarg.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "UDF_ShipStreet0", true));
+			this.aarg.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvPurchase, "UDF_ShipStreet0", true));
 			this.aarg.Location = new System.Drawing.Point(16, 73);
 			this.aarg.Name = "TextBox4";
 			this.aarg.Size = new System.Drawing.Size(275, 26);
@@ -2977,7 +2977,7 @@ namespace LorveNia{
 			// 
 			// aarf
 			// 
-			this.aarf.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "Attention", true));
+			this.aarf.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvPurchase, "Attention", true));
 			this.aarf.Location = new System.Drawing.Point(16, 47);
 			this.aarf.Name = "TextBox3";
 			this.aarf.Size = new System.Drawing.Size(275, 26);
@@ -3021,7 +3021,7 @@ namespace LorveNia{
 			// 
 			// aasq
 			// 
-			this.aasq.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.aaqo, "TaxIncl", true));
+			this.aasq.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dvPurchase, "TaxIncl", true));
 			this.aasq.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
 			this.aasq.Location = new System.Drawing.Point(225, 173);
 			this.aasq.Name = "chkTaxIncl";
@@ -3037,7 +3037,7 @@ namespace LorveNia{
 			// 
 			// aasp
 			// 
-			this.aasp.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "UDF_OwingAmt", true));
+			this.aasp.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvPurchase, "UDF_OwingAmt", true));
 			this.aasp.Location = new System.Drawing.Point(287, 320);
 			this.aasp.Name = "txtOwingAmt";
 			this.aasp.ReadOnly = true;
@@ -3056,7 +3056,7 @@ namespace LorveNia{
 			// 
 			// aaso
 			// 
-			this.aaso.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.aaqo, "PaymentTermKey", true));
+			this.aaso.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.dvPurchase, "PaymentTermKey", true));
 			this.aaso.DisplayMember = "Desc";
 			// The 300-pixel drop-down lets long descriptions show beside a 130-wide box. aare,
 			// aard and aasr use the same width.
@@ -3183,7 +3183,7 @@ namespace LorveNia{
 			// 
 			// aare
 			// 
-			this.aare.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.aaqo, "PaymentDate", true));
+			this.aare.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.dvPurchase, "PaymentDate", true));
 			this.aare.DisplayMember = "Desc";
 			this.aare.DropDownWidth = 300;
 			this.aare.Location = new System.Drawing.Point(155, 290);
@@ -3198,7 +3198,7 @@ namespace LorveNia{
 			// 
 			// aard
 			// 
-			this.aard.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.aaqo, "UDF_PaymentMethod", true));
+			this.aard.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.dvPurchase, "UDF_PaymentMethod", true));
 			this.aard.DisplayMember = "Desc";
 			this.aard.DropDownWidth = 300;
 			this.aard.Location = new System.Drawing.Point(155, 260);
@@ -3213,7 +3213,7 @@ namespace LorveNia{
 			// 
 			// aasr
 			// 
-			this.aasr.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.aaqo, "UDF_PaymentCurrency", true));
+			this.aasr.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.dvPurchase, "UDF_PaymentCurrency", true));
 			this.aasr.DisplayMember = "Desc";
 			this.aasr.DropDownWidth = 300;
 			this.aasr.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
@@ -3230,7 +3230,7 @@ namespace LorveNia{
 			// 
 			// aarc
 			// 
-			this.aarc.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "Freight", true));
+			this.aarc.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvPurchase, "Freight", true));
 			// Freight is bound to the current Purchase row. DecimalTextBox_TextChanged on TextChanged also serves aarm
 			// and aarn, so it runs for the date boxes as well.
 			this.aarc.Location = new System.Drawing.Point(155, 201);
@@ -3245,7 +3245,7 @@ namespace LorveNia{
 			// 
 			// aarb
 			// 
-			this.aarb.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "PostingDate", true));
+			this.aarb.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvPurchase, "PostingDate", true));
 			this.aarb.Location = new System.Drawing.Point(155, 170);
 			this.aarb.Name = "txtPostingDate";
 			this.aarb.Size = new System.Drawing.Size(63, 26);
@@ -3259,7 +3259,7 @@ namespace LorveNia{
 			// 
 			// aara
 			// 
-			this.aara.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "Subtotal", true));
+			this.aara.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvPurchase, "Subtotal", true));
 			this.aara.Location = new System.Drawing.Point(155, 140);
 			this.aara.Name = "txtSubtotal";
 			this.aara.Size = new System.Drawing.Size(130, 26);
@@ -3273,7 +3273,7 @@ namespace LorveNia{
 			// 
 			// aaqz
 			// 
-			this.aaqz.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "LineAmount", true));
+			this.aaqz.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvPurchase, "LineAmount", true));
 			this.aaqz.Location = new System.Drawing.Point(155, 110);
 			this.aaqz.Name = "txtFreightAmt";
 			this.aaqz.Size = new System.Drawing.Size(130, 26);
@@ -3285,7 +3285,7 @@ namespace LorveNia{
 			// 
 			// aaqy
 			// 
-			this.aaqy.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "Tax", true));
+			this.aaqy.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvPurchase, "Tax", true));
 			this.aaqy.Location = new System.Drawing.Point(155, 80);
 			this.aaqy.Name = "txtTax";
 			this.aaqy.Size = new System.Drawing.Size(130, 26);
@@ -3297,7 +3297,7 @@ namespace LorveNia{
 			// 
 			// aaqx
 			// 
-			this.aaqx.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqo, "TermRef", true));
+			this.aaqx.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvPurchase, "TermRef", true));
 			this.aaqx.Location = new System.Drawing.Point(155, 50);
 			this.aaqx.Name = "txtTerminal";
 			this.aaqx.Size = new System.Drawing.Size(184, 26);
@@ -3307,7 +3307,7 @@ namespace LorveNia{
 			// 
 			// aaqw
 			// 
-			this.aaqw.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.aaqp, "Desc", true));
+			this.aaqw.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dvVendorByKey, "Desc", true));
 			this.aaqw.Location = new System.Drawing.Point(155, 22);
 			this.aaqw.Name = "TerminalAddr";
 			this.aaqw.ReadOnly = true;
@@ -3737,42 +3737,42 @@ namespace LorveNia{
 			this.dvInventory.Sort = "InventoryKey";
 			this.dvInventory.Table = this.aaqs.Inventory;
 			// 
-			// aaqq
+			// dvUnits
 			// 
-			this.aaqq.AllowDelete = false;
-			this.aaqq.AllowEdit = false;
-			this.aaqq.AllowNew = false;
+			this.dvUnits.AllowDelete = false;
+			this.dvUnits.AllowEdit = false;
+			this.dvUnits.AllowNew = false;
 			// The filter compares ListTag using the dataset's case-insensitive default, so "uom"
 			// also matches. The literal must otherwise match the stored tag exactly, including the
 			// spelling "Cost Centre" at line 3573.
-			this.aaqq.RowFilter = "ListTag = \'UOM\'";
-			this.aaqq.Sort = "CostCode";
-			this.aaqq.Table = this.aaqm.MiscTable;
+			this.dvUnits.RowFilter = "ListTag = \'UOM\'";
+			this.dvUnits.Sort = "CostCode";
+			this.dvUnits.Table = this.aaqm.MiscTable;
 			// 
-			// aaqr
+			// dvCostCentres
 			// 
-			this.aaqr.AllowDelete = false;
-			this.aaqr.AllowEdit = false;
-			this.aaqr.AllowNew = false;
-			this.aaqr.RowFilter = "ListTag = \'Cost Centre\'";
-			this.aaqr.Sort = "CostCode";
-			this.aaqr.Table = this.aaqm.MiscTable;
+			this.dvCostCentres.AllowDelete = false;
+			this.dvCostCentres.AllowEdit = false;
+			this.dvCostCentres.AllowNew = false;
+			this.dvCostCentres.RowFilter = "ListTag = \'Cost Centre\'";
+			this.dvCostCentres.Sort = "CostCode";
+			this.dvCostCentres.Table = this.aaqm.MiscTable;
 			// 
-			// aaqt
+			// dvTaxTable
 			// 
-			this.aaqt.AllowDelete = false;
-			this.aaqt.AllowEdit = false;
-			this.aaqt.AllowNew = false;
-			this.aaqt.Sort = "CostCode";
-			this.aaqt.Table = this.aaqm.TaxTable;
+			this.dvTaxTable.AllowDelete = false;
+			this.dvTaxTable.AllowEdit = false;
+			this.dvTaxTable.AllowNew = false;
+			this.dvTaxTable.Sort = "CostCode";
+			this.dvTaxTable.Table = this.aaqm.TaxTable;
 			// 
-			// aasi
+			// dvPOReport
 			// 
-			this.aasi.Table = this.aaqs.POReport;
+			this.dvPOReport.Table = this.aaqs.POReport;
 			// 
-			// aatc
+			// dvPurchaseDetailLog
 			// 
-			this.aatc.Table = this.aaqs.PurchaseDetailLog;
+			this.dvPurchaseDetailLog.Table = this.aaqs.PurchaseDetailLog;
 			// 
 			// dvVendor
 			// 
@@ -3848,15 +3848,15 @@ namespace LorveNia{
 			((System.ComponentModel.ISupportInitialize)(this.aaux)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dvTaxDataR)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aauz)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aamn)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvPurchaseDetail)).EndInit();
 			this.tabMain.ResumeLayout(false);
 			this.aaqb.ResumeLayout(false);
 			this.pnlHeader.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.splitContainerControl4)).EndInit();
 			this.splitContainerControl4.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.aayp.Properties)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aaqo)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aaqp)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvPurchase)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvVendorByKey)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aaqm)).EndInit();
 			this.aazf.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.aazv)).EndInit();
@@ -3939,11 +3939,11 @@ namespace LorveNia{
 			((System.ComponentModel.ISupportInitialize)(this.aavr)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aatt)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dvInventory)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aaqq)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aaqr)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aaqt)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aasi)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aatc)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvUnits)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvCostCentres)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvTaxTable)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvPOReport)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvPurchaseDetailLog)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dvVendor)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aatv)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dvPurchaseDetailR)).EndInit();

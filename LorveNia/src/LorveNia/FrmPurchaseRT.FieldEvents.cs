@@ -11,15 +11,15 @@ namespace LorveNia
 	public partial class FrmPurchaseRT : MDIForm
 	{
 		/// <summary>
-		/// Lists the current aaqp row as address lines in lstVendorAddress. While isAdding is set, or isEditing is set
-		/// with focus in aayp, it also copies that row's fields into the current aaqo row and
+		/// Lists the current dvVendorByKey row as address lines in lstVendorAddress. While isAdding is set, or isEditing is set
+		/// with focus in aayp, it also copies that row's fields into the current dvPurchase row and
 		/// recalculates totals.
 		/// </summary>
 		private void ShowSupplier()
 		{
-			// && binds tighter than ||, so this returns when aaqo is empty, or when isAdding is set
+			// && binds tighter than ||, so this returns when dvPurchase is empty, or when isAdding is set
 			// but aamy is not yet.
-			if (!this.aamy && this.isAdding || this.aaqo.Count == 0)
+			if (!this.aamy && this.isAdding || this.dvPurchase.Count == 0)
 			{
 				return;
 			}
@@ -29,7 +29,7 @@ namespace LorveNia
 			this.aanc = false;
 			// -1 means no supplier is current. The address list is then left empty and nothing
 			// else changes.
-			int position = this.BindingContext[this.aaqp].Position;
+			int position = this.BindingContext[this.dvVendorByKey].Position;
 			this.lstVendorAddress.Items.Clear();
 			if (position != -1)
 			{
@@ -37,10 +37,10 @@ namespace LorveNia
 				{
 					// Each line has its own try, so a missing or unreadable column drops only that
 					// line.
-					if (!string.IsNullOrEmpty(this.aaqp[position][bv.axad(64258)].ToString().Trim()))
+					if (!string.IsNullOrEmpty(this.dvVendorByKey[position][bv.axad(64258)].ToString().Trim()))
 					{
-						this.lstVendorAddress.Items.Add(this.aaqp[position][bv.axad(64258)].ToString().Trim().TrimEnd(new char[0]));
-						this.txtVendorDesc.Text = FrmMain.GetWord(bv.axad(590476)) + bv.axad(63511) + this.aaqp[position][bv.axad(64258)].ToString().Trim();
+						this.lstVendorAddress.Items.Add(this.dvVendorByKey[position][bv.axad(64258)].ToString().Trim().TrimEnd(new char[0]));
+						this.txtVendorDesc.Text = FrmMain.GetWord(bv.axad(590476)) + bv.axad(63511) + this.dvVendorByKey[position][bv.axad(64258)].ToString().Trim();
 					}
 				}
 				catch
@@ -48,9 +48,9 @@ namespace LorveNia
 				}
 				try
 				{
-					if (!string.IsNullOrEmpty(this.aaqp[position][bv.axad(64318)].ToString().Trim()))
+					if (!string.IsNullOrEmpty(this.dvVendorByKey[position][bv.axad(64318)].ToString().Trim()))
 					{
-						this.lstVendorAddress.Items.Add(this.aaqp[position][bv.axad(64318)].ToString().Trim().TrimEnd(new char[0]));
+						this.lstVendorAddress.Items.Add(this.dvVendorByKey[position][bv.axad(64318)].ToString().Trim().TrimEnd(new char[0]));
 					}
 				}
 				catch
@@ -58,9 +58,9 @@ namespace LorveNia
 				}
 				try
 				{
-					if (!string.IsNullOrEmpty(this.aaqp[position][bv.axad(64308)].ToString().Trim()))
+					if (!string.IsNullOrEmpty(this.dvVendorByKey[position][bv.axad(64308)].ToString().Trim()))
 					{
-						this.lstVendorAddress.Items.Add(this.aaqp[position][bv.axad(64308)].ToString().Trim().TrimEnd(new char[0]));
+						this.lstVendorAddress.Items.Add(this.dvVendorByKey[position][bv.axad(64308)].ToString().Trim().TrimEnd(new char[0]));
 					}
 				}
 				catch
@@ -68,9 +68,9 @@ namespace LorveNia
 				}
 				try
 				{
-					if (!string.IsNullOrEmpty(this.aaqp[position][bv.axad(64290)].ToString().Trim()))
+					if (!string.IsNullOrEmpty(this.dvVendorByKey[position][bv.axad(64290)].ToString().Trim()))
 					{
-						this.lstVendorAddress.Items.Add(this.aaqp[position][bv.axad(64290)].ToString().Trim().TrimEnd(new char[0]));
+						this.lstVendorAddress.Items.Add(this.dvVendorByKey[position][bv.axad(64290)].ToString().Trim().TrimEnd(new char[0]));
 					}
 				}
 				catch
@@ -78,10 +78,10 @@ namespace LorveNia
 				}
 				try
 				{
-					if (!string.IsNullOrEmpty(this.aaqp[position][bv.axad(64292)].ToString().Trim()))
+					if (!string.IsNullOrEmpty(this.dvVendorByKey[position][bv.axad(64292)].ToString().Trim()))
 					{
 						// This line joins two columns with a separator.
-						this.lstVendorAddress.Items.Add(this.aaqp[position][bv.axad(64292)].ToString().Trim().TrimEnd(new char[0]) + bv.axad(64479) + this.aaqp[position][bv.axad(64464)].ToString().Trim().TrimEnd(new char[0]));
+						this.lstVendorAddress.Items.Add(this.dvVendorByKey[position][bv.axad(64292)].ToString().Trim().TrimEnd(new char[0]) + bv.axad(64479) + this.dvVendorByKey[position][bv.axad(64464)].ToString().Trim().TrimEnd(new char[0]));
 					}
 				}
 				catch
@@ -94,21 +94,21 @@ namespace LorveNia
 				}
 				if (this.isAdding || (this.isEditing && this.aayp.EditorContainsFocus))
 				{
-					this.aamo = (DataRowView)this.BindingContext[this.aaqo].Current;
-					this.aamo[bv.axad(18157)] = this.aaqp[position][bv.axad(18157)];
-					this.aamo[bv.axad(20148)] = this.aaqp[position][bv.axad(20148)];
-					this.aamo[bv.axad(20099)] = this.aaqp[position][bv.axad(20099)];
-					this.aamo[bv.axad(16512)] = this.aaqp[position][bv.axad(16512)];
-					this.aamo[bv.axad(20122)] = this.aaqp[position][bv.axad(20122)];
-					this.aamo[bv.axad(20221)] = this.aaqp[position][bv.axad(20221)];
-					this.aamo[bv.axad(64495)] = this.aaqp[position][bv.axad(64495)];
-					this.aamo[bv.axad(97968)] = this.aaqp[position][bv.axad(19628)];
-					this.aamo[bv.axad(16780)] = this.aaqp[position][bv.axad(16780)];
-					this.aamo[bv.axad(16761)] = this.aaqp[position][bv.axad(16761)];
+					this.aamo = (DataRowView)this.BindingContext[this.dvPurchase].Current;
+					this.aamo[bv.axad(18157)] = this.dvVendorByKey[position][bv.axad(18157)];
+					this.aamo[bv.axad(20148)] = this.dvVendorByKey[position][bv.axad(20148)];
+					this.aamo[bv.axad(20099)] = this.dvVendorByKey[position][bv.axad(20099)];
+					this.aamo[bv.axad(16512)] = this.dvVendorByKey[position][bv.axad(16512)];
+					this.aamo[bv.axad(20122)] = this.dvVendorByKey[position][bv.axad(20122)];
+					this.aamo[bv.axad(20221)] = this.dvVendorByKey[position][bv.axad(20221)];
+					this.aamo[bv.axad(64495)] = this.dvVendorByKey[position][bv.axad(64495)];
+					this.aamo[bv.axad(97968)] = this.dvVendorByKey[position][bv.axad(19628)];
+					this.aamo[bv.axad(16780)] = this.dvVendorByKey[position][bv.axad(16780)];
+					this.aamo[bv.axad(16761)] = this.dvVendorByKey[position][bv.axad(16761)];
 					string currencyCode = "";
 					try
 					{
-						currencyCode = this.aaqp[position][bv.axad(16761)].ToString().Trim();
+						currencyCode = this.dvVendorByKey[position][bv.axad(16761)].ToString().Trim();
 					}
 					catch
 					{
@@ -124,21 +124,21 @@ namespace LorveNia
 						this.GetExchangeRate(currencyCode);
 					}
 					// -1 means no match, and the field keeps its previous value.
-					int num = this.aaqt.Find(this.aaqp[position][bv.axad(64448)].ToString());
+					int num = this.dvTaxTable.Find(this.dvVendorByKey[position][bv.axad(64448)].ToString());
 					if (num != -1)
 					{
-						this.aamo[bv.axad(17250)] = this.aaqt[num][bv.axad(17250)];
+						this.aamo[bv.axad(17250)] = this.dvTaxTable[num][bv.axad(17250)];
 					}
-					this.aamo[bv.axad(20372)] = this.aaqp[position][bv.axad(64258)];
-					this.aamo[bv.axad(20449)] = this.aaqp[position][bv.axad(64318)];
-					this.aamo[bv.axad(20466)] = this.aaqp[position][bv.axad(64308)];
-					this.aamo[bv.axad(20431)] = this.aaqp[position][bv.axad(64290)];
-					this.aamo[bv.axad(20443)] = this.aaqp[position][bv.axad(64292)];
-					this.aamo[bv.axad(20277)] = this.aaqp[position][bv.axad(64464)];
-					this.aamo[bv.axad(20225)] = this.aaqp[position][bv.axad(64452)];
-					this.aarb.Text = this.aaqp[position][bv.axad(20221)].ToString().Trim();
-					this.aasq.Checked = (bool)this.aaqp[position][bv.axad(64495)];
-					this.checkBox1.Checked = (bool)this.aaqp[position][bv.axad(16780)];
+					this.aamo[bv.axad(20372)] = this.dvVendorByKey[position][bv.axad(64258)];
+					this.aamo[bv.axad(20449)] = this.dvVendorByKey[position][bv.axad(64318)];
+					this.aamo[bv.axad(20466)] = this.dvVendorByKey[position][bv.axad(64308)];
+					this.aamo[bv.axad(20431)] = this.dvVendorByKey[position][bv.axad(64290)];
+					this.aamo[bv.axad(20443)] = this.dvVendorByKey[position][bv.axad(64292)];
+					this.aamo[bv.axad(20277)] = this.dvVendorByKey[position][bv.axad(64464)];
+					this.aamo[bv.axad(20225)] = this.dvVendorByKey[position][bv.axad(64452)];
+					this.aarb.Text = this.dvVendorByKey[position][bv.axad(20221)].ToString().Trim();
+					this.aasq.Checked = (bool)this.dvVendorByKey[position][bv.axad(64495)];
+					this.checkBox1.Checked = (bool)this.dvVendorByKey[position][bv.axad(16780)];
 					// The edit is committed and both check boxes are set before CalculateTotals,
 					// which reads both boxes to choose its tax mode.
 					this.aamo.EndEdit();
@@ -147,7 +147,7 @@ namespace LorveNia
 				}
 				// Serials are reloaded for any current supplier, even when the header was not
 				// updated.
-				this.LoadInventorySerials(this.aaqp[position][bv.axad(18157)]);
+				this.LoadInventorySerials(this.dvVendorByKey[position][bv.axad(18157)]);
 			}
 			this.aanc = changed;
 		}
@@ -280,7 +280,7 @@ namespace LorveNia
 					if (string.IsNullOrEmpty(this.aaok))
 					{
 						this.aaok = text;
-						this.aamo = (DataRowView)this.BindingContext[this.aaqo].Current;
+						this.aamo = (DataRowView)this.BindingContext[this.dvPurchase].Current;
 						this.aamo.BeginEdit();
 						this.aamo[bv.axad(40268)] = text;
 						this.aamo[bv.axad(16780)] = FrmMain.pbExclusive;
@@ -305,8 +305,8 @@ namespace LorveNia
 					this.aamr.SendMessageBox(ErrorMessage.Existing_Code);
 					this.cboPurchaseNo.Select();
 					this.aaoy = this.aamr.AddNumber(this.aaoy);
-					this.aaqo[this.aany][bv.axad(40268)] = this.aaoy;
-					this.BindingContext[this.aaqo].Position = this.aany;
+					this.dvPurchase[this.aany][bv.axad(40268)] = this.aaoy;
+					this.BindingContext[this.dvPurchase].Position = this.aany;
 					this.aaok = string.Empty;
 				}
 			}
@@ -332,7 +332,7 @@ namespace LorveNia
 			if (string.IsNullOrEmpty(this.aaok))
 			{
 				this.aaok = text;
-				this.aamo = (DataRowView)base.BindingContext[this.aaqo].Current;
+				this.aamo = (DataRowView)base.BindingContext[this.dvPurchase].Current;
 				this.aamo.BeginEdit();
 				this.aamo[bv.axad(40268)] = text;
 				this.aamo.EndEdit();
@@ -588,9 +588,9 @@ namespace LorveNia
 
 		private void SelectSupplier(object supplierCode)
 		{
-			if (this.aaqo.Count > 0)
+			if (this.dvPurchase.Count > 0)
 			{
-				this.BindingContext[this.aaqp].Position = this.aaqp.Find(supplierCode);
+				this.BindingContext[this.dvVendorByKey].Position = this.dvVendorByKey.Find(supplierCode);
 				this.ShowSupplier();
 			}
 		}
@@ -675,9 +675,9 @@ namespace LorveNia
 		{
 			string text = "";
 			string text2 = "";
-			int position = this.BindingContext[this.aamn].Position;
+			int position = this.BindingContext[this.dvPurchaseDetail].Position;
 			this.dvInventory.RowFilter = "";
-			int num = this.dvInventory.Find(this.aamn[position][bv.axad(4542)].ToString().Trim());
+			int num = this.dvInventory.Find(this.dvPurchaseDetail[position][bv.axad(4542)].ToString().Trim());
 			if (num != -1)
 			{
 				text = this.dvInventory[num][bv.axad(18387)].ToString().Trim();
@@ -696,7 +696,7 @@ namespace LorveNia
 			this.aaoa = 0.0;
 			this.aaoc = 0.0;
 			this.aaoe = 0.0;
-			for (int i = 0; i < this.aamn.Count; i++)
+			for (int i = 0; i < this.dvPurchaseDetail.Count; i++)
 			{
 				double num2 = 0.0;
 				double num3 = 0.0;
@@ -708,28 +708,28 @@ namespace LorveNia
 				// counts as 0.
 				try
 				{
-					num2 = (double)this.aamn[i][bv.axad(18336)];
+					num2 = (double)this.dvPurchaseDetail[i][bv.axad(18336)];
 				}
 				catch
 				{
 				}
 				try
 				{
-					num3 = (double)this.aamn[i][bv.axad(16602)];
+					num3 = (double)this.dvPurchaseDetail[i][bv.axad(16602)];
 				}
 				catch
 				{
 				}
 				try
 				{
-					num4 = (double)this.aamn[i][bv.axad(16512)];
+					num4 = (double)this.dvPurchaseDetail[i][bv.axad(16512)];
 				}
 				catch
 				{
 				}
 				try
 				{
-					num7 = (double)this.aamn[i][bv.axad(17250)];
+					num7 = (double)this.dvPurchaseDetail[i][bv.axad(17250)];
 				}
 				catch
 				{
@@ -781,7 +781,7 @@ namespace LorveNia
 							// that stored value is not overwritten below.
 							try
 							{
-								num5 = (double)this.aamn[i][bv.axad(16555)];
+								num5 = (double)this.dvPurchaseDetail[i][bv.axad(16555)];
 							}
 							catch
 							{
@@ -794,10 +794,10 @@ namespace LorveNia
 						{
 							if (num4 != 0.0)
 							{
-								this.aamn[i][bv.axad(16555)] = num5;
+								this.dvPurchaseDetail[i][bv.axad(16555)] = num5;
 							}
-							this.aamn[i][bv.axad(17172)] = num6;
-							this.aamn[i].EndEdit();
+							this.dvPurchaseDetail[i][bv.axad(17172)] = num6;
+							this.dvPurchaseDetail[i].EndEdit();
 						}
 					}
 					else
@@ -810,7 +810,7 @@ namespace LorveNia
 						{
 							try
 							{
-								num5 = (double)this.aamn[i][bv.axad(16555)];
+								num5 = (double)this.dvPurchaseDetail[i][bv.axad(16555)];
 							}
 							catch
 							{
@@ -834,23 +834,23 @@ namespace LorveNia
 						{
 							if (num4 != 0.0)
 							{
-								this.aamn[i][bv.axad(16555)] = num5;
+								this.dvPurchaseDetail[i][bv.axad(16555)] = num5;
 							}
-							this.aamn[i][bv.axad(17172)] = num6;
-							this.aamn[i].EndEdit();
+							this.dvPurchaseDetail[i][bv.axad(17172)] = num6;
+							this.dvPurchaseDetail[i].EndEdit();
 						}
 					}
 					// Net per line: with exclusive tax only the discount comes off; with inclusive
 					// tax the tax is removed as well. The second column divides that net by num3.
 					if (this.checkBox1.Checked)
 					{
-						this.aamn[i][bv.axad(63631)] = num2 - num5;
-						this.aamn[i][bv.axad(33032)] = Math.Round((num2 - num5) / num3, FrmMain.piDecimal, FrmMain.pMRound);
+						this.dvPurchaseDetail[i][bv.axad(63631)] = num2 - num5;
+						this.dvPurchaseDetail[i][bv.axad(33032)] = Math.Round((num2 - num5) / num3, FrmMain.piDecimal, FrmMain.pMRound);
 					}
 					else
 					{
-						this.aamn[i][bv.axad(63631)] = num2 - num5 - num6;
-						this.aamn[i][bv.axad(33032)] = Math.Round((num2 - num5 - num6) / num3, FrmMain.piDecimal, FrmMain.pMRound);
+						this.dvPurchaseDetail[i][bv.axad(63631)] = num2 - num5 - num6;
+						this.dvPurchaseDetail[i][bv.axad(33032)] = Math.Round((num2 - num5 - num6) / num3, FrmMain.piDecimal, FrmMain.pMRound);
 					}
 				}
 			}
@@ -859,14 +859,14 @@ namespace LorveNia
 			double num11 = num;
 			try
 			{
-				num10 = (double)this.aaqo[this.BindingContext[this.aaqo].Position][bv.axad(20351)];
+				num10 = (double)this.dvPurchase[this.BindingContext[this.dvPurchase].Position][bv.axad(20351)];
 			}
 			catch
 			{
 			}
 			try
 			{
-				num11 = (double)this.aaqo[this.BindingContext[this.aaqo].Position][bv.axad(97922)];
+				num11 = (double)this.dvPurchase[this.BindingContext[this.dvPurchase].Position][bv.axad(97922)];
 			}
 			catch
 			{
@@ -878,7 +878,7 @@ namespace LorveNia
 				double num3 = 0.0;
 				try
 				{
-					num3 = (double)this.aaqo[this.BindingContext[this.aaqo].Position][bv.axad(17250)];
+					num3 = (double)this.dvPurchase[this.BindingContext[this.dvPurchase].Position][bv.axad(17250)];
 				}
 				catch
 				{

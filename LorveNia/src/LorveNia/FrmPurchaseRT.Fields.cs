@@ -3,13 +3,13 @@ namespace LorveNia
 {
     public partial class FrmPurchaseRT
     {
-        // The print step's views: the documents (aaqo) with the vendor's address (dvVendor), the printed headers and lines
-        // (dvPurchaseR, dvPurchaseDetailR) and the items (dvInventory); the serial steps' views: the current line (aamn), the vendor's serials
+        // The print step's views: the documents (dvPurchase) with the vendor's address (dvVendor), the printed headers and lines
+        // (dvPurchaseR, dvPurchaseDetailR) and the items (dvInventory); the serial steps' views: the current line (dvPurchaseDetail), the vendor's serials
         // (dvInventorySerial1) and the batch grid's serials (dvInventorySerial).
         private System.Data.DataView ARPayment => dvInventory;
-        private System.Data.DataView ARPaymentView => aaqo;
+        private System.Data.DataView ARPaymentView => dvPurchase;
         private System.Data.DataView Amend => dvInventorySerial1;
-        private System.Data.DataView AmendDetailDataView => aamn;
+        private System.Data.DataView AmendDetailDataView => dvPurchaseDetail;
         // The three panels filling the first page (pnlHeader header, pnlBatch batch with the serial grid grdSerial, pnlTax tax):
         // ControllerPanel_Show (miPanel 0, the record) brings the header panel to the front as the Load does,
         // AddNewRecord (miPanel 2, the serial rows it loads into grdSerial) the batch panel (panel2).
@@ -76,7 +76,7 @@ namespace LorveNia
         private LorveNia.LorveNiaEnum.RefreshToolbarText aamk;
         private System.Drawing.Color aaml;
         private System.Drawing.Color aamm;
-        private System.Data.DataView aamn;
+        private System.Data.DataView dvPurchaseDetail;
         private System.Data.DataRowView aamo;
         private LorveNia.GeneralPurpose aamr = new GeneralPurpose();
         private LorveNia.GridCheckMarksSR aams = new LorveNia.GridCheckMarksSR();
@@ -104,7 +104,7 @@ namespace LorveNia
         private int aanq;
         private int aant;
         private int aanu;
-        private int aanv => this.BindingContext[this.aamn].Position;
+        private int aanv => this.BindingContext[this.dvPurchaseDetail].Position;
         private int aany;
         private int aanz;
         private double aaoa;
@@ -166,12 +166,12 @@ namespace LorveNia
         private System.Windows.Forms.TextBox aaql;
         private dsCommon aaqm;
         private System.Data.DataView dvInventory;
-        private System.Data.DataView aaqo;
-        private System.Data.DataView aaqp;
-        private System.Data.DataView aaqq;
-        private System.Data.DataView aaqr;
+        private System.Data.DataView dvPurchase;
+        private System.Data.DataView dvVendorByKey;
+        private System.Data.DataView dvUnits;
+        private System.Data.DataView dvCostCentres;
         private dsInventory aaqs;
-        private System.Data.DataView aaqt;
+        private System.Data.DataView dvTaxTable;
         private System.Windows.Forms.CheckBox aaqu;
         private System.Windows.Forms.GroupBox aaqv;
         private System.Windows.Forms.TextBox aaqw;
@@ -212,7 +212,7 @@ namespace LorveNia
         private System.Windows.Forms.Label aasf;
         private System.Windows.Forms.DateTimePicker dtpDocumentDate;
         private System.Windows.Forms.DateTimePicker aash;
-        private System.Data.DataView aasi;
+        private System.Data.DataView dvPOReport;
         private System.Windows.Forms.CheckBox aasj;
         private System.Windows.Forms.ComboBox cboReport;
         private System.Windows.Forms.CheckBox aasl;
@@ -232,7 +232,7 @@ namespace LorveNia
         private System.Windows.Forms.TabPage aasz;
         private System.Windows.Forms.DateTimePicker aata;
         private System.Windows.Forms.DateTimePicker aatb;
-        private System.Data.DataView aatc;
+        private System.Data.DataView dvPurchaseDetailLog;
         private System.Windows.Forms.Label aatd;
         private System.Windows.Forms.Label aate;
         private System.Windows.Forms.Button aatf;

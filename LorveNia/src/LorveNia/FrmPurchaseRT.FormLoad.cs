@@ -160,7 +160,7 @@ namespace LorveNia
 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 
-            if (aaqo.Count > 0) { cboPurchaseNo.SelectedIndex = 0; setGridEnabled(true); LoadVoucher(cboPurchaseNo.Text); ShowSupplier(); }
+            if (dvPurchase.Count > 0) { cboPurchaseNo.SelectedIndex = 0; setGridEnabled(true); LoadVoucher(cboPurchaseNo.Text); ShowSupplier(); }
             else { ClearTotals(); setGridEnabled(false); dtpDocumentDate.Value = FrmMain.pdDate; aash.Value = FrmMain.pdDate; dtpDueDate.Value = FrmMain.pdDate; }
 
             pnlHeader.BringToFront();

@@ -56,7 +56,7 @@ namespace LorveNia
 		private void addDetailFromPurchase()
 		{
 			int iPurchase = this.BindingContext[aatu].Position;
-			int iPurcRT = this.BindingContext[aaqo].Position;
+			int iPurcRT = this.BindingContext[dvPurchase].Position;
 			int iRow = -1;
 			if (iPurchase == iRow)
 			{
@@ -68,8 +68,8 @@ namespace LorveNia
 			}
 			// Switches to the first tab before the new row is added.
 			tabMain.SelectedIndex = 0;
-			this.BindingContext[aamn].AddNew();
-			aamo = (DataRowView)(this.BindingContext[aamn].Current);
+			this.BindingContext[dvPurchaseDetail].AddNew();
+			aamo = (DataRowView)(this.BindingContext[dvPurchaseDetail].Current);
 			aamo[bv.axad(4542)] = aatu[iPurchase][bv.axad(4542)];
 			aamo[bv.axad(53507)] = bv.axad(96524);
 			aamo[bv.axad(93552)] = bv.axad(318905);
@@ -96,8 +96,8 @@ namespace LorveNia
 			aamo[bv.axad(53712)] = aatu[iPurchase][bv.axad(36886)].ToString();
 			aamo.EndEdit();
 			// Links the return header to the purchase that the copied line came from.
-			aaqo[iPurcRT][bv.axad(98000)] = aatu[iPurchase][bv.axad(40268)];
-			aaqo[iPurcRT].EndEdit();
+			dvPurchase[iPurcRT][bv.axad(98000)] = aatu[iPurchase][bv.axad(40268)];
+			dvPurchase[iPurcRT].EndEdit();
 			CalculateTotals();
 			// EditRecord runs only when neither isAdding nor isEditing is set. Otherwise the toolbar is limited
 			// to save, restore and delete.
@@ -141,7 +141,7 @@ namespace LorveNia
 			}
 			else
 			{
-				dt = aasi.Table.Clone();
+				dt = dvPOReport.Table.Clone();
 				currentReport.DataSource = dt;
 			}
 			ReportDesigner lzframe = new ReportDesigner();
@@ -238,23 +238,23 @@ namespace LorveNia
 
 		private void showMeasurePopup()
 		{
-			int iRow = this.BindingContext[aamn].Position;
+			int iRow = this.BindingContext[dvPurchaseDetail].Position;
 			if (iRow == -1)
 			{
 				return;
 			}
 			// The unit list has three sources: the unit set of a combined item, the LoadUnitChoices list for
 			// the two item types tested below, or the units that match column 18387.
-			bool pbIsCombine = (bool)(aamn[iRow][bv.axad(53722)]);
+			bool pbIsCombine = (bool)(dvPurchaseDetail[iRow][bv.axad(53722)]);
 			if (pbIsCombine)
 			{
-				string sItemID = aamn[iRow][bv.axad(4542)].ToString();
+				string sItemID = dvPurchaseDetail[iRow][bv.axad(4542)].ToString();
 				FrmMain.SetDataGridComboUnitSetMany(sItemID, aapo);
 				aamp.orv.DataSource = aapo;
 			}
 			else
 			{
-				if ((aamn[iRow][bv.axad(33108)].ToString().Trim() == bv.axad(64356)) || (aamn[iRow][bv.axad(33108)].ToString().Trim() == bv.axad(33145)))
+				if ((dvPurchaseDetail[iRow][bv.axad(33108)].ToString().Trim() == bv.axad(64356)) || (dvPurchaseDetail[iRow][bv.axad(33108)].ToString().Trim() == bv.axad(33145)))
 				{
 					LoadUnitChoices();
 					aamp.orv.DataSource = aapn;
@@ -262,7 +262,7 @@ namespace LorveNia
 				else
 				{
 					aapp.Clear();
-					FrmMain.SetComboBoxDataUN(aamn[iRow][bv.axad(18387)].ToString(), aapp);
+					FrmMain.SetComboBoxDataUN(dvPurchaseDetail[iRow][bv.axad(18387)].ToString(), aapp);
 					aamp.orv.DataSource = aapp;
 				}
 			}
@@ -340,7 +340,7 @@ namespace LorveNia
 			string iGcVal = "";
 			try
 			{
-				iGcVal = aamn[aanv][bv.axad(33108)].ToString();
+				iGcVal = dvPurchaseDetail[aanv][bv.axad(33108)].ToString();
 			}
 			catch
 			{
@@ -435,10 +435,10 @@ namespace LorveNia
 					sCode = aawc[iFound][bv.axad(4542)].ToString();
 				}
 				aawc.Sort = sSort;
-				aamn[aanv][bv.axad(4542)] = sCode;
-				aamn[aanv][bv.axad(17936)] = sLotNo;
-				aamn[aanv][bv.axad(17979)] = dDate;
-				aamn[aanv].EndEdit();
+				dvPurchaseDetail[aanv][bv.axad(4542)] = sCode;
+				dvPurchaseDetail[aanv][bv.axad(17936)] = sLotNo;
+				dvPurchaseDetail[aanv][bv.axad(17979)] = dDate;
+				dvPurchaseDetail[aanv].EndEdit();
 				sItemID = sCode;
 				if (FrmMain.pbIsPOSNextLine)
 				{
@@ -489,8 +489,8 @@ namespace LorveNia
 				DefaultData(sItemID);
 				if (!string.IsNullOrEmpty(oItemSet.ItemID))
 				{
-					aamn[aanv][bv.axad(18387)] = oItemSet.UnitOfMeasure;
-					aamn[aanv].EndEdit();
+					dvPurchaseDetail[aanv][bv.axad(18387)] = oItemSet.UnitOfMeasure;
+					dvPurchaseDetail[aanv].EndEdit();
 				}
 			}
 			// After a long code, when FrmMain.pbIsPOSNextLine is set, the line is committed and a
@@ -498,8 +498,8 @@ namespace LorveNia
 			if (bNextLine)
 			{
 				((ColumnView)aawn).UpdateCurrentRow();
-				this.BindingContext[aamn].AddNew();
-				this.BindingContext[aamn].EndCurrentEdit();
+				this.BindingContext[dvPurchaseDetail].AddNew();
+				this.BindingContext[dvPurchaseDetail].EndCurrentEdit();
 				aawm.RefreshDataSource();
 				((ColumnView)aawn).FocusedColumn = aawo;
 				((ColumnView)aawn).FocusedRowHandle = ((ColumnView)aawn).FocusedRowHandle + 1;
@@ -675,14 +675,14 @@ namespace LorveNia
 			}
 			try
 			{
-				dPrice = (double)aamn[iRow].Row[bv.axad(18361)];
+				dPrice = (double)dvPurchaseDetail[iRow].Row[bv.axad(18361)];
 			}
 			catch
 			{
 			}
 			try
 			{
-				dConvertQty = (double)aamn[iRow].Row[bv.axad(16636)];
+				dConvertQty = (double)dvPurchaseDetail[iRow].Row[bv.axad(16636)];
 			}
 			catch
 			{
@@ -691,20 +691,20 @@ namespace LorveNia
 			{
 				if (iRow != -1)
 				{
-					aamn[iRow].Row[bv.axad(16602)] = dQty;
+					dvPurchaseDetail[iRow].Row[bv.axad(16602)] = dQty;
 					if (dPrice != 0d)
 					{
 						// The amount is rounded as a decimal using FrmMain.piDecimal and
 						// FrmMain.pMRound. For example, 3 × 2.335 = 7.005 rounds to two places
 						// according to the rounding mode.
-						aamn[iRow].Row[bv.axad(18336)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(dQty * dPrice), FrmMain.piDecimal, FrmMain.pMRound));
+						dvPurchaseDetail[iRow].Row[bv.axad(18336)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(dQty * dPrice), FrmMain.piDecimal, FrmMain.pMRound));
 					}
 					// The converted quantity is filled in only when it is still zero. If the unit
 					// is the item's unit, the quantity is multiplied by the ratio, otherwise
 					// divided: with a ratio of 12, 2 becomes 24 or 24 becomes 2.
-					if (((aamn[iRow].Row[bv.axad(33108)].ToString().Trim() == bv.axad(64356)) || (aamn[iRow].Row[bv.axad(33108)].ToString().Trim() == bv.axad(33145))) && dConvertQty == 0d)
+					if (((dvPurchaseDetail[iRow].Row[bv.axad(33108)].ToString().Trim() == bv.axad(64356)) || (dvPurchaseDetail[iRow].Row[bv.axad(33108)].ToString().Trim() == bv.axad(33145))) && dConvertQty == 0d)
 					{
-						int iItem = dvInventory.Find(aamn[iRow].Row[bv.axad(4542)].ToString());
+						int iItem = dvInventory.Find(dvPurchaseDetail[iRow].Row[bv.axad(4542)].ToString());
 						if (iItem != -1)
 						{
 							try
@@ -716,13 +716,13 @@ namespace LorveNia
 							}
 							if (dRatio != 0d)
 							{
-								if (aamn[iRow][bv.axad(18387)].ToString().Trim() == dvInventory[iItem][bv.axad(18387)].ToString().Trim())
+								if (dvPurchaseDetail[iRow][bv.axad(18387)].ToString().Trim() == dvInventory[iItem][bv.axad(18387)].ToString().Trim())
 								{
-									aamn[iRow].Row[bv.axad(16636)] = Math.Round(dQty * dRatio, 5);
+									dvPurchaseDetail[iRow].Row[bv.axad(16636)] = Math.Round(dQty * dRatio, 5);
 								}
 								else
 								{
-									aamn[iRow].Row[bv.axad(16636)] = Math.Round(dQty / dRatio, 5);
+									dvPurchaseDetail[iRow].Row[bv.axad(16636)] = Math.Round(dQty / dRatio, 5);
 								}
 							}
 						}
@@ -733,12 +733,12 @@ namespace LorveNia
 			{
 				// A zero quantity or a value that does not parse clears both the quantity and the
 				// amount.
-				aamn[iRow].Row[bv.axad(16602)] = 0;
-				aamn[iRow].Row[bv.axad(18336)] = 0;
+				dvPurchaseDetail[iRow].Row[bv.axad(16602)] = 0;
+				dvPurchaseDetail[iRow].Row[bv.axad(18336)] = 0;
 			}
 			if (aawr.VisibleIndex != 0)
 			{
-				aamn[iRow].EndEdit();
+				dvPurchaseDetail[iRow].EndEdit();
 				CalculateTotals();
 			}
 			aamx = false;
@@ -779,14 +779,14 @@ namespace LorveNia
 			}
 			try
 			{
-				dQty = (double)aamn[iRow].Row[bv.axad(16602)];
+				dQty = (double)dvPurchaseDetail[iRow].Row[bv.axad(16602)];
 			}
 			catch
 			{
 			}
 			try
 			{
-				dPrice = (double)aamn[iRow].Row[bv.axad(18361)];
+				dPrice = (double)dvPurchaseDetail[iRow].Row[bv.axad(18361)];
 			}
 			catch
 			{
@@ -796,9 +796,9 @@ namespace LorveNia
 			// quantity is written as 0.
 			if (bValid && dConvertQty != 0d && dQty == 0d && iRow != -1)
 			{
-				if ((aamn[iRow].Row[bv.axad(33108)].ToString().Trim() == bv.axad(64356)) || (aamn[iRow].Row[bv.axad(33108)].ToString().Trim() == bv.axad(33145)))
+				if ((dvPurchaseDetail[iRow].Row[bv.axad(33108)].ToString().Trim() == bv.axad(64356)) || (dvPurchaseDetail[iRow].Row[bv.axad(33108)].ToString().Trim() == bv.axad(33145)))
 				{
-					int iItem = dvInventory.Find(aamn[iRow].Row[bv.axad(4542)].ToString());
+					int iItem = dvInventory.Find(dvPurchaseDetail[iRow].Row[bv.axad(4542)].ToString());
 					if (iItem != -1)
 					{
 						try
@@ -810,7 +810,7 @@ namespace LorveNia
 						}
 						if (dRatio != 0d)
 						{
-							if (aamn[iRow][bv.axad(18387)].ToString().Trim() == dvInventory[iItem][bv.axad(18387)].ToString().Trim())
+							if (dvPurchaseDetail[iRow][bv.axad(18387)].ToString().Trim() == dvInventory[iItem][bv.axad(18387)].ToString().Trim())
 							{
 								dQty = Math.Round(dConvertQty / dRatio, 5);
 							}
@@ -819,16 +819,16 @@ namespace LorveNia
 								dQty = Math.Round(dConvertQty * dRatio, 5);
 							}
 						}
-						aamn[iRow].Row[bv.axad(16602)] = dQty;
-						aamn[iRow].Row[bv.axad(18322)] = dQty;
+						dvPurchaseDetail[iRow].Row[bv.axad(16602)] = dQty;
+						dvPurchaseDetail[iRow].Row[bv.axad(18322)] = dQty;
 						if (dPrice != 0d)
 						{
-							aamn[iRow].Row[bv.axad(18336)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(dQty * dPrice), FrmMain.piDecimal, FrmMain.pMRound));
+							dvPurchaseDetail[iRow].Row[bv.axad(18336)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(dQty * dPrice), FrmMain.piDecimal, FrmMain.pMRound));
 						}
 					}
 				}
-				aamn[iRow].Row[bv.axad(16636)] = dConvertQty;
-				aamn[iRow].EndEdit();
+				dvPurchaseDetail[iRow].Row[bv.axad(16636)] = dConvertQty;
+				dvPurchaseDetail[iRow].EndEdit();
 				CalculateTotals();
 			}
 			aamx = false;

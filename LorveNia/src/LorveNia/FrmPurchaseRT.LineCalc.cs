@@ -36,7 +36,7 @@ namespace LorveNia
                 empty = this.aawn.GetFocusedRowCellDisplayText(this.aawv).ToString();
             }
 
-            var position = this.BindingContext[this.aamn].Position;
+            var position = this.BindingContext[this.dvPurchaseDetail].Position;
             try
             {
                 double.TryParse(empty, out enteredValue);
@@ -50,7 +50,7 @@ namespace LorveNia
             {
                 // A missing or non-double value leaves unitValue at 0, so the amount below is not
                 // overwritten.
-                unitValue = (double)this.aamn[position].Row[acs.S(16602)];
+                unitValue = (double)this.dvPurchaseDetail[position].Row[acs.S(16602)];
             }
             catch (Exception)
             {
@@ -61,22 +61,22 @@ namespace LorveNia
             {
                 if (position != -1)
                 {
-                    this.aamn[position].Row[acs.S(18361)] = enteredValue;
+                    this.dvPurchaseDetail[position].Row[acs.S(18361)] = enteredValue;
                     if (unitValue != 0.0)
                     {
                         // For example, 12.5 × 4 = 50, rounded to FrmMain.piDecimal places using
                         // the FrmMain.pMRound mode.
-                        this.aamn[position].Row[acs.S(18336)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(unitValue * enteredValue), FrmMain.piDecimal, FrmMain.pMRound));
+                        this.dvPurchaseDetail[position].Row[acs.S(18336)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(unitValue * enteredValue), FrmMain.piDecimal, FrmMain.pMRound));
                     }
                 }
             }
             else
             {
-                this.aamn[position].Row[acs.S(18336)] = 0;
+                this.dvPurchaseDetail[position].Row[acs.S(18336)] = 0;
             }
 
             // Commit the row edit before recomputing, so ComputeAndUpdate sees the new values.
-            this.aamn[position].EndEdit();
+            this.dvPurchaseDetail[position].EndEdit();
             this.dgvDetail_ComputeAndUpdate();
             this.aamx = false;
         }
@@ -101,7 +101,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Quote grid edits go through the same calculation and write to the aamn row.
+        /// Quote grid edits go through the same calculation and write to the dvPurchaseDetail row.
         /// </summary>
         private void ggvQuote_grdUnit_TextChanged(object sender, EventArgs e)
         {
@@ -134,7 +134,7 @@ namespace LorveNia
                 return;
             }
 
-            var position = this.BindingContext[this.aamn].Position;
+            var position = this.BindingContext[this.dvPurchaseDetail].Position;
             try
             {
                 parsed = double.TryParse(sEdit, out value);
@@ -146,8 +146,8 @@ namespace LorveNia
 
             if (parsed)
             {
-                this.aamn[position].Row[acs.S(16512)] = value;
-                this.aamn[position].EndEdit();
+                this.dvPurchaseDetail[position].Row[acs.S(16512)] = value;
+                this.dvPurchaseDetail[position].EndEdit();
                 this.dgvDetail_ComputeAndUpdate();
             }
 
@@ -202,7 +202,7 @@ namespace LorveNia
             var amount = 0.0;
             var discount = 0.0;
             var percent = 0.0;
-            var position = this.BindingContext[this.aamn].Position;
+            var position = this.BindingContext[this.dvPurchaseDetail].Position;
             try
             {
                 parsed = double.TryParse(sEdit, out discount);
@@ -220,7 +220,7 @@ namespace LorveNia
 
             try
             {
-                percent = (double)this.aamn[position].Row[acs.S(16512)];
+                percent = (double)this.dvPurchaseDetail[position].Row[acs.S(16512)];
             }
             catch (Exception)
             {
@@ -228,7 +228,7 @@ namespace LorveNia
 
             try
             {
-                amount = (double)this.aamn[position].Row[acs.S(18336)];
+                amount = (double)this.dvPurchaseDetail[position].Row[acs.S(18336)];
             }
             catch (Exception)
             {
@@ -239,12 +239,12 @@ namespace LorveNia
             // percent to 0.
             if (Math.Round(percent / 100.0 * amount, 2) != discount)
             {
-                this.aamn[position].Row[acs.S(16512)] = 0;
+                this.dvPurchaseDetail[position].Row[acs.S(16512)] = 0;
             }
 
             // The entered discount is stored whether or not the percent was reset.
-            this.aamn[position].Row[acs.S(16555)] = discount;
-            this.aamn[position].EndEdit();
+            this.dvPurchaseDetail[position].Row[acs.S(16555)] = discount;
+            this.dvPurchaseDetail[position].EndEdit();
             this.dgvDetail_ComputeAndUpdate();
             this.aamx = false;
         }
@@ -299,7 +299,7 @@ namespace LorveNia
                 return;
             }
 
-            var position = this.BindingContext[this.aamn].Position;
+            var position = this.BindingContext[this.dvPurchaseDetail].Position;
             try
             {
                 parsed = double.TryParse(sEdit, out value);
@@ -311,8 +311,8 @@ namespace LorveNia
 
             if (parsed)
             {
-                this.aamn[position].Row[acs.S(17250)] = value;
-                this.aamn[position].EndEdit();
+                this.dvPurchaseDetail[position].Row[acs.S(17250)] = value;
+                this.dvPurchaseDetail[position].EndEdit();
                 this.dgvDetail_ComputeAndUpdate();
             }
 
@@ -325,7 +325,7 @@ namespace LorveNia
             try
             {
                 // If the read fails, the code stays empty and opens nothing.
-                text = this.aamn[this.BindingContext[this.aamn].Position][acs.S(33108)].ToString().Trim();
+                text = this.dvPurchaseDetail[this.BindingContext[this.dvPurchaseDetail].Position][acs.S(33108)].ToString().Trim();
             }
             catch (Exception)
             {

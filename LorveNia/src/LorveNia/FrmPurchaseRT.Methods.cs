@@ -48,9 +48,9 @@ namespace LorveNia
         /// <summary>The line's product details are read again from its item code.</summary>
         private void GetProductInformation()
         {
-            int row = BindingContext[aamn].Position;
+            int row = BindingContext[dvPurchaseDetail].Position;
             if (row == -1) return;
-            setItemByCode(aamn[row][bv.axad(4542)].ToString());
+            setItemByCode(dvPurchaseDetail[row][bv.axad(4542)].ToString());
         }
         private void UpdateDisplay() { CalculateTotals(); }
         private void Calculation() { RefreshData(); }
@@ -59,7 +59,7 @@ namespace LorveNia
         // Process's print data by tab and choice: DSFull (tab 0, every document) .Serials's PrintData_Fill; DSNotFull
         // (tab 0, the document on screen) .PrintPages's Query_Trn_Current; DSPartial (another tab, the document chosen
         // in dvTaxDataR) .PrintPages's Query_Trn_Detail; the two fill aatv's PurchaseR/PurchaseDetailR, which Process hands
-        // to the report. DataFull (another tab, report on aasi) is .PrintPages's SendDocument, which fills aasi for the
+        // to the report. DataFull (another tab, report on dvPOReport) is .PrintPages's SendDocument, which fills dvPOReport for the
         // document chosen in dvTaxDataR, as DataNotFull does for tab 0's documents.
         private void DSFull() { PrintData_Fill(); }
         private void DSNotFull() { Query_Trn_Current(); }
@@ -104,7 +104,7 @@ namespace LorveNia
 
         // The .Validation piece's activation steps.
         private void controls_gotFocus() { RefreshToolbar(aamk); }
-        private void controls_lostFocus() { BindingContext[aaqo].EndCurrentEdit(); }
+        private void controls_lostFocus() { BindingContext[dvPurchase].EndCurrentEdit(); }
         private void permit_validating() { mbCiReady = !mbReadOnly; }
         // The currency choice (txtCi_edit) reads the chosen currency's exchange rate.
         private void credit_validating(string code) { GetExchangeRate(code); }

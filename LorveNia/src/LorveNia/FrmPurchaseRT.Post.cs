@@ -71,7 +71,7 @@ namespace LorveNia {
             }
             try
             {
-                if (aatc.Count > 0) aaqs.PurchaseDetailLog.Clear();
+                if (dvPurchaseDetailLog.Count > 0) aaqs.PurchaseDetailLog.Clear();
                 // The layers are loaded by return number when one is given, else by data set id
                 // when it is not -1, else by product code alone.
                 if (!string.IsNullOrEmpty(asRTNum))
@@ -103,7 +103,7 @@ namespace LorveNia {
             {
                 if (iCostMethod == 0 | iCostMethod == 1 | iCostMethod == 3)
                 {
-                    for (int intRow = 0; intRow < aatc.Count; intRow++)
+                    for (int intRow = 0; intRow < dvPurchaseDetailLog.Count; intRow++)
                     {
                         // Unit price for this layer. Method 0 uses the product-level
                         // StockoutPrice. Method 3 uses the selling price when it is above zero.
@@ -114,11 +114,11 @@ namespace LorveNia {
                             adLast = adSellingPrice;
                         else
                         {
-                            try { adLast = (double)aatc[intRow][LorveNiaEnum.StockIn.enumDescription()]; }
+                            try { adLast = (double)dvPurchaseDetailLog[intRow][LorveNiaEnum.StockIn.enumDescription()]; }
                             catch { adLast = 0; }
                         }
 
-                        try { adStockIn = (double)aatc[intRow]["UsedQty"]; }
+                        try { adStockIn = (double)dvPurchaseDetailLog[intRow]["UsedQty"]; }
                         catch { adStockIn = 0; }
                         // A layer with no used quantity yet takes updatePurchaseDetailLog. A
                         // partly used one takes the CtOff variant.
@@ -132,7 +132,7 @@ namespace LorveNia {
                         }
                         // Free quantity left in the layer is Quantity minus UsedQty. Example: 10
                         // bought, 3 used, gives 7 free.
-                        adQtyStockOut = (double)aatc[intRow][LorveNiaEnum.Quantity.enumDescription()] - adStockIn;
+                        adQtyStockOut = (double)dvPurchaseDetailLog[intRow][LorveNiaEnum.Quantity.enumDescription()] - adStockIn;
                         // The return fits inside this layer, so only adRemain is written.
                         // Otherwise the layer's whole free quantity is consumed below and the walk
                         // moves on. Example: return 12, free layers 5 at 2 and 10 at 3: the first
@@ -142,7 +142,7 @@ namespace LorveNia {
                         {
                             aalo.Parameters[LorveNiaEnum.USEDQTY.enumDescription()].Value = adRemain;
                             aalo.Parameters[LorveNiaEnum.StockQuantity.enumDescription()].Value = adRemain;
-                            aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
+                            aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = dvPurchaseDetailLog[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                             // Every write is gated on mbTransSucceed. Once a rollback clears it, later
                             // writes are skipped. A skipped or failed write leaves iAffectedRow at
                             // its previous value.
@@ -157,7 +157,7 @@ namespace LorveNia {
                                 // is cleared.
                                 while (iAffectedRow == 0 && mbTransSucceed)
                                 {
-                                    aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
+                                    aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = dvPurchaseDetailLog[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                     dataReader = aaln.ExecuteReader();
                                     while (dataReader.Read())
                                     {
@@ -172,7 +172,7 @@ namespace LorveNia {
                                         adQtyStockOut = adRemain;
                                     aalo.Parameters[LorveNiaEnum.USEDQTY.enumDescription()].Value = adQtyStockOut;
                                     aalo.Parameters[LorveNiaEnum.StockQuantity.enumDescription()].Value = adQtyStockOut;
-                                    aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
+                                    aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = dvPurchaseDetailLog[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                     try { if (mbTransSucceed) iAffectedRow = aalo.ExecuteNonQuery(); }
                                     catch (Exception ex) { LogEorro(ex.Message); }
 
@@ -197,14 +197,14 @@ namespace LorveNia {
                         }
                         aalo.Parameters[LorveNiaEnum.USEDQTY.enumDescription()].Value = adQtyStockOut;
                         aalo.Parameters[LorveNiaEnum.StockQuantity.enumDescription()].Value = adQtyStockOut;
-                        aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
+                        aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = dvPurchaseDetailLog[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                         try { if (mbTransSucceed) iAffectedRow = aalo.ExecuteNonQuery(); }
                         catch (Exception ex) { LogEorro(ex.Message); }
                         if (iAffectedRow == 0)
                         {
                             while (iAffectedRow == 0 && mbTransSucceed)
                             {
-                                aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
+                                aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = dvPurchaseDetailLog[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                 dataReader = aaln.ExecuteReader();
                                 while (dataReader.Read())
                                 {
@@ -219,7 +219,7 @@ namespace LorveNia {
                                     adQtyStockOut = adRemain;
                                 aalo.Parameters[LorveNiaEnum.USEDQTY.enumDescription()].Value = adQtyStockOut;
                                 aalo.Parameters[LorveNiaEnum.StockQuantity.enumDescription()].Value = adQtyStockOut;
-                                aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
+                                aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = dvPurchaseDetailLog[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                 try { if (mbTransSucceed) iAffectedRow = aalo.ExecuteNonQuery(); }
                                 catch (Exception ex) { LogEorro(ex.Message); }
 
@@ -235,7 +235,7 @@ namespace LorveNia {
                         // keep the price chosen at the top of the row.
                         if (iCostMethod == 1)
                         {
-                            try { adLast = (double)aatc[intRow][LorveNiaEnum.StockIn.enumDescription()]; }
+                            try { adLast = (double)dvPurchaseDetailLog[intRow][LorveNiaEnum.StockIn.enumDescription()]; }
                             catch { adLast = 0; }
 
                         }
@@ -303,14 +303,14 @@ namespace LorveNia {
                 }
                 else
                 {
-                    int iIndexLast = aatc.Count - 1;
+                    int iIndexLast = dvPurchaseDetailLog.Count - 1;
                     // The other cost methods take layers from the last row back to the first. They
                     // always price each layer at its own StockIn.
                     for (int intRow = iIndexLast; intRow >= 0; intRow--)
                     {
-                        try { adLast = (double)aatc[intRow][LorveNiaEnum.StockIn.enumDescription()]; }
+                        try { adLast = (double)dvPurchaseDetailLog[intRow][LorveNiaEnum.StockIn.enumDescription()]; }
                         catch { adLast = 0; }
-                        try { adStockIn = (double)aatc[intRow]["UsedQty"]; }
+                        try { adStockIn = (double)dvPurchaseDetailLog[intRow]["UsedQty"]; }
                         catch { adStockIn = 0; }
                         if (adStockIn == 0)
                         {
@@ -320,19 +320,19 @@ namespace LorveNia {
                         {
                             aalo.CommandText = (LorveNiaEnum.updatePurchaseDetailLogCtOff.enumDescription());
                         }
-                        adQtyStockOut = (double)aatc[intRow][LorveNiaEnum.Quantity.enumDescription()] - adStockIn;
+                        adQtyStockOut = (double)dvPurchaseDetailLog[intRow][LorveNiaEnum.Quantity.enumDescription()] - adStockIn;
                         if (adRemain <= adQtyStockOut)
                         {
                             aalo.Parameters[LorveNiaEnum.USEDQTY.enumDescription()].Value = adRemain;
                             aalo.Parameters[LorveNiaEnum.StockQuantity.enumDescription()].Value = adRemain;
-                            aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
+                            aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = dvPurchaseDetailLog[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                             try { if (mbTransSucceed) iAffectedRow = aalo.ExecuteNonQuery(); }
                             catch (Exception ex) { LogEorro(ex.Message); }
                             if (iAffectedRow == 0)
                             {
                                 while (iAffectedRow == 0 && mbTransSucceed)
                                 {
-                                    aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
+                                    aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = dvPurchaseDetailLog[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                     dataReader = aaln.ExecuteReader();
                                     while (dataReader.Read())
                                     {
@@ -347,7 +347,7 @@ namespace LorveNia {
                                         adQtyStockOut = adRemain;
                                     aalo.Parameters[LorveNiaEnum.USEDQTY.enumDescription()].Value = adQtyStockOut;
                                     aalo.Parameters[LorveNiaEnum.StockQuantity.enumDescription()].Value = adQtyStockOut;
-                                    aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
+                                    aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = dvPurchaseDetailLog[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                     try { if (mbTransSucceed) iAffectedRow = aalo.ExecuteNonQuery(); }
                                     catch (Exception ex) { LogEorro(ex.Message); }
 
@@ -368,14 +368,14 @@ namespace LorveNia {
                         }
                         aalo.Parameters[LorveNiaEnum.USEDQTY.enumDescription()].Value = adQtyStockOut;
                         aalo.Parameters[LorveNiaEnum.StockQuantity.enumDescription()].Value = adQtyStockOut;
-                        aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
+                        aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = dvPurchaseDetailLog[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                         try { if (mbTransSucceed) iAffectedRow = aalo.ExecuteNonQuery(); }
                         catch (Exception ex) { LogEorro(ex.Message); }
                         if (iAffectedRow == 0)
                         {
                             while (iAffectedRow == 0 && mbTransSucceed)
                             {
-                                aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
+                                aaln.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = dvPurchaseDetailLog[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                 dataReader = aaln.ExecuteReader();
                                 while (dataReader.Read())
                                 {
@@ -390,7 +390,7 @@ namespace LorveNia {
                                     adQtyStockOut = adRemain;
                                 aalo.Parameters[LorveNiaEnum.USEDQTY.enumDescription()].Value = adQtyStockOut;
                                 aalo.Parameters[LorveNiaEnum.StockQuantity.enumDescription()].Value = adQtyStockOut;
-                                aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = aatc[intRow][LorveNiaEnum.planMAINID.enumDescription()];
+                                aalo.Parameters[LorveNiaEnum.planMAINID.enumDescription()].Value = dvPurchaseDetailLog[intRow][LorveNiaEnum.planMAINID.enumDescription()];
                                 try { if (mbTransSucceed) iAffectedRow = aalo.ExecuteNonQuery(); }
                                 catch (Exception ex) { LogEorro(ex.Message); }
 
@@ -402,7 +402,7 @@ namespace LorveNia {
                                 }
                             }
                         }
-                        try { adLast = (double)aatc[intRow][LorveNiaEnum.StockIn.enumDescription()]; }
+                        try { adLast = (double)dvPurchaseDetailLog[intRow][LorveNiaEnum.StockIn.enumDescription()]; }
                         catch { adLast = 0; }
                         adQtyStockInUpdate += System.Math.Round(adQtyStockOut * adLast, (int)FrmMain.piDecimalC);
                         adRemain = System.Math.Round(adRemain - adQtyStockOut, (int)FrmMain.piDecimalC);
@@ -564,17 +564,17 @@ namespace LorveNia {
             // Sums TotalReturned per trimmed puProductCategory into 10 buckets at first, with
             // aaIndex as the last one used; the arrays grow when more are found. An empty category
             // gets its own bucket, because unused slots are null and never equal an empty string.
-            for (aiIndex = 0; aiIndex < aamn.Count; aiIndex++)
+            for (aiIndex = 0; aiIndex < dvPurchaseDetail.Count; aiIndex++)
             {
                 bFound = false;
                 for (aiIndex0 = 0; aiIndex0 < aszAccNum.Length; aiIndex0++)
                 {
-                    if (aszAccNum[aiIndex0] == aamn[aiIndex][LorveNiaEnum.puProductCategory.enumDescription()].ToString().Trim())
+                    if (aszAccNum[aiIndex0] == dvPurchaseDetail[aiIndex][LorveNiaEnum.puProductCategory.enumDescription()].ToString().Trim())
                     {
                         bFound = true;
                         try
                         {
-                            ffAmount[aiIndex0] += ((double)aamn[aiIndex][LorveNiaEnum.TotalReturned.enumDescription()]);
+                            ffAmount[aiIndex0] += ((double)dvPurchaseDetail[aiIndex][LorveNiaEnum.TotalReturned.enumDescription()]);
                         }
                         catch { }
                         break;
@@ -588,10 +588,10 @@ namespace LorveNia {
                         Array.Resize(ref aszAccNum, aszAccNum.Length * 2);
                         Array.Resize(ref ffAmount, ffAmount.Length * 2);
                     }
-                    aszAccNum[aaIndex] = aamn[aiIndex][LorveNiaEnum.puProductCategory.enumDescription()].ToString().Trim();
+                    aszAccNum[aaIndex] = dvPurchaseDetail[aiIndex][LorveNiaEnum.puProductCategory.enumDescription()].ToString().Trim();
                     try
                     {
-                        ffAmount[aaIndex] = ((double)aamn[aiIndex][LorveNiaEnum.TotalReturned.enumDescription()]);
+                        ffAmount[aaIndex] = ((double)dvPurchaseDetail[aiIndex][LorveNiaEnum.TotalReturned.enumDescription()]);
                     }
                     catch { }
                 }
@@ -619,9 +619,9 @@ namespace LorveNia {
             aszRemark = "";
             try
             {
-                // The account comes from the row currently selected in aaqo. Any lookup failure
+                // The account comes from the row currently selected in dvPurchase. Any lookup failure
                 // leaves it empty, and the fallback account aaop/aaot is used.
-                aszRemark = (string)aaqo[this.BindingContext[aaqo].Position]["AccountsShortName"];
+                aszRemark = (string)dvPurchase[this.BindingContext[dvPurchase].Position]["AccountsShortName"];
             }
             catch { }
 

@@ -21,24 +21,24 @@ namespace LorveNia
             double cAdvance = 0;
             int i = 0;
             aaoa = 0; aaoc = 0; aaoe = 0;
-            for (i = 0; i < aamn.Count; i++)
+            for (i = 0; i < dvPurchaseDetail.Count; i++)
             {
                 cTotalAmount = 0; cDiscountRate = 0; cDiscountAmount = 0; cVatRate = 0;
                 // Each field is read in its own try. A DBNull or non-double value then leaves only
                 // that field at 0 instead of abandoning the whole line.
                 try
                 {
-                    cTotalAmount = (double)aamn[i][bv.axad(18336)];
+                    cTotalAmount = (double)dvPurchaseDetail[i][bv.axad(18336)];
                 }
                 catch { }
                 try
                 {
-                    cDiscountRate = (double)aamn[i][bv.axad(16512)];
+                    cDiscountRate = (double)dvPurchaseDetail[i][bv.axad(16512)];
                 }
                 catch { }
                 try
                 {
-                    cVatRate = (double)aamn[i][bv.axad(17250)];
+                    cVatRate = (double)dvPurchaseDetail[i][bv.axad(17250)];
                 }
                 catch { }
                 // Lines with a zero or unreadable total are skipped entirely, so their discount
@@ -58,7 +58,7 @@ namespace LorveNia
                     {
                         try
                         {
-                            cDiscountAmount = (double)aamn[i][bv.axad(16555)];
+                            cDiscountAmount = (double)dvPurchaseDetail[i][bv.axad(16555)];
                         }
                         catch { }
                     }
@@ -74,13 +74,13 @@ namespace LorveNia
                         cVat = cVat + Convert.ToDouble(Math.Round(Convert.ToDecimal(cTotalAmount - cDiscountAmount - ((cTotalAmount - cDiscountAmount) / (1 + (cVatRate / 100)))), FrmMain.piDecimal, FrmMain.pMRound));
                 }
             }
-            try { cCharge = (double)aaqo[BindingContext[aaqo].Position][bv.axad(20351)]; }
+            try { cCharge = (double)dvPurchase[BindingContext[dvPurchase].Position][bv.axad(20351)]; }
             catch { }
             // The advance joins the charge only if its read succeeds. If the cast throws, cCharge
             // keeps just the value from line 70.
             try
             {
-                cAdvance = (double)aaqo[BindingContext[aaqo].Position][bv.axad(97922)];
+                cAdvance = (double)dvPurchase[BindingContext[dvPurchase].Position][bv.axad(97922)];
                 cCharge += cAdvance;
             }
             catch { }
@@ -89,7 +89,7 @@ namespace LorveNia
             cVatRate = 0;
             try
             {
-                cVatRate = (double)aaqo[BindingContext[aaqo].Position][bv.axad(17250)];
+                cVatRate = (double)dvPurchase[BindingContext[dvPurchase].Position][bv.axad(17250)];
             }
             catch { }
             aaoh = Convert.ToDouble(Math.Round(Convert.ToDecimal(cAdvance * aaoi), FrmMain.piDecimal,
@@ -120,15 +120,15 @@ namespace LorveNia
         }
         private void DefaultData(string code)
         {
-            DataRow pRow = aamn[aanv].Row;
+            DataRow pRow = dvPurchaseDetail[aanv].Row;
             pRow[bv.axad(4542)] = code;
-            pRow = aamn[aanv].Row;
+            pRow = dvPurchaseDetail[aanv].Row;
             pRow[bv.axad(53507)] = bv.axad(96524);
-            pRow = aamn[aanv].Row;
+            pRow = dvPurchaseDetail[aanv].Row;
             pRow[bv.axad(93552)] = bv.axad(4579);
             // The header's rate is copied into the line's discount-rate column, and RefreshData
             // prefers that over a stored discount amount.
-            aamn[aanv].Row[bv.axad(16512)] = aaqo[BindingContext[aaqo].Position][bv.axad(20221)];
+            dvPurchaseDetail[aanv].Row[bv.axad(16512)] = dvPurchase[BindingContext[dvPurchase].Position][bv.axad(20221)];
             // The shared connection is opened only if closed, and line 163 always closes it,
             // whatever its state on entry.
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed) FrmMain.ConnectionStd.Open();
@@ -143,48 +143,48 @@ namespace LorveNia
                 {
                     if (FrmMain.pbIsNoPOSODesc)
                     {
-                        aamn[aanv].Row[bv.axad(4525)] = dataReader[bv.axad(4525)];
-                        aamn[aanv].Row[bv.axad(17936)] = dataReader[bv.axad(59201)];
+                        dvPurchaseDetail[aanv].Row[bv.axad(4525)] = dataReader[bv.axad(4525)];
+                        dvPurchaseDetail[aanv].Row[bv.axad(17936)] = dataReader[bv.axad(59201)];
                     }
                     else if (FrmMain.pbIsEngThai)
                     {
                         if (FrmMain.psLanguage == bv.axad(4583))
-                            aamn[aanv].Row[bv.axad(4525)] = dataReader[bv.axad(58531)];
+                            dvPurchaseDetail[aanv].Row[bv.axad(4525)] = dataReader[bv.axad(58531)];
                         else
-                            aamn[aanv].Row[bv.axad(4525)] = dataReader[bv.axad(59208)];
+                            dvPurchaseDetail[aanv].Row[bv.axad(4525)] = dataReader[bv.axad(59208)];
                     }
                     else
-                        aamn[aanv].Row[bv.axad(4525)] = dataReader[bv.axad(58531)];
+                        dvPurchaseDetail[aanv].Row[bv.axad(4525)] = dataReader[bv.axad(58531)];
                     // Both quantity fields start at 1. Line 144 therefore sets the line total from
                     // the same source column as the price, so a price of 250 gives a total of 250.
-                    aamn[aanv].Row[bv.axad(16602)] = 1;
-                    aamn[aanv].Row[bv.axad(18322)] = 1;
-                    aamn[aanv].Row[bv.axad(18361)] = dataReader[bv.axad(50631)];
-                    aamn[aanv].Row[bv.axad(18279)] = FrmMain.pszLocation;
-                    aamn[aanv].Row[bv.axad(18387)] = dataReader[bv.axad(18387)];
-                    aamn[aanv].Row[bv.axad(33108)] = dataReader[bv.axad(33108)];
-                    aamn[aanv].Row[bv.axad(19815)] = dataReader[bv.axad(19815)];
-                    aamn[aanv].Row[bv.axad(53722)] = dataReader[bv.axad(53722)];
-                    aamn[aanv].Row[bv.axad(53514)] = dataReader[bv.axad(53514)];
-                    aamn[aanv].Row[bv.axad(18336)] = dataReader[bv.axad(50631)];
+                    dvPurchaseDetail[aanv].Row[bv.axad(16602)] = 1;
+                    dvPurchaseDetail[aanv].Row[bv.axad(18322)] = 1;
+                    dvPurchaseDetail[aanv].Row[bv.axad(18361)] = dataReader[bv.axad(50631)];
+                    dvPurchaseDetail[aanv].Row[bv.axad(18279)] = FrmMain.pszLocation;
+                    dvPurchaseDetail[aanv].Row[bv.axad(18387)] = dataReader[bv.axad(18387)];
+                    dvPurchaseDetail[aanv].Row[bv.axad(33108)] = dataReader[bv.axad(33108)];
+                    dvPurchaseDetail[aanv].Row[bv.axad(19815)] = dataReader[bv.axad(19815)];
+                    dvPurchaseDetail[aanv].Row[bv.axad(53722)] = dataReader[bv.axad(53722)];
+                    dvPurchaseDetail[aanv].Row[bv.axad(53514)] = dataReader[bv.axad(53514)];
+                    dvPurchaseDetail[aanv].Row[bv.axad(18336)] = dataReader[bv.axad(50631)];
                     // A header VAT rate takes precedence. When it is empty or DBNull, the rate is
-                    // looked up in aaqt by the product's column. If the lookup finds nothing, the
+                    // looked up in dvTaxTable by the product's column. If the lookup finds nothing, the
                     // line keeps whatever rate it had.
-                    if (string.IsNullOrEmpty(aaqo[BindingContext[aaqo].Position][bv.axad(17250)].ToString()))
+                    if (string.IsNullOrEmpty(dvPurchase[BindingContext[dvPurchase].Position][bv.axad(17250)].ToString()))
                     {
-                        int index = aaqt.Find(dataReader[bv.axad(64448)].ToString());
+                        int index = dvTaxTable.Find(dataReader[bv.axad(64448)].ToString());
                         if (index != -1)
                         {
-                            aamn[aanv].Row[bv.axad(17250)] = aaqt[index][bv.axad(17250)];
+                            dvPurchaseDetail[aanv].Row[bv.axad(17250)] = dvTaxTable[index][bv.axad(17250)];
                         }
                     }
                     else
-                        aamn[aanv].Row[bv.axad(17250)] = aaqo[BindingContext[aaqo].Position][bv.axad(17250)];
+                        dvPurchaseDetail[aanv].Row[bv.axad(17250)] = dvPurchase[BindingContext[dvPurchase].Position][bv.axad(17250)];
                 }
                 catch { }
             }
             // The edit is committed before both grids refresh so they show the new values.
-            aamn[aanv].EndEdit();
+            dvPurchaseDetail[aanv].EndEdit();
             aawm.RefreshDataSource();
             aaxp.RefreshDataSource();
             aaom = code;
@@ -200,7 +200,7 @@ namespace LorveNia
             }
             if (!isAdding && !isEditing) return;
             int days = 0;
-            int pos = BindingContext[aaqo].Position;
+            int pos = BindingContext[dvPurchase].Position;
             if (pos != -1)
             {
                 try
@@ -208,7 +208,7 @@ namespace LorveNia
                     // A missing or non-numeric value, or no current row, leaves days at 0, so the
                     // due date equals the document date. Otherwise the document date plus 30
                     // credit days gives a due date 30 days later.
-                    days = int.Parse(aaqo[pos][bv.axad(20122)].ToString());
+                    days = int.Parse(dvPurchase[pos][bv.axad(20122)].ToString());
                 }
                 catch { }
             }
@@ -229,37 +229,37 @@ namespace LorveNia
         }
         private void AddressSourceChanged(object sender, EventArgs e)
         {
-            // The method returns when aanb is false or either list is empty, because both aaqo and
-            // aaqp are indexed below.
-            if (!aanb | aaqo.Count == 0 | aaqp.Count == 0) return;
+            // The method returns when aanb is false or either list is empty, because both dvPurchase and
+            // dvVendorByKey are indexed below.
+            if (!aanb | dvPurchase.Count == 0 | dvVendorByKey.Count == 0) return;
             if (!isAdding && !isEditing) BeginEditMode();
             // aanc is held false while address fields are copied, and it is set back to true only
             // when line 295 is reached.
             aanc = false;
             OdbcCommand cmdAddress = new OdbcCommand();
             cmdAddress.Connection = FrmMain.ConnectionStd;
-            int pos = BindingContext[aaqp].Position;
-            aamo = (DataRowView)BindingContext[aaqo].Current;
+            int pos = BindingContext[dvVendorByKey].Position;
+            aamo = (DataRowView)BindingContext[dvPurchase].Current;
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed) FrmMain.ConnectionStd.Open();
-            // Index 0 copies from the current aaqp row. Indexes 1 to 4 each query a table by the
+            // Index 0 copies from the current dvVendorByKey row. Indexes 1 to 4 each query a table by the
             // key at 18157 and take only the first row found. With no row, or any other index, the
             // address fields stay unchanged, but the edit is still committed and the display
             // updated.
             switch (cboAddressSource.SelectedIndex)
             {
                 case 0:
-                    aamo[bv.axad(20372)] = aaqp[pos][bv.axad(64258)];
-                    aamo[bv.axad(20449)] = aaqp[pos][bv.axad(64318)];
-                    aamo[bv.axad(20466)] = aaqp[pos][bv.axad(64308)];
-                    aamo[bv.axad(20431)] = aaqp[pos][bv.axad(64290)];
-                    aamo[bv.axad(20443)] = aaqp[pos][bv.axad(64292)];
-                    aamo[bv.axad(20277)] = aaqp[pos][bv.axad(64464)];
-                    aamo[bv.axad(20225)] = aaqp[pos][bv.axad(64452)];
+                    aamo[bv.axad(20372)] = dvVendorByKey[pos][bv.axad(64258)];
+                    aamo[bv.axad(20449)] = dvVendorByKey[pos][bv.axad(64318)];
+                    aamo[bv.axad(20466)] = dvVendorByKey[pos][bv.axad(64308)];
+                    aamo[bv.axad(20431)] = dvVendorByKey[pos][bv.axad(64290)];
+                    aamo[bv.axad(20443)] = dvVendorByKey[pos][bv.axad(64292)];
+                    aamo[bv.axad(20277)] = dvVendorByKey[pos][bv.axad(64464)];
+                    aamo[bv.axad(20225)] = dvVendorByKey[pos][bv.axad(64452)];
                     break;
                 case 1:
                     // A quote in the key is doubled so it is read as part of the string literal
                     // rather than ending it.
-                    cmdAddress.CommandText = bv.axad(637945) + aaqp[pos][bv.axad(18157)].ToString().Trim().Replace("'", "''") + bv.axad(5791);
+                    cmdAddress.CommandText = bv.axad(637945) + dvVendorByKey[pos][bv.axad(18157)].ToString().Trim().Replace("'", "''") + bv.axad(5791);
                     dataReader = cmdAddress.ExecuteReader();
                     if (dataReader.Read())
                     {
@@ -278,7 +278,7 @@ namespace LorveNia
                     dataReader.Close();
                     break;
                 case 2:
-                    cmdAddress.CommandText = bv.axad(637521) + aaqp[pos][bv.axad(18157)].ToString().Trim().Replace("'", "''") + bv.axad(5791);
+                    cmdAddress.CommandText = bv.axad(637521) + dvVendorByKey[pos][bv.axad(18157)].ToString().Trim().Replace("'", "''") + bv.axad(5791);
                     dataReader = cmdAddress.ExecuteReader();
                     if (dataReader.Read())
                     {
@@ -297,7 +297,7 @@ namespace LorveNia
                     dataReader.Close();
                     break;
                 case 3:
-                    cmdAddress.CommandText = bv.axad(637481) + aaqp[pos][bv.axad(18157)].ToString().Trim().Replace("'", "''") + bv.axad(5791);
+                    cmdAddress.CommandText = bv.axad(637481) + dvVendorByKey[pos][bv.axad(18157)].ToString().Trim().Replace("'", "''") + bv.axad(5791);
                     dataReader = cmdAddress.ExecuteReader();
                     if (dataReader.Read())
                     {
@@ -316,7 +316,7 @@ namespace LorveNia
                     dataReader.Close();
                     break;
                 case 4:
-                    cmdAddress.CommandText = bv.axad(637569) + aaqp[pos][bv.axad(18157)].ToString().Trim().Replace("'", "''") + bv.axad(5791);
+                    cmdAddress.CommandText = bv.axad(637569) + dvVendorByKey[pos][bv.axad(18157)].ToString().Trim().Replace("'", "''") + bv.axad(5791);
                     dataReader = cmdAddress.ExecuteReader();
                     if (dataReader.Read())
                     {
@@ -374,7 +374,7 @@ namespace LorveNia
                     DataNotFull();
                 else
                     DataFull();
-                currentReport.DataSource = aasi;
+                currentReport.DataSource = dvPOReport;
             }
             ReportPrintTool prntrep = new ReportPrintTool(currentReport);
             // The document is built before the dialog opens, so both printing and preview see the
@@ -418,7 +418,7 @@ namespace LorveNia
             double mcDiscount = 0;
             double mcTotalQty = 0;
             double mcTotalFree = 0;
-            liCount = aamn.Count;
+            liCount = dvPurchaseDetail.Count;
             try
             {
                 // Wrapped so that a missing table does not stop the report.
@@ -431,12 +431,12 @@ namespace LorveNia
             // does not run.
             if (aasj.Checked)
             {
-                LStart = aaqo.Count - 1;
+                LStart = dvPurchase.Count - 1;
                 LEnd = 0;
             }
             else
             {
-                LStart = BindingContext[aaqo].Position;
+                LStart = BindingContext[dvPurchase].Position;
                 LEnd = LStart;
             }
             double lcQuantity;
@@ -446,25 +446,25 @@ namespace LorveNia
             {
                 if (li > LEnd)
                     lcRow++;
-                // Each header starts its own aasi row. liCount is reused from here on as that
+                // Each header starts its own dvPOReport row. liCount is reused from here on as that
                 // row's position.
-                BindingContext[aasi].AddNew();
-                liCount = BindingContext[aasi].Position;
-                lAddress = dvVendor.Find(aaqo[li][bv.axad(18157)]);
-                FrmMain.SetCompanyAddress(aasi[liCount].Row);
-                aasi[liCount][bv.axad(40268)] = aaqo[li][bv.axad(40268)];
-                aasi[liCount][bv.axad(98009)] = aaqo[li][bv.axad(98009)];
-                aasi[liCount][bv.axad(18157)] = aaqo[li][bv.axad(18157)];
-                aasi[liCount][bv.axad(98000)] = aaqo[li][bv.axad(98000)];
-                aasi[liCount][bv.axad(20400)] = aaqo[li][bv.axad(20400)];
+                BindingContext[dvPOReport].AddNew();
+                liCount = BindingContext[dvPOReport].Position;
+                lAddress = dvVendor.Find(dvPurchase[li][bv.axad(18157)]);
+                FrmMain.SetCompanyAddress(dvPOReport[liCount].Row);
+                dvPOReport[liCount][bv.axad(40268)] = dvPurchase[li][bv.axad(40268)];
+                dvPOReport[liCount][bv.axad(98009)] = dvPurchase[li][bv.axad(98009)];
+                dvPOReport[liCount][bv.axad(18157)] = dvPurchase[li][bv.axad(18157)];
+                dvPOReport[liCount][bv.axad(98000)] = dvPurchase[li][bv.axad(98000)];
+                dvPOReport[liCount][bv.axad(20400)] = dvPurchase[li][bv.axad(20400)];
                 if (lAddress != -1)
                 {
-                    FrmMain.SetCustomerAddress(aasi[liCount].Row, dvVendor[lAddress].Row);
+                    FrmMain.SetCustomerAddress(dvPOReport[liCount].Row, dvVendor[lAddress].Row);
                 }
-                FrmMain.SetShipAddress(aasi[liCount].Row, aaqo[li].Row);
-                lcmdItemCD.Parameters[bv.axad(19073)].Value = aaqo[li][bv.axad(40268)];
-                lcmdSerial.Parameters[bv.axad(40268)].Value = aaqo[li][bv.axad(40268)];
-                lItemCount = aamn.Count;
+                FrmMain.SetShipAddress(dvPOReport[liCount].Row, dvPurchase[li].Row);
+                lcmdItemCD.Parameters[bv.axad(19073)].Value = dvPurchase[li][bv.axad(40268)];
+                lcmdSerial.Parameters[bv.axad(40268)].Value = dvPurchase[li][bv.axad(40268)];
+                lItemCount = dvPurchaseDetail.Count;
                 lItem = 1;
                 dataReader = aakq.ExecuteReader();
                 lcInvoice = 1;
@@ -484,10 +484,10 @@ namespace LorveNia
                     LnDiscount = bv.axad(16555) + lcInvoice.ToString();
                     LnTotalAmount = bv.axad(18336) + lcInvoice.ToString();
                     LnFree = bv.axad(17936) + lcInvoice.ToString();
-                    aasi[liCount][LnStatementNo] = dataReader[bv.axad(4542)];
-                    aasi[liCount][LnDescription] = dataReader[bv.axad(4525)];
+                    dvPOReport[liCount][LnStatementNo] = dataReader[bv.axad(4542)];
+                    dvPOReport[liCount][LnDescription] = dataReader[bv.axad(4525)];
                     lsUnit = FrmMain.GetDescription(dataReader[bv.axad(18387)].ToString().Trim(), aapr);
-                    aasi[liCount][LnUnit] = lsUnit;
+                    dvPOReport[liCount][LnUnit] = lsUnit;
                     try
                     {
                         lcQuantity = double.Parse(dataReader[bv.axad(16602)].ToString());
@@ -498,12 +498,12 @@ namespace LorveNia
                     }
                     if (FrmMain.pbIsQuantityOnly)
                     {
-                        aasi[liCount][LnUnitQuantity] = lcQuantity.ToString(FrmMain.pszNumberF0);
+                        dvPOReport[liCount][LnUnitQuantity] = lcQuantity.ToString(FrmMain.pszNumberF0);
                     }
                     else
                     {
-                        aasi[liCount][LnUnitQuantity] = lcQuantity.ToString(FrmMain.pszNumberF0) + bv.axad(4589) +
-                        aasi[liCount][LnUnit].ToString().Trim();
+                        dvPOReport[liCount][LnUnitQuantity] = lcQuantity.ToString(FrmMain.pszNumberF0) + bv.axad(4589) +
+                        dvPOReport[liCount][LnUnit].ToString().Trim();
                     }
                     mcTotalQty += lcQuantity;
                     try
@@ -514,7 +514,7 @@ namespace LorveNia
                     {
                         lcQuantity = 0;
                     }
-                    aasi[liCount][LnPrice] = lcQuantity.ToString(FrmMain.pszNumberF000);
+                    dvPOReport[liCount][LnPrice] = lcQuantity.ToString(FrmMain.pszNumberF000);
                     try
                     {
                         lcDiscount = double.Parse(dataReader[bv.axad(16555)].ToString());
@@ -524,7 +524,7 @@ namespace LorveNia
                         lcDiscount = 0;
                     }
                     mcDiscount += lcDiscount;
-                    aasi[liCount][LnDiscount] = lcDiscount.ToString(bv.axad(18363));
+                    dvPOReport[liCount][LnDiscount] = lcDiscount.ToString(bv.axad(18363));
                     try
                     {
                         lcAmount = double.Parse(dataReader[bv.axad(18336)].ToString());
@@ -535,7 +535,7 @@ namespace LorveNia
                     }
                     lcAmount -= lcDiscount;
                     mcTotalAmount += lcAmount;
-                    aasi[liCount][LnTotalAmount] = lcAmount.ToString(bv.axad(18363));
+                    dvPOReport[liCount][LnTotalAmount] = lcAmount.ToString(bv.axad(18363));
                     // Serial numbers take the slots after the item line. FrmMain.piSerial serials
                     // share one slot, joined by a separator.
                     if (dataReader[bv.axad(33108)].ToString().Trim() == bv.axad(18222))
@@ -558,7 +558,7 @@ namespace LorveNia
                             else
                                 lsNote = lsNote + bv.axad(58858) + lPRecordset[bv.axad(33428)].ToString().Trim();
                             LnDescription = bv.axad(4525) + lcInvoice.ToString();
-                            aasi[liCount][LnDescription] = lsNote;
+                            dvPOReport[liCount][LnDescription] = lsNote;
                             lSerialCount++;
                             if (lSerialCount == FrmMain.piSerial)
                             {
@@ -570,23 +570,23 @@ namespace LorveNia
                             // repeats the header and address fields.
                             if (lcInvoice == FrmMain.piReportLine)
                             {
-                                aasi[liCount].EndEdit();
-                                aasi[liCount][bv.axad(58857)] = lcRow;
-                                aasi[liCount].EndEdit();
+                                dvPOReport[liCount].EndEdit();
+                                dvPOReport[liCount][bv.axad(58857)] = lcRow;
+                                dvPOReport[liCount].EndEdit();
                                 lcRow++;
-                                BindingContext[aasi].AddNew();
-                                liCount = BindingContext[aasi].Position;
-                                FrmMain.SetCompanyAddress(aasi[liCount].Row);
-                                aasi[liCount][bv.axad(40268)] = aaqo[li][bv.axad(40268)];
-                                aasi[liCount][bv.axad(98009)] = aaqo[li][bv.axad(98009)];
-                                aasi[liCount][bv.axad(18157)] = aaqo[li][bv.axad(18157)];
-                                aasi[liCount][bv.axad(98000)] = aaqo[li][bv.axad(98000)];
-                                aasi[liCount][bv.axad(20400)] = aaqo[li][bv.axad(20400)];
+                                BindingContext[dvPOReport].AddNew();
+                                liCount = BindingContext[dvPOReport].Position;
+                                FrmMain.SetCompanyAddress(dvPOReport[liCount].Row);
+                                dvPOReport[liCount][bv.axad(40268)] = dvPurchase[li][bv.axad(40268)];
+                                dvPOReport[liCount][bv.axad(98009)] = dvPurchase[li][bv.axad(98009)];
+                                dvPOReport[liCount][bv.axad(18157)] = dvPurchase[li][bv.axad(18157)];
+                                dvPOReport[liCount][bv.axad(98000)] = dvPurchase[li][bv.axad(98000)];
+                                dvPOReport[liCount][bv.axad(20400)] = dvPurchase[li][bv.axad(20400)];
                                 if (lAddress != -1)
                                 {
-                                    FrmMain.SetCustomerAddress(aasi[liCount].Row, dvVendor[lAddress].Row);
+                                    FrmMain.SetCustomerAddress(dvPOReport[liCount].Row, dvVendor[lAddress].Row);
                                 }
-                                FrmMain.SetShipAddress(aasi[liCount].Row, aaqo[li].Row);
+                                FrmMain.SetShipAddress(dvPOReport[liCount].Row, dvPurchase[li].Row);
                                 lcInvoice = 1;
                             }
                         }
@@ -636,26 +636,26 @@ namespace LorveNia
                             }
                             lsNote = lsNote + bv.axad(58855) + lcQuantity.ToString(bv.axad(59240)) + bv.axad(4589) + lsUnit;
                             LnDescription = bv.axad(4525) + lcInvoice.ToString();
-                            aasi[liCount][LnDescription] = lsNote;
+                            dvPOReport[liCount][LnDescription] = lsNote;
                             if (lcInvoice == FrmMain.piReportLine)
                             {
-                                aasi[liCount].EndEdit();
-                                aasi[liCount][bv.axad(58857)] = lcRow;
-                                aasi[liCount].EndEdit();
+                                dvPOReport[liCount].EndEdit();
+                                dvPOReport[liCount][bv.axad(58857)] = lcRow;
+                                dvPOReport[liCount].EndEdit();
                                 lcRow++;
-                                BindingContext[aasi].AddNew();
-                                liCount = BindingContext[aasi].Position;
-                                FrmMain.SetCompanyAddress(aasi[liCount].Row);
-                                aasi[liCount][bv.axad(40268)] = aaqo[li][bv.axad(40268)];
-                                aasi[liCount][bv.axad(98009)] = aaqo[li][bv.axad(98009)];
-                                aasi[liCount][bv.axad(18157)] = aaqo[li][bv.axad(18157)];
-                                aasi[liCount][bv.axad(98000)] = aaqo[li][bv.axad(98000)];
-                                aasi[liCount][bv.axad(20400)] = aaqo[li][bv.axad(20400)];
+                                BindingContext[dvPOReport].AddNew();
+                                liCount = BindingContext[dvPOReport].Position;
+                                FrmMain.SetCompanyAddress(dvPOReport[liCount].Row);
+                                dvPOReport[liCount][bv.axad(40268)] = dvPurchase[li][bv.axad(40268)];
+                                dvPOReport[liCount][bv.axad(98009)] = dvPurchase[li][bv.axad(98009)];
+                                dvPOReport[liCount][bv.axad(18157)] = dvPurchase[li][bv.axad(18157)];
+                                dvPOReport[liCount][bv.axad(98000)] = dvPurchase[li][bv.axad(98000)];
+                                dvPOReport[liCount][bv.axad(20400)] = dvPurchase[li][bv.axad(20400)];
                                 if (lAddress != -1)
                                 {
-                                    FrmMain.SetCustomerAddress(aasi[liCount].Row, dvVendor[lAddress].Row);
+                                    FrmMain.SetCustomerAddress(dvPOReport[liCount].Row, dvVendor[lAddress].Row);
                                 }
-                                FrmMain.SetShipAddress(aasi[liCount].Row, aaqo[li].Row);
+                                FrmMain.SetShipAddress(dvPOReport[liCount].Row, dvPurchase[li].Row);
                                 // Set to 0 because the increment on 576 follows, so the first
                                 // detail on the new row lands in slot 1.
                                 lcInvoice = 0;
@@ -686,11 +686,11 @@ namespace LorveNia
                         {
                             if (dataReader[bv.axad(18387)].ToString().Trim() == dvInventory[lPos][bv.axad(18387)].ToString().Trim())
                             {
-                                aasi[liCount][LnFree] = lcQuantity.ToString(FrmMain.pszNumberF0) + bv.axad(4589) +
+                                dvPOReport[liCount][LnFree] = lcQuantity.ToString(FrmMain.pszNumberF0) + bv.axad(4589) +
                                 FrmMain.GetDescription(dvInventory[lPos][bv.axad(58779)].ToString().Trim(), aapr);
                             }
                             else
-                                aasi[liCount][LnFree] = lcQuantity.ToString(FrmMain.pszNumberF0) + bv.axad(4589) +
+                                dvPOReport[liCount][LnFree] = lcQuantity.ToString(FrmMain.pszNumberF0) + bv.axad(4589) +
                                 FrmMain.GetDescription(dvInventory[lPos][bv.axad(18387)].ToString().Trim(), aapr);
                         }
                     }
@@ -699,23 +699,23 @@ namespace LorveNia
                     // both sides.
                     if (lcInvoice == FrmMain.piReportLine & lItemCount > lItem)
                     {
-                        aasi[liCount].EndEdit();
-                        aasi[liCount][bv.axad(58857)] = lcRow;
-                        aasi[liCount].EndEdit();
+                        dvPOReport[liCount].EndEdit();
+                        dvPOReport[liCount][bv.axad(58857)] = lcRow;
+                        dvPOReport[liCount].EndEdit();
                         lcRow++;
-                        BindingContext[aasi].AddNew();
-                        liCount = BindingContext[aasi].Position;
-                        FrmMain.SetCompanyAddress(aasi[liCount].Row);
-                        aasi[liCount][bv.axad(40268)] = aaqo[li][bv.axad(40268)];
-                        aasi[liCount][bv.axad(98009)] = aaqo[li][bv.axad(98009)];
-                        aasi[liCount][bv.axad(18157)] = aaqo[li][bv.axad(18157)];
-                        aasi[liCount][bv.axad(98000)] = aaqo[li][bv.axad(98000)];
-                        aasi[liCount][bv.axad(20400)] = aaqo[li][bv.axad(20400)];
+                        BindingContext[dvPOReport].AddNew();
+                        liCount = BindingContext[dvPOReport].Position;
+                        FrmMain.SetCompanyAddress(dvPOReport[liCount].Row);
+                        dvPOReport[liCount][bv.axad(40268)] = dvPurchase[li][bv.axad(40268)];
+                        dvPOReport[liCount][bv.axad(98009)] = dvPurchase[li][bv.axad(98009)];
+                        dvPOReport[liCount][bv.axad(18157)] = dvPurchase[li][bv.axad(18157)];
+                        dvPOReport[liCount][bv.axad(98000)] = dvPurchase[li][bv.axad(98000)];
+                        dvPOReport[liCount][bv.axad(20400)] = dvPurchase[li][bv.axad(20400)];
                         if (lAddress != -1)
                         {
-                            FrmMain.SetCustomerAddress(aasi[liCount].Row, dvVendor[lAddress].Row);
+                            FrmMain.SetCustomerAddress(dvPOReport[liCount].Row, dvVendor[lAddress].Row);
                         }
-                        FrmMain.SetShipAddress(aasi[liCount].Row, aaqo[li].Row);
+                        FrmMain.SetShipAddress(dvPOReport[liCount].Row, dvPurchase[li].Row);
                         lcInvoice = 0;
                     }
                     lcInvoice++;
@@ -724,7 +724,7 @@ namespace LorveNia
                 dataReader.Close();
                 try
                 {
-                    lcTax = (bool)aaqo[li][bv.axad(16780)];
+                    lcTax = (bool)dvPurchase[li][bv.axad(16780)];
                 }
                 catch
                 {
@@ -734,12 +734,12 @@ namespace LorveNia
                 lcAmount = 0;
                 try
                 {
-                    lcDiscount = (double)aaqo[li][bv.axad(97846)];
+                    lcDiscount = (double)dvPurchase[li][bv.axad(97846)];
                 }
                 catch { }
                 try
                 {
-                    lcAmount = (double)aaqo[li][bv.axad(97826)];
+                    lcAmount = (double)dvPurchase[li][bv.axad(97826)];
                 }
                 catch { }
                 // The header total is the sum of line amounts net of their discounts, minus
@@ -752,43 +752,43 @@ namespace LorveNia
                 {
                     mcTotalAmount -= lcDiscount;
                 }
-                aasi[liCount][bv.axad(20351)] = aaqo[li][bv.axad(20351)];
-                aasi[liCount][bv.axad(97846)] = aaqo[li][bv.axad(97846)];
-                aasi[liCount][bv.axad(97826)] = aaqo[li][bv.axad(97826)];
-                aasi[liCount][bv.axad(58762)] = mcTotalAmount;
-                aasi[liCount][bv.axad(97854)] = aaqo[li][bv.axad(97854)];
+                dvPOReport[liCount][bv.axad(20351)] = dvPurchase[li][bv.axad(20351)];
+                dvPOReport[liCount][bv.axad(97846)] = dvPurchase[li][bv.axad(97846)];
+                dvPOReport[liCount][bv.axad(97826)] = dvPurchase[li][bv.axad(97826)];
+                dvPOReport[liCount][bv.axad(58762)] = mcTotalAmount;
+                dvPOReport[liCount][bv.axad(97854)] = dvPurchase[li][bv.axad(97854)];
                 // lcRow runs across all rows built in this call, and only the last row of each
                 // header receives the totals.
-                aasi[liCount][bv.axad(58857)] = lcRow;
-                aasi[liCount][bv.axad(58461)] = aamr.StrNumber(aaqo[li][bv.axad(97854)].ToString().Trim(), aaqo[li][bv.axad(16761)]);
-                aasi[liCount][bv.axad(58443)] = mcTotalQty;
-                aasi[liCount][bv.axad(58439)] = mcTotalFree;
-                aasi[liCount].EndEdit();
+                dvPOReport[liCount][bv.axad(58857)] = lcRow;
+                dvPOReport[liCount][bv.axad(58461)] = aamr.StrNumber(dvPurchase[li][bv.axad(97854)].ToString().Trim(), dvPurchase[li][bv.axad(16761)]);
+                dvPOReport[liCount][bv.axad(58443)] = mcTotalQty;
+                dvPOReport[liCount][bv.axad(58439)] = mcTotalFree;
+                dvPOReport[liCount].EndEdit();
             }
             FrmMain.ConnectionStd.Close();
         }
 
         /// <summary>
         /// Numbers the page row at liCount with lcRow and adds the next page row with the header
-        /// and addresses of aaqo row li. Returns the position of the new row.
+        /// and addresses of dvPurchase row li. Returns the position of the new row.
         /// </summary>
         private int AddNotFullPage(int liCount, int lcRow, int li, int lAddress)
         {
-            aasi[liCount][bv.axad(58857)] = lcRow;
-            aasi[liCount].EndEdit();
-            BindingContext[aasi].AddNew();
-            liCount = BindingContext[aasi].Position;
-            FrmMain.SetCompanyAddress(aasi[liCount].Row);
-            aasi[liCount][bv.axad(40268)] = aaqo[li][bv.axad(40268)];
-            aasi[liCount][bv.axad(98009)] = aaqo[li][bv.axad(98009)];
-            aasi[liCount][bv.axad(18157)] = aaqo[li][bv.axad(18157)];
-            aasi[liCount][bv.axad(98000)] = aaqo[li][bv.axad(98000)];
-            aasi[liCount][bv.axad(20400)] = aaqo[li][bv.axad(20400)];
+            dvPOReport[liCount][bv.axad(58857)] = lcRow;
+            dvPOReport[liCount].EndEdit();
+            BindingContext[dvPOReport].AddNew();
+            liCount = BindingContext[dvPOReport].Position;
+            FrmMain.SetCompanyAddress(dvPOReport[liCount].Row);
+            dvPOReport[liCount][bv.axad(40268)] = dvPurchase[li][bv.axad(40268)];
+            dvPOReport[liCount][bv.axad(98009)] = dvPurchase[li][bv.axad(98009)];
+            dvPOReport[liCount][bv.axad(18157)] = dvPurchase[li][bv.axad(18157)];
+            dvPOReport[liCount][bv.axad(98000)] = dvPurchase[li][bv.axad(98000)];
+            dvPOReport[liCount][bv.axad(20400)] = dvPurchase[li][bv.axad(20400)];
             if (lAddress != -1)
             {
-                FrmMain.SetCustomerAddress(aasi[liCount].Row, dvVendor[lAddress].Row);
+                FrmMain.SetCustomerAddress(dvPOReport[liCount].Row, dvVendor[lAddress].Row);
             }
-            FrmMain.SetShipAddress(aasi[liCount].Row, aaqo[li].Row);
+            FrmMain.SetShipAddress(dvPOReport[liCount].Row, dvPurchase[li].Row);
             return liCount;
         }
     }

@@ -28,7 +28,7 @@ namespace LorveNia
     public partial class FrmPurchaseRT : MDIForm
     {
         /// <summary>
-        /// Fills aasi with one row per printed page for the document selected in dvTaxDataR. Header,
+        /// Fills dvPOReport with one row per printed page for the document selected in dvTaxDataR. Header,
         /// lines, serials and lots are read from the database. Item, serial and lot entries share
         /// numbered slots, and a new page row is added whenever piReportLine slots are used.
         /// </summary>
@@ -46,7 +46,7 @@ namespace LorveNia
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd.Open();
             DataTable TableS = new DataTable();
-            TableS = aaqo.Table.Clone();
+            TableS = dvPurchase.Table.Clone();
             OdbcDataReader readerS;
             OdbcCommand comTemp = new OdbcCommand();
             OdbcCommand comP = new OdbcCommand();
@@ -115,28 +115,28 @@ namespace LorveNia
             // the last page holds the highest value.
             iAutoDelete = 1;
 
-            this.BindingContext[aasi].AddNew();
+            this.BindingContext[dvPOReport].AddNew();
 
-            iC = this.BindingContext[aasi].Position;
+            iC = this.BindingContext[dvPOReport].Position;
 
             // -1 when the customer code is not in dvVendor. Every page row then goes without a
             // customer address.
             i3 = dvVendor.Find(aamo["cus_no"]);
 
-            FrmMain.SetCompanyAddress(aasi[iC].Row);
+            FrmMain.SetCompanyAddress(dvPOReport[iC].Row);
 
-            aasi[iC]["memo_no"] = aamo["memo_no"];
-            aasi[iC]["date"] = aamo["date"];
-            aasi[iC]["cus_no"] = aamo["cus_no"];
-            aasi[iC]["cus_chn"] = aamo["cus_chn"];
-            aasi[iC]["emp_no"] = aamo["emp_no"];
+            dvPOReport[iC]["memo_no"] = aamo["memo_no"];
+            dvPOReport[iC]["date"] = aamo["date"];
+            dvPOReport[iC]["cus_no"] = aamo["cus_no"];
+            dvPOReport[iC]["cus_chn"] = aamo["cus_chn"];
+            dvPOReport[iC]["emp_no"] = aamo["emp_no"];
 
             if (i3 != -1)
             {
-                FrmMain.SetCustomerAddress(aasi[iC].Row, dvVendor[i3].Row);
+                FrmMain.SetCustomerAddress(dvPOReport[iC].Row, dvVendor[i3].Row);
             }
 
-            FrmMain.SetShipAddress(aasi[iC].Row, aamo.Row);
+            FrmMain.SetShipAddress(dvPOReport[iC].Row, aamo.Row);
 
             aakq.Parameters["memo_no"].Value = aamo["memo_no"];
             comTemp.Parameters["memo_no"].Value = aamo["memo_no"];
@@ -172,11 +172,11 @@ namespace LorveNia
                 string msg6 = "tax_money" + iLine.ToString();
                 string msg7 = "SubQuantity" + iLine.ToString();
 
-                aasi[iC][msg] = dataReader["it_code"];
-                aasi[iC][msg1] = dataReader["remark"];
+                dvPOReport[iC][msg] = dataReader["it_code"];
+                dvPOReport[iC][msg1] = dataReader["remark"];
 
                 imsg = FrmMain.GetDescription(dataReader["it_name"].ToString().Trim(), aapr);
-                aasi[iC][msg2] = imsg;
+                dvPOReport[iC][msg2] = imsg;
 
                 // Empty, null or non-numeric quantities count as 0 rather than stopping the
                 // document.
@@ -191,11 +191,11 @@ namespace LorveNia
 
                 if (FrmMain.pbIsQuantityOnly == true)
                 {
-                    aasi[iC][msg3] = (dQuantity.ToString(FrmMain.pszNumberF0));
+                    dvPOReport[iC][msg3] = (dQuantity.ToString(FrmMain.pszNumberF0));
                 }
                 else
                 {
-                    aasi[iC][msg3] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + aasi[iC][msg2].ToString().Trim();
+                    dvPOReport[iC][msg3] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + dvPOReport[iC][msg2].ToString().Trim();
                 }
                 dSumQuantity += dQuantity;
 
@@ -208,7 +208,7 @@ namespace LorveNia
                     dQuantity = 0;
                 }
 
-                aasi[iC][msg4] = (dQuantity.ToString(FrmMain.pszNumberF000));
+                dvPOReport[iC][msg4] = (dQuantity.ToString(FrmMain.pszNumberF000));
 
                 try
                 {
@@ -219,7 +219,7 @@ namespace LorveNia
                     dTemp = 0;
                 }
                 dSumMoney += dTemp;
-                aasi[iC][msg5] = dTemp.ToString("#,##0.00");
+                dvPOReport[iC][msg5] = dTemp.ToString("#,##0.00");
 
                 try
                 {
@@ -237,7 +237,7 @@ namespace LorveNia
 
                 dOut += dTax;
 
-                aasi[iC][msg6] = dTax.ToString("#,##0.00");
+                dvPOReport[iC][msg6] = dTax.ToString("#,##0.00");
 
                 /*判斷是否印出序號明細*/
                 if (dataReader["serial_mode"].ToString().Trim() == "PC_TOSRIALN")
@@ -273,7 +273,7 @@ namespace LorveNia
                             cd = cd + "，" + readerS["Serial"].ToString().Trim();
                         }
                         msg1 = "remark" + iLine.ToString();
-                        aasi[iC][msg1] = cd;
+                        dvPOReport[iC][msg1] = cd;
 
                         i2++;
 
@@ -288,29 +288,29 @@ namespace LorveNia
                         // the same header and addresses, and filling goes on from slot 1.
                         if (iLine == FrmMain.piReportLine)
                         {
-                            aasi[iC].EndEdit();
+                            dvPOReport[iC].EndEdit();
 
-                            aasi[iC]["isnumber"] = iAutoDelete;
-                            aasi[iC].EndEdit();
+                            dvPOReport[iC]["isnumber"] = iAutoDelete;
+                            dvPOReport[iC].EndEdit();
                             iAutoDelete++;
 
-                            this.BindingContext[aasi].AddNew();
+                            this.BindingContext[dvPOReport].AddNew();
 
-                            iC = this.BindingContext[aasi].Position;
-                            FrmMain.SetCompanyAddress(aasi[iC].Row);
+                            iC = this.BindingContext[dvPOReport].Position;
+                            FrmMain.SetCompanyAddress(dvPOReport[iC].Row);
 
-                            aasi[iC]["memo_no"] = aamo["memo_no"];
-                            aasi[iC]["date"] = aamo["date"];
-                            aasi[iC]["cus_no"] = aamo["cus_no"];
-                            aasi[iC]["cus_chn"] = aamo["cus_chn"];
-                            aasi[iC]["emp_no"] = aamo["emp_no"];
+                            dvPOReport[iC]["memo_no"] = aamo["memo_no"];
+                            dvPOReport[iC]["date"] = aamo["date"];
+                            dvPOReport[iC]["cus_no"] = aamo["cus_no"];
+                            dvPOReport[iC]["cus_chn"] = aamo["cus_chn"];
+                            dvPOReport[iC]["emp_no"] = aamo["emp_no"];
 
                             if (i3 != -1)
                             {
-                                FrmMain.SetCustomerAddress(aasi[iC].Row, dvVendor[i3].Row);
+                                FrmMain.SetCustomerAddress(dvPOReport[iC].Row, dvVendor[i3].Row);
                             }
 
-                            FrmMain.SetShipAddress(aasi[iC].Row, aamo.Row);
+                            FrmMain.SetShipAddress(dvPOReport[iC].Row, aamo.Row);
                             iLine = 1;
                         }
                     }
@@ -378,33 +378,33 @@ namespace LorveNia
                         cd = cd + " 實出數量: " + dQuantity.ToString("###,###,###,###,###,##0") + " " + imsg;
 
                         msg1 = "remark" + iLine.ToString();
-                        aasi[iC][msg1] = cd;
+                        dvPOReport[iC][msg1] = cd;
 
                         if (iLine == FrmMain.piReportLine)
                         {
-                            aasi[iC].EndEdit();
+                            dvPOReport[iC].EndEdit();
 
-                            aasi[iC]["isnumber"] = iAutoDelete;
-                            aasi[iC].EndEdit();
+                            dvPOReport[iC]["isnumber"] = iAutoDelete;
+                            dvPOReport[iC].EndEdit();
                             iAutoDelete++;
 
-                            this.BindingContext[aasi].AddNew();
+                            this.BindingContext[dvPOReport].AddNew();
 
-                            iC = this.BindingContext[aasi].Position;
-                            FrmMain.SetCompanyAddress(aasi[iC].Row);
+                            iC = this.BindingContext[dvPOReport].Position;
+                            FrmMain.SetCompanyAddress(dvPOReport[iC].Row);
 
-                            aasi[iC]["memo_no"] = aamo["memo_no"];
-                            aasi[iC]["date"] = aamo["date"];
-                            aasi[iC]["cus_no"] = aamo["cus_no"];
-                            aasi[iC]["cus_chn"] = aamo["cus_chn"];
-                            aasi[iC]["emp_no"] = aamo["emp_no"];
+                            dvPOReport[iC]["memo_no"] = aamo["memo_no"];
+                            dvPOReport[iC]["date"] = aamo["date"];
+                            dvPOReport[iC]["cus_no"] = aamo["cus_no"];
+                            dvPOReport[iC]["cus_chn"] = aamo["cus_chn"];
+                            dvPOReport[iC]["emp_no"] = aamo["emp_no"];
 
                             if (i3 != -1)
                             {
-                                FrmMain.SetCustomerAddress(aasi[iC].Row, dvVendor[i3].Row);
+                                FrmMain.SetCustomerAddress(dvPOReport[iC].Row, dvVendor[i3].Row);
                             }
 
-                            FrmMain.SetShipAddress(aasi[iC].Row, aamo.Row);
+                            FrmMain.SetShipAddress(dvPOReport[iC].Row, aamo.Row);
                             // Set to 0 because the increment below brings it to 1 for the next
                             // lot.
                             iLine = 0;
@@ -440,11 +440,11 @@ namespace LorveNia
                     {
                         if (dataReader["it_name"].ToString().Trim() == dvInventory[i4]["it_name"].ToString().Trim())
                         {
-                            aasi[iC][msg7] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + FrmMain.GetDescription(dvInventory[i4]["it_name2"].ToString().Trim(), aapr);
+                            dvPOReport[iC][msg7] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + FrmMain.GetDescription(dvInventory[i4]["it_name2"].ToString().Trim(), aapr);
                         }
                         else
                         {
-                            aasi[iC][msg7] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + FrmMain.GetDescription(dvInventory[i4]["it_name"].ToString().Trim(), aapr);
+                            dvPOReport[iC][msg7] = dQuantity.ToString(FrmMain.pszNumberF0) + " " + FrmMain.GetDescription(dvInventory[i4]["it_name"].ToString().Trim(), aapr);
                         }
                     }
                 }
@@ -454,29 +454,29 @@ namespace LorveNia
                 // line never leaves a blank page row behind.
                 if (iLine == FrmMain.piReportLine & iReport > iRead)
                 {
-                    aasi[iC].EndEdit();
+                    dvPOReport[iC].EndEdit();
 
-                    aasi[iC]["isnumber"] = iAutoDelete;
-                    aasi[iC].EndEdit();
+                    dvPOReport[iC]["isnumber"] = iAutoDelete;
+                    dvPOReport[iC].EndEdit();
                     iAutoDelete++;
 
-                    this.BindingContext[aasi].AddNew();
+                    this.BindingContext[dvPOReport].AddNew();
 
-                    iC = this.BindingContext[aasi].Position;
-                    FrmMain.SetCompanyAddress(aasi[iC].Row);
+                    iC = this.BindingContext[dvPOReport].Position;
+                    FrmMain.SetCompanyAddress(dvPOReport[iC].Row);
 
-                    aasi[iC]["memo_no"] = aamo["memo_no"];
-                    aasi[iC]["date"] = aamo["date"];
-                    aasi[iC]["cus_no"] = aamo["cus_no"];
-                    aasi[iC]["cus_chn"] = aamo["cus_chn"];
-                    aasi[iC]["emp_no"] = aamo["emp_no"];
+                    dvPOReport[iC]["memo_no"] = aamo["memo_no"];
+                    dvPOReport[iC]["date"] = aamo["date"];
+                    dvPOReport[iC]["cus_no"] = aamo["cus_no"];
+                    dvPOReport[iC]["cus_chn"] = aamo["cus_chn"];
+                    dvPOReport[iC]["emp_no"] = aamo["emp_no"];
 
                     if (i3 != -1)
                     {
-                        FrmMain.SetCustomerAddress(aasi[iC].Row, dvVendor[i3].Row);
+                        FrmMain.SetCustomerAddress(dvPOReport[iC].Row, dvVendor[i3].Row);
                     }
 
-                    FrmMain.SetShipAddress(aasi[iC].Row, aamo.Row);
+                    FrmMain.SetShipAddress(dvPOReport[iC].Row, aamo.Row);
                     iLine = 0;
                 }
                 iLine++;
@@ -522,17 +522,17 @@ namespace LorveNia
                 dOut -= dMoney;
             }
             // Totals and the final page number go only on the last page row.
-            aasi[iC]["ggs_name"] = aamo["ggs_name"];
-            aasi[iC]["tax_amt"] = aamo["tax_amt"];
-            aasi[iC]["otax_risk_amt"] = aamo["otax_risk_amt"];
-            aasi[iC]["npTaxAmt"] = dOut;
-            aasi[iC]["total"] = aamo["total"];
-            aasi[iC]["isnumber"] = iAutoDelete;
-            aasi[iC]["CTotalAmount"] = aamr.StrNumber(aamo["total"].ToString().Trim(), aamo["cur_code"]);
-            aasi[iC]["SumQuantity"] = dSumQuantity;
-            aasi[iC]["TaxMoney2"] = dSumQuantity2;
+            dvPOReport[iC]["ggs_name"] = aamo["ggs_name"];
+            dvPOReport[iC]["tax_amt"] = aamo["tax_amt"];
+            dvPOReport[iC]["otax_risk_amt"] = aamo["otax_risk_amt"];
+            dvPOReport[iC]["npTaxAmt"] = dOut;
+            dvPOReport[iC]["total"] = aamo["total"];
+            dvPOReport[iC]["isnumber"] = iAutoDelete;
+            dvPOReport[iC]["CTotalAmount"] = aamr.StrNumber(aamo["total"].ToString().Trim(), aamo["cur_code"]);
+            dvPOReport[iC]["SumQuantity"] = dSumQuantity;
+            dvPOReport[iC]["TaxMoney2"] = dSumQuantity2;
 
-            aasi[iC].EndEdit();
+            dvPOReport[iC].EndEdit();
 
             FrmMain.ConnectionStd.Close();
         }
@@ -544,33 +544,33 @@ namespace LorveNia
         /// </summary>
         private int AddSendPage(int iC, int iAutoDelete, int i3)
         {
-            aasi[iC]["isnumber"] = iAutoDelete;
-            aasi[iC].EndEdit();
+            dvPOReport[iC]["isnumber"] = iAutoDelete;
+            dvPOReport[iC].EndEdit();
 
-            this.BindingContext[aasi].AddNew();
+            this.BindingContext[dvPOReport].AddNew();
 
-            iC = this.BindingContext[aasi].Position;
-            FrmMain.SetCompanyAddress(aasi[iC].Row);
+            iC = this.BindingContext[dvPOReport].Position;
+            FrmMain.SetCompanyAddress(dvPOReport[iC].Row);
 
-            aasi[iC]["memo_no"] = aamo["memo_no"];
-            aasi[iC]["date"] = aamo["date"];
-            aasi[iC]["cus_no"] = aamo["cus_no"];
-            aasi[iC]["cus_chn"] = aamo["cus_chn"];
-            aasi[iC]["emp_no"] = aamo["emp_no"];
+            dvPOReport[iC]["memo_no"] = aamo["memo_no"];
+            dvPOReport[iC]["date"] = aamo["date"];
+            dvPOReport[iC]["cus_no"] = aamo["cus_no"];
+            dvPOReport[iC]["cus_chn"] = aamo["cus_chn"];
+            dvPOReport[iC]["emp_no"] = aamo["emp_no"];
 
             if (i3 != -1)
             {
-                FrmMain.SetCustomerAddress(aasi[iC].Row, dvVendor[i3].Row);
+                FrmMain.SetCustomerAddress(dvPOReport[iC].Row, dvVendor[i3].Row);
             }
 
-            FrmMain.SetShipAddress(aasi[iC].Row, aamo.Row);
+            FrmMain.SetShipAddress(dvPOReport[iC].Row, aamo.Row);
             return iC;
         }
 
 
         /// <summary>
         /// Builds the printable header and lines from the document on screen, using the current
-        /// aaqo row and the aamn lines. No database reads are made, and lines are not split across
+        /// dvPurchase row and the dvPurchaseDetail lines. No database reads are made, and lines are not split across
         /// pages.
         /// </summary>
         private void Query_Trn_Current()
@@ -601,11 +601,11 @@ namespace LorveNia
             this.BindingContext[dvPurchaseR].AddNew();
 
             iC = this.BindingContext[dvPurchaseR].Position;
-            iQ = this.BindingContext[aaqo].Position;
+            iQ = this.BindingContext[dvPurchase].Position;
 
             FrmMain.SetCompanyAddress(dvPurchaseR[iC].Row);
 
-            i3 = dvVendor.Find(aaqo[iQ]["cus_no"]);
+            i3 = dvVendor.Find(dvPurchase[iQ]["cus_no"]);
             if (i3 != -1)
             {
                 FrmMain.SetVendorAddressS(dvPurchaseR[iC].Row, dvVendor[i3].Row);
@@ -615,61 +615,61 @@ namespace LorveNia
             // stays 0.
             try
             {
-                dSumOut = (Double)aaqo[iQ]["total"] - (Double)aaqo[iQ]["tax_amt"];
+                dSumOut = (Double)dvPurchase[iQ]["total"] - (Double)dvPurchase[iQ]["tax_amt"];
             }
             catch { }
 
-            dvPurchaseR[iC]["memo_no"] = aaqo[iQ]["memo_no"];
-            dvPurchaseR[iC]["date"] = aaqo[iQ]["date"];
-            dvPurchaseR[iC]["date_y"] = aaqo[iQ]["date_y"];
-            dvPurchaseR[iC]["date_m"] = aaqo[iQ]["date_m"];
-            dvPurchaseR[iC]["date_d"] = aaqo[iQ]["date_d"];
-            dvPurchaseR[iC]["otax_risk_amt"] = aaqo[iQ]["otax_risk_amt"];
-            dvPurchaseR[iC]["tax_amt"] = aaqo[iQ]["tax_amt"];
-            dvPurchaseR[iC]["VatRate"] = aaqo[iQ]["VatRate"];
-            dvPurchaseR[iC]["ggs_name"] = aaqo[iQ]["ggs_name"];
-            dvPurchaseR[iC]["arr_date"] = aaqo[iQ]["arr_date"];
+            dvPurchaseR[iC]["memo_no"] = dvPurchase[iQ]["memo_no"];
+            dvPurchaseR[iC]["date"] = dvPurchase[iQ]["date"];
+            dvPurchaseR[iC]["date_y"] = dvPurchase[iQ]["date_y"];
+            dvPurchaseR[iC]["date_m"] = dvPurchase[iQ]["date_m"];
+            dvPurchaseR[iC]["date_d"] = dvPurchase[iQ]["date_d"];
+            dvPurchaseR[iC]["otax_risk_amt"] = dvPurchase[iQ]["otax_risk_amt"];
+            dvPurchaseR[iC]["tax_amt"] = dvPurchase[iQ]["tax_amt"];
+            dvPurchaseR[iC]["VatRate"] = dvPurchase[iQ]["VatRate"];
+            dvPurchaseR[iC]["ggs_name"] = dvPurchase[iQ]["ggs_name"];
+            dvPurchaseR[iC]["arr_date"] = dvPurchase[iQ]["arr_date"];
             dvPurchaseR[iC]["npTaxAmt"] = dSumOut;
-            dvPurchaseR[iC]["total"] = aaqo[iQ]["total"];
-            dvPurchaseR[iC]["cus_chn"] = aaqo[iQ]["cus_chn"];
-            dvPurchaseR[iC]["source"] = aaqo[iQ]["source"];
+            dvPurchaseR[iC]["total"] = dvPurchase[iQ]["total"];
+            dvPurchaseR[iC]["cus_chn"] = dvPurchase[iQ]["cus_chn"];
+            dvPurchaseR[iC]["source"] = dvPurchase[iQ]["source"];
             dvPurchaseR[iC]["TaxMoney"] = aaoe;
             // NoTaxMoney is aaoa less aaoe.
             dvPurchaseR[iC]["NoTaxMoney"] = aaoa - aaoe;
             dvPurchaseR[iC]["SumMoney"] = aaoa;
-            dvPurchaseR[iC]["pay_code"] = FrmMain.GetDescription(aaqo[iQ]["pay_code"].ToString().Trim(), aapm);
-            dvPurchaseR[iC]["cur_code"] = FrmMain.GetDescription(aaqo[iQ]["cur_code"].ToString().Trim(), aapt);
-            dvPurchaseR[iC]["CTotal"] = aamr.StrNumber(aaqo[iQ]["total"].ToString(), aaqo[iQ]["cur_code"]);
-            dvPurchaseR[iC]["CSumMoney"] = aamr.StrNumber(aaoa.ToString("#,##0.00"), aaqo[iQ]["cur_code"]);
-            dvPurchaseR[iC]["memo"] = aaqo[iQ]["memo"];
-            dvPurchaseR[iC]["emp_no"] = FrmMain.GetDescription(aaqo[iQ]["emp_no"].ToString().Trim(), aaph);
-            dvPurchaseR[iC]["contact"] = aaqo[iQ]["contact"];
-            dvPurchaseR[iC]["tel"] = aaqo[iQ]["tel"];
-            dvPurchaseR[iC]["fax"] = aaqo[iQ]["fax"];
-            dvPurchaseR[iC]["ref_no"] = aaqo[iQ]["ref_no"];
-            dvPurchaseR[iC]["inv_no"] = aaqo[iQ]["inv_no"];
-            dvPurchaseR[iC]["inv_date"] = aaqo[iQ]["inv_date"];
+            dvPurchaseR[iC]["pay_code"] = FrmMain.GetDescription(dvPurchase[iQ]["pay_code"].ToString().Trim(), aapm);
+            dvPurchaseR[iC]["cur_code"] = FrmMain.GetDescription(dvPurchase[iQ]["cur_code"].ToString().Trim(), aapt);
+            dvPurchaseR[iC]["CTotal"] = aamr.StrNumber(dvPurchase[iQ]["total"].ToString(), dvPurchase[iQ]["cur_code"]);
+            dvPurchaseR[iC]["CSumMoney"] = aamr.StrNumber(aaoa.ToString("#,##0.00"), dvPurchase[iQ]["cur_code"]);
+            dvPurchaseR[iC]["memo"] = dvPurchase[iQ]["memo"];
+            dvPurchaseR[iC]["emp_no"] = FrmMain.GetDescription(dvPurchase[iQ]["emp_no"].ToString().Trim(), aaph);
+            dvPurchaseR[iC]["contact"] = dvPurchase[iQ]["contact"];
+            dvPurchaseR[iC]["tel"] = dvPurchase[iQ]["tel"];
+            dvPurchaseR[iC]["fax"] = dvPurchase[iQ]["fax"];
+            dvPurchaseR[iC]["ref_no"] = dvPurchase[iQ]["ref_no"];
+            dvPurchaseR[iC]["inv_no"] = dvPurchase[iQ]["inv_no"];
+            dvPurchaseR[iC]["inv_date"] = dvPurchase[iQ]["inv_date"];
 
-            FrmMain.SetShipAddress(dvPurchaseR[iC].Row, aaqo[iQ].Row);
+            FrmMain.SetShipAddress(dvPurchaseR[iC].Row, dvPurchase[iQ].Row);
 
             dvPurchaseR[iC].EndEdit();
 
             string sUnit;
 
-            for (int i = 0; i < aamn.Count; i++)
+            for (int i = 0; i < dvPurchaseDetail.Count; i++)
             {
                 this.BindingContext[dvPurchaseDetailR].AddNew();
 
                 iC = this.BindingContext[dvPurchaseDetailR].Position;
 
-                i4 = dvInventory.Find(aamn[i]["it_code"]);
+                i4 = dvInventory.Find(dvPurchaseDetail[i]["it_code"]);
 
                 // Only second-unit items get it_name2.
-                if (aamn[i]["serial_mode"].ToString().Trim() == "PC_TOQTY2" || aamn[i]["serial_mode"].ToString().Trim() == "PC_TOQTYB")
+                if (dvPurchaseDetail[i]["serial_mode"].ToString().Trim() == "PC_TOQTY2" || dvPurchaseDetail[i]["serial_mode"].ToString().Trim() == "PC_TOQTYB")
                 {
                     if (i4 != -1)
                     {
-                        if (aamn[i]["it_name"].ToString().Trim() == dvInventory[i4]["it_name"].ToString().Trim())
+                        if (dvPurchaseDetail[i]["it_name"].ToString().Trim() == dvInventory[i4]["it_name"].ToString().Trim())
                         {
                             dvPurchaseDetailR[iC]["it_name2"] = FrmMain.GetDescription(dvInventory[i4]["it_name2"].ToString().Trim(), aapr);
                         }
@@ -680,15 +680,15 @@ namespace LorveNia
                     }
                 }
 
-                sUnit = FrmMain.GetDescription(aamn[i]["it_name"].ToString().Trim(), aapr);
+                sUnit = FrmMain.GetDescription(dvPurchaseDetail[i]["it_name"].ToString().Trim(), aapr);
                 dvPurchaseDetailR[iC]["it_name"] = sUnit;
-                dvPurchaseDetailR[iC]["spec"] = aamn[i]["spec"];
-                dvPurchaseDetailR[iC]["money"] = aamn[i]["money"];
-                dvPurchaseDetailR[iC]["SubQuantity"] = aamn[i]["SubQuantity"];
+                dvPurchaseDetailR[iC]["spec"] = dvPurchaseDetail[i]["spec"];
+                dvPurchaseDetailR[iC]["money"] = dvPurchaseDetail[i]["money"];
+                dvPurchaseDetailR[iC]["SubQuantity"] = dvPurchaseDetail[i]["SubQuantity"];
 
                 try
                 {
-                    dQuantity = Double.Parse(aamn[i]["Quantity"].ToString());
+                    dQuantity = Double.Parse(dvPurchaseDetail[i]["Quantity"].ToString());
                 }
                 catch
                 {
@@ -700,7 +700,7 @@ namespace LorveNia
 
                 try
                 {
-                    dQuantity = Double.Parse(aamn[i]["sub_quantity"].ToString());
+                    dQuantity = Double.Parse(dvPurchaseDetail[i]["sub_quantity"].ToString());
                 }
                 catch
                 {
@@ -708,15 +708,15 @@ namespace LorveNia
                 }
                 dSumQuantity2 += dQuantity;
 
-                dvPurchaseDetailR[iC]["memo_no"] = aaqo[iQ]["memo_no"];
-                dvPurchaseDetailR[iC]["it_code"] = aamn[i]["it_code"];
-                dvPurchaseDetailR[iC]["remark"] = aamn[i]["remark"];
-                dvPurchaseDetailR[iC]["Quantity"] = aamn[i]["Quantity"];
-                dvPurchaseDetailR[iC]["sub_quantity"] = aamn[i]["sub_quantity"];
-                dvPurchaseDetailR[iC]["QuantityPerPackage"] = aamn[i]["QuantityPerPackage"];
-                dvPurchaseDetailR[iC]["tax_money"] = aamn[i]["tax_money"];
-                dvPurchaseDetailR[iC]["SubQuantity"] = aamn[i]["SubQuantity"];
-                dvPurchaseDetailR[iC]["warehouse"] = aamn[i]["warehouse"];
+                dvPurchaseDetailR[iC]["memo_no"] = dvPurchase[iQ]["memo_no"];
+                dvPurchaseDetailR[iC]["it_code"] = dvPurchaseDetail[i]["it_code"];
+                dvPurchaseDetailR[iC]["remark"] = dvPurchaseDetail[i]["remark"];
+                dvPurchaseDetailR[iC]["Quantity"] = dvPurchaseDetail[i]["Quantity"];
+                dvPurchaseDetailR[iC]["sub_quantity"] = dvPurchaseDetail[i]["sub_quantity"];
+                dvPurchaseDetailR[iC]["QuantityPerPackage"] = dvPurchaseDetail[i]["QuantityPerPackage"];
+                dvPurchaseDetailR[iC]["tax_money"] = dvPurchaseDetail[i]["tax_money"];
+                dvPurchaseDetailR[iC]["SubQuantity"] = dvPurchaseDetail[i]["SubQuantity"];
+                dvPurchaseDetailR[iC]["warehouse"] = dvPurchaseDetail[i]["warehouse"];
 
                 if (i4 != -1)
                 {
@@ -747,7 +747,7 @@ namespace LorveNia
                 FrmMain.ConnectionStd.Open();
 
             DataTable TableS = new DataTable();
-            TableS = aaqo.Table.Clone();
+            TableS = dvPurchase.Table.Clone();
             OdbcCommand comP = new OdbcCommand();
             comP.Connection = FrmMain.ConnectionStd;
 

@@ -35,7 +35,7 @@ namespace LorveNia
             this.dsCommon1 = this.aaqm;
             this.dataView1 = new DataView();
             // The returns list, whose position change the constructor hooks (OnpositionChangedCM).
-            this.dvQComp = this.aaqo;
+            this.dvQComp = this.dvPurchase;
             this.dataView2 = new DataView();
             this.dataView3 = new DataView();
             this.dataView4 = new DataView();

@@ -7,7 +7,7 @@ namespace LorveNia
         private void DeleteRecord()
         {
             bool Focused;
-            Focused = !cboPurchaseNo.Focused & aamn.Count > 0;
+            Focused = !cboPurchaseNo.Focused & dvPurchaseDetail.Count > 0;
             if (Focused)
             {
                 aawn.Focus();
@@ -16,15 +16,15 @@ namespace LorveNia
                 aawn.SelectRow(rowIndex);
                 {
                     int position;
-                    position = this.BindingContext[aamn].Position;
-                    if (aamn[position]["payingChoose"].ToString() == "Check")
+                    position = this.BindingContext[dvPurchaseDetail].Position;
+                    if (dvPurchaseDetail[position]["payingChoose"].ToString() == "Check")
                     {
                         for (int p = dvInventorySerial.Count - 1; p >= 0; p--)
                         {
                             dvInventorySerial[p].Delete();
                         }
                     }
-                    this.BindingContext[aamn].RemoveAt(position);
+                    this.BindingContext[dvPurchaseDetail].RemoveAt(position);
                     if (!isAdding && !isEditing) { 
 
                         EditRecord();
@@ -32,7 +32,7 @@ namespace LorveNia
                     aanc = true;
                     aamz = true;
                     CalculateTotals();
-                    if (this.BindingContext[aamn].Count > 0)
+                    if (this.BindingContext[dvPurchaseDetail].Count > 0)
                     {
                         aawn.SelectRow(0);
                         aawn.CloseEditor();
@@ -43,7 +43,7 @@ namespace LorveNia
             else
             {
                 int position;
-                position = this.BindingContext[aaqo].Position;
+                position = this.BindingContext[dvPurchase].Position;
                 if (position == -1) return;
                 aanb = false;
                 if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed)
@@ -53,9 +53,9 @@ namespace LorveNia
                 aamc.Transaction = FrmMain.pTransaction;
                 aamb.Transaction = FrmMain.pTransaction;
                 aamh.Transaction = FrmMain.pTransaction;
-                aamc.Parameters["@memoID_D"].Value = aaqo[position].Row["vouNo"];
-                aamh.Parameters["@vouno"].Value = aaqo[position].Row["vouNo"];
-                aamb.Parameters["memoID"].Value = aaqo[position].Row["memoID"];
+                aamc.Parameters["@memoID_D"].Value = dvPurchase[position].Row["vouNo"];
+                aamh.Parameters["@vouno"].Value = dvPurchase[position].Row["vouNo"];
+                aamb.Parameters["memoID"].Value = dvPurchase[position].Row["memoID"];
                 mbTransSucceed = true;
                 try
                 {
@@ -78,7 +78,7 @@ namespace LorveNia
                     if (mbTransSucceed)
                     {
                         aamb.ExecuteNonQuery();
-                        this.BindingContext[aaqo].RemoveAt(position);
+                        this.BindingContext[dvPurchase].RemoveAt(position);
                     }
                 }
                 catch (System.Exception ee)
@@ -100,11 +100,11 @@ namespace LorveNia
                 aawm.DataSource = null;
 
                 cboPurchaseNo.Select();
-                if (aaqo.Count == 0)
+                if (dvPurchase.Count == 0)
                 {
                     try
                     {
-                        aamn.Table.Clear();
+                        dvPurchaseDetail.Table.Clear();
                     }
                     catch { }
 
@@ -118,7 +118,7 @@ namespace LorveNia
                     ShowSupplier();
                 }
 
-                aawm.DataSource = aamn;
+                aawm.DataSource = dvPurchaseDetail;
                 isAdding = false;
                 isEditing = false;
                 aanc = false;
@@ -182,26 +182,26 @@ namespace LorveNia
             aanc = false;
             cboPurchaseNo.Select();
             aawm.DataSource = null;
-            if (aaqo.Count > 0)
+            if (dvPurchase.Count > 0)
             {
-                this.BindingContext[aaqo].CancelCurrentEdit();
+                this.BindingContext[dvPurchase].CancelCurrentEdit();
                 int position;
-                position = this.BindingContext[aaqo].Position;
+                position = this.BindingContext[dvPurchase].Position;
                 if (position != -1)
                 {
                     string vouNo;
                     vouNo = "";
                     if (position - 1 != -1)
                     {
-                        vouNo = aaqo[position - 1]["vouNo"].ToString();
+                        vouNo = dvPurchase[position - 1]["vouNo"].ToString();
                     }
                     else if (position == 0)
                     {
-                        vouNo = aaqo[0]["vouNo"].ToString();
+                        vouNo = dvPurchase[0]["vouNo"].ToString();
                     }
                     try
                     {
-                        aaqo[this.BindingContext[aaqo].Position].Row.RejectChanges();
+                        dvPurchase[this.BindingContext[dvPurchase].Position].Row.RejectChanges();
                     }
                     catch { }
 
@@ -220,11 +220,11 @@ namespace LorveNia
             {
                 aaqs.InventoryCS.Clear();
             }
-            if (aaqo.Count == 0)
+            if (dvPurchase.Count == 0)
             {
                 try
                 {
-                    aamn.Table.Clear();
+                    dvPurchaseDetail.Table.Clear();
                 }
                 catch { }
 
@@ -239,7 +239,7 @@ namespace LorveNia
                 LoadVoucher(cboPurchaseNo.Text);
             }
 
-            aawm.DataSource = aamn;
+            aawm.DataSource = dvPurchaseDetail;
             isAdding = false;
             isEditing = false;
             aanc = false;
@@ -258,23 +258,23 @@ namespace LorveNia
             aand = false;
             cboPurchaseNo.Select();
             aawm.DataSource = null;
-            if (aaqo.Count > 0)
+            if (dvPurchase.Count > 0)
             {
-                this.BindingContext[aaqo].CancelCurrentEdit();
+                this.BindingContext[dvPurchase].CancelCurrentEdit();
                 try
                 {
-                    if (this.BindingContext[aaqo].Position != -1)
-                        aaqo[this.BindingContext[aaqo].Position].Row.RejectChanges();
+                    if (this.BindingContext[dvPurchase].Position != -1)
+                        dvPurchase[this.BindingContext[dvPurchase].Position].Row.RejectChanges();
                 }
                 catch { }
             }
             cboPurchaseNo.Select();
-            aawm.DataSource = aamn;
+            aawm.DataSource = dvPurchaseDetail;
         }
 
         private void PromptSaveChanges ()
         {
-            if (aanc && this.BindingContext[aamn].Count != 0)
+            if (aanc && this.BindingContext[dvPurchaseDetail].Count != 0)
             {
                 if (isAdding || isEditing)
                 {
@@ -471,7 +471,7 @@ namespace LorveNia
             aanf = false;
             aang = false;
             aamz = false;
-            this.BindingContext[aaqo].EndCurrentEdit();
+            this.BindingContext[dvPurchase].EndCurrentEdit();
             aamz = true;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             switch (tabMain.SelectedIndex)
@@ -499,10 +499,10 @@ namespace LorveNia
                     break;
                 case 4:
                     RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
-                    if (this.BindingContext[aaqp].Position == -1)
+                    if (this.BindingContext[dvVendorByKey].Position == -1)
                         break;
                     int idx;
-                    idx = aatt.Find(aaqp[this.BindingContext[aaqp].Position]["parentID"].ToString());
+                    idx = aatt.Find(dvVendorByKey[this.BindingContext[dvVendorByKey].Position]["parentID"].ToString());
                     if (idx != this.BindingContext[aatt].Position)
                     {
                         this.BindingContext[aatt].Position = idx;
@@ -520,10 +520,10 @@ namespace LorveNia
             switch (tabMain.SelectedIndex)
             {
                 case 0:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + aaqo.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + dvPurchase.Count.ToString(FrmMain.pszNumberF);
                     break;
                 case 1:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + aaqo.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + dvPurchase.Count.ToString(FrmMain.pszNumberF);
                     break;
                 case 2:
                     FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + dvInventoryR.Count.ToString(FrmMain.pszNumberF);
@@ -545,32 +545,32 @@ namespace LorveNia
             aang = false;
             aanc = false;
             int trIndex;
-            trIndex = this.BindingContext[aaqo].Position;
+            trIndex = this.BindingContext[dvPurchase].Position;
             aasl.Checked = false;
             if (trIndex == -1)
             {
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 return;
             }
-            this.BindingContext[aaqp].Position = aaqp.Find(aayp.EditValue);
+            this.BindingContext[dvVendorByKey].Position = dvVendorByKey.Find(aayp.EditValue);
 
             ShowSupplier();
             try
             {
-                dtpDocumentDate.Value = (System.DateTime)aaqo[trIndex]["memoDate"];
-                aash.Value = (System.DateTime)aaqo[trIndex]["duedate"];
-                dtpDueDate.Value = (System.DateTime)aaqo[trIndex]["time"];
+                dtpDocumentDate.Value = (System.DateTime)dvPurchase[trIndex]["memoDate"];
+                aash.Value = (System.DateTime)dvPurchase[trIndex]["duedate"];
+                dtpDueDate.Value = (System.DateTime)dvPurchase[trIndex]["time"];
             }
             catch { }
             try
             {
-                aarb.Text = aaqo[trIndex]["vouref"].ToString().Trim();
-                aasq.Checked = (bool)aaqo[trIndex]["printed"];
+                aarb.Text = dvPurchase[trIndex]["vouref"].ToString().Trim();
+                aasq.Checked = (bool)dvPurchase[trIndex]["printed"];
             }
             catch { }
             try
             {
-                aaoi = (double)aaqo[trIndex]["fcRate"];
+                aaoi = (double)dvPurchase[trIndex]["fcRate"];
             }
             catch { aaoi = 0; }
             if (aaoi == 0)
@@ -589,16 +589,16 @@ namespace LorveNia
             }
             catch { }
             FrmMain.ConnectionStd.Close();
-            if (aamn.Count > 0)
+            if (dvPurchaseDetail.Count > 0)
             {
                 int iLoop;
                 double _double;
                 double _double2;
-                for (iLoop = 0; iLoop < aamn.Count; iLoop++)
+                for (iLoop = 0; iLoop < dvPurchaseDetail.Count; iLoop++)
                 {
                     try
                     {
-                        _double = (double)aamn[iLoop].Row["amount"];
+                        _double = (double)dvPurchaseDetail[iLoop].Row["amount"];
                     }
                     catch
                     {
@@ -606,7 +606,7 @@ namespace LorveNia
                     }
                     try
                     {
-                        _double2 = (double)aamn[iLoop].Row["fcRate"];
+                        _double2 = (double)dvPurchaseDetail[iLoop].Row["fcRate"];
                     }
                     catch
                     {
@@ -614,21 +614,21 @@ namespace LorveNia
                     }
                     if (_double2 != 0 && _double != 0)
                     {
-                        aamn[iLoop].Row["baseamount"] = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(_double * _double2), FrmMain.piDecimal, FrmMain.pMRound));
-                        aamn[iLoop].EndEdit();
+                        dvPurchaseDetail[iLoop].Row["baseamount"] = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(_double * _double2), FrmMain.piDecimal, FrmMain.pMRound));
+                        dvPurchaseDetail[iLoop].EndEdit();
                     }
                 }
 
                 CalculateTotals();
-                aamn.Table.AcceptChanges();
-                aamn.Sort = "memoID";
+                dvPurchaseDetail.Table.AcceptChanges();
+                dvPurchaseDetail.Sort = "memoID";
                 InventorySerial(VouNo);
                 GetDetail(VouNo);
             }
             else
             {
                 ClearTotals();
-                this.BindingContext[aamn].AddNew();
+                this.BindingContext[dvPurchaseDetail].AddNew();
             }
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
         }

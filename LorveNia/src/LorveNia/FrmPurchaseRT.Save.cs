@@ -157,16 +157,16 @@ namespace LorveNia
 		{
 			// With the Deleted filter, the DataView shows the original values of removed rows.
 			// That is how their keys can still be read.
-			this.aamn.RowStateFilter = DataViewRowState.Deleted;
-			if (this.aamn.Count > 0)
+			this.dvPurchaseDetail.RowStateFilter = DataViewRowState.Deleted;
+			if (this.dvPurchaseDetail.Count > 0)
 			{
 				this.aako.Transaction = FrmMain.pTransaction;
 			}
 			// The transaction is assigned only when rows exist. With no rows, the loop does not
 			// run.
-			for (int row = 0; row < this.aamn.Count; row++)
+			for (int row = 0; row < this.dvPurchaseDetail.Count; row++)
 			{
-				this.aako.Parameters[(bv.axad(36886))].Value = this.aamn[row][(bv.axad(36886))];
+				this.aako.Parameters[(bv.axad(36886))].Value = this.dvPurchaseDetail[row][(bv.axad(36886))];
 				try
 				{
 					if (this.mbTransSucceed)
@@ -180,17 +180,17 @@ namespace LorveNia
 				}
 			}
 			// Inserts each added row.
-			this.aamn.RowStateFilter = DataViewRowState.Added;
+			this.dvPurchaseDetail.RowStateFilter = DataViewRowState.Added;
 			string lineCode = "";
-			if (this.aamn.Count > 0)
+			if (this.dvPurchaseDetail.Count > 0)
 			{
 				this.cmdInsertLine.Transaction = FrmMain.pTransaction;
 			}
-			for (int row = 0; row < this.aamn.Count; row++)
+			for (int row = 0; row < this.dvPurchaseDetail.Count; row++)
 			{
 				try
 				{
-					lineCode = this.aamn[row][(bv.axad(18393))].ToString().Trim();
+					lineCode = this.dvPurchaseDetail[row][(bv.axad(18393))].ToString().Trim();
 				}
 				catch
 				{
@@ -201,43 +201,43 @@ namespace LorveNia
 				{
 					// Editing an Added row leaves it Added. It stays in this filtered view, and
 					// the row indexes do not shift during the loop.
-					this.aamn[row][(bv.axad(18393))] = this.aamo[(bv.axad(18393))];
-					this.aamn[row].EndEdit();
+					this.dvPurchaseDetail[row][(bv.axad(18393))] = this.aamo[(bv.axad(18393))];
+					this.dvPurchaseDetail[row].EndEdit();
 				}
 				this.cmdInsertLine.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
-				this.cmdInsertLine.Parameters[(bv.axad(18336))].Value = this.aamn[row][(bv.axad(18336))];
-				this.cmdInsertLine.Parameters[(bv.axad(33032))].Value = this.aamn[row][(bv.axad(33032))];
-				this.cmdInsertLine.Parameters[(bv.axad(4525))].Value = this.aamn[row][(bv.axad(4525))];
-				this.cmdInsertLine.Parameters[(bv.axad(16512))].Value = this.aamn[row][(bv.axad(16512))];
-				this.cmdInsertLine.Parameters[(bv.axad(16555))].Value = this.aamn[row][(bv.axad(16555))];
-				this.cmdInsertLine.Parameters[(bv.axad(19815))].Value = this.aamn[row][(bv.axad(19815))];
-				this.cmdInsertLine.Parameters[(bv.axad(4542))].Value = this.aamn[row][(bv.axad(4542))];
-				this.cmdInsertLine.Parameters[(bv.axad(53514))].Value = this.aamn[row][(bv.axad(53514))];
-				this.cmdInsertLine.Parameters[(bv.axad(53507))].Value = this.aamn[row][(bv.axad(53507))];
-				this.cmdInsertLine.Parameters[(bv.axad(18279))].Value = this.aamn[row][(bv.axad(18279))];
+				this.cmdInsertLine.Parameters[(bv.axad(18336))].Value = this.dvPurchaseDetail[row][(bv.axad(18336))];
+				this.cmdInsertLine.Parameters[(bv.axad(33032))].Value = this.dvPurchaseDetail[row][(bv.axad(33032))];
+				this.cmdInsertLine.Parameters[(bv.axad(4525))].Value = this.dvPurchaseDetail[row][(bv.axad(4525))];
+				this.cmdInsertLine.Parameters[(bv.axad(16512))].Value = this.dvPurchaseDetail[row][(bv.axad(16512))];
+				this.cmdInsertLine.Parameters[(bv.axad(16555))].Value = this.dvPurchaseDetail[row][(bv.axad(16555))];
+				this.cmdInsertLine.Parameters[(bv.axad(19815))].Value = this.dvPurchaseDetail[row][(bv.axad(19815))];
+				this.cmdInsertLine.Parameters[(bv.axad(4542))].Value = this.dvPurchaseDetail[row][(bv.axad(4542))];
+				this.cmdInsertLine.Parameters[(bv.axad(53514))].Value = this.dvPurchaseDetail[row][(bv.axad(53514))];
+				this.cmdInsertLine.Parameters[(bv.axad(53507))].Value = this.dvPurchaseDetail[row][(bv.axad(53507))];
+				this.cmdInsertLine.Parameters[(bv.axad(18279))].Value = this.dvPurchaseDetail[row][(bv.axad(18279))];
 				this.cmdInsertLine.Parameters[(bv.axad(98009))].Value = this.dtpDocumentDate.Value.Date;
 				this.cmdInsertLine.Parameters[(bv.axad(40268))].Value = this.aamo[(bv.axad(40268))];
 				this.cmdInsertLine.Parameters[(bv.axad(36219))].Value = false;
-				this.cmdInsertLine.Parameters[(bv.axad(16602))].Value = this.aamn[row][(bv.axad(16602))];
-				this.cmdInsertLine.Parameters[(bv.axad(16636))].Value = this.aamn[row][(bv.axad(16636))];
+				this.cmdInsertLine.Parameters[(bv.axad(16602))].Value = this.dvPurchaseDetail[row][(bv.axad(16602))];
+				this.cmdInsertLine.Parameters[(bv.axad(16636))].Value = this.dvPurchaseDetail[row][(bv.axad(16636))];
 				// On insert this parameter is filled from column 18322, not from its own column.
-				this.cmdInsertLine.Parameters[(bv.axad(18874))].Value = this.aamn[row][(bv.axad(18322))];
+				this.cmdInsertLine.Parameters[(bv.axad(18874))].Value = this.dvPurchaseDetail[row][(bv.axad(18322))];
 				// New lines start with zero in these two fields. The update path below sends the
 				// row's values instead.
 				this.cmdInsertLine.Parameters[(bv.axad(93508))].Value = 0;
-				this.cmdInsertLine.Parameters[(bv.axad(18322))].Value = this.aamn[row][(bv.axad(18322))];
+				this.cmdInsertLine.Parameters[(bv.axad(18322))].Value = this.dvPurchaseDetail[row][(bv.axad(18322))];
 				this.cmdInsertLine.Parameters[(bv.axad(93552))].Value = this.aaoj;
 				this.cmdInsertLine.Parameters[(bv.axad(50447))].Value = 0;
-				this.cmdInsertLine.Parameters[(bv.axad(17250))].Value = this.aamn[row][(bv.axad(17250))];
-				this.cmdInsertLine.Parameters[(bv.axad(17172))].Value = this.aamn[row][(bv.axad(17172))];
-				this.cmdInsertLine.Parameters[(bv.axad(18387))].Value = this.aamn[row][(bv.axad(18387))];
-				this.cmdInsertLine.Parameters[(bv.axad(53722))].Value = this.aamn[row][(bv.axad(53722))];
-				this.cmdInsertLine.Parameters[(bv.axad(18361))].Value = this.aamn[row][(bv.axad(18361))];
-				this.cmdInsertLine.Parameters[(bv.axad(33108))].Value = this.aamn[row][(bv.axad(33108))];
-				this.cmdInsertLine.Parameters[(bv.axad(18393))].Value = this.aamn[row][(bv.axad(18393))];
-				this.cmdInsertLine.Parameters[(bv.axad(17936))].Value = this.aamn[row][(bv.axad(17936))];
-				this.cmdInsertLine.Parameters[(bv.axad(53712))].Value = this.aamn[row][(bv.axad(53712))];
-				this.cmdInsertLine.Parameters[(bv.axad(17979))].Value = this.aamn[row][(bv.axad(17979))];
+				this.cmdInsertLine.Parameters[(bv.axad(17250))].Value = this.dvPurchaseDetail[row][(bv.axad(17250))];
+				this.cmdInsertLine.Parameters[(bv.axad(17172))].Value = this.dvPurchaseDetail[row][(bv.axad(17172))];
+				this.cmdInsertLine.Parameters[(bv.axad(18387))].Value = this.dvPurchaseDetail[row][(bv.axad(18387))];
+				this.cmdInsertLine.Parameters[(bv.axad(53722))].Value = this.dvPurchaseDetail[row][(bv.axad(53722))];
+				this.cmdInsertLine.Parameters[(bv.axad(18361))].Value = this.dvPurchaseDetail[row][(bv.axad(18361))];
+				this.cmdInsertLine.Parameters[(bv.axad(33108))].Value = this.dvPurchaseDetail[row][(bv.axad(33108))];
+				this.cmdInsertLine.Parameters[(bv.axad(18393))].Value = this.dvPurchaseDetail[row][(bv.axad(18393))];
+				this.cmdInsertLine.Parameters[(bv.axad(17936))].Value = this.dvPurchaseDetail[row][(bv.axad(17936))];
+				this.cmdInsertLine.Parameters[(bv.axad(53712))].Value = this.dvPurchaseDetail[row][(bv.axad(53712))];
+				this.cmdInsertLine.Parameters[(bv.axad(17979))].Value = this.dvPurchaseDetail[row][(bv.axad(17979))];
 				this.cmdInsertLine.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
 				try
 				{
@@ -252,46 +252,46 @@ namespace LorveNia
 				}
 			}
 			// ModifiedCurrent covers changed rows only. Unchanged rows are not rewritten.
-			this.aamn.RowStateFilter = DataViewRowState.ModifiedCurrent;
-			if (this.aamn.Count > 0)
+			this.dvPurchaseDetail.RowStateFilter = DataViewRowState.ModifiedCurrent;
+			if (this.dvPurchaseDetail.Count > 0)
 			{
 				this.cmdUpdateLine.Transaction = FrmMain.pTransaction;
 			}
-			for (int row = 0; row < this.aamn.Count; row++)
+			for (int row = 0; row < this.dvPurchaseDetail.Count; row++)
 			{
 				this.cmdUpdateLine.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
-				this.cmdUpdateLine.Parameters[(bv.axad(18336))].Value = this.aamn[row][(bv.axad(18336))];
-				this.cmdUpdateLine.Parameters[(bv.axad(33032))].Value = this.aamn[row][(bv.axad(33032))];
-				this.cmdUpdateLine.Parameters[(bv.axad(4525))].Value = this.aamn[row][(bv.axad(4525))];
-				this.cmdUpdateLine.Parameters[(bv.axad(16512))].Value = this.aamn[row][(bv.axad(16512))];
-				this.cmdUpdateLine.Parameters[(bv.axad(16555))].Value = this.aamn[row][(bv.axad(16555))];
-				this.cmdUpdateLine.Parameters[(bv.axad(19815))].Value = this.aamn[row][(bv.axad(19815))];
-				this.cmdUpdateLine.Parameters[(bv.axad(4542))].Value = this.aamn[row][(bv.axad(4542))];
-				this.cmdUpdateLine.Parameters[(bv.axad(53514))].Value = this.aamn[row][(bv.axad(53514))];
-				this.cmdUpdateLine.Parameters[(bv.axad(53507))].Value = this.aamn[row][(bv.axad(53507))];
-				this.cmdUpdateLine.Parameters[(bv.axad(18279))].Value = this.aamn[row][(bv.axad(18279))];
+				this.cmdUpdateLine.Parameters[(bv.axad(18336))].Value = this.dvPurchaseDetail[row][(bv.axad(18336))];
+				this.cmdUpdateLine.Parameters[(bv.axad(33032))].Value = this.dvPurchaseDetail[row][(bv.axad(33032))];
+				this.cmdUpdateLine.Parameters[(bv.axad(4525))].Value = this.dvPurchaseDetail[row][(bv.axad(4525))];
+				this.cmdUpdateLine.Parameters[(bv.axad(16512))].Value = this.dvPurchaseDetail[row][(bv.axad(16512))];
+				this.cmdUpdateLine.Parameters[(bv.axad(16555))].Value = this.dvPurchaseDetail[row][(bv.axad(16555))];
+				this.cmdUpdateLine.Parameters[(bv.axad(19815))].Value = this.dvPurchaseDetail[row][(bv.axad(19815))];
+				this.cmdUpdateLine.Parameters[(bv.axad(4542))].Value = this.dvPurchaseDetail[row][(bv.axad(4542))];
+				this.cmdUpdateLine.Parameters[(bv.axad(53514))].Value = this.dvPurchaseDetail[row][(bv.axad(53514))];
+				this.cmdUpdateLine.Parameters[(bv.axad(53507))].Value = this.dvPurchaseDetail[row][(bv.axad(53507))];
+				this.cmdUpdateLine.Parameters[(bv.axad(18279))].Value = this.dvPurchaseDetail[row][(bv.axad(18279))];
 				this.cmdUpdateLine.Parameters[(bv.axad(98009))].Value = this.dtpDocumentDate.Value.Date;
 				this.cmdUpdateLine.Parameters[(bv.axad(40268))].Value = this.aamo[(bv.axad(40268))];
 				this.cmdUpdateLine.Parameters[(bv.axad(36219))].Value = false;
-				this.cmdUpdateLine.Parameters[(bv.axad(16602))].Value = this.aamn[row][(bv.axad(16602))];
-				this.cmdUpdateLine.Parameters[(bv.axad(16636))].Value = this.aamn[row][(bv.axad(16636))];
-				this.cmdUpdateLine.Parameters[(bv.axad(18874))].Value = this.aamn[row][(bv.axad(18874))];
-				this.cmdUpdateLine.Parameters[(bv.axad(18322))].Value = this.aamn[row][(bv.axad(18322))];
-				this.cmdUpdateLine.Parameters[(bv.axad(93508))].Value = this.aamn[row][(bv.axad(93508))];
+				this.cmdUpdateLine.Parameters[(bv.axad(16602))].Value = this.dvPurchaseDetail[row][(bv.axad(16602))];
+				this.cmdUpdateLine.Parameters[(bv.axad(16636))].Value = this.dvPurchaseDetail[row][(bv.axad(16636))];
+				this.cmdUpdateLine.Parameters[(bv.axad(18874))].Value = this.dvPurchaseDetail[row][(bv.axad(18874))];
+				this.cmdUpdateLine.Parameters[(bv.axad(18322))].Value = this.dvPurchaseDetail[row][(bv.axad(18322))];
+				this.cmdUpdateLine.Parameters[(bv.axad(93508))].Value = this.dvPurchaseDetail[row][(bv.axad(93508))];
 				this.cmdUpdateLine.Parameters[(bv.axad(93552))].Value = this.aaoj;
-				this.cmdUpdateLine.Parameters[(bv.axad(50447))].Value = this.aamn[row][(bv.axad(50447))];
-				this.cmdUpdateLine.Parameters[(bv.axad(17250))].Value = this.aamn[row][(bv.axad(17250))];
-				this.cmdUpdateLine.Parameters[(bv.axad(17172))].Value = this.aamn[row][(bv.axad(17172))];
-				this.cmdUpdateLine.Parameters[(bv.axad(18387))].Value = this.aamn[row][(bv.axad(18387))];
-				this.cmdUpdateLine.Parameters[(bv.axad(53722))].Value = this.aamn[row][(bv.axad(53722))];
-				this.cmdUpdateLine.Parameters[(bv.axad(18361))].Value = this.aamn[row][(bv.axad(18361))];
-				this.cmdUpdateLine.Parameters[(bv.axad(33108))].Value = this.aamn[row][(bv.axad(33108))];
-				this.cmdUpdateLine.Parameters[(bv.axad(18393))].Value = this.aamn[row][(bv.axad(18393))];
-				this.cmdUpdateLine.Parameters[(bv.axad(17936))].Value = this.aamn[row][(bv.axad(17936))];
-				this.cmdUpdateLine.Parameters[(bv.axad(53712))].Value = this.aamn[row][(bv.axad(53712))];
-				this.cmdUpdateLine.Parameters[(bv.axad(17979))].Value = this.aamn[row][(bv.axad(17979))];
+				this.cmdUpdateLine.Parameters[(bv.axad(50447))].Value = this.dvPurchaseDetail[row][(bv.axad(50447))];
+				this.cmdUpdateLine.Parameters[(bv.axad(17250))].Value = this.dvPurchaseDetail[row][(bv.axad(17250))];
+				this.cmdUpdateLine.Parameters[(bv.axad(17172))].Value = this.dvPurchaseDetail[row][(bv.axad(17172))];
+				this.cmdUpdateLine.Parameters[(bv.axad(18387))].Value = this.dvPurchaseDetail[row][(bv.axad(18387))];
+				this.cmdUpdateLine.Parameters[(bv.axad(53722))].Value = this.dvPurchaseDetail[row][(bv.axad(53722))];
+				this.cmdUpdateLine.Parameters[(bv.axad(18361))].Value = this.dvPurchaseDetail[row][(bv.axad(18361))];
+				this.cmdUpdateLine.Parameters[(bv.axad(33108))].Value = this.dvPurchaseDetail[row][(bv.axad(33108))];
+				this.cmdUpdateLine.Parameters[(bv.axad(18393))].Value = this.dvPurchaseDetail[row][(bv.axad(18393))];
+				this.cmdUpdateLine.Parameters[(bv.axad(17936))].Value = this.dvPurchaseDetail[row][(bv.axad(17936))];
+				this.cmdUpdateLine.Parameters[(bv.axad(53712))].Value = this.dvPurchaseDetail[row][(bv.axad(53712))];
+				this.cmdUpdateLine.Parameters[(bv.axad(17979))].Value = this.dvPurchaseDetail[row][(bv.axad(17979))];
 				this.cmdUpdateLine.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
-				this.cmdUpdateLine.Parameters[(bv.axad(36886))].Value = this.aamn[row][(bv.axad(36886))];
+				this.cmdUpdateLine.Parameters[(bv.axad(36886))].Value = this.dvPurchaseDetail[row][(bv.axad(36886))];
 				try
 				{
 					if (this.mbTransSucceed)
@@ -305,7 +305,7 @@ namespace LorveNia
 				}
 			}
 			// Restores the normal view for the steps that follow.
-			this.aamn.RowStateFilter = DataViewRowState.CurrentRows;
+			this.dvPurchaseDetail.RowStateFilter = DataViewRowState.CurrentRows;
 		}
 		/// <summary>
 		/// Posts stock movements for every current line through RTLogCost and RTJournal. Each line is
@@ -313,10 +313,10 @@ namespace LorveNia
 		/// </summary>
 		private void UpdateStock()
 		{
-			this.aamn.RowStateFilter = DataViewRowState.CurrentRows;
+			this.dvPurchaseDetail.RowStateFilter = DataViewRowState.CurrentRows;
 			// The count comes from the BindingContext of the view, taken after the filter is
 			// reset.
-			int count = base.BindingContext[this.aamn].Count;
+			int count = base.BindingContext[this.dvPurchaseDetail].Count;
 			if (count > 0)
 			{
 				this.aalc.Transaction = FrmMain.pTransaction;
@@ -332,7 +332,7 @@ namespace LorveNia
 			}
 			for (int row = 0; row < count; row++)
 			{
-				string location = this.aamn[row][(bv.axad(18279))].ToString();
+				string location = this.dvPurchaseDetail[row][(bv.axad(18279))].ToString();
 				// A blank location falls back to FrmMain.pszLocation.
 				if (string.IsNullOrEmpty(location))
 				{
@@ -341,14 +341,14 @@ namespace LorveNia
 				int lineNumber;
 				try
 				{
-					lineNumber = int.Parse(this.aamn[row][(bv.axad(53712))].ToString());
+					lineNumber = int.Parse(this.dvPurchaseDetail[row][(bv.axad(53712))].ToString());
 				}
 				catch
 				{
 					// An unparsable line number is passed on as -1.
 					lineNumber = -1;
 				}
-				string itemType = this.aamn[row][(bv.axad(33108))].ToString().Trim();
+				string itemType = this.dvPurchaseDetail[row][(bv.axad(33108))].ToString().Trim();
 				// Lines of this item type never move stock.
 				if (!(itemType == (bv.axad(71484))))
 				{
@@ -356,7 +356,7 @@ namespace LorveNia
 					// Only these two types carry a serial. Others pass an empty string.
 					if (itemType == (bv.axad(33088)) || itemType == (bv.axad(33145)))
 					{
-						serial = this.aamn[row][(bv.axad(17936))].ToString();
+						serial = this.dvPurchaseDetail[row][(bv.axad(17936))].ToString();
 					}
 					else
 					{
@@ -365,13 +365,13 @@ namespace LorveNia
 					double quantity;
 					try
 					{
-						quantity = (double)this.aamn[row][(bv.axad(16602))];
+						quantity = (double)this.dvPurchaseDetail[row][(bv.axad(16602))];
 					}
 					catch
 					{
 						quantity = 0;
 					}
-					string itemCode = this.aamn[row][(bv.axad(4542))].ToString();
+					string itemCode = this.dvPurchaseDetail[row][(bv.axad(4542))].ToString();
 					// Zero, negative or unreadable quantities post nothing.
 					if (quantity > 0)
 					{
@@ -379,9 +379,9 @@ namespace LorveNia
 						// positive. For example, 3 with a factor of 12 becomes 36. A factor of 0
 						// leaves the quantity as 3.
 						double baseUnit = 0;
-						if ((bool)this.aamn[row][(bv.axad(53722))])
+						if ((bool)this.dvPurchaseDetail[row][(bv.axad(53722))])
 						{
-							baseUnit = FrmMain.GetBaseUnit(itemCode, this.aamn[row][(bv.axad(18387))].ToString().Trim());
+							baseUnit = FrmMain.GetBaseUnit(itemCode, this.dvPurchaseDetail[row][(bv.axad(18387))].ToString().Trim());
 						}
 						if (baseUnit > 0)
 						{
@@ -392,7 +392,7 @@ namespace LorveNia
 							double altQuantity;
 							try
 							{
-								altQuantity = (double)this.aamn[row][(bv.axad(16636))];
+								altQuantity = (double)this.dvPurchaseDetail[row][(bv.axad(16636))];
 							}
 							catch
 							{
@@ -405,7 +405,7 @@ namespace LorveNia
 							{
 								// If the line's unit equals the unit in dvInventory, the quantities are
 								// passed in their stored order. Otherwise the two are swapped.
-								if (this.aamn[row][(bv.axad(18387))].ToString().Trim() == this.dvInventory[found][(bv.axad(18387))].ToString().Trim())
+								if (this.dvPurchaseDetail[row][(bv.axad(18387))].ToString().Trim() == this.dvInventory[found][(bv.axad(18387))].ToString().Trim())
 								{
 									if (this.mbTransSucceed)
 									{
@@ -444,7 +444,7 @@ namespace LorveNia
 					}
 				}
 			}
-			this.aamn.RowFilter = "";
+			this.dvPurchaseDetail.RowFilter = "";
 		}
 		/// <summary>
 		/// Syncs linked entries with the document. Removed links are cleared, and current links are
@@ -571,17 +571,17 @@ namespace LorveNia
 		/// </summary>
 		private void InsertDetailHistory(string reference)
 		{
-			if (this.aamn.Count > 0)
+			if (this.dvPurchaseDetail.Count > 0)
 			{
 				this.aakw.Transaction = FrmMain.pTransaction;
 			}
 			int row = 0;
-			while (row < this.aamn.Count)
+			while (row < this.dvPurchaseDetail.Count)
 			{
 				double quantity;
 				try
 				{
-					quantity = (double)this.aamn[row][(bv.axad(16602))];
+					quantity = (double)this.dvPurchaseDetail[row][(bv.axad(16602))];
 				}
 				catch
 				{
@@ -593,23 +593,23 @@ namespace LorveNia
 				{
 					// For two-unit items, the history quantity is the column that matches the unit
 					// in dvInventory. With no dvInventory entry, the first quantity is used.
-					if (this.aamn[row][(bv.axad(33108))].ToString() == (bv.axad(64356)) || this.aamn[row][(bv.axad(33108))].ToString() == (bv.axad(33145)))
+					if (this.dvPurchaseDetail[row][(bv.axad(33108))].ToString() == (bv.axad(64356)) || this.dvPurchaseDetail[row][(bv.axad(33108))].ToString() == (bv.axad(33145)))
 					{
-						int found = this.dvInventory.Find(this.aamn[row][(bv.axad(4542))].ToString());
+						int found = this.dvInventory.Find(this.dvPurchaseDetail[row][(bv.axad(4542))].ToString());
 						if (found != -1)
 						{
-							if (this.aamn[row][(bv.axad(18387))].ToString().Trim() == this.dvInventory[found][(bv.axad(18387))].ToString().Trim())
+							if (this.dvPurchaseDetail[row][(bv.axad(18387))].ToString().Trim() == this.dvInventory[found][(bv.axad(18387))].ToString().Trim())
 							{
-								this.aakw.Parameters[(bv.axad(57592))].Value = this.aamn[row][(bv.axad(16602))];
+								this.aakw.Parameters[(bv.axad(57592))].Value = this.dvPurchaseDetail[row][(bv.axad(16602))];
 							}
 							else
 							{
-								this.aakw.Parameters[(bv.axad(57592))].Value = this.aamn[row][(bv.axad(16636))];
+								this.aakw.Parameters[(bv.axad(57592))].Value = this.dvPurchaseDetail[row][(bv.axad(16636))];
 							}
 						}
 						else
 						{
-							this.aakw.Parameters[(bv.axad(57592))].Value = this.aamn[row][(bv.axad(16602))];
+							this.aakw.Parameters[(bv.axad(57592))].Value = this.dvPurchaseDetail[row][(bv.axad(16602))];
 						}
 					}
 					else
@@ -617,7 +617,7 @@ namespace LorveNia
 						bool useBaseUnit;
 						try
 						{
-							useBaseUnit = (bool)this.aamn[row][(bv.axad(53722))];
+							useBaseUnit = (bool)this.dvPurchaseDetail[row][(bv.axad(53722))];
 						}
 						catch
 						{
@@ -627,42 +627,42 @@ namespace LorveNia
 						// a factor of 6 is stored as 12.
 						if (useBaseUnit)
 						{
-							this.aakw.Parameters[(bv.axad(57592))].Value = (double)(quantity * FrmMain.GetBaseUnit(this.aamn[row][(bv.axad(4542))].ToString(), this.aamn[row][(bv.axad(18387))].ToString().Trim()));
+							this.aakw.Parameters[(bv.axad(57592))].Value = (double)(quantity * FrmMain.GetBaseUnit(this.dvPurchaseDetail[row][(bv.axad(4542))].ToString(), this.dvPurchaseDetail[row][(bv.axad(18387))].ToString().Trim()));
 						}
 						else
 						{
-							this.aakw.Parameters[(bv.axad(57592))].Value = this.aamn[row][(bv.axad(16602))];
+							this.aakw.Parameters[(bv.axad(57592))].Value = this.dvPurchaseDetail[row][(bv.axad(16602))];
 						}
 					}
 					this.aakw.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
-					this.aakw.Parameters[(bv.axad(18336))].Value = this.aamn[row][(bv.axad(18336))];
-					this.aakw.Parameters[(bv.axad(33032))].Value = this.aamn[row][(bv.axad(33032))];
-					this.aakw.Parameters[(bv.axad(4525))].Value = this.aamn[row][(bv.axad(4525))];
-					this.aakw.Parameters[(bv.axad(16512))].Value = this.aamn[row][(bv.axad(16512))];
-					this.aakw.Parameters[(bv.axad(16555))].Value = this.aamn[row][(bv.axad(16555))];
-					this.aakw.Parameters[(bv.axad(19815))].Value = this.aamn[row][(bv.axad(19815))];
-					this.aakw.Parameters[(bv.axad(4542))].Value = this.aamn[row][(bv.axad(4542))];
-					this.aakw.Parameters[(bv.axad(53514))].Value = this.aamn[row][(bv.axad(53514))];
-					this.aakw.Parameters[(bv.axad(18279))].Value = this.aamn[row][(bv.axad(18279))];
+					this.aakw.Parameters[(bv.axad(18336))].Value = this.dvPurchaseDetail[row][(bv.axad(18336))];
+					this.aakw.Parameters[(bv.axad(33032))].Value = this.dvPurchaseDetail[row][(bv.axad(33032))];
+					this.aakw.Parameters[(bv.axad(4525))].Value = this.dvPurchaseDetail[row][(bv.axad(4525))];
+					this.aakw.Parameters[(bv.axad(16512))].Value = this.dvPurchaseDetail[row][(bv.axad(16512))];
+					this.aakw.Parameters[(bv.axad(16555))].Value = this.dvPurchaseDetail[row][(bv.axad(16555))];
+					this.aakw.Parameters[(bv.axad(19815))].Value = this.dvPurchaseDetail[row][(bv.axad(19815))];
+					this.aakw.Parameters[(bv.axad(4542))].Value = this.dvPurchaseDetail[row][(bv.axad(4542))];
+					this.aakw.Parameters[(bv.axad(53514))].Value = this.dvPurchaseDetail[row][(bv.axad(53514))];
+					this.aakw.Parameters[(bv.axad(18279))].Value = this.dvPurchaseDetail[row][(bv.axad(18279))];
 					this.aakw.Parameters[(bv.axad(98009))].Value = this.dtpDocumentDate.Value.Date;
 					this.aakw.Parameters[(bv.axad(40268))].Value = this.aamo[(bv.axad(40268))];
 					this.aakw.Parameters[(bv.axad(36219))].Value = true;
-					this.aakw.Parameters[(bv.axad(16602))].Value = this.aamn[row][(bv.axad(16602))];
-					this.aakw.Parameters[(bv.axad(16636))].Value = this.aamn[row][(bv.axad(16636))];
+					this.aakw.Parameters[(bv.axad(16602))].Value = this.dvPurchaseDetail[row][(bv.axad(16602))];
+					this.aakw.Parameters[(bv.axad(16636))].Value = this.dvPurchaseDetail[row][(bv.axad(16636))];
 					this.aakw.Parameters[(bv.axad(93552))].Value = this.aaoj;
-					this.aakw.Parameters[(bv.axad(17250))].Value = this.aamn[row][(bv.axad(17250))];
-					this.aakw.Parameters[(bv.axad(17172))].Value = this.aamn[row][(bv.axad(17172))];
+					this.aakw.Parameters[(bv.axad(17250))].Value = this.dvPurchaseDetail[row][(bv.axad(17250))];
+					this.aakw.Parameters[(bv.axad(17172))].Value = this.dvPurchaseDetail[row][(bv.axad(17172))];
 					this.aakw.Parameters[(bv.axad(49854))].Value = reference;
-					this.aakw.Parameters[(bv.axad(18387))].Value = this.aamn[row][(bv.axad(18387))];
-					this.aakw.Parameters[(bv.axad(53722))].Value = this.aamn[row][(bv.axad(53722))];
-					this.aakw.Parameters[(bv.axad(18361))].Value = this.aamn[row][(bv.axad(18361))];
-					this.aakw.Parameters[(bv.axad(33108))].Value = this.aamn[row][(bv.axad(33108))];
-					this.aakw.Parameters[(bv.axad(18393))].Value = this.aamn[row][(bv.axad(18393))];
+					this.aakw.Parameters[(bv.axad(18387))].Value = this.dvPurchaseDetail[row][(bv.axad(18387))];
+					this.aakw.Parameters[(bv.axad(53722))].Value = this.dvPurchaseDetail[row][(bv.axad(53722))];
+					this.aakw.Parameters[(bv.axad(18361))].Value = this.dvPurchaseDetail[row][(bv.axad(18361))];
+					this.aakw.Parameters[(bv.axad(33108))].Value = this.dvPurchaseDetail[row][(bv.axad(33108))];
+					this.aakw.Parameters[(bv.axad(18393))].Value = this.dvPurchaseDetail[row][(bv.axad(18393))];
 					this.aakw.Parameters[(bv.axad(50447))].Value = 0;
-					this.aakw.Parameters[(bv.axad(53507))].Value = this.aamn[row][(bv.axad(53507))];
-					this.aakw.Parameters[(bv.axad(17936))].Value = this.aamn[row][(bv.axad(17936))];
-					this.aakw.Parameters[(bv.axad(53712))].Value = this.aamn[row][(bv.axad(53712))];
-					this.aakw.Parameters[(bv.axad(17979))].Value = this.aamn[row][(bv.axad(17979))];
+					this.aakw.Parameters[(bv.axad(53507))].Value = this.dvPurchaseDetail[row][(bv.axad(53507))];
+					this.aakw.Parameters[(bv.axad(17936))].Value = this.dvPurchaseDetail[row][(bv.axad(17936))];
+					this.aakw.Parameters[(bv.axad(53712))].Value = this.dvPurchaseDetail[row][(bv.axad(53712))];
+					this.aakw.Parameters[(bv.axad(17979))].Value = this.dvPurchaseDetail[row][(bv.axad(17979))];
 					this.aakw.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
 					try
 					{

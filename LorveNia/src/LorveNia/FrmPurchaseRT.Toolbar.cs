@@ -89,26 +89,26 @@ namespace LorveNia
 					this.PromptSaveChanges();
 					// Out-of-range positions are clamped by the CurrencyManager. Moving previous
 					// from row 0, or next from the last row, leaves the position unchanged.
-					this.BindingContext[this.aaqo].Position = 0;
+					this.BindingContext[this.dvPurchase].Position = 0;
 					break;
 				case LorveNiaEnum.TableMovementText.MovePrevious:
 					this.PromptSaveChanges();
-					this.BindingContext[this.aaqo].Position = this.BindingContext[this.aaqo].Position - 1;
+					this.BindingContext[this.dvPurchase].Position = this.BindingContext[this.dvPurchase].Position - 1;
 					break;
 				case LorveNiaEnum.TableMovementText.MoveNext:
 					this.PromptSaveChanges();
-					this.BindingContext[this.aaqo].Position = this.BindingContext[this.aaqo].Position + 1;
+					this.BindingContext[this.dvPurchase].Position = this.BindingContext[this.dvPurchase].Position + 1;
 					break;
 				case LorveNiaEnum.TableMovementText.MoveLast:
 					this.PromptSaveChanges();
-					this.BindingContext[this.aaqo].Position = this.BindingContext[this.aaqo].Count - 1;
+					this.BindingContext[this.dvPurchase].Position = this.BindingContext[this.dvPurchase].Count - 1;
 					break;
 				case LorveNiaEnum.TableMovementText.RecordAdd:
 					this.PromptSaveChanges();
 					// The position is recorded before AddRecord calls AddNew, so a later restore
 					// can return to the row that was current.
-					this.aant = this.BindingContext[this.aaqo].Position;
-					this.aanu = this.BindingContext[this.aaqo].Position;
+					this.aant = this.BindingContext[this.dvPurchase].Position;
+					this.aanu = this.BindingContext[this.dvPurchase].Position;
 					this.AddRecord();
 					this.UpdateRecordCount();
 					break;
@@ -161,15 +161,15 @@ namespace LorveNia
 				case LorveNiaEnum.TableMovementText.Print:
 					this.aank = true;
 					// Print and Preview share Process and differ only in aank. Output runs on tab 0
-					// with rows in aaqo, or on tab 3 with rows in dvTaxDataR.
-					if ((this.tabMain.SelectedIndex == 0 && this.aaqo.Count > 0) || (this.tabMain.SelectedIndex == 3 && this.dvTaxDataR.Count > 0))
+					// with rows in dvPurchase, or on tab 3 with rows in dvTaxDataR.
+					if ((this.tabMain.SelectedIndex == 0 && this.dvPurchase.Count > 0) || (this.tabMain.SelectedIndex == 3 && this.dvTaxDataR.Count > 0))
 					{
 						this.Process();
 					}
 					break;
 				case LorveNiaEnum.TableMovementText.Preview:
 					this.aank = false;
-					if ((this.tabMain.SelectedIndex == 0 && this.aaqo.Count > 0) || (this.tabMain.SelectedIndex == 3 && this.dvTaxDataR.Count > 0))
+					if ((this.tabMain.SelectedIndex == 0 && this.dvPurchase.Count > 0) || (this.tabMain.SelectedIndex == 3 && this.dvTaxDataR.Count > 0))
 					{
 						this.Process();
 					}
@@ -209,7 +209,7 @@ namespace LorveNia
 			{
 				return;
 			}
-			if (this.aaqo.Count != 0)
+			if (this.dvPurchase.Count != 0)
 			{
 				this.setGridEnabled(true);
 				this.aanc = false;
@@ -231,7 +231,7 @@ namespace LorveNia
 					return;
 				}
 			}
-			this.aanu = this.BindingContext[this.aaqo].Position;
+			this.aanu = this.BindingContext[this.dvPurchase].Position;
 			if (this.tabMain.SelectedIndex == 0)
 			{
 				this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
@@ -252,8 +252,8 @@ namespace LorveNia
 			this.aaqs.InventoryCS.Clear();
 			this.aaok = string.Empty;
 			// AddNew moves the position to the new row, so aany holds that row's index.
-			this.BindingContext[this.aaqo].AddNew();
-			this.aany = this.BindingContext[this.aaqo].Position;
+			this.BindingContext[this.dvPurchase].AddNew();
+			this.aany = this.BindingContext[this.dvPurchase].Position;
 			if (FrmMain.pbDepartmentNo)
 			{
 				this.aaoy = this.aamr.GetNewNumberDep(FrmMain.pszDepartmentNo, "PurchaseReceipt");
@@ -284,7 +284,7 @@ namespace LorveNia
 			this.aawn.CloseEditor();
 			this.aawn.UpdateCurrentRow();
 			this.cboPurchaseNo.Select();
-			this.BindingContext[this.aaqo].EndCurrentEdit();
+			this.BindingContext[this.dvPurchase].EndCurrentEdit();
 			if (this.isAdding && this.ReserveNumber() == false)
 			{
 				return;
@@ -299,24 +299,24 @@ namespace LorveNia
 			// This is captured here because isAdding is reset after saving, but CancelHeaderEdit must still know
 			// whether the row was new.
 			bool wasNew = this.isAdding;
-			if (string.IsNullOrEmpty(this.aaqo[this.BindingContext[this.aaqo].Position][bv.axad(20400)].ToString()))
+			if (string.IsNullOrEmpty(this.dvPurchase[this.BindingContext[this.dvPurchase].Position][bv.axad(20400)].ToString()))
 			{
 				if (FrmMain.pbDepartmentNo)
 				{
-					this.aaqo[this.BindingContext[this.aaqo].Position][bv.axad(20400)] = FrmMain.pszDepartmentNo;
+					this.dvPurchase[this.BindingContext[this.dvPurchase].Position][bv.axad(20400)] = FrmMain.pszDepartmentNo;
 				}
 				else
 				{
-					this.aaqo[this.BindingContext[this.aaqo].Position][bv.axad(20400)] = FrmMain.pszLocation;
+					this.dvPurchase[this.BindingContext[this.dvPurchase].Position][bv.axad(20400)] = FrmMain.pszLocation;
 				}
-				this.aaqo[this.BindingContext[this.aaqo].Position].EndEdit();
+				this.dvPurchase[this.BindingContext[this.dvPurchase].Position].EndEdit();
 			}
-			int position = this.BindingContext[this.aaqo].Position;
+			int position = this.BindingContext[this.dvPurchase].Position;
 			if (this.isAdding)
 			{
 				FrmMain.ShowMessageBox(this, this.aasl.Text);
 			}
-			if (string.IsNullOrEmpty(this.aaqo[position][bv.axad(16761)].ToString()) == false && this.aaoi == 1)
+			if (string.IsNullOrEmpty(this.dvPurchase[position][bv.axad(16761)].ToString()) == false && this.aaoi == 1)
 			{
 				string message = FrmMain.GetWord(bv.axad(63613));
 				this.errorProvider.SetError(this.aasp, message);
@@ -336,7 +336,7 @@ namespace LorveNia
 				System.Windows.Forms.MessageBox.Show(periodMessage, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 				return;
 			}
-			this.aaol = this.aaqo[position][bv.axad(18157)].ToString();
+			this.aaol = this.dvPurchase[position][bv.axad(18157)].ToString();
 			if (this.aayp.ItemIndex == -1 && this.isAdding)
 			{
 				string accountMessage = FrmMain.GetWord(bv.axad(63607));
@@ -356,8 +356,8 @@ namespace LorveNia
 			{
 				this.aasr.SelectedIndex = 0;
 			}
-			this.BindingContext[this.aaqo].EndCurrentEdit();
-			this.BindingContext[this.aamn].EndCurrentEdit();
+			this.BindingContext[this.dvPurchase].EndCurrentEdit();
+			this.BindingContext[this.dvPurchaseDetail].EndCurrentEdit();
 			if (this.isInputValid() == false)
 			{
 				return;
@@ -382,7 +382,7 @@ namespace LorveNia
 			// then writes aaop.
 			try
 			{
-				accountId = this.aaqo[position][bv.axad(97968)].ToString().Trim();
+				accountId = this.dvPurchase[position][bv.axad(97968)].ToString().Trim();
 			}
 			catch
 			{
@@ -390,18 +390,18 @@ namespace LorveNia
 			}
 			if (string.IsNullOrEmpty(FrmMain.GetAccountName(accountId)))
 			{
-				this.aaqo[position][bv.axad(97968)] = this.aaop;
+				this.dvPurchase[position][bv.axad(97968)] = this.aaop;
 			}
-			this.aaqo[position][bv.axad(97826)] = this.aaoc;
-			this.aaqo[position][bv.axad(97854)] = this.aaoa;
-			this.aaqo[position][bv.axad(97846)] = this.aaoe;
+			this.dvPurchase[position][bv.axad(97826)] = this.aaoc;
+			this.dvPurchase[position][bv.axad(97854)] = this.aaoa;
+			this.dvPurchase[position][bv.axad(97846)] = this.aaoe;
 			if (this.isAdding && FrmMain.pbDepartmentNo && FrmMain.pbIsSupervisor == false )
 			{
-				this.aaqo[position][bv.axad(20400)] = FrmMain.pszDepartmentNo;
+				this.dvPurchase[position][bv.axad(20400)] = FrmMain.pszDepartmentNo;
 			}
-			this.aaqo[position].EndEdit();
+			this.dvPurchase[position].EndEdit();
 			this.CalculateTotals();
-			this.aaox = this.aaqo[position][bv.axad(40268)].ToString().Trim();
+			this.aaox = this.dvPurchase[position][bv.axad(40268)].ToString().Trim();
 			int length = this.aaox.Length;
 			// The value is capped at 15 characters; for example, a 20-character value keeps its
 			// first 15.
@@ -418,7 +418,7 @@ namespace LorveNia
 			// Zero or negative totals are rejected before any connection or transaction is opened.
 			if (this.aaoa <= 0)
 			{
-				this.aawm.DataSource = this.aamn;
+				this.aawm.DataSource = this.dvPurchaseDetail;
 				this.aamr.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Amount);
 				return;
 			}
@@ -437,7 +437,7 @@ namespace LorveNia
 			FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(System.Data.IsolationLevel.ReadCommitted);
 			// InsertReceipt writes through this row view, so it must point at the current row
 			// before that call.
-			this.aamo = (System.Data.DataRowView)this.BindingContext[this.aaqo].Current;
+			this.aamo = (System.Data.DataRowView)this.BindingContext[this.dvPurchase].Current;
 			if (this.isAdding)
 			{
 				this.cmdInsertHeader.Transaction = FrmMain.pTransaction;
@@ -485,7 +485,7 @@ namespace LorveNia
 					this.cmdInsertLedger.Transaction = FrmMain.pTransaction;
 					if (this.mbTransSucceed)
 					{
-						this.InsertLedgerEntry(memo, this.aaol, this.aaqo[position][bv.axad(40268)].ToString());
+						this.InsertLedgerEntry(memo, this.aaol, this.dvPurchase[position][bv.axad(40268)].ToString());
 					}
 					if (this.mbTransSucceed && FrmMain.pbIsUpdateAC)
 					{
@@ -504,8 +504,8 @@ namespace LorveNia
 				{
 					FrmMain.pTransaction.Commit();
 					// The timestamp is stored in the row only after a successful commit.
-					this.aaqo[position][bv.axad(36750)] = FrmMain.pdTimeStamp;
-					this.aaqo[position].EndEdit();
+					this.dvPurchase[position][bv.axad(36750)] = FrmMain.pdTimeStamp;
+					this.dvPurchase[position].EndEdit();
 				}
 				catch (System.Exception ex)
 				{
@@ -514,25 +514,25 @@ namespace LorveNia
 					// keeps its values so the entry can be retried.
 					if (this.isAdding == false)
 					{
-						this.aaqo[this.BindingContext[this.aaqo].Position].Row.RejectChanges();
+						this.dvPurchase[this.BindingContext[this.dvPurchase].Position].Row.RejectChanges();
 					}
 				}
 			}
 			else if (this.isAdding == false)
 			{
-				this.aaqo[this.BindingContext[this.aaqo].Position].Row.RejectChanges();
+				this.dvPurchase[this.BindingContext[this.dvPurchase].Position].Row.RejectChanges();
 			}
 			FrmMain.ConnectionStd.Close();
-			this.aawm.DataSource = this.aamn;
+			this.aawm.DataSource = this.dvPurchaseDetail;
 			if (this.mbTransSucceed)
 			{
 				if (this.aasl.Checked)
 				{
 					// When aasl is checked, the saved row leaves the list, and the selection moves
 					// to whatever row becomes current.
-					int currentPosition = this.BindingContext[this.aaqo].Position;
-					this.BindingContext[this.aaqo].RemoveAt(currentPosition);
-					currentPosition = this.BindingContext[this.aaqo].Position;
+					int currentPosition = this.BindingContext[this.dvPurchase].Position;
+					this.BindingContext[this.dvPurchase].RemoveAt(currentPosition);
+					currentPosition = this.BindingContext[this.dvPurchase].Position;
 					if (currentPosition >= 0)
 					{
 						this.cboPurchaseNo.SelectedIndex = currentPosition;
@@ -540,19 +540,19 @@ namespace LorveNia
 				}
 				// Changes are accepted only after commit, so the saved rows are not seen as
 				// modified again later.
-				this.aaqo.Table.AcceptChanges();
-				this.aamn.Table.AcceptChanges();
+				this.dvPurchase.Table.AcceptChanges();
+				this.dvPurchaseDetail.Table.AcceptChanges();
 				this.dvInventorySerial.Table.AcceptChanges();
 				this.aaqs.InventorySerialQ.AcceptChanges();
 				this.aaqs.InventoryCS.AcceptChanges();
 
 				// If nothing is left, the detail table is cleared and editing controls are turned
 				// off.
-				if (this.aaqo.Count == 0)
+				if (this.dvPurchase.Count == 0)
 				{
 					try
 					{
-						this.aamn.Table.Clear();
+						this.dvPurchaseDetail.Table.Clear();
 					}
 					catch
 					{
