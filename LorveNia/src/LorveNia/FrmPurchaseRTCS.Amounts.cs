@@ -217,7 +217,7 @@ namespace LorveNia
             OdbcCommand cmd = new OdbcCommand();
             cmd.Connection = FrmMain.ConnectionStd;
             int intR = this.BindingContext[dvVendor].Position;
-            agxw = (DataRowView)this.BindingContext[dvPurchase].Current;
+            currentPurchase = (DataRowView)this.BindingContext[dvPurchase].Current;
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd.Open();
             switch (cboAddressSelect.SelectedIndex)
@@ -225,13 +225,13 @@ namespace LorveNia
                 // Case 0 copies straight from the dvVendor row; cases 1 to 4 look the values up
                 // through ODBC.
                 case 0:
-                    agxw["mDescription"] = dvVendor[intR]["mDescription"];
-                    agxw["mTerms"] = dvVendor[intR]["mTerms"];
-                    agxw["mShipment"] = dvVendor[intR]["mShipment"];
-                    agxw["mSegment"] = dvVendor[intR]["mSegment"];
-                    agxw["mCostCentre"] = dvVendor[intR]["mCostCentre"];
-                    agxw["mSalesAc"] = dvVendor[intR]["mSalesAc"];
-                    agxw["mARAccount"] = dvVendor[intR]["mARAccount"];
+                    currentPurchase["mDescription"] = dvVendor[intR]["mDescription"];
+                    currentPurchase["mTerms"] = dvVendor[intR]["mTerms"];
+                    currentPurchase["mShipment"] = dvVendor[intR]["mShipment"];
+                    currentPurchase["mSegment"] = dvVendor[intR]["mSegment"];
+                    currentPurchase["mCostCentre"] = dvVendor[intR]["mCostCentre"];
+                    currentPurchase["mSalesAc"] = dvVendor[intR]["mSalesAc"];
+                    currentPurchase["mARAccount"] = dvVendor[intR]["mARAccount"];
                     break;
                 case 1:
                     cmd.CommandText = "SELECT  Customer.mDescription, Customer.mTerms, Customer.mName, Customer.mActive, Customer.mAddr1, Customer.mAddr2, Customer.mAddr3, Customer.mAddr4, Customer.mContact, Customer.mSalesName, Customer.mSegment, Customer.mCostCentre, Customer.mJobNo, Customer.mSalesAc, Customer.mARAccount FROM Customer WHERE Customer.mAccNo = ?";
@@ -246,14 +246,14 @@ namespace LorveNia
                     {
                         try
                         {
-                            agxw["mDescription"] = dataReader["mDescription"];
-                            agxw["mTerms"] = dataReader["mTerms"];
+                            currentPurchase["mDescription"] = dataReader["mDescription"];
+                            currentPurchase["mTerms"] = dataReader["mTerms"];
                             // In every lookup case the customer's mName goes into mShipment.
-                            agxw["mShipment"] = dataReader["mName"];
-                            agxw["mSegment"] = dataReader["mSegment"];
-                            agxw["mCostCentre"] = dataReader["mCostCentre"];
-                            agxw["mSalesAc"] = dataReader["mSalesAc"];
-                            agxw["mARAccount"] = dataReader["mARAccount"];
+                            currentPurchase["mShipment"] = dataReader["mName"];
+                            currentPurchase["mSegment"] = dataReader["mSegment"];
+                            currentPurchase["mCostCentre"] = dataReader["mCostCentre"];
+                            currentPurchase["mSalesAc"] = dataReader["mSalesAc"];
+                            currentPurchase["mARAccount"] = dataReader["mARAccount"];
                         }
                         catch { }
                     }
@@ -268,13 +268,13 @@ namespace LorveNia
                     {
                         try
                         {
-                            agxw["mDescription"] = dataReader["mDescription"];
-                            agxw["mTerms"] = dataReader["mTerms"];
-                            agxw["mShipment"] = dataReader["mName"];
-                            agxw["mSegment"] = dataReader["mSegment"];
-                            agxw["mCostCentre"] = dataReader["mCostCentre"];
-                            agxw["mSalesAc"] = dataReader["mSalesAc"];
-                            agxw["mARAccount"] = dataReader["mARAccount"];
+                            currentPurchase["mDescription"] = dataReader["mDescription"];
+                            currentPurchase["mTerms"] = dataReader["mTerms"];
+                            currentPurchase["mShipment"] = dataReader["mName"];
+                            currentPurchase["mSegment"] = dataReader["mSegment"];
+                            currentPurchase["mCostCentre"] = dataReader["mCostCentre"];
+                            currentPurchase["mSalesAc"] = dataReader["mSalesAc"];
+                            currentPurchase["mARAccount"] = dataReader["mARAccount"];
                         }
                         catch { }
                     }
@@ -291,13 +291,13 @@ namespace LorveNia
                     {
                         try
                         {
-                            agxw["mDescription"] = dataReader["mDescription"];
-                            agxw["mTerms"] = dataReader["mTerms"];
-                            agxw["mShipment"] = dataReader["mName"];
-                            agxw["mSegment"] = dataReader["mSegment"];
-                            agxw["mCostCentre"] = dataReader["mCostCentre"];
-                            agxw["mSalesAc"] = dataReader["mSalesAc"];
-                            agxw["mARAccount"] = dataReader["mARAccount"];
+                            currentPurchase["mDescription"] = dataReader["mDescription"];
+                            currentPurchase["mTerms"] = dataReader["mTerms"];
+                            currentPurchase["mShipment"] = dataReader["mName"];
+                            currentPurchase["mSegment"] = dataReader["mSegment"];
+                            currentPurchase["mCostCentre"] = dataReader["mCostCentre"];
+                            currentPurchase["mSalesAc"] = dataReader["mSalesAc"];
+                            currentPurchase["mARAccount"] = dataReader["mARAccount"];
                         }
                         catch { }
                     }
@@ -311,13 +311,13 @@ namespace LorveNia
                     {
                         try
                         {
-                            agxw["mDescription"] = dataReader["mDescription"];
-                            agxw["mTerms"] = dataReader["mTerms"];
-                            agxw["mShipment"] = dataReader["mName"];
-                            agxw["mSegment"] = dataReader["mSegment"];
-                            agxw["mCostCentre"] = dataReader["mCostCentre"];
-                            agxw["mSalesAc"] = dataReader["mSalesAc"];
-                            agxw["mARAccount"] = dataReader["mARAccount"];
+                            currentPurchase["mDescription"] = dataReader["mDescription"];
+                            currentPurchase["mTerms"] = dataReader["mTerms"];
+                            currentPurchase["mShipment"] = dataReader["mName"];
+                            currentPurchase["mSegment"] = dataReader["mSegment"];
+                            currentPurchase["mCostCentre"] = dataReader["mCostCentre"];
+                            currentPurchase["mSalesAc"] = dataReader["mSalesAc"];
+                            currentPurchase["mARAccount"] = dataReader["mARAccount"];
                         }
                         catch { }
                     }
@@ -325,7 +325,7 @@ namespace LorveNia
                     break;
             }
             // EndEdit runs even when no case matched, committing whatever was set.
-            agxw.EndEdit();
+            currentPurchase.EndEdit();
             agyi = true;
             FrmMain.ConnectionStd.Close();
             RefreshAmounts();

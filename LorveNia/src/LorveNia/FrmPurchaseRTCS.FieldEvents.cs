@@ -78,17 +78,17 @@ namespace LorveNia
 				// from the source editor itself.
 				if (agya | (agxz && lookUpVendor.EditorContainsFocus))
 				{
-					agxw = (DataRowView)this.BindingContext[dvPurchase].Current;
-					agxw[bv.axad(18157)] = dvVendor[position][bv.axad(18157)];
-					agxw[bv.axad(20148)] = dvVendor[position][bv.axad(20148)];
-					agxw[bv.axad(20099)] = dvVendor[position][bv.axad(20099)];
-					agxw[bv.axad(16512)] = dvVendor[position][bv.axad(16512)];
-					agxw[bv.axad(20122)] = dvVendor[position][bv.axad(20122)];
-					agxw[bv.axad(20221)] = dvVendor[position][bv.axad(20221)];
-					agxw[bv.axad(64495)] = dvVendor[position][bv.axad(64495)];
-					agxw[bv.axad(97968)] = dvVendor[position][bv.axad(19628)];
-					agxw[bv.axad(16780)] = dvVendor[position][bv.axad(16780)];
-					agxw[bv.axad(16761)] = dvVendor[position][bv.axad(16761)];
+					currentPurchase = (DataRowView)this.BindingContext[dvPurchase].Current;
+					currentPurchase[bv.axad(18157)] = dvVendor[position][bv.axad(18157)];
+					currentPurchase[bv.axad(20148)] = dvVendor[position][bv.axad(20148)];
+					currentPurchase[bv.axad(20099)] = dvVendor[position][bv.axad(20099)];
+					currentPurchase[bv.axad(16512)] = dvVendor[position][bv.axad(16512)];
+					currentPurchase[bv.axad(20122)] = dvVendor[position][bv.axad(20122)];
+					currentPurchase[bv.axad(20221)] = dvVendor[position][bv.axad(20221)];
+					currentPurchase[bv.axad(64495)] = dvVendor[position][bv.axad(64495)];
+					currentPurchase[bv.axad(97968)] = dvVendor[position][bv.axad(19628)];
+					currentPurchase[bv.axad(16780)] = dvVendor[position][bv.axad(16780)];
+					currentPurchase[bv.axad(16761)] = dvVendor[position][bv.axad(16761)];
 
 					int iActNo;
 					string szCurrency = "";
@@ -98,7 +98,7 @@ namespace LorveNia
 					{
 						agzj = 1d;
 						ahdq.SelectedIndex = 0;
-						agxw[bv.axad(16723)] = 1;
+						currentPurchase[bv.axad(16723)] = 1;
 					}
 					else
 					{
@@ -108,16 +108,16 @@ namespace LorveNia
 					iActNo = dvTaxTable.Find(dvVendor[position][bv.axad(64448)].ToString());
 					if (iActNo != -1)
 					{
-						agxw[bv.axad(17250)] = dvTaxTable[iActNo][bv.axad(17250)];
+						currentPurchase[bv.axad(17250)] = dvTaxTable[iActNo][bv.axad(17250)];
 					}
 
-					agxw[bv.axad(20372)] = dvVendor[position][bv.axad(64258)];
-					agxw[bv.axad(20449)] = dvVendor[position][bv.axad(64318)];
-					agxw[bv.axad(20466)] = dvVendor[position][bv.axad(64308)];
-					agxw[bv.axad(20431)] = dvVendor[position][bv.axad(64290)];
-					agxw[bv.axad(20443)] = dvVendor[position][bv.axad(64292)];
-					agxw[bv.axad(20277)] = dvVendor[position][bv.axad(64464)];
-					agxw[bv.axad(20225)] = dvVendor[position][bv.axad(64452)];
+					currentPurchase[bv.axad(20372)] = dvVendor[position][bv.axad(64258)];
+					currentPurchase[bv.axad(20449)] = dvVendor[position][bv.axad(64318)];
+					currentPurchase[bv.axad(20466)] = dvVendor[position][bv.axad(64308)];
+					currentPurchase[bv.axad(20431)] = dvVendor[position][bv.axad(64290)];
+					currentPurchase[bv.axad(20443)] = dvVendor[position][bv.axad(64292)];
+					currentPurchase[bv.axad(20277)] = dvVendor[position][bv.axad(64464)];
+					currentPurchase[bv.axad(20225)] = dvVendor[position][bv.axad(64452)];
 
 					ahcd.Text = dvVendor[position][bv.axad(20221)].ToString().Trim();
 					// These two boxes are set before SubTotal, because SubTotal reads them to
@@ -127,7 +127,7 @@ namespace LorveNia
 
 					// The row edit is committed before the totals are recalculated from the bound
 					// rows.
-					agxw.EndEdit();
+					currentPurchase.EndEdit();
 
 					cboAddressSelect.SelectedIndex = 0;
 
@@ -218,14 +218,14 @@ namespace LorveNia
 					// write nor save the number again.
 					agzl = szDocNo;
 
-					agxw = (DataRowView)this.BindingContext[dvPurchase].Current;
-					agxw.BeginEdit();
-					agxw[bv.axad(40268)] = szDocNo;
-					agxw[bv.axad(16780)] = FrmMain.pbExclusive;
-					agxw[bv.axad(16814)] = FrmMain.pbTaxOnTotal;
+					currentPurchase = (DataRowView)this.BindingContext[dvPurchase].Current;
+					currentPurchase.BeginEdit();
+					currentPurchase[bv.axad(40268)] = szDocNo;
+					currentPurchase[bv.axad(16780)] = FrmMain.pbExclusive;
+					currentPurchase[bv.axad(16814)] = FrmMain.pbTaxOnTotal;
 					// A freshly numbered document starts without a source reference.
-					agxw[bv.axad(18157)] = "";
-					agxw.EndEdit();
+					currentPurchase[bv.axad(18157)] = "";
+					currentPurchase.EndEdit();
 
 					ahdw.Items.Clear();
 
@@ -267,10 +267,10 @@ namespace LorveNia
 				if (string.IsNullOrEmpty(agzl))
 				{
 					agzl = szDocNo;
-					agxw = (DataRowView)this.BindingContext[dvPurchase].Current;
-					agxw.BeginEdit();
-					agxw[bv.axad(40268)] = szDocNo;
-					agxw.EndEdit();
+					currentPurchase = (DataRowView)this.BindingContext[dvPurchase].Current;
+					currentPurchase.BeginEdit();
+					currentPurchase[bv.axad(40268)] = szDocNo;
+					currentPurchase.EndEdit();
 
 					if (FrmMain.pbDepartmentNo)
 						agxx.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(30124), szDocNo);

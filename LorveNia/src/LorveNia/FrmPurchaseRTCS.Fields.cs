@@ -44,7 +44,7 @@ namespace LorveNia
         private System.Data.Odbc.OdbcCommand agxj = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand agxk = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcDataReader dataReader;
-        private System.Data.DataRowView agxw;
+        private System.Data.DataRowView currentPurchase;
         private GeneralPurpose agxx = new GeneralPurpose();
         private GeneralPurpose general => agxx;
         private bool agxz;

@@ -78,7 +78,7 @@ namespace LorveNia
 
             dInvenSum = dOtherSum;// For Keeping Balance
 
-            // The debit account is the currency code from agxw when one is set; otherwise it is
+            // The debit account is the currency code from currentPurchase when one is set; otherwise it is
             // cnTerm with the name cnTermName.
             if (agzh > 0)
             {
@@ -87,7 +87,7 @@ namespace LorveNia
                 cmdInsertLedger.Parameters["@f_Date"].Value = dt;
                 try
                 {
-                    tConvert = agxw["f_Currency"].ToString().Trim();
+                    tConvert = currentPurchase["f_Currency"].ToString().Trim();
                 }
                 catch
                 {
@@ -107,8 +107,8 @@ namespace LorveNia
                 cmdInsertLedger.Parameters["@f_DAmount"].Value = agzh;
                 cmdInsertLedger.Parameters["@f_CAmount"].Value = 0;
                 cmdInsertLedger.Parameters["@f_Type"].Value = agzz;
-                cmdInsertLedger.Parameters["f_CurrencyRate"].Value = agxw["f_CurrencyRate"];
-                cmdInsertLedger.Parameters["f_Doc_id"].Value = agxw["f_Doc_id"];
+                cmdInsertLedger.Parameters["f_CurrencyRate"].Value = currentPurchase["f_CurrencyRate"];
+                cmdInsertLedger.Parameters["f_Doc_id"].Value = currentPurchase["f_Doc_id"];
                 cmdInsertLedger.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
                 try
                 {
@@ -132,8 +132,8 @@ namespace LorveNia
                 cmdInsertLedger.Parameters["@f_DAmount"].Value = agzf;
                 cmdInsertLedger.Parameters["@f_CAmount"].Value = 0;
                 cmdInsertLedger.Parameters["@f_Type"].Value = agzz;
-                cmdInsertLedger.Parameters["f_CurrencyRate"].Value = agxw["f_CurrencyRate"];
-                cmdInsertLedger.Parameters["f_Doc_id"].Value = agxw["f_Doc_id"];
+                cmdInsertLedger.Parameters["f_CurrencyRate"].Value = currentPurchase["f_CurrencyRate"];
+                cmdInsertLedger.Parameters["f_Doc_id"].Value = currentPurchase["f_Doc_id"];
                 cmdInsertLedger.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
                 try
                 {
@@ -149,7 +149,7 @@ namespace LorveNia
             string tCr = "";
             // This read has no try around it, so an exception here propagates out of PostLedgerLines before
             // the credit line is posted.
-            tCr = agxw["f_Currency"].ToString();
+            tCr = currentPurchase["f_Currency"].ToString();
             cmdInsertLedger.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
             cmdInsertLedger.Parameters["@f_Module"].Value = "PUR";
             cmdInsertLedger.Parameters["@f_Date"].Value = dt;
@@ -167,8 +167,8 @@ namespace LorveNia
             cmdInsertLedger.Parameters["@f_DAmount"].Value = 0;
             cmdInsertLedger.Parameters["@f_CAmount"].Value = agzb;
             cmdInsertLedger.Parameters["@f_Type"].Value = agzz;
-            cmdInsertLedger.Parameters["f_CurrencyRate"].Value = agxw["f_CurrencyRate"];
-            cmdInsertLedger.Parameters["f_Doc_id"].Value = agxw["f_Doc_id"];
+            cmdInsertLedger.Parameters["f_CurrencyRate"].Value = currentPurchase["f_CurrencyRate"];
+            cmdInsertLedger.Parameters["f_Doc_id"].Value = currentPurchase["f_Doc_id"];
             cmdInsertLedger.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
 
             try

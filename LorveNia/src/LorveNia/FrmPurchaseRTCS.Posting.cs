@@ -10,7 +10,7 @@ namespace LorveNia
     public partial class FrmPurchaseRTCS : MDIForm
     {
         /// <summary>
-        /// Checks the stored header's timestamp against the one loaded into agxw. If they match,
+        /// Checks the stored header's timestamp against the one loaded into currentPurchase. If they match,
         /// the header is written through agwa. If they differ, the user is shown the employee id
         /// from the stored row, saveSucceeded is cleared, the shared transaction is rolled back and the
         /// details are cleared.
@@ -24,7 +24,7 @@ namespace LorveNia
             // A command on a connection with an open transaction must be given that transaction
             // before it executes, so this read runs inside the same save.
             agxg.Transaction = FrmMain.pTransaction;
-            agxg.Parameters["@irecid"].Value = agxw["irecid"];
+            agxg.Parameters["@irecid"].Value = currentPurchase["irecid"];
             dataReader = agxg.ExecuteReader();
 
             // With no stored row, dt1 and dt2 keep the two DateTime.Now readings taken at entry.
@@ -35,7 +35,7 @@ namespace LorveNia
                 {
                     // st is assigned last, so if either cast throws it stays empty and the message
                     // shows no employee id.
-                    dt2 = (DateTime)agxw["cTimeStamp"];
+                    dt2 = (DateTime)currentPurchase["cTimeStamp"];
                     dt1 = dataReader.GetDateTime(0);
                     st = dataReader["cempid"].ToString();
                 }
@@ -55,74 +55,74 @@ namespace LorveNia
             st2 = dt2.ToString(bv.axad(63509));
 
             // These form values must go into the row before EndEdit, because the parameters below
-            // read them back from agxw. The header takes its due date from ahdj and its ap date
+            // read them back from currentPurchase. The header takes its due date from ahdj and its ap date
             // from ahdi.
-            agxw["dduedate"] = ahdj.Value.Date;
-            agxw["lcrdcard"] = ahdn.Checked;
-            agxw["dapdate"] = ahdi.Value.Date;
-            agxw["dtaxdate"] = ahee.Value.Date;
-            agxw["ntaxamt"] = agzj;
+            currentPurchase["dduedate"] = ahdj.Value.Date;
+            currentPurchase["lcrdcard"] = ahdn.Checked;
+            currentPurchase["dapdate"] = ahdi.Value.Date;
+            currentPurchase["dtaxdate"] = ahee.Value.Date;
+            currentPurchase["ntaxamt"] = agzj;
 
-            // Ends the pending edit so that agxw returns the values just set.
-            agxw.EndEdit();
+            // Ends the pending edit so that currentPurchase returns the values just set.
+            currentPurchase.EndEdit();
 
             agwa.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
-            agwa.Parameters["@lcrdcard"].Value = agxw["lcrdcard"];
+            agwa.Parameters["@lcrdcard"].Value = currentPurchase["lcrdcard"];
             agwa.Parameters["@cbookcode"].Value = agzm;
-            agwa.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
-            agwa.Parameters[bv.axad(16512)].Value = agxw[bv.axad(16512)];
-            agwa.Parameters[bv.axad(16555)].Value = agxw[bv.axad(16555)];
-            agwa.Parameters[bv.axad(20099)].Value = agxw[bv.axad(20099)];
-            agwa.Parameters[bv.axad(94122)].Value = agxw[bv.axad(94122)];
-            agwa.Parameters["@dtaxdate"].Value = agxw["dtaxdate"];
-            agwa.Parameters[bv.axad(20122)].Value = agxw[bv.axad(20122)];
-            agwa.Parameters[bv.axad(16780)].Value = agxw[bv.axad(16780)];
-            agwa.Parameters[bv.axad(57328)].Value = agxw[bv.axad(57328)];
-            agwa.Parameters[bv.axad(20221)].Value = agxw[bv.axad(20221)];
-            agwa.Parameters[bv.axad(64495)].Value = agxw[bv.axad(64495)];
-            agwa.Parameters["@lcashsale"].Value = agxw["lcashsale"];
-            agwa.Parameters[bv.axad(97854)].Value = agxw[bv.axad(97854)];
-            agwa.Parameters[bv.axad(32867)].Value = agxw[bv.axad(32867)];
-            agwa.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
-            agwa.Parameters[bv.axad(97968)].Value = agxw[bv.axad(97968)];
-            agwa.Parameters["@dduedate"].Value = agxw["dduedate"];
-            agwa.Parameters["@dapdate"].Value = agxw["dapdate"];
-            agwa.Parameters[bv.axad(97826)].Value = agxw[bv.axad(97826)];
-            agwa.Parameters[bv.axad(98000)].Value = agxw[bv.axad(98000)];
-            agwa.Parameters[bv.axad(16761)].Value = agxw[bv.axad(16761)];
-            agwa.Parameters["@ntaxamt"].Value = agxw["ntaxamt"];
-            agwa.Parameters[bv.axad(97846)].Value = agxw[bv.axad(97846)];
-            agwa.Parameters[bv.axad(18874)].Value = agxw[bv.axad(18874)];
-            agwa.Parameters[bv.axad(93508)].Value = agxw[bv.axad(93508)];
-            agwa.Parameters[bv.axad(94115)].Value = agxw[bv.axad(94115)];
+            agwa.Parameters[bv.axad(20400)].Value = currentPurchase[bv.axad(20400)];
+            agwa.Parameters[bv.axad(16512)].Value = currentPurchase[bv.axad(16512)];
+            agwa.Parameters[bv.axad(16555)].Value = currentPurchase[bv.axad(16555)];
+            agwa.Parameters[bv.axad(20099)].Value = currentPurchase[bv.axad(20099)];
+            agwa.Parameters[bv.axad(94122)].Value = currentPurchase[bv.axad(94122)];
+            agwa.Parameters["@dtaxdate"].Value = currentPurchase["dtaxdate"];
+            agwa.Parameters[bv.axad(20122)].Value = currentPurchase[bv.axad(20122)];
+            agwa.Parameters[bv.axad(16780)].Value = currentPurchase[bv.axad(16780)];
+            agwa.Parameters[bv.axad(57328)].Value = currentPurchase[bv.axad(57328)];
+            agwa.Parameters[bv.axad(20221)].Value = currentPurchase[bv.axad(20221)];
+            agwa.Parameters[bv.axad(64495)].Value = currentPurchase[bv.axad(64495)];
+            agwa.Parameters["@lcashsale"].Value = currentPurchase["lcashsale"];
+            agwa.Parameters[bv.axad(97854)].Value = currentPurchase[bv.axad(97854)];
+            agwa.Parameters[bv.axad(32867)].Value = currentPurchase[bv.axad(32867)];
+            agwa.Parameters[bv.axad(18393)].Value = currentPurchase[bv.axad(18393)];
+            agwa.Parameters[bv.axad(97968)].Value = currentPurchase[bv.axad(97968)];
+            agwa.Parameters["@dduedate"].Value = currentPurchase["dduedate"];
+            agwa.Parameters["@dapdate"].Value = currentPurchase["dapdate"];
+            agwa.Parameters[bv.axad(97826)].Value = currentPurchase[bv.axad(97826)];
+            agwa.Parameters[bv.axad(98000)].Value = currentPurchase[bv.axad(98000)];
+            agwa.Parameters[bv.axad(16761)].Value = currentPurchase[bv.axad(16761)];
+            agwa.Parameters["@ntaxamt"].Value = currentPurchase["ntaxamt"];
+            agwa.Parameters[bv.axad(97846)].Value = currentPurchase[bv.axad(97846)];
+            agwa.Parameters[bv.axad(18874)].Value = currentPurchase[bv.axad(18874)];
+            agwa.Parameters[bv.axad(93508)].Value = currentPurchase[bv.axad(93508)];
+            agwa.Parameters[bv.axad(94115)].Value = currentPurchase[bv.axad(94115)];
             agwa.Parameters[bv.axad(93552)].Value = agzk;
-            agwa.Parameters[bv.axad(19586)].Value = agxw[bv.axad(19586)];
-            agwa.Parameters[bv.axad(20449)].Value = agxw[bv.axad(20449)];
-            agwa.Parameters[bv.axad(20466)].Value = agxw[bv.axad(20466)];
-            agwa.Parameters[bv.axad(20431)].Value = agxw[bv.axad(20431)];
-            agwa.Parameters[bv.axad(20351)].Value = agxw[bv.axad(20351)];
-            agwa.Parameters[bv.axad(97922)].Value = agxw[bv.axad(97922)];
-            agwa.Parameters[bv.axad(20372)].Value = agxw[bv.axad(20372)];
-            agwa.Parameters[bv.axad(20225)].Value = agxw[bv.axad(20225)];
-            agwa.Parameters[bv.axad(35895)].Value = agxw[bv.axad(35895)];
-            agwa.Parameters[bv.axad(20443)].Value = agxw[bv.axad(20443)];
-            agwa.Parameters[bv.axad(57232)].Value = agxw[bv.axad(57232)];
-            agwa.Parameters[bv.axad(19620)].Value = agxw[bv.axad(19620)];
-            agwa.Parameters[bv.axad(20277)].Value = agxw[bv.axad(20277)];
-            agwa.Parameters[bv.axad(17250)].Value = agxw[bv.axad(17250)];
-            agwa.Parameters[bv.axad(49854)].Value = agxw[bv.axad(49854)];
-            agwa.Parameters[bv.axad(16814)].Value = agxw[bv.axad(16814)];
-            agwa.Parameters[bv.axad(20148)].Value = agxw[bv.axad(20148)];
-            agwa.Parameters[bv.axad(33737)].Value = agxw[bv.axad(33737)];
-            agwa.Parameters[bv.axad(33685)].Value = agxw[bv.axad(33685)];
-            agwa.Parameters[bv.axad(33542)].Value = agxw[bv.axad(33542)];
-            agwa.Parameters[bv.axad(57267)].Value = agxw[bv.axad(57267)];
-            agwa.Parameters[bv.axad(57256)].Value = agxw[bv.axad(57256)];
-            agwa.Parameters[bv.axad(57249)].Value = agxw[bv.axad(57249)];
+            agwa.Parameters[bv.axad(19586)].Value = currentPurchase[bv.axad(19586)];
+            agwa.Parameters[bv.axad(20449)].Value = currentPurchase[bv.axad(20449)];
+            agwa.Parameters[bv.axad(20466)].Value = currentPurchase[bv.axad(20466)];
+            agwa.Parameters[bv.axad(20431)].Value = currentPurchase[bv.axad(20431)];
+            agwa.Parameters[bv.axad(20351)].Value = currentPurchase[bv.axad(20351)];
+            agwa.Parameters[bv.axad(97922)].Value = currentPurchase[bv.axad(97922)];
+            agwa.Parameters[bv.axad(20372)].Value = currentPurchase[bv.axad(20372)];
+            agwa.Parameters[bv.axad(20225)].Value = currentPurchase[bv.axad(20225)];
+            agwa.Parameters[bv.axad(35895)].Value = currentPurchase[bv.axad(35895)];
+            agwa.Parameters[bv.axad(20443)].Value = currentPurchase[bv.axad(20443)];
+            agwa.Parameters[bv.axad(57232)].Value = currentPurchase[bv.axad(57232)];
+            agwa.Parameters[bv.axad(19620)].Value = currentPurchase[bv.axad(19620)];
+            agwa.Parameters[bv.axad(20277)].Value = currentPurchase[bv.axad(20277)];
+            agwa.Parameters[bv.axad(17250)].Value = currentPurchase[bv.axad(17250)];
+            agwa.Parameters[bv.axad(49854)].Value = currentPurchase[bv.axad(49854)];
+            agwa.Parameters[bv.axad(16814)].Value = currentPurchase[bv.axad(16814)];
+            agwa.Parameters[bv.axad(20148)].Value = currentPurchase[bv.axad(20148)];
+            agwa.Parameters[bv.axad(33737)].Value = currentPurchase[bv.axad(33737)];
+            agwa.Parameters[bv.axad(33685)].Value = currentPurchase[bv.axad(33685)];
+            agwa.Parameters[bv.axad(33542)].Value = currentPurchase[bv.axad(33542)];
+            agwa.Parameters[bv.axad(57267)].Value = currentPurchase[bv.axad(57267)];
+            agwa.Parameters[bv.axad(57256)].Value = currentPurchase[bv.axad(57256)];
+            agwa.Parameters[bv.axad(57249)].Value = currentPurchase[bv.axad(57249)];
             // The header is stamped with FrmMain.pdTimeStamp, not the timestamp read above. The
             // lines, referenced documents and book entries in this file get the same value.
             agwa.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
-            agwa.Parameters["@irecid"].Value = agxw["irecid"];
+            agwa.Parameters["@irecid"].Value = currentPurchase["irecid"];
 
             // On a match the method returns here. It does not roll back, even when saveSucceeded was
             // already false and nothing is written.
@@ -230,7 +230,7 @@ namespace LorveNia
                 // Lines take their due date from ahdi, while the header's due date comes from
                 // ahdj.
                 agvq.Parameters["@dduedate"].Value = ahdi.Value.Date;
-                agvq.Parameters["@cvencode"].Value = agxw["cvencode"];
+                agvq.Parameters["@cvencode"].Value = currentPurchase["cvencode"];
                 // Lines are always written with lcashsale false, whatever ahdn holds.
                 agvq.Parameters["@lcashsale"].Value = false;
                 agvq.Parameters["@ncurramt"].Value = dvPurchaseDetail[irow]["ncurramt"];
@@ -289,7 +289,7 @@ namespace LorveNia
                 agvs.Parameters[bv.axad(53507)].Value = dvPurchaseDetail[irow][bv.axad(53507)];
                 agvs.Parameters["@cdistid"].Value = dvPurchaseDetail[irow]["cdistid"];
                 agvs.Parameters["@dduedate"].Value = ahdi.Value.Date;
-                agvs.Parameters["@cvencode"].Value = agxw["cvencode"];
+                agvs.Parameters["@cvencode"].Value = currentPurchase["cvencode"];
                 agvs.Parameters["@lcashsale"].Value = false;
                 agvs.Parameters["@ncurramt"].Value = dvPurchaseDetail[irow]["ncurramt"];
                 agvs.Parameters["@nprice"].Value = dvPurchaseDetail[irow]["nprice"];
@@ -606,7 +606,7 @@ namespace LorveNia
             for (int irow = 0; irow < dvInventorySerial.Count; irow++)
             {
                 agwe.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
-                agwe.Parameters[bv.axad(314254)].Value = agxw["cvencode"];
+                agwe.Parameters[bv.axad(314254)].Value = currentPurchase["cvencode"];
                 agwe.Parameters[bv.axad(50454)].Value = dvInventorySerial[irow][bv.axad(50454)];
 
                 // Both flags always take the checkbox's value.

@@ -483,7 +483,7 @@ namespace LorveNia
 
 
 
-            agxw = (System.Data.DataRowView)this.BindingContext[dvPurchase].Current;
+            currentPurchase = (System.Data.DataRowView)this.BindingContext[dvPurchase].Current;
 
 
             if (agya)
@@ -729,15 +729,15 @@ namespace LorveNia
         void AddRecord()
         {
             // Only the date part is stored, so a 14:30 value is saved as midnight of that day.
-            agxw[StringTable.Get(98009)] = this.ahdj.Value.Date;
-            agxw[StringTable.Get(57337)] = this.ahdn.Checked;
-            agxw[StringTable.Get(57324)] = this.ahdi.Value.Date;
-            agxw[StringTable.Get(32655)] = this.ahee.Value.Date;
-            agxw[StringTable.Get(16723)] = agzj;
-            agxw.EndEdit();
+            currentPurchase[StringTable.Get(98009)] = this.ahdj.Value.Date;
+            currentPurchase[StringTable.Get(57337)] = this.ahdn.Checked;
+            currentPurchase[StringTable.Get(57324)] = this.ahdi.Value.Date;
+            currentPurchase[StringTable.Get(32655)] = this.ahee.Value.Date;
+            currentPurchase[StringTable.Get(16723)] = agzj;
+            currentPurchase.EndEdit();
 
             // Each number is a StringTable key. The resulting text is used both as the column name
-            // on agxw and as the parameter name on agvy, so both must carry it.
+            // on currentPurchase and as the parameter name on agvy, so both must carry it.
             int[] copiedColumns =
             {
                 57337, 20400, 16512, 16555, 20099, 94122, 32655, 20122, 16780, 57328,
@@ -750,14 +750,14 @@ namespace LorveNia
             foreach (int column in copiedColumns)
             {
                 string columnName = StringTable.Get(column);
-                agvy.Parameters[columnName].Value = agxw[columnName];
+                agvy.Parameters[columnName].Value = currentPurchase[columnName];
             }
 
             agvy.Parameters[StringTable.Get(36834)].Value = FrmMain.psEmployee_id;
             agvy.Parameters[StringTable.Get(18157)].Value = agzm;
             agvy.Parameters[StringTable.Get(93552)].Value = agzk;
             // This parameter takes the value of a different column.
-            agvy.Parameters[StringTable.Get(16761)].Value = agxw[StringTable.Get(20277)];
+            agvy.Parameters[StringTable.Get(16761)].Value = currentPurchase[StringTable.Get(20277)];
             agvy.Parameters[StringTable.Get(56926)].Value = FrmMain.psEmployee_id;
             agvy.Parameters[StringTable.Get(56918)].Value = FrmMain.pszDepartmentNo;
             agvy.Parameters[StringTable.Get(36750)].Value = FrmMain.pdTimeStamp;
@@ -768,13 +768,13 @@ namespace LorveNia
                 if (saveSucceeded)
                 {
                     agvy.ExecuteNonQuery();
-                    agvx.Parameters[StringTable.Get(40268)].Value = agxw[StringTable.Get(40268)];
+                    agvx.Parameters[StringTable.Get(40268)].Value = currentPurchase[StringTable.Get(40268)];
                     agvx.Parameters[StringTable.Get(36750)].Value = FrmMain.pdTimeStamp;
                     // If agvx finds no row, ExecuteScalar returns null and the ToString call
                     // throws. A non-numeric value makes int.Parse throw. Both land in the catch
                     // and clear saveSucceeded.
-                    agxw[StringTable.Get(36886)] = int.Parse(agvx.ExecuteScalar().ToString());
-                    agxw.EndEdit();
+                    currentPurchase[StringTable.Get(36886)] = int.Parse(agvx.ExecuteScalar().ToString());
+                    currentPurchase.EndEdit();
                 }
             }
             catch (System.Exception e)

@@ -911,11 +911,11 @@ namespace LorveNia
             }
             // The single-line case posts dNet itself.
             dSum = dNet;
-            string sAccount = agxw[bv.axad(97968)].ToString();
+            string sAccount = currentPurchase[bv.axad(97968)].ToString();
             cmdInsertLedger.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
             cmdInsertLedger.Parameters[bv.axad(61266)].Value = bv.axad(96524);
             cmdInsertLedger.Parameters[bv.axad(49763)].Value = dDate;
-            // An empty account on agxw falls back to cbZone and cbZoneName.
+            // An empty account on currentPurchase falls back to cbZone and cbZoneName.
             if (string.IsNullOrEmpty(sAccount))
             {
                 cmdInsertLedger.Parameters[bv.axad(61259)].Value = cbZone;
@@ -930,8 +930,8 @@ namespace LorveNia
             cmdInsertLedger.Parameters[bv.axad(61281)].Value = 0;
             cmdInsertLedger.Parameters[bv.axad(61289)].Value = agzb;
             cmdInsertLedger.Parameters[bv.axad(42904)].Value = agzy;
-            cmdInsertLedger.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
-            cmdInsertLedger.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
+            cmdInsertLedger.Parameters[bv.axad(20400)].Value = currentPurchase[bv.axad(20400)];
+            cmdInsertLedger.Parameters[bv.axad(18393)].Value = currentPurchase[bv.axad(18393)];
             cmdInsertLedger.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
             try
             {
@@ -970,8 +970,8 @@ namespace LorveNia
                         cmdInsertLedger.Parameters[bv.axad(61281)].Value = dAmounts[k];
                         cmdInsertLedger.Parameters[bv.axad(61289)].Value = 0;
                         cmdInsertLedger.Parameters[bv.axad(42904)].Value = agzy;
-                        cmdInsertLedger.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
-                        cmdInsertLedger.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
+                        cmdInsertLedger.Parameters[bv.axad(20400)].Value = currentPurchase[bv.axad(20400)];
+                        cmdInsertLedger.Parameters[bv.axad(18393)].Value = currentPurchase[bv.axad(18393)];
                         cmdInsertLedger.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                         try
                         {
@@ -995,8 +995,8 @@ namespace LorveNia
                     cmdInsertLedger.Parameters[bv.axad(61281)].Value = dSum;
                     cmdInsertLedger.Parameters[bv.axad(61289)].Value = 0;
                     cmdInsertLedger.Parameters[bv.axad(42904)].Value = agzy;
-                    cmdInsertLedger.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
-                    cmdInsertLedger.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
+                    cmdInsertLedger.Parameters[bv.axad(20400)].Value = currentPurchase[bv.axad(20400)];
+                    cmdInsertLedger.Parameters[bv.axad(18393)].Value = currentPurchase[bv.axad(18393)];
                     cmdInsertLedger.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                     try
                     {
@@ -1009,7 +1009,7 @@ namespace LorveNia
                     }
                 }
             }
-            // agzh is posted only when above zero. It goes to the account on agxw, or to cnTerm when
+            // agzh is posted only when above zero. It goes to the account on currentPurchase, or to cnTerm when
             // that is blank or can't be read.
             if (agzh > 0.0)
             {
@@ -1018,7 +1018,7 @@ namespace LorveNia
                 cmdInsertLedger.Parameters[bv.axad(49763)].Value = dDate;
                 try
                 {
-                    sVatAccount = agxw[bv.axad(19586)].ToString().Trim();
+                    sVatAccount = currentPurchase[bv.axad(19586)].ToString().Trim();
                 }
                 catch
                 {
@@ -1038,8 +1038,8 @@ namespace LorveNia
                 cmdInsertLedger.Parameters[bv.axad(61281)].Value = agzh;
                 cmdInsertLedger.Parameters[bv.axad(61289)].Value = 0;
                 cmdInsertLedger.Parameters[bv.axad(42904)].Value = agzy;
-                cmdInsertLedger.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
-                cmdInsertLedger.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
+                cmdInsertLedger.Parameters[bv.axad(20400)].Value = currentPurchase[bv.axad(20400)];
+                cmdInsertLedger.Parameters[bv.axad(18393)].Value = currentPurchase[bv.axad(18393)];
                 cmdInsertLedger.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
@@ -1063,8 +1063,8 @@ namespace LorveNia
                 cmdInsertLedger.Parameters[bv.axad(61281)].Value = agzf;
                 cmdInsertLedger.Parameters[bv.axad(61289)].Value = 0;
                 cmdInsertLedger.Parameters[bv.axad(42904)].Value = agzy;
-                cmdInsertLedger.Parameters[bv.axad(20400)].Value = agxw[bv.axad(20400)];
-                cmdInsertLedger.Parameters[bv.axad(18393)].Value = agxw[bv.axad(18393)];
+                cmdInsertLedger.Parameters[bv.axad(20400)].Value = currentPurchase[bv.axad(20400)];
+                cmdInsertLedger.Parameters[bv.axad(18393)].Value = currentPurchase[bv.axad(18393)];
                 cmdInsertLedger.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
