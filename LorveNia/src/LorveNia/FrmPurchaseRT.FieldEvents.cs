@@ -94,17 +94,17 @@ namespace LorveNia
 				}
 				if (this.isAdding || (this.isEditing && this.aayp.EditorContainsFocus))
 				{
-					this.aamo = (DataRowView)this.BindingContext[this.dvPurchase].Current;
-					this.aamo[bv.axad(18157)] = this.dvVendorByKey[position][bv.axad(18157)];
-					this.aamo[bv.axad(20148)] = this.dvVendorByKey[position][bv.axad(20148)];
-					this.aamo[bv.axad(20099)] = this.dvVendorByKey[position][bv.axad(20099)];
-					this.aamo[bv.axad(16512)] = this.dvVendorByKey[position][bv.axad(16512)];
-					this.aamo[bv.axad(20122)] = this.dvVendorByKey[position][bv.axad(20122)];
-					this.aamo[bv.axad(20221)] = this.dvVendorByKey[position][bv.axad(20221)];
-					this.aamo[bv.axad(64495)] = this.dvVendorByKey[position][bv.axad(64495)];
-					this.aamo[bv.axad(97968)] = this.dvVendorByKey[position][bv.axad(19628)];
-					this.aamo[bv.axad(16780)] = this.dvVendorByKey[position][bv.axad(16780)];
-					this.aamo[bv.axad(16761)] = this.dvVendorByKey[position][bv.axad(16761)];
+					this.currentPurchase = (DataRowView)this.BindingContext[this.dvPurchase].Current;
+					this.currentPurchase[bv.axad(18157)] = this.dvVendorByKey[position][bv.axad(18157)];
+					this.currentPurchase[bv.axad(20148)] = this.dvVendorByKey[position][bv.axad(20148)];
+					this.currentPurchase[bv.axad(20099)] = this.dvVendorByKey[position][bv.axad(20099)];
+					this.currentPurchase[bv.axad(16512)] = this.dvVendorByKey[position][bv.axad(16512)];
+					this.currentPurchase[bv.axad(20122)] = this.dvVendorByKey[position][bv.axad(20122)];
+					this.currentPurchase[bv.axad(20221)] = this.dvVendorByKey[position][bv.axad(20221)];
+					this.currentPurchase[bv.axad(64495)] = this.dvVendorByKey[position][bv.axad(64495)];
+					this.currentPurchase[bv.axad(97968)] = this.dvVendorByKey[position][bv.axad(19628)];
+					this.currentPurchase[bv.axad(16780)] = this.dvVendorByKey[position][bv.axad(16780)];
+					this.currentPurchase[bv.axad(16761)] = this.dvVendorByKey[position][bv.axad(16761)];
 					string currencyCode = "";
 					try
 					{
@@ -117,7 +117,7 @@ namespace LorveNia
 					{
 						this.aaoi = 1.0;
 						this.aaso.SelectedIndex = 0;
-						this.aamo[bv.axad(16723)] = 1;
+						this.currentPurchase[bv.axad(16723)] = 1;
 					}
 					else
 					{
@@ -127,21 +127,21 @@ namespace LorveNia
 					int num = this.dvTaxTable.Find(this.dvVendorByKey[position][bv.axad(64448)].ToString());
 					if (num != -1)
 					{
-						this.aamo[bv.axad(17250)] = this.dvTaxTable[num][bv.axad(17250)];
+						this.currentPurchase[bv.axad(17250)] = this.dvTaxTable[num][bv.axad(17250)];
 					}
-					this.aamo[bv.axad(20372)] = this.dvVendorByKey[position][bv.axad(64258)];
-					this.aamo[bv.axad(20449)] = this.dvVendorByKey[position][bv.axad(64318)];
-					this.aamo[bv.axad(20466)] = this.dvVendorByKey[position][bv.axad(64308)];
-					this.aamo[bv.axad(20431)] = this.dvVendorByKey[position][bv.axad(64290)];
-					this.aamo[bv.axad(20443)] = this.dvVendorByKey[position][bv.axad(64292)];
-					this.aamo[bv.axad(20277)] = this.dvVendorByKey[position][bv.axad(64464)];
-					this.aamo[bv.axad(20225)] = this.dvVendorByKey[position][bv.axad(64452)];
+					this.currentPurchase[bv.axad(20372)] = this.dvVendorByKey[position][bv.axad(64258)];
+					this.currentPurchase[bv.axad(20449)] = this.dvVendorByKey[position][bv.axad(64318)];
+					this.currentPurchase[bv.axad(20466)] = this.dvVendorByKey[position][bv.axad(64308)];
+					this.currentPurchase[bv.axad(20431)] = this.dvVendorByKey[position][bv.axad(64290)];
+					this.currentPurchase[bv.axad(20443)] = this.dvVendorByKey[position][bv.axad(64292)];
+					this.currentPurchase[bv.axad(20277)] = this.dvVendorByKey[position][bv.axad(64464)];
+					this.currentPurchase[bv.axad(20225)] = this.dvVendorByKey[position][bv.axad(64452)];
 					this.aarb.Text = this.dvVendorByKey[position][bv.axad(20221)].ToString().Trim();
 					this.aasq.Checked = (bool)this.dvVendorByKey[position][bv.axad(64495)];
 					this.checkBox1.Checked = (bool)this.dvVendorByKey[position][bv.axad(16780)];
 					// The edit is committed and both check boxes are set before CalculateTotals,
 					// which reads both boxes to choose its tax mode.
-					this.aamo.EndEdit();
+					this.currentPurchase.EndEdit();
 					this.cboAddressSource.SelectedIndex = 0;
 					this.CalculateTotals();
 				}
@@ -280,13 +280,13 @@ namespace LorveNia
 					if (string.IsNullOrEmpty(this.aaok))
 					{
 						this.aaok = text;
-						this.aamo = (DataRowView)this.BindingContext[this.dvPurchase].Current;
-						this.aamo.BeginEdit();
-						this.aamo[bv.axad(40268)] = text;
-						this.aamo[bv.axad(16780)] = FrmMain.pbExclusive;
-						this.aamo[bv.axad(16814)] = FrmMain.pbTaxOnTotal;
-						this.aamo[bv.axad(18157)] = "";
-						this.aamo.EndEdit();
+						this.currentPurchase = (DataRowView)this.BindingContext[this.dvPurchase].Current;
+						this.currentPurchase.BeginEdit();
+						this.currentPurchase[bv.axad(40268)] = text;
+						this.currentPurchase[bv.axad(16780)] = FrmMain.pbExclusive;
+						this.currentPurchase[bv.axad(16814)] = FrmMain.pbTaxOnTotal;
+						this.currentPurchase[bv.axad(18157)] = "";
+						this.currentPurchase.EndEdit();
 						this.lstVendorAddress.Items.Clear();
 						if (FrmMain.pbDepartmentNo)
 						{
@@ -332,10 +332,10 @@ namespace LorveNia
 			if (string.IsNullOrEmpty(this.aaok))
 			{
 				this.aaok = text;
-				this.aamo = (DataRowView)base.BindingContext[this.dvPurchase].Current;
-				this.aamo.BeginEdit();
-				this.aamo[bv.axad(40268)] = text;
-				this.aamo.EndEdit();
+				this.currentPurchase = (DataRowView)base.BindingContext[this.dvPurchase].Current;
+				this.currentPurchase.BeginEdit();
+				this.currentPurchase[bv.axad(40268)] = text;
+				this.currentPurchase.EndEdit();
 				if (FrmMain.pbDepartmentNo)
 				{
 					this.aamr.SaveLastNumberDep(FrmMain.pszDepartmentNo, bv.axad(30124), text);

@@ -77,7 +77,7 @@ namespace LorveNia
         private System.Drawing.Color aaml;
         private System.Drawing.Color aamm;
         private System.Data.DataView dvPurchaseDetail;
-        private System.Data.DataRowView aamo;
+        private System.Data.DataRowView currentPurchase;
         private LorveNia.GeneralPurpose aamr = new GeneralPurpose();
         private LorveNia.GridCheckMarksSR aams = new LorveNia.GridCheckMarksSR();
         private bool isEditing;
@@ -104,7 +104,7 @@ namespace LorveNia
         private int aanq;
         private int aant;
         private int aanu;
-        private int aanv => this.BindingContext[this.dvPurchaseDetail].Position;
+        private int detailPosition => this.BindingContext[this.dvPurchaseDetail].Position;
         private int aany;
         private int aanz;
         private double aaoa;

@@ -69,32 +69,32 @@ namespace LorveNia
 			// Switches to the first tab before the new row is added.
 			tabMain.SelectedIndex = 0;
 			this.BindingContext[dvPurchaseDetail].AddNew();
-			aamo = (DataRowView)(this.BindingContext[dvPurchaseDetail].Current);
-			aamo[bv.axad(4542)] = aatu[iPurchase][bv.axad(4542)];
-			aamo[bv.axad(53507)] = bv.axad(96524);
-			aamo[bv.axad(93552)] = bv.axad(318905);
-			aamo[bv.axad(4525)] = aatu[iPurchase][bv.axad(4525)];
-			aamo[bv.axad(16602)] = aatu[iPurchase][bv.axad(16602)];
-			aamo[bv.axad(16636)] = aatu[iPurchase][bv.axad(16636)];
-			aamo[bv.axad(18361)] = aatu[iPurchase][bv.axad(18361)];
-			aamo[bv.axad(18336)] = aatu[iPurchase][bv.axad(18336)];
-			aamo[bv.axad(18279)] = aatu[iPurchase][bv.axad(18279)];
-			aamo[bv.axad(18387)] = aatu[iPurchase][bv.axad(18387)];
-			aamo[bv.axad(53722)] = aatu[iPurchase][bv.axad(53722)];
-			aamo[bv.axad(40268)] = cboPurchaseNo.Text;
+			currentPurchase = (DataRowView)(this.BindingContext[dvPurchaseDetail].Current);
+			currentPurchase[bv.axad(4542)] = aatu[iPurchase][bv.axad(4542)];
+			currentPurchase[bv.axad(53507)] = bv.axad(96524);
+			currentPurchase[bv.axad(93552)] = bv.axad(318905);
+			currentPurchase[bv.axad(4525)] = aatu[iPurchase][bv.axad(4525)];
+			currentPurchase[bv.axad(16602)] = aatu[iPurchase][bv.axad(16602)];
+			currentPurchase[bv.axad(16636)] = aatu[iPurchase][bv.axad(16636)];
+			currentPurchase[bv.axad(18361)] = aatu[iPurchase][bv.axad(18361)];
+			currentPurchase[bv.axad(18336)] = aatu[iPurchase][bv.axad(18336)];
+			currentPurchase[bv.axad(18279)] = aatu[iPurchase][bv.axad(18279)];
+			currentPurchase[bv.axad(18387)] = aatu[iPurchase][bv.axad(18387)];
+			currentPurchase[bv.axad(53722)] = aatu[iPurchase][bv.axad(53722)];
+			currentPurchase[bv.axad(40268)] = cboPurchaseNo.Text;
 			// Column 18322 starts with the same value as column 16602. convertQuantityEdit_Leave
 			// keeps the two equal.
-			aamo[bv.axad(18322)] = aatu[iPurchase][bv.axad(16602)];
-			aamo[bv.axad(16512)] = aatu[iPurchase][bv.axad(16512)];
-			aamo[bv.axad(16555)] = aatu[iPurchase][bv.axad(16555)];
-			aamo[bv.axad(17250)] = aatu[iPurchase][bv.axad(17250)];
-			aamo[bv.axad(17172)] = aatu[iPurchase][bv.axad(17172)];
-			aamo[bv.axad(33108)] = aatu[iPurchase][bv.axad(33108)];
-			aamo[bv.axad(98009)] = aatu[iPurchase][bv.axad(98009)];
-			aamo[bv.axad(19815)] = aatu[iPurchase][bv.axad(19815)];
-			aamo[bv.axad(18874)] = aatu[iPurchase][bv.axad(18874)];
-			aamo[bv.axad(53712)] = aatu[iPurchase][bv.axad(36886)].ToString();
-			aamo.EndEdit();
+			currentPurchase[bv.axad(18322)] = aatu[iPurchase][bv.axad(16602)];
+			currentPurchase[bv.axad(16512)] = aatu[iPurchase][bv.axad(16512)];
+			currentPurchase[bv.axad(16555)] = aatu[iPurchase][bv.axad(16555)];
+			currentPurchase[bv.axad(17250)] = aatu[iPurchase][bv.axad(17250)];
+			currentPurchase[bv.axad(17172)] = aatu[iPurchase][bv.axad(17172)];
+			currentPurchase[bv.axad(33108)] = aatu[iPurchase][bv.axad(33108)];
+			currentPurchase[bv.axad(98009)] = aatu[iPurchase][bv.axad(98009)];
+			currentPurchase[bv.axad(19815)] = aatu[iPurchase][bv.axad(19815)];
+			currentPurchase[bv.axad(18874)] = aatu[iPurchase][bv.axad(18874)];
+			currentPurchase[bv.axad(53712)] = aatu[iPurchase][bv.axad(36886)].ToString();
+			currentPurchase.EndEdit();
 			// Links the return header to the purchase that the copied line came from.
 			dvPurchase[iPurcRT][bv.axad(98000)] = aatu[iPurchase][bv.axad(40268)];
 			dvPurchase[iPurcRT].EndEdit();
@@ -332,7 +332,7 @@ namespace LorveNia
 
 		/// <summary>
 		/// Only the aawr cell of the focused row is coloured. The colour depends on the type of row
-		/// aanv. If that lookup fails, the type stays empty and no colour is applied.
+		/// detailPosition. If that lookup fails, the type stays empty and no colour is applied.
 		/// </summary>
 		private void gvPOD_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
 		{
@@ -340,7 +340,7 @@ namespace LorveNia
 			string iGcVal = "";
 			try
 			{
-				iGcVal = dvPurchaseDetail[aanv][bv.axad(33108)].ToString();
+				iGcVal = dvPurchaseDetail[detailPosition][bv.axad(33108)].ToString();
 			}
 			catch
 			{
@@ -401,7 +401,7 @@ namespace LorveNia
 		{
 			bool bNextLine = false;
 			bool bNotFound = true;
-			if (aanv == -1)
+			if (detailPosition == -1)
 			{
 				return;
 			}
@@ -435,10 +435,10 @@ namespace LorveNia
 					sCode = aawc[iFound][bv.axad(4542)].ToString();
 				}
 				aawc.Sort = sSort;
-				dvPurchaseDetail[aanv][bv.axad(4542)] = sCode;
-				dvPurchaseDetail[aanv][bv.axad(17936)] = sLotNo;
-				dvPurchaseDetail[aanv][bv.axad(17979)] = dDate;
-				dvPurchaseDetail[aanv].EndEdit();
+				dvPurchaseDetail[detailPosition][bv.axad(4542)] = sCode;
+				dvPurchaseDetail[detailPosition][bv.axad(17936)] = sLotNo;
+				dvPurchaseDetail[detailPosition][bv.axad(17979)] = dDate;
+				dvPurchaseDetail[detailPosition].EndEdit();
 				sItemID = sCode;
 				if (FrmMain.pbIsPOSNextLine)
 				{
@@ -489,8 +489,8 @@ namespace LorveNia
 				DefaultData(sItemID);
 				if (!string.IsNullOrEmpty(oItemSet.ItemID))
 				{
-					dvPurchaseDetail[aanv][bv.axad(18387)] = oItemSet.UnitOfMeasure;
-					dvPurchaseDetail[aanv].EndEdit();
+					dvPurchaseDetail[detailPosition][bv.axad(18387)] = oItemSet.UnitOfMeasure;
+					dvPurchaseDetail[detailPosition].EndEdit();
 				}
 			}
 			// After a long code, when FrmMain.pbIsPOSNextLine is set, the line is committed and a
@@ -664,7 +664,7 @@ namespace LorveNia
 			{
 				sValue = ((ColumnView)aawn).GetFocusedRowCellDisplayText(aawr).ToString();
 			}
-			int iRow = aanv;
+			int iRow = detailPosition;
 			try
 			{
 				double.TryParse(sValue, out dQty);
@@ -768,7 +768,7 @@ namespace LorveNia
 			{
 				sValue = ((ColumnView)aawn).GetFocusedRowCellDisplayText(aawt).ToString();
 			}
-			int iRow = aanv;
+			int iRow = detailPosition;
 			try
 			{
 				double.TryParse(sValue, out dConvertQty);

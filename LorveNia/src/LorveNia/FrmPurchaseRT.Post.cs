@@ -646,8 +646,8 @@ namespace LorveNia {
             // plus aaoe.
             aali.Parameters[LorveNiaEnum.TotalDebit.enumDescription()].Value = aaoa;
             aali.Parameters[LorveNiaEnum.JOURNALMEMO.enumDescription()].Value = aaox;
-            aali.Parameters[LorveNiaEnum.planprojectid.enumDescription()].Value = aamo[LorveNiaEnum.planprojectid.enumDescription()];
-            aali.Parameters[LorveNiaEnum.plandepartmentcode.enumDescription()].Value = aamo[LorveNiaEnum.plandepartmentcode.enumDescription()];
+            aali.Parameters[LorveNiaEnum.planprojectid.enumDescription()].Value = currentPurchase[LorveNiaEnum.planprojectid.enumDescription()];
+            aali.Parameters[LorveNiaEnum.plandepartmentcode.enumDescription()].Value = currentPurchase[LorveNiaEnum.plandepartmentcode.enumDescription()];
             aali.Parameters[LorveNiaEnum.TIMESTAMP.enumDescription()].Value = FrmMain.pdTimeStamp;
             try { if (mbTransSucceed) aali.ExecuteNonQuery(); }
             catch (Exception ex)
@@ -681,8 +681,8 @@ namespace LorveNia {
                     aali.Parameters[LorveNiaEnum.planMAINSTATUS.enumDescription()].Value = ffAmount[aaXI];
                     aali.Parameters[LorveNiaEnum.TotalDebit.enumDescription()].Value = 0;
                     aali.Parameters[LorveNiaEnum.JOURNALMEMO.enumDescription()].Value = aaox;
-                    aali.Parameters[LorveNiaEnum.planprojectid.enumDescription()].Value = aamo[LorveNiaEnum.planprojectid.enumDescription()];
-                    aali.Parameters[LorveNiaEnum.plandepartmentcode.enumDescription()].Value = aamo[LorveNiaEnum.plandepartmentcode.enumDescription()];
+                    aali.Parameters[LorveNiaEnum.planprojectid.enumDescription()].Value = currentPurchase[LorveNiaEnum.planprojectid.enumDescription()];
+                    aali.Parameters[LorveNiaEnum.plandepartmentcode.enumDescription()].Value = currentPurchase[LorveNiaEnum.plandepartmentcode.enumDescription()];
                     aali.Parameters[LorveNiaEnum.TIMESTAMP.enumDescription()].Value = FrmMain.pdTimeStamp;
                     try { if (mbTransSucceed) aali.ExecuteNonQuery(); }
                     catch (Exception ex)
@@ -702,8 +702,8 @@ namespace LorveNia {
                 aali.Parameters[LorveNiaEnum.planMAINSTATUS.enumDescription()].Value = adPayable;
                 aali.Parameters[LorveNiaEnum.TotalDebit.enumDescription()].Value = 0;
                 aali.Parameters[LorveNiaEnum.JOURNALMEMO.enumDescription()].Value = aaox;
-                aali.Parameters[LorveNiaEnum.planprojectid.enumDescription()].Value = aamo[LorveNiaEnum.planprojectid.enumDescription()];
-                aali.Parameters[LorveNiaEnum.plandepartmentcode.enumDescription()].Value = aamo[LorveNiaEnum.plandepartmentcode.enumDescription()];
+                aali.Parameters[LorveNiaEnum.planprojectid.enumDescription()].Value = currentPurchase[LorveNiaEnum.planprojectid.enumDescription()];
+                aali.Parameters[LorveNiaEnum.plandepartmentcode.enumDescription()].Value = currentPurchase[LorveNiaEnum.plandepartmentcode.enumDescription()];
                 aali.Parameters[LorveNiaEnum.TIMESTAMP.enumDescription()].Value = FrmMain.pdTimeStamp;
                 try { if (mbTransSucceed) aali.ExecuteNonQuery(); }
                 catch (Exception ex)
@@ -713,7 +713,7 @@ namespace LorveNia {
             }
 
             // Lines for aaog and aaoe are posted only when above zero. aaog uses the
-            // TaxDescriptionAcc from aamo when present, else aaoq/aaou.
+            // TaxDescriptionAcc from currentPurchase when present, else aaoq/aaou.
             if (aaog > 0)
             {
                 aali.Parameters[LorveNiaEnum.EMPLOYEEID.enumDescription()].Value = FrmMain.psEmployee_id;
@@ -721,7 +721,7 @@ namespace LorveNia {
                 aali.Parameters[LorveNiaEnum.TRANSACTIONDATE.enumDescription()].Value = aaDate;
                 try
                 {
-                    asProdCode = aamo[LorveNiaEnum.TaxDescriptionAcc.enumDescription()].ToString().Trim();
+                    asProdCode = currentPurchase[LorveNiaEnum.TaxDescriptionAcc.enumDescription()].ToString().Trim();
                 }
                 catch { asProdCode = ""; }
                 if (string.IsNullOrEmpty(asProdCode))
@@ -739,8 +739,8 @@ namespace LorveNia {
                 aali.Parameters[LorveNiaEnum.planMAINSTATUS.enumDescription()].Value = aaog;
                 aali.Parameters[LorveNiaEnum.TotalDebit.enumDescription()].Value = 0;
                 aali.Parameters[LorveNiaEnum.JOURNALMEMO.enumDescription()].Value = aaox;
-                aali.Parameters[LorveNiaEnum.planprojectid.enumDescription()].Value = aamo[LorveNiaEnum.planprojectid.enumDescription()];
-                aali.Parameters[LorveNiaEnum.plandepartmentcode.enumDescription()].Value = aamo[LorveNiaEnum.plandepartmentcode.enumDescription()];
+                aali.Parameters[LorveNiaEnum.planprojectid.enumDescription()].Value = currentPurchase[LorveNiaEnum.planprojectid.enumDescription()];
+                aali.Parameters[LorveNiaEnum.plandepartmentcode.enumDescription()].Value = currentPurchase[LorveNiaEnum.plandepartmentcode.enumDescription()];
                 aali.Parameters[LorveNiaEnum.TIMESTAMP.enumDescription()].Value = FrmMain.pdTimeStamp;
                 try { if (mbTransSucceed) aali.ExecuteNonQuery(); }
                 catch (Exception ex)
@@ -759,8 +759,8 @@ namespace LorveNia {
                 aali.Parameters[LorveNiaEnum.planMAINSTATUS.enumDescription()].Value = aaoe;
                 aali.Parameters[LorveNiaEnum.TotalDebit.enumDescription()].Value = 0;
                 aali.Parameters[LorveNiaEnum.JOURNALMEMO.enumDescription()].Value = aaox;
-                aali.Parameters[LorveNiaEnum.planprojectid.enumDescription()].Value = aamo[LorveNiaEnum.planprojectid.enumDescription()];
-                aali.Parameters[LorveNiaEnum.plandepartmentcode.enumDescription()].Value = aamo[LorveNiaEnum.plandepartmentcode.enumDescription()];
+                aali.Parameters[LorveNiaEnum.planprojectid.enumDescription()].Value = currentPurchase[LorveNiaEnum.planprojectid.enumDescription()];
+                aali.Parameters[LorveNiaEnum.plandepartmentcode.enumDescription()].Value = currentPurchase[LorveNiaEnum.plandepartmentcode.enumDescription()];
                 aali.Parameters[LorveNiaEnum.TIMESTAMP.enumDescription()].Value = FrmMain.pdTimeStamp;
                 try { if (mbTransSucceed) aali.ExecuteNonQuery(); }
                 catch (Exception ex)

@@ -120,15 +120,15 @@ namespace LorveNia
         }
         private void DefaultData(string code)
         {
-            DataRow pRow = dvPurchaseDetail[aanv].Row;
+            DataRow pRow = dvPurchaseDetail[detailPosition].Row;
             pRow[bv.axad(4542)] = code;
-            pRow = dvPurchaseDetail[aanv].Row;
+            pRow = dvPurchaseDetail[detailPosition].Row;
             pRow[bv.axad(53507)] = bv.axad(96524);
-            pRow = dvPurchaseDetail[aanv].Row;
+            pRow = dvPurchaseDetail[detailPosition].Row;
             pRow[bv.axad(93552)] = bv.axad(4579);
             // The header's rate is copied into the line's discount-rate column, and RefreshData
             // prefers that over a stored discount amount.
-            dvPurchaseDetail[aanv].Row[bv.axad(16512)] = dvPurchase[BindingContext[dvPurchase].Position][bv.axad(20221)];
+            dvPurchaseDetail[detailPosition].Row[bv.axad(16512)] = dvPurchase[BindingContext[dvPurchase].Position][bv.axad(20221)];
             // The shared connection is opened only if closed, and line 163 always closes it,
             // whatever its state on entry.
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed) FrmMain.ConnectionStd.Open();
@@ -143,30 +143,30 @@ namespace LorveNia
                 {
                     if (FrmMain.pbIsNoPOSODesc)
                     {
-                        dvPurchaseDetail[aanv].Row[bv.axad(4525)] = dataReader[bv.axad(4525)];
-                        dvPurchaseDetail[aanv].Row[bv.axad(17936)] = dataReader[bv.axad(59201)];
+                        dvPurchaseDetail[detailPosition].Row[bv.axad(4525)] = dataReader[bv.axad(4525)];
+                        dvPurchaseDetail[detailPosition].Row[bv.axad(17936)] = dataReader[bv.axad(59201)];
                     }
                     else if (FrmMain.pbIsEngThai)
                     {
                         if (FrmMain.psLanguage == bv.axad(4583))
-                            dvPurchaseDetail[aanv].Row[bv.axad(4525)] = dataReader[bv.axad(58531)];
+                            dvPurchaseDetail[detailPosition].Row[bv.axad(4525)] = dataReader[bv.axad(58531)];
                         else
-                            dvPurchaseDetail[aanv].Row[bv.axad(4525)] = dataReader[bv.axad(59208)];
+                            dvPurchaseDetail[detailPosition].Row[bv.axad(4525)] = dataReader[bv.axad(59208)];
                     }
                     else
-                        dvPurchaseDetail[aanv].Row[bv.axad(4525)] = dataReader[bv.axad(58531)];
+                        dvPurchaseDetail[detailPosition].Row[bv.axad(4525)] = dataReader[bv.axad(58531)];
                     // Both quantity fields start at 1. Line 144 therefore sets the line total from
                     // the same source column as the price, so a price of 250 gives a total of 250.
-                    dvPurchaseDetail[aanv].Row[bv.axad(16602)] = 1;
-                    dvPurchaseDetail[aanv].Row[bv.axad(18322)] = 1;
-                    dvPurchaseDetail[aanv].Row[bv.axad(18361)] = dataReader[bv.axad(50631)];
-                    dvPurchaseDetail[aanv].Row[bv.axad(18279)] = FrmMain.pszLocation;
-                    dvPurchaseDetail[aanv].Row[bv.axad(18387)] = dataReader[bv.axad(18387)];
-                    dvPurchaseDetail[aanv].Row[bv.axad(33108)] = dataReader[bv.axad(33108)];
-                    dvPurchaseDetail[aanv].Row[bv.axad(19815)] = dataReader[bv.axad(19815)];
-                    dvPurchaseDetail[aanv].Row[bv.axad(53722)] = dataReader[bv.axad(53722)];
-                    dvPurchaseDetail[aanv].Row[bv.axad(53514)] = dataReader[bv.axad(53514)];
-                    dvPurchaseDetail[aanv].Row[bv.axad(18336)] = dataReader[bv.axad(50631)];
+                    dvPurchaseDetail[detailPosition].Row[bv.axad(16602)] = 1;
+                    dvPurchaseDetail[detailPosition].Row[bv.axad(18322)] = 1;
+                    dvPurchaseDetail[detailPosition].Row[bv.axad(18361)] = dataReader[bv.axad(50631)];
+                    dvPurchaseDetail[detailPosition].Row[bv.axad(18279)] = FrmMain.pszLocation;
+                    dvPurchaseDetail[detailPosition].Row[bv.axad(18387)] = dataReader[bv.axad(18387)];
+                    dvPurchaseDetail[detailPosition].Row[bv.axad(33108)] = dataReader[bv.axad(33108)];
+                    dvPurchaseDetail[detailPosition].Row[bv.axad(19815)] = dataReader[bv.axad(19815)];
+                    dvPurchaseDetail[detailPosition].Row[bv.axad(53722)] = dataReader[bv.axad(53722)];
+                    dvPurchaseDetail[detailPosition].Row[bv.axad(53514)] = dataReader[bv.axad(53514)];
+                    dvPurchaseDetail[detailPosition].Row[bv.axad(18336)] = dataReader[bv.axad(50631)];
                     // A header VAT rate takes precedence. When it is empty or DBNull, the rate is
                     // looked up in dvTaxTable by the product's column. If the lookup finds nothing, the
                     // line keeps whatever rate it had.
@@ -175,16 +175,16 @@ namespace LorveNia
                         int index = dvTaxTable.Find(dataReader[bv.axad(64448)].ToString());
                         if (index != -1)
                         {
-                            dvPurchaseDetail[aanv].Row[bv.axad(17250)] = dvTaxTable[index][bv.axad(17250)];
+                            dvPurchaseDetail[detailPosition].Row[bv.axad(17250)] = dvTaxTable[index][bv.axad(17250)];
                         }
                     }
                     else
-                        dvPurchaseDetail[aanv].Row[bv.axad(17250)] = dvPurchase[BindingContext[dvPurchase].Position][bv.axad(17250)];
+                        dvPurchaseDetail[detailPosition].Row[bv.axad(17250)] = dvPurchase[BindingContext[dvPurchase].Position][bv.axad(17250)];
                 }
                 catch { }
             }
             // The edit is committed before both grids refresh so they show the new values.
-            dvPurchaseDetail[aanv].EndEdit();
+            dvPurchaseDetail[detailPosition].EndEdit();
             aawm.RefreshDataSource();
             aaxp.RefreshDataSource();
             aaom = code;
@@ -239,7 +239,7 @@ namespace LorveNia
             OdbcCommand cmdAddress = new OdbcCommand();
             cmdAddress.Connection = FrmMain.ConnectionStd;
             int pos = BindingContext[dvVendorByKey].Position;
-            aamo = (DataRowView)BindingContext[dvPurchase].Current;
+            currentPurchase = (DataRowView)BindingContext[dvPurchase].Current;
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed) FrmMain.ConnectionStd.Open();
             // Index 0 copies from the current dvVendorByKey row. Indexes 1 to 4 each query a table by the
             // key at 18157 and take only the first row found. With no row, or any other index, the
@@ -248,13 +248,13 @@ namespace LorveNia
             switch (cboAddressSource.SelectedIndex)
             {
                 case 0:
-                    aamo[bv.axad(20372)] = dvVendorByKey[pos][bv.axad(64258)];
-                    aamo[bv.axad(20449)] = dvVendorByKey[pos][bv.axad(64318)];
-                    aamo[bv.axad(20466)] = dvVendorByKey[pos][bv.axad(64308)];
-                    aamo[bv.axad(20431)] = dvVendorByKey[pos][bv.axad(64290)];
-                    aamo[bv.axad(20443)] = dvVendorByKey[pos][bv.axad(64292)];
-                    aamo[bv.axad(20277)] = dvVendorByKey[pos][bv.axad(64464)];
-                    aamo[bv.axad(20225)] = dvVendorByKey[pos][bv.axad(64452)];
+                    currentPurchase[bv.axad(20372)] = dvVendorByKey[pos][bv.axad(64258)];
+                    currentPurchase[bv.axad(20449)] = dvVendorByKey[pos][bv.axad(64318)];
+                    currentPurchase[bv.axad(20466)] = dvVendorByKey[pos][bv.axad(64308)];
+                    currentPurchase[bv.axad(20431)] = dvVendorByKey[pos][bv.axad(64290)];
+                    currentPurchase[bv.axad(20443)] = dvVendorByKey[pos][bv.axad(64292)];
+                    currentPurchase[bv.axad(20277)] = dvVendorByKey[pos][bv.axad(64464)];
+                    currentPurchase[bv.axad(20225)] = dvVendorByKey[pos][bv.axad(64452)];
                     break;
                 case 1:
                     // A quote in the key is doubled so it is read as part of the string literal
@@ -265,13 +265,13 @@ namespace LorveNia
                     {
                         try
                         {
-                            aamo[bv.axad(20372)] = dataReader[bv.axad(59306)];
-                            aamo[bv.axad(20449)] = dataReader[bv.axad(59308)];
-                            aamo[bv.axad(20466)] = dataReader[bv.axad(58970)];
-                            aamo[bv.axad(20431)] = dataReader[bv.axad(58960)];
-                            aamo[bv.axad(20443)] = dataReader[bv.axad(58954)];
-                            aamo[bv.axad(20277)] = dataReader[bv.axad(58957)];
-                            aamo[bv.axad(20225)] = dataReader[bv.axad(59002)];
+                            currentPurchase[bv.axad(20372)] = dataReader[bv.axad(59306)];
+                            currentPurchase[bv.axad(20449)] = dataReader[bv.axad(59308)];
+                            currentPurchase[bv.axad(20466)] = dataReader[bv.axad(58970)];
+                            currentPurchase[bv.axad(20431)] = dataReader[bv.axad(58960)];
+                            currentPurchase[bv.axad(20443)] = dataReader[bv.axad(58954)];
+                            currentPurchase[bv.axad(20277)] = dataReader[bv.axad(58957)];
+                            currentPurchase[bv.axad(20225)] = dataReader[bv.axad(59002)];
                         }
                         catch { }
                     }
@@ -284,13 +284,13 @@ namespace LorveNia
                     {
                         try
                         {
-                            aamo[bv.axad(20372)] = dataReader[bv.axad(59072)];
-                            aamo[bv.axad(20449)] = dataReader[bv.axad(59130)];
-                            aamo[bv.axad(20466)] = dataReader[bv.axad(59120)];
-                            aamo[bv.axad(20431)] = dataReader[bv.axad(59118)];
-                            aamo[bv.axad(20443)] = dataReader[bv.axad(59104)];
-                            aamo[bv.axad(20277)] = dataReader[bv.axad(59035)];
-                            aamo[bv.axad(20225)] = dataReader[bv.axad(59024)];
+                            currentPurchase[bv.axad(20372)] = dataReader[bv.axad(59072)];
+                            currentPurchase[bv.axad(20449)] = dataReader[bv.axad(59130)];
+                            currentPurchase[bv.axad(20466)] = dataReader[bv.axad(59120)];
+                            currentPurchase[bv.axad(20431)] = dataReader[bv.axad(59118)];
+                            currentPurchase[bv.axad(20443)] = dataReader[bv.axad(59104)];
+                            currentPurchase[bv.axad(20277)] = dataReader[bv.axad(59035)];
+                            currentPurchase[bv.axad(20225)] = dataReader[bv.axad(59024)];
                         }
                         catch { }
                     }
@@ -303,13 +303,13 @@ namespace LorveNia
                     {
                         try
                         {
-                            aamo[bv.axad(20372)] = dataReader[bv.axad(57630)];
-                            aamo[bv.axad(20449)] = dataReader[bv.axad(57616)];
-                            aamo[bv.axad(20466)] = dataReader[bv.axad(57614)];
-                            aamo[bv.axad(20431)] = dataReader[bv.axad(57604)];
-                            aamo[bv.axad(20443)] = dataReader[bv.axad(57662)];
-                            aamo[bv.axad(20277)] = dataReader[bv.axad(57649)];
-                            aamo[bv.axad(20225)] = dataReader[bv.axad(57646)];
+                            currentPurchase[bv.axad(20372)] = dataReader[bv.axad(57630)];
+                            currentPurchase[bv.axad(20449)] = dataReader[bv.axad(57616)];
+                            currentPurchase[bv.axad(20466)] = dataReader[bv.axad(57614)];
+                            currentPurchase[bv.axad(20431)] = dataReader[bv.axad(57604)];
+                            currentPurchase[bv.axad(20443)] = dataReader[bv.axad(57662)];
+                            currentPurchase[bv.axad(20277)] = dataReader[bv.axad(57649)];
+                            currentPurchase[bv.axad(20225)] = dataReader[bv.axad(57646)];
                         }
                         catch { }
                     }
@@ -322,20 +322,20 @@ namespace LorveNia
                     {
                         try
                         {
-                            aamo[bv.axad(20372)] = dataReader[bv.axad(57780)];
-                            aamo[bv.axad(20449)] = dataReader[bv.axad(57774)];
-                            aamo[bv.axad(20466)] = dataReader[bv.axad(57764)];
-                            aamo[bv.axad(20431)] = dataReader[bv.axad(57426)];
-                            aamo[bv.axad(20443)] = dataReader[bv.axad(57428)];
-                            aamo[bv.axad(20277)] = dataReader[bv.axad(57423)];
-                            aamo[bv.axad(20225)] = dataReader[bv.axad(57412)];
+                            currentPurchase[bv.axad(20372)] = dataReader[bv.axad(57780)];
+                            currentPurchase[bv.axad(20449)] = dataReader[bv.axad(57774)];
+                            currentPurchase[bv.axad(20466)] = dataReader[bv.axad(57764)];
+                            currentPurchase[bv.axad(20431)] = dataReader[bv.axad(57426)];
+                            currentPurchase[bv.axad(20443)] = dataReader[bv.axad(57428)];
+                            currentPurchase[bv.axad(20277)] = dataReader[bv.axad(57423)];
+                            currentPurchase[bv.axad(20225)] = dataReader[bv.axad(57412)];
                         }
                         catch { }
                     }
                     dataReader.Close();
                     break;
             }
-            aamo.EndEdit();
+            currentPurchase.EndEdit();
             aanc = true;
             FrmMain.ConnectionStd.Close();
             UpdateDisplay();

@@ -80,7 +80,7 @@ namespace LorveNia
             this.BindingContext[TableS].Position = 0;
 
             // Only the first DA_MTD row for the document is used as the header.
-            aamo = (DataRowView)this.BindingContext[TableS].Current;
+            currentPurchase = (DataRowView)this.BindingContext[TableS].Current;
 
             // comP is reused with its memo_no parameter already added. ODBC binds ? markers by
             // position, so memo_no must stay ahead of it_code.
@@ -121,27 +121,27 @@ namespace LorveNia
 
             // -1 when the customer code is not in dvVendor. Every page row then goes without a
             // customer address.
-            i3 = dvVendor.Find(aamo["cus_no"]);
+            i3 = dvVendor.Find(currentPurchase["cus_no"]);
 
             FrmMain.SetCompanyAddress(dvPOReport[iC].Row);
 
-            dvPOReport[iC]["memo_no"] = aamo["memo_no"];
-            dvPOReport[iC]["date"] = aamo["date"];
-            dvPOReport[iC]["cus_no"] = aamo["cus_no"];
-            dvPOReport[iC]["cus_chn"] = aamo["cus_chn"];
-            dvPOReport[iC]["emp_no"] = aamo["emp_no"];
+            dvPOReport[iC]["memo_no"] = currentPurchase["memo_no"];
+            dvPOReport[iC]["date"] = currentPurchase["date"];
+            dvPOReport[iC]["cus_no"] = currentPurchase["cus_no"];
+            dvPOReport[iC]["cus_chn"] = currentPurchase["cus_chn"];
+            dvPOReport[iC]["emp_no"] = currentPurchase["emp_no"];
 
             if (i3 != -1)
             {
                 FrmMain.SetCustomerAddress(dvPOReport[iC].Row, dvVendor[i3].Row);
             }
 
-            FrmMain.SetShipAddress(dvPOReport[iC].Row, aamo.Row);
+            FrmMain.SetShipAddress(dvPOReport[iC].Row, currentPurchase.Row);
 
-            aakq.Parameters["memo_no"].Value = aamo["memo_no"];
-            comTemp.Parameters["memo_no"].Value = aamo["memo_no"];
-            comP.Parameters["memo_no"].Value = aamo["memo_no"];
-            comU.Parameters["memo_no"].Value = aamo["memo_no"];
+            aakq.Parameters["memo_no"].Value = currentPurchase["memo_no"];
+            comTemp.Parameters["memo_no"].Value = currentPurchase["memo_no"];
+            comP.Parameters["memo_no"].Value = currentPurchase["memo_no"];
+            comU.Parameters["memo_no"].Value = currentPurchase["memo_no"];
 
             // The highest OrderNumber for this document tells how many lines to expect, so no page
             // break is made after the last line. At least one MT_MTD row must match and its
@@ -299,18 +299,18 @@ namespace LorveNia
                             iC = this.BindingContext[dvPOReport].Position;
                             FrmMain.SetCompanyAddress(dvPOReport[iC].Row);
 
-                            dvPOReport[iC]["memo_no"] = aamo["memo_no"];
-                            dvPOReport[iC]["date"] = aamo["date"];
-                            dvPOReport[iC]["cus_no"] = aamo["cus_no"];
-                            dvPOReport[iC]["cus_chn"] = aamo["cus_chn"];
-                            dvPOReport[iC]["emp_no"] = aamo["emp_no"];
+                            dvPOReport[iC]["memo_no"] = currentPurchase["memo_no"];
+                            dvPOReport[iC]["date"] = currentPurchase["date"];
+                            dvPOReport[iC]["cus_no"] = currentPurchase["cus_no"];
+                            dvPOReport[iC]["cus_chn"] = currentPurchase["cus_chn"];
+                            dvPOReport[iC]["emp_no"] = currentPurchase["emp_no"];
 
                             if (i3 != -1)
                             {
                                 FrmMain.SetCustomerAddress(dvPOReport[iC].Row, dvVendor[i3].Row);
                             }
 
-                            FrmMain.SetShipAddress(dvPOReport[iC].Row, aamo.Row);
+                            FrmMain.SetShipAddress(dvPOReport[iC].Row, currentPurchase.Row);
                             iLine = 1;
                         }
                     }
@@ -393,18 +393,18 @@ namespace LorveNia
                             iC = this.BindingContext[dvPOReport].Position;
                             FrmMain.SetCompanyAddress(dvPOReport[iC].Row);
 
-                            dvPOReport[iC]["memo_no"] = aamo["memo_no"];
-                            dvPOReport[iC]["date"] = aamo["date"];
-                            dvPOReport[iC]["cus_no"] = aamo["cus_no"];
-                            dvPOReport[iC]["cus_chn"] = aamo["cus_chn"];
-                            dvPOReport[iC]["emp_no"] = aamo["emp_no"];
+                            dvPOReport[iC]["memo_no"] = currentPurchase["memo_no"];
+                            dvPOReport[iC]["date"] = currentPurchase["date"];
+                            dvPOReport[iC]["cus_no"] = currentPurchase["cus_no"];
+                            dvPOReport[iC]["cus_chn"] = currentPurchase["cus_chn"];
+                            dvPOReport[iC]["emp_no"] = currentPurchase["emp_no"];
 
                             if (i3 != -1)
                             {
                                 FrmMain.SetCustomerAddress(dvPOReport[iC].Row, dvVendor[i3].Row);
                             }
 
-                            FrmMain.SetShipAddress(dvPOReport[iC].Row, aamo.Row);
+                            FrmMain.SetShipAddress(dvPOReport[iC].Row, currentPurchase.Row);
                             // Set to 0 because the increment below brings it to 1 for the next
                             // lot.
                             iLine = 0;
@@ -465,18 +465,18 @@ namespace LorveNia
                     iC = this.BindingContext[dvPOReport].Position;
                     FrmMain.SetCompanyAddress(dvPOReport[iC].Row);
 
-                    dvPOReport[iC]["memo_no"] = aamo["memo_no"];
-                    dvPOReport[iC]["date"] = aamo["date"];
-                    dvPOReport[iC]["cus_no"] = aamo["cus_no"];
-                    dvPOReport[iC]["cus_chn"] = aamo["cus_chn"];
-                    dvPOReport[iC]["emp_no"] = aamo["emp_no"];
+                    dvPOReport[iC]["memo_no"] = currentPurchase["memo_no"];
+                    dvPOReport[iC]["date"] = currentPurchase["date"];
+                    dvPOReport[iC]["cus_no"] = currentPurchase["cus_no"];
+                    dvPOReport[iC]["cus_chn"] = currentPurchase["cus_chn"];
+                    dvPOReport[iC]["emp_no"] = currentPurchase["emp_no"];
 
                     if (i3 != -1)
                     {
                         FrmMain.SetCustomerAddress(dvPOReport[iC].Row, dvVendor[i3].Row);
                     }
 
-                    FrmMain.SetShipAddress(dvPOReport[iC].Row, aamo.Row);
+                    FrmMain.SetShipAddress(dvPOReport[iC].Row, currentPurchase.Row);
                     iLine = 0;
                 }
                 iLine++;
@@ -488,7 +488,7 @@ namespace LorveNia
             try
             {
                 // A null or non-boolean value counts as not income-tax.
-                isinc = (Boolean)aamo["is_income_tax"];
+                isinc = (Boolean)currentPurchase["is_income_tax"];
             }
             catch
             {
@@ -502,13 +502,13 @@ namespace LorveNia
             {
                 // Unboxing needs an exact Double, so a null or any other numeric type leaves the
                 // amount at 0.
-                dMoney = (Double)aamo["tax_amt"];
+                dMoney = (Double)currentPurchase["tax_amt"];
             }
             catch { }
 
             try
             {
-                dOutgoingTax = (Double)aamo["otax_risk_amt"];
+                dOutgoingTax = (Double)currentPurchase["otax_risk_amt"];
             }
             catch { }
 
@@ -522,13 +522,13 @@ namespace LorveNia
                 dOut -= dMoney;
             }
             // Totals and the final page number go only on the last page row.
-            dvPOReport[iC]["ggs_name"] = aamo["ggs_name"];
-            dvPOReport[iC]["tax_amt"] = aamo["tax_amt"];
-            dvPOReport[iC]["otax_risk_amt"] = aamo["otax_risk_amt"];
+            dvPOReport[iC]["ggs_name"] = currentPurchase["ggs_name"];
+            dvPOReport[iC]["tax_amt"] = currentPurchase["tax_amt"];
+            dvPOReport[iC]["otax_risk_amt"] = currentPurchase["otax_risk_amt"];
             dvPOReport[iC]["npTaxAmt"] = dOut;
-            dvPOReport[iC]["total"] = aamo["total"];
+            dvPOReport[iC]["total"] = currentPurchase["total"];
             dvPOReport[iC]["isnumber"] = iAutoDelete;
-            dvPOReport[iC]["CTotalAmount"] = aamr.StrNumber(aamo["total"].ToString().Trim(), aamo["cur_code"]);
+            dvPOReport[iC]["CTotalAmount"] = aamr.StrNumber(currentPurchase["total"].ToString().Trim(), currentPurchase["cur_code"]);
             dvPOReport[iC]["SumQuantity"] = dSumQuantity;
             dvPOReport[iC]["TaxMoney2"] = dSumQuantity2;
 
@@ -552,18 +552,18 @@ namespace LorveNia
             iC = this.BindingContext[dvPOReport].Position;
             FrmMain.SetCompanyAddress(dvPOReport[iC].Row);
 
-            dvPOReport[iC]["memo_no"] = aamo["memo_no"];
-            dvPOReport[iC]["date"] = aamo["date"];
-            dvPOReport[iC]["cus_no"] = aamo["cus_no"];
-            dvPOReport[iC]["cus_chn"] = aamo["cus_chn"];
-            dvPOReport[iC]["emp_no"] = aamo["emp_no"];
+            dvPOReport[iC]["memo_no"] = currentPurchase["memo_no"];
+            dvPOReport[iC]["date"] = currentPurchase["date"];
+            dvPOReport[iC]["cus_no"] = currentPurchase["cus_no"];
+            dvPOReport[iC]["cus_chn"] = currentPurchase["cus_chn"];
+            dvPOReport[iC]["emp_no"] = currentPurchase["emp_no"];
 
             if (i3 != -1)
             {
                 FrmMain.SetCustomerAddress(dvPOReport[iC].Row, dvVendor[i3].Row);
             }
 
-            FrmMain.SetShipAddress(dvPOReport[iC].Row, aamo.Row);
+            FrmMain.SetShipAddress(dvPOReport[iC].Row, currentPurchase.Row);
             return iC;
         }
 
@@ -772,7 +772,7 @@ namespace LorveNia
 
             this.BindingContext[TableS].Position = 0;
 
-            aamo = (DataRowView)this.BindingContext[TableS].Current;
+            currentPurchase = (DataRowView)this.BindingContext[TableS].Current;
 
             int iC, i3, i4;
             double dSumOut = 0;
@@ -800,7 +800,7 @@ namespace LorveNia
 
             FrmMain.SetCompanyAddress(dvPurchaseR[iC].Row);
 
-            i3 = dvVendor.Find(aamo["cus_no"]);
+            i3 = dvVendor.Find(currentPurchase["cus_no"]);
             if (i3 != -1)
             {
                 FrmMain.SetVendorAddressS(dvPurchaseR[iC].Row, dvVendor[i3].Row);
@@ -810,37 +810,37 @@ namespace LorveNia
             {
                 // If total or tax_amt is null or not stored as Double, the cast throws and
                 // npTaxAmt stays 0.
-                dSumOut = (Double)aamo["total"] - (Double)aamo["tax_amt"];
+                dSumOut = (Double)currentPurchase["total"] - (Double)currentPurchase["tax_amt"];
             }
             catch { }
 
-            dvPurchaseR[iC]["memo_no"] = aamo["memo_no"];
-            dvPurchaseR[iC]["date"] = aamo["date"];
-            dvPurchaseR[iC]["date_y"] = aamo["date_y"];
-            dvPurchaseR[iC]["date_m"] = aamo["date_m"];
-            dvPurchaseR[iC]["date_d"] = aamo["date_d"];
-            dvPurchaseR[iC]["otax_risk_amt"] = aamo["otax_risk_amt"];
-            dvPurchaseR[iC]["tax_amt"] = aamo["tax_amt"];
-            dvPurchaseR[iC]["VatRate"] = aamo["VatRate"];
-            dvPurchaseR[iC]["ggs_name"] = aamo["ggs_name"];
-            dvPurchaseR[iC]["arr_date"] = aamo["arr_date"];
+            dvPurchaseR[iC]["memo_no"] = currentPurchase["memo_no"];
+            dvPurchaseR[iC]["date"] = currentPurchase["date"];
+            dvPurchaseR[iC]["date_y"] = currentPurchase["date_y"];
+            dvPurchaseR[iC]["date_m"] = currentPurchase["date_m"];
+            dvPurchaseR[iC]["date_d"] = currentPurchase["date_d"];
+            dvPurchaseR[iC]["otax_risk_amt"] = currentPurchase["otax_risk_amt"];
+            dvPurchaseR[iC]["tax_amt"] = currentPurchase["tax_amt"];
+            dvPurchaseR[iC]["VatRate"] = currentPurchase["VatRate"];
+            dvPurchaseR[iC]["ggs_name"] = currentPurchase["ggs_name"];
+            dvPurchaseR[iC]["arr_date"] = currentPurchase["arr_date"];
             dvPurchaseR[iC]["npTaxAmt"] = dSumOut;
-            dvPurchaseR[iC]["total"] = aamo["total"];
-            dvPurchaseR[iC]["cus_chn"] = aamo["cus_chn"];
-            dvPurchaseR[iC]["source"] = aamo["source"];
+            dvPurchaseR[iC]["total"] = currentPurchase["total"];
+            dvPurchaseR[iC]["cus_chn"] = currentPurchase["cus_chn"];
+            dvPurchaseR[iC]["source"] = currentPurchase["source"];
             dvPurchaseR[iC]["TaxMoney"] = aaoe;
             dvPurchaseR[iC]["NoTaxMoney"] = aaoa - aaoe;
             dvPurchaseR[iC]["SumMoney"] = aaoa;
-            dvPurchaseR[iC]["pay_code"] = FrmMain.GetDescription(aamo["pay_code"].ToString().Trim(), aapm);
-            dvPurchaseR[iC]["cur_code"] = FrmMain.GetDescription(aamo["cur_code"].ToString().Trim(), aapt);
-            dvPurchaseR[iC]["CTotal"] = aamr.StrNumber(aamo["total"].ToString(), aamo["cur_code"]);
-            dvPurchaseR[iC]["CSumMoney"] = aamr.StrNumber(aaoa.ToString("#,##0.00"), aamo["cur_code"]);
-            dvPurchaseR[iC]["memo"] = aamo["memo"];
-            dvPurchaseR[iC]["emp_no"] = aamo["emp_no"];
+            dvPurchaseR[iC]["pay_code"] = FrmMain.GetDescription(currentPurchase["pay_code"].ToString().Trim(), aapm);
+            dvPurchaseR[iC]["cur_code"] = FrmMain.GetDescription(currentPurchase["cur_code"].ToString().Trim(), aapt);
+            dvPurchaseR[iC]["CTotal"] = aamr.StrNumber(currentPurchase["total"].ToString(), currentPurchase["cur_code"]);
+            dvPurchaseR[iC]["CSumMoney"] = aamr.StrNumber(aaoa.ToString("#,##0.00"), currentPurchase["cur_code"]);
+            dvPurchaseR[iC]["memo"] = currentPurchase["memo"];
+            dvPurchaseR[iC]["emp_no"] = currentPurchase["emp_no"];
 
             dvPurchaseR[iC].EndEdit();
 
-            aakq.Parameters["memo_no"].Value = aamo["memo_no"];
+            aakq.Parameters["memo_no"].Value = currentPurchase["memo_no"];
             dataReader = aakq.ExecuteReader();
 
             string sUnit;
@@ -877,7 +877,7 @@ namespace LorveNia
                 }
                 dSumQuantity2 += dQuantity;
 
-                dvPurchaseDetailR[iC]["memo_no"] = aamo["memo_no"];
+                dvPurchaseDetailR[iC]["memo_no"] = currentPurchase["memo_no"];
                 dvPurchaseDetailR[iC]["it_code"] = dataReader["it_code"];
                 dvPurchaseDetailR[iC]["remark"] = dataReader["remark"];
                 dvPurchaseDetailR[iC]["Quantity"] = dataReader["Quantity"];

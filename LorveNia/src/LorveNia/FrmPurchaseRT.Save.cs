@@ -20,7 +20,7 @@ namespace LorveNia
 			string serverText = string.Empty;
 			string localText = string.Empty;
 			this.aamd.Transaction = FrmMain.pTransaction;
-			this.aamd.Parameters[(bv.axad(36886))].Value = this.aamo[(bv.axad(36886))];
+			this.aamd.Parameters[(bv.axad(36886))].Value = this.currentPurchase[(bv.axad(36886))];
 			// The lookup runs inside FrmMain.pTransaction, so it sees what this transaction has
 			// already written.
 			this.dataReader = this.aamd.ExecuteReader();
@@ -30,7 +30,7 @@ namespace LorveNia
 				{
 					// Column 0 of the reader is the server stamp. The local stamp comes from the
 					// loaded row.
-					localStamp = (DateTime)this.aamo[(bv.axad(36750))];
+					localStamp = (DateTime)this.currentPurchase[(bv.axad(36750))];
 					this.dataReader.Read();
 					serverStamp = this.dataReader.GetDateTime(0);
 					lastEditor = this.dataReader[(bv.axad(36834))].ToString();
@@ -48,72 +48,72 @@ namespace LorveNia
 			// shows count as a conflict.
 			serverText = serverStamp.ToString(bv.axad(63509));
 			localText = localStamp.ToString(bv.axad(63509));
-			// The form's dates and flag are copied into aamo first, because the parameters below
-			// read them from aamo, not from the controls.
-			this.aamo[bv.axad(98009)] = this.aash.Value.Date;
-			this.aamo[bv.axad(57337)] = this.aasl.Checked;
-			this.aamo[bv.axad(57324)] = this.dtpDocumentDate.Value.Date;
-			this.aamo[bv.axad(32655)] = this.dtpDueDate.Value.Date;
-			this.aamo[bv.axad(16723)] = this.aaoi;
+			// The form's dates and flag are copied into currentPurchase first, because the parameters below
+			// read them from currentPurchase, not from the controls.
+			this.currentPurchase[bv.axad(98009)] = this.aash.Value.Date;
+			this.currentPurchase[bv.axad(57337)] = this.aasl.Checked;
+			this.currentPurchase[bv.axad(57324)] = this.dtpDocumentDate.Value.Date;
+			this.currentPurchase[bv.axad(32655)] = this.dtpDueDate.Value.Date;
+			this.currentPurchase[bv.axad(16723)] = this.aaoi;
 			// EndEdit commits the pending edits so the parameter reads below see the new values.
-			this.aamo.EndEdit();
+			this.currentPurchase.EndEdit();
 			this.cmdUpdateHeader.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
-			this.cmdUpdateHeader.Parameters[(bv.axad(57337))].Value = this.aamo[(bv.axad(57337))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(57337))].Value = this.currentPurchase[(bv.axad(57337))];
 			this.cmdUpdateHeader.Parameters[(bv.axad(18157))].Value = this.aaol;
-			this.cmdUpdateHeader.Parameters[(bv.axad(20400))].Value = this.aamo[(bv.axad(20400))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(16512))].Value = this.aamo[(bv.axad(16512))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(16555))].Value = this.aamo[(bv.axad(16555))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(20099))].Value = this.aamo[(bv.axad(20099))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(94122))].Value = this.aamo[(bv.axad(94122))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(32655))].Value = this.aamo[(bv.axad(32655))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(20122))].Value = this.aamo[(bv.axad(20122))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(16780))].Value = this.aamo[(bv.axad(16780))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(57328))].Value = this.aamo[(bv.axad(57328))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(20221))].Value = this.aamo[(bv.axad(20221))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(64495))].Value = this.aamo[(bv.axad(64495))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(36219))].Value = this.aamo[(bv.axad(36219))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(97854))].Value = this.aamo[(bv.axad(97854))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(32867))].Value = this.aamo[(bv.axad(32867))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(18393))].Value = this.aamo[(bv.axad(18393))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(97968))].Value = this.aamo[(bv.axad(97968))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(98009))].Value = this.aamo[(bv.axad(98009))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(57324))].Value = this.aamo[(bv.axad(57324))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(97826))].Value = this.aamo[(bv.axad(97826))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(98000))].Value = this.aamo[(bv.axad(98000))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(16761))].Value = this.aamo[(bv.axad(16761))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(16723))].Value = this.aamo[(bv.axad(16723))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(97846))].Value = this.aamo[(bv.axad(97846))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(18874))].Value = this.aamo[(bv.axad(18874))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(93508))].Value = this.aamo[(bv.axad(93508))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(94115))].Value = this.aamo[(bv.axad(94115))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20400))].Value = this.currentPurchase[(bv.axad(20400))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(16512))].Value = this.currentPurchase[(bv.axad(16512))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(16555))].Value = this.currentPurchase[(bv.axad(16555))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20099))].Value = this.currentPurchase[(bv.axad(20099))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(94122))].Value = this.currentPurchase[(bv.axad(94122))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(32655))].Value = this.currentPurchase[(bv.axad(32655))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20122))].Value = this.currentPurchase[(bv.axad(20122))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(16780))].Value = this.currentPurchase[(bv.axad(16780))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(57328))].Value = this.currentPurchase[(bv.axad(57328))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20221))].Value = this.currentPurchase[(bv.axad(20221))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(64495))].Value = this.currentPurchase[(bv.axad(64495))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(36219))].Value = this.currentPurchase[(bv.axad(36219))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(97854))].Value = this.currentPurchase[(bv.axad(97854))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(32867))].Value = this.currentPurchase[(bv.axad(32867))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(18393))].Value = this.currentPurchase[(bv.axad(18393))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(97968))].Value = this.currentPurchase[(bv.axad(97968))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(98009))].Value = this.currentPurchase[(bv.axad(98009))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(57324))].Value = this.currentPurchase[(bv.axad(57324))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(97826))].Value = this.currentPurchase[(bv.axad(97826))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(98000))].Value = this.currentPurchase[(bv.axad(98000))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(16761))].Value = this.currentPurchase[(bv.axad(16761))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(16723))].Value = this.currentPurchase[(bv.axad(16723))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(97846))].Value = this.currentPurchase[(bv.axad(97846))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(18874))].Value = this.currentPurchase[(bv.axad(18874))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(93508))].Value = this.currentPurchase[(bv.axad(93508))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(94115))].Value = this.currentPurchase[(bv.axad(94115))];
 			this.cmdUpdateHeader.Parameters[(bv.axad(93552))].Value = this.aaoj;
-			this.cmdUpdateHeader.Parameters[(bv.axad(19586))].Value = this.aamo[(bv.axad(19586))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(20449))].Value = this.aamo[(bv.axad(20449))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(20466))].Value = this.aamo[(bv.axad(20466))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(20431))].Value = this.aamo[(bv.axad(20431))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(20351))].Value = this.aamo[(bv.axad(20351))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(97922))].Value = this.aamo[(bv.axad(97922))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(20372))].Value = this.aamo[(bv.axad(20372))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(20225))].Value = this.aamo[(bv.axad(20225))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(35895))].Value = this.aamo[(bv.axad(35895))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(20443))].Value = this.aamo[(bv.axad(20443))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(57232))].Value = this.aamo[(bv.axad(57232))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(19620))].Value = this.aamo[(bv.axad(19620))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(20277))].Value = this.aamo[(bv.axad(20277))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(17250))].Value = this.aamo[(bv.axad(17250))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(49854))].Value = this.aamo[(bv.axad(49854))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(16814))].Value = this.aamo[(bv.axad(16814))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(20148))].Value = this.aamo[(bv.axad(20148))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(33737))].Value = this.aamo[(bv.axad(33737))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(33685))].Value = this.aamo[(bv.axad(33685))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(33542))].Value = this.aamo[(bv.axad(33542))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(57267))].Value = this.aamo[(bv.axad(57267))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(57256))].Value = this.aamo[(bv.axad(57256))];
-			this.cmdUpdateHeader.Parameters[(bv.axad(57249))].Value = this.aamo[(bv.axad(57249))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(19586))].Value = this.currentPurchase[(bv.axad(19586))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20449))].Value = this.currentPurchase[(bv.axad(20449))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20466))].Value = this.currentPurchase[(bv.axad(20466))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20431))].Value = this.currentPurchase[(bv.axad(20431))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20351))].Value = this.currentPurchase[(bv.axad(20351))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(97922))].Value = this.currentPurchase[(bv.axad(97922))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20372))].Value = this.currentPurchase[(bv.axad(20372))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20225))].Value = this.currentPurchase[(bv.axad(20225))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(35895))].Value = this.currentPurchase[(bv.axad(35895))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20443))].Value = this.currentPurchase[(bv.axad(20443))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(57232))].Value = this.currentPurchase[(bv.axad(57232))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(19620))].Value = this.currentPurchase[(bv.axad(19620))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20277))].Value = this.currentPurchase[(bv.axad(20277))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(17250))].Value = this.currentPurchase[(bv.axad(17250))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(49854))].Value = this.currentPurchase[(bv.axad(49854))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(16814))].Value = this.currentPurchase[(bv.axad(16814))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(20148))].Value = this.currentPurchase[(bv.axad(20148))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(33737))].Value = this.currentPurchase[(bv.axad(33737))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(33685))].Value = this.currentPurchase[(bv.axad(33685))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(33542))].Value = this.currentPurchase[(bv.axad(33542))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(57267))].Value = this.currentPurchase[(bv.axad(57267))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(57256))].Value = this.currentPurchase[(bv.axad(57256))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(57249))].Value = this.currentPurchase[(bv.axad(57249))];
 			// Writes FrmMain.pdTimeStamp, not the loaded stamp. Later saves from other forms
 			// compare against this value.
 			this.cmdUpdateHeader.Parameters[(bv.axad(36750))].Value = FrmMain.pdTimeStamp;
-			this.cmdUpdateHeader.Parameters[(bv.axad(36886))].Value = this.aamo[(bv.axad(36886))];
+			this.cmdUpdateHeader.Parameters[(bv.axad(36886))].Value = this.currentPurchase[(bv.axad(36886))];
 			if (serverText == localText)
 			{
 				try
@@ -201,7 +201,7 @@ namespace LorveNia
 				{
 					// Editing an Added row leaves it Added. It stays in this filtered view, and
 					// the row indexes do not shift during the loop.
-					this.dvPurchaseDetail[row][(bv.axad(18393))] = this.aamo[(bv.axad(18393))];
+					this.dvPurchaseDetail[row][(bv.axad(18393))] = this.currentPurchase[(bv.axad(18393))];
 					this.dvPurchaseDetail[row].EndEdit();
 				}
 				this.cmdInsertLine.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
@@ -216,7 +216,7 @@ namespace LorveNia
 				this.cmdInsertLine.Parameters[(bv.axad(53507))].Value = this.dvPurchaseDetail[row][(bv.axad(53507))];
 				this.cmdInsertLine.Parameters[(bv.axad(18279))].Value = this.dvPurchaseDetail[row][(bv.axad(18279))];
 				this.cmdInsertLine.Parameters[(bv.axad(98009))].Value = this.dtpDocumentDate.Value.Date;
-				this.cmdInsertLine.Parameters[(bv.axad(40268))].Value = this.aamo[(bv.axad(40268))];
+				this.cmdInsertLine.Parameters[(bv.axad(40268))].Value = this.currentPurchase[(bv.axad(40268))];
 				this.cmdInsertLine.Parameters[(bv.axad(36219))].Value = false;
 				this.cmdInsertLine.Parameters[(bv.axad(16602))].Value = this.dvPurchaseDetail[row][(bv.axad(16602))];
 				this.cmdInsertLine.Parameters[(bv.axad(16636))].Value = this.dvPurchaseDetail[row][(bv.axad(16636))];
@@ -271,7 +271,7 @@ namespace LorveNia
 				this.cmdUpdateLine.Parameters[(bv.axad(53507))].Value = this.dvPurchaseDetail[row][(bv.axad(53507))];
 				this.cmdUpdateLine.Parameters[(bv.axad(18279))].Value = this.dvPurchaseDetail[row][(bv.axad(18279))];
 				this.cmdUpdateLine.Parameters[(bv.axad(98009))].Value = this.dtpDocumentDate.Value.Date;
-				this.cmdUpdateLine.Parameters[(bv.axad(40268))].Value = this.aamo[(bv.axad(40268))];
+				this.cmdUpdateLine.Parameters[(bv.axad(40268))].Value = this.currentPurchase[(bv.axad(40268))];
 				this.cmdUpdateLine.Parameters[(bv.axad(36219))].Value = false;
 				this.cmdUpdateLine.Parameters[(bv.axad(16602))].Value = this.dvPurchaseDetail[row][(bv.axad(16602))];
 				this.cmdUpdateLine.Parameters[(bv.axad(16636))].Value = this.dvPurchaseDetail[row][(bv.axad(16636))];
@@ -495,7 +495,7 @@ namespace LorveNia
 			for (int row = 0; row < count; row++)
 			{
 				this.cmdUpdateFlags.Parameters[(bv.axad(36834))].Value = FrmMain.psEmployee_id;
-				this.cmdUpdateFlags.Parameters[(bv.axad(314254))].Value = this.aamo[(bv.axad(40268))];
+				this.cmdUpdateFlags.Parameters[(bv.axad(314254))].Value = this.currentPurchase[(bv.axad(40268))];
 				this.cmdUpdateFlags.Parameters[(bv.axad(50454))].Value = this.dvInventorySerial[row][(bv.axad(50454))];
 				// Both flags follow the aasl checkbox, the same flag that was stored in the
 				// header.
@@ -645,7 +645,7 @@ namespace LorveNia
 					this.aakw.Parameters[(bv.axad(53514))].Value = this.dvPurchaseDetail[row][(bv.axad(53514))];
 					this.aakw.Parameters[(bv.axad(18279))].Value = this.dvPurchaseDetail[row][(bv.axad(18279))];
 					this.aakw.Parameters[(bv.axad(98009))].Value = this.dtpDocumentDate.Value.Date;
-					this.aakw.Parameters[(bv.axad(40268))].Value = this.aamo[(bv.axad(40268))];
+					this.aakw.Parameters[(bv.axad(40268))].Value = this.currentPurchase[(bv.axad(40268))];
 					this.aakw.Parameters[(bv.axad(36219))].Value = true;
 					this.aakw.Parameters[(bv.axad(16602))].Value = this.dvPurchaseDetail[row][(bv.axad(16602))];
 					this.aakw.Parameters[(bv.axad(16636))].Value = this.dvPurchaseDetail[row][(bv.axad(16636))];

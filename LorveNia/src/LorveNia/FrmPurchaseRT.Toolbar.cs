@@ -437,7 +437,7 @@ namespace LorveNia
 			FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(System.Data.IsolationLevel.ReadCommitted);
 			// InsertReceipt writes through this row view, so it must point at the current row
 			// before that call.
-			this.aamo = (System.Data.DataRowView)this.BindingContext[this.dvPurchase].Current;
+			this.currentPurchase = (System.Data.DataRowView)this.BindingContext[this.dvPurchase].Current;
 			if (this.isAdding)
 			{
 				this.cmdInsertHeader.Transaction = FrmMain.pTransaction;
@@ -589,63 +589,63 @@ namespace LorveNia
 		{
 			// Dates are written into the row without their time part first, so the parameters
 			// below read the stored values.
-			this.aamo[bv.axad(98009)] = this.aash.Value.Date;
-			this.aamo[bv.axad(57337)] = this.aasl.Checked;
-			this.aamo[bv.axad(57324)] = this.dtpDocumentDate.Value.Date;
-			this.aamo[bv.axad(32655)] = this.dtpDueDate.Value.Date;
-			this.aamo[bv.axad(16723)] = this.aaoi;
-			this.aamo.EndEdit();
+			this.currentPurchase[bv.axad(98009)] = this.aash.Value.Date;
+			this.currentPurchase[bv.axad(57337)] = this.aasl.Checked;
+			this.currentPurchase[bv.axad(57324)] = this.dtpDocumentDate.Value.Date;
+			this.currentPurchase[bv.axad(32655)] = this.dtpDueDate.Value.Date;
+			this.currentPurchase[bv.axad(16723)] = this.aaoi;
+			this.currentPurchase.EndEdit();
 			this.cmdInsertHeader.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-			this.cmdInsertHeader.Parameters[bv.axad(57337)].Value = this.aamo[bv.axad(57337)];
+			this.cmdInsertHeader.Parameters[bv.axad(57337)].Value = this.currentPurchase[bv.axad(57337)];
 			this.cmdInsertHeader.Parameters[bv.axad(18157)].Value = this.aaol;
-			this.cmdInsertHeader.Parameters[bv.axad(20400)].Value = this.aamo[bv.axad(20400)];
-			this.cmdInsertHeader.Parameters[bv.axad(16512)].Value = this.aamo[bv.axad(16512)];
-			this.cmdInsertHeader.Parameters[bv.axad(16555)].Value = this.aamo[bv.axad(16555)];
-			this.cmdInsertHeader.Parameters[bv.axad(20099)].Value = this.aamo[bv.axad(20099)];
-			this.cmdInsertHeader.Parameters[bv.axad(94122)].Value = this.aamo[bv.axad(94122)];
-			this.cmdInsertHeader.Parameters[bv.axad(32655)].Value = this.aamo[bv.axad(32655)];
-			this.cmdInsertHeader.Parameters[bv.axad(20122)].Value = this.aamo[bv.axad(20122)];
-			this.cmdInsertHeader.Parameters[bv.axad(16780)].Value = this.aamo[bv.axad(16780)];
-			this.cmdInsertHeader.Parameters[bv.axad(57328)].Value = this.aamo[bv.axad(57328)];
-			this.cmdInsertHeader.Parameters[bv.axad(20221)].Value = this.aamo[bv.axad(20221)];
-			this.cmdInsertHeader.Parameters[bv.axad(64495)].Value = this.aamo[bv.axad(64495)];
-			this.cmdInsertHeader.Parameters[bv.axad(36219)].Value = this.aamo[bv.axad(36219)];
-			this.cmdInsertHeader.Parameters[bv.axad(97854)].Value = this.aamo[bv.axad(97854)];
-			this.cmdInsertHeader.Parameters[bv.axad(18393)].Value = this.aamo[bv.axad(18393)];
-			this.cmdInsertHeader.Parameters[bv.axad(97968)].Value = this.aamo[bv.axad(97968)];
-			this.cmdInsertHeader.Parameters[bv.axad(98009)].Value = this.aamo[bv.axad(98009)];
-			this.cmdInsertHeader.Parameters[bv.axad(57324)].Value = this.aamo[bv.axad(57324)];
-			this.cmdInsertHeader.Parameters[bv.axad(97826)].Value = this.aamo[bv.axad(97826)];
-			this.cmdInsertHeader.Parameters[bv.axad(98000)].Value = this.aamo[bv.axad(98000)];
-			this.cmdInsertHeader.Parameters[bv.axad(40268)].Value = this.aamo[bv.axad(40268)];
-			this.cmdInsertHeader.Parameters[bv.axad(97846)].Value = this.aamo[bv.axad(97846)];
+			this.cmdInsertHeader.Parameters[bv.axad(20400)].Value = this.currentPurchase[bv.axad(20400)];
+			this.cmdInsertHeader.Parameters[bv.axad(16512)].Value = this.currentPurchase[bv.axad(16512)];
+			this.cmdInsertHeader.Parameters[bv.axad(16555)].Value = this.currentPurchase[bv.axad(16555)];
+			this.cmdInsertHeader.Parameters[bv.axad(20099)].Value = this.currentPurchase[bv.axad(20099)];
+			this.cmdInsertHeader.Parameters[bv.axad(94122)].Value = this.currentPurchase[bv.axad(94122)];
+			this.cmdInsertHeader.Parameters[bv.axad(32655)].Value = this.currentPurchase[bv.axad(32655)];
+			this.cmdInsertHeader.Parameters[bv.axad(20122)].Value = this.currentPurchase[bv.axad(20122)];
+			this.cmdInsertHeader.Parameters[bv.axad(16780)].Value = this.currentPurchase[bv.axad(16780)];
+			this.cmdInsertHeader.Parameters[bv.axad(57328)].Value = this.currentPurchase[bv.axad(57328)];
+			this.cmdInsertHeader.Parameters[bv.axad(20221)].Value = this.currentPurchase[bv.axad(20221)];
+			this.cmdInsertHeader.Parameters[bv.axad(64495)].Value = this.currentPurchase[bv.axad(64495)];
+			this.cmdInsertHeader.Parameters[bv.axad(36219)].Value = this.currentPurchase[bv.axad(36219)];
+			this.cmdInsertHeader.Parameters[bv.axad(97854)].Value = this.currentPurchase[bv.axad(97854)];
+			this.cmdInsertHeader.Parameters[bv.axad(18393)].Value = this.currentPurchase[bv.axad(18393)];
+			this.cmdInsertHeader.Parameters[bv.axad(97968)].Value = this.currentPurchase[bv.axad(97968)];
+			this.cmdInsertHeader.Parameters[bv.axad(98009)].Value = this.currentPurchase[bv.axad(98009)];
+			this.cmdInsertHeader.Parameters[bv.axad(57324)].Value = this.currentPurchase[bv.axad(57324)];
+			this.cmdInsertHeader.Parameters[bv.axad(97826)].Value = this.currentPurchase[bv.axad(97826)];
+			this.cmdInsertHeader.Parameters[bv.axad(98000)].Value = this.currentPurchase[bv.axad(98000)];
+			this.cmdInsertHeader.Parameters[bv.axad(40268)].Value = this.currentPurchase[bv.axad(40268)];
+			this.cmdInsertHeader.Parameters[bv.axad(97846)].Value = this.currentPurchase[bv.axad(97846)];
 			// This parameter is taken from a field rather than from the row.
 			this.cmdInsertHeader.Parameters[bv.axad(93552)].Value = this.aaoj;
-			this.cmdInsertHeader.Parameters[bv.axad(19586)].Value = this.aamo[bv.axad(19586)];
-			this.cmdInsertHeader.Parameters[bv.axad(20449)].Value = this.aamo[bv.axad(20449)];
-			this.cmdInsertHeader.Parameters[bv.axad(20466)].Value = this.aamo[bv.axad(20466)];
-			this.cmdInsertHeader.Parameters[bv.axad(20431)].Value = this.aamo[bv.axad(20431)];
-			this.cmdInsertHeader.Parameters[bv.axad(20351)].Value = this.aamo[bv.axad(20351)];
-			this.cmdInsertHeader.Parameters[bv.axad(20372)].Value = this.aamo[bv.axad(20372)];
-			this.cmdInsertHeader.Parameters[bv.axad(20225)].Value = this.aamo[bv.axad(20225)];
-			this.cmdInsertHeader.Parameters[bv.axad(35895)].Value = this.aamo[bv.axad(35895)];
-			this.cmdInsertHeader.Parameters[bv.axad(20443)].Value = this.aamo[bv.axad(20443)];
-			this.cmdInsertHeader.Parameters[bv.axad(97922)].Value = this.aamo[bv.axad(97922)];
-			this.cmdInsertHeader.Parameters[bv.axad(57232)].Value = this.aamo[bv.axad(57232)];
-			this.cmdInsertHeader.Parameters[bv.axad(19620)].Value = this.aamo[bv.axad(19620)];
-			this.cmdInsertHeader.Parameters[bv.axad(20277)].Value = this.aamo[bv.axad(20277)];
-			this.cmdInsertHeader.Parameters[bv.axad(16761)].Value = this.aamo[bv.axad(16761)];
-			this.cmdInsertHeader.Parameters[bv.axad(16723)].Value = this.aamo[bv.axad(16723)];
-			this.cmdInsertHeader.Parameters[bv.axad(17250)].Value = this.aamo[bv.axad(17250)];
-			this.cmdInsertHeader.Parameters[bv.axad(16814)].Value = this.aamo[bv.axad(16814)];
-			this.cmdInsertHeader.Parameters[bv.axad(49854)].Value = this.aamo[bv.axad(49854)];
-			this.cmdInsertHeader.Parameters[bv.axad(20148)].Value = this.aamo[bv.axad(20148)];
-			this.cmdInsertHeader.Parameters[bv.axad(33737)].Value = this.aamo[bv.axad(33737)];
-			this.cmdInsertHeader.Parameters[bv.axad(33685)].Value = this.aamo[bv.axad(33685)];
-			this.cmdInsertHeader.Parameters[bv.axad(33542)].Value = this.aamo[bv.axad(33542)];
-			this.cmdInsertHeader.Parameters[bv.axad(57267)].Value = this.aamo[bv.axad(57267)];
-			this.cmdInsertHeader.Parameters[bv.axad(57256)].Value = this.aamo[bv.axad(57256)];
-			this.cmdInsertHeader.Parameters[bv.axad(57249)].Value = this.aamo[bv.axad(57249)];
+			this.cmdInsertHeader.Parameters[bv.axad(19586)].Value = this.currentPurchase[bv.axad(19586)];
+			this.cmdInsertHeader.Parameters[bv.axad(20449)].Value = this.currentPurchase[bv.axad(20449)];
+			this.cmdInsertHeader.Parameters[bv.axad(20466)].Value = this.currentPurchase[bv.axad(20466)];
+			this.cmdInsertHeader.Parameters[bv.axad(20431)].Value = this.currentPurchase[bv.axad(20431)];
+			this.cmdInsertHeader.Parameters[bv.axad(20351)].Value = this.currentPurchase[bv.axad(20351)];
+			this.cmdInsertHeader.Parameters[bv.axad(20372)].Value = this.currentPurchase[bv.axad(20372)];
+			this.cmdInsertHeader.Parameters[bv.axad(20225)].Value = this.currentPurchase[bv.axad(20225)];
+			this.cmdInsertHeader.Parameters[bv.axad(35895)].Value = this.currentPurchase[bv.axad(35895)];
+			this.cmdInsertHeader.Parameters[bv.axad(20443)].Value = this.currentPurchase[bv.axad(20443)];
+			this.cmdInsertHeader.Parameters[bv.axad(97922)].Value = this.currentPurchase[bv.axad(97922)];
+			this.cmdInsertHeader.Parameters[bv.axad(57232)].Value = this.currentPurchase[bv.axad(57232)];
+			this.cmdInsertHeader.Parameters[bv.axad(19620)].Value = this.currentPurchase[bv.axad(19620)];
+			this.cmdInsertHeader.Parameters[bv.axad(20277)].Value = this.currentPurchase[bv.axad(20277)];
+			this.cmdInsertHeader.Parameters[bv.axad(16761)].Value = this.currentPurchase[bv.axad(16761)];
+			this.cmdInsertHeader.Parameters[bv.axad(16723)].Value = this.currentPurchase[bv.axad(16723)];
+			this.cmdInsertHeader.Parameters[bv.axad(17250)].Value = this.currentPurchase[bv.axad(17250)];
+			this.cmdInsertHeader.Parameters[bv.axad(16814)].Value = this.currentPurchase[bv.axad(16814)];
+			this.cmdInsertHeader.Parameters[bv.axad(49854)].Value = this.currentPurchase[bv.axad(49854)];
+			this.cmdInsertHeader.Parameters[bv.axad(20148)].Value = this.currentPurchase[bv.axad(20148)];
+			this.cmdInsertHeader.Parameters[bv.axad(33737)].Value = this.currentPurchase[bv.axad(33737)];
+			this.cmdInsertHeader.Parameters[bv.axad(33685)].Value = this.currentPurchase[bv.axad(33685)];
+			this.cmdInsertHeader.Parameters[bv.axad(33542)].Value = this.currentPurchase[bv.axad(33542)];
+			this.cmdInsertHeader.Parameters[bv.axad(57267)].Value = this.currentPurchase[bv.axad(57267)];
+			this.cmdInsertHeader.Parameters[bv.axad(57256)].Value = this.currentPurchase[bv.axad(57256)];
+			this.cmdInsertHeader.Parameters[bv.axad(57249)].Value = this.currentPurchase[bv.axad(57249)];
 			this.cmdInsertHeader.Parameters[bv.axad(56926)].Value = FrmMain.psEmployee_id;
 			this.cmdInsertHeader.Parameters[bv.axad(56918)].Value = FrmMain.pszDepartmentNo;
 			this.cmdInsertHeader.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
@@ -657,12 +657,12 @@ namespace LorveNia
 					// The new row's key is looked up by this value together with the timestamp
 					// just inserted. If nothing matches, ExecuteScalar returns null and the parse
 					// throws, which ends in the catch.
-					this.aaku.Parameters[bv.axad(40268)].Value = this.aamo[bv.axad(40268)];
+					this.aaku.Parameters[bv.axad(40268)].Value = this.currentPurchase[bv.axad(40268)];
 					this.aaku.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
 					// The returned key is stored on the row so that later steps in the same
 					// transaction can refer to it.
-					this.aamo[bv.axad(36886)] = int.Parse(this.aaku.ExecuteScalar().ToString());
-					this.aamo.EndEdit();
+					this.currentPurchase[bv.axad(36886)] = int.Parse(this.aaku.ExecuteScalar().ToString());
+					this.currentPurchase.EndEdit();
 				}
 			}
 			catch (System.Exception ex)
