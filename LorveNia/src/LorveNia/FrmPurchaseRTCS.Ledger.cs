@@ -515,7 +515,7 @@ namespace LorveNia
             // The connection is closed even if it was already open when this ran.
             FrmMain.ConnectionStd.Close();
             ahjx.DataSource = aheh;
-            // Loaded rows are marked Unchanged. SaveCsRows relies on this to rewrite them through agwz
+            // Loaded rows are marked Unchanged. SaveCsRows relies on this to rewrite them through cmdUpdateCsRow
             // instead of inserting them again.
             dsInventoryData.InventoryCS.AcceptChanges();
         }
@@ -831,7 +831,7 @@ namespace LorveNia
             // and not just the last filtered one.
             aheh.RowFilter = "";
             // Rows are written by state. Deleted rows are removed by cashid, added rows go through
-            // agwy, and modified and unchanged rows are both rewritten through agwz.
+            // cmdInsertCsRow, and modified and unchanged rows are both rewritten through cmdUpdateCsRow.
             aheh.RowStateFilter = DataViewRowState.Deleted;
             cRow = this.BindingContext[this.aheh].Count;
             // The transaction is attached only when there are rows to run.
@@ -859,23 +859,23 @@ namespace LorveNia
             cRow = this.BindingContext[this.aheh].Count;
             if (cRow > 0)
             {
-                agwy.Transaction = FrmMain.pTransaction;
+                cmdInsertCsRow.Transaction = FrmMain.pTransaction;
             }
 
             for (int i = 0; i < cRow; i++)
             {
-                agwy.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
-                agwy.Parameters["f_Account_id"].Value = aheh[i]["f_Account_id"];
-                agwy.Parameters["f_Supplier_id"].Value = aheh[i]["f_Supplier_id"];
-                agwy.Parameters["f_Serial"].Value = aheh[i]["f_Serial"];
-                agwy.Parameters["f_Price"].Value = aheh[i]["f_Price"];
-                agwy.Parameters["f_Doc_ref"].Value = aheh[i]["f_Doc_ref"];
-                agwy.Parameters["@f_TransactionDate"].Value = isDeleted;
-                agwy.Parameters["f_DefaultCost"].Value = aheh[i]["f_DefaultCost"];
-                agwy.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
+                cmdInsertCsRow.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
+                cmdInsertCsRow.Parameters["f_Account_id"].Value = aheh[i]["f_Account_id"];
+                cmdInsertCsRow.Parameters["f_Supplier_id"].Value = aheh[i]["f_Supplier_id"];
+                cmdInsertCsRow.Parameters["f_Serial"].Value = aheh[i]["f_Serial"];
+                cmdInsertCsRow.Parameters["f_Price"].Value = aheh[i]["f_Price"];
+                cmdInsertCsRow.Parameters["f_Doc_ref"].Value = aheh[i]["f_Doc_ref"];
+                cmdInsertCsRow.Parameters["@f_TransactionDate"].Value = isDeleted;
+                cmdInsertCsRow.Parameters["f_DefaultCost"].Value = aheh[i]["f_DefaultCost"];
+                cmdInsertCsRow.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (saveSucceeded) agwy.ExecuteNonQuery();
+                    if (saveSucceeded) cmdInsertCsRow.ExecuteNonQuery();
                 }
                 catch (System.Exception what)
                 {
@@ -887,24 +887,24 @@ namespace LorveNia
             cRow = this.BindingContext[this.aheh].Count;
             if (cRow > 0)
             {
-                agwz.Transaction = FrmMain.pTransaction;
+                cmdUpdateCsRow.Transaction = FrmMain.pTransaction;
             }
 
             for (int i = 0; i < cRow; i++)
             {
-                agwz.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
-                agwz.Parameters["f_Account_id"].Value = aheh[i]["f_Account_id"];
-                agwz.Parameters["f_Supplier_id"].Value = aheh[i]["f_Supplier_id"];
-                agwz.Parameters["f_Serial"].Value = aheh[i]["f_Serial"];
-                agwz.Parameters["f_Price"].Value = aheh[i]["f_Price"];
-                agwz.Parameters["f_Doc_ref"].Value = aheh[i]["f_Doc_ref"];
-                agwz.Parameters["@f_TransactionDate"].Value = isDeleted;
-                agwz.Parameters["f_DefaultCost"].Value = aheh[i]["f_DefaultCost"];
-                agwz.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
-                agwz.Parameters["cashid"].Value = aheh[i]["cashid"];
+                cmdUpdateCsRow.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
+                cmdUpdateCsRow.Parameters["f_Account_id"].Value = aheh[i]["f_Account_id"];
+                cmdUpdateCsRow.Parameters["f_Supplier_id"].Value = aheh[i]["f_Supplier_id"];
+                cmdUpdateCsRow.Parameters["f_Serial"].Value = aheh[i]["f_Serial"];
+                cmdUpdateCsRow.Parameters["f_Price"].Value = aheh[i]["f_Price"];
+                cmdUpdateCsRow.Parameters["f_Doc_ref"].Value = aheh[i]["f_Doc_ref"];
+                cmdUpdateCsRow.Parameters["@f_TransactionDate"].Value = isDeleted;
+                cmdUpdateCsRow.Parameters["f_DefaultCost"].Value = aheh[i]["f_DefaultCost"];
+                cmdUpdateCsRow.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
+                cmdUpdateCsRow.Parameters["cashid"].Value = aheh[i]["cashid"];
                 try
                 {
-                    if (saveSucceeded) agwz.ExecuteNonQuery();
+                    if (saveSucceeded) cmdUpdateCsRow.ExecuteNonQuery();
                 }
                 catch (System.Exception what)
                 {
@@ -916,24 +916,24 @@ namespace LorveNia
             cRow = this.BindingContext[this.aheh].Count;
             if (cRow > 0)
             {
-                agwz.Transaction = FrmMain.pTransaction;
+                cmdUpdateCsRow.Transaction = FrmMain.pTransaction;
             }
 
             for (int i = 0; i < cRow; i++)
             {
-                agwz.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
-                agwz.Parameters["f_Account_id"].Value = aheh[i]["f_Account_id"];
-                agwz.Parameters["f_Supplier_id"].Value = aheh[i]["f_Supplier_id"];
-                agwz.Parameters["f_Serial"].Value = aheh[i]["f_Serial"];
-                agwz.Parameters["f_Price"].Value = aheh[i]["f_Price"];
-                agwz.Parameters["f_Doc_ref"].Value = aheh[i]["f_Doc_ref"];
-                agwz.Parameters["@f_TransactionDate"].Value = isDeleted;
-                agwz.Parameters["f_DefaultCost"].Value = aheh[i]["f_DefaultCost"];
-                agwz.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
-                agwz.Parameters["cashid"].Value = aheh[i]["cashid"];
+                cmdUpdateCsRow.Parameters["@pfm_Employee_id"].Value = FrmMain.psEmployee_id;
+                cmdUpdateCsRow.Parameters["f_Account_id"].Value = aheh[i]["f_Account_id"];
+                cmdUpdateCsRow.Parameters["f_Supplier_id"].Value = aheh[i]["f_Supplier_id"];
+                cmdUpdateCsRow.Parameters["f_Serial"].Value = aheh[i]["f_Serial"];
+                cmdUpdateCsRow.Parameters["f_Price"].Value = aheh[i]["f_Price"];
+                cmdUpdateCsRow.Parameters["f_Doc_ref"].Value = aheh[i]["f_Doc_ref"];
+                cmdUpdateCsRow.Parameters["@f_TransactionDate"].Value = isDeleted;
+                cmdUpdateCsRow.Parameters["f_DefaultCost"].Value = aheh[i]["f_DefaultCost"];
+                cmdUpdateCsRow.Parameters["@f_TimeStamp"].Value = FrmMain.pdTimeStamp;
+                cmdUpdateCsRow.Parameters["cashid"].Value = aheh[i]["cashid"];
                 try
                 {
-                    if (saveSucceeded) agwz.ExecuteNonQuery();
+                    if (saveSucceeded) cmdUpdateCsRow.ExecuteNonQuery();
                 }
                 catch (System.Exception what)
                 {

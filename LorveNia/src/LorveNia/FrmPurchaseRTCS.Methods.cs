@@ -43,8 +43,8 @@ namespace LorveNia
         private void FormSizeChanged(object sender, System.EventArgs e) { FrmPurchaseRTCS_VisibleChanged(sender, e); }
 
         // The save's steps under the Save.cs piece's names: the number is checked for a new record, the totals and
-        // amounts are worked out again, the header is updated through agwa, the referenced documents are written,
-        // the serial/cost rows are written by state, the contra and main book entries (agwt), the return's journal,
+        // amounts are worked out again, the header is updated through cmdUpdateHeader, the referenced documents are written,
+        // the serial/cost rows are written by state, the contra and main book entries (cmdInsertBookEntry), the return's journal,
         // and the pending line changes.
         private bool CheckAddBill() { return CheckChangeDocNo(); }
         private void ChangeNumberUsed() { SubTotal(); }

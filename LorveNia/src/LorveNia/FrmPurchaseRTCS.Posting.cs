@@ -11,7 +11,7 @@ namespace LorveNia
     {
         /// <summary>
         /// Checks the stored header's timestamp against the one loaded into currentPurchase. If they match,
-        /// the header is written through agwa. If they differ, the user is shown the employee id
+        /// the header is written through cmdUpdateHeader. If they differ, the user is shown the employee id
         /// from the stored row, saveSucceeded is cleared, the shared transaction is rolled back and the
         /// details are cleared.
         /// </summary>
@@ -66,63 +66,63 @@ namespace LorveNia
             // Ends the pending edit so that currentPurchase returns the values just set.
             currentPurchase.EndEdit();
 
-            agwa.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
-            agwa.Parameters["@lcrdcard"].Value = currentPurchase["lcrdcard"];
-            agwa.Parameters["@cbookcode"].Value = agzm;
-            agwa.Parameters[bv.axad(20400)].Value = currentPurchase[bv.axad(20400)];
-            agwa.Parameters[bv.axad(16512)].Value = currentPurchase[bv.axad(16512)];
-            agwa.Parameters[bv.axad(16555)].Value = currentPurchase[bv.axad(16555)];
-            agwa.Parameters[bv.axad(20099)].Value = currentPurchase[bv.axad(20099)];
-            agwa.Parameters[bv.axad(94122)].Value = currentPurchase[bv.axad(94122)];
-            agwa.Parameters["@dtaxdate"].Value = currentPurchase["dtaxdate"];
-            agwa.Parameters[bv.axad(20122)].Value = currentPurchase[bv.axad(20122)];
-            agwa.Parameters[bv.axad(16780)].Value = currentPurchase[bv.axad(16780)];
-            agwa.Parameters[bv.axad(57328)].Value = currentPurchase[bv.axad(57328)];
-            agwa.Parameters[bv.axad(20221)].Value = currentPurchase[bv.axad(20221)];
-            agwa.Parameters[bv.axad(64495)].Value = currentPurchase[bv.axad(64495)];
-            agwa.Parameters["@lcashsale"].Value = currentPurchase["lcashsale"];
-            agwa.Parameters[bv.axad(97854)].Value = currentPurchase[bv.axad(97854)];
-            agwa.Parameters[bv.axad(32867)].Value = currentPurchase[bv.axad(32867)];
-            agwa.Parameters[bv.axad(18393)].Value = currentPurchase[bv.axad(18393)];
-            agwa.Parameters[bv.axad(97968)].Value = currentPurchase[bv.axad(97968)];
-            agwa.Parameters["@dduedate"].Value = currentPurchase["dduedate"];
-            agwa.Parameters["@dapdate"].Value = currentPurchase["dapdate"];
-            agwa.Parameters[bv.axad(97826)].Value = currentPurchase[bv.axad(97826)];
-            agwa.Parameters[bv.axad(98000)].Value = currentPurchase[bv.axad(98000)];
-            agwa.Parameters[bv.axad(16761)].Value = currentPurchase[bv.axad(16761)];
-            agwa.Parameters["@ntaxamt"].Value = currentPurchase["ntaxamt"];
-            agwa.Parameters[bv.axad(97846)].Value = currentPurchase[bv.axad(97846)];
-            agwa.Parameters[bv.axad(18874)].Value = currentPurchase[bv.axad(18874)];
-            agwa.Parameters[bv.axad(93508)].Value = currentPurchase[bv.axad(93508)];
-            agwa.Parameters[bv.axad(94115)].Value = currentPurchase[bv.axad(94115)];
-            agwa.Parameters[bv.axad(93552)].Value = agzk;
-            agwa.Parameters[bv.axad(19586)].Value = currentPurchase[bv.axad(19586)];
-            agwa.Parameters[bv.axad(20449)].Value = currentPurchase[bv.axad(20449)];
-            agwa.Parameters[bv.axad(20466)].Value = currentPurchase[bv.axad(20466)];
-            agwa.Parameters[bv.axad(20431)].Value = currentPurchase[bv.axad(20431)];
-            agwa.Parameters[bv.axad(20351)].Value = currentPurchase[bv.axad(20351)];
-            agwa.Parameters[bv.axad(97922)].Value = currentPurchase[bv.axad(97922)];
-            agwa.Parameters[bv.axad(20372)].Value = currentPurchase[bv.axad(20372)];
-            agwa.Parameters[bv.axad(20225)].Value = currentPurchase[bv.axad(20225)];
-            agwa.Parameters[bv.axad(35895)].Value = currentPurchase[bv.axad(35895)];
-            agwa.Parameters[bv.axad(20443)].Value = currentPurchase[bv.axad(20443)];
-            agwa.Parameters[bv.axad(57232)].Value = currentPurchase[bv.axad(57232)];
-            agwa.Parameters[bv.axad(19620)].Value = currentPurchase[bv.axad(19620)];
-            agwa.Parameters[bv.axad(20277)].Value = currentPurchase[bv.axad(20277)];
-            agwa.Parameters[bv.axad(17250)].Value = currentPurchase[bv.axad(17250)];
-            agwa.Parameters[bv.axad(49854)].Value = currentPurchase[bv.axad(49854)];
-            agwa.Parameters[bv.axad(16814)].Value = currentPurchase[bv.axad(16814)];
-            agwa.Parameters[bv.axad(20148)].Value = currentPurchase[bv.axad(20148)];
-            agwa.Parameters[bv.axad(33737)].Value = currentPurchase[bv.axad(33737)];
-            agwa.Parameters[bv.axad(33685)].Value = currentPurchase[bv.axad(33685)];
-            agwa.Parameters[bv.axad(33542)].Value = currentPurchase[bv.axad(33542)];
-            agwa.Parameters[bv.axad(57267)].Value = currentPurchase[bv.axad(57267)];
-            agwa.Parameters[bv.axad(57256)].Value = currentPurchase[bv.axad(57256)];
-            agwa.Parameters[bv.axad(57249)].Value = currentPurchase[bv.axad(57249)];
+            cmdUpdateHeader.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
+            cmdUpdateHeader.Parameters["@lcrdcard"].Value = currentPurchase["lcrdcard"];
+            cmdUpdateHeader.Parameters["@cbookcode"].Value = agzm;
+            cmdUpdateHeader.Parameters[bv.axad(20400)].Value = currentPurchase[bv.axad(20400)];
+            cmdUpdateHeader.Parameters[bv.axad(16512)].Value = currentPurchase[bv.axad(16512)];
+            cmdUpdateHeader.Parameters[bv.axad(16555)].Value = currentPurchase[bv.axad(16555)];
+            cmdUpdateHeader.Parameters[bv.axad(20099)].Value = currentPurchase[bv.axad(20099)];
+            cmdUpdateHeader.Parameters[bv.axad(94122)].Value = currentPurchase[bv.axad(94122)];
+            cmdUpdateHeader.Parameters["@dtaxdate"].Value = currentPurchase["dtaxdate"];
+            cmdUpdateHeader.Parameters[bv.axad(20122)].Value = currentPurchase[bv.axad(20122)];
+            cmdUpdateHeader.Parameters[bv.axad(16780)].Value = currentPurchase[bv.axad(16780)];
+            cmdUpdateHeader.Parameters[bv.axad(57328)].Value = currentPurchase[bv.axad(57328)];
+            cmdUpdateHeader.Parameters[bv.axad(20221)].Value = currentPurchase[bv.axad(20221)];
+            cmdUpdateHeader.Parameters[bv.axad(64495)].Value = currentPurchase[bv.axad(64495)];
+            cmdUpdateHeader.Parameters["@lcashsale"].Value = currentPurchase["lcashsale"];
+            cmdUpdateHeader.Parameters[bv.axad(97854)].Value = currentPurchase[bv.axad(97854)];
+            cmdUpdateHeader.Parameters[bv.axad(32867)].Value = currentPurchase[bv.axad(32867)];
+            cmdUpdateHeader.Parameters[bv.axad(18393)].Value = currentPurchase[bv.axad(18393)];
+            cmdUpdateHeader.Parameters[bv.axad(97968)].Value = currentPurchase[bv.axad(97968)];
+            cmdUpdateHeader.Parameters["@dduedate"].Value = currentPurchase["dduedate"];
+            cmdUpdateHeader.Parameters["@dapdate"].Value = currentPurchase["dapdate"];
+            cmdUpdateHeader.Parameters[bv.axad(97826)].Value = currentPurchase[bv.axad(97826)];
+            cmdUpdateHeader.Parameters[bv.axad(98000)].Value = currentPurchase[bv.axad(98000)];
+            cmdUpdateHeader.Parameters[bv.axad(16761)].Value = currentPurchase[bv.axad(16761)];
+            cmdUpdateHeader.Parameters["@ntaxamt"].Value = currentPurchase["ntaxamt"];
+            cmdUpdateHeader.Parameters[bv.axad(97846)].Value = currentPurchase[bv.axad(97846)];
+            cmdUpdateHeader.Parameters[bv.axad(18874)].Value = currentPurchase[bv.axad(18874)];
+            cmdUpdateHeader.Parameters[bv.axad(93508)].Value = currentPurchase[bv.axad(93508)];
+            cmdUpdateHeader.Parameters[bv.axad(94115)].Value = currentPurchase[bv.axad(94115)];
+            cmdUpdateHeader.Parameters[bv.axad(93552)].Value = agzk;
+            cmdUpdateHeader.Parameters[bv.axad(19586)].Value = currentPurchase[bv.axad(19586)];
+            cmdUpdateHeader.Parameters[bv.axad(20449)].Value = currentPurchase[bv.axad(20449)];
+            cmdUpdateHeader.Parameters[bv.axad(20466)].Value = currentPurchase[bv.axad(20466)];
+            cmdUpdateHeader.Parameters[bv.axad(20431)].Value = currentPurchase[bv.axad(20431)];
+            cmdUpdateHeader.Parameters[bv.axad(20351)].Value = currentPurchase[bv.axad(20351)];
+            cmdUpdateHeader.Parameters[bv.axad(97922)].Value = currentPurchase[bv.axad(97922)];
+            cmdUpdateHeader.Parameters[bv.axad(20372)].Value = currentPurchase[bv.axad(20372)];
+            cmdUpdateHeader.Parameters[bv.axad(20225)].Value = currentPurchase[bv.axad(20225)];
+            cmdUpdateHeader.Parameters[bv.axad(35895)].Value = currentPurchase[bv.axad(35895)];
+            cmdUpdateHeader.Parameters[bv.axad(20443)].Value = currentPurchase[bv.axad(20443)];
+            cmdUpdateHeader.Parameters[bv.axad(57232)].Value = currentPurchase[bv.axad(57232)];
+            cmdUpdateHeader.Parameters[bv.axad(19620)].Value = currentPurchase[bv.axad(19620)];
+            cmdUpdateHeader.Parameters[bv.axad(20277)].Value = currentPurchase[bv.axad(20277)];
+            cmdUpdateHeader.Parameters[bv.axad(17250)].Value = currentPurchase[bv.axad(17250)];
+            cmdUpdateHeader.Parameters[bv.axad(49854)].Value = currentPurchase[bv.axad(49854)];
+            cmdUpdateHeader.Parameters[bv.axad(16814)].Value = currentPurchase[bv.axad(16814)];
+            cmdUpdateHeader.Parameters[bv.axad(20148)].Value = currentPurchase[bv.axad(20148)];
+            cmdUpdateHeader.Parameters[bv.axad(33737)].Value = currentPurchase[bv.axad(33737)];
+            cmdUpdateHeader.Parameters[bv.axad(33685)].Value = currentPurchase[bv.axad(33685)];
+            cmdUpdateHeader.Parameters[bv.axad(33542)].Value = currentPurchase[bv.axad(33542)];
+            cmdUpdateHeader.Parameters[bv.axad(57267)].Value = currentPurchase[bv.axad(57267)];
+            cmdUpdateHeader.Parameters[bv.axad(57256)].Value = currentPurchase[bv.axad(57256)];
+            cmdUpdateHeader.Parameters[bv.axad(57249)].Value = currentPurchase[bv.axad(57249)];
             // The header is stamped with FrmMain.pdTimeStamp, not the timestamp read above. The
             // lines, referenced documents and book entries in this file get the same value.
-            agwa.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
-            agwa.Parameters["@irecid"].Value = currentPurchase["irecid"];
+            cmdUpdateHeader.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
+            cmdUpdateHeader.Parameters["@irecid"].Value = currentPurchase["irecid"];
 
             // On a match the method returns here. It does not roll back, even when saveSucceeded was
             // already false and nothing is written.
@@ -134,7 +134,7 @@ namespace LorveNia
                     // the remaining writes of the same save are skipped.
                     if (saveSucceeded)
                     {
-                        agwa.ExecuteNonQuery();
+                        cmdUpdateHeader.ExecuteNonQuery();
                     }
                 }
                 catch (Exception ex)
@@ -184,20 +184,20 @@ namespace LorveNia
             // not run.
             if (dvPurchaseDetail.Count > 0)
             {
-                agvr.Transaction = FrmMain.pTransaction;
+                cmdDeleteLine.Transaction = FrmMain.pTransaction;
             }
 
             for (int irow = 0; irow < dvPurchaseDetail.Count; irow++)
             {
                 // Under the Deleted filter the view returns each row's original version, so irecid
                 // can still be read from a removed row.
-                agvr.Parameters["@irecid"].Value = dvPurchaseDetail[irow]["irecid"];
+                cmdDeleteLine.Parameters["@irecid"].Value = dvPurchaseDetail[irow]["irecid"];
 
                 try
                 {
                     if (saveSucceeded)
                     {
-                        agvr.ExecuteNonQuery();
+                        cmdDeleteLine.ExecuteNonQuery();
                     }
                 }
                 catch (Exception ex)
@@ -211,54 +211,54 @@ namespace LorveNia
 
             if (dvPurchaseDetail.Count > 0)
             {
-                agvq.Transaction = FrmMain.pTransaction;
+                cmdInsertLine.Transaction = FrmMain.pTransaction;
             }
 
             for (int irow = 0; irow < dvPurchaseDetail.Count; irow++)
             {
-                agvq.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
-                agvq.Parameters[bv.axad(18336)].Value = dvPurchaseDetail[irow][bv.axad(18336)];
-                agvq.Parameters[bv.axad(33032)].Value = dvPurchaseDetail[irow][bv.axad(33032)];
-                agvq.Parameters[bv.axad(4525)].Value = dvPurchaseDetail[irow][bv.axad(4525)];
-                agvq.Parameters[bv.axad(16512)].Value = dvPurchaseDetail[irow][bv.axad(16512)];
-                agvq.Parameters[bv.axad(16555)].Value = dvPurchaseDetail[irow][bv.axad(16555)];
-                agvq.Parameters[bv.axad(19815)].Value = dvPurchaseDetail[irow][bv.axad(19815)];
-                agvq.Parameters["@cprodcde"].Value = dvPurchaseDetail[irow]["cprodcde"];
-                agvq.Parameters[bv.axad(53514)].Value = dvPurchaseDetail[irow][bv.axad(53514)];
-                agvq.Parameters[bv.axad(53507)].Value = dvPurchaseDetail[irow][bv.axad(53507)];
-                agvq.Parameters["@cdistid"].Value = dvPurchaseDetail[irow]["cdistid"];
+                cmdInsertLine.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
+                cmdInsertLine.Parameters[bv.axad(18336)].Value = dvPurchaseDetail[irow][bv.axad(18336)];
+                cmdInsertLine.Parameters[bv.axad(33032)].Value = dvPurchaseDetail[irow][bv.axad(33032)];
+                cmdInsertLine.Parameters[bv.axad(4525)].Value = dvPurchaseDetail[irow][bv.axad(4525)];
+                cmdInsertLine.Parameters[bv.axad(16512)].Value = dvPurchaseDetail[irow][bv.axad(16512)];
+                cmdInsertLine.Parameters[bv.axad(16555)].Value = dvPurchaseDetail[irow][bv.axad(16555)];
+                cmdInsertLine.Parameters[bv.axad(19815)].Value = dvPurchaseDetail[irow][bv.axad(19815)];
+                cmdInsertLine.Parameters["@cprodcde"].Value = dvPurchaseDetail[irow]["cprodcde"];
+                cmdInsertLine.Parameters[bv.axad(53514)].Value = dvPurchaseDetail[irow][bv.axad(53514)];
+                cmdInsertLine.Parameters[bv.axad(53507)].Value = dvPurchaseDetail[irow][bv.axad(53507)];
+                cmdInsertLine.Parameters["@cdistid"].Value = dvPurchaseDetail[irow]["cdistid"];
                 // Lines take their due date from ahdi, while the header's due date comes from
                 // ahdj.
-                agvq.Parameters["@dduedate"].Value = ahdi.Value.Date;
-                agvq.Parameters["@cvencode"].Value = currentPurchase["cvencode"];
+                cmdInsertLine.Parameters["@dduedate"].Value = ahdi.Value.Date;
+                cmdInsertLine.Parameters["@cvencode"].Value = currentPurchase["cvencode"];
                 // Lines are always written with lcashsale false, whatever ahdn holds.
-                agvq.Parameters["@lcashsale"].Value = false;
-                agvq.Parameters["@ncurramt"].Value = dvPurchaseDetail[irow]["ncurramt"];
-                agvq.Parameters["@nprice"].Value = dvPurchaseDetail[irow]["nprice"];
-                agvq.Parameters[bv.axad(18874)].Value = dvPurchaseDetail[irow][bv.axad(18322)];
+                cmdInsertLine.Parameters["@lcashsale"].Value = false;
+                cmdInsertLine.Parameters["@ncurramt"].Value = dvPurchaseDetail[irow]["ncurramt"];
+                cmdInsertLine.Parameters["@nprice"].Value = dvPurchaseDetail[irow]["nprice"];
+                cmdInsertLine.Parameters[bv.axad(18874)].Value = dvPurchaseDetail[irow][bv.axad(18322)];
                 // New lines start with zero in these two parameters, whereas the update pass sends
                 // the row's stored values.
-                agvq.Parameters[bv.axad(93508)].Value = 0;
-                agvq.Parameters[bv.axad(18322)].Value = dvPurchaseDetail[irow][bv.axad(18322)];
-                agvq.Parameters[bv.axad(93552)].Value = agzk;
-                agvq.Parameters[bv.axad(50447)].Value = 0;
-                agvq.Parameters[bv.axad(17250)].Value = dvPurchaseDetail[irow][bv.axad(17250)];
-                agvq.Parameters[bv.axad(17172)].Value = dvPurchaseDetail[irow][bv.axad(17172)];
-                agvq.Parameters["@cpunit"].Value = dvPurchaseDetail[irow]["cpunit"];
-                agvq.Parameters["@lbaseratio"].Value = dvPurchaseDetail[irow]["lbaseratio"];
-                agvq.Parameters[bv.axad(18361)].Value = dvPurchaseDetail[irow][bv.axad(18361)];
-                agvq.Parameters["@ctxtype"].Value = dvPurchaseDetail[irow]["ctxtype"];
-                agvq.Parameters[bv.axad(18393)].Value = dvPurchaseDetail[irow][bv.axad(18393)];
-                agvq.Parameters["@cqstrunit"].Value = dvPurchaseDetail[irow]["cqstrunit"];
-                agvq.Parameters[bv.axad(53712)].Value = dvPurchaseDetail[irow][bv.axad(53712)];
-                agvq.Parameters["@nbaseamt"].Value = dvPurchaseDetail[irow]["nbaseamt"];
-                agvq.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
+                cmdInsertLine.Parameters[bv.axad(93508)].Value = 0;
+                cmdInsertLine.Parameters[bv.axad(18322)].Value = dvPurchaseDetail[irow][bv.axad(18322)];
+                cmdInsertLine.Parameters[bv.axad(93552)].Value = agzk;
+                cmdInsertLine.Parameters[bv.axad(50447)].Value = 0;
+                cmdInsertLine.Parameters[bv.axad(17250)].Value = dvPurchaseDetail[irow][bv.axad(17250)];
+                cmdInsertLine.Parameters[bv.axad(17172)].Value = dvPurchaseDetail[irow][bv.axad(17172)];
+                cmdInsertLine.Parameters["@cpunit"].Value = dvPurchaseDetail[irow]["cpunit"];
+                cmdInsertLine.Parameters["@lbaseratio"].Value = dvPurchaseDetail[irow]["lbaseratio"];
+                cmdInsertLine.Parameters[bv.axad(18361)].Value = dvPurchaseDetail[irow][bv.axad(18361)];
+                cmdInsertLine.Parameters["@ctxtype"].Value = dvPurchaseDetail[irow]["ctxtype"];
+                cmdInsertLine.Parameters[bv.axad(18393)].Value = dvPurchaseDetail[irow][bv.axad(18393)];
+                cmdInsertLine.Parameters["@cqstrunit"].Value = dvPurchaseDetail[irow]["cqstrunit"];
+                cmdInsertLine.Parameters[bv.axad(53712)].Value = dvPurchaseDetail[irow][bv.axad(53712)];
+                cmdInsertLine.Parameters["@nbaseamt"].Value = dvPurchaseDetail[irow]["nbaseamt"];
+                cmdInsertLine.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
 
                 try
                 {
                     if (saveSucceeded)
                     {
-                        agvq.ExecuteNonQuery();
+                        cmdInsertLine.ExecuteNonQuery();
                     }
                 }
                 catch (Exception ex)
@@ -272,50 +272,50 @@ namespace LorveNia
 
             if (dvPurchaseDetail.Count > 0)
             {
-                agvs.Transaction = FrmMain.pTransaction;
+                cmdUpdateLine.Transaction = FrmMain.pTransaction;
             }
 
             for (int irow = 0; irow < dvPurchaseDetail.Count; irow++)
             {
-                agvs.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
-                agvs.Parameters[bv.axad(18336)].Value = dvPurchaseDetail[irow][bv.axad(18336)];
-                agvs.Parameters[bv.axad(33032)].Value = dvPurchaseDetail[irow][bv.axad(33032)];
-                agvs.Parameters[bv.axad(4525)].Value = dvPurchaseDetail[irow][bv.axad(4525)];
-                agvs.Parameters[bv.axad(16512)].Value = dvPurchaseDetail[irow][bv.axad(16512)];
-                agvs.Parameters[bv.axad(16555)].Value = dvPurchaseDetail[irow][bv.axad(16555)];
-                agvs.Parameters[bv.axad(19815)].Value = dvPurchaseDetail[irow][bv.axad(19815)];
-                agvs.Parameters["@cprodcde"].Value = dvPurchaseDetail[irow]["cprodcde"];
-                agvs.Parameters[bv.axad(53514)].Value = dvPurchaseDetail[irow][bv.axad(53514)];
-                agvs.Parameters[bv.axad(53507)].Value = dvPurchaseDetail[irow][bv.axad(53507)];
-                agvs.Parameters["@cdistid"].Value = dvPurchaseDetail[irow]["cdistid"];
-                agvs.Parameters["@dduedate"].Value = ahdi.Value.Date;
-                agvs.Parameters["@cvencode"].Value = currentPurchase["cvencode"];
-                agvs.Parameters["@lcashsale"].Value = false;
-                agvs.Parameters["@ncurramt"].Value = dvPurchaseDetail[irow]["ncurramt"];
-                agvs.Parameters["@nprice"].Value = dvPurchaseDetail[irow]["nprice"];
-                agvs.Parameters[bv.axad(18874)].Value = dvPurchaseDetail[irow][bv.axad(18874)];
-                agvs.Parameters[bv.axad(18322)].Value = dvPurchaseDetail[irow][bv.axad(18322)];
-                agvs.Parameters[bv.axad(93508)].Value = dvPurchaseDetail[irow][bv.axad(93508)];
-                agvs.Parameters[bv.axad(93552)].Value = agzk;
-                agvs.Parameters[bv.axad(50447)].Value = dvPurchaseDetail[irow][bv.axad(50447)];
-                agvs.Parameters[bv.axad(17250)].Value = dvPurchaseDetail[irow][bv.axad(17250)];
-                agvs.Parameters[bv.axad(17172)].Value = dvPurchaseDetail[irow][bv.axad(17172)];
-                agvs.Parameters["@cpunit"].Value = dvPurchaseDetail[irow]["cpunit"];
-                agvs.Parameters["@lbaseratio"].Value = dvPurchaseDetail[irow]["lbaseratio"];
-                agvs.Parameters[bv.axad(18361)].Value = dvPurchaseDetail[irow][bv.axad(18361)];
-                agvs.Parameters["@ctxtype"].Value = dvPurchaseDetail[irow]["ctxtype"];
-                agvs.Parameters[bv.axad(18393)].Value = dvPurchaseDetail[irow][bv.axad(18393)];
-                agvs.Parameters["@cqstrunit"].Value = dvPurchaseDetail[irow]["cqstrunit"];
-                agvs.Parameters[bv.axad(53712)].Value = dvPurchaseDetail[irow][bv.axad(53712)];
-                agvs.Parameters["@nbaseamt"].Value = dvPurchaseDetail[irow]["nbaseamt"];
-                agvs.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
-                agvs.Parameters["@irecid"].Value = dvPurchaseDetail[irow]["irecid"];
+                cmdUpdateLine.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
+                cmdUpdateLine.Parameters[bv.axad(18336)].Value = dvPurchaseDetail[irow][bv.axad(18336)];
+                cmdUpdateLine.Parameters[bv.axad(33032)].Value = dvPurchaseDetail[irow][bv.axad(33032)];
+                cmdUpdateLine.Parameters[bv.axad(4525)].Value = dvPurchaseDetail[irow][bv.axad(4525)];
+                cmdUpdateLine.Parameters[bv.axad(16512)].Value = dvPurchaseDetail[irow][bv.axad(16512)];
+                cmdUpdateLine.Parameters[bv.axad(16555)].Value = dvPurchaseDetail[irow][bv.axad(16555)];
+                cmdUpdateLine.Parameters[bv.axad(19815)].Value = dvPurchaseDetail[irow][bv.axad(19815)];
+                cmdUpdateLine.Parameters["@cprodcde"].Value = dvPurchaseDetail[irow]["cprodcde"];
+                cmdUpdateLine.Parameters[bv.axad(53514)].Value = dvPurchaseDetail[irow][bv.axad(53514)];
+                cmdUpdateLine.Parameters[bv.axad(53507)].Value = dvPurchaseDetail[irow][bv.axad(53507)];
+                cmdUpdateLine.Parameters["@cdistid"].Value = dvPurchaseDetail[irow]["cdistid"];
+                cmdUpdateLine.Parameters["@dduedate"].Value = ahdi.Value.Date;
+                cmdUpdateLine.Parameters["@cvencode"].Value = currentPurchase["cvencode"];
+                cmdUpdateLine.Parameters["@lcashsale"].Value = false;
+                cmdUpdateLine.Parameters["@ncurramt"].Value = dvPurchaseDetail[irow]["ncurramt"];
+                cmdUpdateLine.Parameters["@nprice"].Value = dvPurchaseDetail[irow]["nprice"];
+                cmdUpdateLine.Parameters[bv.axad(18874)].Value = dvPurchaseDetail[irow][bv.axad(18874)];
+                cmdUpdateLine.Parameters[bv.axad(18322)].Value = dvPurchaseDetail[irow][bv.axad(18322)];
+                cmdUpdateLine.Parameters[bv.axad(93508)].Value = dvPurchaseDetail[irow][bv.axad(93508)];
+                cmdUpdateLine.Parameters[bv.axad(93552)].Value = agzk;
+                cmdUpdateLine.Parameters[bv.axad(50447)].Value = dvPurchaseDetail[irow][bv.axad(50447)];
+                cmdUpdateLine.Parameters[bv.axad(17250)].Value = dvPurchaseDetail[irow][bv.axad(17250)];
+                cmdUpdateLine.Parameters[bv.axad(17172)].Value = dvPurchaseDetail[irow][bv.axad(17172)];
+                cmdUpdateLine.Parameters["@cpunit"].Value = dvPurchaseDetail[irow]["cpunit"];
+                cmdUpdateLine.Parameters["@lbaseratio"].Value = dvPurchaseDetail[irow]["lbaseratio"];
+                cmdUpdateLine.Parameters[bv.axad(18361)].Value = dvPurchaseDetail[irow][bv.axad(18361)];
+                cmdUpdateLine.Parameters["@ctxtype"].Value = dvPurchaseDetail[irow]["ctxtype"];
+                cmdUpdateLine.Parameters[bv.axad(18393)].Value = dvPurchaseDetail[irow][bv.axad(18393)];
+                cmdUpdateLine.Parameters["@cqstrunit"].Value = dvPurchaseDetail[irow]["cqstrunit"];
+                cmdUpdateLine.Parameters[bv.axad(53712)].Value = dvPurchaseDetail[irow][bv.axad(53712)];
+                cmdUpdateLine.Parameters["@nbaseamt"].Value = dvPurchaseDetail[irow]["nbaseamt"];
+                cmdUpdateLine.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
+                cmdUpdateLine.Parameters["@irecid"].Value = dvPurchaseDetail[irow]["irecid"];
 
                 try
                 {
                     if (saveSucceeded)
                     {
-                        agvs.ExecuteNonQuery();
+                        cmdUpdateLine.ExecuteNonQuery();
                     }
                 }
                 catch (Exception ex)
@@ -639,41 +639,41 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Writes the offsetting book entry through agwt, the same command InsertBookEntry uses.
+        /// Writes the offsetting book entry through cmdInsertBookEntry, the same command InsertBookEntry uses.
         /// Both methods must keep setting every parameter, or values from the previous call carry
         /// over.
         /// </summary>
         void InsertContraEntry(string sKey, string sBook, string sRef)//                  : void, Method, For Insert Contra Book Entry
         {
-            agwt.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
-            agwt.Parameters[bv.axad(36619)].Value = agzc;
-            agwt.Parameters[bv.axad(18336)].Value = agzb;
-            agwt.Parameters[bv.axad(63532)].Value = agzb;
+            cmdInsertBookEntry.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
+            cmdInsertBookEntry.Parameters[bv.axad(36619)].Value = agzc;
+            cmdInsertBookEntry.Parameters[bv.axad(18336)].Value = agzb;
+            cmdInsertBookEntry.Parameters[bv.axad(63532)].Value = agzb;
             // The amount is negated so that this entry offsets the one from InsertBookEntry. For
             // example, 1500 is written here as -1500.
-            agwt.Parameters[bv.axad(17172)].Value = agzf * -1;
-            agwt.Parameters[bv.axad(4525)].Value = ahdu.Text;
-            agwt.Parameters["@cbookcode"].Value = sBook;
-            agwt.Parameters[bv.axad(42904)].Value = agzy;
-            agwt.Parameters[bv.axad(63704)].Value = true;
-            agwt.Parameters["@lcashsale"].Value = true;
-            agwt.Parameters[bv.axad(63697)].Value = true;
-            agwt.Parameters[bv.axad(63693)].Value = sRef;
-            agwt.Parameters[bv.axad(53548)].Value = sKey;
-            agwt.Parameters[bv.axad(41169)].Value = ahdi.Value.Date;
-            agwt.Parameters[bv.axad(57223)].Value = ahdj.Value.Date;
-            agwt.Parameters["@dtaxdate"].Value = ahee.Value.Date;
-            agwt.Parameters[bv.axad(33350)].Value = agzc;
-            agwt.Parameters[bv.axad(63739)].Value = true;
-            agwt.Parameters["@dapdate"].Value = ahdj.Value.Date;
-            agwt.Parameters["@cdistid"].Value = FrmMain.pszLocation;
-            agwt.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
+            cmdInsertBookEntry.Parameters[bv.axad(17172)].Value = agzf * -1;
+            cmdInsertBookEntry.Parameters[bv.axad(4525)].Value = ahdu.Text;
+            cmdInsertBookEntry.Parameters["@cbookcode"].Value = sBook;
+            cmdInsertBookEntry.Parameters[bv.axad(42904)].Value = agzy;
+            cmdInsertBookEntry.Parameters[bv.axad(63704)].Value = true;
+            cmdInsertBookEntry.Parameters["@lcashsale"].Value = true;
+            cmdInsertBookEntry.Parameters[bv.axad(63697)].Value = true;
+            cmdInsertBookEntry.Parameters[bv.axad(63693)].Value = sRef;
+            cmdInsertBookEntry.Parameters[bv.axad(53548)].Value = sKey;
+            cmdInsertBookEntry.Parameters[bv.axad(41169)].Value = ahdi.Value.Date;
+            cmdInsertBookEntry.Parameters[bv.axad(57223)].Value = ahdj.Value.Date;
+            cmdInsertBookEntry.Parameters["@dtaxdate"].Value = ahee.Value.Date;
+            cmdInsertBookEntry.Parameters[bv.axad(33350)].Value = agzc;
+            cmdInsertBookEntry.Parameters[bv.axad(63739)].Value = true;
+            cmdInsertBookEntry.Parameters["@dapdate"].Value = ahdj.Value.Date;
+            cmdInsertBookEntry.Parameters["@cdistid"].Value = FrmMain.pszLocation;
+            cmdInsertBookEntry.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
 
             try
             {
                 if (saveSucceeded)
                 {
-                    agwt.ExecuteNonQuery();
+                    cmdInsertBookEntry.ExecuteNonQuery();
                 }
             }
             catch (Exception ex)
@@ -688,36 +688,36 @@ namespace LorveNia
         /// </summary>
         void InsertBookEntry(string sKey)//                                                 : void, Method, For Insert Book Entry
         {
-            agwt.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
-            agwt.Parameters[bv.axad(36619)].Value = agzc;
-            agwt.Parameters[bv.axad(18336)].Value = agzb;
-            agwt.Parameters[bv.axad(63532)].Value = agzb;
-            agwt.Parameters[bv.axad(17172)].Value = agzf;
+            cmdInsertBookEntry.Parameters["@cempid"].Value = FrmMain.psEmployee_id;
+            cmdInsertBookEntry.Parameters[bv.axad(36619)].Value = agzc;
+            cmdInsertBookEntry.Parameters[bv.axad(18336)].Value = agzb;
+            cmdInsertBookEntry.Parameters[bv.axad(63532)].Value = agzb;
+            cmdInsertBookEntry.Parameters[bv.axad(17172)].Value = agzf;
             // The description joins ahdu.Text and ahes.Text with the separator returned by the
             // lookup.
-            agwt.Parameters[bv.axad(4525)].Value = ahdu.Text + bv.axad(63511) + ahes.Text;
-            agwt.Parameters["@cbookcode"].Value = agzm;
-            agwt.Parameters[bv.axad(42904)].Value = agzz;
-            agwt.Parameters[bv.axad(63704)].Value = true;
-            agwt.Parameters["@lcashsale"].Value = true;
-            agwt.Parameters[bv.axad(63697)].Value = false;
-            agwt.Parameters[bv.axad(63693)].Value = txtReference.Text;
-            agwt.Parameters[bv.axad(53548)].Value = sKey;
-            agwt.Parameters[bv.axad(41169)].Value = ahdi.Value.Date;
-            agwt.Parameters[bv.axad(57223)].Value = ahdj.Value.Date;
-            agwt.Parameters["@dtaxdate"].Value = ahee.Value.Date;
-            agwt.Parameters[bv.axad(33350)].Value = 0;
-            agwt.Parameters[bv.axad(63739)].Value = true;
+            cmdInsertBookEntry.Parameters[bv.axad(4525)].Value = ahdu.Text + bv.axad(63511) + ahes.Text;
+            cmdInsertBookEntry.Parameters["@cbookcode"].Value = agzm;
+            cmdInsertBookEntry.Parameters[bv.axad(42904)].Value = agzz;
+            cmdInsertBookEntry.Parameters[bv.axad(63704)].Value = true;
+            cmdInsertBookEntry.Parameters["@lcashsale"].Value = true;
+            cmdInsertBookEntry.Parameters[bv.axad(63697)].Value = false;
+            cmdInsertBookEntry.Parameters[bv.axad(63693)].Value = txtReference.Text;
+            cmdInsertBookEntry.Parameters[bv.axad(53548)].Value = sKey;
+            cmdInsertBookEntry.Parameters[bv.axad(41169)].Value = ahdi.Value.Date;
+            cmdInsertBookEntry.Parameters[bv.axad(57223)].Value = ahdj.Value.Date;
+            cmdInsertBookEntry.Parameters["@dtaxdate"].Value = ahee.Value.Date;
+            cmdInsertBookEntry.Parameters[bv.axad(33350)].Value = 0;
+            cmdInsertBookEntry.Parameters[bv.axad(63739)].Value = true;
             // Unlike the contra entry, which uses ahdj, the book entry is written with no ap date.
-            agwt.Parameters["@dapdate"].Value = DBNull.Value;
-            agwt.Parameters["@cdistid"].Value = FrmMain.pszLocation;
-            agwt.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
+            cmdInsertBookEntry.Parameters["@dapdate"].Value = DBNull.Value;
+            cmdInsertBookEntry.Parameters["@cdistid"].Value = FrmMain.pszLocation;
+            cmdInsertBookEntry.Parameters["@cTimeStamp"].Value = FrmMain.pdTimeStamp;
 
             try
             {
                 if (saveSucceeded)
                 {
-                    agwt.ExecuteNonQuery();
+                    cmdInsertBookEntry.ExecuteNonQuery();
                 }
             }
             catch (Exception ex)

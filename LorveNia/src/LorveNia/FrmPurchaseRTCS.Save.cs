@@ -13,12 +13,12 @@ namespace LorveNia
             agxa.CommandText = StringTable.Get(65331) + FrmMain.pszFalse + StringTable.Get(65452);
             agxa.Parameters.Add(StringTable.Get(19073), System.Data.Odbc.OdbcType.NVarChar, 15);
 
-            agwy.CommandText = StringTable.Get(65117);
-            AddBillParameters(agwy);
+            cmdInsertCsRow.CommandText = StringTable.Get(65117);
+            AddBillParameters(cmdInsertCsRow);
 
-            agwz.CommandText = StringTable.Get(65272);
-            AddBillParameters(agwz);
-            agwz.Parameters.Add(StringTable.Get(36886), System.Data.Odbc.OdbcType.Int);
+            cmdUpdateCsRow.CommandText = StringTable.Get(65272);
+            AddBillParameters(cmdUpdateCsRow);
+            cmdUpdateCsRow.Parameters.Add(StringTable.Get(36886), System.Data.Odbc.OdbcType.Int);
 
             agwx.CommandText = StringTable.Get(63755);
             agwx.Parameters.Add(StringTable.Get(36886), System.Data.Odbc.OdbcType.Int);
@@ -36,7 +36,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// agwy and agwz share these nine leading parameters in this order. agwz then appends one
+        /// cmdInsertCsRow and cmdUpdateCsRow share these nine leading parameters in this order. cmdUpdateCsRow then appends one
         /// more after them, so this method must run first.
         /// </summary>
         void AddBillParameters(System.Data.Odbc.OdbcCommand command)
@@ -488,13 +488,13 @@ namespace LorveNia
 
             if (agya)
             {
-                agvy.Transaction = FrmMain.pTransaction;
+                cmdInsertHeader.Transaction = FrmMain.pTransaction;
                 agvx.Transaction = FrmMain.pTransaction;
                 AddRecord();
             }
             else
             {
-                agwa.Transaction = FrmMain.pTransaction;
+                cmdUpdateHeader.Transaction = FrmMain.pTransaction;
                 UpdateRecord();
             }
 
@@ -536,7 +536,7 @@ namespace LorveNia
                         }
 
                         cmdInsertLedger.Transaction = FrmMain.pTransaction;
-                        agwt.Transaction = FrmMain.pTransaction;
+                        cmdInsertBookEntry.Transaction = FrmMain.pTransaction;
 
                         if (saveSucceeded == true)
                         {
@@ -553,8 +553,8 @@ namespace LorveNia
                             UpdateFixedAsset();
                         }
 
-                        agvq.Transaction = FrmMain.pTransaction;
-                        agvy.Transaction = FrmMain.pTransaction;
+                        cmdInsertLine.Transaction = FrmMain.pTransaction;
+                        cmdInsertHeader.Transaction = FrmMain.pTransaction;
 
                         if (saveSucceeded == true)
                         {
@@ -598,7 +598,7 @@ namespace LorveNia
                         }
 
                         cmdInsertLedger.Transaction = FrmMain.pTransaction;
-                        agwt.Transaction = FrmMain.pTransaction;
+                        cmdInsertBookEntry.Transaction = FrmMain.pTransaction;
 
                         if (saveSucceeded == true)
                         {
@@ -737,7 +737,7 @@ namespace LorveNia
             currentPurchase.EndEdit();
 
             // Each number is a StringTable key. The resulting text is used both as the column name
-            // on currentPurchase and as the parameter name on agvy, so both must carry it.
+            // on currentPurchase and as the parameter name on cmdInsertHeader, so both must carry it.
             int[] copiedColumns =
             {
                 57337, 20400, 16512, 16555, 20099, 94122, 32655, 20122, 16780, 57328,
@@ -745,29 +745,29 @@ namespace LorveNia
                 40268, 97846, 19586, 20449, 20466, 20431, 20351, 20372, 20225, 35895,
                 20443, 97922, 57232, 19620, 20277, 16723, 17250, 16814, 49854, 20148
             };
-            // This loop sits outside the try below. A name missing from agvy.Parameters throws to
+            // This loop sits outside the try below. A name missing from cmdInsertHeader.Parameters throws to
             // the caller instead of clearing saveSucceeded.
             foreach (int column in copiedColumns)
             {
                 string columnName = StringTable.Get(column);
-                agvy.Parameters[columnName].Value = currentPurchase[columnName];
+                cmdInsertHeader.Parameters[columnName].Value = currentPurchase[columnName];
             }
 
-            agvy.Parameters[StringTable.Get(36834)].Value = FrmMain.psEmployee_id;
-            agvy.Parameters[StringTable.Get(18157)].Value = agzm;
-            agvy.Parameters[StringTable.Get(93552)].Value = agzk;
+            cmdInsertHeader.Parameters[StringTable.Get(36834)].Value = FrmMain.psEmployee_id;
+            cmdInsertHeader.Parameters[StringTable.Get(18157)].Value = agzm;
+            cmdInsertHeader.Parameters[StringTable.Get(93552)].Value = agzk;
             // This parameter takes the value of a different column.
-            agvy.Parameters[StringTable.Get(16761)].Value = currentPurchase[StringTable.Get(20277)];
-            agvy.Parameters[StringTable.Get(56926)].Value = FrmMain.psEmployee_id;
-            agvy.Parameters[StringTable.Get(56918)].Value = FrmMain.pszDepartmentNo;
-            agvy.Parameters[StringTable.Get(36750)].Value = FrmMain.pdTimeStamp;
+            cmdInsertHeader.Parameters[StringTable.Get(16761)].Value = currentPurchase[StringTable.Get(20277)];
+            cmdInsertHeader.Parameters[StringTable.Get(56926)].Value = FrmMain.psEmployee_id;
+            cmdInsertHeader.Parameters[StringTable.Get(56918)].Value = FrmMain.pszDepartmentNo;
+            cmdInsertHeader.Parameters[StringTable.Get(36750)].Value = FrmMain.pdTimeStamp;
 
             try
             {
                 // A failure earlier in this save skips the insert.
                 if (saveSucceeded)
                 {
-                    agvy.ExecuteNonQuery();
+                    cmdInsertHeader.ExecuteNonQuery();
                     agvx.Parameters[StringTable.Get(40268)].Value = currentPurchase[StringTable.Get(40268)];
                     agvx.Parameters[StringTable.Get(36750)].Value = FrmMain.pdTimeStamp;
                     // If agvx finds no row, ExecuteScalar returns null and the ToString call

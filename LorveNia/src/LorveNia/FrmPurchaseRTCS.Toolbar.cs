@@ -576,8 +576,8 @@ namespace LorveNia
             saveSucceeded = true;
             // Headers, lines and stock postings share this one transaction.
             FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
-            agvy.Transaction = FrmMain.pTransaction;
-            agvq.Transaction = FrmMain.pTransaction;
+            cmdInsertHeader.Transaction = FrmMain.pTransaction;
+            cmdInsertLine.Transaction = FrmMain.pTransaction;
             ids = cboPurchaseNo.Text;
             for (int i = 0; i < lc.Count; i++)
             {
@@ -676,66 +676,66 @@ namespace LorveNia
             currentPurchase["CreditTerm"] = ahee.Value.Date;
             currentPurchase["QtySets"] = agzj;
             currentPurchase.EndEdit();
-            agvy.Parameters["@operator_id"].Value = FrmMain.psEmployee_id;
-            agvy.Parameters["Amendment"].Value = currentPurchase["Amendment"];
+            cmdInsertHeader.Parameters["@operator_id"].Value = FrmMain.psEmployee_id;
+            cmdInsertHeader.Parameters["Amendment"].Value = currentPurchase["Amendment"];
             // DocNo receives the source document, and DataSource receives the new number.
-            agvy.Parameters["DocNo"].Value = docnos;
-            agvy.Parameters["DocRef1"].Value = currentPurchase["DocRef1"];
-            agvy.Parameters["Field01"].Value = currentPurchase["Field01"];
-            agvy.Parameters["DocRef2"].Value = currentPurchase["DocRef2"];
-            agvy.Parameters["DocDesc"].Value = currentPurchase["DocDesc"];
-            agvy.Parameters["Field04"].Value = currentPurchase["Field04"];
-            agvy.Parameters["CreditTerm"].Value = currentPurchase["CreditTerm"];
-            agvy.Parameters["Supplier_code"].Value = currentPurchase["Supplier_code"];
-            agvy.Parameters["supplier_name"].Value = currentPurchase["supplier_name"];
-            agvy.Parameters["supplier_addr"].Value = currentPurchase["supplier_addr"];
-            agvy.Parameters["supplier_tel"].Value = currentPurchase["supplier_tel"];
-            agvy.Parameters["supplier_fax"].Value = currentPurchase["supplier_fax"];
-            agvy.Parameters["supplier_contact"].Value = currentPurchase["supplier_contact"];
-            agvy.Parameters["supplier_email"].Value = currentPurchase["supplier_email"];
-            agvy.Parameters["job_no"].Value = currentPurchase["job_no"];
-            agvy.Parameters["supplier_cur_code"].Value = currentPurchase["supplier_cur_code"];
-            agvy.Parameters["DocDate"].Value = currentPurchase["DocDate"];
-            agvy.Parameters["CurrencyRate"].Value = currentPurchase["CurrencyRate"];
-            agvy.Parameters["Field05"].Value = currentPurchase["Field05"];
-            agvy.Parameters["TotalAmountF"].Value = currentPurchase["TotalAmountF"];
-            agvy.Parameters["DataSource"].Value = trackstocks;
-            agvy.Parameters["TotalTaxAmount"].Value = currentPurchase["TotalTaxAmount"];
-            agvy.Parameters["TotalTaxAmountF"].Value = Sourcecode;
-            agvy.Parameters["TotalGoodsAmount"].Value = currentPurchase["TotalGoodsAmount"];
-            agvy.Parameters["TotalGoodsAmountF"].Value = currentPurchase["TotalGoodsAmountF"];
-            agvy.Parameters["TotalAdjAmount"].Value = currentPurchase["TotalAdjAmount"];
-            agvy.Parameters["TotalAdjAmountF"].Value = currentPurchase["TotalAdjAmountF"];
-            agvy.Parameters["ToLocCode"].Value = currentPurchase["ToLocCode"];
-            agvy.Parameters["FromLocCode"].Value = currentPurchase["FromLocCode"];
-            agvy.Parameters["ToDepartment"].Value = currentPurchase["ToDepartment"];
-            agvy.Parameters["Field06"].Value = currentPurchase["Field06"];
-            agvy.Parameters["Field07"].Value = currentPurchase["Field07"];
-            agvy.Parameters["Field08"].Value = currentPurchase["Field08"];
-            agvy.Parameters["Field09"].Value = currentPurchase["Field09"];
-            agvy.Parameters["Field10"].Value = currentPurchase["Field10"];
-            agvy.Parameters["Field11"].Value = currentPurchase["Field10"];
-            agvy.Parameters["QtySets"].Value = currentPurchase["QtySets"];
-            agvy.Parameters["Field02"].Value = currentPurchase["Field02"];
-            agvy.Parameters["Field12"].Value = currentPurchase["Field12"];
-            agvy.Parameters["Field13"].Value = currentPurchase["Field13"];
-            agvy.Parameters["Field14"].Value = currentPurchase["Field14"];
-            agvy.Parameters["Field15"].Value = currentPurchase["Field15"];
-            agvy.Parameters["Field16"].Value = currentPurchase["Field16"];
-            agvy.Parameters["Field17"].Value = currentPurchase["Field17"];
-            agvy.Parameters["Field18"].Value = currentPurchase["Field18"];
-            agvy.Parameters["Field19"].Value = currentPurchase["Field19"];
-            agvy.Parameters["Field20"].Value = currentPurchase["Field20"];
-            agvy.Parameters["@CreateUser_id"].Value = FrmMain.psEmployee_id;
-            agvy.Parameters["@CreateDepartment"].Value = FrmMain.pszDepartmentNo;
-            agvy.Parameters["@Timestamp"].Value = FrmMain.pdTimeStamp;
+            cmdInsertHeader.Parameters["DocNo"].Value = docnos;
+            cmdInsertHeader.Parameters["DocRef1"].Value = currentPurchase["DocRef1"];
+            cmdInsertHeader.Parameters["Field01"].Value = currentPurchase["Field01"];
+            cmdInsertHeader.Parameters["DocRef2"].Value = currentPurchase["DocRef2"];
+            cmdInsertHeader.Parameters["DocDesc"].Value = currentPurchase["DocDesc"];
+            cmdInsertHeader.Parameters["Field04"].Value = currentPurchase["Field04"];
+            cmdInsertHeader.Parameters["CreditTerm"].Value = currentPurchase["CreditTerm"];
+            cmdInsertHeader.Parameters["Supplier_code"].Value = currentPurchase["Supplier_code"];
+            cmdInsertHeader.Parameters["supplier_name"].Value = currentPurchase["supplier_name"];
+            cmdInsertHeader.Parameters["supplier_addr"].Value = currentPurchase["supplier_addr"];
+            cmdInsertHeader.Parameters["supplier_tel"].Value = currentPurchase["supplier_tel"];
+            cmdInsertHeader.Parameters["supplier_fax"].Value = currentPurchase["supplier_fax"];
+            cmdInsertHeader.Parameters["supplier_contact"].Value = currentPurchase["supplier_contact"];
+            cmdInsertHeader.Parameters["supplier_email"].Value = currentPurchase["supplier_email"];
+            cmdInsertHeader.Parameters["job_no"].Value = currentPurchase["job_no"];
+            cmdInsertHeader.Parameters["supplier_cur_code"].Value = currentPurchase["supplier_cur_code"];
+            cmdInsertHeader.Parameters["DocDate"].Value = currentPurchase["DocDate"];
+            cmdInsertHeader.Parameters["CurrencyRate"].Value = currentPurchase["CurrencyRate"];
+            cmdInsertHeader.Parameters["Field05"].Value = currentPurchase["Field05"];
+            cmdInsertHeader.Parameters["TotalAmountF"].Value = currentPurchase["TotalAmountF"];
+            cmdInsertHeader.Parameters["DataSource"].Value = trackstocks;
+            cmdInsertHeader.Parameters["TotalTaxAmount"].Value = currentPurchase["TotalTaxAmount"];
+            cmdInsertHeader.Parameters["TotalTaxAmountF"].Value = Sourcecode;
+            cmdInsertHeader.Parameters["TotalGoodsAmount"].Value = currentPurchase["TotalGoodsAmount"];
+            cmdInsertHeader.Parameters["TotalGoodsAmountF"].Value = currentPurchase["TotalGoodsAmountF"];
+            cmdInsertHeader.Parameters["TotalAdjAmount"].Value = currentPurchase["TotalAdjAmount"];
+            cmdInsertHeader.Parameters["TotalAdjAmountF"].Value = currentPurchase["TotalAdjAmountF"];
+            cmdInsertHeader.Parameters["ToLocCode"].Value = currentPurchase["ToLocCode"];
+            cmdInsertHeader.Parameters["FromLocCode"].Value = currentPurchase["FromLocCode"];
+            cmdInsertHeader.Parameters["ToDepartment"].Value = currentPurchase["ToDepartment"];
+            cmdInsertHeader.Parameters["Field06"].Value = currentPurchase["Field06"];
+            cmdInsertHeader.Parameters["Field07"].Value = currentPurchase["Field07"];
+            cmdInsertHeader.Parameters["Field08"].Value = currentPurchase["Field08"];
+            cmdInsertHeader.Parameters["Field09"].Value = currentPurchase["Field09"];
+            cmdInsertHeader.Parameters["Field10"].Value = currentPurchase["Field10"];
+            cmdInsertHeader.Parameters["Field11"].Value = currentPurchase["Field10"];
+            cmdInsertHeader.Parameters["QtySets"].Value = currentPurchase["QtySets"];
+            cmdInsertHeader.Parameters["Field02"].Value = currentPurchase["Field02"];
+            cmdInsertHeader.Parameters["Field12"].Value = currentPurchase["Field12"];
+            cmdInsertHeader.Parameters["Field13"].Value = currentPurchase["Field13"];
+            cmdInsertHeader.Parameters["Field14"].Value = currentPurchase["Field14"];
+            cmdInsertHeader.Parameters["Field15"].Value = currentPurchase["Field15"];
+            cmdInsertHeader.Parameters["Field16"].Value = currentPurchase["Field16"];
+            cmdInsertHeader.Parameters["Field17"].Value = currentPurchase["Field17"];
+            cmdInsertHeader.Parameters["Field18"].Value = currentPurchase["Field18"];
+            cmdInsertHeader.Parameters["Field19"].Value = currentPurchase["Field19"];
+            cmdInsertHeader.Parameters["Field20"].Value = currentPurchase["Field20"];
+            cmdInsertHeader.Parameters["@CreateUser_id"].Value = FrmMain.psEmployee_id;
+            cmdInsertHeader.Parameters["@CreateDepartment"].Value = FrmMain.pszDepartmentNo;
+            cmdInsertHeader.Parameters["@Timestamp"].Value = FrmMain.pdTimeStamp;
             try
             {
                 // Failures are logged and not rethrown, so the transaction carries on with the
                 // other documents.
                 if (saveSucceeded)
                 {
-                    agvy.ExecuteNonQuery();
+                    cmdInsertHeader.ExecuteNonQuery();
                 }
             }
             catch (System.Exception ex)
