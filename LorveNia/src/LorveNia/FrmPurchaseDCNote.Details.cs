@@ -395,11 +395,11 @@ namespace LorveNia
 
         private void Field_Changed(object sender, EventArgs e)
         {
-            // Edits made while neither mbNewRecord nor mbEditRecord is set call MarkEdited and set cqj.
+            // Edits made while neither mbNewRecord nor mbEditRecord is set call MarkEdited and set recordEdited.
             if (!this.mbNewRecord && !this.mbEditRecord)
             {
                 this.MarkEdited();
-                this.cqj = true;
+                this.recordEdited = true;
             }
         }
 
@@ -408,20 +408,20 @@ namespace LorveNia
             if (!this.mbNewRecord && !this.mbEditRecord)
             {
                 this.MarkEdited();
-                this.cqj = true;
+                this.recordEdited = true;
             }
-            // cqe marks a pending edit that the column Validated handlers consume and then clear.
-            this.cqe = true;
+            // pendingEdit marks a pending edit that the column Validated handlers consume and then clear.
+            this.pendingEdit = true;
         }
 
         /// <summary>
-        /// Runs only once per edit: Field_Edited sets cqe, and this handler clears it at the end,
+        /// Runs only once per edit: Field_Edited sets pendingEdit, and this handler clears it at the end,
         /// so a later validation without a new edit changes nothing. It also needs mbNewRecord or mbEditRecord to be
         /// set.
         /// </summary>
         private void QuantityColumn_Validated(object sender, EventArgs e)
         {
-            if ((this.mbNewRecord || this.mbEditRecord) && this.cqe)
+            if ((this.mbNewRecord || this.mbEditRecord) && this.pendingEdit)
             {
                 bool flag = true;
                 double num = 0.0;
@@ -483,13 +483,13 @@ namespace LorveNia
                 // EndEdit commits the row before RecalculateTotals runs, so RecalculateTotals sees the new values.
                 this.dvDetail[position].EndEdit();
                 this.RecalculateTotals();
-                this.cqe = false;
+                this.pendingEdit = false;
             }
         }
 
         private void DifColumn_Validated(object sender, EventArgs e)
         {
-            if (this.cqe)
+            if (this.pendingEdit)
             {
                 double num = 0.0;
                 double num5 = 0.0;
@@ -557,7 +557,7 @@ namespace LorveNia
                     }
                     this.RecalculateTotals();
                 }
-                this.cqe = false;
+                this.pendingEdit = false;
             }
         }
 
@@ -597,7 +597,7 @@ namespace LorveNia
 
         private void ApplyDiscountPercentage(string text)
         {
-            if ((this.mbNewRecord || this.mbEditRecord) && this.cqe)
+            if ((this.mbNewRecord || this.mbEditRecord) && this.pendingEdit)
             {
                 bool flag = true;
                 double num1 = 0.0;
@@ -618,7 +618,7 @@ namespace LorveNia
                     this.dvDetail[position].EndEdit();
                     this.RecalculateTotals();
                 }
-                this.cqe = false;
+                this.pendingEdit = false;
             }
         }
 
@@ -657,8 +657,8 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Unlike the percentage and BDISCOUNT handlers, this one does not check mbNewRecord, mbEditRecord or cqe
-        /// before writing, but it still clears cqe.
+        /// Unlike the percentage and BDISCOUNT handlers, this one does not check mbNewRecord, mbEditRecord or pendingEdit
+        /// before writing, but it still clears pendingEdit.
         /// </summary>
         private void ApplyDiscount(string text)
         {
@@ -702,7 +702,7 @@ namespace LorveNia
                 this.dvDetail[position].EndEdit();
                 this.RecalculateTotals();
             }
-            this.cqe = false;
+            this.pendingEdit = false;
         }
 
         private void BDiscountColumn_Validated(object sender, EventArgs e)
@@ -741,7 +741,7 @@ namespace LorveNia
 
         private void ApplyBDiscount(string text)
         {
-            if ((this.mbNewRecord || this.mbEditRecord) && this.cqe)
+            if ((this.mbNewRecord || this.mbEditRecord) && this.pendingEdit)
             {
                 bool flag = true;
                 double num1 = 0.0;
@@ -761,7 +761,7 @@ namespace LorveNia
                     this.dvDetail[position].EndEdit();
                     this.RecalculateTotals();
                 }
-                this.cqe = false;
+                this.pendingEdit = false;
             }
         }
 

@@ -187,8 +187,8 @@ namespace LorveNia
         private System.Data.Odbc.OdbcDataReader odbcReader;
         private System.Data.DataRowView cpz;
         private GeneralPurpose cqa = new GeneralPurpose();
-        private bool cqe;
-        private bool cqj;
+        private bool pendingEdit;
+        private bool recordEdited;
         private bool cqk;
         private bool cql;
         private bool cqm;

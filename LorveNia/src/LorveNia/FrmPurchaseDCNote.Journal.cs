@@ -273,7 +273,7 @@ namespace LorveNia
             if (!mbNewRecord && !mbEditRecord && cqk)
             {
                 MarkEdited();
-                cqj = true;
+                recordEdited = true;
             }
         }
 
@@ -577,7 +577,7 @@ namespace LorveNia
             if (!mbNewRecord && !mbEditRecord && cqk)
             {
                 MarkEdited();
-                cqj = true;
+                recordEdited = true;
             }
             if (cqk)
             {
@@ -627,7 +627,7 @@ namespace LorveNia
             if (!mbNewRecord && !mbEditRecord && cqm)
             {
                 MarkEdited();
-                cqj = true;
+                recordEdited = true;
             }
             if (cqm)
             {
