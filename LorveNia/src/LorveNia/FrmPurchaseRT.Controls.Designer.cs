@@ -307,9 +307,9 @@ namespace LorveNia{
 			this.cmdRefresh = new System.Windows.Forms.Button();
 			this.aato = new System.Windows.Forms.DateTimePicker();
 			this.aatr = new System.Windows.Forms.Label();
-			this.aavq = new DevExpress.XtraGrid.GridControl();
-			this.aatu = new System.Data.DataView();
-			this.aavr = new DevExpress.XtraGrid.Views.Grid.GridView();
+			this.grdHistory = new DevExpress.XtraGrid.GridControl();
+			this.dvPurchaseHistory = new System.Data.DataView();
+			this.gvHistory = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.aavs = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.aavt = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.aavu = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -428,9 +428,9 @@ namespace LorveNia{
 			this.aatn.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.splitContainerControl3)).BeginInit();
 			this.splitContainerControl3.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.aavq)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aatu)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.aavr)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.grdHistory)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvPurchaseHistory)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.gvHistory)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aatt)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.dvInventory)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.dvUnits)).BeginInit();
@@ -567,7 +567,7 @@ namespace LorveNia{
 			// With auto width off, the set widths such as 175 are kept and a horizontal scrollbar
 			// appears when the columns exceed 695.
 			this.aaug.OptionsView.ColumnAutoWidth = false;
-			// abbs is shared by the three read-only grids aaug, aauz (line 877) and aavr (line
+			// abbs is shared by the three read-only grids aaug, aauz (line 877) and gvHistory (line
 			// 3439). abbr serves the two purchase-line grids aawn and aaxq.
 			this.aaug.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GroupPanelMenu_PopupMenuShowing);
 			// 
@@ -3350,7 +3350,7 @@ namespace LorveNia{
 			this.aatz.Size = new System.Drawing.Size(695, 418);
 			// With a height of 418 and a 44-pixel top panel, the grid panel is 418 - 44 - 6 = 368,
 			// which matches aaub's size at line 499. splitContainerControl2 (aaux, line 848) and
-			// splitContainerControl3 (aavq, line 3405) use the same arithmetic, so keep all three
+			// splitContainerControl3 (grdHistory, line 3405) use the same arithmetic, so keep all three
 			// in step.
 			this.aatz.SplitterPosition = 44;
 			this.aatz.TabIndex = 6;
@@ -3500,7 +3500,7 @@ namespace LorveNia{
 			// 
 			// splitContainerControl3.Panel2
 			// 
-			this.splitContainerControl3.Panel2.Controls.Add(this.aavq);
+			this.splitContainerControl3.Panel2.Controls.Add(this.grdHistory);
 			this.splitContainerControl3.Panel2.Text = "Panel2";
 			this.splitContainerControl3.Size = new System.Drawing.Size(695, 418);
 			this.splitContainerControl3.SplitterPosition = 44;
@@ -3572,28 +3572,28 @@ namespace LorveNia{
 			this.aatr.Text = "To:";
 			this.aatr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
-			// aavq
+			// grdHistory
 			// 
-			this.aavq.DataSource = this.aatu;
-			this.aavq.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.aavq.Location = new System.Drawing.Point(0, 0);
-			this.aavq.MainView = this.aavr;
-			this.aavq.Name = "gridControl2";
-			this.aavq.Size = new System.Drawing.Size(695, 368);
-			this.aavq.TabIndex = 0;
-			this.aavq.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.aavr});
+			this.grdHistory.DataSource = this.dvPurchaseHistory;
+			this.grdHistory.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.grdHistory.Location = new System.Drawing.Point(0, 0);
+			this.grdHistory.MainView = this.gvHistory;
+			this.grdHistory.Name = "gridControl2";
+			this.grdHistory.Size = new System.Drawing.Size(695, 368);
+			this.grdHistory.TabIndex = 0;
+			this.grdHistory.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvHistory});
 			// Double-clicking the history grid calls PurchaseGrid_DoubleClick.
-			this.aavq.DoubleClick += new System.EventHandler(this.PurchaseGrid_DoubleClick);
+			this.grdHistory.DoubleClick += new System.EventHandler(this.PurchaseGrid_DoubleClick);
 			// 
-			// aatu
+			// dvPurchaseHistory
 			// 
-			this.aatu.AllowNew = false;
-			this.aatu.Table = this.aaqs.PurchaseDetailR;
+			this.dvPurchaseHistory.AllowNew = false;
+			this.dvPurchaseHistory.Table = this.aaqs.PurchaseDetailR;
 			// 
-			// aavr
+			// gvHistory
 			// 
-			this.aavr.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+			this.gvHistory.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.aavs,
             this.aavt,
             this.aavu,
@@ -3604,17 +3604,17 @@ namespace LorveNia{
             this.aavz,
             this.aawa,
             this.aawb});
-			this.aavr.GridControl = this.aavq;
-			this.aavr.GroupFooterShowMode = DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode.VisibleAlways;
-			this.aavr.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+			this.gvHistory.GridControl = this.grdHistory;
+			this.gvHistory.GroupFooterShowMode = DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode.VisibleAlways;
+			this.gvHistory.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "QuantityChange", this.aavu, ""),
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "UnitCostBCR3", this.aavw, "Qty:"),
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "TotalBCR", this.aavz, "")});
-			this.aavr.Name = "aavr";
-			this.aavr.OptionsBehavior.Editable = false;
-			this.aavr.OptionsView.ColumnAutoWidth = false;
-			this.aavr.OptionsView.ShowFooter = true;
-			this.aavr.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GroupPanelMenu_PopupMenuShowing);
+			this.gvHistory.Name = "gvHistory";
+			this.gvHistory.OptionsBehavior.Editable = false;
+			this.gvHistory.OptionsView.ColumnAutoWidth = false;
+			this.gvHistory.OptionsView.ShowFooter = true;
+			this.gvHistory.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GroupPanelMenu_PopupMenuShowing);
 			// 
 			// aavs
 			// 
@@ -3934,9 +3934,9 @@ namespace LorveNia{
 			this.aatn.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.splitContainerControl3)).EndInit();
 			this.splitContainerControl3.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.aavq)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aatu)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.aavr)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.grdHistory)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dvPurchaseHistory)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.gvHistory)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aatt)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dvInventory)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dvUnits)).EndInit();

@@ -250,7 +250,7 @@ namespace LorveNia
         private System.Windows.Forms.Label aatr;
         private System.Windows.Forms.DateTimePicker aats;
         private System.Data.DataView aatt;
-        private System.Data.DataView aatu;
+        private System.Data.DataView dvPurchaseHistory;
         private dsInventoryR aatv;
         private System.Data.DataView dvPurchaseDetailR;
         private System.Data.DataView dvPurchaseR;
@@ -298,8 +298,8 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn aavn;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit aavo;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit aavp;
-        private DevExpress.XtraGrid.GridControl aavq;
-        private DevExpress.XtraGrid.Views.Grid.GridView aavr;
+        private DevExpress.XtraGrid.GridControl grdHistory;
+        private DevExpress.XtraGrid.Views.Grid.GridView gvHistory;
         private DevExpress.XtraGrid.Columns.GridColumn aavs;
         private DevExpress.XtraGrid.Columns.GridColumn aavt;
         private DevExpress.XtraGrid.Columns.GridColumn aavu;

@@ -14,7 +14,7 @@ namespace LorveNia
             FrmMain.SetGridViewFont(aazy); aamp.ory.Appearance.HeaderPanel.Font = (System.Drawing.Font)FrmMain.pfFont; aamp.ory.Appearance.Row.Font = (System.Drawing.Font)FrmMain.pfFont;
             aamp.orv.DataSource = aapr;
             FrmMain.SetGridViewFont(aamp.ory); FrmMain.SetGridViewFont(aawn); FrmMain.SetGridViewFont(aaxq); FrmMain.SetGridViewFont(aaug); FrmMain.SetGridViewFont(aauc);
-            FrmMain.SetGridViewFont(aauz); FrmMain.SetGridViewFont(aauy); FrmMain.SetGridViewFont(aavr); FrmMain.SetGridViewFont(gvSerial); FrmMain.SetGridViewFont(gvTax);
+            FrmMain.SetGridViewFont(aauz); FrmMain.SetGridViewFont(aauy); FrmMain.SetGridViewFont(gvHistory); FrmMain.SetGridViewFont(gvSerial); FrmMain.SetGridViewFont(gvTax);
 
             aazm.AppearanceDropDown.Font = (System.Drawing.Font)FrmMain.pfFont;
 
@@ -22,7 +22,7 @@ namespace LorveNia
             else { aawt.Visible = false; }
 
             aanq = FrmMain.piFormNo;
-            if (aanq == 1) { chkShowDetail.Visible = false; aavz.Visible = false; aawa.Visible = false; aavr.OptionsView.ColumnAutoWidth = true; }
+            if (aanq == 1) { chkShowDetail.Visible = false; aavz.Visible = false; aawa.Visible = false; gvHistory.OptionsView.ColumnAutoWidth = true; }
 
             if (!FrmMain.pbIsInventory) { tabMain.TabPages.RemoveAt(2); }
             if (FrmMain.pbIsCurrency) { aasp.ReadOnly = false; }

@@ -55,7 +55,7 @@ namespace LorveNia
 		/// </summary>
 		private void addDetailFromPurchase()
 		{
-			int iPurchase = this.BindingContext[aatu].Position;
+			int iPurchase = this.BindingContext[dvPurchaseHistory].Position;
 			int iPurcRT = this.BindingContext[dvPurchase].Position;
 			int iRow = -1;
 			if (iPurchase == iRow)
@@ -70,33 +70,33 @@ namespace LorveNia
 			tabMain.SelectedIndex = 0;
 			this.BindingContext[dvPurchaseDetail].AddNew();
 			currentPurchase = (DataRowView)(this.BindingContext[dvPurchaseDetail].Current);
-			currentPurchase[bv.axad(4542)] = aatu[iPurchase][bv.axad(4542)];
+			currentPurchase[bv.axad(4542)] = dvPurchaseHistory[iPurchase][bv.axad(4542)];
 			currentPurchase[bv.axad(53507)] = bv.axad(96524);
 			currentPurchase[bv.axad(93552)] = bv.axad(318905);
-			currentPurchase[bv.axad(4525)] = aatu[iPurchase][bv.axad(4525)];
-			currentPurchase[bv.axad(16602)] = aatu[iPurchase][bv.axad(16602)];
-			currentPurchase[bv.axad(16636)] = aatu[iPurchase][bv.axad(16636)];
-			currentPurchase[bv.axad(18361)] = aatu[iPurchase][bv.axad(18361)];
-			currentPurchase[bv.axad(18336)] = aatu[iPurchase][bv.axad(18336)];
-			currentPurchase[bv.axad(18279)] = aatu[iPurchase][bv.axad(18279)];
-			currentPurchase[bv.axad(18387)] = aatu[iPurchase][bv.axad(18387)];
-			currentPurchase[bv.axad(53722)] = aatu[iPurchase][bv.axad(53722)];
+			currentPurchase[bv.axad(4525)] = dvPurchaseHistory[iPurchase][bv.axad(4525)];
+			currentPurchase[bv.axad(16602)] = dvPurchaseHistory[iPurchase][bv.axad(16602)];
+			currentPurchase[bv.axad(16636)] = dvPurchaseHistory[iPurchase][bv.axad(16636)];
+			currentPurchase[bv.axad(18361)] = dvPurchaseHistory[iPurchase][bv.axad(18361)];
+			currentPurchase[bv.axad(18336)] = dvPurchaseHistory[iPurchase][bv.axad(18336)];
+			currentPurchase[bv.axad(18279)] = dvPurchaseHistory[iPurchase][bv.axad(18279)];
+			currentPurchase[bv.axad(18387)] = dvPurchaseHistory[iPurchase][bv.axad(18387)];
+			currentPurchase[bv.axad(53722)] = dvPurchaseHistory[iPurchase][bv.axad(53722)];
 			currentPurchase[bv.axad(40268)] = cboPurchaseNo.Text;
 			// Column 18322 starts with the same value as column 16602. convertQuantityEdit_Leave
 			// keeps the two equal.
-			currentPurchase[bv.axad(18322)] = aatu[iPurchase][bv.axad(16602)];
-			currentPurchase[bv.axad(16512)] = aatu[iPurchase][bv.axad(16512)];
-			currentPurchase[bv.axad(16555)] = aatu[iPurchase][bv.axad(16555)];
-			currentPurchase[bv.axad(17250)] = aatu[iPurchase][bv.axad(17250)];
-			currentPurchase[bv.axad(17172)] = aatu[iPurchase][bv.axad(17172)];
-			currentPurchase[bv.axad(33108)] = aatu[iPurchase][bv.axad(33108)];
-			currentPurchase[bv.axad(98009)] = aatu[iPurchase][bv.axad(98009)];
-			currentPurchase[bv.axad(19815)] = aatu[iPurchase][bv.axad(19815)];
-			currentPurchase[bv.axad(18874)] = aatu[iPurchase][bv.axad(18874)];
-			currentPurchase[bv.axad(53712)] = aatu[iPurchase][bv.axad(36886)].ToString();
+			currentPurchase[bv.axad(18322)] = dvPurchaseHistory[iPurchase][bv.axad(16602)];
+			currentPurchase[bv.axad(16512)] = dvPurchaseHistory[iPurchase][bv.axad(16512)];
+			currentPurchase[bv.axad(16555)] = dvPurchaseHistory[iPurchase][bv.axad(16555)];
+			currentPurchase[bv.axad(17250)] = dvPurchaseHistory[iPurchase][bv.axad(17250)];
+			currentPurchase[bv.axad(17172)] = dvPurchaseHistory[iPurchase][bv.axad(17172)];
+			currentPurchase[bv.axad(33108)] = dvPurchaseHistory[iPurchase][bv.axad(33108)];
+			currentPurchase[bv.axad(98009)] = dvPurchaseHistory[iPurchase][bv.axad(98009)];
+			currentPurchase[bv.axad(19815)] = dvPurchaseHistory[iPurchase][bv.axad(19815)];
+			currentPurchase[bv.axad(18874)] = dvPurchaseHistory[iPurchase][bv.axad(18874)];
+			currentPurchase[bv.axad(53712)] = dvPurchaseHistory[iPurchase][bv.axad(36886)].ToString();
 			currentPurchase.EndEdit();
 			// Links the return header to the purchase that the copied line came from.
-			dvPurchase[iPurcRT][bv.axad(98000)] = aatu[iPurchase][bv.axad(40268)];
+			dvPurchase[iPurcRT][bv.axad(98000)] = dvPurchaseHistory[iPurchase][bv.axad(40268)];
 			dvPurchase[iPurcRT].EndEdit();
 			CalculateTotals();
 			// EditRecord runs only when neither isAdding nor isEditing is set. Otherwise the toolbar is limited
@@ -206,12 +206,12 @@ namespace LorveNia
 		{
 			if (chkShowDetail.Checked)
 			{
-				aatu.RowFilter = bv.axad(867426);
+				dvPurchaseHistory.RowFilter = bv.axad(867426);
 			}
 			else
 			{
 				// An empty filter shows every row again.
-				aatu.RowFilter = "";
+				dvPurchaseHistory.RowFilter = "";
 			}
 		}
 

@@ -350,11 +350,11 @@ namespace LorveNia
                 aauy.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + aauy.Name);
                 if (aanq == 1)
                 {
-                    aavr.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + "CS" + aavr.Name);
+                    gvHistory.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + "CS" + gvHistory.Name);
                 }
                 else
                 {
-                    aavr.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + aavr.Name);
+                    gvHistory.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + gvHistory.Name);
                 }
 
                 aawn.SaveLayoutToRegistry("Software\\DalriNo\\" + this.Text + aawn.Name);
@@ -381,7 +381,7 @@ namespace LorveNia
                 abah.Seek(0, System.IO.SeekOrigin.Begin);
 
                 abai.Seek(0, System.IO.SeekOrigin.Begin);
-                aavr.SaveLayoutToStream(abai);
+                gvHistory.SaveLayoutToStream(abai);
                 abai.Seek(0, System.IO.SeekOrigin.Begin);
 
 
@@ -391,11 +391,11 @@ namespace LorveNia
                 aauy.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + aauy.Name);
                 if (aanq == 1)
                 {
-                    aavr.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + "CS" + aavr.Name);
+                    gvHistory.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + "CS" + gvHistory.Name);
                 }
                 else
                 {
-                    aavr.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + aavr.Name);
+                    gvHistory.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + gvHistory.Name);
                 }
                 
                 aawn.RestoreLayoutFromRegistry("Software\\DalriNo\\" + this.Text + aawn.Name);
@@ -456,7 +456,7 @@ namespace LorveNia
                         break;
                     case 4:
                         abai.Seek(0, System.IO.SeekOrigin.Begin);
-                        aavr.RestoreLayoutFromStream(abai);
+                        gvHistory.RestoreLayoutFromStream(abai);
                         abai.Seek(0, System.IO.SeekOrigin.Begin);
                         break;
                     default:
@@ -532,7 +532,7 @@ namespace LorveNia
                     FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + dvTaxDataR.Count.ToString(FrmMain.pszNumberF);
                     break;
                 case 4:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + aatu.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " " + dvPurchaseHistory.Count.ToString(FrmMain.pszNumberF);
                     break;
             }
         }
