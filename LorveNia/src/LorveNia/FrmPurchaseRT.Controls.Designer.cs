@@ -2712,8 +2712,8 @@ namespace LorveNia{
 			this.cmdCloseTax.TabStop = false;
 			this.cmdCloseTax.Text = "Close";
 			this.cmdCloseTax.UseVisualStyleBackColor = false;
-			// The Close button on the tax panel calls GridView1_CellValueChanged.
-			this.cmdCloseTax.Click += new System.EventHandler(this.GridView1_CellValueChanged);
+			// The Close button on the tax panel calls cmdCloseTax_Click.
+			this.cmdCloseTax.Click += new System.EventHandler(this.cmdCloseTax_Click);
 			// 
 			// aaqc
 			// 
@@ -3550,9 +3550,9 @@ namespace LorveNia{
 			this.cmdRefresh.TabIndex = 66;
 			this.cmdRefresh.TabStop = false;
 			this.cmdRefresh.UseVisualStyleBackColor = false;
-			// The refresh button calls FrmAdmSalesInvoice_Deactivate, and the date range comes from aato and aats beside
+			// The refresh button calls cmdRefresh_Click, and the date range comes from aato and aats beside
 			// it.
-			this.cmdRefresh.Click += new System.EventHandler(this.FrmAdmSalesInvoice_Deactivate);
+			this.cmdRefresh.Click += new System.EventHandler(this.cmdRefresh_Click);
 			// 
 			// aato
 			// 

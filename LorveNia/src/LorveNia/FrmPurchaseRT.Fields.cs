@@ -489,7 +489,7 @@ namespace LorveNia
         /// <summary>The button beside the vendor (cmdVendorInfo, btnFilter_click) shows one of the two at the same place: the
         /// hidden description box (txtVendorDesc) or the vendor's address list (lstVendorAddress).</summary>
         private System.Windows.Forms.TextBox gpbFilter => txtVendorDesc;
-        /// <summary>The view the tax panel's Close (cmdCloseTax -> GridView1_CellValueChanged) commits: its grid grdTax's view
+        /// <summary>The view the tax panel's Close (cmdCloseTax -> cmdCloseTax_Click) commits: its grid grdTax's view
         /// gvTax.</summary>
         private DevExpress.XtraGrid.Views.Grid.GridView grdVw => gvTax;
         private double iSerialAmount;

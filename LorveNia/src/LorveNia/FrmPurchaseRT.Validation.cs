@@ -292,7 +292,7 @@ namespace LorveNia
         /// Commits the grid editor first, so the changed cell is already in mdsDetx before totals
         /// are taken.
         /// </summary>
-        private void GridView1_CellValueChanged(object sender, System.EventArgs e)
+        private void cmdCloseTax_Click(object sender, System.EventArgs e)
         {
             GridView mGV = grdVw;
             mGV.CloseEditor();
@@ -976,7 +976,7 @@ namespace LorveNia
             }
         }
 
-        private void FrmAdmSalesInvoice_Deactivate(object sender, System.EventArgs e)
+        private void cmdRefresh_Click(object sender, System.EventArgs e)
         {
             controls_lostFocus();
             permit_validating();
