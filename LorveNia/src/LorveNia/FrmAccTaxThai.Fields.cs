@@ -1,7 +1,7 @@
 
 namespace LorveNia
 {
-	// Fields that no part of FrmAccTaxThai declares, with the types its FrmAccTaxThai.Design.cs creates them as.
+	// Fields of FrmAccTaxThai that FrmAccTaxThai.Design.cs creates, with the types it creates them as.
 	public partial class FrmAccTaxThai
 	{
 		private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit repositoryItemDateEdit3, repositoryItemDateEdit5;

@@ -7,8 +7,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace LorveNia
 {
-	// Names the other parts of FrmAccTaxThai use for the designer's objects, and the members that no part
-	// declares.
+	// Names the other parts of FrmAccTaxThai use for the designer's objects, and members they share.
 	public partial class FrmAccTaxThai
 	{
 		private TabControl tabControl => tabControl1;
@@ -81,7 +80,7 @@ namespace LorveNia
 		private void GetCompanyDetail() { GetCompanyPP30(); }
 		private void SumSummary() { Sumin(); }
 
-		// Members that the 4211 steps call and no part holds.
+		// Members that the 4211 steps call.
 		private void DisReadIn() { FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + ":" + arlClearJoinTax4211.Count.ToString(FrmMain.pszNumberF); }
 		private void ProjectReadInControl() { DisReadIn(); }
 		private void InitialToolbar() { bOnLoad = false; }

@@ -1,5 +1,5 @@
-// Fields of FrmBankBilling that its other parts use and no part declares, and short names for some
-// of the designer's controls.
+// Fields of FrmBankBilling that its other parts use, and short names for some of the designer's
+// controls.
 using System.Collections;
 using System.Data;
 using System.Data.Odbc;

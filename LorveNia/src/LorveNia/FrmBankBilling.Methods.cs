@@ -1,4 +1,4 @@
-// Methods of FrmBankBilling that its other parts call and no part holds.
+// Methods of FrmBankBilling that its other parts call.
 using System.Windows.Forms;
 
 namespace LorveNia

@@ -1,4 +1,4 @@
-// Methods of FrmBankDeposit that its other parts call and no part holds.
+// Methods of FrmBankDeposit that its other parts call.
 using System;
 using System.Windows.Forms;
 

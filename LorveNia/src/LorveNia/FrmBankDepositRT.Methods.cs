@@ -1,4 +1,4 @@
-// Methods of FrmBankDepositRT that its other parts call and no part holds.
+// Methods of FrmBankDepositRT that its other parts call.
 using System;
 using System.Collections;
 using System.Data;

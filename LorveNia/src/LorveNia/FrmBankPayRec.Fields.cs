@@ -1,4 +1,4 @@
-// Fields of FrmBankPayRec that its other parts use and no part declares.
+// Fields of FrmBankPayRec that its other parts use.
 using System.Collections;
 using System.Data;
 using System.Data.Odbc;

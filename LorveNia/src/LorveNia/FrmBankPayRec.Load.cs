@@ -288,8 +288,7 @@ namespace LorveNia
 
             string stmt4 = "", stmt5 = "";
 
-            // The statement text depends on the database kind. Kind 4 takes the first texts, as
-            // FrmBankPayRecRT's and FrmBankBilling's loads take the same account texts on kind 4.
+            // The statement text depends on the database kind: kind 4 takes the first texts.
             if (FrmMain.piDatabase == 4)
             {
                 if (FrmMain.psLanguage == bv.axad(4583))

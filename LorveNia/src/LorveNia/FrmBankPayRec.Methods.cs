@@ -1,5 +1,5 @@
-// Methods of FrmBankPayRec that its other parts call and no part holds. Several of them run the
-// method of another part that does the same job.
+// Methods of FrmBankPayRec that its other parts call. Several of them run the method of another
+// part that does the same job.
 using System;
 using System.Collections;
 using System.Data;

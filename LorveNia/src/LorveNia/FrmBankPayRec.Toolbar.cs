@@ -1,6 +1,6 @@
 // Methods that the toolbar part (FrmBankPayRec_Event.cs) and the cheque/redeposit part
-// (FrmBankPayRec.Cheques.cs) call and no part holds. The toolbar's save (mnSave) runs its steps in
-// the order and under the conditions of FrmBankPayRecRT's save: header insert/update (mAdd2, mEdt2),
+// (FrmBankPayRec.Cheques.cs) call. The toolbar's save (mnSave) runs these steps in order:
+// header insert/update (mAdd2, mEdt2),
 // bank detail rows (mAC3, mAC4), referenced documents' amounts (mDel), detail lines (mPar1, mPar2),
 // customer balance (mPar7) and, for a receipt, its cheque (mDelCheck). The posting steps (mAC1, mAC2)
 // build the voucher's ledger lines for a payment or a receipt.

@@ -1,4 +1,4 @@
-// Methods of FrmBankPayRecRT that its other parts call and no part holds.
+// Methods of FrmBankPayRecRT that its other parts call.
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -10,7 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia
 {
-	// Fields that no part of FrmCustomer declares; types from their uses.
+	// Fields of FrmCustomer that its other parts use.
 	public partial class FrmCustomer
 	{
 		/// <summary>The code lookup popup: its grid (ed), view (eg) and columns.</summary>

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace LorveNia
 {
-	// The methods that FrmCustomer's other parts call but no part holds. Most join a name those parts use to
+	// The methods that FrmCustomer's other parts call. Most join a name those parts use to
 	// the method that does the job.
 	public partial class FrmCustomer
 	{

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace LorveNia
 {
-	// Fields that no part of FrmFileAuthority declares: the controls its InitializeComponent creates,
+	// Fields of FrmFileAuthority: the controls its InitializeComponent creates,
 	// the commands InitializeAuthorityCommands prepares and the state flags its handlers share.
 	public partial class FrmFileAuthority
 	{

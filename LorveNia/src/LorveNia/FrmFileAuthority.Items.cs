@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace LorveNia
 {
-	// The constructor and the methods that FrmFileAuthority's other parts call but no part holds.
+	// The constructor and the methods that FrmFileAuthority's other parts call.
 	public partial class FrmFileAuthority
 	{
 		public FrmFileAuthority()

@@ -14,7 +14,7 @@ using System;
 
 namespace LorveNia
 {
-	// Fields that no part of FrmPeriodBFPurchase declares, with the types its designer creates them as.
+	// Fields of FrmPeriodBFPurchase that its designer creates, with the types it creates them as.
 	public partial class FrmPeriodBFPurchase
 	{
 		private AccPanel toa;

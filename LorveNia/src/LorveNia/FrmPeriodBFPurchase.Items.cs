@@ -8,8 +8,8 @@ using static LorveNia.LorveNiaEnum;
 
 namespace LorveNia
 {
-	// The methods that FrmPeriodBFPurchase's other parts call or wire but no part holds. Most of them
-	// run the method of another part that does that job.
+	// The methods that FrmPeriodBFPurchase's other parts call or wire. Most of them run the method of
+	// another part that does that job.
 	public partial class FrmPeriodBFPurchase
 	{
 		/// <summary>The location popup: PopupDataGridUM under the short names the other parts use.</summary>

@@ -1,7 +1,7 @@
 namespace LorveNia
 {
     /// <summary>
-    /// A repair screen its FrmMain handler opens. Only FrmMain opens it, and its content is in no file: a plain window.
+    /// A repair screen its FrmMain handler opens. Only FrmMain opens it; it is an empty window with no controls.
     /// </summary>
     public class FrmRepairSV : MDIForm
     {
