@@ -252,7 +252,7 @@ namespace LorveNia
             }
 
         }
-        private void twf(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void Reference_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (!(bIsAdding | bIsEditing))
             {
@@ -424,7 +424,7 @@ namespace LorveNia
             }
 
         }
-        private void twq(object sender, System.EventArgs e)
+        private void AutoRef_CheckedChanged(object sender, System.EventArgs e)
         {
             if (!bIsAdding & !bIsEditing & tlu)
             {
@@ -437,7 +437,7 @@ namespace LorveNia
 
             if (tlu)
             {
-                if (tqc.Checked)
+                if (chkAutoRef.Checked)
                 {
                     objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Please_print_before_closing);
                 }

@@ -18,11 +18,11 @@ namespace LorveNia
 {
     public partial class FrmPeriodBFPurchase : MDIForm
     {
-        private void twz(object sender, EventArgs e)
+        private void PurchaseType_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (toj.Count > 0)
             {
-                txk(tqp.SelectedIndex);
+                txk(cboPurchaseType.SelectedIndex);
             }
         }
 
@@ -159,13 +159,13 @@ namespace LorveNia
 
             try
             {
-                j = Convert.ToDouble(tow.Text);
+                j = Convert.ToDouble(txtDiscountPercent.Text);
             }
             catch
             {
                 j = 0d;
             }
-            tow.Text = j.ToString("N" + FrmMain.piDecimal);
+            txtDiscountPercent.Text = j.ToString("N" + FrmMain.piDecimal);
 
 
             try
@@ -349,7 +349,7 @@ namespace LorveNia
             }
             trp.Height = toc.Height;
             toc.Select(0, 0);
-            tqp.Select(0, 0);
+            cboPurchaseType.Select(0, 0);
         }
 
 
@@ -439,18 +439,18 @@ namespace LorveNia
             tnx.Visible = true;
         }
 
-        private void txs(object sender, EventArgs e)
+        private void DiscountPercent_Enter(object sender, EventArgs e)
         {
             this.tlx = true;
-            double.TryParse(this.tow.Text, out this.tmm);
+            double.TryParse(this.txtDiscountPercent.Text, out this.tmm);
         }
 
-        private void txt(object sender, EventArgs e)
+        private void DiscountPercent_Leave(object sender, EventArgs e)
         {
             if (this.tlx)
             {
                 double value;
-                double.TryParse(tow.Text, out value);
+                double.TryParse(txtDiscountPercent.Text, out value);
                 // Values are compared after rounding to piDecimalC places, so an edit that leaves
                 // the rounded percentage the same does not overwrite every line's Discount_P.
                 if (Math.Round(this.tmm, FrmMain.piDecimalC) != Math.Round(value, FrmMain.piDecimalC))

@@ -36,8 +36,8 @@ namespace LorveNia
 		private System.Data.DataView tlc, toi, toj, tok, tol, tom, too, tqd, tqn, tqs, tqt, tqu;
 		private System.Data.DataView tqv, trq;
 		private System.Windows.Forms.Button tqk;
-		private System.Windows.Forms.CheckBox top, tqc, tqh;
-		private System.Windows.Forms.ComboBox toc, toy, toz, tpj, tpk, tqf, tqi, tqp;
+		private System.Windows.Forms.CheckBox top, chkAutoRef, tqh;
+		private System.Windows.Forms.ComboBox toc, toy, toz, tpj, tpk, tqf, tqi, cboPurchaseType;
 		private System.Windows.Forms.DateTimePicker tqb, tqq;
 		private System.Windows.Forms.GroupBox tob, toq;
 		private System.Windows.Forms.HelpProvider tnw;
@@ -47,7 +47,7 @@ namespace LorveNia
 		private System.Windows.Forms.ListBox tql;
 		private System.Windows.Forms.TabControl tnx;
 		private System.Windows.Forms.TabPage tny, tnz, tqm;
-		private System.Windows.Forms.TextBox tog, tor, tos, tot, tou, tov, tow, tox, tpa, tpb, tpc, tpd;
+		private System.Windows.Forms.TextBox txtReference, tor, tos, tot, tou, tov, txtDiscountPercent, tox, tpa, tpb, tpc, tpd;
 		private System.Windows.Forms.TextBox tpe, tpf, tpg, tph, tpi, tpl, tqg, tqj, ttw, ttx, tty, ttz;
 		private bk trp;
 		private dsCommon toh;

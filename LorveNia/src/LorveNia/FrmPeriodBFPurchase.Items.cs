@@ -48,7 +48,7 @@ namespace LorveNia
 		// Activated and Enter run the same steps as the form's size change.
 		private void FrmPeriodBFPurchase_Activated(object sender, EventArgs e) { FrmPeriodBFPurchase_SizeChanged(sender, e); }
 		private void FrmPeriodBFPurchase_BackColorChanged(object sender, EventArgs e) { pToolbar_Button_Click(sender, e); }
-		private void typ(object sender, EventArgs e) { OnLookUpClosePopup(sender, e); }
+		private void ItemLookup_DoubleClick(object sender, EventArgs e) { OnLookUpClosePopup(sender, e); }
 		private void FormMain_Resize(object sender, EventArgs e) { ResizeControls(sender, e); }
 		// The activation's first step is the tab control's Click handler.
 		private void ResizeFormControls(object sender, EventArgs e) { TabControl_Click(sender, e); }

@@ -52,11 +52,11 @@ namespace LorveNia
 			this.groupBox4.Text                 = FrmMain.GetWord("Ship");
 			this.checkBox1.Text                 = FrmMain.GetWord("Inclusive");
 			this.top.Text						= FrmMain.GetWord("Calculate Tax");
-			this.tqc.Text                       = FrmMain.GetWord("Auto Ref.");
+			this.chkAutoRef.Text                       = FrmMain.GetWord("Auto Ref.");
 			this.tqh.Text						= FrmMain.GetWord("Line Disc. Amount");
 			this.ToolTipGeneral.SetToolTip(this.checkBox1, FrmMain.GetWord("Tax included in amount"));
 			this.ToolTipGeneral.SetToolTip(this.top, FrmMain.GetWord("Check for calculate tax"));
-			this.ToolTipGeneral.SetToolTip(this.tqc, FrmMain.GetWord("Discount Amount Line"));
+			this.ToolTipGeneral.SetToolTip(this.chkAutoRef, FrmMain.GetWord("Discount Amount Line"));
 			this.ToolTipGeneral.SetToolTip(this.toq, FrmMain.GetWord("Select vendor"));
 			this.ToolTipGeneral.SetToolTip(this.tqk, FrmMain.GetWord("Advance..."));
 			// These grid captions copy label text set above, so these lines must stay after the
@@ -198,13 +198,13 @@ namespace LorveNia
             this.tkz = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreRecurring;
 
             string lsPurchase = FrmMain.GetWord("Purchase");
-            this.tqp.Items.Add(lsPurchase + " CASH");
-            this.tqp.Items.Add(lsPurchase + " C/CARD");
-            this.tqp.Items.Add(lsPurchase + " CHEQUE");
-            this.tqp.Items.Add(lsPurchase + " C/D");
-            this.tqp.Items.Add(lsPurchase + " TRF");
+            this.cboPurchaseType.Items.Add(lsPurchase + " CASH");
+            this.cboPurchaseType.Items.Add(lsPurchase + " C/CARD");
+            this.cboPurchaseType.Items.Add(lsPurchase + " CHEQUE");
+            this.cboPurchaseType.Items.Add(lsPurchase + " C/D");
+            this.cboPurchaseType.Items.Add(lsPurchase + " TRF");
             // CASH, the first entry, is the default payment kind.
-            this.tqp.SelectedIndex = 0;
+            this.cboPurchaseType.SelectedIndex = 0;
 
             this.tkh.Connection = FrmMain.ConnectionStd;
             FrmMain.SetComboBoxData("Purchase Payment", this.tnp);

@@ -496,10 +496,10 @@ namespace LorveNia
             bChanged = false;
             Int32 position;
             position = BindingContext[toj].Position;
-            // tqc is disabled while loading so its handlers don't react to the values being set
+            // chkAutoRef is disabled while loading so its handlers don't react to the values being set
             // here.
-            tqc.Checked = false;
-            tqc.Enabled = false;
+            chkAutoRef.Checked = false;
+            chkAutoRef.Enabled = false;
             if (position != -1)
             {
                 // The supplier lookup is moved to the supplier chosen in trp so FillSupplierAddress shows that
@@ -527,7 +527,7 @@ namespace LorveNia
                 tqq.Value = tqb.Value.AddDays(days);
                 try
                 {
-                    tow.Text = toj[position][bv.axad(20221)].ToString().Trim();
+                    txtDiscountPercent.Text = toj[position][bv.axad(20221)].ToString().Trim();
                 }
                 catch
                 {
@@ -631,7 +631,7 @@ namespace LorveNia
                     ClearSupplierAddress();
                 }
             }
-            tqc.Enabled = true;
+            chkAutoRef.Enabled = true;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
         }
 
@@ -750,7 +750,7 @@ namespace LorveNia
                             tld[bv.axad(17250)] = too[rateIndex][bv.axad(17250)];
                             tmr = Double.Parse(too[rateIndex][bv.axad(17250)].ToString());
                         }
-                        tow.Text = tok[position][bv.axad(20221)].ToString().Trim();
+                        txtDiscountPercent.Text = tok[position][bv.axad(20221)].ToString().Trim();
                         tqh.Checked = (Boolean)tok[position][bv.axad(64495)];
                         checkBox1.Checked = (Boolean)tok[position][bv.axad(16780)];
                         CalculateTotals();
@@ -816,7 +816,7 @@ namespace LorveNia
                     tld[bv.axad(18157)] = tkx[bv.axad(18157)];
                     tld[bv.axad(16761)] = tkx[bv.axad(16761)];
                     tld[bv.axad(16723)] = tkx[bv.axad(16723)];
-                    tow.Text = tkx[bv.axad(20221)].ToString().Trim();
+                    txtDiscountPercent.Text = tkx[bv.axad(20221)].ToString().Trim();
                     // The document number read here selects the lines that tkl loads below.
                     documentNo = tkx[bv.axad(40268)].ToString().Trim();
                     tld.EndEdit();

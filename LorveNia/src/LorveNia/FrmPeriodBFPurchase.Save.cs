@@ -20,7 +20,7 @@ namespace LorveNia
             }
 
             bHandlersActive = false;
-            string reference = tog.Text;
+            string reference = txtReference.Text;
             // bTransactionOk gates every ExecuteNonQuery below; once it is false, the later steps bind
             // parameters but write nothing.
             bTransactionOk = true;
@@ -41,10 +41,10 @@ namespace LorveNia
                 return;
             }
 
-            if (tqc.Checked & string.IsNullOrEmpty(tog.Text))
+            if (chkAutoRef.Checked & string.IsNullOrEmpty(txtReference.Text))
             {
                 message = FrmMain.GetWord(bv.axad(85301));
-                errorProvider.SetError(tog, message);
+                errorProvider.SetError(txtReference, message);
                 MessageBox.Show(message, FrmMain.psTitle,
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                     MessageBoxDefaultButton.Button1);
@@ -126,17 +126,17 @@ namespace LorveNia
 
             // The posting is inserted only after the header, so it can use the header's saved
             // fields from the same row.
-            if (tqc.Checked && bTransactionOk)
+            if (chkAutoRef.Checked && bTransactionOk)
             {
                 if (FrmMain.pbIsNoDescription)
                 {
                     // pbIsNoDescription decides whether the reference goes before or after the
                     // existing description text.
-                    tqj.Text = tog.Text + bv.axad(63511) + tqj.Text;
+                    tqj.Text = txtReference.Text + bv.axad(63511) + tqj.Text;
                 }
                 else
                 {
-                    tqj.Text = tqj.Text + bv.axad(63511) + tog.Text;
+                    tqj.Text = tqj.Text + bv.axad(63511) + txtReference.Text;
                 }
 
                 tkq.Transaction = FrmMain.pTransaction;
@@ -177,9 +177,9 @@ namespace LorveNia
                 return;
             }
 
-            // The current row is removed from the binding after a successful save while tqc is
+            // The current row is removed from the binding after a successful save while chkAutoRef is
             // checked; the list then repositions and toc follows if any row is left.
-            if (tqc.Checked)
+            if (chkAutoRef.Checked)
             {
                 int newPosition = this.BindingContext[toj].Position;
                 this.BindingContext[toj].RemoveAt(newPosition);
@@ -208,7 +208,7 @@ namespace LorveNia
                 }
                 ClearSupplierAddress();
                 SetDetailEnabled(false);
-                tqc.Checked = false;
+                chkAutoRef.Checked = false;
             }
             else
             {
@@ -240,7 +240,7 @@ namespace LorveNia
             tld[bv.axad(57223)] = tqb.Value.Date;
             // The value stored here is 30 days after the date in tqb, e.g. 1 March gives 31 March.
             tld[bv.axad(17979)] = tqb.Value.AddDays(30);
-            tld[bv.axad(57337)] = tqc.Checked;
+            tld[bv.axad(57337)] = chkAutoRef.Checked;
             tld[bv.axad(93552)] = bv.axad(504991);
             tld[bv.axad(16723)] = tmu;
             tld.EndEdit();
@@ -325,7 +325,7 @@ namespace LorveNia
 
             tkp.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
 
-            tld[bv.axad(57337)] = tqc.Checked;
+            tld[bv.axad(57337)] = chkAutoRef.Checked;
             tld[bv.axad(57324)] = tqb.Value.Date;
             tld[bv.axad(84861)] = tqb.Value.Date;
             tld[bv.axad(32655)] = tqq.Value.Date;
@@ -348,9 +348,9 @@ namespace LorveNia
                 tkp.Parameters[column].Value = tld[column];
             }
 
-            if (tqc.Checked)
+            if (chkAutoRef.Checked)
             {
-                // With tqc checked, this value is sent empty instead of the row's value.
+                // With chkAutoRef checked, this value is sent empty instead of the row's value.
                 tkp.Parameters[bv.axad(99872)].Value = "";
             }
             else

@@ -204,7 +204,7 @@ namespace LorveNia
             // bHandlersActive is false while the controls are reset and is set true again only at the end, so
             // code that checks it can skip work caused by these programmatic changes.
             bHandlersActive = false;
-            tqc.Checked = false;
+            chkAutoRef.Checked = false;
 
             tll = false;
             bChanged = true;
