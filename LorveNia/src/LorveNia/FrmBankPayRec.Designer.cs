@@ -352,7 +352,7 @@ namespace LorveNia {
       asxv.Text=dblAmtMs.ToString(bv.axad(18363))  ;
       astp=blnFlag  ;
     }
-    private void atkg() {
+    private void CalculateAllocationTotals() {
       Double dblSalesAmt        =0  ;
       Double dblExSalesAmt        =0  ;
       Double dblExRate3        =0  ;
@@ -557,7 +557,7 @@ namespace LorveNia {
       SelectLastReport()  ;
       FormatAmountFields()  ;
     }
-    private void atkn() {
+    private void PickAccountFromPopup() {
       var   strSearch        =((System.Windows.Forms.DataGrid)asrk.eq)[((System.Windows.Forms.DataGrid)asrk.eq).CurrentRowIndex ,0].ToString()  ;
       asrl.Close()  ;
       asyo.Sort=bv.axad(59886)  ;
@@ -567,14 +567,14 @@ namespace LorveNia {
       }
       
     }
-    private void atko(object e ,System.Windows.Forms.KeyEventArgs g ) {
+    private void AccountPopup_KeyDown(object e ,System.Windows.Forms.KeyEventArgs g ) {
       {  
         switch(g.KeyCode )
       {case System.Windows.Forms.Keys.F11:
-        atkn()  ;
+        PickAccountFromPopup()  ;
         break;
         case System.Windows.Forms.Keys.F3:
-        atkn()  ;
+        PickAccountFromPopup()  ;
         break;
         case System.Windows.Forms.Keys.F4:
         asrl.Close()  ;
@@ -591,7 +591,7 @@ namespace LorveNia {
         StartEditing()  ;
       }
       astp=true  ;
-      atkn()  ;
+      PickAccountFromPopup()  ;
     }
     private void NewChequeNumber_Click(object e ,EventArgs g ) {
       AssignNewChequeNumber()  ;

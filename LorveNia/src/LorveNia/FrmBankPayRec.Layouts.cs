@@ -459,7 +459,7 @@ namespace LorveNia
                 this.atdv.SelectedTabPageIndex = 0;
                 this.asrh.RowFilter = "FARAPID = '" + this.asrt + "'";
                 this.asyi.RowFilter = "FARAPID = '" + this.asru + "'";
-                this.atkg();
+                this.CalculateAllocationTotals();
                 if (this.asrf.Count > 0)
                 {
                     this.atkf();

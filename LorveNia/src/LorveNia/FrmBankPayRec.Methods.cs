@@ -32,7 +32,7 @@ namespace LorveNia
 		private void UpdateControlDocumentStatus() { SelectLastReport(); }
 		/// <summary>BindDetail zeroes the allocation totals and filters the two reference lists (asrh, asyi)
 		/// before this runs; the totals of the filtered lists are then taken again.</summary>
-		private void UpdateRefListmnuVisible() { atkg(); }
+		private void UpdateRefListmnuVisible() { CalculateAllocationTotals(); }
 		/// <summary>The resize step that the load hooks.</summary>
 		private void _MAXIMIZED(object sender, EventArgs e) { FrmBankPayRec_SizeChanged(sender, e); }
 		#endregion

@@ -83,7 +83,7 @@ namespace LorveNia
             }
 			else
 			{
-				atld();
+				FillVoucherReport();
 
                 aspi.DataSource = asxf;
 			}
@@ -104,7 +104,7 @@ namespace LorveNia
                 pt.ShowPreviewDialog();
 		}
         
-		private void atld()
+		private void FillVoucherReport()
 		{
             int pszm = asxf.Count;
 

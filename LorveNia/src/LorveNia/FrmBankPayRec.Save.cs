@@ -645,10 +645,10 @@ namespace LorveNia
             if ((!bIsAdding && !bIsEditing) || !asto) { return; }
 
             // CloseEditor posts the value still in the cell editor and UpdateCurrentRow commits
-            // the row, so atkg sees the last typed amount.
+            // the row, so CalculateAllocationTotals sees the last typed amount.
             atfp.CloseEditor();
             atfp.UpdateCurrentRow();
-            atkg();
+            CalculateAllocationTotals();
             asto = false;
         }
 
@@ -658,7 +658,7 @@ namespace LorveNia
 
             atfw.CloseEditor();
             atfw.UpdateCurrentRow();
-            atkg();
+            CalculateAllocationTotals();
             asto = false;
         }
 
