@@ -203,7 +203,7 @@ namespace LorveNia
 
 
 
-        private bool txh()
+        private bool ValidateDetailLines()
         {
             bool flag = true;
             string pcode = "";
@@ -642,7 +642,7 @@ namespace LorveNia
             }
             else
             {
-                this.tyb();
+                this.ApplyPopupSelection();
                 return;
             }
             this.trt.Focus();
@@ -650,10 +650,10 @@ namespace LorveNia
 
         private void gvwGridView_DoubleClick(object sender, EventArgs e)
         {
-            tyb();
+            ApplyPopupSelection();
         }
 
-        private void tyb()
+        private void ApplyPopupSelection()
         {
             if (this.trr.SelectedTabPageIndex == 0)
             {

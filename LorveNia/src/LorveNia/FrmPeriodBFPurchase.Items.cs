@@ -56,7 +56,7 @@ namespace LorveNia
 		private void pPost() { SaveRecord(); }
 		private void pRestore() { RestoreDocument(); }
 		private void pDataShow() { PromptSaveChanges(); }
-		private void pDelete() { tvb(); }
+		private void pDelete() { DeleteLineOrDocument(); }
 		private void pDeleteP() { DeleteDocument(); }
 		private void pSetTotal() { CalculateTotals(); }
 		private void pUIEnable(bool enabled) { SetDetailEnabled(enabled); }

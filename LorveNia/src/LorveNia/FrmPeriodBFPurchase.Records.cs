@@ -13,7 +13,7 @@ namespace LorveNia
 {
     public partial class FrmPeriodBFPurchase : MDIForm
     {
-        private void tvb()
+        private void DeleteLineOrDocument()
         {
             Boolean comboFocused;
             comboFocused = toc.Focused;

@@ -51,7 +51,7 @@ namespace LorveNia
                 return;
             }
 
-            if (!txh())
+            if (!ValidateDetailLines())
             {
                 return;
             }
