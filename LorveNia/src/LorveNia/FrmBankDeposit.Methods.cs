@@ -100,7 +100,7 @@ namespace LorveNia
 		}
 
 		/// <summary>The grid layouts are kept before the user changes them.</summary>
-		private void amjh()
+		private void LoadGridLayouts()
 		{
 			EnableMyFromItem(false);
 		}

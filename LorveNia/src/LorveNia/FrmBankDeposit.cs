@@ -303,7 +303,7 @@ namespace LorveNia
                 this.SetDetailEnabled(false);
                 this.AllowOnlyAdding();
             }
-            this.amjh();
+            this.LoadGridLayouts();
             // The default colours are saved so they can be put back after later highlighting.
             this.alyy = this.BackColor;
             this.alyz = this.ambr.BackColor;
