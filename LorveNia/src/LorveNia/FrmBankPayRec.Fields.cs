@@ -45,7 +45,7 @@ namespace LorveNia
 		private bool astp;
 		// The print's own data set (BankR1, BankDetailR1 and ReceiptReport).
 		private dsCommon asyv = new dsCommon();
-		private bool aste;
+		private bool bSaveOk;
 		// The voucher's lines: mnDelete deletes their rows by id and mnCal reads their amounts.
 		private DataView dtThis1 => asrf;
 		private OdbcCommand odbcSelectCommand50 = new OdbcCommand();
@@ -63,11 +63,11 @@ namespace LorveNia
 		private LookUpEdit atha = new LookUpEdit();
 		// The main tab control: its index picks the toolbar colour, the status count, the grid layouts and
 		// the print data of the shown tab.
-		private TabControl asvv = new TabControl();
+		private TabControl tabMain = new TabControl();
 		private OdbcCommand odbcSelectCommand42 = new OdbcCommand();
 		// The main tab control under the toolbar's name: print, preview, Excel and attach go by its index
 		// (0 the voucher, 1 and 2 the report viewers of xtraTabPage1 and xtraTabPage2, 3 the viewers of tcShow).
-		private TabControl cboReport { get => asvv; set => asvv = value; }
+		private TabControl cboReport { get => tabMain; set => tabMain = value; }
 		private DataRowView drThis;
 		private DataView asxb = new DataView();
 		private ComboBox asxh = new ComboBox();
@@ -146,7 +146,7 @@ namespace LorveNia
 		private OdbcCommand asps = new OdbcCommand();
 		private Label aswj = new Label();
 		// The main tab control under another name: the resize hides it and reads its index as the shown tab.
-		private TabControl tabControl2 { get => asvv; set => asvv = value; }
+		private TabControl tabControl2 { get => tabMain; set => tabMain = value; }
 		private Label btnSelectFile = new Label();
 		private ArrayList asve = new ArrayList();
 		private ArrayList asuw = new ArrayList();
@@ -201,7 +201,7 @@ namespace LorveNia
 		private OdbcCommand objCommD = new OdbcCommand();
 		// The allocation lines of the voucher's account, which mnDelete and SaveTransaction1 filter by key.
 		private DataView dtThis2 => asrh;
-		private bool astj;
+		private bool bClicked;
 		private OdbcDataReader dr;
 		private bool mbResizeDone;
 		private Label txtRecievAVA = new Label();
@@ -226,7 +226,7 @@ namespace LorveNia
 		private OdbcCommand odbcSelectCommand56 = new OdbcCommand();
 		private OdbcCommand odbcSelectCommand60 = new OdbcCommand();
 		private OdbcCommand asqu { get => odbcSelectCommand60; set => odbcSelectCommand60 = value; }
-		private OdbcCommand asqi { get => odbcSelectCommand48; set => odbcSelectCommand48 = value; }
+		private OdbcCommand cmdDeleteLedger { get => odbcSelectCommand48; set => odbcSelectCommand48 = value; }
 		private string assp;
 		private string assn;
 		private bool astm;
@@ -266,7 +266,7 @@ namespace LorveNia
 		private ArrayList asvq = new ArrayList();
 		private dsAccount asre = new dsAccount();
 		private CheckBox asxw = new CheckBox();
-		private LorveNiaEnum.RefreshToolbarText asup;
+		private LorveNiaEnum.RefreshToolbarText browseToolbarState;
 		private OdbcCommand odbcSelectCommand48 = new OdbcCommand();
 		private OdbcCommand odbcSelectCommand34 = new OdbcCommand();
 		private OdbcCommand odbcSelectCommand53 = new OdbcCommand();
@@ -320,7 +320,7 @@ namespace LorveNia
 		private DevExpress.XtraTab.XtraTabPage xtraTabPage3 = new DevExpress.XtraTab.XtraTabPage();
 		private DataView asxs = new DataView();
 		// The payer's name by its code.
-		private OdbcCommand aspu { get => odbcSelectCommand34; set => odbcSelectCommand34 = value; }
+		private OdbcCommand cmdPayerName { get => odbcSelectCommand34; set => odbcSelectCommand34 = value; }
 		private DialogResult asut;
 		private OdbcCommand asqy { get => odbcSelectCommand64; set => odbcSelectCommand64 = value; }
 		private double asub;
@@ -351,10 +351,10 @@ namespace LorveNia
 		private OdbcCommand aspw = new OdbcCommand();
 		private CheckBox asxg = new CheckBox();
 		// The save's go-on flag, which ShowErrorMessage clears.
-		private bool mbLockEnabled { get => aste; set => aste = value; }
+		private bool mbLockEnabled { get => bSaveOk; set => bSaveOk = value; }
 		private CheckBox btnLock => asxw;
 		// The from date of ApplyDateFilter.
-		private DateTimePicker dtpPay => asyq;
+		private DateTimePicker dtpPay => dtpFilterFrom;
 		private DateTimePicker dtpPay2 = new DateTimePicker();
 		private CheckBox checkBox1 = new CheckBox();
 		private OdbcCommand comm1 = new OdbcCommand();
@@ -405,7 +405,7 @@ namespace LorveNia
 		private string assi;
 		private Label asyn = new Label();
 		private Label asyl = new Label();
-		private DateTimePicker asyq = new DateTimePicker();
+		private DateTimePicker dtpFilterFrom = new DateTimePicker();
 		private DateTimePicker asyr = new DateTimePicker();
 		private DateTimePicker atab = new DateTimePicker();
 		private DateTimePicker ataa = new DateTimePicker();
@@ -473,7 +473,7 @@ namespace LorveNia
 		// The third flag of that guard, set by the editors' key and mouse handlers.
 		private bool mbAddOrEdit => asth;
 		// The browse state that the Load sets and the toolbar's restore returns to.
-		private LorveNiaEnum.RefreshToolbarText iRecordActions { get => asup; set => asup = value; }
+		private LorveNiaEnum.RefreshToolbarText iRecordActions { get => browseToolbarState; set => browseToolbarState = value; }
 		// The toolbar's names for the voucher kind and the payment mode, which the load sets and the save
 		// compares.
 		private string sRefreshToolbarName { get => asrs; set => asrs = value; }
@@ -501,7 +501,7 @@ namespace LorveNia
 		private ArrayList cboReportCode = new ArrayList();
 		// The delete of the voucher's ledger lines by its number, which the toolbar's save gives the
 		// transaction before mAC3 and mAC4.
-		private OdbcCommand objCommAC { get => asqi; set => asqi = value; }
+		private OdbcCommand objCommAC { get => cmdDeleteLedger; set => cmdDeleteLedger = value; }
 		// The header's insert, which the toolbar's save gives the transaction before mAdd2.
 		private OdbcCommand objCommAdd { get => asqg; set => asqg = value; }
 		private OdbcCommand objCommDetailAdd { get => asqw; set => asqw = value; }
@@ -517,8 +517,8 @@ namespace LorveNia
 		private DataView dvDesign = new DataView();
 		private string dv;
 		// The resize step's designed width, which the closing saves with the form state.
-		private int mControlSizes { get => asuf; set => asuf = value; }
-		private int mControlLocations { get => asue; set => asue = value; }
+		private int mControlSizes { get => designedWidth; set => designedWidth = value; }
+		private int mControlLocations { get => designedHeight; set => designedHeight = value; }
 		private TextBox txtPayTo = new TextBox();
 		// The account editor that the resize sizes.
 		private LookUpEdit editCheckDate => atdy;
@@ -538,12 +538,12 @@ namespace LorveNia
 		private TextBox txtMemo = new TextBox();
 		private string msRepType;
 		// The browse state that the Load sets and showing the lines returns to.
-		private LorveNiaEnum.RefreshToolbarText msRefreshToolbarText { get => asup; set => asup = value; }
+		private LorveNiaEnum.RefreshToolbarText msRefreshToolbarText { get => browseToolbarState; set => browseToolbarState = value; }
 		private ArrayList asvn = new ArrayList();
 		private string pszColumn1;
 		private string pszColumn2;
-		private int asuf;
-		private int asue;
+		private int designedWidth;
+		private int designedHeight;
 		private string asum;
 		private string asun;
 		private bool astn;

@@ -53,9 +53,9 @@ namespace LorveNia
 			asui = FrmMain.piFormNo;
 			// The designed size that the resize scales from and the closing saves with the form state, and
 			// the controls' places tagged.
-			asuf = Width;
-			asue = Height;
-			if (FrmMain.pbFontChange) aswh.ControlsSizeSave(this, asuf, asue);
+			designedWidth = Width;
+			designedHeight = Height;
+			if (FrmMain.pbFontChange) aswh.ControlsSizeSave(this, designedWidth, designedHeight);
 			// The skin colour: the change arms the toolbar step, which acts on every second change of the
 			// colour.
 			this.BackColor = FrmMain.pcSkillColor;
@@ -96,7 +96,7 @@ namespace LorveNia
 				aszp, aszo, aszn, aszf, aszi, asyb, asyc, txtMessage, cboBank, txtCheckNo, asxg, dtpPay2, 
 				checkBox1, btnReceiptNumber, btnBankCheckNo, gridControl1, lblCompanyName, cbBankName, cbTransferJournal, 
 				txtDiscountRef, cbCashJournal, txtTotal, dtpCheckFrom, dtpCheckTo, dtpRedepositFrom, dtpRedepositTo, grid1, 
-				dtpReceiptDate, atbx, atdb, atel, atfg, atfh, atfi, atgg, asyn, asyl, asyq, asyr, atab, ataa, atah, 
+				dtpReceiptDate, atbx, atdb, atel, atfg, atfh, atfi, atgg, asyn, asyl, dtpFilterFrom, asyr, atab, ataa, atah, 
 				atag, athh, athl, asyz, atdx, asxn, athf, athg, atdz, atfn, dtpDocDate, 
 				dtpPostListDate, dtpCheckDate, label183, lblAmount, txtReceiveFrom, atdy, txtPayTo, 
 				txtDescription, txtRemark, 
@@ -129,9 +129,9 @@ namespace LorveNia
 			pageVoucher.Controls.Add(atdv);
 			// The main tabs: the voucher, then the two report tabs whose viewers the toolbar's Excel step
 			// exports as tabs 1 and 2 (xtraTabPage1's rv1, xtraTabPage2's reportViewer2).
-			asvv.TabPages.AddRange(new TabPage[] { pageVoucher, xtraTabPage1, xtraTabPage2 });
-			asvv.Dock = DockStyle.Fill;
-			Controls.Add(asvv);
+			tabMain.TabPages.AddRange(new TabPage[] { pageVoucher, xtraTabPage1, xtraTabPage2 });
+			tabMain.Dock = DockStyle.Fill;
+			Controls.Add(tabMain);
 			ClientSize = new System.Drawing.Size(900, 600);
 			Name = "FrmBankPayRec";
 			backFormColor = BackColor;
@@ -146,8 +146,8 @@ namespace LorveNia
 			atdv.SelectedPageChanged += tabControl_SelectedPageChanged;
 			// A change of the main tab sets the toolbar and status count of the shown tab and loads the report
 			// tab's lists.
-			asvv.SelectedIndexChanged += RefreshTabControl;
-			asvv.SelectedIndexChanged += RefreshCurrentTab;
+			tabMain.SelectedIndexChanged += RefreshTabControl;
+			tabMain.SelectedIndexChanged += RefreshCurrentTab;
 			comboBox12.SelectedIndexChanged += comboBox12_SelectedIndexChanged;
 			cbAccount.SelectedIndexChanged += ComboAccount_SelectedIndexChanged;
 			cbAccount.MouseClick += cbAccount_MouseClick;

@@ -95,7 +95,7 @@ namespace LorveNia
 
         private void RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText toolbarText)
         {
-            if (this.asvv.SelectedIndex == 0)
+            if (this.tabMain.SelectedIndex == 0)
             {
                 this.aswh.RefreshColor(this, toolbarText, "BankPayment");
             }
@@ -128,7 +128,7 @@ namespace LorveNia
             {
                 this.InitialTo();
             }
-            this.aswh.SaveFormState(this, this.asuf, this.asue);
+            this.aswh.SaveFormState(this, this.designedWidth, this.designedHeight);
             // The key is the form title plus the control name, so renaming either loses the stored
             // size.
             this.aswh.SaveGridSize(this.Text + this.asrl.Name, this.asrl.Width, this.asrl.Height);
@@ -270,7 +270,7 @@ namespace LorveNia
             DXMenuItem item = sender as DXMenuItem;
             object tag = item.Tag;
             // The views are chosen by the selected tab. Tab 0 and any other index restore nothing.
-            switch (this.asvv.SelectedIndex)
+            switch (this.tabMain.SelectedIndex)
             {
                 case 1:
                     this.aths.Seek(0L, SeekOrigin.Begin);
@@ -402,8 +402,8 @@ namespace LorveNia
                 {
                     FrmMain.ConnectionStd.Open();
                 }
-                this.aspu.Parameters["FPAYER"].Value = this.asrg[position]["FPAYER"];
-                this.asrd = this.aspu.ExecuteReader();
+                this.cmdPayerName.Parameters["FPAYER"].Value = this.asrg[position]["FPAYER"];
+                this.asrd = this.cmdPayerName.ExecuteReader();
                 // If several rows match, the last name read is kept. With no rows, atgq keeps its
                 // previous text.
                 while (this.asrd.Read())

@@ -332,7 +332,7 @@ namespace LorveNia
             // .Date drops the time part so the ranges start and end on whole days.
             aswf.Value = aswd.Value.Date;
             aswg.Value = aswe.Value.Date;
-            asyq.Value = aswd.Value.Date;
+            dtpFilterFrom.Value = aswd.Value.Date;
             asyr.Value = aswe.Value.Date;
             atab.Value = aswd.Value.Date;
             ataa.Value = aswe.Value.Date;
@@ -581,8 +581,8 @@ namespace LorveNia
             // The colours are captured after setup so later code can restore these values.
             asuq = this.BackColor;
             asur = asxw.BackColor;
-            asup = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach;
-            _RefreshToolbarText(asup);
+            browseToolbarState = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach;
+            _RefreshToolbarText(browseToolbarState);
             UpdateWindowsTitle();
             FrmSplash.piProgress = 100;
             asph.Refresh();

@@ -20,7 +20,7 @@ namespace LorveNia
 		private void _RefreshToolbarText(LorveNiaEnum.RefreshToolbarText value) { RefreshToolbarColor(value); }
 		private void RefreshMdiToolbarVisibleAndFormText(object sender, EventArgs e)
 		{
-			RefreshToolbarColor(asup);
+			RefreshToolbarColor(browseToolbarState);
 			UpdateWindowsTitle();
 		}
 		/// <summary>The window's tab shows the window's title.</summary>
@@ -97,18 +97,18 @@ namespace LorveNia
 			asrf.Table?.RejectChanges();
 			asrh.Table?.RejectChanges();
 			bIsEditing = bIsAdding = false;
-			RefreshToolbarColor(asup);
+			RefreshToolbarColor(browseToolbarState);
 		}
-		/// <summary>Writes the changes in one transaction; SaveTransaction* roll back and clear aste on failure.</summary>
+		/// <summary>Writes the changes in one transaction; SaveTransaction* roll back and clear bSaveOk on failure.</summary>
 		private void SaveVoucher()
 		{
 			if (!checkFields()) return;
 			if (FrmMain.ConnectionStd.State == ConnectionState.Closed) FrmMain.ConnectionStd.Open();
 			FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
-			aste = true;
+			bSaveOk = true;
 			SaveTransaction();
 			SaveTransaction1();
-			if (aste)
+			if (bSaveOk)
 			{
 				FrmMain.pTransaction.Commit();
 				asrf.Table?.AcceptChanges();
@@ -116,7 +116,7 @@ namespace LorveNia
 			}
 			FrmMain.ConnectionStd.Close();
 			bIsEditing = bIsAdding = false;
-			RefreshToolbarColor(asup);
+			RefreshToolbarColor(browseToolbarState);
 		}
 		private void setupAccAmount() { atke(); }
 		private void EnableMeEx(bool enabled) { SetGridEnabled(enabled); }

@@ -16,7 +16,7 @@ namespace LorveNia
 		{
             // Nothing is printed without a layout. Mode 0 also needs rows in asrf, and mode 3
             // needs rows in asxx.
-            if (asxe.SelectedIndex == -1 || (asrf.Count == 0 && asvv.SelectedIndex == 0) || (asxx.Count == 0 && asvv.SelectedIndex == 3))
+            if (asxe.SelectedIndex == -1 || (asrf.Count == 0 && tabMain.SelectedIndex == 0) || (asxx.Count == 0 && tabMain.SelectedIndex == 3))
                 return;
 
 			Cursor.Current = Cursors.WaitCursor;
@@ -41,7 +41,7 @@ namespace LorveNia
 
             if (aspi.Tag.ToString() == AcsVchGrp.BankPayRec)
             {
-                if (asvv.SelectedIndex == 0)
+                if (tabMain.SelectedIndex == 0)
                 {
                     if (FrmMain.pbIsUpdateAC && asxh.SelectedIndex != -1)
                     {
@@ -74,7 +74,7 @@ namespace LorveNia
             }
             else if (aspi.Tag.ToString() == AcsTables.PaymentVoucher)
 			{
-                if (asvv.SelectedIndex == 0)
+                if (tabMain.SelectedIndex == 0)
                     PrintTotalReport();
                 else
                     PrintInvoiceReport();
@@ -738,14 +738,14 @@ namespace LorveNia
 
 		private void atlk(object sender, System.EventArgs e)
 		{
-			if (!bIsEditing && !bIsAdding && astj)
+			if (!bIsEditing && !bIsAdding && bClicked)
 				StartEditing();
 
-			// astj is set by the mouse handler atlu and cleared here, so atkf runs once per click.
+			// bClicked is set by the mouse handler atlu and cleared here, so atkf runs once per click.
 			// astp is held false while atkf runs.
-			if (astj)
+			if (bClicked)
 			{
-				astj = false;
+				bClicked = false;
 				astp = false;
 				atkf();
 				astp = true;
@@ -860,7 +860,7 @@ namespace LorveNia
 
 		private void atlu(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			astj = true;
+			bClicked = true;
 			asth = true;
 		}
         

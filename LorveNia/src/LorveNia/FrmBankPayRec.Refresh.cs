@@ -810,11 +810,11 @@ namespace LorveNia
             // Lists reload only while astg is set: tab 1 loads history, and tab 2 loads detail.
             if (this.astg)
             {
-                if (asvv.SelectedIndex == 1)
+                if (tabMain.SelectedIndex == 1)
                 {
                     LoadHistoryList();
                 }
-                else if (asvv.SelectedIndex == 2)
+                else if (tabMain.SelectedIndex == 2)
                 {
                     LoadDetailList();
                 }
@@ -822,7 +822,7 @@ namespace LorveNia
         }
         private void RefreshTabControl(object sender, System.EventArgs e)
         {
-            if (asvv.SelectedIndex == 0)
+            if (tabMain.SelectedIndex == 0)
             {
                 // While bIsAdding or bIsEditing is set, the first tab allows only save and restore.
                 if (this.bIsAdding || this.bIsEditing)
@@ -831,25 +831,25 @@ namespace LorveNia
                 }
                 else
                 {
-                    SetMdiToolbarText(this.asup);
+                    SetMdiToolbarText(this.browseToolbarState);
                 }
                 RefreshMdiToolbarVisibleAndFormText(this, e);
-                this.asvv.Visible = true;
+                this.tabMain.Visible = true;
                 RefreshFocusChange();
             }
-            else if (asvv.SelectedIndex == 1)
+            else if (tabMain.SelectedIndex == 1)
             {
                 SetMdiToolbarText(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
             }
-            else if (asvv.SelectedIndex == 2)
+            else if (tabMain.SelectedIndex == 2)
             {
                 SetMdiToolbarText(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
             }
-            else if (asvv.SelectedIndex == 3)
+            else if (tabMain.SelectedIndex == 3)
             {
                 SetMdiToolbarText(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcelAttach);
             }
-            else if (asvv.SelectedIndex == 4)
+            else if (tabMain.SelectedIndex == 4)
             {
                 SetMdiToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAll);
             }
@@ -859,7 +859,7 @@ namespace LorveNia
         {
             // The status bar shows the row count of the list on the selected tab. Any other index
             // leaves the text unchanged.
-            switch (this.asvv.SelectedIndex)
+            switch (this.tabMain.SelectedIndex)
             {
                 default:
                     break;

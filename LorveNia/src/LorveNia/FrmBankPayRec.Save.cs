@@ -23,7 +23,7 @@ namespace LorveNia
 
         /// <summary>
         /// Writes asrh changes in three passes: deleted rows via asqn, added rows via asqm,
-        /// modified rows via asqk. Each command runs only while aste is true. A failing command
+        /// modified rows via asqk. Each command runs only while bSaveOk is true. A failing command
         /// shows its message through ShowErrorMessage and the loop continues.
         /// </summary>
         private void SaveTransaction()
@@ -44,7 +44,7 @@ namespace LorveNia
                 // would throw.
                 asqn.Parameters[bv.axad(36886)].Value = asrh[i][bv.axad(36886)];
                 try {
-                    if (aste) {
+                    if (bSaveOk) {
                         asqn.ExecuteNonQuery();
                     }
                 } catch (Exception ex) { ShowErrorMessage(ex.Message); }
@@ -106,7 +106,7 @@ namespace LorveNia
 
 
                     try {
-                        if (aste) {
+                        if (bSaveOk) {
                             asqm.ExecuteNonQuery();
                         }
                     } catch (Exception ex) { ShowErrorMessage(ex.Message); }
@@ -162,7 +162,7 @@ namespace LorveNia
 
 
                 try {
-                    if (aste) {
+                    if (bSaveOk) {
                         asqk.ExecuteNonQuery();
                     }
                 } catch (Exception ex) { ShowErrorMessage(ex.Message); }
@@ -177,7 +177,7 @@ namespace LorveNia
 
         /// <summary>
         /// Updates invoice rows from asrf, asyi and asrh inside FrmMain.pTransaction. A zero-row
-        /// update in the second pass rolls back the transaction and clears aste, which stops all
+        /// update in the second pass rolls back the transaction and clears bSaveOk, which stops all
         /// later commands.
         /// </summary>
         private void SaveTransaction1()
@@ -211,7 +211,7 @@ namespace LorveNia
                     asqb.Parameters[bv.axad(36886)].Value = asrf[i][bv.axad(349364)];
                     asqb.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                     try {
-                        if (aste) {
+                        if (bSaveOk) {
                             asqb.ExecuteNonQuery();
                         }
                     } catch (Exception ex) { ShowErrorMessage(ex.Message); }
@@ -244,16 +244,16 @@ namespace LorveNia
                         aspz.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
 
                         try {
-                            if (aste) {
+                            if (bSaveOk) {
                                 up = aspz.ExecuteNonQuery();
                             }
                         } catch (Exception ex) { ShowErrorMessage(ex.Message); }
 
                         // A zero row count from aspz means nothing was updated for this invoice.
-                        // The whole transaction is rolled back and aste is cleared, so every later
+                        // The whole transaction is rolled back and bSaveOk is cleared, so every later
                         // ExecuteNonQuery in this save is skipped.
-                        if (aste && up == 0) {
-                            aste = false;
+                        if (bSaveOk && up == 0) {
+                            bSaveOk = false;
                             FrmMain.pTransaction.Rollback();
                             MessageBox.Show(FrmMain.GetWord(bv.axad(1273951)) + bv.axad(64276) + asrf[i][bv.axad(49854)].ToString(), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         }
@@ -266,15 +266,15 @@ namespace LorveNia
                         asqa.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
 
                         try {
-                            if (aste) {
+                            if (bSaveOk) {
                                 up = asqa.ExecuteNonQuery();
                             }
                         } catch (Exception ex) { ShowErrorMessage(ex.Message); }
 
                         // Same rule for asqa: no row updated rolls back the transaction and stops
                         // later commands.
-                        if (aste && up == 0) {
-                            aste = false;
+                        if (bSaveOk && up == 0) {
+                            bSaveOk = false;
                             FrmMain.pTransaction.Rollback();
                             MessageBox.Show(FrmMain.GetWord(bv.axad(1273951)) + bv.axad(64276) + asrf[i][bv.axad(49854)].ToString(), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         }
@@ -304,7 +304,7 @@ namespace LorveNia
                     aspz.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
 
                     try {
-                        if (aste) {
+                        if (bSaveOk) {
                             aspz.ExecuteNonQuery();
                         }
                     } catch (Exception ex) { ShowErrorMessage(ex.Message); }
@@ -330,7 +330,7 @@ namespace LorveNia
                 asql.Parameters[bv.axad(36886)].Value = asrh[i][bv.axad(349364)];
                 asql.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try {
-                    if (aste) {
+                    if (bSaveOk) {
                         asql.ExecuteNonQuery();
                     }
                 } catch (Exception ex) { ShowErrorMessage(ex.Message); }
@@ -433,7 +433,7 @@ namespace LorveNia
 
         private void UpdatePaymentTotal()
         {
-            // Runs inside the shared transaction and only while aste is true. It sends asua, keyed
+            // Runs inside the shared transaction and only while bSaveOk is true. It sends asua, keyed
             // by 18157 of the current asrg row.
             aspl.Transaction = FrmMain.pTransaction;
             aspl.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
@@ -442,7 +442,7 @@ namespace LorveNia
             aspl.Parameters[bv.axad(18157)].Value = asrg[this.BindingContext[asrg].Position][bv.axad(18157)];
 
             try {
-                if (aste) {
+                if (bSaveOk) {
                     aspl.ExecuteNonQuery();
                 }
             } catch (Exception ex) { ShowErrorMessage(ex.Message); }

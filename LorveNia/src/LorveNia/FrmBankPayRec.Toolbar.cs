@@ -68,12 +68,12 @@ namespace LorveNia
 		private bool CheckGLCondition() { return dtThis1.Count > 0; }
 		private void DoKpkPkt() { BindingContext[dtThis1].EndCurrentEdit(); }
 		/// <summary>Runs one save step in the open transaction. The steps send their commands only while
-		/// aste is set and clear it when a failure must stop the save, which then fails (mbSaveOK).</summary>
+		/// bSaveOk is set and clear it when a failure must stop the save, which then fails (mbSaveOK).</summary>
 		private void RunSaveStep(Action step)
 		{
-			aste = mbSaveOK;
+			bSaveOk = mbSaveOK;
 			step();
-			mbSaveOK = aste;
+			mbSaveOK = bSaveOk;
 		}
 		/// <summary>A new voucher's header row is inserted and its key read back (UpdateBankPayRec_Master).</summary>
 		private void mAdd2()
@@ -95,14 +95,14 @@ namespace LorveNia
 		/// <summary>The voucher's bank detail rows are cleared and written again (UpdateBankPayRec_Detail).</summary>
 		private void mAC3()
 		{
-			asqi.Transaction = FrmMain.pTransaction;
+			cmdDeleteLedger.Transaction = FrmMain.pTransaction;
 			asqc.Transaction = FrmMain.pTransaction;
 			RunSaveStep(UpdateBankPayRec_Detail);
 		}
 		/// <summary>The same without employee, location and timestamp (UpdateBankPayRec_Detail_New).</summary>
 		private void mAC4()
 		{
-			asqi.Transaction = FrmMain.pTransaction;
+			cmdDeleteLedger.Transaction = FrmMain.pTransaction;
 			asqd.Transaction = FrmMain.pTransaction;
 			RunSaveStep(UpdateBankPayRec_Detail_New);
 		}

@@ -6,21 +6,21 @@ namespace LorveNia
     public partial class FrmBankPayRec : MDIForm
     {
         /// <summary>
-        /// Runs asqi once for the reference number in atgt, then runs asqc once per row in asxz.
-        /// With an empty asxz only asqi runs. Every failure is shown through ShowErrorMessage and the method
+        /// Runs cmdDeleteLedger once for the reference number in atgt, then runs asqc once per row in asxz.
+        /// With an empty asxz only cmdDeleteLedger runs. Every failure is shown through ShowErrorMessage and the method
         /// carries on, so later rows are still attempted.
         /// </summary>
         private void UpdateBankPayRec_Detail()
         {
-            // asqi is keyed only by the reference number and always runs before any per-row
+            // cmdDeleteLedger is keyed only by the reference number and always runs before any per-row
             // command, so the rows below meet whatever it has already done.
-            OdbcParameter oRef_No = asqi.Parameters[bv.axad(42904)];
+            OdbcParameter oRef_No = cmdDeleteLedger.Parameters[bv.axad(42904)];
             String sRef_No = atgt.Text;
             oRef_No.Value = sRef_No;
             try
             {
-                if (aste)
-                    asqi.ExecuteNonQuery();
+                if (bSaveOk)
+                    cmdDeleteLedger.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -45,7 +45,7 @@ namespace LorveNia
                 asqc.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (aste)
+                    if (bSaveOk)
                         asqc.ExecuteNonQuery();
                 }
                 catch (Exception ex)
@@ -60,13 +60,13 @@ namespace LorveNia
         /// </summary>
         private void UpdateBankPayRec_Detail_New()
         {
-            OdbcParameter oRef_No = asqi.Parameters[bv.axad(42904)];
+            OdbcParameter oRef_No = cmdDeleteLedger.Parameters[bv.axad(42904)];
             String sRef_No = atgt.Text;
             oRef_No.Value = sRef_No;
             try
             {
-                if (aste)
-                    asqi.ExecuteNonQuery();
+                if (bSaveOk)
+                    cmdDeleteLedger.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -86,7 +86,7 @@ namespace LorveNia
                 asqd.Parameters[bv.axad(49694)].Value = asrs;
                 try
                 {
-                    if (aste)
+                    if (bSaveOk)
                         asqd.ExecuteNonQuery();
                 }
                 catch (Exception ex)
@@ -109,7 +109,7 @@ namespace LorveNia
             asqu.Parameters[bv.axad(351138)].Value = true;
             try
             {
-                if (aste)
+                if (bSaveOk)
                     asqu.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -120,7 +120,7 @@ namespace LorveNia
 
         /// <summary>
         /// Copies screen values into the current header row of asrg, inserts it through asqg, then
-        /// reads back its key. Nothing is sent to the database when aste is false, but the row is
+        /// reads back its key. Nothing is sent to the database when bSaveOk is false, but the row is
         /// still edited.
         /// </summary>
         private void UpdateBankPayRec_Master()
@@ -233,7 +233,7 @@ namespace LorveNia
             asqg.Parameters[bv.axad(338974)].Value = asrj[bv.axad(338974)];
             asqg.Parameters[bv.axad(349652)].Value = asrj[bv.axad(349652)];
             asqg.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-            if (aste)
+            if (bSaveOk)
             {
                 try
                 {
@@ -262,7 +262,7 @@ namespace LorveNia
         /// </summary>
         private void UpdateBankPayRec_Master_Swag()
         {
-            // Cleared before any work, so it stays false even when aste blocks execution or the
+            // Cleared before any work, so it stays false even when bSaveOk blocks execution or the
             // command fails.
             astf = false;
             asrj = (DataRowView)this.BindingContext[this.asrg].Current;
@@ -368,7 +368,7 @@ namespace LorveNia
             aspy.Parameters[bv.axad(36886)].Value = asrj[bv.axad(36886)];
             try
             {
-                if (aste)
+                if (bSaveOk)
                     aspy.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -401,7 +401,7 @@ namespace LorveNia
                 asqn.Parameters[bv.axad(36886)].Value = asrf[i][bv.axad(36886)];
                 try
                 {
-                    if (aste)
+                    if (bSaveOk)
                         asqn.ExecuteNonQuery();
                 }
                 catch (Exception ex)
@@ -460,7 +460,7 @@ namespace LorveNia
                     asqm.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                     try
                     {
-                        if (aste)
+                        if (bSaveOk)
                             asqm.ExecuteNonQuery();
                     }
                     catch (Exception ex)
@@ -500,7 +500,7 @@ namespace LorveNia
                 asqk.Parameters[bv.axad(350191)].Value = atgt.Text;
                 try
                 {
-                    if (aste)
+                    if (bSaveOk)
                         asqk.ExecuteNonQuery();
                 }
                 catch (Exception ex)
