@@ -205,8 +205,8 @@ namespace LorveNia
 
         }
         /// <summary>
-        /// tlv is set by a keypress in ExchangeRate_KeyPress, so tmu is read once after each edit. The parse must
-        /// accept the formatted text, group separators included. Unreadable text keeps tmu.
+        /// tlv is set by a keypress in ExchangeRate_KeyPress, so exchangeRate is read once after each edit. The parse must
+        /// accept the formatted text, group separators included. Unreadable text keeps exchangeRate.
         /// </summary>
         private void ExchangeRate_Changed(object sender, System.EventArgs e)
         {
@@ -215,7 +215,7 @@ namespace LorveNia
                 tlv = false;
                 TextBox te = (TextBox)sender;
                 double rate;
-                if (double.TryParse(te.Text, out rate)) tmu = rate;
+                if (double.TryParse(te.Text, out rate)) exchangeRate = rate;
             }
 
         }
@@ -525,16 +525,16 @@ namespace LorveNia
         }
         /// <summary>
         /// Recomputes the document totals from the item lines. Line amounts in NET are summed into
-        /// tmj, line discounts into tml, and tax into tmn. Then the header REBATE, TOTAL_TAX and
+        /// totalAmount, line discounts into discountTotal, and tax into taxAmount. Then the header REBATE, TOTAL_TAX and
         /// COMM are applied. When bIsAdding or bIsEditing is set, computed VAT and TRANS_TAX are written back to
         /// each line.
         /// </summary>
         private void CalculateTotals()
         {
-            tmj = 0;
-            tml = 0;
+            totalAmount = 0;
+            discountTotal = 0;
             tmo = 0;
-            tmn = 0;
+            taxAmount = 0;
             int i;
             for (i = 0; i < tlc.Count; i++)
             {
@@ -575,7 +575,7 @@ namespace LorveNia
                     // is never written back.
                     if (net != 0)
                     {
-                        tmj = tmj + net;
+                        totalAmount = totalAmount + net;
 
                         // With tqh checked, tax is worked out on the full net before the discount,
                         // and the discount is taken on the gross. Otherwise the discount comes
@@ -600,7 +600,7 @@ namespace LorveNia
                                 }
                             }
 
-                            tmn = tmn + ptax;
+                            taxAmount = taxAmount + ptax;
 
                             // When tax is added on top, the discount base includes the tax. When
                             // tax is included, the net already holds it.
@@ -638,7 +638,7 @@ namespace LorveNia
 
                             }
 
-                            tml = tml + vat;
+                            discountTotal = discountTotal + vat;
 
                             // The right-hand side is bIsEditing == true, so this is bIsAdding | bIsEditing. Rows are
                             // only updated while adding or editing.
@@ -679,7 +679,7 @@ namespace LorveNia
 
                             }
 
-                            tml = tml + vat;
+                            discountTotal = discountTotal + vat;
 
                             if (ta != 0)
                             {
@@ -699,7 +699,7 @@ namespace LorveNia
                                 }
                             }
 
-                            tmn = tmn + ptax;
+                            taxAmount = taxAmount + ptax;
 
                             if (bIsAdding | bIsEditing == true)
                             {
@@ -731,12 +731,12 @@ namespace LorveNia
             catch
             { }
 
-            // Strips tmq percent from the rebate. For example, rebate 107 with tmq 7 gives tmp
+            // Strips taxRate percent from the rebate. For example, rebate 107 with taxRate 7 gives tmp
             // 100. A rebate of zero or less gives tmp 0.
             if (tmo > 0)
             {
                 {
-                    tmp = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(tmo / (1 + tmq / 100)), FrmMain.piDecimal, FrmMain.pMRound));
+                    tmp = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(tmo / (1 + taxRate / 100)), FrmMain.piDecimal, FrmMain.pMRound));
                 }
             }
             else
@@ -784,14 +784,14 @@ namespace LorveNia
                     if (checkBox1.Checked == true)
                     {
                         //no tax
-                        tmn = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal((tmj - tml - tmp) * ptax / 100), FrmMain.piDecimal, FrmMain.pMRound));
+                        taxAmount = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal((totalAmount - discountTotal - tmp) * ptax / 100), FrmMain.piDecimal, FrmMain.pMRound));
                     }
                     else
                     {
                         //tax 
                         {
-                            beforeTax = tmj - tml - tmo;
-                            tmn = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(beforeTax - beforeTax / (1 + ptax / 100)), FrmMain.piDecimal, FrmMain.pMRound));
+                            beforeTax = totalAmount - discountTotal - tmo;
+                            taxAmount = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(beforeTax - beforeTax / (1 + ptax / 100)), FrmMain.piDecimal, FrmMain.pMRound));
                         }
                     }
 
@@ -817,8 +817,8 @@ namespace LorveNia
             }
 
             // The header TOTAL_TAX is an extra tax amount added after the computed tax.
-            tmn = tmn + tax;
-            ttx.Text = tmn.ToString("#,###,###,###,###,###,###,###,##0.00");
+            taxAmount = taxAmount + tax;
+            ttx.Text = taxAmount.ToString("#,###,###,###,###,###,###,###,##0.00");
             tty.Text = comm.ToString("#,###,###,###,###,###,###,###,##0.00");
 
             // The grand total adds the computed tax only in the tax-added mode. In the
@@ -828,25 +828,25 @@ namespace LorveNia
             {
                 //no tax
                 {
-                    tmj = tmj - tml - tmp + tmn + comm;
+                    totalAmount = totalAmount - discountTotal - tmp + taxAmount + comm;
                 }
             }
             else
             {
                 //tax 
                 {
-                    tmj = tmj - tml - tmo + comm + tax;
+                    totalAmount = totalAmount - discountTotal - tmo + comm + tax;
                 }
             }
 
-            ttz.Text = tml.ToString("#,###,###,###,###,###,###,###,##0.00");
-            ttw.Text = tmj.ToString("#,###,###,###,###,###,###,###,##0.00");
+            ttz.Text = discountTotal.ToString("#,###,###,###,###,###,###,###,##0.00");
+            ttw.Text = totalAmount.ToString("#,###,###,###,###,###,###,###,##0.00");
             trs.RefreshDataSource();
             tsw.RefreshDataSource();
         }
         /// <summary>
         /// Works out the same figures as CalculateTotals without writing to rows or controls. Results are
-        /// scaled by the rate tmu into netTotal, tmt (tax), tms (commission plus tax) and tmj/tmn.
+        /// scaled by the rate exchangeRate into netTotal, tmt (tax), tms (commission plus tax) and totalAmount/taxAmount.
         /// </summary>
         private void ComputeTotals()
         {
@@ -861,10 +861,10 @@ namespace LorveNia
             taxTotal = 0;
             charges = 0;
             tax = 0;
-            tmj = 0;
-            tml = 0;
+            totalAmount = 0;
+            discountTotal = 0;
             tmo = 0;
-            tmn = 0;
+            taxAmount = 0;
             {
                 int i;
                 for (i = 0; i < tlc.Count; i++)
@@ -959,7 +959,7 @@ namespace LorveNia
             if (tmo > 0)
             {
                 {
-                    tmp = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(tmo / (1 + tmq / 100)), FrmMain.piDecimal, FrmMain.pMRound));
+                    tmp = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(tmo / (1 + taxRate / 100)), FrmMain.piDecimal, FrmMain.pMRound));
                 }
             }
             else
@@ -993,43 +993,43 @@ namespace LorveNia
             catch
             { }
 
-            // tmu is set in ExchangeRate_Changed from the text of the field last edited. For example, tax 10 with
-            // tmu 2 gives tmt 20.
-            tmt = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(tax * tmu), FrmMain.piDecimal, FrmMain.pMRound));
-            // netTotal is now net of discounts and already multiplied by tmu, so the code after
+            // exchangeRate is set in ExchangeRate_Changed from the text of the field last edited. For example, tax 10 with
+            // exchangeRate 2 gives tmt 20.
+            tmt = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(tax * exchangeRate), FrmMain.piDecimal, FrmMain.pMRound));
+            // netTotal is now net of discounts and already multiplied by exchangeRate, so the code after
             // this must not scale it again.
-            netTotal = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal((netTotal - vatTotal) * tmu), FrmMain.piDecimal, FrmMain.pMRound));
-            tms = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(charges * tmu), FrmMain.piDecimal, FrmMain.pMRound));
+            netTotal = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal((netTotal - vatTotal) * exchangeRate), FrmMain.piDecimal, FrmMain.pMRound));
+            tms = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(charges * exchangeRate), FrmMain.piDecimal, FrmMain.pMRound));
             if (top.Checked | tmo > 0)
             {
                 if (checkBox1.Checked == true)
                 {
                     //no tax
-                    tmn = System.Math.Round((netTotal - tmp) * ta / 100, FrmMain.piDecimal, FrmMain.pMRound);
+                    taxAmount = System.Math.Round((netTotal - tmp) * ta / 100, FrmMain.piDecimal, FrmMain.pMRound);
                 }
                 else
                 {
                     //tax 
-                    tmn = netTotal - tmo - System.Math.Round((netTotal - tmo) / (1 + ta / 100), FrmMain.piDecimal, FrmMain.pMRound);
+                    taxAmount = netTotal - tmo - System.Math.Round((netTotal - tmo) / (1 + ta / 100), FrmMain.piDecimal, FrmMain.pMRound);
                 }
             }
             else
             {
-                tmn = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(taxTotal * tmu), FrmMain.piDecimal, FrmMain.pMRound));
+                taxAmount = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(taxTotal * exchangeRate), FrmMain.piDecimal, FrmMain.pMRound));
             }
 
             if (checkBox1.Checked == true)
             {
                 //no tax
                 {
-                    tmj = netTotal - tmp + tmn + tms;
+                    totalAmount = netTotal - tmp + taxAmount + tms;
                 }
             }
             else
             {
                 //tax 
                 {
-                    tmj = netTotal - tmo + tms;
+                    totalAmount = netTotal - tmo + tms;
                 }
             }
 

@@ -85,19 +85,19 @@ namespace LorveNia
         {
             // The date is passed through its short-date string so that only the day, not the time,
             // takes part in the rate lookup.
-            tmu = FrmMain.GetBuyingRate(currency, DateTime.Parse(FrmMain.pdDate.ToShortDateString()));
+            exchangeRate = FrmMain.GetBuyingRate(currency, DateTime.Parse(FrmMain.pdDate.ToShortDateString()));
             // A missing rate (0) falls back to 1 so later amounts stay defined. The warning is
             // shown only when a currency was actually chosen.
-            if (tmu == 0d)
+            if (exchangeRate == 0d)
             {
-                tmu = 1d;
+                exchangeRate = 1d;
                 if (!string.IsNullOrEmpty(currency))
                 {
                     objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Exchange_Rate);
                 }
             }
 
-            tqg.Text = tmu.ToString();
+            tqg.Text = exchangeRate.ToString();
             tqg.Refresh();
         }
 
@@ -441,19 +441,19 @@ namespace LorveNia
 
         private void DiscountPercent_Enter(object sender, EventArgs e)
         {
-            this.tlx = true;
-            double.TryParse(this.txtDiscountPercent.Text, out this.tmm);
+            this.bDiscountPercentEntered = true;
+            double.TryParse(this.txtDiscountPercent.Text, out this.discountPercentOnEnter);
         }
 
         private void DiscountPercent_Leave(object sender, EventArgs e)
         {
-            if (this.tlx)
+            if (this.bDiscountPercentEntered)
             {
                 double value;
                 double.TryParse(txtDiscountPercent.Text, out value);
                 // Values are compared after rounding to piDecimalC places, so an edit that leaves
                 // the rounded percentage the same does not overwrite every line's Discount_P.
-                if (Math.Round(this.tmm, FrmMain.piDecimalC) != Math.Round(value, FrmMain.piDecimalC))
+                if (Math.Round(this.discountPercentOnEnter, FrmMain.piDecimalC) != Math.Round(value, FrmMain.piDecimalC))
                 {
                     for (int count = 0; count < this.tlc.Count; count++)
                     {
@@ -463,7 +463,7 @@ namespace LorveNia
                     this.CalculateTotals();
                 }
             }
-            this.tlx = false;
+            this.bDiscountPercentEntered = false;
         }
 
 

@@ -71,9 +71,9 @@ namespace LorveNia
 		private LorveNiaEnum.RefreshToolbarText tkz;
 		private DialogResult tmz;
 		private Color tla, tlb;
-		// Amounts: tmj net, tml discount, tmn tax, tmo/tmp header rebate, tmq tax rate, tmr last rate applied, tms/tmt commission and tax,
-		// tmu exchange rate, tmk posted net, tmm typed value.
-		private double tmj, tmk, tml, tmm, tmn, tmo, tmp, tmq, tmr, tms, tmt, tmu;
+		// Amounts: tmo/tmp header rebate, tmr last rate applied, tms/tmt commission and tax, tmk posted total;
+		// discountPercentOnEnter is the discount percentage when its box was entered.
+		private double totalAmount, tmk, discountTotal, discountPercentOnEnter, taxAmount, tmo, tmp, taxRate, tmr, tms, tmt, exchangeRate;
 		// Positions and sizes: tmg current line, tmf/tmh document positions, tmc/tmb popup size; tme/tmd are the
 		// designed form size the constructor keeps.
 		private int tmb, tmc, tmf, tmh;
@@ -82,6 +82,6 @@ namespace LorveNia
 		private int tmd { get { return intHeightPanel; } }
 		private string tmi, tmv, tmw = string.Empty, tmx = string.Empty, tmy = string.Empty;
 		// Mode and change flags: bIsAdding adding, bIsEditing editing, bChanged changed, bTransactionOk writes allowed, bHandlersActive handlers may act, the rest mark user input.
-		private bool bIsEditing, bIsAdding, tlj, tlk, tll, tlm, bTransactionOk, bHandlersActive, bChanged, tlq, tlr, tls, tlu, tlv, tlw, tlx, tly, tlz, tma, tuk, tun;
+		private bool bIsEditing, bIsAdding, tlj, tlk, tll, tlm, bTransactionOk, bHandlersActive, bChanged, tlq, tlr, tls, tlu, tlv, tlw, bDiscountPercentEntered, tly, tlz, tma, tuk, tun;
 	}
 }

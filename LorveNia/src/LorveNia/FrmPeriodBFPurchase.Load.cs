@@ -294,7 +294,7 @@ namespace LorveNia
             // connection.
             this.tkx.Close();
 
-            this.tmq = FrmMain.pdTaxRate;
+            this.taxRate = FrmMain.pdTaxRate;
             FrmSplash.piProgress = 70;
             this.tkg.Refresh();
 

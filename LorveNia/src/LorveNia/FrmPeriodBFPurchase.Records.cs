@@ -541,17 +541,17 @@ namespace LorveNia
                 }
                 try
                 {
-                    tmu = (Double)toj[position][bv.axad(16723)];
+                    exchangeRate = (Double)toj[position][bv.axad(16723)];
                 }
                 catch
                 {
-                    tmu = 0;
+                    exchangeRate = 0;
                 }
                 // A rate of zero, or a rate that couldn't be read, is treated as 1 so that later
                 // conversions never multiply by zero.
-                if (tmu == 0)
+                if (exchangeRate == 0)
                 {
-                    tmu = 1;
+                    exchangeRate = 1;
                 }
                 try
                 {
@@ -733,7 +733,7 @@ namespace LorveNia
                         // first currency; a non-empty code is passed to SetExchangeRate.
                         if (String.IsNullOrEmpty(currencyCode))
                         {
-                            tmu = 1;
+                            exchangeRate = 1;
                             tqf.SelectedIndex = 0;
                             tld[bv.axad(16723)] = 1;
                         }

@@ -58,7 +58,7 @@ namespace LorveNia
 
             // A zero total is rejected before anything is opened, so no transaction is started for
             // an empty entry.
-            if (tmj == 0)
+            if (totalAmount == 0)
             {
                 trs.DataSource = tlc;
                 message = FrmMain.GetWord(bv.axad(63593));
@@ -74,25 +74,25 @@ namespace LorveNia
             // rebound after the connection closes.
             trs.DataSource = null;
             int position = this.BindingContext[toj].Position;
-            toj[position][bv.axad(97826)] = tml;
-            toj[position][bv.axad(97854)] = tmj;
-            toj[position][bv.axad(97846)] = tmn;
+            toj[position][bv.axad(97826)] = discountTotal;
+            toj[position][bv.axad(97854)] = totalAmount;
+            toj[position][bv.axad(97846)] = taxAmount;
             toj[position].EndEdit();
 
             CalculateTotals();
-            tmk = tmj;
-            // A tmu of 0 is stored as 1, so the header never saves a zero value here.
-            if (tmu == 0)
+            tmk = totalAmount;
+            // A exchangeRate of 0 is stored as 1, so the header never saves a zero value here.
+            if (exchangeRate == 0)
             {
-                tmu = 1;
+                exchangeRate = 1;
             }
             ComputeTotals();
 
             // Rounding happens after the header row got its totals, so only the posting uses the
             // rounded values; e.g. with piDecimal 2, 10.005 becomes 10.00 or 10.01 depending on
             // pMRound.
-            tmn = Math.Round(tmn, FrmMain.piDecimal, FrmMain.pMRound);
-            tmj = Math.Round(tmj, FrmMain.piDecimal, FrmMain.pMRound);
+            taxAmount = Math.Round(taxAmount, FrmMain.piDecimal, FrmMain.pMRound);
+            totalAmount = Math.Round(totalAmount, FrmMain.piDecimal, FrmMain.pMRound);
 
             // One stamp is taken per save and written to the header, every line and the posting,
             // and after commit it becomes the row's local stamp for the next concurrency check.
@@ -242,7 +242,7 @@ namespace LorveNia
             tld[bv.axad(17979)] = tqb.Value.AddDays(30);
             tld[bv.axad(57337)] = chkAutoRef.Checked;
             tld[bv.axad(93552)] = bv.axad(504991);
-            tld[bv.axad(16723)] = tmu;
+            tld[bv.axad(16723)] = exchangeRate;
             tld.EndEdit();
 
             tko.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
@@ -330,7 +330,7 @@ namespace LorveNia
             tld[bv.axad(84861)] = tqb.Value.Date;
             tld[bv.axad(32655)] = tqq.Value.Date;
             tld[bv.axad(57223)] = tqb.Value.Date;
-            tld[bv.axad(16723)] = tmu;
+            tld[bv.axad(16723)] = exchangeRate;
             tld.EndEdit();
 
             int[] masterFields =
@@ -544,9 +544,9 @@ namespace LorveNia
         {
             tkq.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
             tkq.Parameters[bv.axad(36619)].Value = tmk;
-            tkq.Parameters[bv.axad(18336)].Value = tmj;
-            tkq.Parameters[bv.axad(17172)].Value = tmn;
-            tkq.Parameters[bv.axad(63532)].Value = tmj;
+            tkq.Parameters[bv.axad(18336)].Value = totalAmount;
+            tkq.Parameters[bv.axad(17172)].Value = taxAmount;
+            tkq.Parameters[bv.axad(63532)].Value = totalAmount;
             tkq.Parameters[bv.axad(4525)].Value = tqj.Text;
             tkq.Parameters[bv.axad(18157)].Value = sourceCode;
             tkq.Parameters[bv.axad(42904)].Value = tmy;

@@ -209,7 +209,7 @@ namespace LorveNia
             tll = false;
             bChanged = true;
             bIsAdding = true;
-            tmu = 1;
+            exchangeRate = 1;
 
             // The detail and extra rows of the previous entry are cleared before AddNew so the new
             // header never shows lines that belong to another record.
