@@ -533,9 +533,9 @@ namespace LorveNia
 
             FrmMain.pbMenu = true;
 
-            // alyr decides which menu function the main form restores: the purchase one when it is
+            // bIsPurchase decides which menu function the main form restores: the purchase one when it is
             // true, the sales one otherwise.
-            if (alyr == true)
+            if (bIsPurchase == true)
             {
                 FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionPurchasePODP;
             }

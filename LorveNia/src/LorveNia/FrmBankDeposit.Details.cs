@@ -410,7 +410,7 @@ namespace LorveNia
 			this.alwc.Parameters[bv.axad(4525)].Value = this.ambm.Text;
 			this.alwc.Parameters[bv.axad(18157)].Value = dataRowView[bv.axad(18157)];
 			this.alwc.Parameters[bv.axad(42904)].Value = dataRowView[bv.axad(42904)];
-			this.alwc.Parameters[bv.axad(63704)].Value = this.alyr;
+			this.alwc.Parameters[bv.axad(63704)].Value = this.bIsPurchase;
 			this.alwc.Parameters[bv.axad(36219)].Value = true;
 			this.alwc.Parameters[bv.axad(63697)].Value = false;
 			this.alwc.Parameters[bv.axad(63693)].Value = dataRowView[bv.axad(42904)];

@@ -245,7 +245,7 @@ namespace LorveNia
 		// The form's tabs: Excel exports the grids of pages 1 and 2, Attach reads page 1's focused row.
 		private TabControl tabMain => tabControl1;
 		// The print's own data set: PrintReportCmd clears and loads BankR1 and BankDetailR1.
-		private dsCommon amca = new dsCommon();
+		private dsCommon dsPrint = new dsCommon();
 		private DataView amax = new DataView();
 		// The data set whose Bank, Customer, TaxTable and MiscTable the Load fills, and whose BankDetail
 		// the entry grid shows.
@@ -262,7 +262,7 @@ namespace LorveNia
 		private OdbcCommand alvs = new OdbcCommand();
 		private OdbcCommand alwo = new OdbcCommand();
 		private OdbcCommand alwn = new OdbcCommand();
-		private bool alyr;
+		private bool bIsPurchase;
 		private bool bDetailChanged;
 		private Label txtCreditNoteNo = new Label();
 		private ComboBox ambt = new ComboBox();
@@ -406,7 +406,7 @@ namespace LorveNia
 		private OdbcCommand cmdCheckLock = new OdbcCommand();
 		private Label txtInvoiceNo = new Label();
 		private Label amfw = new Label();
-		private Color alyz;
+		private Color checkBoxBackColor;
 		private string amgt;
 		private CheckBox ambd = new CheckBox();
 		private DataView alwx = new DataView();
@@ -415,7 +415,7 @@ namespace LorveNia
 		private Label amav = new Label();
 		private Label alzx = new Label();
 		private ArrayList alzr = new ArrayList();
-		private LorveNiaEnum.RefreshToolbarText alyx;
+		private LorveNiaEnum.RefreshToolbarText browseToolbarState;
 		private Label alzy = new Label();
 		private Label alzz = new Label();
 		private Label amfn = new Label();
@@ -478,14 +478,14 @@ namespace LorveNia
 		private ArrayList ambs = new ArrayList();
 		private Label ambz = new Label();
 		// The company details that the Load reads (AccInformation).
-		private dsCommon alwu = new dsCommon();
+		private dsCommon dsCompany = new dsCommon();
 		private ComboBox amgf = new ComboBox();
 		private ComboBox amgi = new ComboBox();
 		private string alxq;
 		private string alxs;
 		private string alxt;
 		private string alxu;
-		private Color alyy;
+		private Color defaultBackColor;
 		private Label alzt = new Label();
 		private Label alzu = new Label();
 		private Label amfm = new Label();
@@ -593,7 +593,7 @@ namespace LorveNia
 		private bool alys { get => bDirectPrint; set => bDirectPrint = value; }
 		private bool blFormReady;
 		// The mode the Load picks: the purchase (payable) deposit.
-		private bool isPurchase { get => alyr; set => alyr = value; }
+		private bool isPurchase { get => bIsPurchase; set => bIsPurchase = value; }
 		// The outstanding documents (Purchase or Sales by the mode) and the listing tab's PurchaseR and SalesR.
 		private dsInventory inventory => dsInventory1;
 		private dsInventory ambp => dsInventory1;
@@ -638,7 +638,7 @@ namespace LorveNia
 		private ComboBox cboFilter1 = new ComboBox();
 		private ComboBox cboFilter2 = new ComboBox();
 		// The browse state the Load sets, which a save, restore or delete returns to.
-		private LorveNiaEnum.RefreshToolbarText toolbarState { get => alyx; set => alyx = value; }
+		private LorveNiaEnum.RefreshToolbarText toolbarState { get => browseToolbarState; set => browseToolbarState = value; }
 		private DevExpress.XtraGrid.GridControl gridListing => gridControlSearch;
 		private DevExpress.XtraGrid.GridControl gridHistory => gridControlDetail;
 		private ErrorProvider alvo = new ErrorProvider();
@@ -663,7 +663,7 @@ namespace LorveNia
 		private OdbcCommand cmdUpdateDeposit = new OdbcCommand();
 		private OdbcCommand cmdInsertCreditNote = new OdbcCommand();
 		// The back colour the Load saves, which a toolbar action puts back.
-		private Color formBackColor { get => alyy; set => alyy = value; }
+		private Color formBackColor { get => defaultBackColor; set => defaultBackColor = value; }
 		private ArrayList alzk = new ArrayList();
 		// The data set whose BankDetail LoadAll loads with the voucher's lines.
 		private dsCommon dsCommon => dsCommon1;

@@ -25,7 +25,7 @@ namespace LorveNia
 			dvDeposit.Table = ambj.Bank;
 			dmcurrency.Table = ambj.CurrencyTable;
 			amax.Table = ambj.TaxTable;
-			dvAccInformation.Table = alwu.AccInformation;
+			dvAccInformation.Table = dsCompany.AccInformation;
 			amdd.MainView = amdh;
 			foreach (DevExpress.XtraEditors.LookUpEdit edit in new[] { amfx, amfy, amfz, lueCurrency, edtAccCode, lueAccount, lueContraAccount, lueLocation, amfb })
 			{

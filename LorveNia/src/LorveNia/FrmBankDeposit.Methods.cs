@@ -66,7 +66,7 @@ namespace LorveNia
 		/// <summary>The in-transit controls are shown only for a payable voucher.</summary>
 		private void fncVisible()
 		{
-			comboInTransit.Visible = labelInTransit.Visible = alyr;
+			comboInTransit.Visible = labelInTransit.Visible = bIsPurchase;
 		}
 
 		/// <summary>The status bar follows the record now current.</summary>

@@ -12,7 +12,7 @@ namespace LorveNia
         private void OnKeyColor(object sender, System.EventArgs e)
         {
             System.Windows.Forms.CheckBox mySender = (System.Windows.Forms.CheckBox)sender;
-            mySender.BackColor = this.alyz;
+            mySender.BackColor = this.checkBoxBackColor;
         }
         /// <summary>
         /// Registrar el control donde estuvo el cursor antes que otro entre al foco
@@ -531,11 +531,11 @@ namespace LorveNia
             System.Windows.Forms.Cursor.Current = cur;
             // The report object is rebuilt only when the chosen layout name changes. Otherwise the
             // earlier alvp, with its Tag, is reused. Changing the layout also records it as the
-            // last report, under a "Tran" or "GL" key chosen by alyr.
+            // last report, under a "Tran" or "GL" key chosen by bIsPurchase.
             if (this.amgt != amba.Text)
             {
                 this.amgt = amba.Text;
-                if (this.alyr)
+                if (this.bIsPurchase)
                 {
                     this.amae.SaveLastReport(this.Text + " " + "Tran", amba.Text);
                 }
@@ -566,11 +566,11 @@ namespace LorveNia
             else if (alvp.Tag.ToString() == "BR")
             {
                 getBankDetails();
-                alvp.DataSource = this.amca.BankR1;
+                alvp.DataSource = this.dsPrint.BankR1;
                 // The layout is created again after the data source is set, and the source is
                 // assigned once more, so the rebuilt report is still bound to BankR1.
                 this.amae.CreateReport(alvp, int.Parse(amba.SelectedValue.ToString()));
-                alvp.DataSource = this.amca.BankR1;
+                alvp.DataSource = this.dsPrint.BankR1;
             }
             else if (alvp.Tag.ToString() == "BC")
             {
@@ -709,13 +709,13 @@ namespace LorveNia
 
             try
             {
-                if ((this.amca.BankDetailR1.Rows.Count > 0))
+                if ((this.dsPrint.BankDetailR1.Rows.Count > 0))
                 {
-                    this.amca.BankDetailR1.Clear();
+                    this.dsPrint.BankDetailR1.Clear();
                 }
-                if ((this.amca.BankR1.Rows.Count > 0))
+                if ((this.dsPrint.BankR1.Rows.Count > 0))
                 {
-                    this.amca.BankR1.Clear();
+                    this.dsPrint.BankR1.Clear();
                 }
             }
             catch { }
@@ -726,18 +726,18 @@ namespace LorveNia
             }
 
             // A failed load is ignored and leaves the table empty; then no row gets the bank name.
-            try { this.amca.BankR1.Load(cmdBank.ExecuteReader()); }
+            try { this.dsPrint.BankR1.Load(cmdBank.ExecuteReader()); }
             catch { }
-            try { this.amca.BankDetailR1.Load(this.alwe.ExecuteReader()); }
+            try { this.dsPrint.BankDetailR1.Load(this.alwe.ExecuteReader()); }
             catch { }
             FrmMain.ConnectionStd.Close();
 
             // The bank name from the combo box is stored in remark1 of the first header row for
             // the report to print.
-            if (this.amca.BankR1.Rows.Count > 0)
+            if (this.dsPrint.BankR1.Rows.Count > 0)
             {
-                this.amca.BankR1.Rows[0]["remark1"] = ambe.Text;
-                this.amca.BankR1.Rows[0].EndEdit();
+                this.dsPrint.BankR1.Rows[0]["remark1"] = ambe.Text;
+                this.dsPrint.BankR1.Rows[0].EndEdit();
             }
         }
     }

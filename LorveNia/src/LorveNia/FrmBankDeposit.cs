@@ -22,7 +22,7 @@ namespace LorveNia
         /// Load handler for the deposit screen. It fills the lookup lists, the tax rates, company
         /// details, bank entries and fiscal year dates, then selects the first deposit row if there
         /// is one. alxf decides the mode: 1 shows deposits paid to vendors and 2 shows deposits
-        /// received from customers. Any other value matches no case, so alyr keeps whatever value
+        /// received from customers. Any other value matches no case, so bIsPurchase keeps whatever value
         /// it already had.
         /// </summary>
         private void FrmBankDeposit_Load(object e, EventArgs g)
@@ -105,7 +105,7 @@ namespace LorveNia
                     this.alwx.Table = this.ambp.Purchase;
                     this.amdd.DataSource = this.ambf;
                     this.amdd.MainView = this.amdh;
-                    this.alyr = true;
+                    this.bIsPurchase = true;
                     this.alxj = "PayDeposit";
                     this.alxl = "FindPay";
                     this.alxm = "0706";
@@ -123,7 +123,7 @@ namespace LorveNia
                     this.alwx.Table = this.ambp.Sales;
                     this.amdd.DataSource = this.ambs;
                     this.amdd.MainView = this.amdf;
-                    this.alyr = false;
+                    this.bIsPurchase = false;
                     this.alxj = "RecdDeposit";
                     this.alxl = "FindRecd";
                     this.alxm = "0107";
@@ -138,7 +138,7 @@ namespace LorveNia
             }
             // The payable mode shows the extra button, and in the Japanese culture it also shows
             // ambz. The receivable mode hides the button.
-            if (this.alyr)
+            if (this.bIsPurchase)
             {
                 this.ShowPayeeLookup(true);
                 if (CultureInfo.CurrentCulture.Name == "ja-JP")
@@ -185,7 +185,7 @@ namespace LorveNia
              };
             string str2 = string.Concat(args);
             string str3 = "";
-            if (this.alyr)
+            if (this.bIsPurchase)
             {
                 // Lists each payee once with its tax type and rate. The LEFT JOIN keeps deposits
                 // whose TaxId has no tbl_Misc row, with null tax fields. The PINo and PInoType
@@ -236,7 +236,7 @@ namespace LorveNia
             this.alvq.CommandText = cmdText;
             try
             {
-                this.alwu.AccInformation.Load(this.alvq.ExecuteReader());
+                this.dsCompany.AccInformation.Load(this.alvq.ExecuteReader());
             }
             catch
             {
@@ -305,10 +305,10 @@ namespace LorveNia
             }
             this.LoadGridLayouts();
             // The default colours are saved so they can be put back after later highlighting.
-            this.alyy = this.BackColor;
-            this.alyz = this.ambr.BackColor;
-            this.alyx = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach;
-            this.RefreshToolbarColor(this.alyx);
+            this.defaultBackColor = this.BackColor;
+            this.checkBoxBackColor = this.ambr.BackColor;
+            this.browseToolbarState = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrintAttach;
+            this.RefreshToolbarColor(this.browseToolbarState);
             this.CalculateTotal();
             // The resize handler is attached after the layout is restored. When the main window is
             // maximized it is called once by hand, because no size-change event has fired yet.
