@@ -117,7 +117,7 @@ namespace LorveNia
 		private OdbcCommand uoi = new OdbcCommand();
 		private double uql;
 		// The print's own data set: BankR, BankR1 and BankDetailR1 for the report grid.
-		private dsCommon usz = new dsCommon();
+		private dsCommon dsPrint = new dsCommon();
 		private ArrayList uqt = new ArrayList();
 		private ArrayList uqu = new ArrayList();
 		private bool upz;

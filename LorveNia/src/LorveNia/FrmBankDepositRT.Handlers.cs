@@ -406,11 +406,11 @@ namespace LorveNia
 			else if (this.uny.Tag.ToString() == bv.axad(756088))
 			{
 				this.AppxReportDataSet2();
-				this.uny.DataSource = this.usz.BankR1;
+				this.uny.DataSource = this.dsPrint.BankR1;
 				// The report is created a second time after BankR1 is filled, and the data source
 				// is then assigned again.
 				this.urq.CreateReport(this.uny, int.Parse(this.usk.SelectedValue.ToString()));
-				this.uny.DataSource = this.usz.BankR1;
+				this.uny.DataSource = this.dsPrint.BankR1;
 			}
 			else if (this.uny.Tag.ToString() == bv.axad(651064))
 			{
@@ -564,14 +564,14 @@ namespace LorveNia
 			this.uol.Parameters[bv.axad(42904)].Value = this.urt.Text;
 			try
 			{
-				if (this.usz.BankDetailR1.Rows.Count > 0)
+				if (this.dsPrint.BankDetailR1.Rows.Count > 0)
 				{
-					this.usz.BankDetailR1.Clear();
+					this.dsPrint.BankDetailR1.Clear();
 				}
 
-				if (this.usz.BankR1.Rows.Count > 0)
+				if (this.dsPrint.BankR1.Rows.Count > 0)
 				{
-					this.usz.BankR1.Clear();
+					this.dsPrint.BankR1.Clear();
 				}
 			}
 			catch
@@ -587,7 +587,7 @@ namespace LorveNia
 
 			try
 			{
-				this.usz.BankR1.Load(ABCommand1.ExecuteReader());
+				this.dsPrint.BankR1.Load(ABCommand1.ExecuteReader());
 			}
 			catch
 			{
@@ -595,7 +595,7 @@ namespace LorveNia
 
 			try
 			{
-				this.usz.BankDetailR1.Load(this.uol.ExecuteReader());
+				this.dsPrint.BankDetailR1.Load(this.uol.ExecuteReader());
 			}
 			catch
 			{
@@ -604,10 +604,10 @@ namespace LorveNia
 			FrmMain.ConnectionStd.Close();
 			// The first BankR1 row gets the account text. An empty result, or a load failure
 			// swallowed above, leaves no row to set.
-			if (this.usz.BankR1.Rows.Count > 0)
+			if (this.dsPrint.BankR1.Rows.Count > 0)
 			{
-				this.usz.BankR1.Rows[0][bv.axad(349970)] = this.uso.Text;
-				this.usz.BankR1.Rows[0].EndEdit();
+				this.dsPrint.BankR1.Rows[0][bv.axad(349970)] = this.uso.Text;
+				this.dsPrint.BankR1.Rows[0].EndEdit();
 			}
 		}
 

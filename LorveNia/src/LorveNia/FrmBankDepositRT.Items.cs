@@ -23,9 +23,9 @@ namespace LorveNia
 			ush.Table = dsCommon.TaxTable;
 			ust.Table = dsCommon.MiscTable;
 			usx.Table = new DataTable("LedgerLine");
-			usm.Table = usz.BankR;
-			uta.Table = usz.BankDetailR;
-			utc.Table = usz.BankR1;
+			usm.Table = dsPrint.BankR;
+			uta.Table = dsPrint.BankDetailR;
+			utc.Table = dsPrint.BankR1;
 			dvwType1 = new DataView(dsCommon.Bank);
 			getSqlStmt();
 

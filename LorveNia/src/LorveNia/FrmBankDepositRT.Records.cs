@@ -156,13 +156,13 @@ namespace LorveNia
             {
                 // Both result tables are emptied before loading so that a search never appends to
                 // the previous one.
-                if (this.usz.BankDetailR1.Rows.Count > 0)
+                if (this.dsPrint.BankDetailR1.Rows.Count > 0)
                 {
-                    this.usz.BankDetailR1.Clear();
+                    this.dsPrint.BankDetailR1.Clear();
                 }
-                if (this.usz.BankR1.Rows.Count > 0)
+                if (this.dsPrint.BankR1.Rows.Count > 0)
                 {
-                    this.usz.BankR1.Clear();
+                    this.dsPrint.BankR1.Clear();
                 }
             }
             catch
@@ -176,14 +176,14 @@ namespace LorveNia
             {
                 // Each load has its own try block, so a failed header query still lets the detail
                 // query run.
-                this.usz.BankR1.Load(this.uoq.ExecuteReader());
+                this.dsPrint.BankR1.Load(this.uoq.ExecuteReader());
             }
             catch
             {
             }
             try
             {
-                this.usz.BankDetailR1.Load(this.uop.ExecuteReader());
+                this.dsPrint.BankDetailR1.Load(this.uop.ExecuteReader());
             }
             catch
             {

@@ -284,9 +284,9 @@ namespace LorveNia
             else if (uny.Tag.ToString() == "317")
             {
                 BDDataSet1 bankDataSet = new BDDataSet1();
-                table = usz.Tables["BDMaster"].Clone();
+                table = dsPrint.Tables["BDMaster"].Clone();
                 bankDataSet.Tables.Add(table);
-                table = usz.Tables["BDDetail"].Clone();
+                table = dsPrint.Tables["BDDetail"].Clone();
                 bankDataSet.Tables.Add(table);
                 // The designer needs a master-detail report, so the cloned tables are linked on
                 // BdId under a named relation.
