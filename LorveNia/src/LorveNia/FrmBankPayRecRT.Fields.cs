@@ -15,7 +15,7 @@ namespace LorveNia
 	{
 		// Short names for the designer's controls; where Items.cs makes a control, the short name is that
 		// control.
-		private RepAccount awgu;
+		private RepAccount rptAccount;
 		private DataRowView awil;
 		private DataView awij = new DataView();
 		private DataView awii = new DataView();
@@ -62,7 +62,7 @@ namespace LorveNia
 		private OdbcCommand awia = new OdbcCommand();
 		private double awjy;
 		// The print's own data set: EditBank fills BankR1 and BankDetailR1 and hands it to the report grid.
-		private dsCommon awnz = new dsCommon();
+		private dsCommon dsPrint = new dsCommon();
 		private OdbcCommand awhc = new OdbcCommand();
 		private ComboBox awmp = new ComboBox();
 		private DataView awmq = new DataView();

@@ -94,7 +94,7 @@ namespace LorveNia
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
             // The report object is rebuilt only when the chosen report name changes. Later prints
-            // of the same report reuse awgu and only refresh its data source.
+            // of the same report reuse rptAccount and only refresh its data source.
             if (awrt != awmt.Text)
             {
                 awrt = awmt.Text;
@@ -108,11 +108,11 @@ namespace LorveNia
                 {
                     awlu.SaveLastReport(this.Text + bv.axad(64404), awmt.Text);
                 }
-                awgu = new RepAccount();
-                awlu.CreateReport(awgu, int.Parse(awmt.SelectedValue.ToString()));
+                rptAccount = new RepAccount();
+                awlu.CreateReport(rptAccount, int.Parse(awmt.SelectedValue.ToString()));
             }
 
-            string sReportType = awgu.Tag.ToString();
+            string sReportType = rptAccount.Tag.ToString();
             if (sReportType == bv.axad(756032))
             {
                 if (awli.SelectedIndex == 0)
@@ -130,26 +130,26 @@ namespace LorveNia
                 {
                     LoadLedgerLines();
                 }
-                awgu.DataSource = awnl;
-                awgu.DataMember = awnl.Table.TableName;
+                rptAccount.DataSource = awnl;
+                rptAccount.DataMember = awnl.Table.TableName;
             }
             else if (sReportType == bv.axad(756088))
             {
                 EditBank();
-                awgu.DataSource = awnz;
-                awgu.DataMember = bv.axad(336274);
+                rptAccount.DataSource = dsPrint;
+                rptAccount.DataMember = bv.axad(336274);
             }
             else
             {
                 FillReportData();
-                awgu.DataSource = awmu;
+                rptAccount.DataSource = awmu;
             }
 
-            FrmMain.SetRepAccount(awgu);
-            ReportPrintTool printTool = new ReportPrintTool(awgu);
+            FrmMain.SetRepAccount(rptAccount);
+            ReportPrintTool printTool = new ReportPrintTool(rptAccount);
             // The document is built before either dialog opens, so both the print and preview
             // paths show the same pages.
-            awgu.CreateDocument(false);
+            rptAccount.CreateDocument(false);
             // The wait cursor is reset before the print dialog so the user gets a normal pointer
             // while it is open. The preview branch keeps the wait cursor until the dialog returns.
             if (awju)
@@ -298,13 +298,13 @@ namespace LorveNia
 
             try
             {
-                if (awnz.BankDetailR1.Rows.Count > 0)
+                if (dsPrint.BankDetailR1.Rows.Count > 0)
                 {
-                    awnz.BankDetailR1.Clear();
+                    dsPrint.BankDetailR1.Clear();
                 }
-                if (awnz.BankR1.Rows.Count > 0)
+                if (dsPrint.BankR1.Rows.Count > 0)
                 {
-                    awnz.BankR1.Clear();
+                    dsPrint.BankR1.Clear();
                 }
             }
             catch
@@ -321,24 +321,24 @@ namespace LorveNia
             // Load errors are swallowed, so either table may stay empty after this block.
             try
             {
-                awnz.BankR1.Load(cmsFindDocDetailDesc.ExecuteReader());
+                dsPrint.BankR1.Load(cmsFindDocDetailDesc.ExecuteReader());
             }
             catch
             {
             }
             try
             {
-                awnz.BankDetailR1.Load(awhs.ExecuteReader());
+                dsPrint.BankDetailR1.Load(awhs.ExecuteReader());
             }
             catch
             {
             }
             FrmMain.ConnectionStd.Close();
             // The account text is written to the first BankR1 row only when the load returned one.
-            if (awnz.BankR1.Rows.Count > 0)
+            if (dsPrint.BankR1.Rows.Count > 0)
             {
-                awnz.BankR1.Rows[0][bv.axad(349970)] = awmw.Text;
-                awnz.BankR1.Rows[0].EndEdit();
+                dsPrint.BankR1.Rows[0][bv.axad(349970)] = awmw.Text;
+                dsPrint.BankR1.Rows[0].EndEdit();
             }
         }
 

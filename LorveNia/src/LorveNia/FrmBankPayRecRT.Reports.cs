@@ -21,14 +21,14 @@ namespace LorveNia
             Cursor kursor = Cursors.WaitCursor;
             Cursor.Current = kursor;
 
-            awgu = new RepAccount();
+            rptAccount = new RepAccount();
             // The selected template ID must parse as an int, or this throws before the designer
             // opens.
-            awlu.CreateReport(awgu, int.Parse(awmt.SelectedValue.ToString()));
+            awlu.CreateReport(rptAccount, int.Parse(awmt.SelectedValue.ToString()));
 
             // Tag picks the shape of the empty data, and it is set by CreateReport, so it has to
             // be read after that call.
-            string Tag = awgu.Tag.ToString();
+            string Tag = rptAccount.Tag.ToString();
 
             if (Tag == "dt")
             {
@@ -37,8 +37,8 @@ namespace LorveNia
                 // rows.
                 DataTable dt1 = awnl.Table.Clone();
                 dss.Tables.Add(dt1);
-                awgu.DataSource = dss;
-                awgu.DataMember = dt1.TableName.ToString();
+                rptAccount.DataSource = dss;
+                rptAccount.DataMember = dt1.TableName.ToString();
             }
             else if (Tag == "Statement")
             {
@@ -46,11 +46,11 @@ namespace LorveNia
                 BDDataSet1 BankData = new BDDataSet1();
 
                 // Create the Master Table.
-                DataTable trn = awnz.Tables["trn"].Clone(); 
+                DataTable trn = dsPrint.Tables["trn"].Clone(); 
                 BankData.Tables.Add(trn);
 
                 // Create the detail table
-                DataTable StatLine = awnz.Tables["StatLine"].Clone(); 
+                DataTable StatLine = dsPrint.Tables["StatLine"].Clone(); 
                 BankData.Tables.Add(StatLine);
 
                 // The relationship.
@@ -62,22 +62,22 @@ namespace LorveNia
 
                 // Relationship.
                 BankData.Relations.Add(drl);
-                awgu.DataSource = BankData;
+                rptAccount.DataSource = BankData;
                 // Binding to the master table lets the detail rows be reached through the "rel"
                 // relation.
-                awgu.DataMember = "trn";
+                rptAccount.DataMember = "trn";
             }
             else
             {
                 DataTable dt = awmu.Table.Clone();
-                awgu.DataSource = dt;
+                rptAccount.DataSource = dt;
             }
 
             ReportDesigner designer = new ReportDesigner();
             designer.iID = int.Parse(awmt.SelectedValue.ToString());
             designer.szRepType = awkq;
 
-            designer.xrDesignPanel.OpenReport(awgu);
+            designer.xrDesignPanel.OpenReport(rptAccount);
              
             try
             {
