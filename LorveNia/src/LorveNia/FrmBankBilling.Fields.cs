@@ -190,7 +190,7 @@ namespace LorveNia
 		private dsCommon vcb => dsCommon1;
 		private dsInventory vcg => dsInventory1;
 		// Only cleared (TaxData); no view shows it.
-		private dsCommon uza = new dsCommon();
+		private dsCommon dsTaxData = new dsCommon();
 		private LookUpEdit vem = new LookUpEdit();
 		private DataView vcc = new DataView();
 		private MemoryStream msView2 = new MemoryStream();

@@ -143,7 +143,7 @@ namespace LorveNia
             // Clearing.
             try
             {
-                uza.TaxData.Clear();
+                dsTaxData.TaxData.Clear();
             }
             catch
             {}
