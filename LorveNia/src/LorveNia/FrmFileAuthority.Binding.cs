@@ -390,7 +390,7 @@ namespace LorveNia
             drvUsers[bv.axad(351677)] = apzg[bv.axad(351677)];
             // The pending-change flag is cleared before EndEdit commits the row. This keeps
             // CheckDataChange from offering to save a copy that has just been applied.
-            apzm = false;
+            bEditPending = false;
             // EndEdit commits the assigned values to the underlying DataRow. Without it, the edit
             // stays open on the DataRowView.
             drvUsers.EndEdit();
@@ -405,8 +405,8 @@ namespace LorveNia
             // These flags are cleared first, so that handlers firing while the rows are rolled
             // back see no pending edit.
             bHandlersActive = false;
-            apzm = false;
-            apzn = false;
+            bEditPending = false;
+            bLocationsTouched = false;
             // Tab index 0 works on the apzf list. Any other index works on aqgd.
             if (apzx.SelectedIndex == 0)
             {
@@ -431,19 +431,19 @@ namespace LorveNia
             bHandlersActive = true;
             bChanged = false;
             bIsEditing = false;
-            apzm = false;
-            apzn = false;
-            apzo = false;
-            apzp = false;
+            bEditPending = false;
+            bLocationsTouched = false;
+            bRangeTouched = false;
+            bPmTouched = false;
             RefreshForm(apzd);
         }
         /// <summary>
-        /// Runs before the form closes. It does nothing unless apzm marks a pending edit and the
+        /// Runs before the form closes. It does nothing unless bEditPending marks a pending edit and the
         /// apzf list has at least one row.
         /// </summary>
         private void CheckDataChange()
         {
-            if (apzm)
+            if (bEditPending)
             {
                 if (BindingContext[apzf].Count != 0)
                 {

@@ -25,9 +25,9 @@ namespace LorveNia
             }
             // Change flags are cleared on a tab switch so an edit on the old tab can't make a
             // later Validating call startEdit.
-            this.apzn = false;
-            this.apzo = false;
-            this.apzp = false;
+            this.bLocationsTouched = false;
+            this.bRangeTouched = false;
+            this.bPmTouched = false;
         }
 
         private void RangeEditor_KeyPress(object sender, KeyPressEventArgs e)
@@ -39,23 +39,23 @@ namespace LorveNia
             {
                 this.ProcessTabKey(true);
             }
-            this.apzo = true;
+            this.bRangeTouched = true;
         }
 
         private void RangeEditor_MouseDown(object sender, MouseEventArgs e)
         {
-            this.apzo = true;
+            this.bRangeTouched = true;
         }
 
         private void RangeEditor_Validating(object sender, EventArgs e)
         {
             // Non-short-circuit &, so both operands are always evaluated; startEdit runs only when bIsEditing
             // is false and the range editors were touched.
-            if (!this.bIsEditing & this.apzo)
+            if (!this.bIsEditing & this.bRangeTouched)
             {
                 this.startEdit();
             }
-            this.apzm = true;
+            this.bEditPending = true;
         }
 
         private void PmEditor_KeyPress(object sender, KeyPressEventArgs e)
@@ -65,21 +65,21 @@ namespace LorveNia
             {
                 this.ProcessTabKey(true);
             }
-            this.apzp = true;
+            this.bPmTouched = true;
         }
 
         private void PmEditor_MouseDown(object sender, MouseEventArgs e)
         {
-            this.apzp = true;
+            this.bPmTouched = true;
         }
 
         private void PmEditor_Validating(object sender, EventArgs e)
         {
-            if (!this.bIsEditing & this.apzp)
+            if (!this.bIsEditing & this.bPmTouched)
             {
                 this.startEdit();
             }
-            this.apzm = true;
+            this.bEditPending = true;
         }
 
         private void RangeNavigators_Enter(object sender, EventArgs e)
@@ -89,8 +89,8 @@ namespace LorveNia
             {
                 this.CheckDataChange();
             }
-            this.apzn = false;
-            this.apzo = false;
+            this.bLocationsTouched = false;
+            this.bRangeTouched = false;
         }
 
         private void RangeNavigators_SelectedIndexChanged(object sender, EventArgs e)
@@ -185,7 +185,7 @@ namespace LorveNia
             {
                 this.CheckDataChange();
             }
-            this.apzp = false;
+            this.bPmTouched = false;
         }
 
         private void Locations_KeyDown(object sender, KeyEventArgs e)
@@ -195,22 +195,22 @@ namespace LorveNia
                 // The change flag below is set for every key, not only Enter.
                 SendKeys.Send(bv.axad(64415));
             }
-            this.apzn = true;
+            this.bLocationsTouched = true;
         }
 
         private void Locations_Validating(object sender, EventArgs e)
         {
-            // Unlike the Range and Pm editors, apzm is set here only when startEdit has run.
-            if (!this.bIsEditing & this.apzn)
+            // Unlike the Range and Pm editors, bEditPending is set here only when startEdit has run.
+            if (!this.bIsEditing & this.bLocationsTouched)
             {
                 this.startEdit();
-                this.apzm = true;
+                this.bEditPending = true;
             }
         }
 
         private void Locations_MouseDown(object sender, MouseEventArgs e)
         {
-            this.apzn = true;
+            this.bLocationsTouched = true;
         }
 
         private void Locations_SelectedIndexChanged(object sender, EventArgs e)
@@ -221,17 +221,17 @@ namespace LorveNia
             {
                 this.startEdit();
             }
-            this.apzn = false;
-            this.apzo = false;
-            this.apzp = false;
-            // apzm stays false while UpdateEditMenu reloads the editors and is set back to true afterwards;
+            this.bLocationsTouched = false;
+            this.bRangeTouched = false;
+            this.bPmTouched = false;
+            // bEditPending stays false while UpdateEditMenu reloads the editors and is set back to true afterwards;
             // the change flags are cleared first so the reload isn't counted as a user edit.
-            this.apzm = false;
+            this.bEditPending = false;
             // The row at the list's selected index becomes the current binding position, so the
             // list order must match the order of rows in aqgd.
             this.BindingContext[this.aqgd].Position = this.aqad.SelectedIndex;
             this.UpdateEditMenu();
-            this.apzm = true;
+            this.bEditPending = true;
         }
     }
 }

@@ -48,7 +48,7 @@ namespace LorveNia
 		private DialogResult apzr;
 		private int apzq;
 		// bIsEditing: an edit is open (startEdit); bChanged: a change is pending; apzk: toggles navigater_Click;
-		// bHandlersActive: index handlers may act; apzm: pending edit; apzn/apzo/apzp: locations/range/pm touched.
-		private bool bIsEditing, bChanged, apzk, bHandlersActive, apzm, apzn, apzo, apzp;
+		// bHandlersActive: index handlers may act; the Touched flags mark input in the locations, range and pm editors.
+		private bool bIsEditing, bChanged, apzk, bHandlersActive, bEditPending, bLocationsTouched, bRangeTouched, bPmTouched;
 	}
 }

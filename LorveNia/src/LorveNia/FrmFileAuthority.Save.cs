@@ -60,7 +60,7 @@ namespace LorveNia
 		{
 			int dgrow;
 			dgrow = this.BindingContext[apzf].Position;
-			apzm									= true;
+			bEditPending									= true;
 			bIsEditing	 								= true;
 			apzq			 						= dgrow;
 			enableFields(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
@@ -95,11 +95,11 @@ namespace LorveNia
 			FrmMain.ConnectionStd.Close();
 			bChanged			 						= false;
 			bIsEditing	 								= false;
-			apzm									= false;
+			bEditPending									= false;
 			bHandlersActive	 								= true;
-			apzn			 						= false;
-			apzo			 						= false;
-			apzp		 							= false;
+			bLocationsTouched			 						= false;
+			bRangeTouched			 						= false;
+			bPmTouched		 							= false;
 			if (apzx.SelectedIndex == 0)
 				enableFields(apzd);
 			else
