@@ -78,7 +78,7 @@ namespace LorveNia
 		private Label aovr = new Label(), aovu = new Label(), aowc = new Label(), aowq = new Label();
 		private Label aoww = new Label(), aowx = new Label(), aowy = new Label(), aoxa = new Label();
 		private Label aoxt = new Label(), aoxu = new Label(), aoyh = new Label(), aoys = new Label();
-		private LorveNiaEnum.RefreshToolbarText aonx;
+		private LorveNiaEnum.RefreshToolbarText browseToolbarState;
 		private OdbcCommand InsertstCustomer = new OdbcCommand(), InserttVendor = new OdbcCommand(), UpdatetCustomer = new OdbcCommand(), UpdatetVendor = new OdbcCommand();
 		private OdbcCommand aolz = new OdbcCommand(), aoma = new OdbcCommand(), aomb = new OdbcCommand(), aomc = new OdbcCommand();
 		private OdbcCommand aomd = new OdbcCommand(), aome = new OdbcCommand(), aomf = new OdbcCommand(), aomg = new OdbcCommand();
@@ -119,7 +119,7 @@ namespace LorveNia
 		private TextBox tVendor_NameTxt = new TextBox(), tVendor_PayingByNameTxt = new TextBox(), tVendor_ProsesByTxt = new TextBox(), tVendor_RemarkTxt = new TextBox();
 		private TextBox tVendor_TaxNumberTxt = new TextBox(), tVendor_TelNumber2Txt = new TextBox(), tVendor_TelNumberTxt = new TextBox();
 		private ToolTip aomw = new ToolTip();
-		private bool bIsEditing, bIsAdding, aona, aonb, aonc, aond, aone, aonf, aong, aonh, aoni, aonj;
+		private bool bIsEditing, bIsAdding, bTransactionOk, aonb, aonc, aond, aone, aonf, aong, aonh, aoni, aonj;
 		private bool aonk, aonl, aonm, aonn, aono, aonp, aonq, aoyu, aoyv, is_Changed;
 		// The add flag, which the combo and text handlers read.
 		private bool is_Adding { get => bIsAdding; set => bIsAdding = value; }
@@ -127,7 +127,7 @@ namespace LorveNia
 		private bool is_Loaded, is_SizeEnabled, mouseDown;
 		private dsCommon aopn = new dsCommon();
 		private int alControlsSize, aonr, aons, aont, aonu, fFontSize;
-		private string aonv, aonw;
+		private string assignedCode, aonw;
 		private GeneralPurpose FuncProc { get { return aopo; } }
 		private GridViewFilterHelperCus aomx;
 	}

@@ -24,7 +24,7 @@ namespace LorveNia
 		private void PrintTheEndLocals() { PrintMap(); }
 		private void RefreshDetails() { ShowCurrentCustomer(); }
 		private void RefreshAfterSave() { ShowCurrentCustomer(); }
-		private void ResetAfterSave() { RefreshToolbarText(aonx); }
+		private void ResetAfterSave() { RefreshToolbarText(browseToolbarState); }
 		private void FrmCustomer_SizeChanged(object sender, EventArgs e) { FrmCustomers_SizeChanged(sender, e); }
 
 		/// <summary>A customer with transactions in this year keeps its code.</summary>

@@ -211,9 +211,9 @@ namespace LorveNia
 
         private void RollbackAndShowError(string message)
         {
-            // aona is cleared before the rollback. A failed rollback is ignored so that the
+            // bTransactionOk is cleared before the rollback. A failed rollback is ignored so that the
             // message is still shown.
-            this.aona = false;
+            this.bTransactionOk = false;
             try
             {
                 FrmMain.pTransaction.Rollback();
@@ -677,9 +677,9 @@ namespace LorveNia
             if (this.bIsAdding)
             {
                 char keyChar = e.KeyChar;
-                // In bIsAdding mode, once a code has been assigned (aonv is not empty), every key
+                // In bIsAdding mode, once a code has been assigned (assignedCode is not empty), every key
                 // except Enter is refused, so the assigned code cannot be edited.
-                if (!string.IsNullOrEmpty(this.aonv) && (keyChar != '\r'))
+                if (!string.IsNullOrEmpty(this.assignedCode) && (keyChar != '\r'))
                 {
                     this.aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
                     e.Handled = true;
@@ -691,12 +691,12 @@ namespace LorveNia
         {
             string str = this.aoyp.Text.Trim();
             // CheckExisting returning true means the code is taken. The user is sent back to the
-            // box and aonv is cleared, so the next attempt can assign again.
+            // box and assignedCode is cleared, so the next attempt can assign again.
             if (!this.aopo.CheckExisting(0x1f, str))
             {
-                if (string.IsNullOrEmpty(this.aonv))
+                if (string.IsNullOrEmpty(this.assignedCode))
                 {
-                    this.aonv = this.aoyp.Text;
+                    this.assignedCode = this.aoyp.Text;
                     this.drvCustomer = (DataRowView) this.BindingContext[this.dvCustomer].Current;
                     this.drvCustomer.BeginEdit();
                     this.drvCustomer["Code"] = this.aoyp.Text;
@@ -707,7 +707,7 @@ namespace LorveNia
             }
             this.aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
             this.aoyp.Select();
-            this.aonv = string.Empty;
+            this.assignedCode = string.Empty;
             return false;
         }
 
@@ -727,18 +727,18 @@ namespace LorveNia
                 flag = this.aopo.CheckExisting(0x1f, str);
                 if (!flag)
                 {
-                    // A code is written into the current row only once per new record. After aonv
+                    // A code is written into the current row only once per new record. After assignedCode
                     // is set, later validations leave the row unchanged.
-                    if (string.IsNullOrEmpty(this.aonv))
+                    if (string.IsNullOrEmpty(this.assignedCode))
                     {
-                        this.aonv = str;
+                        this.assignedCode = str;
                         this.drvCustomer = (DataRowView) this.BindingContext[this.dvCustomer].Current;
                         this.drvCustomer.BeginEdit();
                         this.drvCustomer["Code"] = str;
                         this.drvCustomer.EndEdit();
                         // aonw keeps the accepted code, so later navigation can put the box text
                         // back to it.
-                        this.aonw = this.aonv;
+                        this.aonw = this.assignedCode;
                         this.aopo.SaveLastNumber("Customer", str);
                         this.aond = true;
                         // A new customer starts with its two check boxes set from the
@@ -751,16 +751,16 @@ namespace LorveNia
                 {
                     this.aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
                     this.aoyp.Select();
-                    this.aonv = string.Empty;
+                    this.assignedCode = string.Empty;
                     // On a duplicate code, the row at aonu is removed and the mode flags are reset
-                    // before RefreshColor runs with aonx.
+                    // before RefreshColor runs with browseToolbarState.
                     this.BindingContext[this.dvCustomer].RemoveAt(this.aonu);
                     this.bIsAdding = false;
                     this.bIsEditing = false;
                     this.aonc = false;
                     this.aong = false;
                     this.aonf = false;
-                    this.RefreshColor(this.aonx);
+                    this.RefreshColor(this.browseToolbarState);
                 }
             }
             else

@@ -53,9 +53,9 @@ namespace LorveNia
             aomc.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
             try
             {
-                // The insert runs only while aona says the shared transaction is still good;
+                // The insert runs only while bTransactionOk says the shared transaction is still good;
                 // earlier failures in the same save skip it.
-                if (aona)
+                if (bTransactionOk)
                 {
                     aomc.ExecuteNonQuery();
                     aomp.Parameters[bv.axad(18157)].Value = drvCustomer[bv.axad(18157)];
@@ -130,9 +130,9 @@ namespace LorveNia
                 MessageBox.Show(FrmMain.GetWord(bv.axad(63548)) + bv.axad(63537) + strA, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 try
                 {
-                    // Clearing aona marks the shared transaction as failed, so later steps that
+                    // Clearing bTransactionOk marks the shared transaction as failed, so later steps that
                     // check it skip their statements and the commit.
-                    aona = false;
+                    bTransactionOk = false;
                     FrmMain.pTransaction.Rollback();
                 }
                 catch
@@ -246,9 +246,9 @@ namespace LorveNia
                 {
                     FrmMain.ConnectionStd.Open();
                 }
-                aona = true;
+                bTransactionOk = true;
                 // All three delete statements share one read-committed transaction. Each later
-                // statement runs only while aona is still true, and the commit happens only if all
+                // statement runs only while bTransactionOk is still true, and the commit happens only if all
                 // of them succeeded.
                 FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
                 aomg.Transaction = FrmMain.pTransaction;
@@ -268,7 +268,7 @@ namespace LorveNia
                 aomg.CommandText = bv.axad(1200240) + customerId + bv.axad(5791);
                 try
                 {
-                    if (aona)
+                    if (bTransactionOk)
                     {
                         aomg.ExecuteNonQuery();
                     }
@@ -280,7 +280,7 @@ namespace LorveNia
                 aomg.CommandText = bv.axad(1200139) + customerId + bv.axad(5791);
                 try
                 {
-                    if (aona)
+                    if (bTransactionOk)
                     {
                         aomg.ExecuteNonQuery();
                     }
@@ -289,7 +289,7 @@ namespace LorveNia
                 {
                     RollbackAndShowError(exception.Message);
                 }
-                if (aona)
+                if (bTransactionOk)
                 {
                     try
                     {
@@ -302,9 +302,9 @@ namespace LorveNia
                 }
                 FrmMain.ConnectionStd.Close();
             }
-            // The row is removed from the list only if a delete ran and aona is still true. A failed
+            // The row is removed from the list only if a delete ran and bTransactionOk is still true. A failed
             // delete leaves it shown.
-            if ((pid != -1) && !bIsAdding && aona)
+            if ((pid != -1) && !bIsAdding && bTransactionOk)
             {
                 this.BindingContext[dvCustomer].RemoveAt(position);
                 bIsAdding = false;
@@ -312,7 +312,7 @@ namespace LorveNia
                 aonc = false;
                 aonf = false;
                 aong = false;
-                RefreshColor(aonx);
+                RefreshColor(browseToolbarState);
                 // The data source is reset to null and then assigned again so the grid rebinds to
                 // the shortened list.
                 aowe.DataSource = null;

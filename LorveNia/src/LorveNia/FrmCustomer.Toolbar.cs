@@ -164,7 +164,7 @@ namespace LorveNia {
                     if (bIsAdding || bIsEditing) {
                         RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                     } else {
-                        RefreshToolbarText(aonx);
+                        RefreshToolbarText(browseToolbarState);
                     }
                     break;
                 case 1:
@@ -473,7 +473,7 @@ namespace LorveNia {
             aond = false;
             aonc = true;
             aonu = BindingContext[dvCustomer].Position;
-            aonv = string.Empty;
+            assignedCode = string.Empty;
             string lsNumber = aopo.GetNewNumber("CUST");
             aoyp.Select();
             aoyp.Text = lsNumber;
@@ -518,9 +518,9 @@ namespace LorveNia {
                 PrepareNewRecord();
             }
             FrmMain.pdTimeStamp = aopo.GetTimeStamp();
-            // aona starts true and acts as the success flag. Insert, update and the linked-data
+            // bTransactionOk starts true and acts as the success flag. Insert, update and the linked-data
             // step can clear it, and only then is nothing committed or accepted.
-            aona = true;
+            bTransactionOk = true;
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed) {
                 FrmMain.ConnectionStd.Open();
             }
@@ -530,18 +530,18 @@ namespace LorveNia {
                 InsertRecord();
             } else {
                 UpdateRecord();
-                if (aona) {
+                if (bTransactionOk) {
                     UpdateRelated();
                 }
             }
             // A failure while saving linked data is swallowed, so it does not prevent the main
             // record from committing.
             try {
-                if (aonq && aona) {
+                if (aonq && bTransactionOk) {
                     SaveLinkedData((int)dvCustomer[BindingContext[dvCustomer].Position]["id"]);
                 }
             } catch { }
-            if (aona) {
+            if (bTransactionOk) {
                 try {
                     FrmMain.pTransaction.Commit();
                     // The timestamp is written into the row only after a successful commit, so a
@@ -554,7 +554,7 @@ namespace LorveNia {
             }
             // The connection is closed on both success and failure paths before the early return.
             FrmMain.ConnectionStd.Close();
-            if (!aona) { return; }
+            if (!bTransactionOk) { return; }
             // AcceptChanges runs only after a successful commit, so a failed save leaves the row
             // changes pending for a retry.
             dvCustomer.Table.AcceptChanges();

@@ -346,8 +346,8 @@ namespace LorveNia
             // again after this point.
             this.aoly.Dispose();
 
-            this.aonx = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreRecurringAttach;
-            this.RefreshColor(this.aonx);
+            this.browseToolbarState = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreRecurringAttach;
+            this.RefreshColor(this.browseToolbarState);
             // The SizeChanged handler is attached only after loading finishes, so the resizing
             // done during load does not trigger it.
             this.SizeChanged += new System.EventHandler(this.FrmCustomer_SizeChanged);
