@@ -41,9 +41,9 @@ namespace LorveNia
 		private bool FirstPaint { get => vje; set => vje = value; }
 		private ArrayList alTaxTemp, alTaxBook = new ArrayList(), arlTaxBook = new ArrayList();
 		private bool pbCancel, bOnLoad, bOnLoad2;
-		// The edit flags that the save and restore clear: tabs 0 and 1 (viz), tab 5 (vja).
-		private bool boolrecordedit4211 { get => viz; set => viz = value; }
-		private bool boolrecordeditTaxBook { get => vja; set => vja = value; }
+		// The edit flags that the save and restore clear: tabs 0 and 1 (bEdited4211), tab 5 (bEditedTaxBook).
+		private bool boolrecordedit4211 { get => bEdited4211; set => bEdited4211 = value; }
+		private bool boolrecordeditTaxBook { get => bEditedTaxBook; set => bEditedTaxBook = value; }
 		// The data set whose Customer and TaxTable the Load fills. dsTaxData1 holds the 4211 list's TaxData.
 		private dsCommon dsCustomer1 => dsCommon;
 		private dsCommon dsTaxData1 = new dsCommon();
@@ -131,7 +131,7 @@ namespace LorveNia
 		private void bAccFind_Click(object sender, EventArgs e) { setDataFilter(); }
 		// The grids' editors: enableToolBarBtn marks an edit on tabs 0 and 1 (and 5) and gives save/restore.
 		private void gdView_ValueChanged(object sender, EventArgs e) { enableToolBarBtn(); }
-		private void bAccSave_Click(object sender, EventArgs e) { SavePeriodSettings(); viz = false; RefreshToolbarForTab(sender, e); }
+		private void bAccSave_Click(object sender, EventArgs e) { SavePeriodSettings(); bEdited4211 = false; RefreshToolbarForTab(sender, e); }
 		private void bAddTaxTable_Click(object sender, EventArgs e) { btnCalculate_Click(sender, e); }
 		private void bPaySave_Click(object sender, EventArgs e) { savePaymentValues(); }
 		private void bSRPSave_Click(object sender, EventArgs e) { saveTaxValues(); }

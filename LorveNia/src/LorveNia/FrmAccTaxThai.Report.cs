@@ -372,18 +372,18 @@ namespace LorveNia
             switch (tabControl1.SelectedIndex)
             {
                 case 0:
-                    if (viz) RefreshColorTaxThai(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                    if (bEdited4211) RefreshColorTaxThai(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                     else RefreshColorTaxThai(vjv);
                     break;
                 case 1:
-                    if (viz) RefreshColorTaxThai(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                    if (bEdited4211) RefreshColorTaxThai(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                     else RefreshColorTaxThai(vjv);
                     break;
                 case 2: RefreshColorTaxThai(LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint); break;
                 case 3: RefreshColorTaxThai(LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint); break;
                 case 4: RefreshColorTaxThai(LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrint); break;
                 case 5:
-                    if (vja) RefreshColorTaxThai(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                    if (bEditedTaxBook) RefreshColorTaxThai(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                     else RefreshColorTaxThai(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     loadPaymentValues();
                     break;
@@ -660,11 +660,11 @@ namespace LorveNia
             }
         }
         /// <summary>
-        /// Does nothing while viz is set.
+        /// Does nothing while bEdited4211 is set.
         /// </summary>
         private void RecomputeTax_Changed(object e, EventArgs g)
         {
-            if (viz) { return; }
+            if (bEdited4211) { return; }
             computeTax();
         }
 

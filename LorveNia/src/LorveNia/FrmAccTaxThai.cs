@@ -34,12 +34,12 @@ namespace LorveNia
 
         private ToolTip viy = new ToolTip();
 
-        private bool viz;
+        private bool bEdited4211;
 
         private int vjh;
         private int vji;
 
-        private bool vja;
+        private bool bEditedTaxBook;
         private bool vjb;
         private bool vjc;
         /// <summary>
