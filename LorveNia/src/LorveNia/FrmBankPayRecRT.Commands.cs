@@ -350,12 +350,12 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Runs while the form closes. If awjs is set and there are rows, it asks about saving only
+        /// Runs while the form closes. If bUserEdited is set and there are rows, it asks about saving only
         /// when bIsAdding or bIsEditing shows a change; without a change it goes straight to awss.
         /// </summary>
         private void PromptSaveChanges()
         {
-            if (awjs)
+            if (bUserEdited)
             {
                 // With no rows in awii there is nothing to save, so neither awss nor awsv runs;
                 // bIsEditing is still cleared.
@@ -386,7 +386,7 @@ namespace LorveNia
                 // again.
                 bIsEditing = false;
             }
-            // awjk is set even when awjs is false, which marks that this step has run.
+            // awjk is set even when bUserEdited is false, which marks that this step has run.
             awjk = true;
         }
 

@@ -27,7 +27,7 @@ namespace LorveNia
 		private OdbcDataReader awig;
 		private bool bIsEditing;
 		private OdbcCommand awhl = new OdbcCommand();
-		private bool awjs;
+		private bool bUserEdited;
 		private DataView awmu = new DataView();
 		private string awio;
 		private ComboBox awmt = new ComboBox();
@@ -53,14 +53,14 @@ namespace LorveNia
 		private OdbcCommand awhk = new OdbcCommand();
 		private OdbcCommand awgv = new OdbcCommand();
 		private GridView awqt = new GridView();
-		private double awjz;
+		private double exchangeDifferenceTotal;
 		private OdbcCommand awgy = new OdbcCommand();
 		private ToolTip awin => this.ToolTip;
 		private ArrayList awkt = new ArrayList();
 		private DevExpress.XtraGrid.GridControl awqs = new DevExpress.XtraGrid.GridControl();
 		private OdbcCommand awib = new OdbcCommand();
 		private OdbcCommand awia = new OdbcCommand();
-		private double awjy;
+		private double localDifference;
 		// The print's own data set: EditBank fills BankR1 and BankDetailR1 and hands it to the report grid.
 		private dsCommon dsPrint = new dsCommon();
 		private OdbcCommand awhc = new OdbcCommand();
@@ -73,7 +73,7 @@ namespace LorveNia
 		private Label awnf = new Label();
 		private ComboBox awqz = new ComboBox();
 		private CheckBox awnh = new CheckBox();
-		private double awkb;
+		private double localTotalAmount;
 		private string awjb;
 		private string awjc;
 		private OdbcCommand awhh = new OdbcCommand();
@@ -161,7 +161,7 @@ namespace LorveNia
 		private Color awko;
 		private int awki;
 		private string awkl;
-		private double awkc;
+		private double documentTotal;
 		private Label awne = new Label();
 		private Color awkp;
 		private CheckBox awmv = new CheckBox();

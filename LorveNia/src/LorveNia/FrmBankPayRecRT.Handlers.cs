@@ -21,7 +21,7 @@ namespace LorveNia
             if (!bIsAdding && !bIsEditing && eventArgs.KeyCode == Keys.Delete)
             {
                 StartEditing();
-                awjs = true;
+                bUserEdited = true;
                 return;
             }
             if (eventArgs.KeyCode == Keys.Down || eventArgs.KeyCode == Keys.Return)
@@ -370,7 +370,7 @@ namespace LorveNia
             if (!bIsAdding && !bIsEditing && awjl)
             {
                 StartEditing();
-                awjs = true;
+                bUserEdited = true;
             }
             SetNewBankAccountNo();
         }
@@ -436,7 +436,7 @@ namespace LorveNia
                 return;
             }
             StartEditing();
-            awjs = true;
+            bUserEdited = true;
         }
 
         private void CmbDocNo_Leave(System.Object eventSender, System.EventArgs eventArgs)
@@ -497,7 +497,7 @@ namespace LorveNia
                 if (!bIsAdding && !bIsEditing)
                 {
                     StartEditing();
-                    awjs = true;
+                    bUserEdited = true;
                 }
             }
             awjl = true;
@@ -700,7 +700,7 @@ namespace LorveNia
             if (awjn)
             {
                 CalculateTotals();
-                awjs = true;
+                bUserEdited = true;
                 awjn = false;
             }
         }

@@ -11,13 +11,13 @@ namespace LorveNia
     {
         /// <summary>
         /// Recomputes the scaled document total shown in awnv and stores the local currency sum in
-        /// awkb. awjs is cleared while the rows are rewritten and restored on exit, so that changes
+        /// localTotalAmount. bUserEdited is cleared while the rows are rewritten and restored on exit, so that changes
         /// made during the calculation do not count as user edits.
         /// </summary>
         private void CalculateDocumentTotal()
         {
-            bool saving = awjs;
-            awjs = false;
+            bool saving = bUserEdited;
+            bUserEdited = false;
             int lastRow = BindingContext[awii].Count - 1;
             double discount = 0.0;
             double amount = 0.0;
@@ -26,7 +26,7 @@ namespace LorveNia
             double totalLocal = 0.0;
             double rate = 0.0;
             new MiscTable();
-            awkb = 0.0;
+            localTotalAmount = 0.0;
             if (lastRow != -1)
             {
                 for (int row = 0; row <= lastRow; row++)
@@ -69,7 +69,7 @@ namespace LorveNia
                     totalLocal += localAmount;
                 }
             }
-            awkb = totalLocal;
+            localTotalAmount = totalLocal;
             // awjx scales the total, e.g. 500 * 1.2 = 600. A NaN result, such as one coming from a
             // NaN awjx, is shown as 0.
             totalAmount = Math.Round(awjx * totalAmount, FrmMain.piDecimal, FrmMain.pMRound);
@@ -79,18 +79,18 @@ namespace LorveNia
             if (position != -1 && (bIsAdding || bIsEditing))
                 awij[position][bv.axad(349401)] = (object) totalAmount;
             awnv.Text = totalAmount.ToString(bv.axad(18363));
-            awjs = saving;
+            bUserEdited = saving;
         }
 
         /// <summary>
         /// Works out local totals, the exchange difference, the charge and the net amount, stores
-        /// them in awkb, awjy, awjz and awkc, and shows them. FillPaymentEntries and FillReceiptEntries read these fields, so
+        /// them in localTotalAmount, localDifference, exchangeDifferenceTotal and documentTotal, and shows them. FillPaymentEntries and FillReceiptEntries read these fields, so
         /// this method must run before either of them. Edit tracking is suspended as in CalculateDocumentTotal.
         /// </summary>
         private void CalculateTotals()
         {
-            bool saving = awjs;
-            awjs = false;
+            bool saving = bUserEdited;
+            bUserEdited = false;
             int lastRow = BindingContext[awii].Count - 1;
             double discount = 0.0;
             double amount = 0.0;
@@ -102,7 +102,7 @@ namespace LorveNia
             double totalLocal = 0.0;
             double exchangeDifference = 0.0;
             double chargeRate = 0.0;
-            awkb = 0.0;
+            localTotalAmount = 0.0;
             // Commits any pending header edit so that later writes to the current row are not
             // mixed with an open edit.
             if (awij.Count > 0)
@@ -166,8 +166,8 @@ namespace LorveNia
                     totalLocal += localAmount;
                 }
             }
-            awkb = totalLocal;
-            // Keeps the unscaled document sum in awkc before awjx is applied.
+            localTotalAmount = totalLocal;
+            // Keeps the unscaled document sum in documentTotal before awjx is applied.
             double baseAmount = totalAmount;
             double adjustment = 0.0;
             double chargeBase = 0.0;
@@ -191,7 +191,7 @@ namespace LorveNia
             }
             totalAmount = Math.Round(awjx * totalAmount, FrmMain.piDecimal, FrmMain.pMRound);
             // totalLocal now holds local value minus the scaled document total; this is the figure
-            // stored in awjy that decides whether the awjb line is posted and on which side.
+            // stored in localDifference that decides whether the awjb line is posted and on which side.
             totalLocal -= totalAmount;
             // With no selection chargeRate keeps 0, and a value not found in awmq also gives 0, so
             // no charge is taken in either case.
@@ -224,13 +224,13 @@ namespace LorveNia
                 awij[position][bv.axad(350014)] = (object) chargeRate;
                 awij[position][bv.axad(57328)] = (object) 0;
             }
-            awjy = totalLocal;
-            awjz = exchangeDifference;
-            awkc = baseAmount;
+            localDifference = totalLocal;
+            exchangeDifferenceTotal = exchangeDifference;
+            documentTotal = baseAmount;
             awne.Text = totalLocal.ToString(bv.axad(18363));
             awmh.Text = charge.ToString(bv.axad(18363));
             awng.Text = netAmount.ToString(bv.axad(18363));
-            awjs = saving;
+            bUserEdited = saving;
         }
 
         /// <summary>
@@ -272,7 +272,7 @@ namespace LorveNia
             if (canEdit && awjm)
                 StartEditing();
             if (awjm)
-                awjs = true;
+                bUserEdited = true;
         }
 
         /// <summary>
@@ -314,7 +314,7 @@ namespace LorveNia
                 return;
             if (!bIsAdding && !bIsEditing)
                 StartEditing();
-            awjs = true;
+            bUserEdited = true;
             awmf.Text = awlu.GetNewNumberCheck(awmw.SelectedValue.ToString());
             awmf.Refresh();
         }
@@ -356,14 +356,14 @@ namespace LorveNia
             catch
             {
             }
-            // When both awjy and awjz are zero the bank line carries awkb alone; otherwise the
-            // magnitude of awjz is added. For example, awkb 1000 and awjz -12.5 give 1012.5, the
-            // same as awjz 12.5, so the sign of awjz only decides which column its own separate
+            // When both localDifference and exchangeDifferenceTotal are zero the bank line carries localTotalAmount alone; otherwise the
+            // magnitude of exchangeDifferenceTotal is added. For example, localTotalAmount 1000 and exchangeDifferenceTotal -12.5 give 1012.5, the
+            // same as exchangeDifferenceTotal 12.5, so the sign of exchangeDifferenceTotal only decides which column its own separate
             // line goes to.
-            if (awjy == 0.0 && awjz == 0.0)
-                bankAmount = awkb;
+            if (localDifference == 0.0 && exchangeDifferenceTotal == 0.0)
+                bankAmount = localTotalAmount;
             else
-                bankAmount = awkb + Math.Abs(awjz);
+                bankAmount = localTotalAmount + Math.Abs(exchangeDifferenceTotal);
             string reference = awnf.Text;
             BindingContext[awnl].AddNew();
             awil = (DataRowView) BindingContext[awnl].Current;
@@ -404,7 +404,7 @@ namespace LorveNia
                 awil[bv.axad(61281)] = (object) (difference*-1.0);
                 awil.EndEdit();
             }
-            if (awjy < 0.0)
+            if (localDifference < 0.0)
             {
                 BindingContext[awnl].AddNew();
                 awil = (DataRowView) BindingContext[awnl].Current;
@@ -414,11 +414,11 @@ namespace LorveNia
                 awil[bv.axad(61259)] = (object) awjb;
                 awil[bv.axad(61249)] = (object) FrmMain.GetAccountName(awjb);
                 awil[bv.axad(61311)] = (object) reference;
-                awil[bv.axad(61289)] = (object) (awjy*-1.0);
+                awil[bv.axad(61289)] = (object) (localDifference*-1.0);
                 awil[bv.axad(61281)] = (object) 0;
                 awil.EndEdit();
             }
-            if (awjz > 0.0)
+            if (exchangeDifferenceTotal > 0.0)
             {
                 BindingContext[awnl].AddNew();
                 awil = (DataRowView) BindingContext[awnl].Current;
@@ -428,7 +428,7 @@ namespace LorveNia
                 awil[bv.axad(61259)] = (object) awjc;
                 awil[bv.axad(61249)] = (object) FrmMain.GetAccountName(awjc);
                 awil[bv.axad(61311)] = (object) reference;
-                awil[bv.axad(61289)] = (object) awjz;
+                awil[bv.axad(61289)] = (object) exchangeDifferenceTotal;
                 awil[bv.axad(61281)] = (object) 0;
                 awil.EndEdit();
             }
@@ -457,7 +457,7 @@ namespace LorveNia
                 awil[bv.axad(61281)] = (object) charge;
                 awil.EndEdit();
             }
-            if (awjy > 0.0)
+            if (localDifference > 0.0)
             {
                 BindingContext[awnl].AddNew();
                 awil = (DataRowView) BindingContext[awnl].Current;
@@ -468,10 +468,10 @@ namespace LorveNia
                 awil[bv.axad(61249)] = (object) FrmMain.GetAccountName(awjb);
                 awil[bv.axad(61311)] = (object) reference;
                 awil[bv.axad(61289)] = (object) 0;
-                awil[bv.axad(61281)] = (object) awjy;
+                awil[bv.axad(61281)] = (object) localDifference;
                 awil.EndEdit();
             }
-            if (awjz < 0.0)
+            if (exchangeDifferenceTotal < 0.0)
             {
                 BindingContext[awnl].AddNew();
                 awil = (DataRowView) BindingContext[awnl].Current;
@@ -482,7 +482,7 @@ namespace LorveNia
                 awil[bv.axad(61249)] = (object) FrmMain.GetAccountName(awjc);
                 awil[bv.axad(61311)] = (object) reference;
                 awil[bv.axad(61289)] = (object) 0;
-                awil[bv.axad(61281)] = (object) (awjz*-1.0);
+                awil[bv.axad(61281)] = (object) (exchangeDifferenceTotal*-1.0);
                 awil.EndEdit();
             }
         }
@@ -490,7 +490,7 @@ namespace LorveNia
         /// <summary>
         /// Mirror of FillPaymentEntries for the opposite direction: the selected account takes the amount in the
         /// first column and the bank line takes bankAmount in the second. The conditional lines for
-        /// the difference, awjy and awjz appear in the same conditions as in FillPaymentEntries with their
+        /// the difference, localDifference and exchangeDifferenceTotal appear in the same conditions as in FillPaymentEntries with their
         /// columns exchanged.
         /// </summary>
         private void FillReceiptEntries()
@@ -523,12 +523,12 @@ namespace LorveNia
             catch
             {
             }
-            // Same bank amount rule as in FillPaymentEntries: awkb alone when both awjy and awjz are zero, else
-            // awkb plus the magnitude of awjz.
-            if (awjy == 0.0 && awjz == 0.0)
-                bankAmount = awkb;
+            // Same bank amount rule as in FillPaymentEntries: localTotalAmount alone when both localDifference and exchangeDifferenceTotal are zero, else
+            // localTotalAmount plus the magnitude of exchangeDifferenceTotal.
+            if (localDifference == 0.0 && exchangeDifferenceTotal == 0.0)
+                bankAmount = localTotalAmount;
             else
-                bankAmount = awkb + Math.Abs(awjz);
+                bankAmount = localTotalAmount + Math.Abs(exchangeDifferenceTotal);
             string reference = awnf.Text;
             BindingContext[awnl].AddNew();
             awil = (DataRowView) BindingContext[awnl].Current;
@@ -555,7 +555,7 @@ namespace LorveNia
                 awil[bv.axad(61281)] = (object) 0;
                 awil.EndEdit();
             }
-            if (awjy > 0.0)
+            if (localDifference > 0.0)
             {
                 BindingContext[awnl].AddNew();
                 awil = (DataRowView) BindingContext[awnl].Current;
@@ -565,11 +565,11 @@ namespace LorveNia
                 awil[bv.axad(61259)] = (object) awjb;
                 awil[bv.axad(61249)] = (object) FrmMain.GetAccountName(awjb);
                 awil[bv.axad(61311)] = (object) reference;
-                awil[bv.axad(61289)] = (object) awjy;
+                awil[bv.axad(61289)] = (object) localDifference;
                 awil[bv.axad(61281)] = (object) 0;
                 awil.EndEdit();
             }
-            if (awjz < 0.0)
+            if (exchangeDifferenceTotal < 0.0)
             {
                 BindingContext[awnl].AddNew();
                 awil = (DataRowView) BindingContext[awnl].Current;
@@ -579,7 +579,7 @@ namespace LorveNia
                 awil[bv.axad(61259)] = (object) awjc;
                 awil[bv.axad(61249)] = (object) FrmMain.GetAccountName(awjc);
                 awil[bv.axad(61311)] = (object) reference;
-                awil[bv.axad(61289)] = (object) (awjz*-1.0);
+                awil[bv.axad(61289)] = (object) (exchangeDifferenceTotal*-1.0);
                 awil[bv.axad(61281)] = (object) 0;
                 awil.EndEdit();
             }
@@ -622,7 +622,7 @@ namespace LorveNia
                 awil[bv.axad(61281)] = (object) 0;
                 awil.EndEdit();
             }
-            if (awjy < 0.0)
+            if (localDifference < 0.0)
             {
                 BindingContext[awnl].AddNew();
                 awil = (DataRowView) BindingContext[awnl].Current;
@@ -633,10 +633,10 @@ namespace LorveNia
                 awil[bv.axad(61249)] = (object) FrmMain.GetAccountName(awjb);
                 awil[bv.axad(61311)] = (object) reference;
                 awil[bv.axad(61289)] = (object) 0;
-                awil[bv.axad(61281)] = (object) (awjy*-1.0);
+                awil[bv.axad(61281)] = (object) (localDifference*-1.0);
                 awil.EndEdit();
             }
-            if (awjz > 0.0)
+            if (exchangeDifferenceTotal > 0.0)
             {
                 BindingContext[awnl].AddNew();
                 awil = (DataRowView) BindingContext[awnl].Current;
@@ -647,7 +647,7 @@ namespace LorveNia
                 awil[bv.axad(61249)] = (object) FrmMain.GetAccountName(awjc);
                 awil[bv.axad(61311)] = (object) reference;
                 awil[bv.axad(61289)] = (object) 0;
-                awil[bv.axad(61281)] = (object) awjz;
+                awil[bv.axad(61281)] = (object) exchangeDifferenceTotal;
                 awil.EndEdit();
             }
         }
@@ -726,7 +726,7 @@ namespace LorveNia
             if (!bIsAdding && !bIsEditing && e.KeyChar != '\r' && e.KeyChar != 27)
             {
                 StartEditing();
-                awjs = true;
+                bUserEdited = true;
             }
             if (e.KeyChar != '\r')
                 awjp = true;
@@ -737,7 +737,7 @@ namespace LorveNia
             if (!bIsAdding && !bIsEditing && e.KeyChar != '\r' && e.KeyChar != 27)
             {
                 StartEditing();
-                awjs = true;
+                bUserEdited = true;
             }
         }
 
@@ -751,7 +751,7 @@ namespace LorveNia
             if (canEdit && e.KeyCode == Keys.Delete)
             {
                 StartEditing();
-                awjs = true;
+                bUserEdited = true;
                 return;
             }
             if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Return)

@@ -111,7 +111,7 @@ namespace LorveNia
             // does not carry over.
             awjl = false;
             awjm = false;
-            awjs = false;
+            bUserEdited = false;
 
             // Everything below runs only while the document list has a current row. Position -1
             // skips loading but still resets the cursor.
@@ -460,12 +460,12 @@ namespace LorveNia
             else
                 EnableReferenceGrid(true);
 
-            // The follow-up step and the awjs flag apply only when neither bIsAdding nor bIsEditing is set
+            // The follow-up step and the bUserEdited flag apply only when neither bIsAdding nor bIsEditing is set
             // and rows were added.
             if (!bIsAdding && !bIsEditing && iRow != -1)
             {
                 StartEditing();
-                awjs = true;
+                bUserEdited = true;
             }
 
             double dTotal = 0d;

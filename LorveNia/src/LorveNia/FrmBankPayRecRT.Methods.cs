@@ -11,7 +11,7 @@ namespace LorveNia
 		private void StartEditing()
 		{
 			bIsEditing = true;
-			awjs = true;
+			bUserEdited = true;
 			BackColor = cEditRecordColor.IsEmpty ? BackColor : cEditRecordColor;
 			RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
 		}
@@ -29,14 +29,14 @@ namespace LorveNia
 			int position = BindingContext[awij].Position;
 			awjd = position < 0 ? string.Empty : awlx.Text;
 			awkj = position;
-			awjs = false;
+			bUserEdited = false;
 		}
 
 		/// <summary>A new project on a voucher is a change to save.</summary>
 		private void MarkProjectChanged()
 		{
 			if (!bIsAdding && !bIsEditing) StartEditing();
-			awjs = true;
+			bUserEdited = true;
 		}
 
 		/// <summary>A fully distributed voucher keeps the bank balance of its customer in step.</summary>

@@ -225,7 +225,7 @@ namespace LorveNia
                 BindingContext[awii].EndCurrentEdit();
             }
 
-            awjs = false;
+            bUserEdited = false;
             awjj = true;
             bIsEditing = true;
             // Records the master position that edit mode began at.
@@ -254,7 +254,7 @@ namespace LorveNia
             awjh = true;
             BindingContext[awij].AddNew();
             awjh = false;
-            awjs = true;
+            bUserEdited = true;
             awkj = BindingContext[awij].Position;
             // The number series depends on iFormNo: mode 1 draws from a different counter than the
             // other modes.
@@ -283,7 +283,7 @@ namespace LorveNia
         /// </summary>
         private void Restore()
         {
-            awjs = false;
+            bUserEdited = false;
             awjl = false;
             awlx.Select();
 
@@ -344,7 +344,7 @@ namespace LorveNia
 
             bIsAdding = false;
             bIsEditing = false;
-            awjs = false;
+            bUserEdited = false;
             awjl = false;
 
             if (awij.Count > 0)
@@ -361,7 +361,7 @@ namespace LorveNia
         /// </summary>
         private void RestartSelected()
         {
-            awjs = false;
+            bUserEdited = false;
             awjl = false;
             awlx.Select();
             awqs.DataSource = null;
@@ -397,7 +397,7 @@ namespace LorveNia
                 awqt.SelectRow(awqt.FocusedRowHandle);
                 // Removes the focused grid line, which is the current item of the detail binding.
                 BindingContext[awii].RemoveAt(BindingContext[awii].Position);
-                awjs = true;
+                bUserEdited = true;
                 awjj = true;
                 CalculateTotals();
                 awqt.Focus();
@@ -490,7 +490,7 @@ namespace LorveNia
 
             bIsAdding = false;
             bIsEditing = false;
-            awjs = false;
+            bUserEdited = false;
             awjl = false;
 
             if (awij.Count > 0)
@@ -533,7 +533,7 @@ namespace LorveNia
             }
 
             awji = true;
-            awjs = false;
+            bUserEdited = false;
 
             // Kept because bIsAdding is cleared before the later reselect step checks whether the
             // record was new.
@@ -794,7 +794,7 @@ namespace LorveNia
 
             bIsAdding = false;
             bIsEditing = false;
-            awjs = false;
+            bUserEdited = false;
             awjj = true;
             awjl = false;
             awlx.Select();

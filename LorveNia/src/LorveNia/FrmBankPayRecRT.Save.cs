@@ -337,7 +337,7 @@ namespace LorveNia
         {
             this.awgv.Transaction = FrmMain.pTransaction;
             this.awgv.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
-            this.awgv.Parameters[bv.axad(51048)].Value = this.awkb;
+            this.awgv.Parameters[bv.axad(51048)].Value = this.localTotalAmount;
             this.awgv.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
             // The customer is taken from the current master position.
             this.awgv.Parameters[bv.axad(18157)].Value = this.awij[this.BindingContext[this.awij].Position][bv.axad(18157)];
@@ -432,7 +432,7 @@ namespace LorveNia
                 // Editing a cell while neither flag is set first runs this method and marks the
                 // record as changed.
                 StartEditing();
-                this.awjs = true;
+                this.bUserEdited = true;
             }
             this.awjr = true;
         }
@@ -647,7 +647,7 @@ namespace LorveNia
                 isValid = false;
             }
 
-            if (this.awkc > 0d && !this.awlu.CheckAccount(this.awrf.Text))
+            if (this.documentTotal > 0d && !this.awlu.CheckAccount(this.awrf.Text))
             {
                 this.awgt.SetError(this.awrf, message);
                 MessageBox.Show(message + bv.axad(59194) + this.awrf.Text + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
