@@ -415,8 +415,8 @@ namespace LorveNia
 			SaveData();
 
 			FrmMain.pbMenu = true;
-			// uqi decides which function's menu the main form refreshes after this screen closes.
-			if (uqi)
+			// bIsPurchase decides which function's menu the main form refreshes after this screen closes.
+			if (bIsPurchase)
 				FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionBankPaymentPODPR;
 			else
 				FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionBankPaymentSODPR;

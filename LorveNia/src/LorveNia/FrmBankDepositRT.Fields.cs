@@ -115,14 +115,14 @@ namespace LorveNia
 		private bool bTransactionOk;
 		private bool uqh;
 		private OdbcCommand uoi = new OdbcCommand();
-		private double uql;
+		private double exchangeRate;
 		// The print's own data set: BankR, BankR1 and BankDetailR1 for the report grid.
 		private dsCommon dsPrint = new dsCommon();
 		private ArrayList uqt = new ArrayList();
 		private ArrayList uqu = new ArrayList();
 		private bool upz;
 		private string uph;
-		private bool uqi;
+		private bool bIsPurchase;
 		private TextBox usv = new TextBox();
 		private string upj;
 		private OdbcCommand uos = new OdbcCommand();

@@ -91,24 +91,24 @@ namespace LorveNia
 			{
 				if (position != -1)
 				{
-					this.uql = (double)this.uow[position][bv.axad(16723)];
+					this.exchangeRate = (double)this.uow[position][bv.axad(16723)];
 				}
 			}
 			catch
 			{
-				this.uql = 1.0;
+				this.exchangeRate = 1.0;
 			}
 
 			// A header rate of zero or a missing one is treated as 1, so the sum of allocated
 			// amounts carries over unchanged.
-			if (this.uql == 0.0)
+			if (this.exchangeRate == 0.0)
 			{
-				this.uql = 1.0;
+				this.exchangeRate = 1.0;
 			}
 
 			// The sum of allocated amounts is scaled by the header row's rate and rounded to the
 			// app's decimal places. For example, rate 1.5 and lines 100 + 40 give 210.
-			dTotalLineAmount = System.Math.Round(this.uql * dTotalLineAmount, FrmMain.piDecimal, FrmMain.pMRound);
+			dTotalLineAmount = System.Math.Round(this.exchangeRate * dTotalLineAmount, FrmMain.piDecimal, FrmMain.pMRound);
 			dTotalAmount -= dTotalLineAmount;
 
 			// The header total is written back only when one of the two mode flags is set.
@@ -159,7 +159,7 @@ namespace LorveNia
 
 		private void ABSLookUpEdit_SetEditValue()
 		{
-			if (this.uqi)
+			if (this.bIsPurchase)
 			{
 				this.glAccID_TranNoEdit.EditValue = this.upl;
 				return;
@@ -368,12 +368,12 @@ namespace LorveNia
 			Cursor.Current = ABCursor;
 
 			// The report layout is rebuilt only when the selected report name changes. The choice
-			// is saved under one of two keys, depending on uqi.
+			// is saved under one of two keys, depending on bIsPurchase.
 			if (this.uup != this.usk.Text)
 			{
 				this.uup = this.usk.Text;
 
-				if (this.uqi)
+				if (this.bIsPurchase)
 				{
 					this.urq.SaveLastReport(this.Text + bv.axad(64401), this.usk.Text);
 				}
@@ -391,7 +391,7 @@ namespace LorveNia
 			if (this.uny.Tag.ToString() == bv.axad(756032))
 			{
 				this.upr = this.uso.SelectedValue.ToString();
-				if (this.uqi)
+				if (this.bIsPurchase)
 				{
 					this.AppxReportDataSet();
 				}
@@ -723,7 +723,7 @@ namespace LorveNia
 				return;
 			}
 
-			if (this.uqi)
+			if (this.bIsPurchase)
 			{
 				ABTemp = this.urq.GetLastReport(this.Text + bv.axad(64401));
 			}
@@ -775,7 +775,7 @@ namespace LorveNia
 					break;
 				case 2:
 					this.usa.Enabled = true;
-					if (this.uqi)
+					if (this.bIsPurchase)
 					{
 						this.usg.Visible = true;
 					}

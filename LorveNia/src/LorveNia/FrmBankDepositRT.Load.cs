@@ -100,12 +100,12 @@ namespace LorveNia
             AccPanel1.BringToFront();
 
             // The value of upd decides between deposit (1) and withdrawal (2). For any other value
-            // no case matches. In that case uqi, uph and upj keep their prior values, and the
+            // no case matches. In that case bIsPurchase, uph and upj keep their prior values, and the
             // query and captions below are built from them.
             switch (upd)
             {
                 case  1: // Bank Deposit
-                    uqi = true;
+                    bIsPurchase = true;
                     uph = LorveNiaRes.LorveNiaRes.COL_BANKDEPOSIT;
                     upj = LorveNiaRes.LorveNiaRes.COL_CODE;
                     urv.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_BANKDEPOSIT);
@@ -114,7 +114,7 @@ namespace LorveNia
                     ury.SetHelpKeyword(this, LorveNiaRes.LorveNiaRes.HLP_CASHBOOK41);
                     break;
                 case 2: // Bank Withdrawal
-                    uqi = false;
+                    bIsPurchase = false;
                     uph = LorveNiaRes.LorveNiaRes.COL_BANKWITHDRAWAL;
                     upj = LorveNiaRes.LorveNiaRes.COL_CODE;
                     urv.Text = FrmMain.GetWord(LorveNiaRes.LorveNiaRes.LBL_BANKWITHDRAWAL);
@@ -127,7 +127,7 @@ namespace LorveNia
             uto.Caption = usp.Text;
 
             // The tax control is shown only for deposits.
-            if (uqi)
+            if (bIsPurchase)
             {
                 SetMYSelected(true);
                 usg.Visible = true;
@@ -182,7 +182,7 @@ namespace LorveNia
             string pszSQL4 = "";
             // The tax and customer queries also follow the direction: the "Out" variants for
             // withdrawals and the "In" variants for deposits.
-            if (!uqi)
+            if (!bIsPurchase)
             {
                 pszSQL3 = LorveNiaRes.LorveNiaRes.SQLTaxTableOut;
                 pszSQL4 = LorveNiaRes.LorveNiaRes.SQLCustomerOut;

@@ -195,7 +195,7 @@ namespace LorveNia
 			row[clsDepositTransfer.psAccountId] = account ?? DBNull.Value;
 			row[clsDepositTransfer.psDebitAmount] = debit;
 			row[clsDepositTransfer.psCreditAmount] = credit;
-			row[clsDepositTransfer.psCurrencyAmount] = (debit + credit) * uql;
+			row[clsDepositTransfer.psCurrencyAmount] = (debit + credit) * exchangeRate;
 			row[clsDepositTransfer.psCurrencyCode] = ups ?? "";
 			table.Rows.Add(row);
 		}

@@ -70,7 +70,7 @@ namespace LorveNia
             // non-empty value is passed on to SetCurrencyRate.
             if (string.IsNullOrEmpty(pszAccessFAMDatabase))
             {
-                this.uql = 1;
+                this.exchangeRate = 1;
                 this.TextBox1.Text = "1.000";
                 this.TextBox1.Refresh();
                 this.usr.SelectedIndex = 0;
@@ -745,9 +745,9 @@ namespace LorveNia
                 this.usr.SelectedIndex = 0;
             }
             // A zero value is stored as 1.
-            if (this.uql == 0)
+            if (this.exchangeRate == 0)
             {
-                this.uql = 1;
+                this.exchangeRate = 1;
             }
             this.BindingContext[this.uow].EndCurrentEdit();
             int position = this.BindingContext[this.uow].Position;
@@ -792,7 +792,7 @@ namespace LorveNia
                         // The stored last number is raised only when the entered number sorts
                         // after it as a string. Example: "100" sorts before "99", so it would not
                         // be saved.
-                        if (this.uqi & this.comboBox12.SelectedIndex == 1)
+                        if (this.bIsPurchase & this.comboBox12.SelectedIndex == 1)
                         {
                             string lastNumber = this.urq.GetLastNumber(clsDepositTransfer.psLastNumberKey);
                             if (string.Compare(lastNumber, this.usa.Text) < 0)
@@ -833,7 +833,7 @@ namespace LorveNia
                         catch
                         {
                         }
-                        if (this.uqi)
+                        if (this.bIsPurchase)
                         {
                             this.AddDepositLedgerLines();
                         }

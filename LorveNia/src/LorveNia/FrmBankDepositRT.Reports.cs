@@ -22,13 +22,13 @@ namespace LorveNia
             // Converts the date through its short-date text and back, so the lookup gets the date
             // with the time of day stripped.
             double rate = FrmMain.GetSellingRate(curCode, DateTime.Parse(FrmMain.pdDate.ToShortDateString()));
-            this.uql = rate;
+            this.exchangeRate = rate;
             // A zero rate is replaced by 1 so amounts stay unchanged rather than becoming zero.
             // The warning only shows when a currency was actually chosen, so an empty code falls
             // back to 1 silently.
-            if (this.uql == 0)
+            if (this.exchangeRate == 0)
             {
-                this.uql = 1;
+                this.exchangeRate = 1;
                 if (!String.IsNullOrEmpty(curCode))
                     this.urq.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Exchange_Rate);
             }
@@ -36,10 +36,10 @@ namespace LorveNia
             // screen but not stored on any record.
             if (this.BindingContext[this.uow].Position != -1)
             {
-                this.uow[this.BindingContext[this.uow].Position]["ExchangeRate"] = this.uql;
+                this.uow[this.BindingContext[this.uow].Position]["ExchangeRate"] = this.exchangeRate;
                 this.uow[this.BindingContext[this.uow].Position]["CurCode"] = curCode;
             }
-            this.TextBox1.Text = this.uql.ToString();
+            this.TextBox1.Text = this.exchangeRate.ToString();
             this.TextBox1.Refresh();
         }
 
@@ -341,7 +341,7 @@ namespace LorveNia
                 int selectedIndex = usk.SelectedIndex;
                 if (selectedIndex != -1)
                 {
-                    if (this.uqi)
+                    if (this.bIsPurchase)
                     {
                         FillReportList(false);
                     }

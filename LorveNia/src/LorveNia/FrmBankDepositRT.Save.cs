@@ -191,7 +191,7 @@ namespace LorveNia
                     this.uon.Parameters["@bdds_exporttime"].Value   = this.urt.Text;
                     this.uon.Parameters["BDDT_Number"].Value        = this.urt.Text;
                     this.uon.Parameters["BDDT_GLFrom"].Value        = this.upj;
-                    this.uon.Parameters["BDDT_CurrencyRate"].Value  = this.uql;
+                    this.uon.Parameters["BDDT_CurrencyRate"].Value  = this.exchangeRate;
                     this.uon.Parameters["BDDT_BDDTRefID"].Value     = this.uov[j].Row["BDDT_BDDTRefID"];
                     this.uon.Parameters["@timestamp"].Value         = FrmMain.pdTimeStamp;
                     try
@@ -225,7 +225,7 @@ namespace LorveNia
                     this.uon.Parameters["@bdds_exporttime"].Value   = this.urt.Text;
                     this.uon.Parameters["BDDT_Number"].Value        = this.urt.Text;
                     this.uon.Parameters["BDDT_GLFrom"].Value        = this.upj;
-                    this.uon.Parameters["BDDT_CurrencyRate"].Value  = this.uql;
+                    this.uon.Parameters["BDDT_CurrencyRate"].Value  = this.exchangeRate;
                     this.uon.Parameters["BDDT_BDDTRefID"].Value     = this.uov[k].Row["BDDT_BDDTRefID"];
                     this.uon.Parameters["@timestamp"].Value         = FrmMain.pdTimeStamp;
                     try
@@ -257,7 +257,7 @@ namespace LorveNia
                     this.uom.Parameters["@bdds_exporttime"].Value   = this.urt.Text;
                     this.uom.Parameters["BDDT_Number"].Value        = this.urt.Text;
                     this.uom.Parameters["BDDT_GLFrom"].Value        = this.upj;
-                    this.uom.Parameters["BDDT_CurrencyRate"].Value  = this.uql;
+                    this.uom.Parameters["BDDT_CurrencyRate"].Value  = this.exchangeRate;
                     this.uom.Parameters["BDDT_BDDTRefID"].Value     = this.uov[m].Row["BDDT_BDDTRefID"];
                     this.uom.Parameters["@timestamp"].Value         = FrmMain.pdTimeStamp;
                     this.uom.Parameters["BDDT_UsrID"].Value         = this.uov[m]["BDDT_UsrID"];
@@ -290,7 +290,7 @@ namespace LorveNia
                     this.uom.Parameters["@bdds_exporttime"].Value   = this.urt.Text;
                     this.uom.Parameters["BDDT_Number"].Value        = this.urt.Text;
                     this.uom.Parameters["BDDT_GLFrom"].Value        = this.upj;
-                    this.uom.Parameters["BDDT_CurrencyRate"].Value  = this.uql;
+                    this.uom.Parameters["BDDT_CurrencyRate"].Value  = this.exchangeRate;
                     this.uom.Parameters["BDDT_BDDTRefID"].Value     = this.uov[n].Row["BDDT_BDDTRefID"];
                     this.uom.Parameters["@timestamp"].Value         = FrmMain.pdTimeStamp;
                     this.uom.Parameters["BDDT_UsrID"].Value         = this.uov[n]["BDDT_UsrID"];
@@ -332,7 +332,7 @@ namespace LorveNia
                 this.uon.Parameters["@bdds_exporttime"].Value   = this.urt.Text;
                 this.uon.Parameters["BDDT_Number"].Value        = this.urt.Text;
                 this.uon.Parameters["BDDT_GLFrom"].Value        = this.upj;
-                this.uon.Parameters["BDDT_CurrencyRate"].Value  = this.uql;
+                this.uon.Parameters["BDDT_CurrencyRate"].Value  = this.exchangeRate;
                 this.uon.Parameters["BDDT_BDDTRefID"].Value     = this.uov[i].Row["BDDT_BDDTRefID"];
                 this.uon.Parameters["@timestamp"].Value         = FrmMain.pdTimeStamp;
                 try
@@ -536,7 +536,7 @@ namespace LorveNia
                 this.upi = str;
                 int position = this.BindingContext[this.uow].Position;
                 this.uow[position]["BDDT_Number"] = str;
-                if (this.uqi)
+                if (this.bIsPurchase)
                 {
                     this.uow[position]["BDDT_Bank"] = this.upl;
                 }
