@@ -41,10 +41,10 @@ namespace LorveNia
 		private DataView vce = new DataView();
 		private bool bIsAdding;
 		private bool bIsEditing;
-		private bool uzv;
+		private bool bChanged;
 		private DataView vbw = new DataView();
 		private OdbcCommand uyi = new OdbcCommand();
-		private bool uzq;
+		private bool bInputTouched;
 		private OdbcCommand da = new OdbcCommand();
 		private bool uzo;
 		private bool uzn;
@@ -111,7 +111,7 @@ namespace LorveNia
 		private GridColumn gridColumn3 = new GridColumn();
 		private GridColumn gridColumn4 = new GridColumn();
 		private GridColumn gridColumn5 = new GridColumn();
-		// CheckUnsavedChanges asks for the add and edit flags only while the change flag uzv is set.
+		// CheckUnsavedChanges asks for the add and edit flags only while the change flag bChanged is set.
 		private bool blDetailChanged { get => bIsEditing; set => bIsEditing = value; }
 		private ArrayList nQty2 = new ArrayList();
 		private ArrayList nTax = new ArrayList();
@@ -207,7 +207,7 @@ namespace LorveNia
 		private GridColumn ves = new GridColumn();
 		private bool uzp;
 		private OdbcCommand cmdMisc = new OdbcCommand();
-		private bool blEditMode { get => uzv; set => uzv = value; }
+		private bool blEditMode { get => bChanged; set => bChanged = value; }
 		private bool blDataChanged { get => bIsAdding; set => bIsAdding = value; }
 		// The billing headers: the list the toolbar moves through and whose rows the status bar counts on
 		// the header tab.

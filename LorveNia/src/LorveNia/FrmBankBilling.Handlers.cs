@@ -178,12 +178,12 @@ namespace LorveNia
                 return;
 
             EditRecord();
-            uzv = true;
+            bChanged = true;
         }
 
         private void Input_Changed(object senderS, System.EventArgs eD)
         {
-            if (!(bIsAdding) && !(bIsEditing) && (uzq))
+            if (!(bIsAdding) && !(bIsEditing) && (bInputTouched))
             {
                 EditRecord();
             }
@@ -234,17 +234,17 @@ namespace LorveNia
                     if (!(bIsEditing))
                     {
                         EditRecord();
-                        uzv = true;
+                        bChanged = true;
                     }
                 }
             }
 
-            uzq = true;
+            bInputTouched = true;
         }
 
         private void vhs(object senderS, System.EventArgs eD)
         {
-            uzq = true;
+            bInputTouched = true;
         }
 
         private void vht(object senderS, System.Windows.Forms.KeyEventArgs eD)
@@ -267,7 +267,7 @@ namespace LorveNia
 
         private void Input_MouseDown(object senderS, System.Windows.Forms.MouseEventArgs eD)
         {
-            uzq = true;
+            bInputTouched = true;
         }
 
 
@@ -460,7 +460,7 @@ namespace LorveNia
                 if (!(bIsEditing))
                 {
                     EditRecord();
-                    uzv = true;
+                    bChanged = true;
                 }
             }
 
@@ -649,7 +649,7 @@ namespace LorveNia
                         if (!(bIsEditing))
                         {
                             EditRecord();
-                            uzv = true;
+                            bChanged = true;
                         }
                     }
                 }

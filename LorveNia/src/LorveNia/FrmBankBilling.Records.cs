@@ -35,9 +35,9 @@ namespace LorveNia
             Cursor.Current= _current;
 
             // Off flags.
-            uzq= false;
+            bInputTouched= false;
             uzr= false;
-            uzv= false;
+            bChanged= false;
 
             // Number.
             uzb.RowFilter="";
@@ -488,7 +488,7 @@ namespace LorveNia
             if((!this.bIsAdding && !this.bIsEditing) & !(_Integer == -1))
             {
                 EditRecord();
-                this.uzv= true;
+                this.bChanged= true;
             }
 
             FunctionCountAmountOfTransactionDetails();
@@ -662,16 +662,16 @@ namespace LorveNia
             {
                 FunctionCountAmountOfTransactionDetails();
                 uzs= false;
-                uzv= true;
+                bChanged= true;
             }
 
         }
         /// <summary>
-        /// The full rebuild runs only when both uzp and uzq are set and at least one notice exists.
+        /// The full rebuild runs only when both uzp and bInputTouched are set and at least one notice exists.
         /// </summary>
         private void RefreshOnBankChanged(object sender,EventArgs e)
         {
-            if(uzp & uzq & uzc.Count > 0)
+            if(uzp & bInputTouched & uzc.Count > 0)
             {
                 SystemRefresh();
             }
@@ -757,7 +757,7 @@ namespace LorveNia
             }
 
             uzl= false;
-            uzq= false;
+            bInputTouched= false;
             this.BackColor= oldColor;
             
             switch (FrmMain.pToolBar)
@@ -925,7 +925,7 @@ namespace LorveNia
             }
 
             FunctionColorWhite(true);
-            uzv= false;
+            bChanged= false;
             uzo= true;
 
             // Ready to edit.
@@ -960,7 +960,7 @@ namespace LorveNia
             vbo.Select();
             this.BindingContext[this.uzc].AddNew();
             uzm= false;
-            uzv= true;
+            bChanged= true;
 
             // Remember position.
             vad= this.BindingContext[this.uzc].Position;
@@ -986,8 +986,8 @@ namespace LorveNia
         private void RestoreRecord()
         {
             // Locking.
-            uzv= false;
-            uzq= false;
+            bChanged= false;
+            bInputTouched= false;
             bIsAdding= false;
             bIsEditing= false;
 
@@ -1064,8 +1064,8 @@ namespace LorveNia
             // Locking.
             bIsAdding= false;
             bIsEditing= false;
-            uzv= false;
-            uzq= false;
+            bChanged= false;
+            bInputTouched= false;
 
             if(uzc.Count > 0)
             {
@@ -1117,7 +1117,7 @@ namespace LorveNia
                 this.BindingContext[this.uzb].RemoveAt(this.BindingContext[this.uzb].Position);
 
                 // Ready to delete.
-                uzv= true;
+                bChanged= true;
                 uzo= true;
                 FunctionCountAmountOfTransactionDetails();
 
@@ -1200,8 +1200,8 @@ namespace LorveNia
             // Locking.
             bIsAdding= false;
             bIsEditing= false;
-            uzv= false;
-            uzq= false;
+            bChanged= false;
+            bInputTouched= false;
 
             // Empty.
             if(uzc.Count > 0)

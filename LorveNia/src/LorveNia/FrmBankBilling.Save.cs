@@ -52,7 +52,7 @@ namespace LorveNia
             // uzn acts as the go-ahead flag. Every ExecuteNonQuery below runs only while it is
             // true, and the commit depends on it.
             uzn = true;
-            uzv = false;
+            bChanged = false;
             vbo.Select();
 
             // A bill with a blank id_code is never written, and the save stops before the
@@ -161,10 +161,10 @@ namespace LorveNia
             // summing again.
             bIsAdding = false;
             bIsEditing = false;
-            uzv = false;
+            bChanged = false;
             uzo = true;
 
-            uzq = false;
+            bInputTouched = false;
             this.vbo.Select();
 
             ChangeColor(vag);
@@ -427,10 +427,10 @@ namespace LorveNia
 		/// </summary>
 		private void FunctionCountAmountOfTransactionDetails()
 		{
-			// uzv is cleared while summing and then restored, so its value is the same as before
+			// bChanged is cleared while summing and then restored, so its value is the same as before
 			// the call.
-			bool bFilter; bFilter = uzv;
-			uzv = false;
+			bool bFilter; bFilter = bChanged;
+			bChanged = false;
 
 			double dSum = 0;
 			if (uzb.Count > 0)
@@ -450,7 +450,7 @@ namespace LorveNia
 				}
 			}
 			uzx = dSum;
-			uzv = bFilter;
+			bChanged = bFilter;
 		}
 		#region address
 		/// <summary>
@@ -543,7 +543,7 @@ namespace LorveNia
 			}
 			if (uzr)
 			{
-				uzv = true;
+				bChanged = true;
 			}
 		}
 		private void FunctionReportOnSelectedIndexChange() 
@@ -569,7 +569,7 @@ namespace LorveNia
 					}
 					if (blnDum == true) 
 					{
-						uzv = true;
+						bChanged = true;
 					}
 				}
 			}
@@ -583,7 +583,7 @@ namespace LorveNia
 			if (bDummy == true)
 			{
 				EditRecord();
-				uzv = true;
+				bChanged = true;
 				return;
 			}
 
