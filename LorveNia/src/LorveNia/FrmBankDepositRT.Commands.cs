@@ -277,9 +277,9 @@ namespace LorveNia
 
             private void SaveData()
             {
-                // The prompt is only considered when uqh is set and the bound list has at least
+                // The prompt is only considered when bChanged is set and the bound list has at least
                 // one row. In every case bIsEditing is cleared and uqa is set on the way out.
-                if (uqh)
+                if (bChanged)
                 {
                     if (this.BindingContext[uov].Count != 0)
                     {
@@ -443,9 +443,9 @@ namespace LorveNia
 
             int intPosition;
             // These flags are cleared even when there is no current row.
-            uqb = false;
+            bInputTouched = false;
             uqe = false;
-            uqh = false;
+            bChanged = false;
 
             intPosition = this.BindingContext[uow].Position;
 

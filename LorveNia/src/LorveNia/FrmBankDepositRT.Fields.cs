@@ -113,7 +113,7 @@ namespace LorveNia
 		private DataView uta = new DataView();
 		private DataView usm = new DataView();
 		private bool bTransactionOk;
-		private bool uqh;
+		private bool bChanged;
 		private OdbcCommand uoi = new OdbcCommand();
 		private double exchangeRate;
 		// The print's own data set: BankR, BankR1 and BankDetailR1 for the report grid.
@@ -126,7 +126,7 @@ namespace LorveNia
 		private TextBox usv = new TextBox();
 		private string upj;
 		private OdbcCommand uos = new OdbcCommand();
-		private bool uqb;
+		private bool bInputTouched;
 		private OdbcCommand uoo = new OdbcCommand();
 		private OdbcCommand unz = new OdbcCommand();
 		private int upd = FrmMain.piFormNo;

@@ -14,8 +14,8 @@ namespace LorveNia
 		{
 			// The flag is cleared while this method writes amounts back into rows, then restored
 			// at the end, so those writes do not count as user edits.
-			bool upSaved = this.uqh;
-			this.uqh = false;
+			bool upSaved = this.bChanged;
+			this.bChanged = false;
 
 			// Index of the last row in the line-item list; -1 when there are no lines, which skips
 			// the loop and leaves both totals at zero.
@@ -117,7 +117,7 @@ namespace LorveNia
 				this.uow[position][bv.axad(18336)] = dTotalLineAmount;
 			}
 
-			this.uqh = upSaved;
+			this.bChanged = upSaved;
 		}
 
 		private void ABChecked_KeyPress(object sender, KeyPressEventArgs e)
@@ -154,7 +154,7 @@ namespace LorveNia
 			{
 				this.ShowReferencedRecord();
 			}
-			this.uqh = true;
+			this.bChanged = true;
 		}
 
 		private void ABSLookUpEdit_SetEditValue()
@@ -184,7 +184,7 @@ namespace LorveNia
 			{
 				this.ShowReferencedRecord();
 			}
-			this.uqh = true;
+			this.bChanged = true;
 
 			// GetNewNumber is called twice; only the second result is shown in the number box.
 			this.urq.GetNewNumber(bv.axad(29778));
@@ -296,7 +296,7 @@ namespace LorveNia
 				return;
 			}
 			this.ShowReferencedRecord();
-			this.uqh = true;
+			this.bChanged = true;
 		}
 
 		private void ABAmount_KeyUp(object sender, KeyEventArgs e)
@@ -307,7 +307,7 @@ namespace LorveNia
 			if (upEnabled)
 			{
 				this.ShowReferencedRecord();
-				this.uqh = true;
+				this.bChanged = true;
 				return;
 			}
 
@@ -331,7 +331,7 @@ namespace LorveNia
 			if (upEnabled)
 			{
 				this.ShowReferencedRecord();
-				this.uqh = true;
+				this.bChanged = true;
 				return;
 			}
 
@@ -743,11 +743,11 @@ namespace LorveNia
 
 		private void comboBox12_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			bool upEnabled = (!this.bIsAdding && !this.bIsEditing) & this.uqb;
+			bool upEnabled = (!this.bIsAdding && !this.bIsEditing) & this.bInputTouched;
 			if (upEnabled)
 			{
 				this.ShowReferencedRecord();
-				this.uqh = true;
+				this.bChanged = true;
 			}
 			this.SetPaymentType();
 		}
@@ -811,13 +811,13 @@ namespace LorveNia
 				return;
 			}
 			this.ShowReferencedRecord();
-			this.uqh = true;
+			this.bChanged = true;
 		}
 
 		private void ABSLookUp_Leave(object sender, EventArgs e)
 		{
 			bool upEnabled = !this.bIsAdding && !this.bIsEditing;
-			if (upEnabled & this.uqb)
+			if (upEnabled & this.bInputTouched)
 			{
 				this.ShowReferencedRecord();
 			}
@@ -862,7 +862,7 @@ namespace LorveNia
 			{
 				SendKeys.Send(bv.axad(64415));
 			}
-			this.uqb = true;
+			this.bInputTouched = true;
 		}
 
 		private void ABSLookUp_KeyUp(object sender, KeyEventArgs e)
@@ -877,15 +877,15 @@ namespace LorveNia
 				if (upEnabled && !this.bIsAdding && !this.bIsEditing)
 				{
 					this.ShowReferencedRecord();
-					this.uqh = true;
+					this.bChanged = true;
 				}
 			}
-			this.uqb = true;
+			this.bInputTouched = true;
 		}
 
 		private void ABTransDate_Enter(object sender, EventArgs e)
 		{
-			this.uqb = true;
+			this.bInputTouched = true;
 		}
 
 		private void ABTxtRemarks_KeyUp(object sender, KeyEventArgs e)
@@ -906,7 +906,7 @@ namespace LorveNia
 
 		private void ABTransDate_MouseDown(object sender, MouseEventArgs e)
 		{
-			this.uqb = true;
+			this.bInputTouched = true;
 		}
 	}
 }

@@ -62,7 +62,7 @@ namespace LorveNia
 			upi = string.Empty;
 			upp = string.Empty;
 			ups = string.Empty;
-			uqh = false;
+			bChanged = false;
 			upz = false;
 		}
 

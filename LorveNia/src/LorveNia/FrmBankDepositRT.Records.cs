@@ -271,7 +271,7 @@ namespace LorveNia
                 return;
             }
             this.upv = false;
-            this.uqb = false;
+            this.bInputTouched = false;
             this.BackColor = this.uqp;
             switch (FrmMain.pToolBar)
             {
@@ -473,7 +473,7 @@ namespace LorveNia
                 return;
             }
             this.SetGridEnabled(true);
-            this.uqh = false;
+            this.bChanged = false;
             this.upz = true;
             this.bIsEditing = true;
             this.upf = this.BindingContext[this.uow].Position;
@@ -491,7 +491,7 @@ namespace LorveNia
             // reload over the blank entry.
             this.uqa = false;
             this.upx = false;
-            this.uqh = true;
+            this.bChanged = true;
             this.bIsAdding = true;
             this.upp = "";
             this.uov.Table.Clear();
@@ -529,7 +529,7 @@ namespace LorveNia
         /// </summary>
         private void RestoreRecordData()
         {
-            this.uqb = false;
+            this.bInputTouched = false;
             this.upz = false;
             this.urt.Select();
             if (this.bIsAdding)
@@ -567,8 +567,8 @@ namespace LorveNia
             this.uty.DataSource = this.uov;
             this.bIsAdding = false;
             this.bIsEditing = false;
-            this.uqh = false;
-            this.uqb = false;
+            this.bChanged = false;
+            this.bInputTouched = false;
             if (this.uow.Count > 0)
             {
                 this.SetGridEnabled(true);
@@ -609,7 +609,7 @@ namespace LorveNia
                 this.utz.Focus();
                 this.utz.SelectRow(this.utz.FocusedRowHandle);
                 this.BindingContext[this.uov].RemoveAt(this.BindingContext[this.uov].Position);
-                this.uqh = true;
+                this.bChanged = true;
                 this.upz = true;
                 this.CalculateTotalAmount();
                 this.utz.Focus();
@@ -705,8 +705,8 @@ namespace LorveNia
             this.uty.DataSource = this.uov;
             this.bIsAdding = false;
             this.bIsEditing = false;
-            this.uqh = false;
-            this.uqb = false;
+            this.bChanged = false;
+            this.bInputTouched = false;
             if (this.uow.Count > 0)
             {
                 this.SetGridEnabled(true);
@@ -738,7 +738,7 @@ namespace LorveNia
             }
             bool num1 = false;
             this.bTransactionOk = true;
-            this.uqh = false;
+            this.bChanged = false;
             this.upr = this.uso.SelectedValue.ToString();
             if (this.usr.SelectedIndex == -1)
             {
@@ -916,9 +916,9 @@ namespace LorveNia
                             }
                             this.bIsAdding = false;
                             this.bIsEditing = false;
-                            this.uqh = false;
+                            this.bChanged = false;
                             this.upz = true;
-                            this.uqb = false;
+                            this.bInputTouched = false;
                             this.urt.Select();
                             this.RefreshColor(this.uqo);
                         }

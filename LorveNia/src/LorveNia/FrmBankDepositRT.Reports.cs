@@ -139,7 +139,7 @@ namespace LorveNia
                 if (!(this.bIsAdding | this.bIsEditing))
                 {
                     ShowReferencedRecord();
-                    this.uqh = true;
+                    this.bChanged = true;
                 }
                 CalculateTotalAmount();
             }

@@ -430,7 +430,7 @@ namespace LorveNia
             if (!this.bIsAdding && !this.bIsEditing)
             {
                 this.ShowReferencedRecord();
-                this.uqh = true;
+                this.bChanged = true;
             }
         }
 
