@@ -55,9 +55,9 @@ namespace LorveNia
         }
         private void DocNo_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            // PromptSaveChanges runs only when adding or editing, tlm is set and tlr shows the user actually
+            // PromptSaveChanges runs only when adding or editing, tlm is set and bDocNoTouched shows the user actually
             // touched the field.
-            if ((bIsEditing | bIsAdding) & tlm & tlr)
+            if ((bIsEditing | bIsAdding) & tlm & bDocNoTouched)
             {
                 PromptSaveChanges();
             }
@@ -166,7 +166,7 @@ namespace LorveNia
         }
         /// <summary>
         /// On leaving the number field in add mode, the number is checked only until tll marks it
-        /// as claimed. tlr is reset so only real user input triggers DocNo_SelectedIndexChanged.
+        /// as claimed. bDocNoTouched is reset so only real user input triggers DocNo_SelectedIndexChanged.
         /// </summary>
         private void DocNo_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -179,15 +179,15 @@ namespace LorveNia
 
             }
 
-            tlr = false;
+            bDocNoTouched = false;
         }
         private void DocNo_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            tlr = true;
+            bDocNoTouched = true;
         }
         private void DocNo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            tlr = true;
+            bDocNoTouched = true;
         }
         /// <summary>
         /// Reformats the box with two decimals and group separators. Empty or non-numeric text
@@ -205,14 +205,14 @@ namespace LorveNia
 
         }
         /// <summary>
-        /// tlv is set by a keypress in ExchangeRate_KeyPress, so exchangeRate is read once after each edit. The parse must
+        /// bExchangeRateTyped is set by a keypress in ExchangeRate_KeyPress, so exchangeRate is read once after each edit. The parse must
         /// accept the formatted text, group separators included. Unreadable text keeps exchangeRate.
         /// </summary>
         private void ExchangeRate_Changed(object sender, System.EventArgs e)
         {
-            if ((bIsAdding | bIsEditing) & tlv)
+            if ((bIsAdding | bIsEditing) & bExchangeRateTyped)
             {
-                tlv = false;
+                bExchangeRateTyped = false;
                 TextBox te = (TextBox)sender;
                 double rate;
                 if (double.TryParse(te.Text, out rate)) exchangeRate = rate;
@@ -236,7 +236,7 @@ namespace LorveNia
 
             if (e.KeyChar != '\r')
             {
-                tlv = true;
+                bExchangeRateTyped = true;
             }
 
         }
@@ -336,7 +336,7 @@ namespace LorveNia
 
         }
         /// <summary>
-        /// Enter is turned into a Backspace to undo the newline it would insert. tls marks the
+        /// Enter is turned into a Backspace to undo the newline it would insert. bComboTouched marks the
         /// change as coming from the user.
         /// </summary>
         private void Combo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -346,13 +346,13 @@ namespace LorveNia
                 System.Windows.Forms.SendKeys.Send("{BACKSPACE}");
             }
 
-            tls = true;
+            bComboTouched = true;
         }
         private void Combo_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             if (!(bIsAdding | bIsEditing))
             {
-                if (tls)
+                if (bComboTouched)
                 {
                     { this.pAdd(); bChanged = true; };
                 }
@@ -362,7 +362,7 @@ namespace LorveNia
         }
         private void Combo_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            tls = true;
+            bComboTouched = true;
         }
         private void Date_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
@@ -397,19 +397,19 @@ namespace LorveNia
                 this.ProcessTabKey(true);
             }
 
-            tlu = true;
+            bCheckBoxTouched = true;
         }
         private void CheckBox_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            tlu = true;
+            bCheckBoxTouched = true;
         }
         /// <summary>
-        /// tlu is set by a click or key, so changes made by code only set bChanged and don't recompute
+        /// bCheckBoxTouched is set by a click or key, so changes made by code only set bChanged and don't recompute
         /// totals.
         /// </summary>
         private void CheckBox_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (!bIsAdding & !bIsEditing & tlu)
+            if (!bIsAdding & !bIsEditing & bCheckBoxTouched)
             {
                 { this.pAdd(); bChanged = true; };
             }
@@ -418,7 +418,7 @@ namespace LorveNia
                 bChanged = true;
             }
 
-            if (tlu)
+            if (bCheckBoxTouched)
             {
                 CalculateTotals();
             }
@@ -426,7 +426,7 @@ namespace LorveNia
         }
         private void AutoRef_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (!bIsAdding & !bIsEditing & tlu)
+            if (!bIsAdding & !bIsEditing & bCheckBoxTouched)
             {
                 { this.pAdd(); bChanged = true; };
             }
@@ -435,7 +435,7 @@ namespace LorveNia
                 bChanged = true;
             }
 
-            if (tlu)
+            if (bCheckBoxTouched)
             {
                 if (chkAutoRef.Checked)
                 {

@@ -104,12 +104,12 @@ namespace LorveNia
 
         private void txe(object sender, EventArgs e)
         {
-            if (!bIsAdding && !bIsEditing && tls)
+            if (!bIsAdding && !bIsEditing && bComboTouched)
             {
                 pAdd();
                 bChanged = true;
             }
-            if (!tls)
+            if (!bComboTouched)
                 return;
             string temp = "";
             temp = tqf.SelectedValue.ToString();

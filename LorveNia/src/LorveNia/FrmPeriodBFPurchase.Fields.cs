@@ -82,6 +82,6 @@ namespace LorveNia
 		private int tmd { get { return intHeightPanel; } }
 		private string tmi, tmv, tmw = string.Empty, tmx = string.Empty, tmy = string.Empty;
 		// Mode and change flags: bIsAdding adding, bIsEditing editing, bChanged changed, bTransactionOk writes allowed, bHandlersActive handlers may act, the rest mark user input.
-		private bool bIsEditing, bIsAdding, tlj, tlk, tll, tlm, bTransactionOk, bHandlersActive, bChanged, tlq, tlr, tls, tlu, tlv, tlw, bDiscountPercentEntered, tly, tlz, tma, tuk, tun;
+		private bool bIsEditing, bIsAdding, tlj, tlk, tll, tlm, bTransactionOk, bHandlersActive, bChanged, tlq, bDocNoTouched, bComboTouched, bCheckBoxTouched, bExchangeRateTyped, tlw, bDiscountPercentEntered, tly, tlz, tma, tuk, tun;
 	}
 }

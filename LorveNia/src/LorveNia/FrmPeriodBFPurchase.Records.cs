@@ -128,8 +128,8 @@ namespace LorveNia
                         bChanged = false;
                         tlm = true;
                         tlq = false;
-                        tls = false;
-                        tlu = false;
+                        bComboTouched = false;
+                        bCheckBoxTouched = false;
                         bHandlersActive = true;
                         toc.Select();
                         RefreshToolbarColor(tkz);
@@ -281,9 +281,9 @@ namespace LorveNia
             bChanged = false;
             tlm = true;
             tlq = false;
-            tlr = false;
-            tls = false;
-            tlu = false;
+            bDocNoTouched = false;
+            bComboTouched = false;
+            bCheckBoxTouched = false;
             bHandlersActive = true;
             FormatAmountFields();
 
@@ -439,9 +439,9 @@ namespace LorveNia
         private void TabControl_Click(Object sender, EventArgs e)
         {
             tlq = false;
-            tlr = false;
-            tls = false;
-            tlu = false;
+            bDocNoTouched = false;
+            bComboTouched = false;
+            bCheckBoxTouched = false;
             switch (tnx.SelectedIndex)
             {
                 case 0:
@@ -492,7 +492,7 @@ namespace LorveNia
         {
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             tlq = false;
-            tlu = false;
+            bCheckBoxTouched = false;
             bChanged = false;
             Int32 position;
             position = BindingContext[toj].Position;

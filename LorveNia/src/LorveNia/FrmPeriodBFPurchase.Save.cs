@@ -221,9 +221,9 @@ namespace LorveNia
             bChanged = false;
             tlm = true;
             tlq = false;
-            tlr = false;
-            tls = false;
-            tlu = false;
+            bDocNoTouched = false;
+            bComboTouched = false;
+            bCheckBoxTouched = false;
 
             RefreshToolbarColor(tkz);
             SendKeys.Flush();
