@@ -447,12 +447,12 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// This is called while the form is closing. It asks whether to save, but only when alyq is
+        /// This is called while the form is closing. It asks whether to save, but only when bChanged is
         /// set, the bound list holds at least one row, and bIsNewRecord or bIsEditing marks a change.
         /// </summary>
         private void PromptSaveChanges()
         {
-            if (alyq)
+            if (bChanged)
             {
                 // An empty binding list skips the question completely, so nothing is saved or
                 // discarded.
@@ -485,7 +485,7 @@ namespace LorveNia
                 }
             }
 
-            // These flags are reset on every path, including when alyq is false or the list is
+            // These flags are reset on every path, including when bChanged is false or the list is
             // empty.
             bIsEditing = false;
 

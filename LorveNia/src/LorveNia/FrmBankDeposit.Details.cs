@@ -438,7 +438,7 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Outside the bIsNewRecord and bIsEditing modes, a cell edit only triggers amhp and sets alyq. In either
+		/// Outside the bIsNewRecord and bIsEditing modes, a cell edit only triggers CalculateTotal and sets bChanged. In either
 		/// mode it sets alyp, which DetailCell_Changed needs before it recalculates.
 		/// </summary>
 		private void DetailCell_Changing(object sender, EventArgs e)
@@ -446,7 +446,7 @@ namespace LorveNia
 			if (!this.bIsNewRecord && !this.bIsEditing)
 			{
 				this.CalculateTotal();
-				this.alyq = true;
+				this.bChanged = true;
 			}
 			this.alyp = true;
 		}
@@ -456,7 +456,7 @@ namespace LorveNia
 			if (!this.bIsNewRecord && !this.bIsEditing)
 			{
 				this.CalculateTotal();
-				this.alyq = true;
+				this.bChanged = true;
 			}
 		}
 
@@ -566,13 +566,13 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// alyq is cleared while totals are written back and restored on exit, so handlers that
-		/// check alyq do not recalculate again in the middle of this.
+		/// bChanged is cleared while totals are written back and restored on exit, so handlers that
+		/// check bChanged do not recalculate again in the middle of this.
 		/// </summary>
 		private void CalculateTotal()
 		{
-			bool recalculating = this.alyq;
-			this.alyq = false;
+			bool recalculating = this.bChanged;
+			this.bChanged = false;
 			int count = this.BindingContext[this.dvBankDetail].Count - 1;
 			double total = 0;
 			double amount = 0;
@@ -650,7 +650,7 @@ namespace LorveNia
 				this.dvBank[position][bv.axad(349401)] = total;
 			}
 			this.amfw.Text = total.ToString(bv.axad(18363));
-			this.alyq = recalculating;
+			this.bChanged = recalculating;
 		}
 
 		/// <summary>
@@ -659,8 +659,8 @@ namespace LorveNia
 		/// </summary>
 		private void CalculateNetAmount()
 		{
-			bool recalculating = this.alyq;
-			this.alyq = false;
+			bool recalculating = this.bChanged;
+			this.bChanged = false;
 			int count = this.BindingContext[this.dvBankDetail].Count - 1;
 			double total = 0;
 			double amount = 0;
@@ -787,7 +787,7 @@ namespace LorveNia
 			this.amaq.Text = vatAmount.ToString(bv.axad(18363));
 			this.ambn.Text = netAmount.ToString(bv.axad(18363));
 			this.amcb.Text = discount.ToString(bv.axad(18363));
-			this.alyq = recalculating;
+			this.bChanged = recalculating;
 		}
 
 		private void CheckBox_KeyPress(object sender, KeyPressEventArgs e)

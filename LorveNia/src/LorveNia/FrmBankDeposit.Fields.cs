@@ -222,7 +222,7 @@ namespace LorveNia
 		private DataView dmcurrency = new DataView();
 		private OdbcCommand alvx = new OdbcCommand();
 		private string alxj;
-		private bool alyq;
+		private bool bChanged;
 		private OdbcCommand cmdInsertCashCheque = new OdbcCommand();
 		private DateTimePicker amaf = new DateTimePicker();
 		private ArrayList alzd = new ArrayList();
@@ -257,7 +257,7 @@ namespace LorveNia
 		private GridView gvDetail => gridViewEntry;
 		private Label ambg = new Label();
 		private OdbcDataReader alwt;
-		private string alxk;
+		private string acceptedNumber;
 		private OdbcCommand alvu = new OdbcCommand();
 		private OdbcCommand alvs = new OdbcCommand();
 		private OdbcCommand alwo = new OdbcCommand();

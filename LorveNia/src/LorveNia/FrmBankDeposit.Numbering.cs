@@ -29,7 +29,7 @@ namespace LorveNia
                 }
             }
 
-            this.alyq = true;
+            this.bChanged = true;
         }
         /// <summary>
         /// Colocar las cuentas de banco segun el tipo de transaccion
@@ -118,7 +118,7 @@ namespace LorveNia
                 {
                     this.SaveRecord();
                 }
-                this.alyq = true;
+                this.bChanged = true;
                 // GetNewNumber is called twice with the same key. Only the second result is shown
                 // in amao, so any side effect of the first call happens once more than the
                 // displayed number suggests.
@@ -424,7 +424,7 @@ namespace LorveNia
                 if (!((e.KeyChar == '\r') | (e.KeyChar == ((char)27))))
                 {
                     SaveRecord();
-                    this.alyq = true;
+                    this.bChanged = true;
                 }
             }
         }
@@ -440,7 +440,7 @@ namespace LorveNia
             if (blnCh1 | blnCh3)
             {
                 SaveRecord();
-                this.alyq = true;
+                this.bChanged = true;
                 return;
             }
 
@@ -469,7 +469,7 @@ namespace LorveNia
             if (blnCh1 & blnCh3)
             {
                 SaveRecord();
-                this.alyq = true;
+                this.bChanged = true;
                 return;
             }
 

@@ -145,9 +145,9 @@ namespace LorveNia
             {
                 char _Downs = e.KeyChar;
 
-                // While bIsNewRecord is set, once alxk holds an accepted number any key but Enter is
+                // While bIsNewRecord is set, once acceptedNumber holds an accepted number any key but Enter is
                 // swallowed, so the saved number cannot be edited.
-                if (_Downs != (char)Keys.Enter && !string.IsNullOrEmpty(alxk))
+                if (_Downs != (char)Keys.Enter && !string.IsNullOrEmpty(acceptedNumber))
                 {
                     amae.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
                     e.Handled = true;
@@ -299,7 +299,7 @@ namespace LorveNia
 
         private void NewDocument()
         {
-            // Nothing is done when dvBank is empty. amhp runs only outside the bIsNewRecord and bIsEditing modes.
+            // Nothing is done when dvBank is empty. CalculateTotal runs only outside the bIsNewRecord and bIsEditing modes.
             if (dvBank.Count > 0)
             {
                 if (!bIsNewRecord && !bIsEditing)
@@ -307,7 +307,7 @@ namespace LorveNia
                     CalculateTotal();
                 }
 
-                alyq = true;
+                bChanged = true;
 
                 string pszNewNumber = "";
                 // The number comes from the department series when department numbering is on,
@@ -379,11 +379,11 @@ namespace LorveNia
 
             if (!bTemp)
             {
-                // alxk is set once per document, so repeated leaves after a successful check do
+                // acceptedNumber is set once per document, so repeated leaves after a successful check do
                 // not rewrite the row or save the last number again.
-                if (string.IsNullOrEmpty(alxk))
+                if (string.IsNullOrEmpty(acceptedNumber))
                 {
-                    alxk = pszNewFormCount;
+                    acceptedNumber = pszNewFormCount;
 
                     int nPosition = this.BindingContext[dvBank].Position;
                     dvBank[nPosition][bv.axad(42904)] = pszNewFormCount;
@@ -402,11 +402,11 @@ namespace LorveNia
                     dvBank[nPosition][bv.axad(344711)] = alxy;
                     ShowTitleOnTab();
 
-                    // EndEdit commits the row before alyb is taken from alxk and the last number
+                    // EndEdit commits the row before alyb is taken from acceptedNumber and the last number
                     // is saved, so the stored number and the row agree.
                     dvBank[nPosition].EndEdit();
 
-                    alyb = alxk;
+                    alyb = acceptedNumber;
 
                     // Save Last Number
                     if (alxf == 1)
@@ -442,12 +442,12 @@ namespace LorveNia
             alxz = amae.AddNumber(alxz);
             buttonEditDocNo.Text = alxz;
 
-            alxk = string.Empty;
+            acceptedNumber = string.Empty;
         }
 
         /// <summary>
         /// Same check as FilterDocNo without trimming to 15 characters or filling the extra
-        /// columns; returns false when the number already exists, and clears alxk so the number is
+        /// columns; returns false when the number already exists, and clears acceptedNumber so the number is
         /// checked again.
         /// </summary>
         private bool ValDocNo()
@@ -467,9 +467,9 @@ namespace LorveNia
 
             if (!bEqValue)
             {
-                if (string.IsNullOrEmpty(alxk))
+                if (string.IsNullOrEmpty(acceptedNumber))
                 {
-                    alxk = pszFormTitle;
+                    acceptedNumber = pszFormTitle;
 
                     int nPosition = this.BindingContext[dvBank].Position;
                     dvBank[nPosition][bv.axad(42904)] = pszFormTitle;
@@ -491,7 +491,7 @@ namespace LorveNia
             amae.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
             buttonEditDocNo.Select();
 
-            alxk = string.Empty;
+            acceptedNumber = string.Empty;
 
             return false;
         }
