@@ -119,14 +119,14 @@ namespace LorveNia
 		private TextBox tVendor_NameTxt = new TextBox(), tVendor_PayingByNameTxt = new TextBox(), tVendor_ProsesByTxt = new TextBox(), tVendor_RemarkTxt = new TextBox();
 		private TextBox tVendor_TaxNumberTxt = new TextBox(), tVendor_TelNumber2Txt = new TextBox(), tVendor_TelNumberTxt = new TextBox();
 		private ToolTip aomw = new ToolTip();
-		private bool bIsEditing, bIsAdding, bTransactionOk, aonb, aonc, aond, aone, aonf, aong, aonh, aoni, aonj;
+		private bool bIsEditing, bIsAdding, bTransactionOk, aonb, aonc, bInAddNew, aone, aonf, aong, aonh, aoni, aonj;
 		private bool aonk, aonl, aonm, aonn, aono, aonp, aonq, aoyu, aoyv, is_Changed;
 		// The add flag, which the combo and text handlers read.
 		private bool is_Adding { get => bIsAdding; set => bIsAdding = value; }
 		private bool is_Editing { get => bIsEditing; set => bIsEditing = value; }
 		private bool is_Loaded, is_SizeEnabled, mouseDown;
 		private dsCommon aopn = new dsCommon();
-		private int alControlsSize, aonr, aons, aont, aonu, fFontSize;
+		private int alControlsSize, aonr, aons, positionBeforeAdd, newRowPosition, fFontSize;
 		private string assignedCode, aonw;
 		private GeneralPurpose FuncProc { get { return aopo; } }
 		private GridViewFilterHelperCus aomx;

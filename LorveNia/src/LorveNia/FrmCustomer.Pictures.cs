@@ -740,7 +740,7 @@ namespace LorveNia
                         // back to it.
                         this.aonw = this.assignedCode;
                         this.aopo.SaveLastNumber("Customer", str);
-                        this.aond = true;
+                        this.bInAddNew = true;
                         // A new customer starts with its two check boxes set from the
                         // FrmMain.pbIsDebtor and FrmMain.pbIsCreditor values.
                         this.checkBox1.Checked = FrmMain.pbIsDebtor;
@@ -752,9 +752,9 @@ namespace LorveNia
                     this.aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
                     this.aoyp.Select();
                     this.assignedCode = string.Empty;
-                    // On a duplicate code, the row at aonu is removed and the mode flags are reset
+                    // On a duplicate code, the row at newRowPosition is removed and the mode flags are reset
                     // before RefreshColor runs with browseToolbarState.
-                    this.BindingContext[this.dvCustomer].RemoveAt(this.aonu);
+                    this.BindingContext[this.dvCustomer].RemoveAt(this.newRowPosition);
                     this.bIsAdding = false;
                     this.bIsEditing = false;
                     this.aonc = false;
@@ -772,10 +772,10 @@ namespace LorveNia
 
         private void Code_Validating(object sender, CancelEventArgs e)
         {
-            // While bIsAdding is set and aond is not, leaving the code box assigns a new code.
+            // While bIsAdding is set and bInAddNew is not, leaving the code box assigns a new code.
             // Otherwise, unless aonp is set, the typed text is used to look up and jump to an
             // existing record.
-            if (this.bIsAdding && !this.aond)
+            if (this.bIsAdding && !this.bInAddNew)
             {
                 this.AssignNewCode();
             }

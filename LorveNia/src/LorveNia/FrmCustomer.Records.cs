@@ -195,7 +195,7 @@ namespace LorveNia
                 }
                 if ((dvCustomer.Count > 0) && bIsAdding)
                 {
-                    this.BindingContext[dvCustomer].Position = aont;
+                    this.BindingContext[dvCustomer].Position = positionBeforeAdd;
                 }
             }
             else

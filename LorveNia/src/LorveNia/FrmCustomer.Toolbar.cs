@@ -461,18 +461,18 @@ namespace LorveNia {
         }
 
         /// <summary>
-        /// aont remembers the position before adding and aonu the new row's position. aond is true
+        /// positionBeforeAdd remembers the position before adding and newRowPosition the new row's position. bInAddNew is true
         /// only while AddNew runs, so binding events fired by AddNew can tell they came from it.
         /// </summary>
         private void Add() {
             bIsAdding = true;
-            aont = BindingContext[dvCustomer].Position;
-            aond = true;
+            positionBeforeAdd = BindingContext[dvCustomer].Position;
+            bInAddNew = true;
             aoyp.Select();
             BindingContext[dvCustomer].AddNew();
-            aond = false;
+            bInAddNew = false;
             aonc = true;
-            aonu = BindingContext[dvCustomer].Position;
+            newRowPosition = BindingContext[dvCustomer].Position;
             assignedCode = string.Empty;
             string lsNumber = aopo.GetNewNumber("CUST");
             aoyp.Select();
