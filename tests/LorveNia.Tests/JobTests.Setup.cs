@@ -369,7 +369,7 @@ namespace LorveNia.Tests
                     begin.Value = new DateTime(2030, 7, 1);
                     ((BarItem)Field(main, "rBBToolRestore")).PerformClick();
                     Application.DoEvents();
-                    shown = (DateTime)((DataView)Field(screen, "qxt")).Cast<DataRowView>().Single(r => r["YearPeriod"].ToString() == "T-Period")["DateStart"];
+                    shown = (DateTime)((DataView)Field(screen, "dvPeriodDetail")).Cast<DataRowView>().Single(r => r["YearPeriod"].ToString() == "T-Period")["DateStart"];
                 }
                 finally
                 {

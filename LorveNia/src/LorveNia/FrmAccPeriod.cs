@@ -34,7 +34,7 @@ namespace LorveNia
 
 		private System.Windows.Forms.DateTimePicker dtBeginDate;
 		private System.Windows.Forms.ComboBox cboPeriod;
-		private System.Data.DataView	qxt;
+		private System.Data.DataView	dvPeriodDetail;
 		private System.Windows.Forms.DateTimePicker dtEndDate;
 		private System.Data.Odbc.OdbcCommand odbcUpdateCommand1;
 		private System.Windows.Forms.Label label1;
@@ -89,7 +89,7 @@ namespace LorveNia
             helpProvider1.HelpNamespace = FrmMain.pszHelpFile;
             // Tracks the current row so HasChanges can tell a user's date edit from a change
             // caused by moving to another row.
-            this.BindingContext[qxt].PositionChanged += new EventHandler(FrmAccountBook_PositionChanged);
+            this.BindingContext[dvPeriodDetail].PositionChanged += new EventHandler(FrmAccountBook_PositionChanged);
 		}
 
 		#region Dispose
@@ -119,7 +119,7 @@ namespace LorveNia
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.qxt = new System.Data.DataView();
+            this.dvPeriodDetail = new System.Data.DataView();
             this.dsAccount1 = new LorveNia.dsAccount();
             this.dtEndDate = new System.Windows.Forms.DateTimePicker();
             this.cboPeriod = new System.Windows.Forms.ComboBox();
@@ -130,7 +130,7 @@ namespace LorveNia
             this.colYearPeriod = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDateEnd = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDateStart = new DevExpress.XtraGrid.Columns.GridColumn();
-            ((System.ComponentModel.ISupportInitialize)(this.qxt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dvPeriodDetail)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsAccount1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdPeriod)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdPeriodView)).BeginInit();
@@ -169,11 +169,11 @@ namespace LorveNia
             this.label1.Text = "label1";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // qxt
+            // dvPeriodDetail
             // 
-            this.qxt.AllowDelete = false;
-            this.qxt.AllowNew = false;
-            this.qxt.Table = this.dsAccount1.PeriodDetail;
+            this.dvPeriodDetail.AllowDelete = false;
+            this.dvPeriodDetail.AllowNew = false;
+            this.dvPeriodDetail.Table = this.dsAccount1.PeriodDetail;
             // 
             // dsAccount1
             // 
@@ -183,7 +183,7 @@ namespace LorveNia
             // 
             // dtEndDate
             // 
-            this.dtEndDate.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.qxt, "DateEnd", true));
+            this.dtEndDate.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dvPeriodDetail, "DateEnd", true));
             this.dtEndDate.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.dtEndDate.Location = new System.Drawing.Point(236, 82);
             this.dtEndDate.Name = "dtEndDate";
@@ -194,7 +194,7 @@ namespace LorveNia
             // 
             // cboPeriod
             // 
-            this.cboPeriod.DataSource = this.qxt;
+            this.cboPeriod.DataSource = this.dvPeriodDetail;
             this.cboPeriod.DisplayMember = "YearPeriod";
             this.cboPeriod.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.cboPeriod.Location = new System.Drawing.Point(236, 19);
@@ -206,7 +206,7 @@ namespace LorveNia
             // 
             // dtBeginDate
             // 
-            this.dtBeginDate.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.qxt, "DateStart", true));
+            this.dtBeginDate.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.dvPeriodDetail, "DateStart", true));
             this.dtBeginDate.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.dtBeginDate.Location = new System.Drawing.Point(236, 50);
             this.dtBeginDate.Name = "dtBeginDate";
@@ -217,7 +217,7 @@ namespace LorveNia
             // 
             // grdPeriod
             // 
-            this.grdPeriod.DataSource = this.qxt;
+            this.grdPeriod.DataSource = this.dvPeriodDetail;
             this.grdPeriod.Location = new System.Drawing.Point(28, 131);
             this.grdPeriod.MainView = this.grdPeriodView;
             this.grdPeriod.Name = "grdPeriod";
@@ -297,7 +297,7 @@ namespace LorveNia
             this.BackColorChanged += new System.EventHandler(this.FrmAccountBook_BackColorChanged);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.FrmAccPeriod_Paint);
             this.Enter += new System.EventHandler(this.FrmAccPeriod_Activated);
-            ((System.ComponentModel.ISupportInitialize)(this.qxt)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dvPeriodDetail)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsAccount1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdPeriod)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdPeriodView)).EndInit();
@@ -373,7 +373,7 @@ namespace LorveNia
 			{
 				// flagNav is set only when a date has been changed, so opening edit mode from the
 				// toolbar without changing anything skips the prompt.
-				if (flagNav && this.BindingContext[qxt].Count != 0)
+				if (flagNav && this.BindingContext[dvPeriodDetail].Count != 0)
 				{
                     if (flagAddman)
                     {
@@ -517,7 +517,7 @@ namespace LorveNia
             string strTimeStampEdit = string.Empty;
             string as_account = string.Empty;
 
-            drvPeriod = (System.Data.DataRowView)this.BindingContext[qxt].Current;
+            drvPeriod = (System.Data.DataRowView)this.BindingContext[dvPeriodDetail].Current;
             drvPeriod.BeginEdit();
             if(FrmMain.ConnectionStd.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd.Open();
@@ -640,11 +640,11 @@ namespace LorveNia
             flagNav  = false;
             flagRestore = true;
 
-            this.BindingContext[qxt].CancelCurrentEdit();
+            this.BindingContext[dvPeriodDetail].CancelCurrentEdit();
 
             // RejectChanges returns the DataRow to its last accepted values, undoing edits already
             // pushed into the row as well as the pending binding edit.
-            qxt[this.BindingContext[qxt].Position].Row.RejectChanges();
+            dvPeriodDetail[this.BindingContext[dvPeriodDetail].Position].Row.RejectChanges();
             flagRestore = false;
             RefToolBar(oldtoolbar);
         }
@@ -686,7 +686,7 @@ namespace LorveNia
             // An edit starts only when a date changes on the row that is already current; date
             // changes caused by moving to another row, which update Position first, or by loading
             // or restoring, are ignored.
-            if (flagLoading == false && flagRestore == false && intCurrentRow == this.BindingContext[qxt].Position)
+            if (flagLoading == false && flagRestore == false && intCurrentRow == this.BindingContext[dvPeriodDetail].Position)
             {
                 if (flagAddman == false)
                     LoadEdit();
@@ -695,7 +695,7 @@ namespace LorveNia
         }
         private void FrmAccountBook_PositionChanged(object sender, System.EventArgs e)
         {
-            intCurrentRow = this.BindingContext[qxt].Position;
+            intCurrentRow = this.BindingContext[dvPeriodDetail].Position;
         }
 		#endregion Navigate
 
