@@ -32,7 +32,7 @@ namespace LorveNia.Tests
                     ((BarItem)Field(main, "bbiBankWithdrawalRT")).PerformClick();
                     Application.DoEvents();
                     Form screen = main.MdiChildren.Single();
-                    DataView headers = (DataView)Field(screen, "uow");
+                    DataView headers = (DataView)Field(screen, "dvHeader");
                     loaded = FrmMain.pTbrRefresh;
                     before = headers.Count;
                     ((BarItem)Field(main, "rBBToolAdd")).PerformClick();

@@ -281,11 +281,11 @@ namespace LorveNia
                 // one row. In every case bIsEditing is cleared and uqa is set on the way out.
                 if (bChanged)
                 {
-                    if (this.BindingContext[uov].Count != 0)
+                    if (this.BindingContext[dvDetail].Count != 0)
                     {
                         if (bIsAdding | bIsEditing)
                         {
-                            uqs = urq.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
+                            uqs = objGeneralPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
 
                             // Any answer other than No, Cancel included, stores the record. Only
                             // No clears upz.
@@ -410,7 +410,7 @@ namespace LorveNia
 		/// </summary>
 		private void Function_Closing(Object sender,System.ComponentModel.CancelEventArgs e)
 		{
-			urq.SaveFormState(this, iFormWidth, iFormHeight);
+			objGeneralPurpose.SaveFormState(this, iFormWidth, iFormHeight);
 			SaveRestoreGridLayout(true);
 			SaveData();
 
@@ -428,7 +428,7 @@ namespace LorveNia
 
         private void RefreshColor(LorveNiaEnum.RefreshToolbarText pszCallFrom) 
 		{
-            urq.RefreshColor(this, pszCallFrom, bv.axad(494287));
+            objGeneralPurpose.RefreshColor(this, pszCallFrom, bv.axad(494287));
 		}
         #endregion
 
@@ -447,7 +447,7 @@ namespace LorveNia
             uqe = false;
             bChanged = false;
 
-            intPosition = this.BindingContext[uow].Position;
+            intPosition = this.BindingContext[dvHeader].Position;
 
             if (intPosition == -1)
             {
@@ -468,21 +468,21 @@ namespace LorveNia
                 // A blank or non-numeric BankType leaves intBankIndex at 0. The combo then gets
                 // index -1, which means no selection. BankType is one-based: for example, "2"
                 // selects index 1.
-                intBankIndex = Int32.Parse(uow[intPosition]["BankType"].ToString().Trim());
+                intBankIndex = Int32.Parse(dvHeader[intPosition]["BankType"].ToString().Trim());
             }
             catch { }
             // Clearing the selection first makes the following assignment a change even when the
             // same index was already selected.
             comboBox12.SelectedIndex = -1;
             comboBox12.SelectedIndex = intBankIndex - 1;
-            upp = uow[intPosition]["Details"].ToString();
+            upp = dvHeader[intPosition]["Details"].ToString();
             try
             {
                 // If either date is null or not a DateTime, the cast throws. Neither picker is
                 // then updated from this row, and the first keeps the value it had, as does the
                 // second.
-                urr.Value = (DateTime)uow[intPosition][bv.axad(49763)];
-                usb.Value = (DateTime)uow[intPosition]["DOCDt1"];
+                urr.Value = (DateTime)dvHeader[intPosition][bv.axad(49763)];
+                usb.Value = (DateTime)dvHeader[intPosition]["DOCDt1"];
             }
             catch { }
             // The shared connection is opened only if it is closed, and it is closed again after
@@ -490,7 +490,7 @@ namespace LorveNia
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd.Open();
 
-            uod.Parameters[bv.axad(42904)].Value = uow[intPosition][bv.axad(42904)];
+            uod.Parameters[bv.axad(42904)].Value = dvHeader[intPosition][bv.axad(42904)];
             uot = uod.ExecuteReader();
             // If the reader returns several rows, usv shows the description from the last one.
             while (uot.Read())
@@ -518,7 +518,7 @@ namespace LorveNia
             catch { }
             FrmMain.ConnectionStd.Close();
 
-            int intRecord = this.BindingContext[uov].Count;
+            int intRecord = this.BindingContext[dvDetail].Count;
 
             if (intRecord > 0)
             {
@@ -526,8 +526,8 @@ namespace LorveNia
 
                 // AcceptChanges marks the loaded rows as unchanged, so the load itself does not
                 // count as an edit. The rows are then ordered by BankPaymentRTNo.
-                uov.Table.AcceptChanges();
-                uov.Sort = "BankPaymentRTNo";
+                dvDetail.Table.AcceptChanges();
+                dvDetail.Sort = "BankPaymentRTNo";
 
             }
 

@@ -99,11 +99,11 @@ namespace LorveNia
 		private System.Data.DataView dvGLTran;
 		private System.Data.DataView dvSOReport;
 		private DataRowView uoy;
-		private DataView uow = new DataView();
-		private DataView uov = new DataView();
+		private DataView dvHeader = new DataView();
+		private DataView dvDetail = new DataView();
 		private OdbcCommand uog = new OdbcCommand();
 		private OdbcCommand uoj = new OdbcCommand();
-		private GeneralPurpose urq = new GeneralPurpose();
+		private GeneralPurpose objGeneralPurpose = new GeneralPurpose();
 		private OdbcCommand uon = new OdbcCommand();
 		private OdbcCommand uom = new OdbcCommand();
 		private bool bIsAdding;

@@ -19,7 +19,7 @@ namespace LorveNia
 
 			// Index of the last row in the line-item list; -1 when there are no lines, which skips
 			// the loop and leaves both totals at zero.
-			int upCount = this.BindingContext[this.uov].Count - 1;
+			int upCount = this.BindingContext[this.dvDetail].Count - 1;
 
 			int II;
 			double dTotalLineAmount = 0.0;
@@ -37,7 +37,7 @@ namespace LorveNia
 					//Get Item Amount
 					try
 					{
-						dAmount = (double)this.uov[II][bv.axad(51048)];
+						dAmount = (double)this.dvDetail[II][bv.axad(51048)];
 					}
 					catch
 					{
@@ -45,14 +45,14 @@ namespace LorveNia
 						// an integer), it is reset to 0 and committed, so later passes read a
 						// valid value.
 						dAmount = 0.0;
-						this.uov[II][bv.axad(51048)] = 0;
-						this.uov[II].EndEdit();
+						this.dvDetail[II][bv.axad(51048)] = 0;
+						this.dvDetail[II].EndEdit();
 					}
 
 					//Get Due Amount
 					try
 					{
-						dDueAmount = (double)this.uov[II][bv.axad(18336)];
+						dDueAmount = (double)this.dvDetail[II][bv.axad(18336)];
 					}
 					catch
 					{
@@ -63,8 +63,8 @@ namespace LorveNia
 					if (dAmount > dDueAmount)
 					{
 						dAmount = dDueAmount;
-						this.uov[II][bv.axad(51048)] = dDueAmount;
-						this.uov[II].EndEdit();
+						this.dvDetail[II][bv.axad(51048)] = dDueAmount;
+						this.dvDetail[II].EndEdit();
 					}
 
 					//Get Unit Price
@@ -72,7 +72,7 @@ namespace LorveNia
 					{
 						// When the cast fails, wUnitPrice keeps the previous line's value, or 0.0
 						// for the first line.
-						wUnitPrice = (double)this.uov[II][bv.axad(16723)];
+						wUnitPrice = (double)this.dvDetail[II][bv.axad(16723)];
 					}
 					catch
 					{
@@ -86,12 +86,12 @@ namespace LorveNia
 				}
 			}
 
-			int position = this.BindingContext[this.uow].Position;
+			int position = this.BindingContext[this.dvHeader].Position;
 			try
 			{
 				if (position != -1)
 				{
-					this.exchangeRate = (double)this.uow[position][bv.axad(16723)];
+					this.exchangeRate = (double)this.dvHeader[position][bv.axad(16723)];
 				}
 			}
 			catch
@@ -114,7 +114,7 @@ namespace LorveNia
 			// The header total is written back only when one of the two mode flags is set.
 			if (position != -1 && (this.bIsAdding || this.bIsEditing))
 			{
-				this.uow[position][bv.axad(18336)] = dTotalLineAmount;
+				this.dvHeader[position][bv.axad(18336)] = dTotalLineAmount;
 			}
 
 			this.bChanged = upSaved;
@@ -174,7 +174,7 @@ namespace LorveNia
 
 		private void AppxProcessOne()
 		{
-			int TotalLine = this.uow.Count;
+			int TotalLine = this.dvHeader.Count;
 			if (TotalLine <= 0)
 			{
 				return;
@@ -187,8 +187,8 @@ namespace LorveNia
 			this.bChanged = true;
 
 			// GetNewNumber is called twice; only the second result is shown in the number box.
-			this.urq.GetNewNumber(bv.axad(29778));
-			this.usa.Text = this.urq.GetNewNumber(bv.axad(29778));
+			this.objGeneralPurpose.GetNewNumber(bv.axad(29778));
+			this.usa.Text = this.objGeneralPurpose.GetNewNumber(bv.axad(29778));
 			this.usa.Refresh();
 		}
 
@@ -209,7 +209,7 @@ namespace LorveNia
 			{
 				// If there is no current header row or the amount is not a double, the voucher
 				// amount stays 0.
-				ABRunningBal = (double)this.uow[this.BindingContext[this.uow].Position][bv.axad(18336)];
+				ABRunningBal = (double)this.dvHeader[this.BindingContext[this.dvHeader].Position][bv.axad(18336)];
 			}
 			catch
 			{
@@ -254,7 +254,7 @@ namespace LorveNia
 			double ABRunningBal = 0.0;
 			try
 			{
-				ABRunningBal = (double)this.uow[this.BindingContext[this.uow].Position][bv.axad(18336)];
+				ABRunningBal = (double)this.dvHeader[this.BindingContext[this.dvHeader].Position][bv.axad(18336)];
 			}
 			catch
 			{
@@ -359,7 +359,7 @@ namespace LorveNia
 
 		private void AppxPrintReport()
 		{
-			if (this.uov.Count == 0 | this.usk.SelectedIndex == -1)
+			if (this.dvDetail.Count == 0 | this.usk.SelectedIndex == -1)
 			{
 				return;
 			}
@@ -375,15 +375,15 @@ namespace LorveNia
 
 				if (this.bIsPurchase)
 				{
-					this.urq.SaveLastReport(this.Text + bv.axad(64401), this.usk.Text);
+					this.objGeneralPurpose.SaveLastReport(this.Text + bv.axad(64401), this.usk.Text);
 				}
 				else
 				{
-					this.urq.SaveLastReport(this.Text + bv.axad(64404), this.usk.Text);
+					this.objGeneralPurpose.SaveLastReport(this.Text + bv.axad(64404), this.usk.Text);
 				}
 
 				this.uny = new RepAccount();
-				this.urq.CreateReport(this.uny, int.Parse(this.usk.SelectedValue.ToString()));
+				this.objGeneralPurpose.CreateReport(this.uny, int.Parse(this.usk.SelectedValue.ToString()));
 			}
 
 			// The report's Tag decides which dataset feeds it. Any unmatched tag falls through to
@@ -409,7 +409,7 @@ namespace LorveNia
 				this.uny.DataSource = this.dsPrint.BankR1;
 				// The report is created a second time after BankR1 is filled, and the data source
 				// is then assigned again.
-				this.urq.CreateReport(this.uny, int.Parse(this.usk.SelectedValue.ToString()));
+				this.objGeneralPurpose.CreateReport(this.uny, int.Parse(this.usk.SelectedValue.ToString()));
 				this.uny.DataSource = this.dsPrint.BankR1;
 			}
 			else if (this.uny.Tag.ToString() == bv.axad(651064))
@@ -458,11 +458,11 @@ namespace LorveNia
 			if (this.usn.Checked)
 			{
 				nFirst = 0;
-				nLast = this.uow.Count - 1;
+				nLast = this.dvHeader.Count - 1;
 			}
 			else
 			{
-				nLast = this.BindingContext[this.uow].Position;
+				nLast = this.BindingContext[this.dvHeader].Position;
 				nFirst = nLast;
 			}
 
@@ -474,18 +474,18 @@ namespace LorveNia
 			{
 				this.BindingContext[this.usm].AddNew();
 				int ABLine = this.BindingContext[this.usm].Position;
-				int nCustomer = this.dsCommon.Customer.DefaultView.Find(this.uow[T][bv.axad(18157)]);
-				this.usm[ABLine][bv.axad(42904)] = this.uow[T][bv.axad(42904)];
-				this.usm[ABLine][bv.axad(18157)] = this.uow[T][bv.axad(18157)];
-				this.usm[ABLine][bv.axad(49763)] = this.uow[T][bv.axad(49763)];
-				this.usm[ABLine][bv.axad(50144)] = this.uow[T][bv.axad(50144)];
-				this.usm[ABLine][bv.axad(50154)] = this.uow[T][bv.axad(50154)];
-				this.usm[ABLine][bv.axad(349242)] = this.uow[T][bv.axad(349242)];
-				this.usm[ABLine][bv.axad(349232)] = this.uow[T][bv.axad(349232)];
-				this.usm[ABLine][bv.axad(349199)] = this.uow[T][bv.axad(349199)];
-				this.usm[ABLine][bv.axad(336603)] = this.uow[T][bv.axad(336603)];
+				int nCustomer = this.dsCommon.Customer.DefaultView.Find(this.dvHeader[T][bv.axad(18157)]);
+				this.usm[ABLine][bv.axad(42904)] = this.dvHeader[T][bv.axad(42904)];
+				this.usm[ABLine][bv.axad(18157)] = this.dvHeader[T][bv.axad(18157)];
+				this.usm[ABLine][bv.axad(49763)] = this.dvHeader[T][bv.axad(49763)];
+				this.usm[ABLine][bv.axad(50144)] = this.dvHeader[T][bv.axad(50144)];
+				this.usm[ABLine][bv.axad(50154)] = this.dvHeader[T][bv.axad(50154)];
+				this.usm[ABLine][bv.axad(349242)] = this.dvHeader[T][bv.axad(349242)];
+				this.usm[ABLine][bv.axad(349232)] = this.dvHeader[T][bv.axad(349232)];
+				this.usm[ABLine][bv.axad(349199)] = this.dvHeader[T][bv.axad(349199)];
+				this.usm[ABLine][bv.axad(336603)] = this.dvHeader[T][bv.axad(336603)];
 
-				int nBank = this.ush.Find(this.uow[T][bv.axad(113444)]);
+				int nBank = this.ush.Find(this.dvHeader[T][bv.axad(113444)]);
 				if (nBank != -1)
 				{
 					this.usm[ABLine][bv.axad(113444)] = this.ush[nBank][bv.axad(4525)];
@@ -494,19 +494,19 @@ namespace LorveNia
 				double ABAmount;
 				try
 				{
-					ABAmount = (double)this.uow[T][bv.axad(18336)];
+					ABAmount = (double)this.dvHeader[T][bv.axad(18336)];
 				}
 				catch
 				{
 					ABAmount = 0.0;
 				}
 				this.usm[ABLine][bv.axad(349656)] = ABAmount.ToString(bv.axad(18363));
-				this.usm[ABLine][bv.axad(97943)] = this.urq.StrNumber(ABAmount.ToString());
+				this.usm[ABLine][bv.axad(97943)] = this.objGeneralPurpose.StrNumber(ABAmount.ToString());
 
 				double ABOffset;
 				try
 				{
-					ABOffset = (double)this.uow[T][bv.axad(349288)];
+					ABOffset = (double)this.dvHeader[T][bv.axad(349288)];
 				}
 				catch
 				{
@@ -516,7 +516,7 @@ namespace LorveNia
 				double ABCharges;
 				try
 				{
-					ABCharges = (double)this.uow[T][bv.axad(349401)];
+					ABCharges = (double)this.dvHeader[T][bv.axad(349401)];
 				}
 				catch
 				{
@@ -531,7 +531,7 @@ namespace LorveNia
 					this.usm[ABLine][bv.axad(349401)] = ABCharges.ToString(bv.axad(18363));
 					this.usm[ABLine][bv.axad(63532)] = ABCharges.ToString(bv.axad(18363));
 					this.usm[ABLine][bv.axad(349439)] = ABOffset.ToString(bv.axad(18363));
-					this.usm[ABLine][bv.axad(349287)] = this.urq.StrNumber(ABOffset.ToString());
+					this.usm[ABLine][bv.axad(349287)] = this.objGeneralPurpose.StrNumber(ABOffset.ToString());
 				}
 
 				if (nCustomer != -1)
@@ -637,15 +637,15 @@ namespace LorveNia
 			}
 
 			Ow = 1;
-			Qw = this.BindingContext[this.uow].Position;
+			Qw = this.BindingContext[this.dvHeader].Position;
 			P = this.BindingContext[this.dvBankSetup].Position;
 			this.BindingContext[this.uta].AddNew();
 			ABLine = this.BindingContext[this.uta].Position;
-			this.uta[ABLine][bv.axad(18031)] = this.uow[Qw][bv.axad(42904)];
-			this.uta[ABLine][bv.axad(18471)] = this.uow[Qw][bv.axad(49763)];
-			this.uta[ABLine][bv.axad(32867)] = this.uow[Qw][bv.axad(42904)];
-			this.uta[ABLine][bv.axad(36810)] = this.uow[Qw][bv.axad(49763)];
-			this.uta[ABLine][bv.axad(18157)] = this.uow[Qw][bv.axad(18157)];
+			this.uta[ABLine][bv.axad(18031)] = this.dvHeader[Qw][bv.axad(42904)];
+			this.uta[ABLine][bv.axad(18471)] = this.dvHeader[Qw][bv.axad(49763)];
+			this.uta[ABLine][bv.axad(32867)] = this.dvHeader[Qw][bv.axad(42904)];
+			this.uta[ABLine][bv.axad(36810)] = this.dvHeader[Qw][bv.axad(49763)];
+			this.uta[ABLine][bv.axad(18157)] = this.dvHeader[Qw][bv.axad(18157)];
 			this.uta[ABLine][bv.axad(18436)] = this.dvBankSetup[P][bv.axad(64258)];
 			this.uta[ABLine][bv.axad(97896)] = this.dvBankSetup[P][bv.axad(64318)];
 			this.uta[ABLine][bv.axad(97822)] = this.dvBankSetup[P][bv.axad(64290)];
@@ -653,19 +653,19 @@ namespace LorveNia
 			this.uta[ABLine][bv.axad(107118)] = this.dvBankSetup[P][bv.axad(64464)];
 
 			ORow = 1;
-			for (int gn = 0; gn < this.uov.Count; gn++)
+			for (int gn = 0; gn < this.dvDetail.Count; gn++)
 			{
 				string ABColumn = bv.axad(4542) + ORow.ToString();
 				string ABCustCode = bv.axad(4525) + ORow.ToString();
 				string ABAmountColumn = bv.axad(18336) + ORow.ToString();
 				string ABLineColumn = bv.axad(58821) + ORow.ToString();
 
-				this.uta[ABLine][ABColumn] = this.uov[gn][bv.axad(49854)];
-				this.uta[ABLine][ABCustCode] = this.uov[gn][bv.axad(4525)];
+				this.uta[ABLine][ABColumn] = this.dvDetail[gn][bv.axad(49854)];
+				this.uta[ABLine][ABCustCode] = this.dvDetail[gn][bv.axad(4525)];
 
 				try
 				{
-					ABAmount = (double)this.uov[gn][bv.axad(18336)];
+					ABAmount = (double)this.dvDetail[gn][bv.axad(18336)];
 				}
 				catch
 				{
@@ -679,7 +679,7 @@ namespace LorveNia
 
 			try
 			{
-				pe = (double)this.uow[Qw][bv.axad(17172)];
+				pe = (double)this.dvHeader[Qw][bv.axad(17172)];
 			}
 			catch
 			{
@@ -687,14 +687,14 @@ namespace LorveNia
 
 			try
 			{
-				ABAmount = (double)this.uow[Qw][bv.axad(18336)];
-				ABAmount += (double)this.uow[Qw][bv.axad(349288)];
+				ABAmount = (double)this.dvHeader[Qw][bv.axad(18336)];
+				ABAmount += (double)this.dvHeader[Qw][bv.axad(349288)];
 			}
 			catch
 			{
 			}
 
-			this.uta[ABLine][bv.axad(33326)] = this.uow[Qw][bv.axad(17172)];
+			this.uta[ABLine][bv.axad(33326)] = this.dvHeader[Qw][bv.axad(17172)];
 			this.uta[ABLine][bv.axad(57317)] = 0;
 			// The balance column is the header amount plus its offset, minus the value read into
 			// pe. If any cast fails, the earlier partial values stay in place.
@@ -702,7 +702,7 @@ namespace LorveNia
 			this.uta[ABLine][bv.axad(58458)] = ABLineTotal;
 			this.uta[ABLine][bv.axad(18120)] = ABAmount;
 			this.uta[ABLine][bv.axad(58857)] = Ow;
-			this.uta[ABLine][bv.axad(58461)] = this.urq.StrNumber(ABAmount.ToString());
+			this.uta[ABLine][bv.axad(58461)] = this.objGeneralPurpose.StrNumber(ABAmount.ToString());
 
 			try
 			{
@@ -725,11 +725,11 @@ namespace LorveNia
 
 			if (this.bIsPurchase)
 			{
-				ABTemp = this.urq.GetLastReport(this.Text + bv.axad(64401));
+				ABTemp = this.objGeneralPurpose.GetLastReport(this.Text + bv.axad(64401));
 			}
 			else
 			{
-				ABTemp = this.urq.GetLastReport(this.Text + bv.axad(64404));
+				ABTemp = this.objGeneralPurpose.GetLastReport(this.Text + bv.axad(64404));
 			}
 
 			// The last saved report is reselected by name; if it is not found, the first entry is
@@ -843,7 +843,7 @@ namespace LorveNia
 
 		private void SetInfo(object value)
 		{
-			if (this.uow.Count <= 0)
+			if (this.dvHeader.Count <= 0)
 			{
 				return;
 			}

@@ -18,8 +18,8 @@ namespace LorveNia
 			BankDepositHelp = new HelpProvider();
 			tbcBankDeposit = TabControl1;
 			cboType = urt;
-			uow.Table = dsCommon.Bank;
-			uov.Table = dsCommon.BankDetail;
+			dvHeader.Table = dsCommon.Bank;
+			dvDetail.Table = dsCommon.BankDetail;
 			ush.Table = dsCommon.TaxTable;
 			ust.Table = dsCommon.MiscTable;
 			usx.Table = new DataTable("LedgerLine");
@@ -35,9 +35,9 @@ namespace LorveNia
 				list.ValueMember = "Code";
 			}
 			// The number combo lists the loaded entries by their number (the Load's query gives BDDT_Number as Ref1, selects
-			// index 0 to show the first entry, and FrmBankDepositRT_Click shows the entry at uow's position).
+			// index 0 to show the first entry, and FrmBankDepositRT_Click shows the entry at dvHeader's position).
 			urt.DisplayMember = LorveNiaRes.LorveNiaRes.COL_REF1;
-			urt.DataSource = uow;
+			urt.DataSource = dvHeader;
 
 			ContextMenuStrip menu = new ContextMenuStrip();
 			menu.Items.AddRange(new ToolStripItem[] { uul, uuj });

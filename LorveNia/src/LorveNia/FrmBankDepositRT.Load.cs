@@ -262,19 +262,19 @@ namespace LorveNia
 
             uqa = true;
             string pszInvoice = "";
-            // The reference of the first row in uow is taken as the record to show first. It is
-            // left empty when uow has no rows.
-            int iInv = uow.Count;
+            // The reference of the first row in dvHeader is taken as the record to show first. It is
+            // left empty when dvHeader has no rows.
+            int iInv = dvHeader.Count;
             if (iInv > 0)
             {
-                pszInvoice = uow[0].Row[LorveNiaRes.LorveNiaRes.COL_REF1].ToString().Trim();
+                pszInvoice = dvHeader[0].Row[LorveNiaRes.LorveNiaRes.COL_REF1].ToString().Trim();
             }
 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 
             // When there are no records, the form is cleared and its controls are disabled instead
             // of retrieving a record.
-            if (uow.Count > 0)
+            if (dvHeader.Count > 0)
             {
                 //Load the header combo box tag and select the latest record
                 urt.SelectedIndex = 0;
@@ -301,7 +301,7 @@ namespace LorveNia
             // Add the SizeChanged Event Handler
             this.SizeChanged += new EventHandler(FrmBankDepositRT_SizeChanged);
 
-            urq.GetFormState(this);
+            objGeneralPurpose.GetFormState(this);
 
             LoadFormThemeFont(false);
             // When the main window is maximised, the resize handler is run by hand, because no
@@ -402,7 +402,7 @@ namespace LorveNia
             // adjusted to the new font.
             if (FrmMain.pbFontChange == true)
             {
-                urq.ControlsSizeSave(this, iFormWidth, iFormHeight);
+                objGeneralPurpose.ControlsSizeSave(this, iFormWidth, iFormHeight);
             }
         }
         #endregion

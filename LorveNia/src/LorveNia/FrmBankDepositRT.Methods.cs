@@ -33,8 +33,8 @@ namespace LorveNia
 			Button prev = new Button(), next = new Button();
 			prev.Text = "<"; next.Text = ">";
 			prev.Width = next.Width = 30;
-			prev.Click += (s, e) => { SaveData(); BindingContext[uow].Position--; };
-			next.Click += (s, e) => { SaveData(); BindingContext[uow].Position++; };
+			prev.Click += (s, e) => { SaveData(); BindingContext[dvHeader].Position--; };
+			next.Click += (s, e) => { SaveData(); BindingContext[dvHeader].Position++; };
 			pnlItems.Controls.Add(prev);
 			pnlItems.Controls.Add(next);
 			// Tagged with their places as ControlsSizeSave tags the others, so resizing places them too.
@@ -74,7 +74,7 @@ namespace LorveNia
 
 		private void LoadTaxGrid()
 		{
-			uty.DataSource = uov;
+			uty.DataSource = dvDetail;
 		}
 
 		/// <summary>Shows the amount columns with the program's number of decimals.</summary>
@@ -109,7 +109,7 @@ namespace LorveNia
 		/// <summary>Takes the detail rows of the record into the detail grid.</summary>
 		private void UpdateCheckDetailGV()
 		{
-			uty.DataSource = uov;
+			uty.DataSource = dvDetail;
 			utz.RefreshData();
 		}
 
@@ -137,7 +137,7 @@ namespace LorveNia
 		/// <summary>Sets the toolbar and the editors after a record is shown.</summary>
 		private void RefreshEditorsAndToolbar()
 		{
-			EnableControls(uow.Count > 0 || bIsAdding);
+			EnableControls(dvHeader.Count > 0 || bIsAdding);
 			RefreshToolbarButton();
 		}
 
@@ -151,9 +151,9 @@ namespace LorveNia
 		/// <summary>Writes the editors' values into the current header row before it is saved.</summary>
 		private void StoreHeaderValues()
 		{
-			int position = BindingContext[uow].Position;
+			int position = BindingContext[dvHeader].Position;
 			if (position < 0) return;
-			DataRowView row = uow[position];
+			DataRowView row = dvHeader[position];
 			row["BDDT_Number"] = urt.Text.Trim();
 			row["BDDT_DbDate"] = urr.Value;
 			row["BDDT_ChqDate"] = usb.Value.Date;
@@ -180,11 +180,11 @@ namespace LorveNia
 				clsDepositTransfer.psCurrencyAmount, clsDepositTransfer.psCurrencyCode })
 				if (!table.Columns.Contains(c)) table.Columns.Add(c, c == clsDepositTransfer.psAccountId || c == clsDepositTransfer.psCurrencyCode ? typeof(string) : typeof(double));
 			double total = 0;
-			for (int i = 0; i < uov.Count; i++)
+			for (int i = 0; i < dvDetail.Count; i++)
 			{
-				double amount = double.Parse(uov[i]["BDDT_Amount"].ToString());
+				double amount = double.Parse(dvDetail[i]["BDDT_Amount"].ToString());
 				total += amount;
-				AddLedgerLine(table, uov[i][clsDepositTransfer.psAccountId], deposit ? 0 : amount, deposit ? amount : 0);
+				AddLedgerLine(table, dvDetail[i][clsDepositTransfer.psAccountId], deposit ? 0 : amount, deposit ? amount : 0);
 			}
 			AddLedgerLine(table, glAccID_TranNoEdit.EditValue, deposit ? total : 0, deposit ? 0 : total);
 		}

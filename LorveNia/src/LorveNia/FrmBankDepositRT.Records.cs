@@ -23,14 +23,14 @@ namespace LorveNia
             string str = "";
             // The filter is cleared first so that Count and the removal loop below see every
             // detail row, not only the ones visible under an earlier filter.
-            this.uov.RowFilter = "";
+            this.dvDetail.RowFilter = "";
             if (position == -1)
             {
                 return;
             }
             // A new entry discards its detail rows outright. An edited entry removes them one by
             // one through the binding context, so the removals are tracked as changes.
-            if (this.uov.Count > 0)
+            if (this.dvDetail.Count > 0)
             {
                 if (this.bIsAdding)
                 {
@@ -42,9 +42,9 @@ namespace LorveNia
                     this.uqk = true;
                     // Removing from the end keeps the remaining indexes valid; going forward would
                     // skip every second row.
-                    for (int i = this.uov.Count - 1; i >= 0; i--)
+                    for (int i = this.dvDetail.Count - 1; i >= 0; i--)
                     {
-                        this.BindingContext[this.uov].RemoveAt(i);
+                        this.BindingContext[this.dvDetail].RemoveAt(i);
                     }
                 }
             }
@@ -110,25 +110,25 @@ namespace LorveNia
             FrmMain.ConnectionStd.Close();
             if (this.bIsAdding)
             {
-                this.uov.Table.GetChanges(DataRowState.Added);
+                this.dvDetail.Table.GetChanges(DataRowState.Added);
             }
             // The bank code editor follows the first detail row; with no rows it keeps its
             // previous value.
-            if (this.uov.Count > 0)
+            if (this.dvDetail.Count > 0)
             {
-                this.glAccID_TranNoEdit.EditValue = this.uov[0][clsDepositTransfer.psBankCode].ToString();
+                this.glAccID_TranNoEdit.EditValue = this.dvDetail[0][clsDepositTransfer.psBankCode].ToString();
             }
-            if (this.uov.Count > 0)
+            if (this.dvDetail.Count > 0)
             {
-                this.glAccID_TranNoEdit.EditValue = this.uov[0][clsDepositTransfer.psBankCode].ToString();
+                this.glAccID_TranNoEdit.EditValue = this.dvDetail[0][clsDepositTransfer.psBankCode].ToString();
             }
             int i2 = 0;
             // Each loaded row gets the primary key value copied into the CURRENCY_AMT column.
             // EndEdit commits it to the row straight away.
-            while (i2 < this.uov.Count)
+            while (i2 < this.dvDetail.Count)
             {
-                this.uov[i2][pelmedexEventExp.CURRENCY_AMT] = this.uov[i2][clsDepositTransfer.psPrimaryKeyName];
-                this.uov[i2].EndEdit();
+                this.dvDetail[i2][pelmedexEventExp.CURRENCY_AMT] = this.dvDetail[i2][clsDepositTransfer.psPrimaryKeyName];
+                this.dvDetail[i2].EndEdit();
                 i2++;
             }
         }
@@ -239,7 +239,7 @@ namespace LorveNia
             {
                 case 0:
                     {
-                        FrmMain.toolStripStatusLabel2.Text = string.Concat(FrmMain.pszRecord, "  :  ", this.uow.Count.ToString(FrmMain.pszNumberF));
+                        FrmMain.toolStripStatusLabel2.Text = string.Concat(FrmMain.pszRecord, "  :  ", this.dvHeader.Count.ToString(FrmMain.pszNumberF));
                         return;
                     }
                 case 1:
@@ -256,7 +256,7 @@ namespace LorveNia
 
         private void PaintTab(object sender, PaintEventArgs e)
         {
-            this.urq.PaintTab(sender, e);
+            this.objGeneralPurpose.PaintTab(sender, e);
         }
 
         /// <summary>
@@ -279,25 +279,25 @@ namespace LorveNia
                 case LorveNiaEnum.TableMovementText.MoveFirst:
                     {
                         this.SaveData();
-                        this.BindingContext[this.uow].Position = 0;
+                        this.BindingContext[this.dvHeader].Position = 0;
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.MovePrevious:
                     {
                         this.SaveData();
-                        this.BindingContext[this.uow].Position = this.BindingContext[this.uow].Position - 1;
+                        this.BindingContext[this.dvHeader].Position = this.BindingContext[this.dvHeader].Position - 1;
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.MoveNext:
                     {
                         this.SaveData();
-                        this.BindingContext[this.uow].Position = this.BindingContext[this.uow].Position + 1;
+                        this.BindingContext[this.dvHeader].Position = this.BindingContext[this.dvHeader].Position + 1;
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.MoveLast:
                     {
                         this.SaveData();
-                        this.BindingContext[this.uow].Position = this.BindingContext[this.uow].Count - 1;
+                        this.BindingContext[this.dvHeader].Position = this.BindingContext[this.dvHeader].Count - 1;
                         return;
                     }
                 // The pending detail edit is committed before a new entry starts. If that fails,
@@ -305,17 +305,17 @@ namespace LorveNia
                 case LorveNiaEnum.TableMovementText.RecordAdd:
                     {
                         this.SaveData();
-                        this.upe = this.BindingContext[this.uow].Position;
+                        this.upe = this.BindingContext[this.dvHeader].Position;
                         try
                         {
-                            this.BindingContext[this.uov].EndCurrentEdit();
+                            this.BindingContext[this.dvDetail].EndCurrentEdit();
                         }
                         catch (Exception exception)
                         {
                             MessageBox.Show(exception.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                             return;
                         }
-                        this.upf = this.BindingContext[this.uow].Position;
+                        this.upf = this.BindingContext[this.dvHeader].Position;
                         this.SetDefaultsAsAddNew();
                         this.RefreshToolbarButton();
                         return;
@@ -342,7 +342,7 @@ namespace LorveNia
                 // An empty header list has nothing to delete.
                 case LorveNiaEnum.TableMovementText.RecordDelete:
                     {
-                        if (this.uow.Count == 0)
+                        if (this.dvHeader.Count == 0)
                         {
                             return;
                         }
@@ -351,11 +351,11 @@ namespace LorveNia
                         // transactions are deleted.
                         if (this.bIsAdding | this.bIsEditing | !this.urt.Focused)
                         {
-                            this.uqs = this.urq.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record);
+                            this.uqs = this.objGeneralPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record);
                         }
                         else
                         {
-                            this.uqs = this.urq.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_set_transactions);
+                            this.uqs = this.objGeneralPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_set_transactions);
                         }
                         if (this.uqs == DialogResult.Yes)
                         {
@@ -388,7 +388,7 @@ namespace LorveNia
                         // Print and Preview share uwx; this flag is the only difference, true for
                         // print and false for preview.
                         this.uqj = true;
-                        if (this.uow.Count <= 0)
+                        if (this.dvHeader.Count <= 0)
                         {
                             return;
                         }
@@ -398,7 +398,7 @@ namespace LorveNia
                 case LorveNiaEnum.TableMovementText.Preview:
                     {
                         this.uqj = false;
-                        if (this.uow.Count <= 0)
+                        if (this.dvHeader.Count <= 0)
                         {
                             return;
                         }
@@ -423,7 +423,7 @@ namespace LorveNia
                         {
                             return;
                         }
-                        this.uqs = this.urq.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_report);
+                        this.uqs = this.objGeneralPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_report);
                         // Only this case breaks out of the switch, so it alone reaches the delete
                         // confirmation check after it.
                         break;
@@ -443,7 +443,7 @@ namespace LorveNia
                 return;
             }
             this.uqr = FrmMain.GetReportType(this.uqv, this.usk, "");
-            this.urq.DeleteReport(this.uqt, this.uqu, this.usk);
+            this.objGeneralPurpose.DeleteReport(this.uqt, this.uqu, this.usk);
         }
 
         /// <summary>
@@ -456,12 +456,12 @@ namespace LorveNia
             {
                 return;
             }
-            int num = this.uov.Count;
+            int num = this.dvDetail.Count;
             if (num == 0)
             {
-                GeneralPurpose generalPurpose = this.urq;
+                GeneralPurpose generalPurpose = this.objGeneralPurpose;
                 generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.No_record_found);
-                DialogResult dialogResult = this.urq.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new);
+                DialogResult dialogResult = this.objGeneralPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new);
                 if (dialogResult == DialogResult.Yes)
                 {
                     this.SetDefaultsAsAddNew();
@@ -476,7 +476,7 @@ namespace LorveNia
             this.bChanged = false;
             this.upz = true;
             this.bIsEditing = true;
-            this.upf = this.BindingContext[this.uow].Position;
+            this.upf = this.BindingContext[this.dvHeader].Position;
             this.RefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
@@ -494,20 +494,20 @@ namespace LorveNia
             this.bChanged = true;
             this.bIsAdding = true;
             this.upp = "";
-            this.uov.Table.Clear();
-            this.BindingContext[this.uov].AddNew();
+            this.dvDetail.Table.Clear();
+            this.BindingContext[this.dvDetail].AddNew();
             this.upi = string.Empty;
-            this.BindingContext[this.uov].EndCurrentEdit();
-            this.BindingContext[this.uow].AddNew();
-            this.upg = this.BindingContext[this.uow].Position;
+            this.BindingContext[this.dvDetail].EndCurrentEdit();
+            this.BindingContext[this.dvHeader].AddNew();
+            this.upg = this.BindingContext[this.dvHeader].Position;
             // The number series depends on upd; any value other than 1 uses the "DEP_RT" key.
             if (this.upd == 1)
             {
-                this.upq = this.urq.GetNewNumber(clsDepositTransfer.psEventType);
+                this.upq = this.objGeneralPurpose.GetNewNumber(clsDepositTransfer.psEventType);
             }
             else
             {
-                this.upq = this.urq.GetNewNumber("DEP_RT");
+                this.upq = this.objGeneralPurpose.GetNewNumber("DEP_RT");
             }
             this.urt.ResetText();
             this.urt.SelectedText = this.upq;
@@ -536,24 +536,24 @@ namespace LorveNia
             {
                 try
                 {
-                    this.BindingContext[this.uow].RemoveAt(this.BindingContext[this.uow].Position);
+                    this.BindingContext[this.dvHeader].RemoveAt(this.BindingContext[this.dvHeader].Position);
                 }
                 catch
                 {
                 }
             }
-            else if (this.uow.Count > 0)
+            else if (this.dvHeader.Count > 0)
             {
-                this.uow[this.BindingContext[this.uow].Position].Row.RejectChanges();
+                this.dvHeader[this.BindingContext[this.dvHeader].Position].Row.RejectChanges();
             }
             // The grid is detached while the detail table is cleared or reloaded and reattached
             // afterwards.
             this.uty.DataSource = null;
-            if (this.uow.Count == 0)
+            if (this.dvHeader.Count == 0)
             {
                 try
                 {
-                    this.uov.Table.Clear();
+                    this.dvDetail.Table.Clear();
                 }
                 catch
                 {
@@ -564,12 +564,12 @@ namespace LorveNia
             {
                 this.FrmBankDepositRT_Click(this.urt.Text);
             }
-            this.uty.DataSource = this.uov;
+            this.uty.DataSource = this.dvDetail;
             this.bIsAdding = false;
             this.bIsEditing = false;
             this.bChanged = false;
             this.bInputTouched = false;
-            if (this.uow.Count > 0)
+            if (this.dvHeader.Count > 0)
             {
                 this.SetGridEnabled(true);
             }
@@ -595,7 +595,7 @@ namespace LorveNia
             pbAddNewRecordMain = (this.bIsAdding | this.bIsEditing | !this.urt.Focused);
             if (pbAddNewRecordMain)
             {
-                if (this.BindingContext[this.uov].Count <= 0)
+                if (this.BindingContext[this.dvDetail].Count <= 0)
                 {
                     return;
                 }
@@ -608,12 +608,12 @@ namespace LorveNia
                 }
                 this.utz.Focus();
                 this.utz.SelectRow(this.utz.FocusedRowHandle);
-                this.BindingContext[this.uov].RemoveAt(this.BindingContext[this.uov].Position);
+                this.BindingContext[this.dvDetail].RemoveAt(this.BindingContext[this.dvDetail].Position);
                 this.bChanged = true;
                 this.upz = true;
                 this.CalculateTotalAmount();
                 this.utz.Focus();
-                if (this.BindingContext[this.uov].Count <= 0)
+                if (this.BindingContext[this.dvDetail].Count <= 0)
                 {
                     return;
                 }
@@ -621,7 +621,7 @@ namespace LorveNia
                 this.utz.CloseEditor();
                 return;
             }
-            int position = this.BindingContext[this.uow].Position;
+            int position = this.BindingContext[this.dvHeader].Position;
             if (position == -1)
             {
                 return;
@@ -640,7 +640,7 @@ namespace LorveNia
             odbcCommand.CommandText = string.Concat(new object[]
                 {
                     clsDepositTransfer.psSQLUpdateStatus, FrmMain.pszFalse,
-                    clsDepositTransfer.psSQLWherePrimaryKey, this.uow[position].Row[clsDepositTransfer.psPrimaryKeyName]
+                    clsDepositTransfer.psSQLWherePrimaryKey, this.dvHeader[position].Row[clsDepositTransfer.psPrimaryKeyName]
                 });
             try
             {
@@ -652,9 +652,9 @@ namespace LorveNia
             }
             // Each detail delete runs only while bTransactionOk is still true, so later lines are not sent
             // after a failure that cleared it.
-            for (int i = 0; i < this.uov.Count; i++)
+            for (int i = 0; i < this.dvDetail.Count; i++)
             {
-                this.uoo.Parameters[clsDepositTransfer.psPrimaryKeyName].Value = this.uov[i][clsDepositTransfer.psPrimaryKeyName];
+                this.uoo.Parameters[clsDepositTransfer.psPrimaryKeyName].Value = this.dvDetail[i][clsDepositTransfer.psPrimaryKeyName];
                 try
                 {
                     if (this.bTransactionOk)
@@ -685,13 +685,13 @@ namespace LorveNia
             {
                 return;
             }
-            this.BindingContext[this.uow].RemoveAt(position);
+            this.BindingContext[this.dvHeader].RemoveAt(position);
             this.uty.DataSource = null;
-            if (this.uow.Count == 0)
+            if (this.dvHeader.Count == 0)
             {
                 try
                 {
-                    this.uov.Table.Clear();
+                    this.dvDetail.Table.Clear();
                 }
                 catch
                 {
@@ -702,12 +702,12 @@ namespace LorveNia
             {
                 this.FrmBankDepositRT_Click(this.urt.Text);
             }
-            this.uty.DataSource = this.uov;
+            this.uty.DataSource = this.dvDetail;
             this.bIsAdding = false;
             this.bIsEditing = false;
             this.bChanged = false;
             this.bInputTouched = false;
-            if (this.uow.Count > 0)
+            if (this.dvHeader.Count > 0)
             {
                 this.SetGridEnabled(true);
             }
@@ -731,7 +731,7 @@ namespace LorveNia
             // last typed value would not be saved.
             this.utz.CloseEditor();
             this.utz.UpdateCurrentRow();
-            this.BindingContext[this.uow].EndCurrentEdit();
+            this.BindingContext[this.dvHeader].EndCurrentEdit();
             if (this.bIsAdding && !this.CheckNumber())
             {
                 return;
@@ -749,20 +749,20 @@ namespace LorveNia
             {
                 this.exchangeRate = 1;
             }
-            this.BindingContext[this.uow].EndCurrentEdit();
-            int position = this.BindingContext[this.uow].Position;
+            this.BindingContext[this.dvHeader].EndCurrentEdit();
+            int position = this.BindingContext[this.dvHeader].Position;
 
             // When nothing is chosen in the location list but it has items, the default location
             // is written into the row and used for the ledger lines.
             if (this.uug.SelectedIndex == -1 && this.uug.Items.Count > 0)
             {
-                this.uow[position][clsDepositTransfer.psLocationCode] = FrmMain.pszLocation;
-                this.uow[position].EndEdit();
+                this.dvHeader[position][clsDepositTransfer.psLocationCode] = FrmMain.pszLocation;
+                this.dvHeader[position].EndEdit();
                 this.uqm = FrmMain.pszLocation;
             }
             else
             {
-                this.uqm = this.uow[position][clsDepositTransfer.psLocationCode].ToString();
+                this.uqm = this.dvHeader[position][clsDepositTransfer.psLocationCode].ToString();
             }
             if (!this.CheckAccountExists())
             {
@@ -771,10 +771,10 @@ namespace LorveNia
             else
             {
                 this.StoreHeaderValues();
-                this.BindingContext[this.uov].EndCurrentEdit();
-                this.BindingContext[this.uow].EndCurrentEdit();
+                this.BindingContext[this.dvDetail].EndCurrentEdit();
+                this.BindingContext[this.dvHeader].EndCurrentEdit();
                 // An empty document number stops the save and restores the entry.
-                if (string.IsNullOrEmpty(this.uow[this.BindingContext[this.uow].Position][clsDepositTransfer.psPrimaryKeyNameChildOne].ToString().Trim()))
+                if (string.IsNullOrEmpty(this.dvHeader[this.BindingContext[this.dvHeader].Position][clsDepositTransfer.psPrimaryKeyNameChildOne].ToString().Trim()))
                 {
                     num1 = true;
                 }
@@ -782,7 +782,7 @@ namespace LorveNia
                 {
                     this.uqn = "";
                     this.uty.DataSource = null;
-                    if (this.uov.Count == 0)
+                    if (this.dvDetail.Count == 0)
                     {
                         num1 = true;
                     }
@@ -794,15 +794,15 @@ namespace LorveNia
                         // be saved.
                         if (this.bIsPurchase & this.comboBox12.SelectedIndex == 1)
                         {
-                            string lastNumber = this.urq.GetLastNumber(clsDepositTransfer.psLastNumberKey);
+                            string lastNumber = this.objGeneralPurpose.GetLastNumber(clsDepositTransfer.psLastNumberKey);
                             if (string.Compare(lastNumber, this.usa.Text) < 0)
                             {
-                                this.urq.SaveLastNumber(clsDepositTransfer.psLastNumberKey, this.usa.Text);
+                                this.objGeneralPurpose.SaveLastNumber(clsDepositTransfer.psLastNumberKey, this.usa.Text);
                             }
                         }
                         // The timestamp is taken before the transaction. It is written to the
                         // header row only after a successful commit.
-                        FrmMain.pdTimeStamp = this.urq.GetTimeStamp();
+                        FrmMain.pdTimeStamp = this.objGeneralPurpose.GetTimeStamp();
                         if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                         {
                             FrmMain.ConnectionStd.Open();
@@ -864,26 +864,26 @@ namespace LorveNia
                             try
                             {
                                 FrmMain.pTransaction.Commit();
-                                this.uow[this.BindingContext[this.uow].Position][clsDepositTransfer.psTimeStamp] = FrmMain.pdTimeStamp;
-                                this.uow[this.BindingContext[this.uow].Position].EndEdit();
+                                this.dvHeader[this.BindingContext[this.dvHeader].Position][clsDepositTransfer.psTimeStamp] = FrmMain.pdTimeStamp;
+                                this.dvHeader[this.BindingContext[this.dvHeader].Position].EndEdit();
                             }
                             catch (Exception exception)
                             {
                                 this.ShowError(exception.Message);
-                                this.uow[this.BindingContext[this.uow].Position].Row.RejectChanges();
+                                this.dvHeader[this.BindingContext[this.dvHeader].Position].Row.RejectChanges();
                             }
                         }
                         FrmMain.ConnectionStd.Close();
-                        this.uty.DataSource = this.uov;
+                        this.uty.DataSource = this.dvDetail;
                         if (this.bTransactionOk)
                         {
                             // After removing the row, the number combo follows whatever row the
                             // list moved to, if any.
                             if (this.usy.Checked)
                             {
-                                int num = this.BindingContext[this.uow].Position;
-                                this.BindingContext[this.uow].RemoveAt(num);
-                                num = this.BindingContext[this.uow].Position;
+                                int num = this.BindingContext[this.dvHeader].Position;
+                                this.BindingContext[this.dvHeader].RemoveAt(num);
+                                num = this.BindingContext[this.dvHeader].Position;
                                 if (num >= 0)
                                 {
                                     this.urt.SelectedIndex = num;
@@ -893,11 +893,11 @@ namespace LorveNia
                             {
                                 this.RemoveEmptyRows();
                             }
-                            if (this.uow.Count == 0)
+                            if (this.dvHeader.Count == 0)
                             {
                                 try
                                 {
-                                    this.uov.Table.Clear();
+                                    this.dvDetail.Table.Clear();
                                 }
                                 catch
                                 {
@@ -910,7 +910,7 @@ namespace LorveNia
                             {
                                 // The changes are accepted only after a successful commit, so a
                                 // later Restore does not undo the saved values.
-                                this.uow.Table.AcceptChanges();
+                                this.dvHeader.Table.AcceptChanges();
                                 this.FrmBankDepositRT_Click(this.urt.Text);
                                 this.RefreshEditorsAndToolbar();
                             }

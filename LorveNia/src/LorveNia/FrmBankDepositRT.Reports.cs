@@ -30,14 +30,14 @@ namespace LorveNia
             {
                 this.exchangeRate = 1;
                 if (!String.IsNullOrEmpty(curCode))
-                    this.urq.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Exchange_Rate);
+                    this.objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Exchange_Rate);
             }
             // Position is -1 when the bound list has no current row. The rate is then shown on
             // screen but not stored on any record.
-            if (this.BindingContext[this.uow].Position != -1)
+            if (this.BindingContext[this.dvHeader].Position != -1)
             {
-                this.uow[this.BindingContext[this.uow].Position]["ExchangeRate"] = this.exchangeRate;
-                this.uow[this.BindingContext[this.uow].Position]["CurCode"] = curCode;
+                this.dvHeader[this.BindingContext[this.dvHeader].Position]["ExchangeRate"] = this.exchangeRate;
+                this.dvHeader[this.BindingContext[this.dvHeader].Position]["CurCode"] = curCode;
             }
             this.TextBox1.Text = this.exchangeRate.ToString();
             this.TextBox1.Refresh();
@@ -95,14 +95,14 @@ namespace LorveNia
         {
             // This walks backwards because RemoveAt shifts later rows down. Going forwards would
             // skip the row that follows each removal.
-            for (int index = uov.Count - 1; index >= 0; index--)
+            for (int index = dvDetail.Count - 1; index >= 0; index--)
             {
-                string count = uov[index].Row["ECount"].ToString().Trim();
-                if (string.IsNullOrEmpty(count)) this.BindingContext[uov].RemoveAt(index);
+                string count = dvDetail[index].Row["ECount"].ToString().Trim();
+                if (string.IsNullOrEmpty(count)) this.BindingContext[dvDetail].RemoveAt(index);
             }
             // Accepting changes makes the dropped blank lines final, so they are not later seen as
             // pending deletes.
-            uov.Table.AcceptChanges();
+            dvDetail.Table.AcceptChanges();
         }
 
         private void ShowError(string message)
@@ -187,7 +187,7 @@ namespace LorveNia
                 if (this.bIsAdding && !string.IsNullOrEmpty(dialog.szNumber))
                 {
                     this.urt.ResetText();
-                    this.urt.SelectedText = this.urq.AddNumber(dialog.szNumber);
+                    this.urt.SelectedText = this.objGeneralPurpose.AddNumber(dialog.szNumber);
                 }
             }
         }
@@ -201,7 +201,7 @@ namespace LorveNia
         {
             Cursor.Current = Cursors.WaitCursor;
             ArrayList numbers = new ArrayList();
-            this.urq.GetMissingNumberGL(numbers, this.uph, this.upj);
+            this.objGeneralPurpose.GetMissingNumberGL(numbers, this.uph, this.upj);
             Cursor.Current = Cursors.Default;
             using (FrmLastNumber dialog = new FrmLastNumber())
             {
@@ -222,9 +222,9 @@ namespace LorveNia
         {
             if (FrmMain.pbFontChange)
             {
-                urq.ControlsSizeGet(this, this.iFormWidth, this.iFormHeight);
+                objGeneralPurpose.ControlsSizeGet(this, this.iFormWidth, this.iFormHeight);
                 int splitterTop = TermEntLabel29.Top + TermEntLabel29.Height;
-                urq.SetSplitterLocationS(splitterTop, utd);
+                objGeneralPurpose.SetSplitterLocationS(splitterTop, utd);
             }
             glAccID_TranNoEdit.Height = uug.Height;
             urt.Select(0, 0);
@@ -269,7 +269,7 @@ namespace LorveNia
             Cursor.Current = Cursors.WaitCursor;
             uny = new RepAccount();
             int reportId = int.Parse(usk.SelectedValue.ToString());
-            urq.CreateReport(uny, reportId);
+            objGeneralPurpose.CreateReport(uny, reportId);
             DataTable table;
             // The report's Tag picks its data shape. Each branch binds an empty clone of the
             // matching table so the designer sees the columns without live rows.
@@ -371,14 +371,14 @@ namespace LorveNia
             }
             // Entries are appended in a fixed order: DOCID first, then DOCIDEXC, then "0". The uqv
             // list records the source key of each entry at the same position as in uqt.
-            this.urq.SetComboBoxRep("DOCID", uqt);
+            this.objGeneralPurpose.SetComboBoxRep("DOCID", uqt);
             MiscTable item;
             for (int r = 0; r < uqt.Count; r++)
             {
                 item = (MiscTable)uqt[r];
                 uqv.Add(new MiscTable("DOCID", item.Description));
             }
-            this.urq.SetComboBoxRep("DOCIDEXC", uqu);
+            this.objGeneralPurpose.SetComboBoxRep("DOCIDEXC", uqu);
             for (int r = 0; r < uqu.Count; r++)
             {
                 item = (MiscTable)uqu[r];
@@ -387,7 +387,7 @@ namespace LorveNia
             }
             // The list is emptied so that only the "0" entries are read into it next.
             this.uqu.Clear();
-            this.urq.SetComboBoxRep("0", uqu);
+            this.objGeneralPurpose.SetComboBoxRep("0", uqu);
             int index = 0;
             while (index < this.uqu.Count)
             {
@@ -418,7 +418,7 @@ namespace LorveNia
                 this.uqu.Clear();
             }
 
-            this.urq.SetComboBoxRep("DOCID", uqt);
+            this.objGeneralPurpose.SetComboBoxRep("DOCID", uqt);
             MiscTable item;
             for (int r = 0; r < uqt.Count; r++)
             {
@@ -427,7 +427,7 @@ namespace LorveNia
             }
             // This is the same rebuild as above, except the second group comes from OPR instead of
             // DOCIDEXC and "0".
-            this.urq.SetComboBoxRep("OPR", uqu);
+            this.objGeneralPurpose.SetComboBoxRep("OPR", uqu);
             int index = 0;
             while (index < uqu.Count)
             {

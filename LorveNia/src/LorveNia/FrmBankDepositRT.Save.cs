@@ -11,7 +11,7 @@ namespace LorveNia
 
         private void InsertCurrentRow()
         {
-            this.uoy = (DataRowView) this.BindingContext[this.uow].Current;
+            this.uoy = (DataRowView) this.BindingContext[this.dvHeader].Current;
             if (this.comboBox12.SelectedIndex == 1)
             {
                 this.uoy["BDDT_CashType"] = this.uoy["BDDT_Type"];
@@ -86,7 +86,7 @@ namespace LorveNia
         private void UpdateCurrentRow()
         {
             this.upz = false;
-            this.uoy = (DataRowView) this.BindingContext[this.uow].Current;
+            this.uoy = (DataRowView) this.BindingContext[this.dvHeader].Current;
             int sequence = this.comboBox12.SelectedIndex + 1;
             this.uoy["BDDT_Sequence"] = sequence.ToString();
             this.uoy["BDDT_No"]       = this.upr;
@@ -152,14 +152,14 @@ namespace LorveNia
         private void SaveDetailRows()
         {
             this.upz = false;
-            this.uov.RowStateFilter = DataViewRowState.Deleted;
-            if (this.uov.Count > 0)
+            this.dvDetail.RowStateFilter = DataViewRowState.Deleted;
+            if (this.dvDetail.Count > 0)
             {
                 this.uoo.Transaction = FrmMain.pTransaction;
             }
-            for (int i = 0; i < this.uov.Count; i++)
+            for (int i = 0; i < this.dvDetail.Count; i++)
             {
-                this.uoo.Parameters["BDDT_UsrID"].Value  = this.uov[i]["BDDT_UsrID"];
+                this.uoo.Parameters["BDDT_UsrID"].Value  = this.dvDetail[i]["BDDT_UsrID"];
                 this.uoo.Parameters["BDDT_Number"].Value = this.urt.Text;
                 try
                 {
@@ -175,24 +175,24 @@ namespace LorveNia
             }
             if (!this.uqk)
             {
-                this.uov.RowStateFilter = DataViewRowState.Added;
-                this.uov.RowFilter = "BDDT_Type = 1";
-                if (this.uov.Count > 0)
+                this.dvDetail.RowStateFilter = DataViewRowState.Added;
+                this.dvDetail.RowFilter = "BDDT_Type = 1";
+                if (this.dvDetail.Count > 0)
                 {
                     this.uon.Transaction = FrmMain.pTransaction;
                 }
-                for (int j = 0; j < this.uov.Count; j++)
+                for (int j = 0; j < this.dvDetail.Count; j++)
                 {
                     this.uon.Parameters["@bdds_emp"].Value          = FrmMain.psEmployee_id;
-                    this.uon.Parameters["BDDT_Amount"].Value        = this.uov[j].Row["BDDT_Amount"];
-                    this.uon.Parameters["BDDT_Type"].Value          = this.uov[j].Row["BDDT_Type"];
-                    this.uon.Parameters["BDDT_Link"].Value          = this.uov[j].Row["BDDT_Link"];
+                    this.uon.Parameters["BDDT_Amount"].Value        = this.dvDetail[j].Row["BDDT_Amount"];
+                    this.uon.Parameters["BDDT_Type"].Value          = this.dvDetail[j].Row["BDDT_Type"];
+                    this.uon.Parameters["BDDT_Link"].Value          = this.dvDetail[j].Row["BDDT_Link"];
                     this.uon.Parameters["@bdds_depnumber"].Value    = this.usv.Text;
                     this.uon.Parameters["@bdds_exporttime"].Value   = this.urt.Text;
                     this.uon.Parameters["BDDT_Number"].Value        = this.urt.Text;
                     this.uon.Parameters["BDDT_GLFrom"].Value        = this.upj;
                     this.uon.Parameters["BDDT_CurrencyRate"].Value  = this.exchangeRate;
-                    this.uon.Parameters["BDDT_BDDTRefID"].Value     = this.uov[j].Row["BDDT_BDDTRefID"];
+                    this.uon.Parameters["BDDT_BDDTRefID"].Value     = this.dvDetail[j].Row["BDDT_BDDTRefID"];
                     this.uon.Parameters["@timestamp"].Value         = FrmMain.pdTimeStamp;
                     try
                     {
@@ -207,26 +207,26 @@ namespace LorveNia
                     }
                 }
             }
-            this.uov.RowStateFilter = DataViewRowState.ModifiedCurrent;
+            this.dvDetail.RowStateFilter = DataViewRowState.ModifiedCurrent;
             if (this.uqk)
             {
-                this.uov.RowFilter = "BDDT_Type = 1";
-                if (this.uov.Count > 0)
+                this.dvDetail.RowFilter = "BDDT_Type = 1";
+                if (this.dvDetail.Count > 0)
                 {
                     this.uon.Transaction = FrmMain.pTransaction;
                 }
-                for (int k = 0; k < this.uov.Count; k++)
+                for (int k = 0; k < this.dvDetail.Count; k++)
                 {
                     this.uon.Parameters["@bdds_emp"].Value          = FrmMain.psEmployee_id;
-                    this.uon.Parameters["BDDT_Amount"].Value        = this.uov[k].Row["BDDT_Amount"];
-                    this.uon.Parameters["BDDT_Type"].Value          = this.uov[k].Row["BDDT_Type"];
-                    this.uon.Parameters["BDDT_Link"].Value          = this.uov[k].Row["BDDT_Link"];
+                    this.uon.Parameters["BDDT_Amount"].Value        = this.dvDetail[k].Row["BDDT_Amount"];
+                    this.uon.Parameters["BDDT_Type"].Value          = this.dvDetail[k].Row["BDDT_Type"];
+                    this.uon.Parameters["BDDT_Link"].Value          = this.dvDetail[k].Row["BDDT_Link"];
                     this.uon.Parameters["@bdds_depnumber"].Value    = this.usv.Text;
                     this.uon.Parameters["@bdds_exporttime"].Value   = this.urt.Text;
                     this.uon.Parameters["BDDT_Number"].Value        = this.urt.Text;
                     this.uon.Parameters["BDDT_GLFrom"].Value        = this.upj;
                     this.uon.Parameters["BDDT_CurrencyRate"].Value  = this.exchangeRate;
-                    this.uon.Parameters["BDDT_BDDTRefID"].Value     = this.uov[k].Row["BDDT_BDDTRefID"];
+                    this.uon.Parameters["BDDT_BDDTRefID"].Value     = this.dvDetail[k].Row["BDDT_BDDTRefID"];
                     this.uon.Parameters["@timestamp"].Value         = FrmMain.pdTimeStamp;
                     try
                     {
@@ -243,24 +243,24 @@ namespace LorveNia
             }
             else
             {
-                if (this.uov.Count > 0)
+                if (this.dvDetail.Count > 0)
                 {
                     this.uom.Transaction = FrmMain.pTransaction;
                 }
-                for (int m = 0; m < this.uov.Count; m++)
+                for (int m = 0; m < this.dvDetail.Count; m++)
                 {
                     this.uom.Parameters["@bdds_emp"].Value          = FrmMain.psEmployee_id;
-                    this.uom.Parameters["BDDT_Amount"].Value        = this.uov[m].Row["BDDT_Amount"];
-                    this.uom.Parameters["BDDT_Type"].Value          = this.uov[m].Row["BDDT_Type"];
-                    this.uom.Parameters["BDDT_Link"].Value          = this.uov[m].Row["BDDT_Link"];
+                    this.uom.Parameters["BDDT_Amount"].Value        = this.dvDetail[m].Row["BDDT_Amount"];
+                    this.uom.Parameters["BDDT_Type"].Value          = this.dvDetail[m].Row["BDDT_Type"];
+                    this.uom.Parameters["BDDT_Link"].Value          = this.dvDetail[m].Row["BDDT_Link"];
                     this.uom.Parameters["@bdds_depnumber"].Value    = this.usv.Text;
                     this.uom.Parameters["@bdds_exporttime"].Value   = this.urt.Text;
                     this.uom.Parameters["BDDT_Number"].Value        = this.urt.Text;
                     this.uom.Parameters["BDDT_GLFrom"].Value        = this.upj;
                     this.uom.Parameters["BDDT_CurrencyRate"].Value  = this.exchangeRate;
-                    this.uom.Parameters["BDDT_BDDTRefID"].Value     = this.uov[m].Row["BDDT_BDDTRefID"];
+                    this.uom.Parameters["BDDT_BDDTRefID"].Value     = this.dvDetail[m].Row["BDDT_BDDTRefID"];
                     this.uom.Parameters["@timestamp"].Value         = FrmMain.pdTimeStamp;
-                    this.uom.Parameters["BDDT_UsrID"].Value         = this.uov[m]["BDDT_UsrID"];
+                    this.uom.Parameters["BDDT_UsrID"].Value         = this.dvDetail[m]["BDDT_UsrID"];
                     this.uom.Parameters["@BDDS_POSID"].Value        = this.urt.Text;
                     try
                     {
@@ -274,26 +274,26 @@ namespace LorveNia
                         this.ShowError(exception.Message);
                     }
                 }
-                this.uov.RowFilter = "";
-                this.uov.RowStateFilter = DataViewRowState.CurrentRows;
-                if (this.uov.Count > 0)
+                this.dvDetail.RowFilter = "";
+                this.dvDetail.RowStateFilter = DataViewRowState.CurrentRows;
+                if (this.dvDetail.Count > 0)
                 {
                     this.uom.Transaction = FrmMain.pTransaction;
                 }
-                for (int n = 0; n < this.uov.Count; n++)
+                for (int n = 0; n < this.dvDetail.Count; n++)
                 {
                     this.uom.Parameters["@bdds_emp"].Value          = FrmMain.psEmployee_id;
-                    this.uom.Parameters["BDDT_Amount"].Value        = this.uov[n].Row["BDDT_Amount"];
-                    this.uom.Parameters["BDDT_Type"].Value          = this.uov[n].Row["BDDT_Type"];
-                    this.uom.Parameters["BDDT_Link"].Value          = this.uov[n].Row["BDDT_Link"];
+                    this.uom.Parameters["BDDT_Amount"].Value        = this.dvDetail[n].Row["BDDT_Amount"];
+                    this.uom.Parameters["BDDT_Type"].Value          = this.dvDetail[n].Row["BDDT_Type"];
+                    this.uom.Parameters["BDDT_Link"].Value          = this.dvDetail[n].Row["BDDT_Link"];
                     this.uom.Parameters["@bdds_depnumber"].Value    = this.usv.Text;
                     this.uom.Parameters["@bdds_exporttime"].Value   = this.urt.Text;
                     this.uom.Parameters["BDDT_Number"].Value        = this.urt.Text;
                     this.uom.Parameters["BDDT_GLFrom"].Value        = this.upj;
                     this.uom.Parameters["BDDT_CurrencyRate"].Value  = this.exchangeRate;
-                    this.uom.Parameters["BDDT_BDDTRefID"].Value     = this.uov[n].Row["BDDT_BDDTRefID"];
+                    this.uom.Parameters["BDDT_BDDTRefID"].Value     = this.dvDetail[n].Row["BDDT_BDDTRefID"];
                     this.uom.Parameters["@timestamp"].Value         = FrmMain.pdTimeStamp;
-                    this.uom.Parameters["BDDT_UsrID"].Value         = this.uov[n]["BDDT_UsrID"];
+                    this.uom.Parameters["BDDT_UsrID"].Value         = this.dvDetail[n]["BDDT_UsrID"];
                     this.uom.Parameters["@BDDS_POSID"].Value        = this.urt.Text;
                     try
                     {
@@ -308,16 +308,16 @@ namespace LorveNia
                     }
                 }
             }
-            this.uov.RowStateFilter = DataViewRowState.CurrentRows;
-            this.uov.RowFilter = "";
+            this.dvDetail.RowStateFilter = DataViewRowState.CurrentRows;
+            this.dvDetail.RowFilter = "";
             this.uqk = false;
         }
 
         private void InsertDetailRows()
         {
             this.upz = false;
-            this.uov.RowFilter = "BDDT_Type = 1";
-            int count = this.BindingContext[this.uov].Count;
+            this.dvDetail.RowFilter = "BDDT_Type = 1";
+            int count = this.BindingContext[this.dvDetail].Count;
             if (count > 0)
             {
                 this.uon.Transaction = FrmMain.pTransaction;
@@ -325,15 +325,15 @@ namespace LorveNia
             for (int i = 0; i < count; i++)
             {
                 this.uon.Parameters["@bdds_emp"].Value          = FrmMain.psEmployee_id;
-                this.uon.Parameters["BDDT_Amount"].Value        = this.uov[i].Row["BDDT_Amount"];
-                this.uon.Parameters["BDDT_Type"].Value          = this.uov[i].Row["BDDT_Type"];
-                this.uon.Parameters["BDDT_Link"].Value          = this.uov[i].Row["BDDT_Link"];
+                this.uon.Parameters["BDDT_Amount"].Value        = this.dvDetail[i].Row["BDDT_Amount"];
+                this.uon.Parameters["BDDT_Type"].Value          = this.dvDetail[i].Row["BDDT_Type"];
+                this.uon.Parameters["BDDT_Link"].Value          = this.dvDetail[i].Row["BDDT_Link"];
                 this.uon.Parameters["@bdds_depnumber"].Value    = this.usv.Text;
                 this.uon.Parameters["@bdds_exporttime"].Value   = this.urt.Text;
                 this.uon.Parameters["BDDT_Number"].Value        = this.urt.Text;
                 this.uon.Parameters["BDDT_GLFrom"].Value        = this.upj;
                 this.uon.Parameters["BDDT_CurrencyRate"].Value  = this.exchangeRate;
-                this.uon.Parameters["BDDT_BDDTRefID"].Value     = this.uov[i].Row["BDDT_BDDTRefID"];
+                this.uon.Parameters["BDDT_BDDTRefID"].Value     = this.dvDetail[i].Row["BDDT_BDDTRefID"];
                 this.uon.Parameters["@timestamp"].Value         = FrmMain.pdTimeStamp;
                 try
                 {
@@ -352,7 +352,7 @@ namespace LorveNia
         private void FillBankDetails()
         {
             string str = "";
-            this.uoy = (DataRowView) this.BindingContext[this.uow].Current;
+            this.uoy = (DataRowView) this.BindingContext[this.dvHeader].Current;
             if (this.dvBankSetup.Count > 0)
             {
                 DataRowView current = (DataRowView) this.BindingContext[this.dvBankSetup].Current;
@@ -380,8 +380,8 @@ namespace LorveNia
         private void UpdateBalances()
         {
             this.upz = false;
-            this.uov.RowFilter = "BDDT_Type = 1";
-            int count = this.BindingContext[this.uov].Count;
+            this.dvDetail.RowFilter = "BDDT_Type = 1";
+            int count = this.BindingContext[this.dvDetail].Count;
             if (count > 0)
             {
                 this.uos.Transaction = FrmMain.pTransaction;
@@ -393,14 +393,14 @@ namespace LorveNia
 
                 try
                 {
-                    balance = double.Parse(this.uov[i]["BDDT_Type"].ToString());
+                    balance = double.Parse(this.dvDetail[i]["BDDT_Type"].ToString());
                 }
                 catch
                 {
                 }
                 try
                 {
-                    amount = double.Parse(this.uov[i]["BDDT_Amount"].ToString());
+                    amount = double.Parse(this.dvDetail[i]["BDDT_Amount"].ToString());
                 }
                 catch
                 {
@@ -409,7 +409,7 @@ namespace LorveNia
                 this.uos.Parameters["BDDT_Amount"].Value = amount;
                 this.uos.Parameters["@bdds_emp"].Value   = FrmMain.psEmployee_id;
                 this.uos.Parameters["@timestamp"].Value  = FrmMain.pdTimeStamp;
-                this.uos.Parameters["BDDT_UsrID"].Value  = this.uov[i]["BDDT_BDDTRefID"];
+                this.uos.Parameters["BDDT_UsrID"].Value  = this.dvDetail[i]["BDDT_BDDTRefID"];
                 try
                 {
                     if (this.bTransactionOk)
@@ -422,7 +422,7 @@ namespace LorveNia
                     this.ShowError(exception.Message);
                 }
             }
-            this.uov.RowFilter = "";
+            this.dvDetail.RowFilter = "";
         }
 
         private void OnViewRefresh(object sender, EventArgs e)
@@ -464,11 +464,11 @@ namespace LorveNia
                 {
                     return;
                 }
-                int position = this.BindingContext[this.uov].Position;
+                int position = this.BindingContext[this.dvDetail].Position;
                 if (position != -1)
                 {
-                    this.uov[position].Row["BDDT_Amount"] = text;
-                    this.uov[position].EndEdit();
+                    this.dvDetail[position].Row["BDDT_Amount"] = text;
+                    this.dvDetail[position].EndEdit();
                 }
                 this.CalculateTotalAmount();
                 this.uqg = false;
@@ -496,7 +496,7 @@ namespace LorveNia
             }
             if (this.bIsAdding && !string.IsNullOrEmpty(this.upi))
             {
-                this.urq.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
+                this.objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
                 e.Handled = true;
             }
         }
@@ -514,18 +514,18 @@ namespace LorveNia
             string str = this.urt.Text.Trim();
             if (string.IsNullOrEmpty(str))
             {
-                this.urq.SendMessageBox(LorveNiaEnum.ErrorMessage.Empty_Code);
+                this.objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Empty_Code);
                 this.urt.Select();
                 return;
             }
             bool exists;
             if (this.upd == 1)
             {
-                exists = this.urq.CheckExisting(18, str);
+                exists = this.objGeneralPurpose.CheckExisting(18, str);
             }
             else
             {
-                exists = this.urq.CheckExisting(19, str);
+                exists = this.objGeneralPurpose.CheckExisting(19, str);
             }
             if (!exists)
             {
@@ -534,35 +534,35 @@ namespace LorveNia
                     return;
                 }
                 this.upi = str;
-                int position = this.BindingContext[this.uow].Position;
-                this.uow[position]["BDDT_Number"] = str;
+                int position = this.BindingContext[this.dvHeader].Position;
+                this.dvHeader[position]["BDDT_Number"] = str;
                 if (this.bIsPurchase)
                 {
-                    this.uow[position]["BDDT_Bank"] = this.upl;
+                    this.dvHeader[position]["BDDT_Bank"] = this.upl;
                 }
                 else
                 {
-                    this.uow[position]["BDDT_Bank"] = this.upk;
+                    this.dvHeader[position]["BDDT_Bank"] = this.upk;
                 }
-                this.uow[position].EndEdit();
+                this.dvHeader[position].EndEdit();
                 if (this.upd == 1)
                 {
-                    this.urq.SaveLastNumber("BankDeposit", str);
+                    this.objGeneralPurpose.SaveLastNumber("BankDeposit", str);
                 }
                 else
                 {
-                    this.urq.SaveLastNumber("BankPayment", str);
+                    this.objGeneralPurpose.SaveLastNumber("BankPayment", str);
                 }
                 this.upx = true;
                 this.urr.Focus();
                 this.BeginAdding();
                 return;
             }
-            this.urq.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+            this.objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
             this.urt.Select();
-            this.upq = this.urq.AddNumber(this.upq);
-            this.uow[this.upg]["BDDT_Number"] = this.upq;
-            this.BindingContext[this.uow].Position = this.upg;
+            this.upq = this.objGeneralPurpose.AddNumber(this.upq);
+            this.dvHeader[this.upg]["BDDT_Number"] = this.upq;
+            this.BindingContext[this.dvHeader].Position = this.upg;
             this.upi = string.Empty;
         }
 
@@ -572,32 +572,32 @@ namespace LorveNia
             bool exists;
             if (this.upd == 1)
             {
-                exists = this.urq.CheckExisting(18, str);
+                exists = this.objGeneralPurpose.CheckExisting(18, str);
             }
             else
             {
-                exists = this.urq.CheckExisting(19, str);
+                exists = this.objGeneralPurpose.CheckExisting(19, str);
             }
             if (!exists)
             {
                 if (string.IsNullOrEmpty(this.upi))
                 {
                     this.upi = str;
-                    int position = this.BindingContext[this.uow].Position;
-                    this.uow[position]["BDDT_Number"] = str;
-                    this.uow[position].EndEdit();
+                    int position = this.BindingContext[this.dvHeader].Position;
+                    this.dvHeader[position]["BDDT_Number"] = str;
+                    this.dvHeader[position].EndEdit();
                     if (this.upd == 1)
                     {
-                        this.urq.SaveLastNumber("BankDeposit", str);
+                        this.objGeneralPurpose.SaveLastNumber("BankDeposit", str);
                     }
                     else
                     {
-                        this.urq.SaveLastNumber("BankPayment", str);
+                        this.objGeneralPurpose.SaveLastNumber("BankPayment", str);
                     }
                 }
                 return true;
             }
-            this.urq.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+            this.objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
             this.urt.Select();
             this.upi = string.Empty;
             return false;
@@ -614,7 +614,7 @@ namespace LorveNia
         private bool CheckAccountExists()
         {
             bool result = true;
-            if (!this.urq.CheckAccount(this.glAccID_TranNoEdit.Text))
+            if (!this.objGeneralPurpose.CheckAccount(this.glAccID_TranNoEdit.Text))
             {
                 object[] objects = new object[] { FrmMain.GetWord("This"), " account #: ", this.glAccID_TranNoEdit.EditValue, " not exist" };
                 MessageBox.Show(string.Concat(objects), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
