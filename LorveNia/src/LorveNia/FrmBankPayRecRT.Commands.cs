@@ -363,7 +363,7 @@ namespace LorveNia
                 {
                     if (bIsAdding || bIsEditing)
                     {
-                        awkr = awlu.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
+                        awkr = objGeneralPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
                         // Only an explicit No discards changes; any other answer from the box
                         // leads to awsv.
                         if (awkr == DialogResult.No)
@@ -397,11 +397,11 @@ namespace LorveNia
         {
             if (awli.SelectedIndex == 0)
             {
-                awlu.RefreshColor(this, e, bv.axad(494287));
+                objGeneralPurpose.RefreshColor(this, e, bv.axad(494287));
             }
             else
             {
-                awlu.RefreshColor(this, e, "");
+                objGeneralPurpose.RefreshColor(this, e, "");
             }
         }
 
@@ -423,7 +423,7 @@ namespace LorveNia
         private void FrmBankPayRecRT_Closing(object sender, CancelEventArgs e)
         {
             // The layout is saved before the prompt, so it is kept even if the later steps fail.
-            awlu.SaveFormState(this, iWidth, iHeight);
+            objGeneralPurpose.SaveFormState(this, iWidth, iHeight);
             bool isDone = true;
             ManageGridLayout(isDone);
             PromptSaveChanges();

@@ -17,7 +17,7 @@ namespace LorveNia
 		// control.
 		private RepAccount rptAccount;
 		private DataRowView awil;
-		private DataView awij = new DataView();
+		private DataView dvHeader = new DataView();
 		private DataView awii = new DataView();
 		private DataView awnl = new DataView();
 		private ComboBox awlx = new ComboBox();
@@ -43,7 +43,7 @@ namespace LorveNia
 		private bool awjl;
 		private DataView awmr = new DataView();
 		private LookUpEdit awrf = new LookUpEdit();
-		private double awjx;
+		private double exchangeRate;
 		private ArrayList awks = new ArrayList();
 		private bool awji;
 		private bool awjj;
@@ -88,7 +88,7 @@ namespace LorveNia
 		private OdbcCommand awhe = new OdbcCommand();
 		private OdbcCommand awhz = new OdbcCommand();
 		private OdbcCommand awhy = new OdbcCommand();
-		private Label awmh = new Label();
+		private Label lblCharge = new Label();
 		private Label awmf = new Label();
 		private Label awmo = new Label();
 		private OdbcCommand awid = new OdbcCommand();
@@ -117,7 +117,7 @@ namespace LorveNia
 		private bool awjh;
 		private OdbcCommand awgz = new OdbcCommand();
 		private GridColumn awqy = new GridColumn();
-		private Label awnv = new Label();
+		private Label lblDocumentTotal = new Label();
 		private ArrayList awla = new ArrayList();
 		private bool awjn;
 		private Label awlo = new Label();
@@ -142,7 +142,7 @@ namespace LorveNia
 		private string awit;
 		private string awir;
 		private Label awnn = new Label();
-		private Label awng = new Label();
+		private Label lblNetAmount = new Label();
 		private bool awjp;
 		private string awrt;
 		private Label awnp = new Label();
@@ -162,7 +162,7 @@ namespace LorveNia
 		private int awki;
 		private string awkl;
 		private double documentTotal;
-		private Label awne = new Label();
+		private Label lblLocalDifference = new Label();
 		private Color awkp;
 		private CheckBox awmv = new CheckBox();
 		private bool awjw;
@@ -254,7 +254,7 @@ namespace LorveNia
 		private ComboBox awox = new ComboBox();
 		private ComboBox awpv = new ComboBox();
 		private ArrayList awnj = new ArrayList();
-		private GeneralPurpose awlu = new GeneralPurpose();
+		private GeneralPurpose objGeneralPurpose = new GeneralPurpose();
 		private dsInventory awnk = new dsInventory();
 		private GridView awpb = new GridView();
 		private GridView awod = new GridView();

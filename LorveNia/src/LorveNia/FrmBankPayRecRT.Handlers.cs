@@ -44,33 +44,33 @@ namespace LorveNia
             double dAmount;
             try
             {
-                dAmount = double.Parse(awmh.Text);
+                dAmount = double.Parse(lblCharge.Text);
             }
             catch
             {
                 dAmount = 0;
             }
-            awmh.Text = dAmount.ToString(bv.axad(18363));
+            lblCharge.Text = dAmount.ToString(bv.axad(18363));
 
             try
             {
-                dAmount = double.Parse(awng.Text);
+                dAmount = double.Parse(lblNetAmount.Text);
             }
             catch
             {
                 dAmount = 0;
             }
-            awng.Text = dAmount.ToString(bv.axad(18363));
+            lblNetAmount.Text = dAmount.ToString(bv.axad(18363));
 
             try
             {
-                dAmount = double.Parse(awnv.Text);
+                dAmount = double.Parse(lblDocumentTotal.Text);
             }
             catch
             {
                 dAmount = 0;
             }
-            awnv.Text = dAmount.ToString(bv.axad(18363));
+            lblDocumentTotal.Text = dAmount.ToString(bv.axad(18363));
 
             try
             {
@@ -102,14 +102,14 @@ namespace LorveNia
                 // SelectLastReport must read it back with the same suffix.
                 if (awjt)
                 {
-                    awlu.SaveLastReport(this.Text + bv.axad(64401), awmt.Text);
+                    objGeneralPurpose.SaveLastReport(this.Text + bv.axad(64401), awmt.Text);
                 }
                 else
                 {
-                    awlu.SaveLastReport(this.Text + bv.axad(64404), awmt.Text);
+                    objGeneralPurpose.SaveLastReport(this.Text + bv.axad(64404), awmt.Text);
                 }
                 rptAccount = new RepAccount();
-                awlu.CreateReport(rptAccount, int.Parse(awmt.SelectedValue.ToString()));
+                objGeneralPurpose.CreateReport(rptAccount, int.Parse(awmt.SelectedValue.ToString()));
             }
 
             string sReportType = rptAccount.Tag.ToString();
@@ -177,18 +177,18 @@ namespace LorveNia
                 }
             }
 
-            // With awmv checked, every row of awij is copied. Otherwise only the current row is
+            // With awmv checked, every row of dvHeader is copied. Otherwise only the current row is
             // copied (iStart == iEnd == Position). A Position of -1 would index row -1.
             int iStart;
             int iEnd;
             if (awmv.Checked)
             {
                 iStart = 0;
-                iEnd = awij.Count - 1;
+                iEnd = dvHeader.Count - 1;
             }
             else
             {
-                iEnd = this.BindingContext[awij].Position;
+                iEnd = this.BindingContext[dvHeader].Position;
                 iStart = iEnd;
             }
 
@@ -201,20 +201,20 @@ namespace LorveNia
                 int iPos = this.BindingContext[awmu].Position;
                 // Find returns -1 when the customer is missing. The customer fields below are then
                 // left unset instead of failing.
-                int iCust = awnc.Customer.DefaultView.Find(awij[iRow][bv.axad(18157)]);
+                int iCust = awnc.Customer.DefaultView.Find(dvHeader[iRow][bv.axad(18157)]);
 
-                awmu[iPos][bv.axad(42904)] = awij[iRow][bv.axad(42904)];
-                awmu[iPos][bv.axad(18157)] = awij[iRow][bv.axad(18157)];
-                awmu[iPos][bv.axad(49763)] = awij[iRow][bv.axad(49763)];
-                awmu[iPos][bv.axad(50144)] = awij[iRow][bv.axad(50144)];
-                awmu[iPos][bv.axad(50154)] = awij[iRow][bv.axad(50154)];
-                awmu[iPos][bv.axad(349242)] = awij[iRow][bv.axad(349242)];
-                awmu[iPos][bv.axad(349232)] = awij[iRow][bv.axad(349232)];
-                awmu[iPos][bv.axad(349199)] = awij[iRow][bv.axad(349199)];
-                awmu[iPos][bv.axad(336603)] = awij[iRow][bv.axad(336603)];
-                awmu[iPos][bv.axad(50144)] = awij[iRow][bv.axad(50144)];
+                awmu[iPos][bv.axad(42904)] = dvHeader[iRow][bv.axad(42904)];
+                awmu[iPos][bv.axad(18157)] = dvHeader[iRow][bv.axad(18157)];
+                awmu[iPos][bv.axad(49763)] = dvHeader[iRow][bv.axad(49763)];
+                awmu[iPos][bv.axad(50144)] = dvHeader[iRow][bv.axad(50144)];
+                awmu[iPos][bv.axad(50154)] = dvHeader[iRow][bv.axad(50154)];
+                awmu[iPos][bv.axad(349242)] = dvHeader[iRow][bv.axad(349242)];
+                awmu[iPos][bv.axad(349232)] = dvHeader[iRow][bv.axad(349232)];
+                awmu[iPos][bv.axad(349199)] = dvHeader[iRow][bv.axad(349199)];
+                awmu[iPos][bv.axad(336603)] = dvHeader[iRow][bv.axad(336603)];
+                awmu[iPos][bv.axad(50144)] = dvHeader[iRow][bv.axad(50144)];
 
-                int iChqBy = awmq.Find(awij[iRow][bv.axad(113444)]);
+                int iChqBy = awmq.Find(dvHeader[iRow][bv.axad(113444)]);
                 if (iChqBy != -1)
                 {
                     awmu[iPos][bv.axad(113444)] = awmq[iChqBy][bv.axad(4525)];
@@ -225,7 +225,7 @@ namespace LorveNia
                 double dAmount;
                 try
                 {
-                    dAmount = (double)awij[iRow][bv.axad(18336)];
+                    dAmount = (double)dvHeader[iRow][bv.axad(18336)];
                 }
                 catch
                 {
@@ -234,13 +234,13 @@ namespace LorveNia
                 if (dAmount != 0)
                 {
                     awmu[iPos][bv.axad(349656)] = dAmount.ToString(bv.axad(18363));
-                    awmu[iPos][bv.axad(97943)] = awlu.StrNumber(dAmount.ToString());
+                    awmu[iPos][bv.axad(97943)] = objGeneralPurpose.StrNumber(dAmount.ToString());
                 }
 
                 double dForeign;
                 try
                 {
-                    dForeign = (double)awij[iRow][bv.axad(349288)];
+                    dForeign = (double)dvHeader[iRow][bv.axad(349288)];
                 }
                 catch
                 {
@@ -249,7 +249,7 @@ namespace LorveNia
                 double dLocal;
                 try
                 {
-                    dLocal = (double)awij[iRow][bv.axad(349401)];
+                    dLocal = (double)dvHeader[iRow][bv.axad(349401)];
                 }
                 catch
                 {
@@ -263,7 +263,7 @@ namespace LorveNia
                     awmu[iPos][bv.axad(349401)] = dLocal.ToString(bv.axad(18363));
                     awmu[iPos][bv.axad(63532)] = dLocal.ToString(bv.axad(18363));
                     awmu[iPos][bv.axad(349439)] = dForeign.ToString(bv.axad(18363));
-                    awmu[iPos][bv.axad(349287)] = awlu.StrNumber(dForeign.ToString());
+                    awmu[iPos][bv.axad(349287)] = objGeneralPurpose.StrNumber(dForeign.ToString());
                 }
 
                 if (iCust != -1)
@@ -349,11 +349,11 @@ namespace LorveNia
             {
                 if (awjt)
                 {
-                    sLastReport = awlu.GetLastReport(this.Text + bv.axad(64401));
+                    sLastReport = objGeneralPurpose.GetLastReport(this.Text + bv.axad(64401));
                 }
                 else
                 {
-                    sLastReport = awlu.GetLastReport(this.Text + bv.axad(64404));
+                    sLastReport = objGeneralPurpose.GetLastReport(this.Text + bv.axad(64404));
                 }
                 // FindString does a prefix match. When nothing matches, the first report is
                 // selected so a report is always chosen whenever the list has items.
@@ -466,9 +466,9 @@ namespace LorveNia
 
         private void CmbProj_SelectedIndexChanged(object eventSender)
         {
-            // The project position moves only when there are rows in awij. Otherwise the change is
+            // The project position moves only when there are rows in dvHeader. Otherwise the change is
             // ignored.
-            if (awij.Count > 0)
+            if (dvHeader.Count > 0)
             {
                 this.BindingContext[awmr].Position = awmr.Find(eventSender);
                 MarkProjectChanged();
@@ -544,33 +544,33 @@ namespace LorveNia
                 // The round trip through ToShortDateString drops the time part, so the rate is
                 // looked up for the calendar date only. awjt picks the selling rate, otherwise the
                 // buying rate.
-                awjx = FrmMain.GetSellingRate(sCurrency, DateTime.Parse(FrmMain.pdDate.ToShortDateString()));
+                exchangeRate = FrmMain.GetSellingRate(sCurrency, DateTime.Parse(FrmMain.pdDate.ToShortDateString()));
             }
             else
             {
-                awjx = FrmMain.GetBuyingRate(sCurrency, DateTime.Parse(FrmMain.pdDate.ToShortDateString()));
+                exchangeRate = FrmMain.GetBuyingRate(sCurrency, DateTime.Parse(FrmMain.pdDate.ToShortDateString()));
             }
 
             // A missing rate (0) falls back to 1 so amounts stay unchanged. The warning is shown
             // only when a currency was actually given.
-            if (awjx == 0)
+            if (exchangeRate == 0)
             {
-                awjx = 1;
+                exchangeRate = 1;
                 if (!String.IsNullOrEmpty(sCurrency))
                 {
-                    awlu.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Exchange_Rate);
+                    objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Exchange_Rate);
                 }
             }
 
-            // Rate and currency are written to the current awij row only when there is one
+            // Rate and currency are written to the current dvHeader row only when there is one
             // (Position != -1).
-            if (this.BindingContext[awij].Position != -1)
+            if (this.BindingContext[dvHeader].Position != -1)
             {
-                awij[this.BindingContext[awij].Position][bv.axad(16723)] = awjx;
-                awij[this.BindingContext[awij].Position][bv.axad(16761)] = sCurrency;
+                dvHeader[this.BindingContext[dvHeader].Position][bv.axad(16723)] = exchangeRate;
+                dvHeader[this.BindingContext[dvHeader].Position][bv.axad(16761)] = sCurrency;
             }
 
-            textBox1.Text = awjx.ToString();
+            textBox1.Text = exchangeRate.ToString();
             textBox1.Refresh();
         }
 
@@ -742,7 +742,7 @@ namespace LorveNia
                 if (bIsAdding && !String.IsNullOrEmpty(tmpForm.szNumber))
                 {
                     awlx.ResetText();
-                    awlx.SelectedText = awlu.AddNumber(tmpForm.szNumber);
+                    awlx.SelectedText = objGeneralPurpose.AddNumber(tmpForm.szNumber);
                 }
             }
         }
@@ -757,7 +757,7 @@ namespace LorveNia
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             ArrayList alList = new ArrayList();
 
-            awlu.GetMissingNumberBank(alList, awio, awiq);
+            objGeneralPurpose.GetMissingNumberBank(alList, awio, awiq);
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 
             using (FrmLastNumber tmpForm = new FrmLastNumber())
@@ -777,9 +777,9 @@ namespace LorveNia
         {
             if (FrmMain.pbFontChange)
             {
-                awlu.ControlsSizeGet(this, iWidth, iHeight);
-                awlu.SetSplitterLocationS(awll.Top + awll.Height, splitContainerControl1);
-                awlu.SetSplitterLocationS(awlo.Top + awlo.Height, splitContainerControl2);
+                objGeneralPurpose.ControlsSizeGet(this, iWidth, iHeight);
+                objGeneralPurpose.SetSplitterLocationS(awll.Top + awll.Height, splitContainerControl1);
+                objGeneralPurpose.SetSplitterLocationS(awlo.Top + awlo.Height, splitContainerControl2);
             }
             // These editors copy awqz's height so the row lines up after a font change.
             awqr.Height = awqz.Height;

@@ -27,7 +27,7 @@ namespace LorveNia
 			splitContainerControl2 = new DevExpress.XtraEditors.SplitContainerControl();
 			comboBox12 = new ComboBox();
 			dvPayTo = new System.Data.DataView(awnc.Customer);
-			awij.Table = awnc.Bank;
+			dvHeader.Table = awnc.Bank;
 			awni.Table = awnc.Bank;
 			awii.Table = awnc.BankDetail;
 			awmq.Table = awnc.TaxTable;
@@ -65,9 +65,9 @@ namespace LorveNia
 
 			pnlItems.Dock = DockStyle.Top;
 			pnlItems.AutoSize = true;
-			pnlItems.Controls.AddRange(new Control[] { awlz, awlx, awma, awlv, awmc, awmw, awmm, awmf, awmg, awmh, awrd, awre, awrf, awqr, awmp, awnf, awqz, awnh, awmo, awnw,
-				awll, awnb, awnv, awlo, awrg, awrj, awmb, awmj, awlq, awlr, awnn, awng, awnp, awnu, awrh, awri, awlm, awly, awmi, awmy,
-				awls, awlt, awne, awmv, awrk, awrc, awqq, awmz, awnm, awlp, awmk, awml, awno, awmn, awox, awpv, comboBox12, textBox1 });
+			pnlItems.Controls.AddRange(new Control[] { awlz, awlx, awma, awlv, awmc, awmw, awmm, awmf, awmg, lblCharge, awrd, awre, awrf, awqr, awmp, awnf, awqz, awnh, awmo, awnw,
+				awll, awnb, lblDocumentTotal, awlo, awrg, awrj, awmb, awmj, awlq, awlr, awnn, lblNetAmount, awnp, awnu, awrh, awri, awlm, awly, awmi, awmy,
+				awls, awlt, lblLocalDifference, awmv, awrk, awrc, awqq, awmz, awnm, awlp, awmk, awml, awno, awmn, awox, awpv, comboBox12, textBox1 });
 			accPanel1.Dock = DockStyle.Fill;
 			accPanel1.Controls.Add(awqs);
 			awqs.Dock = awoy.Dock = DockStyle.Fill;

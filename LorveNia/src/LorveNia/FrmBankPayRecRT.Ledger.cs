@@ -10,7 +10,7 @@ namespace LorveNia
     public partial class FrmBankPayRecRT : MDIForm
     {
         /// <summary>
-        /// Recomputes the scaled document total shown in awnv and stores the local currency sum in
+        /// Recomputes the scaled document total shown in lblDocumentTotal and stores the local currency sum in
         /// localTotalAmount. bUserEdited is cleared while the rows are rewritten and restored on exit, so that changes
         /// made during the calculation do not count as user edits.
         /// </summary>
@@ -70,15 +70,15 @@ namespace LorveNia
                 }
             }
             localTotalAmount = totalLocal;
-            // awjx scales the total, e.g. 500 * 1.2 = 600. A NaN result, such as one coming from a
-            // NaN awjx, is shown as 0.
-            totalAmount = Math.Round(awjx * totalAmount, FrmMain.piDecimal, FrmMain.pMRound);
+            // exchangeRate scales the total, e.g. 500 * 1.2 = 600. A NaN result, such as one coming from a
+            // NaN exchangeRate, is shown as 0.
+            totalAmount = Math.Round(exchangeRate * totalAmount, FrmMain.piDecimal, FrmMain.pMRound);
             if (double.IsNaN(totalAmount))
                 totalAmount = 0.0;
-            int position = BindingContext[awij].Position;
+            int position = BindingContext[dvHeader].Position;
             if (position != -1 && (bIsAdding || bIsEditing))
-                awij[position][bv.axad(349401)] = (object) totalAmount;
-            awnv.Text = totalAmount.ToString(bv.axad(18363));
+                dvHeader[position][bv.axad(349401)] = (object) totalAmount;
+            lblDocumentTotal.Text = totalAmount.ToString(bv.axad(18363));
             bUserEdited = saving;
         }
 
@@ -105,8 +105,8 @@ namespace LorveNia
             localTotalAmount = 0.0;
             // Commits any pending header edit so that later writes to the current row are not
             // mixed with an open edit.
-            if (awij.Count > 0)
-                BindingContext[awij].EndCurrentEdit();
+            if (dvHeader.Count > 0)
+                BindingContext[dvHeader].EndCurrentEdit();
             if (lastRow != -1)
             {
                 for (int row = 0; row <= lastRow; row++)
@@ -167,16 +167,16 @@ namespace LorveNia
                 }
             }
             localTotalAmount = totalLocal;
-            // Keeps the unscaled document sum in documentTotal before awjx is applied.
+            // Keeps the unscaled document sum in documentTotal before exchangeRate is applied.
             double baseAmount = totalAmount;
             double adjustment = 0.0;
             double chargeBase = 0.0;
             try
             {
-                // chargeBase comes from the total that CalculateDocumentTotal last wrote to awnv, so CalculateDocumentTotal must run
+                // chargeBase comes from the total that CalculateDocumentTotal last wrote to lblDocumentTotal, so CalculateDocumentTotal must run
                 // before this method or the charge is worked out on a stale total. A blank or
                 // non-numeric field leaves it at 0.
-                chargeBase = double.Parse(awnv.Text);
+                chargeBase = double.Parse(lblDocumentTotal.Text);
             }
             catch
             {
@@ -189,7 +189,7 @@ namespace LorveNia
             catch
             {
             }
-            totalAmount = Math.Round(awjx * totalAmount, FrmMain.piDecimal, FrmMain.pMRound);
+            totalAmount = Math.Round(exchangeRate * totalAmount, FrmMain.piDecimal, FrmMain.pMRound);
             // totalLocal now holds local value minus the scaled document total; this is the figure
             // stored in localDifference that decides whether the awjb line is posted and on which side.
             totalLocal -= totalAmount;
@@ -214,22 +214,22 @@ namespace LorveNia
             // Net amount is the scaled total less the charge plus the adjustment, e.g. 2000 - 30 +
             // 10 = 1980.
             double netAmount = totalAmount - charge + adjustment;
-            int position = BindingContext[awij].Position;
+            int position = BindingContext[dvHeader].Position;
             // The header row is written only in add or edit mode; in browse mode only the display
             // fields change.
             if (position != -1 && (bIsAdding || bIsEditing))
             {
-                awij[position][bv.axad(18336)] = (object) netAmount;
-                awij[position][bv.axad(349288)] = (object) charge;
-                awij[position][bv.axad(350014)] = (object) chargeRate;
-                awij[position][bv.axad(57328)] = (object) 0;
+                dvHeader[position][bv.axad(18336)] = (object) netAmount;
+                dvHeader[position][bv.axad(349288)] = (object) charge;
+                dvHeader[position][bv.axad(350014)] = (object) chargeRate;
+                dvHeader[position][bv.axad(57328)] = (object) 0;
             }
             localDifference = totalLocal;
             exchangeDifferenceTotal = exchangeDifference;
             documentTotal = baseAmount;
-            awne.Text = totalLocal.ToString(bv.axad(18363));
-            awmh.Text = charge.ToString(bv.axad(18363));
-            awng.Text = netAmount.ToString(bv.axad(18363));
+            lblLocalDifference.Text = totalLocal.ToString(bv.axad(18363));
+            lblCharge.Text = charge.ToString(bv.axad(18363));
+            lblNetAmount.Text = netAmount.ToString(bv.axad(18363));
             bUserEdited = saving;
         }
 
@@ -310,12 +310,12 @@ namespace LorveNia
         /// </summary>
         private void AssignNewChequeNumber()
         {
-            if (awij.Count <= 0)
+            if (dvHeader.Count <= 0)
                 return;
             if (!bIsAdding && !bIsEditing)
                 StartEditing();
             bUserEdited = true;
-            awmf.Text = awlu.GetNewNumberCheck(awmw.SelectedValue.ToString());
+            awmf.Text = objGeneralPurpose.GetNewNumberCheck(awmw.SelectedValue.ToString());
             awmf.Refresh();
         }
 
@@ -337,21 +337,21 @@ namespace LorveNia
             double difference = 0.0;
             try
             {
-                charge = (double) awij[BindingContext[awij].Position][bv.axad(349288)];
+                charge = (double) dvHeader[BindingContext[dvHeader].Position][bv.axad(349288)];
             }
             catch
             {
             }
             try
             {
-                amount = (double) awij[BindingContext[awij].Position][bv.axad(18336)];
+                amount = (double) dvHeader[BindingContext[dvHeader].Position][bv.axad(18336)];
             }
             catch
             {
             }
             try
             {
-                difference = (double) awij[BindingContext[awij].Position][bv.axad(114259)];
+                difference = (double) dvHeader[BindingContext[dvHeader].Position][bv.axad(114259)];
             }
             catch
             {
@@ -504,21 +504,21 @@ namespace LorveNia
             double difference = 0.0;
             try
             {
-                charge = (double) awij[BindingContext[awij].Position][bv.axad(349288)];
+                charge = (double) dvHeader[BindingContext[dvHeader].Position][bv.axad(349288)];
             }
             catch
             {
             }
             try
             {
-                amount = (double) awij[BindingContext[awij].Position][bv.axad(18336)];
+                amount = (double) dvHeader[BindingContext[dvHeader].Position][bv.axad(18336)];
             }
             catch
             {
             }
             try
             {
-                difference = (double) awij[BindingContext[awij].Position][bv.axad(114259)];
+                difference = (double) dvHeader[BindingContext[dvHeader].Position][bv.axad(114259)];
             }
             catch
             {
@@ -711,7 +711,7 @@ namespace LorveNia
             {
                 awjp = false;
                 TextBox textBox = (TextBox) sender;
-                awjx = double.Parse(textBox.Text);
+                exchangeRate = double.Parse(textBox.Text);
                 CalculateDocumentTotal();
                 CalculateTotals();
             }

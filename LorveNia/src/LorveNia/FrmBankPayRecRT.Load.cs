@@ -115,7 +115,7 @@ namespace LorveNia
 
             // Everything below runs only while the document list has a current row. Position -1
             // skips loading but still resets the cursor.
-            int iPos = this.BindingContext[awij].Position;
+            int iPos = this.BindingContext[dvHeader].Position;
             if (iPos != -1)
             {
                 this.BindingContext[awmr].Position = awmr.Find(awqr.EditValue);
@@ -124,19 +124,19 @@ namespace LorveNia
 
                 try
                 {
-                    awjx = (double)awij[iPos][bv.axad(16723)];
+                    exchangeRate = (double)dvHeader[iPos][bv.axad(16723)];
                 }
                 catch
                 {
                     // If the stored rate is null or not a double, it falls back to 1, which keeps
                     // amounts unchanged when they are converted.
-                    awjx = 1d;
+                    exchangeRate = 1d;
                 }
 
                 int iLayout = 0;
                 try
                 {
-                    iLayout = int.Parse(awij[iPos][bv.axad(18224)].ToString());
+                    iLayout = int.Parse(dvHeader[iPos][bv.axad(18224)].ToString());
                 }
                 catch
                 {
@@ -147,20 +147,20 @@ namespace LorveNia
                 comboBox12.SelectedIndex = -1;
                 comboBox12.SelectedIndex = iLayout - 1;
 
-                awja = awij[iPos][bv.axad(19628)].ToString();
+                awja = dvHeader[iPos][bv.axad(19628)].ToString();
                 try
                 {
-                    awlv.Value = (DateTime)awij[iPos][bv.axad(49763)];
-                    awmg.Value = (DateTime)awij[iPos][bv.axad(50154)];
+                    awlv.Value = (DateTime)dvHeader[iPos][bv.axad(49763)];
+                    awmg.Value = (DateTime)dvHeader[iPos][bv.axad(50154)];
                 }
                 catch
                 {
                 }
-                awmp.SelectedValue = awij[iPos][bv.axad(113444)].ToString().Trim();
+                awmp.SelectedValue = dvHeader[iPos][bv.axad(113444)].ToString().Trim();
 
                 if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                     FrmMain.ConnectionStd.Open();
-                awhf.Parameters[bv.axad(42904)].Value = awij[iPos][bv.axad(42904)];
+                awhf.Parameters[bv.axad(42904)].Value = dvHeader[iPos][bv.axad(42904)];
                 // Each row overwrites the text, so when several rows come back the last one wins.
                 awig = awhf.ExecuteReader();
                 while (awig.Read())
@@ -399,7 +399,7 @@ namespace LorveNia
                 // and the first entry selected.
                 if (string.IsNullOrEmpty(sCurrency))
                 {
-                    awjx = 1d;
+                    exchangeRate = 1d;
                     textBox1.Text = bv.axad(4624);
                     textBox1.Refresh();
                     awnb.SelectedIndex = 0;
@@ -410,19 +410,19 @@ namespace LorveNia
                     // the time part removed. A rate of 0 is replaced by 1 so later conversions
                     // never multiply by zero.
                     if (!awjt)
-                        awjx = FrmMain.GetBuyingRate(sCurrency, DateTime.Parse(FrmMain.pdDate.ToShortDateString()));
+                        exchangeRate = FrmMain.GetBuyingRate(sCurrency, DateTime.Parse(FrmMain.pdDate.ToShortDateString()));
                     else
-                        awjx = FrmMain.GetSellingRate(sCurrency, DateTime.Parse(FrmMain.pdDate.ToShortDateString()));
-                    if (awjx == 0d)
-                        awjx = 1d;
+                        exchangeRate = FrmMain.GetSellingRate(sCurrency, DateTime.Parse(FrmMain.pdDate.ToShortDateString()));
+                    if (exchangeRate == 0d)
+                        exchangeRate = 1d;
 
-                    int iDoc = this.BindingContext[awij].Position;
+                    int iDoc = this.BindingContext[dvHeader].Position;
                     if (iDoc != -1)
                     {
-                        awij[iDoc][bv.axad(18157)] = sBankAC;
-                        awij[iDoc][bv.axad(16723)] = awjx;
-                        awij[iDoc][bv.axad(16761)] = sCurrency;
-                        awij[iDoc].EndEdit();
+                        dvHeader[iDoc][bv.axad(18157)] = sBankAC;
+                        dvHeader[iDoc][bv.axad(16723)] = exchangeRate;
+                        dvHeader[iDoc][bv.axad(16761)] = sCurrency;
+                        dvHeader[iDoc].EndEdit();
                     }
                     if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                         FrmMain.ConnectionStd.Open();
@@ -469,7 +469,7 @@ namespace LorveNia
             }
 
             double dTotal = 0d;
-            awmh.Text = dTotal.ToString(bv.axad(18363));
+            lblCharge.Text = dTotal.ToString(bv.axad(18363));
         }
 
         private void LoadBankReport()
@@ -643,7 +643,7 @@ namespace LorveNia
             switch (awli.SelectedIndex)
             {
                 case 0:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + awij.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + dvHeader.Count.ToString(FrmMain.pszNumberF);
                     break;
                 case 1:
                     FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + bv.axad(4589) + awni.Count.ToString(FrmMain.pszNumberF);

@@ -26,7 +26,7 @@ namespace LorveNia
 		/// <summary>Takes the voucher number and dates of the current row into the form's variables.</summary>
 		private void LoadVariable()
 		{
-			int position = BindingContext[awij].Position;
+			int position = BindingContext[dvHeader].Position;
 			awjd = position < 0 ? string.Empty : awlx.Text;
 			awkj = position;
 			bUserEdited = false;
@@ -48,7 +48,7 @@ namespace LorveNia
 		/// <summary>Shows the saved voucher again, with its detail lines.</summary>
 		private void UpdateTransactionList()
 		{
-			awij.Table.AcceptChanges();
+			dvHeader.Table.AcceptChanges();
 			LoadDocument(awlx.Text);
 		}
 
@@ -98,7 +98,7 @@ namespace LorveNia
 			awnc.BankDetail.Clear();
 			awlx.Text = string.Empty;
 			awnf.Text = string.Empty;
-			awmh.Text = string.Empty;
+			lblCharge.Text = string.Empty;
 		}
 
 		private void mpsEnablePaperNo(bool enabled)
@@ -122,7 +122,7 @@ namespace LorveNia
 		/// <summary>Keeps the form's position state: true saves it, false takes the saved one.</summary>
 		private void mpoStateManager(bool save)
 		{
-			if (save) awlu.SaveFormState(this, iWidth, iHeight);
+			if (save) objGeneralPurpose.SaveFormState(this, iWidth, iHeight);
 		}
 
 		/// <summary>The window's tab shows the window's title.</summary>

@@ -38,7 +38,7 @@ namespace LorveNia
                         // DataRowChanged runs before every position change, so work on the current
                         // row is handled before the binding manager moves away from it.
                         PromptSaveChanges();
-                        BindingContext[awij].Position = 0;
+                        BindingContext[dvHeader].Position = 0;
                         break;
                     }
                 case TableMovementText.MovePrevious:
@@ -47,19 +47,19 @@ namespace LorveNia
                         // Positions outside 0..Count-1 are clamped by the CurrencyManager, so
                         // Previous on the first row and Next on the last leave the position
                         // unchanged.
-                        BindingContext[awij].Position = BindingContext[awij].Position - 1;
+                        BindingContext[dvHeader].Position = BindingContext[dvHeader].Position - 1;
                         break;
                     }
                 case TableMovementText.MoveNext:
                     {
                         PromptSaveChanges();
-                        BindingContext[awij].Position = BindingContext[awij].Position + 1;
+                        BindingContext[dvHeader].Position = BindingContext[dvHeader].Position + 1;
                         break;
                     }
                 case TableMovementText.MoveLast:
                     {
                         PromptSaveChanges();
-                        BindingContext[awij].Position = BindingContext[awij].Count - 1;
+                        BindingContext[dvHeader].Position = BindingContext[dvHeader].Count - 1;
                         break;
                     }
                 case TableMovementText.RecordAdd:
@@ -67,7 +67,7 @@ namespace LorveNia
                         PromptSaveChanges();
                         // The master position is remembered before the detail edit is committed,
                         // so the row the user was on can be found again.
-                        awkg = BindingContext[awij].Position;
+                        awkg = BindingContext[dvHeader].Position;
                         try
                         {
                             // A pending detail edit that fails its constraints throws here. The
@@ -80,7 +80,7 @@ namespace LorveNia
                                                 MessageBoxDefaultButton.Button1);
                             return;
                         }
-                        awkh = BindingContext[awij].Position;
+                        awkh = BindingContext[dvHeader].Position;
                         NewRecord();
                         LoadVariable();
                         break;
@@ -104,14 +104,14 @@ namespace LorveNia
                     }
                 case TableMovementText.RecordDelete:
                     {
-                        if (awij.Count == 0)
+                        if (dvHeader.Count == 0)
                             return;
                         // The focused control picks the scope. With the number box focused the
                         // whole transaction is deleted, otherwise only the current detail line is.
                         if (!awlx.Focused)
-                            awkr = awlu.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_record);
+                            awkr = objGeneralPurpose.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_record);
                         else
-                            awkr = awlu.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_set_transactions);
+                            awkr = objGeneralPurpose.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_set_transactions);
                         if (awkr == DialogResult.Yes)
                             Delete();
                         // Runs even when the user answers No, so the form variables reload from
@@ -147,7 +147,7 @@ namespace LorveNia
                         }
                         else
                         {
-                            if (awij.Count <= 0) return;
+                            if (dvHeader.Count <= 0) return;
                             PrintReport();
                         }
                         break;
@@ -162,7 +162,7 @@ namespace LorveNia
                         }
                         else
                         {
-                            if (awij.Count <= 0) return;
+                            if (dvHeader.Count <= 0) return;
                             PrintReport();
                         }
                         break;
@@ -182,13 +182,13 @@ namespace LorveNia
                         // Deletion is refused when only one report is left in the list.
                         if (awli.SelectedIndex == 0 && awmt.Items.Count > 1)
                         {
-                            awkr = awlu.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_report);
+                            awkr = objGeneralPurpose.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_report);
                             if (awkr == DialogResult.Yes)
                             {
                                 if (awjt)
                                     awkq = FrmMain.GetReportType(awku, awmt, "");
 
-                                awlu.DeleteReport(awks, awkt, awmt);
+                                objGeneralPurpose.DeleteReport(awks, awkt, awmt);
                             }
                         }
                         break;
@@ -204,10 +204,10 @@ namespace LorveNia
         {
             if (awrl)
                 return;
-            if (awij.Count == 0)
+            if (dvHeader.Count == 0)
             {
-                awlu.SendMessageBox(ErrorMessage.No_Records_Found);
-                awkr = awlu.SendMessageBoxR(ErrorMessageR.Do_you_want_to_add_new);
+                objGeneralPurpose.SendMessageBox(ErrorMessage.No_Records_Found);
+                awkr = objGeneralPurpose.SendMessageBoxR(ErrorMessageR.Do_you_want_to_add_new);
                 if (awkr != DialogResult.Yes)
                     Restore();
                 else
@@ -229,7 +229,7 @@ namespace LorveNia
             awjj = true;
             bIsEditing = true;
             // Records the master position that edit mode began at.
-            awkh = BindingContext[awij].Position;
+            awkh = BindingContext[dvHeader].Position;
             RefreshToolbarColor(RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
         }
 
@@ -252,16 +252,16 @@ namespace LorveNia
             // awjh is set only while the master AddNew runs, so position-change handlers can tell
             // this add from normal navigation.
             awjh = true;
-            BindingContext[awij].AddNew();
+            BindingContext[dvHeader].AddNew();
             awjh = false;
             bUserEdited = true;
-            awkj = BindingContext[awij].Position;
+            awkj = BindingContext[dvHeader].Position;
             // The number series depends on iFormNo: mode 1 draws from a different counter than the
             // other modes.
             if (iFormNo == 1)
-                awjd = awlu.GetNewNumber(bv.axad(757378));
+                awjd = objGeneralPurpose.GetNewNumber(bv.axad(757378));
             else
-                awjd = awlu.GetNewNumber(bv.axad(85908));
+                awjd = objGeneralPurpose.GetNewNumber(bv.axad(85908));
             // ResetText followed by SelectedText puts the proposed number into the box without
             // picking an existing list item.
             awlx.ResetText();
@@ -287,24 +287,24 @@ namespace LorveNia
             awjl = false;
             awlx.Select();
 
-            if (awij.Count > 0)
+            if (dvHeader.Count > 0)
             {
-                BindingContext[awij].CancelCurrentEdit();
-                int position = BindingContext[awij].Position;
+                BindingContext[dvHeader].CancelCurrentEdit();
+                int position = BindingContext[dvHeader].Position;
                 if (position != -1)
                 {
                     string tran_id = "";
 
                     if (position - 1 != -1)
-                        tran_id = awij[position - 1]["trans_num"].ToString();
+                        tran_id = dvHeader[position - 1]["trans_num"].ToString();
                     else if (position == 0)
-                        tran_id = awij[0]["trans_num"].ToString();
+                        tran_id = dvHeader[0]["trans_num"].ToString();
 
                     try
                     {
                         // RejectChanges can throw when the row was already removed from the view,
                         // for example a cancelled new row. That case is ignored.
-                        awij[BindingContext[awij].Position].Row.RejectChanges();
+                        dvHeader[BindingContext[dvHeader].Position].Row.RejectChanges();
                     }
                     catch { }
                     if (bIsAdding)
@@ -327,7 +327,7 @@ namespace LorveNia
             // The grid is detached while the detail table is refilled, so it does not repaint for
             // each row.
             awqs.DataSource = null;
-            if (awij.Count == 0)
+            if (dvHeader.Count == 0)
             {
                 try
                 {
@@ -347,7 +347,7 @@ namespace LorveNia
             bUserEdited = false;
             awjl = false;
 
-            if (awij.Count > 0)
+            if (dvHeader.Count > 0)
                 RefreshToolbar(true);
             else
                 RefreshToolbar(false);
@@ -365,13 +365,13 @@ namespace LorveNia
             awjl = false;
             awlx.Select();
             awqs.DataSource = null;
-            if (awij.Count > 0)
+            if (dvHeader.Count > 0)
             {
-                BindingContext[awij].CancelCurrentEdit();
+                BindingContext[dvHeader].CancelCurrentEdit();
                 try
                 {
-                    if (BindingContext[awij].Position != -1)
-                        awij[BindingContext[awij].Position].Row.RejectChanges();
+                    if (BindingContext[dvHeader].Position != -1)
+                        dvHeader[BindingContext[dvHeader].Position].Row.RejectChanges();
                 }
                 catch { }
             }
@@ -408,7 +408,7 @@ namespace LorveNia
                 return;
             }
 
-            int nPosition = BindingContext[awij].Position;
+            int nPosition = BindingContext[dvHeader].Position;
             if (nPosition == -1)
                 return;
 
@@ -424,7 +424,7 @@ namespace LorveNia
 
             // The key is appended to the SQL text, not passed as a parameter, so its value goes
             // into the statement as written.
-            awgz.CommandText = bv.axad(757377) + FrmMain.pszFalse + bv.axad(757414) + awij[nPosition].Row[bv.axad(36886)];
+            awgz.CommandText = bv.axad(757377) + FrmMain.pszFalse + bv.axad(757414) + dvHeader[nPosition].Row[bv.axad(36886)];
             try
             {
                 awgz.ExecuteNonQuery();
@@ -471,9 +471,9 @@ namespace LorveNia
 
             // The master row is removed from the list only after a successful commit, so the
             // screen and the database stay in step.
-            BindingContext[awij].RemoveAt(nPosition);
+            BindingContext[dvHeader].RemoveAt(nPosition);
             awqs.DataSource = null;
-            if (awij.Count == 0)
+            if (dvHeader.Count == 0)
             {
                 try
                 {
@@ -493,7 +493,7 @@ namespace LorveNia
             bUserEdited = false;
             awjl = false;
 
-            if (awij.Count > 0)
+            if (dvHeader.Count > 0)
                 RefreshToolbar(true);
             else
                 RefreshToolbar(false);
@@ -514,7 +514,7 @@ namespace LorveNia
             // written.
             awqt.CloseEditor();
             awqt.UpdateCurrentRow();
-            BindingContext[awij].EndCurrentEdit();
+            BindingContext[dvHeader].EndCurrentEdit();
 
             if (bIsAdding && !IsTransactionCodeValid())
                 return;
@@ -539,19 +539,19 @@ namespace LorveNia
             // record was new.
             bool bIsNew = bIsAdding;
             bool bIsFullyDist = false;
-            int nPosition = BindingContext[awij].Position;
+            int nPosition = BindingContext[dvHeader].Position;
 
             // With no location chosen the program default is stored in the row, so awkk is never
             // left empty when locations exist.
             if (awqz.SelectedIndex == -1 && awqz.Items.Count > 0)
             {
-                awij[nPosition][bv.axad(20400)] = FrmMain.pszLocation;
-                awij[nPosition].EndEdit();
+                dvHeader[nPosition][bv.axad(20400)] = FrmMain.pszLocation;
+                dvHeader[nPosition].EndEdit();
                 awkk = FrmMain.pszLocation;
             }
             else
             {
-                awkk = awij[nPosition][bv.axad(20400)].ToString();
+                awkk = dvHeader[nPosition][bv.axad(20400)].ToString();
             }
 
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
@@ -580,19 +580,19 @@ namespace LorveNia
                 if (FrmMain.pbIsUpdateAC && !ValidateAccounts())
                     return;
 
-                if (string.IsNullOrEmpty(awij[BindingContext[awij].Position][bv.axad(42904)].ToString().Trim()))
+                if (string.IsNullOrEmpty(dvHeader[BindingContext[dvHeader].Position][bv.axad(42904)].ToString().Trim()))
                     return;
 
                 if (awii.Count == 0)
                     return;
 
-                BindingContext[awij].EndCurrentEdit();
+                BindingContext[dvHeader].EndCurrentEdit();
                 SetDefaultAccounts();
 
                 double dAmount = 0d;
                 try
                 {
-                    dAmount = double.Parse(awmh.Text);
+                    dAmount = double.Parse(lblCharge.Text);
                 }
                 catch { }
 
@@ -602,7 +602,7 @@ namespace LorveNia
                 if (dAmount > 0d & awjt)
                 {
                     string strNumber = "";
-                    awil = (DataRowView)BindingContext[awij].Current;
+                    awil = (DataRowView)BindingContext[dvHeader].Current;
                     if (string.IsNullOrEmpty(awil[bv.axad(349199)].ToString().Trim()))
                     {
                         // The flag on the selected bank row picks which pair of number series is
@@ -610,36 +610,36 @@ namespace LorveNia
                         if ((bool)awmr[BindingContext[awmr].Position][bv.axad(339020)])
                         {
                             awil[bv.axad(336603)] = bv.axad(4624);
-                            strNumber = awlu.GetNewNumber(bv.axad(61105));
+                            strNumber = objGeneralPurpose.GetNewNumber(bv.axad(61105));
                             awil[bv.axad(349199)] = strNumber;
                             // Each number drawn is written back at once. These counters are stored
                             // outside the database transaction below, so a later rollback still
                             // uses the number.
-                            awlu.SaveLastNumber(bv.axad(61105), strNumber);
+                            objGeneralPurpose.SaveLastNumber(bv.axad(61105), strNumber);
                             if (string.IsNullOrEmpty(awil[bv.axad(349242)].ToString().Trim()))
-                                awil[bv.axad(349242)] = awlu.GetLastNumber(bv.axad(1092836));
+                                awil[bv.axad(349242)] = objGeneralPurpose.GetLastNumber(bv.axad(1092836));
                             // The second number falls back to a new one from its own series only
                             // when the last-number lookup also comes back empty.
                             if (string.IsNullOrEmpty(awil[bv.axad(349242)].ToString().Trim()))
                             {
-                                strNumber = awlu.GetNewNumber(bv.axad(30117));
+                                strNumber = objGeneralPurpose.GetNewNumber(bv.axad(30117));
                                 awil[bv.axad(349232)] = strNumber;
-                                awlu.SaveLastNumber(bv.axad(30117), strNumber);
+                                objGeneralPurpose.SaveLastNumber(bv.axad(30117), strNumber);
                             }
                         }
                         else
                         {
                             awil[bv.axad(336603)] = bv.axad(18218);
-                            strNumber = awlu.GetNewNumber(bv.axad(1092763));
+                            strNumber = objGeneralPurpose.GetNewNumber(bv.axad(1092763));
                             awil[bv.axad(349199)] = strNumber;
-                            awlu.SaveLastNumber(bv.axad(1092763), strNumber);
+                            objGeneralPurpose.SaveLastNumber(bv.axad(1092763), strNumber);
                             if (string.IsNullOrEmpty(awil[bv.axad(349242)].ToString().Trim()))
-                                awil[bv.axad(349242)] = awlu.GetLastNumber(bv.axad(1092766));
+                                awil[bv.axad(349242)] = objGeneralPurpose.GetLastNumber(bv.axad(1092766));
                             if (string.IsNullOrEmpty(awil[bv.axad(349242)].ToString().Trim()))
                             {
-                                strNumber = awlu.GetNewNumber(bv.axad(1092765));
+                                strNumber = objGeneralPurpose.GetNewNumber(bv.axad(1092765));
                                 awil[bv.axad(349232)] = strNumber;
-                                awlu.SaveLastNumber(bv.axad(1092765), strNumber);
+                                objGeneralPurpose.SaveLastNumber(bv.axad(1092765), strNumber);
                             }
                         }
                         awil.EndEdit();
@@ -647,18 +647,18 @@ namespace LorveNia
                 }
 
                 BindingContext[awii].EndCurrentEdit();
-                BindingContext[awij].EndCurrentEdit();
+                BindingContext[dvHeader].EndCurrentEdit();
                 awkl = "";
                 awqs.DataSource = null;
 
                 // The timestamp is taken once and written to every row in this save, and to the
                 // master row after commit.
-                FrmMain.pdTimeStamp = awlu.GetTimeStamp();
+                FrmMain.pdTimeStamp = objGeneralPurpose.GetTimeStamp();
                 if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                     FrmMain.ConnectionStd.Open();
                 // Concurrency check for existing records: a different stored timestamp means
                 // someone else saved it. CheckTime then shows who and restores the form.
-                if (!bIsAdding && !CheckTime(awij[BindingContext[awij].Position].Row))
+                if (!bIsAdding && !CheckTime(dvHeader[BindingContext[dvHeader].Position].Row))
                 {
                     FrmMain.ConnectionStd.Close();
                     return;
@@ -673,9 +673,9 @@ namespace LorveNia
                 // for example "99" is taken as greater than "100".
                 if (awjt & comboBox12.SelectedIndex == 1)
                 {
-                    string strLastCheck = awlu.GetNewNumberCheck(awmw.SelectedValue.ToString());
+                    string strLastCheck = objGeneralPurpose.GetNewNumberCheck(awmw.SelectedValue.ToString());
                     if (string.Compare(strLastCheck, awmf.Text) < 0)
-                        awlu.SaveLastNumberCheck(awmw.SelectedValue.ToString(), awmf.Text);
+                        objGeneralPurpose.SaveLastNumberCheck(awmw.SelectedValue.ToString(), awmf.Text);
                 }
 
                 if (bIsAdding)
@@ -737,13 +737,13 @@ namespace LorveNia
                     try
                     {
                         FrmMain.pTransaction.Commit();
-                        awij[BindingContext[awij].Position][bv.axad(36750)] = FrmMain.pdTimeStamp;
-                        awij[BindingContext[awij].Position].EndEdit();
+                        dvHeader[BindingContext[dvHeader].Position][bv.axad(36750)] = FrmMain.pdTimeStamp;
+                        dvHeader[BindingContext[dvHeader].Position].EndEdit();
                     }
                     catch (Exception error)
                     {
                         ShowError(error.Message);
-                        awij[BindingContext[awij].Position].Row.RejectChanges();
+                        dvHeader[BindingContext[dvHeader].Position].Row.RejectChanges();
                     }
                 }
 
@@ -759,16 +759,16 @@ namespace LorveNia
             // whatever row becomes current.
             if (awnh.Checked)
             {
-                int nSave = BindingContext[awij].Position;
-                BindingContext[awij].RemoveAt(nSave);
-                nSave = BindingContext[awij].Position;
+                int nSave = BindingContext[dvHeader].Position;
+                BindingContext[dvHeader].RemoveAt(nSave);
+                nSave = BindingContext[dvHeader].Position;
                 if (nSave >= 0)
                     awlx.SelectedIndex = nSave;
             }
             else
                 UpdateTransactionList();
 
-            if (awij.Count == 0)
+            if (dvHeader.Count == 0)
             {
                 try
                 {
@@ -777,14 +777,14 @@ namespace LorveNia
                 catch { }
                 RefreshToolbar(false);
                 awnf.Text = "";
-                awmh.Text = "";
+                lblCharge.Text = "";
                 awnh.Checked = false;
             }
             else
             {
                 // Accepting changes makes the saved state the baseline that a later Restore falls
                 // back to.
-                awij.Table.AcceptChanges();
+                dvHeader.Table.AcceptChanges();
                 LoadDocument(awlx.Text);
                 if (bIsNew)
                 {

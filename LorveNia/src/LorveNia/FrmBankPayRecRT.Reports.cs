@@ -24,7 +24,7 @@ namespace LorveNia
             rptAccount = new RepAccount();
             // The selected template ID must parse as an int, or this throws before the designer
             // opens.
-            awlu.CreateReport(rptAccount, int.Parse(awmt.SelectedValue.ToString()));
+            objGeneralPurpose.CreateReport(rptAccount, int.Parse(awmt.SelectedValue.ToString()));
 
             // Tag picks the shape of the empty data, and it is set by CreateReport, so it has to
             // be read after that call.
@@ -133,7 +133,7 @@ namespace LorveNia
 
             // awks collects payment, shared and BANKPAYRT templates in that order. Each entry gets
             // a type-tagged twin in awku at the same position.
-            awlu.SetComboBoxRep(REPORT_DESIGN.DESIGN_PAYMENT, awks);
+            objGeneralPurpose.SetComboBoxRep(REPORT_DESIGN.DESIGN_PAYMENT, awks);
 
             MiscTable mt = new MiscTable();
             for (int i = 0; i < awks.Count; i++)
@@ -142,7 +142,7 @@ namespace LorveNia
                 awku.Add(new MiscTable(REPORT_DESIGN.DESIGN_PAYMENT, mt.Description));
             }
 
-            awlu.SetComboBoxRep(REPORT_DESIGN.DESIGN_BOTH, awkt);
+            objGeneralPurpose.SetComboBoxRep(REPORT_DESIGN.DESIGN_BOTH, awkt);
             for (int i = 0; i < awkt.Count; i++)
             {
                 mt = (MiscTable)awkt[i];
@@ -152,7 +152,7 @@ namespace LorveNia
 
             // awkt is reused as scratch space here and replaced by a copy of awks at the end.
             awkt.Clear();
-            awlu.SetComboBoxRep(RT_REPORT.BANKPAYRT, awkt);
+            objGeneralPurpose.SetComboBoxRep(RT_REPORT.BANKPAYRT, awkt);
             for (int i = 0; i < awkt.Count; i++)
             {
                 mt = (MiscTable)awkt[i];
@@ -182,7 +182,7 @@ namespace LorveNia
                 awkt.Clear();
             }
 
-            awlu.SetComboBoxRep(REPORT_DESIGN.DESIGN_PAYMENT, awks);
+            objGeneralPurpose.SetComboBoxRep(REPORT_DESIGN.DESIGN_PAYMENT, awks);
             awkt = (ArrayList)awks.Clone();
             awkq = REPORT_DESIGN.DESIGN_PAYMENT;
 
@@ -210,7 +210,7 @@ namespace LorveNia
             if (!String.IsNullOrEmpty(repName))
                 {
                     awjv = true;
-                    awlu.RefreshAutoSize(this, repName);
+                    objGeneralPurpose.RefreshAutoSize(this, repName);
                 }
         }
 
@@ -268,7 +268,7 @@ namespace LorveNia
         }
         private void AddTabImage(object sender, PaintEventArgs e)
         {
-            awlu.PaintTab(sender, e);
+            objGeneralPurpose.PaintTab(sender, e);
         }
         #endregion
     }

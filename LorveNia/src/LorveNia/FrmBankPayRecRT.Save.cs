@@ -90,7 +90,7 @@ namespace LorveNia
         /// </summary>
         private void SaveMasterRow()
         {
-            this.awil = (DataRowView)this.BindingContext[this.awij].Current;
+            this.awil = (DataRowView)this.BindingContext[this.dvHeader].Current;
             // The voucher type is stored as the combo index plus one, so the first entry becomes
             // "1".
             int voucherType = this.comboBox12.SelectedIndex + 1;
@@ -138,7 +138,7 @@ namespace LorveNia
         private void UpdateMasterRow()
         {
             this.awjj = false;
-            this.awil = (DataRowView)this.BindingContext[this.awij].Current;
+            this.awil = (DataRowView)this.BindingContext[this.dvHeader].Current;
             int voucherType = this.comboBox12.SelectedIndex + 1;
             this.awil[bv.axad(18224)] = voucherType.ToString();
             if (FrmMain.pbIsUpdateAC)
@@ -293,7 +293,7 @@ namespace LorveNia
         {
             // Without a current customer, the address is still written and is cleared to empty.
             string address = "";
-            this.awil = (DataRowView)this.BindingContext[this.awij].Current;
+            this.awil = (DataRowView)this.BindingContext[this.dvHeader].Current;
             if (this.awmr.Count > 0)
             {
                 DataRowView customer = (DataRowView)this.BindingContext[this.awmr].Current;
@@ -340,7 +340,7 @@ namespace LorveNia
             this.awgv.Parameters[bv.axad(51048)].Value = this.localTotalAmount;
             this.awgv.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
             // The customer is taken from the current master position.
-            this.awgv.Parameters[bv.axad(18157)].Value = this.awij[this.BindingContext[this.awij].Position][bv.axad(18157)];
+            this.awgv.Parameters[bv.axad(18157)].Value = this.dvHeader[this.BindingContext[this.dvHeader].Position][bv.axad(18157)];
             ExecuteCommand(this.awgv);
         }
 
@@ -467,7 +467,7 @@ namespace LorveNia
             // Once a new record has reserved its code, typing in the code box is refused.
             if (this.bIsAdding && !string.IsNullOrEmpty(this.awip))
             {
-                this.awlu.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
+                this.objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
                 e.Handled = true;
             }
         }
@@ -491,7 +491,7 @@ namespace LorveNia
             string code = this.awlx.Text.Trim();
             if (string.IsNullOrEmpty(code))
             {
-                this.awlu.SendMessageBox(LorveNiaEnum.ErrorMessage.Empty_Code);
+                this.objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Empty_Code);
                 this.awlx.Select();
                 return;
             }
@@ -501,11 +501,11 @@ namespace LorveNia
             // other value selects the second.
             if (this.iFormNo == 1)
             {
-                exists = this.awlu.CheckExisting(18, code);
+                exists = this.objGeneralPurpose.CheckExisting(18, code);
             }
             else
             {
-                exists = this.awlu.CheckExisting(19, code);
+                exists = this.objGeneralPurpose.CheckExisting(19, code);
             }
 
             if (!exists)
@@ -517,43 +517,43 @@ namespace LorveNia
                     return;
                 }
                 this.awip = code;
-                int position = this.BindingContext[this.awij].Position;
-                this.awij[position][bv.axad(42904)] = code;
+                int position = this.BindingContext[this.dvHeader].Position;
+                this.dvHeader[position][bv.axad(42904)] = code;
                 if (this.iFormNo == 1)
                 {
-                    this.awij[position][bv.axad(350160)] = this.awis;
-                    this.awij[position][bv.axad(349989)] = this.awiv;
-                    this.awij[position][bv.axad(350159)] = this.awiz;
+                    this.dvHeader[position][bv.axad(350160)] = this.awis;
+                    this.dvHeader[position][bv.axad(349989)] = this.awiv;
+                    this.dvHeader[position][bv.axad(350159)] = this.awiz;
                 }
                 else
                 {
-                    this.awij[position][bv.axad(350160)] = this.awit;
-                    this.awij[position][bv.axad(349989)] = this.awir;
-                    this.awij[position][bv.axad(350159)] = this.awiz;
+                    this.dvHeader[position][bv.axad(350160)] = this.awit;
+                    this.dvHeader[position][bv.axad(349989)] = this.awir;
+                    this.dvHeader[position][bv.axad(350159)] = this.awiz;
                 }
-                this.awij[position].EndEdit();
+                this.dvHeader[position].EndEdit();
                 if (this.iFormNo == 1)
                 {
                     // The reserved code is stored as the last used number so the next voucher
                     // continues from it.
-                    this.awlu.SaveLastNumber(bv.axad(757378), code);
+                    this.objGeneralPurpose.SaveLastNumber(bv.axad(757378), code);
                 }
                 else
                 {
-                    this.awlu.SaveLastNumber(bv.axad(85908), code);
+                    this.objGeneralPurpose.SaveLastNumber(bv.axad(85908), code);
                 }
                 AssignNewChequeNumber();
                 this.awjh = true;
                 return;
             }
 
-            this.awlu.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+            this.objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
             this.awlx.Select();
             // On a duplicate, the next number is proposed and written back at the saved position,
             // and the reservation is cleared so the check runs again.
-            this.awjd = this.awlu.AddNumber(this.awjd);
-            this.awij[this.awkj][bv.axad(42904)] = this.awjd;
-            this.BindingContext[this.awij].Position = this.awkj;
+            this.awjd = this.objGeneralPurpose.AddNumber(this.awjd);
+            this.dvHeader[this.awkj][bv.axad(42904)] = this.awjd;
+            this.BindingContext[this.dvHeader].Position = this.awkj;
             this.awip = string.Empty;
         }
 
@@ -566,11 +566,11 @@ namespace LorveNia
             bool exists;
             if (this.iFormNo == 1)
             {
-                exists = this.awlu.CheckExisting(18, code);
+                exists = this.objGeneralPurpose.CheckExisting(18, code);
             }
             else
             {
-                exists = this.awlu.CheckExisting(19, code);
+                exists = this.objGeneralPurpose.CheckExisting(19, code);
             }
 
             if (!exists)
@@ -578,16 +578,16 @@ namespace LorveNia
                 if (string.IsNullOrEmpty(this.awip))
                 {
                     this.awip = code;
-                    int position = this.BindingContext[this.awij].Position;
-                    this.awij[position][bv.axad(42904)] = code;
-                    this.awij[position].EndEdit();
+                    int position = this.BindingContext[this.dvHeader].Position;
+                    this.dvHeader[position][bv.axad(42904)] = code;
+                    this.dvHeader[position].EndEdit();
                     if (this.iFormNo == 1)
                     {
-                        this.awlu.SaveLastNumber(bv.axad(757378), code);
+                        this.objGeneralPurpose.SaveLastNumber(bv.axad(757378), code);
                     }
                     else
                     {
-                        this.awlu.SaveLastNumber(bv.axad(85908), code);
+                        this.objGeneralPurpose.SaveLastNumber(bv.axad(85908), code);
                     }
                 }
                 // A free code is reported valid even when a code was reserved earlier, and the
@@ -595,7 +595,7 @@ namespace LorveNia
                 return true;
             }
 
-            this.awlu.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+            this.objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
             this.awlx.Select();
             this.awip = string.Empty;
             return false;
@@ -623,7 +623,7 @@ namespace LorveNia
             double chargeAmount;
             string message = FrmMain.GetWord(bv.axad(98884));
 
-            if (!this.awlu.CheckAccount(this.awrd.Text))
+            if (!this.objGeneralPurpose.CheckAccount(this.awrd.Text))
             {
                 this.awgt.SetError(this.awrd, message);
                 MessageBox.Show(message + bv.axad(59194) + this.awrd.Text + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -634,20 +634,20 @@ namespace LorveNia
             {
                 // An empty or non-numeric charge counts as zero, and its account is then not
                 // checked.
-                chargeAmount = double.Parse(this.awmh.Text);
+                chargeAmount = double.Parse(this.lblCharge.Text);
             }
             catch
             {
                 chargeAmount = 0d;
             }
-            if (chargeAmount > 0d && !this.awlu.CheckAccount(this.awre.Text))
+            if (chargeAmount > 0d && !this.objGeneralPurpose.CheckAccount(this.awre.Text))
             {
                 this.awgt.SetError(this.awre, message);
                 MessageBox.Show(message + bv.axad(59194) + this.awre.Text + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 isValid = false;
             }
 
-            if (this.documentTotal > 0d && !this.awlu.CheckAccount(this.awrf.Text))
+            if (this.documentTotal > 0d && !this.objGeneralPurpose.CheckAccount(this.awrf.Text))
             {
                 this.awgt.SetError(this.awrf, message);
                 MessageBox.Show(message + bv.axad(59194) + this.awrf.Text + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);

@@ -284,13 +284,13 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 		string txt = "";
 		// The first row's key, trimmed, drives the initial detail load. With no rows the detail
 		// area is cleared and paper-number entry is disabled instead.
-		int count = this.awij.Count;
+		int count = this.dvHeader.Count;
 		if (count > 0)
 		{
-			txt = this.awij[0].Row[bv.axad(42904)].ToString().Trim();
+			txt = this.dvHeader[0].Row[bv.axad(42904)].ToString().Trim();
 		}
 		Cursor.Current = Cursors.Default;
-		if (this.awij.Count > 0)
+		if (this.dvHeader.Count > 0)
 		{
 			// Selects the first entry so the list matches the detail loaded by mpsLoadDetail.
 			this.awlx.SelectedIndex = 0;
@@ -311,7 +311,7 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 		this.TextBoxZoomSet();
 		// Attached after layout and data setup so resizing during load does not trigger it.
 		this.SizeChanged += new System.EventHandler(this.SetControlsSize);
-		this.awlu.GetFormState(this);
+		this.objGeneralPurpose.GetFormState(this);
 		this.mpoStateManager(false);
 		// When the form opens maximized, the size handler is called directly so the layout matches
 		// the current size.
@@ -388,7 +388,7 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 			this.awin.SetToolTip(this.awnu, FrmMain.GetWord(bv.axad(1316914)));
 			this.awin.SetToolTip(this.awmo, FrmMain.GetWord(bv.axad(761617)));
 			this.awin.SetToolTip(this.textBox1, FrmMain.GetWord(bv.axad(31074)));
-			this.awin.SetToolTip(this.awne, FrmMain.GetWord(bv.axad(590568)));
+			this.awin.SetToolTip(this.lblLocalDifference, FrmMain.GetWord(bv.axad(590568)));
 			this.awin.SetToolTip(this.awnf, FrmMain.GetWord(bv.axad(590562)));
 			this.awin.SetToolTip(this.awqq, FrmMain.GetWord(bv.axad(71169)));
 			this.splitContainerControl2.Text = FrmMain.GetWord(bv.axad(531947));
@@ -480,7 +480,7 @@ public partial class FrmBankPayRecRT : LorveNia.MDIForm
 			this.awqr.Properties.AppearanceDropDown.Font = FrmMain.pfFont;
 			// After a font change, control sizes are saved once the new captions are in place.
 			if (FrmMain.pbFontChange) {
-				this.awlu.ControlsSizeSave(this, this.iWidth, this.iHeight);
+				this.objGeneralPurpose.ControlsSizeSave(this, this.iWidth, this.iHeight);
 			}
 		}
 		/// <summary>
