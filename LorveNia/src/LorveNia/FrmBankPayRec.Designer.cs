@@ -604,7 +604,7 @@ namespace LorveNia {
         }
         astp=true  ;
         if(asxh.SelectedIndex != - 1 ) {
-          aswq.Text=aswh.GetNewNumberCheck(asxh.SelectedValue.ToString() )  ;
+          aswq.Text=objGeneralPurpose.GetNewNumberCheck(asxh.SelectedValue.ToString() )  ;
           aswq.Refresh()  ;
         }
         

@@ -448,7 +448,7 @@ namespace LorveNia
 		// The voucher's ledger lines, which the toolbar's save empties before the posting steps fill them.
 		private DataView dtThis6 { get => asxz; set => asxz = value; }
 		private Label txtReceiveFrom = new Label();
-		private GeneralPurpose aswh = new GeneralPurpose();
+		private GeneralPurpose objGeneralPurpose = new GeneralPurpose();
 		private GeneralPurpose objCls = new GeneralPurpose();
 		private GeneralPurpose mGeneralPurpose = new GeneralPurpose();
 		private bool bIsAdding;

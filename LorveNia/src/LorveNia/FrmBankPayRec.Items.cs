@@ -55,7 +55,7 @@ namespace LorveNia
 			// the controls' places tagged.
 			designedWidth = Width;
 			designedHeight = Height;
-			if (FrmMain.pbFontChange) aswh.ControlsSizeSave(this, designedWidth, designedHeight);
+			if (FrmMain.pbFontChange) objGeneralPurpose.ControlsSizeSave(this, designedWidth, designedHeight);
 			// The skin colour: the change arms the toolbar step, which acts on every second change of the
 			// colour.
 			this.BackColor = FrmMain.pcSkillColor;

@@ -69,7 +69,7 @@ namespace LorveNia
                 {
                     if (this.bIsAdding || this.bIsEditing)
                     {
-                        this.asut = this.aswh.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
+                        this.asut = this.objGeneralPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
                         // Every answer except No, including Cancel, goes down the save path.
                         if (this.asut != DialogResult.No)
                         {
@@ -97,11 +97,11 @@ namespace LorveNia
         {
             if (this.tabMain.SelectedIndex == 0)
             {
-                this.aswh.RefreshColor(this, toolbarText, "BankPayment");
+                this.objGeneralPurpose.RefreshColor(this, toolbarText, "BankPayment");
             }
             else
             {
-                this.aswh.RefreshColor(this, toolbarText, "");
+                this.objGeneralPurpose.RefreshColor(this, toolbarText, "");
             }
         }
 
@@ -128,11 +128,11 @@ namespace LorveNia
             {
                 this.InitialTo();
             }
-            this.aswh.SaveFormState(this, this.designedWidth, this.designedHeight);
+            this.objGeneralPurpose.SaveFormState(this, this.designedWidth, this.designedHeight);
             // The key is the form title plus the control name, so renaming either loses the stored
             // size.
-            this.aswh.SaveGridSize(this.Text + this.asrl.Name, this.asrl.Width, this.asrl.Height);
-            this.aswh.SaveGridSize(this.Text + this.asrn.Name, this.asrn.Width, this.asrn.Height);
+            this.objGeneralPurpose.SaveGridSize(this.Text + this.asrl.Name, this.asrl.Width, this.asrl.Height);
+            this.objGeneralPurpose.SaveGridSize(this.Text + this.asrn.Name, this.asrn.Width, this.asrn.Height);
             this.SaveOrRestoreGridLayouts(true);
             this.ConfirmPendingChanges();
             FrmMain.pbMenu = true;
@@ -481,7 +481,7 @@ namespace LorveNia
                 }
             }
             // This runs even when no document row is current, using the number passed in.
-            this.athg.Visible = this.aswh.CheckAttached(strDocumentNo, "BankPayM");
+            this.athg.Visible = this.objGeneralPurpose.CheckAttached(strDocumentNo, "BankPayM");
             Cursor.Current = Cursors.Default;
         }
     }

@@ -58,7 +58,7 @@ namespace LorveNia
             atdw.Font = FrmMain.pfFont;
             xtraTabPage3.Font = FrmMain.pfFont;
             aten.Font = FrmMain.pfFont;
-            aswh.SetComboBoxData(bv.axad(29780), asvu);
+            objGeneralPurpose.SetComboBoxData(bv.axad(29780), asvu);
 
             asrf.AllowNew = false;
             aspo.Connection = FrmMain.ConnectionStd;
@@ -589,9 +589,9 @@ namespace LorveNia
             // Hooked only now so size changes made during setup do not run _MAXIMIZED. Line 546
             // runs it once by hand when the main window is maximized.
             this.SizeChanged += new EventHandler(_MAXIMIZED);
-            aswh.GetFormState(this);
-            aswh.SetGridSize(this.Text + bv.axad(71295), asrl);
-            aswh.SetGridSize(this.Text + bv.axad(48660), asrn);
+            objGeneralPurpose.GetFormState(this);
+            objGeneralPurpose.SetGridSize(this.Text + bv.axad(71295), asrl);
+            objGeneralPurpose.SetGridSize(this.Text + bv.axad(48660), asrn);
             // Selecting page 1 and then page 0 has the second page shown once before the form
             // opens on the first page.
             atdv.SelectedTabPageIndex = 1;

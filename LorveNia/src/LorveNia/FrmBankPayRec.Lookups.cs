@@ -32,7 +32,7 @@ namespace LorveNia
             }
             // When e is false, asuw ends with one entry per asuu item, in the same order, each
             // tagged with the label of the list it came from.
-            aswh.SetComboBoxRep("Currency Code", asuu);
+            objGeneralPurpose.SetComboBoxRep("Currency Code", asuu);
             MiscTable Misc = new MiscTable();
             for (int i = 0; i < asuu.Count; i++)
             {
@@ -41,7 +41,7 @@ namespace LorveNia
             }
             if (astq == true)
             {
-                aswh.SetComboBoxRep("BankFrom ID", asuv);
+                objGeneralPurpose.SetComboBoxRep("BankFrom ID", asuv);
                 for (int i = 0; i < asuv.Count; i++)
                 {
                     Misc = (MiscTable)asuv[i];
@@ -51,7 +51,7 @@ namespace LorveNia
                 // asuv is only a scratch buffer here; it is emptied before each reuse and finally
                 // replaced by a copy of asuu.
                 asuv.Clear();
-                aswh.SetComboBoxRep("BankTo ID", asuv);
+                objGeneralPurpose.SetComboBoxRep("BankTo ID", asuv);
                 for (int i = 0; i < asuv.Count; i++)
                 {
                     Misc = (MiscTable)asuv[i];
@@ -61,7 +61,7 @@ namespace LorveNia
             }
             else
             {
-                aswh.SetComboBoxRep("No", asuv);
+                objGeneralPurpose.SetComboBoxRep("No", asuv);
                 for (int i = 0; i < asuv.Count; i++)
                 {
                     Misc = (MiscTable)asuv[i];
@@ -69,7 +69,7 @@ namespace LorveNia
                     asuu.Add(Misc);
                 }
                 asuv.Clear();
-                aswh.SetComboBoxRep("Name", asuv);
+                objGeneralPurpose.SetComboBoxRep("Name", asuv);
                 for (int i = 0; i < asuv.Count; i++)
                 {
                     Misc = (MiscTable)asuv[i];
@@ -115,7 +115,7 @@ namespace LorveNia
             {
                 asts = true;
             }
-            aswh.RefreshAutoSize(this, DisplayLabel);
+            objGeneralPurpose.RefreshAutoSize(this, DisplayLabel);
         }
         private void DisplayData()
         {
@@ -347,7 +347,7 @@ namespace LorveNia
                 {
                     if (!string.IsNullOrEmpty(asrr))
                     {
-                        aswh.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
+                        objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
                         e.Handled = true;
                     }
                 }
@@ -364,16 +364,16 @@ namespace LorveNia
             {
                 bool result = false;
                 if (asui == 1)
-                    result = aswh.CheckExisting(18, S);
+                    result = objGeneralPurpose.CheckExisting(18, S);
                 else
-                    result = aswh.CheckExisting(19, S);
+                    result = objGeneralPurpose.CheckExisting(19, S);
                 if (result)
                 {
-                    aswh.SendMessageBox(ErrorMessage.Existing_Code);
+                    objGeneralPurpose.SendMessageBox(ErrorMessage.Existing_Code);
                     atgt.Select();
                     // The duplicate is replaced by the next number after assv, and asrr is cleared
                     // so the next validation tries again with it.
-                    assv = aswh.AddNumber(assv);
+                    assv = objGeneralPurpose.AddNumber(assv);
                     atgt.Text = assv;
                     asrr = string.Empty;
                 }
@@ -410,9 +410,9 @@ namespace LorveNia
                         // The prefix is "R " when asui is 1 and "D " otherwise, with the trailing
                         // space passed as written.
                         if (asui == 1)
-                            aswh.SaveLastNumber("R ", S);
+                            objGeneralPurpose.SaveLastNumber("R ", S);
                         else
-                            aswh.SaveLastNumber("D ", S);
+                            objGeneralPurpose.SaveLastNumber("D ", S);
                         // Stops GenPopulate_Validating from running this check again.
                         astd = true;
                     }
@@ -420,7 +420,7 @@ namespace LorveNia
             }
             else
             {
-                aswh.SendMessageBox(ErrorMessage.Blank_Code);
+                objGeneralPurpose.SendMessageBox(ErrorMessage.Blank_Code);
                 atgt.Select();
             }
         }
@@ -433,12 +433,12 @@ namespace LorveNia
             string S = atgt.Text.Trim();
             bool result = false;
             if (asui == 1)
-                result = aswh.CheckExisting(18, S);
+                result = objGeneralPurpose.CheckExisting(18, S);
             else
-                result = aswh.CheckExisting(19, S);
+                result = objGeneralPurpose.CheckExisting(19, S);
             if (result)
             {
-                aswh.SendMessageBox(ErrorMessage.Existing_Code);
+                objGeneralPurpose.SendMessageBox(ErrorMessage.Existing_Code);
                 atgt.Select();
                 asrr = string.Empty;
                 return false;
@@ -452,9 +452,9 @@ namespace LorveNia
                     asrg[i]["ChequeNo"] = S;
                     asrg[i].EndEdit();
                     if (asui == 1)
-                        aswh.SaveLastNumber("R ", S);
+                        objGeneralPurpose.SaveLastNumber("R ", S);
                     else
-                        aswh.SaveLastNumber("D ", S);
+                        objGeneralPurpose.SaveLastNumber("D ", S);
                 }
             }
             return true;
@@ -489,7 +489,7 @@ namespace LorveNia
         }
         private void Panel1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
-            aswh.PaintTab(sender, e);
+            objGeneralPurpose.PaintTab(sender, e);
         }
         private void cbBankTender_SelectedIndexChanged_1(object sender, EventArgs e)
         {

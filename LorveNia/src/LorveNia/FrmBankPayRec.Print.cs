@@ -30,13 +30,13 @@ namespace LorveNia
                 // The last layout is remembered separately for payment and receipt, keyed by the
                 // form text plus the voucher type.
                 if (astq)
-                    aswh.SaveLastReport(this.Text + CmnVchType.BankPaymentVoucher, asxe.Text);
+                    objGeneralPurpose.SaveLastReport(this.Text + CmnVchType.BankPaymentVoucher, asxe.Text);
                 else
-                    aswh.SaveLastReport(this.Text + CmnVchType.BankReceiptVoucher, asxe.Text);
+                    objGeneralPurpose.SaveLastReport(this.Text + CmnVchType.BankReceiptVoucher, asxe.Text);
 
                 aspi = new RepAccount();
                 // The selected value of the layout list must parse as an int, or this throws.
-                aswh.CreateReport(aspi, int.Parse(asxe.SelectedValue.ToString()));
+                objGeneralPurpose.CreateReport(aspi, int.Parse(asxe.SelectedValue.ToString()));
 			}
 
             if (aspi.Tag.ToString() == AcsVchGrp.BankPayRec)
@@ -197,7 +197,7 @@ namespace LorveNia
                 if (dBankAmount != 0)
                 {
                     asxf[iNewPos][AcsDbTables.AmountIn] = dBankAmount.ToString(FrmMain.pFCurr);
-                    asxf[iNewPos][AcsDbTables.AmountInWords] = aswh.StrNumber(dBankAmount.ToString());
+                    asxf[iNewPos][AcsDbTables.AmountInWords] = objGeneralPurpose.StrNumber(dBankAmount.ToString());
                 }
 
                 double dWrittenOff;
@@ -265,7 +265,7 @@ namespace LorveNia
                 {
                     asxf[iNewPos][AcsDbTables.WriteOffN] = dDiscount.ToString(FrmMain.pFCurr);
                     asxf[iNewPos][DataBaseAccess.TotalAmountAlias] = dWrittenOff.ToString(FrmMain.pFCurr);
-                    asxf[iNewPos][AcsDbTables.WriteOffWordsN] = aswh.StrNumber(dWrittenOff.ToString());
+                    asxf[iNewPos][AcsDbTables.WriteOffWordsN] = objGeneralPurpose.StrNumber(dWrittenOff.ToString());
                 }
 
                 if (iRowPos != -1)
@@ -518,7 +518,7 @@ namespace LorveNia
 			// words below uses the gross dAmountNew, not this net value.
 			asyx[iPos][AcsDbTables.LockTextDivisor] = System.Math.Round(dAmountNew - dDiscount, FrmMain.piDecimal, FrmMain.pMRound);
 			asyx[iPos][AcsDbTablesN.TxMasterAlias] = iLock;
-			asyx[iPos][AcsDbTablesN.TotalCreditAmountWords] = aswh.StrNumber(dAmountNew.ToString());
+			asyx[iPos][AcsDbTablesN.TotalCreditAmountWords] = objGeneralPurpose.StrNumber(dAmountNew.ToString());
 
 			try
 			{
@@ -681,7 +681,7 @@ namespace LorveNia
 			// is stored.
 			asyx[iPos][AcsDbTables.LockTextDivisor] = dAmountNew;
 			asyx[iPos][AcsDbTablesN.TxMasterAlias] = iLock;
-			asyx[iPos][AcsDbTablesN.TotalCreditAmountWords] = aswh.StrNumber(dAmountNew.ToString());
+			asyx[iPos][AcsDbTablesN.TotalCreditAmountWords] = objGeneralPurpose.StrNumber(dAmountNew.ToString());
 
 			try
 			{
@@ -700,9 +700,9 @@ namespace LorveNia
             if (asxe.Items.Count > 0)
             {
                 if (astq)
-                    pszEntry = aswh.GetLastReport(this.Text + CmnVchType.BankPaymentVoucher);
+                    pszEntry = objGeneralPurpose.GetLastReport(this.Text + CmnVchType.BankPaymentVoucher);
                 else
-                    pszEntry = aswh.GetLastReport(this.Text + CmnVchType.BankReceiptVoucher);
+                    pszEntry = objGeneralPurpose.GetLastReport(this.Text + CmnVchType.BankReceiptVoucher);
 
                 // FindString matches by prefix. When the saved name no longer matches, the first
                 // layout is used.

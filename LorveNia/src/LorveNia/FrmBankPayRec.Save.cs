@@ -683,7 +683,7 @@ namespace LorveNia
             // The atha account is always checked; the others below are checked only when their
             // amount is above zero. Every check runs, so several messages can show, and any
             // failure makes the result false.
-            if (!aswh.CheckAccount(atha.Text)) {
+            if (!objGeneralPurpose.CheckAccount(atha.Text)) {
                 aspg.SetError(atha, tmpChkMsg);
                 MessageBox.Show(tmpChkMsg + bv.axad(59194) + atha.EditValue + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 vTrueData = false;
@@ -696,14 +696,14 @@ namespace LorveNia
             } catch {
                 tmpDbl = 0;
             }
-            if ((tmpDbl > 0) && (!aswh.CheckAccount(asse))) {
+            if ((tmpDbl > 0) && (!objGeneralPurpose.CheckAccount(asse))) {
 
                 aspg.SetError(athe, tmpChkMsg);
                 MessageBox.Show(tmpChkMsg + bv.axad(59194) + athe.Text + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 vTrueData = false;
             }
 
-            if ((asub > 0) && (!aswh.CheckAccount(athd.Text))) {
+            if ((asub > 0) && (!objGeneralPurpose.CheckAccount(athd.Text))) {
                 aspg.SetError(athd, tmpChkMsg);
                 MessageBox.Show(tmpChkMsg + bv.axad(59194) + athd.Text + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 vTrueData = false;
@@ -713,7 +713,7 @@ namespace LorveNia
             } catch {
                 tmpDbl = 0;
             }
-            if ((tmpDbl > 0) && (!aswh.CheckAccount(athc.Text))) {
+            if ((tmpDbl > 0) && (!objGeneralPurpose.CheckAccount(athc.Text))) {
                 aspg.SetError(athc, tmpChkMsg);
                 MessageBox.Show(tmpChkMsg + bv.axad(59194) + athc.Text + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 vTrueData = false;
@@ -723,7 +723,7 @@ namespace LorveNia
             } catch {
                 tmpDbl = 0;
             }
-            if ((tmpDbl > 0) && (!aswh.CheckAccount(athb.Text))) {
+            if ((tmpDbl > 0) && (!objGeneralPurpose.CheckAccount(athb.Text))) {
                 aspg.SetError(athb, tmpChkMsg);
                 MessageBox.Show(tmpChkMsg + bv.axad(59194) + athb.Text + bv.axad(5791), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 vTrueData = false;
