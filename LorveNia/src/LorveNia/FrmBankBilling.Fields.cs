@@ -185,7 +185,7 @@ namespace LorveNia
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditTax = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 		private int vab;
 		private CheckBox vcp = new CheckBox();
-		private GeneralPurpose vbm = new GeneralPurpose();
+		private GeneralPurpose objGeneralPurpose = new GeneralPurpose();
 		private GeneralPurpose GX = new GeneralPurpose();
 		private dsCommon vcb => dsCommon1;
 		private dsInventory vcg => dsInventory1;

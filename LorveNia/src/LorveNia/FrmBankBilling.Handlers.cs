@@ -127,7 +127,7 @@ namespace LorveNia
                 uyz.Close();
                 vby[iD]["Balance"] = vce[iCurrent]["BillTotal"];
                 vby[iD]["Page"] = iNumMax;
-                vby[iD]["Number"] = vbm.StrNumber(vce[iCurrent]["BillTotal"].ToString().Trim());
+                vby[iD]["Number"] = objGeneralPurpose.StrNumber(vce[iCurrent]["BillTotal"].ToString().Trim());
 
                 try
                 {
@@ -154,7 +154,7 @@ namespace LorveNia
 
             if (iMax > 0)
             {
-                sReport = vbm.GetLastReport (this.Text + "Template");
+                sReport = objGeneralPurpose.GetLastReport (this.Text + "Template");
                 vbx.SelectedIndex = vbx.FindString (sReport);
 
                 if (vbx.SelectedIndex == -1)
@@ -362,9 +362,9 @@ namespace LorveNia
 
         private void FrmBankBilling_SizeChanged (object senderT, System.EventArgs eD)
         {
-            vbm.ControlsSizeGet (this, formWidth, formHeight);
-            vbm.SetSplitterLocationS(lblbydate1.Top + lblbydate1.Height, vcv);
-            vbm.SetSplitterLocationS(lbljoby.Top + lbljoby.Height, splitContainerControl2);
+            objGeneralPurpose.ControlsSizeGet (this, formWidth, formHeight);
+            objGeneralPurpose.SetSplitterLocationS(lblbydate1.Top + lblbydate1.Height, vcv);
+            objGeneralPurpose.SetSplitterLocationS(lbljoby.Top + lbljoby.Height, splitContainerControl2);
             vcs.Height = vcj.Height;
             vem.Height = vcj.Height;
             vbo.Select(0, 0);
@@ -396,7 +396,7 @@ namespace LorveNia
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
             uyg = new RepAccount();//' This is new report
-            vbm.CreateReport(uyg, int.Parse(vbx.SelectedValue.ToString()));
+            objGeneralPurpose.CreateReport(uyg, int.Parse(vbx.SelectedValue.ToString()));
 
             System.Data.DataTable dtTrans = vby.Table.Clone();
 
@@ -432,7 +432,7 @@ namespace LorveNia
                 {
                     vbx.DataSource = van;
                     vam.Clear();
-                    vbm.SetComboBoxRep(vaj, vam);
+                    objGeneralPurpose.SetComboBoxRep(vaj, vam);
                     vbx.DataSource = vam;
                     vbx.SelectedIndex = vbx.FindString(szNewName);
                 }

@@ -738,7 +738,7 @@ namespace LorveNia
 
         private void TabPage_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
-            vbm.PaintTab(sender, e);
+            objGeneralPurpose.PaintTab(sender, e);
         }
         #endregion detail setting
         #region Notice me
@@ -823,11 +823,11 @@ namespace LorveNia
                         // notice with its transactions.
                         if (bIsAdding | bIsEditing | !vbo.Focused)
                         {
-                            vak= vbm.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_record);
+                            vak= objGeneralPurpose.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_record);
                         }
                         else
                         {
-                            vak= vbm.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_set_transactions);
+                            vak= objGeneralPurpose.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_set_transactions);
                         }
                         if(vak == DialogResult.Yes)
                         {
@@ -836,7 +836,7 @@ namespace LorveNia
                     }
                     else if (vba.SelectedIndex == 1)
                     {
-                        vak= vbm.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_record);
+                        vak= objGeneralPurpose.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_record);
                         if(vak == DialogResult.Yes)
                         {
                             DeleteRecordSearch();
@@ -876,10 +876,10 @@ namespace LorveNia
                         break;
                     }
 
-                    vak= vbm.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_report);
+                    vak= objGeneralPurpose.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_report);
                     if(vak == DialogResult.Yes)
                     {
-                        vbm.DeleteReport(vam, van, vbx);
+                        objGeneralPurpose.DeleteReport(vam, van, vbx);
                     }
                     break;
                 case TableMovementText.RecurringSave:
@@ -909,9 +909,9 @@ namespace LorveNia
 
             if(iTabPage0Count == 0)
             {
-                vbm.SendMessageBox(ErrorMessage.Please_Insert_New_Item_Firstly);
+                objGeneralPurpose.SendMessageBox(ErrorMessage.Please_Insert_New_Item_Firstly);
 
-                DialogResult dlgResult= vbm.SendMessageBoxR(ErrorMessageR.Do_you_want_to_add_new);
+                DialogResult dlgResult= objGeneralPurpose.SendMessageBoxR(ErrorMessageR.Do_you_want_to_add_new);
                 if (dlgResult == DialogResult.Yes)
                 {
                     AddRecord();
@@ -966,7 +966,7 @@ namespace LorveNia
             vad= this.BindingContext[this.uzc].Position;
 
             // New number.
-            vaf= vbm.GetNewNumber(FrmVar.cBankBilling);
+            vaf= objGeneralPurpose.GetNewNumber(FrmVar.cBankBilling);
             vbo.ResetText();
             vbo.SelectedText= vaf;
             vbo.Select();

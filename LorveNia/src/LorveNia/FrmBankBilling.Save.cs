@@ -72,7 +72,7 @@ namespace LorveNia
             ven.DataSource = null;
 
             // All rows written in this save share this one timestamp.
-            FrmMain.pdTimeStamp = vbm.GetTimeStamp();
+            FrmMain.pdTimeStamp = objGeneralPurpose.GetTimeStamp();
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
             {
                 FrmMain.ConnectionStd.Open();
@@ -410,7 +410,7 @@ namespace LorveNia
 			}
 			else if (bIsAdding && !String.IsNullOrEmpty(uzh))
 			{
-				vbm.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
+				objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
 				e.Handled = true;
 			}
 		}
@@ -462,12 +462,12 @@ namespace LorveNia
 			string strText; strText = vbo.Text.Trim();
 			if (String.IsNullOrEmpty(strText))
 			{
-				vbm.SendMessageBox(LorveNiaEnum.ErrorMessage.Empty_Code);
+				objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Empty_Code);
 				vbo.Select();
 				return;
 			}
 
-            if (vbm.CheckExisting(43, strText) == false)
+            if (objGeneralPurpose.CheckExisting(43, strText) == false)
             {
                 // Once uzh holds an accepted code, later checks on the same new bill do nothing.
                 if (!String.IsNullOrEmpty(uzh))
@@ -479,16 +479,16 @@ namespace LorveNia
                 uze.BeginEdit();
                 uze["id_code"] = strText;
                 uze.EndEdit();
-                vbm.SaveLastNumber(FrmMain.pcFormID[7], strText);
+                objGeneralPurpose.SaveLastNumber(FrmMain.pcFormID[7], strText);
                 uzm = true;
                 return;
             }
 
             // The code is already taken, so the next number from AddNumber is put on row vad and
             // uzh is cleared. The next check then runs again.
-            vbm.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+            objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
             vbo.Select();
-            vaf = vbm.AddNumber(vaf);
+            vaf = objGeneralPurpose.AddNumber(vaf);
             uzc[vad]["id_code"] = vaf;
             this.BindingContext[uzc].Position = vad;
             uzh = string.Empty;
@@ -615,10 +615,10 @@ namespace LorveNia
             if (vfl != this.vbx.Text)
             {
                 vfl = this.vbx.Text;
-                vbm.SaveLastReport(this.Text + FrmMain.psComboPostfix, this.vbx.Text);
+                objGeneralPurpose.SaveLastReport(this.Text + FrmMain.psComboPostfix, this.vbx.Text);
 
                 uyg = new RepAccount();
-                vbm.CreateReport(uyg, int.Parse(this.vbx.SelectedValue.ToString()));
+                objGeneralPurpose.CreateReport(uyg, int.Parse(this.vbx.SelectedValue.ToString()));
             }
 
             if (vba.SelectedIndex == 0)
@@ -806,7 +806,7 @@ namespace LorveNia
 				// amount in words.
 				vby[iRow][FrmMain.psRecptNoCol] = uzc[i]["TotalAmt"];
 				vby[iRow][FrmMain.psRepPgNoCol] = (iSheet);
-				vby[iRow][FrmMain.psAmtInWordCol] = vbm.StrNumber(uzc[i]["TotalAmt"].ToString().Trim());
+				vby[iRow][FrmMain.psAmtInWordCol] = objGeneralPurpose.StrNumber(uzc[i]["TotalAmt"].ToString().Trim());
 
 				try
 				{
