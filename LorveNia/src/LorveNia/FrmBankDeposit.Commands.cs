@@ -59,7 +59,7 @@ namespace LorveNia
             alws.Parameters.Add("?KEY_FIELD", OdbcType.NVarChar);
             // The shared helper gets the SIMAS insert command here, before any of the branches
             // below run.
-            amae.SetInsertCommand("SIMAS", alwc);
+            objGeneralPurpose.SetInsertCommand("SIMAS", alwc);
 
             // alxf picks between two sets of SQL for the cheque-payment lookup, the PYACSETLF
             // delete, and the alvs, alwo and alwn commands further down.
@@ -462,7 +462,7 @@ namespace LorveNia
                     {
                         // The answer is kept in alzb, so code that runs later can see which choice
                         // was made.
-                        alzb = amae.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
+                        alzb = objGeneralPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
 
                         // Choosing No clears alyh before amhr runs. Any answer other than No goes
                         // to amhu.
@@ -494,7 +494,7 @@ namespace LorveNia
 
         private void RefreshToolbarColor(LorveNiaEnum.RefreshToolbarText refreshText)
         {
-            amae.RefreshColor(this, refreshText, "amlqsStandardStrip");
+            objGeneralPurpose.RefreshColor(this, refreshText, "amlqsStandardStrip");
         }
 
         /// <summary>
@@ -521,11 +521,11 @@ namespace LorveNia
 
             // The size is saved before PromptSaveChanges, so it is stored even if saving the data
             // fails.
-            amae.SaveFormState(this, alxe, alxd);
+            objGeneralPurpose.SaveFormState(this, alxe, alxd);
 
             // The grid size is stored under the window title plus "-Mst". If the title changes,
             // the size is saved under a different key.
-            amae.SaveGridSize(this.Text + "-Mst", alxa.Width, alxa.Height);
+            objGeneralPurpose.SaveGridSize(this.Text + "-Mst", alxa.Width, alxa.Height);
 
             EnableMyFromItem(true);
             

@@ -528,7 +528,7 @@ namespace LorveNia
 			bool valid = true;
 			double amount;
 			string message = FrmMain.GetWord(bv.axad(98884));
-			if (!this.amae.CheckAccount(this.amfx.Text))
+			if (!this.objGeneralPurpose.CheckAccount(this.amfx.Text))
 			{
 				this.alvo.SetError(this.amfx, message);
 				MessageBox.Show(string.Concat(message, bv.axad(59194), this.amfx.Text, bv.axad(5791)), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -542,7 +542,7 @@ namespace LorveNia
 			{
 				amount = 0;
 			}
-			if (amount > 0 && !this.amae.CheckAccount(this.amfy.Text))
+			if (amount > 0 && !this.objGeneralPurpose.CheckAccount(this.amfy.Text))
 			{
 				this.alvo.SetError(this.amfy, message);
 				MessageBox.Show(string.Concat(message, bv.axad(59194), this.amfy.Text, bv.axad(5791)), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -556,7 +556,7 @@ namespace LorveNia
 			{
 				amount = 0;
 			}
-			if (amount > 0 && !this.amae.CheckAccount(this.amfz.Text))
+			if (amount > 0 && !this.objGeneralPurpose.CheckAccount(this.amfz.Text))
 			{
 				this.alvo.SetError(this.amfz, message);
 				MessageBox.Show(string.Concat(message, bv.axad(59194), this.amfz.Text, bv.axad(5791)), FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);

@@ -570,7 +570,7 @@ namespace LorveNia
 		private OdbcCommand cmdUsedNumbers = new OdbcCommand();
 		private Label label2 = new Label();
 		private Label rbcredit = new Label();
-		private GeneralPurpose amae = new GeneralPurpose();
+		private GeneralPurpose objGeneralPurpose = new GeneralPurpose();
 		private GeneralPurpose oGeneral = new GeneralPurpose();
 		private GeneralPurpose generalPurpose = new GeneralPurpose();
 		private GeneralPurpose O_ = new GeneralPurpose();

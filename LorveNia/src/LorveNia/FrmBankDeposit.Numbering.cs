@@ -122,8 +122,8 @@ namespace LorveNia
                 // GetNewNumber is called twice with the same key. Only the second result is shown
                 // in amao, so any side effect of the first call happens once more than the
                 // displayed number suggests.
-                this.amae.GetNewNumber(bv.axad(29778));
-                this.amao.Text = this.amae.GetNewNumber(bv.axad(29778));
+                this.objGeneralPurpose.GetNewNumber(bv.axad(29778));
+                this.amao.Text = this.objGeneralPurpose.GetNewNumber(bv.axad(29778));
                 this.amao.Refresh();
             }
         }
@@ -537,15 +537,15 @@ namespace LorveNia
                 this.amgt = amba.Text;
                 if (this.bIsPurchase)
                 {
-                    this.amae.SaveLastReport(this.Text + " " + "Tran", amba.Text);
+                    this.objGeneralPurpose.SaveLastReport(this.Text + " " + "Tran", amba.Text);
                 }
                 else
                 {
-                    this.amae.SaveLastReport(this.Text + " " + "GL", amba.Text);
+                    this.objGeneralPurpose.SaveLastReport(this.Text + " " + "GL", amba.Text);
                 }
 
                 alvp = new RepAccount();
-                this.amae.CreateReport(alvp, int.Parse(amba.SelectedValue.ToString()));
+                this.objGeneralPurpose.CreateReport(alvp, int.Parse(amba.SelectedValue.ToString()));
             }
 
             // The Tag of the loaded layout selects the data source: "BA" uses the journal lines,
@@ -569,7 +569,7 @@ namespace LorveNia
                 alvp.DataSource = this.dsPrint.BankR1;
                 // The layout is created again after the data source is set, and the source is
                 // assigned once more, so the rebuilt report is still bound to BankR1.
-                this.amae.CreateReport(alvp, int.Parse(amba.SelectedValue.ToString()));
+                this.objGeneralPurpose.CreateReport(alvp, int.Parse(amba.SelectedValue.ToString()));
                 alvp.DataSource = this.dsPrint.BankR1;
             }
             else if (alvp.Tag.ToString() == "BC")
@@ -661,7 +661,7 @@ namespace LorveNia
                 try { dblamount = (double)dvBank[i2]["DebitAmt"]; }
                 catch { dblamount = 0d; }
                 ambc[newPos][bv.axad(349656)] = dblamount.ToString("N2");
-                ambc[newPos][bv.axad(97943)] = this.amae.StrNumber(dblamount.ToString());
+                ambc[newPos][bv.axad(97943)] = this.objGeneralPurpose.StrNumber(dblamount.ToString());
 
                 double dblTransAmt;
                 double dblCreamount;
@@ -677,7 +677,7 @@ namespace LorveNia
                     ambc[newPos][bv.axad(349401)] = dblCreamount.ToString("N2");
                     ambc[newPos][bv.axad(63532)] = dblCreamount.ToString("N2");
                     ambc[newPos][bv.axad(349439)] = dblTransAmt.ToString("N2");
-                    ambc[newPos][bv.axad(349287)] = this.amae.StrNumber(dblTransAmt.ToString());
+                    ambc[newPos][bv.axad(349287)] = this.objGeneralPurpose.StrNumber(dblTransAmt.ToString());
                 }
 
                 // Customer details override the area column set earlier, but only when the

@@ -191,12 +191,12 @@ namespace LorveNia
                 // whose TaxId has no tbl_Misc row, with null tax fields. The PINo and PInoType
                 // filters differ by mode: 'DPS' for purchases and 'DCS' for sales.
                 str3 = "SELECT Purchase.VendId AS DetailId, Vend.ContactOnly AS Payee, TaxType1 AS Tax, TaxRate1 AS TaxRate FROM tbl_Vendor Vend INNER JOIN (tbl_Purchase Purchase LEFT OUTER JOIN tbl_Misc ON Purchase.TaxId = tbl_Misc.MiscCode) ON Vend.VendId = Purchase.VendId WHERE (PINo = '0') AND (PInoType = 'DPS') GROUP BY Purchase.VendId, Vend.ContactOnly, TaxType1, TaxRate1";
-                this.amae.GetVendorTable(this.ambj.Customer);
+                this.objGeneralPurpose.GetVendorTable(this.ambj.Customer);
             }
             else
             {
                 str3 = "SELECT Purchase.CustId AS DetailId, Cust.ContactOnly AS Payee, TaxType1 AS Tax, TaxRate1 AS TaxRate FROM tbl_Customer Cust INNER JOIN (tbl_Sales Purchase LEFT OUTER JOIN tbl_Misc ON Purchase.TaxId = tbl_Misc.MiscCode) ON Cust.CustId = Purchase.CustId WHERE (PINo = '0') AND (PInoType = 'DCS') GROUP BY Purchase.CustId, Cust.ContactOnly, TaxType1, TaxRate1";
-                this.amae.GetCustomerTable(this.ambj.Customer);
+                this.objGeneralPurpose.GetCustomerTable(this.ambj.Customer);
             }
             // Period "1" gives the start of the fiscal year and "End_Year" gives its end. Both
             // values are copied again with the time cut off into the second pair of date boxes.
@@ -313,8 +313,8 @@ namespace LorveNia
             // The resize handler is attached after the layout is restored. When the main window is
             // maximized it is called once by hand, because no size-change event has fired yet.
             this.SizeChanged += new EventHandler(this.FrmBankDeposit_Resize);
-            this.amae.GetFormState(this);
-            this.amae.SetGridSize(this.Text + "Size", this.alxa);
+            this.objGeneralPurpose.GetFormState(this);
+            this.objGeneralPurpose.SetGridSize(this.Text + "Size", this.alxa);
             this.EnableMyFromItem(false);
             if (FrmMain.pbIsMaximized)
             {
@@ -482,7 +482,7 @@ namespace LorveNia
             this.alwz.eh.Caption = this.amar.Text;
             // Saves the control sizes after the captions change. Longer translated text may have
             // changed the layout.
-            this.amae.ControlsSizeSave(this, this.alxe, this.alxd);
+            this.objGeneralPurpose.ControlsSizeSave(this, this.alxe, this.alxd);
         }
 
         /// <summary>

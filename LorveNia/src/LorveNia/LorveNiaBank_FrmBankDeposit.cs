@@ -149,7 +149,7 @@ namespace LorveNia
                 // swallowed, so the saved number cannot be edited.
                 if (_Downs != (char)Keys.Enter && !string.IsNullOrEmpty(acceptedNumber))
                 {
-                    amae.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
+                    objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
                     e.Handled = true;
                 }
             }
@@ -206,7 +206,7 @@ namespace LorveNia
                 alzd.Clear();
             }
 
-            amae.SetComboBoxRep(bv.axad(348971), alzc);
+            objGeneralPurpose.SetComboBoxRep(bv.axad(348971), alzc);
 
             MiscTable pszTemp = new MiscTable();
 
@@ -219,7 +219,7 @@ namespace LorveNia
                 cbWho1Index++;
             }
 
-            amae.SetComboBoxRep(bv.axad(348960), alzd);
+            objGeneralPurpose.SetComboBoxRep(bv.axad(348960), alzd);
 
             cbWho1Index = 0;
             while (cbWho1Index < alzd.Count)
@@ -234,7 +234,7 @@ namespace LorveNia
             // alzd still holds the second code's items, so it must be cleared before the third
             // load or those items would be added twice.
             alzd.Clear();
-            amae.SetComboBoxRep(bv.axad(756504), alzd);
+            objGeneralPurpose.SetComboBoxRep(bv.axad(756504), alzd);
 
             cbWho1Index = 0;
             while (cbWho1Index < alzd.Count)
@@ -266,7 +266,7 @@ namespace LorveNia
                 alzd.Clear();
             }
 
-            amae.SetComboBoxRep(bv.axad(348971), alzc);
+            objGeneralPurpose.SetComboBoxRep(bv.axad(348971), alzc);
 
             MiscTable pszTemp = new MiscTable();
 
@@ -279,7 +279,7 @@ namespace LorveNia
                 cbWho1Index++;
             }
 
-            amae.SetComboBoxRep(bv.axad(60973), alzd);
+            objGeneralPurpose.SetComboBoxRep(bv.axad(60973), alzd);
 
             cbWho1Index = 0;
             while (cbWho1Index < alzd.Count)
@@ -314,11 +314,11 @@ namespace LorveNia
                 // otherwise from the common series.
                 if (FrmMain.pbDepartmentNo)
                 {
-                    pszNewNumber = amae.GetNewNumberDep(FrmMain.pszDepartmentNo, bv.axad(63589));
+                    pszNewNumber = objGeneralPurpose.GetNewNumberDep(FrmMain.pszDepartmentNo, bv.axad(63589));
                 }
                 else
                 {
-                    pszNewNumber = amae.GetNewNumber(bv.axad(63589));
+                    pszNewNumber = objGeneralPurpose.GetNewNumber(bv.axad(63589));
                 }
 
                 amfo.Text = pszNewNumber;
@@ -351,7 +351,7 @@ namespace LorveNia
 
             if (string.IsNullOrEmpty(pszNewFormCount))
             {
-                amae.SendMessageBox(LorveNiaEnum.ErrorMessage.Doc_No_Blank);
+                objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Doc_No_Blank);
                 buttonEditDocNo.Select();
                 return;
             }
@@ -370,11 +370,11 @@ namespace LorveNia
             // otherwise 19 with key 85908. ValDocNo keeps the same pairing.
             if (alxf == 1)
             {
-                bTemp = amae.CheckExisting(18, pszNewFormCount);
+                bTemp = objGeneralPurpose.CheckExisting(18, pszNewFormCount);
             }
             else
             {
-                bTemp = amae.CheckExisting(19, pszNewFormCount);
+                bTemp = objGeneralPurpose.CheckExisting(19, pszNewFormCount);
             }
 
             if (!bTemp)
@@ -411,11 +411,11 @@ namespace LorveNia
                     // Save Last Number
                     if (alxf == 1)
                     {
-                        amae.SaveLastNumber(bv.axad(757378), pszNewFormCount);
+                        objGeneralPurpose.SaveLastNumber(bv.axad(757378), pszNewFormCount);
                     }
                     else
                     {
-                        amae.SaveLastNumber(bv.axad(85908), pszNewFormCount);
+                        objGeneralPurpose.SaveLastNumber(bv.axad(85908), pszNewFormCount);
                     }
 
                     // Index 1 or 2 is chosen by the same alxl value that picked the columns above;
@@ -436,10 +436,10 @@ namespace LorveNia
                 return;
             }
 
-            amae.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+            objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
             buttonEditDocNo.Select();
 
-            alxz = amae.AddNumber(alxz);
+            alxz = objGeneralPurpose.AddNumber(alxz);
             buttonEditDocNo.Text = alxz;
 
             acceptedNumber = string.Empty;
@@ -458,11 +458,11 @@ namespace LorveNia
 
             if (alxf == 1)
             {
-                bEqValue = amae.CheckExisting(18, pszFormTitle);
+                bEqValue = objGeneralPurpose.CheckExisting(18, pszFormTitle);
             }
             else
             {
-                bEqValue = amae.CheckExisting(19, pszFormTitle);
+                bEqValue = objGeneralPurpose.CheckExisting(19, pszFormTitle);
             }
 
             if (!bEqValue)
@@ -478,17 +478,17 @@ namespace LorveNia
                     // Save Last Number
                     if (alxf == 1)
                     {
-                        amae.SaveLastNumber(bv.axad(757378), pszFormTitle);
+                        objGeneralPurpose.SaveLastNumber(bv.axad(757378), pszFormTitle);
                     }
                     else
                     {
-                        amae.SaveLastNumber(bv.axad(85908), pszFormTitle);
+                        objGeneralPurpose.SaveLastNumber(bv.axad(85908), pszFormTitle);
                     }
                 }
                 return true;
             }
 
-            amae.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+            objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
             buttonEditDocNo.Select();
 
             acceptedNumber = string.Empty;
