@@ -307,7 +307,7 @@ namespace LorveNia
                     if (bIsEditing || bIsAdding)
                     {
                         // Any answer other than No saves. aone selects between Save() and Update_tCustomer_tVendor().
-                        if (aopo.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes) == DialogResult.No)
+                        if (objGeneralPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes) == DialogResult.No)
                             CancelEdit();
                         else if (aone == true)
                             Save();
@@ -327,7 +327,7 @@ namespace LorveNia
         /// </summary>
         void RefreshColor(LorveNiaEnum.RefreshToolbarText RefreshToolbarText)
         {
-            aopo.RefreshColor(this, RefreshToolbarText, "");
+            objGeneralPurpose.RefreshColor(this, RefreshToolbarText, "");
         }
 
 
@@ -355,7 +355,7 @@ namespace LorveNia
             // Both flags are reset on every close, including when the user answers No to saving.
             FrmMain.pbIsDebtor = false;
             FrmMain.pbIsCreditor = false;
-            aopo.SaveFormState(this, aons, aonr);
+            objGeneralPurpose.SaveFormState(this, aons, aonr);
             FunctionSaveAndResorePosition(true);
             UpdateForm();
 

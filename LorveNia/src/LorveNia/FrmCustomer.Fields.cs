@@ -55,7 +55,7 @@ namespace LorveNia
 		private DataView dgv_tCustomerVendor = new DataView(), dgv_tVendorDetail = new DataView(), tCustomer_dv = new DataView(), tCustomer_ref = new DataView();
 		private DataView tVendor_dv = new DataView();
 		private FrmSplash aoly;
-		private GeneralPurpose aopo = new GeneralPurpose();
+		private GeneralPurpose objGeneralPurpose = new GeneralPurpose();
 		private GridColumn aowg = new GridColumn(), aowh = new GridColumn(), aowi = new GridColumn(), aowj = new GridColumn();
 		private GridColumn aowk = new GridColumn(), aowl = new GridColumn(), aowm = new GridColumn(), aown = new GridColumn();
 		private GridColumn aowo = new GridColumn(), aowp = new GridColumn(), aoxz = new GridColumn(), aoya = new GridColumn();
@@ -128,7 +128,7 @@ namespace LorveNia
 		private dsCommon aopn = new dsCommon();
 		private int alControlsSize, aonr, aons, positionBeforeAdd, newRowPosition, fFontSize;
 		private string assignedCode, aonw;
-		private GeneralPurpose FuncProc { get { return aopo; } }
+		private GeneralPurpose FuncProc { get { return objGeneralPurpose; } }
 		private GridViewFilterHelperCus aomx;
 	}
 }

@@ -49,7 +49,7 @@ namespace LorveNia
 
         private void Tab_Paint(object sender, PaintEventArgs e)
         {
-            this.aopo.PaintTab(sender, e);
+            this.objGeneralPurpose.PaintTab(sender, e);
         }
 
         private void LoadPictureMenu_Click(object sender, EventArgs e)
@@ -76,7 +76,7 @@ namespace LorveNia
                         // An unreadable or non-image file throws here and is reported with the
                         // file name. The picture box is then left unchanged.
                         Bitmap bitmap = new Bitmap(fileName);
-                        this.aopo.SaveJpeg(bitmap, this.aovs);
+                        this.objGeneralPurpose.SaveJpeg(bitmap, this.aovs);
                         // The follow-up StartEdit call is skipped while bIsAdding or bIsEditing is set.
                         if (!(this.bIsAdding || this.bIsEditing))
                         {
@@ -227,49 +227,49 @@ namespace LorveNia
         private void RefreshJobTitle_Click(object sender, EventArgs e)
         {
             this.aonm = true;
-            this.aopo.RefreshAutoSize(this, "JobTitle");
+            this.objGeneralPurpose.RefreshAutoSize(this, "JobTitle");
             this.aoni = true;
         }
 
         private void RefreshDept_Click(object sender, EventArgs e)
         {
             this.aonj = true;
-            this.aopo.RefreshAutoSize(this, "Dept");
+            this.objGeneralPurpose.RefreshAutoSize(this, "Dept");
             this.aoni = true;
         }
 
         private void RefreshSalesman_Click(object sender, EventArgs e)
         {
             this.aonl = true;
-            this.aopo.RefreshAutoSize(this, "Salesman");
+            this.objGeneralPurpose.RefreshAutoSize(this, "Salesman");
             this.aoni = true;
         }
 
         private void RefreshCustType_Click(object sender, EventArgs e)
         {
             this.aono = true;
-            this.aopo.RefreshAutoSize(this, "CustType");
+            this.objGeneralPurpose.RefreshAutoSize(this, "CustType");
             this.aoni = true;
         }
 
         private void RefreshNationality_Click(object sender, EventArgs e)
         {
             this.aonn = true;
-            this.aopo.RefreshAutoSize(this, "Nationality");
+            this.objGeneralPurpose.RefreshAutoSize(this, "Nationality");
             this.aoni = true;
         }
 
         private void RefreshSecondDept_Click(object sender, EventArgs e)
         {
             this.aonj = true;
-            this.aopo.RefreshAutoSize(this, "Dept");
+            this.objGeneralPurpose.RefreshAutoSize(this, "Dept");
             this.aoni = true;
         }
 
         private void RefreshProject_Click(object sender, EventArgs e)
         {
             this.aonk = true;
-            this.aopo.RefreshAutoSize(this, "Project");
+            this.objGeneralPurpose.RefreshAutoSize(this, "Project");
             this.aoni = true;
         }
 
@@ -545,7 +545,7 @@ namespace LorveNia
             // is still set.
             if (dataObject.GetDataPresent(DataFormats.Bitmap))
             {
-                this.aopo.SaveJpeg((Bitmap) dataObject.GetData(DataFormats.Bitmap), this.aovs);
+                this.objGeneralPurpose.SaveJpeg((Bitmap) dataObject.GetData(DataFormats.Bitmap), this.aovs);
             }
         }
 
@@ -681,7 +681,7 @@ namespace LorveNia
                 // except Enter is refused, so the assigned code cannot be edited.
                 if (!string.IsNullOrEmpty(this.assignedCode) && (keyChar != '\r'))
                 {
-                    this.aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
+                    this.objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
                     e.Handled = true;
                 }
             }
@@ -692,7 +692,7 @@ namespace LorveNia
             string str = this.aoyp.Text.Trim();
             // CheckExisting returning true means the code is taken. The user is sent back to the
             // box and assignedCode is cleared, so the next attempt can assign again.
-            if (!this.aopo.CheckExisting(0x1f, str))
+            if (!this.objGeneralPurpose.CheckExisting(0x1f, str))
             {
                 if (string.IsNullOrEmpty(this.assignedCode))
                 {
@@ -701,11 +701,11 @@ namespace LorveNia
                     this.drvCustomer.BeginEdit();
                     this.drvCustomer["Code"] = this.aoyp.Text;
                     this.drvCustomer.EndEdit();
-                    this.aopo.SaveLastNumber("Customer", this.aoyp.Text);
+                    this.objGeneralPurpose.SaveLastNumber("Customer", this.aoyp.Text);
                 }
                 return true;
             }
-            this.aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+            this.objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
             this.aoyp.Select();
             this.assignedCode = string.Empty;
             return false;
@@ -724,7 +724,7 @@ namespace LorveNia
                     str = str.Substring(0, 15);
                     this.aoyp.Text = str;
                 }
-                flag = this.aopo.CheckExisting(0x1f, str);
+                flag = this.objGeneralPurpose.CheckExisting(0x1f, str);
                 if (!flag)
                 {
                     // A code is written into the current row only once per new record. After assignedCode
@@ -739,7 +739,7 @@ namespace LorveNia
                         // aonw keeps the accepted code, so later navigation can put the box text
                         // back to it.
                         this.aonw = this.assignedCode;
-                        this.aopo.SaveLastNumber("Customer", str);
+                        this.objGeneralPurpose.SaveLastNumber("Customer", str);
                         this.bInAddNew = true;
                         // A new customer starts with its two check boxes set from the
                         // FrmMain.pbIsDebtor and FrmMain.pbIsCreditor values.
@@ -749,7 +749,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    this.aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
+                    this.objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
                     this.aoyp.Select();
                     this.assignedCode = string.Empty;
                     // On a duplicate code, the row at newRowPosition is removed and the mode flags are reset
@@ -765,7 +765,7 @@ namespace LorveNia
             }
             else
             {
-                this.aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.Code_can_not_be_empty);
+                this.objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Code_can_not_be_empty);
                 this.aoyp.Select();
             }
         }

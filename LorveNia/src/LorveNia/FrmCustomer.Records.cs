@@ -230,7 +230,7 @@ namespace LorveNia
             // current year.
             if (!CheckDateAnalysis())
             {
-                aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_delete_there_are_records_this_year);
+                objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_delete_there_are_records_this_year);
                 return;
             }
             int pid = -1;
@@ -371,7 +371,7 @@ namespace LorveNia
             aonw = drvCustomer[bv.axad(18157)].ToString();
             LoadPicture((int) drvCustomer[bv.axad(36886)]);
             this.LoadCustomerAddresses();
-            aoys.Visible = aopo.CheckAttached(aonw, bv.axad(96521));
+            aoys.Visible = objGeneralPurpose.CheckAttached(aonw, bv.axad(96521));
         }
 
         private void LoadCustomerAddresses()

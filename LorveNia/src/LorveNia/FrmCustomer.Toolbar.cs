@@ -278,7 +278,7 @@ namespace LorveNia {
                 if (!string.IsNullOrEmpty(loFrm.szNumber)) {
                     if (bIsAdding) {
                         aoyp.ResetText();
-                        aoyp.Text = aopo.AddNumber(loFrm.szNumber);
+                        aoyp.Text = objGeneralPurpose.AddNumber(loFrm.szNumber);
                     }
                 }
             }
@@ -293,7 +293,7 @@ namespace LorveNia {
             //Value.
             ArrayList loMissing = new ArrayList();
             //Get number.
-            aopo.GetMissingNumberCustomer(loMissing);
+            objGeneralPurpose.GetMissingNumberCustomer(loMissing);
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
             //Open Form.
             using (FrmLastNumber loFrm = new FrmLastNumber()) {
@@ -391,7 +391,7 @@ namespace LorveNia {
                     break;
                 case LorveNiaEnum.TableMovementText.RecordDelete:
                     aonc = false;
-                    if (aopo.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record) == DialogResult.Yes) {
+                    if (objGeneralPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_record) == DialogResult.Yes) {
                         Delete();
                     }
                     RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreRecurring);
@@ -447,8 +447,8 @@ namespace LorveNia {
         private void StartEdit() {
             if (aoyu) { return; }
             if (dvCustomer.Count == 0) {
-                aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Record);
-                if (aopo.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new) == DialogResult.Yes) {
+                objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Record);
+                if (objGeneralPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new) == DialogResult.Yes) {
                     Add();
                     return;
                 }
@@ -474,7 +474,7 @@ namespace LorveNia {
             aonc = true;
             newRowPosition = BindingContext[dvCustomer].Position;
             assignedCode = string.Empty;
-            string lsNumber = aopo.GetNewNumber("CUST");
+            string lsNumber = objGeneralPurpose.GetNewNumber("CUST");
             aoyp.Select();
             aoyp.Text = lsNumber;
             RefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
@@ -500,24 +500,24 @@ namespace LorveNia {
                 BindingContext[dvCustomer].EndCurrentEdit();
             }
             if (!checkBox1.Checked && !aoov.Checked) {
-                aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Data);
+                objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Data);
                 checkBox1.Focus();
                 return;
             }
             if (string.IsNullOrEmpty(aovh.Text)) {
-                aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Data);
+                objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Data);
                 aovh.Focus();
                 return;
             }
             if (string.IsNullOrEmpty(aoow.Text)) {
-                aopo.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Data);
+                objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Invalid_Data);
                 aoow.Focus();
                 return;
             }
             if (bIsAdding) {
                 PrepareNewRecord();
             }
-            FrmMain.pdTimeStamp = aopo.GetTimeStamp();
+            FrmMain.pdTimeStamp = objGeneralPurpose.GetTimeStamp();
             // bTransactionOk starts true and acts as the success flag. Insert, update and the linked-data
             // step can clear it, and only then is nothing committed or accepted.
             bTransactionOk = true;

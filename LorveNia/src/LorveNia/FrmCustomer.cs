@@ -57,7 +57,7 @@ namespace LorveNia
 
             //Language combox
             FrmMain.SetComboBoxData("CultureentryLanuage", this.aooe);
-            this.aopo.SetComboBoxData("uzICConsiderationType", this.aooh);
+            this.objGeneralPurpose.SetComboBoxData("uzICConsiderationType", this.aooh);
             this.aorf.DataSource = this.aooe;
             this.comboBox12.DataSource = this.aooh;
             // The same is done here: a cloned list gives aoyj its own binding separate from
@@ -352,7 +352,7 @@ namespace LorveNia
             // done during load does not trigger it.
             this.SizeChanged += new System.EventHandler(this.FrmCustomer_SizeChanged);
 
-            this.aopo.GetFormState(this);
+            this.objGeneralPurpose.GetFormState(this);
             this.FunctionSaveAndResorePosition(false);
             // When the main window is maximized, the resize handler is called once by hand,
             // because no SizeChanged event has fired yet.
@@ -611,7 +611,7 @@ namespace LorveNia
             // The current control sizes are saved only when the main form reports a font change.
             if (FrmMain.pbFontChange)
             {
-                this.aopo.ControlsSizeSave(this, this.aons, this.aonr);
+                this.objGeneralPurpose.ControlsSizeSave(this, this.aons, this.aonr);
             }
         }
 
