@@ -451,7 +451,7 @@ namespace LorveNia
                     // edit is discarded without asking.
                     if (bChanged || bIsEditing)
                     {
-                        apzr = apzh.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
+                        apzr = objGeneralPurpose.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
                         // Only an explicit No discards the changes. Every other answer saves them.
                         if (apzr == DialogResult.No)
                         {
@@ -479,7 +479,7 @@ namespace LorveNia
         /// </summary>
         private void RefreshForm(LorveNiaEnum.RefreshToolbarText e)
         {
-            apzh.RefreshColor(this, e, "");
+            objGeneralPurpose.RefreshColor(this, e, "");
         }
         /// <summary>
         /// Sets the parent form's back colour to AliceBlue and then straight back to the colour it

@@ -41,7 +41,7 @@ namespace LorveNia
 		private OdbcCommand apyw = new OdbcCommand(), apyx = new OdbcCommand(), apyy = new OdbcCommand(), apyz = new OdbcCommand(), apza = new OdbcCommand(), apzb = new OdbcCommand();
 		private DataRowView apzg;
 		private System.Collections.ArrayList apzv = new System.Collections.ArrayList();
-		private GeneralPurpose apzh = new GeneralPurpose();
+		private GeneralPurpose objGeneralPurpose = new GeneralPurpose();
 		private ToolTip apzc = new ToolTip();
 		private LorveNiaEnum.RefreshToolbarText apzd;
 		private Color apze;
