@@ -33,9 +33,9 @@ namespace LorveNia
 		private DateTimePicker dtFrom => dtdcpByDate;
 		private DateTimePicker dtTo => dtdcpAsOnDate;
 		private RepAccount uyg;
-		private DataView uzb = new DataView();
+		private DataView dvLines = new DataView();
 		private DataView vby = new DataView();
-		private DataView uzc = new DataView();
+		private DataView dvHeader = new DataView();
 		private OdbcDataReader uyz;
 		private DataRowView uze;
 		private DataView vce = new DataView();
@@ -211,7 +211,7 @@ namespace LorveNia
 		private bool blDataChanged { get => bIsAdding; set => bIsAdding = value; }
 		// The billing headers: the list the toolbar moves through and whose rows the status bar counts on
 		// the header tab.
-		private DataView bsHeader => uzc;
+		private DataView bsHeader => dvHeader;
 		private ArrayList nPlace = new ArrayList();
 		private ArrayList nQty = new ArrayList();
 		private ArrayList nQty1 = new ArrayList();

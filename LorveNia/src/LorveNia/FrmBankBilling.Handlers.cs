@@ -213,7 +213,7 @@ namespace LorveNia
 
         private void LocateRecord(object tBNumC)
         {
-            int iMax = uzc.Count;
+            int iMax = dvHeader.Count;
             if (iMax > 0)
             {
                 this.BindingContext[vbw].Position = vbw.Find(tBNumC);
@@ -306,16 +306,16 @@ namespace LorveNia
 
         private void RemoveEmptyRows()
         {
-            int iCurrent = uzb.Count - 1;
+            int iCurrent = dvLines.Count - 1;
             for(;iCurrent >= 0;iCurrent--)
             {
-                string szTest = uzb[iCurrent].Row["Account"].ToString().Trim();
+                string szTest = dvLines[iCurrent].Row["Account"].ToString().Trim();
                 if (string.IsNullOrEmpty(szTest))
                 {
-                    this.BindingContext[uzb].RemoveAt(iCurrent);
+                    this.BindingContext[dvLines].RemoveAt(iCurrent);
                 }
             }
-            uzb.Table.AcceptChanges();
+            dvLines.Table.AcceptChanges();
         }
 
 
@@ -339,8 +339,8 @@ namespace LorveNia
             DateTime sTo = vcu.Value;
             string sToCorrect;
             sToCorrect = FrmMain.StringDateOnly(sTo.AddDays(1));
-            uzb.RowFilter = "";
-            uzb.RowFilter = "([BillDate] >= '" + sFrom + "' AND [BillDate] < '" + sToCorrect + "')";
+            dvLines.RowFilter = "";
+            dvLines.RowFilter = "([BillDate] >= '" + sFrom + "' AND [BillDate] < '" + sToCorrect + "')";
         }
 
         private bool AllRowsHaveTabNumber( )
@@ -348,9 +348,9 @@ namespace LorveNia
             bool bDoWeHaveAnyOne;
             bDoWeHaveAnyOne = true;
 
-            for (int iCurrent = 0; iCurrent < uzb.Count; iCurrent++)
+            for (int iCurrent = 0; iCurrent < dvLines.Count; iCurrent++)
             {
-                if ((string.IsNullOrEmpty(uzb[iCurrent]["AccTabNum"].ToString())))
+                if ((string.IsNullOrEmpty(dvLines[iCurrent]["AccTabNum"].ToString())))
                 {
                     bDoWeHaveAnyOne = false;
                     break;
@@ -506,7 +506,7 @@ namespace LorveNia
 
             try
             {
-                dMem = (double)uzb[iID].Row["Rate"];
+                dMem = (double)dvLines[iID].Row["Rate"];
             }
             catch
             {
@@ -517,17 +517,17 @@ namespace LorveNia
             {
                 if (iID != -1)
                 {
-                    uzb[iID].Row["Qty"] = dNum;
-                    uzb[iID].Row["Amount"] = Math.Round(dNum - dMem, FrmMain.piDecimal, FrmMain.pMRound);
+                    dvLines[iID].Row["Qty"] = dNum;
+                    dvLines[iID].Row["Amount"] = Math.Round(dNum - dMem, FrmMain.piDecimal, FrmMain.pMRound);
                 }
             }
             else
             {
-                uzb[iID].Row["Qty"] = 0;
-                uzb[iID].Row["Amount"] = 0;
+                dvLines[iID].Row["Qty"] = 0;
+                dvLines[iID].Row["Amount"] = 0;
             }
 
-            uzb[iID].EndEdit();
+            dvLines[iID].EndEdit();
             dcgridview.CloseEditor();
             dcgridview.UpdateCurrentRow();
 
@@ -567,7 +567,7 @@ namespace LorveNia
 
             try
             {
-                dMem = (double)uzb[iID].Row["Qty"];
+                dMem = (double)dvLines[iID].Row["Qty"];
             }
             catch
             {
@@ -578,17 +578,17 @@ namespace LorveNia
             {
                 if (iID != -1)
                 {
-                    uzb[iID].Row["Rate"] = dNum;
-                    uzb[iID].Row["Amount"] = Math.Round(dMem - dNum, FrmMain.piDecimal, FrmMain.pMRound);
+                    dvLines[iID].Row["Rate"] = dNum;
+                    dvLines[iID].Row["Amount"] = Math.Round(dMem - dNum, FrmMain.piDecimal, FrmMain.pMRound);
                 }
             }
             else
             {
-                uzb[iID].Row["Rate"] = 0;
-                uzb[iID].Row["Amount"] = dMem;
+                dvLines[iID].Row["Rate"] = 0;
+                dvLines[iID].Row["Amount"] = dMem;
             }
 
-            uzb[iID].EndEdit();
+            dvLines[iID].EndEdit();
             dcgridview.CloseEditor();
             dcgridview.UpdateCurrentRow();
 
@@ -658,19 +658,19 @@ namespace LorveNia
 
         private void SelectAllRows()
         {
-            for (int iCurrent = 0; iCurrent < uzb.Count; iCurrent++)
+            for (int iCurrent = 0; iCurrent < dvLines.Count; iCurrent++)
             {
-                uzb[iCurrent]["Select"] = true;
-                uzb[iCurrent].EndEdit();
+                dvLines[iCurrent]["Select"] = true;
+                dvLines[iCurrent].EndEdit();
             }
         }
 
         private void DeselectAllRows()
         {
-            for (int iCurrent = 0; iCurrent < uzb.Count; iCurrent++)
+            for (int iCurrent = 0; iCurrent < dvLines.Count; iCurrent++)
             {
-                uzb[iCurrent]["Select"] = false;
-                uzb[iCurrent].EndEdit();
+                dvLines[iCurrent]["Select"] = false;
+                dvLines[iCurrent].EndEdit();
             }
         }
     }

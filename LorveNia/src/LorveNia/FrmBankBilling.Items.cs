@@ -23,8 +23,8 @@ namespace LorveNia
 			gridView2 = sampleChildView;
 			gridView3 = sampleMasterView;
 			gridView4 = sampleMasterView1;
-			uzc.Table = dataSet1.BillingNotice;
-			uzb.Table = vcb.BillingNoticeDetail;
+			dvHeader.Table = dataSet1.BillingNotice;
+			dvLines.Table = vcb.BillingNoticeDetail;
 			vce.Table = vcb.BillingNoticeR;
 			vby.Table = vcb.BillingReport;
 			vbw.Table = dataSet2.AccInformation;
@@ -35,7 +35,7 @@ namespace LorveNia
 			dvBankBilling = new System.Data.DataView(dataSet1.BillingNotice);
 			dvBankBillingDetail = new System.Data.DataView(vcb.BillingNoticeDetail);
 
-			ven.DataSource = uzb;
+			ven.DataSource = dvLines;
 			foreach (ComboBox list in new[] { vbx, cboModeFilter, cboRefSearch })
 			{
 				list.DisplayMember = "Description";

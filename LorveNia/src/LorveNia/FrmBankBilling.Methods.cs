@@ -19,7 +19,7 @@ namespace LorveNia
 		/// <summary>The notice buttons work only when there are notices.</summary>
 		private void CheckingButton()
 		{
-			bool any = uzc.Count > 0;
+			bool any = dvHeader.Count > 0;
 			btnPost.Enabled = btnVoid.Enabled = btnPrint.Enabled = btnBatchDel.Enabled = any;
 		}
 
@@ -32,7 +32,7 @@ namespace LorveNia
 		/// <summary>Without notices only adding is left on the toolbar.</summary>
 		private void CheckEmptyMode()
 		{
-			ChangeColor(uzc.Count == 0 ? LorveNiaEnum.RefreshToolbarText.DisableAll : vag);
+			ChangeColor(dvHeader.Count == 0 ? LorveNiaEnum.RefreshToolbarText.DisableAll : vag);
 		}
 
 		/// <summary>After a save the saved notice is shown with its lines.</summary>

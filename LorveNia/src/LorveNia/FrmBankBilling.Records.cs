@@ -40,10 +40,10 @@ namespace LorveNia
             bChanged= false;
 
             // Number.
-            uzb.RowFilter="";
+            dvLines.RowFilter="";
 
             // Integer.
-            Int32 iTabPage0Position= this.BindingContext[this.uzc].Position;
+            Int32 iTabPage0Position= this.BindingContext[this.dvHeader].Position;
 
             // A position of -1 means there is no current notice, so the controls and lines are
             // left as they are.
@@ -61,26 +61,26 @@ namespace LorveNia
                 {
                     // A null date cannot be cast, so the cast fails and the control keeps its
                     // previous value.
-                    dtprqstdate.Value= (DateTime)this.uzc[iTabPage0Position][FrmTableNameField.cMatchingDate]; 
+                    dtprqstdate.Value= (DateTime)this.dvHeader[iTabPage0Position][FrmTableNameField.cMatchingDate]; 
                 }
                 catch
                 {}
 
                 try
                 {
-                    vcn.Value= (DateTime)this.uzc[iTabPage0Position][FrmTableNameField.cDate]; 
+                    vcn.Value= (DateTime)this.dvHeader[iTabPage0Position][FrmTableNameField.cDate]; 
                 }
                 catch
                 {}
 
                 try
                 {
-                    vfb.Value= (DateTime)this.uzc[iTabPage0Position][FrmTableNameField.cTransDate]; 
+                    vfb.Value= (DateTime)this.dvHeader[iTabPage0Position][FrmTableNameField.cTransDate]; 
                 }
                 catch
                 {}
 
-                this.uzc[iTabPage0Position][FrmTableNameField.cBillingNoticeTypeH].ToString().Trim();
+                this.dvHeader[iTabPage0Position][FrmTableNameField.cBillingNoticeTypeH].ToString().Trim();
 
                 try
                 {
@@ -113,7 +113,7 @@ namespace LorveNia
                 FrmMain.ConnectionStd.Close();
 
                 // Check.
-                int _rowCount= this.BindingContext[this.uzb].Count;
+                int _rowCount= this.BindingContext[this.dvLines].Count;
 
                 // Fine.
                 if(_rowCount > 0)
@@ -123,8 +123,8 @@ namespace LorveNia
                     FunctionCountAmountOfTransactionDetails();
 
                     // Save to table.
-                    this.uzb.Table.AcceptChanges();
-                    uzb.Sort= FrmTableNameField.cTranID;
+                    this.dvLines.Table.AcceptChanges();
+                    dvLines.Sort= FrmTableNameField.cTranID;
                 }
             }
             Cursor.Current= Cursors.Default;
@@ -138,7 +138,7 @@ namespace LorveNia
         {
 
             // Cleaning.
-            uzb.RowFilter="";
+            dvLines.RowFilter="";
 
             // Clearing.
             try
@@ -159,7 +159,7 @@ namespace LorveNia
 
             if (_Integer != -1)
             {
-                if(uzb.Count > 0) 
+                if(dvLines.Count > 0) 
                 {
                     // In add mode the detail table is cleared outright. In edit mode rows are
                     // removed through the binding context instead, so the removals are recorded as
@@ -172,13 +172,13 @@ namespace LorveNia
                     else if(this.bIsEditing)
                     {
                         // Loop.
-                        for(Int32 i= (uzb.Count-1); 
+                        for(Int32 i= (dvLines.Count-1); 
                             i >= 0; 
                             i--) 
                         {
                             // Removal runs from the last row to the first so the indexes still to
                             // be visited stay valid after each RemoveAt.
-                            this.BindingContext[this.uzb].RemoveAt(i);
+                            this.BindingContext[this.dvLines].RemoveAt(i);
                         }
 
                     }
@@ -286,7 +286,7 @@ namespace LorveNia
             if(bIsAdding)
             {
                 // clear begin
-                uzb.Table.AcceptChanges();
+                dvLines.Table.AcceptChanges();
             }
 
             // Local.
@@ -297,12 +297,12 @@ namespace LorveNia
             // caption rather than a sales code.
             while(uyz.Read()) 
             {
-                this.BindingContext[this.uzb].AddNew();
-                _Integer= this.BindingContext[this.uzb].Position;
+                this.BindingContext[this.dvLines].AddNew();
+                _Integer= this.BindingContext[this.dvLines].Position;
 
                 // Bill_No
-                uzb[_Integer][FrmTableNameField.cBillNo]= FrmNameLabel.gcBillingNotice;
-                uzb[_Integer][FrmTableNameField.cBillingNoticeCode]= uyz[FrmTableNameField.cBillingNoticeCode];
+                dvLines[_Integer][FrmTableNameField.cBillNo]= FrmNameLabel.gcBillingNotice;
+                dvLines[_Integer][FrmTableNameField.cBillingNoticeCode]= uyz[FrmTableNameField.cBillingNoticeCode];
 
                 // Local.
                 try
@@ -328,24 +328,24 @@ namespace LorveNia
                 }
 
                 // BALANCE.
-                uzb[_Integer][FrmTableNameField.cBalance]= (_dbLocalRate-_dbForeignRate);
+                dvLines[_Integer][FrmTableNameField.cBalance]= (_dbLocalRate-_dbForeignRate);
 
-                uzb[_Integer][FrmTableNameField.cForeignAmount]= uyz[FrmTableNameField.cForeignAmount];
+                dvLines[_Integer][FrmTableNameField.cForeignAmount]= uyz[FrmTableNameField.cForeignAmount];
 
                 // Foreign.
-                uzb[_Integer][FrmTableNameField.cPaidAmount]= uyz[FrmTableNameField.cPaidAmount];
+                dvLines[_Integer][FrmTableNameField.cPaidAmount]= uyz[FrmTableNameField.cPaidAmount];
 
-                uzb[_Integer][FrmTableNameField.cRefTranID]= uyz[FrmTableNameField.cTranID];
+                dvLines[_Integer][FrmTableNameField.cRefTranID]= uyz[FrmTableNameField.cTranID];
 
                 // System.
                 try
                 {
-                    uzb[_Integer][FrmTableNameField.cTotalAmountLocal]= uyz[FrmTableNameField.cTotalAmountLocal];
+                    dvLines[_Integer][FrmTableNameField.cTotalAmountLocal]= uyz[FrmTableNameField.cTotalAmountLocal];
                 }
                 catch
                 {}
 
-                uzb[_Integer].EndEdit();
+                dvLines[_Integer].EndEdit();
 
             }
 
@@ -366,11 +366,11 @@ namespace LorveNia
             while(uyz.Read()) 
             {
                 // TranDt.
-                this.BindingContext[this.uzb].AddNew();
-                _Integer= this.BindingContext[this.uzb].Position;
+                this.BindingContext[this.dvLines].AddNew();
+                _Integer= this.BindingContext[this.dvLines].Position;
 
                 // Bill_No
-                uzb[_Integer][FrmTableNameField.cBillNo]= uyz[FrmTableNameField.cSalesCode];
+                dvLines[_Integer][FrmTableNameField.cBillNo]= uyz[FrmTableNameField.cSalesCode];
 
                 // Local.
                 try
@@ -394,22 +394,22 @@ namespace LorveNia
                 }
 
                 // BALANCE.
-                uzb[_Integer][FrmTableNameField.cBalance]= (_dbLocalRate-_dbForeignRate);
+                dvLines[_Integer][FrmTableNameField.cBalance]= (_dbLocalRate-_dbForeignRate);
 
                 // Foreign.
-                uzb[_Integer][FrmTableNameField.cForeignAmount]= uyz[FrmTableNameField.cForeignAmount];
+                dvLines[_Integer][FrmTableNameField.cForeignAmount]= uyz[FrmTableNameField.cForeignAmount];
 
                 // Foreign.
-                uzb[_Integer][FrmTableNameField.cPaidAmount]= uyz[FrmTableNameField.cPaidAmount];
+                dvLines[_Integer][FrmTableNameField.cPaidAmount]= uyz[FrmTableNameField.cPaidAmount];
 
-                uzb[_Integer][FrmTableNameField.cRefTranID]= uyz[FrmTableNameField.cTranID];
+                dvLines[_Integer][FrmTableNameField.cRefTranID]= uyz[FrmTableNameField.cTranID];
 
                 // System.
-                uzb[_Integer][FrmTableNameField.cTotalAmountLocal]= uyz[FrmTableNameField.cTotalAmountLocal];
+                dvLines[_Integer][FrmTableNameField.cTotalAmountLocal]= uyz[FrmTableNameField.cTotalAmountLocal];
 
                 // Date.
-                uzb[_Integer][FrmTableNameField.cDate]= uyz[FrmTableNameField.cDate];
-                uzb[_Integer].EndEdit();
+                dvLines[_Integer][FrmTableNameField.cDate]= uyz[FrmTableNameField.cDate];
+                dvLines[_Integer].EndEdit();
             }
 
             // Closing.
@@ -432,11 +432,11 @@ namespace LorveNia
             while(uyz.Read()) 
             {
                 // TranDt.
-                this.BindingContext[this.uzb].AddNew();
-                _Integer= this.BindingContext[this.uzb].Position;
+                this.BindingContext[this.dvLines].AddNew();
+                _Integer= this.BindingContext[this.dvLines].Position;
 
                 // Bill_No
-                uzb[_Integer][FrmTableNameField.cBillNo]= uyz[FrmTableNameField.cSalesCode];
+                dvLines[_Integer][FrmTableNameField.cBillNo]= uyz[FrmTableNameField.cSalesCode];
 
                 // Local.
                 try
@@ -460,22 +460,22 @@ namespace LorveNia
                 }
 
                 // BALANCE.
-                uzb[_Integer][FrmTableNameField.cBalance]= (_dbLocalRate-_dbForeignRate) * -1;
+                dvLines[_Integer][FrmTableNameField.cBalance]= (_dbLocalRate-_dbForeignRate) * -1;
 
                 // Foreign.
-                uzb[_Integer][FrmTableNameField.cForeignAmount]= _dbLocalRate * -1;
+                dvLines[_Integer][FrmTableNameField.cForeignAmount]= _dbLocalRate * -1;
 
                 // Foreign.
-                uzb[_Integer][FrmTableNameField.cPaidAmount]= uyz[FrmTableNameField.cPaidAmount];
+                dvLines[_Integer][FrmTableNameField.cPaidAmount]= uyz[FrmTableNameField.cPaidAmount];
 
-                uzb[_Integer][FrmTableNameField.cRefTranID]= uyz[FrmTableNameField.cTranID];
+                dvLines[_Integer][FrmTableNameField.cRefTranID]= uyz[FrmTableNameField.cTranID];
 
                 // System.
-                uzb[_Integer][FrmTableNameField.cTotalAmountLocal]= uyz[FrmTableNameField.cTotalAmountLocal];
+                dvLines[_Integer][FrmTableNameField.cTotalAmountLocal]= uyz[FrmTableNameField.cTotalAmountLocal];
 
                 // Date.
-                uzb[_Integer][FrmTableNameField.cDate]= uyz[FrmTableNameField.cDate];
-                uzb[_Integer].EndEdit();
+                dvLines[_Integer][FrmTableNameField.cDate]= uyz[FrmTableNameField.cDate];
+                dvLines[_Integer].EndEdit();
             }
 
             // Closing.
@@ -671,7 +671,7 @@ namespace LorveNia
         /// </summary>
         private void RefreshOnBankChanged(object sender,EventArgs e)
         {
-            if(uzp & bInputTouched & uzc.Count > 0)
+            if(uzp & bInputTouched & dvHeader.Count > 0)
             {
                 SystemRefresh();
             }
@@ -718,7 +718,7 @@ namespace LorveNia
             switch (selState)
             {
                 case 0:
-                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " : " + uzc.Count.ToString(FrmMain.pszNumberF);
+                    FrmMain.toolStripStatusLabel2.Text = FrmMain.pszRecord + " : " + dvHeader.Count.ToString(FrmMain.pszNumberF);
                     break;
 
                 case 1:
@@ -764,34 +764,34 @@ namespace LorveNia
             {
                 case TableMovementText.MoveFirst: 
                     CheckUnsavedChanges(); 
-                    this.BindingContext[this.uzc].Position = 0; 
+                    this.BindingContext[this.dvHeader].Position = 0; 
                     break;
 
                 case TableMovementText.MovePrevious:
                     CheckUnsavedChanges(); 
-                    this.BindingContext[this.uzc].Position = 
-                    this.BindingContext[this.uzc].Position-1; 
+                    this.BindingContext[this.dvHeader].Position = 
+                    this.BindingContext[this.dvHeader].Position-1; 
                     break;
                 case TableMovementText.MoveNext: 
                     CheckUnsavedChanges(); 
-                    this.BindingContext[this.uzc].Position = 
-                    this.BindingContext[this.uzc].Position+1; 
+                    this.BindingContext[this.dvHeader].Position = 
+                    this.BindingContext[this.dvHeader].Position+1; 
                     break;
                 case TableMovementText.MoveLast: 
                     CheckUnsavedChanges(); 
-                    this.BindingContext[this.uzc].Position =this.BindingContext[this.uzc].Count-1; 
+                    this.BindingContext[this.dvHeader].Position =this.BindingContext[this.dvHeader].Count-1; 
                     break;
                 case TableMovementText.RecordAdd:
                     CheckUnsavedChanges(); 
                     // Both positions are remembered before AddRecord moves the binding to the new
                     // row.
-                    vab= this.BindingContext[this.uzc].Position;
+                    vab= this.BindingContext[this.dvHeader].Position;
                     try
                     {
-                        this.BindingContext[this.uzb].EndCurrentEdit(); 
+                        this.BindingContext[this.dvLines].EndCurrentEdit(); 
                     }
                     catch{}
-                    vac= this.BindingContext[this.uzc].Position;	
+                    vac= this.BindingContext[this.dvHeader].Position;	
                     AddRecord(); 
                     RefreshRecord();
                     break;
@@ -817,7 +817,7 @@ namespace LorveNia
                 case TableMovementText.RecordDelete: 
                     if (vba.SelectedIndex == 0)
                     {
-                        if (uzc.Count == 0) {break;}
+                        if (dvHeader.Count == 0) {break;}
                         // In add or edit mode, or when the number box lacks focus, the prompt is
                         // about deleting a single line. Otherwise it asks about deleting the whole
                         // notice with its transactions.
@@ -848,12 +848,12 @@ namespace LorveNia
                     uzw= true;
                     // Print and preview run only when the active tab has rows: notices on tab 0,
                     // search results on tab 1.
-                    if(!((vba.SelectedIndex == 0 && uzc.Count > 0) | (vba.SelectedIndex == 1 && vce.Count > 0))) {break;}
+                    if(!((vba.SelectedIndex == 0 && dvHeader.Count > 0) | (vba.SelectedIndex == 1 && vce.Count > 0))) {break;}
                     FunctionPrint();
                     break;
                 case TableMovementText.Preview: 
                     uzw= false;
-                    if(!((vba.SelectedIndex == 0 && uzc.Count > 0) | (vba.SelectedIndex == 1 && vce.Count > 0))) {break;}
+                    if(!((vba.SelectedIndex == 0 && dvHeader.Count > 0) | (vba.SelectedIndex == 1 && vce.Count > 0))) {break;}
                     FunctionPrint();
                     break;
                 case TableMovementText.ReportEdit: 
@@ -905,7 +905,7 @@ namespace LorveNia
             // Triggered.
             if(vfg) {return;}
 
-            int iTabPage0Count      = this.uzc.Count;
+            int iTabPage0Count      = this.dvHeader.Count;
 
             if(iTabPage0Count == 0)
             {
@@ -932,7 +932,7 @@ namespace LorveNia
             bIsEditing= true;
 
             // Remember position.
-            this.vac= this.BindingContext[this.uzc].Position;
+            this.vac= this.BindingContext[this.dvHeader].Position;
 
             // Interface.
             ChangeColor(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
@@ -950,20 +950,20 @@ namespace LorveNia
             vcb.BillingNoticeDetail.Clear();
 
             // New.
-            this.BindingContext[this.uzb].AddNew();
+            this.BindingContext[this.dvLines].AddNew();
             uzh= string.Empty;
-            this.BindingContext[this.uzb].EndCurrentEdit();
+            this.BindingContext[this.dvLines].EndCurrentEdit();
 
             // uzm is raised only for the duration of the AddNew, so handlers fired by it can tell
             // it apart from a user change.
             uzm= true;
             vbo.Select();
-            this.BindingContext[this.uzc].AddNew();
+            this.BindingContext[this.dvHeader].AddNew();
             uzm= false;
             bChanged= true;
 
             // Remember position.
-            vad= this.BindingContext[this.uzc].Position;
+            vad= this.BindingContext[this.dvHeader].Position;
 
             // New number.
             vaf= objGeneralPurpose.GetNewNumber(FrmVar.cBankBilling);
@@ -992,13 +992,13 @@ namespace LorveNia
             bIsEditing= false;
 
             // Refreshing.
-            if(uzc.Count > 0)
+            if(dvHeader.Count > 0)
             {
                 // Reset original line.
-                this.BindingContext[this.uzc].CancelCurrentEdit();
+                this.BindingContext[this.dvHeader].CancelCurrentEdit();
 
                 // ClearTextBox position.
-                Int32 _Integer= this.BindingContext[this.uzc].Position;
+                Int32 _Integer= this.BindingContext[this.dvHeader].Position;
 
                 // Found.
                 if(_Integer != -1)
@@ -1010,17 +1010,17 @@ namespace LorveNia
                     {
                         // The code of the previous notice, or of the first one when at position 0,
                         // is kept to reselect it after an added row is dropped.
-                        _strCurrentCode= uzc[_Integer-1][FrmTableNameField.cTransactNo].ToString();
+                        _strCurrentCode= dvHeader[_Integer-1][FrmTableNameField.cTransactNo].ToString();
                     }
                     else if(_Integer == 0)
                     {
-                        _strCurrentCode= uzc[0][FrmTableNameField.cTransactNo].ToString();
+                        _strCurrentCode= dvHeader[0][FrmTableNameField.cTransactNo].ToString();
                     }
 
                     try
                     {
                         // Loop.
-                        uzc[this.BindingContext[this.uzc].Position].Row.RejectChanges();
+                        dvHeader[this.BindingContext[this.dvHeader].Position].Row.RejectChanges();
                     }
                     catch
                     {}
@@ -1041,11 +1041,11 @@ namespace LorveNia
             ven.DataSource= null;
 
             // DataGrid.
-            if(uzc.Count == 0)
+            if(dvHeader.Count == 0)
             {
                 try
                 {
-                    this.uzb.Table.Clear();
+                    this.dvLines.Table.Clear();
                 }
                 catch
                 {}
@@ -1056,7 +1056,7 @@ namespace LorveNia
             }
 
             // DataGrid.
-            ven.DataSource= uzb;
+            ven.DataSource= dvLines;
 
             // Focus.
             vbo.Select();
@@ -1067,7 +1067,7 @@ namespace LorveNia
             bChanged= false;
             bInputTouched= false;
 
-            if(uzc.Count > 0)
+            if(dvHeader.Count > 0)
             {
                 FunctionColorWhite(true);
             }
@@ -1090,13 +1090,13 @@ namespace LorveNia
         private void DeleteRecord()
         {
             // Confirm.
-            bool _blCheck= (bIsAdding | bIsEditing | (!vbo.Focused & uzb.Count > 0));
+            bool _blCheck= (bIsAdding | bIsEditing | (!vbo.Focused & dvLines.Count > 0));
 
             // Record.
             if(_blCheck)
             {
                 // Integer.
-                Int32 _Integer= this.BindingContext[this.uzb].Count;
+                Int32 _Integer= this.BindingContext[this.dvLines].Count;
 
                 //Record deleting.
                 Int32 _ByteCounter= 0;
@@ -1114,7 +1114,7 @@ namespace LorveNia
                 dcgridview.SelectRow(dcgridview.FocusedRowHandle);
 
                 // Remove.
-                this.BindingContext[this.uzb].RemoveAt(this.BindingContext[this.uzb].Position);
+                this.BindingContext[this.dvLines].RemoveAt(this.BindingContext[this.dvLines].Position);
 
                 // Ready to delete.
                 bChanged= true;
@@ -1122,7 +1122,7 @@ namespace LorveNia
                 FunctionCountAmountOfTransactionDetails();
 
                 // ClearTextBox position.
-                if (this.BindingContext[this.uzb].Count > 0)
+                if (this.BindingContext[this.dvLines].Count > 0)
                 {
                     dcgridview.SelectRow(0);
                     dcgridview.CloseEditor();
@@ -1131,7 +1131,7 @@ namespace LorveNia
             }
 
             // Position.
-            Int32 _intReceived= this.BindingContext[this.uzc].Position;
+            Int32 _intReceived= this.BindingContext[this.dvHeader].Position;
 
             // Active.
             if(_intReceived == -1) {return;}
@@ -1148,7 +1148,7 @@ namespace LorveNia
             uyi.CommandText= "DELETE FROM "  + "[" + FrmMain.FrmTableName.cBillingNoticeD + "]" 
                     + " WHERE (["+ FrmMain.FrmTableName.cBillingNoticeD + "].[TranId]=?)";
             uyi.Parameters.Clear();
-            uyi.Parameters.AddWithValue(FrmTableNameField.cTranID, this.uzc[_intReceived].Row[FrmTableNameField.cTranID]);
+            uyi.Parameters.AddWithValue(FrmTableNameField.cTranID, this.dvHeader[_intReceived].Row[FrmTableNameField.cTranID]);
 
             try
             {
@@ -1174,17 +1174,17 @@ namespace LorveNia
             FrmMain.ConnectionStd.Close();
 
             // Removing.
-            this.BindingContext[this.uzc].RemoveAt(_intReceived);
+            this.BindingContext[this.dvHeader].RemoveAt(_intReceived);
 
             // DataGrid.
             ven.DataSource= null;
 
             // Empty.
-            if(uzc.Count == 0)
+            if(dvHeader.Count == 0)
             {
                 try
                 {
-                    this.uzb.Table.Clear();
+                    this.dvLines.Table.Clear();
                 }
                 catch
                 {}
@@ -1195,7 +1195,7 @@ namespace LorveNia
             }
 
             // Actual
-            ven.DataSource= uzb;
+            ven.DataSource= dvLines;
 
             // Locking.
             bIsAdding= false;
@@ -1204,7 +1204,7 @@ namespace LorveNia
             bInputTouched= false;
 
             // Empty.
-            if(uzc.Count > 0)
+            if(dvHeader.Count > 0)
             {
                 FunctionColorWhite(true);
             }

@@ -19,12 +19,12 @@ namespace LorveNia
 		#region Save on separate transaction
 		/// <summary>
 		/// Writes the current bill and all its detail lines in one ReadCommitted transaction. It
-		/// returns at once when the detail view uzb has no rows, so a bill with no lines is never
+		/// returns at once when the detail view dvLines has no rows, so a bill with no lines is never
 		/// written.
 		/// </summary>
 		private void SaveBilling()
 		{
-            if (uzb.Count == 0)
+            if (dvLines.Count == 0)
             {
                 return;
             }
@@ -41,7 +41,7 @@ namespace LorveNia
             // re-sum the table while rows are being moved and filtered.
             uzo = false;
 
-            this.BindingContext[uzc].EndCurrentEdit();
+            this.BindingContext[dvHeader].EndCurrentEdit();
 
             if (this.vcd.Checked && FunctionSelectFirstTabDummy() == false)
             {
@@ -57,7 +57,7 @@ namespace LorveNia
 
             // A bill with a blank id_code is never written, and the save stops before the
             // transaction is opened.
-            if (string.IsNullOrEmpty(uzc[this.BindingContext[uzc].Position]["id_code"].ToString().Trim()))
+            if (string.IsNullOrEmpty(dvHeader[this.BindingContext[dvHeader].Position]["id_code"].ToString().Trim()))
             {
                 return;
             }
@@ -65,7 +65,7 @@ namespace LorveNia
             // The header TotalAmt (uzx) has to be summed from the detail lines before the insert
             // or update copies it into the parameters.
             FunctionCountAmountOfTransactionDetails();
-            this.BindingContext[uzb].EndCurrentEdit();
+            this.BindingContext[dvLines].EndCurrentEdit();
 
             // The grid is detached while the detail view's RowStateFilter and RowFilter are
             // switched during the save. It is attached again further down.
@@ -110,7 +110,7 @@ namespace LorveNia
                 catch (Exception ex)
                 {
                     FunctionMsgBox(ex.Message);
-                    uzc[this.BindingContext[uzc].Position].Row.RejectChanges();
+                    dvHeader[this.BindingContext[dvHeader].Position].Row.RejectChanges();
                 }
             }
 
@@ -121,9 +121,9 @@ namespace LorveNia
             // to whichever row becomes current.
             if (this.vcd.Checked & uzn == true)
             {
-                int iDummy = this.BindingContext[uzc].Position;
-                this.BindingContext[uzc].RemoveAt(iDummy);
-                iDummy = this.BindingContext[uzc].Position;
+                int iDummy = this.BindingContext[dvHeader].Position;
+                this.BindingContext[dvHeader].RemoveAt(iDummy);
+                iDummy = this.BindingContext[dvHeader].Position;
                 if (iDummy >= 0)
                 {
                     vbo.SelectedIndex = iDummy;
@@ -134,15 +134,15 @@ namespace LorveNia
                 FunctionSelectTabDetails();
             }
 
-            this.ven.DataSource = uzb;
+            this.ven.DataSource = dvLines;
 
             // When no bills are left, the details are cleared and the form is reset. Otherwise the
             // header changes are accepted and the saved code is looked up again.
-            if (uzc.Count == 0)
+            if (dvHeader.Count == 0)
             {
                 try
                 {
-                    uzb.Table.Clear();
+                    dvLines.Table.Clear();
                 }
                 catch
                 {
@@ -153,7 +153,7 @@ namespace LorveNia
             }
             else
             {
-                uzc.Table.AcceptChanges();
+                dvHeader.Table.AcceptChanges();
                 RefreshTransaction(vbo.Text);
             }
 
@@ -175,7 +175,7 @@ namespace LorveNia
 		/// </summary>
 		private void FunctionInsertTransaction()
 		{
-			uze = (DataRowView)this.BindingContext[uzc].Current;
+			uze = (DataRowView)this.BindingContext[dvHeader].Current;
 
 			uze["FK_orderID"] = uzi;
 			uze["billing_date"] = this.dtprqstdate.Value;
@@ -222,7 +222,7 @@ namespace LorveNia
 		{
 			uzo = false;
 
-			uze = (DataRowView)this.BindingContext[uzc].Current;
+			uze = (DataRowView)this.BindingContext[dvHeader].Current;
 
             uze["FK_orderID"] = uzi;
             uze["billing_date"] = this.dtprqstdate.Value;
@@ -264,7 +264,7 @@ namespace LorveNia
             }
 		}
 		/// <summary>
-		/// Writes the detail changes in four passes over uzb: deleted rows, current non-empty rows,
+		/// Writes the detail changes in four passes over dvLines: deleted rows, current non-empty rows,
 		/// added rows, then modified rows. RowStateFilter is put back to CurrentRows at the end.
 		/// </summary>
 		private void FunctionInsertUpDetail()
@@ -273,12 +273,12 @@ namespace LorveNia
 
 			// Deleted rows can only be reached through a Deleted row-state filter, so they get
 			// their own pass.
-			uzb.RowStateFilter = DataViewRowState.Deleted;
+			dvLines.RowStateFilter = DataViewRowState.Deleted;
 
 			cmdDetailDelete.Transaction = FrmMain.pTransaction;
-			for (int k = 0; k < uzb.Count; k++)
+			for (int k = 0; k < dvLines.Count; k++)
 			{
-				cmdDetailDelete.Parameters["ID"].Value = uzb[k]["ID"];
+				cmdDetailDelete.Parameters["ID"].Value = dvLines[k]["ID"];
 				
 				try
 				{
@@ -294,15 +294,15 @@ namespace LorveNia
 			}
 			
 			
-			uzb.RowStateFilter = DataViewRowState.CurrentRows;
+			dvLines.RowStateFilter = DataViewRowState.CurrentRows;
 			
 			// This filter skips blank lines. A line with zero amount, empty id_code, empty account
 			// code and Fk_billingid 0 is not passed to cmdDetailDelete.
-			uzb.RowFilter = "amount <> 0 OR id_code <> '' OR [account code] <> '' OR Fk_billingid <> 0";
+			dvLines.RowFilter = "amount <> 0 OR id_code <> '' OR [account code] <> '' OR Fk_billingid <> 0";
 
-			for (int k = 0; k < uzb.Count; k++)
+			for (int k = 0; k < dvLines.Count; k++)
 			{
-				cmdDetailDelete.Parameters["ID"].Value = uzb[k]["ID"];
+				cmdDetailDelete.Parameters["ID"].Value = dvLines[k]["ID"];
 
 				try
 				{
@@ -319,27 +319,27 @@ namespace LorveNia
 
 			// The RowFilter goes back to the form's normal detail filter before the Added and
 			// ModifiedCurrent passes, so those passes see the usual row set.
-			uzb.RowFilter = FrmMain.psDetailSelectFilter;
+			dvLines.RowFilter = FrmMain.psDetailSelectFilter;
 		
-			uzb.RowStateFilter = DataViewRowState.Added;
+			dvLines.RowStateFilter = DataViewRowState.Added;
 
-			if (uzb.Count > 0)
+			if (dvLines.Count > 0)
 			{
 				cmdDetailInsert.Transaction = FrmMain.pTransaction;
 			}
-			for (int i = 0; i < uzb.Count; i++)
+			for (int i = 0; i < dvLines.Count; i++)
 			{
 				// New lines without an account code are skipped and never inserted.
-				if (!string.IsNullOrEmpty(uzb[i].Row[FrmMain.psAcctsCodeIDCol].ToString()))
+				if (!string.IsNullOrEmpty(dvLines[i].Row[FrmMain.psAcctsCodeIDCol].ToString()))
 				{
 					cmdDetailInsert.Parameters["@company_id"].Value = FrmMain.psEmployee_id;
-					cmdDetailInsert.Parameters["amount"].Value = uzb[i].Row["amount"];
-					cmdDetailInsert.Parameters["TotalAmt"].Value = uzb[i].Row["TotalAmt"];
-					cmdDetailInsert.Parameters["note"].Value = uzb[i].Row["note"];
-					cmdDetailInsert.Parameters[FrmMain.psAcctsCodeIDCol].Value = uzb[i].Row[FrmMain.psAcctsCodeIDCol];
-					cmdDetailInsert.Parameters[FrmMain.psDamountCol].Value = uzb[i].Row[FrmMain.psDamountCol];
-					cmdDetailInsert.Parameters["transaction_date"].Value = uzb[i].Row["transaction_date"];
-					cmdDetailInsert.Parameters["debit/credit"].Value = uzb[i].Row["debit/credit"];
+					cmdDetailInsert.Parameters["amount"].Value = dvLines[i].Row["amount"];
+					cmdDetailInsert.Parameters["TotalAmt"].Value = dvLines[i].Row["TotalAmt"];
+					cmdDetailInsert.Parameters["note"].Value = dvLines[i].Row["note"];
+					cmdDetailInsert.Parameters[FrmMain.psAcctsCodeIDCol].Value = dvLines[i].Row[FrmMain.psAcctsCodeIDCol];
+					cmdDetailInsert.Parameters[FrmMain.psDamountCol].Value = dvLines[i].Row[FrmMain.psDamountCol];
+					cmdDetailInsert.Parameters["transaction_date"].Value = dvLines[i].Row["transaction_date"];
+					cmdDetailInsert.Parameters["debit/credit"].Value = dvLines[i].Row["debit/credit"];
 					// Detail lines take their id_code from the code box, not from their own row.
 					// This way every line carries the bill's current code.
 					cmdDetailInsert.Parameters["id_code"].Value = vbo.Text;
@@ -359,26 +359,26 @@ namespace LorveNia
 				}
 			}
 			
-			uzb.RowStateFilter = DataViewRowState.ModifiedCurrent;
+			dvLines.RowStateFilter = DataViewRowState.ModifiedCurrent;
 			
-			if (uzb.Count > 0)
+			if (dvLines.Count > 0)
 			{
 				cmdDetailUpdate.Transaction = FrmMain.pTransaction;
 			}
-			for (int i = 0; i < uzb.Count; i++)
+			for (int i = 0; i < dvLines.Count; i++)
 			{
 
 				cmdDetailUpdate.Parameters["@company_id"].Value = FrmMain.psEmployee_id;
-				cmdDetailUpdate.Parameters["amount"].Value = uzb[i].Row["amount"];
-				cmdDetailUpdate.Parameters["TotalAmt"].Value = uzb[i].Row["TotalAmt"];
-				cmdDetailUpdate.Parameters["note"].Value = uzb[i].Row["note"];
-				cmdDetailUpdate.Parameters[FrmMain.psAcctsCodeIDCol].Value = uzb[i].Row[FrmMain.psAcctsCodeIDCol];
-				cmdDetailUpdate.Parameters[FrmMain.psDamountCol].Value = uzb[i].Row[FrmMain.psDamountCol];
-				cmdDetailUpdate.Parameters["transaction_date"].Value = uzb[i].Row["transaction_date"];
-				cmdDetailUpdate.Parameters["debit/credit"].Value = uzb[i].Row["debit/credit"];
+				cmdDetailUpdate.Parameters["amount"].Value = dvLines[i].Row["amount"];
+				cmdDetailUpdate.Parameters["TotalAmt"].Value = dvLines[i].Row["TotalAmt"];
+				cmdDetailUpdate.Parameters["note"].Value = dvLines[i].Row["note"];
+				cmdDetailUpdate.Parameters[FrmMain.psAcctsCodeIDCol].Value = dvLines[i].Row[FrmMain.psAcctsCodeIDCol];
+				cmdDetailUpdate.Parameters[FrmMain.psDamountCol].Value = dvLines[i].Row[FrmMain.psDamountCol];
+				cmdDetailUpdate.Parameters["transaction_date"].Value = dvLines[i].Row["transaction_date"];
+				cmdDetailUpdate.Parameters["debit/credit"].Value = dvLines[i].Row["debit/credit"];
 				cmdDetailUpdate.Parameters["id_code"].Value = vbo.Text;
 				cmdDetailUpdate.Parameters[FrmMain.psTimeStampCol].Value = FrmMain.pdTimeStamp;
-				cmdDetailUpdate.Parameters["ID"].Value = uzb[i]["ID"];
+				cmdDetailUpdate.Parameters["ID"].Value = dvLines[i]["ID"];
 
 				try
 				{
@@ -393,7 +393,7 @@ namespace LorveNia
 				}
 			}
 			
-			uzb.RowStateFilter = DataViewRowState.CurrentRows;
+			dvLines.RowStateFilter = DataViewRowState.CurrentRows;
 		}
 		#endregion
 
@@ -433,14 +433,14 @@ namespace LorveNia
 			bChanged = false;
 
 			double dSum = 0;
-			if (uzb.Count > 0)
+			if (dvLines.Count > 0)
 			{
-				for (int i = 0; i < uzb.Count; i++)
+				for (int i = 0; i < dvLines.Count; i++)
 				{
 					double dTest;
 					try
 					{
-						dTest = (double)uzb[i]["amount"];
+						dTest = (double)dvLines[i]["amount"];
 					}
 					catch
 					{
@@ -475,7 +475,7 @@ namespace LorveNia
                     return;
                 }
                 uzh = strText;
-                uze = (DataRowView)this.BindingContext[uzc].Current;
+                uze = (DataRowView)this.BindingContext[dvHeader].Current;
                 uze.BeginEdit();
                 uze["id_code"] = strText;
                 uze.EndEdit();
@@ -489,8 +489,8 @@ namespace LorveNia
             objGeneralPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
             vbo.Select();
             vaf = objGeneralPurpose.AddNumber(vaf);
-            uzc[vad]["id_code"] = vaf;
-            this.BindingContext[uzc].Position = vad;
+            dvHeader[vad]["id_code"] = vaf;
+            this.BindingContext[dvHeader].Position = vad;
             uzh = string.Empty;
 		}
 		private void FunctionValidatingIDCodeEvent(System.Object sender, System.ComponentModel.CancelEventArgs e)
@@ -602,7 +602,7 @@ namespace LorveNia
 		{
             // Nothing is printed when no report is chosen, or when the bill list report (index 0)
             // has no detail rows.
-            if ((vba.SelectedIndex == 0 && uzb.Count == 0) | vbx.SelectedIndex == -1)
+            if ((vba.SelectedIndex == 0 && dvLines.Count == 0) | vbx.SelectedIndex == -1)
             {
                 return;
             }
@@ -686,12 +686,12 @@ namespace LorveNia
             // With vcp checked, every bill is listed. Otherwise only the current one is.
             if (vcp.Checked)
             {
-                iEnd = uzc.Count - 1;
+                iEnd = dvHeader.Count - 1;
                 iStart = 0;
             }
             else
             {
-                iEnd = this.BindingContext[uzc].Position;
+                iEnd = this.BindingContext[dvHeader].Position;
                 iStart = iEnd;
             }
 
@@ -701,19 +701,19 @@ namespace LorveNia
 				BindingContext[vby].AddNew(); iRow = BindingContext[vby].Position;
 
 				FrmMain.SetCompanyAddress(vby[iRow].Row);
-				vby[iRow]["id_code"] = uzc[i]["id_code"];
-				vby[iRow]["order code"] = uzc[i]["order code"];
-				vby[iRow]["FK_orderID"] = uzc[i]["FK_orderID"];
-				vby[iRow]["billing_date"] = uzc[i]["billing_date"];
-				vby[iRow]["receipt_no"] = uzc[i]["receipt_no"];
-				vby[iRow]["transaction_date"] = uzc[i]["transaction_date"];
-				vby[iRow]["deadlne_date"] = uzc[i]["deadlne_date"];
-				vby[iRow]["Fk_relation"] = uzc[i]["Fk_relation"];
-				vby[iRow]["remark"] = uzc[i]["remark"];
-				vby[iRow]["employee_id"] = uzc[i]["employee_id"];
+				vby[iRow]["id_code"] = dvHeader[i]["id_code"];
+				vby[iRow]["order code"] = dvHeader[i]["order code"];
+				vby[iRow]["FK_orderID"] = dvHeader[i]["FK_orderID"];
+				vby[iRow]["billing_date"] = dvHeader[i]["billing_date"];
+				vby[iRow]["receipt_no"] = dvHeader[i]["receipt_no"];
+				vby[iRow]["transaction_date"] = dvHeader[i]["transaction_date"];
+				vby[iRow]["deadlne_date"] = dvHeader[i]["deadlne_date"];
+				vby[iRow]["Fk_relation"] = dvHeader[i]["Fk_relation"];
+				vby[iRow]["remark"] = dvHeader[i]["remark"];
+				vby[iRow]["employee_id"] = dvHeader[i]["employee_id"];
 
-				uyl.Parameters["id_code"].Value = uzc[i]["id_code"];
-				_c.Parameters["id_code"].Value = uzc[i]["id_code"];
+				uyl.Parameters["id_code"].Value = dvHeader[i]["id_code"];
+				_c.Parameters["id_code"].Value = dvHeader[i]["id_code"];
 				iBilID = int.Parse(_c.ExecuteScalar().ToString());
 
 				uyz = uyl.ExecuteReader();
@@ -783,16 +783,16 @@ namespace LorveNia
 						BindingContext[vby].AddNew(); iRow = BindingContext[vby].Position;
 
 						FrmMain.SetCompanyAddress(vby[iRow].Row);
-						vby[iRow]["id_code"] = uzc[i]["id_code"];
-						vby[iRow]["order code"] = uzc[i]["order code"];
-						vby[iRow]["FK_orderID"] = uzc[i]["FK_orderID"];
-						vby[iRow]["billing_date"] = uzc[i]["billing_date"];
-						vby[iRow]["receipt_no"] = uzc[i]["receipt_no"];
-						vby[iRow]["transaction_date"] = uzc[i]["transaction_date"];
-						vby[iRow]["deadlne_date"] = uzc[i]["deadlne_date"];
-						vby[iRow]["Fk_relation"] = uzc[i]["Fk_relation"];
-						vby[iRow]["remark"] = uzc[i]["remark"];
-						vby[iRow]["employee_id"] = uzc[i]["employee_id"];
+						vby[iRow]["id_code"] = dvHeader[i]["id_code"];
+						vby[iRow]["order code"] = dvHeader[i]["order code"];
+						vby[iRow]["FK_orderID"] = dvHeader[i]["FK_orderID"];
+						vby[iRow]["billing_date"] = dvHeader[i]["billing_date"];
+						vby[iRow]["receipt_no"] = dvHeader[i]["receipt_no"];
+						vby[iRow]["transaction_date"] = dvHeader[i]["transaction_date"];
+						vby[iRow]["deadlne_date"] = dvHeader[i]["deadlne_date"];
+						vby[iRow]["Fk_relation"] = dvHeader[i]["Fk_relation"];
+						vby[iRow]["remark"] = dvHeader[i]["remark"];
+						vby[iRow]["employee_id"] = dvHeader[i]["employee_id"];
 						iColCounter = 0;
 					}
 					iColCounter++; 
@@ -804,9 +804,9 @@ namespace LorveNia
 
 				// Only the last page row of each bill receives its total, the page number and the
 				// amount in words.
-				vby[iRow][FrmMain.psRecptNoCol] = uzc[i]["TotalAmt"];
+				vby[iRow][FrmMain.psRecptNoCol] = dvHeader[i]["TotalAmt"];
 				vby[iRow][FrmMain.psRepPgNoCol] = (iSheet);
-				vby[iRow][FrmMain.psAmtInWordCol] = objGeneralPurpose.StrNumber(uzc[i]["TotalAmt"].ToString().Trim());
+				vby[iRow][FrmMain.psAmtInWordCol] = objGeneralPurpose.StrNumber(dvHeader[i]["TotalAmt"].ToString().Trim());
 
 				try
 				{
