@@ -1,8 +1,8 @@
-// DataBinding of FrmPurchaseOrder, which no piece holds: the constructor calls it where a designer's
-// InitializeComponent would run. It creates the controls and components that FrmPurchaseOrder.cs declares
-// without creating them, binds the views to their tables, puts the screen's parts on the form in a plain
-// layout (header editors and lines on the first tab, the order list, products, history and workbook
-// on the others) and wires the handlers of the pieces. Captions come from the pieces (LoadLabel).
+// DataBinding of FrmPurchaseOrder: the constructor calls it in place of InitializeComponent. It creates the
+// controls and components that FrmPurchaseOrder.cs declares without creating them, binds the views to their
+// tables, puts the screen's parts on the form in a plain layout (header editors and lines on the first tab,
+// the order list, products, history and workbook on the others) and wires the handlers. Captions come from
+// LoadLabel.
 namespace LorveNia
 {
     using System.Windows.Forms;
@@ -21,8 +21,7 @@ namespace LorveNia
             this.xtraReport = new DevExpress.XtraReports.UI.XtraReport();
             this.dvPOSO = new System.Data.DataView();
             this.helpProvider = new HelpProvider();
-            // FrmPurchaseOrder.cs declares the main tab control (tabControl1) and the number box (buttonCAdvCVendor), which
-            // the pieces name afab and txtOrderNo; its Escape key and line step act on them.
+            // tabControl1 is the main tab control afab, and buttonCAdvCVendor the number box txtOrderNo.
             this.tabControl1 = this.afab;
             this.pageAdvSearch = new TabPage();
             this.pageViewEdit = new TabPage();
@@ -157,9 +156,7 @@ namespace LorveNia
             this.gridColumn2 = new GridColumn();
             this.gridColumn3 = new GridColumn();
             this.repositoryItemTextEdit1 = new RepositoryItemTextEdit();
-            // The lines grid's columns by declaration order (FrmPurchaseOrder.cs:220-245 gridControl2, gridView2, gridColumn2,
-            // ..., repositoryItem_colQty, repositoryItem_colPOQty, Column51, ..., gridControl3, gridView3 as gridDetail, gvDetail, afex,
-            // affa, affb, affc, gridDetail2, gvDetail2): the constructor's number formats and the Load's font go to the shown columns.
+            // The lines grid's columns: the constructor's number formats and the Load's font go to the shown columns.
             this.repositoryItem_colQty = this.affa;
             this.repositoryItem_colPOQty = this.affb;
             this.Column51 = this.affc;
@@ -426,7 +423,7 @@ namespace LorveNia
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "FrmPurchaseOrder";
 
-            // The handlers of the pieces.
+            // The handlers.
             this.Load += new System.EventHandler(this.FrmPurchaseOrder_Load);
             this.Activated += new System.EventHandler(this.POForm_Activated);
             this.BackColorChanged += new System.EventHandler(this.frmproductorder_Activated);

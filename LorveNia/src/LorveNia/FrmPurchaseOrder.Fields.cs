@@ -1,5 +1,4 @@
-// Fields of FrmPurchaseOrder that the code uses and no piece declares; types from their uses. The word
-// names of the load piece (.Load) that stand for the obfuscated fields of the other pieces are joined to them.
+// Fields of FrmPurchaseOrder, and the other names under which the load code reaches some of them.
 namespace LorveNia
 {
     public partial class FrmPurchaseOrder
@@ -213,15 +212,14 @@ namespace LorveNia
         private System.Windows.Forms.CheckBox chkApproved = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.CheckBox chkPOExpire = new System.Windows.Forms.CheckBox();
         private System.Data.Odbc.OdbcCommand cmPO = new System.Data.Odbc.OdbcCommand();
-        // The order panel's set lines (.EntryPanel's FilterPOInventory: InventoryCS loaded, then its deleted, added and changed
-        // rows written) go through InitializeCommands' InventoryCS commands, which no other step runs: cmPOCS the select
-        // (65331, as FrmPurchaseRTCS's agxa loads InventoryCS), cmPOInventory the delete by id, cmPOInventory1 the insert (user first;
-        // order number, flag, quantity and stamp last, as the step fills them) and aewe the update with the id last.
+        // The order panel's set lines (FilterPOInventory: InventoryCS loaded, then its deleted, added and changed
+        // rows written) go through the InventoryCS commands of InitializeCommands: cmPOCS the select, cmPOInventory
+        // the delete by id, cmPOInventory1 the insert (user first; order number, flag, quantity and stamp last) and
+        // aewe the update with the id last.
         private System.Data.Odbc.OdbcCommand cmPOInventory2 => this.aewe;
         private System.Data.Odbc.OdbcCommand cmPOOrderNumber = new System.Data.Odbc.OdbcCommand();
-        // .EntryPanel's poReadInventory loads InventoryR by the working date and InventoryLocationR, as FrmPurchaseOrderRG1's LoadItems
-        // does through its designer's 884358 (one date) and 877615 (no parameter) selects: here cmPOReadInventory and cmPOReadLocation, which no
-        // other step runs.
+        // poReadInventory loads InventoryR by the working date (cmPOReadInventory) and InventoryLocationR
+        // (cmPOReadLocation).
         private System.Data.Common.DbCommand cmdExtra1;
         private System.Data.Common.DbCommand cmdExtra2;
         private System.Data.Common.DbCommand cmdMain;
@@ -418,7 +416,7 @@ namespace LorveNia
         private string pbRepType => bv.axad(96524);
         private bool pendingResize;
         private bool poAddNew;
-        // .EntryPanel's design size for ControlsSizeGet is the form size the constructor keeps, as .Load's call passes it.
+        // The design size that ControlsSizeGet scales from is the form size the constructor keeps.
         private int poControlFont => intFormHeight;
         private int poControlSize => intFormWidth;
         private string poCurOrderNumber;
@@ -451,7 +449,7 @@ namespace LorveNia
         private FrmSplash splash => oFrmSplash;
         private DevExpress.XtraEditors.SplitContainerControl splitCsm = new DevExpress.XtraEditors.SplitContainerControl();
         private System.Windows.Forms.TabControl tabMain => afab;
-        // .EntryPanel's panel steps hide and show the main tab control (FrmPurchaseOrderRG1's twin steps: abpv).
+        // The order panel steps hide and show the main tab control.
         private System.Windows.Forms.TabControl tabStrip => afab;
         private LorveNia.LorveNiaEnum.RefreshToolbarText toolbarState;
         private System.Windows.Forms.TextBox txtExchangeRate = new System.Windows.Forms.TextBox();

@@ -1,5 +1,5 @@
-// Names that the pieces of FrmPurchaseOrder call under another spelling: joined to the pieces'
-// declared methods and fields (same signature, same job), and methods written from their callers.
+// Other names under which the code of FrmPurchaseOrder calls its methods and fields, and small steps
+// those calls need.
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
@@ -14,10 +14,10 @@ namespace LorveNia
         private void refreshToolbarPO(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void RefreshTotal() { CalculateTotals(); }
         private void calcTotalPO() { CalculateTotals(); }
-        // The report builders of MakeReport are .PrintData's first three methods, as FrmPurchaseOrderRG1's report step runs FillPurchaseOrderReport
-        // (the current order, with pictures when asked), FillMultiOrderReport (every order, when all are checked) and acjg (the size matrix).
+        // The report builders of MakeReport: the current order (with pictures when asked), every order (when all
+        // are checked) and the size matrix.
         private void CreatePurchInvRpt(bool pSent) { PreparePrintData(pSent); }
-        // After a sheet is saved the view gets a new template sheet (.DetailGrid's BuildWorkbook: the captions in the cells whose
+        // After a sheet is saved the view gets a new template sheet (BuildWorkbook: the captions in the cells whose
         // text ImportFromWorkbook checks and blanks); RefreshWorkbook1 already ran for the totals before the save.
         private void RefreshWorkbook(bool reload) { BuildWorkbook(); }
         private void ShowMessageTransRollback(string message) { errorPO(message); }
@@ -25,7 +25,7 @@ namespace LorveNia
         private void afoj(string message) { aexl = false; errorPO(message); }
         private void ProductOrderRestore() { CancelMaster(); }
         private void ProductOrderDelete() { DeleteRecord(); }
-        /// <summary>The unit popup (popUM) under the short names of the pieces.</summary>
+        /// <summary>The unit popup (popUM) under short names.</summary>
         private class UMNames
         {
             readonly PopupDataGridUM p;
@@ -34,7 +34,7 @@ namespace LorveNia
             internal GridView ory { get { return p.viewPopup; } }
             internal GridColumn orw { get { return p.colId; } }
         }
-        /// <summary>The order popup (popPOSO) under the short names of the pieces.</summary>
+        /// <summary>The order popup (popPOSO) under short names.</summary>
         private class POSONames
         {
             readonly PopupDataGridPOSO p;
@@ -43,7 +43,7 @@ namespace LorveNia
             internal GridColumn ee { get { return p.ee; } }
             internal System.Windows.Forms.TextBox ek { get { return p.ek; } }
         }
-        /// <summary>A grid with its view and first three columns, as the lookups of the .Load piece use it.</summary>
+        /// <summary>A grid with its view and first three columns, as the lookups of the load use it.</summary>
         private class LookUpPanel
         {
             internal readonly GridControl Grid = new GridControl();
@@ -53,7 +53,7 @@ namespace LorveNia
             internal GridColumn NameColumn { get { return SecondColumn; } }
             internal LookUpPanel() { Grid.MainView = View; View.Columns.AddRange(new[] { FirstColumn, SecondColumn, ThirdColumn }); }
         }
-        /// <summary>A lookup editor's settings, as the .Load piece reaches them.</summary>
+        /// <summary>A lookup editor's settings, as the load reaches them.</summary>
         private class LookUpEditor
         {
             internal readonly DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit Repository = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
@@ -75,9 +75,8 @@ namespace LorveNia
         private bool loadedPO;
         private System.Collections.ArrayList lstPORep = new System.Collections.ArrayList();
     
-        // The word names of the toolbar piece (.Toolbar), joined to the methods of the other pieces.
-        // The moves and Add first ask to save, where FrmSalesOrder's same toolbar step runs zfb (RestoreForError,
-        // FrmSalesOrder.Toolbar.cs:42-67) and this screen's number lookups run AskSaveChanges (.DetailGrid.cs:101, :309).
+        // The names the toolbar code calls. The moves and Add first ask to save (AskSaveChanges), as the number
+        // lookups do.
         private void ProductOrderEnable() { AskSaveChanges(); }
         private void ProductOrderEnable(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void ProductOrderClear() { ClearTotals(); }
@@ -104,8 +103,7 @@ namespace LorveNia
         private void InitializeLists() { InitializeCommands(); }
         private void UpdateActiveForm(object sender, EventArgs e) { TabControl_SelectedIndexChanged(sender, e); }
         private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { ledVendor_GetReportProperty(sender, e); }
-        // .References's last three handlers (button, key-up, key-press: afpy-afqa after RefItemPrice at afpx) open .LineEdits's ShowUnitPopup, the
-        // unit popup, as FrmPurchaseOrderRG1's Unit_ButtonClick/Unit_KeyDown/Unit_KeyPress open ShowUnitPopup and FrmPurchaseRT's unitButtonEdit_* showMeasurePopup.
+        // The ledOrderedBy button and key-up handlers open the unit popup.
         private void ShowOrderedByLookUp() { ShowUnitPopup(); }
         private void ComputeOrder() { CalculateTotals(); }
         private void SetModified(bool modified) { aexn = modified; }
@@ -165,10 +163,10 @@ namespace LorveNia
             aexl = focusPO;
         }
 
-        /// <summary>A new order's number is checked and kept before the save (FrmPurchaseRT reserves its number at the same step).</summary>
+        /// <summary>A new order's number is checked and kept before the save.</summary>
         private bool TotalsClear() { return TryAssignNumber(); }
 
-        /// <summary>The totals are worked out; a zero or negative total is refused, as FrmPurchaseRT's save does.</summary>
+        /// <summary>The totals are worked out; a zero or negative total is refused.</summary>
         private bool VATTaxSplit()
         {
             Calculator();
@@ -193,7 +191,7 @@ namespace LorveNia
             txtPOKeyIn.Text = FrmMain.pbDepartmentNo ? aexd.GetNewNumberDep(FrmMain.pszDepartmentNo, "PO") : aexd.GetNewNumberLo(4);
         }
 
-        /// <summary>After a new order is saved its row's pending edit is dropped, as FrmPurchaseRT does after a new return (CancelHeaderEdit).</summary>
+        /// <summary>After a new order is saved its row's pending edit is dropped.</summary>
         private void ProductOrderDisable() { CancelMasterEdit(); }
         // Column values of the lot check in intColSwitchLoop, and the group summary format.
         private const string strWordKey = "PurchaseOrder";
