@@ -12,8 +12,8 @@ namespace LorveNia
 	using DevExpress.XtraGrid.Views.Grid;
 	using SpreadsheetGear.Windows.Forms;
 
-	// Fields of FrmPurchaseOrderHis that no piece declares: the controls that its
-	// InitializeComponent creates, and the names the other pieces use for them.
+	// Fields of FrmPurchaseOrderHis: the controls that its InitializeComponent creates,
+	// and the other names the code uses for them.
 	public partial class FrmPurchaseOrderHis
 	{
 		private DevExpress.XtraReports.UI.XtraReport qdg;
@@ -213,7 +213,7 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Columns.GridColumn colTaxTax;
 		private DevExpress.XtraGrid.Columns.GridColumn colTaxItemGroup;
 		private DevExpress.XtraGrid.Columns.GridColumn colTaxTaxType;
-		// Objects of the pieces that the designer does not hold.
+		// Objects that the designer does not create.
 		private DbCommand qdj, qdk, qdl, qdm, qdn, qdo, qdp, qdq;
 		private OdbcCommand qdr;
 		private DataRowView qdx;

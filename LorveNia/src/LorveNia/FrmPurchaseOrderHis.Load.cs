@@ -3,11 +3,11 @@ namespace LorveNia
 	using System;
 	using DevExpress.XtraGrid.Columns;
 
-	// Handlers of FrmPurchaseOrderHis that its InitializeComponent wires and no piece holds,
-	// and the objects the constructor reads that the designer does not create.
+	// The Load and Activated handlers of FrmPurchaseOrderHis, and the objects the constructor reads
+	// that the designer does not create.
 	public partial class FrmPurchaseOrderHis
 	{
-		/// <summary>Objects the constructor and the pieces read under their own names.</summary>
+		/// <summary>Objects the constructor and the code read under their own names.</summary>
 		private void InitializeItems()
 		{
 			this.MyDataView2 = this.dvPurchase;
@@ -18,8 +18,7 @@ namespace LorveNia
 			this.gridColumn18 = new GridColumn();
 		}
 
-		// The captions of this screen are the designer's; no piece names the words to look up.
-		// As on the other screens, the control sizes are kept after a font change.
+		// The captions of this screen are the designer's. The control sizes are kept after a font change.
 		private void LoadLabel()
 		{
 			if (FrmMain.pbFontChange) this.MyGeneralPurpose.ControlsSizeSave(this, this.miOriginalWidth, this.miOriginalHeight);
@@ -28,9 +27,7 @@ namespace LorveNia
 		private void FrmPurchaseOrderHis_Load(object sender, EventArgs e)
 		{
 			// The header's and the tax page's ranges run from the first day of the month three months before the
-			// working date to the working date, and the browse toolbar is DisableAllExceptPrintAttach, as the twin
-			// FrmSalesInvoiceHis's Load sets its two date pairs at the same places and its toolbar state
-			// (FrmSalesInvoiceHis.Load.cs:196-209).
+			// working date to the working date, and the browse toolbar is DisableAllExceptPrintAttach.
 			DateTime from = FrmMain.pdDate.AddMonths(-3);
 			from = from.AddDays((from.Day - 1) * -1);
 			this.dtpPeriod.Value = from;
@@ -50,8 +47,7 @@ namespace LorveNia
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 		}
 
-		// The activation sets the toolbar of the shown page (and clears the touch flags): the tab control's handler,
-		// as the twin's activation step starts with its tab control's (FrmSalesInvoiceHis.Load.cs:383, Form_StyleChanged).
+		// The activation sets the toolbar of the shown page (and clears the touch flags) through the tab control's handler.
 		private void FrmPurchaseOrderHis_Activated(object sender, EventArgs e)
 		{
 			this.TabControl_SelectedIndexChanged(sender, e);
