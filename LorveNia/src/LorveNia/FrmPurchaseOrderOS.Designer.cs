@@ -1616,7 +1616,7 @@ namespace LorveNia {
             this.gridInvoice.MainView = this.repInvoiceViewDetailed;
             this.gridInvoice.Name = "gridInvoice";
             this.gridInvoice.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
-            // repInvoiceView is staffGrid's view, no repository item: this.repInvoiceView,
+            // repInvoiceView is staffGrid's view, not a repository item, so it is not listed here.
             this.repType});
             this.gridInvoice.Size = new System.Drawing.Size(764, 248);
             this.gridInvoice.TabIndex = 1;

@@ -13,8 +13,8 @@ namespace LorveNia
 	using DevExpress.XtraReports.UI;
 	using DevExpress.XtraTab;
 
-	// Fields of FrmPurchaseOrderOS that no piece declares: the controls that its
-	// InitializeComponent creates, and the names the other pieces use.
+	// Fields of FrmPurchaseOrderOS: the controls that its InitializeComponent creates,
+	// and the other names the code uses.
 	public partial class FrmPurchaseOrderOS
 	{
 		// Controls that InitializeComponent creates.
@@ -167,7 +167,7 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Columns.GridColumn sodtScreenCodeDesc;
 		private DevExpress.XtraGrid.Columns.GridColumn sodtScreenCodeAmount;
 		private DevExpress.XtraGrid.Columns.GridColumn sodtScreenColDeptCode1;
-		// Names the pieces use that no piece declares.
+		// Other names the code uses.
 		private int controlFonts { get { return pnFormIntHeight; } }
 		private int controlSizes { get { return pnFormIntWidth; } }
 		private int wnq { get { return pnFormIntHeight; } }
@@ -179,12 +179,10 @@ namespace LorveNia
 		private DialogResult dialogResult;
 		private DataView wrz = new DataView(), wpi = new DataView(), wph = new DataView(), wro = new DataView(), dvDetail = new DataView(), wry = new DataView(), wvl = new DataView();
 		private ComboBox uCrpOption = new ComboBox(), wrl = new ComboBox(), wrm = new ComboBox();
-		// The report combo of the third page (the twin FrmSalesInvoiceOS's Load gives its ComboBox1 the report list
-		// in the same statement, and its RefreshReportList rebinds it as _ComboBoxReportSearch rebinds cmbSpec): cmbSpec,
-		// at the same place of the third page's upper panel.
+		// The report combo in the third page's upper panel, which the Load fills with the report list and
+		// _ComboBoxReportSearch rebinds.
 		private ComboBox uCrpReports => this.cmbSpec;
-		// The control the activation shows again is the main tab control, where the twin's same statement shows its
-		// TabControl1 (FrmSalesInvoiceOS.cs, FrmSalesInvoiceOS_Activated); the toolbar's report steps act on its page 2,
+		// The main tab control, which the activation shows again; the toolbar's report steps act on its page 2,
 		// the page _ComboBoxReportSearch asks for (tabControl.SelectedIndex 2).
 		private TabControl cmbViewMode => this.tabControl;
 		private RepositoryItemLookUpEdit repoSales1 = new RepositoryItemLookUpEdit(), repoSales2 = new RepositoryItemLookUpEdit(), ReplCmLookup = new RepositoryItemLookUpEdit(), ReplCmCust = new RepositoryItemLookUpEdit(), repLiInv = new RepositoryItemLookUpEdit(), repLiCust = new RepositoryItemLookUpEdit(), lkAllocation = new RepositoryItemLookUpEdit(), lkStatus = new RepositoryItemLookUpEdit(), repoPeriod1 = new RepositoryItemLookUpEdit(), repoStatus = new RepositoryItemLookUpEdit(), repoPeriod2 = new RepositoryItemLookUpEdit(), repoPeriod3 = new RepositoryItemLookUpEdit(), repoSales3 = new RepositoryItemLookUpEdit(), repoPIStatus1 = new RepositoryItemLookUpEdit(), repoSOStatus1 = new RepositoryItemLookUpEdit(), repoPIStatus2 = new RepositoryItemLookUpEdit(), repoSOStatus2 = new RepositoryItemLookUpEdit(), grp2SC = new RepositoryItemLookUpEdit(), grp1SC = new RepositoryItemLookUpEdit();
@@ -198,39 +196,34 @@ namespace LorveNia
 		private ArrayList cmReport = new ArrayList(), cmbLookup = new ArrayList(), cmbLEmployee = new ArrayList(), cmbPeriod = new ArrayList(), cmbStatus = new ArrayList(), cmbPIStatus = new ArrayList(), cmbSOStatus = new ArrayList(), wot = new ArrayList(), alCmReport = new ArrayList(), cmbCustomer = new ArrayList(), alCmLookup = new ArrayList(), cmbPaymentTerm = new ArrayList(), cmbSelect = new ArrayList(), cmAllocation = new ArrayList(), alSELECT = new ArrayList(), wnz = new ArrayList(), cmbSalePerson = new ArrayList(), cmbEmployee = new ArrayList(), cmbREmployee = new ArrayList(), cmbSEmployee = new ArrayList(), cmbLPeriod = new ArrayList(), cmbSPeriod = new ArrayList(), wou = new ArrayList();
 		private GridColumn grdTxtcTax = new GridColumn(), grdTxtcUnitPrice = new GridColumn(), grdTxcPS = new GridColumn(), gvTxtcDisc = new GridColumn(), gv4067 = new GridColumn(), colA12 = new GridColumn(), grdTxtcDisc = new GridColumn(), grdTxtcPriceStatus = new GridColumn(), gvTxtAmount = new GridColumn(), gvTxtTaxName = new GridColumn(), gvTxtPriceStatus = new GridColumn(), gv4071 = new GridColumn(), gv01053 = new GridColumn(), gv01054 = new GridColumn(), gv12104 = new GridColumn(), gvTxtcUnit = new GridColumn(), colA01 = new GridColumn(), colA02 = new GridColumn(), colA09 = new GridColumn(), colA10 = new GridColumn(), colA11 = new GridColumn(), lblWeight = new GridColumn(), colA03 = new GridColumn(), colA04 = new GridColumn(), colA05 = new GridColumn(), colA07 = new GridColumn(), colA08 = new GridColumn(), colA13 = new GridColumn(), colA14 = new GridColumn(), colA15 = new GridColumn(), colD01 = new GridColumn(), colE01 = new GridColumn(), colE02 = new GridColumn(), colE04 = new GridColumn(), colE05 = new GridColumn(), colE06 = new GridColumn(), colE07 = new GridColumn(), colE08 = new GridColumn(), colF06 = new GridColumn(), colF07 = new GridColumn(), colB01 = new GridColumn(), colB02 = new GridColumn(), colB03 = new GridColumn(), colB05 = new GridColumn(), colB06 = new GridColumn(), colB07 = new GridColumn(), colB08 = new GridColumn(), colB09 = new GridColumn(), colB12 = new GridColumn(), colB13 = new GridColumn(), colC01 = new GridColumn(), colC02 = new GridColumn(), colC03 = new GridColumn(), colC04 = new GridColumn(), colC05 = new GridColumn(), colC07 = new GridColumn(), colC08 = new GridColumn(), colC09 = new GridColumn(), colC10 = new GridColumn(), colC11 = new GridColumn(), colC12 = new GridColumn(), colC13 = new GridColumn(), colC14 = new GridColumn(), colC15 = new GridColumn(), colC16 = new GridColumn(), colD02 = new GridColumn(), colD03 = new GridColumn(), colD04 = new GridColumn(), colE03 = new GridColumn(), colF01 = new GridColumn(), colC17 = new GridColumn(), colF02 = new GridColumn(), colF03 = new GridColumn(), colF04 = new GridColumn(), colF05 = new GridColumn(), colF08 = new GridColumn(), colF09 = new GridColumn(), colF10 = new GridColumn(), colF11 = new GridColumn(), colC18 = new GridColumn(), colF12 = new GridColumn(), colF13 = new GridColumn(), wth = new GridColumn();
 		private Button accDLG = new Button(), accTax = new Button(), accDLCI = new Button(), accDLSel = new Button();
-		// LoadDocument's attachment mark and the date it sets from the order are the header's picture box (hidden by the
-		// designer, at the twin's PictureEdit7 place) and its date picker, as the history screens' document loads show
-		// their header's picture box (FrmPurchaseOrderHis's picStatus, FrmSalesInvoiceHis.Toolbar.cs:475 hcq) and set their header's
-		// date pickers from the row (FrmPurchaseOrderHis.Toolbar.cs:545, FrmSalesInvoiceHis.Toolbar.cs:393).
+		// LoadDocument's attachment mark is the header's picture box (hidden by the designer); the date it sets
+		// from the order goes to the header's date picker.
 		private Control wvu => this.pictureBox1;
-		// The totals row under the lines: where the twin's Load colours, captions and hides its row's captions and
-		// amounts (labelControl8, labelControl3; amountControl2, amountControl4: the third and first caption, the
-		// second and fourth amount from the left), this row has its labels at the same places. Its other captions
-		// and amounts (accDLG, accTax, accDLCI, accDLSel, wsx, wsw) the designer does not create.
+		// The labels of the totals row under the lines. Its other captions and amounts (accDLG, accTax, accDLCI,
+		// accDLSel, wsx, wsw) the designer does not create.
 		private Label accDLCN => this.labCurrency;
 		private Label accFlag => this.customerLabel;
 		private Label accSelect => this.labTerm;
 		private Label accDLCSO => this.invoiceNoLabel;
 		private Label lblHeader1 = new Label(), lblDocument = new Label(), lblHeader2 = new Label(), lblTitle = new Label(), lblHeader3 = new Label(), label2 = new Label(), label4 = new Label(), label9 = new Label(), label10 = new Label(), label11 = new Label(), label12 = new Label(), label13 = new Label(), label20 = new Label(), label21 = new Label();
-		// The Header page's right group, where the twin's groupBox3 (GroupBox5) stands.
+		// The Header page's right group.
 		private GroupBox groupBox3 => this.note;
 		private bool boolToolbar, boolLoad, boolResize, boolPrint, boolLookUp;
-		// Print and Preview on the order pages print only when orders are loaded: the orders' view, as the first-commit
-		// FrmRepairSC's toolbar of the same shape tests its records' view (dv.Count > 0, FrmRepairSC.cs:1493).
+		// Print and Preview on the order pages print only when this view of the orders has rows.
 		private DataView reportList => this.DataView1;
 		private GridControl gridReport = new GridControl(), gridData1 = new GridControl(), gridData2 = new GridControl();
 		private XtraTabControl tabPivot = new XtraTabControl();
-		// The lines' tabs, whose second page the Load shows once, as the twin's Load its XtraTabControl2 at the same place.
+		// The lines' tabs, whose second page the Load shows once.
 		private XtraTabControl tabGrd => this.xtraTabControl2;
 		private LorveNiaEnum.RefreshToolbarText updateToolbarStatus;
 		private Color colorform;
 		private DataTable dtDetail = new DataTable();
 		private TextBox wsx = new TextBox(), wsw = new TextBox();
 		private string wwz, reportType;
-		// The Details page's panel, which the Load brings to the front where the twin's brings its PanelDetail.
+		// The Details page's panel, which the Load brings to the front.
 		private Control pnlProductGrid => this.accPanel1;
 		private CheckBox checkBox2 = new CheckBox();
-		// The From and To dates beside the Search button, as the twin's Load sets its daStart and daEnd.
+		// The From and To dates beside the Search button.
 		private DateTimePicker uDateFrom => this.util1DateFrom;
 		private DateTimePicker uDateTo => this.util1DateTo;
 	}

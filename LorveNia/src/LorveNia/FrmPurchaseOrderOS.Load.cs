@@ -6,7 +6,7 @@ namespace LorveNia
 	using DevExpress.XtraGrid.Columns;
 	using DevExpress.XtraGrid.Views.Grid;
 
-	// Methods of FrmPurchaseOrderOS that its pieces and InitializeComponent call and no piece holds.
+	// Methods of FrmPurchaseOrderOS that its other files and InitializeComponent call.
 	public partial class FrmPurchaseOrderOS
 	{
 		/// <summary>Builds the form, then the objects the constructor reads that the designer does not create.</summary>
@@ -29,8 +29,7 @@ namespace LorveNia
 			this.dvRcObj = this.prDetailBindingSource;
 			foreach (DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookup in new[] { this.repoSales1, this.repoSales2, this.ReplCmLookup, this.ReplCmCust })
 				this.AddMiscColumns(lookup);
-			// The Header page's left group and the header's first check box, where the twin FrmSalesInvoiceOS's Load
-			// colours its groupBox2 and its CalculateDetail reads its checkBox1 (the designer's, at the same places).
+			// The Header page's left group and the header's first check box.
 			this.groupBox2 = this.groupBox1;
 			this.checkBox1 = this.hasTagCheckBox;
 			this.label5 = new Label(); this.label6 = new Label(); this.label7 = new Label(); this.label8 = new Label();
@@ -58,9 +57,7 @@ namespace LorveNia
 			this.cmbType.ValueMember = "PONo";
 		}
 
-		// The first order, selected while the combo's handler still waits for boolLoad, is loaded by its number, as
-		// FrmRepairSC's Load loads its first record after the same selection (LoadDetail(cmbCode.Text)) and the twin's
-		// Load runs its combo handler's step (LoadFirstLocation).
+		// The first order, selected while the combo's handler still waits for boolLoad, is loaded by its number.
 		private void ShowControls()
 		{
 			this.tabControl.Enabled = true;
@@ -73,24 +70,19 @@ namespace LorveNia
 			this.ClearTotals();
 		}
 
-		// The Load's step after GetFormState restores the grids' layouts (false), the Closing's saves them (true):
-		// ManageGridLayouts, as the first-commit FrmRepairSC's Load and Closing call FunGridLayOut(false/true) at the
-		// same places (FrmRepairSC.cs:1234, :1595) and the twin FrmSalesInvoiceHis's Load its RecordSelectProcess(false).
+		// The Load restores the grids' layouts (false) after GetFormState; the Closing saves them (true).
 		private void LookUpPage(bool save)
 		{
 			this.ManageGridLayouts(save);
 		}
 
-		// The activation first sets the toolbar and count of the shown page: the tab control's handler, as the
-		// siblings' activations of the same shape run theirs (FrmPurchaseCanPO's tabControl_Click, FrmRepairSC's
-		// TabControl1_Click) and the twin's RefreshOnActivate.
+		// The activation first sets the toolbar and count of the shown page through the tab control's handler.
 		private void FormActivate(object sender, EventArgs e)
 		{
 			this.TabControl_SelectedIndexChanged(sender, e);
 		}
 
-		// The toolbar's Report Edit opens the chosen report in the designer and refreshes the list: .Search's PrintInvoice,
-		// the twin's ReportDesign line for line (FrmSalesInvoiceOS.FormEvents.cs), which the twin's Report Edit runs.
+		// The toolbar's Report Edit opens the chosen report in the designer and refreshes the list (PrintInvoice).
 		private void EditReport()
 		{
 			this.PrintInvoice();
@@ -128,8 +120,7 @@ namespace LorveNia
 			this.ShowRecordCount();
 		}
 
-		// The Search button beside the From and To dates loads that range: .Search's btnFind_Click, which the twin's
-		// button at the same place runs (FrmSalesInvoiceOS's BtnCopyFromOS_Click, .FormLoad's sdtpTrans_ValueChanged).
+		// The Search button beside the From and To dates loads that range.
 		private void util1ViewSearch_Click(object sender, EventArgs e)
 		{
 			this.btnFind_Click(sender, e);
