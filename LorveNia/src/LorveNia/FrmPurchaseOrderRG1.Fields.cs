@@ -1,5 +1,4 @@
-// Fields of FrmPurchaseOrderRG1 that the code uses and no piece declares; types from their uses (not yet
-// complete: the screen's methods and the rest of its names are still missing).
+// Fields of FrmPurchaseOrderRG1.
 namespace LorveNia
 {
     public partial class FrmPurchaseOrderRG1
@@ -11,16 +10,11 @@ namespace LorveNia
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider abhn = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
         private LorveNia.FrmSplash abho = new LorveNia.FrmSplash();
         private DevExpress.XtraReports.UI.XtraReport abhp;
-        // The short command names are acfv's designer commands under the other name set: both follow the original
-        // declaration order (abic, abid, abie, abif, abig take Ins2, Ins3, Upd2, Sel4, Ins4 with 61, 37, 60, 1 and 17
-        // parameters; from abjc to abkb each name is the command two places on in acfv, abjj and abjk filling the
-        // very parameters of Sel16 and Del5). The texts agree where a sibling shows them: abjc's 65331 is FrmPurchaseRTCS's
-        // InventoryCS load (agxa, the same group parameter 19073 that FrmPurchaseOrderRG1C's getGroup fills), abiy's
-        // two parameters are those getPurchaseEx fills, abji's 96836 and abjm/abjl's 847243/847269 are FrmPurchaseOrder's
-        // key read-back (aewa) and delete (aewi, aewh), abjx/abjy/abjz are the vendor, all and group forms of one
-        // bank-detail text, abkj's 70482 the picture (aewp). The same order gives abhw/abhx/abhy Ins1/Del1/Upd1, abjs/abjt
-        // Ins11/Ins12, abju Upd10, abkg Upd12, abki Cmd8, whose steps name their parameters by hidden strings. Names whose
-        // steps nothing runs stay as they were.
+        // The commands that acfv sets up, under the short names the steps use: abic, abid, abie, abif and abig are
+        // Ins2, Ins3, Upd2, Sel4 and Ins4; abhw/abhx/abhy are Ins1/Del1/Upd1, abjs/abjt Ins11/Ins12, abju Upd10,
+        // abkg Upd12 and abki Cmd8; from abjc to abkb each name is the command two places on in acfv (abjj and abjk
+        // are Sel16 and Del5). abjc loads InventoryCS, abiy the purchase extras, abji reads back the order key,
+        // abjm/abjl delete the order, abjx/abjy/abjz read the bank details by vendor, all and group, and abkj the picture.
         private System.Data.Odbc.OdbcCommand abhr = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abhs = new System.Data.Odbc.OdbcCommand();
         private System.Data.Odbc.OdbcCommand abhu = new System.Data.Odbc.OdbcCommand();

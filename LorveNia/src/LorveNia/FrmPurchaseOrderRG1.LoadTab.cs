@@ -1,10 +1,9 @@
-// LoadTab of FrmPurchaseOrderRG1, which no piece holds: the constructor calls it where a designer's
-// InitializeComponent would run. It binds the views to their tables, puts the screen's parts on the form
-// in a plain layout (the header editors and the two line grids on the first tab, the list, products,
-// history, item detail, print and wastage tabs after it, the serial, convert and deposit panels on the
-// first tab) and wires the handlers of the pieces that belong to the form, its tabs and grids. The tab
-// pages carry the names the pieces compare (TabControl_SelectedIndexChanged, UpdateRecordCountStatus).
-// Captions come from the pieces (LoadLabel).
+// LoadTab of FrmPurchaseOrderRG1: the constructor calls it in place of InitializeComponent. It binds the
+// views to their tables, puts the screen's parts on the form in a plain layout (the header editors and the
+// two line grids on the first tab, the list, products, history, item detail, print and wastage tabs after
+// it, the serial, convert and deposit panels on the first tab) and wires the handlers of the form, its tabs
+// and grids. The tab pages carry the names that TabControl_SelectedIndexChanged and UpdateRecordCountStatus
+// compare. Captions come from LoadLabel.
 namespace LorveNia
 {
     using System.Windows.Forms;
@@ -35,23 +34,21 @@ namespace LorveNia
             this.abta.Table = this.abql.InventoryR;
             // The document load's steps empty and reload a table around the view they show (LoadSerials: InventorySerial
             // around absq, acjq: InventorySerialQ around acap, LoadSetLines: InventoryCS around abtv, LoadPurchaseExtras: PurchaseEx
-            // around abto, as FrmPurchaseOrderRG1C's getPurchaseEx loads the extras); LoadLastPrice empties abth's
-            // table before it loads POLastPrice (FrmPurchaseOrder's twin step: dvPOLastPrice).
+            // around abto); LoadLastPrice empties abth's table before it loads POLastPrice.
             this.absq.Table = this.abql.InventorySerial;
             this.acap.Table = this.abql.InventorySerialQ;
             this.abtv.Table = this.abql.InventoryCS;
             this.abto.Table = this.abql.PurchaseEx;
             this.abth.Table = this.abql.POLastPrice;
-            // The item view that GetProductName finds a product in (FrmPurchaseOrder's twin GetItemCost: afak, the Inventory view;
-            // abqg stands where afak does in the declaration order) and the vendor view the print steps find the
-            // order's vendor in for its address (FrmPurchaseOrder's afdh, FrmPurchaseOrderRG1C's dvVendor).
+            // The item view that GetProductName finds a product in, and the vendor view the print steps find the
+            // order's vendor in for its address.
             this.abqg.Table = this.abql.Inventory;
             this.abtz.Table = this.abqf.Vendor;
             this.abqi.Table = this.abqf.Vendor;
             this.abqm.Table = this.abqf.TaxTable;
             this.arrPurchaseOrder.Table = this.dsInventory1.Purchase;
             this.dvSales.Table = this.dsInventory1.PurchaseDetail;
-            // The payable account that a line without a known account takes (as FrmPurchaseRT's aaop).
+            // The payable account that a line without a known account takes.
             this.abnj = FrmMain.GetControl(bv.axad(96679));
 
             // Lookup editors: the MiscTable lists (code and description) that the load fills; the document
@@ -80,7 +77,7 @@ namespace LorveNia
             this.abzf.MainView = this.abzg; this.abzf.DataSource = this.abub.PurchaseDetail; this.abzf.Dock = DockStyle.Fill;
             this.abxr.MainView = this.abyp; this.abxr.DataSource = this.abqh; this.abxr.Dock = DockStyle.Fill;
             this.acak.MainView = this.acal; this.acak.Dock = DockStyle.Fill;
-            // accz is accy's view: it follows its grid in the declaration order as gvLines, abwo, abzg, acal and acbo follow theirs.
+            // accz is accy's view.
             this.accy.MainView = this.accz; this.accy.DataSource = this.abto; this.accy.Dock = DockStyle.Fill;
             this.acci.Dock = DockStyle.Fill;
 
@@ -95,7 +92,7 @@ namespace LorveNia
             linesPage2.Controls.Add(this.abwn);
             this.tabGrid.TabPages.AddRange(new[] { linesPage, linesPage2 });
             this.tabGrid.Dock = DockStyle.Fill;
-            // The serial, convert and deposit panels lie under the lines and are brought to the front by the pieces.
+            // The serial, convert and deposit panels lie under the lines and are brought to the front when needed.
             this.abpz.Controls.Add(this.acak);
             foreach (Control panel in new Control[] { this.abpy, this.abpz, this.acag })
             {
@@ -127,7 +124,7 @@ namespace LorveNia
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "FrmPurchaseOrderRG1";
 
-            // The handlers of the pieces for the form, its tabs and grids.
+            // The handlers for the form, its tabs and grids.
             this.Load += new System.EventHandler(this.FrmPurchase_Load);
             this.Activated += new System.EventHandler(this.FrmPurchaseOrderRG1_Activated);
             this.BackColorChanged += new System.EventHandler(this.FrmPurchaseOrderRG1_RefreshEvent);

@@ -1,4 +1,4 @@
-// Members of FrmPurchaseOrderRG1 that its pieces call and no piece declares, written from their callers.
+// Members of FrmPurchaseOrderRG1 that its other files call, and the other names they call methods by.
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -81,7 +81,7 @@ namespace LorveNia
         private PopParts abkr => _abkr ?? (_abkr = new PopParts { orv = OpopUM.gridPopup, orw = OpopUM.colId, ory = OpopUM.viewPopup });
         /// <summary>The linked order popup (OpopPOSO).</summary>
         private PopParts abkv => _abkv ?? (_abkv = new PopParts { eg = OpopPOSO.gridView1, ee = OpopPOSO.ee, ek = OpopPOSO.ek });
-        // The remarks text the insert and update commands write; nothing in the pieces sets it.
+        // The remarks text the insert and update commands write; nothing sets it.
         private string abna = "";
         // The tab whose delete works on abto rows (compared with abpv.SelectedTab).
         private TabPage abtn = new TabPage();
@@ -90,7 +90,7 @@ namespace LorveNia
         private BindingSource bsStatement = new BindingSource();
         private Panel pnProgressBar = new Panel();
         private DbProviderClass objPurchaseOrderAdapter = new DbProviderClass();
-        // GL posting values the posting piece writes as parameters; nothing in the pieces sets them.
+        // GL posting values the posting step writes as parameters; nothing sets them.
         private string payID = "";
         private string ctrlAccountId = "", ctrlAccountName = "";
         private string purchaseAccountId = "", purchaseAccountName = "";
@@ -100,10 +100,10 @@ namespace LorveNia
         private string receivableAccountId = "", receivableAccountName = "";
         private double sTaxRate;
 
-        /// <summary>A failed posting step (the .Ledger piece's word name for RollbackTransaction): the save is rolled back.</summary>
+        /// <summary>A failed posting step: the save is rolled back.</summary>
         private void ShowError(string message) { RollbackTransaction(message); }
     
-        // Names the pieces call under another spelling, joined to the pieces' methods.
+        // Other names under which the code calls these methods.
         private void Follow_Controls() { HideQuotationFields(); }
         private void UpdateDepo() { SumBankDetail(); }
         private void ShowDetail() { AddNewRecord(); }
@@ -117,9 +117,8 @@ namespace LorveNia
         private void rpPO_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { Report_DesignerLoaded(sender, e); }
         private void SaveLayout(bool save) { SaveOrRestoreLayouts(save); }
         private void SelectFirstTab() { abpv.SelectedIndex = 0; }
-        // The activation step's first call: the main tab's step, as FrmPurchaseOrder's same activation step
-        // (POForm_Activated) and FrmPurchaseRT's (FrmPurchaseRT_Activated, which calls TabControl_Click) start; the toolbar step
-        // (FrmPurchaseOrderRG1_RefreshEvent) runs on BackColorChanged, which FrmMain sets for a command.
+        // The activation first runs the main tab's step; the toolbar step (FrmPurchaseOrderRG1_RefreshEvent)
+        // runs on BackColorChanged, which FrmMain sets for a command.
         private void ChildForm_Activated(object sender, System.EventArgs e) { TabControl_SelectedIndexChanged(sender, e); }
         private void FrmPurchaseOrderRG1_Resize(object sender, System.EventArgs e) { FormResize(sender, e); }
         private void GoToLastRecord() { if (abqh.Count > 0) BindingContext[abqh].Position = abqh.Count - 1; }
