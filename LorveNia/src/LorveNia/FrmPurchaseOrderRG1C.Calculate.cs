@@ -401,7 +401,7 @@ namespace LorveNia
             }
             else
             {
-                // dMoneyTaxAdd already includes dMoneyTaxAdd_1 (see line 328), so only
+                // dMoneyTaxAdd already includes dMoneyTaxAdd_1 (added above), so only
                 // dMoneyTaxAdd is added here. Do not change one of the two branches without the other.
                 adww = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal(adww - adwy - adxb + dMoneyTaxAdd), FrmMain.piDecimal, FrmMain.pMRound));
             }

@@ -1,9 +1,8 @@
-// InitializeComponent of FrmPurchaseOrderRG1C, which no piece holds: the constructor calls it before the
-// pieces' setup, as the sibling FrmPurchaseOrderRG1 calls its LoadTab. It binds the views to their tables,
-// puts the screen's parts on the form in a plain layout (the header editors above the line grid on the
-// first tab, the serial and bill grids under it and brought to the front by the pieces, the second-detail
-// grid on the second tab, the list that prints from the third) and wires the handlers of the pieces that
-// belong to the form and its grids. Captions come from the pieces (LoadLabel).
+// InitializeComponent of FrmPurchaseOrderRG1C: the constructor calls it before the rest of the setup. It binds
+// the views to their tables, puts the screen's parts on the form in a plain layout (the header editors above
+// the line grid on the first tab, the serial and bill grids under it and brought to the front when needed,
+// the second-detail grid on the second tab, the list that prints from the third) and wires the handlers of
+// the form and its grids. Captions come from LoadLabel.
 namespace LorveNia
 {
     using System.Windows.Forms;
@@ -80,7 +79,7 @@ namespace LorveNia
             this.aecu.Name = "aecu";
 
             // The header editors flow above the lines; the line grid (aecn), the serial panel (adzw) and
-            // the bill grid (gridExtra) share the space under them, the pieces bringing one to the front.
+            // the bill grid (gridExtra) share the space under them; the one in use is brought to the front.
             FlowLayoutPanel header = new FlowLayoutPanel();
             header.Dock = DockStyle.Top;
             header.AutoSize = true;
@@ -110,10 +109,10 @@ namespace LorveNia
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "FrmPurchaseOrderRG1C";
 
-            // The handlers of the pieces for the form and its line grid.
+            // The handlers for the form and its line grid.
             this.Load += new System.EventHandler(this.FrmPurchaseOrderRG1C_Load);
             this.Activated += new System.EventHandler(this.FrmPurchaseOrderRG1C_Activated);
-            // The toolbar step, on the event FrmMain raises for a command, as FrmPurchaseOrderRG1's designer wires its own.
+            // The toolbar step, on the event FrmMain raises for a command.
             this.BackColorChanged += new System.EventHandler(this.FrmGeneralForm_ToolBarButtonClick);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmPurchaseOrderRG1C_FormClosing);
             this.gvDetail.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DetailView_CustomDrawCell);

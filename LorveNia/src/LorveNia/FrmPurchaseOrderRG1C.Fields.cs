@@ -1,4 +1,4 @@
-// Fields of FrmPurchaseOrderRG1C that the code uses and no piece declares; types from their uses.
+// Fields of FrmPurchaseOrderRG1C.
 namespace LorveNia
 {
     public partial class FrmPurchaseOrderRG1C
@@ -457,12 +457,12 @@ namespace LorveNia
         private System.Windows.Forms.DateTimePicker dtpTaxDate = new System.Windows.Forms.DateTimePicker();
         private System.Data.DataView dvData = new System.Data.DataView();
         private System.Data.DataView dvDetail = new System.Data.DataView();
-        // .Document's order, vendor and tax views are the designer's: the order view the pieces position (adzz; aelj is
-        // only the order popup's list), the one vendor view (dvVendor, found by vendor as .ReportData and .Serials find it) and the
-        // one tax view (dvTaxStatus, found by tax code as .LineEdits finds it).
+        // Other names of the designer's order, vendor and tax views: the order view the code positions (adzz; aelj is
+        // only the order popup's list), the vendor view (dvVendor, found by vendor) and the tax view (dvTaxStatus,
+        // found by tax code).
         private System.Data.DataView dvHeader => adzz;
         private System.Data.DataView dvInvoiceDetail = new System.Data.DataView();
-        // .Verify's order header (the bank detail's journal number and total, read at the form's position) is the same order view.
+        // The order header the bank detail check reads at the form's position is the same order view.
         private System.Data.DataView dvPOHeader => adzz;
         private System.Data.DataView dvTextSingleRow = new System.Data.DataView();
         private System.Data.DataView dvTrxCash = new System.Data.DataView();
@@ -502,7 +502,7 @@ namespace LorveNia
         private System.Windows.Forms.TextBox pctInformations = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox pctLower = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox pctSearch = new System.Windows.Forms.TextBox();
-        // .Document's pnlControl, whose Selecting handler sets the toolbar for the chosen tab, is the same main tab control.
+        // pnlControl, whose Selecting handler sets the toolbar for the chosen tab, is the main tab control.
         private System.Windows.Forms.TabControl pnlControl => adzu;
         private System.Windows.Forms.TextBox refTerbilang = new System.Windows.Forms.TextBox();
         private DevExpress.XtraGrid.GridControl rleItemCode = new DevExpress.XtraGrid.GridControl();
@@ -513,8 +513,7 @@ namespace LorveNia
         private string strDocNum;
         private string szReportName;
         private DevExpress.XtraTab.XtraTabControl tabDetail = new DevExpress.XtraTab.XtraTabControl();
-        // .Verify's layout steps hide and show the main tab control and its report list refresh asks for its first tab, as
-        // FrmPurchaseOrder's twin steps do with afab and FrmPurchaseOrderRG1's with abpv.
+        // The layout steps hide and show the main tab control, and the report list refresh asks for its first tab.
         private System.Windows.Forms.TabControl tctDetails => adzu;
         private System.Windows.Forms.TextBox teNote = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox teNumber = new System.Windows.Forms.TextBox();

@@ -6,8 +6,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia
 {
-    // The designer's short names joined to the pieces' word-named members (paired by type and
-    // declaration order of the popup controls, and by the field ids the sibling screens use).
+    // Short names for the popup controls' parts, the order tables' field names, and other names of members.
     public partial class FrmPurchaseOrderRG1C
     {
         /// <summary>The short names of a popup control's grid, view, columns and search box.</summary>
@@ -22,13 +21,13 @@ namespace LorveNia
         private PopParts _advq, _advs, _advu;
         /// <summary>The unit popup (PopUpUM).</summary>
         private PopParts advq => _advq ?? (_advq = new PopParts { orv = PopUpUM.gridPopup, orw = PopUpUM.colId, orx = PopUpUM.colName, ory = PopUpUM.viewPopup });
-        /// <summary>The depot popup (PopDepo); columns in its declaration order.</summary>
+        /// <summary>The depot popup (PopDepo).</summary>
         private PopParts advs => _advs ?? (_advs = new PopParts { ync = PopDepo.gridControlDPD, yng = PopDepo.gridViewDPD, ynd = PopDepo.colChk,
             yne = PopDepo.colCusName, ynf = PopDepo.colCoName, ynj = PopDepo.colRepName, ynk = PopDepo.colMinRemain });
         /// <summary>The linked order popup (PopPOSO).</summary>
         private PopParts advu => _advu ?? (_advu = new PopParts { ed = PopPOSO.gridControl1, eg = PopPOSO.gridView1, ee = PopPOSO.ee, ef = PopPOSO.ef, eh = PopPOSO.eh, ek = PopPOSO.ek });
 
-        /// <summary>Field names of the order tables (the ids the sibling order screens use).</summary>
+        /// <summary>Field names of the order tables.</summary>
         private static class _CS
         {
             internal static string NoName => bv.axad(40268);
@@ -67,7 +66,7 @@ namespace LorveNia
             }
         }
 
-        /// <summary>Table names of the report and cash data sets (hidden names: empty).</summary>
+        /// <summary>Table names of the report and cash data sets (left empty).</summary>
         private static class TableName
         {
             internal const string ctlTrxCashJournal = "", ctlPurchaseOrder = "", ctlTrxHistoryHeader = "", ctlTrxHistoryDetail = "";
@@ -85,7 +84,7 @@ namespace LorveNia
         private bool bEditData, bCloseWindow;
 
         /// <summary>
-        /// A failed command (as RG1's RollbackTransaction): adwf is cleared first, so the later save
+        /// A failed command: adwf is cleared first, so the later save
         /// steps skip their statements and the save is not committed; the transaction is rolled back
         /// (a failing rollback is ignored) and the message shown.
         /// </summary>
@@ -104,11 +103,11 @@ namespace LorveNia
         private void ShowDatabaseError(string message) { RollbackTransaction(message); }
         private void ErrWriter(string message) { RollbackTransaction(message); }
         private void StatusCountFunc() { StatusBarUpdate(); }
-        // Word names of the stock moves (quantity, units, cost or location, order id).
+        // Other names of the stock moves (quantity, units, cost or location, order id).
         private void PosToLocation(double quantity, double units, double unitCost, string poId) { PostItemCost(quantity, units, unitCost, poId); }
         private void IncPhysical(double quantity, double units, string locationId, string poId) { PostItemStock(quantity, units, locationId, poId); }
         private SpreadsheetGear.Windows.Forms.WorkbookView aekx = new SpreadsheetGear.Windows.Forms.WorkbookView();
-        // Designer names of handlers joined by signature: the report designer's load, the order load.
+        // The command the GL lines go through.
         private System.Data.Odbc.OdbcCommand adty = new System.Data.Odbc.OdbcCommand();
     }
 }

@@ -1,6 +1,4 @@
-// Names the pieces of FrmPurchaseOrderRG1C call under another spelling, joined to the pieces' methods.
-// The steps no piece holds (SaveGLEntries to aesj) are in FrmPurchaseOrderRG1C.Steps.cs, InitializeComponent in
-// FrmPurchaseOrderRG1C.Designer.cs.
+// Other names under which the code of FrmPurchaseOrderRG1C calls its methods.
 using System;
 using System.Windows.Forms;
 
@@ -8,9 +6,9 @@ namespace LorveNia
 {
     public partial class FrmPurchaseOrderRG1C
     {
-        // The check box's step, as the Serials piece calls it.
+        // The check box's step, as the serial code calls it.
         private void aeqv() { checkBox1_Checked(this, EventArgs.Empty); }
-        // Word names of the other pieces for the same steps.
+        // Other names for the same steps.
         /// <summary>Outside add and edit, a change to a field begins the edit of the current order.</summary>
         private void MarkChanged() { CmdNew_AddProcedure(); }
         private void CheckAmount() { CmdNew_AddProcedure(); }
@@ -18,8 +16,8 @@ namespace LorveNia
         private void ValidChk() { calTax(); }
         private void LoadSpecialUnit() { filterData(); }
         private void Checking_PONo() { CountBankDetail(); }
-        // The document load reloads the order's serials, bills and extras (.Calculate's getSerial, getGroup, getPurchaseEx,
-        // in that order), as FrmPurchaseOrderRG1's load runs LoadSerials, LoadSetLines and LoadPurchaseExtras with the order number.
+        // The document load reloads the order's serials, bills and extras (getSerial, getGroup, getPurchaseEx,
+        // in that order).
         private void RebuildCollection(string docNumber) { getSerial(docNumber); }
         private void GetHeaderSL(string docNumber) { getGroup(docNumber); }
         private void ChkDisplayCollection(string docNumber, string refDocNumber) { getPurchaseEx(docNumber, refDocNumber); }
@@ -29,7 +27,7 @@ namespace LorveNia
         private DbProviderClass dbHelper => DbProvider;
         /// <summary>The colours kept at load (advl, advm) are put back on the form and its check box.</summary>
         private void SetControlBackColor() { BackColor = advl; checkBox1.BackColor = advm; }
-        /// <summary>The buying rate of the currency on the working date (1 when none), as FrmPurchaseOrderRG1.SetExchangeRate.</summary>
+        /// <summary>The buying rate of the currency on the working date (1 when none).</summary>
         private void SetCurrency(string currency)
         {
             fCurrencyFormat = FrmMain.GetBuyingRate(currency, DateTime.Parse(FrmMain.pdDate.ToShortDateString()));

@@ -1,10 +1,8 @@
-// Steps of FrmPurchaseOrderRG1C that its pieces call and no piece holds, written from their callers and
-// from the steps of the sibling FrmPurchaseOrderRG1 in the same places: SaveGLEntries,
-// SaveWastageGLEntries, UpdateWastageBooks, ValidateItems and LoadAddress(int) are RG1's steps of the same
-// names; ShowBillEntry is the bill panel that the line grid's double-click opens for BILL lines, as ShowSerialEntry opens the serial panel for PO
-// lines. The GL lines go through adty, which the save joins to the transaction for them, with the
-// parameter ids, accounts and flags of RG1's posting: the order's date and memo, adyf as the document,
-// the current order (advo) for department and project, adwf as the running success flag, RollbackTransaction on failure.
+// Save, check and panel steps of FrmPurchaseOrderRG1C: the GL postings (SaveGLEntries, SaveWastageGLEntries),
+// the book update (UpdateWastageBooks), the line check (ValidateItems), the address copy (LoadAddress(int)) and
+// the bill panel that the line grid's double-click opens for BILL lines (ShowBillEntry). The GL lines go through
+// adty, which the save joins to the transaction, with the order's date and memo, adyf as the document, the current
+// order (advo) for department and project, adwf as the running success flag, RollbackTransaction on failure.
 using System;
 using System.Data;
 using System.Data.Odbc;
@@ -16,7 +14,7 @@ namespace LorveNia
     public partial class FrmPurchaseOrderRG1C
     {
         /// <summary>
-        /// The order's GL: the lines' amounts gathered by their account (as RG1),
+        /// The order's GL: the lines' amounts gathered by their account,
         /// the difference to the net amount put on the first; with a perpetual stock one debit line per
         /// account (a line without one takes the stock account adyd), else one line of the net amount to
         /// adyd; the tax to the tax account adxv; the total credited to the order's account (so_number,
@@ -98,10 +96,10 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// The GL of the second detail (aeam), as RG1's SaveWastageGLEntries: the add-on amounts, the
-        /// part under filter 880075 to the tax account and the rest to the loss account (adxw); and
-        /// one counter line per group (113606) of the cost (the alternate cost for rows of type
-        /// 877128) plus add-on, to the payable account, which RG1 takes when no category names one.
+        /// The GL of the second detail (aeam): the add-on amounts, the part under the tax row filter
+        /// to the tax account and the rest to the loss account (adxw); and one counter line per group
+        /// of the cost (the alternate cost for rows of the alternate type) plus add-on, to the payable
+        /// account.
         /// </summary>
         private void SaveWastageGLEntries()
         {
@@ -186,10 +184,10 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// The books of the second detail's groups, as RG1's UpdateWastageBooks: per group (113606) the
+        /// The books of the second detail's groups: per group the
         /// cost plus alternate cost is added to the book column of the account period (adwv), to the
         /// balance and to the received amount of the group's book row; a group with no book row is left.
-        /// The update goes through cmdUpdateStockOnOrder, whose parameters are RG1's book update's.
+        /// The update goes through cmdUpdateStockOnOrder.
         /// </summary>
         private void UpdateWastageBooks()
         {
@@ -287,8 +285,8 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// One GL line of the order through adty, with the parameters RG1's posting fills: the first
-        /// amount goes where RG1 puts the payable line's (61281), the second where it puts the others'.
+        /// One GL line of the order through adty: the first amount is the payable line's column, the
+        /// second the other lines' column.
         /// </summary>
         private void PostGLLine(string account, double amount61281, double amount61289)
         {
@@ -318,7 +316,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// The save's check of the lines, as RG1's ValidateItems: a line whose item the stock list
+        /// The save's check of the lines: a line whose item the stock list
         /// (adzy) does not hold, or whose unit rate is 0, is reported and refuses the save (each in its
         /// own message); a line with neither item nor amount is dropped. Walks backwards for RemoveAt.
         /// </summary>
@@ -366,9 +364,9 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Copies the chosen address into the current order (RG1's LoadAddress): outside add and edit
-        /// the change begins the edit and marks the order changed (adwh), as the pieces' change
-        /// handlers do; their flag (adwi) is held off while GetAddress fills the row and the edit is
+        /// Copies the chosen address into the current order: outside add and edit the change begins
+        /// the edit and marks the order changed (adwh), as the change handlers do; their flag (adwi)
+        /// is held off while GetAddress fills the row and the edit is
         /// committed (and put back as it was), then the totals are worked out again.
         /// </summary>
         private void LoadAddress(int addressIndex)
@@ -425,7 +423,7 @@ namespace LorveNia
         }
 
         // The unit popup (PopUpUM, over the unit list adza): Enter or a double-click puts the focused unit
-        // into the current line, F4 closes it, as RG1's UnitPopup_KeyDown, UnitPopup_DoubleClick and SelectUnit.
+        // into the current line, F4 closes it.
         private void GridView_KeyDown(object sender, KeyEventArgs e)
         {
             int keyValue = e.KeyValue;
