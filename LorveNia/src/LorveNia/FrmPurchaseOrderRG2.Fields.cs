@@ -1,4 +1,4 @@
-// Fields of FrmPurchaseOrderRG2 that its pieces use and no piece declares.
+// Fields of FrmPurchaseOrderRG2.
 using System;
 using System.Collections;
 using System.Data;
@@ -41,7 +41,7 @@ namespace LorveNia
         private ArrayList wee = new ArrayList(), wef = new ArrayList();
         private DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo wjo;
 
-        // Names of the piece .SaveData (another decompile) joined to the designer's objects.
+        // Other names under which the save code reaches the designer's objects.
         private GeneralPurpose gf => wcf;
         private DataView dtTb0 => weu;
         private DevExpress.XtraGrid.Views.Grid.GridView dgView1 => gvMain;
@@ -52,11 +52,8 @@ namespace LorveNia
         private ErrorProvider dxErrorProvider1 => wbg;
         private ButtonEdit cBbs => wjd;
         private bool bSaveOK, bTextChanged, dDel, dNew, dRestore, dSave;
-        // .SaveData's edit flags are the pieces' own: its key press step (TextControlKeyPress, .SaveData:904-917) is .Totals's
-        // EditField_KeyPress (.Totals:56-64) with bSaveFlag and bAddFlag, and its SaveNew reads
-        // bAddFlag, bSaveFlag and sets bRefresh where FrmPurchaseOrderRG2C's same step (AskSaveChanges) reads
-        // _Save, _EditMode and sets bStart (ahtk, ahte, ahtj; MarkRecordEdited sets them as TrackValueChanged sets bAddFlag, bSaveFlag
-        // and reads bRefresh).
+        // The edit flags are bSaveFlag and bAddFlag, which TrackValueChanged sets; SaveNew reads them and sets
+        // bRefresh, which TrackValueChanged reads.
         private int fyear, dModuleFlag;
         private double dOldTotal, dRate;
         private string sDepartmentId, sOldRef;

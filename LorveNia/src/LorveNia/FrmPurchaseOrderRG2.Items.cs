@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia
 {
-    // The constructor, and the names the piece .SaveData calls joined to the pieces' methods.
+    // The constructor, and the other names under which the save code calls methods.
     public partial class FrmPurchaseOrderRG2
     {
         /// <summary>The order number popup: its grid (ed), view (eg), columns and search box.</summary>
@@ -48,10 +48,9 @@ namespace LorveNia
             weg.HelpNamespace = FrmMain.pszHelpFile;
         }
 
-        // Methods the piece .SaveData calls by its own names, joined to the pieces' methods.
+        // Other names under which the save code calls these methods.
         private void SubTotal() { CalculateTotals(); }
-        // The edit step of a key press and of a removed line (.SaveData:462, 916): TrackValueChanged, as .Totals's
-        // EditField_KeyPress calls it in the same place and FrmPurchaseOrderRG2C's same steps call MarkRecordEdited.
+        // The edit step of a key press and of a removed line.
         private void SaveSubTotal() { TrackValueChanged(); }
         private void RefreshDetail() { pCalSum(); }
         private void SaveOnHand() { CalculateLocalTotals(); }

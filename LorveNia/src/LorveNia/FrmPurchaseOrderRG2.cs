@@ -358,8 +358,8 @@ namespace LorveNia
             // value is set, so this assignment does not run pCreditDateCalc. Moving the hookup above the
             // assignment would make the handler run during construction, before data is loaded.
             this.wgn.Value = new DateTime(2006, 4, 27, 0, 0, 0, 0);
-            // wgn runs pCreditDateCalc when its value changes and OrderDate_ValueChanged when focus leaves. The picker on line
-            // 367 calls OrderDate_ValueChanged on every change, so the two pickers refresh at different moments.
+            // wgn runs pCreditDateCalc when its value changes and OrderDate_ValueChanged when focus leaves. The wgm
+            // picker calls OrderDate_ValueChanged on every change, so the two pickers refresh at different moments.
             this.wgn.ValueChanged += new global::System.EventHandler(this.pCreditDateCalc);
             this.wgn.DropDown += new global::System.EventHandler(this.pGenEdit);
             this.wgn.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.DatePicker_KeyDown);
