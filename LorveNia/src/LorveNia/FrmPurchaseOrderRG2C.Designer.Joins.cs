@@ -8,14 +8,8 @@ namespace LorveNia
     using System.Data;
     using System.Windows.Forms;
 
-    // The names of the designer piece .Designer joined to the fields of FrmPurchaseOrderRG2C.cs. The sibling
-    // FrmPurchaseOrderRG2 has the same layout: its designer's short names run in the order of the fields
-    // of FrmPurchaseOrderRG2C.cs (the same types, one after another), and it wires the same handlers to
-    // the same kinds of controls. Each control of .Designer is paired with the sibling's control that has its
-    // type and its events (the others of a type in the designer's order of creation), and so with the
-    // field at that place. Seen to agree with what the pieces do with the fields: the integer box of
-    // txtInteger_Leave, the six boxes AmountFormat formats, the due date counted from the first date
-    // picker, the two exchange rate boxes set from one rate, the check box the list follows.
+    // The fields of FrmPurchaseOrderRG2C.cs under the names that FrmPurchaseOrderRG2C.Designer.cs gives the
+    // same controls.
     public partial class FrmPurchaseOrderRG2C
     {
         private DataView dvPurchaseDetail { get { return dataView1; } set { dataView1 = value; } }

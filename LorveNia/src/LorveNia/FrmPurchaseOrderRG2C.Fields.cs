@@ -14,12 +14,8 @@ namespace LorveNia
     using System.Drawing;
     using System.Windows.Forms;
 
-    // The short names of the pieces .Load, .Totals and .ListPanel (another decompile of the same class) joined to the
-    // fields of FrmPurchaseOrderRG2C.cs. The short names run in the class's declaration order, as the
-    // fields do in FrmPurchaseOrderRG2C.cs once its initialised fields are put back in their places
-    // (ErrorProvider, splash, provider, commands, ..., the lists, then the designer's objects). The
-    // fields whose names the pieces use as they are (checkBox1, groupBox2, groupBox4, xtraTabPage1) and
-    // one of the two split containers hold no short name.
+    // The short names under which the load, totals and list code (.Load, .Totals, .ListPanel) reach the
+    // fields of FrmPurchaseOrderRG2C.cs.
     public partial class FrmPurchaseOrderRG2C
     {
         private ErrorProvider ahsb { get { return errorProvider1; } set { errorProvider1 = value; } }

@@ -5,10 +5,8 @@ namespace LorveNia
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    // The handler names that the designer piece .Designer and FrmPurchaseOrderRG2C.cs wire, joined to
-    // the methods of the pieces .Load, .Totals and .ListPanel. Paired by event,
-    // signature and declaration order, as the sibling FrmPurchaseOrderRG2's designer wires the same
-    // controls and its short names run in the same order.
+    // The handlers that FrmPurchaseOrderRG2C.Designer.cs and FrmPurchaseOrderRG2C.cs wire, passing on to the
+    // methods that do the work.
     public partial class FrmPurchaseOrderRG2C
     {
         // The designer's handlers.

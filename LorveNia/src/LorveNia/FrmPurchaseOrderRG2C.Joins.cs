@@ -8,12 +8,8 @@ namespace LorveNia
     using System.Data.Odbc;
     using System.Windows.Forms;
 
-    // The names of the piece .SaveDelete (another decompile, its own names) joined to the class's members.
-    // Paired with the sibling FrmPurchaseOrderRG2, whose pieces hold the same steps in the same
-    // order (SaveData/SaveAndNew, DelSubRow/Delete, OnClose/fmm_FormClosing, SaveLayout/SaveGridLayout,
-    // DataControlState/tabControl1_SelectedIndexChanged, FetchDetail/LookupDataMain, ...), and with
-    // the handlers of the piece .Totals that do what .SaveDelete's handlers do (a key press marks the record as
-    // edited: MarkRecordEdited and ahtk there, CancelAdjustment and _Save here, both under the edit flag).
+    // The names under which the save and delete code (FrmPurchaseOrderRG2C.SaveDelete.cs) reaches the
+    // class's members. A key press marks the record as edited: CancelAdjustment runs MarkRecordEdited.
     public partial class FrmPurchaseOrderRG2C
     {
         // The views and objects of the designer.
@@ -47,8 +43,7 @@ namespace LorveNia
         private int _LocationX { get { return originalWidth; } }
         private int _LocationY { get { return originalHeight; } }
 
-        // Names of .SaveDelete that no other piece shows under another name (the sibling keeps them as its
-        // own fields too).
+        // Fields that only the save and delete code uses.
         private bool _Edit, bAdd, _Delete, _Save2, _Update, _KeyChanged;
         private int dAccPeriod;
         private double dTmpRate, dTmpTradeIn, dTmpDebtFor;
@@ -65,7 +60,7 @@ namespace LorveNia
         private class SearchList { internal GridView ResultView = new GridView(); }
         private SearchList searchControl = new SearchList();
 
-        // The methods .SaveDelete calls by its own names.
+        // Other names under which the save and delete code calls these methods.
         private void CalculationGridSub() { CalculateTotals(); }
         private void CancelAdjustment() { MarkRecordEdited(); }
         private void ProcessChange() { AmountFormat(); }
