@@ -64,9 +64,9 @@ namespace LorveNia
         private bool advx;
         private bool advy;
         private bool advz;
-        private bool adwa;
+        private bool detailEdited;
         private bool adwb;
-        private bool adwc;
+        private bool chargeEdited;
         private bool adwd;
         private bool adwe;
         private bool adwf;
@@ -82,7 +82,7 @@ namespace LorveNia
         private int adwq;
         private int iFormPDSType;
         private int adws;
-        private int adwt;
+        private int chargeRow;
         private int adwu;
         private int adwv;
         private double adww;

@@ -79,7 +79,7 @@ namespace LorveNia
             }
             // This marks a quantity edit so that the matching value-changed handler will act on
             // it.
-            this.adwa = true;
+            this.detailEdited = true;
         }
 
         private void MarkChargeEdited(object sender, EventArgs e)
@@ -91,10 +91,10 @@ namespace LorveNia
             }
             // This marks a charge-line edit, which the charge handlers below require before they
             // change anything.
-            this.adwc = true;
+            this.chargeEdited = true;
         }
 
-        private void aett(object sender, EventArgs e)
+        private void DetailQuantity_Changed(object sender, EventArgs e)
         {
             bool parsed = true;
             double qty = 0;
@@ -103,7 +103,7 @@ namespace LorveNia
             double unitCost = 0;
             double ordQty = 0;
             double recvQty = 0;
-            if (!this.adwa)
+            if (!this.detailEdited)
             {
                 return;
             }
@@ -236,10 +236,10 @@ namespace LorveNia
             }
             // The edit flag is cleared on every path that gets past the guard, so the next edit
             // must set it again before this handler acts.
-            this.adwa = false;
+            this.detailEdited = false;
         }
 
-        private void aetu(object sender, EventArgs e)
+        private void DetailConvertedQuantity_Changed(object sender, EventArgs e)
         {
             bool parsed = true;
             double qty = 0;
@@ -248,7 +248,7 @@ namespace LorveNia
             double unitCost = 0;
             // Converted-quantity, cost, discount and amount edits are applied only while one of
             // the two mode flags is set and an edit has been marked.
-            if (((!this.advy) && (!this.advx)) || !this.adwa)
+            if (((!this.advy) && (!this.advx)) || !this.detailEdited)
             {
                 return;
             }
@@ -329,15 +329,15 @@ namespace LorveNia
                 this.advn[row].EndEdit();
                 this.calTax2();
             }
-            this.adwa = false;
+            this.detailEdited = false;
         }
 
-        private void aetv(object sender, EventArgs e)
+        private void DetailCost_Changed(object sender, EventArgs e)
         {
             bool parsed = true;
             double qty = 0;
             double unitCost = 0;
-            if (((!this.advy) && (!this.advx)) || !this.adwa)
+            if (((!this.advy) && (!this.advx)) || !this.detailEdited)
             {
                 return;
             }
@@ -389,10 +389,10 @@ namespace LorveNia
             this.advn[row].EndEdit();
             this.aenv = true;
             this.calTax2();
-            this.adwa = false;
+            this.detailEdited = false;
         }
 
-        private void aetw(object sender, EventArgs e)
+        private void DetailDiscountPercent_Changed(object sender, EventArgs e)
         {
             string text = "";
             try
@@ -409,7 +409,7 @@ namespace LorveNia
             this.ApplyDiscountPercent(text);
         }
 
-        private void aetx(object sender, EventArgs e)
+        private void SecondDetailDiscountPercent_Changed(object sender, EventArgs e)
         {
             string text = "";
             try
@@ -430,7 +430,7 @@ namespace LorveNia
         {
             bool parsed = true;
             double percent = 0;
-            if (((!this.advy) && (!this.advx)) || !this.adwa)
+            if (((!this.advy) && (!this.advx)) || !this.detailEdited)
             {
                 return;
             }
@@ -449,10 +449,10 @@ namespace LorveNia
                 this.advn[row].EndEdit();
                 this.calTax2();
             }
-            this.adwa = false;
+            this.detailEdited = false;
         }
 
-        private void aetz(object sender, EventArgs e)
+        private void DetailDiscountAmount_Changed(object sender, EventArgs e)
         {
             string text = "";
             try
@@ -469,7 +469,7 @@ namespace LorveNia
             this.ApplyDiscountAmount(text);
         }
 
-        private void aeua(object sender, EventArgs e)
+        private void SecondDetailDiscountAmount_Changed(object sender, EventArgs e)
         {
             string text = "";
             try
@@ -529,10 +529,10 @@ namespace LorveNia
                 this.aenv = true;
                 this.calTax2();
             }
-            this.adwa = false;
+            this.detailEdited = false;
         }
 
-        private void aeuc(object sender, EventArgs e)
+        private void DetailAmount_Changed(object sender, EventArgs e)
         {
             string text = "";
             try
@@ -549,7 +549,7 @@ namespace LorveNia
             this.ApplyLineAmount(text);
         }
 
-        private void aeud(object sender, EventArgs e)
+        private void SecondDetailAmount_Changed(object sender, EventArgs e)
         {
             string text = "";
             try
@@ -570,7 +570,7 @@ namespace LorveNia
         {
             bool parsed = true;
             double amount = 0;
-            if (((!this.advy) && (!this.advx)) || !this.adwa)
+            if (((!this.advy) && (!this.advx)) || !this.detailEdited)
             {
                 return;
             }
@@ -590,7 +590,7 @@ namespace LorveNia
                 this.aenv = true;
                 this.calTax2();
             }
-            this.adwa = false;
+            this.detailEdited = false;
         }
 
         private void DetailView_DoubleClick(object sender, EventArgs e)
@@ -615,9 +615,9 @@ namespace LorveNia
             }
         }
 
-        private void aeug(object sender, EventArgs e)
+        private void ChargeCode_Changed(object sender, EventArgs e)
         {
-            if (this.adwc)
+            if (this.chargeEdited)
             {
                 string code = "";
                 try
@@ -633,28 +633,28 @@ namespace LorveNia
                 }
                 // The charge row index must lie inside the charge list; otherwise the lookup is
                 // skipped.
-                if (this.adwt < this.aeam.Count)
+                if (this.chargeRow < this.aeam.Count)
                 {
                     int index = this.aean.Find(code);
                     if (index != -1)
                     {
                         // The rate is copied from the matching lookup entry, and a code that is
                         // not found sets the rate to 0.
-                        this.aeam[this.adwt]["Rate"] = this.aean[index]["Amount"];
+                        this.aeam[this.chargeRow]["Rate"] = this.aean[index]["Amount"];
                     }
                     else
                     {
-                        this.aeam[this.adwt]["Rate"] = 0;
+                        this.aeam[this.chargeRow]["Rate"] = 0;
                     }
                     this.calMisc();
                 }
             }
-            this.adwc = false;
+            this.chargeEdited = false;
         }
 
-        private void aeuh(object sender, EventArgs e)
+        private void ChargeTaxCode_Changed(object sender, EventArgs e)
         {
-            if (this.adwc)
+            if (this.chargeEdited)
             {
                 string code = "";
                 try
@@ -668,26 +668,26 @@ namespace LorveNia
                 {
                     code = this.aebn.GetFocusedRowCellDisplayText(this.aebv).ToString();
                 }
-                if (this.adwt < this.aeam.Count)
+                if (this.chargeRow < this.aeam.Count)
                 {
                     int index = this.dvTaxStatus.Find(code);
                     if (index != -1)
                     {
-                        this.aeam[this.adwt]["Amount"] = this.dvTaxStatus[index]["Amount"];
+                        this.aeam[this.chargeRow]["Amount"] = this.dvTaxStatus[index]["Amount"];
                     }
                     else
                     {
-                        this.aeam[this.adwt]["Amount"] = 0;
+                        this.aeam[this.chargeRow]["Amount"] = 0;
                     }
                     this.calMisc();
                 }
             }
-            this.adwc = false;
+            this.chargeEdited = false;
         }
 
-        private void aeui(object sender, EventArgs e)
+        private void ChargeQuantity_Changed(object sender, EventArgs e)
         {
-            if (this.adwc)
+            if (this.chargeEdited)
             {
                 double qty = 0;
                 double cost = 0;
@@ -712,30 +712,30 @@ namespace LorveNia
                 catch
                 {
                 }
-                if (this.adwt < this.aeam.Count)
+                if (this.chargeRow < this.aeam.Count)
                 {
-                    this.aeam[this.adwt]["Quantity"] = qty;
+                    this.aeam[this.chargeRow]["Quantity"] = qty;
                     try
                     {
-                        cost = (double)this.aeam[this.adwt]["Cost"];
+                        cost = (double)this.aeam[this.chargeRow]["Cost"];
                     }
                     catch
                     {
                     }
                     // The charge amount is cost × quantity, rounded with the system's decimal
                     // places and rounding mode. For example, 4 × 2.5 gives 10.
-                    this.aeam[this.adwt]["Centavos"] = Math.Round(cost * qty, FrmMain.piDecimal, FrmMain.pMRound);
-                    this.aeam[this.adwt].EndEdit();
+                    this.aeam[this.chargeRow]["Centavos"] = Math.Round(cost * qty, FrmMain.piDecimal, FrmMain.pMRound);
+                    this.aeam[this.chargeRow].EndEdit();
                 }
                 // Totals are recalculated even when the row index is outside the charge list.
                 this.calMisc();
             }
-            this.adwc = false;
+            this.chargeEdited = false;
         }
 
-        private void aeuj(object sender, EventArgs e)
+        private void ChargeCost_Changed(object sender, EventArgs e)
         {
-            if (this.adwc)
+            if (this.chargeEdited)
             {
                 double cost = 0;
                 double qty = 0;
@@ -758,22 +758,22 @@ namespace LorveNia
                 catch
                 {
                 }
-                if (this.adwt < this.aeam.Count)
+                if (this.chargeRow < this.aeam.Count)
                 {
-                    this.aeam[this.adwt]["Cost"] = cost;
+                    this.aeam[this.chargeRow]["Cost"] = cost;
                     try
                     {
-                        qty = (double)this.aeam[this.adwt]["Quantity"];
+                        qty = (double)this.aeam[this.chargeRow]["Quantity"];
                     }
                     catch
                     {
                     }
-                    this.aeam[this.adwt]["Centavos"] = Math.Round(qty * cost, FrmMain.piDecimal, FrmMain.pMRound);
-                    this.aeam[this.adwt].EndEdit();
+                    this.aeam[this.chargeRow]["Centavos"] = Math.Round(qty * cost, FrmMain.piDecimal, FrmMain.pMRound);
+                    this.aeam[this.chargeRow].EndEdit();
                 }
                 this.calMisc();
             }
-            this.adwc = false;
+            this.chargeEdited = false;
         }
 
         private void CommitDetailEdit(object sender, EventArgs e)
@@ -834,7 +834,7 @@ namespace LorveNia
             this.StatusBarUpdate();
         }
 
-        private void aeun(object sender, EventArgs e)
+        private void RecalculateTax(object sender, EventArgs e)
         {
             this.calTax2();
         }

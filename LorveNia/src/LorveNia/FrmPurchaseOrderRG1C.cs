@@ -152,7 +152,7 @@ namespace LorveNia
 
         private void dvDetail_PositionChanged(object sender, EventArgs e)
         {
-            adwt = this.BindingContext[aeam].Position;
+            chargeRow = this.BindingContext[aeam].Position;
         }
 
         /// <summary>
