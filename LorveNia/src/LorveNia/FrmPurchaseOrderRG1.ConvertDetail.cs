@@ -386,7 +386,7 @@ namespace LorveNia
                 CalculateTotals();
             }
 
-            acjp();
+            ShowLinesPanel();
         }
 
         private bool ValidateConvertDetail()

@@ -169,7 +169,7 @@ namespace LorveNia
         private System.Collections.ArrayList abpt = new System.Collections.ArrayList();
         private System.Windows.Forms.HelpProvider abpu = new System.Windows.Forms.HelpProvider();
         private System.Windows.Forms.TabControl abpv = new System.Windows.Forms.TabControl();
-        private LorveNia.AccPanel abpy = new LorveNia.AccPanel();
+        private LorveNia.AccPanel pnlLines = new LorveNia.AccPanel();
         private LorveNia.AccPanel abpz = new LorveNia.AccPanel();
         private System.Windows.Forms.TextBox abqe = new System.Windows.Forms.TextBox();
         private dsCommon abqf = new dsCommon();
@@ -319,7 +319,7 @@ namespace LorveNia
         private System.IO.MemoryStream acfe = new System.IO.MemoryStream();
         private bool acff;
         private string acfg;
-        private bool acfh;
+        private bool serialDefaultsSet;
         private bool acfi;
         private DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo acfj = new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo();
         private System.Data.DataView arrAddress = new System.Data.DataView();

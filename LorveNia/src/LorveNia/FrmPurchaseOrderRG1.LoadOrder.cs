@@ -282,7 +282,7 @@ namespace LorveNia
                     }
 
                     LoadSerials(orderNo);
-                    acjq(orderNo);
+                    LoadSerialQuantities(orderNo);
                     LoadSetLines(orderNo);
                     try
                     {

@@ -33,7 +33,7 @@ namespace LorveNia
             this.abkp.Table = this.abql.PurchaseDetail;
             this.abta.Table = this.abql.InventoryR;
             // The document load's steps empty and reload a table around the view they show (LoadSerials: InventorySerial
-            // around absq, acjq: InventorySerialQ around acap, LoadSetLines: InventoryCS around abtv, LoadPurchaseExtras: PurchaseEx
+            // around absq, LoadSerialQuantities: InventorySerialQ around acap, LoadSetLines: InventoryCS around abtv, LoadPurchaseExtras: PurchaseEx
             // around abto); LoadLastPrice empties abth's table before it loads POLastPrice.
             this.absq.Table = this.abql.InventorySerial;
             this.acap.Table = this.abql.InventorySerialQ;
@@ -94,12 +94,12 @@ namespace LorveNia
             this.tabGrid.Dock = DockStyle.Fill;
             // The serial, convert and deposit panels lie under the lines and are brought to the front when needed.
             this.abpz.Controls.Add(this.acak);
-            foreach (Control panel in new Control[] { this.abpy, this.abpz, this.acag })
+            foreach (Control panel in new Control[] { this.pnlLines, this.abpz, this.acag })
             {
                 panel.Dock = DockStyle.Fill;
             }
-            this.abpy.Controls.Add(this.tabGrid);
-            this.abpy.Controls.Add(header);
+            this.pnlLines.Controls.Add(this.tabGrid);
+            this.pnlLines.Controls.Add(header);
 
             TabPage entryPage = new TabPage(), listPage = new TabPage(), productPage = new TabPage(), historyPage = new TabPage(),
                 detailPage = new TabPage(), printPage = new TabPage();
@@ -109,7 +109,7 @@ namespace LorveNia
             historyPage.Name = "acjg";
             detailPage.Name = "acsb";
             printPage.Name = "acxo";
-            entryPage.Controls.AddRange(new Control[] { this.abpz, this.acag, this.abpy });
+            entryPage.Controls.AddRange(new Control[] { this.abpz, this.acag, this.pnlLines });
             listPage.Controls.Add(this.acbn);
             productPage.Controls.Add(this.abui);
             historyPage.Controls.Add(this.abzf);

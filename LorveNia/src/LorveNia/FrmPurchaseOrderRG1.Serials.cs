@@ -444,20 +444,20 @@ namespace LorveNia
 
             // Reset so the first add or edit copies the location and dates from the controls into
             // the defaults.
-            acfh = false;
+            serialDefaultsSet = false;
         }
 
         /// <summary>
-        /// Acts only on the first call after ShowSerialPanel. Later changes reach the defaults through acjm,
-        /// acjn and acjo.
+        /// Acts only on the first call after ShowSerialPanel. Later changes reach the defaults through SerialLocation_Changed,
+        /// SerialDateCreated_Changed and SerialDateModified_Changed.
         /// </summary>
-        private void acji(object sender, System.EventArgs e)
+        private void SetSerialDefaults(object sender, System.EventArgs e)
         {
-            bool lbReturnValue = acfh;
+            bool lbReturnValue = serialDefaultsSet;
 
             if (!lbReturnValue)
             {
-                acfh = true;
+                serialDefaultsSet = true;
 
                 absq.Table.Columns["Location_ID"].DefaultValue = absp.SelectedValue.ToString();
 
@@ -505,7 +505,7 @@ namespace LorveNia
                     CalculateTotals();
                 }
 
-                acjp();
+                ShowLinesPanel();
             }
         }
 
@@ -602,11 +602,11 @@ namespace LorveNia
                 return;
             }
 
-            bool lbReturnValue = acfh;
+            bool lbReturnValue = serialDefaultsSet;
 
             if (!lbReturnValue)
             {
-                acfh = true;
+                serialDefaultsSet = true;
 
                 absq.Table.Columns["Location_ID"].DefaultValue = absp.SelectedValue.ToString();
                 absq.Table.Columns["Date_Created"].DefaultValue = acbh.Value.Date;
@@ -649,9 +649,9 @@ namespace LorveNia
             absh.Text = lszItem;
         }
 
-        private void acjm(object sender, System.EventArgs e)
+        private void SerialLocation_Changed(object sender, System.EventArgs e)
         {
-            if (acfh)
+            if (serialDefaultsSet)
             {
                 try
                 {
@@ -663,25 +663,25 @@ namespace LorveNia
             }
         }
 
-        private void acjn(object sender, System.EventArgs e)
+        private void SerialDateCreated_Changed(object sender, System.EventArgs e)
         {
-            if (acfh)
+            if (serialDefaultsSet)
             {
                 absq.Table.Columns["Date_Created"].DefaultValue = acbh.Value.Date;
             }
         }
 
-        private void acjo(object sender, System.EventArgs e)
+        private void SerialDateModified_Changed(object sender, System.EventArgs e)
         {
-            if (acfh)
+            if (serialDefaultsSet)
             {
                 absq.Table.Columns["Date_Modified"].DefaultValue = acbg.Value.Date;
             }
         }
 
-        private void acjp()
+        private void ShowLinesPanel()
         {
-            AccPanel lpanelsHistory = abpy;
+            AccPanel lpanelsHistory = pnlLines;
 
             lpanelsHistory.BringToFront();
 
@@ -699,7 +699,7 @@ namespace LorveNia
             gvLines.Focus();
         }
 
-        private void acjq(string pszInventory_ID)
+        private void LoadSerialQuantities(string pszInventory_ID)
         {
             // The grid is detached while the table is reloaded, then rebound.
             acak.DataSource = null;
@@ -723,7 +723,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Opens the serial-with-quantity panel (abme 4) for abkp's current row. acfh is not reset
+        /// Opens the serial-with-quantity panel (abme 4) for abkp's current row. serialDefaultsSet is not reset
         /// here.
         /// </summary>
         private void ShowSerialQuantityPanel()
@@ -754,7 +754,7 @@ namespace LorveNia
             acap.RowFilter = "Purchase_Order_ID='" + abne.Replace("'", "''") + "'";
         }
 
-        private void acjs(object sender, System.EventArgs e)
+        private void ConfirmSerialQuantities(object sender, System.EventArgs e)
         {
             if (CheckSerialQuantities())
             {
@@ -792,7 +792,7 @@ namespace LorveNia
                     CalculateTotals();
                 }
 
-                acjp();
+                ShowLinesPanel();
             }
         }
 
