@@ -120,13 +120,13 @@ namespace LorveNia
             if (ablh == false)
                 return;
 
-            if (abky == false & abkz == false)
+            if (isEditing == false & isAdding == false)
             {
                 RefreshBoundManager();
             }
 
-            // abli is false while GetAddress fills the current row and the edit is committed.
-            abli = false;
+            // isChanged is false while GetAddress fills the current row and the edit is committed.
+            isChanged = false;
 
             abkq = (DataRowView)this.BindingContext[abqh].Current;
 
@@ -134,7 +134,7 @@ namespace LorveNia
 
             abkq.EndEdit();
 
-            abli = true;
+            isChanged = true;
 
             FormatAmounts();
         }
@@ -221,12 +221,12 @@ namespace LorveNia
             if (nNewCount <= nCurrentCount)
                 return;
 
-            if (abkz == false & abky == false)
+            if (isAdding == false & isEditing == false)
             {
                 RefreshBoundManager();
             }
 
-            abli = true;
+            isChanged = true;
 
             if (piFormNo == 1 | piFormNo == 2)
             {
@@ -259,13 +259,13 @@ namespace LorveNia
         #region Calculate Date
         private void CalculateDate(object sender, System.EventArgs e)
         {
-            if (abky == false & ablj == true)
+            if (isEditing == false & ablj == true)
             {
                 RefreshBoundManager();
-                abli = true;
+                isChanged = true;
             }
 
-            if (abky == false)
+            if (isEditing == false)
                 return;
 
             if (piFormNo == 1)
@@ -740,8 +740,8 @@ namespace LorveNia
                 {
                     if (acco.Focused)
                     {
-                        // acco is replaced only when abkz is set.
-                        if (abkz)
+                        // acco is replaced only when isAdding is set.
+                        if (isAdding)
                         {
                             acco.ResetText();
                             acco.Text = abkx.AddNumber(frmLastNumber.szNumber);
@@ -754,7 +754,7 @@ namespace LorveNia
                         abty.Refresh();
                         abty.Focus();
 
-                        if (!abkz && !abky)
+                        if (!isAdding && !isEditing)
                         {
                             RefreshBoundManager();
                         }
@@ -800,7 +800,7 @@ namespace LorveNia
                 {
                     if (acco.Focused)
                     {
-                        if (abkz)
+                        if (isAdding)
                         {
                             acco.ResetText();
                             acco.Text = frmLastNumber.szNumber;
@@ -813,7 +813,7 @@ namespace LorveNia
                         abty.Refresh();
                         abty.Focus();
 
-                        if (!abky)
+                        if (!isEditing)
                         {
                             RefreshBoundManager();
                         }
@@ -1069,10 +1069,10 @@ namespace LorveNia
 
             ablf = true;
 
-            if (!abkz && !abky)
+            if (!isAdding && !isEditing)
             {
                 RefreshBoundManager();
-                abli = true;
+                isChanged = true;
             }
 
             CalculateTotals();

@@ -870,12 +870,12 @@ namespace LorveNia
 
         private void aciy(object sender, System.EventArgs e)
         {
-            // RefreshBoundManager runs only when abkz and abky are both false and ablj is true; abli is set after
+            // RefreshBoundManager runs only when isAdding and isEditing are both false and ablj is true; isChanged is set after
             // it.
-            if (!this.abkz && !this.abky && ablj)
+            if (!this.isAdding && !this.isEditing && ablj)
             {
                 RefreshBoundManager();
-                this.abli = true;
+                this.isChanged = true;
             }
         }
 

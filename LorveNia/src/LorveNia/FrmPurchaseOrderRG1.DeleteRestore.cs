@@ -14,7 +14,7 @@ namespace LorveNia
     {
         private void DeleteRecord()
         {
-            abli = false;
+            isChanged = false;
             ablf = false;
             int applyPosition = BindingContext[abqh].Position;
             if (applyPosition != -1)
@@ -55,7 +55,7 @@ namespace LorveNia
                             }
                         }
                         this.BindingContext[abkp].RemoveAt(i);
-                        abli = true;
+                        isChanged = true;
                         ablf = true;
                         ((DevExpress.XtraGrid.Views.Base.BaseView)gvLines).Focus();
                         if (BindingContext[abkp].Count > 0)
@@ -63,7 +63,7 @@ namespace LorveNia
                             ((DevExpress.XtraGrid.Views.Base.ColumnView)gvLines).SelectRow(0);
                             ((DevExpress.XtraGrid.Views.Base.BaseView)gvLines).CloseEditor();
                         }
-                        if (!(abkz || abky))
+                        if (!(isAdding || isEditing))
                         {
                             RefreshBoundManager();
                         }
@@ -193,9 +193,9 @@ namespace LorveNia
                             LoadCurrentOrder(acco.Text);
                             FillSupplierAddresses();
                         }
-                        abkz = false;
-                        abky = false;
-                        abli = false;
+                        isAdding = false;
+                        isEditing = false;
+                        isChanged = false;
                         ablf = true;
                         ablj = false;
                         ablk = false;
@@ -217,12 +217,12 @@ namespace LorveNia
 
         /// <summary>
         /// Removes the focused serial row from absq and selects the first remaining row. RefreshBoundManager runs
-        /// only when neither abkz nor abky is set. Both flags are false during the removal and true
+        /// only when neither isAdding nor isEditing is set. Both flags are false during the removal and true
         /// afterwards.
         /// </summary>
         private void DeleteSerialRow()
         {
-            abli = false;
+            isChanged = false;
             ablf = false;
             acbo.Focus();
             ((DevExpress.XtraGrid.Views.Base.ColumnView)acbo).SelectRow(((DevExpress.XtraGrid.Views.Base.ColumnView)acbo).FocusedRowHandle);
@@ -232,11 +232,11 @@ namespace LorveNia
             {
                 acbo.SelectRow(0);
             }
-            if (!(abkz || abky))
+            if (!(isAdding || isEditing))
             {
                 RefreshBoundManager();
             }
-            abli = true;
+            isChanged = true;
             ablf = true;
         }
 
@@ -245,7 +245,7 @@ namespace LorveNia
         /// </summary>
         private void DeleteSubDetailRow()
         {
-            abli = false;
+            isChanged = false;
             ablf = false;
             abzg.Focus();
             ((DevExpress.XtraGrid.Views.Base.ColumnView)abzg).SelectRow(((DevExpress.XtraGrid.Views.Base.ColumnView)abzg).FocusedRowHandle);
@@ -255,17 +255,17 @@ namespace LorveNia
             {
                 abzg.SelectRow(0);
             }
-            if (!(abkz || abky))
+            if (!(isAdding || isEditing))
             {
                 RefreshBoundManager();
             }
-            abli = true;
+            isChanged = true;
             ablf = true;
         }
 
         private void RestoreRecord()
         {
-            abli = false;
+            isChanged = false;
             acco.Select();
             gridDetail.DataSource = null;
             if (abqh.Count > 0)
@@ -295,11 +295,11 @@ namespace LorveNia
                     catch
                     {
                     }
-                    // abxl is moved to prevItem only while abkz is set, and abkz is cleared at the
+                    // abxl is moved to prevItem only while isAdding is set, and isAdding is cleared at the
                     // same time.
-                    if (abkz == true)
+                    if (isAdding == true)
                     {
-                        abkz = false;
+                        isAdding = false;
                         abxl.EditValue = prevItem;
                     }
                 }
@@ -331,9 +331,9 @@ namespace LorveNia
             }
             acco.Select();
             gridDetail.DataSource = abkp;
-            abkz = false;
-            abky = false;
-            abli = false;
+            isAdding = false;
+            isEditing = false;
+            isChanged = false;
             ablf = true;
             ablj = false;
             ablk = false;
@@ -349,7 +349,7 @@ namespace LorveNia
 
         private void CancelEditing()
         {
-            abli = false;
+            isChanged = false;
             ablj = false;
             acco.Select();
             gridDetail.DataSource = null;
@@ -372,17 +372,17 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Runs only when abli is set and abkp has lines. With abkz or abky set the user chooses:
+        /// Runs only when isChanged is set and abkp has lines. With isAdding or isEditing set the user chooses:
         /// No restores the record, any other answer calls SaveData. Without them the record is restored
         /// at once. ablf and ablh are always reset at the end.
         /// </summary>
         private void ConfirmPendingChanges()
         {
-            if (abli)
+            if (isChanged)
             {
                 if (BindingContext[abkp].Count != 0)
                 {
-                    if (abkz || abky)
+                    if (isAdding || isEditing)
                     {
                         aboa = abkx.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
                         if (aboa == DialogResult.No)
@@ -436,9 +436,9 @@ namespace LorveNia
             SaveOrRestoreLayouts(true);
             abpv.SelectedIndex = 0;
             ConfirmPendingChanges();
-            abkz = false;
-            abky = false;
-            abli = false;
+            isAdding = false;
+            isEditing = false;
+            isChanged = false;
             FrmMain.pbMenu = true;
             // piFormNo values outside 1 to 3 leave pMenuRefresh unchanged.
             switch (piFormNo)
@@ -572,7 +572,7 @@ namespace LorveNia
             switch (abpv.SelectedTab.Name)
             {
                 case "abkr":
-                    if (abkz == true || abky == true)
+                    if (isAdding == true || isEditing == true)
                     {
                         RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
                         CalculateTotals();
@@ -583,7 +583,7 @@ namespace LorveNia
                     }
                     break;
                 case "acbn":
-                    if (abky == true)
+                    if (isEditing == true)
                     {
                         RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                     }
@@ -605,7 +605,7 @@ namespace LorveNia
                     RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     break;
                 case "acsb":
-                    if (abky == true)
+                    if (isEditing == true)
                     {
                         RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                     }

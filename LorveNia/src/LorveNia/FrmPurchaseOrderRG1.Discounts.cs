@@ -5,9 +5,9 @@ namespace LorveNia
     {
         void OnUnitPriceEdited(object sender, System.EventArgs e)
         {
-            // Runs only when abkz or abky is set and ablc is armed; ablc is cleared at the end, so
+            // Runs only when isAdding or isEditing is set and ablc is armed; ablc is cleared at the end, so
             // one arming covers one edit.
-            if ((abkz | abky) && ablc)
+            if ((isAdding | isEditing) && ablc)
             {
                 bool parsed = true;
                 double cost = 0;
@@ -99,7 +99,7 @@ namespace LorveNia
 
         void ApplyDropDiscount(string text)
         {
-            if ((abkz | abky) && ablc)
+            if ((isAdding | isEditing) && ablc)
             {
                 bool parsed = true;
                 double value = 0;
@@ -147,7 +147,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Unlike the percent and drop-discount paths, this runs without the (abkz | abky)
+        /// Unlike the percent and drop-discount paths, this runs without the (isAdding | isEditing)
         /// &amp;&amp; ablc check, yet still clears ablc at the end.
         /// </summary>
         void ApplyDiscountAmount(string text)
@@ -218,7 +218,7 @@ namespace LorveNia
 
         void ApplyDiscountPercent(string text)
         {
-            if ((abkz | abky) && ablc)
+            if ((isAdding | isEditing) && ablc)
             {
                 bool parsed = true;
                 double value = 0;
@@ -495,12 +495,12 @@ namespace LorveNia
         void OnAccountTypeChanged(object sender, System.EventArgs e)
         {
             UpdateAccountControls();
-            // Controls are refreshed first; RefreshBoundManager and abli follow only when neither abkz nor abky
+            // Controls are refreshed first; RefreshBoundManager and isChanged follow only when neither isAdding nor isEditing
             // is set and ablj is.
-            if (!(abkz | abky) && ablj)
+            if (!(isAdding | isEditing) && ablj)
             {
                 RefreshBoundManager();
-                abli = true;
+                isChanged = true;
             }
         }
 
@@ -676,18 +676,18 @@ namespace LorveNia
 
         void OnGridValueChanged(object sender, System.EventArgs e)
         {
-            if (abkz)
+            if (isAdding)
             {
             }
             else
             {
-                if (abky)
+                if (isEditing)
                 {
                 }
                 else
                 {
                     RefreshBoundManager();
-                    abli = true;
+                    isChanged = true;
                 }
             }
             // Closing the editor and updating the row push the cell value into the bound row even
@@ -714,8 +714,8 @@ namespace LorveNia
 
         void ShowCustomerPopup()
         {
-            // No popup while abkz is set.
-            if (abkz)
+            // No popup while isAdding is set.
+            if (isAdding)
             {
                 return;
             }
@@ -798,7 +798,7 @@ namespace LorveNia
 
         void OnCustomerKeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (abkz)
+            if (isAdding)
             {
                 // Enter is let through so focus can still move on.
                 if (e.KeyChar == '\r')

@@ -86,8 +86,8 @@ namespace LorveNia
         private LorveNia.Popup abku;
         private LorveNia.Popup abkw;
         private GeneralPurpose abkx = new GeneralPurpose();
-        private bool abky;
-        private bool abkz;
+        private bool isEditing;
+        private bool isAdding;
         private bool abla;
         private bool ablb;
         private bool ablc;
@@ -96,7 +96,7 @@ namespace LorveNia
         private bool ablf;
         private bool ablg;
         private bool ablh;
-        private bool abli;
+        private bool isChanged;
         private bool ablj;
         private bool ablk;
         private bool abll;

@@ -190,7 +190,7 @@ namespace LorveNia
 
             System.Data.Common.DbDataReader s = abhr.ExecuteReader();
 
-            abli = false;
+            isChanged = false;
             // Every row read overwrites the same current header row. If several held rows share a
             // reference, the last one read wins.
             while (s.Read())
@@ -232,22 +232,22 @@ namespace LorveNia
                 // The vendor list is moved to the loaded vendor. Find returns -1 when the vendor
                 // is not in the list.
                 BindingContext[abqi].Position = abqi.Find(abqh[i]["iVendor_ID"]);
-                abli = true;
+                isChanged = true;
             }
             s.Close();
             abhr.Parameters.Clear();
             FrmMain.ConnectionDb.Close();
 
             // The lines and totals are reloaded only when a held header was found. In both cases
-            // abli ends up true.
-            if (abli == true)
+            // isChanged ends up true.
+            if (isChanged == true)
             {
                 this.FillSupplierTerms();
                 this.AppendOrderLines(reference);
                 this.CalculateTotals();
                 return;
             }
-            abli = true;
+            isChanged = true;
         }
 
         private void LoadItems()
@@ -664,7 +664,7 @@ namespace LorveNia
 
         private void ApplyCreditLimit(System.Object sender, System.EventArgs e)
         {
-            if (abkz == false && abky == false)
+            if (isAdding == false && isEditing == false)
             {
                 return;
             }

@@ -214,14 +214,14 @@ namespace LorveNia
                 this.abwo.Focus();
                 this.abwo.FocusedColumn = this.abws;
             }
-            // Totals are recalculated through RefreshBoundManager only outside the abkz and abky modes. abli is
+            // Totals are recalculated through RefreshBoundManager only outside the isAdding and isEditing modes. isChanged is
             // raised at the same time.
-            if (this.abkz || this.abky)
+            if (this.isAdding || this.isEditing)
             {
                 return;
             }
             this.RefreshBoundManager();
-            this.abli = true;
+            this.isChanged = true;
         }
 
         private void SetDetailGridEnabled(bool enabled)
@@ -268,28 +268,28 @@ namespace LorveNia
 
         private void acmu(object sender, EventArgs e)
         {
-            if (!this.abkz && !this.abky)
+            if (!this.isAdding && !this.isEditing)
             {
                 this.RefreshBoundManager();
-                this.abli = true;
+                this.isChanged = true;
             }
         }
 
         private void acmv(object sender, EventArgs e)
         {
-            if (!this.abkz && !this.abky)
+            if (!this.isAdding && !this.isEditing)
             {
-                this.abky = true;
-                this.abli = true;
+                this.isEditing = true;
+                this.isChanged = true;
             }
         }
 
         private void acmw(object sender, EventArgs e)
         {
-            if (!this.abkz && !this.abky)
+            if (!this.isAdding && !this.isEditing)
             {
                 this.RefreshBoundManager();
-                this.abli = true;
+                this.isChanged = true;
             }
             this.ablc = true;
         }
@@ -332,10 +332,10 @@ namespace LorveNia
 
         private void acmz(object sender, EventArgs e)
         {
-            if (!this.abkz && !this.abky)
+            if (!this.isAdding && !this.isEditing)
             {
                 this.RefreshBoundManager();
-                this.abli = true;
+                this.isChanged = true;
             }
             this.abld = true;
         }
@@ -463,7 +463,7 @@ namespace LorveNia
             // ablu is checked again before the item is applied.
             if (this.ablu)
             {
-                if (!this.abkz && !this.abky)
+                if (!this.isAdding && !this.isEditing)
                 {
                     this.RefreshBoundManager();
                 }
@@ -518,7 +518,7 @@ namespace LorveNia
                     this.gvLines.UpdateCurrentRow();
                     this.acmj(str);
                     SendKeys.Send("{TAB}");
-                    if (!this.abkz && !this.abky)
+                    if (!this.isAdding && !this.isEditing)
                     {
                         this.RefreshBoundManager();
                     }
@@ -650,7 +650,7 @@ namespace LorveNia
                 {
                 }
                 // A quantity of 0 or text that does not parse ends up in the else branch, which
-                // zeroes Quantity and Amount. Balances are zeroed only when abkz is set.
+                // zeroes Quantity and Amount. Balances are zeroed only when isAdding is set.
                 if (flag && (result != 0.0))
                 {
                     if (rowIndex != -1)
@@ -760,7 +760,7 @@ namespace LorveNia
                 {
                     this.abkp[rowIndex].Row["Quantity"] = 0;
                     this.abkp[rowIndex].Row["Amount"] = 0;
-                    if (this.abkz)
+                    if (this.isAdding)
                     {
                         this.abkp[rowIndex].Row["QtyBalOfTxn"] = 0;
                         this.abkp[rowIndex].Row["QtyBalance"] = 0;
@@ -781,9 +781,9 @@ namespace LorveNia
         private void acnm(object sender, EventArgs e)
         {
             double num3 = 0.0;
-            // This handler acts only in the abkz or abky modes, and only after ablc was raised by
+            // This handler acts only in the isAdding or isEditing modes, and only after ablc was raised by
             // a quantity change.
-            if ((this.abkz || this.abky) && this.ablc)
+            if ((this.isAdding || this.isEditing) && this.ablc)
             {
                 string str = "";
                 try
@@ -855,7 +855,7 @@ namespace LorveNia
                                 }
                             }
                             this.abkp[rowIndex].Row["Quantity"] = num9;
-                            if (this.abkz)
+                            if (this.isAdding)
                             {
                                 this.abkp[rowIndex].Row["QtyBalOfTxn"] = num9;
                             }

@@ -30,7 +30,7 @@ namespace LorveNia
             // so values set during the load are not treated as a pending edit.
             ablj = false;
             abll = false;
-            abli = false;
+            isChanged = false;
             int j;
             j = this.BindingContext[abqh].Position;
             // abse stays disabled and unchecked for the whole load and is re-enabled at the end on
@@ -391,18 +391,18 @@ namespace LorveNia
         /// <summary>
         /// Fills the supplier address list from the current abqi row. In edit mode, or in new mode
         /// with the supplier editor focused, it also copies the supplier's defaults into the
-        /// current header. abli is held false during the fill and restored on exit.
+        /// current header. isChanged is held false during the fill and restored on exit.
         /// </summary>
         private void FillSupplierAddresses()
         {
-            // Returns before abli is touched, so the early exit needs no restore.
+            // Returns before isChanged is touched, so the early exit needs no restore.
             if ((abqh.Count == 0))
             {
                 return;
             }
             bool savedFlag;
-            savedFlag = abli;
-            abli = false;
+            savedFlag = isChanged;
+            isChanged = false;
             int j;
             j = this.BindingContext[abqi].Position;
             absy.Items.Clear();
@@ -480,8 +480,8 @@ namespace LorveNia
                 abnd = abqi[i][Crypto.axad(18157)].ToString();
                 // Defaults overwrite the header only in these modes, so browsing suppliers in view
                 // mode never edits the order.
-                if (((abkz == true)
-                            || ((abky == true)
+                if (((isAdding == true)
+                            || ((isEditing == true)
                             & abxl.EditorContainsFocus)))
                 {
                     abkq = ((System.Data.DataRowView)(this.BindingContext[abqh].Current));
@@ -545,7 +545,7 @@ namespace LorveNia
 
             }
 
-            abli = savedFlag;
+            isChanged = savedFlag;
         }
 
         /// <summary>
@@ -559,8 +559,8 @@ namespace LorveNia
                 return;
             }
             bool savedFlag;
-            savedFlag = abli;
-            abli = false;
+            savedFlag = isChanged;
+            isChanged = false;
             int j;
             j = this.BindingContext[abqi].Position;
             absy.Items.Clear();
@@ -631,7 +631,7 @@ namespace LorveNia
                 {
                 }
 
-                if ((abkz == true))
+                if ((isAdding == true))
                 {
                     try
                     {
@@ -649,16 +649,16 @@ namespace LorveNia
 
             }
 
-            abli = savedFlag;
+            isChanged = savedFlag;
         }
 
         /// <summary>
         /// Rebuilds the header and lines from the selected supplier's record. It opens both
-        /// connections as needed and closes both on exit. abli ends true.
+        /// connections as needed and closes both on exit. isChanged ends true.
         /// </summary>
         private void RebuildFromSupplier()
         {
-            abli = false;
+            isChanged = false;
             string orderNo = "";
             int index;
             // Lines are removed from the end so the indices still to be visited stay valid.
@@ -815,7 +815,7 @@ namespace LorveNia
             FrmMain.ConnectionDb.Close();
             FrmMain.ConnectionStd.Close();
             CalculateTotals();
-            abli = true;
+            isChanged = true;
         }
 
         /// <summary>
@@ -943,9 +943,9 @@ namespace LorveNia
             // block. Outside edit or new mode the text is left as typed.
             do
             {
-                if ((abkz != true))
+                if ((isAdding != true))
                 {
-                    if ((abky != true))
+                    if ((isEditing != true))
                     {
                         continue;
                     }
@@ -968,10 +968,10 @@ namespace LorveNia
         private void Rate_Validated(object sender, EventArgs e)
         {
             bool editing;
-            editing = abkz;
+            editing = isAdding;
             if ((editing != true))
             {
-                editing = abky;
+                editing = isEditing;
             }
 
             // ablm is set by a keypress in Rate_KeyPress and consumed here, so the rate is parsed once per
@@ -993,17 +993,17 @@ namespace LorveNia
 
         private void Rate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((abkz != true))
+            if ((isAdding != true))
             {
-                if ((abky != true))
+                if ((isEditing != true))
                 {
                     // Any key other than Enter (13) or Escape (27), typed while neither mode is
-                    // on, starts an edit through RefreshBoundManager and sets abli.
+                    // on, starts an edit through RefreshBoundManager and sets isChanged.
                     if (((e.KeyChar != 13)
                                 & (e.KeyChar != 27)))
                     {
                         RefreshBoundManager();
-                        abli = true;
+                        isChanged = true;
                     }
 
                 }
@@ -1025,11 +1025,11 @@ namespace LorveNia
             ablp = flag;
             do
             {
-                if ((abkz != true))
+                if ((isAdding != true))
                 {
                     do
                     {
-                        if ((abky != true))
+                        if ((isEditing != true))
                         {
                             // continue here exits the do-while(false) block, so Enter and Escape
                             // never reach RefreshBoundManager.
@@ -1044,7 +1044,7 @@ namespace LorveNia
                             }
 
                             RefreshBoundManager();
-                            abli = true;
+                            isChanged = true;
                         }
 
                     }
@@ -1059,11 +1059,11 @@ namespace LorveNia
         {
             do
             {
-                if ((abkz != true))
+                if ((isAdding != true))
                 {
                     do
                     {
-                        if ((abky != true))
+                        if ((isEditing != true))
                         {
                             if ((e.KeyChar == 13))
                             {
@@ -1076,7 +1076,7 @@ namespace LorveNia
                             }
 
                             RefreshBoundManager();
-                            abli = true;
+                            isChanged = true;
                         }
 
                     }
@@ -1091,11 +1091,11 @@ namespace LorveNia
         {
             do
             {
-                if ((abkz != true))
+                if ((isAdding != true))
                 {
                     do
                     {
-                        if ((abky != true))
+                        if ((isEditing != true))
                         {
                             if ((e.KeyChar == 13))
                             {
@@ -1108,7 +1108,7 @@ namespace LorveNia
                             }
 
                             RefreshBoundManager();
-                            abli = true;
+                            isChanged = true;
                         }
 
                     }
@@ -1122,9 +1122,9 @@ namespace LorveNia
         private void Field_KeyDown(object sender, KeyEventArgs e)
         {
             bool canDelete = false;
-            if ((abkz != true))
+            if ((isAdding != true))
             {
-                canDelete = (abky != true);
+                canDelete = (isEditing != true);
             }
 
             // Delete starts an edit only outside edit and new mode. In those modes it falls
@@ -1133,7 +1133,7 @@ namespace LorveNia
                         & (e.KeyCode == Keys.Delete)))
             {
                 RefreshBoundManager();
-                abli = true;
+                isChanged = true;
                 return;
             }
 
@@ -1167,11 +1167,11 @@ namespace LorveNia
         {
             do
             {
-                if ((abkz != true))
+                if ((isAdding != true))
                 {
                     do
                     {
-                        if ((abky != true))
+                        if ((isEditing != true))
                         {
                             if ((e.KeyChar == 13))
                             {
@@ -1184,7 +1184,7 @@ namespace LorveNia
                             }
 
                             RefreshBoundManager();
-                            abli = true;
+                            isChanged = true;
                         }
 
                     }
@@ -1212,9 +1212,9 @@ namespace LorveNia
         private void Grid_Leave(object sender, EventArgs e)
         {
             bool canUpdate = false;
-            if ((abkz != true))
+            if ((isAdding != true))
             {
-                canUpdate = (abky != true);
+                canUpdate = (isEditing != true);
             }
 
             // An edit starts only when the field was touched and neither edit nor new mode is
@@ -1223,7 +1223,7 @@ namespace LorveNia
                         && (ablj == true)))
             {
                 RefreshBoundManager();
-                abli = true;
+                isChanged = true;
             }
 
         }
@@ -1243,16 +1243,16 @@ namespace LorveNia
         private void SecondGrid_Changed(object sender, EventArgs e)
         {
             bool canUpdate = false;
-            if ((abkz != true))
+            if ((isAdding != true))
             {
-                canUpdate = (abky != true);
+                canUpdate = (isEditing != true);
             }
 
             if (((canUpdate == true)
                         && (ablk == true)))
             {
                 RefreshBoundManager();
-                abli = true;
+                isChanged = true;
             }
 
         }
@@ -1283,12 +1283,12 @@ namespace LorveNia
                             | (e.KeyCode == Keys.Up);
                 if ((arrowKey == true))
                 {
-                    if ((abkz != true))
+                    if ((isAdding != true))
                     {
-                        if ((abky != true))
+                        if ((isEditing != true))
                         {
                             RefreshBoundManager();
-                            abli = true;
+                            isChanged = true;
                         }
 
                     }

@@ -129,7 +129,7 @@ namespace LorveNia
         private void LoadSelectedOrder() { RebuildFromSupplier(); }
         private void RefreshView() { UpdateRecordCountStatus(); }
         /// <summary>The current order moved: its lines are loaded, outside add mode.</summary>
-        private void POSummaryTable_Position_Changed(object sender, System.EventArgs e) { if (!abkz && ablh) RebuildFromSupplier(); }
+        private void POSummaryTable_Position_Changed(object sender, System.EventArgs e) { if (!isAdding && ablh) RebuildFromSupplier(); }
         private void popUpDataGridUM1_KeyDown(object sender, KeyEventArgs e) { UnitPopup_KeyDown(sender, e); }
         private void popUpDataGridUM1_DoubleClick(object sender, System.EventArgs e) { UnitPopup_DoubleClick(sender, e); }
         private void popUpDataGridDepo2_KeyDown(object sender, KeyEventArgs e) { OnCustomerPopupKeyDown(sender, e); }

@@ -95,7 +95,7 @@ namespace LorveNia {
 		}
 		private void Number_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			if (this.abkz) {
+			if (this.isAdding) {
 				if (!this.able) {
 					AssignNewNumber();
 				}
@@ -135,11 +135,11 @@ namespace LorveNia {
 			if (!this.ablh | this.abqh.Count == 0 | (this.acbe.Count == 0)) {
 				return;
 			}
-			if (!this.abkz && !this.abky) {
+			if (!this.isAdding && !this.isEditing) {
 				this.RefreshBoundManager();
 			}
-			// abli is false only while supplier fields are copied.
-			abli = false;
+			// isChanged is false only while supplier fields are copied.
+			isChanged = false;
 			abkq = (DataRowView) this.BindingContext[abqh].Current;
 			abkq[bv.axad(20372)] = inRw[bv.axad(64258)];
 			abkq[bv.axad(20449)] = inRw[bv.axad(64318)];
@@ -149,12 +149,12 @@ namespace LorveNia {
 			abkq[bv.axad(20277)] = inRw[bv.axad(64464)];
 			abkq[bv.axad(20225)] = inRw[bv.axad(64452)];
 			abkq.EndEdit();
-			abli = true;
+			isChanged = true;
 		}
 		private void DetailGrid_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
 		{
 			FrmMain.GridControlDragDrop(sender, e, gvLines, bv.axad(33650));
-			if (!abkz && !abky) {
+			if (!isAdding && !isEditing) {
 				this.RefreshBoundManager();
 			}
 		}
@@ -196,7 +196,7 @@ namespace LorveNia {
 		private void InsertItem_Click(object sender, System.EventArgs e)
 		{
 			FrmMain.GridViewInsertItem(this.gvLines, acfj, abkp.Table, bv.axad(33650));
-			if (!this.abkz && !this.abky) {
+			if (!this.isAdding && !this.isEditing) {
 				this.RefreshBoundManager();
 			}
 		}
@@ -206,15 +206,15 @@ namespace LorveNia {
 				InputLanguage.CurrentInputLanguage = InputLanguage.DefaultInputLanguage;
 			}
 		}
-		private void acpb(object sender, System.EventArgs e)
+		private void AddTypedItem(object sender, System.EventArgs e)
 		{
 			if (string.IsNullOrEmpty(acck.Text)) {
 				return;
 			}
 			this.AddItemByCode(acck.Text);
-			if (!this.abkz && !this.abky) {
+			if (!this.isAdding && !this.isEditing) {
 				this.RefreshBoundManager();
-				this.abli = true;
+				this.isChanged = true;
 			}
 		}
 		private void AddItemByCode(string Str)
@@ -347,7 +347,7 @@ namespace LorveNia {
 			abkk.Close();
 			// AddNew appends at the end, so a greater position means at least one row was added.
 			if (iNewRw > prcCur) {
-				if (!this.abkz && !this.abky) {
+				if (!this.isAdding && !this.isEditing) {
 					this.RefreshBoundManager ();
 				}
 			}

@@ -30,28 +30,28 @@ namespace LorveNia
 
         /// <summary>
         /// Totals are recomputed only once a key or mouse press has set abll, and RefreshBoundManager runs only
-        /// when neither abkz nor abky is set.
+        /// when neither isAdding nor isEditing is set.
         /// </summary>
         private void acif(object sender, EventArgs e)
         {
-            if (!this.abkz && !this.abky && this.abll)
+            if (!this.isAdding && !this.isEditing && this.abll)
             {
                 this.RefreshBoundManager();
             }
             if (this.abll)
             {
-                this.abli = true;
+                this.isChanged = true;
                 this.CalculateTotals();
             }
         }
 
         private void acig(object sender, EventArgs e)
         {
-            if (!this.abkz && !this.abky && this.abll)
+            if (!this.isAdding && !this.isEditing && this.abll)
             {
                 this.RefreshBoundManager();
             }
-            this.abli = true;
+            this.isChanged = true;
             if (this.abll)
             {
                 // With abse checked and warnings on, the message is shown, but recomputation still
@@ -294,9 +294,9 @@ namespace LorveNia
                             }
                         }
                         this.abmi += taxAmt1;
-                        // Rows are written back only while abkz or abky is set; otherwise CalculateTotals
+                        // Rows are written back only while isAdding or isEditing is set; otherwise CalculateTotals
                         // only totals.
-                        if (this.abkz || this.abky)
+                        if (this.isAdding || this.isEditing)
                         {
                             if (netRate != 0.0)
                             {
@@ -336,7 +336,7 @@ namespace LorveNia
                             }
                         }
                         this.abmk += netAmt;
-                        if (this.abkz || this.abky)
+                        if (this.isAdding || this.isEditing)
                         {
                             if (netRate != 0.0)
                             {
@@ -914,7 +914,7 @@ namespace LorveNia
                             {
                             }
                         }
-                        // Here rows are always written back, whatever abkz and abky hold.
+                        // Here rows are always written back, whatever isAdding and isEditing hold.
                         if (netRate != 0.0)
                         {
                             this.abkp[j]["TaxAmt1"] = taxAmt1;
@@ -951,7 +951,7 @@ namespace LorveNia
                             }
                         }
                         this.abmk += netAmt;
-                        if (this.abkz || this.abky)
+                        if (this.isAdding || this.isEditing)
                         {
                             if (netRate != 0.0)
                             {

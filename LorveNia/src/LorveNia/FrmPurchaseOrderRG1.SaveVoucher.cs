@@ -389,7 +389,7 @@ namespace LorveNia
             // Both flags are cleared while the row is removed and the selection moves. They are
             // set back only at the end, and no finally block restores them if something throws in
             // between.
-            this.abli = false;
+            this.isChanged = false;
             this.ablf = false;
             this.abxr.Focus();
             this.abyp.SelectRow(this.abyp.FocusedRowHandle);
@@ -407,12 +407,12 @@ namespace LorveNia
             {
                 this.abtq.Text = "";
             }
-            // RefreshBoundManager runs only when both abkz and abky are false.
-            if (!this.abkz && !this.abky)
+            // RefreshBoundManager runs only when both isAdding and isEditing are false.
+            if (!this.isAdding && !this.isEditing)
             {
                 this.RefreshBoundManager();
             }
-            this.abli = true;
+            this.isChanged = true;
             this.ablf = true;
         }
 

@@ -476,7 +476,7 @@ namespace LorveNia
         {
             if (CheckSerialsExist())
             {
-                if (abkz | abky)
+                if (isAdding | isEditing)
                 {
                     double lnValue = 0;
                     lnValue = absq.Count;
@@ -638,11 +638,11 @@ namespace LorveNia
                 lszItem = abkx.AddNumber(lszItem);
             }
 
-            if (!(abkz | abky))
+            if (!(isAdding | isEditing))
             {
                 RefreshBoundManager();
 
-                abli = true;
+                isChanged = true;
             }
 
             // Leaves the next serial in the box so another batch continues the sequence.
@@ -685,7 +685,7 @@ namespace LorveNia
 
             lpanelsHistory.BringToFront();
 
-            if (abkz | abky)
+            if (isAdding | isEditing)
             {
                 RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
@@ -758,7 +758,7 @@ namespace LorveNia
         {
             if (CheckSerialQuantities())
             {
-                if (abkz | abky)
+                if (isAdding | isEditing)
                 {
                     double lnValue = 0;
                     double lnUnit;

@@ -125,10 +125,10 @@ namespace LorveNia
                 i++;
             }
 
-            if (!abkz && !abky)
+            if (!isAdding && !isEditing)
             {
                 RefreshBoundManager();
-                abli = true;
+                isChanged = true;
             }
 
             // Leaves the next unused serial in the start box, so generating again continues the
@@ -137,12 +137,12 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// abli and ablf are cleared while the row is removed and set back to true at the end,
+        /// isChanged and ablf are cleared while the row is removed and set back to true at the end,
         /// whatever they were before.
         /// </summary>
         private void RemoveSerialRow()
         {
-            abli = false;
+            isChanged = false;
             ablf = false;
             ((DevExpress.XtraGrid.Views.Base.BaseView)acal).CloseEditor();
             ((DevExpress.XtraGrid.Views.Base.BaseView)acal).UpdateCurrentRow();
@@ -158,12 +158,12 @@ namespace LorveNia
                 ((DevExpress.XtraGrid.Views.Base.ColumnView)acal).SelectRow(0);
             }
 
-            if (!abkz && !abky)
+            if (!isAdding && !isEditing)
             {
                 RefreshBoundManager();
             }
 
-            abli = true;
+            isChanged = true;
             ablf = true;
         }
 

@@ -100,7 +100,7 @@ namespace LorveNia
                 case LorveNiaEnum.TableMovementText.RecordSave:
                     if (!string.IsNullOrEmpty(this.acco.Text))
                     {
-                        this.abli = false;
+                        this.isChanged = false;
                         if (this.abpv.SelectedIndex != 0)
                         {
                             this.abpv.SelectedIndex = 0;
@@ -179,9 +179,9 @@ namespace LorveNia
                     }
                     break;
                 case LorveNiaEnum.TableMovementText.RecurringUse:
-                    // Recurring entries are applied only while abkz is set. AddNewRecord sets it
+                    // Recurring entries are applied only while isAdding is set. AddNewRecord sets it
                     // and SaveData clears it.
-                    if (!string.IsNullOrEmpty(this.acco.Text) && this.abkz)
+                    if (!string.IsNullOrEmpty(this.acco.Text) && this.isAdding)
                     {
                         OpenHeldOrder();
                     }
@@ -285,9 +285,9 @@ namespace LorveNia
             }
 
             SetDetailGridEnabled(true);
-            this.abli = false;
+            this.isChanged = false;
             this.ablf = true;
-            this.abky = true;
+            this.isEditing = true;
             this.abma = this.BindingContext[this.abqh].Position;
 
             if (this.piFormNo == 2)
@@ -332,9 +332,9 @@ namespace LorveNia
 
             this.able = false;
 
-            this.abli = true;
+            this.isChanged = true;
 
-            this.abkz = true;
+            this.isAdding = true;
 
             this.acco.Select();
 
@@ -424,16 +424,16 @@ namespace LorveNia
 
             // TryAssignNumber runs only for new records, and a false result stops the save before any state
             // changes.
-            if (this.abkz && !TryAssignNumber())
+            if (this.isAdding && !TryAssignNumber())
             {
                 return;
             }
 
             // ablh stays false from here until the connection is closed or the save stops early.
             this.ablh = false;
-            // abkz is cleared before the follow-up for new records, so its value is kept here for
+            // isAdding is cleared before the follow-up for new records, so its value is kept here for
             // CancelEditing and for disabling abxl.
-            bool flag = this.abkz;
+            bool flag = this.isAdding;
             this.abnw = this.abqe.Text;
             this.ablg = true;
 
@@ -483,7 +483,7 @@ namespace LorveNia
                 return;
             }
 
-            if (this.abkz)
+            if (this.isAdding)
             {
                 FrmMain.ShowMessageBox(this, this.abse.Text);
             }
@@ -508,7 +508,7 @@ namespace LorveNia
             }
 
             // & evaluates both sides. abxl needs a selection only for a new record.
-            if (this.abxl.ItemIndex == -1 & this.abkz)
+            if (this.abxl.ItemIndex == -1 & this.isAdding)
             {
                 message = FrmMain.GetWord(bv.axad(63607));
 
@@ -763,7 +763,7 @@ namespace LorveNia
 
             // A new order created in department mode by a non-supervisor always takes the user's
             // department, which overrides the default set above.
-            if (this.abkz && FrmMain.pbDepartmentNo && !FrmMain.pbIsSupervisor)
+            if (this.isAdding && FrmMain.pbDepartmentNo && !FrmMain.pbIsSupervisor)
             {
                 this.abqh[num][bv.axad(20400)] = FrmMain.pszDepartmentNo;
             }
@@ -804,7 +804,7 @@ namespace LorveNia
 
             // New records are inserted through CopyHeader, with abic and abji joined to the transaction.
             // Existing records are updated through UpdateHeader.
-            if (this.abkz)
+            if (this.isAdding)
             {
                 this.abic.Transaction = FrmMain.pTransaction;
                 this.abji.Transaction = FrmMain.pTransaction;
@@ -944,7 +944,7 @@ namespace LorveNia
 
             this.ablh = true;
 
-            this.abkz = false;
+            this.isAdding = false;
 
             if (!this.ablg)
             {
@@ -1010,9 +1010,9 @@ namespace LorveNia
                 ((Control)this.abxl).Enabled = false;
             }
 
-            this.abkz = false;
-            this.abky = false;
-            this.abli = false;
+            this.isAdding = false;
+            this.isEditing = false;
+            this.isChanged = false;
             this.ablf = true;
             this.ablj = false;
             this.ablk = false;

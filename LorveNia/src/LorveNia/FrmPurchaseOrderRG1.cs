@@ -319,7 +319,7 @@ namespace LorveNia
             // The two flags are set only after ShowDetail returns.
             abpv.SelectedIndex = 0;
             ShowDetail();
-            abkz = true;
+            isAdding = true;
             ablr = true;
         }
 
