@@ -311,7 +311,7 @@ namespace LorveNia
             abtv.Table.Columns["f_unit_qty"].DefaultValue = 0;
             abtv.Table.Columns["c_no"].DefaultValue = abne;
             abtv.Table.Columns["c_name"].DefaultValue = abkp[this.BindingContext[abkp].Position]["c_name"].ToString().Trim();
-            abtv.Table.Columns["c_branch"].DefaultValue = acco.Text;
+            abtv.Table.Columns["c_branch"].DefaultValue = txtOrderNo.Text;
 
             // Single quotes are doubled so the item number is a valid string literal in the filter
             // expression.
@@ -700,9 +700,9 @@ namespace LorveNia
                 FrmMain.ConnectionStd.Open();
             }
 
-            // The focused field decides which list is read. It is acco when acco has focus, and
+            // The focused field decides which list is read. It is txtOrderNo when txtOrderNo has focus, and
             // abty otherwise.
-            if (acco.Focused)
+            if (txtOrderNo.Focused)
             {
                 abkk = abjg.ExecuteReader();
             }
@@ -738,13 +738,13 @@ namespace LorveNia
                 // below uses the chosen value as is.
                 if (!string.IsNullOrEmpty(frmLastNumber.szNumber))
                 {
-                    if (acco.Focused)
+                    if (txtOrderNo.Focused)
                     {
-                        // acco is replaced only when isAdding is set.
+                        // txtOrderNo is replaced only when isAdding is set.
                         if (isAdding)
                         {
-                            acco.ResetText();
-                            acco.Text = abkx.AddNumber(frmLastNumber.szNumber);
+                            txtOrderNo.ResetText();
+                            txtOrderNo.Text = abkx.AddNumber(frmLastNumber.szNumber);
                         }
                     }
 
@@ -776,9 +776,9 @@ namespace LorveNia
 
             System.Collections.ArrayList numbers = new System.Collections.ArrayList();
 
-            if (acco.Focused)
+            if (txtOrderNo.Focused)
             {
-                // With acco focused, gaps are looked up in the "PO" series. Otherwise they come
+                // With txtOrderNo focused, gaps are looked up in the "PO" series. Otherwise they come
                 // from GetMissingNumberPOR.
                 abkx.GetMissingNumberPO(numbers, "PO");
             }
@@ -798,12 +798,12 @@ namespace LorveNia
 
                 if (!string.IsNullOrEmpty(frmLastNumber.szNumber))
                 {
-                    if (acco.Focused)
+                    if (txtOrderNo.Focused)
                     {
                         if (isAdding)
                         {
-                            acco.ResetText();
-                            acco.Text = frmLastNumber.szNumber;
+                            txtOrderNo.ResetText();
+                            txtOrderNo.Text = frmLastNumber.szNumber;
                         }
                     }
 
@@ -846,7 +846,7 @@ namespace LorveNia
             abkx.SetSplitterLocationS(abtq.Top + abtq.Height, splitContainerControl2);
             abkx.SetSplitterLocationS(abxp.Top + abxp.Height, splitContainerControl3);
 
-            acco.Height = abqe.Height;
+            txtOrderNo.Height = abqe.Height;
 
             // Caret to the start with nothing selected, so resizing leaves no highlighted text.
             absv.Select(0, 0);
@@ -883,7 +883,7 @@ namespace LorveNia
 
             // RollbackTransaction clears ablg, so after the first failure every later update or
             // insert in this loop is skipped rather than run outside the rolled-back transaction.
-            acco.Select();
+            txtOrderNo.Select();
         }
 
         protected override void WndProc(ref System.Windows.Forms.Message m)

@@ -19,9 +19,9 @@ namespace LorveNia
             int applyPosition = BindingContext[abqh].Position;
             if (applyPosition != -1)
             {
-                // With acco focused, the whole receipt row of abqh is deleted in the database;
+                // With txtOrderNo focused, the whole receipt row of abqh is deleted in the database;
                 // otherwise only the focused detail line is removed from abkp in memory.
-                if (!acco.Focused)
+                if (!txtOrderNo.Focused)
                 {
                     if (abkp.Count > 0)
                     {
@@ -175,7 +175,7 @@ namespace LorveNia
                     if (ablg)
                     {
                         // Deleting the last receipt clears the detail table; otherwise the details
-                        // are reloaded for acco.Text.
+                        // are reloaded for txtOrderNo.Text.
                         if (abqh.Count == 0)
                         {
                             try
@@ -190,7 +190,7 @@ namespace LorveNia
                         }
                         else
                         {
-                            LoadCurrentOrder(acco.Text);
+                            LoadCurrentOrder(txtOrderNo.Text);
                             FillSupplierAddresses();
                         }
                         isAdding = false;
@@ -201,17 +201,17 @@ namespace LorveNia
                         ablk = false;
                         abll = false;
                         ablh = true;
-                        acco.Select();
+                        txtOrderNo.Select();
                         RefreshToolbar(eRefreshToolbarText);
                     }
                     gridDetail.DataSource = abkp;
                 }
                 ablh = true;
             }
-            // While piFormNo is 2, abxl stays disabled after every delete.
+            // While piFormNo is 2, ledVendor stays disabled after every delete.
             if (piFormNo == 2)
             {
-                abxl.Enabled = false;
+                ledVendor.Enabled = false;
             }
         }
 
@@ -266,7 +266,7 @@ namespace LorveNia
         private void RestoreRecord()
         {
             isChanged = false;
-            acco.Select();
+            txtOrderNo.Select();
             gridDetail.DataSource = null;
             if (abqh.Count > 0)
             {
@@ -295,12 +295,12 @@ namespace LorveNia
                     catch
                     {
                     }
-                    // abxl is moved to prevItem only while isAdding is set, and isAdding is cleared at the
+                    // ledVendor is moved to prevItem only while isAdding is set, and isAdding is cleared at the
                     // same time.
                     if (isAdding == true)
                     {
                         isAdding = false;
-                        abxl.EditValue = prevItem;
+                        ledVendor.EditValue = prevItem;
                     }
                 }
             }
@@ -327,9 +327,9 @@ namespace LorveNia
             }
             else
             {
-                LoadCurrentOrder(acco.Text);
+                LoadCurrentOrder(txtOrderNo.Text);
             }
-            acco.Select();
+            txtOrderNo.Select();
             gridDetail.DataSource = abkp;
             isAdding = false;
             isEditing = false;
@@ -343,7 +343,7 @@ namespace LorveNia
             RefreshToolbar(eRefreshToolbarText);
             if (piFormNo == 2)
             {
-                abxl.Enabled = false;
+                ledVendor.Enabled = false;
             }
         }
 
@@ -351,7 +351,7 @@ namespace LorveNia
         {
             isChanged = false;
             ablj = false;
-            acco.Select();
+            txtOrderNo.Select();
             gridDetail.DataSource = null;
             if (abqh.Count > 0)
             {
@@ -367,7 +367,7 @@ namespace LorveNia
                 {
                 }
             }
-            acco.Select();
+            txtOrderNo.Select();
             gridDetail.DataSource = abkp;
         }
 

@@ -721,11 +721,11 @@ namespace LorveNia
             }
             // The typed text becomes the popup's search text, while the box itself is reset to
             // abnf before the popup opens.
-            string searchText = acco.Text;
-            acco.Text = abnf;
+            string searchText = txtOrderNo.Text;
+            txtOrderNo.Text = abnf;
             ConfirmPendingChanges();
             abkv.ek.Text = "";
-            FrmMain.PopupDataGridShow(abkv.eg, abkw, acco, searchText, "cust_code", "cust_name_1");
+            FrmMain.PopupDataGridShow(abkv.eg, abkw, txtOrderNo, searchText, "cust_code", "cust_name_1");
         }
 
         void OnCustomerPopupKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -742,13 +742,13 @@ namespace LorveNia
                     break;
                 case 115:
                     abkw.Close();
-                    acco.Focus();
+                    txtOrderNo.Focus();
                     break;
                 case 116:
                     break;
                 case 117:
                     abkw.Close();
-                    acco.Focus();
+                    txtOrderNo.Focus();
                     break;
                 default:
                     return;
@@ -775,7 +775,7 @@ namespace LorveNia
                 }
             }
             abkw.Close();
-            acco.Focus();
+            txtOrderNo.Focus();
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
         }
 

@@ -257,7 +257,7 @@ namespace LorveNia
         private DevExpress.XtraGrid.Columns.GridColumn abww = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn abxa = new DevExpress.XtraGrid.Columns.GridColumn();
         private DevExpress.XtraGrid.Columns.GridColumn abxc = new DevExpress.XtraGrid.Columns.GridColumn();
-        private DevExpress.XtraEditors.LookUpEdit abxl = new DevExpress.XtraEditors.LookUpEdit();
+        private DevExpress.XtraEditors.LookUpEdit ledVendor = new DevExpress.XtraEditors.LookUpEdit();
         private System.Windows.Forms.ComboBox abxn = new System.Windows.Forms.ComboBox();
         private System.Windows.Forms.DateTimePicker abxo = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.TextBox abxp = new System.Windows.Forms.TextBox();
@@ -294,9 +294,9 @@ namespace LorveNia
         private DevExpress.XtraGrid.Views.Grid.GridView acbo = new DevExpress.XtraGrid.Views.Grid.GridView();
         private DevExpress.XtraGrid.GridControl acci = new DevExpress.XtraGrid.GridControl();
         private System.Data.DataView accj = new System.Data.DataView();
-        private System.Windows.Forms.TextBox acck = new System.Windows.Forms.TextBox();
+        private System.Windows.Forms.TextBox txtItemCode = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.TextBox accm = new System.Windows.Forms.TextBox();
-        private LorveNia.ButtonEdit acco = new LorveNia.ButtonEdit();
+        private LorveNia.ButtonEdit txtOrderNo = new LorveNia.ButtonEdit();
         private System.Windows.Forms.DateTimePicker accp = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.DateTimePicker accq = new System.Windows.Forms.DateTimePicker();
         private System.Windows.Forms.TextBox accr = new System.Windows.Forms.TextBox();

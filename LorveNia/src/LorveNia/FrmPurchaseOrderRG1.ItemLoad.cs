@@ -103,7 +103,7 @@ namespace LorveNia
 
         private void aclr(System.Object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            abxl.Enabled = true;
+            ledVendor.Enabled = true;
         }
 
         private void DiscountRate_Enter(System.Object sender, System.EventArgs e)
@@ -146,7 +146,7 @@ namespace LorveNia
                 using (FrmRecurring frmRecurring = new FrmRecurring())
                 {
                     frmRecurring.LoadData("app");
-                    frmRecurring.AddRecord(acco.Text, abxl.Text, "app");
+                    frmRecurring.AddRecord(txtOrderNo.Text, ledVendor.Text, "app");
 
                     frmRecurring.bSave = true;
                     frmRecurring.ShowDialog(this);
@@ -324,7 +324,7 @@ namespace LorveNia
         private void AssignSelectedItem()
         {
             //Item Code
-            abxl.Focus();
+            ledVendor.Focus();
             int maxRow = this.BindingContext[abta].Position;
             int i = this.BindingContext[abkp].Position;
             // An item is assigned only when both an item and an order line are current.
@@ -569,8 +569,8 @@ namespace LorveNia
 
         private void FrmPurchaseOrderRG1_LostFocus(System.Object sender, System.EventArgs e)
         {
-            // This runs only while abxl is enabled.
-            if (abxl.Enabled == true)
+            // This runs only while ledVendor is enabled.
+            if (ledVendor.Enabled == true)
             {
                 abkx.RefreshAutoSize(this, "Vendor");
                 FrmMain.pbIsCreditor = true;

@@ -43,7 +43,7 @@ namespace LorveNia
                 abxp.Text = "";
                 // Find returns -1 when the order's supplier is not in the list, and then no
                 // address is shown.
-                int supplierIndex = abqi.Find(abxl.EditValue);
+                int supplierIndex = abqi.Find(ledVendor.EditValue);
                 if (supplierIndex != -1)
                 {
                     this.BindingContext[abqi].Position = supplierIndex;
@@ -482,7 +482,7 @@ namespace LorveNia
                 // mode never edits the order.
                 if (((isAdding == true)
                             || ((isEditing == true)
-                            & abxl.EditorContainsFocus)))
+                            & ledVendor.EditorContainsFocus)))
                 {
                     abkq = ((System.Data.DataRowView)(this.BindingContext[abqh].Current));
                     abkq[Crypto.axad(18157)] = abqi[i][Crypto.axad(18157)];
@@ -791,8 +791,8 @@ namespace LorveNia
                     abkq[Crypto.axad(18387)] = detailReader[Crypto.axad(18387)];
                     abkq[Crypto.axad(53722)] = detailReader[Crypto.axad(53722)];
                     abkq[Crypto.axad(53514)] = detailReader[Crypto.axad(53514)];
-                    // Lines take the order number shown in acco, not the one they were read under.
-                    abkq[Crypto.axad(40268)] = acco.Text;
+                    // Lines take the order number shown in txtOrderNo, not the one they were read under.
+                    abkq[Crypto.axad(40268)] = txtOrderNo.Text;
                     abkq[Crypto.axad(18322)] = quantity;
                     abkq[Crypto.axad(16512)] = detailReader[Crypto.axad(16512)];
                     abkq[Crypto.axad(16555)] = detailReader[Crypto.axad(16555)];
@@ -869,7 +869,7 @@ namespace LorveNia
                     abkq[Crypto.axad(18387)] = detailReader[Crypto.axad(18387)];
                     abkq[Crypto.axad(53722)] = detailReader[Crypto.axad(53722)];
                     abkq[Crypto.axad(53514)] = detailReader[Crypto.axad(53514)];
-                    abkq[Crypto.axad(40268)] = acco.Text;
+                    abkq[Crypto.axad(40268)] = txtOrderNo.Text;
                     abkq[Crypto.axad(18322)] = detailReader[Crypto.axad(18322)];
                     abkq[Crypto.axad(16512)] = detailReader[Crypto.axad(16512)];
                     abkq[Crypto.axad(16555)] = detailReader[Crypto.axad(16555)];
@@ -932,7 +932,7 @@ namespace LorveNia
         {
             if ((ablh == true))
             {
-                LoadCurrentOrder(acco.Text);
+                LoadCurrentOrder(txtOrderNo.Text);
             }
 
         }

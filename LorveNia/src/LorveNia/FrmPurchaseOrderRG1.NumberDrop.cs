@@ -11,10 +11,10 @@ namespace LorveNia {
 	public partial class FrmPurchaseOrderRG1 : MDIForm {
 		private void AssignNewNumber()
 		{
-			string sInvoNo = acco.Text.Trim();
+			string sInvoNo = txtOrderNo.Text.Trim();
 			if (string.IsNullOrEmpty(sInvoNo)) {
 				abkx.SendMessageBox(LorveNiaEnum.ErrorMessage.DataIsNotCorrect);
-				acco.Select();
+				txtOrderNo.Select();
 				return;
 			}
 			// Numbers are cut to 15 characters, and abnu keeps the cut form so the suggestion at
@@ -46,7 +46,7 @@ namespace LorveNia {
 				} else {
 					abkx.SaveLastNumberLo (4, sInvoNo);
 				}
-				abxl.Focus();
+				ledVendor.Focus();
 				// ablr is cleared below, so this choice is made only once.
 				if (this.ablr) {
 					this.FillSupplierAddresses();
@@ -59,19 +59,19 @@ namespace LorveNia {
 				return;
 			}
 			abkx.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
-			acco.Select();
+			txtOrderNo.Select();
 			// On a clash the next number is offered and abnb is cleared so a later try can reserve
 			// it.
 			abnu = abkx.AddNumber(abnu);
-			acco.Text = abnu;
+			txtOrderNo.Text = abnu;
 			abnb = string.Empty;
 		}
 		private bool TryAssignNumber()
 		{
-			string sInvoNo = acco.Text.Trim();
+			string sInvoNo = txtOrderNo.Text.Trim();
 			if (abkx.CheckExisting(2, sInvoNo)) {
 				abkx.SendMessageBox(LorveNiaEnum.ErrorMessage.Existing_Code);
-				acco.Select();
+				txtOrderNo.Select();
 				abnb = string.Empty;
 				return false;
 			}
@@ -106,8 +106,8 @@ namespace LorveNia {
 			}
 			// The row is looked up from the typed text before the box is reset to the accepted
 			// number abnf.
-			int iRwPs = FrmMain.GetRecordPosition(abqh, bv.axad(40268), acco.Text);
-			acco.Text = abnf;
+			int iRwPs = FrmMain.GetRecordPosition(abqh, bv.axad(40268), txtOrderNo.Text);
+			txtOrderNo.Text = abnf;
 			if (iRwPs != this.BindingContext[abqh].Position) {
 				if (iRwPs != -1) {
 					ConfirmPendingChanges ();
@@ -208,10 +208,10 @@ namespace LorveNia {
 		}
 		private void AddTypedItem(object sender, System.EventArgs e)
 		{
-			if (string.IsNullOrEmpty(acck.Text)) {
+			if (string.IsNullOrEmpty(txtItemCode.Text)) {
 				return;
 			}
-			this.AddItemByCode(acck.Text);
+			this.AddItemByCode(txtItemCode.Text);
 			if (!this.isAdding && !this.isEditing) {
 				this.RefreshBoundManager();
 				this.isChanged = true;
@@ -240,16 +240,16 @@ namespace LorveNia {
 					FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
 					MessageBoxDefaultButton.Button1
 					);
-				acck.Text = "";
-				acck.Focus();
+				txtItemCode.Text = "";
+				txtItemCode.Focus();
 				return;
 			}
 			if (!this.acpd(sItemID)) {
 				this.FillLineFromItem(sItemID);
 				this.CalculateTotals();
 			}
-			acck.Text = "";
-			acck.Focus();
+			txtItemCode.Text = "";
+			txtItemCode.Focus();
 		}
 		private bool acpd(string ItemID)
 		{
@@ -361,7 +361,7 @@ namespace LorveNia {
 		{
 			using (FrmChangeNumber frmChange = new FrmChangeNumber()) {
 				frmChange.Text = acej.Text;
-				frmChange.fph.Text = acco.Text;
+				frmChange.fph.Text = txtOrderNo.Text;
 				System.Windows.Forms.DialogResult result = frmChange.ShowDialog(this);
 				if (result == DialogResult.OK) {
 					string sBillNo = frmChange.fph.Text;
@@ -373,10 +373,10 @@ namespace LorveNia {
 					} else {
 						// The header and every detail row take the new number before the database
 						// is changed.
-						string sOldNo = acco.Text;
+						string sOldNo = txtOrderNo.Text;
 						if (this.BindingContext[abqh].Position != -1) {
 							abqh[this.BindingContext[abqh].Position][bv.axad(40268)] = sBillNo;
-							acco.Text = sBillNo;
+							txtOrderNo.Text = sBillNo;
 							abnf = sBillNo;
 							for (int i = 0; i < abkp.Count; i++) {
 								abkp[i][bv.axad(40268)] = sBillNo;
@@ -385,7 +385,7 @@ namespace LorveNia {
 						}
 						RenumberDocument(sOldNo, sBillNo);
 					}
-					acco.Select();
+					txtOrderNo.Select();
 				}
 			}
 		}

@@ -436,7 +436,7 @@ namespace LorveNia
             // order, price and date.
             absq.Table.Columns["Item_ID"].DefaultValue = abne;
             absq.Table.Columns["Location_ID"].DefaultValue = abnc;
-            absq.Table.Columns["PO_No"].DefaultValue = acco.Text;
+            absq.Table.Columns["PO_No"].DefaultValue = txtOrderNo.Text;
             absq.Table.Columns["Purchase_Price"].DefaultValue = abmv;
             absq.Table.Columns["Check_Cancel_Date"].DefaultValue = abrz.Value.Date;
 
@@ -745,7 +745,7 @@ namespace LorveNia
 
             acap.Table.Columns["Item_ID"].DefaultValue = abne;
             acap.Table.Columns["Location_ID"].DefaultValue = abnc;
-            acap.Table.Columns["PO_No"].DefaultValue = acco.Text;
+            acap.Table.Columns["PO_No"].DefaultValue = txtOrderNo.Text;
 
             acap.Table.Columns["Purchase_Price"].DefaultValue = abmv;
 

@@ -37,8 +37,8 @@ namespace LorveNia
                 | FrmMain.pToolBar == LorveNiaEnum.TableMovementText.RecordSave)
             {
                 this.abpv.SelectedIndex = 0;
-                this.acco.Text = this.abnf;
-                this.acco.Select();
+                this.txtOrderNo.Text = this.abnf;
+                this.txtOrderNo.Select();
             }
 
             switch (FrmMain.pToolBar)
@@ -98,7 +98,7 @@ namespace LorveNia
                     RestoreRecord();
                     break;
                 case LorveNiaEnum.TableMovementText.RecordSave:
-                    if (!string.IsNullOrEmpty(this.acco.Text))
+                    if (!string.IsNullOrEmpty(this.txtOrderNo.Text))
                     {
                         this.isChanged = false;
                         if (this.abpv.SelectedIndex != 0)
@@ -136,7 +136,7 @@ namespace LorveNia
 
                         // With the number box focused, the prompt asks about the whole set of
                         // transactions rather than one record.
-                        if (this.acco.Focused)
+                        if (this.txtOrderNo.Focused)
                         {
                             this.aboa = this.abkx.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_delete_set_transactions);
                         }
@@ -173,7 +173,7 @@ namespace LorveNia
                     break;
 
                 case LorveNiaEnum.TableMovementText.RecurringSave:
-                    if (!string.IsNullOrEmpty(this.acco.Text))
+                    if (!string.IsNullOrEmpty(this.txtOrderNo.Text))
                     {
                         SaveRecurring();
                     }
@@ -181,7 +181,7 @@ namespace LorveNia
                 case LorveNiaEnum.TableMovementText.RecurringUse:
                     // Recurring entries are applied only while isAdding is set. AddNewRecord sets it
                     // and SaveData clears it.
-                    if (!string.IsNullOrEmpty(this.acco.Text) && this.isAdding)
+                    if (!string.IsNullOrEmpty(this.txtOrderNo.Text) && this.isAdding)
                     {
                         OpenHeldOrder();
                     }
@@ -241,7 +241,7 @@ namespace LorveNia
                 case LorveNiaEnum.TableMovementText.Attach:
                     using (FrmWorkSheet frm = new FrmWorkSheet())
                     {
-                        frm.LoadData(this.acco.Text, bv.axad(96524), false);
+                        frm.LoadData(this.txtOrderNo.Text, bv.axad(96524), false);
                         frm.ShowDialog(this);
                     }
                     break;
@@ -336,7 +336,7 @@ namespace LorveNia
 
             this.isAdding = true;
 
-            this.acco.Select();
+            this.txtOrderNo.Select();
 
             // abmy 1.0 is the default. SaveData calls RecalculateReceiptTotals only when abmy differs from 1.0, and it
             // refuses a filled 16761 field while abmy is 1.0.
@@ -361,13 +361,13 @@ namespace LorveNia
                 this.abnu = this.abkx.GetNewNumberLo(4);
             }
 
-            this.acco.ResetText();
+            this.txtOrderNo.ResetText();
 
-            this.acco.Text = this.abnu;
+            this.txtOrderNo.Text = this.abnu;
 
-            this.acco.Select();
+            this.txtOrderNo.Select();
 
-            ((Control)this.abxl).Enabled = true;
+            ((Control)this.ledVendor).Enabled = true;
 
             this.absy.Items.Clear();
 
@@ -432,7 +432,7 @@ namespace LorveNia
             // ablh stays false from here until the connection is closed or the save stops early.
             this.ablh = false;
             // isAdding is cleared before the follow-up for new records, so its value is kept here for
-            // CancelEditing and for disabling abxl.
+            // CancelEditing and for disabling ledVendor.
             bool flag = this.isAdding;
             this.abnw = this.abqe.Text;
             this.ablg = true;
@@ -507,16 +507,16 @@ namespace LorveNia
                 return;
             }
 
-            // & evaluates both sides. abxl needs a selection only for a new record.
-            if (this.abxl.ItemIndex == -1 & this.isAdding)
+            // & evaluates both sides. ledVendor needs a selection only for a new record.
+            if (this.ledVendor.ItemIndex == -1 & this.isAdding)
             {
                 message = FrmMain.GetWord(bv.axad(63607));
 
-                this.abhn.SetError((Control)this.abxl, message);
+                this.abhn.SetError((Control)this.ledVendor, message);
 
                 MessageBox.Show(message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 
-                ((Control)this.abxl).Focus();
+                ((Control)this.ledVendor).Focus();
                 this.ablh = true;
                 return;
             }
@@ -580,7 +580,7 @@ namespace LorveNia
                 {
                     // For piFormNo 1, an abqe that duplicates against either the order number or abnd
                     // stops the save.
-                    if (this.abkx.CheckDupTax(this.abqe.Text, this.acco.Text) | this.abkx.CheckDupTaxCus(this.abqe.Text, this.abnd))
+                    if (this.abkx.CheckDupTax(this.abqe.Text, this.txtOrderNo.Text) | this.abkx.CheckDupTaxCus(this.abqe.Text, this.abnd))
                     {
                         message = FrmMain.GetWord(bv.axad(63512));
 
@@ -1003,11 +1003,11 @@ namespace LorveNia
                 FormatAmounts();
             }
 
-            // abxl is enabled for new records and disabled after their first save, so it can be
+            // ledVendor is enabled for new records and disabled after their first save, so it can be
             // set only while creating an order.
             if (flag)
             {
-                ((Control)this.abxl).Enabled = false;
+                ((Control)this.ledVendor).Enabled = false;
             }
 
             this.isAdding = false;
@@ -1023,7 +1023,7 @@ namespace LorveNia
             // number box.
             SendKeys.Flush();
 
-            this.acco.Select();
+            this.txtOrderNo.Select();
         }
     }
 }

@@ -325,7 +325,7 @@ namespace LorveNia
 
         /// <summary>
         /// Escape acts only while the first tab is selected. acfb is true just for the duration of
-        /// acco.Select, so handlers that run during that call can tell the focus move came from
+        /// txtOrderNo.Select, so handlers that run during that call can tell the focus move came from
         /// Escape. The key is still passed to the base class, so it is not consumed here.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
@@ -335,7 +335,7 @@ namespace LorveNia
                 if (abpv.SelectedIndex == 0)
                 {
                     acfb = true;
-                    acco.Select();
+                    txtOrderNo.Select();
                     acfb = false;
                 }
             }
