@@ -24,7 +24,7 @@ namespace LorveNia
 
             // An unparsable value leaves num at 0, and 0 is written to the row. aexi is reset on
             // every call, so each write needs aexi set again.
-            if ((aexf || aexe) && aexi)
+            if ((isAdding || isEditing) && aexi)
             {
                 int newRow = BindingContext[aewx].Position;
 
@@ -94,7 +94,7 @@ namespace LorveNia
         {
             // The typed text becomes the popup filter. The box is put back to aeyq before AskSaveChanges
             // runs.
-            if (!aexf)
+            if (!isAdding)
             {
                 string filter = txtOrderNo.Text;
                 txtOrderNo.Text = aeyq;
@@ -169,10 +169,10 @@ namespace LorveNia
 
         private void Number_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (aexf)
+            if (isAdding)
             {
                 char keyChar = e.KeyChar;
-                // Once aeyu holds a number, every key but Enter is refused while aexf is set.
+                // Once aeyu holds a number, every key but Enter is refused while isAdding is set.
                 if (keyChar != '\r' && !string.IsNullOrEmpty(aeyu))
                 {
                     aexd.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_change);
@@ -295,11 +295,11 @@ namespace LorveNia
 
         private void Number_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (aexf && !aexj)
+            if (isAdding && !aexj)
             {
                 AssignNewNumber();
             }
-            else if (!aexf && !aexh)
+            else if (!isAdding && !aexh)
             {
                 int recordPosition = FrmMain.GetRecordPosition(afal, bv.axad(40268), txtOrderNo.Text);
                 txtOrderNo.Text = aeyq;
@@ -338,14 +338,14 @@ namespace LorveNia
 
             if (aexm && afal.Count != 0 && afhs.Count != 0)
             {
-                if (!aexf && !aexe)
+                if (!isAdding && !isEditing)
                 {
                     ProductOrderAdd();
                 }
 
-                // aexn stays false while the vendor fields are copied and becomes true only after
+                // isChanged stays false while the vendor fields are copied and becomes true only after
                 // EndEdit.
-                aexn = false;
+                isChanged = false;
                 aewy = (DataRowView)BindingContext[afal].Current;
                 aewy[bv.axad(20372)] = selectedDataRow[bv.axad(64258)];
                 aewy[bv.axad(20449)] = selectedDataRow[bv.axad(64318)];
@@ -355,7 +355,7 @@ namespace LorveNia
                 aewy[bv.axad(20277)] = selectedDataRow[bv.axad(64464)];
                 aewy[bv.axad(20225)] = selectedDataRow[bv.axad(64452)];
                 aewy.EndEdit();
-                aexn = true;
+                isChanged = true;
             }
         }
 
@@ -463,7 +463,7 @@ namespace LorveNia
                 }
             }
 
-            if (!aexf && !aexe)
+            if (!isAdding && !isEditing)
             {
                 ProductOrderAdd();
             }
@@ -530,7 +530,7 @@ namespace LorveNia
 
             FrmMain.GridViewInsertItem(gridView, hitInfo, table, text);
 
-            if (!aexf && !aexe)
+            if (!isAdding && !isEditing)
             {
                 ProductOrderAdd();
             }
@@ -585,7 +585,7 @@ namespace LorveNia
 
                 if (num > position)
                 {
-                    if (!aexf && !aexe)
+                    if (!isAdding && !isEditing)
                     {
                         ProductOrderAdd();
                     }
@@ -624,12 +624,12 @@ namespace LorveNia
                 }
                 else if (BindingContext[afal].Position != -1)
                 {
-                    if (!aexf && !aexe)
+                    if (!isAdding && !isEditing)
                     {
                         ProductOrderAdd();
                     }
 
-                    aexn = true;
+                    isChanged = true;
                     afal[BindingContext[afal].Position][bv.axad(40268)] = text2;
                     txtOrderNo.Text = text2;
                     aeyq = text2;

@@ -23,7 +23,7 @@ namespace LorveNia
 			// changes made while loading from counting as edits or triggering recalculation.
 			aexo = false;
 			aexq = false;
-			aexn = false;
+			isChanged = false;
 			// afcj stays disabled until loading finishes.
 			afcj.Enabled = false;
 			int pos = 0;
@@ -118,12 +118,12 @@ namespace LorveNia
 
 		private void FillSupplierDetails()
 		{
-			// & binds tighter than |, so this reads (!aexj & aexf) | afal.Count == 0.
-			if (!aexj & aexf | afal.Count == 0)
+			// & binds tighter than |, so this reads (!aexj & isAdding) | afal.Count == 0.
+			if (!aexj & isAdding | afal.Count == 0)
 				return;
-			// aexn is restored at the end, so filling supplier details never changes it.
-			bool previous = aexn;
-			aexn = false;
+			// isChanged is restored at the end, so filling supplier details never changes it.
+			bool previous = isChanged;
+			isChanged = false;
 			int pos = BindingContext[afam].Position;
 			afcq.Items.Clear();
 			if (pos != -1 & afal.Count > 0) {
@@ -158,12 +158,12 @@ namespace LorveNia
 				} catch {
 				}
 				aeyr = afam[pos][bv.axad(18157)].ToString();
-				if (aexf) {
+				if (isAdding) {
 					afcf.Value = FrmMain.pdDate.AddDays((double)FrmMain.piExpiryDays);
 				}
 				// The header row is overwritten only for a new document, or while the supplier
-				// editor has focus in aexe mode.
-				if (aexf | (aexe && afgr.EditorContainsFocus)) {
+				// editor has focus in isEditing mode.
+				if (isAdding | (isEditing && afgr.EditorContainsFocus)) {
 					aewy = (DataRowView)BindingContext[afal].Current;
 					aewy[bv.axad(18157)] = afam[pos][bv.axad(18157)];
 					aewy[bv.axad(20148)] = afam[pos][bv.axad(20148)];
@@ -201,12 +201,12 @@ namespace LorveNia
 					CalculateTotals();
 				}
 			}
-			aexn = previous;
+			isChanged = previous;
 		}
 
 		private void LoadSupplierDefaults()
 		{
-			aexn = false;
+			isChanged = false;
 			string docKey = "";
 			double qty = 0;
 			double price = 0;
@@ -319,8 +319,8 @@ namespace LorveNia
 			FrmMain.ConnectionDb.Close();
 			FrmMain.ConnectionStd.Close();
 			CalculateTotals();
-			// aexn is set after defaults are copied, whereas LoadDocument clears it.
-			aexn = true;
+			// isChanged is set after defaults are copied, whereas LoadDocument clears it.
+			isChanged = true;
 		}
 
 		private void DocNo_Changed(object sender, System.EventArgs e)
@@ -332,7 +332,7 @@ namespace LorveNia
 
 		private void Amount_Leave(object sender, System.EventArgs e)
 		{
-			if (this.aexf | this.aexe) {
+			if (this.isAdding | this.isEditing) {
 				System.Windows.Forms.TextBox box = (System.Windows.Forms.TextBox)sender;
 				decimal value = decimal.Parse(box.Text);
 				box.Text = value.ToString(bv.axad(18363));
@@ -343,7 +343,7 @@ namespace LorveNia
 		{
 			// aexr is set only by a keystroke other than Enter, so the rate is parsed only after
 			// typing.
-			if ((this.aexf | this.aexe) & this.aexr) {
+			if ((this.isAdding | this.isEditing) & this.aexr) {
 				this.aexr = false;
 				System.Windows.Forms.TextBox box = (System.Windows.Forms.TextBox)sender;
 				this.aeyo = double.Parse(box.Text);
@@ -352,11 +352,11 @@ namespace LorveNia
 
 		private void Rate_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (!this.aexf & !this.aexe) {
+			if (!this.isAdding & !this.isEditing) {
 				// Enter (13) and Escape (27) do not count as edits.
 				if (!(e.KeyChar == 13 | e.KeyChar == 27)) {
 					this.ProductOrderAdd();
-					this.aexn = true;
+					this.isChanged = true;
 				}
 			}
 			if (e.KeyChar != 13) {
@@ -367,29 +367,29 @@ namespace LorveNia
 		private void Field_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			this.aexu = true;
-			if (!this.aexf & !this.aexe) {
+			if (!this.isAdding & !this.isEditing) {
 				if (!(e.KeyChar == 13 | e.KeyChar == 27)) {
 					this.ProductOrderAdd();
-					this.aexn = true;
+					this.isChanged = true;
 				}
 			}
 		}
 
 		private void Text_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (!this.aexf & !this.aexe) {
+			if (!this.isAdding & !this.isEditing) {
 				if (!(e.KeyChar == 13 | e.KeyChar == 27)) {
 					this.ProductOrderAdd();
-					this.aexn = true;
+					this.isChanged = true;
 				}
 			}
 		}
 
 		private void Field_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (!this.aexf & !this.aexe & e.KeyCode == Keys.Delete) {
+			if (!this.isAdding & !this.isEditing & e.KeyCode == Keys.Delete) {
 				this.ProductOrderAdd();
-				this.aexn = true;
+				this.isChanged = true;
 				return;
 			}
 			// Down and Return move focus forward and Up moves it back.
@@ -404,18 +404,18 @@ namespace LorveNia
 
 		private void Field_DeleteKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (!this.aexf & !this.aexe & e.KeyCode == Keys.Delete) {
+			if (!this.isAdding & !this.isEditing & e.KeyCode == Keys.Delete) {
 				this.ProductOrderAdd();
-				this.aexn = true;
+				this.isChanged = true;
 			}
 		}
 
 		private void Combo_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (!this.aexf & !this.aexe) {
+			if (!this.isAdding & !this.isEditing) {
 				if (!(e.KeyChar == 13 | e.KeyChar == 27)) {
 					this.ProductOrderAdd();
-					this.aexn = true;
+					this.isChanged = true;
 				}
 			}
 		}
@@ -449,9 +449,9 @@ namespace LorveNia
 		{
 			// Only changes after a key or mouse action in this grid count, because aexp is set
 			// only there.
-			if (!this.aexf & !this.aexe & this.aexp) {
+			if (!this.isAdding & !this.isEditing & this.aexp) {
 				this.ProductOrderAdd();
-				this.aexn = true;
+				this.isChanged = true;
 			}
 		}
 
@@ -468,9 +468,9 @@ namespace LorveNia
 					break;
 				default:
 					if (e.KeyCode == Keys.Down | e.KeyCode == Keys.Up) {
-						if (!this.aexf & !this.aexe) {
+						if (!this.isAdding & !this.isEditing) {
 							this.ProductOrderAdd();
-							this.aexn = true;
+							this.isChanged = true;
 						}
 					}
 					break;
@@ -483,7 +483,7 @@ namespace LorveNia
 			// Checking focus ignores EditValue changes made by binding or code, so defaults are
 			// reloaded only on a user choice.
 			if (this.afgr.EditorContainsFocus) {
-				if (!this.aexf & !this.aexe) {
+				if (!this.isAdding & !this.isEditing) {
 					this.ProductOrderAdd();
 				}
 			}
@@ -528,11 +528,11 @@ namespace LorveNia
 		{
 			// Programmatic Checked changes are ignored, because aexq is set only by a key or mouse
 			// action on the box.
-			if (!this.aexf & !this.aexe & this.aexq) {
+			if (!this.isAdding & !this.isEditing & this.aexq) {
 				this.ProductOrderAdd();
 			}
 			if (this.aexq) {
-				this.aexn = true;
+				this.isChanged = true;
 				this.CalculateTotals();
 			}
 		}
@@ -652,9 +652,9 @@ namespace LorveNia
 							}
 						}
 						this.aeyj += discount;
-						// Line values are written back only in aexf or aexe mode. The discount is
+						// Line values are written back only in isAdding or isEditing mode. The discount is
 						// overwritten only when it was derived from a rate.
-						if (this.aexf || this.aexe) {
+						if (this.isAdding || this.isEditing) {
 							if (discountRate != 0) {
 								this.aewx[i][bv.axad(16555)] = discount;
 							}
@@ -680,7 +680,7 @@ namespace LorveNia
 							}
 						}
 						this.aeyl += vat;
-						if (this.aexf || this.aexe) {
+						if (this.isAdding || this.isEditing) {
 							if (discountRate != 0) {
 								this.aewx[i][bv.axad(16555)] = discount;
 							}

@@ -103,10 +103,10 @@ namespace LorveNia
 				gvDetail2.Focus();
 				gvDetail2.FocusedColumn = affy;
 			}
-			if (!aexf && !aexe)
+			if (!isAdding && !isEditing)
 			{
 				ProductOrderAdd();
-				aexn = true;
+				isChanged = true;
 			}
 		}
 
@@ -156,19 +156,19 @@ namespace LorveNia
 
 		private void MarkEdited(object sender, EventArgs e)
 		{
-			if (!aexf && !aexe)
+			if (!isAdding && !isEditing)
 			{
 				ProductOrderAdd();
-				aexn = true;
+				isChanged = true;
 			}
 		}
 
 		private void MarkCellEdited(object sender, EventArgs e)
 		{
-			if (!aexf && !aexe)
+			if (!isAdding && !isEditing)
 			{
 				ProductOrderAdd();
-				aexn = true;
+				isChanged = true;
 			}
 			this.aexi = true;
 		}
@@ -350,7 +350,7 @@ namespace LorveNia
 		/// </summary>
 		private void ItemLookup_EditValueChanged(object sender, EventArgs e)
 		{
-			if (aexy && !aexf && !aexe)
+			if (aexy && !isAdding && !isEditing)
 			{
 				ProductOrderAdd();
 			}
@@ -407,7 +407,7 @@ namespace LorveNia
 				gvDetail.UpdateCurrentRow();
 				this.RefItem(text);
 				SendKeys.Send(bv.axad(64415));
-				if (!aexf && !aexe)
+				if (!isAdding && !isEditing)
 				{
 					this.ProductOrderAdd();
 				}
@@ -490,9 +490,9 @@ namespace LorveNia
 			double num2 = 0.0;
 			double num3 = 0.0;
 			double num4 = 0.0;
-			// Runs only when aexf or aexe is set and aexi marks a pending edit. aexi is cleared at
+			// Runs only when isAdding or isEditing is set and aexi marks a pending edit. aexi is cleared at
 			// the end, so each edit is recalculated once.
-			if ((!aexf && !aexe) || !aexi)
+			if ((!isAdding && !isEditing) || !aexi)
 			{
 				return;
 			}
@@ -602,7 +602,7 @@ namespace LorveNia
 			double num2 = 0.0;
 			double num3 = 0.0;
 			double num4 = 0.0;
-			if ((!aexf && !aexe) || !aexi)
+			if ((!isAdding && !isEditing) || !aexi)
 			{
 				return;
 			}
@@ -687,7 +687,7 @@ namespace LorveNia
 			bool flag = true;
 			double num = 0.0;
 			double num3 = 0.0;
-			if ((!aexf && !aexe) || !aexi)
+			if ((!isAdding && !isEditing) || !aexi)
 			{
 				return;
 			}
@@ -782,7 +782,7 @@ namespace LorveNia
 		{
 			bool flag = true;
 			double num = 0.0;
-			if (!aexf && !aexe)
+			if (!isAdding && !isEditing)
 			{
 				return;
 			}

@@ -21,8 +21,8 @@ namespace LorveNia
         // text ImportFromWorkbook checks and blanks); RefreshWorkbook1 already ran for the totals before the save.
         private void RefreshWorkbook(bool reload) { BuildWorkbook(); }
         private void ShowMessageTransRollback(string message) { errorPO(message); }
-        private void CheckError(string message) { aexl = false; errorPO(message); }
-        private void afoj(string message) { aexl = false; errorPO(message); }
+        private void CheckError(string message) { saveOk = false; errorPO(message); }
+        private void SaveFailed(string message) { saveOk = false; errorPO(message); }
         private void ProductOrderRestore() { CancelMaster(); }
         private void ProductOrderDelete() { DeleteRecord(); }
         /// <summary>The unit popup (popUM) under short names.</summary>
@@ -106,7 +106,7 @@ namespace LorveNia
         // The ledOrderedBy button and key-up handlers open the unit popup.
         private void ShowOrderedByLookUp() { ShowUnitPopup(); }
         private void ComputeOrder() { CalculateTotals(); }
-        private void SetModified(bool modified) { aexn = modified; }
+        private void SetModified(bool modified) { isChanged = modified; }
         private void SetEditMode(bool editing) { SetDetailGridEnabled(editing); }
         private void SetupView() { SaveRestoreLayout(false); }
         private void ClearForm() { ClearTotals(); SetDetailGridEnabled(false); }
@@ -133,7 +133,7 @@ namespace LorveNia
         /// <summary>The current order moved (toolbar or list): its lines are loaded unless one is being added.</summary>
         private void dataView1_PositionChanged(object sender, EventArgs e)
         {
-            if (aexf || isLoading) return;
+            if (isAdding || isLoading) return;
             LoadRecord("");
         }
 
@@ -158,9 +158,9 @@ namespace LorveNia
         /// <summary>The purchase entries of the order panel, saved in the same transaction; a failure there fails the save.</summary>
         private void ProductOrderSaveAs()
         {
-            focusPO = aexl;
+            focusPO = saveOk;
             saveUpdatePO();
-            aexl = focusPO;
+            saveOk = focusPO;
         }
 
         /// <summary>A new order's number is checked and kept before the save.</summary>

@@ -536,9 +536,9 @@ namespace LorveNia
 
 		private void OnCurrencyChanged(object sender, EventArgs e)
 		{
-			// aexn is cleared while the currency is applied. When aexp is false the method returns
-			// with aexn still false.
-			this.aexn = false;
+			// isChanged is cleared while the currency is applied. When aexp is false the method returns
+			// with isChanged still false.
+			this.isChanged = false;
 			// The rate is applied only while the box has focus, so changes made through binding do
 			// not fetch a new rate.
 			if (this.afcl.Focused && this.aexp)
@@ -549,8 +549,8 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.aexn = true;
-			if (!this.aexf && !this.aexe)
+			this.isChanged = true;
+			if (!this.isAdding && !this.isEditing)
 			{
 				this.ProductOrderAdd();
 			}
@@ -558,7 +558,7 @@ namespace LorveNia
 
 		private void OnCurrencyAltChanged(object sender, EventArgs e)
 		{
-			this.aexn = false;
+			this.isChanged = false;
 			if (this.afhm.Focused && this.aexo)
 			{
 				this.ApplyCurrency(this.afhm.SelectedValue.ToString());
@@ -567,8 +567,8 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.aexn = true;
-			if (!this.aexf && !this.aexe)
+			this.isChanged = true;
+			if (!this.isAdding && !this.isEditing)
 			{
 				this.ProductOrderAdd();
 			}
@@ -760,19 +760,19 @@ namespace LorveNia
 			{
 				return;
 			}
-			bool flag = this.aexf;
-			bool flag2 = this.aexe;
+			bool flag = this.isAdding;
+			bool flag2 = this.isEditing;
 			if (!flag & !flag2)
 			{
 				this.ProductOrderAdd();
 			}
-			// aexn is held false while the row is edited, and the edit is committed before the
+			// isChanged is held false while the row is edited, and the edit is committed before the
 			// amount boxes are reformatted.
-			this.aexn = false;
+			this.isChanged = false;
 			this.aewy = (DataRowView)this.BindingContext[this.afal].Current;
 			this.aexd.GetAddress(addressIndex, this.aewy);
 			this.aewy.EndEdit();
-			this.aexn = true;
+			this.isChanged = true;
 			this.FormatAmountBoxes();
 		}
 

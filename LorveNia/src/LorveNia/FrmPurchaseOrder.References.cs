@@ -108,8 +108,8 @@ namespace LorveNia
 
         private void vDisc_Leave(object sender, EventArgs ex)
         {
-            // Runs only when aexf or aexe is set.
-            if (aexf == false && aexe == false) return;
+            // Runs only when isAdding or isEditing is set.
+            if (isAdding == false && isEditing == false) return;
 
             double dAmt = 0;
             try
@@ -311,9 +311,9 @@ namespace LorveNia
             aevo.CommandText = bv.axad(880126) + (sRefNo ?? "").Replace("'", "''") + "'";
 
             System.Data.Common.DbDataReader OReader = aevo.ExecuteReader();
-            // aexn stays false while the header fields are written and turns true only if a header
+            // isChanged stays false while the header fields are written and turns true only if a header
             // row was read.
-            aexn = false;
+            isChanged = false;
             while (OReader.Read())
             {
                 int i = this.BindingContext[afal].Position;
@@ -352,14 +352,14 @@ namespace LorveNia
                 // Keeps the vendor list on the loaded vendor code, which vCode_LeaveOrder reads
                 // from.
                 this.BindingContext[afam].Position = afam.Find(afal[i]["Code"]);
-                aexn = true;
+                isChanged = true;
             }
             OReader.Close();
             FrmMain.ConnectionStd.Close();
 
             // Order matters: vendor notes and due date first, then the lines, then the total from
             // those lines.
-            if (aexn)
+            if (isChanged)
             {
                 vCode_LeaveOrder();
                 RefDataList(sRefNo);
@@ -369,7 +369,7 @@ namespace LorveNia
             {
                 // With no header found, the flag is still left true, as it is after a successful
                 // load.
-                aexn = true;
+                isChanged = true;
             }
         }
 
@@ -377,10 +377,10 @@ namespace LorveNia
         {
             if (afal.Count == 0) return;
 
-            // aexn is cleared while the notes are rebuilt and restored afterwards, whatever its
+            // isChanged is cleared while the notes are rebuilt and restored afterwards, whatever its
             // value was.
-            bool iOldCode = aexn;
-            aexn = false;
+            bool iOldCode = isChanged;
+            isChanged = false;
             int s = this.BindingContext[afam].Position;
 
             // The list is cleared even when no vendor is current, so notes from a previous vendor
@@ -436,9 +436,9 @@ namespace LorveNia
                 }
                 catch { }
 
-                // The due date is set from the credit days only when aexf is set; 30 credit days
+                // The due date is set from the credit days only when isAdding is set; 30 credit days
                 // put it 30 days after FrmMain.pdDate.
-                if (aexf)
+                if (isAdding)
                 {
                     try
                     {
@@ -449,7 +449,7 @@ namespace LorveNia
                 }
             }
 
-            aexn = iOldCode;
+            isChanged = iOldCode;
         }
 
         private void RefDataList(string sRefNo)

@@ -137,14 +137,14 @@ namespace LorveNia
 
         private void CheckControlDate(object sender, EventArgs e)
         {
-            // Refreshes the data only when neither aexf nor aexe is set and aexo is. aexn records
+            // Refreshes the data only when neither isAdding nor isEditing is set and aexo is. isChanged records
             // that the refresh ran.
-            if (!aexf && !aexe && aexo)
+            if (!isAdding && !isEditing && aexo)
             {
                 FillData();
-                aexn = true;
+                isChanged = true;
             }
-            if (aexf || aexe)
+            if (isAdding || isEditing)
             {
                 // TimeSpan.Days truncates toward zero, so an end less than a day before the start
                 // (for example −12 hours) gives 0 and is kept. Only a gap of a full day or more

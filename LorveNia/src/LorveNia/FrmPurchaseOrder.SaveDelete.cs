@@ -41,13 +41,13 @@ namespace LorveNia
                 aevt.Parameters[bv.axad(36886)].Value = aewx[j][bv.axad(36886)];
                 try
                 {
-                    // Each statement runs only while aexl is true. An exception is passed to afoj
+                    // Each statement runs only while saveOk is true. An exception is passed to SaveFailed
                     // and the loop moves on to the next row.
-                    if (aexl)
+                    if (saveOk)
                     { aevt.ExecuteNonQuery(); }
                 }
                 catch (Exception ex)
-                { afoj(ex.Message); }
+                { SaveFailed(ex.Message); }
             }
             string TaxType = "";
             // New rows go second. Changing a field of an Added row leaves it Added, so the
@@ -123,11 +123,11 @@ namespace LorveNia
                 aevs.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (aexl)
+                    if (saveOk)
                     { aevs.ExecuteNonQuery(); }
                 }
                 catch (Exception ex)
-                { afoj(ex.Message); }
+                { SaveFailed(ex.Message); }
             }
 
             // Changed rows go last, keyed by the field keyed 36886. ModifiedCurrent gives their
@@ -177,11 +177,11 @@ namespace LorveNia
                 aevu.Parameters[bv.axad(36886)].Value = aewx[i][bv.axad(36886)];
                 try
                 {
-                    if (aexl)
+                    if (saveOk)
                     { aevu.ExecuteNonQuery(); }
                 }
                 catch (Exception ex)
-                { afoj(ex.Message); }
+                { SaveFailed(ex.Message); }
             }
             // The view goes back to CurrentRows so the grid shows live rows again. Every change of
             // filter above also changes what the bound grid shows.
@@ -194,7 +194,7 @@ namespace LorveNia
         /// </summary>
         private void CancelMaster()
         {
-            aexn = false;
+            isChanged = false;
             txtOrderNo.Select();
             // The lines grid is detached while the master row is rolled back, and reattached
             // further down.
@@ -224,10 +224,10 @@ namespace LorveNia
                         afal[this.BindingContext[afal].Position].Row.RejectChanges();
                     }
                     catch { }
-                    // afgr gets previousId only when aexf was set, and aexf is cleared first.
-                    if (aexf)
+                    // afgr gets previousId only when isAdding was set, and isAdding is cleared first.
+                    if (isAdding)
                     {
-                        aexf = false;
+                        isAdding = false;
                         afgr.EditValue = previousId;
                     }
                 }
@@ -252,9 +252,9 @@ namespace LorveNia
             }
             txtOrderNo.Select();
             gridDetail.DataSource = aewx;
-            aexf = false;
-            aexe = false;
-            aexn = false;
+            isAdding = false;
+            isEditing = false;
+            isChanged = false;
             aexk = true;
             aexo = false;
             aexp = false;
@@ -272,7 +272,7 @@ namespace LorveNia
         /// </summary>
         private void CancelMasterEdit()
         {
-            aexn = false;
+            isChanged = false;
             aexo = false;
             txtOrderNo.Select();
             gridDetail.DataSource = null;
@@ -300,7 +300,7 @@ namespace LorveNia
         {
             if (!txtOrderNo.Focused && aewx.Count > 0)
             {
-                if (!aexf && !aexe)
+                if (!isAdding && !isEditing)
                 {
                     ProductOrderAdd();
                 }
@@ -316,8 +316,8 @@ namespace LorveNia
                     gvDetail.SelectRow(0);
                     gvDetail.CloseEditor();
                 }
-                // aexn marks unsaved changes, which AskSaveChanges checks on close.
-                aexn = true;
+                // isChanged marks unsaved changes, which AskSaveChanges checks on close.
+                isChanged = true;
                 aexk = true;
                 CalculateTotals();
             }
@@ -340,19 +340,19 @@ namespace LorveNia
                     aewi.Transaction = FrmMain.pTransaction;
                     aewh.Transaction = FrmMain.pTransaction;
                     // aewi runs before aewh and uses a different key. aewh, the removal from afal
-                    // and the commit run only while aexl is still true.
+                    // and the commit run only while saveOk is still true.
                     aewi.Parameters[bv.axad(42916)].Value = afal[position].Row[bv.axad(40268)];
                     aewh.Parameters[bv.axad(36886)].Value = afal[position].Row[bv.axad(36886)];
-                    aexl = true;
+                    saveOk = true;
                     try
                     {
                         aewi.ExecuteNonQuery();
                     }
                     catch (Exception ex)
-                    { afoj(ex.Message); }
+                    { SaveFailed(ex.Message); }
                     try
                     {
-                        if (aexl)
+                        if (saveOk)
                         {
                             aewh.ExecuteNonQuery();
                             // The row leaves the bound list only after aewh has run without an
@@ -361,20 +361,20 @@ namespace LorveNia
                         }
                     }
                     catch (Exception ex)
-                    { afoj(ex.Message); }
-                    if (aexl)
+                    { SaveFailed(ex.Message); }
+                    if (saveOk)
                     {
                         try
                         {
                             FrmMain.pTransaction.Commit();
                         }
                         catch (Exception ex)
-                        { afoj(ex.Message); }
+                        { SaveFailed(ex.Message); }
                     }
                     FrmMain.ConnectionStd.Close();
-                    // Screen state is reset only when aexl is still true. The grid is reattached
+                    // Screen state is reset only when saveOk is still true. The grid is reattached
                     // either way.
-                    if (aexl)
+                    if (saveOk)
                     {
                         if (afal.Count == 0)
                         {
@@ -391,9 +391,9 @@ namespace LorveNia
                         {
                             LoadDocument(txtOrderNo.Text);
                         }
-                        aexf = false;
-                        aexe = false;
-                        aexn = false;
+                        isAdding = false;
+                        isEditing = false;
+                        isChanged = false;
                         aexk = true;
                         aexo = false;
                         aexp = false;
@@ -410,11 +410,11 @@ namespace LorveNia
 
         /// <summary>
         /// Removes the current row of dgtPOEntry through its binding. Nothing is written here. The row is
-        /// only marked, and aexn and aexk are set.
+        /// only marked, and isChanged and aexk are set.
         /// </summary>
         private void DeleteGridRow()
         {
-            if (!aexf && !aexe)
+            if (!isAdding && !isEditing)
             {
                 ProductOrderAdd();
             }
@@ -424,19 +424,19 @@ namespace LorveNia
             this.BindingContext[dvPOEntry].RemoveAt(position);
             dgtPOEntry.Focus();
             dgtPOEntry.Select(0);
-            aexn = true;
+            isChanged = true;
             aexk = true;
         }
 
         /// <summary>
-        /// The question is asked only when there are unsaved changes (aexn) and lines exist. If
-        /// neither aexf nor aexe is set, the changes are dropped without asking.
+        /// The question is asked only when there are unsaved changes (isChanged) and lines exist. If
+        /// neither isAdding nor isEditing is set, the changes are dropped without asking.
         /// </summary>
         private void AskSaveChanges()
         {
-            if (aexn && this.BindingContext[aewx].Count != 0)
+            if (isChanged && this.BindingContext[aewx].Count != 0)
             {
-                if (aexf || aexe)
+                if (isAdding || isEditing)
                 {
                     aeyx = aexd.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
                     if (aeyx == DialogResult.No)
@@ -486,9 +486,9 @@ namespace LorveNia
             aexd.SaveGridSize(this.Text + bv.axad(71282), aeyb, aeya);
             SaveRestoreLayout(true);
             AskSaveChanges();
-            aexf = false;
-            aexe = false;
-            aexn = false;
+            isAdding = false;
+            isEditing = false;
+            isChanged = false;
             FrmMain.pbMenu = true;
             FrmMain.pMenuRefresh = LorveNiaEnum.MenuRefresh.FunctionPurchasePO;
             FrmMain.pTbrRefresh = LorveNiaEnum.RefreshToolbarText.DisableAll;
@@ -595,7 +595,7 @@ namespace LorveNia
             string tabName = afab.SelectedTab.Name;
             if (tabName == bv.axad(16692))
             {
-                if (aexf | aexe)
+                if (isAdding | isEditing)
                 {
                     RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                     CalculateTotals();
@@ -607,7 +607,7 @@ namespace LorveNia
             }
             else if (tabName == bv.axad(19491))
             {
-                if (aexe)
+                if (isEditing)
                 {
                     RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                 }

@@ -80,7 +80,7 @@ namespace LorveNia
                 case TableMovementText.RecordSave:
                     if ((string.IsNullOrEmpty(txtOrderNo.Text)))
                         return;
-                    aexn = false;
+                    isChanged = false;
                     if (afab.SelectedIndex == 1)
                         afab.SelectedIndex = 0;
                     Cursor.Current = Cursors.WaitCursor;
@@ -88,10 +88,10 @@ namespace LorveNia
                     Cursor.Current = Cursors.Default;
                     return;
                 case TableMovementText.RecordDelete:
-                    // The prompt wording depends on aexf, aexe and the number box focus, but poCurrentPanel
+                    // The prompt wording depends on isAdding, isEditing and the number box focus, but poCurrentPanel
                     // chooses the delete actually run: 0 deletes the order, 3 the set, and any
                     // other value does nothing after the Yes.
-                    if ((aexf | aexe | !txtOrderNo.Focused))
+                    if ((isAdding | isEditing | !txtOrderNo.Focused))
                         aeyx = aexd.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_record);
                     else
                         aeyx = aexd.SendMessageBoxR(ErrorMessageR.Do_you_want_to_delete_set_transactions);
@@ -114,7 +114,7 @@ namespace LorveNia
                     return;
                 case TableMovementText.RecurringUse:
                     // Recurring orders can be applied only while a new order is being added.
-                    if ((string.IsNullOrEmpty(txtOrderNo.Text) | !aexf))
+                    if ((string.IsNullOrEmpty(txtOrderNo.Text) | !isAdding))
                         return;
                     ProductOrderUseRecurring();
                     return;
@@ -181,9 +181,9 @@ namespace LorveNia
                     ProductOrderRestore();
                 return;
             }
-            aexn = false;
+            isChanged = false;
             aexk = true;
-            aexe = true;
+            isEditing = true;
             aeyf = this.BindingContext[afal].Position;
             // On the first tab, delete and recurring stay enabled besides save and restore.
             if ((afab.SelectedIndex == 0))
@@ -204,8 +204,8 @@ namespace LorveNia
             // end; keep any new defaulting inside that span.
             aexm = false;
             aexj = false;
-            aexn = true;
-            aexf = true;
+            isChanged = true;
+            isAdding = true;
             aeyo = 1;
             // PurchaseDetail is cleared before the new header row is added.
             purchaseData.PurchaseDetail.Clear();
@@ -245,18 +245,18 @@ namespace LorveNia
             gvDetail.CloseEditor();
             gvDetail.UpdateCurrentRow();
             this.BindingContext[afal].EndCurrentEdit();
-            if ((aexf))
+            if ((isAdding))
             {
                 if (!TotalsClear()) return;
             }
 
-            // aexl is the outcome flag for the rest of the save. It starts true and the header
+            // saveOk is the outcome flag for the rest of the save. It starts true and the header
             // code clears it on a timestamp conflict. Once it is false, SaveAs, Commit and the
             // post-save cleanup are skipped.
-            aexl = true;
-            // aexf is reset at the end of the save, so its value is kept here for the
+            saveOk = true;
+            // isAdding is reset at the end of the save, so its value is kept here for the
             // ProductOrderDisable call after an add.
-            bool lwasadd = aexf;
+            bool lwasadd = isAdding;
             // An empty department is filled from the department number or, without department
             // numbering, from the location.
             if (string.IsNullOrEmpty(afal[this.BindingContext[afal].Position]["Department_id"].ToString()))
@@ -269,14 +269,14 @@ namespace LorveNia
             }
 
             var lposition = this.BindingContext[afal].Position;
-            if ((aexf)) FrmMain.ShowMessageBox(this, afcj.Text);
+            if ((isAdding)) FrmMain.ShowMessageBox(this, afcj.Text);
             ProductOrderUpdateFields();
             this.BindingContext[afal].EndCurrentEdit();
             aeyr = afal[lposition]["Currency"].ToString();
             string lerror;
             // The vendor is required only when adding; an edit may be saved with no vendor
             // selected.
-            if (afgr.ItemIndex == -1 & aexf)
+            if (afgr.ItemIndex == -1 & isAdding)
             {
                 lerror = FrmMain.GetWord("Please Choose the Vendor Name");
                 aevk.SetError(afgr, lerror);
@@ -318,7 +318,7 @@ namespace LorveNia
             afal[lposition][bv.axad(16723)] = aeyo;
             // For a non-supervisor under department numbering, a new order always takes the user's
             // department, overriding the default filled in above.
-            if ((aexf && FrmMain.pbDepartmentNo && !FrmMain.pbIsSupervisor))
+            if ((isAdding && FrmMain.pbDepartmentNo && !FrmMain.pbIsSupervisor))
                 afal[lposition]["Department_id"] = FrmMain.pszDepartmentNo;
             afal[lposition].EndEdit();
             ProductOrderViews();
@@ -331,7 +331,7 @@ namespace LorveNia
             if ((FrmMain.ConnectionStd.State == ConnectionState.Closed)) FrmMain.ConnectionStd.Open();
             FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
             aewy = (DataRowView)this.BindingContext[afal].Current;
-            if ((aexf))
+            if ((isAdding))
             {
                 // Every command run inside the transaction needs its Transaction set. ODBC refuses
                 // to execute a command without it while the connection has a pending local
@@ -348,9 +348,9 @@ namespace LorveNia
 
             ProductOrderSaveDetails();
             // SaveAs runs inside the same transaction, and only if the header and details left
-            // aexl true.
-            if ((aexl)) ProductOrderSaveAs();
-            if ((aexl))
+            // saveOk true.
+            if ((saveOk)) ProductOrderSaveAs();
+            if ((saveOk))
             {
                 try
                 {
@@ -363,18 +363,18 @@ namespace LorveNia
                 catch (Exception Ex)
                 {
                     ShowMessageTransRollback(Ex.Message);
-                    if (aexf == false) ProductOrderRestore();
+                    if (isAdding == false) ProductOrderRestore();
                 }
 
             }
-            else if (aexf == false)
+            else if (isAdding == false)
             {
                 ProductOrderRestore();
             }
 
             FrmMain.ConnectionStd.Close();
             gridDetail.DataSource = aewx;
-            if ((! aexl)) return;
+            if ((! saveOk)) return;
             // With afcj checked, the saved order is removed from the list.
             if (afcj.Checked)
             {
@@ -408,9 +408,9 @@ namespace LorveNia
                 ProductOrderFields();
             }
 
-            aexf = false;
-            aexe = false;
-            aexn = false;
+            isAdding = false;
+            isEditing = false;
+            isChanged = false;
             aexk = true;
             aexo = false;
             aexp = false;
@@ -483,7 +483,7 @@ namespace LorveNia
             {
                 // The insert and the Record_id lookup run only while the save is still marked as
                 // succeeding.
-                if ((aexl))
+                if ((saveOk))
                 {
                     aevx.ExecuteNonQuery();
                     // The new Record_id is found by number plus the timestamp just inserted.
@@ -595,7 +595,7 @@ namespace LorveNia
             {
                 try
                 {
-                    if ((aexl)) aevy.ExecuteNonQuery();
+                    if ((saveOk)) aevy.ExecuteNonQuery();
                 }
                 catch (Exception ex)
                 {
@@ -607,9 +607,9 @@ namespace LorveNia
                 MessageBox.Show(FrmMain.GetWord(bv.axad(63548)) + bv.axad(63537) + lemployee, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 try
                 {
-                    // Clearing aexl makes ProductOrderSave skip SaveAs, Commit and the post-save
+                    // Clearing saveOk makes ProductOrderSave skip SaveAs, Commit and the post-save
                     // refresh. A rollback error is ignored because the form is restored anyway.
-                    aexl = false;
+                    saveOk = false;
                     FrmMain.pTransaction.Rollback();
                 }
                 catch

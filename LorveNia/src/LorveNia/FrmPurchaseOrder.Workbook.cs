@@ -362,7 +362,7 @@ namespace LorveNia
         {
             FrmMain.toolStripProgressBar1.Visible = true;
             FrmMain.toolStripProgressBar1.Value = 5;
-            aexl = true;
+            saveOk = true;
 
             Cursor.Current = Cursors.WaitCursor;
             try
@@ -406,13 +406,13 @@ namespace LorveNia
 
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                 FrmMain.ConnectionStd.Open();
-            // Headers and lines are written under a single transaction. aexl was set true at the
+            // Headers and lines are written under a single transaction. saveOk was set true at the
             // start of this method, and Commit runs only while it is still true.
             FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
 
             Save_1();
 
-            if (aexl == true) try { FrmMain.pTransaction.Commit(); }
+            if (saveOk == true) try { FrmMain.pTransaction.Commit(); }
                 catch (Exception ex) { CheckError(ex.Message); }
             FrmMain.ConnectionStd.Close();
 
@@ -425,8 +425,8 @@ namespace LorveNia
             MessageBox.Show(FrmMain.GetWord(bv.axad(84104)),
                  FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 
-            aexf = false;
-            aexe = false;
+            isAdding = false;
+            isEditing = false;
             ToolbarRefresh(poToolbarText);
 
             RefreshBindSourc();
@@ -484,7 +484,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (aexl == true)
+                    if (saveOk == true)
                         aevx.ExecuteNonQuery();
                 }
                 catch (Exception ex1) { CheckError(ex1.Message); }
@@ -524,7 +524,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (aexl == true)
+                    if (saveOk == true)
                         aevs.ExecuteNonQuery();
 
                     liCtr++;
