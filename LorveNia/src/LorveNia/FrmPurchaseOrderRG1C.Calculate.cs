@@ -28,10 +28,10 @@ namespace LorveNia
             }
             else if ((e.KeyCode == System.Windows.Forms.Keys.Up) || (e.KeyCode == System.Windows.Forms.Keys.Down))
             {
-                if ((!(advy)) && (!(advx)))
+                if ((!(isAdding)) && (!(isEditing)))
                 {
                     CmdNew_AddProcedure();
-                    adwh = true;
+                    isChanged = true;
                 }
             }
 
@@ -61,12 +61,12 @@ namespace LorveNia
         /// </summary>
         private void checkBox1_StateChanged(object sender, EventArgs e)
         {
-            if (!(advy) && !(advx) && (adwk))
+            if (!(isAdding) && !(isEditing) && (adwk))
             {
                 CmdNew_AddProcedure();
             }
 
-            adwh = true;
+            isChanged = true;
             if (adwk)
             {
                 calTax();
@@ -321,7 +321,7 @@ namespace LorveNia
                     }
 
                     adwz = adwz + dMoneyTaxTemp;
-                    if ((advy) || (advx))
+                    if ((isAdding) || (isEditing))
                     {
                         if (dPriceBox != 0)
                         {
@@ -682,7 +682,7 @@ namespace LorveNia
 
                     }
                     adwz = adwz + dMoneyTaxTemp;
-                    if ((advy) || (advx))
+                    if ((isAdding) || (isEditing))
                     {
                         if (dMoneyDiscountS != 0)
                         {
@@ -885,12 +885,12 @@ namespace LorveNia
 
         private void checkBox1_Checked(object sender, EventArgs e)
         {
-            if (!(advy) && !(advx) && (adwk))
+            if (!(isAdding) && !(isEditing) && (adwk))
             {
                 CmdNew_AddProcedure();
             }
 
-            adwh = true;
+            isChanged = true;
             if (adwk)
             {
                 // If aefk is checked and warnings are on, a warning is shown before the

@@ -144,12 +144,12 @@ namespace LorveNia
             fosShowFindPanel();
         }
         /// <summary>
-        /// Opens the popup search list unless advy is set. The box first shows adxt, and the typed
+        /// Opens the popup search list unless isAdding is set. The box first shows adxt, and the typed
         /// text goes to the popup as its starting search.
         /// </summary>
         private void fosShowFindPanel()
         {
-            bool currentState = advy;
+            bool currentState = isAdding;
             if (currentState == true)
                 return;
             string strText = aene.Text;
@@ -234,12 +234,12 @@ namespace LorveNia
             }
         }
         /// <summary>
-        /// While advy is set, typing is blocked once a number has been accepted into adxp. Enter
+        /// While isAdding is set, typing is blocked once a number has been accepted into adxp. Enter
         /// (13) still passes so the field can be left.
         /// </summary>
         private void KeyPressEventCancelChar(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (advy == true)
+            if (isAdding == true)
             {
                 char KeyAsc = e.KeyChar;
                 int intChar = 13;
@@ -329,13 +329,13 @@ namespace LorveNia
             }
         }
         /// <summary>
-        /// With advy set and the number not yet entered, the new-number check runs. Otherwise the
+        /// With isAdding set and the number not yet entered, the new-number check runs. Otherwise the
         /// typed text is treated as a search, and the form moves to that order. The box then goes
         /// back to adxt, so an unknown number just returns to the current one.
         /// </summary>
         private void fosValidNo(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            bool currentState = advy;
+            bool currentState = isAdding;
             if (currentState == true)
             {
                 if (adwd == false)
@@ -344,7 +344,7 @@ namespace LorveNia
                     return;
                 }
             }
-            if (advy == true)
+            if (isAdding == true)
                 return;
             if (adwb == true)
                 return;
@@ -362,7 +362,7 @@ namespace LorveNia
         private void fouggData_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
         {
             FrmMain.GridControlDragDrop(sender, e, gvDetail, _CS.DOCUMENTKEY);
-            if (advy == false && advx == false)
+            if (isAdding == false && isEditing == false)
                 CmdNew_AddProcedure();
         }
         private void fouggData_DragOver(object sender, System.Windows.Forms.DragEventArgs e)
@@ -431,10 +431,10 @@ namespace LorveNia
                         else if (this.BindingContext[adzz].Position != -1)
                         {
                             // not new
-                            if (advy == false && advx == false)
+                            if (isAdding == false && isEditing == false)
                                 CmdNew_AddProcedure();
-                            // adwh is set before the header row changes.
-                            adwh = true;
+                            // isChanged is set before the header row changes.
+                            isChanged = true;
 
                             // Position -1 means no current row, so nothing is renumbered.
                             adzz[this.BindingContext[adzz].Position][_CS.NoName] = strNo;

@@ -84,13 +84,13 @@ namespace LorveNia
         private bool bEditData, bCloseWindow;
 
         /// <summary>
-        /// A failed command: adwf is cleared first, so the later save
+        /// A failed command: saveOk is cleared first, so the later save
         /// steps skip their statements and the save is not committed; the transaction is rolled back
         /// (a failing rollback is ignored) and the message shown.
         /// </summary>
         private void RollbackTransaction(string message)
         {
-            this.adwf = false;
+            this.saveOk = false;
             try
             {
                 FrmMain.pTransaction.Rollback();

@@ -63,19 +63,19 @@ namespace LorveNia
         {
             // The same preparation runs in several handlers and only when neither of the two mode
             // flags is set.
-            if ((!this.advy) && (!this.advx))
+            if ((!this.isAdding) && (!this.isEditing))
             {
                 this.CmdNew_AddProcedure();
-                this.adwh = true;
+                this.isChanged = true;
             }
         }
 
         private void MarkQuantityEdited(object sender, EventArgs e)
         {
-            if ((!this.advy) && (!this.advx))
+            if ((!this.isAdding) && (!this.isEditing))
             {
                 this.CmdNew_AddProcedure();
-                this.adwh = true;
+                this.isChanged = true;
             }
             // This marks a quantity edit so that the matching value-changed handler will act on
             // it.
@@ -84,10 +84,10 @@ namespace LorveNia
 
         private void MarkChargeEdited(object sender, EventArgs e)
         {
-            if ((!this.advy) && (!this.advx))
+            if ((!this.isAdding) && (!this.isEditing))
             {
                 this.CmdNew_AddProcedure();
-                this.adwh = true;
+                this.isChanged = true;
             }
             // This marks a charge-line edit, which the charge handlers below require before they
             // change anything.
@@ -248,7 +248,7 @@ namespace LorveNia
             double unitCost = 0;
             // Converted-quantity, cost, discount and amount edits are applied only while one of
             // the two mode flags is set and an edit has been marked.
-            if (((!this.advy) && (!this.advx)) || !this.detailEdited)
+            if (((!this.isAdding) && (!this.isEditing)) || !this.detailEdited)
             {
                 return;
             }
@@ -337,7 +337,7 @@ namespace LorveNia
             bool parsed = true;
             double qty = 0;
             double unitCost = 0;
-            if (((!this.advy) && (!this.advx)) || !this.detailEdited)
+            if (((!this.isAdding) && (!this.isEditing)) || !this.detailEdited)
             {
                 return;
             }
@@ -430,7 +430,7 @@ namespace LorveNia
         {
             bool parsed = true;
             double percent = 0;
-            if (((!this.advy) && (!this.advx)) || !this.detailEdited)
+            if (((!this.isAdding) && (!this.isEditing)) || !this.detailEdited)
             {
                 return;
             }
@@ -570,7 +570,7 @@ namespace LorveNia
         {
             bool parsed = true;
             double amount = 0;
-            if (((!this.advy) && (!this.advx)) || !this.detailEdited)
+            if (((!this.isAdding) && (!this.isEditing)) || !this.detailEdited)
             {
                 return;
             }
@@ -778,10 +778,10 @@ namespace LorveNia
 
         private void CommitDetailEdit(object sender, EventArgs e)
         {
-            if ((!this.advy) && (!this.advx))
+            if ((!this.isAdding) && (!this.isEditing))
             {
                 this.CmdNew_AddProcedure();
-                this.adwh = true;
+                this.isChanged = true;
             }
             // The editor is closed and the row is committed so that the typed value reaches the
             // data row.

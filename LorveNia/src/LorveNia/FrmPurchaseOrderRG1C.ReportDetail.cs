@@ -412,15 +412,15 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Recalculates only when both guard flags are off and adwi is on, and then sets adwh. The
+        /// Recalculates only when both guard flags are off and adwi is on, and then sets isChanged. The
         /// non-short-circuit &amp; evaluates all three flags.
         /// </summary>
         private void UpdataValue(object sender, System.EventArgs e)
         {
-            if ((advy == false) & (advx == false) & (adwi == true))
+            if ((isAdding == false) & (isEditing == false) & (adwi == true))
             {
                 CmdNew_AddProcedure();
-                adwh = true;
+                isChanged = true;
             }
         }
 

@@ -140,7 +140,7 @@ namespace LorveNia
             {
                 try
                 {
-                    if (adwf == true)
+                    if (saveOk == true)
                     {
                         adtn.ExecuteNonQuery();
                     }
@@ -156,9 +156,9 @@ namespace LorveNia
 
                 try
                 {
-                    // Clearing adwf before the rollback makes every later save step skip its
+                    // Clearing saveOk before the rollback makes every later save step skip its
                     // statements. If Rollback throws, the flag is already off.
-                    adwf = false;
+                    saveOk = false;
                     FrmMain.pTransaction.Rollback();
                 }
                 catch{}
@@ -170,7 +170,7 @@ namespace LorveNia
         /// <summary>
         /// Writes the detail grid back in three passes, deletes first, then inserts, then updates,
         /// each pass picking rows by RowStateFilter. The view is reset to CurrentRows at the end so
-        /// the grid shows live rows again. Every statement is skipped once adwf is false.
+        /// the grid shows live rows again. Every statement is skipped once saveOk is false.
         /// </summary>
         private void SaveDetail(bool vatIncluded)
         {
@@ -184,10 +184,10 @@ namespace LorveNia
                 adtg.Parameters["doc_no"].Value = advn[rs]["doc_no"];
                 try
                 {
-                    // After a failed date check in SaveHeader, adwf is false and the transaction
+                    // After a failed date check in SaveHeader, saveOk is false and the transaction
                     // has been rolled back. This guard stops each later statement from running
                     // against that dead transaction.
-                    if (adwf == true)
+                    if (saveOk == true)
 
                     {
                         adtg.ExecuteNonQuery();
@@ -265,7 +265,7 @@ namespace LorveNia
                     adtf.Parameters["time_stamp"].Value = FrmMain.pdTimeStamp;
                     try
                     {
-                        if (adwf == true)
+                        if (saveOk == true)
 
                         {
                             adtf.ExecuteNonQuery();
@@ -331,7 +331,7 @@ namespace LorveNia
                 adth.Parameters["doc_no"].Value = advn[j]["doc_no"];
                 try
                 {
-                    if (adwf == true)
+                    if (saveOk == true)
 
                     {
                         adth.ExecuteNonQuery();
@@ -393,7 +393,7 @@ namespace LorveNia
                 adue.Parameters["doc_no"].Value = aeam[laDr]["doc_no"];
                 try
                 {
-                    if (adwf == true)
+                    if (saveOk == true)
 
                     {
                         adue.ExecuteNonQuery();
@@ -442,7 +442,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (adwf == true)
+                    if (saveOk == true)
                     {
                         aduf.ExecuteNonQuery();
                     }
@@ -490,7 +490,7 @@ namespace LorveNia
                 
                 try
                 {
-                    if (adwf == true)
+                    if (saveOk == true)
 
                     {
                         adug.ExecuteNonQuery();
@@ -605,11 +605,11 @@ namespace LorveNia
                             // go in their normal order.
                             if (advn[i]["unit"].ToString().Trim() == adzy[ilUnitsFound]["unit"].ToString().Trim())
                             {
-                                if (adwf == true)
+                                if (saveOk == true)
                                 {
                                     PosToLocation(ldc, ldu, conv, lsPart_no);
                                 }
-                                if (adwf == true)
+                                if (saveOk == true)
 
                                 {
                                     IncPhysical(ldc, ldu, location, lsPart_no);
@@ -617,7 +617,7 @@ namespace LorveNia
                             }
                             else
                             {
-                                if (adwf == true)
+                                if (saveOk == true)
                                 {
                                     if (conv > 0)
                                     {
@@ -632,7 +632,7 @@ namespace LorveNia
                                         PosToLocation(ldu, ldc, conv, lsPart_no);
                                     }
                                 }
-                                if (adwf == true)
+                                if (saveOk == true)
 
                                 {
                                     IncPhysical(ldu, ldc, location, lsPart_no);
@@ -641,12 +641,12 @@ namespace LorveNia
                         }
                         else
                         {
-                            if (adwf == true)
+                            if (saveOk == true)
                             {
                                 // Other flags post with a balance of 0.
                                 PosToLocation(ldc, 0, conv, lsPart_no);
                             }
-                            if (adwf == true)
+                            if (saveOk == true)
 
                             {
                                 IncPhysical(ldc, 0, location, lsPart_no);
@@ -705,7 +705,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (adwf == true)
+                    if (saveOk == true)
 
                     {
                         adtq.ExecuteNonQuery();
@@ -741,7 +741,7 @@ namespace LorveNia
                 adtp.Parameters["time_stamp"].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (adwf == true)
+                    if (saveOk == true)
 
                     {
                         adtp.ExecuteNonQuery();
@@ -778,7 +778,7 @@ namespace LorveNia
                 adtr.Parameters["doc_no"].Value = aeag[j]["doc_no"];
                 try
                 {
-                    if (adwf == true)
+                    if (saveOk == true)
                     {
                         adtr.ExecuteNonQuery();
                     }

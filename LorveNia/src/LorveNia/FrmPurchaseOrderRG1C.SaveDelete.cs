@@ -63,9 +63,9 @@ namespace LorveNia
                 this.adui.Parameters[bv.axad(36886)].Value = aear[i][bv.axad(36886)];
                 try
                 {
-                    // adwf acts as a running success flag for the whole save. Once it is false,
+                    // saveOk acts as a running success flag for the whole save. Once it is false,
                     // later commands are skipped, but the loop still steps through every row.
-                    if (this.adwf)
+                    if (this.saveOk)
                     {
                         this.adui.ExecuteNonQuery();
                     }
@@ -98,7 +98,7 @@ namespace LorveNia
                 this.aduj.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (this.adwf)
+                    if (this.saveOk)
                     {
                         this.aduj.ExecuteNonQuery();
                     }
@@ -128,7 +128,7 @@ namespace LorveNia
                 this.aduk.Parameters[bv.axad(36886)].Value = aear[i][bv.axad(36886)];
                 try
                 {
-                    if (this.adwf)
+                    if (this.saveOk)
                     {
                         this.aduk.ExecuteNonQuery();
                     }
@@ -161,7 +161,7 @@ namespace LorveNia
                 this.aduk.Parameters[bv.axad(36886)].Value = aear[i][bv.axad(36886)];
                 try
                 {
-                    if (this.adwf)
+                    if (this.saveOk)
                     {
                         this.aduk.ExecuteNonQuery();
                     }
@@ -223,7 +223,7 @@ namespace LorveNia
             this.adub.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
             try
             {
-                if (this.adwf)
+                if (this.saveOk)
                 {
                     this.adub.ExecuteNonQuery();
                 }
@@ -344,7 +344,7 @@ namespace LorveNia
                 this.adub.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (this.adwf)
+                    if (this.saveOk)
                     {
                         this.adub.ExecuteNonQuery();
                     }
@@ -482,7 +482,7 @@ namespace LorveNia
                 this.adtm.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (this.adwf)
+                    if (this.saveOk)
                     {
                         this.adtm.ExecuteNonQuery();
                     }
@@ -519,7 +519,7 @@ namespace LorveNia
                 this.advc.Parameters[bv.axad(36886)].Value = int.Parse(this.advn[i][bv.axad(53712)].ToString());
                 try
                 {
-                    if (this.adwf)
+                    if (this.saveOk)
                     {
                         this.advc.ExecuteNonQuery();
                     }
@@ -535,14 +535,14 @@ namespace LorveNia
         
 
         /// <summary>
-        /// Removes the current aeam row. adwh and adwe are cleared during the removal so that
+        /// Removes the current aeam row. isChanged and adwe are cleared during the removal so that
         /// change handlers raised by RemoveAt and the focus moves do not act, then they are set
         /// again.
         /// </summary>
         private void RemoveDetailRow()
         {
             FrmPurchaseOrderRG1C form = this;
-            form.adwh = false;
+            form.isChanged = false;
             this.adwe = false;
             this.aeax.Focus();
             this.aebn.SelectRow(this.aebn.FocusedRowHandle);
@@ -562,15 +562,15 @@ namespace LorveNia
                 this.aeks.Text = "";
             }
             // CmdNew_AddProcedure runs only when the form is neither adding nor editing.
-            if (((this.advy)
-                        || (this.advx)))
+            if (((this.isAdding)
+                        || (this.isEditing)))
             {
             }
             else
             {
                 this.CmdNew_AddProcedure();
             }
-            this.adwh = true;
+            this.isChanged = true;
             this.adwe = true;
         }
         /// <summary>
@@ -587,7 +587,7 @@ namespace LorveNia
                 if (detailCount > 0)
                 {
                     FrmPurchaseOrderRG1C form = this;
-                    form.adwh = false;
+                    form.isChanged = false;
                     this.adwe = false;
                     gvDetail.Focus();
                     this.gvDetail.SelectRow(this.gvDetail.FocusedRowHandle);
@@ -609,15 +609,15 @@ namespace LorveNia
                         this.gvDetail.SelectRow(0);
                         this.gvDetail.CloseEditor();
                     }
-                    if (((this.advy)
-                                || (this.advx)))
+                    if (((this.isAdding)
+                                || (this.isEditing)))
                     {
                     }
                     else
                     {
                         this.CmdNew_AddProcedure();
                     }
-                    this.adwh = true;
+                    this.isChanged = true;
                     this.adwe = true;
                     this.calTax2();
                     return;
@@ -649,12 +649,12 @@ namespace LorveNia
             advg.Parameters[bv.axad(40268)].Value = this.adzz[position].Row[bv.axad(40268)];
 
             this.adut.Parameters[bv.axad(36886)].Value = this.adzz[position].Row[bv.axad(36886)];
-            // adwf is set true before the first command so that a failure sets it false through
+            // saveOk is set true before the first command so that a failure sets it false through
             // RollbackTransaction and blocks the later commands and the commit.
-            this.adwf = true;
+            this.saveOk = true;
             try
             {
-                // This first command runs without an adwf check, because adwf was just set true.
+                // This first command runs without an saveOk check, because saveOk was just set true.
                 this.aduu.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -663,7 +663,7 @@ namespace LorveNia
             }
             try
             {
-                if (this.adwf)
+                if (this.saveOk)
                 {
                     advg.ExecuteNonQuery();
                 }
@@ -674,7 +674,7 @@ namespace LorveNia
             }
             try
             {
-                if (this.adwf)
+                if (this.saveOk)
                 {
                     this.adut.ExecuteNonQuery();
                     // The row is removed from the view only after its header delete succeeds.
@@ -687,7 +687,7 @@ namespace LorveNia
             }
             // Commit only when every step succeeded. Otherwise the transaction is left uncommitted
             // and closing the connection discards the work.
-            if (this.adwf)
+            if (this.saveOk)
             {
                 try
                 {
@@ -700,7 +700,7 @@ namespace LorveNia
             }
             FrmMain.ConnectionStd.Close();
 
-            if (this.adwf)
+            if (this.saveOk)
             {
                 // Deleting the last order clears the detail table and resets the form; otherwise
                 // the remaining current order is reloaded.
@@ -721,9 +721,9 @@ namespace LorveNia
                     this.LoadDocument(this.aene.Text);
                     this.GetVendorInfo();
                 }
-                advy = false;
-                advx = false;
-                adwh = false;
+                isAdding = false;
+                isEditing = false;
+                isChanged = false;
                 adwe = true;
                 adwi = false;
                 adwj = false;
@@ -742,7 +742,7 @@ namespace LorveNia
         /// </summary>
         private void RemoveSerialRow()
         {
-            this.adwh = false;
+            this.isChanged = false;
             this.adwe = false;
             this.gvSerial.Focus();
             this.gvSerial.SelectRow(this.gvSerial.FocusedRowHandle);
@@ -754,15 +754,15 @@ namespace LorveNia
             {
                 this.gvSerial.SelectRow(0);
             }
-            if (((this.advy)
-                        || (this.advx)))
+            if (((this.isAdding)
+                        || (this.isEditing)))
             {
             }
             else
             {
                 this.CmdNew_AddProcedure();
             }
-            this.adwh = true;
+            this.isChanged = true;
             this.adwe = true;
         }
         /// <summary>
@@ -771,7 +771,7 @@ namespace LorveNia
         /// </summary>
         private void RemoveExtraRow()
         {
-            this.adwh = false;
+            this.isChanged = false;
             this.adwe = false;
             this.gvExtra.Focus();
             this.gvExtra.SelectRow(this.gvExtra.FocusedRowHandle);
@@ -783,15 +783,15 @@ namespace LorveNia
             {
                 this.gvExtra.SelectRow(0);
             }
-            if (((this.advy)
-                        || (this.advx)))
+            if (((this.isAdding)
+                        || (this.isEditing)))
             {
             }
             else
             {
                 this.CmdNew_AddProcedure();
             }
-            this.adwh = true;
+            this.isChanged = true;
             this.adwe = true;
         }
 
@@ -801,7 +801,7 @@ namespace LorveNia
         /// </summary>
         private void CancelEdit()
         {
-            this.adwh = false;
+            this.isChanged = false;
             this.aene.Select();
             this.gridDetail.DataSource = null;
             if ((this.adzz.Count > 0))
@@ -831,9 +831,9 @@ namespace LorveNia
                     catch
                     {
                     }
-                    if ((this.advy))
+                    if ((this.isAdding))
                     {
-                        this.advy = false;
+                        this.isAdding = false;
                         this.aefc.EditValue = documentNo;
                     }
                 }
@@ -865,9 +865,9 @@ namespace LorveNia
             }
             this.aene.Select();
             this.gridDetail.DataSource = this.advn;
-            this.advy = false;
-            this.advx = false;
-            this.adwh = false;
+            this.isAdding = false;
+            this.isEditing = false;
+            this.isChanged = false;
             this.adwe = true;
             this.adwi = false;
             this.adwj = false;
@@ -877,7 +877,7 @@ namespace LorveNia
         }
         private void CancelHeaderEdit()
         {
-            this.adwh = false;
+            this.isChanged = false;
             this.adwi = false;
             aene.Select();
             gridDetail.DataSource = null;
@@ -905,7 +905,7 @@ namespace LorveNia
         private void AskSaveChanges()
         {
             bool canEdit = false;
-            canEdit = this.adwh;
+            canEdit = this.isChanged;
             if ((canEdit))
             {
                 int count = 0;
@@ -913,8 +913,8 @@ namespace LorveNia
                 if ((count != 0))
                 {
                     bool isNew = false;
-                    isNew = this.advy;
-                    if ((isNew || this.advx))
+                    isNew = this.isAdding;
+                    if ((isNew || this.isEditing))
                     {
                         this.adyk = this.advw.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_save_changes);
                         if ((this.adyk == DialogResult.No))

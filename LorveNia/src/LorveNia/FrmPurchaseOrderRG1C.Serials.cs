@@ -194,7 +194,7 @@ namespace LorveNia
             bool isValid = CheckSerials();
             if(!isValid)
                 return;
-            if(advy | advx) {
+            if(isAdding | isEditing) {
                 double quantity = 0;
                 quantity = aeag.Count;
                 double baseUnit;
@@ -329,11 +329,11 @@ namespace LorveNia
                 // last one added, so the next run continues from there.
                 serial = advw.AddNumber(serial);
             }
-            // Outside the advy and advx modes, the change is applied immediately through CmdNew_AddProcedure and
-            // marked in adwh.
-            if(!(advy | advx)) {
+            // Outside the isAdding and isEditing modes, the change is applied immediately through CmdNew_AddProcedure and
+            // marked in isChanged.
+            if(!(isAdding | isEditing)) {
                 CmdNew_AddProcedure();
-                adwh = true;
+                isChanged = true;
             }
             aelv.Text = serial;
         }
@@ -365,7 +365,7 @@ namespace LorveNia
         private void CloseSerialEntry()
         {
             aecn.BringToFront();
-            if(advy | advx)
+            if(isAdding | isEditing)
                 RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             else
                 RefreshToolbar(ilToolBar);
@@ -472,10 +472,10 @@ namespace LorveNia
                 userId = Int32.Parse(advi["user_id"].ToString());
             }
             advi.Close();
-            // When there is no cost record, adwf is cleared and the transaction is rolled back.
-            // Every later ExecuteNonQuery guarded by adwf is then skipped.
+            // When there is no cost record, saveOk is cleared and the transaction is rolled back.
+            // Every later ExecuteNonQuery guarded by saveOk is then skipped.
             if(userId == -1) {
-                adwf = false;
+                saveOk = false;
                 FrmMain.pTransaction.Rollback();
                 MessageBox.Show(FrmMain.GetWord("PurchaseOrder_no_POD1") +
                         "' __ _ _ " + poId + "'", FrmMain.psTitle,
@@ -640,9 +640,9 @@ namespace LorveNia
             adtt.Parameters["user_id"].Value = userId;
             try
             {
-                // The update runs only while adwf is still true, so after a rollback nothing is
+                // The update runs only while saveOk is still true, so after a rollback nothing is
                 // written.
-                if(adwf) {
+                if(saveOk) {
                     adtt.ExecuteNonQuery();
                 }
             }
@@ -713,7 +713,7 @@ namespace LorveNia
                 adtw.Parameters["user_id"].Value = userId;
                 try
                 {
-                    if(adwf)
+                    if(saveOk)
                         adtw.ExecuteNonQuery();
                 }
                 catch(Exception ex) {
@@ -732,7 +732,7 @@ namespace LorveNia
             adtv.Parameters["location_id"].Value = locationId;
             try
             {
-                if(adwf)
+                if(saveOk)
                     adtv.ExecuteNonQuery();
             }
             catch(Exception ex) {

@@ -2,7 +2,7 @@
 // the book update (UpdateWastageBooks), the line check (ValidateItems), the address copy (LoadAddress(int)) and
 // the bill panel that the line grid's double-click opens for BILL lines (ShowBillEntry). The GL lines go through
 // adty, which the save joins to the transaction, with the order's date and memo, adyf as the document, the current
-// order (advo) for department and project, adwf as the running success flag, RollbackTransaction on failure.
+// order (advo) for department and project, saveOk as the running success flag, RollbackTransaction on failure.
 using System;
 using System.Data;
 using System.Data.Odbc;
@@ -231,7 +231,7 @@ namespace LorveNia
             }
 
             string bookColumn = bv.axad(93775) + this.adwv.ToString();
-            for (int k = 0; k <= count && this.adwf; k++)
+            for (int k = 0; k <= count && this.saveOk; k++)
             {
                 double book = 0, balance = 0, received = 0;
                 int department = 0;
@@ -272,7 +272,7 @@ namespace LorveNia
                 this.cmdUpdateStockOnOrder.Parameters["@dept_no"].Value = department;
                 try
                 {
-                    if (this.adwf)
+                    if (this.saveOk)
                     {
                         this.cmdUpdateStockOnOrder.ExecuteNonQuery();
                     }
@@ -304,7 +304,7 @@ namespace LorveNia
             this.adty.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
             try
             {
-                if (this.adwf)
+                if (this.saveOk)
                 {
                     this.adty.ExecuteNonQuery();
                 }
@@ -365,7 +365,7 @@ namespace LorveNia
 
         /// <summary>
         /// Copies the chosen address into the current order: outside add and edit the change begins
-        /// the edit and marks the order changed (adwh), as the change handlers do; their flag (adwi)
+        /// the edit and marks the order changed (isChanged), as the change handlers do; their flag (adwi)
         /// is held off while GetAddress fills the row and the edit is
         /// committed (and put back as it was), then the totals are worked out again.
         /// </summary>
@@ -375,10 +375,10 @@ namespace LorveNia
             {
                 return;
             }
-            if (!this.advy && !this.advx)
+            if (!this.isAdding && !this.isEditing)
             {
                 this.CmdNew_AddProcedure();
-                this.adwh = true;
+                this.isChanged = true;
             }
             bool handlersOn = this.adwi;
             this.adwi = false;

@@ -100,7 +100,7 @@ namespace LorveNia
                     // Save the record.
                     if (String.IsNullOrEmpty(this.aene.Text)) break;
 
-                    this.adwh = false;
+                    this.isChanged = false;
                     if (this.adzu.SelectedIndex != 0) this.adzu.SelectedIndex = 0;
 
                     Cursor.Current = Cursors.WaitCursor;
@@ -249,9 +249,9 @@ namespace LorveNia
             if (this.adzz.Count != 0)
             {
                 SetDetailEnabled(true);
-                this.adwh = false;
+                this.isChanged = false;
                 this.adwe = true;
-                this.advx = true;
+                this.isEditing = true;
             }
             else
             {
@@ -289,8 +289,8 @@ namespace LorveNia
             this.aefk.Checked = false;
 
             this.adwd = false;
-            this.adwh = true;
-            this.advy = true;
+            this.isChanged = true;
+            this.isAdding = true;
 
             this.aene.Select();
             // A new order starts with a rate of 1; save treats 1 as unset when a job is given.
@@ -345,7 +345,7 @@ namespace LorveNia
             this.BindingContext[this.adzz].EndCurrentEdit();
             // On a new order the first validation routine can stop the save before any field is
             // changed.
-            if (this.advy && !fosAfterEnterFind())
+            if (this.isAdding && !fosAfterEnterFind())
             {
                 return;
             }
@@ -353,12 +353,12 @@ namespace LorveNia
             this.adwg = false;
             // Kept because the insert flag is cleared near the end while the post-save branch
             // still needs it.
-            bool Inserting = this.advy;
+            bool Inserting = this.isAdding;
 
             this.adyj = this.aefn.Text;
             // Success flag for the whole save: each posting step below runs only while it stays
             // true, and any step can clear it to roll the save back.
-            this.adwf = true;
+            this.saveOk = true;
 
             //Set operator name
             if (String.IsNullOrEmpty(this.adzz[this.BindingContext[this.adzz].Position]["employee_id"].ToString()))
@@ -408,7 +408,7 @@ namespace LorveNia
             this.adxr = this.adzz[BindingPosition]["tax_id"].ToString();
 
             // A supplier must be chosen on new orders only; existing orders skip this check.
-            if (this.aefc.ItemIndex == -1 & this.advy)
+            if (this.aefc.ItemIndex == -1 & this.isAdding)
             {
                 Message = FrmMain.GetWord(bv.axad(63607));
                 this.adsy.SetError(this.aefc, Message);
@@ -541,7 +541,7 @@ namespace LorveNia
             this.adzz[BindingPosition]["payment_date"] = this.aenf.Value.Date;
             this.adzz[BindingPosition]["due_date"] = this.aeng.Value.Date;
 
-            if (this.advy && FrmMain.pbDepartmentNo && !FrmMain.pbIsSupervisor)
+            if (this.isAdding && FrmMain.pbDepartmentNo && !FrmMain.pbIsSupervisor)
             {
                 this.adzz[BindingPosition]["employee_id"] = FrmMain.pszDepartmentNo;
             }
@@ -581,7 +581,7 @@ namespace LorveNia
             this.adtn.Transaction = FrmMain.pTransaction;
 
             // New orders are inserted; existing ones go through the update routine.
-            if (this.advy)
+            if (this.isAdding)
             {
                 this.adtl.Transaction = FrmMain.pTransaction;
                 this.adur.Transaction = FrmMain.pTransaction;
@@ -594,14 +594,14 @@ namespace LorveNia
 
             // Each step is tried only while the flag is still true; the first failure skips every
             // step after it.
-            if (this.adwf)
+            if (this.saveOk)
             {
                 SaveProductGroups();
-                if (this.adwf)
+                if (this.saveOk)
                 {
                     SavePurchaseExtras();
                 }
-                if (this.adwf)
+                if (this.saveOk)
                 {
                     SaveSchedule();
                 }
@@ -622,11 +622,11 @@ namespace LorveNia
                     UpdateLocations();
                     SaveTrxCashJournal();
                     SaveDetail(true);
-                    if (this.adwf)
+                    if (this.saveOk)
                     {
                         UpdateSourceLines();
                     }
-                    if (this.adwf)
+                    if (this.saveOk)
                     {
                         SaveStockLines(this.adyj);
                     }
@@ -637,28 +637,28 @@ namespace LorveNia
                         this.adty.Transaction = FrmMain.pTransaction;
                         this.adub.Transaction = FrmMain.pTransaction;
                         SavePriceHistoryRow(this.adyj, this.adxr, this.adzz[BindingPosition][bv.axad(40268)].ToString());
-                        if (this.adwf & FrmMain.pbIsUpdateAC)
+                        if (this.saveOk & FrmMain.pbIsUpdateAC)
                         {
                             SaveGLEntries();
                         }
 
                         if (this.aeam.Count > 0)
                         {
-                            if (this.adwf)
+                            if (this.saveOk)
                             {
                                 SavePriceRows();
                             }
-                            if (this.adwf)
+                            if (this.saveOk)
                             {
                                 UpdateWastageBooks();
                             }
-                            if (this.adwf && FrmMain.pbIsUpdateAC)
+                            if (this.saveOk && FrmMain.pbIsUpdateAC)
                             {
                                 SaveWastageGLEntries();
                             }
                         }
 
-                        if (this.adxb > 0 & this.adwf)
+                        if (this.adxb > 0 & this.saveOk)
                         {
                             SaveBankDetail();
                         }
@@ -671,7 +671,7 @@ namespace LorveNia
             }
 
             // Commit only when every step succeeded; otherwise the form is restored.
-            if (this.adwf)
+            if (this.saveOk)
             {
                 try
                 {
@@ -698,7 +698,7 @@ namespace LorveNia
             this.adwg = true;
 
             // After a failed save, pending changes are not accepted, so the rows stay dirty.
-            if (!this.adwf)
+            if (!this.saveOk)
             {
                 return;
             }
@@ -742,9 +742,9 @@ namespace LorveNia
                 CancelHeaderEdit();
             }
 
-            this.advy = false;
-            this.advx = false;
-            this.adwh = false;
+            this.isAdding = false;
+            this.isEditing = false;
+            this.isChanged = false;
             this.adwe = true;
             this.adwi = false;
             this.adwj = false;
@@ -820,7 +820,7 @@ namespace LorveNia
 
             try
             {
-                if (this.adwf)
+                if (this.saveOk)
                 {
                     // Runs only while the save flag is still true; the identity lookup needs the
                     // row inserted first.
