@@ -223,10 +223,10 @@ namespace LorveNia
 		private TextBox qif = new TextBox(), qic = new TextBox();
 		private bool qea, qeb, qec, qed, qee, qef, qeg, qeh, qei, qnn;
 		private int qel;
-		private double qem, qen, qeo, qep, qeq;
+		private double grandTotal, discountTotal, taxTotal, chargeTotal, exchangeRate;
 		private string qnm;
 		private DialogResult qer;
 		private LorveNiaEnum.RefreshToolbarText qdt;
-		private Color qdu;
+		private Color originalBackColor;
 	}
 }

@@ -34,7 +34,7 @@ namespace LorveNia
 			this.dtpReference.Value = FrmMain.pdDate;
 			this.dtpTaxDataFrom.Value = this.dtpPeriod.Value.Date;
 			this.dtpTaxDataTo.Value = this.dtpReference.Value.Date;
-			this.qdu = this.BackColor;
+			this.originalBackColor = this.BackColor;
 			this.qdt = LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrintAttach;
 			this.RefreshToolbar(this.qdt);
 			this.MyGeneralPurpose.GetFormState(this);

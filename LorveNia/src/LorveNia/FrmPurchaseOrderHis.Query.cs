@@ -421,7 +421,7 @@ namespace LorveNia
                 // screen, the checkbox is flipped and the recalculation is rerun. If that still
                 // does not match, the checkbox and the figures are put back the way they were. For
                 // example, a total of 120.7 against 120.2 matches, because both floor to 120.
-                if (Math.Floor(total) != Math.Floor(qem))
+                if (Math.Floor(total) != Math.Floor(grandTotal))
                 {
                     bool wasChecked = checkBox1.Checked;
                     if (checkBox1.Checked == true)
@@ -432,7 +432,7 @@ namespace LorveNia
                         checkBox1.Checked = true;
                     }
                     RecalculateTotals();
-                    if (Math.Floor(total) != Math.Floor(qem))
+                    if (Math.Floor(total) != Math.Floor(grandTotal))
                     {
                         checkBox1.Checked = wasChecked;
                         RecalculateTotals();

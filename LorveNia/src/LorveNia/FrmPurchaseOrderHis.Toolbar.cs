@@ -37,7 +37,7 @@ namespace LorveNia
             }
 
             qeb = false;
-            BackColor = qdu;
+            BackColor = originalBackColor;
 
             switch (FrmMain.pToolBar)
             {
@@ -551,18 +551,18 @@ namespace LorveNia
 
                 try
                 {
-                    qeq = (double)dvPurchase[position]["IVCHRate"];
+                    exchangeRate = (double)dvPurchase[position]["IVCHRate"];
                 }
                 catch
                 {
-                    qeq = 1;
+                    exchangeRate = 1;
                 }
 
                 // A missing or zero rate becomes 1 so later calculations that divide or multiply
                 // by it keep the amounts unchanged rather than zero.
-                if (qeq == 0)
+                if (exchangeRate == 0)
                 {
-                    qeq = 1;
+                    exchangeRate = 1;
                 }
 
                 try
@@ -645,16 +645,16 @@ namespace LorveNia
 
             try
             {
-                qeq = (double)dvPurchase[position]["IVCHRate"];
+                exchangeRate = (double)dvPurchase[position]["IVCHRate"];
             }
             catch
             {
-                qeq = 1;
+                exchangeRate = 1;
             }
 
-            if (qeq == 0)
+            if (exchangeRate == 0)
             {
-                qeq = 1;
+                exchangeRate = 1;
             }
 
             try

@@ -15,8 +15,8 @@ namespace LorveNia
     public partial class FrmPurchaseOrderHis : MDIForm
     {
 		/// <summary>
-		/// Recomputes order totals from the stored line amounts without rewriting them: qem ends as
-		/// the grand total, qen the discount total, qeo the tax, qep the charges. The second loop
+		/// Recomputes order totals from the stored line amounts without rewriting them: grandTotal ends as
+		/// the grand total, discountTotal the discount total, taxTotal the tax, chargeTotal the charges. The second loop
 		/// then copies each parent row's quantity, scaled by a conversion factor, into rows whose
 		/// link column holds the parent's item number.
 		/// </summary>
@@ -25,9 +25,9 @@ namespace LorveNia
 			double savedTax = 0;
 			double charges = 0;
 			string itemNumber = "";
-			this.qem = 0;
-			this.qen = 0;
-			this.qeo = 0;
+			this.grandTotal = 0;
+			this.discountTotal = 0;
+			this.taxTotal = 0;
 			for (int row = 0; row < this.dvPurchaseDetail.Count; row++)
 			{
 				double amount = 0;
@@ -58,7 +58,7 @@ namespace LorveNia
 				}
 				if (amount != 0)
 				{
-					this.qem += amount;
+					this.grandTotal += amount;
 					if (discountRate != 0)
 					{
 						// A nonzero discount rate overrides any stored discount amount; the stored
@@ -76,7 +76,7 @@ namespace LorveNia
 						{
 						}
 					}
-					this.qen += amountDiscount;
+					this.discountTotal += amountDiscount;
 					if (taxRate != 0)
 					{
 						if (checkBox1.Checked)
@@ -96,7 +96,7 @@ namespace LorveNia
 					}
 					// Lines with a zero amount add nothing to any total, even if they carry a
 					// discount amount or a tax rate.
-					this.qeo += tax;
+					this.taxTotal += tax;
 				}
 			}
 			try
@@ -129,12 +129,12 @@ namespace LorveNia
 				}
 				if (checkBox1.Checked)
 				{
-					this.qeo = Convert.ToDouble(Math.Round(Convert.ToDecimal((this.qem - this.qen) * taxRate / 100), FrmMain.piDecimal, FrmMain.pMRound));
+					this.taxTotal = Convert.ToDouble(Math.Round(Convert.ToDecimal((this.grandTotal - this.discountTotal) * taxRate / 100), FrmMain.piDecimal, FrmMain.pMRound));
 				}
 				else
 				{
-					double net = this.qem - this.qen;
-					this.qeo = Math.Round(net - net / ((double)1 + (taxRate / 100)), FrmMain.piDecimal, FrmMain.pMRound);
+					double net = this.grandTotal - this.discountTotal;
+					this.taxTotal = Math.Round(net - net / ((double)1 + (taxRate / 100)), FrmMain.piDecimal, FrmMain.pMRound);
 				}
 			}
 			try
@@ -147,26 +147,26 @@ namespace LorveNia
 			// If the header's stored tax is within 1 of the recomputed tax, the stored value wins.
 			// This keeps rounding differences between per-line and whole-order tax from changing a
 			// saved order. An equal value, or a gap of 1 or more, keeps the recomputed tax.
-			if (savedTax > this.qeo && savedTax - this.qeo < 1 || savedTax < this.qeo && this.qeo - savedTax < 1)
+			if (savedTax > this.taxTotal && savedTax - this.taxTotal < 1 || savedTax < this.taxTotal && this.taxTotal - savedTax < 1)
 			{
-				this.qeo = savedTax;
+				this.taxTotal = savedTax;
 			}
-			this.lblUnits.Text = this.qeo.ToString(bv.axad(18363));
-			this.lblLocation.Text = this.qen.ToString(bv.axad(18363));
+			this.lblUnits.Text = this.taxTotal.ToString(bv.axad(18363));
+			this.lblLocation.Text = this.discountTotal.ToString(bv.axad(18363));
 			this.lblAmount.Text = charges.ToString(bv.axad(18363));
-			this.qep = charges;
+			this.chargeTotal = charges;
 			// Only in add-on mode is tax added to the total; in inclusive mode it is already
 			// inside the net. Example: 100 - 0 + 10 + 5 = 115 add-on, and 110 - 0 + 5 = 115
 			// inclusive.
 			if (checkBox1.Checked)
 			{
-				this.qem = Convert.ToDouble(Math.Round(Convert.ToDecimal(this.qem - this.qen + this.qeo + charges), FrmMain.piDecimal, FrmMain.pMRound));
+				this.grandTotal = Convert.ToDouble(Math.Round(Convert.ToDecimal(this.grandTotal - this.discountTotal + this.taxTotal + charges), FrmMain.piDecimal, FrmMain.pMRound));
 			}
 			else
 			{
-				this.qem = Convert.ToDouble(Math.Round(Convert.ToDecimal(this.qem - this.qen + charges), FrmMain.piDecimal, FrmMain.pMRound));
+				this.grandTotal = Convert.ToDouble(Math.Round(Convert.ToDecimal(this.grandTotal - this.discountTotal + charges), FrmMain.piDecimal, FrmMain.pMRound));
 			}
-			this.lblTaxAmount.Text = this.qem.ToString(bv.axad(18363));
+			this.lblTaxAmount.Text = this.grandTotal.ToString(bv.axad(18363));
 			for (int parent = 0; parent < this.dvPurchaseDetail.Count; parent++)
 			{
 				double qty = 0;
@@ -212,7 +212,7 @@ namespace LorveNia
 
 		/// <summary>
 		/// Like RecalculateTotals, but first rewrites each line's amount as quantity times unit price, rounded,
-		/// and it does not snap qeo to the stored tax. An empty grid (lastRow -1) skips the line
+		/// and it does not snap taxTotal to the stored tax. An empty grid (lastRow -1) skips the line
 		/// loop, leaving only the charges.
 		/// </summary>
 		private void RecalculateLineAmounts()
@@ -220,9 +220,9 @@ namespace LorveNia
 			int lastRow = this.BindingContext[this.dvPurchaseDetail].Count - 1;
 			double charges = 0;
 			string itemNumber = "";
-			this.qem = 0;
-			this.qen = 0;
-			this.qeo = 0;
+			this.grandTotal = 0;
+			this.discountTotal = 0;
+			this.taxTotal = 0;
 			if (lastRow != -1)
 			{
 				for (int row = 0; row <= lastRow; row++)
@@ -275,7 +275,7 @@ namespace LorveNia
 					}
 					if (amount != 0)
 					{
-						this.qem += amount;
+						this.grandTotal += amount;
 						if (discountRate != 0)
 						{
 							// This rounds the double directly, where RecalculateTotals rounds through decimal,
@@ -292,7 +292,7 @@ namespace LorveNia
 							{
 							}
 						}
-						this.qen += amountDiscount;
+						this.discountTotal += amountDiscount;
 						if (taxRate != 0)
 						{
 							if (checkBox1.Checked)
@@ -305,7 +305,7 @@ namespace LorveNia
 								tax = Convert.ToDouble(Math.Round(Convert.ToDecimal(net - net / ((double)1 + (taxRate / 100))), FrmMain.piDecimal, FrmMain.pMRound));
 							}
 						}
-						this.qeo += tax;
+						this.taxTotal += tax;
 					}
 				}
 			}
@@ -335,27 +335,27 @@ namespace LorveNia
 				}
 				if (checkBox1.Checked)
 				{
-					this.qeo = Math.Round((this.qem - this.qen) * taxRate / 100, FrmMain.piDecimal, FrmMain.pMRound);
+					this.taxTotal = Math.Round((this.grandTotal - this.discountTotal) * taxRate / 100, FrmMain.piDecimal, FrmMain.pMRound);
 				}
 				else
 				{
-					double net = this.qem - this.qen;
-					this.qeo = Convert.ToDouble(Math.Round(Convert.ToDecimal(net - net / ((double)1 + (taxRate / 100))), FrmMain.piDecimal, FrmMain.pMRound));
+					double net = this.grandTotal - this.discountTotal;
+					this.taxTotal = Convert.ToDouble(Math.Round(Convert.ToDecimal(net - net / ((double)1 + (taxRate / 100))), FrmMain.piDecimal, FrmMain.pMRound));
 				}
 			}
-			this.lblUnits.Text = this.qeo.ToString(bv.axad(18363));
-			this.lblLocation.Text = this.qen.ToString(bv.axad(18363));
+			this.lblUnits.Text = this.taxTotal.ToString(bv.axad(18363));
+			this.lblLocation.Text = this.discountTotal.ToString(bv.axad(18363));
 			this.lblAmount.Text = charges.ToString(bv.axad(18363));
-			this.qep = charges;
+			this.chargeTotal = charges;
 			if (checkBox1.Checked)
 			{
-				this.qem = Convert.ToDouble(Math.Round(Convert.ToDecimal(this.qem - this.qen + this.qeo + charges), FrmMain.piDecimal, FrmMain.pMRound));
+				this.grandTotal = Convert.ToDouble(Math.Round(Convert.ToDecimal(this.grandTotal - this.discountTotal + this.taxTotal + charges), FrmMain.piDecimal, FrmMain.pMRound));
 			}
 			else
 			{
-				this.qem = Convert.ToDouble(Math.Round(Convert.ToDecimal(this.qem - this.qen + charges), FrmMain.piDecimal, FrmMain.pMRound));
+				this.grandTotal = Convert.ToDouble(Math.Round(Convert.ToDecimal(this.grandTotal - this.discountTotal + charges), FrmMain.piDecimal, FrmMain.pMRound));
 			}
-			this.lblTaxAmount.Text = this.qem.ToString(bv.axad(18363));
+			this.lblTaxAmount.Text = this.grandTotal.ToString(bv.axad(18363));
 			for (int parent = 0; parent <= lastRow; parent++)
 			{
 				double qty = 0;
@@ -678,16 +678,16 @@ namespace LorveNia
 				}
 				if (charges != true)
 				{
-					subT = this.qem - this.qeo;
+					subT = this.grandTotal - this.taxTotal;
 				}
-				this.dvPOReport[pos][bv.axad(20351)] = this.qep;
-				this.dvPOReport[pos][bv.axad(97846)] = this.qeo;
-				this.dvPOReport[pos][bv.axad(97826)] = this.qen;
+				this.dvPOReport[pos][bv.axad(20351)] = this.chargeTotal;
+				this.dvPOReport[pos][bv.axad(97846)] = this.taxTotal;
+				this.dvPOReport[pos][bv.axad(97826)] = this.discountTotal;
 				this.dvPOReport[pos][bv.axad(58762)] = subT;
-				this.dvPOReport[pos][bv.axad(97854)] = this.qem;
+				this.dvPOReport[pos][bv.axad(97854)] = this.grandTotal;
 				// The totals go only on the last row created, so they print on the final page.
 				this.dvPOReport[pos][bv.axad(58857)] = pageNo;
-				this.dvPOReport[pos][bv.axad(58461)] = this.MyGeneralPurpose.StrNumber(this.qem.ToString(), this.dvPurchase[itExc][bv.axad(16761)]);
+				this.dvPOReport[pos][bv.axad(58461)] = this.MyGeneralPurpose.StrNumber(this.grandTotal.ToString(), this.dvPurchase[itExc][bv.axad(16761)]);
 				this.dvPOReport[pos][bv.axad(58443)] = qtyTotal;
 				this.dvPOReport[pos][bv.axad(58439)] = valueTotal;
 				this.dvPOReport[pos].EndEdit();
@@ -730,7 +730,7 @@ namespace LorveNia
 			{
 				// The subtotal is the grand total minus tax, which includes the charges. Example:
 				// 115 - 10 = 105.
-				subT2 = this.qem - this.qeo;
+				subT2 = this.grandTotal - this.taxTotal;
 			}
 			catch
 			{
@@ -743,20 +743,20 @@ namespace LorveNia
 			this.dvPurchaseR[pos][bv.axad(49854)] = this.cmbDocType.Text;
 			this.dvPurchaseR[pos][bv.axad(4345)] = this.dvPurchase[defPos][bv.axad(4345)];
 			this.dvPurchaseR[pos][bv.axad(32867)] = this.dvPurchase[defPos][bv.axad(32867)];
-			this.dvPurchaseR[pos][bv.axad(97826)] = this.qen;
-			this.dvPurchaseR[pos][bv.axad(97846)] = this.qeo;
-			this.dvPurchaseR[pos][bv.axad(57232)] = this.qep;
+			this.dvPurchaseR[pos][bv.axad(97826)] = this.discountTotal;
+			this.dvPurchaseR[pos][bv.axad(97846)] = this.taxTotal;
+			this.dvPurchaseR[pos][bv.axad(57232)] = this.chargeTotal;
 			this.dvPurchaseR[pos][bv.axad(58762)] = subT2;
-			this.dvPurchaseR[pos][bv.axad(97854)] = this.qem;
+			this.dvPurchaseR[pos][bv.axad(97854)] = this.grandTotal;
 			this.dvPurchaseR[pos][bv.axad(98000)] = this.dvPurchase[defPos][bv.axad(98000)];
 			this.dvPurchaseR[pos][bv.axad(20148)] = this.dvPurchase[defPos][bv.axad(20148)];
-			this.dvPurchaseR[pos][bv.axad(58579)] = this.qeo;
-			this.dvPurchaseR[pos][bv.axad(58813)] = this.qem - this.qeo;
-			this.dvPurchaseR[pos][bv.axad(58568)] = this.qem;
+			this.dvPurchaseR[pos][bv.axad(58579)] = this.taxTotal;
+			this.dvPurchaseR[pos][bv.axad(58813)] = this.grandTotal - this.taxTotal;
+			this.dvPurchaseR[pos][bv.axad(58568)] = this.grandTotal;
 			this.dvPurchaseR[pos][bv.axad(19620)] = FrmMain.GetDescription(this.dvPurchase[defPos][bv.axad(19620)].ToString().Trim(), this.qfd);
 			this.dvPurchaseR[pos][bv.axad(16761)] = FrmMain.GetDescription(this.dvPurchase[defPos][bv.axad(16761)].ToString().Trim(), this.qfj);
 			this.dvPurchaseR[pos][bv.axad(58614)] = this.MyGeneralPurpose.StrNumber(subT2.ToString(bv.axad(18363)), this.dvPurchase[defPos][bv.axad(16761)]);
-			this.dvPurchaseR[pos][bv.axad(58604)] = this.MyGeneralPurpose.StrNumber(this.qem.ToString(bv.axad(18363)), this.dvPurchase[defPos][bv.axad(16761)]);
+			this.dvPurchaseR[pos][bv.axad(58604)] = this.MyGeneralPurpose.StrNumber(this.grandTotal.ToString(bv.axad(18363)), this.dvPurchase[defPos][bv.axad(16761)]);
 			this.dvPurchaseR[pos][bv.axad(16723)] = this.dvPurchase[defPos][bv.axad(16723)];
 			this.dvPurchaseR[pos][bv.axad(20400)] = FrmMain.GetDescription(this.dvPurchase[defPos][bv.axad(20400)].ToString().Trim(), this.qfa);
 			this.dvPurchaseR[pos][bv.axad(33737)] = this.dvPurchase[defPos][bv.axad(33737)];
