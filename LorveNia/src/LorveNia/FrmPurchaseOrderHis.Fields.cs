@@ -226,7 +226,7 @@ namespace LorveNia
 		private double grandTotal, discountTotal, taxTotal, chargeTotal, exchangeRate;
 		private string qnm;
 		private DialogResult qer;
-		private LorveNiaEnum.RefreshToolbarText qdt;
+		private LorveNiaEnum.RefreshToolbarText browseToolbarState;
 		private Color originalBackColor;
 	}
 }

@@ -35,8 +35,8 @@ namespace LorveNia
 			this.dtpTaxDataFrom.Value = this.dtpPeriod.Value.Date;
 			this.dtpTaxDataTo.Value = this.dtpReference.Value.Date;
 			this.originalBackColor = this.BackColor;
-			this.qdt = LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrintAttach;
-			this.RefreshToolbar(this.qdt);
+			this.browseToolbarState = LorveNiaEnum.RefreshToolbarText.DisableAllExceptPrintAttach;
+			this.RefreshToolbar(this.browseToolbarState);
 			this.MyGeneralPurpose.GetFormState(this);
 			this.StoreGridLayouts(false);
 			this.qed = true;

@@ -267,7 +267,7 @@ namespace LorveNia
                 RecalculateTotals();
             } else
             {
-                RefreshToolbar(qdt);
+                RefreshToolbar(browseToolbarState);
             }
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
         }

@@ -269,7 +269,7 @@ namespace LorveNia
             SendKeys.Flush();
             cmbDocNumber.Select();
             FormatAmountBoxes();
-            RefreshToolbar(qdt);
+            RefreshToolbar(browseToolbarState);
         }
 
         private void RestoreRecord()
@@ -295,7 +295,7 @@ namespace LorveNia
             qec = true;
             qeg = false;
             FormatAmountBoxes();
-            RefreshToolbar(qdt);
+            RefreshToolbar(browseToolbarState);
         }
 
         /// <summary>
@@ -465,7 +465,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        RefreshToolbar(qdt);
+                        RefreshToolbar(browseToolbarState);
                     }
 
                     break;
