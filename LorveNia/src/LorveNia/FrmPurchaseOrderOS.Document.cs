@@ -288,7 +288,7 @@ namespace LorveNia
                     ClearTotals();
                 }
             }
-            wvu.Visible = gp.CheckAttached(docNo, "♫");
+            picAttachment.Visible = gp.CheckAttached(docNo, "♫");
             Cursor.Current = Cursors.Default;
         }
 
@@ -574,38 +574,38 @@ namespace LorveNia
                 return;
             Cursor.Current = Cursors.WaitCursor;
             // The report is rebuilt only when the chosen report's text changes. Otherwise the
-            // cached wmz is reused.
-            if (wwz != cmbSpec.Text)
+            // cached cachedReport is reused.
+            if (cachedReportSpec != cmbSpec.Text)
             {
-                wwz = cmbSpec.Text;
-                wmz = new XtraReport();
-                gp.CreateReport(wmz, int.Parse(cmbSpec.SelectedValue.ToString()));
+                cachedReportSpec = cmbSpec.Text;
+                cachedReport = new XtraReport();
+                gp.CreateReport(cachedReport, int.Parse(cmbSpec.SelectedValue.ToString()));
             }
             // The report Tag picks the filter and sort. An unrecognised Tag keeps the view's
             // previous filter and sort.
-            if (wmz.Tag.ToString() == "DO")
+            if (cachedReport.Tag.ToString() == "DO")
             {
                 _dsInventory.SalesDetail1.DefaultView.RowFilter = "";
                 _dsInventory.SalesDetail1.DefaultView.Sort = "custcode";
             }
-            else if (wmz.Tag.ToString() == "DT")
+            else if (cachedReport.Tag.ToString() == "DT")
             {
                 _dsInventory.SalesDetail1.DefaultView.RowFilter = "";
                 _dsInventory.SalesDetail1.DefaultView.Sort = "code";
             }
-            else if (wmz.Tag.ToString() == "TX")
+            else if (cachedReport.Tag.ToString() == "TX")
             {
                 _dsInventory.SalesDetail1.DefaultView.RowFilter = "tax>0";
                 _dsInventory.SalesDetail1.DefaultView.Sort = "custcode";
             }
-            else if (wmz.Tag.ToString() == "ST")
+            else if (cachedReport.Tag.ToString() == "ST")
             {
                 _dsInventory.SalesDetail1.DefaultView.RowFilter = "tax>0";
                 _dsInventory.SalesDetail1.DefaultView.Sort = "code";
             }
-            wmz.DataSource = _dsInventory.SalesDetail1.DefaultView;
-            ReportPrintTool printTool = new ReportPrintTool(wmz);
-            wmz.CreateDocument(false);
+            cachedReport.DataSource = _dsInventory.SalesDetail1.DefaultView;
+            ReportPrintTool printTool = new ReportPrintTool(cachedReport);
+            cachedReport.CreateDocument(false);
             // boolPrint chooses between printing through a dialog and showing a preview.
             if (boolPrint)
             {

@@ -188,7 +188,7 @@ namespace LorveNia
 		private RepositoryItemLookUpEdit repoSales1 = new RepositoryItemLookUpEdit(), repoSales2 = new RepositoryItemLookUpEdit(), ReplCmLookup = new RepositoryItemLookUpEdit(), ReplCmCust = new RepositoryItemLookUpEdit(), repLiInv = new RepositoryItemLookUpEdit(), repLiCust = new RepositoryItemLookUpEdit(), lkAllocation = new RepositoryItemLookUpEdit(), lkStatus = new RepositoryItemLookUpEdit(), repoPeriod1 = new RepositoryItemLookUpEdit(), repoStatus = new RepositoryItemLookUpEdit(), repoPeriod2 = new RepositoryItemLookUpEdit(), repoPeriod3 = new RepositoryItemLookUpEdit(), repoSales3 = new RepositoryItemLookUpEdit(), repoPIStatus1 = new RepositoryItemLookUpEdit(), repoSOStatus1 = new RepositoryItemLookUpEdit(), repoPIStatus2 = new RepositoryItemLookUpEdit(), repoSOStatus2 = new RepositoryItemLookUpEdit(), grp2SC = new RepositoryItemLookUpEdit(), grp1SC = new RepositoryItemLookUpEdit();
 		private DbCommand cmdGeneral, cmdPurchase, cmdPurchaseList, cmdOutstanding, cmdDocument, cmdDocument2;
 		private double wns, wnt, wnu, wnv, wnw;
-		private XtraReport wmz = new XtraReport(), defaultReport = new XtraReport();
+		private XtraReport cachedReport = new XtraReport(), defaultReport = new XtraReport();
 		private MemoryStream www = new MemoryStream(), wwx = new MemoryStream(), wwy = new MemoryStream();
 		// The view whose layout the Restore Layout item gives back on page 2 (RestoreLayoutItem_Click) is the one the
 		// designer gives that item's menu (GridView_GroupPanelMenuShowing): page 2's prPurchaseRView.
@@ -198,7 +198,7 @@ namespace LorveNia
 		private Button accDLG = new Button(), accTax = new Button(), accDLCI = new Button(), accDLSel = new Button();
 		// LoadDocument's attachment mark is the header's picture box (hidden by the designer); the date it sets
 		// from the order goes to the header's date picker.
-		private Control wvu => this.pictureBox1;
+		private Control picAttachment => this.pictureBox1;
 		// The labels of the totals row under the lines. Its other captions and amounts (accDLG, accTax, accDLCI,
 		// accDLSel, wsx, wsw) the designer does not create.
 		private Label accDLCN => this.labCurrency;
@@ -219,7 +219,7 @@ namespace LorveNia
 		private Color colorform;
 		private DataTable dtDetail = new DataTable();
 		private TextBox wsx = new TextBox(), wsw = new TextBox();
-		private string wwz, reportType;
+		private string cachedReportSpec, reportType;
 		// The Details page's panel, which the Load brings to the front.
 		private Control pnlProductGrid => this.accPanel1;
 		private CheckBox checkBox2 = new CheckBox();

@@ -242,24 +242,24 @@ namespace LorveNia
 
         private void PrintInvoice()
         {
-            wwz = "";
+            cachedReportSpec = "";
             Cursor.Current = Cursors.WaitCursor;
             var ds = new DataSet();
 
-            wmz = new XtraReport();
-            gp.CreateReport(wmz, int.Parse(cmbSpec.SelectedValue.ToString()));
+            cachedReport = new XtraReport();
+            gp.CreateReport(cachedReport, int.Parse(cmbSpec.SelectedValue.ToString()));
             // Clone copies only the table schema, so the designer gets the columns with no rows.
             var dt = _dsInventory.SalesDetail1.Clone();
             ds.Tables.Add(dt);
-            wmz.DataSource = ds;
-            wmz.DataMember = dt.TableName;
+            cachedReport.DataSource = ds;
+            cachedReport.DataMember = dt.TableName;
             var frm = new ReportDesigner
                           {
                               iID = int.Parse(cmbSpec.SelectedValue.ToString()),
                               szRepType = reportType
                           };
 
-            frm.xrDesignPanel.OpenReport(wmz);
+            frm.xrDesignPanel.OpenReport(cachedReport);
             // The report list is refreshed and the form is disposed even if the dialog throws.
             try
             {
