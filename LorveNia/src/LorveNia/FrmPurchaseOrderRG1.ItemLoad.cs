@@ -333,11 +333,11 @@ namespace LorveNia
             if (i == -1)
                 return;
             abkp[i]["iInventory_ID"] = abta[maxRow]["iInventory_ID"];
-            this.acmb(abta[maxRow]["iInventory_ID"].ToString());
+            this.FillLineFromProductList(abta[maxRow]["iInventory_ID"].ToString());
             this.CalculateTotals();
         }
 
-        private void acmb(string inventoryId)
+        private void FillLineFromProductList(string inventoryId)
         {
             //LoadItem
             double b1 = 0;
@@ -346,7 +346,7 @@ namespace LorveNia
             abkp[abmc].Row["iInventory_ID"] = inventoryId;
             abkp[abmc].Row["szSourceType"] = "app";
             abkp[abmc].Row["szLineType"] = "ITEM";
-            // This path seeds the line discount from the header's fDiscRate, as acmj does.
+            // This path seeds the line discount from the header's fDiscRate, as FillLineFromCode does.
             abkp[abmc].Row["fDiscRate"] = abqh[BindingContext[abqh].Position]["fDiscRate"];
 
             if (FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed)
@@ -464,7 +464,7 @@ namespace LorveNia
             FrmMain.ConnectionStd.Close();
         }
 
-        private void acmc()
+        private void EditReport()
         {
             //Print
             System.Data.DataTable dtByGrid;
@@ -692,7 +692,7 @@ namespace LorveNia
             }
         }
 
-        private void acmj(string inventoryId)
+        private void FillLineFromCode(string inventoryId)
         {
             //LoadItem
             double dblGGQty = 0;

@@ -435,8 +435,8 @@ namespace LorveNia
             }
             else
             {
-                this.acmj(str);
-                // When the code came from the multi-unit lookup, its unit overrides the unit acmj
+                this.FillLineFromCode(str);
+                // When the code came from the multi-unit lookup, its unit overrides the unit FillLineFromCode
                 // set.
                 if (!string.IsNullOrEmpty(itemSetDetail.ItemID))
                 {
@@ -482,7 +482,7 @@ namespace LorveNia
                     this.gvLines.PostEditor();
                     this.gvLines.CloseEditor();
                     this.gvLines.UpdateCurrentRow();
-                    this.acmj(str);
+                    this.FillLineFromCode(str);
                     // Two tabs move focus past the next cell after the item is filled in.
                     SendKeys.Send("{TAB}");
                     SendKeys.Send("{TAB}");
@@ -516,7 +516,7 @@ namespace LorveNia
                     this.gvLines.PostEditor();
                     this.gvLines.CloseEditor();
                     this.gvLines.UpdateCurrentRow();
-                    this.acmj(str);
+                    this.FillLineFromCode(str);
                     SendKeys.Send("{TAB}");
                     if (!this.isAdding && !this.isEditing)
                     {

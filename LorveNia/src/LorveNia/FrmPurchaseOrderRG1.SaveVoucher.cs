@@ -569,7 +569,7 @@ namespace LorveNia
         /// Writes abtv's pending changes through abiz (delete), abja (insert) and abjb (update).
         /// Each pass selects its rows with RowStateFilter.
         /// </summary>
-        private void acgi()
+        private void SaveSetLines()
         {
             bool modify = this.abse.Checked;
             // The RowFilter is cleared so each state pass covers every row, not a narrowed subset.

@@ -221,7 +221,7 @@ namespace LorveNia
                 case LorveNiaEnum.TableMovementText.ReportEdit:
                     if (this.abpv.SelectedIndex == 0 && this.absd.SelectedIndex != -1)
                     {
-                        acmc();
+                        EditReport();
                     }
                     break;
                 case LorveNiaEnum.TableMovementText.ReportDelete:
@@ -829,7 +829,7 @@ namespace LorveNia
 
                 if (this.ablg)
                 {
-                    acgi();
+                    SaveSetLines();
                 }
 
                 if (this.ablg)
