@@ -22,9 +22,9 @@ namespace LorveNia
             double num = 0.0;
             bool success = true;
 
-            // An unparsable value leaves num at 0, and 0 is written to the row. aexi is reset on
-            // every call, so each write needs aexi set again.
-            if ((isAdding || isEditing) && aexi)
+            // An unparsable value leaves num at 0, and 0 is written to the row. cellEdited is reset on
+            // every call, so each write needs cellEdited set again.
+            if ((isAdding || isEditing) && cellEdited)
             {
                 int newRow = BindingContext[aewx].Position;
 
@@ -44,7 +44,7 @@ namespace LorveNia
                     CalculateTotals();
                 }
 
-                aexi = false;
+                cellEdited = false;
             }
         }
 

@@ -47,7 +47,7 @@ namespace LorveNia
         private bool isAdding;
         private bool aexg;
         private bool aexh;
-        private bool aexi;
+        private bool cellEdited;
         private bool aexj;
         private bool aexk;
         private bool saveOk;
@@ -61,8 +61,8 @@ namespace LorveNia
         private bool aexv;
         private bool aexw;
         private bool aexx;
-        private bool aexy;
-        private bool aexz;
+        private bool itemLookupTouched;
+        private bool itemValidationPending;
         private int aeya;
         private int aeyb;
         private int aeye;

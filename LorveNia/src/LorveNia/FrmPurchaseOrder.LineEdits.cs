@@ -170,7 +170,7 @@ namespace LorveNia
 				ProductOrderAdd();
 				isChanged = true;
 			}
-			this.aexi = true;
+			this.cellEdited = true;
 		}
 
 		/// <summary>
@@ -345,20 +345,20 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// aexy marks a user-driven change in the lookup editor. It is reset after the value is
+		/// itemLookupTouched marks a user-driven change in the lookup editor. It is reset after the value is
 		/// applied so that setting Text in ItemLookup_CloseUp does not trigger it again.
 		/// </summary>
 		private void ItemLookup_EditValueChanged(object sender, EventArgs e)
 		{
-			if (aexy && !isAdding && !isEditing)
+			if (itemLookupTouched && !isAdding && !isEditing)
 			{
 				ProductOrderAdd();
 			}
-			if (!aexy)
+			if (!itemLookupTouched)
 			{
 				return;
 			}
-			aexz = false;
+			itemValidationPending = false;
 			CustomGridLookUpEdit gridLookUpEdit = sender as CustomGridLookUpEdit;
 			string text = "";
 			try
@@ -374,20 +374,20 @@ namespace LorveNia
 			this.RefItem(text);
 			SendKeys.Send(bv.axad(64415));
 			SendKeys.Send(bv.axad(64415));
-			aexy = false;
+			itemLookupTouched = false;
 		}
 
-		private void afqn(object sender, EventArgs e)
+		private void MarkItemForValidation(object sender, EventArgs e)
 		{
-			aexz = true;
+			itemValidationPending = true;
 		}
 
 		/// <summary>
-		/// Acts only after afqn has set aexz, and always clears aexz again.
+		/// Acts only after MarkItemForValidation has set itemValidationPending, and always clears itemValidationPending again.
 		/// </summary>
 		private void ItemLookup_Validating(object sender, CancelEventArgs e)
 		{
-			if (!aexz)
+			if (!itemValidationPending)
 			{
 				return;
 			}
@@ -412,7 +412,7 @@ namespace LorveNia
 					this.ProductOrderAdd();
 				}
 			}
-			aexz = false;
+			itemValidationPending = false;
 		}
 
 		/// <summary>
@@ -426,22 +426,22 @@ namespace LorveNia
 				this.aeya = gluecontrol.Size.Height;
 				this.aeyb = gluecontrol.Size.Width;
 			}
-			if (!aexy)
+			if (!itemLookupTouched)
 			{
-				this.aexy = true;
+				this.itemLookupTouched = true;
 				CustomGridLookUpEdit glue = sender as CustomGridLookUpEdit;
 				glue.Text = this.aeyt;
 			}
 		}
 
-		private void afqq(object sender, KeyPressEventArgs e)
+		private void ItemLookup_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			aexy = true;
+			itemLookupTouched = true;
 		}
 
-		private void afqr(object sender, EventArgs e)
+		private void MarkItemLookupTouched(object sender, EventArgs e)
 		{
-			aexy = true;
+			itemLookupTouched = true;
 		}
 
 		/// <summary>
@@ -465,9 +465,9 @@ namespace LorveNia
 			}
 			else if (!string.IsNullOrEmpty(this.afin.SearchText) && !string.IsNullOrEmpty(this.GetItemCost(this.afin.SearchText)))
 			{
-				this.aexy = false;
+				this.itemLookupTouched = false;
 			}
-			aexz = false;
+			itemValidationPending = false;
 			e.Handled = true;
 		}
 
@@ -483,16 +483,16 @@ namespace LorveNia
 		{
 		}
 
-		private void afqv(object sender, EventArgs e)
+		private void DetailQuantity_Changed(object sender, EventArgs e)
 		{
 			bool flag = true;
 			double num = 0.0;
 			double num2 = 0.0;
 			double num3 = 0.0;
 			double num4 = 0.0;
-			// Runs only when isAdding or isEditing is set and aexi marks a pending edit. aexi is cleared at
+			// Runs only when isAdding or isEditing is set and cellEdited marks a pending edit. cellEdited is cleared at
 			// the end, so each edit is recalculated once.
-			if ((!isAdding && !isEditing) || !aexi)
+			if ((!isAdding && !isEditing) || !cellEdited)
 			{
 				return;
 			}
@@ -587,22 +587,22 @@ namespace LorveNia
 				this.aewx[position].EndEdit();
 				this.CalculateTotals();
 			}
-			aexi = false;
+			cellEdited = false;
 		}
 
 		/// <summary>
-		/// Reverse of afqv: derives quantity from the unit-count cell, but only when quantity is
+		/// Reverse of DetailQuantity_Changed: derives quantity from the unit-count cell, but only when quantity is
 		/// still 0. With a matching unit it is count / factor, otherwise count x factor. The amount
 		/// is then recomputed from the price.
 		/// </summary>
-		private void afqw(object sender, EventArgs e)
+		private void DetailUnitCount_Changed(object sender, EventArgs e)
 		{
 			bool flag = true;
 			double num = 0.0;
 			double num2 = 0.0;
 			double num3 = 0.0;
 			double num4 = 0.0;
-			if ((!isAdding && !isEditing) || !aexi)
+			if ((!isAdding && !isEditing) || !cellEdited)
 			{
 				return;
 			}
@@ -679,15 +679,15 @@ namespace LorveNia
 				aewx[position].EndEdit();
 				this.CalculateTotals();
 			}
-			aexi = false;
+			cellEdited = false;
 		}
 
-		private void afqx(object sender, EventArgs e)
+		private void DetailPrice_Changed(object sender, EventArgs e)
 		{
 			bool flag = true;
 			double num = 0.0;
 			double num3 = 0.0;
-			if ((!isAdding && !isEditing) || !aexi)
+			if ((!isAdding && !isEditing) || !cellEdited)
 			{
 				return;
 			}
@@ -738,7 +738,7 @@ namespace LorveNia
 			}
 			aewx[position].EndEdit();
 			this.CalculateTotals();
-			aexi = false;
+			cellEdited = false;
 		}
 
 		private void OnDiscountPercentEdited(object sender, EventArgs e)
@@ -786,7 +786,7 @@ namespace LorveNia
 			{
 				return;
 			}
-			if (!aexi)
+			if (!cellEdited)
 			{
 				return;
 			}
@@ -805,7 +805,7 @@ namespace LorveNia
 				aewx[position].EndEdit();
 				this.CalculateTotals();
 			}
-			aexi = false;
+			cellEdited = false;
 		}
 
 		private void OnDiscountAmountEdited(object sender, EventArgs e)
@@ -885,7 +885,7 @@ namespace LorveNia
 				aewx[position].EndEdit();
 				this.CalculateTotals();
 			}
-			aexi = false;
+			cellEdited = false;
 		}
 
 		private void OnDetailValueEdited(object sender, EventArgs e)
