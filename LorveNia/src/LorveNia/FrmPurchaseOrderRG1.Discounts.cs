@@ -5,9 +5,9 @@ namespace LorveNia
     {
         void OnUnitPriceEdited(object sender, System.EventArgs e)
         {
-            // Runs only when isAdding or isEditing is set and ablc is armed; ablc is cleared at the end, so
+            // Runs only when isAdding or isEditing is set and priceEdited is armed; priceEdited is cleared at the end, so
             // one arming covers one edit.
-            if ((isAdding | isEditing) && ablc)
+            if ((isAdding | isEditing) && priceEdited)
             {
                 bool parsed = true;
                 double cost = 0;
@@ -67,7 +67,7 @@ namespace LorveNia
                 abkp[position].EndEdit();
                 acff = true;
                 CalculateTotals();
-                ablc = false;
+                priceEdited = false;
             }
         }
 
@@ -99,7 +99,7 @@ namespace LorveNia
 
         void ApplyDropDiscount(string text)
         {
-            if ((isAdding | isEditing) && ablc)
+            if ((isAdding | isEditing) && priceEdited)
             {
                 bool parsed = true;
                 double value = 0;
@@ -118,7 +118,7 @@ namespace LorveNia
                     abkp[position].EndEdit();
                     CalculateTotals();
                 }
-                ablc = false;
+                priceEdited = false;
             }
         }
 
@@ -148,7 +148,7 @@ namespace LorveNia
 
         /// <summary>
         /// Unlike the percent and drop-discount paths, this runs without the (isAdding | isEditing)
-        /// &amp;&amp; ablc check, yet still clears ablc at the end.
+        /// &amp;&amp; priceEdited check, yet still clears priceEdited at the end.
         /// </summary>
         void ApplyDiscountAmount(string text)
         {
@@ -189,7 +189,7 @@ namespace LorveNia
                 acff = true;
                 CalculateTotals();
             }
-            ablc = false;
+            priceEdited = false;
         }
 
         void OnDiscountPercentEdited(object sender, System.EventArgs e)
@@ -218,7 +218,7 @@ namespace LorveNia
 
         void ApplyDiscountPercent(string text)
         {
-            if ((isAdding | isEditing) && ablc)
+            if ((isAdding | isEditing) && priceEdited)
             {
                 bool parsed = true;
                 double value = 0;
@@ -238,7 +238,7 @@ namespace LorveNia
                     acff = true;
                     CalculateTotals();
                 }
-                ablc = false;
+                priceEdited = false;
             }
         }
 
@@ -287,7 +287,7 @@ namespace LorveNia
 
         void OnTaxRateCodeEdited(object sender, System.EventArgs e)
         {
-            if (abld)
+            if (taxEdited)
             {
                 string code = "";
                 try
@@ -317,14 +317,14 @@ namespace LorveNia
                     TotalChargeRows();
                 }
             }
-            // abld is cleared whether or not the handler did any work, so each arming covers one
+            // taxEdited is cleared whether or not the handler did any work, so each arming covers one
             // event.
-            abld = false;
+            taxEdited = false;
         }
 
         void OnTaxDiscountCodeEdited(object sender, System.EventArgs e)
         {
-            if (abld)
+            if (taxEdited)
             {
                 string code = "";
                 try
@@ -348,12 +348,12 @@ namespace LorveNia
                     TotalChargeRows();
                 }
             }
-            abld = false;
+            taxEdited = false;
         }
 
         void OnTaxRateEdited(object sender, System.EventArgs e)
         {
-            if (abld)
+            if (taxEdited)
             {
                 double rate = 0;
                 //อัตราภาษี
@@ -388,12 +388,12 @@ namespace LorveNia
                 // Unlike the code handlers, TotalChargeRows runs even when abmd is out of range.
                 TotalChargeRows();
             }
-            abld = false;
+            taxEdited = false;
         }
 
         void OnTaxBaseEdited(object sender, System.EventArgs e)
         {
-            if (abld)
+            if (taxEdited)
             {
                 double baseValue = 0;
                 //อัตราภาษี
@@ -423,7 +423,7 @@ namespace LorveNia
                 }
                 TotalChargeRows();
             }
-            abld = false;
+            taxEdited = false;
         }
 
         void UpdateAccountControls()

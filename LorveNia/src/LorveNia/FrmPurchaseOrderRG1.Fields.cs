@@ -90,8 +90,8 @@ namespace LorveNia
         private bool isAdding;
         private bool abla;
         private bool ablb;
-        private bool ablc;
-        private bool abld;
+        private bool priceEdited;
+        private bool taxEdited;
         private bool able;
         private bool ablf;
         private bool ablg;
@@ -108,8 +108,8 @@ namespace LorveNia
         private bool ablr;
         private bool abls;
         private bool ablt;
-        private bool ablu;
-        private bool ablv;
+        private bool itemLookupTouched;
+        private bool itemValidationPending;
         private int ablw;
         private int ablx;
         private int splitContainer6;

@@ -266,7 +266,7 @@ namespace LorveNia
             }
         }
 
-        private void acmu(object sender, EventArgs e)
+        private void MarkEdited(object sender, EventArgs e)
         {
             if (!this.isAdding && !this.isEditing)
             {
@@ -275,7 +275,7 @@ namespace LorveNia
             }
         }
 
-        private void acmv(object sender, EventArgs e)
+        private void MarkEditing(object sender, EventArgs e)
         {
             if (!this.isAdding && !this.isEditing)
             {
@@ -284,14 +284,14 @@ namespace LorveNia
             }
         }
 
-        private void acmw(object sender, EventArgs e)
+        private void MarkPriceEdited(object sender, EventArgs e)
         {
             if (!this.isAdding && !this.isEditing)
             {
                 this.RefreshBoundManager();
                 this.isChanged = true;
             }
-            this.ablc = true;
+            this.priceEdited = true;
         }
 
         private void ShowItemInventory(object sender, EventArgs e)
@@ -330,14 +330,14 @@ namespace LorveNia
             }
         }
 
-        private void acmz(object sender, EventArgs e)
+        private void MarkTaxEdited(object sender, EventArgs e)
         {
             if (!this.isAdding && !this.isEditing)
             {
                 this.RefreshBoundManager();
                 this.isChanged = true;
             }
-            this.abld = true;
+            this.taxEdited = true;
         }
 
         private void ApplyScannedItem(string itemCode)
@@ -459,17 +459,17 @@ namespace LorveNia
 
         private void ItemLookup_EditValueChanged(object sender, EventArgs e)
         {
-            // The handler acts only after a key or selection raised ablu. RefreshBoundManager may run first, so
-            // ablu is checked again before the item is applied.
-            if (this.ablu)
+            // The handler acts only after a key or selection raised itemLookupTouched. RefreshBoundManager may run first, so
+            // itemLookupTouched is checked again before the item is applied.
+            if (this.itemLookupTouched)
             {
                 if (!this.isAdding && !this.isEditing)
                 {
                     this.RefreshBoundManager();
                 }
-                if (this.ablu)
+                if (this.itemLookupTouched)
                 {
-                    this.ablv = false;
+                    this.itemValidationPending = false;
                     string str = "";
                     CustomGridLookUpEdit edit = sender as CustomGridLookUpEdit;
                     try
@@ -486,21 +486,21 @@ namespace LorveNia
                     // Two tabs move focus past the next cell after the item is filled in.
                     SendKeys.Send("{TAB}");
                     SendKeys.Send("{TAB}");
-                    this.ablu = false;
+                    this.itemLookupTouched = false;
                 }
             }
         }
 
-        private void acnc(object sender, EventArgs e)
+        private void MarkItemForValidation(object sender, EventArgs e)
         {
-            this.ablv = true;
+            this.itemValidationPending = true;
         }
 
         private void ItemLookup_Validating(object sender, CancelEventArgs e)
         {
-            // ablv is raised by acnc and cleared here and in the other lookup handlers, so the
+            // itemValidationPending is raised by MarkItemForValidation and cleared here and in the other lookup handlers, so the
             // value is applied once per edit.
-            if (this.ablv)
+            if (this.itemValidationPending)
             {
                 string str = "";
                 CustomGridLookUpEdit edit = sender as CustomGridLookUpEdit;
@@ -523,7 +523,7 @@ namespace LorveNia
                         this.RefreshBoundManager();
                     }
                 }
-                this.ablv = false;
+                this.itemValidationPending = false;
             }
         }
 
@@ -538,27 +538,27 @@ namespace LorveNia
             }
             // When the popup closed without a key or selection, the last applied item code is put
             // back.
-            if (!this.ablu)
+            if (!this.itemLookupTouched)
             {
-                this.ablu = true;
+                this.itemLookupTouched = true;
                 CustomGridLookUpEdit edit = sender as CustomGridLookUpEdit;
                 edit.Text = this.abne;
             }
         }
 
-        private void acnf(object sender, KeyPressEventArgs e)
+        private void ItemLookup_KeyPress(object sender, KeyPressEventArgs e)
         {
-            this.ablu = true;
+            this.itemLookupTouched = true;
         }
 
-        private void acng(object sender, KeyEventArgs e)
+        private void ItemLookup_KeyDown(object sender, KeyEventArgs e)
         {
-            this.ablu = true;
+            this.itemLookupTouched = true;
         }
 
-        private void acnh(object sender, EventArgs e)
+        private void MarkItemLookupTouched(object sender, EventArgs e)
         {
-            this.ablu = true;
+            this.itemLookupTouched = true;
         }
 
         private void ItemLookup_ProcessNewValue(object sender, ProcessNewValueEventArgs e)
@@ -573,7 +573,7 @@ namespace LorveNia
             {
             }
             // A typed value goes through the full code and barcode lookup. If nothing was typed, a
-            // search text that resolves through GetProductName clears ablu so ItemLookup_EditValueChanged does not reapply it.
+            // search text that resolves through GetProductName clears itemLookupTouched so ItemLookup_EditValueChanged does not reapply it.
             if (!string.IsNullOrEmpty(str))
             {
                 this.ApplyScannedItem(str);
@@ -581,9 +581,9 @@ namespace LorveNia
             }
             else if (!string.IsNullOrEmpty(this.acef.SearchText) && !string.IsNullOrEmpty(this.GetProductName(this.acef.SearchText)))
             {
-                this.ablu = false;
+                this.itemLookupTouched = false;
             }
-            this.ablv = false;
+            this.itemValidationPending = false;
             // The value is marked handled on every path, whether or not it resolved to an item.
             e.Handled = true;
         }
@@ -606,9 +606,9 @@ namespace LorveNia
             double num2 = 0.0;
             double num3 = 0.0;
             double num4 = 0.0;
-            // This handler acts only once per quantity change: acmw raises ablc and this method
+            // This handler acts only once per quantity change: MarkPriceEdited raises priceEdited and this method
             // lowers it.
-            if (this.ablc)
+            if (this.priceEdited)
             {
                 string str = "";
                 try
@@ -774,16 +774,16 @@ namespace LorveNia
                     this.abkp[rowIndex].EndEdit();
                     this.CalculateTotals();
                 }
-                this.ablc = false;
+                this.priceEdited = false;
             }
         }
 
         private void acnm(object sender, EventArgs e)
         {
             double num3 = 0.0;
-            // This handler acts only in the isAdding or isEditing modes, and only after ablc was raised by
+            // This handler acts only in the isAdding or isEditing modes, and only after priceEdited was raised by
             // a quantity change.
-            if ((this.isAdding || this.isEditing) && this.ablc)
+            if ((this.isAdding || this.isEditing) && this.priceEdited)
             {
                 string str = "";
                 try
@@ -871,7 +871,7 @@ namespace LorveNia
                     this.abkp[rowIndex].EndEdit();
                     this.CalculateTotals();
                 }
-                this.ablc = false;
+                this.priceEdited = false;
             }
         }
     }
