@@ -5,9 +5,9 @@ namespace LorveNia
     {
         void OnUnitPriceEdited(object sender, System.EventArgs e)
         {
-            // Runs only when isAdding or isEditing is set and priceEdited is armed; priceEdited is cleared at the end, so
+            // Runs only when isAdding or isEditing is set and lineEdited is armed; lineEdited is cleared at the end, so
             // one arming covers one edit.
-            if ((isAdding | isEditing) && priceEdited)
+            if ((isAdding | isEditing) && lineEdited)
             {
                 bool parsed = true;
                 double cost = 0;
@@ -67,7 +67,7 @@ namespace LorveNia
                 abkp[position].EndEdit();
                 acff = true;
                 CalculateTotals();
-                priceEdited = false;
+                lineEdited = false;
             }
         }
 
@@ -99,7 +99,7 @@ namespace LorveNia
 
         void ApplyDropDiscount(string text)
         {
-            if ((isAdding | isEditing) && priceEdited)
+            if ((isAdding | isEditing) && lineEdited)
             {
                 bool parsed = true;
                 double value = 0;
@@ -118,7 +118,7 @@ namespace LorveNia
                     abkp[position].EndEdit();
                     CalculateTotals();
                 }
-                priceEdited = false;
+                lineEdited = false;
             }
         }
 
@@ -148,7 +148,7 @@ namespace LorveNia
 
         /// <summary>
         /// Unlike the percent and drop-discount paths, this runs without the (isAdding | isEditing)
-        /// &amp;&amp; priceEdited check, yet still clears priceEdited at the end.
+        /// &amp;&amp; lineEdited check, yet still clears lineEdited at the end.
         /// </summary>
         void ApplyDiscountAmount(string text)
         {
@@ -189,7 +189,7 @@ namespace LorveNia
                 acff = true;
                 CalculateTotals();
             }
-            priceEdited = false;
+            lineEdited = false;
         }
 
         void OnDiscountPercentEdited(object sender, System.EventArgs e)
@@ -218,7 +218,7 @@ namespace LorveNia
 
         void ApplyDiscountPercent(string text)
         {
-            if ((isAdding | isEditing) && priceEdited)
+            if ((isAdding | isEditing) && lineEdited)
             {
                 bool parsed = true;
                 double value = 0;
@@ -238,7 +238,7 @@ namespace LorveNia
                     acff = true;
                     CalculateTotals();
                 }
-                priceEdited = false;
+                lineEdited = false;
             }
         }
 

@@ -90,7 +90,7 @@ namespace LorveNia
         private bool isAdding;
         private bool abla;
         private bool ablb;
-        private bool priceEdited;
+        private bool lineEdited;
         private bool taxEdited;
         private bool able;
         private bool ablf;

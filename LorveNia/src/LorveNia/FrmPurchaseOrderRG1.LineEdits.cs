@@ -284,14 +284,14 @@ namespace LorveNia
             }
         }
 
-        private void MarkPriceEdited(object sender, EventArgs e)
+        private void MarkLineEdited(object sender, EventArgs e)
         {
             if (!this.isAdding && !this.isEditing)
             {
                 this.RefreshBoundManager();
                 this.isChanged = true;
             }
-            this.priceEdited = true;
+            this.lineEdited = true;
         }
 
         private void ShowItemInventory(object sender, EventArgs e)
@@ -606,9 +606,9 @@ namespace LorveNia
             double num2 = 0.0;
             double num3 = 0.0;
             double num4 = 0.0;
-            // This handler acts only once per quantity change: MarkPriceEdited raises priceEdited and this method
+            // This handler acts only once per quantity change: MarkLineEdited raises lineEdited and this method
             // lowers it.
-            if (this.priceEdited)
+            if (this.lineEdited)
             {
                 string str = "";
                 try
@@ -774,16 +774,16 @@ namespace LorveNia
                     this.abkp[rowIndex].EndEdit();
                     this.CalculateTotals();
                 }
-                this.priceEdited = false;
+                this.lineEdited = false;
             }
         }
 
         private void acnm(object sender, EventArgs e)
         {
             double num3 = 0.0;
-            // This handler acts only in the isAdding or isEditing modes, and only after priceEdited was raised by
+            // This handler acts only in the isAdding or isEditing modes, and only after lineEdited was raised by
             // a quantity change.
-            if ((this.isAdding || this.isEditing) && this.priceEdited)
+            if ((this.isAdding || this.isEditing) && this.lineEdited)
             {
                 string str = "";
                 try
@@ -871,7 +871,7 @@ namespace LorveNia
                     this.abkp[rowIndex].EndEdit();
                     this.CalculateTotals();
                 }
-                this.priceEdited = false;
+                this.lineEdited = false;
             }
         }
     }

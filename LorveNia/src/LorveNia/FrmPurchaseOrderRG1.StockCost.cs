@@ -8,13 +8,13 @@ namespace LorveNia
     public partial class FrmPurchaseOrderRG1 : LorveNia.MDIForm
     {
         /// <summary>
-        /// Runs its copy step only while priceEdited is set, and clears priceEdited afterwards so the copy
+        /// Runs its copy step only while lineEdited is set, and clears lineEdited afterwards so the copy
         /// happens once per arming. Committing the editor and refreshing the totals happen on every
         /// call, armed or not.
         /// </summary>
         private void SerialGrid_ValueChanged(object sender, System.EventArgs e)
         {
-            if (priceEdited)
+            if (lineEdited)
             {
                 bool parsed = true;
                 double value = 0.0;
@@ -70,7 +70,7 @@ namespace LorveNia
                     dataRow.EndEdit();
                 }
 
-                priceEdited = false;
+                lineEdited = false;
             }
 
             ((DevExpress.XtraGrid.Views.Base.BaseView)acal).CloseEditor();
