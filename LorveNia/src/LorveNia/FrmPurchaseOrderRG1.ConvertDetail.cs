@@ -259,7 +259,7 @@ namespace LorveNia
         #region Calculate Date
         private void CalculateDate(object sender, System.EventArgs e)
         {
-            if (isEditing == false & ablj == true)
+            if (isEditing == false & gridTouched == true)
             {
                 RefreshBoundManager();
                 isChanged = true;

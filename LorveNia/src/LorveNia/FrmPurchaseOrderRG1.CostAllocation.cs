@@ -870,9 +870,9 @@ namespace LorveNia
 
         private void aciy(object sender, System.EventArgs e)
         {
-            // RefreshBoundManager runs only when isAdding and isEditing are both false and ablj is true; isChanged is set after
+            // RefreshBoundManager runs only when isAdding and isEditing are both false and gridTouched is true; isChanged is set after
             // it.
-            if (!this.isAdding && !this.isEditing && ablj)
+            if (!this.isAdding && !this.isEditing && gridTouched)
             {
                 RefreshBoundManager();
                 this.isChanged = true;

@@ -197,9 +197,9 @@ namespace LorveNia
                         isEditing = false;
                         isChanged = false;
                         ablf = true;
-                        ablj = false;
-                        ablk = false;
-                        abll = false;
+                        gridTouched = false;
+                        secondGridTouched = false;
+                        fieldTouched = false;
                         ablh = true;
                         txtOrderNo.Select();
                         RefreshToolbar(eRefreshToolbarText);
@@ -335,9 +335,9 @@ namespace LorveNia
             isEditing = false;
             isChanged = false;
             ablf = true;
-            ablj = false;
-            ablk = false;
-            abll = false;
+            gridTouched = false;
+            secondGridTouched = false;
+            fieldTouched = false;
             ablh = true;
             FormatAmounts();
             RefreshToolbar(eRefreshToolbarText);
@@ -350,7 +350,7 @@ namespace LorveNia
         private void CancelEditing()
         {
             isChanged = false;
-            ablj = false;
+            gridTouched = false;
             txtOrderNo.Select();
             gridDetail.DataSource = null;
             if (abqh.Count > 0)
@@ -554,9 +554,9 @@ namespace LorveNia
 
         private void TabControl_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            ablj = false;
-            ablk = false;
-            abll = false;
+            gridTouched = false;
+            secondGridTouched = false;
+            fieldTouched = false;
             // ablf is false while EndCurrentEdit runs and keeps its earlier value afterwards.
             if (ablf == true)
             {

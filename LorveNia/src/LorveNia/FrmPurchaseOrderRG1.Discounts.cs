@@ -496,8 +496,8 @@ namespace LorveNia
         {
             UpdateAccountControls();
             // Controls are refreshed first; RefreshBoundManager and isChanged follow only when neither isAdding nor isEditing
-            // is set and ablj is.
-            if (!(isAdding | isEditing) && ablj)
+            // is set and gridTouched is.
+            if (!(isAdding | isEditing) && gridTouched)
             {
                 RefreshBoundManager();
                 isChanged = true;

@@ -97,9 +97,9 @@ namespace LorveNia
         private bool ablg;
         private bool ablh;
         private bool isChanged;
-        private bool ablj;
-        private bool ablk;
-        private bool abll;
+        private bool gridTouched;
+        private bool secondGridTouched;
+        private bool fieldTouched;
         private bool ablm;
         private bool abln;
         private bool ablo;

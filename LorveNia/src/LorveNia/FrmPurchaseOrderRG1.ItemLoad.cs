@@ -582,7 +582,7 @@ namespace LorveNia
         {
             //Load Vendor
             abkx.GetVendorTable(abqf.Vendor);
-            ablj = false;
+            gridTouched = false;
         }
 
         private void acmh(System.Object sender, System.EventArgs e)

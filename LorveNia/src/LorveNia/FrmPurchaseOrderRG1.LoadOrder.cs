@@ -26,10 +26,10 @@ namespace LorveNia
             Cursor waitCursor;
             waitCursor = Cursors.WaitCursor;
             Cursor.Current = waitCursor;
-            // The edit-tracking flags are cleared first. Grid_Leave only calls RefreshBoundManager when ablj is true,
+            // The edit-tracking flags are cleared first. Grid_Leave only calls RefreshBoundManager when gridTouched is true,
             // so values set during the load are not treated as a pending edit.
-            ablj = false;
-            abll = false;
+            gridTouched = false;
+            fieldTouched = false;
             isChanged = false;
             int j;
             j = this.BindingContext[abqh].Position;
@@ -1206,7 +1206,7 @@ namespace LorveNia
 
             // Any key marks the field as touched. Grid_Leave on leaving only calls RefreshBoundManager when this flag
             // is set.
-            ablj = true;
+            gridTouched = true;
         }
 
         private void Grid_Leave(object sender, EventArgs e)
@@ -1220,7 +1220,7 @@ namespace LorveNia
             // An edit starts only when the field was touched and neither edit nor new mode is
             // active.
             if (((canUpdate == true)
-                        && (ablj == true)))
+                        && (gridTouched == true)))
             {
                 RefreshBoundManager();
                 isChanged = true;
@@ -1236,8 +1236,8 @@ namespace LorveNia
                 System.Windows.Forms.SendKeys.Send(Crypto.axad(64415));
             }
 
-            // Same as Grid_KeyDown, but it sets ablk, which SecondGrid_Changed checks.
-            ablk = true;
+            // Same as Grid_KeyDown, but it sets secondGridTouched, which SecondGrid_Changed checks.
+            secondGridTouched = true;
         }
 
         private void SecondGrid_Changed(object sender, EventArgs e)
@@ -1249,7 +1249,7 @@ namespace LorveNia
             }
 
             if (((canUpdate == true)
-                        && (ablk == true)))
+                        && (secondGridTouched == true)))
             {
                 RefreshBoundManager();
                 isChanged = true;
@@ -1260,12 +1260,12 @@ namespace LorveNia
         private void SecondGrid_MouseDown(object sender, MouseEventArgs e)
         {
             // A mouse click counts as touching the field, the same as a keypress.
-            ablk = true;
+            secondGridTouched = true;
         }
 
         private void Grid_MouseDown(object sender, MouseEventArgs e)
         {
-            ablj = true;
+            gridTouched = true;
         }
 
         private void List_KeyDown(object sender, KeyEventArgs e)
@@ -1297,8 +1297,8 @@ namespace LorveNia
 
             }
 
-            // ablj is set for every key, including Enter and the arrows.
-            ablj = true;
+            // gridTouched is set for every key, including Enter and the arrows.
+            gridTouched = true;
         }
     }
 }

@@ -7,7 +7,7 @@ namespace LorveNia
     public partial class FrmPurchaseOrderRG1 : MDIForm
     {
         /// <summary>
-        /// Enter moves focus on as Tab would. Any key sets abll, so the change handlers treat the
+        /// Enter moves focus on as Tab would. Any key sets fieldTouched, so the change handlers treat the
         /// next change as made by the user.
         /// </summary>
         private void Field_KeyPress(object sender, KeyPressEventArgs e)
@@ -17,28 +17,28 @@ namespace LorveNia
             {
                 this.ProcessTabKey(true);
             }
-            this.abll = true;
+            this.fieldTouched = true;
         }
 
         /// <summary>
-        /// A mouse press sets abll as well.
+        /// A mouse press sets fieldTouched as well.
         /// </summary>
         private void Field_MouseDown(object sender, MouseEventArgs e)
         {
-            this.abll = true;
+            this.fieldTouched = true;
         }
 
         /// <summary>
-        /// Totals are recomputed only once a key or mouse press has set abll, and RefreshBoundManager runs only
+        /// Totals are recomputed only once a key or mouse press has set fieldTouched, and RefreshBoundManager runs only
         /// when neither isAdding nor isEditing is set.
         /// </summary>
-        private void acif(object sender, EventArgs e)
+        private void RecalculateIfTouched(object sender, EventArgs e)
         {
-            if (!this.isAdding && !this.isEditing && this.abll)
+            if (!this.isAdding && !this.isEditing && this.fieldTouched)
             {
                 this.RefreshBoundManager();
             }
-            if (this.abll)
+            if (this.fieldTouched)
             {
                 this.isChanged = true;
                 this.CalculateTotals();
@@ -47,12 +47,12 @@ namespace LorveNia
 
         private void acig(object sender, EventArgs e)
         {
-            if (!this.isAdding && !this.isEditing && this.abll)
+            if (!this.isAdding && !this.isEditing && this.fieldTouched)
             {
                 this.RefreshBoundManager();
             }
             this.isChanged = true;
-            if (this.abll)
+            if (this.fieldTouched)
             {
                 // With abse checked and warnings on, the message is shown, but recomputation still
                 // goes ahead.

@@ -23,7 +23,7 @@ namespace LorveNia
             }
 
             this.abla = false;
-            this.ablj = false;
+            this.gridTouched = false;
 
             this.BackColor = this.sBackColor;
             this.abhn.Clear();
@@ -1014,9 +1014,9 @@ namespace LorveNia
             this.isEditing = false;
             this.isChanged = false;
             this.ablf = true;
-            this.ablj = false;
-            this.ablk = false;
-            this.abll = false;
+            this.gridTouched = false;
+            this.secondGridTouched = false;
+            this.fieldTouched = false;
 
             RefreshToolbar(this.eRefreshToolbarText);
             // SendKeys.Flush processes the messages already queued before focus returns to the
