@@ -143,9 +143,9 @@ namespace LorveNia
         #region Rollback
         private void RollbackTransaction(string szMessage)
         {
-            // Cleared before rolling back so callers that check ablg stop issuing statements.
+            // Cleared before rolling back so callers that check saveOk stop issuing statements.
             // Rollback errors are ignored so the message still shows.
-            ablg = false;
+            saveOk = false;
 
             try
             {
@@ -613,7 +613,7 @@ namespace LorveNia
 
                     try
                     {
-                        if (ablg)
+                        if (saveOk)
                         {
                             abje.ExecuteNonQuery();
                         }
@@ -643,7 +643,7 @@ namespace LorveNia
 
                 try
                 {
-                    if (ablg)
+                    if (saveOk)
                     {
                         abjd.ExecuteNonQuery();
                     }
@@ -881,7 +881,7 @@ namespace LorveNia
             gridDetail.DataSource = null;
             gridDetail.DataSource = abkp;
 
-            // RollbackTransaction clears ablg, so after the first failure every later update or
+            // RollbackTransaction clears saveOk, so after the first failure every later update or
             // insert in this loop is skipped rather than run outside the rolled-back transaction.
             txtOrderNo.Select();
         }

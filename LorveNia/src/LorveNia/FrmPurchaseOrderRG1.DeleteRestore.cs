@@ -112,7 +112,7 @@ namespace LorveNia
                     abkf.Parameters["SerialNo"].Value = abqh[applyPosition].Row["SerialNo"];
                     abkh.Parameters["SerialNo"].Value = abqh[applyPosition].Row["SerialNo"];
                     abjl.Parameters["POSI"].Value = abqh[applyPosition].Row["POSI"];
-                    ablg = true;
+                    saveOk = true;
                     try
                     {
                         abjm.ExecuteNonQuery();
@@ -121,11 +121,11 @@ namespace LorveNia
                     {
                         RollbackTransaction(ex.Message);
                     }
-                    // Each later step runs only while ablg is still true, so once ablg is cleared
+                    // Each later step runs only while saveOk is still true, so once saveOk is cleared
                     // the remaining deletes, the commit and the header cleanup below are skipped.
                     try
                     {
-                        if (ablg)
+                        if (saveOk)
                         {
                             abkf.ExecuteNonQuery();
                         }
@@ -136,7 +136,7 @@ namespace LorveNia
                     }
                     try
                     {
-                        if (ablg)
+                        if (saveOk)
                         {
                             abkh.ExecuteNonQuery();
                         }
@@ -147,7 +147,7 @@ namespace LorveNia
                     }
                     try
                     {
-                        if (ablg)
+                        if (saveOk)
                         {
                             abjl.ExecuteNonQuery();
                             // The header leaves the binding only after abjl succeeds, so an
@@ -159,7 +159,7 @@ namespace LorveNia
                     {
                         RollbackTransaction(ex.Message);
                     }
-                    if (ablg)
+                    if (saveOk)
                     {
                         try
                         {
@@ -172,7 +172,7 @@ namespace LorveNia
                     }
                     // The connection is closed whether or not the commit ran.
                     FrmMain.ConnectionStd.Close();
-                    if (ablg)
+                    if (saveOk)
                     {
                         // Deleting the last receipt clears the detail table; otherwise the details
                         // are reloaded for txtOrderNo.Text.

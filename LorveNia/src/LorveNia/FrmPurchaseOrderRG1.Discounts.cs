@@ -532,7 +532,7 @@ namespace LorveNia
 
         /// <summary>
         /// The header command runs only when an allocation kind other than 0 is chosen, but the
-        /// line command runs every time. Both share FrmMain.pTransaction and run only while ablg is
+        /// line command runs every time. Both share FrmMain.pTransaction and run only while saveOk is
         /// set.
         /// </summary>
         void SaveAccountEntry(string documentNumber)
@@ -639,7 +639,7 @@ namespace LorveNia
                 abjs.Parameters["lastaccess_date"].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (ablg)
+                    if (saveOk)
                     {
                         abjs.ExecuteNonQuery();
                     }
@@ -663,7 +663,7 @@ namespace LorveNia
             abjt.Parameters["lastaccess_date"].Value = FrmMain.pdTimeStamp;
             try
             {
-                if (ablg)
+                if (saveOk)
                 {
                     abjt.ExecuteNonQuery();
                 }

@@ -94,7 +94,7 @@ namespace LorveNia
         private bool taxEdited;
         private bool able;
         private bool ablf;
-        private bool ablg;
+        private bool saveOk;
         private bool ablh;
         private bool isChanged;
         private bool gridTouched;

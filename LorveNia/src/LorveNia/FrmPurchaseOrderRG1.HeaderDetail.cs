@@ -103,9 +103,9 @@ namespace LorveNia
             abic.Parameters["upd_date"].Value = FrmMain.pdTimeStamp;
             try
             {
-                // Nothing is written once ablg is false. The header row and the command parameters
+                // Nothing is written once saveOk is false. The header row and the command parameters
                 // are still filled in.
-                if (ablg)
+                if (saveOk)
                 {
                     abic.ExecuteNonQuery();
                     abji.Parameters["doc_no"].Value = abkq["doc_no"];
@@ -120,7 +120,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                // Errors are shown but not rethrown, and ablg stays as it was.
+                // Errors are shown but not rethrown, and saveOk stays as it was.
                 ShowError(ex.Message);
             }
         }
@@ -268,7 +268,7 @@ namespace LorveNia
             {
                 try
                 {
-                    if (ablg)
+                    if (saveOk)
                         abie.ExecuteNonQuery();
                 }
                 catch (Exception ex) { ShowError(ex.Message); }
@@ -281,10 +281,10 @@ namespace LorveNia
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 try
                 {
-                    // Clearing ablg stops every later ExecuteNonQuery here and in InsertDetail,
+                    // Clearing saveOk stops every later ExecuteNonQuery here and in InsertDetail,
                     // since each one checks it. Any detail save that follows in the same pass is
                     // skipped instead of running after the rollback.
-                    ablg = false;
+                    saveOk = false;
                     // Errors from the rollback are swallowed so that the form still closes.
                     FrmMain.pTransaction.Rollback();
                 }
@@ -312,7 +312,7 @@ namespace LorveNia
                 abhx.Parameters["rec_id"].Value = abkp[i1]["rec_id"];
                 try
                 {
-                    if (ablg)
+                    if (saveOk)
                         abhx.ExecuteNonQuery();
                 }
                 catch (Exception ex) { ShowError(ex.Message); }
@@ -401,7 +401,7 @@ namespace LorveNia
                 abhw.Parameters["upd_date"].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (ablg)
+                    if (saveOk)
                         abhw.ExecuteNonQuery();
                 }
                 catch (Exception ex) { ShowError(ex.Message); }
@@ -463,7 +463,7 @@ namespace LorveNia
                 abhy.Parameters["rec_id"].Value = abkp[i]["rec_id"];
                 try
                 {
-                    if (ablg)
+                    if (saveOk)
                         abhy.ExecuteNonQuery();
                 }
                 catch (Exception ex) { ShowError(ex.Message); }

@@ -407,33 +407,33 @@ namespace LorveNia {
 			if (FrmMain.ConnectionStd.State == ConnectionState.Closed) {
 				FrmMain.ConnectionStd.Open();
 			}
-			// ablg starts true, and each later statement and the commit run only while it stays
+			// saveOk starts true, and each later statement and the commit run only while it stays
 			// true.
-			this.ablg = true;
+			this.saveOk = true;
 			FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
 			abkq = (DataRowView)this.BindingContext[abqh].Current;
 			// abie and both commands share one transaction, so nothing is committed unless every
-			// step leaves ablg set.
+			// step leaves saveOk set.
 			abie.Transaction = FrmMain.pTransaction;
 			SQLcommand1.Transaction = FrmMain.pTransaction;
 			SQLcommand2.Transaction = FrmMain.pTransaction;
 			this.UpdateHeader();
 			this.InsertDetail();
 			try {
-				if (this.ablg) {
+				if (this.saveOk) {
 					SQLcommand1.ExecuteNonQuery();
 				}
 			} catch (Exception ex) {
 				this.RollbackTransaction(ex.Message);
 			}
 			try {
-				if (this.ablg) {
+				if (this.saveOk) {
 					SQLcommand2.ExecuteNonQuery();
 				}
 			} catch (Exception ex) {
 				this.RollbackTransaction(ex.Message);
 			}
-			if (this.ablg) {
+			if (this.saveOk) {
 				try {
 					FrmMain.pTransaction.Commit();
 				} catch (Exception ex) {

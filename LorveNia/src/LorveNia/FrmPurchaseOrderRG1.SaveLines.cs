@@ -59,8 +59,8 @@ namespace LorveNia
                 abiv.Parameters[bv.axad(36886)].Value = abto[i][bv.axad(36886)];
                 try
                 {
-                    // When ablg is false, the parameters are still filled but nothing is executed.
-                    if (ablg)
+                    // When saveOk is false, the parameters are still filled but nothing is executed.
+                    if (saveOk)
                     {
                         abiv.ExecuteNonQuery();
                     }
@@ -105,7 +105,7 @@ namespace LorveNia
                 abiw.Parameters[bv.axad(4542)].Value = abto[i][bv.axad(4542)];
                 try
                 {
-                    if (ablg)
+                    if (saveOk)
                     {
                         abiw.ExecuteNonQuery();
                     }
@@ -150,7 +150,7 @@ namespace LorveNia
                 abix.Parameters[bv.axad(36886)].Value = abto[i][bv.axad(36886)];
                 try
                 {
-                    if (ablg)
+                    if (saveOk)
                     {
                         abix.ExecuteNonQuery();
                     }
@@ -184,7 +184,7 @@ namespace LorveNia
                 abhx.Parameters[bv.axad(36886)].Value = abkp[i][bv.axad(36886)];
                 try
                 {
-                    if (ablg)
+                    if (saveOk)
                     {
                         abhx.ExecuteNonQuery();
                     }
@@ -280,7 +280,7 @@ namespace LorveNia
                 abhw.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (ablg)
+                    if (saveOk)
                     {
                         abhw.ExecuteNonQuery();
                     }
@@ -353,7 +353,7 @@ namespace LorveNia
                 abhy.Parameters[bv.axad(36886)].Value = abkp[k][bv.axad(36886)];
                 try
                 {
-                    if (ablg)
+                    if (saveOk)
                     {
                         abhy.ExecuteNonQuery();
                     }
@@ -378,7 +378,7 @@ namespace LorveNia
                 abkg.Parameters[bv.axad(36886)].Value = abkp[l][bv.axad(36886)];
                 try
                 {
-                    if (ablg)
+                    if (saveOk)
                     {
                         abkg.ExecuteNonQuery();
                     }
@@ -478,13 +478,13 @@ namespace LorveNia
                     // well.
                     if (!(entryType == bv.axad(64356) | entryType == bv.axad(33145)))
                     {
-                        if (ablg)
+                        if (saveOk)
                         {
                             UpdateItemCost(quantity, 0, unitCost, itemCode);
                         }
-                        // ablg is read again after UpdateItemCost, so UpdateItemStock runs only if ablg is still set at
+                        // saveOk is read again after UpdateItemCost, so UpdateItemStock runs only if saveOk is still set at
                         // this point.
-                        if (!ablg)
+                        if (!saveOk)
                         {
                             continue;
                         }
@@ -511,11 +511,11 @@ namespace LorveNia
                         // are passed in their normal order.
                         if (abkp[i][bv.axad(18387)].ToString().Trim() == abqg[foundIndex][bv.axad(18387)].ToString().Trim())
                         {
-                            if (ablg)
+                            if (saveOk)
                             {
                                 UpdateItemCost(quantity, otherQuantity, unitCost, itemCode);
                             }
-                            if (!ablg)
+                            if (!saveOk)
                             {
                                 continue;
                             }
@@ -527,7 +527,7 @@ namespace LorveNia
                             // is rescaled to the other quantity. For example, a cost of 2 with
                             // quantity 60 and other quantity 10 gives 2 * 60 / 10 = 12, rounded to
                             // piDecimalC places.
-                            if (ablg)
+                            if (saveOk)
                             {
                                 if (unitCost != 0 && otherQuantity != 0)
                                 {
@@ -538,7 +538,7 @@ namespace LorveNia
                                     UpdateItemCost(otherQuantity, quantity, 0, itemCode);
                                 }
                             }
-                            if (!ablg)
+                            if (!saveOk)
                             {
                                 continue;
                             }
@@ -589,7 +589,7 @@ namespace LorveNia
                 abih.Parameters[bv.axad(36886)].Value = absq[k][bv.axad(36886)];
                 try
                 {
-                    if (ablg)
+                    if (saveOk)
                     {
                         abih.ExecuteNonQuery();
                     }
@@ -625,7 +625,7 @@ namespace LorveNia
                 abig.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (ablg)
+                    if (saveOk)
                     {
                         abig.ExecuteNonQuery();
                     }
@@ -664,7 +664,7 @@ namespace LorveNia
                 abii.Parameters[bv.axad(36886)].Value = absq[m][bv.axad(36886)];
                 try
                 {
-                    if (ablg)
+                    if (saveOk)
                     {
                         abii.ExecuteNonQuery();
                     }

@@ -70,10 +70,10 @@ namespace LorveNia
             this.abis.Parameters[global::bv.axad(36750)].Value = FrmMain.pdTimeStamp;
             try
             {
-                // When ablg is false, every parameter is still filled but nothing is sent. A
+                // When saveOk is false, every parameter is still filled but nothing is sent. A
                 // failing command only passes its message to RollbackTransaction, and the method returns
                 // normally.
-                if (this.ablg)
+                if (this.saveOk)
                 {
                     this.abis.ExecuteNonQuery();
                 }
@@ -194,7 +194,7 @@ namespace LorveNia
                 this.abis.Parameters[global::bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (this.ablg)
+                    if (this.saveOk)
                     {
                         this.abis.ExecuteNonQuery();
                     }
@@ -334,7 +334,7 @@ namespace LorveNia
                 this.abid.Parameters[global::bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (this.ablg)
+                    if (this.saveOk)
                     {
                         this.abid.ExecuteNonQuery();
                     }
@@ -365,7 +365,7 @@ namespace LorveNia
                 this.abjk.Parameters[global::bv.axad(36886)].Value = this.abqf.BankDetail.DefaultView[index][global::bv.axad(36886)];
                 try
                 {
-                    if (this.ablg)
+                    if (this.saveOk)
                     {
                         this.abjk.ExecuteNonQuery();
                     }
@@ -452,7 +452,7 @@ namespace LorveNia
                 this.abkd.Parameters[global::bv.axad(36886)].Value = this.acap[row][global::bv.axad(36886)];
                 try
                 {
-                    if (this.ablg)
+                    if (this.saveOk)
                     {
                         this.abkd.ExecuteNonQuery();
                     }
@@ -485,7 +485,7 @@ namespace LorveNia
                 this.abkc.Parameters[global::bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (this.ablg)
+                    if (this.saveOk)
                     {
                         this.abkc.ExecuteNonQuery();
                     }
@@ -516,7 +516,7 @@ namespace LorveNia
                 this.abke.Parameters[global::bv.axad(36886)].Value = this.acap[row][global::bv.axad(36886)];
                 try
                 {
-                    if (this.ablg)
+                    if (this.saveOk)
                     {
                         this.abke.ExecuteNonQuery();
                     }
@@ -549,7 +549,7 @@ namespace LorveNia
                     this.abke.Parameters[global::bv.axad(36886)].Value = this.acap[row][global::bv.axad(36886)];
                     try
                     {
-                        if (this.ablg)
+                        if (this.saveOk)
                         {
                             this.abke.ExecuteNonQuery();
                         }
@@ -587,7 +587,7 @@ namespace LorveNia
                 this.abiz.Parameters[global::bv.axad(36886)].Value = this.abtv[i][global::bv.axad(36886)];
                 try
                 {
-                    if (this.ablg)
+                    if (this.saveOk)
                     {
                         this.abiz.ExecuteNonQuery();
                     }
@@ -616,7 +616,7 @@ namespace LorveNia
                 this.abja.Parameters[global::bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                 try
                 {
-                    if (this.ablg)
+                    if (this.saveOk)
                     {
                         this.abja.ExecuteNonQuery();
                     }
@@ -646,7 +646,7 @@ namespace LorveNia
                 this.abjb.Parameters[global::bv.axad(36886)].Value = this.abtv[k][global::bv.axad(36886)];
                 try
                 {
-                    if (this.ablg)
+                    if (this.saveOk)
                     {
                         this.abjb.ExecuteNonQuery();
                     }
@@ -678,7 +678,7 @@ namespace LorveNia
                 this.abjb.Parameters[global::bv.axad(36886)].Value = this.abtv[m][global::bv.axad(36886)];
                 try
                 {
-                    if (this.ablg)
+                    if (this.saveOk)
                     {
                         this.abjb.ExecuteNonQuery();
                     }

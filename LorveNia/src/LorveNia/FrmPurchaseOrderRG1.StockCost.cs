@@ -393,10 +393,10 @@ namespace LorveNia
 
             abkk.Close();
             // num6 stays -1 when the reader returned no rows. The transaction is rolled back and
-            // ablg cleared, which makes the update below skip ExecuteNonQuery.
+            // saveOk cleared, which makes the update below skip ExecuteNonQuery.
             if (num6 == -1)
             {
-                ablg = false;
+                saveOk = false;
                 FrmMain.pTransaction.Rollback();
                 MessageBox.Show(FrmMain.GetWord(bv.axad(98884)) + bv.axad(59194) + itemCode + bv.axad(5791),
                     FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
@@ -564,9 +564,9 @@ namespace LorveNia
             abik.Parameters[bv.axad(36886)].Value = num6;
             try
             {
-                // Nothing is written once ablg is false. Errors go to RollbackTransaction rather than being
+                // Nothing is written once saveOk is false. Errors go to RollbackTransaction rather than being
                 // thrown.
-                if (ablg)
+                if (saveOk)
                 {
                     abik.ExecuteNonQuery();
                 }
@@ -649,7 +649,7 @@ namespace LorveNia
                 abin.Parameters[bv.axad(36886)].Value = num6;
                 try
                 {
-                    if (ablg)
+                    if (saveOk)
                     {
                         abin.ExecuteNonQuery();
                     }
@@ -676,7 +676,7 @@ namespace LorveNia
             abim.Parameters[bv.axad(18279)].Value = warehouse;
             try
             {
-                if (ablg)
+                if (saveOk)
                 {
                     abim.ExecuteNonQuery();
                 }

@@ -435,7 +435,7 @@ namespace LorveNia
             // CancelEditing and for disabling ledVendor.
             bool flag = this.isAdding;
             this.abnw = this.abqe.Text;
-            this.ablg = true;
+            this.saveOk = true;
 
             // The first abxq item is chosen when the list is enabled, has items and nothing is
             // selected.
@@ -815,24 +815,24 @@ namespace LorveNia
                 UpdateHeader();
             }
 
-            // ablg is set true before validation, and every later step runs only while it is still
+            // saveOk is set true before validation, and every later step runs only while it is still
             // true. If it is false when the steps end, the transaction is not committed and RestoreRecord
             // runs instead.
-            if (this.ablg)
+            if (this.saveOk)
             {
                 SaveSerialRows(this.abnw);
 
-                if (this.ablg)
+                if (this.saveOk)
                 {
                     SaveSerialQuantityRows(this.abnw);
                 }
 
-                if (this.ablg)
+                if (this.saveOk)
                 {
                     SaveSetLines();
                 }
 
-                if (this.ablg)
+                if (this.saveOk)
                 {
                     SaveTransactionRows();
                 }
@@ -866,17 +866,17 @@ namespace LorveNia
 
                         // SaveAccountEntry runs only for piFormNo 1 when an abxn choice other than the first is
                         // selected.
-                        if (this.piFormNo == 1 && this.abxn.SelectedIndex > 0 && this.ablg)
+                        if (this.piFormNo == 1 && this.abxn.SelectedIndex > 0 && this.saveOk)
                         {
                             SaveAccountEntry(this.abnw);
                         }
 
-                        if (this.ablg && FrmMain.pbIsUpdateAC)
+                        if (this.saveOk && FrmMain.pbIsUpdateAC)
                         {
                             SaveGLEntries();
                         }
 
-                        if (this.ablg)
+                        if (this.saveOk)
                         {
                             UpdateProductBook(this.abmg, this.abnd);
                         }
@@ -884,23 +884,23 @@ namespace LorveNia
                         // The abto steps run only when abto has rows.
                         if (this.abto.Count > 0)
                         {
-                            if (this.ablg)
+                            if (this.saveOk)
                             {
                                 SaveTransactionVouchers();
                             }
 
-                            if (this.ablg)
+                            if (this.saveOk)
                             {
                                 UpdateWastageBooks();
                             }
 
-                            if (this.ablg && FrmMain.pbIsUpdateAC)
+                            if (this.saveOk && FrmMain.pbIsUpdateAC)
                             {
                                 SaveWastageGLEntries();
                             }
                         }
 
-                        if (this.abmm > 0.0 & this.ablg)
+                        if (this.abmm > 0.0 & this.saveOk)
                         {
                             acgm();
                         }
@@ -912,7 +912,7 @@ namespace LorveNia
                 }
             }
 
-            if (this.ablg)
+            if (this.saveOk)
             {
                 try
                 {
@@ -946,7 +946,7 @@ namespace LorveNia
 
             this.isAdding = false;
 
-            if (!this.ablg)
+            if (!this.saveOk)
             {
                 return;
             }
