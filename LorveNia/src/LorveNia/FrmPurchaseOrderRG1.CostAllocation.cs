@@ -868,7 +868,7 @@ namespace LorveNia
             }
         }
 
-        private void aciy(object sender, System.EventArgs e)
+        private void BeginEditIfGridTouched(object sender, System.EventArgs e)
         {
             // RefreshBoundManager runs only when isAdding and isEditing are both false and gridTouched is true; isChanged is set after
             // it.

@@ -101,7 +101,7 @@ namespace LorveNia
             return blnCheck;
         }
 
-        private void aclr(System.Object sender, System.Windows.Forms.MouseEventArgs e)
+        private void EnableVendorLookup(System.Object sender, System.Windows.Forms.MouseEventArgs e)
         {
             ledVendor.Enabled = true;
         }
