@@ -451,7 +451,7 @@ namespace LorveNia
                     if (!string.IsNullOrEmpty(ProductNo))
                     {
                         BindingContext[aewx].AddNew();
-                        afpx(ProductNo, Amount, Quantity, OrderDate, ExchangeRateNo, SerialNo);
+                        FillLineFromHistory(ProductNo, Amount, Quantity, OrderDate, ExchangeRateNo, SerialNo);
                         dataRowView.Delete();
                     }
                     else if (!string.IsNullOrEmpty(ProductNumber))

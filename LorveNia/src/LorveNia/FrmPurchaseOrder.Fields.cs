@@ -67,7 +67,7 @@ namespace LorveNia
         private int aeyb;
         private int aeye;
         private int aeyf;
-        private int aeyg;
+        private int detailRow;
         private double aeyi;
         private double aeyj;
         private double aeyl;

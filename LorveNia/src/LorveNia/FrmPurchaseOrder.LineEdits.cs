@@ -117,7 +117,7 @@ namespace LorveNia
 
 		/// <summary>
 		/// Only the focused row's affa cell is tinted, and the colour follows the item type of row
-		/// aeyg.
+		/// detailRow.
 		/// </summary>
 		private void DetailView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
 		{
@@ -125,7 +125,7 @@ namespace LorveNia
 			string itemType = "";
 			try
 			{
-				itemType = aewx[aeyg][bv.axad(33108)].ToString();
+				itemType = aewx[detailRow][bv.axad(33108)].ToString();
 			}
 			catch
 			{
@@ -226,7 +226,7 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Handles a scanned or typed item value for row aeyg. Input longer than 20 characters is
+		/// Handles a scanned or typed item value for row detailRow. Input longer than 20 characters is
 		/// split into item code, lot text and a six-character date. The resolved item is then
 		/// applied through RefItem, or a message is shown when no lookup finds it.
 		/// </summary>
@@ -234,7 +234,7 @@ namespace LorveNia
 		{
 			bool flag = false;
 			bool flag2 = true;
-			if (aeyg == -1)
+			if (detailRow == -1)
 			{
 				return;
 			}
@@ -267,12 +267,12 @@ namespace LorveNia
 					sItemData = afel[num2][bv.axad(4542)].ToString();
 				}
 				afel.Sort = sort;
-				aewx[aeyg][bv.axad(4542)] = sItemData;
-				aewx[aeyg][bv.axad(17936)] = text2;
+				aewx[detailRow][bv.axad(4542)] = sItemData;
+				aewx[detailRow][bv.axad(17936)] = text2;
 				// The date was checked above; six date characters that do not match the format
 				// stop the entry before the row is changed.
-				aewx[aeyg][bv.axad(17979)] = dDate;
-				aewx[aeyg].EndEdit();
+				aewx[detailRow][bv.axad(17979)] = dDate;
+				aewx[detailRow].EndEdit();
 				text = sItemData;
 				if (FrmMain.pbIsPOSNextLine)
 				{
@@ -325,8 +325,8 @@ namespace LorveNia
 				// many-units lookup.
 				if (!string.IsNullOrEmpty(itemSetDetail.ItemID))
 				{
-					aewx[aeyg][bv.axad(18387)] = itemSetDetail.UnitOfMeasure;
-					aewx[aeyg].EndEdit();
+					aewx[detailRow][bv.axad(18387)] = itemSetDetail.UnitOfMeasure;
+					aewx[detailRow].EndEdit();
 				}
 			}
 			// Set only for a long scan with pbIsPOSNextLine on. It commits the row, appends a
@@ -508,7 +508,7 @@ namespace LorveNia
 			{
 				text = this.gvDetail.GetFocusedRowCellDisplayText(this.affa).ToString();
 			}
-			int position = aeyg;
+			int position = detailRow;
 			try
 			{
 				// TryParse never throws and leaves num at 0 on bad text, so unreadable input falls
@@ -618,7 +618,7 @@ namespace LorveNia
 			{
 				text = this.gvDetail.GetFocusedRowCellDisplayText(this.affb).ToString();
 			}
-			int position = aeyg;
+			int position = detailRow;
 			try
 			{
 				double.TryParse(text, out num2);

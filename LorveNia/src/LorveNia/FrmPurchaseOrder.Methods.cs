@@ -90,9 +90,9 @@ namespace LorveNia
         private bool TotalsForGrid() { return ValidateDetails(); }
         private void TotalsChangeCurrency() { if (afcl.SelectedValue != null) ApplyCurrency(afcl.SelectedValue.ToString()); }
         /// <summary>A line dropped from the history grid: its item and price are filled into the new row.</summary>
-        private void afpx(string productNo, double amount, double quantity, DateTime orderDate, string exchangeRateNo, string serialNo)
+        private void FillLineFromHistory(string productNo, double amount, double quantity, DateTime orderDate, string exchangeRateNo, string serialNo)
         {
-            aeyg = BindingContext[aewx].Position;
+            detailRow = BindingContext[aewx].Position;
             RefItemPrice(productNo, amount, quantity, orderDate, exchangeRateNo, serialNo);
         }
         private void CreatePurchInvRpt1() { PrepareBatchPrintData(); }

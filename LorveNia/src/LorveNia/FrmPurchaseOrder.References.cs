@@ -155,11 +155,11 @@ namespace LorveNia
             double dQty = 0;
             double dPrice = 0;
 
-            // All writes go to the row at index aeyg, not to the grid's current position.
-            aewx[aeyg].Row["Refno"] = sRefNo;
-            aewx[aeyg].Row["Type"] = bv.axad(96524);
-            aewx[aeyg].Row["DocumentType"] = bv.axad(4579);
-            aewx[aeyg].Row["Discount"] = afal[this.BindingContext[afal].Position][bv.axad(20221)];
+            // All writes go to the row at index detailRow, not to the grid's current position.
+            aewx[detailRow].Row["Refno"] = sRefNo;
+            aewx[detailRow].Row["Type"] = bv.axad(96524);
+            aewx[detailRow].Row["DocumentType"] = bv.axad(4579);
+            aewx[detailRow].Row["Discount"] = afal[this.BindingContext[afal].Position][bv.axad(20221)];
 
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
             {
@@ -177,35 +177,35 @@ namespace LorveNia
                 {
                     if (FrmMain.pbIsNoPOSODesc)
                     {
-                        aewx[aeyg].Row["Description"] = aews["Description"];
-                        aewx[aeyg].Row[bv.axad(17936)] = aews[bv.axad(59201)];
+                        aewx[detailRow].Row["Description"] = aews["Description"];
+                        aewx[detailRow].Row[bv.axad(17936)] = aews[bv.axad(59201)];
                     }
                     else if (FrmMain.pbIsEngThai)
                     {
                         if (FrmMain.psLanguage == "E")
-                            aewx[aeyg].Row["Description"] = aews[bv.axad(58531)];
+                            aewx[detailRow].Row["Description"] = aews[bv.axad(58531)];
                         else
-                            aewx[aeyg].Row["Description"] = aews[bv.axad(59208)];
+                            aewx[detailRow].Row["Description"] = aews[bv.axad(59208)];
                     }
                     else
                     {
-                        aewx[aeyg].Row["Description"] = aews[bv.axad(58531)];
+                        aewx[detailRow].Row["Description"] = aews[bv.axad(58531)];
                     }
 
                     // The default quantity is filled only when the affa column is not at visible
                     // index 0.
                     if (affa.VisibleIndex != 0)
                     {
-                        aewx[aeyg].Row["Quantity1"] = aews[bv.axad(114107)];
-                        aewx[aeyg].Row["BalanceQty"] = aews[bv.axad(114107)];
+                        aewx[detailRow].Row["Quantity1"] = aews[bv.axad(114107)];
+                        aewx[detailRow].Row["BalanceQty"] = aews[bv.axad(114107)];
                     }
 
-                    aewx[aeyg].Row["Location"] = FrmMain.pszLocation;
-                    aewx[aeyg].Row[bv.axad(18387)] = aews[bv.axad(18387)];
-                    aewx[aeyg].Row[bv.axad(33108)] = aews[bv.axad(33108)];
-                    aewx[aeyg].Row[bv.axad(19815)] = aews[bv.axad(19815)];
-                    aewx[aeyg].Row[bv.axad(53722)] = aews[bv.axad(53722)];
-                    aewx[aeyg].Row[bv.axad(53514)] = aews[bv.axad(53514)];
+                    aewx[detailRow].Row["Location"] = FrmMain.pszLocation;
+                    aewx[detailRow].Row[bv.axad(18387)] = aews[bv.axad(18387)];
+                    aewx[detailRow].Row[bv.axad(33108)] = aews[bv.axad(33108)];
+                    aewx[detailRow].Row[bv.axad(19815)] = aews[bv.axad(19815)];
+                    aewx[detailRow].Row[bv.axad(53722)] = aews[bv.axad(53722)];
+                    aewx[detailRow].Row[bv.axad(53514)] = aews[bv.axad(53514)];
 
                     // The stock value is used unless it is 0, in which case the header value is
                     // used; RefItem and RefItemPrice use a different rule.
@@ -213,13 +213,13 @@ namespace LorveNia
                     if (iStk != -1)
                     {
                         if ((double)afaq[iStk][bv.axad(17250)] == 0)
-                            aewx[aeyg].Row[bv.axad(17250)] = afal[this.BindingContext[afal].Position][bv.axad(17250)];
+                            aewx[detailRow].Row[bv.axad(17250)] = afal[this.BindingContext[afal].Position][bv.axad(17250)];
                         else
-                            aewx[aeyg].Row[bv.axad(17250)] = afaq[iStk][bv.axad(17250)];
+                            aewx[detailRow].Row[bv.axad(17250)] = afaq[iStk][bv.axad(17250)];
                     }
                     else
                     {
-                        aewx[aeyg].Row[bv.axad(17250)] = afal[this.BindingContext[afal].Position][bv.axad(17250)];
+                        aewx[detailRow].Row[bv.axad(17250)] = afal[this.BindingContext[afal].Position][bv.axad(17250)];
                     }
                 }
                 catch { }
@@ -229,7 +229,7 @@ namespace LorveNia
             {
                 // Read after the loop, so it holds the quantity just filled from stock, or the
                 // line's earlier quantity.
-                dQty = (double)aewx[aeyg].Row["Quantity1"];
+                dQty = (double)aewx[detailRow].Row["Quantity1"];
             }
             catch { }
 
@@ -248,15 +248,15 @@ namespace LorveNia
             }
             catch { }
 
-            aewx[aeyg].Row["Price"] = dPrice;
+            aewx[detailRow].Row["Price"] = dPrice;
 
             // With a zero quantity or price the line's amount is left as it was.
             if (dQty > 0 && dPrice > 0)
             {
-                aewx[aeyg].Row["Amount"] = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(dQty * dPrice), FrmMain.piDecimal, FrmMain.pMRound));
+                aewx[detailRow].Row["Amount"] = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(dQty * dPrice), FrmMain.piDecimal, FrmMain.pMRound));
             }
 
-            aewx[aeyg].EndEdit();
+            aewx[detailRow].EndEdit();
             gridDetail.RefreshDataSource();
             gridDetail2.RefreshDataSource();
             FrmMain.ConnectionStd.Close();
@@ -549,16 +549,16 @@ namespace LorveNia
             double dPrice = 0;
             bool bKeepUnit = false;
 
-            aewx[aeyg].Row["Refno"] = sRefNo;
-            aewx[aeyg].Row["Type"] = bv.axad(96524);
-            aewx[aeyg].Row["DocumentType"] = bv.axad(4579);
-            aewx[aeyg].Row["Discount"] = afal[this.BindingContext[afal].Position]["Discount"];
+            aewx[detailRow].Row["Refno"] = sRefNo;
+            aewx[detailRow].Row["Type"] = bv.axad(96524);
+            aewx[detailRow].Row["DocumentType"] = bv.axad(4579);
+            aewx[detailRow].Row["Discount"] = afal[this.BindingContext[afal].Position]["Discount"];
 
             // A quantity already on the line is kept; the stock default is filled only when it is
             // 0.
             try
             {
-                dQty = (double)aewx[aeyg].Row["Quantity1"];
+                dQty = (double)aewx[detailRow].Row["Quantity1"];
             }
             catch { }
 
@@ -576,29 +576,29 @@ namespace LorveNia
                 {
                     if (FrmMain.pbIsNoPOSODesc)
                     {
-                        aewx[aeyg].Row["Description"] = aews["Description"];
-                        aewx[aeyg].Row[bv.axad(17936)] = aews[bv.axad(59201)];
+                        aewx[detailRow].Row["Description"] = aews["Description"];
+                        aewx[detailRow].Row[bv.axad(17936)] = aews[bv.axad(59201)];
                     }
                     else if (FrmMain.pbIsEngThai)
                     {
                         if (FrmMain.psLanguage == "E")
-                            aewx[aeyg].Row["Description"] = aews[bv.axad(58531)];
+                            aewx[detailRow].Row["Description"] = aews[bv.axad(58531)];
                         else
-                            aewx[aeyg].Row["Description"] = aews[bv.axad(59208)];
+                            aewx[detailRow].Row["Description"] = aews[bv.axad(59208)];
                     }
                     else
                     {
-                        aewx[aeyg].Row["Description"] = aews[bv.axad(58531)];
+                        aewx[detailRow].Row["Description"] = aews[bv.axad(58531)];
                     }
 
                     if (affa.VisibleIndex != 0 && dQty == 0)
                     {
-                        aewx[aeyg].Row["Quantity1"] = aews[bv.axad(114107)];
-                        aewx[aeyg].Row["BalanceQty"] = aews[bv.axad(114107)];
+                        aewx[detailRow].Row["Quantity1"] = aews[bv.axad(114107)];
+                        aewx[detailRow].Row["BalanceQty"] = aews[bv.axad(114107)];
 
                         try
                         {
-                            dQty = (double)aewx[aeyg].Row["Quantity1"];
+                            dQty = (double)aewx[detailRow].Row["Quantity1"];
                         }
                         catch { }
                     }
@@ -615,12 +615,12 @@ namespace LorveNia
                         }
                         catch { }
 
-                        aewx[aeyg].Row["Quantity1"] = afil[0]["Quantity1"];
-                        aewx[aeyg].Row["BalanceQty"] = afil[0]["Quantity1"];
-                        aewx[aeyg].Row["Price"] = afil[0]["Price"];
-                        aewx[aeyg].Row["Discount"] = afil[0]["Discount"];
-                        aewx[aeyg].Row["DiscountAmount"] = afil[0]["DiscountAmount"];
-                        aewx[aeyg].Row["Amount"] = afil[0]["Amount"];
+                        aewx[detailRow].Row["Quantity1"] = afil[0]["Quantity1"];
+                        aewx[detailRow].Row["BalanceQty"] = afil[0]["Quantity1"];
+                        aewx[detailRow].Row["Price"] = afil[0]["Price"];
+                        aewx[detailRow].Row["Discount"] = afil[0]["Discount"];
+                        aewx[detailRow].Row["DiscountAmount"] = afil[0]["DiscountAmount"];
+                        aewx[detailRow].Row["Amount"] = afil[0]["Amount"];
 
                         try
                         {
@@ -631,21 +631,21 @@ namespace LorveNia
                         catch { }
 
                         if (bKeepUnit)
-                            aewx[aeyg].Row[bv.axad(18387)] = afil[0][bv.axad(18387)];
+                            aewx[detailRow].Row[bv.axad(18387)] = afil[0][bv.axad(18387)];
                         else
-                            aewx[aeyg].Row[bv.axad(18387)] = aews[bv.axad(18387)];
+                            aewx[detailRow].Row[bv.axad(18387)] = aews[bv.axad(18387)];
                     }
                     else
                     {
-                        aewx[aeyg].Row["Price"] = aews[bv.axad(50631)];
-                        aewx[aeyg].Row[bv.axad(18387)] = aews[bv.axad(18387)];
+                        aewx[detailRow].Row["Price"] = aews[bv.axad(50631)];
+                        aewx[detailRow].Row[bv.axad(18387)] = aews[bv.axad(18387)];
                     }
 
-                    aewx[aeyg].Row["Location"] = FrmMain.pszLocation;
-                    aewx[aeyg].Row[bv.axad(33108)] = aews[bv.axad(33108)];
-                    aewx[aeyg].Row[bv.axad(19815)] = aews[bv.axad(19815)];
-                    aewx[aeyg].Row[bv.axad(53722)] = aews[bv.axad(53722)];
-                    aewx[aeyg].Row[bv.axad(53514)] = aews[bv.axad(53514)];
+                    aewx[detailRow].Row["Location"] = FrmMain.pszLocation;
+                    aewx[detailRow].Row[bv.axad(33108)] = aews[bv.axad(33108)];
+                    aewx[detailRow].Row[bv.axad(19815)] = aews[bv.axad(19815)];
+                    aewx[detailRow].Row[bv.axad(53722)] = aews[bv.axad(53722)];
+                    aewx[detailRow].Row[bv.axad(53514)] = aews[bv.axad(53514)];
 
                     // An empty header value falls back to the stock value, if the item is found;
                     // otherwise the header value is copied to the line.
@@ -654,12 +654,12 @@ namespace LorveNia
                         int iStk = afaq.Find(aews[bv.axad(64448)].ToString());
                         if (iStk != -1)
                         {
-                            aewx[aeyg].Row[bv.axad(17250)] = afaq[iStk][bv.axad(17250)];
+                            aewx[detailRow].Row[bv.axad(17250)] = afaq[iStk][bv.axad(17250)];
                         }
                     }
                     else
                     {
-                        aewx[aeyg].Row[bv.axad(17250)] = afal[this.BindingContext[afal].Position][bv.axad(17250)];
+                        aewx[detailRow].Row[bv.axad(17250)] = afal[this.BindingContext[afal].Position][bv.axad(17250)];
                     }
                 }
                 catch { }
@@ -667,16 +667,16 @@ namespace LorveNia
 
             try
             {
-                dPrice = (double)aewx[aeyg].Row["Price"];
+                dPrice = (double)aewx[detailRow].Row["Price"];
             }
             catch { }
 
             if (dQty > 0 && dPrice > 0)
             {
-                aewx[aeyg].Row["Amount"] = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(dQty * dPrice), FrmMain.piDecimal, FrmMain.pMRound));
+                aewx[detailRow].Row["Amount"] = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(dQty * dPrice), FrmMain.piDecimal, FrmMain.pMRound));
             }
 
-            aewx[aeyg].EndEdit();
+            aewx[detailRow].EndEdit();
             gridDetail.RefreshDataSource();
             gridDetail2.RefreshDataSource();
 
@@ -697,12 +697,12 @@ namespace LorveNia
         {
             double dPrice = 0;
 
-            aewx[aeyg].Row["Refno"] = sRefNo;
-            aewx[aeyg].Row["Type"] = bv.axad(96524);
-            aewx[aeyg].Row["DocumentType"] = bv.axad(4579);
-            aewx[aeyg].Row["Discount"] = afal[this.BindingContext[afal].Position]["Discount"];
-            aewx[aeyg].Row[bv.axad(16655)] = dDate;
-            aewx[aeyg].Row[bv.axad(111509)] = sSInvNo;
+            aewx[detailRow].Row["Refno"] = sRefNo;
+            aewx[detailRow].Row["Type"] = bv.axad(96524);
+            aewx[detailRow].Row["DocumentType"] = bv.axad(4579);
+            aewx[detailRow].Row["Discount"] = afal[this.BindingContext[afal].Position]["Discount"];
+            aewx[detailRow].Row[bv.axad(16655)] = dDate;
+            aewx[detailRow].Row[bv.axad(111509)] = sSInvNo;
 
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
             {
@@ -718,30 +718,30 @@ namespace LorveNia
                 {
                     if (FrmMain.pbIsNoPOSODesc)
                     {
-                        aewx[aeyg].Row["Description"] = aews["Description"];
-                        aewx[aeyg].Row[bv.axad(17936)] = aews[bv.axad(59201)];
+                        aewx[detailRow].Row["Description"] = aews["Description"];
+                        aewx[detailRow].Row[bv.axad(17936)] = aews[bv.axad(59201)];
                     }
                     else if (FrmMain.pbIsEngThai)
                     {
                         if (FrmMain.psLanguage == "E")
-                            aewx[aeyg].Row["Description"] = aews[bv.axad(58531)];
+                            aewx[detailRow].Row["Description"] = aews[bv.axad(58531)];
                         else
-                            aewx[aeyg].Row["Description"] = aews[bv.axad(59208)];
+                            aewx[detailRow].Row["Description"] = aews[bv.axad(59208)];
                     }
                     else
                     {
-                        aewx[aeyg].Row["Description"] = aews[bv.axad(58531)];
+                        aewx[detailRow].Row["Description"] = aews[bv.axad(58531)];
                     }
 
                     if (affa.VisibleIndex != 0 && dQty == 0)
                     {
-                        aewx[aeyg].Row["Quantity1"] = aews[bv.axad(114107)];
-                        aewx[aeyg].Row["BalanceQty"] = aews[bv.axad(114107)];
+                        aewx[detailRow].Row["Quantity1"] = aews[bv.axad(114107)];
+                        aewx[detailRow].Row["BalanceQty"] = aews[bv.axad(114107)];
                     }
 
                     // The caller's quantity always replaces the stock default just written.
-                    aewx[aeyg].Row["Quantity1"] = dQty;
-                    aewx[aeyg].Row[bv.axad(16636)] = dUnitPrice;
+                    aewx[detailRow].Row["Quantity1"] = dQty;
+                    aewx[detailRow].Row[bv.axad(16636)] = dUnitPrice;
 
                     afil.RowFilter = bv.axad(57456) + sRefNo + bv.axad(880441) + aeyr + "'";
 
@@ -755,46 +755,46 @@ namespace LorveNia
                         }
                         catch { }
 
-                        aewx[aeyg].Row["Quantity1"] = afil[0]["Quantity1"];
-                        aewx[aeyg].Row["BalanceQty"] = afil[0]["Quantity1"];
-                        aewx[aeyg].Row["Price"] = afil[0]["Price"];
-                        aewx[aeyg].Row[bv.axad(18387)] = afil[0][bv.axad(18387)];
-                        aewx[aeyg].Row["Discount"] = afil[0]["Discount"];
-                        aewx[aeyg].Row["DiscountAmount"] = afil[0]["DiscountAmount"];
-                        aewx[aeyg].Row["Amount"] = afil[0]["Amount"];
+                        aewx[detailRow].Row["Quantity1"] = afil[0]["Quantity1"];
+                        aewx[detailRow].Row["BalanceQty"] = afil[0]["Quantity1"];
+                        aewx[detailRow].Row["Price"] = afil[0]["Price"];
+                        aewx[detailRow].Row[bv.axad(18387)] = afil[0][bv.axad(18387)];
+                        aewx[detailRow].Row["Discount"] = afil[0]["Discount"];
+                        aewx[detailRow].Row["DiscountAmount"] = afil[0]["DiscountAmount"];
+                        aewx[detailRow].Row["Amount"] = afil[0]["Amount"];
                     }
                     else
                     {
-                        aewx[aeyg].Row["Price"] = aews[bv.axad(50631)];
-                        aewx[aeyg].Row[bv.axad(18387)] = aews[bv.axad(18387)];
+                        aewx[detailRow].Row["Price"] = aews[bv.axad(50631)];
+                        aewx[detailRow].Row[bv.axad(18387)] = aews[bv.axad(18387)];
                     }
 
                     // An empty location from the caller falls back to FrmMain.pszLocation.
                     if (!string.IsNullOrEmpty(sLocation))
                     {
-                        aewx[aeyg].Row["Location"] = sLocation;
+                        aewx[detailRow].Row["Location"] = sLocation;
                     }
                     else
                     {
-                        aewx[aeyg].Row["Location"] = FrmMain.pszLocation;
+                        aewx[detailRow].Row["Location"] = FrmMain.pszLocation;
                     }
 
-                    aewx[aeyg].Row[bv.axad(33108)] = aews[bv.axad(33108)];
-                    aewx[aeyg].Row[bv.axad(19815)] = aews[bv.axad(19815)];
-                    aewx[aeyg].Row[bv.axad(53722)] = aews[bv.axad(53722)];
-                    aewx[aeyg].Row[bv.axad(53514)] = aews[bv.axad(53514)];
+                    aewx[detailRow].Row[bv.axad(33108)] = aews[bv.axad(33108)];
+                    aewx[detailRow].Row[bv.axad(19815)] = aews[bv.axad(19815)];
+                    aewx[detailRow].Row[bv.axad(53722)] = aews[bv.axad(53722)];
+                    aewx[detailRow].Row[bv.axad(53514)] = aews[bv.axad(53514)];
 
                     if (string.IsNullOrEmpty(afal[this.BindingContext[afal].Position][bv.axad(17250)].ToString()))
                     {
                         int iStk = afaq.Find(aews[bv.axad(64448)].ToString());
                         if (iStk != -1)
                         {
-                            aewx[aeyg].Row[bv.axad(17250)] = afaq[iStk][bv.axad(17250)];
+                            aewx[detailRow].Row[bv.axad(17250)] = afaq[iStk][bv.axad(17250)];
                         }
                     }
                     else
                     {
-                        aewx[aeyg].Row[bv.axad(17250)] = afal[this.BindingContext[afal].Position][bv.axad(17250)];
+                        aewx[detailRow].Row[bv.axad(17250)] = afal[this.BindingContext[afal].Position][bv.axad(17250)];
                     }
                 }
                 catch { }
@@ -802,16 +802,16 @@ namespace LorveNia
 
             try
             {
-                dPrice = (double)aewx[aeyg].Row["Price"];
+                dPrice = (double)aewx[detailRow].Row["Price"];
             }
             catch { }
 
             if (dQty > 0 && dPrice > 0)
             {
-                aewx[aeyg].Row["Amount"] = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(dQty * dPrice), FrmMain.piDecimal, FrmMain.pMRound));
+                aewx[detailRow].Row["Amount"] = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(dQty * dPrice), FrmMain.piDecimal, FrmMain.pMRound));
             }
 
-            aewx[aeyg].EndEdit();
+            aewx[detailRow].EndEdit();
             gridDetail.RefreshDataSource();
             gridDetail2.RefreshDataSource();
 
