@@ -375,7 +375,7 @@ namespace LorveNia
         /// <summary>
         /// Nothing after calMisc runs when aeam has no rows.
         /// </summary>
-        private void aerq()
+        private void SpreadChargesOverLines()
         {
             aeqv();
             calMisc();

@@ -510,7 +510,7 @@ namespace LorveNia
                 
             if (this.aefk.Checked)
             {
-                aerq();
+                SpreadChargesOverLines();
             }
 
             //  Update the necessary fields.
