@@ -1,5 +1,4 @@
-// Fields, controls and components of FrmSalesInvoice that its pieces use and no piece declares (no
-// designer piece of it is in any file). Types follow from each name's uses in the pieces.
+// Fields, controls and components of FrmSalesInvoice.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -587,18 +586,10 @@ namespace LorveNia
 		private CheckBox chkIssueDate = new CheckBox();
 		private ComboBox comboBox12 = new ComboBox();
 		private string currentDocNo;
-		// .Routines's Key_Enter (cav) is FrmSalesInvoiceC's dtpInvDt_ValueChanged (dtPayment_ValueChanged, the next member after
-		// LogError = Error_Proc, cau) line for line (FrmSalesInvoiceC.Calculations.cs:858-890): its view and form
-		// number are aek and abb there, FrmSalesInvoice's bgr and bcw (FrmSalesInvoiceC.Load.cs:104 and
-		// FrmSalesInvoice.cs:194 set abb and bcw from piFormNo; .Routines tests another number, weaker); the
-		// pickers are afv, agt, ags there, bik, bkp, bko here (the Loads set them in that order,
-		// FrmSalesInvoiceC.Load.cs:153-155, FrmSalesInvoice.Load.cs:294-296); the add and edit flags aaf, aae
-		// are bbu, bbt (.SaveHeader's RecordAdded sets aaf where NewRecord sets bbu); the two other flags aap, aao are
-		// bce, bcd (PopulateInvoiceHeader clears aap, aar, aao where LoadRecord clears bce, bcg, bcd,
-		// FrmSalesInvoiceC.InputEvents.cs:132-134, FrmSalesInvoice.FormState.cs:219-221).
+		// Names the payment-date step (Key_Enter) uses for the invoice list, the form mode, the date pickers and the add, edit and load flags.
 		private DataView customerView => this.bgr;
 		private int docMode => this.bcw;
-		// The word-named pieces' names of the screen's datasets (bgv, bgl) and helper (bbq).
+		// The screen's datasets and helper under the names the save and stock steps use.
 		private dsInventory dsInventorySerial => this.bgv;
 		private dsInventory dsSales => this.bgv;
 		private dsCommon ds_Sales_Inv_List => this.bgl;
@@ -616,12 +607,7 @@ namespace LorveNia
 		private GridControl gcInventoryCS = new GridControl();
 		private GeneralPurpose generalPurpose => this.bbq;
 		private Label gnetprice = new Label();
-		// .Routines's TotalPrice (cas) and ClearTotalPrice (cat) work on five amount boxes: the split payment's
-		// five amounts, which caq totals with cas just before it brings their panel bjq up, car totals
-		// again while a record is added or changed, and cap, byy and the payment steps read, always in
-		// this order: bkc, bkb, bka, bjz, bkk (FrmSalesInvoice.Posting.cs:888-973, .Checks.cs:302-352). No twin
-		// holds the two steps (weaker: by their callers; the steps treat the five alike). The total
-		// and the three labels cat empties (gnetprice, gsheet1-3) are in no other step.
+		// The five amount boxes of the split payment, which TotalPrice totals and ClearTotalPrice empties.
 		private TextBox gprice1 => this.bkc;
 		private TextBox gprice2 => this.bkb;
 		private TextBox gprice3 => this.bka;
@@ -640,14 +626,7 @@ namespace LorveNia
 		private bool isDocLoaded { get => this.bcd; set => this.bcd = value; }
 		private bool isDocNoChanged { get => this.bce; set => this.bce = value; }
 		private bool isEdit => this.bbt;
-		// .Routines's layout steps (cbf-cbm: LoadDocNo .. CloseSplash) are FrmSalesInvoiceC's LastNumberMenu_Click .. ShowTabs line for
-		// line (FrmSalesInvoiceC.SplitRows.cs:741-900): the resize step hides adu and sets aoj's height to aed's,
-		// the shown step selects aoj, the move step's flag is apj and the resize's early return tests
-		// apj and aaj. adu is bgb (FrmSalesInvoiceC.Captions.cs:375 shows adu again where SalesInvoices_SizeChanged
-		// shows bgb, FrmSalesInvoice.Captions.cs:311), aoj the number box brm (the Escape step) and aed bgk (the
-		// box ClearTotals empties as ClearSalesAmount empties aed); apj is buq (it gates FrmSalesInvoice_SizeChanged there as apj gates
-		// FrmSalesInvoiceC_SizeChanged, FrmSalesInvoiceC.Captions.cs:364-370, FrmSalesInvoice.Captions.cs:304-307) and aaj bbw (cleared at the
-		// Load's end after byu as aaj after asv, FrmSalesInvoiceC.Load.cs:524-526, FrmSalesInvoice.Load.cs:701-702).
+		// Layout flags: the inventory page is shown (buq) and a resize may run (bbw).
 		private bool isInventoryShown { get => this.buq; set => this.buq = value; }
 		private bool isResizeAllowed => this.bbw;
 		private bool isSaveOk { get => this.bca; set => this.bca = value; }
@@ -665,13 +644,7 @@ namespace LorveNia
 		private Panel pnlInventoryCS = new Panel();
 		private Popup popupInventory;
 		private SplitContainerControl splitContainerControl2 = new SplitContainerControl();
-		// The ten commands .SaveStock's pCreateTickSalesTable enlists before its stock steps (their one use
-		// there): the ten that those steps, .LocalStock's LocalStockOut and LocalStockIn and .Cost's
-		// CalculateCost and ExecuteDiscountCommand, run (ayt enlists itself), named in the order
-		// FrmInventoryReq enlists its same ten at the same place (the item's balance, the location
-		// row read and update, the item update, the balance row's write, the document's serials,
-		// the lots, the lots of a reference, a lot read again, a lot update), as FrmSalesInvoiceC's
-		// cmdSave1-10 (weaker: which name is which rests on that order; all ten are enlisted alike).
+		// The ten commands pCreateTickSalesTable enlists before the stock steps that run them.
 		private OdbcCommand sqlCMDet => this.ayp;
 		private OdbcCommand sqlCMDetChild => this.ays;
 		private OdbcCommand sqlDelDetChild => this.ayu;

@@ -1,8 +1,6 @@
-// FrmSalesInvoice's InitializeComponent (no designer piece of it is in any file): the controls and
-// components the pieces use, in a plain layout. bgb holds the five pages the pieces name (sales
-// order entry, list, delivery, cash sales, other; LorveNiaStr.SO .. Other), each grid has its view
-// and the columns and editors declared after it, the other controls sit in a scrolling panel on
-// the entry page. The form's own events go to the handlers the pieces hold for them.
+// FrmSalesInvoice's InitializeComponent: the controls and components in a plain layout. bgb holds the
+// five pages (sales order entry, list, delivery, cash sales, other); each grid has its view, columns and
+// editors; the other controls sit in a scrolling panel on the entry page.
 namespace LorveNia
 {
 	using DevExpress.XtraEditors;
@@ -47,7 +45,7 @@ namespace LorveNia
 			this.boh.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.bom, this.boq, this.bos, this.bou, this.box, this.bqw });
 			this.bqa.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.bqm, this.bqj });
 			this.brx.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.bte });
-			// The views whose grid no piece names get one of their own.
+			// Views not shown elsewhere get a grid of their own.
 			GridControl blfGrid = new GridControl();
 			blfGrid.MainView = this.blf;
 			blfGrid.Dock = DockStyle.Top;
@@ -526,8 +524,7 @@ namespace LorveNia
 			this.bjf.Table = this.bgv.Sales1;
 			// The serials of the lines (bio), their quantities (buh), the lots with their costs (bjm)
 			// and serials (brh), the stock of the items (biv), the serial numbers (boy), the number
-			// list (bqq) and the allocation rows (dvInventoryCS): each view over the table that the
-			// piece filling it loads. The report views: headers (bku, bst) and lines (bkt, bsu).
+			// list (bqq) and the allocation rows (dvInventoryCS). The report views: headers (bku, bst) and lines (bkt, bsu).
 			this.bio.Table = this.bgv.InventorySerial;
 			this.buh.Table = this.bgv.InventorySerialQDetail;
 			this.bjm.Table = this.bgv.PurchaseDetailLog;
@@ -540,9 +537,8 @@ namespace LorveNia
 			this.bst.Table = this.bkv.SalesColR;
 			this.bkt.Table = this.bkv.SalesDetailColR;
 			this.bsu.Table = this.bkv.SalesDetailColR;
-			// The controls' events that the pieces' handlers are written for: the line grid (bmf,
-			// bmg), its item lookup (bte), the serial grid (boi) and its check box (bqw), the stock
-			// list (blj), the currency combos (biq, bps), the payment type (comboBox12) and the
+			// Events of the line grid (bmf, bmg), its item lookup (bte), the serial grid (boi) and its check box
+			// (bqw), the stock list (blj), the currency combos (biq, bps), the payment type (comboBox12) and the
 			// header check boxes.
 			this.bmg.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.DetailView_CustomDrawCell);
 			this.bmg.KeyPress += new KeyPressEventHandler(this.DetailView_KeyPress);
@@ -564,24 +560,14 @@ namespace LorveNia
 			this.bps.SelectedIndexChanged += new System.EventHandler(this.bps_SelectedIndexChanged);
 			this.bps.Enter += new System.EventHandler(this.bps_Enter);
 			this.comboBox12.SelectedIndexChanged += new System.EventHandler(this.cbPaymentType_SelectedIndexChanged);
-			// The number box brm: FrmSalesInvoiceC's designer wires its number box aoj's Click, KeyDown,
-			// KeyPress and Validating (FrmSalesInvoiceC.axaml.cs:902-907) to the twins of .SerialEntry's
-			// NumberButton_ButtonClick, NumberEdit_KeyDown and NumberEdit_KeyPress (ShowCustomerPopup_Click,
-			// CustomerCode_KeyDown, CustomerCode_KeyPress, FrmSalesInvoiceC_A.cs:378-489, line for line) and
-			// of NumberEdit_Leave (CustomerCode_Validating, :582-609: the typed number applied or gone to);
-			// NumberEdit_Leave takes plain EventArgs, so it goes on Leave as its name says (weaker), and
-			// .SerialEntry's empty NumberEdit_Validating is left unwired.
+			// The number box brm: its button opens the number lookup, its keys pick a number, and leaving it
+			// applies the typed number.
 			this.brm.Click += new System.EventHandler(this.NumberButton_ButtonClick);
 			this.brm.KeyDown += new KeyEventHandler(this.NumberEdit_KeyDown);
 			this.brm.KeyPress += new KeyPressEventHandler(this.NumberEdit_KeyPress);
 			this.brm.Leave += new System.EventHandler(this.NumberEdit_Leave);
-			// The four totals bmd, bma, bmc, bmb (ClearTotals zeroes them where ClearSalesAmount zeroes aie, aib,
-			// aid, aic): FrmSalesInvoiceC's designer wires the four's KeyDown to arv, aib's KeyPress to txtDistAmt_KeyPress
-			// and Validated to txtDistAmt_Validated, aid's KeyPress to art and Validated to awo (FrmSalesInvoiceC.axaml.cs:
-			// 2606-2654), whose bodies are .InputEvents's HandleString_KeyDown, HandleText_KeyPress (its flag bci
-			// is aat), HandleString_KeyPress (FrmSalesInvoiceC.InputEvents.cs:768-815 = FrmSalesInvoice.InputEvents.cs:374-427),
-			// .Lookups's OnDiscountAmountLeave (DistAmt_Changed, the typed amount spread over the lines) and
-			// .SerialEntry's Detail_Changed (bye where awo runs CalculateTotals) line for line.
+			// The four totals bmd, bma, bmc, bmb: typed amounts are checked key by key, and the discount
+			// amount is spread over the lines when it is left.
 			foreach (TextBox total in new TextBox[] { this.bmd, this.bma, this.bmc, this.bmb })
 			{
 				total.KeyDown += new KeyEventHandler(this.HandleString_KeyDown);
@@ -590,22 +576,13 @@ namespace LorveNia
 			this.bma.Validated += new System.EventHandler(this.OnDiscountAmountLeave);
 			this.bmc.KeyPress += new KeyPressEventHandler(this.HandleString_KeyPress);
 			this.bmc.Validated += new System.EventHandler(this.Detail_Changed);
-			// The reference number bgk: FrmSalesInvoiceC's designer wires aed's KeyDown, KeyPress and MouseDown
-			// to ary, arx, arz (FrmSalesInvoiceC.axaml.cs:1076-1078), whose bodies are .InputEvents's HandleLookup_KeyDown
-			// (F5 with bjg shown where ary's F5 needs agl), HandleString_KeyPress and Form_MouseDown (a right
-			// click focuses bgk as arz focuses aed) (FrmSalesInvoiceC.InputEvents.cs:827-872).
+			// The reference number bgk: F5 opens its lookup, and a right click focuses it.
 			this.bgk.KeyDown += new KeyEventHandler(this.HandleLookup_KeyDown);
 			this.bgk.KeyPress += new KeyPressEventHandler(this.HandleString_KeyPress);
 			this.bgk.MouseDown += new MouseEventHandler(this.Form_MouseDown);
-			// The payment date bik runs .Routines's Key_Enter (cav), as FrmSalesInvoiceC's designer wires its
-			// twin dtPayment_ValueChanged on afv's ValueChanged (FrmSalesInvoiceC.axaml.cs:1255).
+			// Changing the payment date runs Key_Enter.
 			this.bik.ValueChanged += new System.EventHandler(this.Key_Enter);
-			// The date pickers bij, bik, bkp, bko (the Loads set afu, afv, agt, ags and these in the same
-			// place, FrmSalesInvoiceC.Load.cs:153-155, FrmSalesInvoice.Load.cs:294-296): FrmSalesInvoiceC's designer
-			// wires them (FrmSalesInvoiceC.axaml.cs:1059-1063, 1117-1121, 1219-1223, 1255-1260) to asg, asu,
-			// arp, arj, ari, arl, whose bodies are .InputEvents's Date_ValueChanged (bik kept from before bij),
-			// bps_Enter (.Checks, the input mark bce set), GrdCol_KeyDown, Form_KeyUp, HandleDate_KeyPress and
-			// Form_MouseMove line for line (FrmSalesInvoiceC.InputEvents.cs:640-723, 951-971, .AccountCurrency.cs:753-756).
+			// The date pickers bij, bkp, bko: value changes, keys and mouse moves.
 			foreach (DateTimePicker date in new DateTimePicker[] { this.bij, this.bkp, this.bko })
 			{
 				date.ValueChanged += new System.EventHandler(this.Date_ValueChanged);
@@ -619,12 +596,7 @@ namespace LorveNia
 				date.KeyPress += new KeyPressEventHandler(this.HandleDate_KeyPress);
 				date.MouseDown += new MouseEventHandler(this.Form_MouseMove);
 			}
-			// The check boxes bgx, checkBox1 and the posted box bja: FrmSalesInvoiceC's designer wires aeq,
-			// checkBox1 and agj (LoadRecord clears bcg before bja as PopulateInvoiceHeader clears aar before agj)
-			// on Enter, KeyPress, Leave, MouseDown and CheckedChanged to ase, asa, asf, asb and asc (agj:
-			// chkPosted_CheckedChanged) (FrmSalesInvoiceC.axaml.cs:1136-1140, 1187-1191, 1205-1209), whose bodies are .InputEvents's
-			// CheckBox_GotFocus, CheckBox_KeyPress, CheckBox_Leave, CheckBox_MouseMove, CheckBox_LostFocus
-			// and CheckBoxPrint_LostFocus (its warning reads bja) (FrmSalesInvoiceC.InputEvents.cs:874-944).
+			// The check boxes bgx, checkBox1 and the posted box bja: focus colours, keys and the posted warning.
 			foreach (CheckBox checkBox in new CheckBox[] { this.bgx, this.bja, this.checkBox1 })
 			{
 				checkBox.Enter += new System.EventHandler(this.CheckBox_GotFocus);
@@ -641,10 +613,7 @@ namespace LorveNia
 			this.KeyPreview = true;
 			this.Name = "FrmSalesInvoice";
 			this.Load += new System.EventHandler(this.FrmSalesInvoice_Load);
-			// FrmSalesInvoiceC's designer wires Activated to apv, whose body is .Captions's SalesInvoices_SizeChanged
-			// line for line (FrmSalesInvoiceC.Captions.cs:357-377, FrmSalesInvoice.Captions.cs:299-320; no form SizeChanged
-			// there, the Load attaches the resize step FrmSalesInvoice_SizeChanged as FrmSalesInvoiceC.Load.cs:453 attaches FrmSalesInvoiceC_SizeChanged); the
-			// pickers' and bgk's handlers below are not the form's.
+			// Activating the form lays it out again; closing saves the layout.
 			this.Activated += new System.EventHandler(this.SalesInvoices_SizeChanged);
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesInvoice_Closing);
 			this.BackColorChanged += new System.EventHandler(this.FrmSalesInvoice_BackColorChanged);

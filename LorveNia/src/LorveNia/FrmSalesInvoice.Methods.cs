@@ -1,5 +1,4 @@
-// The steps FrmSalesInvoice's pieces call under one name and hold under another (joined to the
-// holding member), and the steps no file holds, written from their callers.
+// Steps under the names the pieces call them by, forwarded to the members that hold them.
 namespace LorveNia
 {
 	using System;
@@ -27,13 +26,10 @@ namespace LorveNia
 		private void SetBarcodeDataS() { this.FillCustomerDetails(); }
 		private void SetControlGH02() { this.FillCustomerAddress(); }
 
-		/// <summary>The toolbar state of the form (bbd) under the name the line pieces use.</summary>
+		/// <summary>The toolbar state of the form (bbd).</summary>
 		private LorveNiaEnum.RefreshToolbarText whichToolStrip => this.bbd;
 
-		// The invoice list's position (bgr) moved: the constructor's Change_Row is .InputEvents's Form_Activated
-		// (the shown invoice loaded again while bcb is set), as FrmSalesInvoiceC runs CustomerCode_Leave
-		// (arh) on its list's PositionChanged, Form_Activated's body line for line
-		// (FrmSalesInvoiceC.InputEvents.cs:627-634, FrmSalesInvoice.InputEvents.cs:192-198).
+		// The invoice list's position moved: the shown invoice is loaded again.
 		private void Change_Row(object sender, EventArgs e) { this.Form_Activated(sender, e); }
 
 		/// <summary>
@@ -77,9 +73,7 @@ namespace LorveNia
 			this.bmf.RefreshDataSource();
 		}
 
-		// .Routines's LoadDocument stands where FrmSalesInvoiceC's twins of Key_Enter, ShowLastNumber and
-		// ShowMissingNumber call apz, RecordEdited (FrmSalesInvoiceC.Calculations.cs:863, .SplitRows.cs:800-806, 852-855),
-		// whose twin here is EditRecord.
+		// Begins editing the shown record.
 		private void LoadDocument() { this.EditRecord(); }
 
 		/// <summary>The inventory lookup lists the items of bgq.</summary>
@@ -95,11 +89,7 @@ namespace LorveNia
 			this.gcInventoryCS.DataSource = this.dvInventoryCS;
 		}
 
-		// The restore and delete steps of .SaveStock show the record again by the number box's text where
-		// .Toolbar's save does with LoadRecord (which loads the current invoice's lines, serials and allocation
-		// rows by that number), and, when no invoice is left, zero the shown totals where .Toolbar's save
-		// runs ClearTotals after clearing the lines (weaker: by that place only), as FrmSalesInvoicePOS's
-		// cancelEdit loads the shown number again (retrieve) or clears the screen.
+		// Shows the record again by the number box's text; with no invoice left, zeroes the shown totals.
 		private void bLoadRecordForCurrentRefNo(string refNo) { this.LoadRecord(refNo); }
 		private void bMoveFirstRecordToLogisticViewer() { this.ClearTotals(); }
 
@@ -127,14 +117,9 @@ namespace LorveNia
 			this.gvwStockLines.RefreshData();
 		}
 
-		// The stock steps of a sales line that .SaveStock's pCreateTickSalesTable runs, under its names: the
-		// pieces hold them in .LocalStock and .Cost, in the short-name order (cah-cak) beside .SerialPanel's cag and
-		// .Cost's cal, with the same arguments and the same hidden ids (item 4542, location 18279,
-		// the 17936 value, the 18031 reference), as FrmSalesInvoiceC's save runs its twins
-		// (CalculateCost, CreateSC, CalculateCost2, Calc): the quantities taken out of the item's
-		// lots and costed (LocalStockOut), out of the item's location row (ExecuteDiscountCommand),
-		// out of the lots of the line's 17936 value (LocalStockIn) or by the serials of the line's
-		// document (CalculateCost).
+		// The stock steps of a sales line: quantities taken out of the item's lots and costed (LocalStockOut),
+		// out of the item's location row (ExecuteDiscountCommand), out of the lots of the line's reference
+		// (LocalStockIn), or by the serials of the line's document (CalculateCost).
 		private void pInsertDetailChildEntry(double firstAmount, double secondAmount, string itemId, string userType, string serialNo) { this.LocalStockOut(firstAmount, secondAmount, itemId, userType, serialNo); }
 		private void pInsertDetailChildEntryDim(double firstAmount, double secondAmount, string locationId, string itemId) { this.ExecuteDiscountCommand(firstAmount, secondAmount, locationId, itemId); }
 		private void pInsertDetailSerialChildEntry(double amount, string itemId, string serialNo) { this.LocalStockIn(amount, itemId, serialNo); }

@@ -1396,7 +1396,7 @@ namespace LorveNia
             this.aom});
             this.gvSalesDetail.GridControl = this.gcSalesDetail;
             this.gvSalesDetail.Name = "SalesDetail";
-            // CacheValuesOnRowUpdating Disabled is set on both item views, gvSalesDetail and ajj at 1627, so
+            // CacheValuesOnRowUpdating Disabled is set on both item views, gvSalesDetail and ajj, so
             // they behave alike while a row is being posted.
             this.gvSalesDetail.OptionsBehavior.CacheValuesOnRowUpdating = DevExpress.Data.CacheRowValuesMode.Disabled;
             this.gvSalesDetail.OptionsFilter.AllowFilterEditor = false;
@@ -1417,7 +1417,7 @@ namespace LorveNia
             // columns marked AllowSort False cannot be used to re-sort.
             this.gvSalesDetail.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
             new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.anz, DevExpress.Data.ColumnSortOrder.Ascending)});
-            // gvSalesDetail_CustomDrawCell draws cells itself. aqw is shared with ajj at 1635, so it serves both item
+            // gvSalesDetail_CustomDrawCell draws cells itself. aqw is shared with ajj, so it serves both item
             // grids. MouseDown (gvSalesDetail_MouseDown) and MouseMove (gvSalesDetail_MouseMove) run on the view, while the drop events
             // are wired on the grid control at 1177.
             this.gvSalesDetail.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gvSalesDetail_CustomDrawCell);
@@ -1785,7 +1785,7 @@ namespace LorveNia
             this.anz.FieldName = "LocateNo";
             this.anz.Name = "LocateNo";
             // anz is kept out of the customization form, so the user cannot show it, yet it still
-            // orders gvSalesDetail through the sort at 1227.
+            // orders gvSalesDetail through its sort.
             this.anz.OptionsColumn.ShowInCustomizationForm = false;
             // 
             // aom
@@ -2711,8 +2711,8 @@ namespace LorveNia
             // gvSerial_RowCellStyle sets cell styles row by row, and it runs on every repaint, so the styling
             // follows the current data.
             this.ana.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gvSerial_RowCellStyle);
-            // gvSerial_CustomSummaryCalculate produces both Custom summaries, the one on anb at 2446 and the one on ang at
-            // 2506. A Custom summary has no value of its own, so its footer stays empty unless gvSerial_CustomSummaryCalculate
+            // gvSerial_CustomSummaryCalculate produces both Custom summaries, the one on anb and the one on ang.
+            // A Custom summary has no value of its own, so its footer stays empty unless gvSerial_CustomSummaryCalculate
             // supplies a total value.
             this.ana.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.gvSerial_CustomSummaryCalculate);
             // 
@@ -4204,7 +4204,7 @@ namespace LorveNia
             // FrmSalesInvoiceC
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
-            // The form's BackColor is set here, and FrmSalesInvoiceC_BackColorChanged at 3878 runs whenever it changes after the
+            // The form's BackColor is set here, and FrmSalesInvoiceC_BackColorChanged runs whenever it changes after the
             // handler is wired.
             this.BackColor = System.Drawing.SystemColors.ControlLightLight;
             this.ClientSize = new System.Drawing.Size(702, 464);

@@ -1,6 +1,4 @@
-// Fields of FrmSalesInvoiceC that its pieces use and no piece declares (its designer piece declares none).
-// Types follow from each name's creation in InitializeComponent or from its uses; names the
-// designer does not create are created here.
+// Fields of FrmSalesInvoiceC; names the designer does not create are created here.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -28,8 +26,7 @@ namespace LorveNia
 		// .DetailGrid's lines view: the designer's zt (SalesDetail, the lines grid gvSalesDetail's view, dvDetail): its unit
 		// popup takes the line at this view's position and anchors at gvDetail's (gvSalesDetail's) focused cell.
 		private DataView dvSalesInvoiceDTL => this.zt;
-		// .DetailGrid's add and edit flags (its first header edit sets the edit flag, as the pieces begin an
-		// edit outside aaf and aae): the pieces' aae and, in FrmSalesInvoiceC.Items.cs, aaf.
+		// The edit flag under the name the detail grid's steps use.
 		private bool bEditMode { get => this.aae; set => this.aae = value; }
 		// The tax amount .DetailGrid's TaxAmt_Changed spreads over the lines: the box aey, on whose Validated alone the
 		// designer wires that step (txtTaxAmt_Validated; .DetailGrid's members txtDistAmt_Validated..avp follow its order: DistAmt_Changed, TaxAmt_Changed,
@@ -43,17 +40,13 @@ namespace LorveNia
 		// .DetailGrid's header view: the designer's aek (Sales, dvInvoice): SetBankPaid writes the paid total to
 		// this view's Amount and to txtBankAmt (alh), the box bound to aek's Amount.
 		private DataView dvSalesInvoice => this.aek;
-		// Left alone: .Commands's set-up gives one invoice-number parameter (18031) to four commands that no
-		// step runs (zf, zh, objSelectQuotationSalesCommand, objCheckSalesOrderCommand), their texts
-		// hidden; nothing points at one of them (the delete's check, cmdCheckRecords, stays apart).
+		// The bank-detail command.
 		private OdbcCommand cmdBankDetail = new OdbcCommand();
 		// The change mark .DetailGrid sets where FrmSalesInvoice's steps set bcd: .Toolbar's fm_IsDataUpdated (New sets, the save clears it, as NewRecord and SaveRecord do bcd).
 		private bool bModified { get => this.fm_IsDataUpdated; set => this.fm_IsDataUpdated = value; }
 		private OdbcCommand cmdBankUpdate = new OdbcCommand();
 		private ArrayList arrUnitSet = new ArrayList();
-		// The stock button turns cboSearchType to index 2 and the toolbar to DisableAll where FrmSalesInvoice's same
-		// step turns its tab control bgb (FrmSalesInvoice.DetailGrid.cs:198): adu, whose page 2 (age, only with inventory, as
-		// the step requires) shows the stock list it then positions.
+		// The stock button turns the tab control (cboSearchType) to its stock page.
 		private System.Windows.Forms.TabControl cboSearchType => this.adu;
 		private ArrayList arrDisc => this.adf;
 		private ArrayList arrUnit = new ArrayList();
@@ -82,9 +75,7 @@ namespace LorveNia
 		private DataView dvStockMaster => this.agf;
 		private ArrayList arrFilter2 { get => this.acq; set => this.acq = value; }
 		private GeneralPurpose libMain = new GeneralPurpose();
-		// The item list .DetailGrid's quantity steps find a line's item in for its conversion rate: aej, as FrmSalesInvoice's
-		// same step finds it in its items (bgq, FrmSalesInvoice.DetailGrid.cs:620), the view its GetComp searches where
-		// .AccountCurrency's LoadItemUnitList searches aej.
+		// The item list a line's item is found in for its conversion rate.
 		private DataView dvStockUnit => this.aej;
 		private GridColumn colSubQty => this.ain;
 		private GridColumn colUnitPrice => this.aip;
@@ -97,25 +88,11 @@ namespace LorveNia
 		// its view ahg's main view ahl.
 		private DataView DVItems => this.agf;
 		private GridView grdViewItem => this.ahl;
-		// .CellEdit's Escape: FrmSalesInvoice's (FrmSalesInvoice.cs:298-310) selects its number box brm on its tab
-		// control bgb's first page under its flag buj: adu and aoj (tx_DocumentNo); the flag is the one .Toolbar's
-		// RecordEdited returns on (fm_IsLocked), as EditRecord returns on buj.
+		// Escape selects the number box on the tab control's first page unless the form is locked.
 		private System.Windows.Forms.TabControl tabControl1 => this.adu;
 		private bool AmountIsReCalc;
 		private LorveNia.ButtonEdit txtPerDis => this.aoj;
-		// The commands .Commands's ConfigureOleDb sets up (connection, text, parameters) are the short-named
-		// commands the pieces run (xc..zn, declared in the original's order): .Commands gives them their
-		// connections in that order, from objQuotationSalesCommand (xh) to objInvoiceStatusCommand (xr)
-		// and from objItemUnitCommand (xt) to objItemInformationCommand (zj) and objItemTxLookupCommand
-		// (zn), and the parameters agree where both sides show them (the line insert xc and update xf,
-		// the line delete xe, the header update xo, the source lines zj, the stock rows xv..xy, the
-		// balance update yb, the amounts yg, the lot balance ye, the transaction lines yn, the header
-		// read zc, the document lookup zn). .Records's word names for the serial (xq), last price (xk, yp,
-		// yq), quantity (yo) and detail delete (zb) commands take the same parameters as those; .Toolbar
-		// enlists the header's (xn, xo), the customer entry's (ym) and the ledger's (ya) commands under
-		// its names right before the steps that run them, as FrmSalesInvoice enlists ayk/ayl, azi and
-		// ayw. Left apart: xd, xg (its piece's parameter is not .Commands's), zk, zl, zm (zl's two date
-		// parameters are not CustomerDetail's one).
+		// Commands set up by ConfigureOleDb, under the names of the save and record steps.
 		private OdbcCommand objInsertDocumentCommand => this.ya;
 		private OdbcCommand objUpdateCostCommand => this.yb;
 		private OdbcCommand objItemCostCommand => this.yc;
@@ -180,15 +157,10 @@ namespace LorveNia
 		private OdbcCommand objUpdateStockBalanceCommand => this.xy;
 		private OdbcCommand objInvoiceStatusCommand => this.xr;
 		private OdbcCommand objStockBalanceCommand => this.xz;
-		// .Toolbar's document number box and the number it keeps: the pieces' number box aoj and abx, the
-		// current record's number (.InputEvents's PopulateInvoiceHeader sets it, the number box is put back to
-		// it), as FrmSalesInvoice's toolbar puts its kept number (bdo, set by its record load LoadRecord) back
-		// into its number box (brm) at the same place; .Records's txtInvoiceNo is the same box (its delete
-		// takes the line or the invoice by the box's focus, as .Toolbar's delete asks by tx_DocumentNo's).
+		// The document number box and the current record's number, which the box is put back to.
 		private LorveNia.ButtonEdit tx_DocumentNo => this.aoj;
 		private bool fm_IsDataUpdated;
-		// .Toolbar's page selector: the pieces' tab control adu (.InputEvents's page change switches on its index), as
-		// FrmSalesInvoice's toolbar returns its tab control (bgb) to the first page at the same place.
+		// The tab control, returned to its first page by the toolbar.
 		private System.Windows.Forms.TabControl tb_SalesInvoice => this.adu;
 		private DialogResult pResult;
 		private GeneralPurpose m_var = new GeneralPurpose();
@@ -206,41 +178,23 @@ namespace LorveNia
 		// The Excel export's title: the page that holds the grid it exports (alk, "Sales History", whose
 		// split panel holds alr), as FrmSalesDCNote's and FrmSalesDemoCS's toolbars pass their grid's page.
 		private System.Windows.Forms.TabPage txPrintFile => this.alk;
-		// .Toolbar's add and edit flags: the pieces' aaf (a new entry: the number is replaced only while it
-		// is set) and aae (an edit), which the pieces test before they begin an edit (apz) as .Toolbar's
-		// RecordAdded and RecordEdited set them and its save clears them.
+		// The add and edit flags: a new entry replaces the number only while fm_NewEntry is set.
 		private bool fm_EditEntry { get => this.aae; set => this.aae = value; }
 		private bool fm_NewEntry { get => this.aaf; set => this.aaf = value; }
-		// .Toolbar's exchange rate: abq, the rate the pieces take from the currency (.AccountCurrency), the header's rate
-		// column (.InputEvents) and the rate box, and .SaveLines's header update writes into that column where .Toolbar's
-		// insert writes its ExchangeRate; .Toolbar sets it to 1 for a new entry as .InputEvents resets abq to 1.
+		// The exchange rate: 1 for a new entry.
 		private double pExchangeRate { get => this.abq; set => this.abq = value; }
 		private bool fm_Loading;
 		private bool fm_NoAlert;
-		// .Toolbar's posted box: the pieces' agj, whose state .SaveLines's header update and .SplitRows's split rows write as
-		// the posted flag and .InputEvents's invoice load clears, as FrmSalesInvoice's record load clears its
-		// posted box (bja) that its save branches on at the same places.
+		// The posted box, written as the header's posted flag.
 		private CheckBox chkPosted => this.agj;
-		// .Toolbar's customer lookup: the pieces' cmbCustomer (.InputEvents's invoice load moves the customer list to its value),
-		// as FrmSalesInvoice's save requires its customer lookup (boc) for a new record at the same
-		// place and its record load moves its customer list to boc's value.
+		// The customer lookup; a new record requires it.
 		private LookUpEdit lkCustomer => this.cmbCustomer;
 		private string psOldInvoiceNo;
 		private string psNewNumber;
-		// .Toolbar's New step is FrmSalesInvoice's NewRecord line for line (FrmSalesInvoice.Toolbar.cs:383-404): the list it
-		// empties is biy's place, which ClearTotals empties as .InputEvents's ClearSalesAmount empties agi (FrmSalesInvoice.FormState.cs:444,
-		// FrmSalesInvoiceC.InputEvents.cs:350) and ToggleCustomerList_Click swaps with bjo as ShowDocTypeList swaps agi with agp; the check
-		// set from pbTaxOnTotal is bgx's place, which FrmSalesInvoice's tax step reads where .Totals's reads aeq
-		// (FrmSalesInvoice.SerialPanel.cs:757, FrmSalesInvoiceC.Totals.cs:158); the item tabs are bme's (aif, the Loads
-		// turn both to page 1 and back); the four totals are bmd, bma, bmc, bmb, which ClearTotals zeroes in that
-		// order as ClearSalesAmount zeroes aie, aib, aid, aic (the names mislead: aib shows the discount).
+		// The name list, the tax-on-total check and the totals boxes New clears.
 		private ListBox ts_Prefix => this.agi;
 		private CheckBox chkTaxOnTotal => this.aeq;
-		// .Toolbar's date boxes: the pieces' pickers. .Toolbar's new header takes its dates in the order .SaveLines's header
-		// update takes the pickers, column for column: the invoice, post and document dates (afu), the
-		// payment date (afv), the delivery date (agt) and the posting date (ags), between them the rate
-		// (pExchangeRate, abq), the description copy, the invoice flag, then the reference (psReference,
-		// abt) and the posted flag (chkPosted, agj).
+		// The date boxes: invoice (afu), payment (afv), delivery (agt) and posting (ags) date.
 		private DateTimePicker dtSI => this.afu;
 		private DateTimePicker dtPayment => this.afv;
 		private DateTimePicker dtDelivery => this.agt;
@@ -264,41 +218,30 @@ namespace LorveNia
 		// The save's flag: aal, which .SaveLines's and .Cost, .Calculations and .SplitRows's writes read and LogError clears, as FrmSalesInvoice's save,
 		// its posting steps and Error_Proc share one flag (bca, under bClean and isSaveOk).
 		private bool fm_IsSaveOK { get => this.aal; set => this.aal = value; }
-		// .Toolbar's invoice number: bgk's place in FrmSalesInvoice's save (FrmSalesInvoice.Toolbar.cs:431, 514-545), the box
-		// ClearTotals empties as ClearSalesAmount empties aed and into which the new-number step writes (FrmSalesInvoice.SerialPanel.cs:130,
-		// FrmSalesInvoiceC.Delivery.cs:150): aed.
+		// The invoice number box, which the new-number step fills.
 		private TextBox tx_InvoiceNo => this.aed;
 		private ComboBox combPrefix = new ComboBox();
-		// .Toolbar's error marks: the form's error provider ww, which no other piece uses, as FrmSalesInvoice's
-		// toolbar clears its error provider (axq) at the same place.
+		// The form's error provider, cleared by the toolbar.
 		private ErrorProvider errorProvider => this.ww;
-		// .Toolbar's rate box, marked when a currency has rate 1: the pieces' agc, whose Validated handler
-		// (.InputEvents's txtExchangeRate_Validated, arr) takes the rate into abq (pExchangeRate) and which
-		// .AccountCurrency's SetCurrencyRate fills.
+		// The rate box, marked when a currency has rate 1.
 		private TextBox tx_ExchangeRate => this.agc;
 		private string psAccountID;
-		// The box the save's deposit check marks: bkx's place (FrmSalesInvoice.Toolbar.cs:492-497), the box UpdateTaxTotal
-		// fills with the bank total as .DetailGrid's SetBankPaid (its twin line for line) fills txtBankAmt, alh.
+		// The deposit box the save's deposit check marks.
 		private TextBox tx_Deposit => this.alh;
 		private bool fm_AcceptClick;
 		private bool fm_click;
 		// The invoice lines of .Toolbar (the lines' grid source, cleared when no header is left): the
 		// designer's zt, the SalesDetail rows the item grids show and .SaveLines's SaveInvoiceLines writes.
 		private DataView dtSales => this.zt;
-		// The save writes dtOrder and dtDueDate where FrmSalesInvoice's writes brn and bro (FrmSalesInvoice.Toolbar.cs:673),
-		// the pair its Load and record load set together as .Load and .InputEvents set aok and aol (FrmSalesInvoiceC.InputEvents.cs:163-171).
+		// The order date and the due date the save writes.
 		private DateTimePicker dtOrder => this.aok;
 		// The due date the save writes: aol ("dtmSalesDue"), the picker the invoice load fills from the header.
 		private DateTimePicker dtDueDate => this.aol;
 		private OdbcCommand prMasterInsertCommand => this.xn;
-		// The new header's id read right after its insert: yl (text 41184 with the invoice number
-		// 18031 and the time stamp 36750, which no other step runs), the command FrmSalesInvoice's
-		// same step runs there (azg, 41184 with 18031 and 36750, its scalar the header's 36886).
+		// The new header's id, read right after its insert.
 		private OdbcCommand prMasterIDCommand => this.yl;
 		private OdbcCommand prMasterUpdateCommand => this.xo;
-		// The description the posting prefixes with the number: bjo's place (FrmSalesInvoice.Toolbar.cs:769-777), the box
-		// ToggleCustomerList_Click swaps with biy as .Calculations's ShowDocTypeList swaps agp with agi, and whose text the customer entry sends
-		// under 4525 (FrmSalesInvoice.Cost.cs:570, FrmSalesInvoiceC.SaveLines.cs:342): agp.
+		// The description the posting prefixes with the number.
 		private TextBox tx_Description => this.agp;
 		private OdbcCommand prGLCommand => this.ym;
 		private string pszDocumentNo { get => this.abx; set => this.abx = value; }
@@ -334,10 +277,9 @@ namespace LorveNia
 		private bool trackChanges;
 		private bool stateFlag1;
 		private LorveNia.ButtonEdit txtInvoiceNo => this.aoj;
-		// .Records's names for the same two flags (its delete begins an edit unless one is set, as the pieces do).
+		// The add and edit flags under the names of the record steps.
 		private bool isNew { get => this.aaf; set => this.aaf = value; }
-		// The restore puts the previous row's 18157 into lookupInvoice where FrmSalesInvoice's same step (.Records:556)
-		// puts it into its customer lookup (boc), the twin of cmbCustomer (lkCustomer).
+		// The restore puts the previous row's customer into this lookup.
 		private LookUpEdit lookupInvoice => this.cmbCustomer;
 		private string loadedInvoiceNo;
 		private bool isEdited { get => this.aae; set => this.aae = value; }
@@ -363,11 +305,7 @@ namespace LorveNia
 		private OdbcCommand cmdSave9 => this.yh;
 		private OdbcCommand cmdDeleteDetails => this.zb;
 		private OdbcCommand cmdSave10 => this.yg;
-		// The delete's header and other-rows steps: the commands with the text ids that the twins'
-		// whole-document deletes run there (za: 42591 with 36886, the header delete after the 42894
-		// one, zb, in FrmSalesDemoSELMEZA and FrmSalesRTCS; objInvoiceReferenceCommand: 50432 with
-		// 18031, the delete by document number in FrmInventoryTR's voucher delete), as
-		// FrmSalesInvoice's same delete runs its azx and baq.
+		// The delete's header and related-rows commands.
 		private OdbcCommand cmdDeleteInvoice => this.za;
 		private OdbcCommand cmdDeleteRelated => this.objInvoiceReferenceCommand;
 		private OdbcCommand cmdGetLastPrice => this.xk;
@@ -385,9 +323,7 @@ namespace LorveNia
 		// The size the load keeps (aaw, aav) and the labels' step saves the controls' sizes at.
 		private int savedWidth => this.aaw;
 		private int savedHeight => this.aav;
-		// The closing saves the sizes under the keys (48660, 48651) under which the Load restores the
-		// popups aab and zz (FrmSalesInvoiceC.Load.cs:455-456), and turns the tab control to its first page
-		// where FrmSalesInvoice's closing turns bgb (adu's twin, FrmSalesInvoice.FormState.cs:65).
+		// The closing saves the popups' sizes; the Load restores them.
 		private Popup pnlHeader => this.aab;
 		private Popup pnlDetail => this.zz;
 		private System.Windows.Forms.TabControl tabMain => this.adu;
@@ -397,10 +333,8 @@ namespace LorveNia
 		private GridView gvItemList => this.ahl;
 		private GridView gvItemStock => this.ahh;
 		private GridView gvHistory => this.als;
-		// The column menu (aqw, on gvSalesDetail and ajj) clears sorting back to the sort columns the designer gives
-		// those views (anz, aoa), as FrmSalesInvoiceOnly's designer sorts its two views by colSeqNo and
-		// colSeqNoExt, which FrmSalesInvoiceOnlyC's same item puts back; the layout reset of ahl hides the
-		// cost columns the Load hides when pbIsCost is off (ahq, ahr, FrmSalesInvoiceC.Load.cs:468-471).
+		// The column menu clears sorting back to the two sort columns; the layout reset of ahl hides the
+		// cost columns when pbIsCost is off.
 		private GridColumn colSortPrimary => this.anz;
 		private GridColumn colSortSecondary => this.aoa;
 		private GridColumn colCost => this.ahq;

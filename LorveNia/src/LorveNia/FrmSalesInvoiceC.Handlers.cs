@@ -1,5 +1,5 @@
-// The designer piece (FrmSalesInvoiceC.axaml.cs) and the constructor wire handlers by their short
-// names; each forwards to the word-named piece member that holds the handler's body.
+// Handlers wired by the designer and the constructor under short names; each forwards to the member
+// that holds the handler's body.
 namespace LorveNia
 {
 	using DevExpress.Data;

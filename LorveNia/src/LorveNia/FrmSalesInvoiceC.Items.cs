@@ -1,5 +1,4 @@
-// More fields of FrmSalesInvoiceC that its pieces use and no piece declares, the column names its
-// detail code reads, and the small popup grids it shows; types follow from their uses.
+// More fields of FrmSalesInvoiceC, the column names its detail code reads, and the small popup grids it shows.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -75,7 +74,7 @@ namespace LorveNia
 			internal GridView gvLookup;
 		}
 
-		/// <summary>The deposit popup grid (zy) under the name the cell-edit piece uses.</summary>
+		/// <summary>The deposit popup grid (zy) under the name the cell-edit steps use.</summary>
 		private class DepositGridRef
 		{
 			internal GridView yng;
@@ -88,17 +87,13 @@ namespace LorveNia
 		private dsBank dsBank = new dsBank();
 		private DataRowView drvMaster;
 		private bool bAddMode { get => this.aaf; set => this.aaf = value; }
-		// The unit popup: the constructor's zx over the unit grid zw, on whose view and grid it wires .DetailGrid's
-		// gvUnit_KeyDown and gvUnit_DoubleClick (viewPopup_KeyDown, gridPopup_DoubleClick), which take the code column's value and close the
-		// popup; as FrmSalesInvoice's ShowUnitPopup fills bbi and shows bbj (FrmSalesInvoice.Lookups.cs:810-846).
+		// The unit popup: the unit grid's keys and double click take the code column's value and close the popup.
 		private UnitListGrid ucUnitList => new UnitListGrid { gcList = this.zw.gridPopup, gvList = this.zw.viewPopup, colCode = this.zw.colId };
 		private BankDetailGrid ucBankDetail = new BankDetailGrid();
 		private Popup popupBankField;
 		private Popup popupUnit => this.zx;
 		private Popup popupBank => this.popupBankField ?? (this.popupBankField = new Popup(this.ucBankDetail));
-		// The lookup whose layout .Records keeps with the grids': the record lookup's grid aaa (its view), which the
-		// number box's lookup shows in aab, as FrmSalesInvoice keeps bbo.eg's layout with its grids' (SaveOrRestoreLayout) and
-		// shows bbo in bbp (FrmSalesInvoice.FormState.cs:96, .SerialEntry.cs:626).
+		// The record lookup's grid, whose layout is kept with the grids'.
 		private LookupGrid lookupPopup => new LookupGrid { gvLookup = this.aaa.gridView1 };
 		private MemoryStream msItemListLayout = new MemoryStream();
 		private MemoryStream msItemStockLayout = new MemoryStream();
@@ -109,12 +104,10 @@ namespace LorveNia
 		private GridControl gridDetail => this.gcSalesDetail;
 		private GridControl gcDetail => this.gcSalesDetail;
 		private GridControl dgSales => this.gcSalesDetail;
-		// The form's mode, which the load takes from FrmMain.piFormNo (abb; 1 the invoice, whose
-		// number, dates and postings the pieces handle under abb == 1), under .Toolbar's name (its save).
+		// The form's mode, taken from FrmMain.piFormNo (1 the invoice).
 		private int pInvoiceMode => this.abb;
 		private double mySubTotal, myRounding, nAmountTendered, pPreviousAmount, dTaxAmtOld;
-		// The save's deposit check and step (.Toolbar) test bda where FrmSalesInvoice's do (FrmSalesInvoice.Toolbar.cs:492),
-		// the header discount its tax step tests as .Totals's tests abf (FrmSalesInvoice.SerialPanel.cs:757, FrmSalesInvoiceC.Totals.cs:158).
+		// The header discount the deposit and tax steps test.
 		private double pDepositAmount => this.abf;
 		// .Toolbar's document total and tax: the totals .Totals's CalculateTotals computes (abe, the invoice total shown in aic;
 		// abj, its tax shown in aid), which .SaveLines's customer entry sends as the invoice's amount and tax,
@@ -131,14 +124,10 @@ namespace LorveNia
 		// The panel shown, which the toolbar's delete acts on (.Toolbar's name for abd: 0 the list, 2 the
 		// serial panel, 3 the compound panel).
 		private int pWhich => this.abd;
-		// .DetailGrid's quantity step takes the promotion when pTaxCalcType equals pTaxCalcAuto where FrmSalesInvoice's
-		// tests bea == bec (FrmSalesInvoice.DetailGrid.cs:607): bea is the customer's price list (43905) its customer step
-		// reads (FrmSalesInvoice.FormState.cs:513), which .InputEvents's PopulateCustomerAddress reads into acj (FrmSalesInvoiceC.InputEvents.cs:439);
-		// bec is two members on, as acl is from acj (acj, ack, acl in the first piece's order).
+		// The promotion applies when the customer's price list (acj) equals acl.
 		private string pTaxCalcType => this.acj;
 		private string pTaxCalcAuto => this.acl;
-		// The screen's toolbar state that the load sets (zq) and the pieces give back after a cancel,
-		// under .Records's name (its cancel and delete) and .Toolbar's (its save).
+		// The screen's toolbar state that the load sets (zq) and a cancel gives back.
 		private RefreshToolbarText toolbarState => this.zq;
 		private RefreshToolbarText RecordButton => this.zq;
 		private ArrayList psConnectionType = new ArrayList();
@@ -148,8 +137,7 @@ namespace LorveNia
 		private OdbcCommand objStandardItemCommand = new OdbcCommand();
 		private System.Drawing.Color pbColorBackGround = FrmMain.pcSkillColor;
 		private bool fm_IsLocked => this.AmountIsReCalc;
-		// SavePayment writes its rows under pbAdd where FrmSalesInvoice's pCreateBankDetailData writes them under
-		// bClean, its save's flag (FrmSalesInvoice.SaveStock.cs:500): .Toolbar's fm_IsSaveOK.
+		// The save's flag, under which SavePayment writes its rows.
 		private bool pbAdd => this.fm_IsSaveOK;
 		// .CellEdit's app and apq follow the positions of zt and afy (the constructor's wiring).
 		private DataView DVTerm => this.zt;

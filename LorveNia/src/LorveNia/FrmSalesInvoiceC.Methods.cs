@@ -1,5 +1,4 @@
-// Methods FrmSalesInvoiceC's pieces call and no piece holds, written from their callers. Several
-// short names forward to the word-named methods of other pieces.
+// Methods FrmSalesInvoiceC's steps call by short names, forwarded to the methods that hold them.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -9,15 +8,13 @@ namespace LorveNia
 
 	public partial class FrmSalesInvoiceC
 	{
-		// Joins: short names of the pieces for word-named methods of other pieces.
+		// Short names forwarded to the methods that hold the steps.
 		private void aqs(RefreshToolbarText state) { this.RefreshToolbar(state); }
 		private void WriteErrLog(string msg) { this.LogError(msg); }
 		private void aua(string msg) { this.LogError(msg); }
 		private void ard(string code) { this.PopulateInvoiceHeader(code); }
 		private void asr(string currency) { this.SetCurrencyRate(currency); }
-		/// <summary>Before the record lookup shows or moves: pending changes saved or dropped (.Records's
-		/// ConfirmPendingChanges, aqr by .Records's member order: aqm CancelChanges .. aqs RefreshToolbar, Form_Closing its
-		/// Closing), as FrmSalesInvoice's lookup runs ConfirmSave there (FrmSalesInvoice.SerialEntry.cs:624).</summary>
+		/// <summary>Before the record lookup shows or moves: pending changes saved or dropped.</summary>
 		private void aqr() { this.ConfirmPendingChanges(); }
 		private void arc() { this.DisplayRecordCount(); }
 		private void atq() { this.ReturnToList(); }
@@ -27,10 +24,7 @@ namespace LorveNia
 		private void apz() { this.RecordEdited(); }
 		private Popup PopPanel => this.zz;
 
-		/// <summary>An error while saving (.Toolbar's header insert and commit, .Records's and .DetailGrid's writes): .Calculations's LogError
-		/// (aua: the save's flag cleared, the transaction rolled back, the message shown), as FrmSalesInvoice's
-		/// same steps run cau there (Error_Proc, LogError's twin line for line, FrmSalesInvoice.Toolbar.cs:930,
-		/// .SaveHeader.cs:158, .Routines.cs:66).</summary>
+		/// <summary>An error while saving: the save's flag cleared, the transaction rolled back, the message shown.</summary>
 		private void HandleSaveError(string msg) { this.aua(msg); }
 		private void DisplayErrorMsg(string msg) { this.aua(msg); }
 		private void DBCommitTran(string msg) { this.HandleSaveError(msg); }
@@ -38,150 +32,98 @@ namespace LorveNia
 		// Print or preview with the chosen layout (PrintWithLayout), and the layout opened in the designer (PrepareReportData).
 		private void PrintReport() { this.PrintWithLayout(); }
 
-		/// <summary>Entry on (a new record) or off (no record left): the detail grid (.DetailGrid's
-		/// SetDetailGridEnabled, avu), as FrmSalesInvoice runs its twin at the same places (cct: its
-		/// add NewRecord starts with cct(true), its save's empty list ends with cct(false)).</summary>
+		/// <summary>Entry on (a new record) or off (no record left): the detail grid enabled or disabled.</summary>
 		private void EnableEntry(bool state) { this.avu(state); }
 		private void SetControlsEnabled(bool state) { this.avu(state); }
 		/// <summary>Before the toolbar moves or adds: pending changes of a new or edited invoice with
-		/// lines are saved or, if the user says No, dropped (.Records's ConfirmPendingChanges), as
-		/// FrmSalesInvoice's toolbar runs its twin at the same places (ConfirmSave).</summary>
+		/// lines are saved or, if the user says No, dropped.</summary>
 		private void NavigateRecords() { this.ConfirmPendingChanges(); }
-		/// <summary>Restore, a declined add, a failed save or commit: the edits are dropped and the
-		/// invoice read again (.Records's CancelChanges), as FrmSalesInvoice runs its twin at the same places
-		/// (bwd, Clean_bnClean, the member before daClean as CancelChanges is before
-		/// RejectCurrentEdit).</summary>
+		/// <summary>Restore, a declined add, a failed save or commit: the edits are dropped and the invoice read again.</summary>
 		private void ShowOriginalData() { this.CancelChanges(); }
-		/// <summary>.Records's delete of a line outside add and edit begins the edit as the pieces do (apz).</summary>
+		/// <summary>A line's delete outside add and edit begins the edit.</summary>
 		private void BeginEdit() { this.apz(); }
-		/// <summary>No record left after a save, a delete or a cancel: the totals zeroed, the name list
-		/// and the number emptied (.InputEvents's ClearSalesAmount, are), as FrmSalesInvoice's save runs its twin
-		/// at the same place (ClearTotals, before cct(false)).</summary>
+		/// <summary>No record left after a save, a delete or a cancel: the totals zeroed, the name list and the number emptied.</summary>
 		private void ClearHeader() { this.are(); }
 		private void ClearForm() { this.are(); }
 		private void RefreshList() { this.dvInvoice.Table?.AcceptChanges(); }
 
-		/// <summary>After a save, a cancel or a line's delete, the current invoice is read again into
-		/// the header and its lines, serial and compound rows (.InputEvents's PopulateInvoiceHeader, ard), as
-		/// FrmSalesInvoice's save reads its record again at the same place (LoadRecord, PopulateInvoiceHeader's
-		/// twin: with no current row only the attachment mark is set).</summary>
+		/// <summary>After a save, a cancel or a line's delete, the current invoice is read again into the header and its
+		/// lines, serial and compound rows.</summary>
 		private void LoadInvoice(string no) { this.ard(no); }
 		private void RefreshRecord(string no) { this.LoadInvoice(no); }
 
-		/// <summary>After a line's or the header's amounts change: the totals (.Totals's CalculateTotals), and a change outside
-		/// add and edit begins the edit (apz, RecordEdited), as FrmSalesInvoice's same steps run bye and EditRecord there
-		/// (UpdateTaxTotal = .DetailGrid's SetBankPaid, OnDiscountAmountLeave = DistAmt_Changed, SelectPopupValue =
-		/// SelectUnit; FrmSalesInvoice.Lookups.cs:111-117, 764, .DetailGrid.cs:41-48), and FrmSalesInvoiceC_A's ApplyDetailAmount
-		/// (ApplyDiscountAmount's twin) ends with CalculateTotals.</summary>
+		/// <summary>After a line's or the header's amounts change: the totals recalculated, and a change outside add and
+		/// edit begins the edit.</summary>
 		private void Cal_Tax() { this.CalculateTotals(); }
 		private void Cal_HeaderTotal() { this.apz(); }
-		/// <summary>The save's totals before its checks: .Totals's CalculateTotals (the invoice total abe and its tax
-		/// abj, myDocTotal and myTaxTotal), as FrmSalesInvoice's save runs its twin (bye,
-		/// CalculateAmount) at the same place; the subtotal is the total less its tax and rounding,
-		/// which NetAmount adds back.</summary>
+		/// <summary>The save's totals before its checks (the invoice total and its tax); the subtotal is the total less its
+		/// tax and rounding, which NetAmount adds back.</summary>
 		private void CalculateTotal()
 		{
 			this.CalculateTotals();
 			this.mySubTotal = this.myDocTotal - this.myTaxTotal - this.myRounding;
 		}
 		private void RecalculateTotals() { this.CalculateTotal(); }
-		/// <summary>After a line's discount is edited in the discount popup: the totals again (.Totals's
-		/// CalculateTotals), as the pieces run CalculateTotals after a line's discount amount is edited (FrmSalesInvoiceC_A).</summary>
+		/// <summary>After a line's discount is edited in the discount popup: the totals again.</summary>
 		private void AutoCalc() { this.CalculateTotals(); }
-		/// <summary>When the rate is not 1, after the header row takes the totals: the totals converted
-		/// by the rate (.Totals's CalculateHomeTotals, the member after CalculateTotals), which the postings then send, as
-		/// FrmSalesInvoice's save runs its twin (byf, ReCalculateAmount, after bye) at the same place
-		/// when its rate is not 1.</summary>
+		/// <summary>When the rate is not 1, after the header row takes the totals: the totals converted by the rate,
+		/// which the postings then send.</summary>
 		private void ConvertCurrency() { this.CalculateHomeTotals(); }
-		/// <summary>The unit popup's second kind of line shows the line item's two units: .AccountCurrency's LoadItemUnitList
-		/// (into adf), as FrmSalesInvoice's ShowUnitPopup, the same step line for line, runs bym there (GetComp,
-		/// LoadItemUnitList's twin line for line, FrmSalesInvoice.Lookups.cs:828, .ReportData.cs:675).</summary>
+		/// <summary>The unit popup's second kind of line shows the line item's two units.</summary>
 		private void Fill_Discount() { this.LoadItemUnitList(); }
 		/// <summary>The stock list is read the first time it is needed: the inventory page's loader (ReloadInventory),
 		/// which the page and the detail's document button call for the same list.</summary>
 		private void LoadStockMaster() { this.ReloadInventory(); }
-		/// <summary>The first lines view's amount editor: FrmSalesInvoiceC_A's ApplyDetailAmount, as FrmSalesInvoice's
-		/// DiscAmt_Validated and SetDiscAmt_Validated both run ApplyDiscountAmount (FrmSalesInvoice.DetailGrid.cs:925-957;
-		/// DetailAmount_EditValueChanged runs it for the second view).</summary>
+		/// <summary>The lines view's amount editor applies the typed amount.</summary>
 		private void SetItemTax(string value) { this.ApplyDetailAmount(value); }
-		/// <summary>.DetailGrid's quantity step takes the line's promotion amount here: .SplitRows's GetPromotionDiscount (the volume discounts
-		/// ahb by item, currency and quantity, which nothing else calls), as FrmSalesInvoice's same step runs
-		/// ccc there (FrmSalesInvoice.DetailGrid.cs:609, CalculatePromotion: GetPromotionDiscount's twin line for line).</summary>
+		/// <summary>The line's promotion amount: the volume discounts by item, currency and quantity.</summary>
 		private double GetItemTaxAmt(string productId, string currency, double quantity) { return this.GetPromotionDiscount(productId, currency, quantity); }
-		/// <summary>The item is listed and flagged as a stock item (.AccountCurrency's IsItemFlagSet, which nothing
-		/// else calls), as FrmSalesInvoice tests an additional-cost line's item at the same place of its
-		/// stock loop (bIsItemInTable, checkItemNoExist: IsItemFlagSet's twin).</summary>
+		/// <summary>The item is listed and flagged as a stock item.</summary>
 		private bool IsInventoryItem(string itemCode) { return this.IsItemFlagSet(itemCode); }
 
 		// Checks before saving.
-		/// <summary>The last check outside invoice mode 1: the lines' amounts against their split rows
-		/// (agw, the compound panel's rows), split rows of items no longer listed dropped (.SplitRows's CheckSplitTotals,
-		/// which nothing else calls), as FrmSalesInvoice ends the same block of checks with IfMasterOk
-		/// (cba), CheckSplitTotals's twin, after its serial checks.</summary>
+		/// <summary>The last check outside invoice mode 1: the lines' amounts against their split rows;
+		/// split rows of items no longer listed are dropped.</summary>
 		private bool CheckCostPrice() { return this.CheckSplitTotals(); }
 
-		/// <summary>The save's deposit check: the ticked bank rows match the stored ones (.DetailGrid's
-		/// SavePaymentTotalMatched), as FrmSalesInvoice's save runs cbs there (IsTaxTotalUnchanged, its
-		/// twin line for line, FrmSalesInvoice.Toolbar.cs:492).</summary>
+		/// <summary>The save's deposit check: the ticked bank rows match the stored ones.</summary>
 		private bool CheckDeposit() { return this.SavePaymentTotalMatched(); }
 
-		/// <summary>Before the checks outside invoice mode 1: each line's item must be listed, the
-		/// two-unit lines need their second quantity, and empty lines are dropped (.AccountCurrency's
-		/// ValidateItemRows, which nothing else calls), as FrmSalesInvoice checks its lines at the same
-		/// place (byv, checkItemNoEmpty: ValidateItemRows' twin).</summary>
+		/// <summary>Before the checks outside invoice mode 1: each line's item must be listed, the two-unit lines need
+		/// their second quantity, and empty lines are dropped.</summary>
 		private bool CheckDetails() { return this.ValidateItemRows(); }
 		/// <summary>The serial lines' quantity must match the serial numbers listed for them: .Delivery's
 		/// CheckSerialCount, which nothing else calls.</summary>
 		private bool CheckLotSerial() { return this.CheckSerialCount(); }
-		/// <summary>For a posted invoice, outside invoice mode 1: each lot line's quantity may not exceed
-		/// the stock of its lot reference (.SplitRows's CheckLotStock, which nothing else calls), as FrmSalesInvoice checks
-		/// a posted invoice at the same place, second in the block (cbe, IfRefQtyOk, CheckLotStock's twin).</summary>
+		/// <summary>For a posted invoice, outside invoice mode 1: each lot line's quantity may not exceed the stock of
+		/// its lot reference.</summary>
 		private bool CheckPostedStock() { return this.CheckLotStock(); }
 
-		/// <summary>The first check outside invoice mode 1: each lot line needs its lot reference (.SplitRows's
-		/// CheckLotReferences, which nothing else calls), as FrmSalesInvoice's first check of the same block (cbd,
-		/// IfRefNoOk, CheckLotReferences's twin), before the posted invoice's lot stock (CheckPostedStock).</summary>
+		/// <summary>The first check outside invoice mode 1: each lot line needs its lot reference.</summary>
 		private bool CheckStockBalance() { return this.CheckLotReferences(); }
 
-		/// <summary>A new entry, before anything else of the save: its number may not be taken; a free
-		/// one is given to the record and kept as the last number (FrmSalesInvoiceC_A's
-		/// TryCreateCustomerCode, which nothing else calls), as FrmSalesInvoice's save starts a new
-		/// record with its twin (cfa, ValidateNewNumber) and FrmSalesDemoCS's with pxj.</summary>
+		/// <summary>A new entry, before anything else of the save: its number may not be taken; a free one is given to
+		/// the record and kept as the last number.</summary>
 		private bool ValidateNewEntry() { return this.TryCreateCustomerCode(); }
 
-		// Saving and posting steps, joined to the pieces' word-named steps.
+		// Saving and posting steps.
 		private void AssignParameter() { this.PrepareReportData(); }
 		private void UpdateMasterRecord() { this.UpdateInvoiceHeader(); }
-		/// <summary>After a new record is saved and its invoice read again: the header's pending edit is
-		/// cancelled and its row's changes rejected (.Records's RejectCurrentEdit), as FrmSalesInvoice's save
-		/// runs its twin at the same place under the same condition (bwe, daClean, after LoadRecord when the
-		/// saved record was new).</summary>
+		/// <summary>After a new record is saved and its invoice read again: the header's pending edit is cancelled and
+		/// its row's changes rejected.</summary>
 		private void MovementRecord() { this.RejectCurrentEdit(); }
-		/// <summary>After the header, for every invoice: the split rows of the compound panel (agw:
-		/// item, warehouse, location, lot reference, amount) are written, deleted, added, changed and
-		/// unchanged rows, each with the posted flag (.SplitRows's SaveSplitRows), as FrmSalesInvoice writes its
-		/// allocation rows (dvInventoryCS, with its posted flag) at the same place for every invoice
-		/// (cbb, DeleteSO: SaveSplitRows's twin) and the purchase mirror its compound rows right after the
-		/// header (FrmPurchaseOrderRG1C's SaveProductGroups).</summary>
+		/// <summary>After the header, for every invoice: the split rows of the compound panel (item, warehouse, location,
+		/// lot reference, amount) are written, each with the posted flag.</summary>
 		private void SaveDetails() { this.SaveSplitRows(); }
 		private void SaveSerialDetails() { this.SaveSerialNumbers(); }
-		/// <summary>The deposit step of a posted invoice: the ticked bank rows are written back (.DetailGrid's
-		/// SavePayment), as FrmSalesInvoice's save runs bwc there under the same condition
-		/// (pCreateBankDetailData, SavePayment's twin line for line, FrmSalesInvoice.Toolbar.cs:812); the
-		/// match check (CheckDeposit) ran before the transaction.</summary>
+		/// <summary>The deposit step of a posted invoice: the ticked bank rows are written back; the match check
+		/// (CheckDeposit) ran before the transaction.</summary>
 		private void SaveDepositRecord() { this.SavePayment(); }
-		/// <summary>Last of a posted invoice's stock steps, after its lines and stock transaction lines:
-		/// the job or order lines the invoice's lines were taken from (their link column) get those
-		/// lines' quantities (.SaveLines's UpdateSourceLines), as FrmSalesInvoice's step at this place (bwa,
-		/// pUpdateStock: the linked stock lines' used quantity, keyed by the link) and the purchase
-		/// mirror's (FrmPurchaseOrderRG1C's UpdateSourceLines, UpdateSourceLines' twin, run only for a posted
-		/// order after its lines).</summary>
+		/// <summary>Last of a posted invoice's stock steps: the job or order lines the invoice's lines were taken from
+		/// get those lines' quantities.</summary>
 		private void UpdateCost() { this.UpdateSourceLines(); }
-		/// <summary>A posted invoice's lot split: each split row (written by SaveDetails) is taken out
-		/// of its lot's stock, which is checked first (.SplitRows's CheckSplitStock), as FrmSalesInvoice takes its
-		/// allocation rows out of stock at the same place, right after its stock loop (cbc,
-		/// UpdateSOInventoryBuf: CheckSplitStock's twin). A row whose lot is short is logged (aua) and the
-		/// others go on, as CheckSplitStock does; it runs no write once the save has failed (aal).</summary>
+		/// <summary>A posted invoice's lot split: each split row is taken out of its lot's stock, which is checked first.
+		/// A row whose lot is short is logged and the others go on; no write runs once the save has failed.</summary>
 		private void UpdateLotSerial() { this.CheckSplitStock(); }
 		/// <summary>The invoice's lines are written (deleted, added and changed rows, .SaveLines's
 		/// SaveInvoiceLines) with the posted flag add: after the stock and cost steps for a posted
@@ -203,18 +145,12 @@ namespace LorveNia
 		/// <summary>The customer's ledger entry of the invoice (InsertOutstandingRecord: reference, account,
 		/// remark, the row whose days set the due date).</summary>
 		private void GeneralLedgerInsert(string no, string account, string description, int position) { this.InsertOutstandingRecord(no, account, description, position); }
-		/// <summary>A posted line's quantity taken out of the item's stock and costed (.Cost's
-		/// CalculateCost, the member the pieces hold for it: the quantity, the second quantity, the
-		/// item, the line type, and the line's reference as the lot filter; the cost it returns in abn
-		/// is costAmount, which UpdateInventory writes to the line), as FrmInventoryReq takes its lines
-		/// at the same place (adio, reqFifo) and FrmSalesInvoicePOS (updateIssueQty, sb_ByValue).
-		/// A shortfall (it rolls back) or an error fails the save.</summary>
+		/// <summary>A posted line's quantity taken out of the item's stock and costed (the quantity, the second quantity,
+		/// the item, the line type, and the line's reference as the lot filter; the cost returned in abn is
+		/// written to the line). A shortfall (it rolls back) or an error fails the save.</summary>
 		private void UpdateItemQuantity(double qty, double qty2, string itemCode, string lineType, string reference) { this.RunStockStep(() => this.CalculateCost(qty, qty2, itemCode, lineType, reference)); }
-		/// <summary>A posted line's quantities taken out of the item's stock row at the line's location
-		/// (.Calculations's CreateSC, the member the pieces hold for it: the quantities, the location, the item;
-		/// it updates the row, or inserts it with the quantities negated), as FrmInventoryReq at the
-		/// same place (adir, UpdateWarehouseQty) and FrmSalesInvoicePOS (updateStockTrans,
-		/// sb_SaveSummary). An error fails the save.</summary>
+		/// <summary>A posted line's quantities taken out of the item's stock row at the line's location (the row is
+		/// updated, or inserted with the quantities negated). An error fails the save.</summary>
 		private void UpdateLocationQuantity(double qty, double qty2, string location, string itemCode) { this.RunStockStep(() => this.CreateSC(qty, qty2, location, itemCode)); }
 		/// <summary>A line of an item costed by lot (cost method "4") with a lot reference: its
 		/// quantity is drawn from that lot's stock and costed at the lot's own cost (.Cost's
@@ -252,11 +188,9 @@ namespace LorveNia
 		/// (.Records's DeleteSubDetailRow), as FrmSalesDemoRT's kft does.</summary>
 		private void DeleteMaterialChargeRecord() { this.DeleteSubDetailRow(); }
 
-		// Short-named steps of the loading and the header: those joined to the pieces' steps that the
-		// sibling screens call at the same places.
+		// Steps of the loading and the header.
 		/// <summary>At the load, after the lookups are bound: the commands get their connection, text and
-		/// parameters (.Commands's ConfigureOleDb, which nothing else calls; it must run once), as
-		/// FrmSalesInvoice's load prepares its commands at the same place (bvj).</summary>
+		/// parameters (it must run once).</summary>
 		private void apw() { this.ConfigureOleDb(); }
 		/// <summary>Then the detail and serial commands of .Toolbar (InitializeAdapter, which nothing else calls),
 		/// as FrmSalesInvoice's load sets up its second set at the same place (SetCommandText).</summary>
@@ -304,12 +238,8 @@ namespace LorveNia
 		/// both at the same place (LoadWarehouseSerials, MakeCodeClick).</summary>
 		private void atr(string code) { this.SearchSerialByDocKey(code); }
 		private void auc(string code) { this.LoadInventoryCS(code); }
-		/// <summary>After the report designer saved a layout under a new name, and at the load of form 1:
-		/// .DetailGrid's first two members, SelectFilterItem and FillFilterList (avd, ave by the member order that
-		/// .SplitRows ends at PrepareReportData and .DetailGrid goes on with avf ReportDesigner_DesignerLoaded, txtDistAmt_Validated DistAmt_Changed ..
-		/// gvSalesDetail_CustomDrawCell gvDetail_CustomDrawCell): the layout list (acp, its copy acq) is read again and the new
-		/// name selected in the layout combo afx, on the first page only (adu), as the toolbar's report
-		/// steps work there.</summary>
+		/// <summary>After the report designer saved a layout under a new name, and at the load of form 1: the layout
+		/// list is read again and the new name selected in the layout combo, on the first page only.</summary>
 		private void avd(string name) { this.SelectFilterItem(name); }
 		private void ave(bool state) { this.FillFilterList(state); }
 		/// <summary>The detail grid takes input only when the list has a record (the load turns it off,

@@ -1,7 +1,5 @@
-// Fields of FrmSalesInvoiceCan that its pieces use and no piece declares (its designer piece declares none).
-// Types follow from each name's creation in InitializeComponent or from its uses. A short name of
-// a member the designer creates returns that member (below, with the evidence for each join); the
-// other names are created here.
+// Fields of FrmSalesInvoiceCan; short names of members the designer creates return those members,
+// the other names are created here.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -26,23 +24,12 @@ namespace LorveNia
 		private FrmSplash mjs => this.splash;
 		private int mmg => this.formWidth;
 		private int mmf => this.formHeight;
-		// The pieces' short names of the designer's members (InitializeComponent creates each once;
-		// the pieces read and write it under the short name). The evidence for each join:
-		// Data sets: mpc loads SalesDetail, Sales, InventoryCS, InventorySerial, InventorySerialQDetail,
-		// SalesDetail1, Inventory, the tables the designer's views of dsInventory1 show; moo loads
-		// TaxTable and BankDetail (dsCommon1, the designer's one dsCommon); mre loads TaxData that mrf
-		// then reads, and the designer's TaxData views are on dsAccount1 (the purchase twin's nnn holds
-		// TaxData and GLTran the same way).
+		// Short names of the designer's members. Data sets: mpc the inventory data, moo the common data.
 		private dsInventory mpc { get { return this.dsInventory1; } }
 		private dsCommon moo { get { return this.dsCommon1; } }
 		private dsAccount mre { get { return this.dsAccount1; } }
-		// Views, each the designer's one view of the table its piece loads: mlu the document's lines
-		// (SalesDetail; both detail grids show dvMaster and the save puts mlu back on mrv), moy the
-		// header row (Sales, the header boxes' bindings), mrf the looked-up tax row (TaxData, read by
-		// position right after mre.TaxData loads; the boxes bound to dvTax), mus the list page's view
-		// (SetValue gives it the list's table; gcTaxList shows dvTaxList), mqp the serial lines
-		// (InventorySerial, put on mtp), mrp the stock lines (InventoryCS, put on mtf), mvd the serial
-		// detail (InventorySerialQDetail, put on muv), mrt the sales lines of a delivery (SalesDetail1).
+		// Views: mlu the document's lines, moy the header row, mrf the looked-up tax row, mus the list page's
+		// view, mqp the serial lines, mrp the stock lines, mvd the serial detail, mrt the sales lines of a delivery.
 		private DataView mlu { get { return this.dvMaster; } }
 		private DataView moy { get { return this.dataView1; } }
 		private DataView mrf { get { return this.dvTax; } }
@@ -51,10 +38,7 @@ namespace LorveNia
 		private DataView mrp { get { return this.dvAccCate; } }
 		private DataView mvd { get { return this.dvInventS; } }
 		private DataView mrt { get { return this.dvSalesDetail2; } }
-		// Weaker: mox is searched by item (Find) for the item's cost method, average cost, unit and
-		// apply flag: the items SetValue loads into Inventory, whose only view is dvStockLog (sorted by
-		// StockCode); moz is searched by the header's account for the customer's abbreviation: the
-		// customer view, dvBuyer (Buyer, sorted by BuyerCode).
+		// mox: the items (cost method, average cost, unit); moz: the customers (abbreviation).
 		private DataView mox { get { return this.dvStockLog; } }
 		private DataView moz { get { return this.dvBuyer; } }
 		// Grids and their views: mrv takes mlu (dvMaster) back after the save; mtf/mtg the stock lines
@@ -70,13 +54,7 @@ namespace LorveNia
 		private GridView mtq { get { return this.gvGridHes; } }
 		private GridControl muv { get { return this.gcListVoucher; } }
 		private GridView muh { get { return this.gvTaxList; } }
-		// The columns and lookups of each view, in the order the pieces' names run and the designer
-		// creates them (the same pattern of columns and lookups in each view: 10 columns, a lookup, 3
-		// columns in the item grid; 5, a lookup, 6, a lookup, 1, a lookup in the COA grid; column and
-		// lookup pairs in the stock grid; column, text editor, column, lookup, column in the serial grid;
-		// the list's 10 columns). mrz and mtn take the same caption (the two Qty columns), msh and mtl
-		// another (the two DOCode columns), and the cell drawing the designer wires to the item grid
-		// colours mrz.
+		// The columns and lookups of each grid.
 		private GridColumn mrx { get { return this.IisNo11; } }
 		private GridColumn mry { get { return this.IdescCol; } }
 		private GridColumn mrz { get { return this.IDescQtyColumn; } }
@@ -134,10 +112,8 @@ namespace LorveNia
 		private DateTimePicker mub { get { return this.dtpToDate; } }
 		private Label mue { get { return this.lbFromDate; } }
 		private Label muc { get { return this.lbToDate; } }
-		// The form's help provider, the tab control's three pages (mtz is the page SetValue removes in
-		// the deposit layout), and the four panels of the first page: moi the main one (RefreshEditToolbar brings it
-		// front), mrq the stock lines' (its Delete removes mrp's rows through mtg), mut the serial
-		// detail's (it holds muv); mqw, by elimination, the serial lines' panel.
+		// The form's help provider, the tab control's pages (mtz is removed in the deposit layout), and the
+		// panels of the first page: moi the main one, mrq the stock lines', mut the serial detail's, mqw the serial lines'.
 		private HelpProvider moe { get { return this.hlpTxnCanvas; } }
 		private TabPage mog { get { return this.tpListHeader; } }
 		private TabPage moh { get { return this.tabHDetail; } }
@@ -146,28 +122,17 @@ namespace LorveNia
 		private AccPanel mrq { get { return this.apInventoryCS; } }
 		private AccPanel mut { get { return this.apButtonPanel1; } }
 		private AccPanel mqw { get { return this.apTextBoxes2; } }
-		// Weaker: the designer's third group box, beside the two the pieces name (groupBox2, groupBox4).
+		// The address group box.
 		private GroupBox mpe { get { return this.gbAddress; } }
-		// Weaker: the two header dates: mrj the transaction date the save takes the accounting period
-		// from, mrk the document's date it follows (the designer's dtpTxDate and dtpDueDate, in that order).
+		// The two header dates: mrj the transaction date (the accounting period), mrk the document's date.
 		private DateTimePicker mrj { get { return this.dtpTxDate; } }
 		private DateTimePicker mrk { get { return this.dtpDueDate; } }
-		// Weaker: the document number box (mon, the one the number lookup reads and the save takes the
-		// document number from): the designer's first text box, cbTbTax2, beside the TxRefNo label and
-		// the button whose Click the designer wires to the number lookup (btEmp_Click); the lookup is
-		// by invoice or tax reference number (LoadInvoiceByTaxNo's @ATax).
+		// The document number box, which the number lookup reads and the save takes the number from.
 		private TextBox mon { get { return this.cbTbTax2; } }
-		// Two of the amounts FormatAmountBoxes shows formatted when the second page is chosen (mpv, mpw, declared
-		// next after the summary group): the summary group's two amount boxes, bound to SummaryAmt1
-		// and SummaryAmt2, whose validation the designer wires to the same formatting (tb_Validated).
-		// Weaker: which of the two is which (the designer's numbering).
+		// The summary group's two amount boxes, formatted when the second page is chosen.
 		private TextBox mpv { get { return this.tbSummary1; } }
 		private TextBox mpw { get { return this.tbSummary2; } }
-		// The main panel's totals row: four caption labels (SetValue gives mop to mos the button
-		// colours; the designer's lbTxnNo, lbDueDate, lbOutlet, lbTxDate, in Highlight colours) over
-		// four value labels (ClearTotals and CalculateTotals write the surcharge, discount, tax and grand total into mot
-		// to mow; the designer's right-aligned lbBillNoCC, lbTermCD, lbAreaCD and the black and green
-		// "00000" lbAddrTo), each caption over its value. Weaker: the four pairs taken left to right.
+		// The totals row: four caption labels over four value labels (surcharge, discount, tax and grand total).
 		private Label mop { get { return this.lbTxnNo; } }
 		private Label moq { get { return this.lbDueDate; } }
 		private Label mor { get { return this.lbOutlet; } }
@@ -176,9 +141,7 @@ namespace LorveNia
 		private Label mou { get { return this.lbTermCD; } }
 		private Label mov { get { return this.lbAreaCD; } }
 		private Label mow { get { return this.lbAddrTo; } }
-		// Weaker: the amount box and its caption that end the totals row (mrh, reformatted as an
-		// amount after a document's load, and mrl, both hidden in the deposit layout): the designer's
-		// right-aligned tbTxRefNo and its label lbSalesRepCD.
+		// The amount box and its caption that end the totals row (hidden in the deposit layout).
 		private TextBox mrh { get { return this.tbTxRefNo; } }
 		private Label mrl { get { return this.lbSalesRepCD; } }
 		// The first panel's rows of caption and box: moj the document number's caption (the list's
@@ -192,9 +155,7 @@ namespace LorveNia
 		// The box bound to the looked-up tax row (mrf, dvTax) whose binding the deposit layout clears
 		// to show the customer's abbreviation instead (LoadInvoiceByIndex): tbRateChg, the one such box there.
 		private TextBox mrg { get { return this.tbRateChg; } }
-		// Weaker: mrd puts one surcharge on the whole invoice in place of the lines' surcharges: the
-		// designer's "COMBINE ALL" check box (the other two are checkBox1, which the pieces name, and
-		// chkIsTaxTran).
+		// mrd puts one surcharge on the whole invoice in place of the lines' surcharges.
 		private CheckBox mrd { get { return this.cbCombinePO; } }
 		// The panels' Refresh buttons, which LoadLabel gives one caption: mqx is declared right after
 		// the serial lines' panel (mqw) and mrr right after the stock lines' panel (mrq), each panel
@@ -203,50 +164,26 @@ namespace LorveNia
 		private Button mqx { get { return this.btNextSerial; } }
 		private Button mrr { get { return this.btRefreshAc; } }
 		private Button mrc { get { return this.cbDueDays; } }
-		// Weaker, by elimination: the third check box (mro, hidden in the deposit layout).
+		// The third check box (hidden in the deposit layout).
 		private CheckBox mro { get { return this.chkIsTaxTran; } }
-		// The header page's boxes and combos and the captions LoadLabel gives them are the designer's,
-		// where FrmPurchaseCanPO (the same header page: its groupBox2, grpDelivery and groupBox4 are
-		// this designer's groupBox2, gbAddress and groupBox4, box for box at the same places and tab
-		// indexes) names its own. FormatAmountBoxes is FrmPurchaseCanPO's FormatNumbers line for line (txtHeader1, 4,
-		// 6, 7, txtOther1, 2; mpv and mpw are tbSummary1 and 2 above): mpf, mpi, mpk, mpl are tbHeader1,
-		// 4, 6, 7 (mpf..mpl, seven names in a row, are the seven header boxes).
+		// The header page's boxes, which FormatAmountBoxes formats.
 		private TextBox mpf => this.tbHeader1;
 		private TextBox mpi => this.tbHeader4;
 		private TextBox mpk => this.tbHeader6;
 		private TextBox mpl => this.tbHeader7;
-		// SetValue fills mrb with five entries of word 30139 and selects the first, as FrmPurchaseCanPO's
-		// Load fills cboDelivery (the delivery group's combo): the address group's cbAddress. It gives mpm
-		// and mpy their lists after the account reader and LoadTax disables them, as FrmPurchaseCanPO's
-		// Load and DisableRestrictedControls do cboHeader1 and cboOther2: cbHeader1 and cbSummary2; mpx
-		// takes its list where cboOther1 does (and is declared with mpy after the summary boxes): cbSummary1.
+		// The address combo and the header and summary combos that get their lists at load.
 		private ComboBox mrb => this.cbAddress;
 		private ComboBox mpm => this.cbHeader1;
 		private ComboBox mpx => this.cbSummary1;
 		private ComboBox mpy => this.cbSummary2;
-		// Weaker, the other four header combos: the short names follow the class's declaration order
-		// (FrmSalesInvoiceCan.cs, leaving out groupBox2, groupBox4, checkBox1 and xtraTabPage1, which the
-		// pieces name themselves: mpe..mpl, mpv..mpy, mqa..mqo, mra, mrb fall on the boxes joined above).
-		// mpn is comboBox2, declared right after comboBox1 (mpm), as FrmPurchaseCanPO declares cboHeader2
-		// after cboHeader1, and its list (mnm) is the one the Code1 column's lookup takes (mtb, mnm's
-		// copy), the column cbHeader2 is bound to. mty is comboBox8, declared after the grids with label33
-		// (mtx), as cbHeader5 and lbHeader12 were added to the group last (tab index 22, their own place
-		// and size). mqt takes its list where FrmPurchaseCanPO's Load gives cboHeader4 its own (after
-		// cboOther1), and is declared after the row's label and box (mqr, lbHeader11; textBox19,
-		// tbHeader8); mqq, by elimination, cbHeader3.
+		// The other header combos.
 		private ComboBox mpn => this.cbHeader2;
 		private ComboBox mqq => this.cbHeader3;
 		private ComboBox mqt => this.cbHeader4;
 		private ComboBox mty => this.cbHeader5;
-		// Weaker, by elimination: mqz (textBox20 in the declaration order, the box the document's load
-		// writes the title and number into and ResetForm clears, as FrmPurchaseCan's textBox20, nni) is the
-		// one designer text box no other name takes, cbTbTax1 beside the number box's panel.
+		// The box the document's load writes the title and number into and ResetForm clears.
 		private TextBox mqz => this.cbTbTax1;
-		// LoadLabel's captions run as FrmPurchaseCanPO's LoadLabel runs them: ten header labels (mqa..mqg
-		// take lblHeader1..7's words 32349 .. 32369), four of the summary group (mqk takes lblOther1's
-		// 32673), the remark (32270), header 11, the delivery group's label (32314), and the second
-		// grid page with its fallback (31019, tabPageSecond). Weaker: mtx, the twelfth header label (by
-		// elimination, and declared with mty, below).
+		// The header labels LoadLabel captions.
 		private Label mqa => this.lbHeader1;
 		private Label mqb => this.lbHeader2;
 		private Label mqc => this.lbHeader3;
@@ -339,17 +276,7 @@ namespace LorveNia
 		private double mmn;
 		private double mmo;
 		private double mmp;
-		// The short command names are SetUpCommand's odbcCommandN in the original declaration order
-		// (mjt and mju, then odbcCommand1 = mjv ... odbcCommand10 = mke; one more name between mke and
-		// mkt; odbcCommand24 = mkt ... odbcCommand46 = mlp): each piece fills the parameter list
-		// SetUpCommand gives the command (mjx the location and item of odbcCommand3, mkc the six of 8,
-		// mkt the two or, for type 3, one of 24, mkw the 22 of 27, mkz the three amounts, date and id
-		// of 30, mld the item and three codes of 34, mli the four amounts and id of 39, mll the two
-		// dates of 42, mlj the date SetUpCommand presets on 40 and its key, ...).
-		// Left as they are: mke (odbcCommand10 by the order), whose statements .LoadInvoice writes with nine
-		// markers beginning with prices while SetUpCommand gives 10 ten parameters beginning with an
-		// employee id; mkf, mkh, mkl, mkn and mko, which the save only enlists, because the one name
-		// between mke and mkt that no set-up command answers could sit before any of them.
+		// The commands the steps fill parameters for. mke, mkf, mkh, mkl, mkn and mko are commands of their own.
 		private DbCommand mjx { get { return this.odbcCommand3; } }
 		private DbCommand mjy { get { return this.odbcCommand4; } }
 		private DbCommand mjz { get { return this.odbcCommand5; } }
@@ -371,11 +298,8 @@ namespace LorveNia
 		private DbCommand mlm { get { return this.odbcCommand43; } }
 		private DbCommand mln { get { return this.odbcCommand44; } }
 		private DbCommand mlo { get { return this.odbcCommand45; } }
-		// Commands the save's steps run that no piece names: odbcCommand28 (mkx: flag, date, id) and 29
-		// (mky: date, id), the shapes of the purchase twin's OdbcCommand29 and 31 (UpdateCancelTransaction,
-		// UpdateCoreLcation); 35 and 36 (mle, mlf: number and two dates), the twin's ledger loaders 40 and
-		// 41 (AddNewLedger); 41 (mlk: employee, flag, date, two codes), the twin's OdbcCommand46
-		// (NewTransaction).
+		// Commands of the save's steps: header flag and stamp (mkx), line stamp (mky), ledger loaders (mle, mlf)
+		// and the new transaction row (mlk).
 		private DbCommand mkx { get { return this.odbcCommand28; } }
 		private DbCommand mky { get { return this.odbcCommand29; } }
 		private DbCommand mle { get { return this.odbcCommand35; } }

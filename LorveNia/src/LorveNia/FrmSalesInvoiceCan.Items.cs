@@ -1,8 +1,5 @@
-// The controls FrmSalesInvoiceCan's pieces declare and its designer piece does not create
-// (CreateItems, called first in the constructor), and the methods and handlers its pieces call that no piece holds, written from their
-// callers or joined to the pieces' word-named steps of the same work. The steps still empty below
-// say why above them; the designer's handlers take the pieces' handlers of the same role (the
-// purchase cancellation, FrmPurchaseCan and FrmPurchaseCanPO, shows the roles).
+// The controls the designer piece does not create (CreateItems, called first in the constructor), and
+// the methods and handlers the steps call. The steps still empty below say why above them.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -22,8 +19,7 @@ namespace LorveNia
 
 	public partial class FrmSalesInvoiceCan
 	{
-		/// <summary>Creates the controls and components the pieces declare that the designer piece
-		/// does not create.</summary>
+		/// <summary>Creates the controls and components the designer piece does not create.</summary>
 		private void CreateItems()
 		{
 			this.currentView = new DataView();
@@ -199,12 +195,9 @@ namespace LorveNia
 			this.dataView16 = new DataView();
 		}
 
-		/// <summary>SetUpCommand (run by SetValue where it sets up its commands, as FrmPurchaseCan's set-up
-		/// runs ntn) adds its parameters with no names or other names, while .LoadInvoice and .Stock fill them by
-		/// plain names: each such parameter takes the name its caller fills it by, at the position and
-		/// of the type SetUpCommand gives it (ODBC binds by position; the names only find the
-		/// parameter). The parameters the pieces fill by hidden names (bv.axad: mkc, mkv, mkw, mlg, mlj,
-		/// mln, mlo) keep SetUpCommand's names.</summary>
+		/// <summary>Names the parameters SetUpCommand adds by the names the load and stock steps fill them by, at the
+		/// position and of the type SetUpCommand gives (ODBC binds by position; the names only find the parameter).
+		/// The parameters filled by hidden names keep SetUpCommand's names.</summary>
 		private void LabelPieceParameters()
 		{
 			this.LabelParameters(this.mjx, "LocationID", "InventoryID");
@@ -312,10 +305,8 @@ namespace LorveNia
 				}
 			}
 		}
-		/// <summary>A returned line's quantity goes back to the item (Item.quantity) inside the open
-		/// transaction. The same step as FrmSalesInvoiceC.UpdateItemQuantity (quantities, then the
-		/// item), whose command text no file holds; the item row holds one quantity, so the second
-		/// quantity and the line type are not written.</summary>
+		/// <summary>A returned line's quantity goes back to the item (Item.quantity) inside the open transaction; the
+		/// item row holds one quantity, so the second quantity and the line type are not written.</summary>
 		private void mwo(double quantity, double secondQty, string itemId, string billingType)
 		{
 			using (System.Data.Odbc.OdbcCommand update = new System.Data.Odbc.OdbcCommand("UPDATE Item SET quantity = COALESCE(quantity, 0) + ? WHERE ID = ?", FrmMain.ConnectionStd, FrmMain.pTransaction))
@@ -394,18 +385,11 @@ namespace LorveNia
 				}
 			}
 		}
-		/// <summary>The save's ledger step (under FrmMain.pbIsUpdateAC): the purchase twin's SaveLedger
-		/// (by the short-name order mwq..mwv are SaveLedger, NewTransaction, AddNewLedger, GainLoss,
-		/// InsertGL, UpdateGL). The document's ledger rows are loaded into mre's GLTran (dvGLTran) with
-		/// SetUpCommand's odbcCommand35, else 36 (mle, mlf: number and the document's date window, the
-		/// twin's OdbcCommand40 and 41, filled by the twin's set-up ids), for the header's number (moy's
-		/// current row, else the number box mon) and the document's date (mrk). Rows that only the second
-		/// loader finds are reversed (the twin's GainLoss: the number marked " [CN]", debit and credit
-		/// swapped) and written through the ledger insert command odbcCommand15 on the cancellation's date
-		/// (mrj), its parameters by the twin's names (by the twin's set-up ids where it has them). Rows
-		/// the first loader finds the twin updates by voucher id with its one-Int OdbcCommand52, which
-		/// can't be told among this screen's odbcCommand38 and 46: those rows are left as they are. A
-		/// failed row fails the save (mxc).</summary>
+		/// <summary>The save's ledger step (under FrmMain.pbIsUpdateAC): the document's ledger rows are loaded into GLTran
+		/// with odbcCommand35, else 36, for the header's number and the document's date. Rows only the second
+		/// loader finds are reversed (the number marked " [CN]", debit and credit swapped) and written through
+		/// odbcCommand15 on the cancellation's date. Rows the first loader finds are left as they are. A failed
+		/// row fails the save (mxc).</summary>
 		private void mwq()
 		{
 			try
@@ -492,12 +476,9 @@ namespace LorveNia
 				}
 			}
 		}
-		/// <summary>After the ledger step the cancellation writes a new transaction row flagged as the
-		/// latest version for the document: the purchase twin's NewTransaction (declared next after
-		/// SaveLedger as mwr after mwq), with SetUpCommand's odbcCommand41 (mlk), whose list is the twin's
-		/// OdbcCommand46's (employee, flag, date, two numbers; the hidden names by the twin's set-up ids).
-		/// The header's number (moy's current row, as the twin reads nno's), else the number box (mon, the
-		/// twin's nle).</summary>
+		/// <summary>After the ledger step the cancellation writes a new transaction row flagged as the latest version for
+		/// the document (odbcCommand41: employee, flag, date, two numbers), for the header's number, else the
+		/// number box's.</summary>
 		private void mwr()
 		{
 			int position = this.BindingContext[this.moy].Position;
@@ -526,10 +507,8 @@ namespace LorveNia
 				this.mxc(ex.Message);
 			}
 		}
-		/// <summary>The document's header row (moy's current row, kept in mlv as SalesMasterAddParaSetting
-		/// keeps it) is flagged and stamped by its voucher id: the purchase twin's UpdateCancelTransaction
-		/// (declared right after its balance step, as mwx after mww), with SetUpCommand's odbcCommand28
-		/// (mkx: flag, date, id; the twin's OdbcCommand29).</summary>
+		/// <summary>The document's header row (kept in mlv) is flagged and stamped by its voucher id (odbcCommand28: flag,
+		/// date, id).</summary>
 		private void mwx()
 		{
 			this.mlv = (DataRowView)this.BindingContext[this.moy].Current;
@@ -549,9 +528,7 @@ namespace LorveNia
 				this.mxc(ex.Message);
 			}
 		}
-		/// <summary>Each line of the document (mlu) is stamped by its voucher id: the purchase twin's
-		/// UpdateCoreLcation over its lines (nhz), with SetUpCommand's odbcCommand29 (mky: date, id; the
-		/// twin's OdbcCommand31).</summary>
+		/// <summary>Each line of the document is stamped by its voucher id (odbcCommand29: date, id).</summary>
 		private void mwy()
 		{
 			this.mky.Transaction = FrmMain.pTransaction;
@@ -612,12 +589,7 @@ namespace LorveNia
 		/// .Stock's LoadInventoryCS, as the purchase cancellation's load lists its stock lines
 		/// (ListInventory, the same step) at the same place.</summary>
 		private void mxr(string salesNo) { this.LoadInventoryCS(salesNo); }
-		/// <summary>A found document with lines is put in the confirm state (its loads have already loaded
-		/// its stock and serial lines): .Toolbar's SetChangedState, which nothing else calls. The purchase twin's
-		/// number lookup (FrmPurchaseCan.Ledger.cs BtnPODChange, this bInvoice_Click line for line) runs Confirm,
-		/// .4's Confirm, in the same places, and Confirm is SetChangedState line for line (its view-only
-		/// guard is mmd, which LoadInvoiceByTaxNo sets when the customer is missing); mvl also stands right after mvk in
-		/// .Toolbar's member order (cpToolBar, SetChangedState).</summary>
+		/// <summary>A found document with lines is put in the confirm state.</summary>
 		private void mvl() { this.SetChangedState(); }
 		// An invoice whose number is found but has no lines to cancel: the form is cleared (.Toolbar's ResetForm),
 		// as the purchase cancellation's number lookup clears its form there (BtnPODChange's nua, ClearForm,
@@ -644,12 +616,9 @@ namespace LorveNia
 		private void cb_KeyDown(object sender, KeyEventArgs e) { this.Field_KeyDown(sender, e); }
 		private void tb_KeyPress(object sender, KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
 		private void tb_Validated(object sender, EventArgs e) { this.FormatAmountText(sender, e); }
-		// The pieces' handlers of the same role, which nothing wired: a document picked from the list
-		// is loaded (.Stock's muh_MouseDown, as FrmPurchaseCanPO's gridHistory_DoubleClick), a tab's change
-		// sets the toolbar (.Toolbar's tabControl1_SelectedIndexChanged, as FrmPurchaseCanPO's
-		// tabControl_Click), the detail grid's cells are coloured (.Stock's muh_CustomDrawCell) and a
-		// double-clicked line shows its source (.Stock's muh_DoubleClick), the closing asks to save and
-		// sets FrmMain's menu (.Toolbar's form, as FrmPurchaseCan_Closing).
+		// The designer's handlers: a document picked from the list is loaded, a tab's change sets the toolbar,
+		// the detail grid's cells are coloured, a double-clicked line shows its source, and the closing asks to
+		// save and sets FrmMain's menu.
 		private void gcListII_DoubleClick(object sender, EventArgs e) { this.muh_MouseDown(sender, e); }
 		private void tcDetail_Click(object sender, EventArgs e) { this.tabControl1_SelectedIndexChanged(sender, e); }
 		private void gvXAcDn_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { this.muh_CustomDrawCell(sender, e); }

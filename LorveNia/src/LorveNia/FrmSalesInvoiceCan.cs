@@ -156,7 +156,7 @@ namespace LorveNia
 		private System.Collections.ArrayList list23 = new System.Collections.ArrayList();
 		private System.Collections.ArrayList list24 = new System.Collections.ArrayList();
 		private System.Collections.ArrayList list25 = new System.Collections.ArrayList();
-		// The constructor's help file goes to the designer's help provider (hlpTxnCanvas, the pieces' moe).
+		// The designer's help provider, which takes the help file.
 		private HelpProvider helpProvider { get { return this.hlpTxnCanvas; } }
 		private TabControl tabControl;
 		private TabPage tabPage1;
@@ -260,9 +260,7 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
-		// The columns the constructor formats are the designer's: the item grid's third to fifth and the
-		// COA grid's eighth and ninth columns (the pieces' mrz, msa, msb, msx, msy), named in the
-		// designer's order of each grid's columns.
+		// The columns the constructor formats: the item grid's third to fifth and the COA grid's eighth and ninth.
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn3 { get { return this.IDescQtyColumn; } }
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn4 { get { return this.IDescUomColumn; } }
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn5 { get { return this.IDescUintPriceColumn; } }

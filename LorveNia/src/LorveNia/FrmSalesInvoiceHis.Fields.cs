@@ -1,7 +1,4 @@
-// Fields of FrmSalesInvoiceHis that its pieces use and no piece declares (its designer piece declares none).
-// Types follow from each name's creation in InitializeComponent; the short names are the designer's
-// control Names (`x.Name = "gve"`) or, for data, the designer object their uses match. Names only the
-// Load/LoadLabel piece (FrmSalesInvoiceHis.Load.cs) uses and the designer does not create are created here.
+// Fields of FrmSalesInvoiceHis; names the designer does not create are created here.
 namespace LorveNia
 {
 	using System.Collections;
@@ -109,8 +106,7 @@ namespace LorveNia
 		private GeneralPurpose gtl = new GeneralPurpose();
 		private ArrayList gug = new ArrayList(), gur = new ArrayList(), guv = new ArrayList(), gux = new ArrayList(),
 			gva = new ArrayList(), gvb = new ArrayList(), gvc = new ArrayList();
-		// The toolbar state and form colour the load keeps (.Load's meTabPageRefresh, pcBackColor), as
-		// FrmSalesDCNote's load keeps zmr and zms, which its restore and toolbar action read.
+		// The toolbar state and form colour the load keeps.
 		private LorveNiaEnum.RefreshToolbarText gtf => this.meTabPageRefresh;
 		private Color gtg => this.pcBackColor;
 		private DialogResult gue;
@@ -142,7 +138,7 @@ namespace LorveNia
 		private DevExpress.XtraReports.UI.XtraReport rptReport;
 		private LorveNiaEnum.RefreshToolbarText meTabPageRefresh;
 		private bool boInitial = true, boRefresh;
-		// .Load's activation reads the flag the move's delayed step sets (.SalesList's hcu), as the twins' activations do.
+		// The flag the move's delayed step sets and the activation reads.
 		private bool boNoneMaximized { get { return hcu; } set { hcu = value; } }
 		private Color pcBackColor, pcBackColor2;
 		// The designed width and height the constructor keeps (.SalesList's gtw, gtv), which .Load's ControlsSizeSave takes
@@ -150,9 +146,7 @@ namespace LorveNia
 		private int dxValue1 => gtw;
 		private int dyValue1 => gtv;
 		private ToolTip toolTipController1 = new ToolTip();
-		// LoadLabel captions xtraTabPage1 and then tabPage3 (each with a fallback), as FrmSalesInvoiceOS's same
-		// step captions the two pages of its lines' tab control (FrmSalesInvoiceOS.cs:466-479): tabPage3 is the
-		// second page of the lines' tabs, beside xtraTabPage1 (tabPageDetail2).
+		// The second page of the lines' tabs.
 		private DevExpress.XtraTab.XtraTabPage tabPage3 => tabPageDetail2;
 		// The first page's panel, which the Load brings to the front at the place where the siblings' Loads
 		// bring theirs (FrmRepairRV's pnlPanel1, FrmRepairSC's accPanel1, FrmSalesInvoiceCan's moi).
@@ -187,9 +181,7 @@ namespace LorveNia
 		private Label simpleLabelItem1 = new Label(), simpleLabelItem2 = new Label(), labelControl1 = new Label(), labelControl2 = new Label(),
 			labelControl3 = new Label(), labelControl20 = new Label(), labelControl21 = new Label()
 , labelcontrol2 = new Label(), labelcontrol3 = new Label(), labelcontrol4 = new Label(), labelcontrol5 = new Label(), labelcontrol6 = new Label(), labelcontrol7 = new Label(), labelcontrol8 = new Label(), labelcontrol9 = new Label(), labelcontrol10 = new Label(), labelcontrol11 = new Label(), labelcontrol12 = new Label(), labelcontrol13 = new Label(), labelcontrol14 = new Label(), labelcontrol15 = new Label(), labelcontrol16 = new Label(), labelcontrol18 = new Label(), labelcontrol19 = new Label(), labelcontrol27 = new Label(), labelcontrol28 = new Label(), labelcontrol30 = new Label(), labelcontrol31 = new Label(), labelcontrol35 = new Label(), labelcontrol39 = new Label(), labelcontrol46 = new Label();
-		// The four captions the Load colours as buttons are the totals row's captions: FrmSalesInvoiceC's same
-		// Load step colours its row's captions in the same order (aef, aeg, aeh, aei; FrmSalesInvoiceC.Load.cs:48-55),
-		// at x 208, 18, 113 and 303 (the wide one), and this row's captions stand at x 207, 17, 112, 302.
+		// The four captions of the totals row, which the Load colours as buttons.
 		private Label labelcontrol36 => lblTotalHeader;
 		private Label labelcontrol37 => lblSalesOrderHeader;
 		private Label labelcontrol38 => lblTaxHeader;

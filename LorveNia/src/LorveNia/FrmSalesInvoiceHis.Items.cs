@@ -1,5 +1,5 @@
-// FrmSalesInvoiceHis's constructor, and the handlers the designer wires and the short-named methods
-// the pieces call, joined to the pieces' word-named methods by event, signature and declaration order.
+// FrmSalesInvoiceHis's constructor, and the handlers and short-named methods, forwarded to the
+// methods that hold them.
 namespace LorveNia
 {
 	using System;
@@ -13,11 +13,9 @@ namespace LorveNia
 			InitializeComponent();
 			gtw = base.Width;
 			gtv = base.Height;
-			// The captions, then the designed sizes the layout scales from (.Load's LoadLabel, ControlsSizeSave at
-			// its end), as the twin FrmPurchaseOrderHis's constructor runs its LoadLabel.
+			// The captions, then the designed sizes the layout scales from.
 			LoadLabel();
-			// The skin colour, as the twin's constructor sets it after its LoadLabel (FrmPurchaseOrderHis.cs:333): the change arms
-			// the toolbar step, which acts on every second change of the colour.
+			// The skin colour: the change arms the toolbar step, which acts on every second change of the colour.
 			this.BackColor = FrmMain.pcSkillColor;
 		}
 
@@ -30,11 +28,7 @@ namespace LorveNia
 		private void her() { LoadSales(); }
 
 		private void tabControl_Click(object sender, EventArgs e) { TabControl_SelectedIndexChanged(sender, e); }
-		// The three combos' key handlers are three methods (the designer names each its own): by the purchase
-		// twin's wiring of the combos at the same places, cboSalesMan's is Control_KeyDown (cmbVendor's
-		// HeaderField_KeyDown, with the mouse handler of the same flag, as cboSalesMan's ReadOnly_MouseDown),
-		// cboLocation's the empty hep (cmbDocNumber's Control_KeyDown, .Totals's and .PrintRows's order: paint, key,
-		// lookup; its Enter already tabs by KeyPress), cboDriver's ComboBox_KeyDown (its mouse handler's flag).
+		// The three combos' key handlers.
 		private void cboSalesMan_KeyDown(object sender, KeyEventArgs e) { Control_KeyDown(sender, e); }
 		private void cboLocation_KeyDown(object sender, KeyEventArgs e) { hep(sender, e); }
 		private void cboDriver_KeyDown(object sender, KeyEventArgs e) { ComboBox_KeyDown(sender, e); }
@@ -59,12 +53,8 @@ namespace LorveNia
 		private void gridTax_DoubleClick(object sender, EventArgs e) { ShowSelectedDetail(sender, e); }
 		private void btnSONumber_Click(object sender, EventArgs e) { ExportNumberFormat(sender, e); }
 		private void btnPrint_Click(object sender, EventArgs e) { ConvertNumberFormat(sender, e); }
-		// The form's size steps are .SalesList's bodies as the purchase twin FrmPurchaseOrderHis wires its own (and
-		// FrmRepairRV, FrmPurchaseCanPO): SizeChanged lays the controls out with the tabs hidden (ResetLayout,
-		// the twin's Form_Resize), ResizeEnd shows the tabs (ShowTabControl), Move waits for the move to settle
-		// (FormResized). The activation (.Load's FrmSalesInvoiceHis_StyleChanged) first sets the toolbar of the
-		// shown tab, as the twins' activations run their tab control's handler. Shown lays out and shows the
-		// tabs (ResetLayoutAndShow), as the twin's Shown (Form_ResizeAndShow), with the sizes LoadLabel keeps.
+		// SizeChanged lays the controls out with the tabs hidden, ResizeEnd shows the tabs, Move waits for the
+		// move to settle. The activation first sets the toolbar of the shown tab. Shown lays out and shows the tabs.
 		private void FrmSalesInvoiceHis_Shown(object sender, EventArgs e) { ResetLayoutAndShow(sender, e); }
 		private void Form_StyleChanged(object sender, EventArgs e) { TabControl_SelectedIndexChanged(sender, e); }
 		private void FrmSalesInvoiceHis_ResizeEnd(object sender, EventArgs e) { ShowTabControl(sender, e); }
@@ -86,8 +76,7 @@ namespace LorveNia
 		/// end as the sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
 		private void RecordSelectProcess(bool select) { SaveOrRestoreLayout(select); }
 		// The button beside the dates reloads the invoices of the range, sorted as the box says, with the
-		// current invoice's lines, address and count (.PrintRows's ReloadSortedSales), as the purchase twin's button at the same
-		// place (FrmPurchaseOrderHis's btnRefresh, QueryPurchases_Click).
+		// current invoice's lines, address and count.
 		private void btnSOLookup_Click(object sender, EventArgs e) { ReloadSortedSales(sender, e); }
 		// .Load's FrmSalesInvoiceHis_StyleChanged is the activation's body (toolbar, a size change left while
 		// maximized, the tabs shown), as FrmSalesInvoiceOS_Activated and FrmRepairRV_Activated.

@@ -1,6 +1,4 @@
-// Fields of FrmSalesInvoiceOS that its pieces use and no piece declares (its designer piece declares none).
-// Types follow from each name's creation in InitializeComponent or from its uses; names the
-// designer does not create are created here.
+// Fields of FrmSalesInvoiceOS; names the designer does not create are created here.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -26,9 +24,7 @@ namespace LorveNia
 		private dsCommon DsCommon => this.DsCommon1;
 		// Lookups the code reads columns of by index get those columns (a list item's Code and Description).
 		private static RepositoryItemLookUpEdit WithColumns(RepositoryItemLookUpEdit l, int n) { for (int i = 0; i < n; i++) l.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo(i == 0 ? "Code" : i == 1 ? "Description" : "", "")); return l; }
-		// The layout's boxes before the report combo ok, matched from ok backwards with FrmSalesInvoiceHis's
-		// ResetLayout (gwi, hca, gxp, gws, gwt before its report combo gxl; FrmSalesInvoiceHis.SalesList.cs:205-209) as
-		// mp, se, nv, mz, na, at the same places: se (155, 349), nv (155, 287), mz (139, 79), na (139, 110).
+		// The layout's boxes before the report combo.
 		private ComboBox se => this.txtLocation1;
 		private ComboBox nv => this.cboTax4;
 		private ComboBox mz => this.txtBank1;
@@ -36,9 +32,7 @@ namespace LorveNia
 		// The report combo of the Invoice Outstanding page (ID/description), which the Load gives the report list
 		// as DCNote and FrmSalesOrder give theirs right after SetComboBoxRep.
 		private ComboBox ok => this.ComboBox1;
-		// The layout's last two boxes (after the report combo ok) are the combos where FrmSalesInvoiceHis's
-		// same step (ResetLayout, FrmSalesInvoiceHis.SalesList.cs:211-212) selects its last two: the third group's
-		// first (141, 14) and the Details group's at (155, 317).
+		// The layout's last two boxes, after the report combo.
 		private ComboBox nz => this.txtSourceTransNo;
 		private ComboBox ns => this.cboBankCharge;
 		// The main tab control: the layout hides it, ResizeEnd and the activation show it again (DCNote's zph).
@@ -46,21 +40,15 @@ namespace LorveNia
 		private double kh;
 		private double ki;
 		private double kj;
-		// The detail lines (SalesDetail) and the invoice header (Sales), as the twin's CalculateTotals reads
-		// its detail view and its header view DataView1.
+		// The detail lines (SalesDetail) and the invoice header (Sales).
 		private DataView jz => this.DataView2;
 		private System.Windows.Forms.CheckBox checkBox1;
 		private DataView ma => this.DataView1;
 		private double kk;
 		private double kl;
-		// The box that makes CalculateDetail tax the summed net at the header's rate is the header's second check
-		// box, right of checkBox1: FrmSalesInvoiceC's same step reads aeq there (FrmSalesInvoiceC.Totals.cs:158),
-		// the box right of its checkBox1 in its header panel.
+		// The check box that makes CalculateDetail tax the summed net at the header's rate.
 		private CheckBox oa => this.txtTSalesYN;
-		// CalculateDetail's four results (tax, discount, header discount and tax, total) are the totals row's
-		// values: FrmSalesInvoiceC's same step writes them in that order (tax aid, discount aib, extra aie,
-		// total aic; FrmSalesInvoiceC.Totals.cs:206-220) to the boxes of its row at x 208, 18, 113, 303 (the
-		// total the wide one), and this row's boxes stand at x 212, 22, 117, 307 (the wide one last).
+		// CalculateDetail's four results (tax, discount, header discount and tax, total): the totals row's values.
 		private Label ps => this.TotalGrid;
 		private Label pr => this.Deposit;
 		private Label pq => this.FinalTotal;
@@ -70,21 +58,15 @@ namespace LorveNia
 		private DevExpress.XtraReports.UI.XtraReport jn;
 		private GeneralPurpose ka = new GeneralPurpose();
 		private bool kd;
-		// The six amount boxes CheckAmount formats are the Other page's boxes where FrmSalesInvoiceHis's same
-		// step (FormatAmountBoxes, FrmSalesInvoiceHis.PrintRows.cs:713) formats its Additional page's, in its order: the Details
-		// group's at y 23, 109, 166, 197 and the Additional Payment group's at y 21, 50 (the same places).
+		// The six amount boxes of the Other page that CheckAmount formats.
 		private TextBox mh => this.txtGross;
 		private TextBox mk => this.txtOldInvNo1;
 		private TextBox mm => this.TxtTax4Amt;
 		private TextBox mn => this.TxtTax3Amt;
 		private TextBox mx => this.BankChargeCharges1;
 		private TextBox my => this.PaymentTypeAdd;
-		// LoadPeriodData's range is the Grid View page's From and To dates (the Load sets them as daStart,
-		// daEnd), and its three date-range commands are the three PrepareCommands gives the two date
-		// parameters: js, jt, ju in declaration order Command4, Command5, Command6. By use: jt fills the header
-		// list SalesR, and Command5's text ends as the Load's Sales header query does (word 28776 after
-		// pszSalesAuthority); js fills the lines SalesDetailR; ju is the outstanding query, as the twin's
-		// ShowData fills PurchaseR, PurchaseDetailR and the outstanding table from wnf, wne, wng.
+		// LoadPeriodData's date range (From, To) and its three commands: js the lines, jt the headers, ju the
+		// outstanding invoices.
 		private DateTimePicker oq => this.DateTimePicker4;
 		private DateTimePicker op => this.DateTimePicker5;
 		private DbCommand jt => this.Command5;
@@ -94,15 +76,12 @@ namespace LorveNia
 		private DataTable jv = new DataTable();
 		private DbCommand ju => this.Command6;
 		private bool kc;
-		// The report type, list and its copy that the Load fills (DCNote's zok, zon, zoo; the twin's reportType,
-		// cmReport, alCmReport).
+		// The report type, list and its copy that the Load fills.
 		private string km => this.strMemoKey;
 		private ArrayList kp => this.ReportNameBack;
 		private ArrayList ko => this.ReportName;
 		private GridColumn qc = new GridColumn();
-		// gvGrid_TopRowIndexChanged (GridView3's TopRowChanged) keeps the second lines page's view on the
-		// first's top row, as the twin's OUT_TimerDates_Tick keeps scanView on stockView's, the two views the
-		// twin designer places and wires at the same places (FrmPurchaseOrderOS.Designer.cs:761, 911).
+		// The second lines page's view follows the first's top row.
 		private GridView rc => this.GridView2_1;
 		private GridView pz => this.GridView3;
 		// The flag the Load clears as its last step, at the place DCNote clears znm.
@@ -110,8 +89,7 @@ namespace LorveNia
 		// The designed width and height that ControlsSizeGet scales from (the SizeChanged and Load's ControlsSizeSave).
 		private int kg => this.ControlsSizeArray;
 		private int kf => this.ControlsFontArray;
-		// The layout's first two boxes are the header's two combos, left and right, as FrmSalesInvoiceHis's
-		// ResetLayout selects its header's two first (gvi, gvj; FrmSalesInvoiceHis.SalesList.cs:203-204).
+		// The layout's first two boxes: the header's two combos.
 		private ComboBox oe => this.txtDeliveryMethod;
 		private ComboBox of => this.txtTransactionCurrency;
 		// mp is the Details group's combo at (155, 258), as FrmSalesInvoiceHis's gwi; mo, the one slot the
@@ -366,8 +344,7 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Columns.GridColumn colReturnQuantity;
 		private DevExpress.XtraGrid.Columns.GridColumn QuantityBalance;
 		private RefreshToolbarText x_strCurToolbarTxt;
-		// The filter combo of the Detail page, whose change cmbLocFilter_SelectedIndexChanged answers (the
-		// purchase twin FrmPurchaseOrderOS's combo at the same place, cmbType, loads by its text the same way).
+		// The filter combo of the Detail page.
 		private ComboBox cmbLocFilter => this.txtDeliveryMethod;
 		private bool pbResizePending;
 		private int ControlsSizeArray;
@@ -420,11 +397,7 @@ namespace LorveNia
 		private BindingSource tableEdit = new BindingSource();
 		private BindingSource tableGrid = new BindingSource();
 		private DbProviderClass oDBConnectionPelmeDex = new DbProviderClass();
-		// The totals row's four captions, which the Load gives the button colours and hides with the prices
-		// (the designer's Highlight labels over the four amounts). Which is which: FrmSalesInvoiceC builds the
-		// same row (captions created in the same order, at the same places, the last one wider) and colours
-		// and captions them in the same order as here, aef, aeg, aeh, aei: its third, first, second and
-		// fourth caption from the left.
+		// The totals row's four captions, which the Load gives the button colours and hides with the prices.
 		private Label labelControl8 => this.ReturnFinalAmount;
 		private Label labelControl3 => this.Text62;
 		private Label labelControl2 => this.ReturnDeposit;
@@ -437,9 +410,7 @@ namespace LorveNia
 		private System.Drawing.Color x_clrDefault = new System.Drawing.Color();
 		// The toolbar handler acts on every second BackColor change (FrmSalesInvoiceOS_BackColorChanged).
 		private bool x_bToolbarCalled;
-		// The tab control whose second page the Load shows once before the first is the first page's lines tabs
-		// (XtraTabControl2), where FrmSalesInvoiceHis's same Load step (FrmSalesInvoiceHis.Load.cs:221-222) works on
-		// its only one, the lines' tabs at the same place (tabDetails).
+		// The lines' tab control, whose second page the Load shows once before the first.
 		private XtraTabControl xtraTabControl1 => this.XtraTabControl2;
 		private bool pbChanged;
 		private GridColumn colDiscountAm = new GridColumn();
@@ -459,8 +430,7 @@ namespace LorveNia
 		// The Other page's third group box, beside the two the Load and LoadLabel name with it (groupBox2,
 		// groupBox4), as FrmSalesInvoiceHis's groupControl1 in the same layout.
 		private GroupBox groupBox3 => this.GroupBox5;
-		// The four amounts the Load hides with the prices: FrmSalesInvoiceC's Load hides its row's boxes in
-		// the same place, from the left (aib, aie, aid, aic; FrmSalesInvoiceC.Load.cs:504-507).
+		// The four amounts the Load hides with the prices.
 		private Label amountControl1 => this.Deposit;
 		private Label amountControl2 => this.FinalTotal;
 		private Label amountControl3 => this.TotalGrid;

@@ -1,7 +1,5 @@
-// FrmSalesInvoiceOS's constructor and the methods and handlers its pieces call that no piece holds,
-// written from their callers and names. The designer's handlers follow the purchase twin
-// FrmPurchaseOrderOS (the same design, its controls renamed) and FrmSalesInvoiceHis where they hold
-// the handler of the same control; GridView5's column menu stays empty (below).
+// FrmSalesInvoiceOS's constructor and the methods and handlers its steps call. GridView5's column
+// menu stays empty (below).
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -22,8 +20,7 @@ namespace LorveNia
 			// The captions, then the designed sizes the layout scales from (ControlsSizeSave at its end), as
 			// the siblings' constructors run their LoadLabel (FrmSalesDCNote, FrmBankDeposit).
 			this.LoadLabel();
-			// The skin colour, as the twin's constructor sets it after its LoadLabel (FrmPurchaseOrderOS.cs:376): the change arms
-			// the toolbar step, which acts on every second change of the colour.
+			// The skin colour: the change arms the toolbar step, which acts on every second change of the colour.
 			this.BackColor = FrmMain.pcSkillColor;
 		}
 
@@ -78,9 +75,7 @@ namespace LorveNia
 			this.SalesInvoiceFrm_Layout(sender, e);
 		}
 
-		// .FormEvents's record count, which its handlers run after a load or a page change: the purchase twin's .4 piece
-		// holds the same handlers in the same order (btnFind_Click, dtpFrom_ValueChanged, txtTradeDiscount_Leave)
-		// and ends them with wxs, its ShowRecordCount.
+		// Shows the record count; run after a load or a page change.
 		private void vt()
 		{
 			this.ShowRecordCount();
@@ -118,7 +113,7 @@ namespace LorveNia
 			}
 		}
 		private void GridView5_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e) { }
-		// The designer's names for the pieces' handlers of the same events.
+		// The designer's handler names.
 		private void GridView3_CustomDrawFooter(object sender, RowCellCustomDrawEventArgs e) { this.gridView2_CustomDrawCell(sender, e); }
 		private void GridView3_TopRowChanged(object sender, EventArgs e) { this.gvGrid_TopRowIndexChanged(sender, e); }
 
@@ -138,9 +133,7 @@ namespace LorveNia
 			e.Handled = true;
 		}
 
-		// The button beside the Grid View page's From and To dates loads the invoices of that range and
-		// counts them: .FormEvents's sdtpTrans_ValueChanged (LoadPeriodData, vt), the twin .4's btnFind_Click at the
-		// same place, as FrmSalesInvoiceHis's button beside its tax dates (QueryTaxDateRange).
+		// The button beside the Grid View page's From and To dates loads the invoices of that range and counts them.
 		private void BtnCopyFromOS_Click(object sender, EventArgs e)
 		{
 			Cursor.Current = Cursors.WaitCursor;
@@ -148,9 +141,7 @@ namespace LorveNia
 			Cursor.Current = Cursors.Default;
 		}
 
-		// The Grid View page's inner tabs (invoices, credit notes) each count their own rows, as
-		// FrmPurchaseOrderOS's ShowRecordCount counts the shown page of its inner tab control: .FormEvents's
-		// checkBox2_CheckedChanged (vt), the twin .4's last handler txtTradeDiscount_Leave (wxs).
+		// The Grid View page's inner tabs (invoices, credit notes) each count their own rows.
 		private void Tabcontrol3_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.checkBox2_CheckedChanged(sender, e);
@@ -227,17 +218,12 @@ namespace LorveNia
 			base.Dispose();
 		}
 
-		// The siblings' size steps: ResizeEnd shows the tabs again (.FormEvents's SalesInvoiceFrm_Shown), a move
-		// waits for the move to settle before it does (.FormEvents's SalesInvoiceFrm_Resize), as the purchase
-		// twins' Move and ResizeEnd (FrmPurchaseOrderHis, FrmPurchaseCanPO).
+		// ResizeEnd shows the tabs again; a move waits for the move to settle before it does.
 		private void FrmSalesInvoiceOS_EndResize(object sender, EventArgs e) { this.SalesInvoiceFrm_Shown(sender, e); }
 
-		// FrmMain signals a toolbar command by setting the active screen's BackColor (twice: the command
-		// runs on the second change, which puts the colour back), as FrmPurchaseOrderOS's ToolbarClick:
-		// the navigator moves through the invoices (DataView1), Print and Preview run the report
-		// (.FormEvents's FrmPreview, which prints when kd is set), Report Edit opens the chosen report in the
-		// designer (.FormEvents's ReportDesign). The twin's other commands work on controls no piece of this
-		// screen names (its view modes, report deletion list, attach number).
+		// FrmMain signals a toolbar command by setting the active screen's BackColor (twice: the command runs
+		// on the second change, which puts the colour back): the navigator moves through the invoices, Print and
+		// Preview run the report, Report Edit opens the chosen report in the designer.
 		private void FrmSalesInvoiceOS_BackColorChanged(object sender, EventArgs e)
 		{
 			if (!this.x_bToolbarCalled)

@@ -1,6 +1,4 @@
-// Fields of FrmSalesInvoiceOnly that its pieces use and no piece declares (its designer piece declares none).
-// Types follow from each name's creation in InitializeComponent or from its uses; names the
-// designer does not create are created here.
+// Fields of FrmSalesInvoiceOnly; names the designer does not create are created here.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -27,13 +25,9 @@ namespace LorveNia
 		private bool mPrintPreview;
 		// The error marks that .Save's save sets and its toolbar step clears (FrmSalesDCNote's zls).
 		private ErrorProvider error = new ErrorProvider();
-		// The box that .Save's toolbar step fills with captionData and selects, and whose text its save moves to:
-		// FrmSalesInvoiceOnlyC's toolbar step (ToolBar_Click, .Toolbar.cs:34-35) fills and selects auqv there with
-		// auiw, and its save's end (.Toolbar.cs:380, 393) shows auqv's record and selects auqv; auqv is the record box
-		// whose height its layout takes from aulf (.Totals.cs:582), as .Lookups gives aqwh aqpj's: aqwh.
+		// The record box the toolbar step fills with captionData and selects.
 		private DevExpress.XtraEditors.ButtonEdit labelControl1 => this.aqwh;
-		// What the toolbar step writes into the record box: FrmSalesInvoiceOnlyC's auiw, which its DisplayDetail
-		// (.DetailDisplay.cs:29) takes from the current record where .Records's ShowDetail takes strSalesSOInvoice_id.
+		// What the toolbar step writes into the record box.
 		private string captionData { get => this.strSalesSOInvoice_id; set => this.strSalesSOInvoice_id = value; }
 		private OdbcCommand SQLCommand2 = new OdbcCommand();
 		private OdbcCommand SQLCommand3 = new OdbcCommand();
@@ -50,39 +44,22 @@ namespace LorveNia
 		private OdbcCommand SQLSelect2 = new OdbcCommand();
 		private OdbcCommand SQLInsertPayment = new OdbcCommand();
 		private OdbcCommand SQLUpdateAccBalance = new OdbcCommand();
-		// The edit flags under their two names: FrmSalesInvoiceOnlyC keeps one flag where this class's pieces
-		// use two or three. Its DataChanged (.Toolbar.cs:141-155: auif false, auib true, auhz true, the position, the
-		// totals, the toolbar by tab) is .Save's RecordChanged line for line (mEditing, mAdding, bSaveRecord); its
-		// cancel (.Toolbar.cs:384-389: auhz, auif false, auib true, auig, auih, auii false) is .Records's CancelTransaction
-		// (pbAddNew, pbChanged false, pbEditLock true, pbKeyTouched, pbDetailTouched, pbOptionTouched false) and
-		// .Save's restore (.Load.cs:474-476); its key steps (txtCCode_KeyPress, .DetailDisplay.cs:317: if !auhz, auro, auif true)
-		// are .Records's Field_KeyPress (pbAddNew, FreeParticulars, pbChanged), and its Date_ValueChanged (.Totals.cs:471:
-		// !auhz & auig, auro, auif true; then if auhz the due date) is .Lookups's InvoiceDate_ValueChanged (aqlu,
-		// aqmc, aqxf, aqmb). So auhz is aqlu = pbAddNew = bSaveRecord, auif aqmb = pbChanged = mEditing, and
-		// auib (DeleteRecord, .Toolbar.cs:664-667: auif, auib true) pbEditLock = mAdding.
+		// The edit flags: mEditing is set while a record is changed, bSaveRecord while it is added.
 		private bool mEditing { get => this.aqmb; set => this.aqmb = value; }
 		private bool bSaveRecord { get => this.aqlu; set => this.aqlu = value; }
 		private int mPosition;
 		private bool mUpdateComplete;
-		// The document number that .Save's save checks, saves as the last number and marks: FrmSalesInvoiceOnlyC's
-		// OKSubRoutine, the same statements (.Toolbar.cs:165-210), reads aulf there, the box whose height .Lookups's layout
-		// gives the record box in its ReloadLayout (.Totals.cs:582 auqv.Height = aulf.Height), as .Lookups gives aqwh
-		// aqpj's: aqpj.
+		// The document number the save checks, saves as the last number and marks.
 		private TextBox edtDocumentNo => this.aqpj;
 		private ComboBox cmbReferenceNo = new ComboBox();
 		private ComboBox ncbGLAccount = new ComboBox();
-		// The date whose account period .Save's save checks is FrmSalesInvoiceOnlyC's auno (OKSubRoutine,
-		// .Toolbar.cs:230), which its DisplayDetail sets to the working date (.DetailDisplay.cs:31) where .Records's ShowDetail sets
-		// asTerms (aqsz): one date (which designer control it is, no statement shows).
+		// The date whose account period the save checks.
 		private DateTimePicker dtpAccountDate => this.asTerms;
 		private double recCreditAmt;
 		private TextBox lblClearingNo = new TextBox();
 		private double totalAmount;
 		private double creditAmount;
-		// The date .Save's save takes the due date from (plus the terms) and cuts to the day: FrmSalesInvoiceOnlyC's
-		// OKSubRoutine, the same statements (.Toolbar.cs:280-285), takes aunm there, the date its Date_ValueChanged
-		// (.Totals.cs:490-491) and DisplayDetail (.DetailDisplay.cs:30, 58) take the due date from, where .Lookups's
-		// InvoiceDate_ValueChanged takes aqrw and .Records's ShowDetail asIssueDate: aqrw.
+		// The date the save takes the due date from (plus the terms).
 		private DateTimePicker dtpPostingDate => this.aqrw;
 		private DateTimePicker dtpDocumentDate = new DateTimePicker();
 		private string DocumentNo;
@@ -111,26 +88,18 @@ namespace LorveNia
 		private string strSalesSOInvoice_id;
 		private DateTimePicker arSealDate = new DateTimePicker();
 		private DateTimePicker asIssueDate => this.aqrw;
-		// FrmSalesInvoiceOnlyC's auno, which its Date_ValueChanged sets to the date's day (.Totals.cs:491) where .Lookups's
-		// InvoiceDate_ValueChanged sets aqsz, and its DisplayDetail to the working date (.DetailDisplay.cs:31) where .Records's
-		// ShowDetail sets asTerms.
+		// The terms date, set by the invoice date's change and by ShowDetail.
 		private DateTimePicker asTerms => this.aqsz;
 		private OdbcCommand cmdSalesDetail = new OdbcCommand();
 		private OdbcCommand cSalesInv = new OdbcCommand();
-		// The lines' codes (column 18210) joined by the separator 553468, which .Records's ShowDetail writes: the
-		// text that .Lookups's SearchText_TextChanged splits by the same separator to filter the lines and that the
-		// report steps (.FillData, .Display) copy back into column 18210: aqsv.
+		// The lines' codes joined by a separator, which the search splits to filter the lines.
 		private TextBox asStxContractCurrency => this.aqsv;
 		private TextBox asSIV = new TextBox();
-		// The customer's first address line that .Records's CARecordPositionChanged writes: FrmSalesDemoCS's same
-		// statement (.2.Designer.cs:500) writes it into pti, the hidden text box of its designer over the
-		// address list (TabIndex 42, Visible false); here TxDocNoLink, hidden, TabIndex 42, over LstAddress.
+		// The customer's first address line (a hidden box).
 		private TextBox lblAddress => this.TxDocNoLink;
 		private string lsCountry;
 		private bool pbRec;
-		// The address source set back to its first entry after a new record takes the customer's address: in
-		// FrmSalesDemoCS's same step (.2.Designer.cs:692) cbPCIndex, its designer's combo at (141, 14) of the address
-		// group; here CbAddrType at (141, 14), aqrk.
+		// The address source, set back to its first entry after a new record takes the customer's address.
 		private ComboBox cboAddress => this.CbAddrType;
 		private bool pbRateTyped;
 		private Panel pnlMap = new Panel();
@@ -161,21 +130,12 @@ namespace LorveNia
 		private bool aqlw;
 		private ArrayList aqoa = new ArrayList();
 		private ArrayList aqoj = new ArrayList();
-		// The user's touch of the header, set by a date's list (.Display's SelectCredit) and read by the date's
-		// and the customer combo's change steps (.Lookups's InvoiceDate_ValueChanged, .Display's TextEntry): .Records's
-		// pbKeyTouched, which the header's keys and mouse set and the tab change and cancel clear.
-		// FrmSalesInvoiceOnlyC keeps the one flag auig for all of these: its cmbBranch_KeyDown/MouseDown
-		// (.DetailDisplay.cs:324, 333) are .Records's Field_KeyDown/MouseDown, its OnAccountEnter (.Currency.cs:587) .Display's
-		// SelectCredit, its Date_ValueChanged (.Totals.cs:468) .Lookups's InvoiceDate_ValueChanged, its
-		// tabControl1_SelectionChanged (.Toolbar.cs:799) .Records's tabMain_SelectedIndexChanged.
+		// The user's touch of the header, set by a date's list and read by the date's and the customer
+		// combo's change steps.
 		private bool aqmc { get => this.pbKeyTouched; set => this.pbKeyTouched = value; }
 		private bool aqmb;
 		private bool aqmd;
-		// The six amount boxes that .Display's FormatAmounts formats after the address copy: FrmSalesDemoCS's same
-		// step (FormatTotals, .7.cs:77-133, the same six statements) formats pni, pnl, pnn, pno, pny, pnz, its
-		// designer's boxes at (155, 23), (155, 109), (155, 166), (155, 197) of groupBox2 and (139, 21), (139, 50)
-		// of groupBox4, a page laid out as TabPgMore here: ETCreditLimit, ETDiscount, ETOthCharge, ETTotalCost,
-		// TxShpAmt, TxShpCost.
+		// The six amount boxes FormatAmounts formats after the address copy.
 		private TextBox aqpu => this.ETCreditLimit;
 		private TextBox aqpx => this.ETDiscount;
 		private TextBox aqpz => this.ETOthCharge;
@@ -183,18 +143,8 @@ namespace LorveNia
 		private TextBox aqqk => this.TxShpAmt;
 		private TextBox aqql => this.TxShpCost;
 		private DataRowView aqlo;
-		// The mixed payment (comboBox12's kind 6): .AddEdit's AddEditInvoice writes five amounts, each in the column
-		// of one single kind (aqsm Inv_amt as kind 1, aqsj Freight_amt kind 2, aqsl Discount kind 3, aqsk
-		// Other_amt kind 4, aqst Ext_sale_cost kind 5), with kind 2's text (aqsf Invoice_no) and date (aqsi),
-		// kind 3's text and list (aqsh Ref_no, aqso of kind 3's list aqor), kind 4's (aqsg, aqsn of aqot) and
-		// kind 5's list (aqss of aqon); .Display's CheckCustomerReceipt adds the five up. The designer's payment
-		// group GrpPay (PnlBottom) holds one row a kind: TxPayCash alone (y 52, LbPayCash); CbPayBank1,
-		// TxPayAmt1, TxPayRef1 (84); CbPayBank2, TxPayAmt2, TxPayRef2 (120); TxPayAmt3, TxPayRef3 (152,
-		// LbPayOther) over ETDtPayCheque; TxPayAmt4, CbPayAcc4 (212, LbPayDeposit): list, text and date fall
-		// on kinds 1, 3, 4, 2 and 5 only this way, and the rows' labels take the kinds' words (LoadLabel:
-		// aqsq 18198, aqsp 18184, aqsr 71474 as the kind list aqov's kinds 1, 2 and 5). The designer declares
-		// the amounts TxPayAmt3, 2, 1, TxPayCash and the texts TxPayRef3, 2, 1 in the order of aqsj..aqsm and
-		// aqsf..aqsh.
+		// The mixed payment (comboBox12's kind 6): one row of amount, text and list a payment kind; the save
+		// writes each amount in the column of its kind, and CheckCustomerReceipt adds the five up.
 		private TextBox aqsm => this.TxPayCash;
 		private TextBox aqsl => this.TxPayAmt1;
 		private TextBox aqsk => this.TxPayAmt2;

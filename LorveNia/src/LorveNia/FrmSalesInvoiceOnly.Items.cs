@@ -1,6 +1,5 @@
-// FrmSalesInvoiceOnly's constructor, the two popup grids its pieces reach, and the methods and
-// handlers its pieces call that no piece holds, written from their callers and joined to the
-// pieces' members of the same work. The designer's handlers whose work no file shows do nothing.
+// FrmSalesInvoiceOnly's constructor, the two popup grids, and the methods and handlers its steps call.
+// The designer's handlers with no work do nothing.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -76,8 +75,7 @@ namespace LorveNia
 			this.BindingContext[this.pTransaction].PositionChanged += new EventHandler(this.RecordPositionChanged);
 			this.BindingContext[this.CompanyAddress].PositionChanged += new EventHandler(this.CARecordPositionChanged);
 			this.LoadLabel();
-			// The skin colour, as the twin's constructor sets it after its LoadLabel (FrmSalesInvoiceOnlyC.cs:41): the change arms
-			// the toolbar step, which acts on every second change of the colour.
+			// The skin colour: the change arms the toolbar step, which acts on every second change of the colour.
 			this.BackColor = FrmMain.pcSkillColor;
 		}
 
@@ -453,18 +451,13 @@ namespace LorveNia
 			this.pToolbarText = (this.pTransaction.Count > 0) ? RefreshToolbarText.EnableAllExceptSaveRestore : RefreshToolbarText.DisableAllExceptNew;
 			this.txtCode.Enabled = !this.pbAddNew;
 		}
-		/// <summary>A field was changed: the record is marked in edit (.Save's RecordChanged, which nothing
-		/// else calls), as FrmSalesInvoiceOnlyC's same key and delete steps call DataChanged there
-		/// (.DetailDisplay.cs:317-320, .Toolbar.cs:664), the body of RecordChanged line for line (.Toolbar.cs:141-155).</summary>
+		/// <summary>A field was changed: the record is marked in edit.</summary>
 		private void FreeParticulars() { this.RecordChanged(); }
 		private void CalculateTotals() { this.TotalAmount(); }
-		/// <summary>The line values the save's insert (cSalesInv) reads (column 52465), as
-		/// FrmSalesInvoiceC's same steps set them (DistributeAmount, ApplyRate, called there the same
-		/// way: the record's amount 20351 spread when the balance is positive, else the rate only).
-		/// amount is spread over the lines passing the filter in proportion to each line's net (the
-		/// first value less the second), the last line taking what is left so the shares add up to
-		/// amount; each line stores (share + net) * rate. Lines whose net is not positive keep their
-		/// value; the filter is cleared at the end.</summary>
+		/// <summary>The line values the save's insert reads: amount is spread over the lines passing the filter in
+		/// proportion to each line's net (the first value less the second), the last line taking what is left
+		/// so the shares add up to amount; each line stores (share + net) * rate. Lines whose net is not
+		/// positive keep their value; the filter is cleared at the end.</summary>
 		private void AddToGoodsMovement(DataView detail, double amount, double rate)
 		{
 			double total = 0;
@@ -530,9 +523,7 @@ namespace LorveNia
 		/// the rate, nothing written back), as FrmSalesInvoiceOnlyC's report steps start with its
 		/// home-currency totals (auti, CalcTotalAmount1).</summary>
 		private void aqzb() { this.TotalAmount(); }
-		/// <summary>The record is being edited: .Save's RecordChanged, as FrmSalesInvoiceOnlyC's Date_ValueChanged
-		/// and currency steps call DataChanged (auro, .Totals.cs:474, .Currency.cs:533) where .Lookups's InvoiceDate_ValueChanged
-		/// and .Display's ComboEntry call aqxf.</summary>
+		/// <summary>The record is being edited.</summary>
 		private void aqxf() { this.RecordChanged(); }
 		/// <summary>After the lines' filter or the bank amount changed: the totals taken again from the
 		/// lines in view and written to the record and the labels (.Print's CalculateAmount, which nothing
@@ -584,15 +575,10 @@ namespace LorveNia
 		private void ControlChk_CheckedChanged(object sender, System.EventArgs e) { this.Option_CheckedChanged(sender, e); }
 		private void ControlChk_Enter(object sender, System.EventArgs e) { this.Option_Enter(sender, e); }
 		private void ControlChk_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Option_KeyPress(sender, e); }
-		// Leaving a check box gives back the colour the load kept (aqlm) after Enter marked it (.Print's
-		// TextSelect), as FrmSalesDCNote (CheckBox_Leave) and FrmPurchaseOrderRG2C (chkField_Leave) do.
+		// Leaving a check box gives back the colour the load kept after Enter marked it.
 		private void ControlChk_Leave(object sender, System.EventArgs e) { this.TextSelect(sender, e); }
 		private void ControlChk_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.Option_MouseMove(sender, e); }
-		// The split payment panel's button (PnlBottom, under PnlTop). FrmSalesInvoice's panel of the same
-		// five amounts has its show and done steps (.Posting.cs:957 caq, 891 cap: the amounts against the
-		// amount received, then back to the main panel); no piece of this class holds either, nothing
-		// here brings PnlBottom up, and its own check CheckCustomerReceipt is FrmSalesInvoice's save
-		// check validatePaymentTypeTotal (.Checks.cs:302), whose save this class lacks.
+		// The split payment panel's button: nothing brings the panel up, so its click does nothing.
 		private void BtPayDone_Click(object sender, System.EventArgs e) { }
 		private void TextCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Field_KeyDown(sender, e); }
 		private void TextCon_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
@@ -653,10 +639,7 @@ namespace LorveNia
 		// LookupEdit_KeyDown), as FrmPurchaseOrderRG2C's number box (InquiryColumnLoad, OnKeyDown_DepartmentNo).
 		private void TxtBranch_Click(object sender, System.EventArgs e) { this.LookupEdit_ButtonClick(sender, e); }
 		private void txtBranch_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.LookupEdit_KeyDown(sender, e); }
-		// The record and code boxes' context menu: its first item lists the last numbers (.Lookups's
-		// LastNumberMenu_Click), its second the missing tax numbers (.Lookups's MissingTaxNumberMenu_Click,
-		// which nothing else calls), as FrmSalesInvoiceC's menu of the same two boxes (Menu1 LastNumberMenu_Click, Menu2
-		// MissingNumberMenu_Click: the same steps, in the same member order as .Lookups's).
+		// The record and code boxes' context menu: the last numbers and the missing tax numbers.
 		private void pasteSpecialCode_Click(object sender, System.EventArgs e) { this.LastNumberMenu_Click(sender, e); }
 		private void pasteSpecialDesc_Click(object sender, System.EventArgs e) { this.MissingTaxNumberMenu_Click(sender, e); }
 		// The payment kind's text box's keys (TxCrTerm, aqrp): Delete marks the record changed, Enter, Down and Up move on (.Records's
@@ -681,10 +664,7 @@ namespace LorveNia
 		// The document date: editing starts and the due date follows the terms (.Lookups's InvoiceDate_ValueChanged),
 		// as FrmPurchaseOrderRG2C's dtpDocDate_ValueChanged (OnValueChanged_Date).
 		private void ETDtDoc_ValueChanged(object sender, System.EventArgs e) { this.InvoiceDate_ValueChanged(sender, e); }
-		// The button beside the customer combo: FrmSalesDemoCS's designer has a button of this look at this place
-		// beside its customer box (button6, psy at (654, 14) by survey at (395, 15); here (648, 5) by CbBuyer at
-		// (392, 6)), whose click (FrmSalesCS_Load, .11.cs:105-113) asks FrmMain for the customer module while the
-		// box is enabled, as FrmPurchaseOrder.References.cs:23 asks for it. The twin's own flag beside it is read by nothing.
+		// The button beside the customer combo asks FrmMain for the customer module while the box is enabled.
 		private void BtCancelM_Click(object sender, System.EventArgs e)
 		{
 			if (CbBuyer.Enabled)
@@ -696,8 +676,7 @@ namespace LorveNia
 		private void ETDebtor_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.txtCode_KeyDown(sender, e); }
 		private void ETDebtor_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
 		private void ETDebtor_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.Field_MouseDown(sender, e); }
-		// The button of the payment kind's row (aqry, which HideUnusedControls hides with the kind's list): no
-		// piece of this class, nor a sibling's designer, shows a click step for it.
+		// The payment kind row's button has no click step.
 		private void Bt_term_Click(object sender, System.EventArgs e) { }
 		private void dgSalesDetail_DragDrop(object sender, System.Windows.Forms.DragEventArgs e) { this.GridControl_DragDrop(sender, e); }
 		private void dgSalesDetail_DragOver(object sender, System.Windows.Forms.DragEventArgs e) { this.GridControl_DragOver(sender, e); }

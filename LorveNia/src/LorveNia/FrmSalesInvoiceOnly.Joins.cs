@@ -1,8 +1,4 @@
-// Joins: the names under which FrmSalesInvoiceOnly's pieces reach the objects that its designer
-// (InitializeComponent in FrmSalesInvoiceOnly.cs) creates. The pieces name them in four sets that
-// were never joined: .Records's (pTransaction, txtCode, gridViewDetail, ...), .Save's (PostCenter,
-// GeneralLedger, tabControl1, ...), the short aq* names (the Load in .Designer.cs, .Print to .Lookups) and the
-// designer's own. Each name below is the designer's member (or one member the pieces fill).
+// The names under which FrmSalesInvoiceOnly's steps reach the objects InitializeComponent creates.
 namespace LorveNia
 {
 	using DevExpress.XtraEditors;
@@ -33,46 +29,24 @@ namespace LorveNia
 		// dsInventoryR (gyk) tables of the same ids.
 		private dsInventoryR aqtd => this.dsInventoryR1;
 
-		// The record list: the Load sorts aqpm by the record key (4345), moves to the record named in
-		// the record box and shows its lines when it has rows (FrmSalesInvoiceOnlyC: dvInvoice), and
-		// .Records's ShowDetail reads the current record of pTransaction (key 4345, customer 18157, rate,
-		// terms) at the position that the header controls follow: dvSales, to which the designer binds
-		// every header field. dvSalesNav (a second view of Sales, "moving through it does not move the
-		// header controls") is not it. .Save's PostCenter is the list that the toolbar's moves, print
-		// and delete act on (tbButton_Click, the toolbar handler this screen's BackColorChanged
-		// reaches): the same record list (weaker: .Save names no column of its own sales table).
+		// The record list (Sales), to which every header field is bound.
 		private DataView aqpm => this.dvSales;
 		private DataView pTransaction => this.dvSales;
 		private DataView PostCenter => this.dvSales;
-		// The record's lines: .Records's ShowDetail loads SalesDetail and reads pTransactionDetail, whose
-		// grid gridDetail is (CancelTransaction); .Print's totals run over aqln and then refresh the two
-		// detail grids. The designer's dgSalesDetail and dgSalesDetailExt both show dvSalesDetail.
-		// .Save's mlinepostCenter is the lines' view that its save shows in gridControl3 and posts
-		// (weaker: by its place in .Save's save, beside PostCenter).
+		// The record's lines (SalesDetail).
 		private DataView aqln => this.dvSalesDetail;
 		private DataView pTransactionDetail => this.dvSalesDetail;
 		private DataView mlinepostCenter => this.dvSalesDetail;
-		// The customers: aqpn and .Records's CompanyAddress are searched for the record's customer code
-		// (18157), the designer's dvBuyer (sorted by BuyerNo), as FrmSalesInvoiceHis's gyl (dvBuyer).
+		// The customers, searched by customer code.
 		private DataView aqpn => this.dvBuyer;
 		private DataView CompanyAddress => this.dvBuyer;
-		// The items: aqpl is searched for a line's item code (4542), the designer's dvInventory (sorted
-		// by ItemNo, of the Inventory table the Load fills through GetInventorySI).
+		// The items, searched by item code.
 		private DataView aqpl => this.dvInventory;
-		// The employees: the Load fills aqpk.Employee (dvEmployee's table) and nothing else reads it;
-		// aqvz is the view that the Load lists as code and name and that the report searches for the
-		// record's salesman (20014), the id FrmSalesInvoiceHis searches on a view sorted by
-		// Employee_Id (weaker: the columns' ids are hidden).
+		// The employees, listed as code and name and searched for the record's salesman.
 		private DataView aqvz => this.dvEmployee;
-		// The rate that .Records copies to a new record from the row found for the customer's code
-		// (64448) is the column .Print takes as the tax rate of the record and its lines (17250): the
-		// designer's dvTaxTable, the view (sorted by No) of the TaxTable the Load fills (weaker: .Records
-		// names the view CurrencyExchange).
+		// The tax rates (TaxTable).
 		private DataView CurrencyExchange => this.dvTaxTable;
-		// The report rows, as FrmSalesInvoiceHis's same steps name them (weaker: the ids of the tables
-		// are hidden): DisplayData's header rows (aqtc) are dvSOReport (His gym), its line rows (aqte)
-		// dvSalesDetailR (His gyn), and the line layouts' rows of FillData2/FillData3 (aqre) dvSalesR
-		// (His gxk).
+		// The report rows: headers (aqtc), lines (aqte) and the line layouts' rows (aqre).
 		private DataView aqtc => this.dvSOReport;
 		private DataView aqte => this.dvSalesDetailR;
 		private DataView aqre => this.dvSalesR;
@@ -84,10 +58,7 @@ namespace LorveNia
 		// steps). aqtn is the detail tab control (XtraTabControl, FrmSalesInvoiceOnlyC's
 		// xtraTabControl1); aquq is its second page, whose caption LoadLabel sets after xtraTabPage1's.
 		private TabControl aqoz => this.TabCtrlWindow;
-		// The panel that the Load brings to the front after the record is shown (FrmSalesInvoiceOnly
-		// .Designer.cs:253): PnlTop, the AccPanel docked Fill on the list page over PnlBottom, as
-		// FrmSalesInvoiceC's Load brings its topPanel adx (.Load.cs:433) and FrmSalesInvoiceOnlyC's its
-		// pnlCover (.Load.cs:236) to the front at the same place.
+		// The panel the Load brings to the front after the record is shown.
 		private AccPanel aqpc => this.PnlTop;
 		private TabControl tabMain => this.TabCtrlWindow;
 		private TabControl tabControl1 => this.TabCtrlWindow;
@@ -108,20 +79,14 @@ namespace LorveNia
 		private GridView aqus => this.tbViewSalesDetailExt;
 		private GridView gridViewList => this.tbViewSalesDetailExt;
 		private ListPopupGrid pFindList => this.aqls;
-		// The record list's popup: its size is kept under the form's text and 48660 (.Records's closing
-		// saves gridMain's, the Load restores aqlt's under the same key).
+		// The record list's popup; its size is kept under the form's text.
 		private Popup gridMain => this.aqlt;
 		// .Records's sort menu sets both sort columns ascending: the two grids are sorted by SeqNo
 		// ascending (the designer's sort infos of colSeqNo and colSeqNoExt).
 		private GridColumn colSortFirst => this.colSeqNo;
 		private GridColumn colSortSecond => this.colSeqNoExt;
 
-		// The detail grids' columns and lookups. The short names follow the original class's
-		// declaration order through the grid section (aqtn, aqto, aqtp, then the columns), and
-		// LoadLabel's captions pair the second grid's columns with the first's (aqut takes aqtq's,
-		// aquu aqtw's, ...), as the designer's *Ext columns repeat the first grid's. The lookups'
-		// lists agree with FrmSalesInvoiceOnlyC's (both warehouse lookups one list; the project and
-		// department lookups the 17597 and 30118 lists).
+		// The detail grids' columns and lookups.
 		private GridColumn aqtq => this.colItemNo;
 		private GridColumn aqtr => this.colDescription;
 		private GridColumn aqts => this.colQty;
@@ -155,27 +120,13 @@ namespace LorveNia
 		private GridColumn aqvj => this.colDept;
 		private RepositoryItemLookUpEdit aqvk => this.repositoryItemLookUpEdit5;
 
-		// The record box: aqwh is the ButtonEdit that the record list's popup fills
-		// (FrmMain.PopupDataGridShow takes a ButtonEdit) and whose text the Load moves to
-		// (FrmSalesInvoiceOnlyC: txtInvoiceNo); .Records reads the record's code from txtCode (ShowDetail,
-		// CancelTransaction). The designer's only ButtonEdit is TxtBranch, the first header box, whose
-		// click and keys the designer wires to the record lookup's handlers (weaker: the designer binds
-		// it to BranchNo).
+		// The record box, which the record list's popup fills.
 		private DevExpress.XtraEditors.ButtonEdit aqwh => this.TxtBranch;
 		private DevExpress.XtraEditors.ButtonEdit txtCode => this.TxtBranch;
-		// The record box's menu (contextMenuStrip, on TxtBranch and ETCode): .Lookups's number dialogs take
-		// the texts of the items that open them (LoadLabel's words 48842, 48844) as their titles, as
-		// FrmSalesInvoiceC's (Menu1, Menu2), FrmSalesInvoiceOnlyC's (toolStripMenuItem1, 2) and
-		// FrmSalesDCNote's (zvy, zvz) do: aqwf the last numbers' item pasteSpecialCode, aqwg the
-		// missing numbers' item pasteSpecialDesc (the short names come just before aqwh, TxtBranch).
+		// The record box's menu: the last numbers (aqwf) and the missing numbers (aqwg).
 		private ToolStripMenuItem aqwf => this.pasteSpecialCode;
 		private ToolStripMenuItem aqwg => this.pasteSpecialDesc;
-		// The number box: the number button's step (.Display's AddButtonClickA) and the number menu's (.Lookups's
-		// ShowLastNumbers, ShowMissingTaxNumbers) write the new number into aqpj and focus it, and the
-		// layout gives the record box aqpj's height, as FrmSalesInvoiceC writes and focuses aed
-		// (FrmSalesInvoiceC.Delivery.cs:150, .SplitRows.cs:796, 849) and gives aoj aed's height (.SplitRows.cs:878): aed is the
-		// box at (130, 69) beside the number button agl (232, 69), sharing the record box's menu; here
-		// ETCode at (129, 67), beside Bt_code (231, 67), with contextMenuStrip as TxtBranch.
+		// The number box, which the number button and the number menu fill and focus.
 		private TextBox aqpj => this.ETCode;
 		// The last numbers that .Lookups's ShowLastNumbers lists (aqle, no parameter filled): .Save's SQLSelect,
 		// which the load's set-up (InitialOdbcCommand) gives the text and the one date parameter (a
@@ -183,24 +134,14 @@ namespace LorveNia
 		// and FrmSalesInvoiceC's (objGetNoSeriesDateCommand): two pszFalse, the same piDatabase == 1
 		// branch; nothing else runs it.
 		private System.Data.Odbc.OdbcCommand aqle => this.SQLSelect;
-		// The record's bank lines that .Lookups's LoadBankDetail and IsBankDetailBalanced read (aqlf, one
-		// parameter, the record's 18157): .Save's SQLSelect2, which the set-up gives one document number
-		// parameter (NVarChar 13, the size other screens give 18157) and which reads back the unposted
-		// savPayment rows that .Save's Savepayment writes from the same BankDetail lines; nothing else
-		// runs it. (Its parameter's name and 18157's are not shown to match: the hidden name stops it.)
+		// The record's bank lines.
 		private System.Data.Odbc.OdbcCommand aqlf => this.SQLSelect2;
-		// The bank total's box, at which the bank popup opens and into which UpdateBankTotal writes the
-		// total: TxDocTotAmt, the read-only amount box beside the bank button BtRecalc, as
-		// FrmSalesInvoiceC opens its bank popup at the read-only amount box beside its bank button
-		// (txtAmount, bound to the column its total is written to; weaker: the column 33350 is hidden).
+		// The bank total's box, at which the bank popup opens.
 		private TextBox aqvx => this.TxDocTotAmt;
 		// The exchange rate: made editable with currencies and given the rate (aqms) by FormatAmounts,
 		// FrmSalesInvoiceOnlyC's txtExchangeRate; the designer's ETExcRate (bound to ExcRate).
 		private TextBox aqri => this.ETExcRate;
-		// The currency combo: the Load gives aqwn the list 29784 (FrmSalesInvoiceC's currency list adk,
-		// .ReportRows.cs:136), and .Display's ComboEntry, the change step of the designer's CbCurrency, takes the
-		// selling rate of aqwn's value when aqwn has the focus, as FrmSalesInvoice's same step
-		// (biq_SelectedIndexChanged, .Checks.cs:29) reads the combo whose change it handles: CbCurrency.
+		// The currency combo.
 		private ComboBox aqwn => this.CbCurrency;
 		// The report chooser: .Print/.Lookups list the report layouts in aqrf and print the chosen one; .Save's
 		// report edit and delete act on comboBox17. The designer's CbPrintForm (Description/No).
@@ -216,12 +157,7 @@ namespace LorveNia
 		// The terms box, which .Records's number format tells apart by its name: the designer's ETTerms
 		// (bound to Terms; TxCrTerm, unbound, is the payment kind's text aqrp, FrmSalesInvoiceOnly.Fields.cs).
 		private TextBox txtTerms => this.ETTerms;
-		// The document date and the due date: the designer wires ETDtDoc's change to .Lookups's
-		// InvoiceDate_ValueChanged (through ETDtDoc_ValueChanged) and its list to the step that sets
-		// aqmc, which that handler reads; the handler takes the changed date as aqrw and sets the due
-		// date aqsy (aqrw plus the record's terms). The due date is the designer's payment date
-		// ETDtPay (weaker: by its label LbPayDT). .Records's ShowDetail computes the same due date (a date
-		// plus the record's terms, 20122) as atLastPrintDate (weaker: by the computation).
+		// The document date and the due date (the document date plus the record's terms).
 		private DateTimePicker aqrw => this.ETDtDoc;
 		private DateTimePicker aqsy => this.ETDtPay;
 		private DateTimePicker atLastPrintDate => this.ETDtPay;
@@ -230,16 +166,11 @@ namespace LorveNia
 		// The attachment flag that ShowDetail shows when the record has attachments: the designer's only
 		// picture box, PcFlag, hidden by default.
 		private PictureBox picAttached => this.PcFlag;
-		// The totals that .Print writes (the tax aqmm, the discounts aqml, the net total aqmj, as it writes
-		// them back to the record) are the designer's total labels of those names (weaker: by the
-		// values). .Records's ClearTotals zeroes four totals, the designer's four (the order of lblTotal1-4
-		// is not shown; all four take the same zero).
+		// The total labels: tax, discounts and net total.
 		private Label aqti => this.LbTotTax;
 		private Label aqth => this.LbTotDisc;
 		private Label aqtf => this.LbTotAmt;
-		// The four totals' titles, which the Load colours as buttons and LoadLabel names (hidden
-		// words), as FrmSalesInvoiceOnlyC's label29-label32: the designer's four highlighted title
-		// labels, in the order both declare them (weaker: which title is which is not shown).
+		// The four totals' titles, which the Load colours as buttons.
 		private Label aqtj => this.LbTotQtyTitle;
 		private Label aqtk => this.LbTotTaxTitle;
 		private Label aqtl => this.LbTotDiscTitle;

@@ -1,7 +1,5 @@
-// FrmSalesInvoiceOnlyC's InitializeComponent (no designer piece of it is in any file), the detail
-// popup grid its pieces reach, and the methods and handlers its pieces call that no piece holds,
-// written from their callers or joined to the pieces' members of the same work. Steps whose work
-// is in no file do nothing (listed in the README).
+// FrmSalesInvoiceOnlyC's InitializeComponent, the detail popup grid, and the methods and handlers its
+// steps call. Steps with no work do nothing.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -33,8 +31,8 @@ namespace LorveNia
 			}
 		}
 
-		/// <summary>Creates the controls and components the pieces declare, in a plain layout: the tab
-		/// pages in their tab controls, each grid with a view, the other controls in a scrolling panel.</summary>
+		/// <summary>Creates the controls and components in a plain layout: the tab pages in their tab controls, each grid
+		/// with a view, the other controls in a scrolling panel.</summary>
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
@@ -336,19 +334,13 @@ namespace LorveNia
 			this.BackColorChanged += new System.EventHandler(this.ToolBar_Click);
 			this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
 			this.button2.Click += new System.EventHandler(this.button2_Click);
-			// The pieces' handlers of the form, the record box and the rate box, wired as FrmSalesInvoiceOnly's
-			// designer wires its form's Closing, its record box TxtBranch's Click and KeyDown and its rate box
-			// ETExcRate's KeyPress and Validated (FrmSalesInvoiceOnly.cs:2293, 672-673, 2060-2061; .DetailDisplay's rate
-			// handlers are its Rate_KeyPress and Rate_Validated line for line).
+			// The form's closing, the record box's click and keys, and the rate box's keys and validation.
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesInvoiceOnlyC_Closing);
 			this.buttonEdit1.Click += new System.EventHandler(this.ButtonEdit1_ButtonClick);
 			this.buttonEdit1.KeyDown += new KeyEventHandler(this.ButtonEdit1_KeyDown);
 			this.textBox19.KeyPress += new KeyPressEventHandler(this.txtExchangeRate_KeyPress);
 			this.textBox19.Validated += new System.EventHandler(this.txtExchangeRate_Validated);
-			// The tab control's and the lines grid's handlers of the pieces, wired as FrmSalesInvoiceOnly's designer
-			// wires TabCtrlWindow's Click (tabMain_SelectedIndexChanged, .Toolbar's tabControl1_SelectionChanged line for
-			// line), dgSalesDetail's drag and drop, tbViewSalesDetail's cell drawing, column menu, mouse down and
-			// move, and tbViewSalesDetailExt's column menu (FrmSalesInvoiceOnly.cs:605, 989-990, 1018-1022, 1238).
+			// The tab control's click and the lines grid's drag and drop, cell drawing, column menu and mouse.
 			this.tabControl.Click += new System.EventHandler(this.tabControl1_SelectionChanged);
 			this.gridControl1.DragDrop += new DragEventHandler(this.GridViewOrgQuery_DragDrop);
 			this.gridControl1.DragOver += new DragEventHandler(this.GridViewOrgQuery_DragOver);
@@ -359,26 +351,17 @@ namespace LorveNia
 			this.gridView2.PopupMenuShowing += new PopupMenuShowingEventHandler(this.gridView1_PopupMenuShowing);
 		}
 
-		/// <summary>Asks FrmMain to set its toolbar to the given state: .Toolbar's Refresh22 (aurx), the step every piece
-		/// of this class sets the toolbar with (the save, list and tab steps give it the Load's state, auhr).</summary>
+		/// <summary>Asks FrmMain to set its toolbar to the given state.</summary>
 		private void RefreshToolbar(RefreshToolbarText value) { this.Refresh22(value); }
 
-		/// <summary>A failed write of the save: .Totals's MessageError (the short names follow .Totals's member
-		/// order: autx ComputeTotals, auty AddMiscellaneous, autz checkBox1_CheckedChanged, auua
-		/// MessageError ... auum PreviewReport), which rolls back and clears auic, as .Toolbar's save expects
-		/// of the steps it gates on auic.</summary>
+		/// <summary>A failed write of the save: rolls back and clears auic.</summary>
 		private void auua(string message) { this.MessageError(message); }
 
-		/// <summary>The size handler the Load attaches and runs when maximized: .Totals's FrmInvoice_ResizeEnd (the delayed
-		/// show of the tabs), as FrmSalesInvoiceOnly's Load attaches and runs FrmSalesInvoiceOnly_SizeChanged there
-		/// (FrmSalesInvoiceOnly.Designer.cs:268, 274), FrmInvoice_ResizeEnd's twin line for line (.Lookups.cs:245).</summary>
+		/// <summary>The size handler the Load attaches and runs when maximized: the delayed show of the tabs.</summary>
 		private void FrmSalesInvoiceOnlyC_SizeChanged(object sender, EventArgs e) { this.FrmInvoice_ResizeEnd(sender, e); }
 
 		private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { this.XtraReport1_DesignerLoaded(sender, e); }
-		/// <summary>At load, after the reference tables and before the count of the record list is
-		/// checked: the record list is read (.Lookup's ListBoxLoad, auus in the short names' order, which
-		/// opens and closes ConnectionDb itself, as it must here after the load has closed it), where
-		/// FrmSalesInvoiceOnly's Load reads its Sales list.</summary>
+		/// <summary>At load, after the reference tables: the record list is read (opening and closing ConnectionDb itself).</summary>
 		private void SetEditable(bool value) { this.ListBoxLoad(value); }
 		/// <summary>At the load with records: moves to the record named number, by the key the record
 		/// lookup uses (GridViewOpen), as FrmSalesInvoiceOnly (navigateTo) and FrmSalesInvoiceC (ard) do there.</summary>
@@ -401,17 +384,14 @@ namespace LorveNia
 		/// closing saved (true): the closing handler's step ApplyFormStates, called at the load's end as
 		/// the sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
 		private void SetChanged(bool value) { this.ApplyFormStates(value); }
-		/// <summary>On activation the toolbar and status bar follow the page shown: the tab control's Click handler
-		/// (.Toolbar's tabControl1_SelectionChanged), as FrmSalesDCNote's Activated runs first the handler its designer
-		/// wires on its tab control's Click (zxd; FrmSalesDCNote.cs:390, .Designer.cs:431).</summary>
+		/// <summary>On activation the toolbar and status bar follow the page shown.</summary>
 		private void UpdateFormState(object sender, EventArgs e) { this.tabControl1_SelectionChanged(sender, e); }
 		// The report steps of .DetailDisplay to .Totals: the layouts' list (SetReportLayout), print or preview (autk),
 		// and the report rows of the two kinds of layout (autl, autm).
 		private void SetReportLayout(bool value) { this.FillComboBoxReports(value); }
 		private void autk() { this.cmbReportView_SelectedIndexChanged(); }
-		// Steps joined to the pieces' members of the same work: the report designer (auum), the totals
-		// (auth) and their home-currency amounts (auti), the ledger posting (autx), a change marking
-		// the record edited (auro).
+		// Steps forwarded: the report designer, the totals and their home-currency amounts, the ledger posting,
+		// a change marking the record edited.
 		private void auum() { this.PreviewReport(); }
 		private void auth() { this.CalcTotalAmount(); }
 		private void auti() { this.CalcTotalAmount1(); }
@@ -420,12 +400,7 @@ namespace LorveNia
 		/// year and the Withholding and Iva of the account's TransBalance row, inside the open
 		/// transaction), the member after ComputeTotals (autx) in .Totals's order.</summary>
 		private void auty(double amount, string account) { this.AddMiscellaneous(amount, account); }
-		// The short names follow the pieces' member order: .Toolbar aurn ToolBar_Click .. aurw
-		// CheckSaveChanges .. ausf RefreshMessage; .DetailDisplay ausg DisplayDetail, aush ClearDetail .. autk;
-		// .Currency autl FillDescriptionRows .. autt FormatAmounts, autu OnShipToChanged, autv OnNewClick,
-		// autw NewInvoice; .Totals autx .. auur; .Lookup auus ListBoxLoad(bool) .. auvc.
-		/// <summary>The last record was deleted: the shown record's totals and lines are cleared
-		/// (.DetailDisplay's ClearDetail), as the shown record's lines are read (ausg) when records remain.</summary>
+		/// <summary>The last record was deleted: the shown record's totals and lines are cleared.</summary>
 		private void aush() { this.ClearDetail(); }
 		/// <summary>The lines and totals of the record named text are read (.DetailDisplay's DisplayDetail).</summary>
 		private void ausg(string text) { this.DisplayDetail(text); }

@@ -1,5 +1,4 @@
-// Fields, controls and components of FrmSalesInvoicePOS that its pieces use and no piece declares (no
-// designer piece of it is in any file). Types follow from each name's uses in the pieces.
+// Fields, controls and components of FrmSalesInvoicePOS.
 namespace LorveNia
 {
 	using DataGridNetPlus.ColumnStyles;
@@ -455,7 +454,7 @@ namespace LorveNia
 		private TextBox txtSplitVoucherNumber = new TextBox();
 		private TextBox txtTotalAmount = new TextBox();
 
-		/// <summary>The product popup: PopupDataGridProd under the short names the pieces use.</summary>
+		/// <summary>The product popup under the short names the steps use.</summary>
 		private class ProductPopup : PopupDataGridProd
 		{
 			internal GridControl dj { get { return gridControl3; } }
@@ -509,7 +508,7 @@ namespace LorveNia
 			}
 		}
 
-		/// <summary>The unit popup: PopupDataGridUM under the short names the pieces use.</summary>
+		/// <summary>The unit popup under the short names the steps use.</summary>
 		private class UnitPopup : PopupDataGridUM
 		{
 			internal GridControl orv { get { return gridPopup; } }

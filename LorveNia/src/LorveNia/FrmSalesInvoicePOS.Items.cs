@@ -1,8 +1,6 @@
-// FrmSalesInvoicePOS's constructor and InitializeComponent (no designer piece of it is in any file):
-// the controls and components the pieces use, in a plain layout. tabMain holds the two pages the
-// pieces switch between (0 the invoice entry, 1 the list of closed sales in atxb); the detail grid
-// gcDetail with its view gvDetail and columns fills the entry page under the other controls. The form's
-// own events and the editors' events go to the handlers the pieces hold for them.
+// FrmSalesInvoicePOS's constructor and InitializeComponent: the controls and components in a plain
+// layout. tabMain holds two pages (0 the invoice entry, 1 the list of closed sales in atxb); the detail
+// grid gcDetail with its view gvDetail fills the entry page under the other controls.
 namespace LorveNia
 {
 	using DevExpress.XtraEditors.Repository;
@@ -23,8 +21,7 @@ namespace LorveNia
 
 			InitializeComponent();
 
-			// The popups: products (atrq), units (atrs) and zip codes (atru, on atzx); the item and
-			// fitting lookups, the customer lookup and the batch lookup of the word-named pieces.
+			// The popups: products (atrq), units (atrs) and zip codes (atru); the item, fitting, customer and batch lookups.
 			atrr = new Popup(atrq);
 			atrr.Resizable = true;
 			atrt = new Popup(atrs);
@@ -38,8 +35,7 @@ namespace LorveNia
 			LoadLabel();
 			FrmSplash.piProgress = 10;
 			atph.Refresh();
-			// The skin colour, as the twin's constructor sets it after its LoadLabel (FrmSalesInvoiceC.cs:583): the change arms
-			// the toolbar step, which acts on every second change of the colour.
+			// The skin colour: the change arms the toolbar step, which acts on every second change of the colour.
 			this.BackColor = FrmMain.pcSkillColor;
 		}
 
@@ -357,7 +353,7 @@ namespace LorveNia
 			this.atrq.dj.Click += new EventHandler(this.ProductPopupGrid_Click);
 			this.atrs.ory.KeyDown += new KeyEventHandler(this.UnitPopupGrid_KeyDown);
 			this.atrs.orv.Click += new EventHandler(this.UnitPopupGrid_Click);
-			// The handlers the word-named pieces hold for their controls.
+			// The handlers of the controls.
 			this.dataGrid1.CurrentCellChanged += new EventHandler(this.dataGrid1_CurrentCellChanged);
 			this.txtCustomerNo.TextChanged += new EventHandler(this.txtCustomerNo_TextChanged);
 			this.txtCustomerNo.Leave += new EventHandler(this.txtCustomerNo_Leave);

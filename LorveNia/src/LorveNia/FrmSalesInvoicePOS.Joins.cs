@@ -1,5 +1,4 @@
-// FrmSalesInvoicePOS's pieces call its steps by their short names, while the word-named pieces hold
-// them under other names; each short name here forwards to the member that holds the step.
+// Short names that forward to the members holding the steps.
 namespace LorveNia
 {
 	using DevExpress.XtraGrid;
@@ -45,12 +44,7 @@ namespace LorveNia
 		private void aufv() { this.OnclickedForeignInv(); }
 		private void augf(bool enabled) { this.SetInputEnabled(enabled); }
 
-		// The word-named pieces' names of the form's own fields and controls: the save's go-on flag
-		// (atsj, which every failed step clears and every write checks), the add and edit flags
-		// (atrz, atry), the toolbar state (atrl), the open invoices' header view (atvq, on atvt's
-		// Sales) and its current row (atrp), the detail lines (atro) with their grid (gcDetail, gvDetail),
-		// the number box (cboInvoiceNo), the invoice date (dtpInvoiceDate), the item list (atvp), the helper (atrx),
-		// the sales data set (atvt) and the invoice total (atte).
+		// The form's own fields and controls under the names the save and record steps use.
 		private bool isSaveOk { get { return this.atsj; } set { this.atsj = value; } }
 		private bool pblnCommit { get { return this.atsj; } set { this.atsj = value; } }
 		private bool postingEnabled => this.atsj;
@@ -100,17 +94,11 @@ namespace LorveNia
 		private System.Data.Odbc.OdbcCommand cmdReceiptHeader => this.atqq;
 		private System.Data.Odbc.OdbcCommand cmdReceiptDetail => this.atqr;
 		private System.Data.Odbc.OdbcCommand cmdJournalLine => this.atqt;
-		// The record load's (LoadInvoice) compound and serial lines, read by .Payment's LoadInventoryCS and
-		// PutInvDetailToCs: the compound lines are atrd (the text 65331 + pszFalse + 65452 with its
-		// one 19073, which the twins' compound-line loads run: FrmSalesRT's fuq, FrmSalesDemoCS's pic,
-		// FrmSalesDemo's ardk, each into InventoryCS), the serials atpx (the set-up's one command
-		// besides the lines' atpn that takes the invoice number 18031 alone; .StockValue reads an invoice's
-		// serials with it, as FrmSalesInvoice's aym and FrmSalesInvoiceC's xp read an invoice's
-		// serials into InventorySerial and InventorySerial1 alike).
+		// The record load's compound lines (atrd) and serials (atpx).
 		private System.Data.Odbc.OdbcCommand cmdInventoryCS => this.atrd;
 		private System.Data.Odbc.OdbcCommand cmdInvSerial => this.atpx;
 
-		// The word-named pieces call the same steps under their own names.
+		// The same steps under other names.
 		private void EnableToolBarButton(LorveNiaEnum.RefreshToolbarText value) { this.RefreshToolbar(value); }
 		private void DeleteRecord() { this.deleteRecord(); }
 		private void msg(string message) { this.auex(message); }

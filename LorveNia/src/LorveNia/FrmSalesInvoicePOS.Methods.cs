@@ -1,5 +1,4 @@
-// The steps the word-named pieces of FrmSalesInvoicePOS call and no piece holds under that name:
-// joined to the form's step that does that job where one does, else written from their callers.
+// Steps under the names the pieces call them by, forwarded to the form's steps that do the job.
 namespace LorveNia
 {
 	using DevExpress.XtraReports.UI;
@@ -9,7 +8,7 @@ namespace LorveNia
 
 	public partial class FrmSalesInvoicePOS
 	{
-		// The header's toolbar state (atrl) under the name the line pieces give it.
+		// The header's toolbar state (atrl).
 		private LorveNiaEnum.RefreshToolbarText pnFormMode => this.atrl;
 
 		// The steps of the save, cancel and delete (.SaveDetails) under the names it calls them.
