@@ -93,9 +93,7 @@ namespace LorveNia
 		// clears): bca, which the save (SaveRecord) sets and every posting step reads, as the comments of
 		// .LocalStock/.Cost say their failures go to cau and stop the later writes of bca's save.
 		private bool bClean { get => this.bca; set => this.bca = value; }
-		// .SaveStock's flag cleared when it enlists the stock steps' commands: bdm, ExecuteDiscountCommand's
-		// mark that its insert command (ayt) has the save's transaction, as FrmInventoryReq clears
-		// acxh at the same place and FrmSalesInvoiceC its abr.
+		// Cleared when the stock steps' commands are enlisted: marks that the insert command (ayt) has the save's transaction.
 		private bool bNoDetailLines { get => this.bdm; set => this.bdm = value; }
 		private OdbcCommand baa = new OdbcCommand();
 		private OdbcCommand bab = new OdbcCommand();
@@ -594,11 +592,9 @@ namespace LorveNia
 		private dsInventory dsSales => this.bgv;
 		private dsCommon ds_Sales_Inv_List => this.bgl;
 		private DateTimePicker dtpIssueDate = new DateTimePicker();
-		// The compound panel's rows (.Routines's dvInventoryCS, shown by gcInventoryCS/gvInventoryCS): .Routines's
-		// StartState brings that panel up as panel 3 (formState, the panel shown: bcy, which
-		// ShowSerialPanel sets to 2 and OpenSerialEntry to 4 as they bring up theirs), and the
-		// toolbar's delete in panel 3 runs bwi, .SaveStock's pRemoveExtraLine, on these rows, as
-		// FrmSalesInvoiceC's toolbar deletes the compound panel's row in its panel 3.
+		// The compound panel's rows (shown by gcInventoryCS/gvInventoryCS), which StartState brings up as panel 3
+		// (bcy, the panel shown: 2 the serial panel, 4 the serial entry); the toolbar's delete in panel 3 runs
+		// pRemoveExtraLine on these rows.
 		private DataView dvExtraLines => this.dvInventoryCS;
 		private DataView dvInventoryCS = new DataView();
 		private int formState { get => this.bcy; set => this.bcy = value; }

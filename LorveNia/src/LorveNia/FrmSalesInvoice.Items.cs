@@ -515,9 +515,8 @@ namespace LorveNia
 			this.bgq.Table = this.bgv.Inventory;
 			this.bgq.Sort = "InventoryKey";
 			this.bkz.Table = this.bgl.InventoryVolDis;
-			// The tax rates the Load reads into bgl's TaxTable (axu): the customer and line steps find
-			// a tax code in bgw and take its rate, as FrmSalesInvoiceC finds the customer's code in its
-			// TaxTable view aep, sorted on TaxPolicyKey.
+			// The tax rates the Load reads into bgl's TaxTable: the customer and line steps find a tax code in bgw
+			// and take its rate.
 			this.bgw.Table = this.bgl.TaxTable;
 			this.bgw.Sort = "TaxPolicyKey";
 			this.bsz.Table = this.bgl.BankCreditCardDetail;

@@ -1,4 +1,4 @@
-// Steps under the names the pieces call them by, forwarded to the members that hold them.
+// Steps under the names the class's other files call them by, forwarded to the members that hold them.
 namespace LorveNia
 {
 	using System;

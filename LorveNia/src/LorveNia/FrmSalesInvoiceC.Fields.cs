@@ -42,7 +42,7 @@ namespace LorveNia
 		private DataView dvSalesInvoice => this.aek;
 		// The bank-detail command.
 		private OdbcCommand cmdBankDetail = new OdbcCommand();
-		// The change mark .DetailGrid sets where FrmSalesInvoice's steps set bcd: .Toolbar's fm_IsDataUpdated (New sets, the save clears it, as NewRecord and SaveRecord do bcd).
+		// The change mark: New sets it and the save clears it.
 		private bool bModified { get => this.fm_IsDataUpdated; set => this.fm_IsDataUpdated = value; }
 		private OdbcCommand cmdBankUpdate = new OdbcCommand();
 		private ArrayList arrUnitSet = new ArrayList();
@@ -57,9 +57,7 @@ namespace LorveNia
 		// aiw) and discount editor (ait, column ais) do for gvDetail; .DetailGrid's other line steps read the
 		// column whose editor runs them (aim's ail, aio's ain, aiq's aip, aiv's aiu).
 		private XtraTabControl tabDetail => this.aif;
-		// The lines' view under .Records's and .DetailGrid's name: the designer's gvSalesDetail (the view of gcSalesDetail, over zt), on
-		// which the designer wires .DetailGrid's gvDetail_CustomDrawCell (gvSalesDetail_CustomDrawCell); .Toolbar's gvSales is the same view (its
-		// save closes the view's editor first, as FrmSalesInvoice's save closes its lines' view bmg).
+		// The lines' view (gvSalesDetail); the save closes its editor first.
 		private GridView gvDetail => this.gvSalesDetail;
 		// .DetailGrid's SelectFilterItem and FillFilterList (avd, ave): the layout combo afx and its lists acp and acq.
 		private ComboBox cboSearch => this.afx;
@@ -168,15 +166,12 @@ namespace LorveNia
 		// The header view of .Toolbar's save and navigation: the designer's aek (the Sales rows every header
 		// field binds through; .Toolbar's save passes its position to .SaveLines's steps as the row of aek).
 		private DataView SalesInvoice => this.aek;
-		// .Toolbar's print, layout and export steps: the layout combo afx (bound to the layout list acp, which
-		// the load fills and copies to acq) and the grid of the tab control's fourth page (alr on alk, the
-		// history page), as FrmSalesInvoice's toolbar passes its combo bin with its lists bem and ben and
-		// prints and exports brx, the grid of its fourth page (bjs).
+		// The print, layout and export steps: the layout combo afx (bound to the layout list acp, which the load
+		// fills and copies to acq) and the grid of the history page (alr on alk).
 		private GridControl myDoc => this.alr;
 		private ComboBox combReportName => this.afx;
 		private string psReportType;
-		// The Excel export's title: the page that holds the grid it exports (alk, "Sales History", whose
-		// split panel holds alr), as FrmSalesDCNote's and FrmSalesDemoCS's toolbars pass their grid's page.
+		// The Excel export's title: the page that holds the grid it exports (alk, "Sales History").
 		private System.Windows.Forms.TabPage txPrintFile => this.alk;
 		// The add and edit flags: a new entry replaces the number only while fm_NewEntry is set.
 		private bool fm_EditEntry { get => this.aae; set => this.aae = value; }
@@ -215,8 +210,7 @@ namespace LorveNia
 		private GridView gvSales => this.gvSalesDetail;
 		// The lines view whose filter the save clears so its checks and line save see every line: zt.
 		private DataView SalesDetailView => this.zt;
-		// The save's flag: aal, which .SaveLines's and .Cost, .Calculations and .SplitRows's writes read and LogError clears, as FrmSalesInvoice's save,
-		// its posting steps and Error_Proc share one flag (bca, under bClean and isSaveOk).
+		// The save's flag: the writes read it and LogError clears it.
 		private bool fm_IsSaveOK { get => this.aal; set => this.aal = value; }
 		// The invoice number box, which the new-number step fills.
 		private TextBox tx_InvoiceNo => this.aed;
@@ -255,10 +249,8 @@ namespace LorveNia
 		// The item list of .Records (UpdateInventory finds a line's item in it for its unit and cost
 		// method): the designer's aej, the Inventory rows sorted by item, which .AccountCurrency and .Cost search.
 		private DataView dvItems => this.aej;
-		// The line cost of .Records (UpdateInventory resets it before its loop and writes it to each line
-		// after the line's stock steps): abn, which those steps (.Cost's CalculateCost and
-		// CalculateCost2, .Calculations's Calc) set, as FrmInventoryReq's loop reads acyb and
-		// FrmSalesInvoicePOS's pdCost is its sb_ByValue's attj.
+		// The line cost: UpdateInventory resets it before its loop and writes it to each line after the line's
+		// stock steps, which set it.
 		private double costAmount { get => this.abn; set => this.abn = value; }
 		private OdbcCommand cmdUpdateQuantity => this.yo;
 		// The invoice lines of .Records (UpdateInventory, the checks): zt, whose line columns .SaveLines and .AccountCurrency
@@ -286,12 +278,9 @@ namespace LorveNia
 		private bool stateFlag2;
 		private bool stateFlag3;
 		private bool canNavigate;
-		// The ten commands .Records enlists before its stock steps: the ten that .Cost's CalculateCost and
-		// CalculateCost2 and .Calculations's Calc and CreateSC run, in the order FrmInventoryReq enlists its
-		// same ten at the same place (acup, acut, acuv, acur, acus, acuk, acva, acvb, acvf, acve:
-		// the item's balance, the location row read and update, the item update, the balance row's
-		// write, the document's serials, the lots, the lots of a reference, a lot read again, a lot
-		// update).
+		// The ten commands enlisted before the stock steps: the item's balance, the location row read and update,
+		// the item update, the balance row's write, the document's serials, the lots, the lots of a reference,
+		// a lot read again, a lot update.
 		private OdbcCommand cmdSave1 => this.xt;
 		private OdbcCommand cmdSave2 => this.xw;
 		private OdbcCommand cmdSave3 => this.xy;
@@ -309,9 +298,7 @@ namespace LorveNia
 		private OdbcCommand cmdDeleteInvoice => this.za;
 		private OdbcCommand cmdDeleteRelated => this.objInvoiceReferenceCommand;
 		private OdbcCommand cmdGetLastPrice => this.xk;
-		// .Records's flag cleared before the stock steps: abr, CreateSC's mark that its insert command (xx)
-		// has the save's transaction, as FrmInventoryReq clears acxh at the same place for
-		// UpdateWarehouseQty.
+		// Cleared before the stock steps: marks that CreateSC's insert command (xx) has the save's transaction.
 		private bool postingFlag { get => this.abr; set => this.abr = value; }
 		// The serial panel's grid view (ana) and the compound panel's view and rows (akq, agw), under
 		// .Records's names (its delete steps of those panels).
@@ -327,9 +314,8 @@ namespace LorveNia
 		private Popup pnlHeader => this.aab;
 		private Popup pnlDetail => this.zz;
 		private System.Windows.Forms.TabControl tabMain => this.adu;
-		// The layouts .Records saves and restores: the item grid ahg's main view ahl (InventoryR, on which the
-		// group-panel menu's reset item is added) and its level view ahh (SalesDetailR), as FrmSalesDemoRT
-		// saves its grid's main view kbx and level view kbp in that order; the history grid's view als.
+		// The layouts saved and restored: the item grid ahg's main view ahl (InventoryR, with the group-panel
+		// menu's reset item) and its level view ahh (SalesDetailR); the history grid's view als.
 		private GridView gvItemList => this.ahl;
 		private GridView gvItemStock => this.ahh;
 		private GridView gvHistory => this.als;

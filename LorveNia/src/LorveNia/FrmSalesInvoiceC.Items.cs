@@ -97,10 +97,7 @@ namespace LorveNia
 		private LookupGrid lookupPopup => new LookupGrid { gvLookup = this.aaa.gridView1 };
 		private MemoryStream msItemListLayout = new MemoryStream();
 		private MemoryStream msItemStockLayout = new MemoryStream();
-		// The lines' grid under .Toolbar's, .Records's and .DetailGrid's names: the designer's gcSalesDetail (over zt), which .InputEvents's invoice
-		// load unbinds and binds again as .Toolbar's save and .Records's delete do, and whose enabling is .DetailGrid's
-		// SetDetailGridEnabled, as FrmSalesInvoice's save, record load and SetDetailGridEnabled use
-		// its lines' grid bmf.
+		// The lines' grid (gcSalesDetail), unbound while rows are written and bound again after.
 		private GridControl gridDetail => this.gcSalesDetail;
 		private GridControl gcDetail => this.gcSalesDetail;
 		private GridControl dgSales => this.gcSalesDetail;
@@ -115,7 +112,7 @@ namespace LorveNia
 		private double myDocTotal { get => this.abe; set => this.abe = value; }
 		private double myTaxTotal { get => this.abj; set => this.abj = value; }
 		private string invoiceNo, psInvoiceNo, sFilterType;
-		// .Toolbar's reference, written with the new header where .SaveLines's header update writes abt (FrmSalesInvoiceC.Fields.cs).
+		// The reference, written with the new header.
 		private string psReference { get => this.abt; set => this.abt = value; }
 		private int iDetailRow, pEditRows, pAccountPeriod, pRows, menuMode, curRow, currPopupRow;
 		// .Records's name for the panel shown (abd): after a cancel, the list (0) gets the screen's toolbar

@@ -18,9 +18,8 @@ namespace LorveNia
 		private void aqr() { this.ConfirmPendingChanges(); }
 		private void arc() { this.DisplayRecordCount(); }
 		private void atq() { this.ReturnToList(); }
-		/// <summary>A change while neither adding nor editing begins the edit of the current invoice:
-		/// .Toolbar's RecordEdited (the member after the toolbar handler FrmSalesInvoiceC_BackColorChanged; it sets the edit flag aae and
-		/// leaves save and restore on the toolbar), which nothing else calls.</summary>
+		/// <summary>A change while neither adding nor editing begins the edit of the current invoice: sets the edit flag
+		/// aae and leaves save and restore on the toolbar.</summary>
 		private void apz() { this.RecordEdited(); }
 		private Popup PopPanel => this.zz;
 
@@ -92,8 +91,7 @@ namespace LorveNia
 		/// <summary>Before the checks outside invoice mode 1: each line's item must be listed, the two-unit lines need
 		/// their second quantity, and empty lines are dropped.</summary>
 		private bool CheckDetails() { return this.ValidateItemRows(); }
-		/// <summary>The serial lines' quantity must match the serial numbers listed for them: .Delivery's
-		/// CheckSerialCount, which nothing else calls.</summary>
+		/// <summary>The serial lines' quantity must match the serial numbers listed for them.</summary>
 		private bool CheckLotSerial() { return this.CheckSerialCount(); }
 		/// <summary>For a posted invoice, outside invoice mode 1: each lot line's quantity may not exceed the stock of
 		/// its lot reference.</summary>
@@ -125,21 +123,15 @@ namespace LorveNia
 		/// <summary>A posted invoice's lot split: each split row is taken out of its lot's stock, which is checked first.
 		/// A row whose lot is short is logged and the others go on; no write runs once the save has failed.</summary>
 		private void UpdateLotSerial() { this.CheckSplitStock(); }
-		/// <summary>The invoice's lines are written (deleted, added and changed rows, .SaveLines's
-		/// SaveInvoiceLines) with the posted flag add: after the stock and cost steps for a posted
-		/// invoice, so the lines keep their cost, or alone for an unposted one. The purchase mirror
-		/// does the same at the same places (FrmPurchaseOrderRG1C's SaveDetail(true/false)), as does
-		/// FrmSalesInvoice (SaveBackOrderDetails when posted, SaveInvoiceLines/Details when not).</summary>
+		/// <summary>The invoice's lines are written (deleted, added and changed rows) with the posted flag add: after the
+		/// stock and cost steps for a posted invoice, so the lines keep their cost, or alone for an unposted one.</summary>
 		private void UpdateQuantity(bool add) { this.SaveInvoiceLines(add); }
-		/// <summary>The stock transaction lines of a posted invoice, tagged with its number (.SaveLines's
-		/// InsertTransactionLines: the header charges spread over the lines, then one line each),
-		/// as FrmSalesInvoice writes its lines with the number at the same place (SaveSalesDetails).</summary>
+		/// <summary>The stock transaction lines of a posted invoice, tagged with its number: the header charges spread over
+		/// the lines, then one line each.</summary>
 		private void UpdateReference(string no) { this.InsertTransactionLines(no); }
-		/// <summary>The ledger posting of a posted invoice (.Calculations's DocAmtAndDocCur, which nothing else
-		/// calls: the document line, the revenue groups, the discount and tax lines and, with perpetual
-		/// stock, the cost lines), its command (ya) enlisted in the save's transaction by .Toolbar under its
-		/// name prARCommand just before; the other sales and purchase screens post their ledger at this
-		/// place under pbIsUpdateAC (FrmSalesInvoice's PostToLedger, FrmSalesInvoicePOS's PostGeneralLedger).</summary>
+		/// <summary>The ledger posting of a posted invoice: the document line, the revenue groups, the discount and tax
+		/// lines and, with perpetual stock, the cost lines; its command (ya) is enlisted in the save's transaction
+		/// just before.</summary>
 		private void UpdateAccountPeriodBalance() { this.DocAmtAndDocCur(); }
 		private void UpdateCustomerBalance(double amount, string account) { this.UpdateAccountBalance(amount, account); }
 		/// <summary>The customer's ledger entry of the invoice (InsertOutstandingRecord: reference, account,
@@ -152,13 +144,10 @@ namespace LorveNia
 		/// <summary>A posted line's quantities taken out of the item's stock row at the line's location (the row is
 		/// updated, or inserted with the quantities negated). An error fails the save.</summary>
 		private void UpdateLocationQuantity(double qty, double qty2, string location, string itemCode) { this.RunStockStep(() => this.CreateSC(qty, qty2, location, itemCode)); }
-		/// <summary>A line of an item costed by lot (cost method "4") with a lot reference: its
-		/// quantity is drawn from that lot's stock and costed at the lot's own cost (.Cost's
-		/// CalculateCost2, which nothing else calls), as FrmInventoryReq takes such an item at the same
-		/// place (reqSerial); by invoice (no reference), from the serials of the line's document (.Calculations's
-		/// Calc, as FrmInventoryReq's UpdateSerialCost). The cost they return (abn, costAmount) is the
-		/// line's cost amount, which UpdateInventory writes. A shortfall (they roll back) or an error
-		/// fails the save.</summary>
+		/// <summary>A line of an item costed by lot (cost method "4") with a lot reference: its quantity is drawn from that
+		/// lot's stock and costed at the lot's own cost; by invoice (no reference), from the serials of the line's
+		/// document. The cost they return (abn, costAmount) is the line's cost amount, which UpdateInventory writes.
+		/// A shortfall (they roll back) or an error fails the save.</summary>
 		private void UpdateStockByReference(double qty, string itemCode, string reference) { this.RunStockStep(() => this.CalculateCost2(qty, itemCode, reference)); }
 		private void UpdateStockByInvoice(double qty, string itemCode, string no) { this.RunStockStep(() => this.Calc(qty, itemCode, no)); }
 		/// <summary>Runs a stock step of .Cost/.Calculations in the save. The stock commands have
@@ -180,34 +169,24 @@ namespace LorveNia
 				this.HandleSaveError(ex.Message);
 			}
 		}
-		/// <summary>The toolbar's delete on the serial panel (pWhich 2, the panel ListToDetail shows):
-		/// the focused serial row is removed (.Records's DeleteSerialRow), as FrmSalesDemoRT's delete does
-		/// for its serial panel (kfs).</summary>
+		/// <summary>The toolbar's delete on the serial panel (pWhich 2): the focused serial row is removed.</summary>
 		private void DeletePOSRecord() { this.DeleteSerialRow(); }
-		/// <summary>On the compound panel (pWhich 3, Cost_SC_Calculate's): its focused row is removed
-		/// (.Records's DeleteSubDetailRow), as FrmSalesDemoRT's kft does.</summary>
+		/// <summary>On the compound panel (pWhich 3): its focused row is removed.</summary>
 		private void DeleteMaterialChargeRecord() { this.DeleteSubDetailRow(); }
 
 		// Steps of the loading and the header.
 		/// <summary>At the load, after the lookups are bound: the commands get their connection, text and
 		/// parameters (it must run once).</summary>
 		private void apw() { this.ConfigureOleDb(); }
-		/// <summary>Then the detail and serial commands of .Toolbar (InitializeAdapter, which nothing else calls),
-		/// as FrmSalesInvoice's load sets up its second set at the same place (SetCommandText).</summary>
+		/// <summary>Then the detail and serial commands are set up.</summary>
 		private void apx() { this.InitializeAdapter(); }
-		/// <summary>After the header's save met a record changed by another user (rolled back): the
-		/// record is restored (the toolbar's Restore step), as the sibling screens restore theirs
-		/// at the same place (FrmPurchaseOrder.ProductOrderRestore, FrmSalesDemoRT).</summary>
+		/// <summary>After the header's save met a record changed by another user (rolled back): the record is restored.</summary>
 		private void aqm() { this.ShowOriginalData(); }
-		/// <summary>The grids' layouts: saved (true) or, at the end of the load, restored from the
-		/// registry (false); the closing handler's step (SaveOrRestoreGridLayouts), called at the
-		/// load's end as the sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
+		/// <summary>The grids' layouts: saved (true) or, at the end of the load, restored from the registry (false).</summary>
 		private void aqv(bool state) { this.SaveOrRestoreGridLayouts(state); }
 		private void are() { this.ClearSalesAmount(); }
 		private void arf() { this.PopulateCustomerAddress(); }
-		/// <summary>After an account is chosen (SelectAccount, after its address, arf): the lines
-		/// are filled from the account's jobs (.InputEvents's PopulateJobs, the member after
-		/// PopulateCustomerAddress).</summary>
+		/// <summary>After an account is chosen (after its address): the lines are filled from the account's jobs.</summary>
 		private void arg(string account) { this.PopulateJobs(account); }
 		/// <summary>The print data of layouts 5/3 (false) and 11 (true): .AccountCurrency's SaveExtraInformation
 		/// (its first member, after .ReportRows's FillReportRows) fills agz's header and line tables for the current
@@ -220,31 +199,24 @@ namespace LorveNia
 		/// LoadItemUnitList needs a current line, which the end of the load may not have. The record
 		/// count is .InputEvents's arc (DisplayRecordCount), which tab 1 shows besides.</summary>
 		private void asv() { this.FormatAmountTextBoxes(); }
-		/// <summary>The delivery source combo (agg, its SelectedIndexChanged handler): the header's
-		/// delivery fields are filled again from the chosen source (.Delivery's FillDeliveryFromSource,
-		/// which nothing else calls; it switches on agg's index).</summary>
+		/// <summary>The delivery source combo (agg): the header's delivery fields are filled again from the chosen source.</summary>
 		private void ata() { this.FillDeliveryFromSource(); }
 		/// <summary>F5 on the header, when the number button (agl) shows: a new number (.Delivery's
 		/// AddNewDocument, which that button's Click runs).</summary>
 		private void atc() { this.AddNewDocument(); }
-		/// <summary>The document button on a serial line: the serial panel for the line's item (.Delivery's
-		/// ListToDetail), as FrmSalesDemoRT's ShowSerialPanel.</summary>
+		/// <summary>The document button on a serial line: the serial panel for the line's item.</summary>
 		private void ath() { this.ListToDetail(); }
-		/// <summary>On a compound line: the compound panel (.Calculations's Cost_SC_Calculate), as
-		/// FrmSalesDemoRT's ShowSerialCsPanel.</summary>
+		/// <summary>On a compound line: the compound panel.</summary>
 		private void aud() { this.Cost_SC_Calculate(); }
-		/// <summary>At an invoice's load: its serial rows (.Delivery's SearchSerialByDocKey, the member after
-		/// ReturnToList, atq) and its compound rows (.Calculations's LoadInventoryCS), as FrmSalesDemoCS loads
-		/// both at the same place (LoadWarehouseSerials, MakeCodeClick).</summary>
+		/// <summary>At an invoice's load: its serial rows and its compound rows.</summary>
 		private void atr(string code) { this.SearchSerialByDocKey(code); }
 		private void auc(string code) { this.LoadInventoryCS(code); }
 		/// <summary>After the report designer saved a layout under a new name, and at the load of form 1: the layout
 		/// list is read again and the new name selected in the layout combo, on the first page only.</summary>
 		private void avd(string name) { this.SelectFilterItem(name); }
 		private void ave(bool state) { this.FillFilterList(state); }
-		/// <summary>The detail grid takes input only when the list has a record (the load turns it off,
-		/// then on when records exist): .DetailGrid's SetDetailGridEnabled, which FrmSalesInvoice calls at the
-		/// same place (cct).</summary>
+		/// <summary>The detail grid takes input only when the list has a record (the load turns it off, then on when
+		/// records exist).</summary>
 		private void avu(bool state) { this.SetDetailGridEnabled(state); }
 	}
 }

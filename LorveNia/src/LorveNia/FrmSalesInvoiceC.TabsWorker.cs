@@ -3,7 +3,7 @@ namespace LorveNia
 	public partial class FrmSalesInvoiceC
 	{
 		/// <summary>
-		/// The worker FrmSalesInvoiceC_Move (FrmSalesInvoiceC.SplitRows.cs) starts on its own thread after a resize: axo runs the
+		/// The worker FrmSalesInvoiceC_Move starts on its own thread after a resize: axo runs the
 		/// form's delayed show SetTabsVisible, telling it whether the form is maximized (axm).
 		/// </summary>
 		internal class c

@@ -82,7 +82,7 @@ namespace LorveNia
         moe.SetHelpKeyword(this, @"Doc/Help/555396/Sales_deposit.htm");
         msy.Caption = FrmMain.GetWord(97054);
       }
-      // The commands' set-up (SetUpCommand, as FrmPurchaseCan's set-up runs InitializeCommands), once mmh gives the form type.
+      // The commands' set-up, once mmh gives the form type.
       SetUpCommand();
       LabelPieceParameters();
       mjt.Connection = FrmMain.ConnectionStd;

@@ -157,10 +157,9 @@ namespace LorveNia
 		private TextBox mrg { get { return this.tbRateChg; } }
 		// mrd puts one surcharge on the whole invoice in place of the lines' surcharges.
 		private CheckBox mrd { get { return this.cbCombinePO; } }
-		// The panels' Refresh buttons, which LoadLabel gives one caption: mqx is declared right after
-		// the serial lines' panel (mqw) and mrr right after the stock lines' panel (mrq), each panel
-		// followed by its button; mrc, the button with no caption but a tool tip, is the small button
-		// beside the number box (cbDueDays).
+		// The panels' Refresh buttons, which LoadLabel gives one caption: mqx on the serial lines' panel, mrr on
+		// the stock lines' panel; mrc, the button with no caption but a tool tip, is the small button beside the
+		// number box.
 		private Button mqx { get { return this.btNextSerial; } }
 		private Button mrr { get { return this.btRefreshAc; } }
 		private Button mrc { get { return this.cbDueDays; } }

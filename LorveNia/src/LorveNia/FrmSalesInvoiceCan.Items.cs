@@ -1,5 +1,5 @@
-// The controls the designer piece does not create (CreateItems, called first in the constructor), and
-// the methods and handlers the steps call. The steps still empty below say why above them.
+// The controls the designer does not create (CreateItems, called first in the constructor), and the
+// methods and handlers the steps call. The steps still empty below say why above them.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -19,7 +19,7 @@ namespace LorveNia
 
 	public partial class FrmSalesInvoiceCan
 	{
-		/// <summary>Creates the controls and components the designer piece does not create.</summary>
+		/// <summary>Creates the controls and components the designer does not create.</summary>
 		private void CreateItems()
 		{
 			this.currentView = new DataView();
@@ -235,10 +235,8 @@ namespace LorveNia
 		private void FrmSales_Load(object sender, EventArgs e) { this.SetValue(sender, e); }
 		private void FrmSales_Activated(object sender, EventArgs e) { this.SetStyle(sender, e); }
 
-		/// <summary>On activation (the designer wires Activated and Enter to SetStyle) the step is .Stock's
-		/// FrmSalesInvoiceCan_Activated, which nothing else calls: the main panel comes to the front and the
-		/// toolbar takes the edit state (RefreshEditToolbar), as FrmPurchaseCanPO's Activated handler, wired to Activated and
-		/// Enter the same way, sets its toolbar by its edit flags through its tab step.</summary>
+		/// <summary>On activation (the designer wires Activated and Enter to SetStyle): the main panel comes to the front
+		/// and the toolbar takes the edit state.</summary>
 		private void SetStyle1(object sender, EventArgs e) { this.FrmSalesInvoiceCan_Activated(sender, e); }
 
 		/// <summary>Asks FrmMain to set its toolbar to the given state.</summary>
@@ -251,11 +249,8 @@ namespace LorveNia
 			this.BackColor = FrmMain.pcSkillColor;
 		}
 
-		/// <summary>The grids' lookups take the lists SetValue gives them just before (msi, msu, mtb,
-		/// mtd, mti, mtk, mtm, mtu, the designer's riLk* lookups): lists of MiscTable/AccTable items.
-		/// As the purchase cancellation's InitLookUps does for its lookups, each shows its items'
-		/// Description and gives back their Code (the designer's note and serial lookups name the
-		/// columns of other lists).</summary>
+		/// <summary>The grids' lookups take the lists SetValue gives them just before (lists of MiscTable/AccTable items):
+		/// each shows its items' Description and gives back their Code.</summary>
 		private void LoadGridLookups()
 		{
 			foreach (RepositoryItemLookUpEdit lookup in new[] { this.msi, this.msu, this.mtb, this.mtd, this.mti, this.mtk, this.mtm, this.mtu })
@@ -265,9 +260,8 @@ namespace LorveNia
 			}
 		}
 
-		/// <summary>The controls follow the form's size: .Stock's bInvoice_Validated, nothing else's handler, is
-		/// the size step (sizes when the font has been changed, the list's splitter under its dates, the
-		/// boxes' text unselected), as FrmPurchaseCanPO_SizeChanged.</summary>
+		/// <summary>The controls follow the form's size: sizes when the font has been changed, the list's splitter under
+		/// its dates, the boxes' text unselected.</summary>
 		private void FrmSizeChanged(object sender, EventArgs e)
 		{
 			this.bInvoice_Validated(sender, e);
@@ -276,11 +270,9 @@ namespace LorveNia
 		// A failed step of the save: the transaction is rolled back and the message shown.
 		private void mxc(string message) { this.RollbackWithMessage(message); }
 
-		/// <summary>The line's quantity leaves its location's stock (tInventory: item, location, quantity)
-		/// inside the open transaction: a sale takes it out, the return's negated quantities put it
-		/// back; a location with no row of the item gets one. The same step as
-		/// FrmSalesInvoiceC.UpdateLocationQuantity (quantities, location, item); the stock table holds
-		/// one quantity, so the second quantity is not written.</summary>
+		/// <summary>The line's quantity leaves its location's stock (tInventory: item, location, quantity) inside the open
+		/// transaction: a sale takes it out, the return's negated quantities put it back; a location with no row of
+		/// the item gets one. The stock table holds one quantity, so the second quantity is not written.</summary>
 		private void mwp(double quantity, double secondQty, string location, string itemId)
 		{
 			using (System.Data.Odbc.OdbcCommand update = new System.Data.Odbc.OdbcCommand("UPDATE tInventory SET nQTY = COALESCE(nQTY, 0) - ? WHERE scItem = ? AND scLocation = ?", FrmMain.ConnectionStd, FrmMain.pTransaction))
@@ -326,10 +318,8 @@ namespace LorveNia
 				}
 			}
 		}
-		/// <summary>Adds amount to the customer's balances: the save's period column (mmi) and the two
-		/// other balances of the account's row, inside the open transaction; nothing is written when
-		/// the account has no row. The same step as FrmSalesInvoiceC.UpdateAccountBalance, with its
-		/// (hidden) statements and its update's parameters in their order.</summary>
+		/// <summary>Adds amount to the customer's balances: the save's period column (mmi) and the two other balances of the
+		/// account's row, inside the open transaction; nothing is written when the account has no row.</summary>
 		private void mww(double amount, string account)
 		{
 			double balance1 = 0.0;
@@ -558,12 +548,9 @@ namespace LorveNia
 		private void mxh() { this.StampInventoryDetails(); }
 		private void mxi() { this.RestoreStock(); }
 		private void mxj() { this.DeductStock(); }
-		/// <summary>At a document's load (LoadInvoiceByTaxNo, LoadInvoiceByIndex), after its serial lines (LoadSerialLines) and, in LoadInvoiceByTaxNo, its stock
-		/// lines (mxr): the document's ledger rows, as the purchase cancellation's load runs RefreshGL at
-		/// the same place (its document's rows cleared and loaded again by its number). This screen's
-		/// ledger rows are mre's GLTran (dvGLTran), loaded with the loader the save's ledger step mwq runs
-		/// first (mle), by the set-up's parameter order: the number, then the document's day (mrk, which
-		/// LoadInvoiceByTaxNo and LoadInvoiceByIndex have just set) and the next day. The connection is the caller's, as for LoadSerialLines.</summary>
+		/// <summary>At a document's load, after its serial and stock lines: the document's ledger rows are loaded into
+		/// mre's GLTran with mle, for the number, the document's day (mrk) and the next day. The connection is the
+		/// caller's, as for LoadSerialLines.</summary>
 		private void mxe(string salesNo)
 		{
 			try
@@ -585,20 +572,16 @@ namespace LorveNia
 			}
 			this.mre.GLTran.AcceptChanges();
 		}
-		/// <summary>At an invoice's load, after its serial lines: its stock lines (InventoryCS), with
-		/// .Stock's LoadInventoryCS, as the purchase cancellation's load lists its stock lines
-		/// (ListInventory, the same step) at the same place.</summary>
+		/// <summary>At an invoice's load, after its serial lines: its stock lines (InventoryCS).</summary>
 		private void mxr(string salesNo) { this.LoadInventoryCS(salesNo); }
 		/// <summary>A found document with lines is put in the confirm state.</summary>
 		private void mvl() { this.SetChangedState(); }
-		// An invoice whose number is found but has no lines to cancel: the form is cleared (.Toolbar's ResetForm),
-		// as the purchase cancellation's number lookup clears its form there (BtnPODChange's nua, ClearForm,
-		// the same body: flag, grid, number box, texts, lines, totals, toolbar).
+		// An invoice whose number is found but has no lines to cancel: the form is cleared (flag, grid, number
+		// box, texts, lines, totals, toolbar).
 		private void mvu() { this.ResetForm(); }
 
-		// The Refresh buttons of the stock, serial and serial-detail pages load their grid's lines of
-		// the shown document again, with the loaders the document's load uses (as the purchase
-		// cancellation's Refresh buttons load their lists again).
+		// The Refresh buttons of the stock, serial and serial-detail pages load their grid's lines of the shown
+		// document again.
 		private void btRefreshAc_Click(object sender, EventArgs e) { this.LoadInventoryCS(this.mon.Text); }
 		private void btNextSerial_Click(object sender, EventArgs e)
 		{
@@ -606,9 +589,8 @@ namespace LorveNia
 				this.LoadSerialLines(this.mlu[this.BindingContext[this.mlu].Position][FrmMain.pszANo].ToString());
 		}
 		private void btRefreshHes_Click(object sender, EventArgs e) { this.LoadInventorySerial(this.mon.Text); }
-		// The search button beside the date range loads the list of documents (.Stock's ButtonEdit1_Click,
-		// as FrmPurchaseCanPO's btnRefresh_Click loads its list); the button beside the number box
-		// looks the number up (.Stock's bInvoice_Click, as FrmPurchaseCanPO's btnFind_Click).
+		// The search button beside the date range loads the list of documents; the button beside the number box
+		// looks the number up.
 		private void btTaxSearch_Click(object sender, EventArgs e) { this.ButtonEdit1_Click(sender, e); }
 		private void btEmp_Click(object sender, EventArgs e) { this.bInvoice_Click(sender, e); }
 		private void tabHDetail_Paint(object sender, PaintEventArgs e) { this.mlx.PaintTab(sender, e); }
@@ -624,8 +606,8 @@ namespace LorveNia
 		private void gvXAcDn_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) { this.muh_CustomDrawCell(sender, e); }
 		private void riTxtAmt_DoubleClick(object sender, EventArgs e) { this.muh_DoubleClick(sender, e); }
 		private void FrmSalesInvoiceCan_Closing(object sender, CancelEventArgs e) { this.form(sender, e); }
-		// At the first show the controls take the form's size (the Load sizes only a maximized form and
-		// selects the number box), as FrmPurchaseCanPO_Shown runs its size step.
+		// At the first show the controls take the form's size (the Load sizes only a maximized form and selects
+		// the number box).
 		private void FrmSalesInvoiceCan_Shown(object sender, EventArgs e) { this.FrmSizeChanged(sender, e); }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void MDIForm_BackColorChanged(object sender, EventArgs e) { this.cpToolBar(sender, e); }

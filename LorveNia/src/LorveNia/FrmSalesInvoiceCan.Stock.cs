@@ -593,8 +593,7 @@ namespace LorveNia
             Control ctlGrid = sender as Control;
             GridHitInfo hitInfo = muh.CalcHitInfo(ctlGrid.PointToClient(Control.MousePosition));
 
-            // A click outside any row gives no row and is ignored, as in the purchase cancellation's
-            // list (ViewClickHandle).
+            // A click outside any row gives no row and is ignored.
             DataRow drRow = muh.GetDataRow(hitInfo.RowHandle);
             if (drRow == null)
             {

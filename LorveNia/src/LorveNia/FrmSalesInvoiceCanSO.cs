@@ -1,7 +1,7 @@
 namespace LorveNia
 {
     /// <summary>
-    /// The sales-order cancel screen its FrmMain handler opens (FrmSalesInvoiceCan is the invoice one). Only FrmMain opens it, and its content is in no file: a plain window.
+    /// The sales-order cancel screen FrmMain opens (FrmSalesInvoiceCan is the invoice one): a plain window.
     /// </summary>
     public class FrmSalesInvoiceCanSO : MDIForm
     {

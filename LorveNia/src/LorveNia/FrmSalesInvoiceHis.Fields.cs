@@ -113,14 +113,12 @@ namespace LorveNia
 		private MemoryStream hcs = new MemoryStream();
 		private string hct = "";
 		private bool gtm, gtn, gto, gtp, gtq, gtr, gts, gtt, hcu;
-		// The layout's loading flag is the one the Load clears as its last step (.Load's boInitial), as FrmSalesDCNote's
-		// setWidth reads the flag its Load clears last (znm).
+		// The layout's loading flag, which the Load clears as its last step.
 		private bool gtu => boInitial;
 		private int gtv, gtw, gtx;
 		private double gty, gtz, gua, gub, guc, gud;
 
-		// Used only by the Load and LoadLabel piece, which reads the datasets, GeneralPurpose and the
-		// splash through instance names.
+		// The datasets under the names the Load and LoadLabel use.
 		private dsCommon dsCommon => dsCommonData;
 		private dsInventory dsInventory => dsInventoryData;
 		private GeneralPurpose GeneralPurpose => gtl;
@@ -148,8 +146,7 @@ namespace LorveNia
 		private ToolTip toolTipController1 = new ToolTip();
 		// The second page of the lines' tabs.
 		private DevExpress.XtraTab.XtraTabPage tabPage3 => tabPageDetail2;
-		// The first page's panel, which the Load brings to the front at the place where the siblings' Loads
-		// bring theirs (FrmRepairRV's pnlPanel1, FrmRepairSC's accPanel1, FrmSalesInvoiceCan's moi).
+		// The first page's panel, which the Load brings to the front.
 		private AccPanel tcMain => panelInvoice;
 		// The tab control whose second page the Load shows once before the first is the designer's only one, the
 		// lines' tabs (tabDetails).
@@ -157,8 +154,7 @@ namespace LorveNia
 		// The Additional page's third group box (the colours), beside the two the Load and LoadLabel name
 		// with it (groupBox2, groupBox4).
 		private GroupBox groupControl1 => grpColour;
-		// The activation shows again the tab control the layout hides (.SalesList's gve), as FrmSalesDCNote's activation
-		// shows the tab control its setWidth hides.
+		// The tab control the layout hides and the activation shows again.
 		private Control groupBox3 => gve;
 		// The Load's two date ranges are the screen's two range pairs: the invoice list's, which .SalesList's LoadSales
 		// reads (gxu, gxy, beside the sort box and btnSOLookup), and the tax page's, which .SalesList's LoadTaxData
@@ -171,8 +167,7 @@ namespace LorveNia
 			comboBoxEdit5 = new ComboBox(), comboBoxEdit6 = new ComboBox(), comboBoxEdit7 = new ComboBox();
 		private TextBox memoEdit1 = new TextBox(), memoEdit2 = new TextBox(), memoEdit3 = new TextBox(), memoEdit4 = new TextBox(), memoEdit5 = new TextBox();
 		private GridView gridView1 = new GridView(), gridView2 = new GridView(), gridView3 = new GridView();
-		// The lookups whose two columns LoadLabel captions list MiscTable items (Code, Description), as
-		// FrmSalesInvoiceOS's lookups of the same lists.
+		// The lookups whose two columns LoadLabel captions list MiscTable items (Code, Description).
 		private static RepositoryItemLookUpEdit WithColumns(RepositoryItemLookUpEdit l) { l.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Code", "")); l.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Description", "")); return l; }
 		private RepositoryItemLookUpEdit repositoryItemLookUpEdit1 = new RepositoryItemLookUpEdit(), repositoryItemLookUpEdit3 = WithColumns(new RepositoryItemLookUpEdit()),
 			repositoryItemLookUpEdit4 = WithColumns(new RepositoryItemLookUpEdit()), repositoryItemLookUpEdit5 = WithColumns(new RepositoryItemLookUpEdit()),

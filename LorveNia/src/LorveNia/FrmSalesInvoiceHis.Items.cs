@@ -71,15 +71,12 @@ namespace LorveNia
 			finally { FrmMain.ConnectionDb.Close(); }
 		}
 
-		/// <summary>At the end of the load the grids' layouts are restored from the registry (false) and at
-		/// closing saved (true): the closing handler's step SaveOrRestoreLayout, called at the load's
-		/// end as the sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
+		/// <summary>At the end of the load the grids' layouts are restored from the registry (false) and at closing saved (true).</summary>
 		private void RecordSelectProcess(bool select) { SaveOrRestoreLayout(select); }
 		// The button beside the dates reloads the invoices of the range, sorted as the box says, with the
 		// current invoice's lines, address and count.
 		private void btnSOLookup_Click(object sender, EventArgs e) { ReloadSortedSales(sender, e); }
-		// .Load's FrmSalesInvoiceHis_StyleChanged is the activation's body (toolbar, a size change left while
-		// maximized, the tabs shown), as FrmSalesInvoiceOS_Activated and FrmRepairRV_Activated.
+		// The activation: toolbar, a size change left while maximized, the tabs shown.
 		private void FrmSalesInvoiceHis_Activated(object sender, EventArgs e) { FrmSalesInvoiceHis_StyleChanged(sender, e); }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void FrmSalesInvoiceHis_BackColorChanged(object sender, EventArgs e) { this.OnToolBarAction(sender, e); }

@@ -29,8 +29,7 @@ namespace LorveNia
 		private ComboBox nv => this.cboTax4;
 		private ComboBox mz => this.txtBank1;
 		private ComboBox na => this.txtB_InvoiceTypeID1;
-		// The report combo of the Invoice Outstanding page (ID/description), which the Load gives the report list
-		// as DCNote and FrmSalesOrder give theirs right after SetComboBoxRep.
+		// The report combo of the Invoice Outstanding page (ID/description), which the Load gives the report list.
 		private ComboBox ok => this.ComboBox1;
 		// The layout's last two boxes, after the report combo.
 		private ComboBox nz => this.txtSourceTransNo;
@@ -92,8 +91,7 @@ namespace LorveNia
 		// The layout's first two boxes: the header's two combos.
 		private ComboBox oe => this.txtDeliveryMethod;
 		private ComboBox of => this.txtTransactionCurrency;
-		// mp is the Details group's combo at (155, 258), as FrmSalesInvoiceHis's gwi; mo, the one slot the
-		// sibling's step lacks, is the combo left, at (155, 228), where its unselected cboLocationTo stands.
+		// The Details group's combos the layout selects.
 		private ComboBox mo => this.cboTax2;
 		private ComboBox mp => this.cboTax3;
 		private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit ButtonEdit4;
@@ -404,8 +402,7 @@ namespace LorveNia
 		private ArrayList ccoLocation = new ArrayList();
 		private Label labelControl1 => this.Tax;
 		private bool _FormLoaded;
-		// The first page's panel, which the Load brings to the front at the place where the siblings' Loads
-		// bring theirs (FrmRepairSC's accPanel1, FrmSalesDemoRT's jzq, FrmSalesInvoiceCan's moi).
+		// The first page's panel, which the Load brings to the front.
 		private Control panel9 => this.PanelDetail;
 		private System.Drawing.Color x_clrDefault = new System.Drawing.Color();
 		// The toolbar handler acts on every second BackColor change (FrmSalesInvoiceOS_BackColorChanged).
@@ -427,8 +424,7 @@ namespace LorveNia
 		private GridColumn sefDiscountAm = new GridColumn();
 		private GridColumn sefRevSoFc = new GridColumn();
 		private GridColumn sefSalesAm = new GridColumn();
-		// The Other page's third group box, beside the two the Load and LoadLabel name with it (groupBox2,
-		// groupBox4), as FrmSalesInvoiceHis's groupControl1 in the same layout.
+		// The Other page's third group box.
 		private GroupBox groupBox3 => this.GroupBox5;
 		// The four amounts the Load hides with the prices.
 		private Label amountControl1 => this.Deposit;

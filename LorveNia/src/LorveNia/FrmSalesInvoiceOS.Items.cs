@@ -17,8 +17,7 @@ namespace LorveNia
 			// The designed size, which the sizing code scales from.
 			this.ControlsSizeArray = this.Width;
 			this.ControlsFontArray = this.Height;
-			// The captions, then the designed sizes the layout scales from (ControlsSizeSave at its end), as
-			// the siblings' constructors run their LoadLabel (FrmSalesDCNote, FrmBankDeposit).
+			// The captions, then the designed sizes the layout scales from (ControlsSizeSave at its end).
 			this.LoadLabel();
 			// The skin colour: the change arms the toolbar step, which acts on every second change of the colour.
 			this.BackColor = FrmMain.pcSkillColor;
@@ -30,9 +29,7 @@ namespace LorveNia
 			this.funUpdateRefreshToolbarText(value);
 		}
 
-		/// <summary>On activation FrmMain's toolbar takes the shown page's state again, with its record
-		/// count: the main tab control's handler, as the siblings' activations run theirs (FrmRepairSC,
-		/// FrmPurchaseCanPO; FrmPurchaseOrderOS's FormActivate).</summary>
+		/// <summary>On activation FrmMain's toolbar takes the shown page's state again, with its record count.</summary>
 		private void RefreshOnActivate(object sender, EventArgs e)
 		{
 			this.TabControl1_SelectedIndexChanged(sender, e);
@@ -68,8 +65,7 @@ namespace LorveNia
 			this.DsInventory.Sales.DefaultView.RowFilter = "";
 		}
 
-		/// <summary>The size change the Load hooks runs .FormEvents's layout step (SalesInvoiceFrm_Layout), as
-		/// FrmSalesDCNote's Load hooks its setWidth; a maximized layout already settled (vc) is kept.</summary>
+		/// <summary>The size change runs the layout step; a maximized layout already settled (vc) is kept.</summary>
 		private void FrmSalesInvoiceOS_SizeChanged(object sender, EventArgs e)
 		{
 			this.SalesInvoiceFrm_Layout(sender, e);
@@ -87,8 +83,7 @@ namespace LorveNia
 			this.LoadPeriodData();
 		}
 
-		// The first display lays the form out and shows the tabs (.FormEvents's SalesInvoiceFrm_Leave), as
-		// FrmSalesDCNote's Shown runs its setWidth and then shows its tab control.
+		// The first display lays the form out and shows the tabs.
 		private void FrmSalesInvoiceOS_Shown(object sender, EventArgs e)
 		{
 			this.SalesInvoiceFrm_Leave(sender, e);
@@ -99,11 +94,8 @@ namespace LorveNia
 			this.mytabcontrol_Paint(sender, e);
 		}
 
-		// The column menu of GridView3 (and GridView2_1, which the designer gives the same handler) with
-		// its grouping items 3 and 4 turned off, as the siblings' column menu handlers do it
-		// (FrmSalesDemo's GridView_PopupMenuShowing, FrmSalesInvoiceC's ColumnMenu_PopupMenuShowing).
-		// GridView5's stays empty: the siblings' other handler adds a restore-default-layout item, and
-		// this screen keeps no default layout to restore.
+		// The column menu of GridView3 (and GridView2_1) with its grouping items 3 and 4 turned off.
+		// GridView5's stays empty: this screen keeps no default layout to restore.
 		private void GridView3_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
 		{
 			if (e.MenuType == GridMenuType.Column)
@@ -117,9 +109,8 @@ namespace LorveNia
 		private void GridView3_CustomDrawFooter(object sender, RowCellCustomDrawEventArgs e) { this.gridView2_CustomDrawCell(sender, e); }
 		private void GridView3_TopRowChanged(object sender, EventArgs e) { this.gvGrid_TopRowIndexChanged(sender, e); }
 
-		// The two amount boxes of the Other page show the document's values: Enter and Down go to the
-		// next box, Up to the one before, and typing changes nothing (FrmPurchaseOrderOS's Control_KeyDown
-		// and ReadOnly_KeyPress, which its designer gives the two boxes at the same place).
+		// The two amount boxes of the Other page show the document's values: Enter and Down go to the next box,
+		// Up to the one before, and typing changes nothing.
 		private void PaymentTypeAdd_KeyDown(object sender, KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Down | e.KeyCode == Keys.Return)
@@ -147,10 +138,8 @@ namespace LorveNia
 			this.checkBox2_CheckedChanged(sender, e);
 		}
 
-		// A page of the main tab control sets FrmMain's toolbar, as FrmPurchaseOrderOS's
-		// TabControl_SelectedIndexChanged: the Detail page the screen's state, the Other page none with
-		// its totals made again (CalculateDetail, and CheckAmount's formats as FrmSalesInvoiceHis's page 1
-		// formats its boxes), the list pages print and export; then the page's row count.
+		// A page of the main tab control sets FrmMain's toolbar: the Detail page the screen's state, the Other
+		// page none with its totals made again, the list pages print and export; then the page's row count.
 		private void TabControl1_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			switch (this.TabControl1.SelectedIndex)
@@ -171,10 +160,9 @@ namespace LorveNia
 			this.ShowRecordCount();
 		}
 
-		/// <summary>The rows of the shown page in FrmMain's status bar, as FrmPurchaseOrderOS's
-		/// ShowRecordCount: the invoices (DataView1) on the Detail and Other pages, the outstanding lines
-		/// (DataView6) on the Invoice Outstanding page, and on the Grid View page those of its shown inner
-		/// tab (the invoices of DataView5, the credit notes of DataView16).</summary>
+		/// <summary>The rows of the shown page in FrmMain's status bar: the invoices (DataView1) on the Detail and Other
+		/// pages, the outstanding lines (DataView6) on the Invoice Outstanding page, and on the Grid View page
+		/// those of its shown inner tab (the invoices of DataView5, the credit notes of DataView16).</summary>
 		private void ShowRecordCount()
 		{
 			switch (this.TabControl1.SelectedIndex)
@@ -195,16 +183,14 @@ namespace LorveNia
 			}
 		}
 
-		// The Detail page's combo filters the list by its text once the form has loaded (.cs's
-		// cmbLocFilter_SelectedIndexChanged), as FrmPurchaseOrderOS's combo at the same place loads by its text.
+		// The Detail page's combo filters the list by its text once the form has loaded.
 		private void txtDeliveryMethod_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.cmbLocFilter_SelectedIndexChanged(sender, e);
 		}
 
-		// Closing keeps the form's size (the Load reads it with GetFormState) and gives FrmMain back its
-		// menu item and an empty toolbar, as FrmPurchaseOrderOS_Closing (FunctionSalesOS is this screen's
-		// menu entry) and the sales invoice screens' closings.
+		// Closing keeps the form's size (the Load reads it with GetFormState) and gives FrmMain back its menu item
+		// and an empty toolbar.
 		private void FrmSalesInvoiceOS_Closing(object sender, CancelEventArgs e)
 		{
 			this.GP.SaveFormState(this, this.ControlsSizeArray, this.ControlsFontArray);

@@ -23,7 +23,7 @@ namespace LorveNia
 		private bool mToolBarClicked;
 		private OdbcCommand SQLCommand1 = new OdbcCommand();
 		private bool mPrintPreview;
-		// The error marks that .Save's save sets and its toolbar step clears (FrmSalesDCNote's zls).
+		// The error marks the save sets and the toolbar step clears.
 		private ErrorProvider error = new ErrorProvider();
 		// The record box the toolbar step fills with captionData and selects.
 		private DevExpress.XtraEditors.ButtonEdit labelControl1 => this.aqwh;
@@ -70,8 +70,7 @@ namespace LorveNia
 		private TextBox txtDescription = new TextBox();
 		private bool mPrinting;
 		private bool mPrinted;
-		// The due date .Save's header save writes (DueDate): the screen's due date ETDtPay, which .Lookups's date
-		// step sets as aqsy and .Records's ShowDetail computes as atLastPrintDate (FrmSalesInvoiceOnly.Joins.cs).
+		// The due date the header save writes (DueDate).
 		private DateTimePicker dtpCreditdate => this.ETDtPay;
 		private TextBox txtRemark = new TextBox();
 		private bool pbAddNew { get => this.aqlu; set => this.aqlu = value; }

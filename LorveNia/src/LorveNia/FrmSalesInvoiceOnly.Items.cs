@@ -57,21 +57,15 @@ namespace LorveNia
 		public FrmSalesInvoiceOnly()
 		{
 			this.InitializeComponent();
-			// The design size that the font-size steps scale from (LoadLabel's ControlsSizeSave, the
-			// layout's ControlsSizeGet) and that closing saves the form state with (.Records's piFormWidth,
-			// piFormHeight), as FrmSalesDCNote's (zno, znn) and FrmSalesInvoiceHis's (gtw, gtv)
-			// constructors take it.
+			// The design size that the font-size steps scale from and that closing saves the form state with.
 			this.aqmh = this.Width;
 			this.aqmg = this.Height;
 			this.aqlt = new Popup(this.aqls);
 			this.aqlr = new Popup(this.aqlq);
-			// The record list's keys and double click pick the record (.Lookups's LookupGrid_KeyDown,
-			// LookupGrid_DoubleClick), as FrmSalesInvoiceOnlyC's constructor hooks its popup list's.
+			// The record list's keys and double click pick the record.
 			this.aqls.gridView1.KeyDown += new KeyEventHandler(this.LookupGrid_KeyDown);
 			this.aqls.gridControl1.DoubleClick += new EventHandler(this.LookupGrid_DoubleClick);
-			// A move in the record list shows the record's lines, a move in the customers its address
-			// (.Records's RecordPositionChanged and CARecordPositionChanged, which ShowDetail's move of the
-			// customers raises), as FrmSalesInvoiceOnlyC's constructor hooks its two views' moves.
+			// A move in the record list shows the record's lines, a move in the customers its address.
 			this.BindingContext[this.pTransaction].PositionChanged += new EventHandler(this.RecordPositionChanged);
 			this.BindingContext[this.CompanyAddress].PositionChanged += new EventHandler(this.CARecordPositionChanged);
 			this.LoadLabel();
@@ -488,8 +482,7 @@ namespace LorveNia
 			}
 			detail.RowFilter = "";
 		}
-		/// <summary>Each line passing the filter stores its net times rate (FrmSalesInvoiceC.ApplyRate);
-		/// lines whose net is not positive keep their value.</summary>
+		/// <summary>Each line passing the filter stores its net times rate; lines whose net is not positive keep their value.</summary>
 		private void AddToGoodsMovementAtRate(DataView detail, double rate)
 		{
 			detail.RowFilter = StringTable.Get(63715);
@@ -507,32 +500,24 @@ namespace LorveNia
 			}
 			detail.RowFilter = "";
 		}
-		/// <summary>At the end of a record's show (.Records's ShowDetail): the status bar's record count for the
-		/// page in view (.Records's ShowRecordCount), as FrmSalesInvoiceC's show step ends with its record
-		/// count (asv, DisplayRecordCount) at the same place.</summary>
+		/// <summary>At the end of a record's show: the status bar's record count for the page in view.</summary>
 		private void ShowExtraInformation() { this.ShowRecordCount(); }
-		/// <summary>F5 in the code box while the number panel shows: a new number for the record (.Display's
-		/// AddButtonClickA, which nothing else calls), as FrmSalesInvoice's same key gives its new
-		/// number (bzo, _New: the same steps).</summary>
+		/// <summary>F5 in the code box while the number panel shows: a new number for the record.</summary>
 		private void GotoMapPageDetail() { this.AddButtonClickA(); }
 		// The report steps of PrintInvoice: the invoice data set (aqtd) and the two line layouts (aqre).
 		private void FillInvoice(bool value) { this.DisplayData(value); }
 		private void FillDetail1(bool value) { this.FillData2(value); }
 		private void FillDetail2() { this.FillData3(); }
-		/// <summary>Before a report is built: the totals in the home currency (.Print's TotalAmount, scaled by
-		/// the rate, nothing written back), as FrmSalesInvoiceOnlyC's report steps start with its
-		/// home-currency totals (auti, CalcTotalAmount1).</summary>
+		/// <summary>Before a report is built: the totals in the home currency (scaled by the rate, nothing written back).</summary>
 		private void aqzb() { this.TotalAmount(); }
 		/// <summary>The record is being edited.</summary>
 		private void aqxf() { this.RecordChanged(); }
-		/// <summary>After the lines' filter or the bank amount changed: the totals taken again from the
-		/// lines in view and written to the record and the labels (.Print's CalculateAmount, which nothing
-		/// else calls), as FrmSalesInvoiceOnlyC recomputes its totals after a change (auth).</summary>
+		/// <summary>After the lines' filter or the bank amount changed: the totals taken again from the lines in view and
+		/// written to the record and the labels.</summary>
 		private void aqza() { this.CalculateAmount(); }
 		/// <summary>The record lookup lists the records.</summary>
 		private void aqxo() { this.aqls.gridControl1.DataSource = this.aqpm; }
-		/// <summary>At load: the save's commands get their connection, statements and parameters
-		/// (InitialOdbcCommand of .Save, which nothing else calls).</summary>
+		/// <summary>At load: the save's commands get their connection, statements and parameters.</summary>
 		private void InitializeDefaults() { this.InitialOdbcCommand(); }
 		/// <summary>Moves to the record named text, by the key that the record lookup uses.</summary>
 		private void navigateTo(string text)
@@ -543,20 +528,13 @@ namespace LorveNia
 				this.BindingContext[this.aqpm].Position = num;
 			}
 		}
-		/// <summary>At the load with records, after the move to the record: its lines and totals are
-		/// read (.Records's ShowDetail for the record's code, as .Records calls it after a move), as
-		/// FrmSalesInvoiceOnlyC reads them at the same place (ShowDetails, DisplayDetail).</summary>
+		/// <summary>At the load with records, after the move to the record: its lines and totals are read.</summary>
 		private void retListTax() { this.ShowDetail(this.txtCode.Text); }
-		/// <summary>At the load with no record: the totals start at zero (.Records's ClearTotals), as
-		/// FrmSalesInvoice (ClearTotals) and FrmSalesDCNote (zxf) clear theirs at the same place.</summary>
+		/// <summary>At the load with no record: the totals start at zero.</summary>
 		private void addClearRecord() { this.ClearTotals(); }
-		/// <summary>At the load's end the report last used on this form is selected again (CheckingCb of
-		/// .Print, which nothing else calls), as FrmSalesInvoice (byg) and FrmSalesDCNote (zyh) do at the
-		/// same place.</summary>
+		/// <summary>At the load's end the report last used on this form is selected again.</summary>
 		private void HandleToolbarLocationButton() { this.CheckingCb(); }
-		/// <summary>At the end of the load the grids' layouts are restored from the registry (false) and at
-		/// closing saved (true): the closing handler's step FormClose, called at the load's end as the
-		/// sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
+		/// <summary>At the end of the load the grids' layouts are restored from the registry (false) and at closing saved (true).</summary>
 		private void DisableGridControl(bool value) { this.FormClose(value); }
 		private void AdjustLayout(object sender, EventArgs e) { this.FrmSalesInvoiceOnly_Layout(sender, e); }
 		private void LoadingReport(bool value) { this.LoadReportList(value); }
@@ -567,10 +545,7 @@ namespace LorveNia
 		private void tbView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { this.gridViewDetail_PopupMenuShowing(sender, e); }
 		private void tbViewSalesDetail_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.GridView_MouseDown(sender, e); }
 		private void tbViewSalesDetail_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e) { this.GridView_MouseMove(sender, e); }
-		// The totals bar's one button, beside the read-only document amount: the record's bank lines in
-		// their popup (.Lookups's BankAmount_ButtonClick, which nothing else calls), as FrmSalesInvoiceC's
-		// button beside its read-only amount (cmdEdit, avi) runs btnBank_Click, the same steps, which
-		// its members' order places, as .Lookups places this one, after the report designer's DesignerLoaded.
+		// The totals bar's button beside the read-only document amount: the record's bank lines in their popup.
 		private void BtRecalc_Click(object sender, System.EventArgs e) { this.BankAmount_ButtonClick(sender, e); }
 		private void ControlChk_CheckedChanged(object sender, System.EventArgs e) { this.Option_CheckedChanged(sender, e); }
 		private void ControlChk_Enter(object sender, System.EventArgs e) { this.Option_Enter(sender, e); }
@@ -582,14 +557,10 @@ namespace LorveNia
 		private void BtPayDone_Click(object sender, System.EventArgs e) { }
 		private void TextCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Field_KeyDown(sender, e); }
 		private void TextCon_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
-		// Leaving a payment amount box formats its amount (.Records's Amount_TextChanged, which the other amount
-		// boxes run on a change), as FrmSalesInvoiceOnlyC's amount box Leave handler (txtAmount_Leave), the
-		// same body at the same place of its members (before txtNumber_Leave and txtDecimal_Leave, as .Records's
-		// Number_TextChanged and Decimal_TextChanged follow Amount_TextChanged).
+		// Leaving a payment amount box formats its amount.
 		private void PayAmount_Leave(object sender, System.EventArgs e) { this.Amount_TextChanged(sender, e); }
 		private void TabPgMore_Paint(object sender, System.Windows.Forms.PaintEventArgs e) { this.PaintTab(sender, e); }
-		// A date's list was opened: its change counts as the user's (SelectCredit sets aqmc, which
-		// InvoiceDate_ValueChanged and TextEntry read), as FrmPurchaseOrderRG2C's DatePicker_DropDown.
+		// A date's list was opened: its change counts as the user's.
 		private void PublicDate_DropDown(object sender, System.EventArgs e) { this.SelectCredit(sender, e); }
 		private void PublicDate_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.asIssueDate_KeyDown(sender, e); }
 		private void ControlCon_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Field_KeyPress(sender, e); }
@@ -597,20 +568,15 @@ namespace LorveNia
 		private void ControlCombo_SelectedIndexChanged(object sender, System.EventArgs e) { this.Detail_Validated(sender, e); }
 		private void ControlCombo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Detail_KeyDown(sender, e); }
 		private void ControlCombo_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.Detail_MouseDown(sender, e); }
-		// The amount boxes' and totals' formats (.Records's Decimal_TextChanged, Number_TextChanged), as
-		// FrmPurchaseOrderRG2C's designer handlers of these names (txtDecimal_Leave, txtInteger_Leave).
+		// The amount boxes' and totals' formats.
 		private void Amount_Validated(object sender, System.EventArgs e) { this.Decimal_TextChanged(sender, e); }
-		// The address source was chosen: the record's address is taken from it (.Display's ButtonEditClick,
-		// by aqrk's index), as FrmSalesInvoiceC's source combo does (ata, FillDeliveryFromSource).
+		// The address source was chosen: the record's address is taken from it.
 		private void CbAddrType_SelectedIndexChanged(object sender, System.EventArgs e) { this.ButtonEditClick(sender, e); }
 		private void CbCurrency_SelectedIndexChanged(object sender, System.EventArgs e) { this.ComboEntry(sender, e); }
 		private void Rate_Validated(object sender, System.EventArgs e) { this.Rate_Validating(sender, new System.ComponentModel.CancelEventArgs()); }
 		private void Total_TextChanged(object sender, System.EventArgs e) { this.Number_TextChanged(sender, e); }
-		/// <summary>Activation (and Enter): the toolbar and the status bar for the page in view (.Records's
-		/// tabMain_SelectedIndexChanged), a resize left pending while the main window was maximized
-		/// (aqwt, as the ResizeEnd handler takes it), and the tabs shown, as FrmSalesDCNote's Activated
-		/// (its tab handler RefreshButtonStatus, the pending resize, the tabs) and FrmPurchaseOrderRG2C's
-		/// (aiak) do.</summary>
+		/// <summary>Activation (and Enter): the toolbar and the status bar for the page in view, a resize left pending while
+		/// the main window was maximized, and the tabs shown.</summary>
 		private void FrmSalesInvoiceOnly_Activated(object sender, System.EventArgs e)
 		{
 			this.tabMain_SelectedIndexChanged(sender, e);
@@ -625,18 +591,14 @@ namespace LorveNia
 			}
 		}
 		private void FrmSalesInvoiceOnly_Closing(object sender, System.ComponentModel.CancelEventArgs e) { this.AD_SIV_O_FormClosing(sender, e); }
-		// Shown: the layout pass, the tabs shown and the number box selected (.Lookups's ReloadLayout), as
-		// FrmSalesDCNote's Shown (FrmInvoice_Shown) and FrmPurchaseOrderRG2C's (InquiryResize).
+		// Shown: the layout pass, the tabs shown and the number box selected.
 		private void FrmSalesInvoiceOnly_Shown(object sender, System.EventArgs e) { this.ReloadLayout(sender, e); }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void FrmSalesInvoiceOnly_BackColorChanged(object sender, System.EventArgs e) { this.tbButton_Click(sender, e); }
-		// A move: the delayed show of the tabs and the maximized flag (.Lookups's FrmSalesInvoiceOnly_SizeChanged),
-		// as FrmSalesInvoiceC's Move handler (FrmSalesInvoiceC_Move) runs the same steps, the member that follows its
-		// Shown handler (FrmSalesInvoiceC_Shown) as this one follows .Lookups's ReloadLayout.
+		// A move: the delayed show of the tabs and the maximized flag.
 		private void FrmSalesInvoiceOnly_Move(object sender, System.EventArgs e) { this.FrmSalesInvoiceOnly_SizeChanged(sender, e); }
 		private void TabCtrlWindow_Click(object sender, System.EventArgs e) { this.tabMain_SelectedIndexChanged(sender, e); }
-		// The record box's lookup: a click, or F4/Down, opens the record list (.Lookups's LookupEdit_ButtonClick,
-		// LookupEdit_KeyDown), as FrmPurchaseOrderRG2C's number box (InquiryColumnLoad, OnKeyDown_DepartmentNo).
+		// The record box's lookup: a click, or F4/Down, opens the record list.
 		private void TxtBranch_Click(object sender, System.EventArgs e) { this.LookupEdit_ButtonClick(sender, e); }
 		private void txtBranch_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.LookupEdit_KeyDown(sender, e); }
 		// The record and code boxes' context menu: the last numbers and the missing tax numbers.
@@ -647,22 +609,14 @@ namespace LorveNia
 		private void TxCrTerm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.asSIV_KeyDown(sender, e); }
 		private void ETWarCode_SelectedIndexChanged(object sender, System.EventArgs e) { this.comboBoxPaymentCode_SelectedIndexChanged(sender, e); }
 		private void ControlCon_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.Field_KeyDown(sender, e); }
-		// The customer combo (CbBuyer, on dvBuyer) changed: a change the user started (aqmc) starts
-		// the edit and marks the record changed (.Display's TextEntry, which nothing else calls). TextEntry
-		// is the first half of InvoiceDate_ValueChanged, the change step of ETDtDoc, which shares
-		// CbBuyer's key and mouse handlers (ControlCon_*); and .Display's members TextEntry, ComboEntry,
-		// ComboEntryA, SelectCredit, FormatAmounts stand in the order of FrmSalesInvoiceOnlyC .Currency's
-		// OnAccountChanged, OnCurrencyChanged, ApplyCurrency, OnAccountEnter, FormatAmounts, where
-		// TextEntry's place holds the step on the customer list's current row (aulj, its Buyer view).
+		// The customer combo (CbBuyer, on dvBuyer) changed: a change the user started (aqmc) starts the edit and
+		// marks the record changed.
 		private void CbBuyer_SelectedIndexChanged(object sender, System.EventArgs e) { this.TextEntry(sender, e); }
-		// The button beside the code box: a new number for the record (.Display's AddButtonClick, which nothing
-		// else calls), as FrmSalesInvoiceC's button at the same place beside its box (cmdSelectSO, atb)
-		// runs AddButton_Click, the same steps.
+		// The button beside the code box: a new number for the record.
 		private void Bt_code_Click(object sender, System.EventArgs e) { this.AddButtonClick(sender, e); }
 		// The button beside the number: the last numbers to pick from (.Lookups's LastNumberMenu_Click).
 		private void Bt_last_doc_Click(object sender, System.EventArgs e) { this.LastNumberMenu_Click(sender, e); }
-		// The document date: editing starts and the due date follows the terms (.Lookups's InvoiceDate_ValueChanged),
-		// as FrmPurchaseOrderRG2C's dtpDocDate_ValueChanged (OnValueChanged_Date).
+		// The document date: editing starts and the due date follows the terms.
 		private void ETDtDoc_ValueChanged(object sender, System.EventArgs e) { this.InvoiceDate_ValueChanged(sender, e); }
 		// The button beside the customer combo asks FrmMain for the customer module while the box is enabled.
 		private void BtCancelM_Click(object sender, System.EventArgs e)

@@ -14,19 +14,14 @@ namespace LorveNia
 
 	public partial class FrmSalesInvoiceOnly
 	{
-		// The data sets. The Load fills aqpq.Sales, .Inventory and .LastPrice, and .Records's ShowDetail
-		// loads pySpecial.SalesDetail: the designer's dvSales, dvSalesDetail and dvInventory are views
-		// of dsInventory1's Sales, SalesDetail and Inventory. The Load fills aqpk.Buyer, .Employee and
-		// .TaxTable, the designer's dvBuyer, dvEmployee and dvTaxTable views of dsCommon1; the bank popup
-		// shows aqpk.BankDetail, which .Save and the save steps read as GeneralLedger.BankDetail.
-		// FrmSalesInvoiceOnlyC's Load fills the same tables of its dsInventory and dsSales.
+		// The data sets: dvSales, dvSalesDetail and dvInventory are views of dsInventory1's Sales, SalesDetail and
+		// Inventory; dvBuyer, dvEmployee and dvTaxTable of dsCommon1's Buyer, Employee and TaxTable; the bank popup
+		// shows BankDetail of dsCommon1.
 		private dsInventory aqpq => this.dsInventory1;
 		private dsInventory pySpecial => this.dsInventory1;
 		private dsCommon aqpk => this.dsCommon1;
 		private dsCommon GeneralLedger => this.dsCommon1;
-		// The report data set whose two tables DisplayData clears and the report binds with a data
-		// member: the designer's dsInventoryR1, as FrmSalesInvoiceHis's same step clears its
-		// dsInventoryR (gyk) tables of the same ids.
+		// The report data set whose two tables DisplayData clears and the report binds with a data member.
 		private dsInventoryR aqtd => this.dsInventoryR1;
 
 		// The record list (Sales), to which every header field is bound.
@@ -51,12 +46,8 @@ namespace LorveNia
 		private DataView aqte => this.dvSalesDetailR;
 		private DataView aqre => this.dvSalesR;
 
-		// The tabs: aqoz is the window's tab control whose third page the Load drops without inventory
-		// and which it turns to page 1 and back (FrmSalesInvoiceOnlyC: tabControl1); .Records's tabMain is
-		// the tab control whose page change tabMain_SelectedIndexChanged handles, which the designer's
-		// TabCtrlWindow_Click calls; .Save's tabControl1 is the same control (page 0 for save and report
-		// steps). aqtn is the detail tab control (XtraTabControl, FrmSalesInvoiceOnlyC's
-		// xtraTabControl1); aquq is its second page, whose caption LoadLabel sets after xtraTabPage1's.
+		// The tabs: the window's tab control (TabCtrlWindow), whose third page the Load drops without inventory and
+		// which it turns to page 1 and back; aqtn is the detail tab control, aquq its second page.
 		private TabControl aqoz => this.TabCtrlWindow;
 		// The panel the Load brings to the front after the record is shown.
 		private AccPanel aqpc => this.PnlTop;
@@ -65,11 +56,8 @@ namespace LorveNia
 		private XtraTabControl aqtn => this.TabCtrlDetail;
 		private XtraTabPage aquq => this.xtraTabPage2;
 
-		// The two detail grids and their views: gridDetail shows pTransactionDetail, gridControl3
-		// (.Save) mlinepostCenter, aqto and aqur are refreshed after the lines' totals; gridViewDetail's
-		// column menu is the designer's tbView_PopupMenuShowing. .Records's FormClose keeps the layouts of
-		// the two views and of the record list's popup grid (pFindList), as FrmSalesInvoiceOnlyC's
-		// same step keeps its two grid views' (auoe, auph) and its popup list's.
+		// The two detail grids and their views; the closing keeps the layouts of the two views and of the record
+		// list's popup grid.
 		private GridControl aqto => this.dgSalesDetail;
 		private GridControl gridDetail => this.dgSalesDetail;
 		private GridControl gridControl3 => this.dgSalesDetail;
@@ -128,18 +116,13 @@ namespace LorveNia
 		private ToolStripMenuItem aqwg => this.pasteSpecialDesc;
 		// The number box, which the number button and the number menu fill and focus.
 		private TextBox aqpj => this.ETCode;
-		// The last numbers that .Lookups's ShowLastNumbers lists (aqle, no parameter filled): .Save's SQLSelect,
-		// which the load's set-up (InitialOdbcCommand) gives the text and the one date parameter (a
-		// year before the working date) of FrmSalesInvoiceOnlyC's last-number command (odbcCommand12)
-		// and FrmSalesInvoiceC's (objGetNoSeriesDateCommand): two pszFalse, the same piDatabase == 1
-		// branch; nothing else runs it.
+		// The last numbers that ShowLastNumbers lists: one date parameter, a year before the working date.
 		private System.Data.Odbc.OdbcCommand aqle => this.SQLSelect;
 		// The record's bank lines.
 		private System.Data.Odbc.OdbcCommand aqlf => this.SQLSelect2;
 		// The bank total's box, at which the bank popup opens.
 		private TextBox aqvx => this.TxDocTotAmt;
-		// The exchange rate: made editable with currencies and given the rate (aqms) by FormatAmounts,
-		// FrmSalesInvoiceOnlyC's txtExchangeRate; the designer's ETExcRate (bound to ExcRate).
+		// The exchange rate: made editable with currencies and given the rate (aqms) by FormatAmounts.
 		private TextBox aqri => this.ETExcRate;
 		// The currency combo.
 		private ComboBox aqwn => this.CbCurrency;
@@ -147,15 +130,11 @@ namespace LorveNia
 		// report edit and delete act on comboBox17. The designer's CbPrintForm (Description/No).
 		private ComboBox aqrf => this.CbPrintForm;
 		private ComboBox comboBox17 => this.CbPrintForm;
-		// .Save's report lists, by FrmMain.GetReportType (the list of report types) and
-		// GeneralPurpose.DeleteReport (the chooser's list and its copy), as FrmSalesInvoice passes its
-		// own (beo; bem, ben): the lists that LoadReportList fills (aqnr the types, aqnp the chooser's
-		// list, aqnq its copy).
+		// The report lists: the types (aqnr), the chooser's list (aqnp) and its copy (aqnq).
 		private ArrayList ReportData => this.aqnr;
 		private ArrayList FieldReport => this.aqnp;
 		private ArrayList AddInReport => this.aqnq;
-		// The terms box, which .Records's number format tells apart by its name: the designer's ETTerms
-		// (bound to Terms; TxCrTerm, unbound, is the payment kind's text aqrp, FrmSalesInvoiceOnly.Fields.cs).
+		// The terms box, which the number format tells apart by its name.
 		private TextBox txtTerms => this.ETTerms;
 		// The document date and the due date (the document date plus the record's terms).
 		private DateTimePicker aqrw => this.ETDtDoc;
@@ -175,40 +154,27 @@ namespace LorveNia
 		private Label aqtk => this.LbTotTaxTitle;
 		private Label aqtl => this.LbTotDiscTitle;
 		private Label aqtm => this.LbTotAmtTitle;
-		// The group that the Load colours and LoadLabel names between groupBox2 and groupBox4
-		// (FrmSalesInvoiceOnlyC: groupBox3): the third group of the page that holds those two, the
-		// designer's GrpAddress.
+		// The group the Load colours and LoadLabel names between groupBox2 and groupBox4.
 		private GroupBox aqpt => this.GrpAddress;
 		private Label lblTotal1 => this.LbTotQty;
 		private Label lblTotal2 => this.LbTotAmt;
 		private Label lblTotal3 => this.LbTotDisc;
 		private Label lblTotal4 => this.LbTotTax;
-		// The form's design size: .Records's closing saves the form state with piFormWidth/piFormHeight, the
-		// font-size steps pass aqmh/aqmg (width, height: GeneralPurpose's iFormW, iFormH), as
-		// FrmSalesInvoiceCan passes one pair (mmg, mmf) to SaveFormState and ControlsSizeGet.
+		// The form's design size, which the closing saves with the form state and the font-size steps scale from.
 		private int piFormWidth => this.aqmh;
 		private int piFormHeight => this.aqmg;
-		// The form's own colour, kept at the Load's end (aqll), which .Save's toolbar step gives back
-		// after FrmMain's signal (lightGreen), as FrmSalesDCNote's toolbar step gives back the colour
-		// its Load keeps (zms).
+		// The form's own colour, kept at the Load's end and given back after FrmMain's signal.
 		private System.Drawing.Color lightGreen => this.aqll;
-		// The screen's one GeneralPurpose helper: .Save's DBOperation and .Records's pGeneral do its work
-		// beside aqlp (.Records's closing saves the form state and grid size that the Load restores through
-		// aqlp), as the siblings keep one (FrmSalesInvoiceCan's mlx, FrmSalesInvoiceOnlyC's
-		// formFunctions).
+		// The screen's GeneralPurpose helper.
 		private GeneralPurpose DBOperation => this.aqlp;
 		private GeneralPurpose pGeneral => this.aqlp;
-		// The screen's toolbar state: the Load sets it (DisableAllExceptDeletePrintAttach) and shows it
-		// (aqlk); .Records shows it as the page's normal toolbar and sets it (pToolbarText), as
-		// FrmSalesInvoiceOnlyC keeps one (toolbarState); .Save's restore shows it under the name of the
-		// Load's state (IconExceptDeleteandPrint, which nothing else sets).
+		// The screen's toolbar state, which the Load sets and shows.
 		private RefreshToolbarText pToolbarText { get => this.aqlk; set => this.aqlk = value; }
 		private RefreshToolbarText IconExceptDeleteandPrint => this.aqlk;
 		// Print or preview: .Save's toolbar step sets mPrintMode (true to print, false to preview) and .Print's
 		// PrintInvoice reads aqmf to print or preview.
 		private bool mPrintMode { get => this.aqmf; set => this.aqmf = value; }
-		// The loading flag: .Save's RecordChanged and .Display's DisplayPaymentAmount do nothing while it holds,
-		// the Load clears it at its end (aqlz; FrmSalesInvoiceOnlyC's isLoading).
+		// The loading flag: RecordChanged and DisplayPaymentAmount do nothing while it holds; the Load clears it at its end.
 		private bool mLoading => this.aqlz;
 	}
 }

@@ -48,8 +48,7 @@ namespace LorveNia
 		// The two currency combos the load gives the currency list.
 		private ComboBox repositoryItemLookUpEdit6 => this.comboBox10;
 		private ComboBox repositoryItemLookUpEdit7 => this.comboBox11;
-		// The splash the load refreshes from 30 to 100 and disposes: the constructor's splash (shown
-		// there at 5 and 10), as FrmSalesInvoiceOnly's load refreshes and disposes aqkq in the same places.
+		// The splash the load refreshes from 30 to 100 and disposes (shown by the constructor at 5 and 10).
 		private FrmSplash splashForm => this.splash;
 		private DbCommand cmdSelect = new System.Data.Odbc.OdbcCommand();
 		private ArrayList arlAccTable = new ArrayList();
@@ -65,9 +64,7 @@ namespace LorveNia
 		private DataView dvInvoice => this.dataView2;
 		private RefreshToolbarText toolbarState;
 		private bool isLoaded;
-		// The number the load moves to when there are records (ShowInvoice) is the record lookup's box,
-		// buttonEdit1 (auqv), whose text the lookup (ReceiveData) and ShowDetails read, as
-		// FrmSalesInvoiceOnly's load moves to its lookup box's text (navigateTo(aqwh.Text)).
+		// The record lookup's box, whose text the lookup and ShowDetails read; the load moves to its number.
 		private ButtonEdit txtInvoiceNo => this.buttonEdit1;
 		// The panel the load brings to the front after the record is shown.
 		private AccPanel pnlCover => this.accPanel;
@@ -94,9 +91,7 @@ namespace LorveNia
 		// The activation's pending resize.
 		private bool resizePending { get => this.aurg; set => this.aurg = value; }
 		private ArrayList detailList = new ArrayList();
-		// The rate box the load opens for editing with currencies: aune (textBox19), which .Currency's
-		// ApplyCurrency fills and refreshes as FrmSalesInvoiceOnly's ComboEntryA does ETExcRate (aqri),
-		// the box its load opens in the same place.
+		// The rate box the load opens for editing with currencies.
 		private TextBox txtExchangeRate => this.textBox19;
 		private DataView auli => this.dataView2;
 		private bool auij;

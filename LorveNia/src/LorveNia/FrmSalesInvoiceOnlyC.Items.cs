@@ -209,23 +209,18 @@ namespace LorveNia
 			this.SuspendLayout();
 			this.gridControl1.MainView = this.gridView1;
 			this.gridControl2.MainView = this.gridView2;
-			// The record list (auli) is the table .Lookup's ListBoxLoad clears through it and fills
-			// (dsInventory1.Sales); the lines view (auhu) the one .DetailDisplay's DisplayDetail fills and reads
-			// through it (dsInventory1.SalesDetail), as FrmSalesInvoiceOnly's dvSales, dvSalesDetail.
+			// The record list (auli) over Sales and the lines view (auhu) over SalesDetail.
 			this.dataView2.Table = this.dsInventory1.Sales;
 			this.view.Table = this.dsInventory1.SalesDetail;
-			// The customer list (aulj) is the Buyer table the load fills (GetCustomerTable into dsSales),
-			// the item list (aulh) the Inventory table it fills (GetInventorySI), the tax list (auln, whose
-			// VatClass a customer's line takes) the TaxTable it fills; each is searched by Find, so each
-			// takes the sort key of FrmSalesInvoiceOnly's dvBuyer, dvInventory and dvTaxTable.
+			// The customer list (aulj), the item list (aulh) and the tax list (auln) the load fills; each is searched
+			// by Find, so each takes its sort key.
 			this.dataView3.Table = this.dsCommon1.Buyer;
 			this.dataView3.Sort = "BuyerNo";
 			this.dataView1.Table = this.dsInventory1.Inventory;
 			this.dataView1.Sort = "ItemNo";
 			this.dataView6.Table = this.dsCommon1.TaxTable;
 			this.dataView6.Sort = "No";
-			// The record lookup (popupGrid) lists the records, as FrmSalesInvoiceOnly's aqxo gives its
-			// lookup grid its record list; GridViewOpen finds the picked number in auli.
+			// The record lookup (popupGrid) lists the records; GridViewOpen finds the picked number in auli.
 			this.popupGrid.gridControl1.DataSource = this.dataView2;
 			this.tabControl.TabPages.Add(this.tabPage1);
 			this.tabControl.TabPages.Add(this.tabPage2);
@@ -363,8 +358,7 @@ namespace LorveNia
 		private void Report_DesignerLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { this.XtraReport1_DesignerLoaded(sender, e); }
 		/// <summary>At load, after the reference tables: the record list is read (opening and closing ConnectionDb itself).</summary>
 		private void SetEditable(bool value) { this.ListBoxLoad(value); }
-		/// <summary>At the load with records: moves to the record named number, by the key the record
-		/// lookup uses (GridViewOpen), as FrmSalesInvoiceOnly (navigateTo) and FrmSalesInvoiceC (ard) do there.</summary>
+		/// <summary>At the load with records: moves to the record named number, by the key the record lookup uses.</summary>
 		private void ShowInvoice(string number)
 		{
 			int position = FrmMain.GetRecordPosition(this.auli, FrmMain.strTableNameSales, number);
@@ -376,13 +370,9 @@ namespace LorveNia
 		/// <summary>The shown record's lines and totals are read (.DetailDisplay's DisplayDetail for the number in the
 		/// number box, as its validation handler reads them).</summary>
 		private void ShowDetails() { this.DisplayDetail(this.auqv.Text); }
-		/// <summary>At the load's end the report last used on this form is selected again (FillReportView
-		/// of .DetailDisplay, which nothing else calls), as FrmSalesInvoice (byg) and FrmSalesDCNote (zyh) do at the
-		/// same place.</summary>
+		/// <summary>At the load's end the report last used on this form is selected again.</summary>
 		private void ApplyUserRights() { this.FillReportView(); }
-		/// <summary>At the end of the load the grids' layouts are restored from the registry (false) and at
-		/// closing saved (true): the closing handler's step ApplyFormStates, called at the load's end as
-		/// the sibling screens call theirs (FrmSalesInvoice, FrmSalesInvoicePOS).</summary>
+		/// <summary>At the end of the load the grids' layouts are restored from the registry (false) and at closing saved (true).</summary>
 		private void SetChanged(bool value) { this.ApplyFormStates(value); }
 		/// <summary>On activation the toolbar and status bar follow the page shown.</summary>
 		private void UpdateFormState(object sender, EventArgs e) { this.tabControl1_SelectionChanged(sender, e); }
@@ -396,9 +386,8 @@ namespace LorveNia
 		private void auth() { this.CalcTotalAmount(); }
 		private void auti() { this.CalcTotalAmount1(); }
 		private void autx() { this.ComputeTotals(); }
-		/// <summary>The save's balance step: .Totals's AddMiscellaneous (the period column of the account
-		/// year and the Withholding and Iva of the account's TransBalance row, inside the open
-		/// transaction), the member after ComputeTotals (autx) in .Totals's order.</summary>
+		/// <summary>The save's balance step: the period column of the account year and the Withholding and Iva of the
+		/// account's TransBalance row, inside the open transaction.</summary>
 		private void auty(double amount, string account) { this.AddMiscellaneous(amount, account); }
 		/// <summary>The last record was deleted: the shown record's totals and lines are cleared.</summary>
 		private void aush() { this.ClearDetail(); }
@@ -419,16 +408,11 @@ namespace LorveNia
 		/// (.Toolbar's CheckSaveChanges), as the toolbar's moves and the closing do.</summary>
 		private void aurw() { this.CheckSaveChanges(); }
 
-		// The constructor follows the positions of dataView2, the record list (auli), and dataView3, the
-		// customer list (aulj): a move shows the record's lines (.DetailDisplay's txtSCode_Validated) and the
-		// customer's details (txtCCode_Validated), each while auid allows it, as FrmSalesInvoiceOnly's
-		// RecordPositionChanged and CARecordPositionChanged do on its record and address lists.
+		// The constructor follows the positions of the record list (dataView2) and the customer list (dataView3):
+		// a move shows the record's lines and the customer's details, each while auid allows it.
 		private void DataView2_PositionChanged(object sender, System.EventArgs e) { this.txtSCode_Validated(sender, e); }
 		private void DataView3_PositionChanged(object sender, System.EventArgs e) { this.txtCCode_Validated(sender, e); }
-		/// <summary>The record lookup's keys (the constructor wires them on popupGrid's view): .Lookup's ButtonEdit1_KeyUp
-		/// (Enter and F3 open the record, F4 and F6 close the popup back to the box; the member before the popup's
-		/// click step PopupGridView_Click), as FrmSalesInvoiceC's constructor wires the same work on its lookup's
-		/// view (CustomerPopupGrid_KeyDown, gridView1_KeyDown).</summary>
+		/// <summary>The record lookup's keys: Enter and F3 open the record, F4 and F6 close the popup back to the box.</summary>
 		private void PopupGridView_KeyDown(object sender, KeyEventArgs e) { this.ButtonEdit1_KeyUp(sender, e); }
 		private void PopupGridControl_DoubleClick(object sender, System.EventArgs e) { this.PopupGridView_Click(sender, e); }
 	}

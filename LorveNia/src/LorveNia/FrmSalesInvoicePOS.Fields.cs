@@ -114,9 +114,7 @@ namespace LorveNia
 		private int atsy;
 		private int atsz;
 		private int attb;
-		// The panel shown, on which the delete's routine turns: .Payment's iCurrentPanel, which its return
-		// to the detail panel sets to 0 as FrmSalesInvoice's CloseSerialPanel sets bcy, the panel its
-		// delete turns on.
+		// The panel shown, on which the delete's routine turns (0 the detail panel).
 		private int attc { get { return this.iCurrentPanel; } set { this.iCurrentPanel = value; } }
 		private int attd;
 		private double atte;
@@ -363,8 +361,7 @@ namespace LorveNia
 		private int gvMaster_lsPosition;
 		private int iAddBarcode;
 		private int iCurrentPanel;
-		// The designed size under .Revenue's name (its resize's ControlsSizeGet): atsw, atsv, which the load
-		// passes to ControlsSizeSave, as FrmSalesInvoice's load and resize pass bcq, bcp.
+		// The designed size (atsw, atsv), which the load passes to ControlsSizeSave.
 		private int iFormHeight => this.atsv;
 		private int iFormWidth => this.atsw;
 		private bool isBarcodeAdding;

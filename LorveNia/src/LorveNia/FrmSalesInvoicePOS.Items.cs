@@ -42,11 +42,10 @@ namespace LorveNia
 		private void InitializeComponent()
 		{
 			this.SuspendLayout();
-			// The views of the tables the pieces load: the open invoices (atvq) and the closed ones
-			// (atwp, the list page), the current invoice's lines (atro), the items (atvp, and atzy
-			// for the product popup), the stock layers (atwb) and serials (auat) the stock steps
-			// walk, the zip codes of the popup atru, the tax rates (atvu), the volume discounts
-			// (atzv) and the customers.
+			// The views of the tables loaded: the open invoices (atvq) and the closed ones (atwp, the list page), the
+			// current invoice's lines (atro), the items (atvp, and atzy for the product popup), the stock layers (atwb)
+			// and serials (auat), the zip codes of the popup atru, the tax rates (atvu), the volume discounts (atzv)
+			// and the customers.
 			this.atvq.Table = this.atvt.Sales;
 			this.atwp.Table = this.atvt.Sales1;
 			this.atro.Table = this.atvt.SalesDetail;
@@ -315,9 +314,7 @@ namespace LorveNia
 			this.dtpInvoiceDate.KeyDown += new KeyEventHandler(this.dtpInvoiceDate_KeyDown);
 			this.dtpInvoiceDate.MouseDown += new MouseEventHandler(this.dtpInvoiceDate_MouseDown);
 			this.dtpInvoiceDate.ValueChanged += new EventHandler(this.dtpInvoiceDate_ValueChanged);
-			// A key typed in the date starts editing (dtpInvoiceDate_KeyPress) and opening its calendar marks it touched
-			// (dtpInvoiceDate_DropDown), as FrmSalesInvoiceC's designer wires the same bodies (ari, asu) on the KeyPress
-			// and DropDown of each of its date pickers.
+			// A key typed in the date starts editing and opening its calendar marks it touched.
 			this.dtpInvoiceDate.KeyPress += new KeyPressEventHandler(this.dtpInvoiceDate_KeyPress);
 			this.dtpInvoiceDate.DropDown += new EventHandler(this.dtpInvoiceDate_DropDown);
 			this.comboBox12.SelectedIndexChanged += new EventHandler(this.comboBox12_SelectedIndexChanged);
@@ -372,9 +369,7 @@ namespace LorveNia
 			this.Name = "FrmSalesInvoicePOS";
 			this.Load += new EventHandler(this.FrmSalesInvoicePOS_Load);
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesInvoicePOS_Closing);
-			// Activated runs the main tab's step (tabMain_SelectedIndexChanged, through FrmSalesInvoicePOS.cs's cboCus_Leave,
-			// which holds only that call and which nothing else wires): FrmSalesInvoiceC's Activated
-			// (apv) starts with its tab's step (tabMain_Click), as FrmSalesDemoRT's kfd and FrmCustomer's do.
+			// Activated runs the main tab's step (through cboCus_Leave).
 			this.Activated += new EventHandler(this.cboCus_Leave);
 			this.BackColorChanged += new EventHandler(this.FrmSalesInvoicePOS_BackColorChanged);
 			this.ResumeLayout(false);

@@ -83,10 +83,8 @@ namespace LorveNia
 		private double pdCost { get { return this.attj; } set { this.attj = value; } }
 		private double maTtlAmt => this.atte;
 
-		// The commands the word-named save steps fill under their own names, paired with the
-		// commands .Commands sets up by the number of parameters each is given (28 new line, 1 line
-		// delete, 29 line update, 26 new sales line; 25 receipt header, 9 receipt line, 12 journal
-		// line) and by the order of the steps that use them.
+		// The commands the save steps fill under their own names: 28 new line, 1 line delete, 29 line update,
+		// 26 new sales line; 25 receipt header, 9 receipt line, 12 journal line (the number of parameters each takes).
 		private System.Data.Odbc.OdbcCommand flpNewDetail => this.atpk;
 		private System.Data.Odbc.OdbcCommand flpDelDetail => this.atpl;
 		private System.Data.Odbc.OdbcCommand flpEditDetail => this.atpm;

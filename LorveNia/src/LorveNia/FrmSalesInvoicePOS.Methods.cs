@@ -1,4 +1,4 @@
-// Steps under the names the pieces call them by, forwarded to the form's steps that do the job.
+// Steps under the names the class's other files call them by, forwarded to the form's steps that do the job.
 namespace LorveNia
 {
 	using DevExpress.XtraReports.UI;
