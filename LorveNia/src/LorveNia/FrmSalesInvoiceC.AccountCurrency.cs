@@ -503,7 +503,7 @@ namespace LorveNia
                 // The Activated handler sets it again.
                 aap = false;
                 Cursor.Current = Cursors.WaitCursor;
-                arf();
+                FillCustomerAddress();
                 Cursor.Current = Cursors.WaitCursor;
                 arg(accountId.ToString());
                 Cursor.Current = Cursors.Default;

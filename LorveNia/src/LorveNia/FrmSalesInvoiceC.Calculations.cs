@@ -990,7 +990,7 @@ namespace LorveNia
                 zt[pgm].EndEdit();
                 CalculateTotals();
             }
-            atq();
+            BackToList();
         }
 
         private void Cost_SC_Calculate()

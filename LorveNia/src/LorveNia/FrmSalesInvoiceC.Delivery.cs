@@ -94,7 +94,7 @@ namespace LorveNia
 			zu.EndEdit();
 			aao = true;
 			FrmMain.ConnectionStd.Close();
-			asv();
+			FormatAmountBoxes();
 		}
 		
 		void ReadDeliveryFields (OdbcCommand command, string sql, string sourceKey, string[] targetFields, string[] sourceFields)

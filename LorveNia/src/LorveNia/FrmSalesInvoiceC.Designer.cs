@@ -1094,7 +1094,7 @@ namespace LorveNia
             this.ago.TabIndex = 0;
             this.ago.TabStop = false;
             this.ago.UseVisualStyleBackColor = false;
-            this.ago.Click += new System.EventHandler(this.atz);
+            this.ago.Click += new System.EventHandler(this.EditBuyerButton_Click);
             // 
             // aea
             // 
@@ -2740,14 +2740,14 @@ namespace LorveNia
             this.anc.DisplayMember = "SerialKey";
             this.anc.Name = "SerialSalesLookUp";
             this.anc.NullText = "";
-            // ShowDropDown Never stops the list from opening on a click in the text. atk runs on
+            // ShowDropDown Never stops the list from opening on a click in the text. SerialLookup_Enter runs on
             // Enter, ati on Leave, atj after the popup closes, and avy on every value change.
             this.anc.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
             this.anc.ShowHeader = false;
             this.anc.ValueMember = "SerialKey";
             this.anc.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.atj);
             this.anc.EditValueChanged += new System.EventHandler(this.avy);
-            this.anc.Enter += new System.EventHandler(this.atk);
+            this.anc.Enter += new System.EventHandler(this.SerialLookup_Enter);
             this.anc.Leave += new System.EventHandler(this.ati);
             // 
             // akz
@@ -2863,7 +2863,7 @@ namespace LorveNia
             this.amy.TabStop = false;
             this.amy.Text = "OK";
             this.amy.UseVisualStyleBackColor = false;
-            this.amy.Click += new System.EventHandler(this.atl);
+            this.amy.Click += new System.EventHandler(this.SerialOkButton_Click);
             // 
             // amw
             // 
@@ -3019,7 +3019,7 @@ namespace LorveNia
             this.agv.TabStop = false;
             this.agv.Text = "OK";
             this.agv.UseVisualStyleBackColor = false;
-            this.agv.Click += new System.EventHandler(this.aue);
+            this.agv.Click += new System.EventHandler(this.CompoundOkButton_Click);
             // 
             // adw
             // 

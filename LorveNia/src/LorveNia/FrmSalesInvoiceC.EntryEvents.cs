@@ -159,12 +159,12 @@ namespace LorveNia
             }
             if (docType == bv.axad(18222))
             {
-                this.ath();
+                this.ShowSerialPanel();
                 return;
             }
             if (docType == bv.axad(33090))
             {
-                this.aud();
+                this.ShowCompoundPanel();
                 return;
             }
             if (docType == bv.axad(33088) || docType == bv.axad(33145))
@@ -239,7 +239,7 @@ namespace LorveNia
             // The shared connection is left closed afterwards, even if it was open on entry.
             FrmMain.ConnectionStd.Close();
             this.alr.DataSource = this.amp;
-            this.arc();
+            this.UpdateRecordCount();
         }
 
         private void ExportHistory_Click(object sender, EventArgs e)

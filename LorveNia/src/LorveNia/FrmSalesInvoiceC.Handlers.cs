@@ -105,20 +105,20 @@ namespace LorveNia
 		private void ati(object sender, EventArgs e) { this.ItemEditor_Leave(sender, e); }
 		private void atj(object sender, ClosedEventArgs e) { this.ItemEditor_Closed(sender, e); }
 		// The lookup's Enter (anc) marks the serial typed in as to be looked up when the editor is left or closed.
-		private void atk(object sender, EventArgs e) { this.ItemEditor_EditValueChanged(sender, e); }
+		private void SerialLookup_Enter(object sender, EventArgs e) { this.ItemEditor_EditValueChanged(sender, e); }
 		// The serial panel's OK: the serial count becomes the line's quantity and the list shows again.
-		private void atl(object sender, EventArgs e) { this.RefreshButton_Click(sender, e); }
+		private void SerialOkButton_Click(object sender, EventArgs e) { this.RefreshButton_Click(sender, e); }
 		private void gvSerial_CustomSummaryCalculate(object sender, CustomSummaryEventArgs e) { this.SummaryCustom(sender, e); }
 		private void ato(object sender, EventArgs e) { this.CheckColumn_Click(sender, e); }
 		private void gvSerial_RowCellStyle(object sender, RowCellStyleEventArgs e) { this.SerialView_RowCellStyle(sender, e); }
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void FrmSalesInvoiceC_BackColorChanged(object sender, EventArgs e) { this.ts_Operator_Click(sender, e); }
 		// The header list's position (aek) moved: the invoice now current is loaded.
-		private void arh(object sender, EventArgs e) { this.CustomerCode_Leave(sender, e); }
+		private void InvoiceList_PositionChanged(object sender, EventArgs e) { this.CustomerCode_Leave(sender, e); }
 		// The button beside the name list (ago, "cmdEditBuyer"): switches between the name list (agi) and the
 		// text box over it (agp).
-		private void atz(object sender, EventArgs e) { this.ShowDocTypeList(sender, e); }
+		private void EditBuyerButton_Click(object sender, EventArgs e) { this.ShowDocTypeList(sender, e); }
 		// The compound panel's OK: the lots' quantities become the line's.
-		private void aue(object sender, EventArgs e) { this.StopClearmFormErrors(sender, e); }
+		private void CompoundOkButton_Click(object sender, EventArgs e) { this.StopClearmFormErrors(sender, e); }
 	}
 }

@@ -51,7 +51,7 @@ namespace LorveNia
                             aqs(LorveNiaEnum.RefreshToolbarText.DisableAll);
                         }
 
-                        asv();
+                        FormatAmountBoxes();
                     }
                     break;
                 case 2:
@@ -330,7 +330,7 @@ namespace LorveNia
                     zt.Sort = bv.axad(36886);
 
                     atr(valueMember);
-                    auc(valueMember);
+                    LoadCompoundRows(valueMember);
                 }
                 else
                 {
@@ -341,7 +341,7 @@ namespace LorveNia
                     this.BindingContext[zt].AddNew();
                 }
 
-                asv();
+                FormatAmountBoxes();
 
                 gcSalesDetail.DataSource = zt;
             }
@@ -494,7 +494,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        asr(strCurrency);
+                        ApplyCurrencyRate(strCurrency);
                     }
 
                     // When no aep row matches, the 17250 column and abs keep their previous
@@ -882,7 +882,7 @@ namespace LorveNia
                 }
                 else if (e.KeyCode == Keys.F5 & agl.Visible == true)
                 {
-                    atc();
+                    NewDocument();
                 }
             }
         }

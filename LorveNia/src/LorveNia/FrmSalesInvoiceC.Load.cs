@@ -246,8 +246,8 @@ namespace LorveNia
             this.aks.DataSource = this.adr;
             this.aku.DataSource = this.ads;
             this.akw.DataSource = this.acx;
-            this.apw();
-            this.apx();
+            this.PrepareCommands();
+            this.PrepareAdapterCommands();
             LorveNia.FrmSplash.piProgress = 40;
             this.wx.Refresh();
             LorveNia.FrmSplash.piProgress = 60;
@@ -406,10 +406,10 @@ namespace LorveNia
             this.wx.Refresh();
             // When aek has rows, the form shows the record named by aoj. Otherwise are() runs and
             // the date pickers, including afu, are reset to the working date.
-            this.avu(false);
+            this.EnableDetailGrid(false);
             if ((this.aek.Count > 0))
             {
-                this.avu(true);
+                this.EnableDetailGrid(true);
                 this.ard(this.aoj.Text);
             }
             else
@@ -457,7 +457,7 @@ namespace LorveNia
             LorveNia.FrmSplash.piProgress = 99;
             this.wx.Refresh();
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-            this.aqv(false);
+            this.SaveOrRestoreLayouts(false);
             // A form that is already maximized raises no SizeChanged for that size, so FrmSalesInvoiceC_SizeChanged is
             // called directly.
             if (LorveNia.FrmMain.pbIsMaximized)
@@ -521,7 +521,7 @@ namespace LorveNia
             LorveNia.FrmSplash.piProgress = 100;
             this.wx.Refresh();
             this.wx.Dispose();
-            this.asv();
+            this.FormatAmountBoxes();
             // Cleared only after all loading and layout are done.
             this.aaj = false;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;

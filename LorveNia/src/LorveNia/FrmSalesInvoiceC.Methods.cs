@@ -13,11 +13,11 @@ namespace LorveNia
 		private void WriteErrLog(string msg) { this.LogError(msg); }
 		private void aua(string msg) { this.LogError(msg); }
 		private void ard(string code) { this.PopulateInvoiceHeader(code); }
-		private void asr(string currency) { this.SetCurrencyRate(currency); }
+		private void ApplyCurrencyRate(string currency) { this.SetCurrencyRate(currency); }
 		/// <summary>Before the record lookup shows or moves: pending changes saved or dropped.</summary>
 		private void aqr() { this.ConfirmPendingChanges(); }
-		private void arc() { this.DisplayRecordCount(); }
-		private void atq() { this.ReturnToList(); }
+		private void UpdateRecordCount() { this.DisplayRecordCount(); }
+		private void BackToList() { this.ReturnToList(); }
 		/// <summary>A change while neither adding nor editing begins the edit of the current invoice: sets the edit flag
 		/// aae and leaves save and restore on the toolbar.</summary>
 		private void apz() { this.RecordEdited(); }
@@ -32,8 +32,8 @@ namespace LorveNia
 		private void PrintReport() { this.PrintWithLayout(); }
 
 		/// <summary>Entry on (a new record) or off (no record left): the detail grid enabled or disabled.</summary>
-		private void EnableEntry(bool state) { this.avu(state); }
-		private void SetControlsEnabled(bool state) { this.avu(state); }
+		private void EnableEntry(bool state) { this.EnableDetailGrid(state); }
+		private void SetControlsEnabled(bool state) { this.EnableDetailGrid(state); }
 		/// <summary>Before the toolbar moves or adds: pending changes of a new or edited invoice with
 		/// lines are saved or, if the user says No, dropped.</summary>
 		private void NavigateRecords() { this.ConfirmPendingChanges(); }
@@ -177,46 +177,42 @@ namespace LorveNia
 		// Steps of the loading and the header.
 		/// <summary>At the load, after the lookups are bound: the commands get their connection, text and
 		/// parameters (it must run once).</summary>
-		private void apw() { this.ConfigureOleDb(); }
+		private void PrepareCommands() { this.ConfigureOleDb(); }
 		/// <summary>Then the detail and serial commands are set up.</summary>
-		private void apx() { this.InitializeAdapter(); }
+		private void PrepareAdapterCommands() { this.InitializeAdapter(); }
 		/// <summary>After the header's save met a record changed by another user (rolled back): the record is restored.</summary>
-		private void aqm() { this.ShowOriginalData(); }
+		private void RestoreRecord() { this.ShowOriginalData(); }
 		/// <summary>The grids' layouts: saved (true) or, at the end of the load, restored from the registry (false).</summary>
-		private void aqv(bool state) { this.SaveOrRestoreGridLayouts(state); }
+		private void SaveOrRestoreLayouts(bool state) { this.SaveOrRestoreGridLayouts(state); }
 		private void are() { this.ClearSalesAmount(); }
-		private void arf() { this.PopulateCustomerAddress(); }
+		private void FillCustomerAddress() { this.PopulateCustomerAddress(); }
 		/// <summary>After an account is chosen (after its address): the lines are filled from the account's jobs.</summary>
 		private void arg(string account) { this.PopulateJobs(account); }
 		/// <summary>The print data of layouts 5/3 (false) and 11 (true): .AccountCurrency's SaveExtraInformation
-		/// (its first member, after .ReportRows's FillReportRows) fills agz's header and line tables for the current
+		/// fills agz's header and line tables for the current
 		/// invoice.</summary>
 		private void asm(bool state) { this.SaveExtraInformation(state); }
 		/// <summary>After the load, an invoice's or the delivery fields' fill and on the second tab: the
-		/// amount boxes are formatted again (.AccountCurrency's FormatAmountTextBoxes). asv is one of .AccountCurrency's members
-		/// (asn..asz: SetCurrencyRate is asr, its handlers cmbCustomer_EditValueChanged, cmbCustomer_Closed, ass..asu, asz), and of them only
-		/// FormatAmountTextBoxes and LoadItemUnitList take no argument and return nothing;
-		/// LoadItemUnitList needs a current line, which the end of the load may not have. The record
-		/// count is .InputEvents's arc (DisplayRecordCount), which tab 1 shows besides.</summary>
-		private void asv() { this.FormatAmountTextBoxes(); }
+		/// amount boxes are formatted again.</summary>
+		private void FormatAmountBoxes() { this.FormatAmountTextBoxes(); }
 		/// <summary>The delivery source combo (agg): the header's delivery fields are filled again from the chosen source.</summary>
 		private void ata() { this.FillDeliveryFromSource(); }
 		/// <summary>F5 on the header, when the number button (agl) shows: a new number (.Delivery's
 		/// AddNewDocument, which that button's Click runs).</summary>
-		private void atc() { this.AddNewDocument(); }
+		private void NewDocument() { this.AddNewDocument(); }
 		/// <summary>The document button on a serial line: the serial panel for the line's item.</summary>
-		private void ath() { this.ListToDetail(); }
+		private void ShowSerialPanel() { this.ListToDetail(); }
 		/// <summary>On a compound line: the compound panel.</summary>
-		private void aud() { this.Cost_SC_Calculate(); }
+		private void ShowCompoundPanel() { this.Cost_SC_Calculate(); }
 		/// <summary>At an invoice's load: its serial rows and its compound rows.</summary>
 		private void atr(string code) { this.SearchSerialByDocKey(code); }
-		private void auc(string code) { this.LoadInventoryCS(code); }
+		private void LoadCompoundRows(string code) { this.LoadInventoryCS(code); }
 		/// <summary>After the report designer saved a layout under a new name, and at the load of form 1: the layout
 		/// list is read again and the new name selected in the layout combo, on the first page only.</summary>
 		private void avd(string name) { this.SelectFilterItem(name); }
 		private void ave(bool state) { this.FillFilterList(state); }
 		/// <summary>The detail grid takes input only when the list has a record (the load turns it off, then on when
 		/// records exist).</summary>
-		private void avu(bool state) { this.SetDetailGridEnabled(state); }
+		private void EnableDetailGrid(bool state) { this.SetDetailGridEnabled(state); }
 	}
 }

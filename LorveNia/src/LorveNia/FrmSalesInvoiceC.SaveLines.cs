@@ -147,7 +147,7 @@ namespace LorveNia
 				FrmMain.pTransaction.Rollback();
 				}
 				catch{}
-				aqm();
+				RestoreRecord();
 				return;
 			}
 			else{

@@ -149,7 +149,7 @@ namespace LorveNia
 			string selectedText = this.ahe.Text;
 			this.ReloadInventory();
 			this.ahe.SelectedIndex = this.ahe.FindStringExact(selectedText);
-			this.arc();
+			this.UpdateRecordCount();
 		}
 		
 		/// <summary>

@@ -600,9 +600,9 @@ namespace LorveNia
 			// adt uses this file for F1 help on the controls that carry help settings on it.
 			this.adt.HelpNamespace = FrmMain.pszHelpFile;
 			// The indexer returns this form's CurrencyManager for aek and creates it on first use.
-			// arh fires only when the current row moves through this manager. A control bound to
+			// InvoiceList_PositionChanged fires only when the current row moves through this manager. A control bound to
 			// aek through a different BindingContext will not raise it.
-			this.BindingContext[this.aek].PositionChanged += new System.EventHandler(this.arh);
+			this.BindingContext[this.aek].PositionChanged += new System.EventHandler(this.InvoiceList_PositionChanged);
 			// Each Popup wraps one picker grid: zx holds the unit-of-measure grid zw, and aab
 			// holds the order grid aaa. zz, created further down, holds the deposit grid zy. Only
 			// aab and zz are made resizable; zx keeps whatever Popup uses by default.
