@@ -11,7 +11,7 @@ namespace LorveNia
     {
         private void FillDescriptionRows()
         {
-            this.auti();
+            this.CalculateHomeTotals();
             FrmMain.SetReportLines(this.augy);
             int num13 = 0;
             int num = this.auhu.Count;
@@ -322,7 +322,7 @@ namespace LorveNia
 
         private void FillDescriptionFooter()
         {
-            this.auti();
+            this.CalculateHomeTotals();
             string word = FrmMain.GetWord("Quantity");
             string word2 = FrmMain.GetWord("Total");
             double num = 0.0;

@@ -514,7 +514,7 @@ namespace LorveNia
 
             if (e.KeyCode == Keys.F5 && aunj.Visible)
             {
-                autw();
+                StartNewInvoice();
             }
         }
 
@@ -941,13 +941,13 @@ namespace LorveNia
             // use the invoice table in auns; every other layout uses auna.
             if (augy.Tag.ToString() == "Detail" || augy.Tag.ToString() == "Tax")
             {
-                autm();
+                FillDescriptionTotals();
                 augy.DataSource = auns;
                 augy.DataMember = "InvoiceTable";
             }
             else
             {
-                autl();
+                FillDescriptions();
                 augy.DataSource = auna;
             }
 

@@ -377,36 +377,36 @@ namespace LorveNia
 		/// <summary>On activation the toolbar and status bar follow the page shown.</summary>
 		private void UpdateFormState(object sender, EventArgs e) { this.tabControl1_SelectionChanged(sender, e); }
 		// The report steps of .DetailDisplay to .Totals: the layouts' list (SetReportLayout), print or preview (autk),
-		// and the report rows of the two kinds of layout (autl, autm).
+		// and the report rows of the two kinds of layout (FillDescriptions, FillDescriptionTotals).
 		private void SetReportLayout(bool value) { this.FillComboBoxReports(value); }
 		private void autk() { this.cmbReportView_SelectedIndexChanged(); }
 		// Steps forwarded: the report designer, the totals and their home-currency amounts, the ledger posting,
 		// a change marking the record edited.
 		private void auum() { this.PreviewReport(); }
-		private void auth() { this.CalcTotalAmount(); }
-		private void auti() { this.CalcTotalAmount1(); }
+		private void RecalculateTotals() { this.CalcTotalAmount(); }
+		private void CalculateHomeTotals() { this.CalcTotalAmount1(); }
 		private void autx() { this.ComputeTotals(); }
 		/// <summary>The save's balance step: the period column of the account year and the Withholding and Iva of the
 		/// account's TransBalance row, inside the open transaction.</summary>
 		private void auty(double amount, string account) { this.AddMiscellaneous(amount, account); }
 		/// <summary>The last record was deleted: the shown record's totals and lines are cleared.</summary>
-		private void aush() { this.ClearDetail(); }
+		private void ClearShownRecord() { this.ClearDetail(); }
 		/// <summary>The lines and totals of the record named text are read (.DetailDisplay's DisplayDetail).</summary>
-		private void ausg(string text) { this.DisplayDetail(text); }
+		private void ShowRecordLines(string text) { this.DisplayDetail(text); }
 		/// <summary>After a save, a restore and on the list page: the amount boxes shown again in their
 		/// number form (.Currency's FormatAmounts).</summary>
-		private void autt() { this.FormatAmounts(); }
+		private void FormatAmountBoxes() { this.FormatAmounts(); }
 		private void auro() { this.DataChanged(); }
 		/// <summary>F5 in the remark box while aunj (button1) shows: a new number (.Currency's NewInvoice).</summary>
-		private void autw() { this.NewInvoice(); }
-		private void autm() { this.FillDescriptionFooter(); }
-		private void autl() { this.FillDescriptionRows(); }
+		private void StartNewInvoice() { this.NewInvoice(); }
+		private void FillDescriptionTotals() { this.FillDescriptionFooter(); }
+		private void FillDescriptions() { this.FillDescriptionRows(); }
 		/// <summary>The option box (auqi, value) picks which of the two commands reads the record list
-		/// (.Lookup's ListBoxLoad); the option handler then reads the shown record's lines (ausg).</summary>
-		private void auus(bool value) { this.ListBoxLoad(value); }
+		/// (.Lookup's ListBoxLoad); the option handler then reads the shown record's lines (ShowRecordLines).</summary>
+		private void LoadRecordList(bool value) { this.ListBoxLoad(value); }
 		/// <summary>Before the record lookup shows: a changed record is saved or restored after asking
 		/// (.Toolbar's CheckSaveChanges), as the toolbar's moves and the closing do.</summary>
-		private void aurw() { this.CheckSaveChanges(); }
+		private void ConfirmSaveChanges() { this.CheckSaveChanges(); }
 
 		// The constructor follows the positions of the record list (dataView2) and the customer list (dataView3):
 		// a move shows the record's lines and the customer's details, each while auid allows it.

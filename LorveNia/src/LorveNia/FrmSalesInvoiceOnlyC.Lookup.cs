@@ -70,7 +70,7 @@ namespace LorveNia
             // The text is saved before it is overwritten so the popup gets the value the user
             // typed.
             string CompareText = auqv.Text;
-            auqv.Text = auiw; aurw(); auhw.ek.Text = "";
+            auqv.Text = auiw; ConfirmSaveChanges(); auhw.ek.Text = "";
             FrmMain.PopupDataGridShow(auhw.eg, auhx, auqv, CompareText, FrmMain.strTableNameSales, FrmMain.strTableCodeSales);
         }
 

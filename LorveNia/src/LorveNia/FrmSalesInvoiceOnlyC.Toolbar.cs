@@ -149,7 +149,7 @@ namespace LorveNia
 			auhz = true;
 			// Remembers the edited position so it can be restored later.
 			auin = BindingContext[auli].Position;
-			auth();
+			RecalculateTotals();
 
 			if (aukw.SelectedIndex == 0)
 				Refresh22(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeletePrint);
@@ -260,7 +260,7 @@ namespace LorveNia
 			// is reattached on every exit path below.
 			auod.DataSource = null;
 			
-			auth();
+			RecalculateTotals();
 
 			auli[currentIndex]["TtlSales"] = auiq;
 			auli[currentIndex]["TotalTax"] = auio;
@@ -286,7 +286,7 @@ namespace LorveNia
 
 			aujj = aulf.Text;
 			auip = auio;
-			auti();
+			CalculateHomeTotals();
 			
 			// A total of zero or less saves nothing: no transaction is opened and the row is left
 			// edited but unsaved.
@@ -381,11 +381,11 @@ namespace LorveNia
 				catch
 				{
 				}
-				aush(); 
+				ClearShownRecord(); 
 			} 
 			else 
 			{
-				ausg(auqv.Text);
+				ShowRecordLines(auqv.Text);
 			}
 							
 			auhz = false;
@@ -398,7 +398,7 @@ namespace LorveNia
 			System.Windows.Forms.SendKeys.Flush();
 
 			auqv.Select();
-			autt();
+			FormatAmountBoxes();
 
 			Refresh22(auhr);
 		}
@@ -635,11 +635,11 @@ namespace LorveNia
 				catch
 				{
 				}
-				aush(); 
+				ClearShownRecord(); 
 			} 
 			else 
 			{
-				ausg(auqv.Text);
+				ShowRecordLines(auqv.Text);
 			}
 			
 			auod.DataSource = auhu;
@@ -651,7 +651,7 @@ namespace LorveNia
 			auih = false;
 			auii = false;
 
-			autt();
+			FormatAmountBoxes();
 
 			Refresh22(auhr);
 		}
@@ -672,7 +672,7 @@ namespace LorveNia
 				DataChanged();
 				auif = true;
 				auib = true;
-				auth();
+				RecalculateTotals();
 
 				if (this.BindingContext[auhu].Count > 0) 
 				{
@@ -817,7 +817,7 @@ namespace LorveNia
 					if (auhz)
 					{
 						Refresh22(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeletePrint);
-						auth();
+						RecalculateTotals();
 					}
 					else
 					{
@@ -830,7 +830,7 @@ namespace LorveNia
 						Refresh22(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
 					else
 						Refresh22(LorveNiaEnum.RefreshToolbarText.DisableAll);
-					autt();
+					FormatAmountBoxes();
 					break;
 
 				case 2:

@@ -812,7 +812,7 @@ namespace LorveNia
         private void OptionCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             bool imLoaded = auii;
-            // Ignores changes fired before auii is set. The flags are cleared while auus runs so
+            // Ignores changes fired before auii is set. The flags are cleared while LoadRecordList runs so
             // that nested handlers do nothing.
             if (!imLoaded)
             {
@@ -821,9 +821,9 @@ namespace LorveNia
             auid = false;
             auii = false;
             auig = false;
-            auus(auqi.Checked);
+            LoadRecordList(auqi.Checked);
             auid = true;
-            ausg(auqv.Text);
+            ShowRecordLines(auqv.Text);
         }
     }
 }
