@@ -311,7 +311,7 @@ namespace LorveNia
                 {
                     try
                     {
-                        this.aufv();
+                        this.LoadOnlineInventory();
                     }
                     catch
                     {
@@ -500,7 +500,7 @@ namespace LorveNia
             }
             if (flag)
             {
-                this.aufv();
+                this.LoadOnlineInventory();
             }
             // Set after the lookup so the following Leave reads the grid's editing value instead
             // of closing the editor.

@@ -424,13 +424,13 @@ namespace LorveNia
 					atro.Sort = bv.axad(36886);
 					auek();
 				}
-				// atsu skips auew for one load only and is cleared afterwards.
+				// atsu skips ClearPaymentFields for one load only and is cleared afterwards.
 				if (!atsu)
 				{
-					auew();
+					ClearPaymentFields();
 				}
-				aueb(pszInvID);
-				aufc(pszInvID);
+				FillSerialsFromDetail(pszInvID);
+				LoadCompoundLines(pszInvID);
 				atsu = false;
 			}
 			Cursor.Current = Cursors.Default;

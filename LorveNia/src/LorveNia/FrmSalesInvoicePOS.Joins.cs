@@ -9,39 +9,39 @@ namespace LorveNia
 
 	public partial class FrmSalesInvoicePOS
 	{
-		private void aubi() { this.saveSalesDetail(); }
-		private void aubj() { this.updateQuotation(); }
-		private void aubk(string sCurrCode, string sLocation, string sSalesType) { this.saveMemo(sCurrCode, sLocation, sSalesType); }
-		private void aubl(string sSalesType) { this.saveNewSalesDetail(sSalesType); }
-		private void aubm() { this.updateStockQty(); }
+		private void SaveDetailLines() { this.saveSalesDetail(); }
+		private void UpdateQuotationLines() { this.updateQuotation(); }
+		private void SaveMemoLines(string sCurrCode, string sLocation, string sSalesType) { this.saveMemo(sCurrCode, sLocation, sSalesType); }
+		private void SaveNewDetailLines(string sSalesType) { this.saveNewSalesDetail(sSalesType); }
+		private void UpdateStockQuantities() { this.updateStockQty(); }
 		private void aubn() { this.cancelEdit(); }
-		private void aubo() { this.deleteRecord(); }
-		private void aubp() { this.deleteItemRow(); }
-		private void aubq() { this.deletePayTypeRow(); }
+		private void DeleteInvoice() { this.deleteRecord(); }
+		private void DeleteItemLine() { this.deleteItemRow(); }
+		private void DeletePaymentLine() { this.deletePayTypeRow(); }
 		private void aucz(string sItemId) { this.fnSetItemDetail(sItemId); }
-		private void auda() { this.fnSetLastReport(); }
-		private void audb() { this.fnSaveAndPreview(); }
-		private void audi() { this.FillInvoiceReportWithDetails(); }
-		private void audj() { this.FillInvoiceReport(); }
-		private void audk() { this.FillReceiptReport(); }
-		private void audo() { this.SaveReceipt(); }
-		private void audp() { this.PostGeneralLedger(); }
-		private void audq(double amt, string busDocNo) { this.UpdateLedgerStockAmount(amt, busDocNo); }
-		private bool audu() { return this.ValidateSetItems(); }
-		private void aueb(string itemno) { this.PutInvDetailToCs(itemno); }
+		private void SelectLastReport() { this.fnSetLastReport(); }
+		private void SaveAndPreview() { this.fnSaveAndPreview(); }
+		private void FillDetailedInvoiceReport() { this.FillInvoiceReportWithDetails(); }
+		private void FillInvoiceReportRows() { this.FillInvoiceReport(); }
+		private void FillReceiptReportRows() { this.FillReceiptReport(); }
+		private void SaveReceiptRecord() { this.SaveReceipt(); }
+		private void PostLedger() { this.PostGeneralLedger(); }
+		private void UpdateLedgerStock(double amt, string busDocNo) { this.UpdateLedgerStockAmount(amt, busDocNo); }
+		private bool ValidateSetItemLines() { return this.ValidateSetItems(); }
+		private void FillSerialsFromDetail(string itemno) { this.PutInvDetailToCs(itemno); }
 		private void auek() { this.gridCS(); }
-		private bool aueq() { return this.CheckDetailItems(); }
-		private bool aues() { return this.CheckPaymentTotal(); }
-		private void auew() { this.ClearPayment(); }
+		private bool CheckItemLines() { return this.CheckDetailItems(); }
+		private bool CheckPaymentSplit() { return this.CheckPaymentTotal(); }
+		private void ClearPaymentFields() { this.ClearPayment(); }
 		private void auex(string message) { this.RollbackAndShow(message); }
-		private void aufc(string tranNo) { this.LoadInventoryCS(tranNo); }
-		private bool aufg() { return this.IsRevenueTotalEquatoStkCodeQty(); }
-		private void aufh() { this.UpdateRevenue(); }
-		private void aufi() { this.UpdateSales(); }
+		private void LoadCompoundLines(string tranNo) { this.LoadInventoryCS(tranNo); }
+		private bool RevenueMatchesStock() { return this.IsRevenueTotalEquatoStkCodeQty(); }
+		private void UpdateRevenueRows() { this.UpdateRevenue(); }
+		private void UpdateSalesRows() { this.UpdateSales(); }
 		private void FrmSalesInvoicePOS_SizeChanged(object sender, EventArgs e) { this.FrmSalesInvoicePOS_Resize(sender, e); }
-		private void aufl() { this.RefreshOutstandingSales(); }
+		private void RefreshOutstanding() { this.RefreshOutstandingSales(); }
 		private double aufs(string pstkcode, string pFittingFor, double pOrderQty) { return this.CompileDiscount(pstkcode, pFittingFor, pOrderQty); }
-		private void aufv() { this.OnclickedForeignInv(); }
+		private void LoadOnlineInventory() { this.OnclickedForeignInv(); }
 		private void augf(bool enabled) { this.SetInputEnabled(enabled); }
 
 		// The form's own fields and controls under the names the save and record steps use.

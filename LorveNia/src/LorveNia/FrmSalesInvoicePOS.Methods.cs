@@ -128,7 +128,7 @@ namespace LorveNia
 			if (atvx.SelectedIndex == -1) return;
 			atpi = new XtraReport();
 			atrx.CreateReport(atpi, int.Parse(atvx.SelectedValue.ToString()));
-			audk();
+			FillReceiptReportRows();
 			atpi.DataSource = atyu;
 			atpi.DataMember = bv.axad(64432);
 			atpi.PrintingSystem.ShowMarginsWarning = false;

@@ -286,13 +286,13 @@ namespace LorveNia
             // are bound to atvw.
             if (atpi.Tag.ToString() == bv.axad(64398))
             {
-                audk();
+                FillReceiptReportRows();
                 atpi.DataSource = atyu;
                 atpi.DataMember = bv.axad(64432);
             }
             else
             {
-                audi();
+                FillDetailedInvoiceReport();
                 atpi.DataSource = atvw;
             }
             ReportPrintTool printTool = new ReportPrintTool(atpi);
@@ -326,13 +326,13 @@ namespace LorveNia
             atrx.CreateReport(atpi, int.Parse(atvx.SelectedValue.ToString()));
             if (atpi.Tag.ToString() == bv.axad(64398))
             {
-                audk();
+                FillReceiptReportRows();
                 atpi.DataSource = atyu;
                 atpi.DataMember = bv.axad(64432);
             }
             else
             {
-                audi();
+                FillDetailedInvoiceReport();
                 atpi.DataSource = atvw;
             }
             ReportPrintTool printTool = new ReportPrintTool(atpi);
@@ -363,13 +363,13 @@ namespace LorveNia
             atrx.CreateReport(atpi, int.Parse(atvx.SelectedValue.ToString()));
             if (atpi.Tag.ToString() == bv.axad(64398))
             {
-                audk();
+                FillReceiptReportRows();
                 atpi.DataSource = atyu;
                 atpi.DataMember = bv.axad(64432);
             }
             else
             {
-                audj();
+                FillInvoiceReportRows();
                 atpi.DataSource = atvw;
             }
             Cursor.Current = Cursors.Default;
@@ -422,13 +422,13 @@ namespace LorveNia
                 MessageBox.Show(sMessage, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 return false;
             }
-            if (!aueq())
+            if (!CheckItemLines())
             {
                 return false;
             }
-            // The non-short-circuit | means aues() is always called, even when the total is not
+            // The non-short-circuit | means CheckPaymentSplit() is always called, even when the total is not
             // positive.
-            if (atte <= 0d | !aues())
+            if (atte <= 0d | !CheckPaymentSplit())
             {
                 sMessage = FrmMain.GetWord(bv.axad(63593));
                 atpg.SetError(atwu, sMessage);
@@ -543,16 +543,16 @@ namespace LorveNia
             }
             if (atsj)
             {
-                aubj();
+                UpdateQuotationLines();
             }
             if (atsj)
             {
-                aufh();
+                UpdateRevenueRows();
             }
             if (atsj)
             {
-                aubi();
-                // The document number is read only after aubi, which runs before it.
+                SaveDetailLines();
+                // The document number is read only after SaveDetailLines, which runs before it.
                 sDocNo = atvq[iPos][bv.axad(4345)].ToString().Trim();
                 atuf = FrmMain.pszLocation + bv.axad(63511) + sDocNo;
                 // The reference is cut to 15 characters. For example, a 4-character location, a
@@ -562,28 +562,28 @@ namespace LorveNia
                 {
                     atuf = atuf.Substring(0, 15);
                 }
-                aubm();
-                aubl(sDocNo);
+                UpdateStockQuantities();
+                SaveNewDetailLines(sDocNo);
                 atqw.Transaction = FrmMain.pTransaction;
-                aubk(sDocNo, atvq[iPos][bv.axad(18157)].ToString(), sDocNo);
+                SaveMemoLines(sDocNo, atvq[iPos][bv.axad(18157)].ToString(), sDocNo);
                 if (atsj)
                 {
-                    aufi();
+                    UpdateSalesRows();
                 }
                 atqk.Transaction = FrmMain.pTransaction;
                 if (atsj)
                 {
-                    audo();
+                    SaveReceiptRecord();
                 }
                 // Account postings are made only when the global update-account setting is on.
                 if (atsj && FrmMain.pbIsUpdateAC)
                 {
-                    audp();
+                    PostLedger();
                 }
                 // This posting runs only when atvl has text.
                 if (!string.IsNullOrEmpty(atvl.Text) && atsj)
                 {
-                    audq(atte, atvq[iPos][bv.axad(18157)].ToString());
+                    UpdateLedgerStock(atte, atvq[iPos][bv.axad(18157)].ToString());
                 }
             }
             if (atsj)

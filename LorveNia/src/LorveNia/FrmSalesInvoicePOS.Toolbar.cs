@@ -174,7 +174,7 @@ namespace LorveNia
                             {
                                 case (int)VoucherSource.Unknown:
                                     {
-                                        aubo();
+                                        DeleteInvoice();
                                         break;
                                     }
 
@@ -187,12 +187,12 @@ namespace LorveNia
 
                                 case (int)VoucherSource.Transaction:
                                     {
-                                        aubp();
+                                        DeleteItemLine();
                                         break;
                                     }
                                 case (int)VoucherSource.OneWayTransaction:
                                     {
-                                        aubq();
+                                        DeletePaymentLine();
                                         break;
                                     }
                             }
@@ -200,18 +200,18 @@ namespace LorveNia
                         }
                     case TableMovementText.Print:
                         {
-                            // atst tells audb whether to print (true) or preview (false). It must
+                            // atst tells SaveAndPreview whether to print (true) or preview (false). It must
                             // be set before the call.
                             this.atst = true;
-                            // With the second option selected, aufl handles output, even when the
+                            // With the second option selected, RefreshOutstanding handles output, even when the
                             // list is empty.
                             if (tabMain.SelectedIndex == 1)
                             {
-                                aufl();
+                                RefreshOutstanding();
                                 return;
                             }
                             if (this.atvq.Count <= 0) return;
-                            audb();
+                            SaveAndPreview();
                             break;
                         }
                     case TableMovementText.Preview:
@@ -219,11 +219,11 @@ namespace LorveNia
                             this.atst = false;
                             if (tabMain.SelectedIndex == 1)
                             {
-                                aufl();
+                                RefreshOutstanding();
                                 return;
                             }
                             if (this.atvq.Count <= 0) return;
-                            audb();
+                            SaveAndPreview();
                             break;
                         }
                     case TableMovementText.RecordEdit:
@@ -355,11 +355,11 @@ namespace LorveNia
                 MessageBox.Show(msg, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 return;
             }
-            if (!aueq()) return;
-            if (!audu()) return;
-            if (!aufg()) return;
-            // The single | evaluates aues() even when atte is already 0 or below.
-            if (this.atte <= 0 | !aues())
+            if (!CheckItemLines()) return;
+            if (!ValidateSetItemLines()) return;
+            if (!RevenueMatchesStock()) return;
+            // The single | evaluates CheckPaymentSplit() even when atte is already 0 or below.
+            if (this.atte <= 0 | !CheckPaymentSplit())
             {
                 msg = FrmMain.GetWord(bv.axad(63593));
                 atpg.SetError(this.atzz, msg);
@@ -467,11 +467,11 @@ namespace LorveNia
             }
             //add header end;
 
-            if (this.atsj) aubj();
-            if (this.atsj) aufh();
+            if (this.atsj) UpdateQuotationLines();
+            if (this.atsj) UpdateRevenueRows();
             if (this.atsj)
             {
-                aubi();
+                SaveDetailLines();
                 if (this.atwg.Checked)
                 {
                     // Posting runs only for closed invoices, keyed by the account book id from the
@@ -481,17 +481,17 @@ namespace LorveNia
                     // The key is cut to 15 characters to fit the NVarChar(15) parameters. For
                     // example, an 18-character location+separator+id keeps its first 15.
                     if (atuf.Length > 15) this.atuf = this.atuf.Substring(0, 15);
-                    aubm();
-                    aubl(account_book_id);
+                    UpdateStockQuantities();
+                    SaveNewDetailLines(account_book_id);
                     this.atqw.Transaction = FrmMain.pTransaction;
-                    aubk(account_book_id, this.atvq[i_row][bv.axad(18157)].ToString(), account_book_id);
-                    if (this.atsj) aufi();
+                    SaveMemoLines(account_book_id, this.atvq[i_row][bv.axad(18157)].ToString(), account_book_id);
+                    if (this.atsj) UpdateSalesRows();
                     this.atqk.Transaction = FrmMain.pTransaction;
-                    if (this.atsj) audo();
-                    if (this.atsj && FrmMain.pbIsUpdateAC) audp();
+                    if (this.atsj) SaveReceiptRecord();
+                    if (this.atsj && FrmMain.pbIsUpdateAC) PostLedger();
                     if (!string.IsNullOrEmpty(atvl.Text) && this.atsj)
                     {
-                        audq(this.atte, this.atvq[i_row][bv.axad(18157)].ToString());
+                        UpdateLedgerStock(this.atte, this.atvq[i_row][bv.axad(18157)].ToString());
                     }
                 }
             }

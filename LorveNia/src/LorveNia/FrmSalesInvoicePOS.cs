@@ -302,7 +302,7 @@ namespace LorveNia
             attk = (double)atvu[0][bv.axad(17250)];
             atvu.RowFilter = "";
 
-            auda();
+            SelectLastReport();
 
             FrmSplash.piProgress = 100;
             atph.Refresh();
