@@ -611,10 +611,10 @@ namespace LorveNia
                         {
                             bbg[id].Row["totalPrice"] = Convert.ToDouble(Math.Round(Convert.ToDecimal(qty * price), FrmMain.piDecimal, FrmMain.pMRound));
                             // Under set pricing the line's discount is replaced by the set amount
-                            // from ccc, and the percent is cleared so only the amount applies.
+                            // from GetPromotion, and the percent is cleared so only the amount applies.
                             if (bea == bec)
                             {
-                                setAmount = ccc(bbg[id].Row["itemId"].ToString(), bgr[BindingContext[bgr].Position]["setItem"].ToString(), qty);
+                                setAmount = GetPromotion(bbg[id].Row["itemId"].ToString(), bgr[BindingContext[bgr].Position]["setItem"].ToString(), qty);
 
                                 bbg[id].Row["discPercent"] = 0;
                                 bbg[id].Row["disAmt"] = setAmount;

@@ -1198,7 +1198,7 @@ namespace LorveNia
 
         /// <summary>
         /// Both commands share ConnectionStd and one ReadCommitted transaction with the bound
-        /// command ayl. bca is set before bvq and bvr run, and each later statement and the commit
+        /// command ayl. bca is set before WriteHeaderUpdate and bvr run, and each later statement and the commit
         /// run only while it is still true. A failed statement is reported through cau and does not
         /// stop the next one.
         /// </summary>
@@ -1276,7 +1276,7 @@ namespace LorveNia
 
 
 
-            bvq();
+            WriteHeaderUpdate();
 
             bvr();
 

@@ -402,7 +402,7 @@ namespace LorveNia
                 // they do not count as user edits.
                 bbg.Table.AcceptChanges();
                 bgr.Table.AcceptChanges();
-                cad(VKey);
+                LoadSerials(VKey);
                 cej(VKey);
                 caw(VKey);
             }

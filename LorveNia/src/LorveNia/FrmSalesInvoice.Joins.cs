@@ -6,30 +6,30 @@ namespace LorveNia
 
 	public partial class FrmSalesInvoice
 	{
-		private void bvj() { this.PrepareCommands(); }
-		private void bvp() { this.InsertInvoiceHeader(); }
-		private void bvq() { this.UpdateInvoiceHeader(); }
+		private void SetUpCommands() { this.PrepareCommands(); }
+		private void WriteNewHeader() { this.InsertInvoiceHeader(); }
+		private void WriteHeaderUpdate() { this.UpdateInvoiceHeader(); }
 		private void bvr() { this.SaveInvoiceLines(); }
-		private void bvs() { this.SaveInvoiceDetails(); }
-		private void bvt() { this.SaveBackOrderDetails(); }
-		private void bvu(string tranType, string paidTo, string number, int row) { this.SaveCustomerTransaction(tranType, paidTo, number, row); }
-		private void bvx(string mcCode) { this.SaveSalesDetails(mcCode); }
+		private void WriteInvoiceDetails() { this.SaveInvoiceDetails(); }
+		private void WriteBackOrderDetails() { this.SaveBackOrderDetails(); }
+		private void WriteCustomerTransaction(string tranType, string paidTo, string number, int row) { this.SaveCustomerTransaction(tranType, paidTo, number, row); }
+		private void WriteSalesDetails(string mcCode) { this.SaveSalesDetails(mcCode); }
 		private void bvy() { this.pCreateTickSalesTable(); }
-		private void bvz() { this.pUpdateInventSerial(); }
+		private void UpdateInventorySerials() { this.pUpdateInventSerial(); }
 		private void bwa() { this.pUpdateStock(); }
-		private void bwb(string documentNo, string accountId, DateTime documentDate, string remarks) { this.pSaveStockLines(documentNo, accountId, documentDate, remarks); }
-		private void bwc() { this.pCreateBankDetailData(); }
+		private void WriteStockLines(string documentNo, string accountId, DateTime documentDate, string remarks) { this.pSaveStockLines(documentNo, accountId, documentDate, remarks); }
+		private void WriteBankDetails() { this.pCreateBankDetailData(); }
 		private void bwd() { this.Clean_bnClean(); }
 		private void bwe() { this.daClean(); }
-		private void bwf() { this.Delete_bnDelete(); }
-		private void bwg() { this.pRemoveSalesLine(); }
-		private void bwh() { this.pRemoveStockLine(); }
-		private void bwi() { this.pRemoveExtraLine(); }
+		private void DeleteCurrentRecord() { this.Delete_bnDelete(); }
+		private void RemoveSalesLine() { this.pRemoveSalesLine(); }
+		private void RemoveStockLine() { this.pRemoveStockLine(); }
+		private void RemoveExtraLine() { this.pRemoveExtraLine(); }
 		private string bya(string TheCode) { return this.GetLineAccNo(TheCode); }
 		private void byb(string pszItemNo) { this.ProductBundle(pszItemNo); }
 		private void bye() { this.CalculateAmount(); }
 		private void byf() { this.ReCalculateAmount(); }
-		private void byg() { this.SelectLastReport(); }
+		private void ReselectLastReport() { this.SelectLastReport(); }
 		private void byh() { this.LoadReport(); }
 		private void byi(bool e) { this.CreateReportLines(e); }
 		private void byk(bool lbDetailPic, bool lbHeaderPic) { this.Generate(lbDetailPic, lbHeaderPic); }
@@ -37,18 +37,18 @@ namespace LorveNia
 		private void bym() { this.GetComp(); }
 		private void byq(string currencyCode) { this.applySellingRate(currencyCode); }
 		private void byu() { this.computeFigure(); }
-		private bool byv() { return this.checkItemNoEmpty(); }
-		private bool byx() { return this.validatePaymentType(); }
-		private bool byy() { return this.validatePaymentTypeTotal(); }
-		private bool byz() { return this.checkExceedCredit(); }
-		private void bzf(string invoiceNo) { this.reloadSalesDetail(invoiceNo); }
+		private bool CheckItemNumbers() { return this.checkItemNoEmpty(); }
+		private bool CheckPaymentType() { return this.validatePaymentType(); }
+		private bool CheckPaymentTypeTotal() { return this.validatePaymentTypeTotal(); }
+		private bool CheckCreditLimit() { return this.checkExceedCredit(); }
+		private void ReloadSalesLines(string invoiceNo) { this.reloadSalesDetail(invoiceNo); }
 		private void bzl() { this.SetPaymentTypeControls(); }
 		private void bzo() { this._New(); }
 		private bool bzp() { return this._CanUse(); }
-		private void bzt() { this.ShowSerialPanel(); }
-		private void cac() { this.CloseSerialPanel(); }
-		private void cad(string itemCode) { this.LoadInventorySerial(itemCode); }
-		private void caf() { this.FillMissingOrderQuantity(); }
+		private void OpenSerialPanel() { this.ShowSerialPanel(); }
+		private void HideSerialPanel() { this.CloseSerialPanel(); }
+		private void LoadSerials(string itemCode) { this.LoadInventorySerial(itemCode); }
+		private void FillOrderQuantities() { this.FillMissingOrderQuantity(); }
 		private void cal() { this.ExecuteTransaction(); }
 		private void cas() { this.TotalPrice(); }
 		private void cat() { this.ClearTotalPrice(); }
@@ -56,19 +56,19 @@ namespace LorveNia
 		private void caw(string pCondition) { this.Search_Proc(pCondition); }
 		private void cax() { this.StartState(); }
 		private bool cba() { return this.IfMasterOk(); }
-		private void cbb() { this.DeleteSO(); }
+		private void SaveAllocationRows() { this.DeleteSO(); }
 		private void cbc() { this.UpdateSOInventoryBuf(); }
 		private bool cbd() { return this.IfRefNoOk(); }
 		private bool cbe() { return this.IfRefQtyOk(); }
 		private void FrmSalesInvoice_SizeChanged(object sender, System.EventArgs e) { this.AdjustLayout(sender, e); }
 		private bool cbs() { return this.IsTaxTotalUnchanged(); }
-		private void cbw() { this.SaveRecurring(); }
-		private void cbx() { this.LoadRecurring(); }
+		private void SaveRecurringEntry() { this.SaveRecurring(); }
+		private void LoadRecurringEntry() { this.LoadRecurring(); }
 		private void cbz() { this.LoadInventoryReference(); }
-		private void ccb() { this.SelectLotNumber(); }
-		private double ccc(string promoCode, string productCode, double quantity) { return this.CalculatePromotion(promoCode, productCode, quantity); }
-		private void ccd() { this.DesignReport(); }
-		private void ccf(bool skipReset) { this.LoadReportTypes(skipReset); }
+		private void PickLotNumber() { this.SelectLotNumber(); }
+		private double GetPromotion(string promoCode, string productCode, double quantity) { return this.CalculatePromotion(promoCode, productCode, quantity); }
+		private void OpenReportDesigner() { this.DesignReport(); }
+		private void LoadReportTypeList(bool skipReset) { this.LoadReportTypes(skipReset); }
 		private void ReportDesigner_DesignerLoaded(object sender, DesignerLoadedEventArgs e) { this.OnDesignerLoaded(sender, e); }
 		private void cci() { this.LoadBuyers(); }
 		private void ccr() { this.SelectPopupValue(); }

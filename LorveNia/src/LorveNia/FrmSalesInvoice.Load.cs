@@ -244,7 +244,7 @@ namespace LorveNia
 				bgj.Text=FrmMain.GetWord("21");
 
 				bga.SetHelpKeyword(this,"Sales");
-				ccf(true);
+				LoadReportTypeList(true);
 			}
 			else if(bcw==3) //quotation
 			{
@@ -438,7 +438,7 @@ namespace LorveNia
             #endregion
 
             #region initialize inventory
-            bvj();
+            SetUpCommands();
 
 			SetCommandText();
 
@@ -592,7 +592,7 @@ namespace LorveNia
             bge.BringToFront();
 
             bcb=true;
-			byg();
+			ReselectLastReport();
 
 			#region set colors
 			bbe=BackColor;

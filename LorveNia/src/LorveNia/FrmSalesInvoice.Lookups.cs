@@ -334,7 +334,7 @@ namespace LorveNia
         else
         {
             FillCustomerAddress();
-            bzf(reference);
+            ReloadSalesLines(reference);
             bye();
         }
         FrmMain.ConnectionDb.Close();

@@ -950,7 +950,7 @@ namespace LorveNia
 
             if ((Math.Round(Convert.ToDecimal(ldCash + ldCheck + ldVisaMaster + ldAmex + ldDiscover), FrmMain.piDecimal, FrmMain.pMRound) == Math.Round(Convert.ToDecimal(ldTotalReceivedAmount), FrmMain.piDecimal, FrmMain.pMRound)) || (ldCash + ldCheck + ldVisaMaster + ldAmex + ldDiscover == 0))
             {
-                cac();
+                HideSerialPanel();
             }
             else
             {

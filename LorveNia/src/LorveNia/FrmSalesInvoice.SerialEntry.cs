@@ -104,7 +104,7 @@ namespace LorveNia
             }
             if (transType == bv.axad(18222))
             {
-                bzt();
+                OpenSerialPanel();
                 return;
             }
             if (transType == bv.axad(33090))
@@ -114,7 +114,7 @@ namespace LorveNia
             }
             if (transType == bv.axad(33088) || transType == bv.axad(33145))
             {
-                ccb();
+                PickLotNumber();
                 return;
             }
             if (transType == bv.axad(84258))
@@ -485,7 +485,7 @@ namespace LorveNia
                 bbg[position].EndEdit();
                 bye();
             }
-            cac();
+            HideSerialPanel();
         }
 
         /// <summary>

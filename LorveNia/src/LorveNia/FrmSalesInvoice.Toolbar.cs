@@ -58,7 +58,7 @@ namespace LorveNia
         /// <summary>
         /// Handles the main toolbar action given in FrmMain.pToolBar for this form.
         /// </summary>
-        private void FrmSalesInvoice_BackColorChanged(object SaveRecord, EventArgs bvp)
+        private void FrmSalesInvoice_BackColorChanged(object SaveRecord, EventArgs WriteNewHeader)
         {
             this.bcb = true;
             // The body runs only on every second call. When bbv is false the call just sets it and
@@ -174,19 +174,19 @@ namespace LorveNia
                         switch (this.bcy)
                         {
                             case 0:
-                                this.bwf();
+                                this.DeleteCurrentRecord();
                                 break;
 
                             case 2:
-                                this.bwg();
+                                this.RemoveSalesLine();
                                 break;
 
                             case 3:
-                                this.bwi();
+                                this.RemoveExtraLine();
                                 break;
 
                             case 4:
-                                this.bwh();
+                                this.RemoveStockLine();
                                 break;
                         }
                         return;
@@ -199,7 +199,7 @@ namespace LorveNia
                     {
                         return;
                     }
-                    this.cbw();
+                    this.SaveRecurringEntry();
                     return;
 
                 case LorveNiaEnum.TableMovementText.RecurringUse:
@@ -208,7 +208,7 @@ namespace LorveNia
                     {
                         return;
                     }
-                    this.cbx();
+                    this.LoadRecurringEntry();
                     return;
 
                 case LorveNiaEnum.TableMovementText.Print:
@@ -253,7 +253,7 @@ namespace LorveNia
                     {
                         this.bej = FrmMain.GetReportType(this.beo, this.bin, "Invoice");
                     }
-                    this.ccd();
+                    this.OpenReportDesigner();
                     return;
 
                 case LorveNiaEnum.TableMovementText.ReportDelete:
@@ -619,11 +619,11 @@ namespace LorveNia
                         return;
                     }
                 }
-                if (!this.byx())
+                if (!this.CheckPaymentType())
                 {
                     return;
                 }
-                if (!this.byv())
+                if (!this.CheckItemNumbers())
                 {
                     return;
                 }
@@ -651,20 +651,20 @@ namespace LorveNia
                         return;
                     }
                 }
-                // A failed byz check stops the save only for a posted record and only when
+                // A failed CheckCreditLimit check stops the save only for a posted record and only when
                 // over-credit is not allowed.
-                if ((!this.byz() && this.bja.Checked) && !FrmMain.pbIsOverCredit)
+                if ((!this.CheckCreditLimit() && this.bja.Checked) && !FrmMain.pbIsOverCredit)
                 {
                     return;
                 }
                 this.BindingContext[this.bgr].EndCurrentEdit();
                 // The grid is detached from the detail view while rows are written, and reattached
-                // after the save or when byy fails.
+                // after the save or when CheckPaymentTypeTotal fails.
                 this.bmf.DataSource = null;
                 this.BindingContext[this.bbg].EndCurrentEdit();
                 if (this.bja.Checked)
                 {
-                    this.caf();
+                    this.FillOrderQuantities();
                 }
                 // homeCurrencyAmount is the sum of the two parts, e.g. bdg 100 plus bdh 7 gives
                 // 107.
@@ -686,7 +686,7 @@ namespace LorveNia
                 {
                     this.byf();
                 }
-                if (!this.byy())
+                if (!this.CheckPaymentTypeTotal())
                 {
                     this.bmf.DataSource = this.bbg;
                     text3 = FrmMain.GetWord(0xf825);
@@ -724,33 +724,33 @@ namespace LorveNia
                 // Transaction property set to it, as ODBC requires, which is why each command is
                 // enlisted just before it is used.
                 FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
-                // A new row is inserted through bvp and an existing one updated through bvq, each
+                // A new row is inserted through WriteNewHeader and an existing one updated through WriteHeaderUpdate, each
                 // with its commands enlisted first.
                 if (this.bbu)
                 {
                     this.ayk.Transaction = FrmMain.pTransaction;
                     this.azg.Transaction = FrmMain.pTransaction;
-                    this.bvp();
+                    this.WriteNewHeader();
                 }
                 else
                 {
                     this.ayl.Transaction = FrmMain.pTransaction;
-                    this.bvq();
+                    this.WriteHeaderUpdate();
                 }
                 // bca is the success flag for the whole save. Each posting step runs only while it
                 // is still true, so the first step that clears it skips every later one and leads
                 // to no commit.
                 if (this.bca)
                 {
-                    this.bvz();
+                    this.UpdateInventorySerials();
                 }
                 if (this.bca)
                 {
-                    this.bwb(text2, this.brm.Text, this.bik.Value.Date, "sales");
+                    this.WriteStockLines(text2, this.brm.Text, this.bik.Value.Date, "sales");
                 }
                 if (this.bca)
                 {
-                    this.cbb();
+                    this.SaveAllocationRows();
                 }
                 // Each document type runs its own postings. bcw 4 and any other value run none
                 // here.
@@ -787,16 +787,16 @@ namespace LorveNia
                                 }
                                 if (this.bca)
                                 {
-                                    this.bvt();
+                                    this.WriteBackOrderDetails();
                                 }
                                 if (this.bca)
                                 {
-                                    this.bvx(text2);
+                                    this.WriteSalesDetails(text2);
                                 }
                                 if (this.bca)
                                 {
                                     this.azi.Transaction = FrmMain.pTransaction;
-                                    this.bvu(text2, this.bdr, this.bgr[num1]["Sales_Id"].ToString(), num1);
+                                    this.WriteCustomerTransaction(text2, this.bdr, this.bgr[num1]["Sales_Id"].ToString(), num1);
                                 }
                                 this.ayw.Transaction = FrmMain.pTransaction;
                                 if ((this.comboBox12.SelectedIndex > 0) && this.bca)
@@ -811,10 +811,10 @@ namespace LorveNia
                                 {
                                     this.can(this.bcz, this.bdr);
                                 }
-                                // bwc runs only when bda is above zero.
+                                // WriteBankDetails runs only when bda is above zero.
                                 if ((this.bda > 0.0) && this.bca)
                                 {
-                                    this.bwc();
+                                    this.WriteBankDetails();
                                 }
                                 if (this.bca)
                                 {
@@ -827,7 +827,7 @@ namespace LorveNia
                             }
                             else if (this.bbu == false)
                             {
-                                this.bvs();
+                                this.WriteInvoiceDetails();
                             }
                             // cfz runs only when bsz has rows.
                             if (this.bca && (this.bsz.Count > 0))
@@ -847,11 +847,11 @@ namespace LorveNia
                             }
                             if (this.bca)
                             {
-                                this.bvt();
+                                this.WriteBackOrderDetails();
                             }
                             if (this.bca)
                             {
-                                this.bvx(text2);
+                                this.WriteSalesDetails(text2);
                             }
                             if (this.bca)
                             {
@@ -860,7 +860,7 @@ namespace LorveNia
                         }
                         else
                         {
-                            this.bvs();
+                            this.WriteInvoiceDetails();
                         }
                         break;
 
@@ -892,16 +892,16 @@ namespace LorveNia
                                 }
                                 if (this.bca)
                                 {
-                                    this.bvt();
+                                    this.WriteBackOrderDetails();
                                 }
                                 if (this.bca)
                                 {
-                                    this.bvx(text2);
+                                    this.WriteSalesDetails(text2);
                                 }
                                 if (this.bca)
                                 {
                                     this.azi.Transaction = FrmMain.pTransaction;
-                                    this.bvu(text2, this.bdr, this.bgr[num1]["Sales_Id"].ToString(), num1);
+                                    this.WriteCustomerTransaction(text2, this.bdr, this.bgr[num1]["Sales_Id"].ToString(), num1);
                                 }
                                 this.ayw.Transaction = FrmMain.pTransaction;
                                 if (this.bca && FrmMain.pbIsUpdateAC)
