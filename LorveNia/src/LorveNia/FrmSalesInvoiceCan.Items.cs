@@ -241,7 +241,7 @@ namespace LorveNia
 
 		/// <summary>Asks FrmMain to set its toolbar to the given state.</summary>
 		private void RefreshToolbars(RefreshToolbarText value) { this.funUpdateRefreshToolbarText(value); }
-		private void mvw(RefreshToolbarText value) { this.RefreshToolbars(value); }
+		private void UpdateToolbars(RefreshToolbarText value) { this.RefreshToolbars(value); }
 
 		/// <summary>The form's colours, as the other screens take them from FrmMain.</summary>
 		private void FormStyle()
@@ -540,14 +540,14 @@ namespace LorveNia
 			}
 		}
 		// The save's steps over the document lines, held by .Stock under word names: the documents' rows
-		// (mwz), or for a delivery the quantities spread over the sales lines and their stock (mxa, mxb),
-		// the lines stamped (mxh), the stock taken (mxj) or, for a return, put back (mxi).
+		// (mwz), or for a delivery the quantities spread over the sales lines and their stock (CopyDeliveryQuantities, UpdateLineQuantities),
+		// the lines stamped (StampStockLines), the stock taken (TakeStockOut) or, for a return, put back (PutStockBack).
 		private void mwz() { this.UpdateInventoryDocs(); }
-		private void mxa() { this.ApplyDeliveryQtyToSalesDetail(); }
-		private void mxb() { this.UpdateSalesDetailQty(); }
-		private void mxh() { this.StampInventoryDetails(); }
-		private void mxi() { this.RestoreStock(); }
-		private void mxj() { this.DeductStock(); }
+		private void CopyDeliveryQuantities() { this.ApplyDeliveryQtyToSalesDetail(); }
+		private void UpdateLineQuantities() { this.UpdateSalesDetailQty(); }
+		private void StampStockLines() { this.StampInventoryDetails(); }
+		private void PutStockBack() { this.RestoreStock(); }
+		private void TakeStockOut() { this.DeductStock(); }
 		/// <summary>At a document's load, after its serial and stock lines: the document's ledger rows are loaded into
 		/// mre's GLTran with mle, for the number, the document's day (mrk) and the next day. The connection is the
 		/// caller's, as for LoadSerialLines.</summary>
@@ -573,12 +573,12 @@ namespace LorveNia
 			this.mre.GLTran.AcceptChanges();
 		}
 		/// <summary>At an invoice's load, after its serial lines: its stock lines (InventoryCS).</summary>
-		private void mxr(string salesNo) { this.LoadInventoryCS(salesNo); }
+		private void LoadStockLines(string salesNo) { this.LoadInventoryCS(salesNo); }
 		/// <summary>A found document with lines is put in the confirm state.</summary>
-		private void mvl() { this.SetChangedState(); }
+		private void ConfirmDocument() { this.SetChangedState(); }
 		// An invoice whose number is found but has no lines to cancel: the form is cleared (flag, grid, number
 		// box, texts, lines, totals, toolbar).
-		private void mvu() { this.ResetForm(); }
+		private void ClearDocument() { this.ResetForm(); }
 
 		// The Refresh buttons of the stock, serial and serial-detail pages load their grid's lines of the shown
 		// document again.

@@ -203,7 +203,7 @@ namespace LorveNia
                             this.moo.BankDetail.Clear();
                         }
                         this.LoadSerialLines(salesNo);
-                        this.mxr(salesNo);
+                        this.LoadStockLines(salesNo);
                         this.mxe(salesNo);
                     }
                 }
@@ -617,7 +617,7 @@ namespace LorveNia
 
         private void mwj()
         {
-            this.mvw(LorveNiaEnum.RefreshToolbarText.DisableAll);
+            this.UpdateToolbars(LorveNiaEnum.RefreshToolbarText.DisableAll);
             this.mqw.BringToFront();
         }
 
@@ -636,11 +636,11 @@ namespace LorveNia
             this.moi.BringToFront();
             if (this.mlz | this.mly)
             {
-                this.mvw(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                this.UpdateToolbars(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
             else
             {
-                this.mvw(this.mls);
+                this.UpdateToolbars(this.mls);
             }
         }
 

@@ -205,7 +205,7 @@ namespace LorveNia
         private void bInvoice_Click(object sender, System.EventArgs e)
         {
             // Mode 3 looks the number up as a delivery; otherwise it must match an invoice or tax
-            // reference, and mvu is used when no delivery lines come with it.
+            // reference, and ClearDocument is used when no delivery lines come with it.
             if (mmh == 3)
             {
                 LoadInvoiceByIndex(mon.Text);
@@ -215,7 +215,7 @@ namespace LorveNia
                     return;
                 }
 
-                mvl();
+                ConfirmDocument();
             }
             else
             {
@@ -228,11 +228,11 @@ namespace LorveNia
 
                 if (mlu.Count != 0)
                 {
-                    mvl();
+                    ConfirmDocument();
                 }
                 else
                 {
-                    mvu();
+                    ClearDocument();
                 }
             }
         }
@@ -261,7 +261,7 @@ namespace LorveNia
         {
             mmj = 3;
 
-            mvw(LorveNiaEnum.RefreshToolbarText.DisableAll);
+            UpdateToolbars(LorveNiaEnum.RefreshToolbarText.DisableAll);
             mrq.BringToFront();
         }
 
@@ -610,7 +610,7 @@ namespace LorveNia
             {
                 return;
             }
-            mvl();
+            ConfirmDocument();
         }
 
         private void LoadInventorySerial(string e)
@@ -630,7 +630,7 @@ namespace LorveNia
 
         private void ShowSalesOrderPanel()
         {
-            mvw(LorveNiaEnum.RefreshToolbarText.DisableAll);
+            UpdateToolbars(LorveNiaEnum.RefreshToolbarText.DisableAll);
             mut.BringToFront();
         }
 

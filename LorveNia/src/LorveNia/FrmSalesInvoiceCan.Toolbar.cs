@@ -253,7 +253,7 @@ namespace LorveNia
             {
             // The header parameters run first, before the type-specific steps in the switch below.
             SalesMasterAddParaSetting();
-            mxh();
+            StampStockLines();
             // mmh selects the document kind and is the same value that picks the menu refresh on
             // close. Case 1 runs the full chain, case 2 the return chain, and case 3 a reduced
             // chain without account updates.
@@ -270,7 +270,7 @@ namespace LorveNia
                     }
                     if (mmb)
                     {
-                        mxj();
+                        TakeStockOut();
                     }
                     if (mmb)
                     {
@@ -305,8 +305,8 @@ namespace LorveNia
                         // sets lead to the same mlj call.
                         if (moy[0][bv.axad(53559)].ToString() == bv.axad(35129))
                         {
-                            mxa();
-                            mxb();
+                            CopyDeliveryQuantities();
+                            UpdateLineQuantities();
                         }
                         else
                         {
@@ -340,7 +340,7 @@ namespace LorveNia
                     }
                     if (mmb)
                     {
-                        mxi();
+                        PutStockBack();
                     }
                     if (mmb & FrmMain.pbIsUpdateAC)
                     {
@@ -370,7 +370,7 @@ namespace LorveNia
                     }
                     if (mmb)
                     {
-                        mxj();
+                        TakeStockOut();
                     }
                     if (mmb)
                     {
@@ -385,8 +385,8 @@ namespace LorveNia
                         mlj.Transaction = FrmMain.pTransaction;
                         if (moy[0][bv.axad(53559)].ToString() == bv.axad(35129))
                         {
-                            mxa();
-                            mxb();
+                            CopyDeliveryQuantities();
+                            UpdateLineQuantities();
                         }
                         else
                         {
