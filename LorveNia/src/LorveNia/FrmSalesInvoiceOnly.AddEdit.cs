@@ -13,7 +13,7 @@ namespace LorveNia
         /// <summary>
         /// Writes the invoice header and then one detail line, both on the shared open transaction,
         /// with the header filled according to the kind chosen in comboBox12. The ExecuteNonQuery
-        /// calls run only when aqlx is set. A failed write is passed to arac and does not stop the
+        /// calls run only when aqlx is set. A failed write is passed to ShowErrorMessage and does not stop the
         /// next step, so a detail line can still be written after its header failed.
         /// </summary>
         private void AddEditInvoice()
@@ -143,7 +143,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    this.arac(exception.Message);
+                    this.ShowErrorMessage(exception.Message);
                 }
             }
             else if (selectedIndex == 6)
@@ -257,7 +257,7 @@ namespace LorveNia
                 }
                 catch (Exception exception2)
                 {
-                    this.arac(exception2.Message);
+                    this.ShowErrorMessage(exception2.Message);
                 }
             }
 
@@ -287,7 +287,7 @@ namespace LorveNia
             }
             catch (Exception exception3)
             {
-                this.arac(exception3.Message);
+                this.ShowErrorMessage(exception3.Message);
             }
         }
     }

@@ -13,7 +13,7 @@ namespace LorveNia
         /// </summary>
         private void DisplayData(bool bWithPicture)
         {
-            aqzb();
+            CalculateReportTotals();
 
             string pszWordA = FrmMain.GetWord(bv.axad(47438));
 

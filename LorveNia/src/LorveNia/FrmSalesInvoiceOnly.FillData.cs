@@ -15,7 +15,7 @@ namespace LorveNia
         /// </summary>
         private void FillData2(bool PicOn)
         {
-            aqzb();
+            CalculateReportTotals();
             XtraReport report = aqkr;
             FrmMain.SetReportLines(report);
             FrmMain.GetWord(bv.axad(47438));
@@ -535,7 +535,7 @@ namespace LorveNia
         /// </summary>
         private void FillData3()
         {
-            aqzb();
+            CalculateReportTotals();
             XtraReport report = aqkr;
             FrmMain.SetReportLines(report);
 

@@ -84,7 +84,7 @@ namespace LorveNia
 		/// <summary>A failed save step: the save is marked failed (every later step is skipped) and
 		/// its message shown.</summary>
 		private void SaveError(string message) { this.mUpdateComplete = false; this.ShowError(message); }
-		private void arac(string message) { this.ShowError(message); }
+		private void ShowErrorMessage(string message) { this.ShowError(message); }
 
 		/// <summary>The reference number of the posted record: the next number of the screen's own
 		/// series (the code that AddButtonClickA numbers under), per department when numbering
@@ -509,12 +509,12 @@ namespace LorveNia
 		private void FillDetail1(bool value) { this.FillData2(value); }
 		private void FillDetail2() { this.FillData3(); }
 		/// <summary>Before a report is built: the totals in the home currency (scaled by the rate, nothing written back).</summary>
-		private void aqzb() { this.TotalAmount(); }
+		private void CalculateReportTotals() { this.TotalAmount(); }
 		/// <summary>The record is being edited.</summary>
 		private void aqxf() { this.RecordChanged(); }
 		/// <summary>After the lines' filter or the bank amount changed: the totals taken again from the lines in view and
 		/// written to the record and the labels.</summary>
-		private void aqza() { this.CalculateAmount(); }
+		private void RecalculateTotals() { this.CalculateAmount(); }
 		/// <summary>The record lookup lists the records.</summary>
 		private void aqxo() { this.aqls.gridControl1.DataSource = this.aqpm; }
 		/// <summary>At load: the save's commands get their connection, statements and parameters.</summary>

@@ -50,7 +50,7 @@ namespace LorveNia
             {
             }
 
-            aqza();
+            RecalculateTotals();
         }
 
         private void InvoiceDate_ValueChanged(object sender, EventArgs e)
@@ -499,7 +499,7 @@ namespace LorveNia
                 aqmb = true;
             }
 
-            aqza();
+            RecalculateTotals();
         }
 
         /// <summary>
