@@ -693,12 +693,12 @@ namespace LorveNia
         private void AccountLookup_EditValueChanged(object sender, EventArgs e)
         {
             // Only changes made while the lookup has focus act here, so changes made in code do
-            // not reselect the account. apz is also skipped while aaf or aae is set.
+            // not reselect the account. StartEdit is also skipped while aaf or aae is set.
             if (cmbCustomer.EditorContainsFocus)
             {
                 if (!aaf && !aae)
                 {
-                    apz();
+                    StartEdit();
                 }
             }
             if (cmbCustomer.EditorContainsFocus)
@@ -715,7 +715,7 @@ namespace LorveNia
 
         private void CurrencyComboA_SelectedValueChanged(object sender, EventArgs e)
         {
-            // aao is false during the rate update and set to true before apz runs.
+            // aao is false during the rate update and set to true before StartEdit runs.
             aao = false;
             // The rate is reset only on a user pick while the combo has focus, and only once aaq
             // is set.
@@ -728,7 +728,7 @@ namespace LorveNia
                 aao = true;
                 if (!aaf && !aae)
                 {
-                    apz();
+                    StartEdit();
                 }
             }
         }
@@ -745,7 +745,7 @@ namespace LorveNia
                 aao = true;
                 if (!aaf && !aae)
                 {
-                    apz();
+                    StartEdit();
                 }
             }
         }

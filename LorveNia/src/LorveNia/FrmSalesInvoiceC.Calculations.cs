@@ -881,7 +881,7 @@ namespace LorveNia
             bool bNew = !aaf && !aae;
             if (bNew && aap)
             {
-                apz();
+                StartEdit();
                 aao = true;
             }
             if (aaf || aae)
@@ -997,7 +997,7 @@ namespace LorveNia
         {
             abd = 3;
             agu.BringToFront();
-            aqs(RefreshToolbarText.InventoryCS);
+            SetToolbar(RefreshToolbarText.InventoryCS);
             abw = zt[this.BindingContext[zt].Position][bv.axad(4542)].ToString().Trim();
             // These defaults make any row added to agw carry the current zt row's key values and
             // aoj.Text.

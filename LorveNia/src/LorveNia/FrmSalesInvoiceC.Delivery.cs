@@ -31,7 +31,7 @@ namespace LorveNia
 			
 			if (! aaf & ! aae)
 			{
-				apz();
+				StartEdit();
 			}
 			
 			// aao is cleared before the fields are written and set back only after EndEdit.
@@ -137,7 +137,7 @@ namespace LorveNia
 			{
 				if (! aaf & ! aae)
 				{
-					apz();
+					StartEdit();
 				}
 				
 				aao = true;
@@ -276,7 +276,7 @@ namespace LorveNia
 				SearchSerial(itemCode);
 				this.abd = 2;
 				aad.pbIsEdit = false;
-				aqs(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+				SetToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
 				agm.BringToFront();
 				abk = (double)zt[this.BindingContext[zt].Position]["ExRate"];
 				abw = zt[this.BindingContext[zt].Position]["ItemCode"].ToString();
@@ -520,11 +520,11 @@ namespace LorveNia
 			adx.BringToFront();
 			if (aaf | aae)
 			{
-				aqs(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+				SetToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
 			}
 			else
 			{
-				aqs(zq);
+				SetToolbar(zq);
 			}
 			((DevExpress.XtraGrid.Views.Base.BaseView) gvSalesDetail).Focus();
 			return;

@@ -615,13 +615,13 @@ namespace LorveNia
         private void ItemGrid_DragDrop(object sender, DragEventArgs e)
         {
             FrmMain.GridControlDragDrop(sender, e, this.gvSalesDetail, bv.axad(33650));
-            // apz runs only when neither aaf nor aae is set; the same rule applies after insert
+            // StartEdit runs only when neither aaf nor aae is set; the same rule applies after insert
             // and renumbering.
             if (this.aaf || this.aae)
             {
                 return;
             }
-            this.apz();
+            this.StartEdit();
         }
 
         private void ItemGrid_DragOver(object sender, DragEventArgs e)
@@ -679,7 +679,7 @@ namespace LorveNia
             {
                 return;
             }
-            this.apz();
+            this.StartEdit();
         }
 
         private void Tab_Paint(object sender, PaintEventArgs e)
@@ -716,7 +716,7 @@ namespace LorveNia
                     {
                         if (!this.aaf && !this.aae)
                         {
-                            this.apz();
+                            this.StartEdit();
                         }
                         // aao is set before the rows change.
                         this.aao = true;

@@ -31,12 +31,12 @@ namespace LorveNia
                         // ||.
                         if (aaf | aae)
                         {
-                            aqs(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                            SetToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                             CalculateTotals();
                         }
                         else
                         {
-                            aqs(zq);
+                            SetToolbar(zq);
                         }
                     }
                     break;
@@ -44,11 +44,11 @@ namespace LorveNia
                     {
                         if (aae)
                         {
-                            aqs(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                            SetToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                         }
                         else
                         {
-                            aqs(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                            SetToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                         }
 
                         FormatAmountBoxes();
@@ -63,17 +63,17 @@ namespace LorveNia
                             ReloadInventory();
                         }
 
-                        aqs(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                        SetToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     }
                     break;
                 case 3:
                     {
-                        aqs(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
+                        SetToolbar(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
                     }
                     break;
                 case 4:
                     {
-                        aqs(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                        SetToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     }
                     break;
             }
@@ -650,7 +650,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Outside the aaf or aae modes, any key except Enter (13) or Escape (27) calls apz and
+        /// Outside the aaf or aae modes, any key except Enter (13) or Escape (27) calls StartEdit and
         /// sets aao. The other KeyPress handlers follow the same rule.
         /// </summary>
         private void gridControl1_KeyPress(object sender, KeyPressEventArgs e)
@@ -659,7 +659,7 @@ namespace LorveNia
             {
                 if (e.KeyChar != 13 & e.KeyChar != 27)
                 {
-                    apz();
+                    StartEdit();
                     aao = true;
                 }
             }
@@ -702,13 +702,13 @@ namespace LorveNia
 
         /// <summary>
         /// ValueChanged also fires on assignments from code. aaq is set only by key or mouse input
-        /// here, so apz runs only for user changes.
+        /// here, so StartEdit runs only for user changes.
         /// </summary>
         private void dtDateTo_ValueChanged(object sender, EventArgs e)
         {
             if (!(aaf | aae) & aaq)
             {
-                apz();
+                StartEdit();
                 aao = true;
             }
         }
@@ -730,7 +730,7 @@ namespace LorveNia
                 // aae is set.
                 if (!aaf && !aae)
                 {
-                    apz();
+                    StartEdit();
                     aao = true;
                 }
             }
@@ -778,7 +778,7 @@ namespace LorveNia
             {
                 if (e.KeyChar != 13 & e.KeyChar != 27)
                 {
-                    apz();
+                    StartEdit();
                     aao = true;
                 }
             }
@@ -795,7 +795,7 @@ namespace LorveNia
             {
                 if (e.KeyChar != 13 & e.KeyChar != 27)
                 {
-                    apz();
+                    StartEdit();
                     aao = true;
                 }
             }
@@ -810,7 +810,7 @@ namespace LorveNia
             {
                 if (e.KeyChar != 13 & e.KeyChar != 27)
                 {
-                    apz();
+                    StartEdit();
                     aao = true;
                 }
             }
@@ -822,7 +822,7 @@ namespace LorveNia
             // move to the next control, and Up moves to the previous one.
             if (!(aaf | aae) & e.KeyCode == Keys.Delete)
             {
-                apz();
+                StartEdit();
                 aao = true;
 
                 return;
@@ -840,10 +840,10 @@ namespace LorveNia
 
         private void tbGST_KeyDown(object sender, KeyEventArgs e)
         {
-            // Delete calls apz both here and in tbGST_KeyUp, so one keystroke can run it twice.
+            // Delete calls StartEdit both here and in tbGST_KeyUp, so one keystroke can run it twice.
             if (!(aaf | aae) & e.KeyCode == Keys.Delete)
             {
-                apz();
+                StartEdit();
                 aao = true;
             }
         }
@@ -854,7 +854,7 @@ namespace LorveNia
             {
                 if (e.KeyChar != 13 & e.KeyChar != 27)
                 {
-                    apz();
+                    StartEdit();
                     aao = true;
                 }
             }
@@ -864,7 +864,7 @@ namespace LorveNia
         {
             if (!(aaf | aae) & e.KeyCode == Keys.Delete)
             {
-                apz();
+                StartEdit();
                 aao = true;
 
                 return;
@@ -914,13 +914,13 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// One mouse click raises both CheckedChanged and Click, so apz and CalculateTotals can run twice.
+        /// One mouse click raises both CheckedChanged and Click, so StartEdit and CalculateTotals can run twice.
         /// </summary>
         private void chkPrintedYes_Click(object sender, EventArgs e)
         {
             if (!(aaf | aae) & aar)
             {
-                apz();
+                StartEdit();
             }
 
             aao = true;
@@ -935,7 +935,7 @@ namespace LorveNia
         {
             if (!(aaf | aae) & aar)
             {
-                apz();
+                StartEdit();
             }
 
             aao = true;
@@ -976,7 +976,7 @@ namespace LorveNia
         {
             if (!(aaf | aae) & aap)
             {
-                apz();
+                StartEdit();
                 aao = true;
             }
 

@@ -438,7 +438,7 @@ namespace LorveNia
             // Colours are captured after the styling above has been applied.
             this.zr = this.BackColor;
             this.zs = this.checkBox1.BackColor;
-            this.aqs(this.zq);
+            this.SetToolbar(this.zq);
             this.wx.Dispose();
             // Selecting each page in turn shows it once, and the final assignment leaves the first
             // page selected. After the removal above, index 1 still exists.

@@ -9,9 +9,9 @@ namespace LorveNia
 	public partial class FrmSalesInvoiceC
 	{
 		// Short names forwarded to the methods that hold the steps.
-		private void aqs(RefreshToolbarText state) { this.RefreshToolbar(state); }
+		private void SetToolbar(RefreshToolbarText state) { this.RefreshToolbar(state); }
 		private void WriteErrLog(string msg) { this.LogError(msg); }
-		private void aua(string msg) { this.LogError(msg); }
+		private void AbortSave(string msg) { this.LogError(msg); }
 		private void ard(string code) { this.PopulateInvoiceHeader(code); }
 		private void ApplyCurrencyRate(string currency) { this.SetCurrencyRate(currency); }
 		/// <summary>Before the record lookup shows or moves: pending changes saved or dropped.</summary>
@@ -20,12 +20,12 @@ namespace LorveNia
 		private void BackToList() { this.ReturnToList(); }
 		/// <summary>A change while neither adding nor editing begins the edit of the current invoice: sets the edit flag
 		/// aae and leaves save and restore on the toolbar.</summary>
-		private void apz() { this.RecordEdited(); }
+		private void StartEdit() { this.RecordEdited(); }
 		private Popup PopPanel => this.zz;
 
 		/// <summary>An error while saving: the save's flag cleared, the transaction rolled back, the message shown.</summary>
-		private void HandleSaveError(string msg) { this.aua(msg); }
-		private void DisplayErrorMsg(string msg) { this.aua(msg); }
+		private void HandleSaveError(string msg) { this.AbortSave(msg); }
+		private void DisplayErrorMsg(string msg) { this.AbortSave(msg); }
 		private void DBCommitTran(string msg) { this.HandleSaveError(msg); }
 
 		// Print or preview with the chosen layout (PrintWithLayout), and the layout opened in the designer (PrepareReportData).
@@ -40,7 +40,7 @@ namespace LorveNia
 		/// <summary>Restore, a declined add, a failed save or commit: the edits are dropped and the invoice read again.</summary>
 		private void ShowOriginalData() { this.CancelChanges(); }
 		/// <summary>A line's delete outside add and edit begins the edit.</summary>
-		private void BeginEdit() { this.apz(); }
+		private void BeginEdit() { this.StartEdit(); }
 		/// <summary>No record left after a save, a delete or a cancel: the totals zeroed, the name list and the number emptied.</summary>
 		private void ClearHeader() { this.are(); }
 		private void ClearForm() { this.are(); }
@@ -54,7 +54,7 @@ namespace LorveNia
 		/// <summary>After a line's or the header's amounts change: the totals recalculated, and a change outside add and
 		/// edit begins the edit.</summary>
 		private void Cal_Tax() { this.CalculateTotals(); }
-		private void Cal_HeaderTotal() { this.apz(); }
+		private void Cal_HeaderTotal() { this.StartEdit(); }
 		/// <summary>The save's totals before its checks (the invoice total and its tax); the subtotal is the total less its
 		/// tax and rounding, which NetAmount adds back.</summary>
 		private void CalculateTotal()

@@ -152,14 +152,14 @@ namespace LorveNia
 			}
 			else{
 				try{
-				// A database error is passed to aua and does not stop the method.
+				// A database error is passed to AbortSave and does not stop the method.
 				if (aal == true)
 				{
 					xo.ExecuteNonQuery();
 				}
 				}
 				catch (Exception ex){
-				aua(ex.Message);
+				AbortSave(ex.Message);
 				}
 			}
 		}
@@ -189,7 +189,7 @@ namespace LorveNia
 					try{
 						if(aal == true) {xe.ExecuteNonQuery();}
 					}
-					catch (Exception ex){aua(ex.Message);}
+					catch (Exception ex){AbortSave(ex.Message);}
 				}
 				double run = 0;
 				withBlock3.RowStateFilter = System.Data.DataViewRowState.Added;
@@ -255,7 +255,7 @@ namespace LorveNia
 						try{
 							if(aal == true) {xc.ExecuteNonQuery();}
 						}
-						catch (Exception ex){aua(ex.Message);}
+						catch (Exception ex){AbortSave(ex.Message);}
 					}
 				}
 				withBlock3.RowStateFilter = System.Data.DataViewRowState.ModifiedCurrent;
@@ -309,7 +309,7 @@ namespace LorveNia
 					try{
 						if(aal == true) {xf.ExecuteNonQuery();}
 					}
-					catch (Exception ex){aua(ex.Message);}
+					catch (Exception ex){AbortSave(ex.Message);}
 				}
 				// The view must go back to CurrentRows, or other code reading zt would still see
 				// only the modified rows.
@@ -365,7 +365,7 @@ namespace LorveNia
 				try{
 				if(aal == true){ym.ExecuteNonQuery();}
 				}
-				catch (Exception ex){aua(ex.Message);}
+				catch (Exception ex){AbortSave(ex.Message);}
 		}
 
 		/// <summary>
@@ -391,7 +391,7 @@ namespace LorveNia
 					zj.Parameters[bv.axad(36886)].Value = (int)int.Parse(zt[w][bv.axad(53712)].ToString());
 					try{
 					if(aal == true) {zj.ExecuteNonQuery();}
-					}catch(Exception ex){aua(ex.Message);}
+					}catch(Exception ex){AbortSave(ex.Message);}
 					}
 				}
 				// Clears the filter instead of restoring an earlier one.
@@ -580,7 +580,7 @@ namespace LorveNia
 					try{
 						if(aal == true) {yn.ExecuteNonQuery();}
 					}
-					catch (Exception ex){aua(ex.Message);}
+					catch (Exception ex){AbortSave(ex.Message);}
 				}
 			}
 		}

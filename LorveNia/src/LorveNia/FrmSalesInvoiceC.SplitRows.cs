@@ -153,7 +153,7 @@ namespace LorveNia
 		}
 		
 		/// <summary>
-		/// Reference and expiry are written back whatever the dialog returns. apz runs only when
+		/// Reference and expiry are written back whatever the dialog returns. StartEdit runs only when
 		/// neither aaf nor aae is set.
 		/// </summary>
 		private void ava()
@@ -179,7 +179,7 @@ namespace LorveNia
 			{
 				return;
 			}
-			this.apz();
+			this.StartEdit();
 		}
 		
 		/// <summary>
@@ -467,7 +467,7 @@ namespace LorveNia
 		
 		/// <summary>
 		/// Writes the split rows by row state: deleted rows through yr, added rows through ys, and
-		/// modified and unchanged rows both through yt. Each failed row is passed to aua and the
+		/// modified and unchanged rows both through yt. Each failed row is passed to AbortSave and the
 		/// loop goes on. Nothing executes unless aal is set. RowStateFilter must end on CurrentRows
 		/// or the grid keeps showing only one state.
 		/// </summary>
@@ -496,7 +496,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.aua(ex.Message);
+					this.AbortSave(ex.Message);
 					continue;
 				}
 			}
@@ -528,7 +528,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.aua(ex.Message);
+					this.AbortSave(ex.Message);
 					continue;
 				}
 			}
@@ -559,7 +559,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.aua(ex.Message);
+					this.AbortSave(ex.Message);
 				}
 			}
 			this.agw.RowStateFilter = DataViewRowState.Unchanged;
@@ -589,7 +589,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.aua(ex.Message);
+					this.AbortSave(ex.Message);
 				}
 			}
 			this.agw.RowStateFilter = DataViewRowState.CurrentRows;
@@ -653,7 +653,7 @@ namespace LorveNia
 				this.zo.Close();
 				if (dStock == 0.0 || dStock - dAmount < 0.0 || notFound)
 				{
-					this.aua(string.Concat(new string[]
+					this.AbortSave(string.Concat(new string[]
 					{
 						"<Script>alert(\"ขณะนี้สินค้า รหัส ",
 						this.agw[i]["prodid"].ToString(),
@@ -678,7 +678,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.aua(ex.Message);
+					this.AbortSave(ex.Message);
 				}
 			}
 		}
@@ -811,7 +811,7 @@ namespace LorveNia
 						{
 							if (!this.aae)
 							{
-								this.apz();
+								this.StartEdit();
 							}
 						}
 					}
@@ -862,7 +862,7 @@ namespace LorveNia
 						this.aed.Focus();
 						if (!this.aae)
 						{
-							this.apz();
+							this.StartEdit();
 						}
 					}
 				}
