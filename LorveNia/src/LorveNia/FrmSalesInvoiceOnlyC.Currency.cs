@@ -530,7 +530,7 @@ namespace LorveNia
                 this.auif = true;
                 if (!this.auhz)
                 {
-                    this.auro();
+                    this.MarkRecordChanged();
                 }
             }
         }
@@ -555,7 +555,7 @@ namespace LorveNia
                 this.auif = true;
                 if (!this.auhz)
                 {
-                    this.auro();
+                    this.MarkRecordChanged();
                 }
             }
         }
@@ -662,7 +662,7 @@ namespace LorveNia
             }
             if (!this.auhz)
             {
-                this.auro();
+                this.MarkRecordChanged();
             }
             this.auif = false;
             OdbcCommand odbcCommand = new OdbcCommand();
@@ -812,7 +812,7 @@ namespace LorveNia
             }
             if (!this.auhz)
             {
-                this.auro();
+                this.MarkRecordChanged();
             }
             this.auif = true;
             if (FrmMain.pbDepartmentNo)

@@ -316,7 +316,7 @@ namespace LorveNia
             // Enter (13) and Escape (27) do not count as edits.
             if (!auhz && e.KeyChar != (char)13 && e.KeyChar != (char)27)
             {
-                auro();
+                MarkRecordChanged();
                 auif = true;
             }
         }
@@ -352,7 +352,7 @@ namespace LorveNia
         {
             if (!auhz && auih)
             {
-                auro();
+                MarkRecordChanged();
                 auif = true;
             }
         }
@@ -441,7 +441,7 @@ namespace LorveNia
         {
             if (!auhz && e.KeyChar != (char)13 && e.KeyChar != (char)27)
             {
-                auro();
+                MarkRecordChanged();
                 auif = true;
             }
 
@@ -456,7 +456,7 @@ namespace LorveNia
         {
             if (!auhz && e.KeyChar != (char)13 && e.KeyChar != (char)27)
             {
-                auro();
+                MarkRecordChanged();
                 auif = true;
             }
         }
@@ -465,7 +465,7 @@ namespace LorveNia
         {
             if (!auhz && e.KeyCode == Keys.Delete)
             {
-                auro();
+                MarkRecordChanged();
                 auif = true;
                 return;
             }
@@ -486,7 +486,7 @@ namespace LorveNia
         {
             if (!auhz && e.KeyChar != (char)13 && e.KeyChar != (char)27)
             {
-                auro();
+                MarkRecordChanged();
                 auif = true;
             }
         }
@@ -495,7 +495,7 @@ namespace LorveNia
         {
             if (!auhz && e.KeyCode == Keys.Delete)
             {
-                auro();
+                MarkRecordChanged();
                 auif = true;
                 return;
             }
@@ -548,7 +548,7 @@ namespace LorveNia
         {
             if (!auhz && auii)
             {
-                auro();
+                MarkRecordChanged();
             }
 
             // auif is set on every change, even ones made by binding.

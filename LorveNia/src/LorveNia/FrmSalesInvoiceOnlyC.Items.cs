@@ -396,7 +396,7 @@ namespace LorveNia
 		/// <summary>After a save, a restore and on the list page: the amount boxes shown again in their
 		/// number form (.Currency's FormatAmounts).</summary>
 		private void FormatAmountBoxes() { this.FormatAmounts(); }
-		private void auro() { this.DataChanged(); }
+		private void MarkRecordChanged() { this.DataChanged(); }
 		/// <summary>F5 in the remark box while aunj (button1) shows: a new number (.Currency's NewInvoice).</summary>
 		private void StartNewInvoice() { this.NewInvoice(); }
 		private void FillDescriptionTotals() { this.FillDescriptionFooter(); }

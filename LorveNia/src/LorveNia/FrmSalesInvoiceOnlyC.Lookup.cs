@@ -153,7 +153,7 @@ namespace LorveNia
             FrmMain.GridControlDragDrop(sender, e, auoe, FrmMain.strTableName);
             if (auhz == false)
             {
-                auro();
+                MarkRecordChanged();
             }
         }
 

@@ -480,7 +480,7 @@ namespace LorveNia
             bool pending = !auhz & auig;
             if (pending)
             {
-                auro();
+                MarkRecordChanged();
                 auif = true;
             }
             if (auhz)
@@ -543,7 +543,7 @@ namespace LorveNia
                     aulf.Refresh();
                     aulf.Focus();
                     if (!auhz)
-                        auro();
+                        MarkRecordChanged();
                 }
             }
         }
@@ -569,7 +569,7 @@ namespace LorveNia
                     aulf.Text = f.szNumber;
                     aulf.Refresh();
                     aulf.Focus();
-                    if (!auhz) auro();
+                    if (!auhz) MarkRecordChanged();
                 }
             }
         }
