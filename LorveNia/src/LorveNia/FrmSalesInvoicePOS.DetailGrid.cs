@@ -31,7 +31,7 @@ namespace LorveNia
             this.atsd = false;
             this.atto = atrq.dn.GetFocusedRowCellValue(atrq.dk).ToString();
             this.gvDetail.SetFocusedRowCellValue(this.auac, this.atto);
-            this.aucz(this.atto);
+            this.FillItemDetail(this.atto);
             this.atrr.Close();
             this.gvDetail.Focus();
             if (!FrmMain.pbIsPOSNextLine)
@@ -451,11 +451,11 @@ namespace LorveNia
                     }
                     else
                     {
-                        this.aucz(text2);
+                        this.FillItemDetail(text2);
                         if (!string.IsNullOrEmpty(itemIDManyUnits.ItemID))
                         {
-                            // Written after aucz so the multi-unit unit and sales price replace
-                            // whatever aucz put on the row; UnitCost is set to the sales price as
+                            // Written after FillItemDetail so the multi-unit unit and sales price replace
+                            // whatever FillItemDetail put on the row; UnitCost is set to the sales price as
                             // well.
                             this.atro[this.atsz]["UnitOfMeasure"] = itemIDManyUnits.UnitOfMeasure;
                             this.atro[this.atsz]["UnitCost"] = itemIDManyUnits.SalesPrice;

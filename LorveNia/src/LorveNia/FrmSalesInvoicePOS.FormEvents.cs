@@ -46,7 +46,7 @@ namespace LorveNia
 						if (atui == DialogResult.No)
 						{
 							atsi = false;
-							aubn();
+							CancelChanges();
 						}
 						else
 						{
@@ -55,7 +55,7 @@ namespace LorveNia
 					}
 					else
 					{
-						aubn();
+						CancelChanges();
 					}
 				}
 			}

@@ -14,11 +14,11 @@ namespace LorveNia
 		private void SaveMemoLines(string sCurrCode, string sLocation, string sSalesType) { this.saveMemo(sCurrCode, sLocation, sSalesType); }
 		private void SaveNewDetailLines(string sSalesType) { this.saveNewSalesDetail(sSalesType); }
 		private void UpdateStockQuantities() { this.updateStockQty(); }
-		private void aubn() { this.cancelEdit(); }
+		private void CancelChanges() { this.cancelEdit(); }
 		private void DeleteInvoice() { this.deleteRecord(); }
 		private void DeleteItemLine() { this.deleteItemRow(); }
 		private void DeletePaymentLine() { this.deletePayTypeRow(); }
-		private void aucz(string sItemId) { this.fnSetItemDetail(sItemId); }
+		private void FillItemDetail(string sItemId) { this.fnSetItemDetail(sItemId); }
 		private void SelectLastReport() { this.fnSetLastReport(); }
 		private void SaveAndPreview() { this.fnSaveAndPreview(); }
 		private void FillDetailedInvoiceReport() { this.FillInvoiceReportWithDetails(); }
@@ -33,7 +33,7 @@ namespace LorveNia
 		private bool CheckItemLines() { return this.CheckDetailItems(); }
 		private bool CheckPaymentSplit() { return this.CheckPaymentTotal(); }
 		private void ClearPaymentFields() { this.ClearPayment(); }
-		private void auex(string message) { this.RollbackAndShow(message); }
+		private void RollbackWithMessage(string message) { this.RollbackAndShow(message); }
 		private void LoadCompoundLines(string tranNo) { this.LoadInventoryCS(tranNo); }
 		private bool RevenueMatchesStock() { return this.IsRevenueTotalEquatoStkCodeQty(); }
 		private void UpdateRevenueRows() { this.UpdateRevenue(); }
@@ -42,7 +42,7 @@ namespace LorveNia
 		private void RefreshOutstanding() { this.RefreshOutstandingSales(); }
 		private double aufs(string pstkcode, string pFittingFor, double pOrderQty) { return this.CompileDiscount(pstkcode, pFittingFor, pOrderQty); }
 		private void LoadOnlineInventory() { this.OnclickedForeignInv(); }
-		private void augf(bool enabled) { this.SetInputEnabled(enabled); }
+		private void EnableInput(bool enabled) { this.SetInputEnabled(enabled); }
 
 		// The form's own fields and controls under the names the save and record steps use.
 		private bool isSaveOk { get { return this.atsj; } set { this.atsj = value; } }
@@ -99,8 +99,8 @@ namespace LorveNia
 		// The same steps under other names.
 		private void EnableToolBarButton(LorveNiaEnum.RefreshToolbarText value) { this.RefreshToolbar(value); }
 		private void DeleteRecord() { this.deleteRecord(); }
-		private void msg(string message) { this.auex(message); }
-		private void ReportPostingError(string message) { this.auex(message); }
-		private void ShowException(string message) { this.auex(message); }
+		private void msg(string message) { this.RollbackWithMessage(message); }
+		private void ReportPostingError(string message) { this.RollbackWithMessage(message); }
+		private void ShowException(string message) { this.RollbackWithMessage(message); }
 	}
 }

@@ -14,7 +14,7 @@ namespace LorveNia
 		// The steps of the save, cancel and delete (.SaveDetails) under the names it calls them.
 		private void beginEdit() { this.EditRecord(); }
 		private void calculateTotal() { this.CalculateTotals(); }
-		private void clear(bool enabled) { this.augf(enabled); }
+		private void clear(bool enabled) { this.EnableInput(enabled); }
 		private void clearCtrl() { this.ClearTotals(); }
 		private void retrieve(string invoiceNo) { this.LoadInvoice(invoiceNo); }
 		private void setButtons(LorveNiaEnum.RefreshToolbarText mode) { this.RefreshToolbar(mode); }
@@ -41,7 +41,7 @@ namespace LorveNia
 		/// </summary>
 		private void enableDisableTxtbox()
 		{
-			this.augf(this.pblnAdding || this.pblnEditing);
+			this.EnableInput(this.pblnAdding || this.pblnEditing);
 		}
 
 		/// <summary>

@@ -527,7 +527,7 @@ namespace LorveNia
             // Every command that takes part in the save is bound to this one transaction, so the
             // stock and account postings commit together.
             FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
-            // atrz selects which adapter pair and save routine are used. aubn, run on failure, is
+            // atrz selects which adapter pair and save routine are used. CancelChanges, run on failure, is
             // called only when atrz is false.
             if (atrz)
             {
@@ -596,10 +596,10 @@ namespace LorveNia
                 {
                     // A commit failure is reported, and the method continues with the closed
                     // connection. The bill mark is not reset here.
-                    auex(ex.Message);
+                    RollbackWithMessage(ex.Message);
                     if (!atrz)
                     {
-                        aubn();
+                        CancelChanges();
                     }
                 }
             }
@@ -607,7 +607,7 @@ namespace LorveNia
             {
                 if (!atrz)
                 {
-                    aubn();
+                    CancelChanges();
                 }
                 // On a failed save, the close mark is reverted so the bill stays open.
                 atwg.Checked = false;
@@ -643,7 +643,7 @@ namespace LorveNia
                 catch
                 {
                 }
-                augf(false);
+                EnableInput(false);
                 ClearTotals();
                 atwg.Checked = false;
             }

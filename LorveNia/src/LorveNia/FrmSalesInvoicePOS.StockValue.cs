@@ -183,7 +183,7 @@ namespace LorveNia
                             }
                             catch (Exception ex)
                             {
-                                auex(ex.Message);
+                                RollbackWithMessage(ex.Message);
                             }
 
                             // Zero rows affected means the layer no longer matched what was read.
@@ -244,11 +244,11 @@ namespace LorveNia
                                     }
                                     catch (Exception ex)
                                     {
-                                        auex(ex.Message);
+                                        RollbackWithMessage(ex.Message);
                                     }
                                     if (iRetValue == 0 && atsj)
                                     {
-                                        auex(FrmMain.GetWord("ใบยืม") + " > " + sInvoiceNo);
+                                        RollbackWithMessage(FrmMain.GetWord("ใบยืม") + " > " + sInvoiceNo);
                                     }
 
 
@@ -292,7 +292,7 @@ namespace LorveNia
                             }
                             catch (Exception ex)
                             {
-                                auex(ex.Message);
+                                RollbackWithMessage(ex.Message);
                             }
 
                             if (iRetValue == 0)
@@ -348,11 +348,11 @@ namespace LorveNia
                                     }
                                     catch (Exception ex)
                                     {
-                                        auex(ex.Message);
+                                        RollbackWithMessage(ex.Message);
                                     }
                                     if (iRetValue == 0 && atsj)
                                     {
-                                        auex(FrmMain.GetWord("ใบยืม") + " > " + sInvoiceNo);
+                                        RollbackWithMessage(FrmMain.GetWord("ใบยืม") + " > " + sInvoiceNo);
                                     }
                                 }
                             }
@@ -469,7 +469,7 @@ namespace LorveNia
                         }
                         catch (Exception ex)
                         {
-                            auex(ex.Message);
+                            RollbackWithMessage(ex.Message);
                         }
 
                         // A summary update that touched no row is treated like a shortfall: roll
@@ -540,7 +540,7 @@ namespace LorveNia
                             }
                             catch (Exception ex)
                             {
-                                auex(ex.Message);
+                                RollbackWithMessage(ex.Message);
                             }
 
                             if (iRetValue == 0)
@@ -593,11 +593,11 @@ namespace LorveNia
                                     }
                                     catch (Exception ex)
                                     {
-                                        auex(ex.Message);
+                                        RollbackWithMessage(ex.Message);
                                     }
                                     if (iRetValue == 0 && atsj)
                                     {
-                                        auex(FrmMain.GetWord("ใบยืม") + " > " + sInvoiceNo);
+                                        RollbackWithMessage(FrmMain.GetWord("ใบยืม") + " > " + sInvoiceNo);
                                     }
                                 } //exit
                                 llCost = llCost + System.Math.Round(pmItemPrice * pbCost, FrmMain.piDecimalC);
@@ -631,7 +631,7 @@ namespace LorveNia
                             }
                             catch (Exception ex)
                             {
-                                auex(ex.Message);
+                                RollbackWithMessage(ex.Message);
                             }
 
                             if (iRetValue == 0)
@@ -683,11 +683,11 @@ namespace LorveNia
                                     }
                                     catch (Exception ex)
                                     {
-                                        auex(ex.Message);
+                                        RollbackWithMessage(ex.Message);
                                     }
                                     if (iRetValue == 0 && atsj)
                                     {
-                                        auex(FrmMain.GetWord("ใบยืม") + " > " + sInvoiceNo);
+                                        RollbackWithMessage(FrmMain.GetWord("ใบยืม") + " > " + sInvoiceNo);
                                     }
                                 }
                             }
@@ -762,7 +762,7 @@ namespace LorveNia
                         }
                         catch (Exception ex)
                         {
-                            auex(ex.Message);
+                            RollbackWithMessage(ex.Message);
                         }
 
 
@@ -990,7 +990,7 @@ namespace LorveNia
                     catch (Exception ex)
                     {
                         atwb.RowFilter = "";
-                        auex(ex.Message);
+                        RollbackWithMessage(ex.Message);
                     }
 
                     // Rounding goes through decimal with FrmMain.pMRound, so the midpoint rule is
@@ -1044,7 +1044,7 @@ namespace LorveNia
                 catch (Exception ex)
                 {
                     atwb.RowFilter = "";
-                    auex(ex.Message);
+                    RollbackWithMessage(ex.Message);
                 }
             }
             catch (Exception ex)
@@ -1142,7 +1142,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    auex(ex.Message);
+                    RollbackWithMessage(ex.Message);
                 }
                 // An existing row was updated, so the insert below must not also run.
                 return;
@@ -1170,7 +1170,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                auex(ex.Message);
+                RollbackWithMessage(ex.Message);
             }
         }
         #endregion

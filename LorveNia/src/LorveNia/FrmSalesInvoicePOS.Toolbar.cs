@@ -143,7 +143,7 @@ namespace LorveNia
                     case TableMovementText.RecordRestore:
                         {
                             atsi = false;
-                            aubn();
+                            CancelChanges();
                             break;
                         }
                     case TableMovementText.RecordSave:
@@ -245,7 +245,7 @@ namespace LorveNia
 
         /// <summary>
         /// Starts editing the current invoice. With no invoices it offers to add one, and otherwise
-        /// restores the form with aubn. The edit flags are not changed in that case.
+        /// restores the form with CancelChanges. The edit flags are not changed in that case.
         /// </summary>
         private void EditRecord()
         {
@@ -265,7 +265,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    aubn();
+                    CancelChanges();
                 }
                 return;
             }
@@ -286,7 +286,7 @@ namespace LorveNia
             // (UpdateHeader).
             this.atrz = true;
             this.atsl = false;
-            augf(true);
+            EnableInput(true);
             cboInvoiceNo.Select();
             this.BindingContext[atro].AddNew();
             this.atsh = false;
@@ -505,15 +505,15 @@ namespace LorveNia
                 }
                 catch (Exception ex1)
                 {
-                    auex(ex1.Message);
-                    // When a commit fails on an existing invoice, its data is reloaded with aubn.
+                    RollbackWithMessage(ex1.Message);
+                    // When a commit fails on an existing invoice, its data is reloaded with CancelChanges.
                     // A new invoice keeps its screen values.
-                    if (!atrz) aubn();
+                    if (!atrz) CancelChanges();
                 }
             }
             else
             {
-                if (!atrz) aubn();
+                if (!atrz) CancelChanges();
                 // After a failed save the invoice is put back to open in both the checkbox and the
                 // row, so it is not taken as posted.
                 atwg.Checked = false;
@@ -552,7 +552,7 @@ namespace LorveNia
                     catch
                     {
                     }
-                    augf(false);
+                    EnableInput(false);
                     ClearTotals();
                 }
                 else
@@ -587,7 +587,7 @@ namespace LorveNia
                     }
                     catch (Exception ex1)
                     {
-                        auex(ex1.Message);
+                        RollbackWithMessage(ex1.Message);
                     }
             }
             this.atrp[bv.axad(4334)] = this.dtpInvoiceDate.Value.Date;
@@ -658,14 +658,14 @@ namespace LorveNia
                 //add header;
                 this.atpp.Parameters[bv.axad(18031)].Value = this.atrp[bv.axad(18031)];
                 this.atpp.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
-                // int.Parse throws if the query returns nothing. auex then reports the error and
+                // int.Parse throws if the query returns nothing. RollbackWithMessage then reports the error and
                 // the key is left unset.
                 this.atrp[bv.axad(36886)] = int.Parse(this.atpp.ExecuteScalar().ToString());
                 this.atrp.EndEdit();
             }
             catch (Exception ex1)
             {
-                auex(ex1.Message);
+                RollbackWithMessage(ex1.Message);
             }
         }
         //在函數中適度的加時間來判斷;
@@ -767,7 +767,7 @@ namespace LorveNia
                 }
                 catch (Exception ex1)
                 {
-                    auex(ex1.Message);
+                    RollbackWithMessage(ex1.Message);
                 }
             }
             else
@@ -783,7 +783,7 @@ namespace LorveNia
                 }
                 catch
                 { }
-                aubn();
+                CancelChanges();
             }
             this.BindingContext[atro].EndCurrentEdit();
         }

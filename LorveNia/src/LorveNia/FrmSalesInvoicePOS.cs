@@ -278,13 +278,13 @@ namespace LorveNia
             atph.Refresh();
 
             atsl = true;
-            // augf is called with false first. It is switched to true only when atvq has entries,
+            // EnableInput is called with false first. It is switched to true only when atvq has entries,
             // and then the first entry is selected and its text is passed to LoadInvoice.
-            augf(false);
+            EnableInput(false);
             gcDetail.DataSource = atro;
             if (atvq.Count > 0)
             {
-                augf(true);
+                EnableInput(true);
                 cboInvoiceNo.SelectedIndex = 0;
                 LoadInvoice(cboInvoiceNo.Text);
             }
