@@ -2,7 +2,7 @@ namespace LorveNia
 {
     /// <summary>
     /// Hidden strings: axad(id) stands for a text that the code hides; the data behind the ids is
-    /// not in the repo. By the user's rule nothing is decoded and no plain text is put in its place:
+    /// not in the repo. Nothing is decoded and no plain text is put in its place:
     /// every id gives an empty string, so a code path that needs such a text does not do its job.
     /// </summary>
     public class be
