@@ -15,8 +15,8 @@ namespace LorveNia.Tests
     public partial class JobTests
     {
         /// <summary>
-        /// Bank deposit return (ivz): the toolbar's Add (ise) starts a new entry (a new header row, the toolbar for
-        /// Save and Restore), and its Restore (isf) drops that row and gives back the toolbar the Load set.
+        /// Bank deposit return (bbiBankWithdrawalRT): the toolbar's Add (rBBToolAdd) starts a new entry (a new header row, the toolbar for
+        /// Save and Restore), and its Restore (rBBToolRestore) drops that row and gives back the toolbar the Load set.
         /// </summary>
         [Fact]
         public void BankDepositReturnAddsAndRestoresThroughTheToolbar()
@@ -57,7 +57,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Bank deposit return (ivz): its Load fills the tax and currency lists from MiscTable's rows of their main types
+        /// Bank deposit return (bbiBankWithdrawalRT): its Load fills the tax and currency lists from MiscTable's rows of their main types
         /// (PBSTTax, CurrencyCode), so the tax combo offers the tax codes.
         /// </summary>
         [Fact]
@@ -90,7 +90,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Bank reports (iwc): the report by bank process type (cbType 4, process type '0') lists the bank books of BANK_R1
+        /// Bank reports (bbiReportManagement): the report by bank process type (cbType 4, process type '0') lists the bank books of BANK_R1
         /// that are posted, active and of that type, dated from the start date to the whole end date.
         /// </summary>
         [Fact]
@@ -134,7 +134,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Bank reports (iwc): the report by entry date (cbType 0) lists the period's posted receipts of active customers
+        /// Bank reports (bbiReportManagement): the report by entry date (cbType 0) lists the period's posted receipts of active customers
         /// (DEBTOR type '0') with the name of their code (MISC_TABLE), in the order of their period; the payments (type '1')
         /// go to the report's other table.
         /// </summary>
@@ -184,7 +184,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Bank reports (iwc): the expense summary (cbType 14) lists each customer's posted invoices of the period as one
+        /// Bank reports (bbiReportManagement): the expense summary (cbType 14) lists each customer's posted invoices of the period as one
         /// total (RefType 1) and each posted credit note as a negative amount (RefType 3).
         /// </summary>
         [Fact]
@@ -278,7 +278,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Bank deposit (bbiBankDeposit): a key typed into the document date while a new deposit is added (ise) leaves it in
+        /// Bank deposit (bbiBankDeposit): a key typed into the document date while a new deposit is added (rBBToolAdd) leaves it in
         /// adding, with the toolbar for Save and Restore; it does not start editing the deposit as it does while browsing.
         /// </summary>
         [Fact]
@@ -351,7 +351,7 @@ namespace LorveNia.Tests
             Assert.Equal(loaded, entry);
         }
 
-        /// <summary>The toolbar's Add (ise) starts the new entry on the working date in the screen's date box.</summary>
+        /// <summary>The toolbar's Add (rBBToolAdd) starts the new entry on the working date in the screen's date box.</summary>
         [Fact]
         public void BankDepositReturnAddStartsOnTheWorkingDate()
         {
@@ -382,8 +382,8 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Bank deposit (bbiBankDeposit): the toolbar's New (ise) starts the deposit's lines with one blank line in the
-        /// designer's entry grid (AddNewRecord's AddNew on its view), which becomes the grid's focused row; Restore (isf)
+        /// Bank deposit (bbiBankDeposit): the toolbar's New (rBBToolAdd) starts the deposit's lines with one blank line in the
+        /// designer's entry grid (AddNewRecord's AddNew on its view), which becomes the grid's focused row; Restore (rBBToolRestore)
         /// takes it out again.
         /// </summary>
         [Fact]
@@ -463,7 +463,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Bank deposit return (ivz): the lines grid's footers sum their own columns, Amount the base amounts
+        /// Bank deposit return (bbiBankWithdrawalRT): the lines grid's footers sum their own columns, Amount the base amounts
         /// (Amount_TRANBL) and FC Amount the foreign-currency ones (Amount_TRAN).
         /// </summary>
         [Fact]

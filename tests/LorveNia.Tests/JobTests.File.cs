@@ -212,7 +212,7 @@ namespace LorveNia.Tests
         };
 
         /// <summary>
-        /// Change code (itc): a ledger code changed to a new one with the screen's button (BtnGroup, "new ledger", checked)
+        /// Change code (bbiFileChangeCode): a ledger code changed to a new one with the screen's button (BtnGroup, "new ledger", checked)
         /// is renamed in the tables that hold it; a new code that t_ledgcode already holds is refused ("Existing Code")
         /// and nothing is renamed; a code changed to an existing ledger's (one t_ledgcode holds) is renamed in the ledger
         /// tables, and outside ProEditor not in the customers.
@@ -283,7 +283,7 @@ namespace LorveNia.Tests
             Assert.Equal(new[] { "T-FC2" }, customers);
         }
             /// <summary>
-        /// Period setup (ixv): a start date changed and taken back with the toolbar's Restore (isf) shows the loaded date
+        /// Period setup (barButtonItemAccPeriodSetup): a start date changed and taken back with the toolbar's Restore (rBBToolRestore) shows the loaded date
         /// again and is not written to PeriodDetail.
         /// </summary>
         [Fact]
@@ -321,7 +321,7 @@ namespace LorveNia.Tests
             Assert.Equal(loaded.Date, kept.Date);
         }
             /// <summary>
-        /// Change password (ivp): the logged-in user's new password is written (encrypted) to u03 once the current one
+        /// Change password (bbiSelectCompany): the logged-in user's new password is written (encrypted) to u03 once the current one
         /// is given right and the new one is confirmed; a confirmation that differs, or a wrong current password, is
         /// refused with its message and changes nothing.
         /// </summary>
@@ -385,7 +385,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Thai tax (jbi): the toolbar reaches the screen through its BackColor, whose handler is .2's toolbar step; Excel on
+        /// Thai tax (barAccTaxThai): the toolbar reaches the screen through its BackColor, whose handler is .2's toolbar step; Excel on
         /// the first tab opens the workbook of its grid. The Load stops at the report lists' hidden SQL before it gives the
         /// toolbar its state (PrintExcelAndDelete), so the Excel item is enabled as that state would leave it.
         /// </summary>
@@ -461,7 +461,7 @@ namespace LorveNia.Tests
             }
         }
 
-        /// <summary>Backup (isy): once the data file is in the archive, nothing holds it open.</summary>
+        /// <summary>Backup (rBBtBackup): once the data file is in the archive, nothing holds it open.</summary>
         [Fact]
         public void BackupReleasesTheDataFile()
         {
@@ -494,7 +494,7 @@ namespace LorveNia.Tests
             Assert.True(released);
         }
 
-        /// <summary>Restore (isz): an archive with two files restores the first over the data file, not the last.</summary>
+        /// <summary>Restore (rBBRestore): an archive with two files restores the first over the data file, not the last.</summary>
         [Fact]
         public void RestoreTakesTheFirstFileOfTheArchive()
         {
@@ -529,7 +529,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Update database (jbd): where an earlier run left rvoucher's LocalPoint and the first credit memo table (spo_cm),
+        /// Update database (bbiAccUpdate): where an earlier run left rvoucher's LocalPoint and the first credit memo table (spo_cm),
         /// OK still adds PickupLocationID and creates the credit memo tables after spo_cm.
         /// </summary>
         [Fact]
@@ -566,7 +566,7 @@ namespace LorveNia.Tests
             Assert.Equal(new[] { "1", "1" }, added);
         }
 
-        /// <summary>Change code (itc): clearing the ledger lookup after a code was chosen clears the title beside it.</summary>
+        /// <summary>Change code (bbiFileChangeCode): clearing the ledger lookup after a code was chosen clears the title beside it.</summary>
         [Fact]
         public void ChangeCodeClearingTheLedgerLookupClearsItsTitle()
         {
@@ -648,7 +648,7 @@ namespace LorveNia.Tests
                 .Concat(new[] { "Backup" + DateTime.Now.ToString("yyyyMMdd") + ".mde" }), backups);
         }
 
-        /// <summary>Change code (itc): clearing the tax name lookup after a name was chosen clears the name box beside it.</summary>
+        /// <summary>Change code (bbiFileChangeCode): clearing the tax name lookup after a name was chosen clears the name box beside it.</summary>
         [Fact]
         public void ChangeCodeClearingTheTaxNameLookupClearsItsName()
         {

@@ -12,7 +12,7 @@ namespace LorveNia.Tests
     public partial class JobTests
     {
         /// <summary>
-        /// Commission (ixk): on the default commission page, Try works out the commission of a sample amount from the scheme's
+        /// Commission (barButtonItemInventoryCommittee): on the default commission page, Try works out the commission of a sample amount from the scheme's
         /// bands (FirstMoney, FirstMoney1, ...) and their rates; with a fixed rate the first band that reaches the amount
         /// gives the rate of the whole amount, and above the last band its rate goes on.
         /// </summary>
@@ -181,7 +181,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Price adjustments (iub), list page: the search (btAutomaticEntry) lists the adjustments that take effect from the
+        /// Price adjustments (bbiInventoryPriceG), list page: the search (btAutomaticEntry) lists the adjustments that take effect from the
         /// first date to the end of the last day, and none outside.
         /// </summary>
         [Fact]
@@ -217,7 +217,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Price adjustments (iub): on a listed adjustment, Get stock (btGetStock) reads the item's quantity and unit cost at
+        /// Price adjustments (bbiInventoryPriceG): on a listed adjustment, Get stock (btGetStock) reads the item's quantity and unit cost at
         /// its company and location (tblStockAtLocation), and the new average unit cost and the difference follow the typed new
         /// quantity, new unit cost and adjusted cost: 10 at 5.00 and 5 at 8.00 give 6.00, and 6.50 is 0.50 above it.
         /// </summary>
@@ -259,7 +259,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Commission (ixk), the scheme's limits: with UseLimit on they bound the sale amount (under the lower limit earns
+        /// Commission (barButtonItemInventoryCommittee), the scheme's limits: with UseLimit on they bound the sale amount (under the lower limit earns
         /// nothing, over the upper one counts as the upper one); with it off they bound the commission (under the lower limit
         /// nothing, over the upper one cut to it).
         /// </summary>
@@ -307,7 +307,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Commission (ixk), the scheme's save: a band typed below the band before it (FirstMoney1 under FirstMoney) is
+        /// Commission (barButtonItemInventoryCommittee), the scheme's save: a band typed below the band before it (FirstMoney1 under FirstMoney) is
         /// refused with a message, and the scheme stays in its edit (the toolbar keeps Save and Restore).
         /// </summary>
         [Fact]
@@ -350,7 +350,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Kit disassembly (jau): the main window's toolbar reaches the screen through its BackColorChanged (ToolBarButtonClick):
+        /// Kit disassembly (bbiInventoryDis): the main window's toolbar reaches the screen through its BackColorChanged (ToolBarButtonClick):
         /// New opens a kit for entry (only Save and Restore stay), Restore gives the browse toolbar back: the screen browses
         /// the kits it loaded, so the test keeps one of its own (an empty list leaves every button off, ShowRecord).
         /// </summary>
@@ -385,7 +385,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Kit disassembly (jau): the Load dates the entry with the working date (DtpTrnDate, which the save posts with) and
+        /// Kit disassembly (bbiInventoryDis): the Load dates the entry with the working date (DtpTrnDate, which the save posts with) and
         /// starts the kit log's range (DtpYearEndTrn) at the business period's start.
         /// </summary>
         [Fact]
@@ -416,7 +416,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Stock adjustment (iud): on a listed adjustment, a key typed in an amount box starts the entry (.5's ClearEntry): the
+        /// Stock adjustment (bbiInventoryAdj): on a listed adjustment, a key typed in an amount box starts the entry (.5's ClearEntry): the
         /// quantity, cost and amount boxes are emptied for it and the toolbar goes down to save and restore.
         /// </summary>
         [Fact]
@@ -454,7 +454,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Purchase order adjustment (itl): on the entry tab (the tab control that the toolbar's Delete asks), Delete asks
+        /// Purchase order adjustment (barButtonPurchaseAdj): on the entry tab (the tab control that the toolbar's Delete asks), Delete asks
         /// before it removes the current line of the entry's lines grid (.4's DeleteDetailRow): answered No (the dialog
         /// closed), the line stays; answered Yes, it goes.
         /// </summary>
@@ -530,7 +530,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Item master (itz): the free-text option (aldt) lets the text box (aldu) take input only while it is ticked
+        /// Item master (bbiInventory): the free-text option (aldt) lets the text box (aldu) take input only while it is ticked
         /// (.7's chkEnableText_CheckedChanged on its own box). The Load first stops at given SQL; the window stays.
         /// </summary>
         [Fact]
@@ -606,7 +606,7 @@ namespace LorveNia.Tests
     
 
         /// <summary>
-        /// Inventory budget (iuc) while misc_type holds no function code (type 'function3'): the tree has no node, and the
+        /// Inventory budget (bbiInventoryBud) while misc_type holds no function code (type 'function3'): the tree has no node, and the
         /// screen opens with it empty (its Load expanded the first node, which is not there, and stopped).
         /// </summary>
         [Fact]
@@ -687,7 +687,7 @@ namespace LorveNia.Tests
     
 
         /// <summary>
-        /// Commission (ixk), Try with a tiered scheme (Fixed off): each band's width runs from the band before it, so bands
+        /// Commission (barButtonItemInventoryCommittee), Try with a tiered scheme (Fixed off): each band's width runs from the band before it, so bands
         /// 1000 at 2% and 5000 at 3% on 3000 give 1000*2% + 2000*3% = 80.00 (the fit was tested against the next band's
         /// width, 4000, and gave 3000*2% = 60.00).
         /// </summary>
@@ -792,7 +792,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Stock adjustment (iud): a double click in the reference list that the reference box opens, while the list shows
+        /// Stock adjustment (bbiInventoryAdj): a double click in the reference list that the reference box opens, while the list shows
         /// no reference, closes the list (FrmInventoryAdj.Adds' SelectFromPopup), where ToString of the empty cell threw.
         /// </summary>
         [Fact]

@@ -14,8 +14,8 @@ namespace LorveNia.Tests
     public partial class JobTests
     {
         /// <summary>
-        /// Currency (jbs): New (ise) on a date without rates gives one row for each currency; the rates typed in the grid
-        /// and saved with the toolbar (isg) are written to currency_rate; New on the same date reads them back, a changed
+        /// Currency (bbiCurrency): New (rBBToolAdd) on a date without rates gives one row for each currency; the rates typed in the grid
+        /// and saved with the toolbar (rBBToolSave) are written to currency_rate; New on the same date reads them back, a changed
         /// rate saved again updates its row, and the rate list (btnList) shows the currency's rates of the period.
         /// </summary>
         [Fact]
@@ -82,7 +82,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Currency (jbs): rates typed after New and taken back with Restore (isf) are not written, the grid shows the
+        /// Currency (bbiCurrency): rates typed after New and taken back with Restore (rBBToolRestore) are not written, the grid shows the
         /// stored rates of the date again (none), and the date can be changed again.
         /// </summary>
         [Fact]
@@ -133,9 +133,9 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Miscellaneous codes, categories (iwx): the screen lists the codes of its type (Misc_data_tb_acc, Misc_type
-        /// 'Category'); the toolbar's Next (isl) moves from the code chosen in the code box to the next one, and the code
-        /// deleted with the toolbar (ish, answered Yes) is removed from the table and from the list.
+        /// Miscellaneous codes, categories (bbiMiscCategory): the screen lists the codes of its type (Misc_data_tb_acc, Misc_type
+        /// 'Category'); the toolbar's Next (rBBtoolMoveNext) moves from the code chosen in the code box to the next one, and the code
+        /// deleted with the toolbar (rBBToolDelete, answered Yes) is removed from the table and from the list.
         /// </summary>
         [Fact]
         public void MiscellaneousCodesAreListedBrowsedAndDeleted()
@@ -184,7 +184,7 @@ namespace LorveNia.Tests
 
         /// <summary>
         /// Miscellaneous codes, the checks of a record: a new code that the type already holds is refused (its entry is
-        /// cleared), and the last unit (ixc) can't be deleted, only changed: it stays in the table.
+        /// cleared), and the last unit (bbiMiscUnit) can't be deleted, only changed: it stays in the table.
         /// </summary>
         [Fact]
         public void MiscellaneousRefusesAnExistingCodeAndKeepsTheLastUnit()
@@ -238,8 +238,8 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Customer definitions (iwr): the screen shows the first definition of CustomerDef (by name); a name typed over it
-        /// puts the screen in edit, and Restore (isf) takes the typed name back and shows the amounts formatted.
+        /// Customer definitions (barCustomerDef): the screen shows the first definition of CustomerDef (by name); a name typed over it
+        /// puts the screen in edit, and Restore (rBBToolRestore) takes the typed name back and shows the amounts formatted.
         /// </summary>
         [Fact]
         public void CustomerDefinitionRestoreTakesBackATypedChange()
@@ -295,7 +295,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Period setup (ixv): a period that another user saved after the screen loaded it (a newer TimeStamp in
+        /// Period setup (barButtonItemAccPeriodSetup): a period that another user saved after the screen loaded it (a newer TimeStamp in
         /// PeriodDetail) is not overwritten by this user's save; the save is refused with a message.
         /// </summary>
         [Fact]
@@ -339,8 +339,8 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Period setup (ixv): a date saved with Save (isg), changed again and taken back with Restore (isf) goes back to
-        /// the saved date in the period list (the grid's rows, qxt), not to the one the screen loaded.
+        /// Period setup (barButtonItemAccPeriodSetup): a date saved with Save (rBBToolSave), changed again and taken back with Restore (rBBToolRestore) goes back to
+        /// the saved date in the period list (the grid's rows, dvPeriodDetail), not to the one the screen loaded.
         /// </summary>
         [Fact]
         public void PeriodSetupRestoreAfterASaveGoesBackToTheSavedDate()
@@ -382,7 +382,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Currency (jbs): rates typed after New (ise) are not dropped when the screen is closed unsaved: the screen asks
+        /// Currency (bbiCurrency): rates typed after New (rBBToolAdd) are not dropped when the screen is closed unsaved: the screen asks
         /// whether to save them, and Yes writes them to currency_rate.
         /// </summary>
         [Fact]
@@ -425,7 +425,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Calculator (ixo): the sign key on a box emptied by Clear Entry gives a minus instead of failing, and a digit
+        /// Calculator (rBBComCalcul): the sign key on a box emptied by Clear Entry gives a minus instead of failing, and a digit
         /// typed after Memory Recall starts a new number.
         /// </summary>
         [Fact]
@@ -465,7 +465,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Customer definitions (iwr): the area combo lists the areas (Areas) and has the definition's area chosen.
+        /// Customer definitions (barCustomerDef): the area combo lists the areas (Areas) and has the definition's area chosen.
         /// </summary>
         [Fact]
         public void CustomerDefinitionShowsItsArea()
@@ -501,7 +501,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Employees (iwm): in a language other than Thai the department list shows the English names of Department_Info.
+        /// Employees (barEmployee): in a language other than Thai the department list shows the English names of Department_Info.
         /// (The Load then stops at the given SQL of Misc_Table, [Set], which PostgreSQL can't run.)
         /// </summary>
         [Fact]
@@ -537,7 +537,7 @@ namespace LorveNia.Tests
     
 
         /// <summary>
-        /// Miscellaneous codes, categories (iwx): a new code typed after New (ise) and saved (isg) is stored under the
+        /// Miscellaneous codes, categories (bbiMiscCategory): a new code typed after New (rBBToolAdd) and saved (rBBToolSave) is stored under the
         /// screen's whole type name ('Category'), with its name.
         /// </summary>
         [Fact]
@@ -574,7 +574,7 @@ namespace LorveNia.Tests
             Assert.Equal(new[] { "Category Saw" }, stored);
         }
 
-        /// <summary>Miscellaneous codes, categories (iwx): a name typed over a listed code and saved (isg) is stored.</summary>
+        /// <summary>Miscellaneous codes, categories (bbiMiscCategory): a name typed over a listed code and saved (rBBToolSave) is stored.</summary>
         [Fact]
         public void MiscellaneousSaveStoresAChangedName()
         {
@@ -611,7 +611,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Zip codes (iww): the browse tree lists the countries of tlb_Country (its one column) and, under the country
+        /// Zip codes (barZipCode): the browse tree lists the countries of tlb_Country (its one column) and, under the country
         /// that a state's number points to, the states of tlb_StateMaster by name; choosing a state, or its country, lists
         /// the zip codes of that state.
         /// </summary>
@@ -667,7 +667,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Tax rates, first kind (iws, Tax_Type SC): the toolbar's Delete (ish) is refused with a message, as the screen
+        /// Tax rates, first kind (barTaxType, Tax_Type SC): the toolbar's Delete (rBBToolDelete) is refused with a message, as the screen
         /// keeps that kind's rows (change only); it does not ask whether to delete.
         /// </summary>
         [Fact]

@@ -16,7 +16,7 @@ namespace LorveNia.Tests
     public partial class JobTests
     {
         /// <summary>
-        /// Customer history (ixz) and vendor history (iyc): the search lists the invoices of the picked period in the pivot's
+        /// Customer history (bbiCustomerHis) and vendor history (bbiVendorHis): the search lists the invoices of the picked period in the pivot's
         /// view, and their lines that are not voided in the detail grid; a voided sales invoice and one outside the period
         /// are not listed. A double click on a customer's cell of the pivot lists that cell's invoices in the popup.
         /// </summary>
@@ -103,7 +103,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Purchase return cost changes (itw): Refresh lists the cost-change lines (TaxTypeId 'TC', not voided) of the picked
+        /// Purchase return cost changes (barButtonPurchaseRTCSC): Refresh lists the cost-change lines (TaxTypeId 'TC', not voided) of the picked
         /// dates on both tabs; the first tab's Delete, once confirmed (and not when declined), removes the lines of the typed number and user, and
         /// leaves another user's.
         /// </summary>
@@ -174,7 +174,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Purchase debit/credit note (itk): the toolbar's Restore takes the lines grid out of use, clears the note's remark and
+        /// Purchase debit/credit note (barButtonPurchaseDC): the toolbar's Restore takes the lines grid out of use, clears the note's remark and
         /// zeroes the designer's total strip (ResetForm), and New puts the lines grid back in use (Record_Add), as
         /// FrmSalesDCNote's cancel and add do. (The Load first stops at a hidden string; the window stays and its toolbar still
         /// acts on it.)
@@ -220,7 +220,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales invoice only (iut): a change of the customer combo starts the edit of the record once the user has touched
+        /// Sales invoice only (bbiSalesInvoiceOnly): a change of the customer combo starts the edit of the record once the user has touched
         /// the header (the document date's list opened), and not before. (The Load first stops at a hidden string; the
         /// window stays and its controls still act.)
         /// </summary>
@@ -352,7 +352,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales debit/credit note (iva): New (ise) turns the lines' tab control back to its first page, the note's lines,
+        /// Sales debit/credit note (bbiSalesDCNote): New (rBBToolAdd) turns the lines' tab control back to its first page, the note's lines,
         /// and clears the totals under the lines (the tax shows 0), as FrmPurchaseDCNote's New does. (The Load first stops
         /// at a hidden string; the window stays and its toolbar still acts.)
         /// </summary>
@@ -389,7 +389,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales invoice cancellation (ivj): choosing the header page (a click on the tab control) shows the header's
+        /// Sales invoice cancellation (bbiSalesInvoiceCancelForm1): choosing the header page (a click on the tab control) shows the header's
         /// amount boxes as amounts, as the purchase twin's FormatNumbers does. (The Load first stops at a hidden
         /// string; the window stays and its controls still act.)
         /// </summary>
@@ -423,7 +423,7 @@ namespace LorveNia.Tests
             Assert.Equal(new[] { 1234.5.ToString("###,##0.00"), 0.0.ToString("###,##0.00") }, shown);
         }
             /// <summary>
-        /// Purchase cancellation (itp): the toolbar's Restore (isf) clears the number box, the title box and the
+        /// Purchase cancellation (barButtonPurchaseCAN): the toolbar's Restore (rBBToolRestore) clears the number box, the title box and the
         /// totals row, as the sales twin's Restore does. (The Load first stops at a hidden string; the window stays and
         /// its toolbar still acts.)
         /// </summary>
@@ -457,7 +457,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales invoice OS (iux, FrmSalesInvoiceOS): its Load stops at a hidden report type, but a click on the Other page
+        /// Sales invoice OS (bbiSalesInvoiceOS, FrmSalesInvoiceOS): its Load stops at a hidden report type, but a click on the Other page
         /// totals the invoice (.2's CalculateDetail) into the totals row under the lines and formats the page's amount
         /// boxes (.2's CheckAmount): with no lines every amount shows as zero, in place of the designer's sample text.
         /// </summary>
@@ -492,9 +492,9 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales invoice (jbm): New (ise) empties the shown invoice's name list and zeroes its totals, the boxes
+        /// Sales invoice (barButtonSalesInvoiceC): New (rBBToolAdd) empties the shown invoice's name list and zeroes its totals, the boxes
         /// .9's ClearSalesAmount empties (agi, aie, aib, aid, aic), as FrmSalesInvoice's New (NewRecord) and ClearSalesAmount's
-        /// twin (bwv) empty the same list and totals; the item tabs return to their first page.
+        /// twin (ClearTotals) empty the same list and totals; the item tabs return to their first page.
         /// </summary>
         [Fact]
         public void SalesInvoiceNewClearsTheShownTotalsAndNames()
@@ -540,7 +540,7 @@ namespace LorveNia.Tests
             Assert.Equal(0, page);
         }
         /// <summary>
-        /// Sales invoice only (jbo): a click on the record box (buttonEdit1) opens the record lookup (.7's ButtonEdit1_ButtonClick,
+        /// Sales invoice only (bbiSalesInvoiceOnlyC): a click on the record box (buttonEdit1) opens the record lookup (.7's ButtonEdit1_ButtonClick,
         /// ReceiveData: the popup over popupGrid), as FrmSalesInvoiceOnly's designer wires its record box TxtBranch's Click.
         /// </summary>
         [Fact]
@@ -572,9 +572,9 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales invoice (iur): while a new invoice is entered (ise), a change of the payment date (bik, after the invoice date) sets the
+        /// Sales invoice (barButtonSalesInvoice): while a new invoice is entered (rBBToolAdd), a change of the payment date (bik, after the invoice date) sets the
         /// posting date (bko) to its day: .20's Key_Enter, wired on bik's ValueChanged as FrmSalesInvoiceC's designer
-        /// wires its twin aub on afv, with its pickers the twin's (grcvdate bik, gayear_id bko).
+        /// wires its twin dtPayment_ValueChanged on afv, with its pickers the twin's (grcvdate bik, gayear_id bko).
         /// </summary>
         [Fact]
         public void SalesInvoicePaymentDateSetsThePostingDate()
@@ -610,7 +610,7 @@ namespace LorveNia.Tests
 
         /// <summary>
         /// Purchase order (bbiPurchaseOrder): its Load stops at a hidden string, but the toolbar reaches the screen through
-        /// its BackColorChanged handler: Add (ise) adds an order row, Restore (isf) drops it, and a later activation of the
+        /// its BackColorChanged handler: Add (rBBToolAdd) adds an order row, Restore (rBBToolRestore) drops it, and a later activation of the
         /// window does not run the last command again, so Add still acts after it.
         /// </summary>
         [Fact]
@@ -688,7 +688,7 @@ namespace LorveNia.Tests
         /// <summary>
         /// Purchase orders RG1 (bbiPurchaceRG1) and RG1C (bbiPurchaceRG1C): their Loads stop at a hidden string, but the
         /// toolbar reaches each screen through its BackColorChanged handler (its toolbar step, as FrmPurchaseOrder's): Add
-        /// (ise) adds an order row and Restore (isf) drops it.
+        /// (rBBToolAdd) adds an order row and Restore (rBBToolRestore) drops it.
         /// </summary>
         [Theory]
         [InlineData("bbiPurchaceRG1", "abqh")]
@@ -724,7 +724,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales demo (iuu): the toolbar's Add (ise) puts the focus in the number box (the designer's cboType), and Enter
+        /// Sales demo (barSalesDemo): the toolbar's Add (rBBToolAdd) puts the focus in the number box (the designer's cboType), and Enter
         /// there moves on to the next field, as the number box's KeyPress does on a new record.
         /// </summary>
         [Fact]
@@ -759,9 +759,9 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales return (iuz): its Load stops at a hidden string, but the toolbar reaches the screen through its
-        /// BackColorChanged handler (glk): Add (ise) adds a return header to the header list (dataView3, the
-        /// designer's Sales list, as FrmSalesRTCS's ajzt) and Restore (isf) drops it, with no error box.
+        /// Sales return (bbiSalesReturn): its Load stops at a hidden string, but the toolbar reaches the screen through its
+        /// BackColorChanged handler (ToolBar_ButtonClick): Add (rBBToolAdd) adds a return header to the header list (dataView3, the
+        /// designer's Sales list, as FrmSalesRTCS's ajzt) and Restore (rBBToolRestore) drops it, with no error box.
         /// </summary>
         [Fact]
         public void SalesReturnToolbarAddsAndRestores()
@@ -800,7 +800,7 @@ namespace LorveNia.Tests
     
 
         /// <summary>
-        /// Point of sale (ivi): its Load stops at a hidden string, but its invoice date still acts: a date picked from
+        /// Point of sale (bbiSalesInvoicePos): its Load stops at a hidden string, but its invoice date still acts: a date picked from
         /// the opened calendar starts editing the invoice, which, with no invoice shown, asks to add one.
         /// </summary>
         [Fact]
@@ -832,7 +832,7 @@ namespace LorveNia.Tests
             Assert.True(asked > 0, "Picking a date from the calendar did not start the edit.");
         }
         /// <summary>
-        /// Point of sale (ivi): coming back to its window from another screen gives the toolbar back the point of sale's own
+        /// Point of sale (bbiSalesInvoicePos): coming back to its window from another screen gives the toolbar back the point of sale's own
         /// state (its Activated runs its page's step), not the other screen's. Its Load stops at a hidden string before it
         /// enables anything, so its own state is all disabled.
         /// </summary>
@@ -868,7 +868,7 @@ namespace LorveNia.Tests
     
 
         /// <summary>
-        /// Purchase order OS (ith): choosing the Header page (a click on the tab control) makes the totals again, and
+        /// Purchase order OS (barButtonPurchaseOS): choosing the Header page (a click on the tab control) makes the totals again, and
         /// they show in the totals row under the lines (the designer's labels), as the twin FrmSalesInvoiceOS's page
         /// shows its CalculateDetail. (The Load first stops at a hidden string; the window stays and its controls
         /// still act.)
@@ -908,8 +908,8 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Purchase order history (iti): the toolbar's Restore (isf) puts the Info and Deliver groups' amount boxes back
-        /// into the amount format, an unreadable entry as zero (qpg, the twin FrmSalesInvoiceHis's hen at the same places).
+        /// Purchase order history (barButtonPurchaseOrderHis): the toolbar's Restore (rBBToolRestore) puts the Info and Deliver groups' amount boxes back
+        /// into the amount format, an unreadable entry as zero (FormatAmountBoxes, the twin FrmSalesInvoiceHis's hen at the same places).
         /// </summary>
         [Fact]
         public void PurchaseOrderHisRestoreFormatsTheAmountBoxes()
@@ -941,7 +941,7 @@ namespace LorveNia.Tests
     
 
         /// <summary>
-        /// Sales return CS (ivh): its Load stops at the given SQL, but once shown its Shown step (DetailTabPageShow, FrmPurchaseRT's
+        /// Sales return CS (bbiSalesDemoReturnCS): its Load stops at the given SQL, but once shown its Shown step (DetailTabPageShow, FrmPurchaseRT's
         /// TabControl_GotFocus line for line) shows the main tab and puts the focus in the number list (the designer's ajzk).
         /// </summary>
         [Fact]
@@ -970,8 +970,8 @@ namespace LorveNia.Tests
             Assert.True(numberFocused);
         }
             /// <summary>
-        /// Purchase return (bbiPurchaseRT): on a new return (toolbar Add, ise) a change of the document date (aasg) sets the due
-        /// date (aath) from it and the vendor's credit days, the designer's abdj (.7's DocDateChanged) on the date's ValueChanged.
+        /// Purchase return (bbiPurchaseRT): on a new return (toolbar Add, rBBToolAdd) a change of the document date (dtpDocumentDate) sets the due
+        /// date (dtpDueDate) from it and the vendor's credit days, the designer's DocumentDate_Changed (.7's DocDateChanged) on the date's ValueChanged.
         /// </summary>
         [Fact]
         public void PurchaseReturnDocumentDateSetsTheDueDate()
@@ -1005,7 +1005,7 @@ namespace LorveNia.Tests
     
 
         /// <summary>
-        /// Sales invoice only (iut): a key typed in a header box puts the record in edit (.3's Field_KeyPress:
+        /// Sales invoice only (bbiSalesInvoiceOnly): a key typed in a header box puts the record in edit (.3's Field_KeyPress:
         /// FreeParticulars, .2's RecordChanged, pbAddNew), and then a change of the document date (ETDtDoc) moves
         /// the due date (ETDtPay) with it (.8's InvoiceDate_ValueChanged, which reads the same flag as aqlu), as
         /// FrmSalesInvoiceOnlyC keeps one flag (auhz) for both steps. The record is a row of the screen's own list.
@@ -1050,7 +1050,7 @@ namespace LorveNia.Tests
 
         /// <summary>
         /// Sales invoice with the consignment option (bbiSalesDemo opens FrmSalesDemoCS): FrmMain's first toolbar command reaches the
-        /// screen's toolbar step, as the twins' constructors set the skin colour that arms the step's toggle; New (ise) adds
+        /// screen's toolbar step, as the twins' constructors set the skin colour that arms the step's toggle; New (rBBToolAdd) adds
         /// a document to the header list and dates it with the working date. (The Load first stops at a hidden string.)
         /// </summary>
         [Fact]
@@ -1134,7 +1134,7 @@ namespace LorveNia.Tests
     
 
         /// <summary>
-        /// Sales demo return (ivf) where consignment stock in NT may be edited (pbIsConsignmentNT): FrmSalesDemoSELMEZA opens;
+        /// Sales demo return (bbiSalesDemoReturn) where consignment stock in NT may be edited (pbIsConsignmentNT): FrmSalesDemoSELMEZA opens;
         /// its Load stops at a hidden string, but the button beside the remark box (button1, FrmSalesRTCS's akcm) runs
         /// ToggleRemark_Click, which shows the remark box (textBox18) or the address list (listBox1) in turn.
         /// </summary>
@@ -1175,7 +1175,7 @@ namespace LorveNia.Tests
     
 
         /// <summary>
-        /// Purchase analysis (ito, FrmPurchaseCC): a report link of the main menu whose load fails (here the given T-SQL of
+        /// Purchase analysis (barButtonPurchaseCC, FrmPurchaseCC): a report link of the main menu whose load fails (here the given T-SQL of
         /// DisplayHeader, which PostgreSQL can't run) says so in a message; the error had been swallowed, and the report
         /// stood empty as if the period had no rows.
         /// </summary>
@@ -1258,7 +1258,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales order (iuw): a scanned code of 21 to 25 characters is too short for the composite layout (item, lot,
+        /// Sales order (bbiSalesOrder): a scanned code of 21 to 25 characters is too short for the composite layout (item, lot,
         /// date); it is looked up as it is, and refused as an unknown item, where its split threw out of the entry.
         /// </summary>
         [Fact]
@@ -1271,7 +1271,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales demo (iuu): the same short code in the item lookup of the demo's lines is looked up as it is.
+        /// Sales demo (barSalesDemo): the same short code in the item lookup of the demo's lines is looked up as it is.
         /// </summary>
         [Fact]
         public void SalesDemoShortScannedCodeIsLookedUpAsItIs()
@@ -1282,7 +1282,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales order (iuw): a composite scan whose last six characters are not a delivery date is refused with the
+        /// Sales order (bbiSalesOrder): a composite scan whose last six characters are not a delivery date is refused with the
         /// not-found message before the line is changed; it had written the item and description and then thrown.
         /// </summary>
         [Fact]
@@ -1295,7 +1295,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales demo return with consignment stock in NT (ivf, FrmSalesDemoSELMEZA): on a new document (toolbar Add, ise),
+        /// Sales demo return with consignment stock in NT (bbiSalesDemoReturn, FrmSalesDemoSELMEZA): on a new document (toolbar Add, rBBToolAdd),
         /// leaving the exchange-rate box typed empty keeps the rate; it had thrown out of the box's Validated handler.
         /// </summary>
         [Fact]
@@ -1379,7 +1379,7 @@ namespace LorveNia.Tests
     
 
         /// <summary>
-        /// Purchase return (bbiPurchaseRT): on a new return (ise), the amount box (aaqz) that the user clears and leaves
+        /// Purchase return (bbiPurchaseRT): on a new return (rBBToolAdd), the amount box (aaqz) that the user clears and leaves
         /// stays empty (.6's AmountTextBox_Leave on its Validated), where decimal.Parse of the empty text threw in the handler.
         /// </summary>
         [Fact]
@@ -1415,7 +1415,7 @@ namespace LorveNia.Tests
     
 
         /// <summary>
-        /// Sales consignment history (ivg): "Authorised only" (Chk_Auth) keeps the lines whose GroupCode is 'default', with
+        /// Sales consignment history (barSalesCSHis): "Authorised only" (Chk_Auth) keeps the lines whose GroupCode is 'default', with
         /// no error (a filter written N'default' is not one a DataView reads).
         /// </summary>
         [Fact]
@@ -1455,7 +1455,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales debit/credit note (iva): on a new note (ise), a number box (txtUser5) that the user clears and leaves stays
+        /// Sales debit/credit note (bbiSalesDCNote): on a new note (rBBToolAdd), a number box (txtUser5) that the user clears and leaves stays
         /// empty, with no error, and a number typed there is shown in the number format.
         /// </summary>
         [Fact]
@@ -1494,7 +1494,7 @@ namespace LorveNia.Tests
     
 
         /// <summary>
-        /// Runs step on the box named box of a new document (toolbar Add, ise) of ive's screen; gives back what a handler
+        /// Runs step on the box named box of a new document (toolbar Add, rBBToolAdd) of bbiSalesDemo's screen; gives back what a handler
         /// threw and the values of the named fields after it.
         /// </summary>
         static Tuple<Exception, object[]> OnNewSalesDemoCS(string box, Action<TextBox> step, params string[] fields)
@@ -1581,7 +1581,7 @@ namespace LorveNia.Tests
     
 
         /// <summary>
-        /// Sales demo return with consignment stock in NT (ivf, FrmSalesDemoSELMEZA): the discount rate box (textBox6)
+        /// Sales demo return with consignment stock in NT (bbiSalesDemoReturn, FrmSalesDemoSELMEZA): the discount rate box (textBox6)
         /// entered and left typed empty keeps the lines as they are; its Leave handler had thrown on the text that is no number.
         /// </summary>
         [Fact]
@@ -1625,7 +1625,7 @@ namespace LorveNia.Tests
 
 
         /// <summary>
-        /// Sales invoice (jbm): on a new invoice (ise), a rate box (agc) that the user clears and leaves keeps the rate
+        /// Sales invoice (barButtonSalesInvoiceC): on a new invoice (rBBToolAdd), a rate box (agc) that the user clears and leaves keeps the rate
         /// the invoice had (.9's txtExchangeRate_Validated), where double.Parse of the empty text threw in the handler.
         /// </summary>
         [Fact]
@@ -1660,7 +1660,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales invoice (jbm): on a new invoice (ise), an amount box (aev) that the user clears and leaves stays empty
+        /// Sales invoice (barButtonSalesInvoiceC): on a new invoice (rBBToolAdd), an amount box (aev) that the user clears and leaves stays empty
         /// (.9's editBox_LostFocus), where decimal.Parse of the empty text threw in the handler.
         /// </summary>
         [Fact]
@@ -1694,7 +1694,7 @@ namespace LorveNia.Tests
     
 
         /// <summary>
-        /// Sales order (iuw): the exchange-rate box (yug, textBox6) of a new order (toolbar Add, ise), entered, cleared and left keeps
+        /// Sales order (bbiSalesOrder): the exchange-rate box (tbForeignRate, textBox6) of a new order (toolbar Add, rBBToolAdd), entered, cleared and left keeps
         /// its text; its Enter, Leave and Validated handlers threw on the empty text (double.Parse and decimal.Parse).
         /// </summary>
         [Fact]
@@ -1738,7 +1738,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales order (iuw): a composite scan whose last six characters are a ddMMyy date puts that date on the line as its
+        /// Sales order (bbiSalesOrder): a composite scan whose last six characters are a ddMMyy date puts that date on the line as its
         /// delivery date; every such scan had been refused as not found.
         /// </summary>
         [Fact]
@@ -1761,7 +1761,7 @@ namespace LorveNia.Tests
     
 
         /// <summary>
-        /// Opens the screen of ribbon item screenItem, adds a document (toolbar Add, ise) and runs step on the box named box;
+        /// Opens the screen of ribbon item screenItem, adds a document (toolbar Add, rBBToolAdd) and runs step on the box named box;
         /// gives back what a handler threw and the value of the named field after it.
         /// </summary>
         static Tuple<Exception, object> OnNewSalesReturn(string screenItem, string box, Action<TextBox> step, string field)
@@ -1801,7 +1801,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// The sales return's rate box (gbz), typed into, cleared and left: its Validated handler (gnb) keeps the rate fxi (field rate),
+        /// The sales return's rate box (gbz), typed into, cleared and left: its Validated handler (ExchangeRate_Validated) keeps the rate fxi (field rate),
         /// where double.Parse threw out of it.
         /// </summary>
         [Fact]
@@ -1837,7 +1837,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales invoice only (iut): a double click in the record lookup that the record box (TxtBranch) opens, with no
+        /// Sales invoice only (bbiSalesInvoiceOnly): a double click in the record lookup that the record box (TxtBranch) opens, with no
         /// record focused there, closes the lookup (.8's SelectLookupRecord), where ToString of the empty cell value threw.
         /// </summary>
         [Fact]
@@ -1873,7 +1873,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales invoice only (jbo): a double click in the record lookup that the record box (buttonEdit1) opens, with no
+        /// Sales invoice only (bbiSalesInvoiceOnlyC): a double click in the record lookup that the record box (buttonEdit1) opens, with no
         /// record focused there, closes the lookup (.7's GridViewOpen), where ToString of the empty cell value threw.
         /// </summary>
         [Fact]
@@ -1908,7 +1908,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales invoice only (jbo): an amount typed in an amount box (textBox2) is shown grouped by spaces when the second
+        /// Sales invoice only (bbiSalesInvoiceOnlyC): an amount typed in an amount box (textBox2) is shown grouped by spaces when the second
         /// page is clicked (.5's FormatAmounts), and keeps its value when the page is clicked again, where the grouped text
         /// did not parse and became 0.00.
         /// </summary>
@@ -1946,7 +1946,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales order (iuw): on a new order (toolbar Add, ise), the invoice city box of the Information page (yuq,
+        /// Sales order (bbiSalesOrder): on a new order (toolbar Add, rBBToolAdd), the invoice city box of the Information page (tbInvCity,
         /// tbInvCity) writes the order's InvCity and leaves its InvCountry; it was bound to InvCountry and overwrote it.
         /// </summary>
         [Fact]
@@ -1986,7 +1986,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Sales order (iuw): a double click on the number search list (the number box's click opens it) when the list
+        /// Sales order (bbiSalesOrder): a double click on the number search list (the number box's click opens it) when the list
         /// shows no order leaves the current order; the list's empty focused cell threw out of the handler.
         /// </summary>
         [Fact]

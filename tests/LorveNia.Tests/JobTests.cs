@@ -180,7 +180,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Kit disassembly (jau): its Load reads the kits (LorveNiaEnum.SQLMasterKit), the inventory and the item sets into the
+        /// Kit disassembly (bbiInventoryDis): its Load reads the kits (LorveNiaEnum.SQLMasterKit), the inventory and the item sets into the
         /// data set that its kit lookup and grids show (dsInventory1).
         /// </summary>
         [Fact]
@@ -212,7 +212,7 @@ namespace LorveNia.Tests
             Assert.Equal("Gift box", rows[0]["Name"].ToString());
         }
 
-        /// <summary>Currency (jbs): the currency list shows the currencies of the table currency.</summary>
+        /// <summary>Currency (bbiCurrency): the currency list shows the currencies of the table currency.</summary>
         [Fact]
         public void CurrencyListsTheCurrencies()
         {
@@ -242,7 +242,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Inventory budget (iuc): the tree lists the function codes of misc_type (type 'function3').
+        /// Inventory budget (bbiInventoryBud): the tree lists the function codes of misc_type (type 'function3').
         /// </summary>
         [Fact]
         public void InventoryBudgetListsTheFunctionCodes()
@@ -273,7 +273,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Period setup (ixv): a new start date of the accounting year, saved with the toolbar's Save (isg), is
+        /// Period setup (barButtonItemAccPeriodSetup): a new start date of the accounting year, saved with the toolbar's Save (rBBToolSave), is
         /// written to PeriodDetail and the twelve accounting periods (AccPeriod) follow it.
         /// </summary>
         [Fact]
@@ -321,7 +321,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Year-end update (ixt): its Load reads the periods of PeriodDetail in the order of their begin date and takes the first
+        /// Year-end update (barButtonItemYearEnd): its Load reads the periods of PeriodDetail in the order of their begin date and takes the first
         /// period's begin date as the year's start and the thirteenth's as the next year's.
         /// </summary>
         [Fact]
@@ -373,7 +373,7 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
-        /// Bank deposit (bbiBankDeposit): a new deposit taken back with the toolbar's Restore (isf) asks the main window for
+        /// Bank deposit (bbiBankDeposit): a new deposit taken back with the toolbar's Restore (rBBToolRestore) asks the main window for
         /// the toolbar state that the screen's Load set, not for one with every button disabled.
         /// </summary>
         [Fact]
