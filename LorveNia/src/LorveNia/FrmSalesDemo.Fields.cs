@@ -12,8 +12,8 @@ namespace LorveNia
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraReports.UI;
 
-    // Fields that the obfuscated pieces of FrmSalesDemo use and no piece declares; types from their uses.
-    // Properties join a name to the designer object that plays its part (by type and role).
+    // Fields of FrmSalesDemo that the code uses; the properties give designer objects the names the
+    // code uses for them.
     public partial class FrmSalesDemo
     {
         private ErrorProvider arbm { get { return errorProvider; } set { errorProvider = value; } }
@@ -148,13 +148,9 @@ namespace LorveNia
         private TabControl argq { get { return TabControl1; } set { TabControl1 = value; } }
         private TabPage argr { get { return TabPage1; } set { TabPage1 = value; } }
         private AccPanel argt { get { return Panel1; } set { Panel1 = value; } }
-        // The number box: the designer's cboType (header view DInvoiceDetailBindingSource = arha, shown by ID,
-        // TabIndex 0 at the top), whose first item the load selects and loads; FrmSalesDemoRT's number box jzr
-        // (FrmSalesDemoRT.Designer.cs:672-682) and FrmSalesDemoCS's pth (:873-883) sit in the same place.
+        // The document number box, whose first item the load selects and loads.
         private ComboBox argu { get { return cboType; } set { cboType = value; } }
-        // The header and report captions LoadLabel sets (.Load:262-284) are the designer's labels at the places and tab
-        // indexes of the labels FrmSalesDemoRT's LoadLabel sets with the same words in the same order
-        // (FrmSalesDemoRT_Load.cs:28-39: kag, jzu, kae, kba, jzs, jzt, kai, kaq, kar, kat, kbm, kbk).
+        // The header and report captions that LoadLabel sets.
         private Label argv { get { return lblPJNo; } set { lblPJNo = value; } }
         private Label argw { get { return Label20; } set { Label20 = value; } }
         private Label argx { get { return lblItemName; } set { lblItemName = value; } }
@@ -162,10 +158,7 @@ namespace LorveNia
         private DataView argz { get { return InventoryBindingSource; } set { InventoryBindingSource = value; } }
         private DataView arha { get { return DInvoiceDetailBindingSource; } set { DInvoiceDetailBindingSource = value; } }
         private dsInventory arhd { get { return Requisition; } set { Requisition = value; } }
-        // The header's two dates: SaveToRequisitionH writes arhe then arhn (FrmSalesDemo.Toolbar.cs:643-644) where FrmSalesDemoRT's
-        // InsertHeader writes kab then kak (.Toolbar:548-549), and RecordAdd sets arhe to the working date where DataAdd sets kab
-        // (.Toolbar:298); kab sits at TabIndex 1 (143,37), kak at TabIndex 2 (143,66) (FrmSalesDemoRT.Designer.cs), the places of
-        // the designer's DTDelivery (TabIndex 1, 145,40) and DTPicker (TabIndex 2, 145,70).
+        // The header's two dates, which SaveToRequisitionH writes; RecordAdd sets arhe to the working date.
         private DateTimePicker arhe { get { return DTDelivery; } set { DTDelivery = value; } }
         private DataView arhg { get { return InventorySerialBindingSource; } set { InventorySerialBindingSource = value; } }
         private Label arhh { get { return lblInvoice; } set { lblInvoice = value; } }
@@ -176,9 +169,7 @@ namespace LorveNia
         private Label arhl { get { return Label15; } set { Label15 = value; } }
         private Label arhm = new Label();
         private DateTimePicker arhn { get { return DTPicker; } set { DTPicker = value; } }
-        // The header lists, by the load's binding order (.Load:110-112, 182-183), which is FrmSalesDemoRT's
-        // (FrmSalesDemoRT_Load.cs:210-212, 274-275: kal, kao, kap, then kam, kan); the designer's combos at those
-        // combos' places and tab indexes (FrmSalesDemoRT.Designer.cs: kal TabIndex 3, kam 4, kan 5, kao 6, kap 7).
+        // The header lists, in the load's binding order.
         private ComboBox arho { get { return cboDoctype; } set { cboDoctype = value; } }
         private ComboBox arhp { get { return cboEmployee; } set { cboEmployee = value; } }
         private ComboBox arhq { get { return cboSalesDog; } set { cboSalesDog = value; } }
@@ -186,15 +177,11 @@ namespace LorveNia
         private ComboBox arhs { get { return cboCourier; } set { cboCourier = value; } }
         private Label arht { get { return Label31; } set { Label31 = value; } }
         private Label arhu { get { return Label38; } set { Label38 = value; } }
-        // The report list (SetComboBoxRep's arfs): cboPhoto (TabIndex 45, no tab stop), where FrmSalesDemoRT has kas,
-        // bound to the same list (FrmSalesDemoRT_Load.cs:166).
+        // The report list (SetComboBoxRep's arfs).
         private ComboBox arhv { get { return cboPhoto; } set { cboPhoto = value; } }
         private Label arhw { get { return Label21; } set { Label21 = value; } }
         private TextBox arhx = new TextBox();
-        // The report tab's date range, which the load sets to the period's start and end (.Load:73-75) and LoadReportData
-        // (dtpReportFrom/To, FrmSalesDemoRT's GetRequisitionRecords line for line, .Requisitions:115) reads: the designer's tDateSI
-        // and tDateIN, at the places and tab indexes of FrmSalesDemoRT's kbl (DateFrom, 133,11, TabIndex 16) and kbj
-        // (AsAt, 435,11, TabIndex 15), which that load sets the same way (FrmSalesDemoRT_Load.cs:174-176).
+        // The report tab's date range, which the load sets to the period's start and end and LoadReportData reads.
         private DateTimePicker aria { get { return tDateSI; } set { tDateSI = value; } }
         private DateTimePicker arib { get { return tDateIN; } set { tDateIN = value; } }
         private Label aric { get { return lblInvoiceM; } set { lblInvoiceM = value; } }
@@ -211,8 +198,7 @@ namespace LorveNia
         private DataView arin { get { return BuyerBindingSource1; } set { BuyerBindingSource1 = value; } }
         private GridControl arip { get { return GridControl1; } set { GridControl1 = value; } }
         private GridView ariq { get { return gridView2; } set { gridView2 = value; } }
-        // The view after ariq (GridControl1's gridView2) in the load's font run: GridControl1's other view,
-        // gridView1, the one designer view no short name stood for.
+        // GridControl1's other view.
         private GridView arir { get { return gridView1; } set { gridView1 = value; } }
         private GridColumn aris = new GridColumn();
         private GridColumn arit = new GridColumn();
@@ -251,8 +237,7 @@ namespace LorveNia
         private GridColumn arjz = new GridColumn();
         private GridColumn arka = new GridColumn();
         private GridColumn arkb = new GridColumn();
-        // arpd copies the product's serials that arpc loads into arhd.InventorySerial1: the view over it
-        // created last before arkd's gridControl6 (InventorySerial1BindingSource, sorted by serial).
+        // The product's serials that arpc loads into arhd.InventorySerial1 and arpd copies (sorted by serial).
         private DataView arkc { get { return InventorySerial1BindingSource; } set { InventorySerial1BindingSource = value; } }
         private GridControl arkd { get { return gridControl6; } set { gridControl6 = value; } }
         private GridView arke { get { return gridView6; } set { gridView6 = value; } }
@@ -281,8 +266,7 @@ namespace LorveNia
         private GridColumn arld = new GridColumn();
         private Label arle = new Label();
         private RepositoryItemLookUpEdit arll { get { return RepositoryItemLookUpEdit10; } set { RepositoryItemLookUpEdit10 = value; } }
-        // The serials aroy loads into arhd.InventorySerial1 and filters by product: the designer's second view of
-        // that table (the first, arkc, is the serial lookup's source).
+        // The serials aroy loads into arhd.InventorySerial1 and filters by product (arkc is the serial lookup's source).
         private DataView arlo { get { return InventorySerial2BindingSource1; } set { InventorySerial2BindingSource1 = value; } }
         private RepositoryItemCustomGridLookUpEdit arlr { get { return RepositoryItemCustomGridLookUpEdit1; } set { RepositoryItemCustomGridLookUpEdit1 = value; } }
         private CustomGridView arlt { get { return RepositoryItemCustomGridLookUpEdit1View; } set { RepositoryItemCustomGridLookUpEdit1View = value; } }
@@ -295,83 +279,66 @@ namespace LorveNia
         private int arme;
         private double armf;
         private bool armg;
-        // Word-named fields of the other decompiled pieces.
+        // Word-named fields.
         private string currentItemCode;
-        // The number-box steps of FrmSalesDemo_Event.cs (TxtCode_KeyPress, TxtCode_Validating, CheckNewCode) are
-        // FrmSalesDemoRT's OnKeyPress, OnValidating_Reference and OnLeave_Reference (.Requisitions:174-265) line for line:
-        // the accepted number is jyh (arfj, which RecordAdd clears where DataAdd clears jyh, FrmSalesDemo.Toolbar.cs:359 /
-        // FrmSalesDemoRT.Toolbar.cs:283), the check's done flag jxi (arej, set around the number box's Select in both),
-        // the proposed number jym (arfo, GetNewNumberDep) at the new row's position jye (arfg), the save prompt's
-        // flag jxj (arek, cleared first by the save and by the toolbar's restore), the code box the number box.
+        // The number box's steps in FrmSalesDemo_Event.cs (TxtCode_KeyPress, TxtCode_Validating, CheckNewCode):
+        // the accepted number (cleared by RecordAdd), the check's done flag (set around the number box's Select),
+        // the proposed number (GetNewNumberDep) at the new row's position, and the save prompt's flag (cleared
+        // first by the save and by the toolbar's restore).
         private string acceptedCode { get { return arfj; } set { arfj = value; } }
         private string nextCode { get { return arfo; } set { arfo = value; } }
         private int lastPosition { get { return arfg; } set { arfg = value; } }
         private bool isCodeAccepted { get { return arej; } set { arej = value; } }
         private bool promptOnLeave { get { return arek; } set { arek = value; } }
         private ComboBox txtCode { get { return cboType; } }
-        // SelectLastReport is FrmSalesDemoRT's LoadLastReport (.Requisitions:572) on kas, the report list at cboPhoto's place (arhv).
+        // The report list that SelectLastReport selects in.
         private ComboBox cboReport { get { return cboPhoto; } }
         private OdbcCommand cmdDetail = new OdbcCommand(), cmdItem = new OdbcCommand();
-        // The report tab's requisition list (RequisitionR) and its lines (RequisitionDetailR) by date range: .Commands's
-        // two commands with the date pair (17551, 17541) that no obfuscated step runs, built as FrmSalesDemoRT's
-        // jwc and jwb are (the same rights split; the lines' text goes on after the authority piece, the list's
-        // ends with it).
+        // The report tab's requisition list (RequisitionR) and its lines (RequisitionDetailR) by date range.
         private OdbcCommand cmdReportHeader => ardf;
         private OdbcCommand cmdReportDetail => arde;
         private System.IO.MemoryStream detailLayoutStream = new System.IO.MemoryStream(), headerLayoutStream = new System.IO.MemoryStream();
-        // The item view that GetItemDescription (arol, from the item lookup's ProcessNewValue) and LoadUnitOptions
-        // Find item codes in: the sorted Inventory view (InventoryBindingSource, argz, in which .Lookups finds item IDs),
-        // as the twins' steps use theirs (FrmSalesDemoCS's pna, FrmSalesDemoRT's jzw).
+        // The sorted Inventory view that GetItemDescription and LoadUnitOptions find item codes in.
         private DataView itemView { get { return InventoryBindingSource; } }
-        // The customer lookup whose EditValueChanged the designer wires to LookUpParty_EditValueChanged
-        // (NumberTextBox, arjr), and the customer view that LoadRecord and that handler Find its value
-        // (Customer) in: the one sorted by Customer (BuyerBindingSource1, arin, which .Print finds debtors in).
+        // The customer lookup (its EditValueChanged runs LookUpParty_EditValueChanged) and the customer view
+        // sorted by Customer, in which LoadRecord and that handler find its value.
         private DataView partyView { get { return BuyerBindingSource1; } }
-        // LoadRecord (arnn) loads the lines that detailView (ardx, Requisition.RequisitionDetail) then counts and shows,
-        // and the report refresh loads the RequisitionR that GridControl1's view shows: the designer's set.
+        // The data set whose lines LoadRecord loads and whose RequisitionR the report refresh loads.
         private dsInventory dsRequisition { get { return Requisition; } }
-        // LoadRecord's two dates are RT's LoadRecord's kab and kak (.Requisitions:67-68): arhe's DTDelivery and arhn's DTPicker.
+        // LoadRecord's two dates.
         private DateTimePicker dtpDate { get { return DTDelivery; } }
         private DateTimePicker dtpDueDate { get { return DTPicker; } }
         private DateTimePicker dtpReportFrom { get { return tDateSI; } }
         private DateTimePicker dtpReportTo { get { return tDateIN; } }
-        // LoadRecord detaches and reattaches the lines grid around the lines' reload, as the steps do with arjs and ardx
-        // (.Operations:704/728): the designer's GridControl3, whose source is ardx's RequisitionDetailBindingSource.
+        // The lines grid, which LoadRecord detaches and reattaches around the lines' reload.
         private GridControl gridDetail { get { return GridControl3; } }
         private GridView gridViewDetail = new GridView(), gridViewHeader = new GridView(), gridViewList = new GridView(), gridViewReportDetail = new GridView(), gridViewReportHeader = new GridView();
         private bool isCheckTouched, isComboTouched, isDirty, isLoaded;
         private OdbcDataReader itemReader;
         private LookUpEdit lookUpParty { get { return NumberTextBox; } }
-        // The attachment icon CheckAttached shows: the designer's only picture box PictureBox2 (26x26, zoomed, hidden, no tab
-        // stop), as FrmSalesDemoCS's same step shows its picChai (picChai, FrmSalesDemoCS.Records.cs:469, Designer.cs:676-685).
+        // The attachment icon that CheckAttached shows.
         private PictureBox picAttachment { get { return PictureBox2; } }
         private DialogResult saveAnswer;
-        // RefreshToolbar and the tab handler read the form's tab control TabControl1 (argq), whose Click runs that handler,
-        // as FrmSalesDemoRT's RefreshToolbar reads jzo (PL, at 0,0, TabIndex 0, Click wired to its tab handler, Designer.cs:553).
+        // The form's tab control, which RefreshToolbar and the tab handler read; its Click runs that handler.
         private TabControl tabControlMain { get { return TabControl1; } }
         private double totalAmount;
         private ArrayList unitList = new ArrayList();
-        // The word-named pieces (FrmSalesDemo_Event.cs) read the objects and values the other pieces keep
-        // under other names, as the twin screens show the same steps:
-        // - the header and lines views: HeaderView_PositionChanged is hooked on dataView3 (arha), and
-        //   FillItemDetails writes the current line as FrmSalesDemoRT's GetItemDetail writes jwx[jya]
-        //   (dataView1, ardx, at its position arfc);
+        // Names that FrmSalesDemo_Event.cs uses for objects and values the other files keep:
+        // - the header and lines views and the current line's position;
         private DataView headerView { get { return dataView3; } }
         private DataView detailView { get { return dataView1; } }
         private int detailIndex { get { return dataView1Position; } }
-        // - the form number (arfb; its 1 picks the same 71447/85031 pair as .Load's load), the design size
-        //   that the closing saves (as FrmSalesRT's SaveFormState(this, fwq, fwp)) and the popup size that
-        //   ItemLookUpCloseUp keeps for SaveGridSize (arex, arew, as FrmSalesDemoCS's pjx, pjw);
+        // - the form number, the design size that the closing saves and the popup size that
+        //   ItemLookUpCloseUp keeps for SaveGridSize;
         private int documentType { get { return formNo; } }
         private int formStateX { get { return initialWidth; } }
         private int formStateY { get { return initialHeight; } }
         private int gridSizeWidth { get { return arex; } }
         private int gridSizeHeight { get { return arew; } }
-        // - the check box colour the load keeps (ardw, as FrmSalesDemoCS's leave restores piu), the toolbar
-        //   state the load sets (ardu, as FrmSalesDemoRT's tab change restores jwu), the adding and editing
-        //   flags (aref, aree: ShowMainPanel keeps the toolbar at save/restore/delete while either is set, and a row
-        //   edit raises aree only when aref is not set) and the number the load reads with
-        //   GetLastNumberDep (arfn, which FrmSalesDemoRT writes to the same header column as jyl).
+        // - the check box colour the load keeps, the toolbar state the load sets, the adding and editing
+        //   flags (ShowMainPanel keeps the toolbar at save/restore/delete while either is set, and a row
+        //   edit raises the editing flag only when the adding one is not set) and the number prefix the
+        //   load reads with GetLastNumberDep.
         private Color normalBackColor { get { return ardw; } }
         private LorveNiaEnum.RefreshToolbarText toolbarState { get { return ardu; } }
         private bool isNewRecord { get { return aref; } set { aref = value; } }
