@@ -13,13 +13,13 @@ using DevExpress.XtraReports.UI;
 
 namespace LorveNia
 {
-	// The names that the load (.Load) and .Keys use and that no other piece declares. Where one is the same
-	// object as a field of FrmSalesDemoSELMEZA.cs (the document number, its list, the dates, the tab
-	// controls, the report, the reader, the helper), it is that field under its second name; the
-	// others are this screen's own controls and lists, created by shh (FrmSalesDemoSELMEZA.Init.cs).
+	// The names that the load (.Load) and .Keys use. Some are second names of fields of
+	// FrmSalesDemoSELMEZA.cs (the document number, its list, the dates, the tab controls, the report,
+	// the reader, the helper); the others are this screen's own controls and lists, created by shh
+	// (FrmSalesDemoSELMEZA.Init.cs).
 	public partial class FrmSalesDemoSELMEZA
 	{
-		/// <summary>The texts of the load under a second name of the hidden strings (be.axad, same ids).</summary>
+		/// <summary>The load's texts: the hidden strings of be.axad under a second name (same ids).</summary>
 		private static class modFunction
 		{
 			internal static readonly HiddenText sModual = new HiddenText();
@@ -32,9 +32,8 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// The unit popup (popupGridUM) under the load's names: the load sets its view's fonts, binds its grid to
-		/// the item-type list and captions its two columns (30986, 30988) with the statements that FrmSalesDemo's
-		/// Load runs on its popup ardz (FrmSalesDemo.Load.cs:25-28, :345-346) and FrmSalesDemoCS's on its popup.
+		/// The unit popup (popupGridUM) under the load's names: the load sets its view's fonts, binds its
+		/// grid to the item-type list and captions its two columns.
 		/// </summary>
 		private sealed class CalculateGrid
 		{
@@ -52,7 +51,7 @@ namespace LorveNia
 			internal readonly RepositoryItemLookUpEdit RepositoryLookUp = new RepositoryItemLookUpEdit();
 		}
 
-		// Joined to the fields of FrmSalesDemoSELMEZA.cs.
+		// Second names of fields of FrmSalesDemoSELMEZA.cs.
 		private FrmSplash Splash { get { return splashForm; } }
 		private GeneralPurpose frmHelper { get { return generalPurpose; } }
 		private OdbcCommand CmdPrepQuery { get { return command1; } }
@@ -83,21 +82,17 @@ namespace LorveNia
 		private DateTimePicker De_DateExpDelivery { get { return dateTimePicker6; } }
 
 		// The screen's own.
-		// Set while Escape puts the focus back in the document number (.Keys): FrmSalesRTCS's akkv, which its
-		// ProcessCmdKey sets the same way (FrmSalesRTCS.cs:199-204) and its edit step tests first (.Toolbar:248), as .Toolbar's
-		// EditRecord tests sgs.
+		// Set while Escape puts the focus back in the document number (.Keys); EditRecord tests it first.
 		private bool fromEdit { get { return sgs; } set { sgs = value; } }
-		// Set where FrmSalesRTCS's Load sets ajvz (FrmSalesRTCS.Load.cs:338), the flag its toolbar step, new record
-		// and address step set and read (.Toolbar:85, .Toolbar:282, .Inventory:362) as .Toolbar's ToolBar_ButtonClick, AddRecord and .Split's ShowAddress do rso.
+		// Set once the load has ended; ToolBar_ButtonClick, AddRecord and .Split's ShowAddress set and read it.
 		private bool bFinishLoading { get { return rso; } set { rso = value; } }
 		private bool bFocus;
 		private bool bResizeInventory;
-		// The order type that .Load's load and LoadLabel test: the form number that the constructor copies
-		// from FrmMain.piFormNo just before LoadLabel (formNumber, also rsx).
+		// The order type that the load and LoadLabel test: the form number that the constructor copies
+		// from FrmMain.piFormNo just before LoadLabel.
 		private int siOrderType { get { return formNumber; } set { formNumber = value; } }
 		private string siOut;
-		// The report type whose list .Stock's smm refills (SetComboBoxRep(rum, rup)), as FrmSalesRTCS's Load keeps
-		// the type of its report list in ajxw (FrmSalesRTCS.Load.cs:113-114).
+		// The report type whose list .Stock's smm refills (SetComboBoxRep(rum, rup)).
 		private string siStock { get { return rum; } set { rum = value; } }
 		private string siInPrice;
 		private string ctlExRate;
@@ -135,27 +130,21 @@ namespace LorveNia
 		private ArrayList alItemTypeCalc = new ArrayList();
 		private ArrayList alItemTypeFilter = new ArrayList();
 		private ArrayList alRepAccPeriod = new ArrayList();
-		// The report list and its copy: FrmSalesRTCS's Load fills ajxy, copies it to ajxz and binds akbn to it
-		// (FrmSalesRTCS.Load.cs:113-118), the lists its toolbar delete passes with akbn (.Toolbar:238) as .Toolbar's ToolBar_ButtonClick passes
-		// rup, ruq with rxy (.Toolbar:203).
+		// The report list and its copy, which ToolBar_ButtonClick passes with the report combo when it deletes a report.
 		private ArrayList alRepWhType { get { return rup; } set { rup = value; } }
 		private ArrayList alRepWhTypeAll { get { return ruq; } set { ruq = value; } }
 		private ArrayList alSalesman = new ArrayList();
 		private ArrayList alStockType = new ArrayList();
-		// Labels that LoadLabel captions with the ids FrmSalesRTCS's LoadLabel gives its labels, statement for
-		// statement (FrmSalesRTCS.Load.cs:424-449), whose designer members fall, by type and order, on this class's
-		// (akgc-akgf after the totals akfy-akgb = label24-27, sbp-sbs, which .FieldEvents's ClearTotals zeroes as
-		// FrmSalesRTCS.FieldEvents.cs:294-297 does; akav, akaw, akba-akbe, akbg, akbi, akbr, akbx): the load colours the
-		// four headers (FrmSalesRTCS.Load.cs:20-27).
+		// Labels that LoadLabel captions; the load colours the four headers, and .FieldEvents's ClearTotals
+		// zeroes the totals.
 		private Label Card { get { return label31; } }
 		private Label Inventory { get { return label30; } }
 		private Label InventoryS { get { return label29; } }
 		private Label Sales { get { return label28; } }
 		private Label Label13 { get { return label13; } }
 		private Label Label14;
-		// Label16, Label18, label49, label60, label62, label66, label86 are not labels: LoadLabel captions with these ids the controls FrmSalesRTCS's LoadLabel captions with them
-		// (FrmSalesRTCS.Load.cs:459-473: akdl, ajzh, ajzi, akco, akku, akkt, akbm), the same members here by type
-		// and order (tabControl1's pages follow it as ajzh, ajzi follow ajzg; akkt, akku = sgq, sgr).
+		// Label16, Label18, label49, label60, label62, label66 and label86 are not labels but the tab pages,
+		// menu items, check box and button that LoadLabel captions with these ids.
 		private TabPage Label16 { get { return tabPage2; } }
 		private TabPage Label18 { get { return tabPage1; } }
 		private Label Label28;
@@ -189,18 +178,12 @@ namespace LorveNia
 		private Label lblTranOpposite;
 		private Label Mo_Ex_RefNo_Label;
 		private CheckBox cbSalesmanNo;
-		// The check box captioned 48888 (FrmSalesRTCS's akbz, FrmSalesRTCS.Load.cs:477-478), whose state the split's save
-		// reads (FrmSalesRTCS.Inventory.cs:630 as .Split's SaveSplit reads ryk, .Split:765): checkBox4.
+		// The check box whose state .Split's SaveSplit reads.
 		private CheckBox btnRealTimeStock { get { return checkBox4; } }
-		// Designer controls, by FrmSalesRTCS's Load and LoadLabel (the same statements, FrmSalesRTCS.Load.cs) and its
-		// designer's members, in the order this class's short names follow (akaa-akaj GroupBox, seven TextBoxes,
-		// two ComboBoxes = rwm groupBox1, rwn-rwt textBox1-7, rwu-rwv comboBox2-3): the group captioned 32504
-		// (akaa, .Load:29 and :469); the document panel brought to the front (ajzj, .Load:355, as .Serials's CloseSerialPanel
-		// brings rvy where FrmSalesRTCS.Stock.cs:211 brings ajzj); the address choice filled with five entries
-		// (akbw, .Load:120-127, read by AddressCombo_SelectedIndexChanged .Inventory:383 as .Split's cboAddress_SelectedIndexChanged
-		// reads ryh); the report list (akbn, .Load:118, the list of SelectLastReport .Print:191 and of the toolbar
-		// delete .Toolbar:238, rxy here); the customer list (akai, .Load:259, disabled by DisableAccountControls .Load:405);
-		// the five discount boxes made read-only without discount rights (akac-akag, .Load:81-85).
+		// Designer controls that the load and LoadLabel use: the main group, the document panel brought to the
+		// front, the address choice with its five entries (read by cboAddress_SelectedIndexChanged), the report
+		// list (SelectLastReport, the toolbar's delete), the customer list (disabled by DisableAccountControls)
+		// and the five discount boxes made read-only without discount rights.
 		private GroupBox PanelMain { get { return groupBox1; } }
 		private AccPanel PanelOrderNo { get { return accPanel1; } }
 		private ComboBox cbPrintType { get { return comboBox9; } }
@@ -211,10 +194,9 @@ namespace LorveNia
 		private TextBox tbPaymentDiscountRate { get { return textBox4; } }
 		private TextBox tbCashDiscountRate { get { return textBox5; } }
 		private TextBox tbDiscountRate { get { return textBox6; } }
-		// The button given the tooltip 48794 (FrmSalesRTCS's akcm, FrmSalesRTCS.Load.cs:483): button1.
+		// The button that LoadLabel gives a tooltip.
 		private Button tbPaymentDiscount { get { return button1; } }
-		// The second page of the lines tabs, captioned 31019 as FrmSalesRTCS's akhj (FrmSalesRTCS.Load.cs:573-578,
-		// its designer's second page, FrmSalesRTCS.Designer.cs:1344).
+		// The second page of the lines tabs.
 		private DevExpress.XtraTab.XtraTabPage xtraTabPage11 { get { return xtraTabPage2; } }
 		private CalculateGrid gcCalculateNames;
 		private CalculateGrid gcCalculate { get { return gcCalculateNames ?? (gcCalculateNames = new CalculateGrid(popupGridUM)); } }
@@ -281,8 +263,7 @@ namespace LorveNia
 		private GridColumn gridColumnColor32;
 		private GridColumn gridColumnColor33;
 		private GridColumn gridColumnColor511;
-		// The department list's combo: FrmSalesRTCS's Load binds the same list (30117) to akat (FrmSalesRTCS.Load.cs:186),
-		// the ComboBox after its two TextBoxes akar, akas as comboBox4 follows textBox15, 16 here.
+		// The department list's combo.
 		private ComboBox saCbDepartment { get { return comboBox4; } }
 		private RepositoryItemLookUpEdit saCbItemNo;
 		private RepositoryItemLookUpEdit saCbItemType;
@@ -302,38 +283,33 @@ namespace LorveNia
 		private RepositoryItemLookUpEdit repositoryItemLookUpEdit32;
 		private RepositoryItemMemoExEdit repositoryItemMemoEdit11;
 
-		// The steps of the end of the load, by FrmSalesRTCS's Load, the same statements (FrmSalesRTCS.Load.cs:337-378),
-		// and this class's short names, which follow FrmSalesRTCS's with the same steps in the same places (akme
-		// RefreshToolbar = sig, akmh the grid layouts = sij GridLayouts, akmn LoadSale = sip FillTable, akmo
-		// ClearTotals = siq, akmp LoadCustomer = sir FillCustAddress, akns CalculateTotals = sju, aknv
-		// SelectLastReport = sjx SelectLastReport, akqt ChangeGridState = smz SetGridEnabled, which the new
-		// record step opens with, FrmSalesRTCS.Toolbar.cs:276 as .Toolbar:245).
+		// Steps of the end of the load; the new record step opens with SetGridEnabled.
 
-		/// <summary>The opened document's address (akmp, FrmSalesRTCS.Load.cs:346).</summary>
+		/// <summary>Shows the opened document's address.</summary>
 		private void btnRECORD1_Click()
 		{
 			sir();
 		}
 
-		/// <summary>The lines grid takes input only while there is a document (akqt, FrmSalesRTCS.Load.cs:337 and :344).</summary>
+		/// <summary>The lines grid takes input only while there is a document.</summary>
 		private void EnableButton(bool enabled)
 		{
 			smz(enabled);
 		}
 
-		/// <summary>Fills the document of the number (akmn, FrmSalesRTCS.Load.cs:345).</summary>
+		/// <summary>Fills the document of the number.</summary>
 		private void ChangeLabelCaption(string strOrderNo)
 		{
 			sip(strOrderNo);
 		}
 
-		/// <summary>Selects the last printed report (aknv, FrmSalesRTCS.Load.cs:356).</summary>
+		/// <summary>Selects the last printed report.</summary>
 		private void ChangeGridWidth()
 		{
 			SelectLastReport();
 		}
 
-		/// <summary>Keeps the default grid layouts and restores the saved ones (akmh(false), FrmSalesRTCS.Load.cs:378).</summary>
+		/// <summary>Keeps the default grid layouts and restores the saved ones.</summary>
 		private void SetResizeInventory(bool save)
 		{
 			GridLayouts(save);
