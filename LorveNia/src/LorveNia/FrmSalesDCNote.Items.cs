@@ -1,8 +1,5 @@
-// FrmSalesDCNote's constructor and the methods and handlers its pieces call that no piece holds,
-// written from their callers or joined to the pieces' members of the same work. Its designer piece
-// (zwh) wires handlers under names no piece holds: the form's Load, Activated and Shown go to the
-// pieces' handlers of those events, others to the pieces' handlers that stand in their place in the
-// declaration order; the one whose work is in no file (btnCancel_Click) does nothing.
+// FrmSalesDCNote's constructor and the methods and handlers that its other files and its designer
+// call: most pass the call on to the member that does the work.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -19,8 +16,7 @@ namespace LorveNia
 			this.zno = this.Width;
 			this.znn = this.Height;
 			this.LoadLabel();
-			// The skin colour, as the twin's constructor sets it after its LoadLabel (FrmPurchaseDCNote.cs:371): the change arms
-			// the toolbar step, which acts on every second change of the colour.
+			// The skin colour: its change arms the toolbar step, which acts on every second change of the colour.
 			this.BackColor = FrmMain.pcSkillColor;
 		}
 
@@ -81,23 +77,17 @@ namespace LorveNia
 		/// <summary>The totals (zns, znu, znv) taken again from the lines.</summary>
 		private void zye() { this.CalculateTotal(); }
 		/// <summary>At the save, once the note's total is kept (znt) and the rate made non-zero: the totals
-		/// taken again in the home currency (.FieldEvents's ReCalculateTotal, converted by zny, which nothing else
-		/// calls), as FrmSalesInvoiceC converts its amounts at the same place (ConvertCurrency) and
-		/// FrmSalesDemoSELMEZA multiplies its totals by the rate there.</summary>
+		/// taken again in the home currency (.FieldEvents's ReCalculateTotal, converted by zny).</summary>
 		private void zyf() { this.ReCalculateTotal(); }
 		/// <summary>The note's ledger lines that zyj builds and zyk writes: account, its name, debit, credit.</summary>
 		private System.Data.DataTable journalLines;
 		/// <summary>At the save, once the totals are in the home currency (zyf) and before the transaction:
-		/// the note's ledger lines, as FrmPurchaseDCNote builds its note's (CreateJournal, which precedes
-		/// its SaveJournal and UpdateAccountBalance as zyj precedes zyk and zyl). The lines' net amounts
-		/// (r less U, times the rate zny) are summed per line account (19815; a line without one goes to
-		/// the default sales account zod), and the first account takes the gap to the note's net (zns
-		/// less znv, which holds the additional amounts) so the lines balance; the VAT (znv) goes to the
-		/// tax account (zoe) and the total (zns) to the note's account (20189, which the save has set,
-		/// else zof): the defaults FrmSalesInvoiceC posts with (aby, abz, aca, read from the same
-		/// controls). The customer's line goes on the credit side (61289) and the sales and VAT lines on
-		/// the debit side (61281), as FrmSalesInvoiceC's posting places them and the mirror of
-		/// FrmPurchaseDCNote's note (vendor debited, goods credited); a negative amount swaps the sides.</summary>
+		/// the note's ledger lines. The lines' net amounts (r less U, times the rate zny) are summed per line
+		/// account (19815; a line without one goes to the default sales account zod), and the first account
+		/// takes the gap to the note's net (zns less znv, which holds the additional amounts) so the lines
+		/// balance; the VAT (znv) goes to the tax account (zoe) and the total (zns) to the note's account
+		/// (20189, which the save has set, else zof). The customer's line goes on the credit side (61289) and
+		/// the sales and VAT lines on the debit side (61281); a negative amount swaps the sides.</summary>
 		private void zyj()
 		{
 			this.journalLines = new System.Data.DataTable();
@@ -170,12 +160,9 @@ namespace LorveNia
 			this.journalLines.Rows.Add(account, FrmMain.GetAccountName(account), debit, credit);
 		}
 		/// <summary>When accounts are updated (FrmMain.pbIsUpdateAC), inside the open transaction: the
-		/// ledger lines that zyj built are written through zmf, the ledger insert command (SetInsertCommand)
-		/// that the save gives the transaction beside zmh and that no other step runs, with the columns
-		/// FrmPurchaseDCNote's SaveJournal and FrmSalesInvoiceC's posting (DocAmtAndDocCur) write: the form's
-		/// code, the account date, the account and its name, the remark, debit and credit, the note's number
-		/// (zoj, as UpdateMember writes it), and the note's two codes (20400, 18393). A failed line stops
-		/// the save (znd).</summary>
+		/// ledger lines that zyj built are written through zmf, the ledger insert command (SetInsertCommand):
+		/// the form's code, the account date, the account and its name, the remark, debit and credit, the
+		/// note's number (zoj) and the note's two codes (20400, 18393). A failed line stops the save (znd).</summary>
 		private void zyk()
 		{
 			int position = this.BindingContext[this.zpu].Position;
@@ -211,8 +198,7 @@ namespace LorveNia
 		}
 		/// <summary>Adds amount to the customer's balances: the current period's column and the two
 		/// other balances of the account's row, inside the open transaction; nothing is written when
-		/// the account has no row. The same step as FrmSalesInvoiceC.UpdateAccountBalance, with its
-		/// (hidden) statements and its update's parameters in their order.</summary>
+		/// the account has no row.</summary>
 		private void zyl(double amount, string account)
 		{
 			double balance1 = 0.0;
@@ -269,8 +255,7 @@ namespace LorveNia
 		}
 		/// <summary>After a save and on the list page: the four totals (ztp, zto, ztn, ztm) shown
 		/// again in the screen's number format (as ClearTotals writes them); a box that does not
-		/// parse shows 0. The same step as FrmSalesInvoiceHis.hen and FrmSalesInvoiceCan.FormatAmountBoxes, which
-		/// those screens run at the same places.</summary>
+		/// parse shows 0.</summary>
 		private void zys()
 		{
 			foreach (Control box in new Control[] { this.ztp, this.zto, this.ztn, this.ztm })
@@ -281,17 +266,13 @@ namespace LorveNia
 			}
 		}
 		/// <summary>The note's number was changed while the note is being added or edited: its changes are
-		/// saved or dropped first (CheckPendingChanges, the .Toolbar member between CancelRecord, zwu, and
-		/// RefreshToolbar, zww, in the declaration order the short names follow).</summary>
+		/// saved or dropped first (CheckPendingChanges).</summary>
 		private void zwv() { this.CheckPendingChanges(); }
 		/// <summary>A key in browse mode: the record goes into edit mode.</summary>
 		private void zwn() { this.EditRecord(); }
-		/// <summary>The address source chosen in zrv (ReportNameSelectedIndexChanged; the load gives it the
-		/// same five entries as FrmSalesInvoiceOnly's aqrk): the note's address and contact columns are
-		/// taken from it, as FrmSalesInvoiceOnly's step for its source combo (ButtonEditClick) and
-		/// FrmPurchaseRT's do: 0 copies the chosen customer's row (zpv, the customer combo's list), 1 to 4
-		/// read the customer's row of the source with those screens' (hidden) statements. A note in browse
-		/// mode goes into edit mode first.</summary>
+		/// <summary>The address source chosen in zrv (five entries): the note's address and contact columns
+		/// are taken from it: 0 copies the chosen customer's row (zpv, the customer combo's list), 1 to 4
+		/// read the customer's row of the source. A note in browse mode goes into edit mode first.</summary>
 		private void zyt(int index)
 		{
 			int customer = this.BindingContext[this.zpv].Position;
@@ -356,14 +337,13 @@ namespace LorveNia
 		/// <summary>At the end of the load: the report last used is selected again.</summary>
 		private void zyh() { this.SelectLastReport(); }
 
-		// The designer's handlers joined to the pieces' handlers of the same controls and events,
-		// which nothing wired (grid menus, closing, resize, the tab control, the check boxes, the date
-		// pickers' and text boxes' keys, the number combo's validation, the sales-order number button).
+		// Designer handlers that pass the call on to the handlers of the same controls and events (grid
+		// menus, closing, resize, the tab control, the check boxes, the date pickers' and text boxes' keys,
+		// the number combo's validation, the sales-order number button).
 		private void zxa(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { this.GridView_PopupMenuShowing(sender, e); }
 		private void detailGridView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { this.GridView_GroupPanelMenuShowing(sender, e); }
 		private void zwy(object sender, System.ComponentModel.CancelEventArgs e) { this.FormClosingHandler(sender, e); }
-		// ResizeEnd: the tab control shows again (.Reports's FrmInvoice_Load), as FrmSalesInvoiceC's ResizeEnd
-		// (auq) and FrmSalesDemoRT.Detail's FormResize do after the size handler hid it.
+		// ResizeEnd: the tab control shows again after the size handler hid it.
 		private void zzm(object sender, System.EventArgs e) { this.FrmInvoice_Load(sender, e); }
 		private void zxd(object sender, System.EventArgs e) { this.RefreshButtonStatus(sender, e); }
 		private void zyc(object sender, System.EventArgs e) { this.CheckBox_GotFocus(sender, e); }
@@ -376,12 +356,8 @@ namespace LorveNia
 		private void bAddSONbr_Click(object sender, System.EventArgs e) { this.btnAdd7_Click(sender, e); }
 		private void txt_refnbr_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Grid_KeyPress(sender, e); }
 
-		// The designer's handlers whose short names stand, in the declaration order the short names
-		// follow, where .FieldEvents's uncalled handlers stand (txt_refnbr_SelectedIndexChanged CodeComboBox_Validated ... cboCreatedBy_SelectedIndexChanged
-		// ReportNameSelectedIndexChanged, between the joins txt_refnbr_KeyPress Grid_KeyPress, txt_refnbr_Validating CodeComboBox_Validating,
-		// zxq TextBoxMoveField_KeyDown, zxz..zyd the check box handlers, zye, zyf, zyh), each with the
-		// signature its event needs; textUserId_KeyDown is the number box's keys (EnforceEnterAsTab: F5 gives its
-		// missing numbers).
+		// Designer handlers of the amount, total and number boxes; textUserId_KeyDown is the number box's
+		// keys (EnforceEnterAsTab: F5 gives its missing numbers).
 		private void zxo(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.AmountTextBox_KeyPress(sender, e); }
 		private void zxv(object sender, System.EventArgs e) { this.TotalGrid_LostFocus(sender, e); }
 		private void zxu(object sender, System.Windows.Forms.KeyEventArgs e) { this.TotalGrid_KeyDown(sender, e); }
@@ -394,8 +370,7 @@ namespace LorveNia
 		/// <summary>The currency was chosen by the user (the combo has the focus): a note in browse mode goes
 		/// into edit mode, and the rate (zny) is the currency's selling rate on the working date, 1 when it
 		/// has none, shown in the rate box beside the combo (txtId, which ExchangeRateTextBox_Enter reads
-		/// back), as FrmSalesInvoiceOnly's currency step (ComboEntry, ComboEntryA) and FrmPurchaseDCNote's
-		/// (ComboCurrencyOnSelectedIndexChanged, GetCurrencyRate) do.</summary>
+		/// back).</summary>
 		private void cboCurrencyId_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			if (!this.zne || !this.cboCurrencyId.Focused || (this.cboCurrencyId.SelectedValue == null))
@@ -415,14 +390,10 @@ namespace LorveNia
 			this.txtId.Text = this.zny.ToString();
 		}
 		/// <summary>bRefresh, on the list page (zse) beside its date range (dtpTranFromDate,
-		/// dtpTranToDate): the list is read again for the range, as FrmSalesInvoice's button of the same
-		/// name (bRefresh_Click, RefreshGridView) does with the same two date parameters (17551, 17541;
-		/// both days cut to midnight, the end one day later so the whole last day is in). The commands
-		/// are the two that the load sets up with those parameters (zmm, zml, InitCommands) and that no
-		/// other step runs: the first gives the list's rows (zsi's table SalesR, its text ending as the
-		/// twin FrmSalesRTCS's header load ends), the second their lines (SalesDetailR), as
-		/// FrmBankPayRecRT loads its SalesR and SalesDetailR pair for a date range. The record count is
-		/// shown again (ChangeLabelText), as FrmSalesInvoice's refresh ends with its count (ShowRecordCount).</summary>
+		/// dtpTranToDate): the list is read again for the range (both days cut to midnight, the end one
+		/// day later so the whole last day is in). The commands are the two that InitCommands sets up
+		/// with those parameters (zmm, zml): the first gives the list's rows (zsi's table SalesR), the
+		/// second their lines (SalesDetailR). The record count is shown again (ChangeLabelText).</summary>
 		private void bRefresh_Click(object sender, System.EventArgs e)
 		{
 			Cursor.Current = Cursors.WaitCursor;
@@ -465,47 +436,35 @@ namespace LorveNia
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
 		private void zwm(object sender, System.EventArgs e) { this.ToolbarAction(sender, e); }
 		// Move: the delayed show of the tab control (.Reports's FrmSalesDCNote_Resize, whose thread sets the
-		// maximized flag zwf and shows zph after 200 ms), as FrmSalesInvoiceC's designer wires its Move
-		// (aus) to the same body and FrmSalesDemoRT.Detail's FormResizeEnd holds it at the same place.
+		// maximized flag zwf and shows zph after 200 ms).
 		private void zzo(object sender, System.EventArgs e) { this.FrmSalesDCNote_Resize(sender, e); }
 		private void txt_refnbr_SelectedIndexChanged(object sender, System.EventArgs e) { this.CodeComboBox_Validated(sender, e); }
 		// The number box's menu (contextMenuStrip1 on textUserId) and the number combo's click: its first item
-		// lists the numbers used last (.Reports's btnAdd7_Click, EnforceEnterAsSpace, whose dialog takes the
-		// item's text zvy), its second the missing numbers (copyToolStripMenuItem_Click: btnAddDel_Click, ShowMissingNumber, titled
-		// zvz), as FrmSalesRTCS's designer wires the two items of the same words (48842, 48844) to its
-		// last- and missing-number steps and FrmSalesInvoiceC's its number boxes' menu (LastNumberMenu_Click, MissingNumberMenu_Click); .Reports
-		// declares the four in the order of zzh-zzk.
+		// lists the numbers used last (btnAdd7_Click, whose dialog takes the item's text zvy), its second the
+		// missing numbers (btnAddDel_Click, titled zvz).
 		private void zzh(object sender, System.EventArgs e) { this.btnAdd7_Click(sender, e); }
 		// A key or a click in the number combo marks it touched by the user (znh), which its change
-		// (txt_refnbr_SelectedIndexChanged, CodeComboBox_Validated) reads and validation and page changes clear, as
-		// FrmPurchaseDCNote's combos mark theirs (Combo_KeyDown, Combo_MouseDown) and .FieldEvents's grid and
-		// total handlers theirs (zng, zni).
+		// (CodeComboBox_Validated) reads and validation and page changes clear.
 		private void txt_refnbr_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.znh = true; }
 		private void txt_refnbr_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.znh = true; }
 		private void zyb(object sender, System.EventArgs e) { this.CheckBox_LostFocus(sender, e); }
 		private void dtpDocDate_ValueChanged(object sender, System.EventArgs e) { this.DetailGridText_LostFocus(sender, e); }
-		// A date's list was opened: the date is touched by the user (zng), which its change (dtpDocDate_ValueChanged, dtpTranDate_ValueChanged)
-		// reads, as FrmSalesInvoiceOnly's PublicDate_DropDown (SelectCredit) and FrmPurchaseOrderRG2C's
-		// DatePicker_DropDown set the flag their date changes read.
+		// A date's list was opened: the date is touched by the user (zng), which its change
+		// (dtpDocDate_ValueChanged, dtpTranDate_ValueChanged) reads.
 		private void zyp(object sender, System.EventArgs e) { this.zng = true; }
 		// btnCancel ("btnTranDateChange", the image button beside textTranDesc): its click does nothing.
-		// FrmPurchaseDCNote's button at the same place loads a note by the text of its query box; no step of
-		// this screen does that for this box.
 		private void btnCancel_Click(object sender, System.EventArgs e) { }
 		private void textTranDesc_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.PercentTextBox_KeyPress(sender, e); }
 		private void textUserId_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.EnforceEnterAsTab(sender, e); }
 		private void copyToolStripMenuItem_Click(object sender, System.EventArgs e) { this.btnAddDel_Click(sender, e); }
 		private void dtpTranDate_ValueChanged(object sender, System.EventArgs e) { this.DetailGrid_LostFocus(sender, e); }
-		// The customer combo's change: a change the user made (zng, set by its keys and mouse, cboCreditAccount_KeyDown and
-		// cboCreditAccount_MouseDown) puts a note in browse mode into edit mode (.FieldEvents's DetailGrid_LostFocus), as
-		// FrmPurchaseDCNote's vendor combo (Combo_SelectedIndexChanged).
+		// The customer combo's change: a change the user made (zng, set by its keys and mouse) puts a note
+		// in browse mode into edit mode (.FieldEvents's DetailGrid_LostFocus).
 		private void cboCreditAccount_SelectedIndexChanged(object sender, System.EventArgs e) { this.DetailGrid_LostFocus(sender, e); }
 		private void cboCreditAccount_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.DetailGrid_KeyDown(sender, e); }
 		private void cboCreditAccount_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.DetailGrid_MouseDown(sender, e); }
-		// SizeChanged (hooked by the load, run again by the activation): .Reports's setWidth, which hides the tab
-		// control and sizes the controls, as FrmSalesInvoiceC's load hooks and its activation reruns FrmSalesInvoiceC_SizeChanged,
-		// the same body, and FrmSalesDemoRT.Detail's xFormLoad holds it; ResizeEnd (zzm), Move (zzo) and Shown
-		// (zzn) show the tab control again.
+		// SizeChanged (hooked by the load, run again by the activation): .Reports's setWidth, which hides the
+		// tab control and sizes the controls; ResizeEnd (zzm), Move (zzo) and Shown (zzn) show it again.
 		private void zzl(object sender, System.EventArgs e) { this.setWidth(sender, e); }
 	}
 }
