@@ -7,22 +7,19 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace LorveNia
 {
-	// Methods that the designer (kfb), the load and the save of FrmSalesDemoRT call and no piece
-	// holds. They are written from their callers; where no file tells what a step did, it says so.
+	// Methods that the designer (kfb), the load and the save of FrmSalesDemoRT call.
 	public partial class FrmSalesDemoRT
 	{
 		/// <summary>
-		/// The constructor (FrmSalesDemoRT.cs) names some of the objects that kfb creates by other
-		/// names: they are pointed at kfb's objects here, right after kfb. Which kfb column took
-		/// gridColumn17, 21, 22, 23, 30 and 37 is in no file, so these stay columns of their own.
+		/// Points the names that the constructor (FrmSalesDemoRT.cs) and .Detail use at the objects that
+		/// kfb creates, right after kfb; gridColumn17, 21, 22, 23, 30 and 37 stay columns of their own.
 		/// </summary>
 		private void JoinDesignerNames()
 		{
 			this.helpProvider1 = this.jzn;
 			this.dataView2 = this.jzx;
 			this.dataView6 = this.kad;
-			// The constructor tracks the header (dataView2), the lines (dvList) and the serials (dataView6),
-			// as FrmSalesDemo's tracks dataView3, dataView1 (its lines) and dataView7.
+			// The header (dataView2), the lines (dvList) and the serials (dataView6) that the constructor tracks.
 			this.dvList = this.jwx;
 			this.gridColumn3 = this.kbs;
 			this.gridColumn6 = this.kbw;
@@ -32,24 +29,18 @@ namespace LorveNia
 			this.gridColumn23 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn30 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn37 = new DevExpress.XtraGrid.Columns.GridColumn();
-			// .Detail's names for the lines: its lines view is the one the detail grid shows (jwx, as .Detail binds
-			// grdDetails to dvpurchasedetailsinv), and the unit column its cell drawing (OnRowCellDraw, kjm)
-			// colours is kcr's Unit column (kcx). The lines (RequisitionDetail) have no rtype column, so
-			// the drawing finds no type and colours nothing.
+			// .Detail's names for the lines view (jwx) and the unit column (kcx) that its cell drawing
+			// (OnRowCellDraw, kjm) colours. The lines (RequisitionDetail) have no rtype column, so the drawing
+			// finds no type and colours nothing.
 			this.dvpurchasedetailsinv = this.jwx;
 			this.tcCHUnit = this.kcx;
-			// The save's detail step (kin, .Detail's SaveDataSalesDetail) writes each line with the state
-			// of the stock check box: kfm writes the same lines by row state with kah's state at that
-			// place, and kio (.Detail's stock step) runs only while kah is checked. Its lines view (read by
-			// row state for the columns that .Detail writes into dvpurchasedetailsinv's rows) is the
-			// designer's only view of the lines, jwx.
+			// The stock check box, whose state the save's detail step (kin, .Detail's SaveDataSalesDetail)
+			// writes with each line; kio (.Detail's stock step) runs only while it is checked. The lines view
+			// is jwx.
 			this.chkStock = this.kah;
 			this.dvsalesdetdelete = this.jwx;
-			// .Detail's other steps name the same objects as kfb's pieces: the detail grid and its view
-			// (SetDetailsEnabled and popUP as kjl and kje), the data set whose RequisitionDetail1 the
-			// requisition lines are read into (the designer's only dsInventory, kaa) and its only view
-			// of that table (kbh), the report list and its GeneralPurpose (RefreshReportList as kja),
-			// the date (GetNewReference as kiw) and the memo box (NewInvSub as kiv).
+			// .Detail's names for the detail grid and its view, the data set and its view of
+			// RequisitionDetail1, the report list and its GeneralPurpose, the date and the memo box.
 			this.grdDetails = this.kcq;
 			this.grdView1 = this.kcr;
 			this.dsRequisition = this.kaa;
@@ -59,9 +50,7 @@ namespace LorveNia
 			this.FrmFormat = this.jxb;
 			this.dtpDate = this.kab;
 			this.txtDescription = this.kau;
-			// The short-named pieces use 56 commands (juo to jwr) that nothing creates, and this
-			// constructor's piece creates 56 (odbcCommand1 to 56) that nothing uses: declared in the
-			// same order, they are the same commands (jvf, the 18th, no piece uses).
+			// The commands juo to jwr are odbcCommand1 to 56, in order.
 			this.juo = this.odbcCommand1;
 			this.jup = this.odbcCommand2;
 			this.juq = this.odbcCommand3;
@@ -121,7 +110,7 @@ namespace LorveNia
 
 		/// <summary>Save step after SaveSerials (DataSave): the detail lines are written by .Detail's
 		/// SaveDataSalesDetail, which runs its statements while bActive (here the save's flag jxk).
-		/// Its commands (cmdSalesDet_Delete, _Insert, _Update) are created and set up in no file, and no
+		/// Its commands (cmdSalesDet_Delete, _Insert, _Update) are never created or set up, and no
 		/// command has their parameters (@id, @product_id, ...), so a document with lines stops at the
 		/// first of them. (kfm writes the same lines by row state with jur, juq and jus.)</summary>
 		private void kin()
@@ -132,7 +121,7 @@ namespace LorveNia
 
 		/// <summary>Posting step run when kah is checked (DataSave): the stock of the lines is adjusted
 		/// by .Detail's SaveDataStock_Sales. Its commands (cmdRUnit, cmdsalestock, cmdStock_SalesInsert) are,
-		/// like kin's, set up in no file, so it stops at cmdRUnit when the document has lines.</summary>
+		/// like kin's, never set up, so it stops at cmdRUnit when the document has lines.</summary>
 		private void kio()
 		{
 			this.bActive = this.jxk;
@@ -164,11 +153,8 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Move: .Detail's FormResizeEnd, which stands where kis stands in the order the pieces declare their
-		/// members (.Detail's xFormLoad, FormResize, FormResizeBegin, FormResizeEnd, DelayVisible, VisibleTrue,
-		/// NewInvSub where kip-kiv stand): after 200 ms a thread leaves kex set to whether the form is
-		/// maximized (which the activation, kfd, reads) and shows the tab control again, as
-		/// FrmSalesInvoiceC's Move (aus) and FrmSalesDCNote's (zzo) do.
+		/// Move: .Detail's FormResizeEnd: after 200 ms a thread leaves kex set to whether the form is
+		/// maximized (which the activation, kfd, reads) and shows the tab control again.
 		/// </summary>
 		private void kis(object sender, EventArgs e)
 		{
@@ -176,8 +162,8 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// RecurringSave, as NewInvSub (.Detail) and the sibling screens save it: while the document has
-		/// lines, its number and memo are offered to the recurring list under this screen's journal.
+		/// RecurringSave: while the document has lines, its number and memo are offered to the recurring
+		/// list under this screen's journal.
 		/// </summary>
 		private void kiv()
 		{
@@ -197,10 +183,9 @@ namespace LorveNia
 		private const string RecurringJournal = "p.no LIKE '@%'";
 
 		/// <summary>
-		/// RecurringUse, as GetNewReference (.Detail) and the sibling screens use it: the user picks a saved
-		/// document of this screen's journal; its lines are read as the screen reads a document's lines
-		/// (eGetRequitonRecords) and become new lines of the document being added (its number, rows
-		/// marked added so the save writes them).
+		/// RecurringUse: the user picks a saved document of this screen's journal; its lines are read as
+		/// the screen reads a document's lines (eGetRequitonRecords) and become new lines of the document
+		/// being added (its number, rows marked added so the save writes them).
 		/// </summary>
 		private void kiw()
 		{
@@ -236,9 +221,9 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// ReportEdit, as DesignReport (.Detail) and the sibling screens do it: the chosen layout (kas) is
-		/// opened in the report designer over an empty copy of the print's data set (kbc, member
-		/// Requisition, as GetRequisitionPrint binds it). A layout saved under a new name is reselected.
+		/// ReportEdit: the chosen layout (kas) is opened in the report designer over an empty copy of the
+		/// print's data set (kbc, member Requisition, as GetRequisitionPrint binds it). A layout saved
+		/// under a new name is reselected.
 		/// </summary>
 		private void kiz()
 		{
@@ -270,8 +255,8 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// Refills the report list (as RefreshReportList in .Detail): the combo is pointed at an empty list
-		/// while jyq is refilled, jyr is copied again for DeleteReport, and the new name is selected.
+		/// Refills the report list: the combo is pointed at an empty list while jyq is refilled, jyr is
+		/// copied again for DeleteReport, and the new name is selected.
 		/// </summary>
 		private void kja(string szName)
 		{
@@ -288,13 +273,9 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// kbg.Click: .Detail's HeaderPositionChanged, which stands where kjb stands in the order the pieces
-		/// declare their members (.Detail's DesignReport, RefreshReportList, HeaderPositionChanged,
-		/// LoadRequisitionDetail, CopyRequisitionDetail, UpdateTransaction where kiz, kja, kjb, kjc, kjd,
-		/// kje stand; kje is kdd's ButtonClick, kjf/kjg its keys, kjm kcr's CustomDrawCell, as the designer
-		/// wires them): the lines are rebuilt from the requisition that the header list's rtype names. No
-		/// file makes that header list (dvpurchaseheader) and no table here has rtype, so the step stops
-		/// at its first statement, before it touches the lines.
+		/// kbg.Click: .Detail's HeaderPositionChanged: the lines are rebuilt from the requisition that the
+		/// header list's rtype names. That header list (dvpurchaseheader) is never made and no table here
+		/// has rtype, so the step stops at its first statement, before it touches the lines.
 		/// </summary>
 		private void kjb(object sender, EventArgs e) { this.HeaderPositionChanged(sender, e); }
 
@@ -349,10 +330,8 @@ namespace LorveNia
 		}
 
 		/// <summary>
-		/// kcr.CustomDrawCell: .Detail's OnRowCellDraw, which stands where kjm stands in the order the pieces
-		/// declare their members (between SetDetailsEnabled, kjl, and DetailValueChanged, kjn): the
-		/// focused row's unit cell is coloured by the current line's type, as FrmSalesDemo's lines view
-		/// (GridCustomDrawCell) colours its own. Its names are joined in JoinDesignerNames.
+		/// kcr.CustomDrawCell: .Detail's OnRowCellDraw: the focused row's unit cell is coloured by the
+		/// current line's type. Its names are joined in JoinDesignerNames.
 		/// </summary>
 		private void kjm(object sender, RowCellCustomDrawEventArgs e)
 		{
