@@ -1,6 +1,4 @@
-// Fields of FrmSalesDCNote that its pieces use and no piece declares (its designer piece declares none).
-// Types follow from each name's creation in InitializeComponent or from its uses; names the
-// designer does not create are created here.
+// Fields of FrmSalesDCNote that its code uses; names the designer does not create are created here.
 namespace LorveNia
 {
 	using static LorveNia.LorveNiaEnum;
@@ -27,16 +25,16 @@ namespace LorveNia
 		private bool zmx;
 		private bool znf;
 		private bool znc;
-		// The note's number: the designer's number combo (txt_refnbr, "cboRefNbr", bound to the notes'
-		// ReferenceNbr), whose Validating and SelectedIndexChanged run the pieces' CodeComboBox handlers
-		// that read this name, and whose Click runs the last-number step that asks whether it is focused.
+		// The note's number: the number combo (txt_refnbr, bound to the notes' ReferenceNbr), whose
+		// Validating and SelectedIndexChanged run the CodeComboBox handlers, and whose Click runs the
+		// last-number step that asks whether it is focused.
 		private ComboBox zpl => this.txt_refnbr;
 		private DialogResult zom;
 		private GeneralPurpose zmw = new GeneralPurpose();
 		private bool znl;
 		private System.Data.DataView zpu;
-		// The list page's grid (detailGridControl, on zse, over zsi), which the toolbar prints and exports
-		// under the list page's caption on any page but the entry page.
+		// The list page's grid (on zse, over zsi), which the toolbar prints and exports under the list
+		// page's caption on any page but the entry page.
 		private GridControl zsv => this.detailGridControl;
 		private ComboBox zst = new ComboBox();
 		private ArrayList zon = new ArrayList();
@@ -53,36 +51,29 @@ namespace LorveNia
 		private string zol;
 		private ComboBox zpm = new ComboBox();
 		private CheckBox zqa = new CheckBox();
-		// The header's four dates (the designer's pickers). zsq, which the party posting passes as its
-		// due date (32655, the id FrmPurchaseDCNote fills from its dtpDueDate), is dtpDueDate, beside
-		// the label LoadLabel names "due date" (zsj, word 48700). zsk, the document date of the
-		// ledger rows (DocDate, staDate) and of the posting (41169), is dtpTranDate, beside the label
-		// LoadLabel names "document date" (lblTranDate, word 48698, the word of FrmBankDepositCan's
-		// lblDocumentDate). zsa, the posting's 57223 (FrmSalesInvoiceC's posting date ags), is
-		// dtpPerPost ("ddPerPost"). zrm, the note's date that the save checks against the account
-		// periods and writes to the header, is dtpDocDate: the first date (TabIndex 1) at the place
-		// of FrmPurchaseDCNote's dtpDate, which that twin checks and writes the same way, with the
-		// same ValueChanged and DropDown steps.
+		// The header's four dates. zsq is the due date that the party posting passes (32655); zsk the
+		// document date of the ledger rows (DocDate, staDate) and of the posting (41169); zsa the posting's
+		// 57223; zrm the note's date that the save checks against the account periods and writes to the
+		// header.
 		private DateTimePicker zrm => this.dtpDocDate;
 		private DateTimePicker zsk => this.dtpTranDate;
 		private DateTimePicker zsq => this.dtpDueDate;
-		// The lines' tab control (xtraTabControl2: the entry lines' and the S/O lines' pages), which the
-		// load and the add step turn to its first page where FrmPurchaseDCNote's load and Record_Add,
-		// the same steps line for line, turn its invoiceItemTab (xtraTabControl1, tabMain).
+		// The lines' tab control (the entry lines' and the S/O lines' pages), which the load and the add
+		// step turn to its first page.
 		private XtraTabControl ztu => this.xtraTabControl2;
 		private string zob;
 		private System.Windows.Forms.TextBox textUserId;
 		private bool znd;
 		private System.Data.DataView zpt;
 		private System.Data.DataView zmu;
-		// The designer creates no error provider: the save's checks mark their fields on this one.
+		// The save's checks mark their fields on this error provider.
 		private ErrorProvider zls = new ErrorProvider();
 		private double zns;
 		private bool zmz;
 		// The lines' grids: the entry page's lines (DetailGridControl, View_DCDetail) and the S/O page's
-		// (DetailSOGridControl, view_SODetail), both over zmu: ztw's amount steps (repositoryItemTextBaseQTY_Leave, TextAmount_Leave, repositoryItemTextCuryTotalAmount_Leave, repositoryItemTextCuryUnitCost_Leave,
-		// repositoryItemTextEdit6_Leave) are the Leave handlers of View_DCDetail's editors and read their columns (zuh, zuj, zuk,
-		// zum, zur), zvb's (zzz, repositoryItemTextEdit5_Leave, repositoryItemTextEdit8_Leave) those of view_SODetail's editors and columns (zvd, zvf, zvk).
+		// (DetailSOGridControl, view_SODetail), both over zmu. The Leave handlers of View_DCDetail's
+		// editors read its columns (zuh, zuj, zuk, zum, zur), those of view_SODetail's editors its
+		// columns (zvd, zvf, zvk).
 		private GridControl ztv => this.DetailGridControl;
 		private string zof;
 		private double znu;
@@ -108,18 +99,13 @@ namespace LorveNia
 		private int znn;
 		// The default layouts of zsx and zsw, kept at the load and restored by the reset item.
 		private System.IO.MemoryStream zwc = new System.IO.MemoryStream();
-		// They are the list grid's views: its main view detailGridView (on which the reset item is
-		// added) and its level view masterGridView, kept in that order as FrmSalesDemoRT keeps its
-		// grid's main view and level view.
+		// The list grid's views: its main view (on which the reset item is added) and its level view.
 		private GridView zsx => this.detailGridView;
 		private System.IO.MemoryStream zwd = new System.IO.MemoryStream();
 		private GridView zsw => this.masterGridView;
 		private System.Data.DataView zsi;
-		// The four totals that ClearTotals and CalculateTotal write (the tax znv, the discount znu, the
-		// subtotal, the total zns) are the designer's value labels under the totals' captions: ClearTotals
-		// writes them in the order that FrmPurchaseDCNote's TextBoxClear writes its tax, discount,
-		// subtotal and net amount, and that twin's designer places its lblSubtotalValue, lblDiscountValue,
-		// lblTaxValue and lblTotalValue ("0.00") at the places of lblTotalValue1 to 4 ("0.00") here.
+		// The value labels of the four totals that ClearTotals and CalculateTotal write (the tax znv, the
+		// discount znu, the subtotal, the total zns).
 		private Label ztp => this.lblTotalValue3;
 		private Label zto => this.lblTotalValue2;
 		private Label ztn => this.lblTotalValue1;
@@ -146,8 +132,8 @@ namespace LorveNia
 		private DbDataReader zmp;
 		private OdbcCommand zmn = new OdbcCommand();
 		private OdbcCommand zmo = new OdbcCommand();
-		// The two items of the number box's menu, whose texts LoadLabel sets (words 48842, 48844, as
-		// FrmSalesRTCS's LoadLabel sets its menu items') and whose dialogs take them as titles.
+		// The two items of the number box's menu, whose texts LoadLabel sets and whose dialogs take them
+		// as titles.
 		private ToolStripMenuItem zvy => this.pasteToolStripMenuItem;
 		private ToolStripMenuItem zvz => this.copyToolStripMenuItem;
 		private bool zwf;
@@ -385,8 +371,7 @@ namespace LorveNia
 		private TextBox zrl = new TextBox();
 		private TextBox zrp = new TextBox();
 		private TextBox zru = new TextBox();
-		// The list page's "to" label (word 4764, after textBoxRo3's "Date Range" 4762, as FrmPurchaseReq's
-		// lblFrom/lblTo take them): lblCOSTo ("To Date"), between the range's two pickers.
+		// The list page's "to" label, between the range's two pickers.
 		private System.Windows.Forms.Label zsg => this.lblCOSTo;
 		private TextBox zsr = new TextBox();
 		private TextBox zvv = new TextBox();
@@ -438,9 +423,8 @@ namespace LorveNia
 		private OdbcCommand zml = new OdbcCommand();
 		private OdbcCommand zmm = new OdbcCommand();
 		private OdbcCommand zlw = new OdbcCommand();
-		// The list page's date range, which the load sets to the 30 days ending on the working date
-		// (as FrmPurchaseDCNote's dtpDateFrom/dtpDateTo) and bRefresh (bRefresh_Click) reads: zsm the start
-		// (dtpTranFromDate), zsl the end (dtpTranToDate).
+		// The list page's date range, which the load sets to the 30 days ending on the working date and
+		// bRefresh_Click reads.
 		private DateTimePicker zsm => this.dtpTranFromDate;
 		private DateTimePicker zsl => this.dtpTranToDate;
 		private ArrayList zoq = new ArrayList();

@@ -7,12 +7,11 @@ namespace LorveNia
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
 
-    // Names that one piece of FrmSalesDemo calls (or its designer wires) and another piece holds
-    // under another name: each joins the caller to the piece that does the work, paired by
-    // signature, role and declaration order.
+    // Names that one file of FrmSalesDemo calls (or its designer wires) for work that another file
+    // holds under another name: each passes the call on to the member that does the work.
     public partial class FrmSalesDemo
     {
-        // Obfuscated callers -> word-named pieces.
+        // Short names -> word-named members.
         private void armn() { SetSqlCommand(); }
         private void armp() { CalculateTotal(); }
         private void arom() { CalculateTotal(); }
@@ -30,15 +29,15 @@ namespace LorveNia
         private void arra(bool enabled) { SetGridEnabled(enabled); }
         private void arre(object sender, EventArgs e) { GridRowChanged(sender, e); }
 
-        // Word-named callers -> obfuscated or other word-named pieces.
+        // Word names -> the members that do the work.
         private void ShowError(string message) { RollbackWithMessage(message); }
         private void MessageBoxViewSave(string message) { RollbackWithMessage(message); }
         private void SetupToolBarText(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void FuncRefreshToobarText(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void ExecSalesBufferQty(double qty, double altQty, string uom, string txCode, string grpCode) { arow(qty, altQty, uom, txCode, grpCode); }
-        // The stock writers follow the short names' order: arou/arov the UOM pair (ClientExcludeUOM),
-        // arow, arox, aroy the buffer steps of UpdateFunc, and .SerialStock's aroz its stock step (the same
-        // body as arov, a new row starting at the negated quantity as a sale out of stock).
+        // The stock writers: arou/arov the UOM pair (ClientExcludeUOM), arow, arox, aroy the buffer steps
+        // of UpdateFunc, and .SerialStock's aroz its stock step (a new row starting at the negated quantity
+        // as a sale out of stock).
         private void ExecuteSalesQty(double qty, double altQty, string location, string uom) { aroz(qty, altQty, location, uom); }
         private void ExecuteSalesUOM(double qty, double altQty, string location, string uom) { arov(qty, altQty, location, uom); }
         private void ExecSalesBufferUOM(double qty, double altQty, double amount, string uom) { arou(qty, altQty, amount, uom); }
@@ -48,9 +47,8 @@ namespace LorveNia
         private bool CostingMethodCheck() { return arpz(); }
         private bool SerialNoCheck() { return arqa(); }
         private bool NegativeStockCheck() { return arpa(); }
-        // As FrmSalesDemoCS's save runs SaveSerialNumbers (the serials' reference, date and flag)
-        // and then SaveDetailRows (the detail lines by row state) after the header: .Serials's SaveSerials writes the
-        // serials (arhg) with arch, arqb the requisition detail lines (arig).
+        // After the header, .Serials's SaveSerials writes the serials (arhg) with arch, and arqb the
+        // requisition detail lines (arig).
         private void SaveToRequisitionSerial() { SaveSerials(); }
         private void SaveToRequisitionD() { arqb(); }
         private void PostSerial() { SubtractSerialStock(); }
@@ -61,9 +59,8 @@ namespace LorveNia
         private void RecordRestore() { OperationDemoSubForm(); }
         private void RestoreRecord() { OperationDemoSubForm(); }
         private void EditData_Delete() { OperationDemo(); }
-        // The toolbar's delete cases 2 and 3 (arfd 2 is set when .SerialStock's arpe brings the serial panel up)
-        // remove a serial row and a component row, as FrmSalesDemoCS's (DeleteSubDetailRow on
-        // InventorySerial, DeleteSecondGridRow on InventoryCS) and FrmSalesDemoSELMEZA's (sid, sie).
+        // The toolbar's delete cases 2 and 3 (arfd 2 is set when .SerialStock's arpe brings the serial
+        // panel up) remove a serial row and a component row.
         private void EditData_QuoteDelete() { DeleteSerialRow(); }
         private void EditData_SODelete() { DeleteCSRow(); }
         private void SetEditMode(bool edit) { arra(edit); }
@@ -73,9 +70,7 @@ namespace LorveNia
         private void SalesCommision() { CalculateTotal(); }
         private void ProgressBarReload() { ShowMainPanel(); }
         private void FormReload(string code) { arnn(code); }
-        // After a new record is saved and reloaded: the header's pending edit is dropped, as the
-        // siblings' saves run the same body there (FrmSalesDemoCS DiscardCurrentEdit, FrmSalesDemoRT
-        // kfq, FrmSalesDemoSELMEZA sib/CancelEdit).
+        // After a new record is saved and reloaded: the header's pending edit is dropped.
         private void FormReloadListView() { OperationDemoMainFrom(); }
         private void IntialSalesMaster(string status) { arpw(status); }
         private void IntialSalesTableStructure(bool enabled) { arra(enabled); }
@@ -90,9 +85,8 @@ namespace LorveNia
         private void SaveToGlDetail() { SaveWorkHoursJobsheet(); }
         private void SaveToGlDetailDepartment() { SaveWorkHoursJobsheet(); }
         /// <summary>Before a save when FrmMain.pbIsUpdateAC is set: the document's receivable account
-        /// (the header's debtor) must be in the chart of accounts (GeneralPurpose.CheckAccount, as
-        /// FrmBankDeposit checks its accounts); otherwise the account is marked, the message shown
-        /// and the save stops, as RecordSave's other checks stop it.</summary>
+        /// (the header's debtor) must be in the chart of accounts (GeneralPurpose.CheckAccount);
+        /// otherwise the account is marked, the message shown and the save stops.</summary>
         private bool ARCoaCheck()
         {
             string account = arha[BindingContext[arha].Position]["debtor_id"].ToString().Trim();
@@ -124,14 +118,12 @@ namespace LorveNia
         private void chkExcPaperless_KeyPress(object sender, KeyPressEventArgs e) { CheckBox_KeyPress(sender, e); }
         private void chkExcPaperless_Leave(object sender, EventArgs e) { CheckBox_Leave(sender, e); }
         private void chkExcPaperless_MouseDown(object sender, MouseEventArgs e) { CheckBox_MouseDown(sender, e); }
-        // The number box's handlers are those FrmSalesDemoRT's designer wires on its number box jzr (Designer.cs:680-682:
-        // OnActivate_GroupBe, OnKeyPress, OnValidating_Reference, .Requisitions:189/174/259), the same bodies as these.
+        // The number box's handlers.
         private void cboType_KeyPress(object sender, KeyPressEventArgs e) { TxtCode_KeyPress(sender, e); }
         private void cboType_SelectedIndexChanged(object sender, EventArgs e) { FrmSalesDemo_Deactivate(sender, e); }
         private void cboType_Validating(object sender, CancelEventArgs e) { TxtCode_Validating(sender, e); }
         private void tboSONo_KeyDown(object sender, KeyEventArgs e) { ComboEdit_KeyDown(sender, e); }
-        // tboSONo is the header text box where FrmSalesDemoRT's designer has its Memo box kau (TabIndex 8, bound to the
-        // header, Designer.cs:785-791), whose KeyPress is OnKeyPress_Header (.Requisitions:267), TextField_KeyPress's lines.
+        // tboSONo is the header's memo box.
         private void tboSONo_KeyPress(object sender, KeyPressEventArgs e) { TextField_KeyPress(sender, e); }
         private void NumberTextBox_EditValueChanged(object sender, EventArgs e) { LookUpParty_EditValueChanged(sender, e); }
         private void NumberTextBox_Closed(object sender, ClosedEventArgs e) { LookUp_Closed(sender, e); }

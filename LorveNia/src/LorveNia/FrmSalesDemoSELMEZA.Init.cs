@@ -11,11 +11,10 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia
 {
-	// The designer step shh, which no file holds: it creates the controls and components that the pieces
-	// use (typed from their use), builds the grids in the order of FrmSalesDemoSELMEZA.cs (each view
-	// after its grid, each column after its view, each editor after its column), binds the views to the
-	// tables that the pieces load into them, lays the pages out, and wires the handlers that the pieces
-	// hold to the controls whose values those handlers read.
+	// The designer step shh: it creates the controls and components that the code uses, builds the
+	// grids (each view after its grid, each column after its view, each editor after its column),
+	// binds the views to the tables loaded into them, lays the pages out, and wires the handlers to
+	// the controls whose values those handlers read.
 	public partial class FrmSalesDemoSELMEZA
 	{
 		private void shh()
@@ -410,9 +409,9 @@ namespace LorveNia
 			this.repositoryItemLookUpEdit32 = new RepositoryItemLookUpEdit();
 			this.repositoryItemMemoEdit11 = new RepositoryItemMemoExEdit();
 
-			// The tables the pieces load into the views: the lines (SalesDetail, rrz), the documents (Sales,
-			// rwf, loaded by the load), the items and their costs (Inventory, rwe), the serials (rxz), the
-			// splits (InventoryCS, ryx), the inventory list (InventoryR, ryg), the customer's lines by date
+			// The tables loaded into the views: the lines (SalesDetail, rrz), the documents (Sales, rwf,
+			// loaded by the load), the items and their costs (Inventory, rwe), the serials (rxz), the splits
+			// (InventoryCS, ryx), the inventory list (InventoryR, ryg), the customer's lines by date
 			// (SalesDetail1, rzg), the volume discounts (rzh, smj) and the customers (rwg).
 			this.dataView1.Table = this.dsInventory1.SalesDetail;
 			this.dataView2.Table = this.dsInventory1.Inventory;
@@ -946,8 +945,7 @@ namespace LorveNia
 			this.accPanel1.Controls.Add(header);
 			this.accPanel1.Dock = DockStyle.Fill;
 			this.accPanel1.Name = "accPanel1";
-			// The serial panel's OK: FrmSalesRTCS's serial panel holds its buttons (akcg, akch in akcc,
-			// FrmSalesRTCS.Designer.cs:2202-2203), for which this class's fields keep no name.
+			// The serial panel's OK button.
 			Button serialOk = new Button();
 			serialOk.Dock = DockStyle.Bottom;
 			serialOk.Click += new EventHandler(this.BtnSerialOk_Click);
@@ -992,23 +990,20 @@ namespace LorveNia
 			this.contextMenuStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripMenuItem1, this.toolStripMenuItem2 });
 			this.comboBox1.ContextMenuStrip = this.contextMenuStrip1;
 
-			// The handlers the pieces hold, on the controls whose values they read.
-			// As FrmSalesRTCS's designer wires its tab control's Click (ajzg, akml, FrmSalesRTCS.Designer.cs:881) and
-			// its number box's selection change to SaleId_Modified (ajzk, akmt, :1095), the body of .FieldEvents's
-			// arInvoice_codebtjno_Validating line for line.
+			// The handlers, on the controls whose values they read: the tab control's Click, and the number
+			// box's selection change (arInvoice_codebtjno_Validating).
 			this.tabControl1.Click += new EventHandler(this.FrmCustomerNew_Load);
 			this.comboBox1.SelectedIndexChanged += new EventHandler(this.arInvoice_codebtjno_Validating);
 			this.comboBox1.KeyPress += new KeyPressEventHandler(this.arInvoice_codebtjno_TextChanged);
 			this.comboBox1.Validating += new System.ComponentModel.CancelEventHandler(this.miLeave1);
-			// Each number list is titled with the text of the item that opens it (toolStripMenuItem2_Click's slv with sgr, toolStripMenuItem1_Click's slx
-			// with sgq), as FrmSalesRTCS's designer wires akku to akpp and akkt to akpr (FrmSalesRTCS.Designer.cs:1110,
-			// :1117; akkt, akku = toolStripMenuItem1, 2).
+			// Each number list is titled with the text of the item that opens it (toolStripMenuItem2_Click's
+			// slv with sgr, toolStripMenuItem1_Click's slx with sgq).
 			this.toolStripMenuItem1.Click += new EventHandler(this.toolStripMenuItem1_Click);
 			this.toolStripMenuItem2.Click += new EventHandler(this.toolStripMenuItem2_Click);
 			this.comboBox9.SelectedIndexChanged += new EventHandler(this.cboAddress_SelectedIndexChanged);
 			this.textBox6.Enter += new EventHandler(this.textBox6_Enter);
 			this.textBox6.Leave += new EventHandler(this.textBox6_Leave);
-			// The rate box's Validated, as FrmSalesRTCS's designer wires akbs's (aknd, FrmSalesRTCS.Designer.cs:2735).
+			// The rate box's Validated.
 			this.textBox17.Validated += new EventHandler(this.txtExRate_Leave);
 			this.textBox17.KeyPress += new KeyPressEventHandler(this.txtExRate_KeyPress);
 			this.dateTimePicker1.ValueChanged += new EventHandler(this.DocumentDate_ValueChanged);
@@ -1016,13 +1011,10 @@ namespace LorveNia
 			this.dateTimePicker3.ValueChanged += new EventHandler(this.ToDate_ValueChanged);
 			this.dateTimePicker4.ValueChanged += new EventHandler(this.SecondFromDate_ValueChanged);
 			this.dateTimePicker5.ValueChanged += new EventHandler(this.SecondToDate_ValueChanged);
-			// button1 is FrmSalesRTCS's akcm (between the same DataView and the remark box: akcl, akcm, akcn =
-			// dataView13, button1, textBox18), whose Click is ToggleList_Click (FrmSalesRTCS.Designer.cs:1038,
-			// akpa), the body of .Split's ToggleRemark_Click line for line (akcn/akby = ryp/ryj).
+			// button1 shows and hides the remark list (ToggleRemark_Click).
 			this.button1.Click += new EventHandler(this.ToggleRemark_Click);
-			// The customer lookup (helperComponent, FrmSalesRTCS's akio, a bk): its designer wires its Closed and
-			// EditValueChanged to Lookup_Closed and lkupSearch_EditValueChanged (FrmSalesRTCS.Designer.cs:1010-1011), the
-			// bodies of .Reports's LookUpClosed and SearchEditValueChanged, which read helperComponent (sef).
+			// The customer lookup (helperComponent): its Closed and EditValueChanged run .Reports's
+			// LookUpClosed and SearchEditValueChanged, which read helperComponent (sef).
 			this.helperComponent.Closed += new ClosedEventHandler(this.LookUpClosed);
 			this.helperComponent.EditValueChanged += new EventHandler(this.SearchEditValueChanged);
 			this.button2.Click += new EventHandler(this.Refresh_Click);
@@ -1054,10 +1046,9 @@ namespace LorveNia
 			this.ClientSize = new Size(1000, 650);
 			this.Controls.Add(this.tabControl1);
 			this.Name = "FrmSalesDemoSELMEZA";
-			// As FrmSalesRTCS's designer (FrmSalesRTCS.Designer.cs:3814-3821): FrmMain's toolbar reaches the screen
-			// through its BackColor (ToolBar_ButtonClick); activating or entering it runs its activation step (aklh, whose body is
-			// .Load's FrmSalesDemoSELMEZA_Resize: the tab step sin, then a pending size step); its end of a resize,
-			// its first show and its move run .Stock's slz, sma and smb (akpu, akpv, akpw, the same bodies).
+			// FrmMain's toolbar reaches the screen through its BackColor (ToolBar_ButtonClick); activating or
+			// entering it runs FrmSalesDemoSELMEZA_Resize (the tab step sin, then a pending size step); its
+			// end of a resize, its first show and its move run .Stock's slz, sma and smb.
 			this.Activated += new EventHandler(this.FrmSalesDemoSELMEZA_Resize);
 			this.Enter += new EventHandler(this.FrmSalesDemoSELMEZA_Resize);
 			this.BackColorChanged += new EventHandler(this.ToolBar_ButtonClick);

@@ -4,14 +4,7 @@ using System.Data.Odbc;
 using System.Windows.Forms;
 
 namespace LorveNia {
-    // FrmSalesRT1.cs declares these objects under word names, in the order of the obfuscated names the
-    // other pieces use (fta = errorProvider, ftb.. = splash, report, odbcCommand1..56, fvh.. = dataReader,
-    // toolTip, ..., fye = dialogResult, fyf.. = list1..33, fzm.. = helpProvider, tabControl1, ..., checkBox1).
-    // Past checkBox1 the two orders part. Joined there: fzz.. = dataView2..4, gae = dsInventory1, gaf =
-    // dataView7, gag = checkBox2 (dsCommon1 declared elsewhere in the obfuscated order; dataView3 is the
-    // list whose moves reload the record, gmo, as gaa's do), gbv = dataView9 (position2 indexes gbv, as
-    // fwu does), and the objects of a kind found once, or in the same order: gdq = dsInventoryR1,
-    // gcm, gda = accPanel2, 3, gkk = customGridView1, gkr.. = memoryStream1..5.
+    // Short names for the objects that FrmSalesRT1.cs declares under word names.
     public partial class FrmSalesRT {
         ErrorProvider fta { get => errorProvider; set => errorProvider = value; }
         DevExpress.XtraReports.UI.XtraReport ftc { get => report; set => report = value; }
@@ -167,12 +160,12 @@ namespace LorveNia {
         System.IO.MemoryStream gkt { get => memoryStream3; set => memoryStream3 = value; }
         System.IO.MemoryStream gku { get => memoryStream4; set => memoryStream4 = value; }
         System.IO.MemoryStream gkv { get => memoryStream5; set => memoryStream5 = value; }
-        // The Load piece (FrmSalesRT.Load.cs) and the order-set piece (.OrderSet.cs) name these two by their type.
+        // The names the Load file (FrmSalesRT.Load.cs) and .OrderSet.cs use for these two.
         GridCheckMarksSR GridCheckMarksSR { get => gridCheckMarks; set => gridCheckMarks = value; }
         dsInventory dsInventory { get => dsInventory1; set => dsInventory1 = value; }
     }
 
-    // Fields of the controls, components and values the pieces use that no piece declares.
+    // Fields of the controls, components and values the code uses.
     public partial class FrmSalesRT {
         private ArrayList Customds = new ArrayList();
         private LorveNiaEnum.RefreshToolbarText EnableDisableOption;
@@ -328,8 +321,7 @@ namespace LorveNia {
         private System.Data.DataView drawOrderSetMem;
         private System.Data.DataView drawSaleOrderDetail;
         private System.Data.DataRowView drvSaleOrderDetailSet;
-        // The Load piece's names for the designer's two data sets (FrmSalesRT1.cs declares one of each):
-        // it loads the inventory that .LineEdits's online refresh reloads in gae and .OrderSet's LoadInventory counts.
+        // The Load file's names for the designer's two data sets.
         private dsInventory dsCD => dsInventory1;
         private dsCommon dsCS => dsCommon1;
         private System.Data.DataSet dsSaleOrderSet;
@@ -458,7 +450,7 @@ namespace LorveNia {
         private DevExpress.XtraGrid.Views.Grid.GridView gvSales;
         private int iSalesType;
         // LoadLabel's ControlsSizeSave(this, width, height): the design size that the constructor keeps
-        // (formWidth, formHeight) and that .Numbers's ControlsSizeGet reads as fwq, fwp.
+        // and that .Numbers's ControlsSizeGet reads as fwq, fwp.
         private int intCbHeight { get => formWidth; set => formWidth = value; }
         private int intCtHeight { get => formHeight; set => formHeight = value; }
         private System.Windows.Forms.Label lAmount;
@@ -551,10 +543,8 @@ namespace LorveNia {
         private DevExpress.XtraGrid.Columns.GridColumn payTaxAmt;
         private DevExpress.XtraGrid.Columns.GridColumn payTerm;
         private bool pbAmountChanged;
-        // .OrderSet's change steps guard on the new and edit flags and mark the record changed, as FrmInventoryReq's
-        // same steps do with acww, acwu and acxg (gridView1_CellValueChanged, DetailChanged, DetailEditing,
-        // FrmInventoryReq.ItemEntry.cs:597-625), which its AddRecord and EditRecord set where AddRecord and EditRecord set fvu, fvt
-        // and fwe (.Toolbar:203-215, 179-199); .LineEdits:571-574 guards EditRecord on fvu and fvt the same way.
+        // .OrderSet's change steps guard on the new and edit flags and mark the record changed; AddRecord
+        // and EditRecord set them.
         private bool pbCanSave { get => fwe; set => fwe = value; }
         private bool pbEditClosedInvoice;
         private bool pbEdited { get => fvt; set => fvt = value; }
@@ -564,7 +554,7 @@ namespace LorveNia {
         private System.Drawing.Color pcCheckBackColor;
         private System.Drawing.Color pcFormBackColor;
         // The order-set line that .OrderSet's steps (ScanItem, the cell drawing) work on: the current row of
-        // tSaleOrderDetailSet, which its other steps read as BindingContext[tSaleOrderDetailSet].Position.
+        // tSaleOrderDetailSet.
         private int piCurrentRow => this.BindingContext[tSaleOrderDetailSet].Position;
         private int piFormNo;
         private System.Windows.Forms.Panel pnlMaster;
