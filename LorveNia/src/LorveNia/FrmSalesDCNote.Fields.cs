@@ -51,10 +51,9 @@ namespace LorveNia
 		private string zol;
 		private ComboBox zpm = new ComboBox();
 		private CheckBox zqa = new CheckBox();
-		// The header's four dates. zsq is the due date that the party posting passes (32655); zsk the
-		// document date of the ledger rows (DocDate, staDate) and of the posting (41169); zsa the posting's
-		// 57223; zrm the note's date that the save checks against the account periods and writes to the
-		// header.
+		// The header's four dates. zsq is the due date that the party posting passes; zsk the document
+		// date of the ledger rows (DocDate, staDate) and of the posting; zsa the posting date; zrm the
+		// note's date that the save checks against the account periods and writes to the header.
 		private DateTimePicker zrm => this.dtpDocDate;
 		private DateTimePicker zsk => this.dtpTranDate;
 		private DateTimePicker zsq => this.dtpDueDate;

@@ -83,11 +83,11 @@ namespace LorveNia
 		private System.Data.DataTable journalLines;
 		/// <summary>At the save, once the totals are in the home currency (zyf) and before the transaction:
 		/// the note's ledger lines. The lines' net amounts (r less U, times the rate zny) are summed per line
-		/// account (19815; a line without one goes to the default sales account zod), and the first account
+		/// account (a line without one goes to the default sales account zod), and the first account
 		/// takes the gap to the note's net (zns less znv, which holds the additional amounts) so the lines
 		/// balance; the VAT (znv) goes to the tax account (zoe) and the total (zns) to the note's account
-		/// (20189, which the save has set, else zof). The customer's line goes on the credit side (61289) and
-		/// the sales and VAT lines on the debit side (61281); a negative amount swaps the sides.</summary>
+		/// (which the save has set, else zof). The customer's line goes on the credit side and
+		/// the sales and VAT lines on the debit side; a negative amount swaps the sides.</summary>
 		private void zyj()
 		{
 			this.journalLines = new System.Data.DataTable();
@@ -162,7 +162,7 @@ namespace LorveNia
 		/// <summary>When accounts are updated (FrmMain.pbIsUpdateAC), inside the open transaction: the
 		/// ledger lines that zyj built are written through zmf, the ledger insert command (SetInsertCommand):
 		/// the form's code, the account date, the account and its name, the remark, debit and credit, the
-		/// note's number (zoj) and the note's two codes (20400, 18393). A failed line stops the save (znd).</summary>
+		/// note's number (zoj) and the note's two codes. A failed line stops the save (znd).</summary>
 		private void zyk()
 		{
 			int position = this.BindingContext[this.zpu].Position;

@@ -10,7 +10,7 @@ namespace LorveNia
     {
         /// <summary>
         /// Creates the word-named objects that the constructor and ProcessCmdKey use and that
-        /// InitializeComponent (from another decompile) does not create.
+        /// InitializeComponent does not create.
         /// </summary>
         private void InitializeItems()
         {

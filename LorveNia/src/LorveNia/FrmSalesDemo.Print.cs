@@ -635,7 +635,7 @@ namespace LorveNia
             string todayString = arhx.Text;
             DateTime transDate = arhe.Value.Date;
 
-            // These hold ten distinct employee ids at first and grow, as in the scan-time version.
+            // These hold ten distinct employee ids at first and grow when more are found.
             double[] timeTotal = new double[10];
             string[] empId = new string[10];
             int pos, pos1;

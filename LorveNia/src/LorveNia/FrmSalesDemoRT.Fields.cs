@@ -10,8 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia
 {
-	// Fields that the pieces of FrmSalesDemoRT use and no piece declares; types are taken from the
-	// designer's creations (kfb) or from their uses.
+	// Fields of FrmSalesDemoRT that the code uses; types follow the designer's creations (kfb) or their uses.
 	public partial class FrmSalesDemoRT
 	{
 		private GeneralPurpose FrmFormat;
@@ -66,8 +65,7 @@ namespace LorveNia
 		private ErrorProvider jul { get { return piError; } set { piError = value; } }
 		private int jxx { get { return piFormWidth; } set { piFormWidth = value; } }
 		private int jxw { get { return piFormHeight; } set { piFormHeight = value; } }
-		// The pieces that load the screen (kfb, kfc) use these names for the objects that FrmSalesDemoRT.cs creates.
-		// The obfuscated pieces name the unit popup jwz; it is popupGridUM (FrmSalesDemoRT.cs).
+		// The names the load (kfb, kfc) uses for objects that FrmSalesDemoRT.cs creates; jwz is the unit popup.
 		private PopupDataGridUM jwz { get { return popupGridUM; } }
 		private GridCheckMarksSR jxc;
 		private double jyd, jyf, jyg;

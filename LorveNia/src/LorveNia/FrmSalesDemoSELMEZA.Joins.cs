@@ -14,15 +14,13 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraExport;
 namespace LorveNia
 {
-	// FrmSalesDemoSELMEZA.cs declares the class's fields in word names, in the order of the short names
-	// that .Commands, .Toolbar, .Save, .FieldEvents, .Serials, .Split, .Stock and .GridEvents use (grouped by kind: the error provider, the splash and the
-	// report, the 54 commands, the reader and the shared parts, flags, numbers, strings, lists, controls,
-	// streams). The short names here are those fields; the short method names are the word-named methods
-	// of .Records, .Reports, .Serials, .Split and .GridEvents, in the order the pieces declare them (.Reports ends at sks where .Serials begins,
-	// .Split ends at slr where .Stock begins, .Stock ends at smv where .GridEvents begins).
+	// Short names for the fields that FrmSalesDemoSELMEZA.cs declares in word names (the error provider,
+	// the splash and the report, the 54 commands, the reader and the shared parts, flags, numbers,
+	// strings, lists, controls, streams), and short method names for the word-named methods of .Records,
+	// .Reports, .Serials, .Split and .GridEvents.
 	public partial class FrmSalesDemoSELMEZA
 	{
-		/// <summary>The unit popup (popupGridUM) under the short names of the pieces.</summary>
+		/// <summary>The unit popup (popupGridUM) under short names.</summary>
 		private class UMNames
 		{
 			readonly PopupDataGridUM p;
@@ -313,10 +311,9 @@ namespace LorveNia
 		private void sjv() { DocumentDiscountSummaryCalc(); }
 		private void sjy() { PrintReport(); }
 
-		// .FieldEvents holds the steps after .Records's (sig RefreshToolbar, .. sim ResetLayout_Click), in the order of their
-		// short names: sin the tab change (FrmCustomerNew_Load), sio SetStatusBar, sip FillTable, siq
-		// ClearTotals, sir FillCustAddress, sis FillInventorySerial, sit SaveIndex, siu and siv the document
-		// number's TextChanged and Validating, siw miID, six miValid.
+		// Short names for the steps of .FieldEvents: sin the tab change (FrmCustomerNew_Load), sio
+		// SetStatusBar, sip FillTable, siq ClearTotals, sir FillCustAddress, sis FillInventorySerial, sit
+		// SaveIndex, siu and siv the document number's TextChanged and Validating, siw miID, six miValid.
 		private void sio() { SetStatusBar(); }
 		private void sip(string code) { FillTable(code); }
 		private void siq() { ClearTotals(); }
@@ -324,20 +321,18 @@ namespace LorveNia
 		private void sit(object sender, EventArgs e) { SaveIndex(sender, e); }
 		private bool six() { return miValid(); }
 
-		// The load (.Load) names these steps by other names: the toolbar (sig), the report designer's load
-		// (smn), the two command set-ups (.Commands's shl, .Toolbar's shm), the totals (siq); its activation step
-		// (FrmSalesDemoSELMEZA_Resize, FrmSalesRTCS's FrmSalesRTCS_Activated line for line, FrmSalesRTCS.Load.cs:621-634)
-		// first runs the tab step (akml, sin) and on a pending size the size step (akpt, FrmSalesRTCS.Numbers.cs's
-		// DetailTabPage, the body of .Stock's sly), the step the load attaches to SizeChanged (FrmSalesRTCS.Load.cs:376). The set-ups: .Load calls its pair where
-		// FrmSalesDemo's load calls armm and armn (its .Commands and .Toolbar set-ups, in the same order), once
-		// the lists are bound and before the progress reaches 40.
+		// The load's (.Load) names for the toolbar (sig), the report designer's load (smn), the two command
+		// set-ups (.Commands's shl, .Toolbar's shm) and the totals (siq); the activation step
+		// (FrmSalesDemoSELMEZA_Resize) first runs the tab step (sin) and on a pending size the size step
+		// (sly), which the load attaches to SizeChanged. The load calls the two set-ups once the lists are
+		// bound and before the progress reaches 40.
 		private void ToolText(LorveNiaEnum.RefreshToolbarText toolbarText) { sig(toolbarText); }
 		private void OnFormResize(object sender, EventArgs e) { FrmCustomerNew_Load(sender, e); }
 		private void loadReport(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { smn(sender, e); }
 		private void FrmSalesDemoSELMEZA_SizeChanged(object sender, EventArgs e) { sly(sender, e); }
 		private void SetColumnFilters() { shl(); }
 		private void SetColumnFilters1() { shm(); }
-		// With no document the load clears the totals, as FrmSalesRTCS's runs akmo (FrmSalesRTCS.Load.cs:350), siq here.
+		// With no document the load clears the totals.
 		private void RECORD3_Click() { siq(); }
 	}
 }

@@ -17,10 +17,8 @@ namespace LorveNia
     using DevExpress.XtraReports.UI;
     using DevExpress.XtraTab;
 
-    // The designer (zej) and most pieces of FrmSalesOrder name its fields under their obfuscated
-    // names; FrmSalesOrder.cs declares the same fields under word names. Each property joins an
-    // obfuscated name to its word-named field, paired by declaration order (checked against the
-    // type the designer creates and the uses of the pieces).
+    // Short names that the designer (zej) and most files of FrmSalesOrder use for the fields that
+    // FrmSalesOrder.cs declares under word names.
     public partial class FrmSalesOrder
     {
         private ErrorProvider yoa { get { return errorProvider; } set { errorProvider = value; } }

@@ -7,9 +7,8 @@ namespace LorveNia
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
 
-    // Names that the designer (zej) wires or one piece of FrmSalesOrder calls, while another piece
-    // holds the method under another name: each joins the caller to the piece that does the work,
-    // paired by declaration order (the pieces keep the original order), signature and role.
+    // Names that the designer (zej) wires or one file of FrmSalesOrder calls for a method that another
+    // file holds under another name: each passes the call on to the member that does the work.
     public partial class FrmSalesOrder
     {
         private void gcInventory_DoubleClick(object sender, EventArgs e) { OpenLotNumbers(sender, e); }

@@ -10,7 +10,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia {
-    // The designer code of the form: the controls and components the pieces use, the grids with their
+    // The designer code of the form: the controls and components the code uses, the grids with their
     // views, the pages of the tab controls, and the form's own events.
     partial class FrmSalesRT {
         private void InitializeComponent()
@@ -716,16 +716,14 @@ namespace LorveNia {
             // The header and line lists of the toolbar steps, as FrmSalesRTCS's designer gives ajzt and ajvo theirs.
             this.dataView3.Table = this.dsInventory1.Sales;
             this.dataView1.Table = this.dsInventory1.SalesDetail;
-            // The item, tax, last-sales and report lists at the twin's declaration distance (ajzs fzz, ajzy gaf,
-            // akbv gcc, akbl gbs), as FrmSalesRTCS's designer gives them (Designer.cs:3731-3735, 3760-3761, 503-504,
-            // 3765); gcc's sort on SalesDate is left out: the InventoryR table here has no such column.
+            // The item, tax, last-sales and report lists.
             this.dataView2.Table = this.dsInventory1.Inventory;
             this.dataView2.Sort = "InventoryCode";
             this.dataView7.Table = this.dsCommon1.TaxTable;
             this.dataView7.Sort = "TaxCode";
             this.gcc.Table = this.dsInventory1.InventoryR;
             this.gbs.Table = this.dsInventory1.SOReport;
-            // The customer lookup giu over its list gab, as FrmSalesRTCS's designer sets akio over ajzu (Designer.cs:997-1007, 1015-1016).
+            // The customer lookup giu over its list gab.
             this.dataView4.Table = this.dsCommon1.Buyer;
             this.dataView4.Sort = "BuyerCode ASC";
             this.giu.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
@@ -1022,10 +1020,7 @@ namespace LorveNia {
             this.Controls.Add(this.xtraTabSaleOrderDetailSet);
             this.Controls.Add(this.tabControl1);
 
-            // The header's .FieldEvents handlers on the controls FrmSalesRTCS's designer wires their twins on (.FieldEvents's gmo-gnq are
-            // SaleId_Changed-CheckBox_Leave in member order, with gni an extra key step; the controls at the same
-            // declaration distance: ajzk fzr, ajzq fzx, ajzz gag, akbj gbq, akbk gbr, akbq gbx, akbs gbz, akbz gcg;
-            // FrmSalesRTCS.Designer.cs:980-1230, 2757-2759, 2733-2735).
+            // The header's .FieldEvents handlers.
             this.fzr.SelectedIndexChanged += new EventHandler(this.gmq);
             this.fzr.KeyPress += new KeyPressEventHandler(this.gmp);
             this.fzr.Validating += new System.ComponentModel.CancelEventHandler(this.gmt);

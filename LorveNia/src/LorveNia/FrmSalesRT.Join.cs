@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 
 namespace LorveNia {
-    // The obfuscated pieces call methods by obfuscated names; the word-named pieces hold them in the
-    // same declaration order (glp.. = FrmSalesRT.Save.cs, glv.. = .Records.cs, gny = .ReportRows.cs, gnz.. = .Reports.cs,
-    // gob.. = FrmSalesRT.Search.cs, gol.. = .Serials.cs, gph.. = .Posting.cs, gpn.. = .Numbers.cs, gqr.. = .Designer.cs,
-    // gqu.. = .OrderSet.cs).
+    // Short names that the code calls for methods that FrmSalesRT.Save.cs, .Records.cs, .ReportRows.cs,
+    // .Reports.cs, .Search.cs, .Serials.cs, .Posting.cs, .Numbers.cs, .Designer.cs and .OrderSet.cs hold.
     public partial class FrmSalesRT {
         void glp() => UpdateSalesHeader();
         void glq() => SaveSalesLines();

@@ -4,8 +4,8 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraReports.UserDesigner;
 
 namespace LorveNia {
-    // Steps the Load piece (FrmSalesRT.Load.cs) and the order-set pieces (.OrderSet.cs, .Designer.cs) call under
-    // word names; most are the same steps the obfuscated pieces hold under other names.
+    // Word names that the Load file (FrmSalesRT.Load.cs) and the order-set files (.OrderSet.cs,
+    // .Designer.cs) call for steps held under other names.
     public partial class FrmSalesRT {
         private void SetToolbar(LorveNiaEnum.RefreshToolbarText toolbarText) => RefreshToolbar(toolbarText);
         private void ShowRecordNo() => RefreshStatusBar();
@@ -17,8 +17,7 @@ namespace LorveNia {
         private void FrmChangedS(bool enabled) => SetOrderSetEnabled(enabled);
         private void RecalSelectedAmount() => gns();
 
-        // A line changed while the record is neither new nor in edit: the edit step EditRecord, where FrmInventoryReq's same
-        // change steps run EditRecord, EditRecord (FrmInventoryReq.ItemEntry.cs:597-616; EditRecord .4:317 is EditRecord line for line).
+        // A line changed while the record is neither new nor in edit: the record goes into edit mode.
         private void DetailEdited() => EditRecord();
 
         /// <summary>The item's name from the item list, or an empty string when the item is not in it.</summary>

@@ -7,9 +7,9 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace LorveNia {
     public partial class FrmSalesRT {
-        // The unit pieces (.OrderSet.cs) reach the unit popup (popupDataGridUM shown in popup, whose keys and
-        // double clicks FrmSalesRT1.cs wires to viewPopup_KeyDown and gridPopup_DoubleClick) by these names: its grid, its view and
-        // its unit column.
+        // The names .OrderSet.cs uses for the unit popup (popupDataGridUM shown in popup, whose keys and
+        // double clicks FrmSalesRT1.cs wires to viewPopup_KeyDown and gridPopup_DoubleClick): its grid,
+        // its view and its unit column.
         private UnitPopupParts ucUnit => new UnitPopupParts(popupDataGridUM);
         private Popup popUnit { get => popup; set => popup = value; }
         private struct UnitPopupParts
@@ -20,9 +20,8 @@ namespace LorveNia {
             public GridView gvUnit => p.viewPopup;
             public GridColumn colUnit => p.colId;
         }
-        // The Load piece's ucSalesOrder is this unit popup too: its view, its grid (whose list the Load
-        // sets), its code and name columns, where FrmPurchaseRT's same Load lines use aamp's ory, orv,
-        // orw, orx (FrmPurchaseRT.designer.cs:14-16, 311-312).
+        // The Load file's ucSalesOrder is this unit popup too: its view, its grid (whose list the Load
+        // sets), its code and name columns.
         private UnitPopupOrder ucSalesOrder => new UnitPopupOrder(popupDataGridUM);
         private struct UnitPopupOrder
         {
@@ -33,10 +32,7 @@ namespace LorveNia {
             public GridColumn colChar1 => p.colId;
             public GridColumn colChar2 => p.colName;
         }
-        // ucAllocation's lookup is the customer lookup giu: FrmPurchaseRT's and FrmSalesRTCS's LoadLabel
-        // caption the same two columns and set the same font on aayp's and akio's (FrmPurchaseRT.designer.cs:
-        // 313-315, FrmSalesRTCS.Load.cs:554-556), and giu is akio by the save's check (FrmSalesRT.Toolbar.cs:304,
-        // FrmSalesRTCS.Toolbar.cs:391).
+        // ucAllocation's lookup is the customer lookup giu.
         private LookupParts ucAllocation => new LookupParts(giu);
         private struct LookupParts
         {

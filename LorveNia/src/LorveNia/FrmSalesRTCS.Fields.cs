@@ -1,5 +1,5 @@
 namespace LorveNia {
-    // Fields of the controls and components that akle (FrmSalesRTCS.Designer.cs) creates; no piece declared them.
+    // Fields of the controls and components that akle (FrmSalesRTCS.Designer.cs) creates.
     public partial class FrmSalesRTCS {
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit TextQuantityBac;
         private System.Data.DataView ajvo;

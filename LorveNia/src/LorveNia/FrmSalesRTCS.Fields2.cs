@@ -3,8 +3,8 @@ using System.Data.Odbc;
 using System.Windows.Forms;
 
 namespace LorveNia {
-    // FrmSalesRTCS.cs declares these objects under word names, in the order of the obfuscated names the
-    // other pieces use (ajtg.. = odbcCommand1..55, ajxy.. = arrayList1..33, akkw.. = layoutStream1..5).
+    // Short names for the objects that FrmSalesRTCS.cs declares under word names (ajtg.. =
+    // odbcCommand1..55, ajxy.. = arrayList1..33, akkw.. = layoutStream1..5).
     public partial class FrmSalesRTCS {
         ErrorProvider ajtd { get => errorProvider; set => errorProvider = value; }
         ToolTip ajvk { get => toolTip; set => toolTip = value; }
@@ -102,7 +102,7 @@ namespace LorveNia {
         System.IO.MemoryStream akky { get => layoutStream3; set => layoutStream3 = value; }
         System.IO.MemoryStream akkz { get => layoutStream4; set => layoutStream4 = value; }
         System.IO.MemoryStream akla { get => layoutStream5; set => layoutStream5 = value; }
-        // Fields that no piece declares; types as their uses imply.
+        // Fields of the screen's state.
         private FrmSplash ajte;
         private DevExpress.XtraReports.UI.XtraReport ajtf = new DevExpress.XtraReports.UI.XtraReport();
         private OdbcDataReader ajvj;
@@ -111,8 +111,7 @@ namespace LorveNia {
         private DataRowView ajvp;
         private bool ajvr, ajvs, ajvt, ajvv, ajvw, ajvx, ajvy, ajvz, ajwa, ajwb, ajwc, ajwd, ajwe, ajwf, ajwg, ajwi, ajwj, ajxf, akkv, aklc;
         private int ajwk, ajwl, ajwm, ajwn, ajwp, ajwq, ajwr, ajws, ajwt;
-        // The current line of ajvo, which the cell handlers and RowKeyPress index: its binding position,
-        // as the constructor keeps the serials' (ajwp) and the twin screens keep their lines' (arfc, jya).
+        // The current line of ajvo, which the cell handlers and RowKeyPress index: its binding position.
         int ajwo => this.BindingContext[ajvo].Position;
         private double ajwu, ajwv, ajww, ajwy, ajwz, ajxa, ajxb, ajxc, ajxd, ajxe;
         private string ajxg, ajxh, ajxi, ajxj, ajxk, ajxl, ajxm, ajxn, ajxo, ajxp, ajxq, ajxr, ajxs, ajxt, ajxu, ajxv, ajxw, aklb;

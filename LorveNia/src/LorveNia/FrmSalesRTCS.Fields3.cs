@@ -32,12 +32,12 @@ namespace LorveNia {
         private ArrayList drCurrency = new ArrayList(), drDepartment = new ArrayList(), drGauge = new ArrayList(), drLength = new ArrayList();
         private ArrayList drPaymentMethod = new ArrayList(), drTermType = new ArrayList(), drUOM = new ArrayList();
         private OdbcCommand cmd = new OdbcCommand(), cmdItemOnHand = new OdbcCommand(), cmdSO = new OdbcCommand();
-        // The save's stock check asks the balance of one item id (the one Int parameter 36886).
+        // The save's stock check asks the balance of one item id.
         OdbcCommand cmdBalanceAvailable => ajvh;
         private OdbcCommand cmdSales1 = new OdbcCommand(), cmdSalesDetailLogR = new OdbcCommand(), cmdSalesDetailR = new OdbcCommand(), cmdTaxDataR = new OdbcCommand();
         private OdbcCommand omSOSignatureGet = new OdbcCommand();
-        // The order steps' commands: the order lines (SalesDetail1) by date range (17551, 17541) and by
-        // number (18157), and the orders (Sales, no parameter).
+        // The order steps' commands: the order lines (SalesDetail1) by date range and by number, and the
+        // orders (Sales).
         OdbcCommand omDetailLoadSO => ajuy;
         OdbcCommand omDetailROLoad => ajuz;
         OdbcCommand omLoadSO => ajvd;

@@ -5,8 +5,8 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraReports.UserDesigner;
 
 namespace LorveNia {
-    // The designer (akle) and the obfuscated pieces call methods by obfuscated names; the word-named
-    // pieces hold them in the same declaration order (akmr.. = FrmSalesRTCS.FieldEvents.cs, akop.. = .Stock.cs, ...).
+    // Short names that the designer (akle) and the code call for methods that the word-named files hold
+    // (akmr.. = FrmSalesRTCS.FieldEvents.cs, akop.. = .Stock.cs, ...).
     public partial class FrmSalesRTCS {
         void aklf(object e, System.EventArgs g) => FrmSalesRTCS_Load(e, g);
         void aklh(object e, System.EventArgs g) => FrmSalesRTCS_Activated(e, g);

@@ -3,8 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 
 namespace LorveNia {
-    // Methods the word-named pieces (.Items, .Search, .Stock, .Numbers) call and no piece holds. Where the
-    // obfuscated pieces hold the same job (toolbar: akme, totals: akns, edit mode: EditRecord) they go there.
+    // Names that .Items, .Search, .Stock and .Numbers call for the toolbar, the totals, the edit mode
+    // and the other steps below.
     public partial class FrmSalesRTCS {
         void SetButtonStatus(LorveNiaEnum.RefreshToolbarText state) => RefreshColor(state);
         void SetToolbar(LorveNiaEnum.RefreshToolbarText state) => RefreshColor(state);
@@ -15,10 +15,8 @@ namespace LorveNia {
         void BeginEditMode() => EditRecord();
         void SetEditMode() => EditRecord();
         // The step a failed write of the save calls (.Stock's stock and ledger writes, .Items's order and
-        // movement writes, each run only while ajvy holds): the save's own RollbackWithMessage (akpe), which
-        // .DocSave and .Records call in the same place (try { if (ajvy) ...ExecuteNonQuery(); } catch { akpe(..); }) and the
-        // save at its commit (.Toolbar.cs:619), as FrmPurchaseRT's writes all call Show_ErrorMessage (Show_ErrorMessage, .5.cs:179
-        // ff., .10's LogEorro) and FrmPurchaseRTCS's UpdateDT its RollbackWithMessage: each clears the flag and rolls back.
+        // movement writes, each run only while ajvy holds): RollbackWithMessage, which clears the flag and
+        // rolls back.
         void subShowErrorMessage(string message) => RollbackWithMessage(message);
         void ShowWarningDialog(string message) => MessageBox.Show(this, message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         void SendErrorToTextFile(string message) => RollbackWithMessage(message);
