@@ -42,17 +42,15 @@ namespace LorveNia
 		private DevExpress.XtraGrid.Views.Grid.GridView grdView1, kbp, kbx, kcr, kdh, kea;
 		private int jxu, jxv, jxy, jxz, jyb, jye;
 		// The current rows of the lines (jwx) and of the serials (kad), which the constructor keeps as their
-		// positions change (PosList, PosDetail), as FrmSalesDemo keeps arfc and arfe.
+		// positions change (PosList, PosDetail).
 		private int jya { get { return PosList; } set { PosList = value; } }
 		private int jyc { get { return PosDetail; } set { PosDetail = value; } }
 		// .Detail's design size of the form, which its xFormLoad hands to ControlsSizeGet: the size that
-		// LoadLabel hands to ControlsSizeSave (jxx, jxw), as FrmSalesDemoCS's qal and LoadLabel hand both
-		// the same pjz, pjy.
+		// LoadLabel hands to ControlsSizeSave (jxx, jxw).
 		private int iDefaultthis_Width => jxx;
 		private int iDefaultthis_Height => jxw;
 		private int kev;
-		// .Detail's cell drawing (OnRowCellDraw) reads the current line at rwHandle, as FrmSalesDemo's reads ardx[arfc]
-		// and FrmSalesDemoCS's piv[pkc]: the lines' position (jya).
+		// .Detail's cell drawing (OnRowCellDraw) reads the current line at rwHandle: the lines' position (jya).
 		private int rwHandle { get { return PosList; } set { PosList = value; } }
 		private double kew;
 						private DevExpress.XtraReports.UI.XtraReport jun, xtraReport;
@@ -75,7 +73,7 @@ namespace LorveNia
 		private TabControl jzo;
 		// .Detail's names for the designer's tab control (jzo) and for the flag that its move step
 		// (FormResizeEnd, DelayVisible) leaves set when the form was maximized and that the activation
-		// (kfd) reads (kex), as FrmSalesDCNote's move step sets zwf for its activation.
+		// (kfd) reads (kex).
 		private TabControl tbsales => jzo;
 		private bool bMenuFormLoad { get => kex; set => kex = value; }
 		private TabPage jzp, kaj;

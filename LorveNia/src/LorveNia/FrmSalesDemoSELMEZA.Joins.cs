@@ -305,8 +305,8 @@ namespace LorveNia
 		private void smz(bool enabled) { SetGridEnabled(enabled); }
 		private void snd(object sender, EventArgs e) { Detail_EditStarted(sender, e); }
 
-		// FrmSalesDemoSELMEZA.Designer.cs holds the totals and the print steps (the short names between .FieldEvents and .Reports):
-		// the totals after a line changes, their summary before the report is filled, the print/preview of the toolbar.
+		// FrmSalesDemoSELMEZA.Designer.cs holds the totals and the print steps: the totals after a line
+		// changes, their summary before the report is filled, the print/preview of the toolbar.
 		private void sju() { DocumentDiscountCalc(); }
 		private void sjv() { DocumentDiscountSummaryCalc(); }
 		private void sjy() { PrintReport(); }

@@ -12,12 +12,9 @@ namespace LorveNia
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraReports.UI;
 
-    // The steps of FrmSalesOrder that FrmSalesOrder.Load.cs and FrmSalesOrder.Records.cs hold under the
-    // names of another layout (grdSynFin, lblCashSale, dvH/dvD, txtNUM, sqlInsD, ... exist in no
-    // piece and in no designer of this screen), written on this screen's own objects: the header
-    // view ytt (ytx.Sales), the line view ypu (ytx.SalesDetail), the number box zdb, the line grid
-    // yya and its view yyb, following those pieces and the same steps of FrmSalesDemo, the
-    // sibling built from the same form.
+    // Steps of FrmSalesOrder that FrmSalesOrder.Load.cs and FrmSalesOrder.Records.cs call, on the
+    // screen's objects: the header view ytt (ytx.Sales), the line view ypu (ytx.SalesDetail), the
+    // number box zdb, the line grid yya and its view yyb.
     public partial class FrmSalesOrder
     {
         private void FrmSalesOrder_Load(object sender, EventArgs e)
@@ -162,9 +159,8 @@ namespace LorveNia
 
         /// <summary>
         /// A line taken from a sales order offers the units of its product: yst refilled from the
-        /// product master by _Selection's RefreshDescriptionList, the one first-commit body that fills
-        /// yst (with FrmMain.SetComboBoxDataUN, the unit field's list), as FrmPeriodBFSales refills
-        /// its unit list with the item's two units at the same step (LoadItemUnits).
+        /// product master by _Selection's RefreshDescriptionList (with FrmMain.SetComboBoxDataUN, the
+        /// unit field's list).
         /// </summary>
         private void SetDataUM()
         {

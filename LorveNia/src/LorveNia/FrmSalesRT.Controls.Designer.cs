@@ -713,7 +713,7 @@ namespace LorveNia {
                 new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem(),
                 new DevExpress.XtraGrid.GridGroupSummaryItem(), new DevExpress.XtraGrid.GridGroupSummaryItem() });
 
-            // The header and line lists of the toolbar steps, as FrmSalesRTCS's designer gives ajzt and ajvo theirs.
+            // The header and line lists of the toolbar steps.
             this.dataView3.Table = this.dsInventory1.Sales;
             this.dataView1.Table = this.dsInventory1.SalesDetail;
             // The item, tax, last-sales and report lists.
@@ -1054,7 +1054,7 @@ namespace LorveNia {
             this.Name = "FrmSalesRT";
             this.Load += new EventHandler(this.FrmSalesRT_Load);
             this.Activated += new EventHandler(this.FrmSalesRT_Activated);
-            // The toolbar step, on the event FrmMain raises for a command, as FrmSalesRTCS wires its ToolBar_ButtonClick.
+            // The toolbar step, on the event FrmMain raises for a command.
             this.BackColorChanged += new EventHandler(this.ToolBar_ButtonClick);
             this.Shown += new EventHandler(this.FrmSalesRT_Shown);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesRT_Closing);
