@@ -4,7 +4,7 @@ using System.Data.Odbc;
 using System.Windows.Forms;
 
 namespace LorveNia {
-    // Short names for the objects that FrmSalesRT1.cs declares under word names.
+    // Short names for the objects that FrmSalesRT.Constructor.cs declares under word names.
     public partial class FrmSalesRT {
         ErrorProvider fta { get => errorProvider; set => errorProvider = value; }
         DevExpress.XtraReports.UI.XtraReport ftc { get => report; set => report = value; }

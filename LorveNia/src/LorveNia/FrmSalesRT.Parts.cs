@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace LorveNia {
     public partial class FrmSalesRT {
         // The names .OrderSet.cs uses for the unit popup (popupDataGridUM shown in popup, whose keys and
-        // double clicks FrmSalesRT1.cs wires to viewPopup_KeyDown and gridPopup_DoubleClick): its grid,
+        // double clicks FrmSalesRT.Constructor.cs wires to viewPopup_KeyDown and gridPopup_DoubleClick): its grid,
         // its view and its unit column.
         private UnitPopupParts ucUnit => new UnitPopupParts(popupDataGridUM);
         private Popup popUnit { get => popup; set => popup = value; }
