@@ -20,9 +20,9 @@ namespace LorveNia
 			this.BackColor = FrmMain.pcSkillColor;
 		}
 
-		private void zwi(object sender, EventArgs e) { this.FrmSalesDCNote_Load(sender, e); }
-		private void zwk(object sender, EventArgs e) { this.FrmSalesDCNote_Activated(sender, e); }
-		private void zzn(object sender, EventArgs e) { this.FrmInvoice_Shown(sender, e); }
+		private void Form_Load(object sender, EventArgs e) { this.FrmSalesDCNote_Load(sender, e); }
+		private void Form_Activated(object sender, EventArgs e) { this.FrmSalesDCNote_Activated(sender, e); }
+		private void Form_Shown(object sender, EventArgs e) { this.FrmInvoice_Shown(sender, e); }
 
 		/// <summary>Asks FrmMain to set its toolbar to the given state.</summary>
 		private void zww(RefreshToolbarText value) { this.funUpdateRefreshToolbarText(value); }
@@ -340,30 +340,30 @@ namespace LorveNia
 		// Designer handlers that pass the call on to the handlers of the same controls and events (grid
 		// menus, closing, resize, the tab control, the check boxes, the date pickers' and text boxes' keys,
 		// the number combo's validation, the sales-order number button).
-		private void zxa(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { this.GridView_PopupMenuShowing(sender, e); }
+		private void DetailView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { this.GridView_PopupMenuShowing(sender, e); }
 		private void detailGridView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) { this.GridView_GroupPanelMenuShowing(sender, e); }
-		private void zwy(object sender, System.ComponentModel.CancelEventArgs e) { this.FormClosingHandler(sender, e); }
+		private void Form_Closing(object sender, System.ComponentModel.CancelEventArgs e) { this.FormClosingHandler(sender, e); }
 		// ResizeEnd: the tab control shows again after the size handler hid it.
-		private void zzm(object sender, System.EventArgs e) { this.FrmInvoice_Load(sender, e); }
-		private void zxd(object sender, System.EventArgs e) { this.RefreshButtonStatus(sender, e); }
-		private void zyc(object sender, System.EventArgs e) { this.CheckBox_GotFocus(sender, e); }
-		private void zxz(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.CheckBox_KeyPress(sender, e); }
-		private void zyd(object sender, System.EventArgs e) { this.CheckBox_Leave(sender, e); }
-		private void zya(object sender, System.Windows.Forms.MouseEventArgs e) { this.CheckBox_MouseDown(sender, e); }
-		private void zxy(object sender, System.Windows.Forms.KeyEventArgs e) { this.EnforceEnterAsTab(sender, e); }
-		private void zxq(object sender, System.Windows.Forms.KeyEventArgs e) { this.TextBoxMoveField_KeyDown(sender, e); }
+		private void Form_ResizeEnd(object sender, System.EventArgs e) { this.FrmInvoice_Load(sender, e); }
+		private void TabControl_Click(object sender, System.EventArgs e) { this.RefreshButtonStatus(sender, e); }
+		private void CheckBoxes_Enter(object sender, System.EventArgs e) { this.CheckBox_GotFocus(sender, e); }
+		private void CheckBoxes_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.CheckBox_KeyPress(sender, e); }
+		private void CheckBoxes_Leave(object sender, System.EventArgs e) { this.CheckBox_Leave(sender, e); }
+		private void CheckBoxes_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.CheckBox_MouseDown(sender, e); }
+		private void DatePicker_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.EnforceEnterAsTab(sender, e); }
+		private void TextField_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.TextBoxMoveField_KeyDown(sender, e); }
 		private void txt_refnbr_Validating(object sender, System.ComponentModel.CancelEventArgs e) { this.CodeComboBox_Validating(sender, e); }
 		private void bAddSONbr_Click(object sender, System.EventArgs e) { this.btnAdd7_Click(sender, e); }
 		private void txt_refnbr_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.Grid_KeyPress(sender, e); }
 
 		// Designer handlers of the amount, total and number boxes; textUserId_KeyDown is the number box's
 		// keys (EnforceEnterAsTab: F5 gives its missing numbers).
-		private void zxo(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.AmountTextBox_KeyPress(sender, e); }
-		private void zxv(object sender, System.EventArgs e) { this.TotalGrid_LostFocus(sender, e); }
-		private void zxu(object sender, System.Windows.Forms.KeyEventArgs e) { this.TotalGrid_KeyDown(sender, e); }
-		private void zxr(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.MoneyTextBox_KeyPress(sender, e); }
-		private void zxw(object sender, System.Windows.Forms.MouseEventArgs e) { this.TotalGrid_MouseDown(sender, e); }
-		private void zxl(object sender, System.EventArgs e) { this.NumberTextBox_Leave(sender, e); }
+		private void TextField_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.AmountTextBox_KeyPress(sender, e); }
+		private void Combo_SelectedIndexChanged(object sender, System.EventArgs e) { this.TotalGrid_LostFocus(sender, e); }
+		private void Combo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.TotalGrid_KeyDown(sender, e); }
+		private void ComboOrDate_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.MoneyTextBox_KeyPress(sender, e); }
+		private void Combo_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.TotalGrid_MouseDown(sender, e); }
+		private void UserField_Validated(object sender, System.EventArgs e) { this.NumberTextBox_Leave(sender, e); }
 		private void cboCreatedBy_SelectedIndexChanged(object sender, System.EventArgs e) { this.ReportNameSelectedIndexChanged(sender, e); }
 		private void txtId_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.ExchangeRateTextBox_KeyPress(sender, e); }
 		private void txtId_Validated(object sender, System.EventArgs e) { this.ExchangeRateTextBox_Enter(sender, e); }
@@ -434,24 +434,24 @@ namespace LorveNia
 			Cursor.Current = Cursors.Default;
 		}
 		// FrmMain signals a toolbar command by setting the active screen's BackColor: the toolbar handler.
-		private void zwm(object sender, System.EventArgs e) { this.ToolbarAction(sender, e); }
+		private void Form_BackColorChanged(object sender, System.EventArgs e) { this.ToolbarAction(sender, e); }
 		// Move: the delayed show of the tab control (.Reports's FrmSalesDCNote_Resize, whose thread sets the
 		// maximized flag zwf and shows zph after 200 ms).
-		private void zzo(object sender, System.EventArgs e) { this.FrmSalesDCNote_Resize(sender, e); }
+		private void Form_Move(object sender, System.EventArgs e) { this.FrmSalesDCNote_Resize(sender, e); }
 		private void txt_refnbr_SelectedIndexChanged(object sender, System.EventArgs e) { this.CodeComboBox_Validated(sender, e); }
 		// The number box's menu (contextMenuStrip1 on textUserId) and the number combo's click: its first item
 		// lists the numbers used last (btnAdd7_Click, whose dialog takes the item's text zvy), its second the
 		// missing numbers (btnAddDel_Click, titled zvz).
-		private void zzh(object sender, System.EventArgs e) { this.btnAdd7_Click(sender, e); }
+		private void LastNumberMenu_Click(object sender, System.EventArgs e) { this.btnAdd7_Click(sender, e); }
 		// A key or a click in the number combo marks it touched by the user (znh), which its change
 		// (CodeComboBox_Validated) reads and validation and page changes clear.
 		private void txt_refnbr_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.znh = true; }
 		private void txt_refnbr_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.znh = true; }
-		private void zyb(object sender, System.EventArgs e) { this.CheckBox_LostFocus(sender, e); }
+		private void CheckBoxes_CheckedChanged(object sender, System.EventArgs e) { this.CheckBox_LostFocus(sender, e); }
 		private void dtpDocDate_ValueChanged(object sender, System.EventArgs e) { this.DetailGridText_LostFocus(sender, e); }
 		// A date's list was opened: the date is touched by the user (zng), which its change
 		// (dtpDocDate_ValueChanged, dtpTranDate_ValueChanged) reads.
-		private void zyp(object sender, System.EventArgs e) { this.zng = true; }
+		private void DatePicker_DropDown(object sender, System.EventArgs e) { this.zng = true; }
 		// btnCancel ("btnTranDateChange", the image button beside textTranDesc): its click does nothing.
 		private void btnCancel_Click(object sender, System.EventArgs e) { }
 		private void textTranDesc_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { this.PercentTextBox_KeyPress(sender, e); }
@@ -464,7 +464,7 @@ namespace LorveNia
 		private void cboCreditAccount_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { this.DetailGrid_KeyDown(sender, e); }
 		private void cboCreditAccount_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { this.DetailGrid_MouseDown(sender, e); }
 		// SizeChanged (hooked by the load, run again by the activation): .Reports's setWidth, which hides the
-		// tab control and sizes the controls; ResizeEnd (zzm), Move (zzo) and Shown (zzn) show it again.
-		private void zzl(object sender, System.EventArgs e) { this.setWidth(sender, e); }
+		// tab control and sizes the controls; ResizeEnd (Form_ResizeEnd), Move (Form_Move) and Shown (Form_Shown) show it again.
+		private void Form_SizeChanged(object sender, System.EventArgs e) { this.setWidth(sender, e); }
 	}
 }

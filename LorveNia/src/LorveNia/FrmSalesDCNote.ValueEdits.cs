@@ -31,7 +31,7 @@ public partial class FrmSalesDCNote : MDIForm
 		}
 	}
 
-	private void zzt(object sender, DesignerLoadedEventArgs e)
+	private void ReportDesigner_Loaded(object sender, DesignerLoadedEventArgs e)
 	{
 		XRDesignPanel xRDesignPanel = e.DesignerHost.GetService(typeof(XRDesignPanel)) as XRDesignPanel;
 		// Runs on every designer load, so each report opened in the designer has both properties
@@ -45,7 +45,7 @@ public partial class FrmSalesDCNote : MDIForm
 		((Control)ztv).Enabled = enabled;
 	}
 
-	private void zzv(object sender, EventArgs e)
+	private void LineValue_EditValueChanged(object sender, EventArgs e)
 	{
 		if (!zmy)
 		{
@@ -220,7 +220,7 @@ public partial class FrmSalesDCNote : MDIForm
 		aaaa(value);
 	}
 
-	private void zzz(object sender, EventArgs e)
+	private void repositoryItemTextEdit2_Leave(object sender, EventArgs e)
 	{
 		string value = "";
 		try
@@ -409,7 +409,7 @@ public partial class FrmSalesDCNote : MDIForm
 		}
 	}
 
-	private void aaah(object sender, PaintEventArgs e)
+	private void TabPage_Paint(object sender, PaintEventArgs e)
 	{
 		zmw.PaintTab(sender, e);
 	}

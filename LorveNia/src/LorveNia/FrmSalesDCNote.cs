@@ -218,14 +218,14 @@ namespace LorveNia
             // The resize handler is attached only after the layout has been set up. Because a form
             // that opens maximized raises no later size change, the handler is called once by hand
             // in that case.
-            this.SizeChanged += new EventHandler(zzl);
+            this.SizeChanged += new EventHandler(Form_SizeChanged);
             zmw.GetFormState(this);
             zwz(false);
-            if (FrmMain.pbIsMaximized) { zzl(this, new EventArgs()); }
+            if (FrmMain.pbIsMaximized) { Form_SizeChanged(this, new EventArgs()); }
 
             // The designer-loaded handler is hooked onto the report object created at the start of
             // Load.
-            zlu.DesignerLoaded += new DesignerLoadedEventHandler(zzt);
+            zlu.DesignerLoaded += new DesignerLoadedEventHandler(ReportDesigner_Loaded);
 
             // When account posting is switched off, the account controls are disabled after all
             // other setup has run, so nothing later in Load can re-enable them.
@@ -387,7 +387,7 @@ namespace LorveNia
         /// </summary>
         private void FrmSalesDCNote_Activated(object sender, EventArgs e)
         {
-            zxd(sender, e);
+            TabControl_Click(sender, e);
             // A pending resize is applied once on the first activation while the main window is
             // not maximized. zwf is cleared so that the resize does not repeat.
             if (zwf)
@@ -395,7 +395,7 @@ namespace LorveNia
                 if (!FrmMain.pbIsMaximized)
                 {
                     zwf = false;
-                    zzl(sender, e);
+                    Form_SizeChanged(sender, e);
                 }
             }
             // The tab control is made visible again if it was hidden while the form was inactive.

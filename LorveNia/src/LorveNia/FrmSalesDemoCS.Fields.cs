@@ -185,7 +185,7 @@ namespace LorveNia
 		private DevExpress.XtraEditors.LookUpEdit accountSelector { get { return psx; } }
 		/// <summary>The designer's only volume-discount view (ppo, on dsCommon.InventoryVolDis), which the load sorts.</summary>
 		private DataView volumeDiscountView { get { return ppo; } }
-		/// <summary>The toolbar state that the pieces pass to RefreshToolbar (pis).</summary>
+		/// <summary>The toolbar state passed to RefreshToolbar (pis).</summary>
 		private LorveNiaEnum.RefreshToolbarText toolbarState { get { return pis; } set { pis = value; } }
 		/// <summary>The read command: LoadRecurring reads through pgn on the connection that the load gives it.</summary>
 		private OdbcCommand command { get { return pgn; } }
