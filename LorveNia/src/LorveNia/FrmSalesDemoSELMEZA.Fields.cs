@@ -286,31 +286,31 @@ namespace LorveNia
 		// Steps of the end of the load; the new record step opens with SetGridEnabled.
 
 		/// <summary>Shows the opened document's address.</summary>
-		private void btnRECORD1_Click()
+		private void ShowCustomerAddress()
 		{
 			sir();
 		}
 
 		/// <summary>The lines grid takes input only while there is a document.</summary>
-		private void EnableButton(bool enabled)
+		private void EnableLineGrid(bool enabled)
 		{
 			smz(enabled);
 		}
 
 		/// <summary>Fills the document of the number.</summary>
-		private void ChangeLabelCaption(string strOrderNo)
+		private void LoadDocument(string strOrderNo)
 		{
 			sip(strOrderNo);
 		}
 
 		/// <summary>Selects the last printed report.</summary>
-		private void ChangeGridWidth()
+		private void RestoreLastReport()
 		{
 			SelectLastReport();
 		}
 
 		/// <summary>Keeps the default grid layouts and restores the saved ones.</summary>
-		private void SetResizeInventory(bool save)
+		private void RestoreGridLayouts(bool save)
 		{
 			GridLayouts(save);
 		}

@@ -326,13 +326,13 @@ namespace LorveNia
 		// (FrmSalesDemoSELMEZA_Resize) first runs the tab step (sin) and on a pending size the size step
 		// (sly), which the load attaches to SizeChanged. The load calls the two set-ups once the lists are
 		// bound and before the progress reaches 40.
-		private void ToolText(LorveNiaEnum.RefreshToolbarText toolbarText) { sig(toolbarText); }
+		private void SetToolbarState(LorveNiaEnum.RefreshToolbarText toolbarText) { sig(toolbarText); }
 		private void OnFormResize(object sender, EventArgs e) { FrmCustomerNew_Load(sender, e); }
 		private void loadReport(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { smn(sender, e); }
 		private void FrmSalesDemoSELMEZA_SizeChanged(object sender, EventArgs e) { sly(sender, e); }
 		private void SetColumnFilters() { shl(); }
 		private void SetColumnFilters1() { shm(); }
 		// With no document the load clears the totals.
-		private void RECORD3_Click() { siq(); }
+		private void ClearDocumentTotals() { siq(); }
 	}
 }

@@ -378,7 +378,7 @@ namespace LorveNia
             // This is the last use of CmdPrepQuery in this method.
             FrmMain.ConnectionStd.Close();
             frmHelper.GetCustomerTable(ds2.Buyer);
-            // The toolbar state is stored here and applied later by ToolText.
+            // The toolbar state is stored here and applied later by SetToolbarState.
             sRefreshStatus = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrint;
             /////////////////////////////////////////////////////////
             Splash.Refresh();
@@ -387,7 +387,7 @@ namespace LorveNia
             // Buttons start disabled and are enabled only when an existing order is opened below.
             // bFinishLoading is set before that order is selected, so anything reading it during
             // the selection sees loading as finished.
-            EnableButton(false);
+            EnableLineGrid(false);
             bFinishLoading = true;
 
             // With at least one order number, the first order is opened. With none, a blank record
@@ -395,18 +395,18 @@ namespace LorveNia
             if (alOrderNos.Count > 0)
             {
                 cbOrderNo.SelectedIndex = 0;
-                EnableButton(true);
-                ChangeLabelCaption(cbOrderNo.Text);
-                btnRECORD1_Click();
+                EnableLineGrid(true);
+                LoadDocument(cbOrderNo.Text);
+                ShowCustomerAddress();
             }
             else
             {
-                RECORD3_Click();
+                ClearDocumentTotals();
                 De_Date.Value = FrmMain.pdDate;
                 De_DateExpDelivery.Value = FrmMain.pdDate;
             }
             PanelOrderNo.BringToFront();
-            ChangeGridWidth();
+            RestoreLastReport();
 
             FrmSplash.piProgress = 100;
             Splash.Refresh();
@@ -415,7 +415,7 @@ namespace LorveNia
             sNormalColor = this.BackColor;
             sNormalColorCheckbox = checkBox1.BackColor;
 
-            ToolText(sRefreshStatus);
+            SetToolbarState(sRefreshStatus);
             Splash.Dispose();
 
             // Selecting page 1 and then page 0 shows the second page once and leaves the first
@@ -429,7 +429,7 @@ namespace LorveNia
             // The size handler is attached only now, so resizes during loading do not run it.
             SizeChanged += new System.EventHandler(FrmSalesDemoSELMEZA_SizeChanged);
             frmHelper.GetFormState(this);
-            SetResizeInventory(false);
+            RestoreGridLayouts(false);
             // When maximized, the size handler is run once by hand so the layout matches the
             // current size.
             if (FrmMain.pbIsMaximized)
