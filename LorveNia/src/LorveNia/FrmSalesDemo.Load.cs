@@ -228,16 +228,16 @@ namespace LorveNia
             // arbn must not be refreshed after this point.
             arbn.Dispose();
             // The resize handler is attached only after loading. Size changes made while the form
-            // was being built therefore never reach arqe.
-            this.SizeChanged += new EventHandler(arqe);
+            // was being built therefore never reach FrmSalesDemo_SizeChanged.
+            this.SizeChanged += new EventHandler(FrmSalesDemo_SizeChanged);
             arec.GetFormState(this);
             arec.SetCustomGridSize(this.Text + bv.axad(71282), arlr);
             arni(false);
-            // A maximized form raises no SizeChanged after the handler is attached, so arqe is
+            // A maximized form raises no SizeChanged after the handler is attached, so FrmSalesDemo_SizeChanged is
             // called directly once.
             if (FrmMain.pbIsMaximized)
             {
-                arqe(this, new EventArgs());
+                FrmSalesDemo_SizeChanged(this, new EventArgs());
             }
             if (FrmMain.pbIsShowImage && !arlx.Visible)
             {
@@ -372,12 +372,12 @@ namespace LorveNia
         private void FrmSalesDemo_Activated(object sender, EventArgs e)
         {
             arnm(sender, e);
-            // armg acts as a one-time flag. It is cleared before arqe runs, so later activations
+            // armg acts as a one-time flag. It is cleared before FrmSalesDemo_SizeChanged runs, so later activations
             // skip this block, and it is skipped entirely while the form is maximized.
             if (armg && !FrmMain.pbIsMaximized)
             {
                 armg = false;
-                arqe(sender, e);
+                FrmSalesDemo_SizeChanged(sender, e);
             }
             // argq is made visible again on every activation in case it was hidden.
             if (!argq.Visible)

@@ -24,7 +24,7 @@ namespace LorveNia
         private string arol(string itemCode) { return GetItemDescription(itemCode); }
         private void aron(string itemCode) { FillItemDetails(itemCode); }
         private void aroo() { SelectLastReport(); }
-        private void arqe(object sender, EventArgs e) { HandleResize(sender, e); }
+        private void FrmSalesDemo_SizeChanged(object sender, EventArgs e) { HandleResize(sender, e); }
         private void arqr() { ShowTabControlInvoked(); }
         private void arra(bool enabled) { SetGridEnabled(enabled); }
         private void arre(object sender, EventArgs e) { GridRowChanged(sender, e); }

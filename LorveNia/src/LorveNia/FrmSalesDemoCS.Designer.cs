@@ -3115,11 +3115,11 @@ namespace LorveNia {
             this.Activated += new System.EventHandler(this.FrmSalesDemoCS_Activated);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesDemoCS_Closing);
             this.Load += new System.EventHandler(this.FrmSalesDemoCS_Load);
-            this.Shown += new System.EventHandler(this.qan);
-            this.ResizeEnd += new System.EventHandler(this.qam);
+            this.Shown += new System.EventHandler(this.FrmSalesDemoCS_Shown);
+            this.ResizeEnd += new System.EventHandler(this.FrmSalesDemoCS_ResizeEnd);
             this.BackColorChanged += new System.EventHandler(this.ToolBar_ButtonClick);
             this.Enter += new System.EventHandler(this.FrmSalesDemoCS_Activated);
-            this.Move += new System.EventHandler(this.qao);
+            this.Move += new System.EventHandler(this.FrmSalesDemoCS_Move);
             ((System.ComponentModel.ISupportInitialize)(this.ppy)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ppu)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ppt)).EndInit();

@@ -505,11 +505,11 @@ namespace LorveNia
             cmbSearchItemNo.Select(0, 0);
             cmbSearchSymbol.Select(0, 0);
         }
-        private void qam(object e, System.EventArgs g)
+        private void FrmSalesDemoCS_ResizeEnd(object e, System.EventArgs g)
         {
             pmr.Visible = true;
         }
-        private void qan(object e, System.EventArgs g)
+        private void FrmSalesDemoCS_Shown(object e, System.EventArgs g)
         {
             qal(e, g);
             pmr.Visible = true;
@@ -532,7 +532,7 @@ namespace LorveNia
             }
             base.WndProc(ref m);
         }
-        private void qao(object e, System.EventArgs g)
+        private void FrmSalesDemoCS_Move(object e, System.EventArgs g)
         {
             bool bChangeFormSize = FrmMain.pbIsMaximized;
             if (bChangeFormSize)

@@ -63,7 +63,7 @@ namespace LorveNia
 		private ErrorProvider jul { get { return piError; } set { piError = value; } }
 		private int jxx { get { return piFormWidth; } set { piFormWidth = value; } }
 		private int jxw { get { return piFormHeight; } set { piFormHeight = value; } }
-		// The names the load (kfb, kfc) uses for objects that FrmSalesDemoRT.cs creates; jwz is the unit popup.
+		// The names the load (kfb, FrmSalesDemoRT_Load) uses for objects that FrmSalesDemoRT.cs creates; jwz is the unit popup.
 		private PopupDataGridUM jwz { get { return popupGridUM; } }
 		private GridCheckMarksSR jxc;
 		private double jyd, jyf, jyg;
@@ -73,7 +73,7 @@ namespace LorveNia
 		private TabControl jzo;
 		// .Detail's names for the designer's tab control (jzo) and for the flag that its move step
 		// (FormResizeEnd, DelayVisible) leaves set when the form was maximized and that the activation
-		// (kfd) reads (kex).
+		// (FrmSalesDemoRT_Activated) reads (kex).
 		private TabControl tbsales => jzo;
 		private bool bMenuFormLoad { get => kex; set => kex = value; }
 		private TabPage jzp, kaj;

@@ -133,30 +133,30 @@ namespace LorveNia
 		/// (GeneralPurpose.ControlsSizeGet is not called: ControlsSizeSaveTab writes tab-separated
 		/// Tags that ControlsSizeSetTab cannot parse, so it throws on this tabbed form.)
 		/// </summary>
-		private void kip(object sender, EventArgs e)
+		private void FrmSalesDemoRT_SizeChanged(object sender, EventArgs e)
 		{
 			this.jzr.Select(0, 0);
 		}
 
 		/// <summary>ResizeEnd: the tab control shows again after a resize.</summary>
-		private void kiq(object sender, EventArgs e)
+		private void FrmSalesDemoRT_ResizeEnd(object sender, EventArgs e)
 		{
 			this.jzo.Visible = true;
 		}
 
 		/// <summary>Shown: lays the form out once and puts the focus in the document number.</summary>
-		private void kir(object sender, EventArgs e)
+		private void FrmSalesDemoRT_Shown(object sender, EventArgs e)
 		{
-			this.kip(sender, e);
+			this.FrmSalesDemoRT_SizeChanged(sender, e);
 			this.jzo.Visible = true;
 			this.jzr.Select();
 		}
 
 		/// <summary>
 		/// Move: .Detail's FormResizeEnd: after 200 ms a thread leaves kex set to whether the form is
-		/// maximized (which the activation, kfd, reads) and shows the tab control again.
+		/// maximized (which the activation, FrmSalesDemoRT_Activated, reads) and shows the tab control again.
 		/// </summary>
-		private void kis(object sender, EventArgs e)
+		private void FrmSalesDemoRT_Move(object sender, EventArgs e)
 		{
 			this.FormResizeEnd(sender, e);
 		}

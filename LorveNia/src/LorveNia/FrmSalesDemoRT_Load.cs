@@ -126,7 +126,7 @@ namespace LorveNia
 		/// Load handler: fills lookups and data sources, runs the open requisition query, then
 		/// restores layout and toolbar state while advancing the splash progress value.
 		/// </summary>
-		private void kfc(object sender, System.EventArgs e)
+		private void FrmSalesDemoRT_Load(object sender, System.EventArgs e)
 		{
 			this.jxb.GetCustomerTable(this.jzv.Buyer);
 			this.jxb.GetInventorySDI(this.kaa.Inventory);
@@ -317,7 +317,7 @@ namespace LorveNia
 			this.jum.Dispose();
 			// The resize handler is attached only after the initial layout is done, so earlier
 			// size changes do not trigger it.
-			this.SizeChanged += new System.EventHandler(this.kip);
+			this.SizeChanged += new System.EventHandler(this.FrmSalesDemoRT_SizeChanged);
 			this.jxb.GetFormState(this);
 			this.jxb.SetCustomGridSize(this.Text + bv.axad(71282), this.kel);
 			this.kfy(false);
@@ -325,7 +325,7 @@ namespace LorveNia
 			// size change event after the handler is attached.
 			if (FrmMain.pbIsMaximized)
 			{
-				this.kip(this, new System.EventArgs());
+				this.FrmSalesDemoRT_SizeChanged(this, new System.EventArgs());
 			}
 			if (!FrmMain.pbIsUpdateAC)
 			{
@@ -339,16 +339,16 @@ namespace LorveNia
 		/// Runs OnSelectedIndexChanged_TabControl1 first, then does the delayed resize once when the kex flag is set and the
 		/// window is not maximized, and finally makes jzo visible.
 		/// </summary>
-		private void kfd(object sender, System.EventArgs e)
+		private void FrmSalesDemoRT_Activated(object sender, System.EventArgs e)
 		{
 			this.OnSelectedIndexChanged_TabControl1(sender, e);
 			if (this.kex)
 			{
 				if (!FrmMain.pbIsMaximized)
 				{
-					// The flag is cleared before kip is called, so the resize runs only once.
+					// The flag is cleared before FrmSalesDemoRT_SizeChanged is called, so the resize runs only once.
 					this.kex = false;
-					this.kip(sender, e);
+					this.FrmSalesDemoRT_SizeChanged(sender, e);
 				}
 			}
 			if (this.jzo.Visible)

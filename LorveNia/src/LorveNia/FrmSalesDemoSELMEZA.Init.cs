@@ -1048,15 +1048,15 @@ namespace LorveNia
 			this.Name = "FrmSalesDemoSELMEZA";
 			// FrmMain's toolbar reaches the screen through its BackColor (ToolBar_ButtonClick); activating or
 			// entering it runs FrmSalesDemoSELMEZA_Resize (the tab step sin, then a pending size step); its
-			// end of a resize, its first show and its move run .Stock's slz, sma and smb.
+			// end of a resize, its first show and its move run .Stock's FrmSalesDemoSELMEZA_ResizeEnd, FrmSalesDemoSELMEZA_Shown and FrmSalesDemoSELMEZA_Move.
 			this.Activated += new EventHandler(this.FrmSalesDemoSELMEZA_Resize);
 			this.Enter += new EventHandler(this.FrmSalesDemoSELMEZA_Resize);
 			this.BackColorChanged += new EventHandler(this.ToolBar_ButtonClick);
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmSalesDemoSELMEZA_Closing);
 			this.Load += new EventHandler(this.FrmSalesDemoSELMEZA_Load);
-			this.ResizeEnd += new EventHandler(this.slz);
-			this.Shown += new EventHandler(this.sma);
-			this.Move += new EventHandler(this.smb);
+			this.ResizeEnd += new EventHandler(this.FrmSalesDemoSELMEZA_ResizeEnd);
+			this.Shown += new EventHandler(this.FrmSalesDemoSELMEZA_Shown);
+			this.Move += new EventHandler(this.FrmSalesDemoSELMEZA_Move);
 		}
 	}
 }

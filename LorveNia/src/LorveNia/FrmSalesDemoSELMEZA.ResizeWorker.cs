@@ -3,7 +3,7 @@ namespace LorveNia
 	public partial class FrmSalesDemoSELMEZA
 	{
 		/// <summary>
-		/// The worker smb (FrmSalesDemoSELMEZA.Stock.cs) starts on its own thread after a resize: Run runs the
+		/// The worker FrmSalesDemoSELMEZA_Move (FrmSalesDemoSELMEZA.Stock.cs) starts on its own thread after a resize: Run runs the
 		/// form's delayed show smc, telling it whether the form is maximized.
 		/// </summary>
 		internal class ResizeWorker

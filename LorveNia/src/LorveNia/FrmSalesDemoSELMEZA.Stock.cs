@@ -240,11 +240,11 @@ namespace LorveNia
             this.rzp.Select(0, 0);
             this.sfu.Select(0, 0);
         }
-        private void slz(object sender, EventArgs e)
+        private void FrmSalesDemoSELMEZA_ResizeEnd(object sender, EventArgs e)
         {
             this.rvv.Visible = true;
         }
-        private void sma(object sender, EventArgs e)
+        private void FrmSalesDemoSELMEZA_Shown(object sender, EventArgs e)
         {
             this.sly(sender, e);
             this.rvv.Visible = true;
@@ -276,7 +276,7 @@ namespace LorveNia
         /// worker is told whether this form is maximized now, and Run runs on a new thread so the
         /// UI thread is not held.
         /// </summary>
-        private void smb(object sender, EventArgs e)
+        private void FrmSalesDemoSELMEZA_Move(object sender, EventArgs e)
         {
             FrmSalesDemoSELMEZA.ResizeWorker worker = new FrmSalesDemoSELMEZA.ResizeWorker();
             worker.form = this;

@@ -12,7 +12,7 @@ namespace LorveNia
     public partial class FrmSalesOrder
     {
         private void gcInventory_DoubleClick(object sender, EventArgs e) { OpenLotNumbers(sender, e); }
-        private void zeo(object sender, System.EventArgs e) { ToolBar_ButtonClick(sender, e); }
+        private void Form_BackColorChanged(object sender, System.EventArgs e) { ToolBar_ButtonClick(sender, e); }
         private void zep() { EditRecord(); }
         private void zeq() { MarkEdited(); }
         private void zev() { SaveEdit(); }
@@ -23,7 +23,7 @@ namespace LorveNia
         private void zfa() { DelRowSerial(); }
         private void zfb() { RestoreForError(); }
         private void zfc(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshToolbar(toolbarText); }
-        private void zfe(object sender, CancelEventArgs e) { FrmSalesOrder_Closing(sender, e); }
+        private void Form_Closing(object sender, CancelEventArgs e) { FrmSalesOrder_Closing(sender, e); }
         private void zfg(object sender, PopupMenuShowingEventArgs e) { gridView_PopupMenuShowing(sender, e); }
         private void zfh(object sender, PopupMenuShowingEventArgs e) { VE_dD_PopupMenuShowing(sender, e); }
         private void zfj(object sender, EventArgs e) { tab_switch(sender, e); }
@@ -79,9 +79,9 @@ namespace LorveNia
         private void zhn() { SaveDetailRows(); }
         private void zhp(object sender, EventArgs e) { OnLastNumberClick(sender, e); }
         private void zhr(object sender, EventArgs e) { OnMissingNumberClick(sender, e); }
-        private void zhu(object sender, EventArgs e) { OnFormResizeEnd(sender, e); }
-        private void zhv(object sender, EventArgs e) { OnFormShown(sender, e); }
-        private void zhw(object sender, EventArgs e) { OnFormSizeChanged(sender, e); }
+        private void Form_ResizeEnd(object sender, EventArgs e) { OnFormResizeEnd(sender, e); }
+        private void Form_Shown(object sender, EventArgs e) { OnFormShown(sender, e); }
+        private void Form_SizeOrMove(object sender, EventArgs e) { OnFormSizeChanged(sender, e); }
         private void tbForeignRate_Enter(object sender, EventArgs e) { OnValueEnter(sender, e); }
         private void tbForeignRate_Leave(object sender, EventArgs e) { OnValueLeave(sender, e); }
         private double zib(string productId, string locationId, double quantity) { return CalculateBenefit(productId, locationId, quantity); }
@@ -165,8 +165,8 @@ namespace LorveNia
         private void zht(object sender, EventArgs e) { OnFormResize(sender, e); }
         private void zhy() { ShowTabControl(); }
         private void zff(bool bSave) { SaveRestoreLayout(bSave); }
-        private void zek(object sender, EventArgs e) { FrmSalesOrder_Load(sender, e); }
-        private void zem(object sender, EventArgs e) { FrmSalesOrder_ActivatedOrEntered(sender, e); }
+        private void Form_Load(object sender, EventArgs e) { FrmSalesOrder_Load(sender, e); }
+        private void Form_Activated(object sender, EventArgs e) { FrmSalesOrder_ActivatedOrEntered(sender, e); }
         private void zgs(bool bIsSclassAdd) { DoInventory(bIsSclassAdd); }
         private void RefreshDisplay() { TakeOrderStatus(); }
     }

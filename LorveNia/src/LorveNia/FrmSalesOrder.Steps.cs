@@ -102,13 +102,13 @@ namespace LorveNia
             zbx.SelectedTabPageIndex = 0;
             // The resize handler is attached only after loading, so sizes set while the form was
             // built never reach it; a maximized form raises no SizeChanged, so it runs once here.
-            this.SizeChanged += new EventHandler(zhw);
+            this.SizeChanged += new EventHandler(Form_SizeOrMove);
             yqe.GetFormState(this);
             yqe.SetCustomGridSize(this.Text + bv.axad(71282), gridLookUpEdit1);
             zff(false);
             if (FrmMain.pbIsMaximized)
             {
-                zhw(this, new EventArgs());
+                Form_SizeOrMove(this, new EventArgs());
             }
             yoc = new XtraReport();
             yoc.DesignerLoaded += new DevExpress.XtraReports.UserDesigner.DesignerLoadedEventHandler(GetReport);

@@ -108,7 +108,7 @@ namespace LorveNia {
         void akpp(object sender, EventArgs e) => Action_Click(sender, e);
         void akpq() => LastNumber();
         void akpr(object sender, EventArgs e) => MissingNo(sender, e);
-        void akpt(object sender, EventArgs e) => DetailTabPage(sender, e);
+        void FrmSalesRTCS_SizeChanged(object sender, EventArgs e) => DetailTabPage(sender, e);
         void akpu(object sender, EventArgs e) => EnterkeyTabPage(sender, e);
         void akpv(object sender, EventArgs e) => DetailTabPageShow(sender, e);
         void akpw(object sender, EventArgs e) => FrmBillReceiptEntry_SizeChanged(sender, e);
@@ -118,7 +118,7 @@ namespace LorveNia {
         void akqc() => LoadSalesData();
         bool akqd() => CheckStockBalance();
         void akqe() => ReportGenerate();
-        void akqg(object sender, DesignerLoadedEventArgs e) => DesignerLoaded(sender, e);
+        void Report_DesignerLoaded(object sender, DesignerLoadedEventArgs e) => DesignerLoaded(sender, e);
         void akqh(object sender, EventArgs e) => OnlyShowDeliveryNoteChange(sender, e);
         void akqj(object sender, EventArgs e) => tbxReceiptNo_Leave(sender, e);
         void akqn(string cPONo, string TypeSaleID, string posted, string bsd, bool tax) => SalesItem_Update(cPONo, TypeSaleID, posted, bsd, tax);

@@ -373,12 +373,12 @@ namespace LorveNia
             // The resize handler is attached only after layout is done. When the main window is
             // maximized it is also called once by hand, because no SizeChanged event has fired
             // yet.
-            base.SizeChanged += new EventHandler(this.akpt);
+            base.SizeChanged += new EventHandler(this.FrmSalesRTCS_SizeChanged);
             this.ajvq.GetFormState(this);
             this.akmh(false);
             if (FrmMain.pbIsMaximized)
             {
-                this.akpt(this, new EventArgs());
+                this.FrmSalesRTCS_SizeChanged(this, new EventArgs());
             }
             // Without cost rights, both cost columns are hidden.
             if (!FrmMain.pbIsCost)
@@ -386,7 +386,7 @@ namespace LorveNia
                 this.akdz.Visible = false;
                 this.akea.Visible = false;
             }
-            this.ajtf.DesignerLoaded += new DesignerLoadedEventHandler(this.akqg);
+            this.ajtf.DesignerLoaded += new DesignerLoadedEventHandler(this.Report_DesignerLoaded);
             // Without this right, the account editors are disabled and two columns are hidden.
             if (!FrmMain.pbIsUpdateAC)
             {
@@ -624,7 +624,7 @@ namespace LorveNia
             if (this.aklc && !FrmMain.pbIsMaximized)
             {
                 this.aklc = false;
-                this.akpt(e, g);
+                this.FrmSalesRTCS_SizeChanged(e, g);
             }
             // ajzg is made visible on activation if it was hidden before.
             if (!this.ajzg.Visible)
