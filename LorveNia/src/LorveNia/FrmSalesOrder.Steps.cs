@@ -144,7 +144,7 @@ namespace LorveNia
             if (zef && !FrmMain.pbIsMaximized)
             {
                 zef = false;
-                zht(sender, e);
+                RunFormResize(sender, e);
             }
             if (!yti.Visible)
             {
