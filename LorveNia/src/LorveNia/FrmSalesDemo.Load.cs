@@ -367,11 +367,11 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// arnm runs first on every activation, before any layout or refresh work.
+        /// OnFormActivated runs first on every activation, before any layout or refresh work.
         /// </summary>
         private void FrmSalesDemo_Activated(object sender, EventArgs e)
         {
-            arnm(sender, e);
+            OnFormActivated(sender, e);
             // armg acts as a one-time flag. It is cleared before FrmSalesDemo_SizeChanged runs, so later activations
             // skip this block, and it is skipped entirely while the form is maximized.
             if (armg && !FrmMain.pbIsMaximized)

@@ -17,7 +17,7 @@ namespace LorveNia
         private void arom() { CalculateTotal(); }
         private void arnf(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
         private void arni(bool save) { SaveGridLayouts(save); }
-        private void arnm(object sender, EventArgs e) { FormActivated(sender, e); }
+        private void OnFormActivated(object sender, EventArgs e) { FormActivated(sender, e); }
         private void arnn(string code) { LoadRecord(code); }
         private void arno() { ButtonMore(); }
         private void arok() { ShowUnitPopup(); }
@@ -27,7 +27,7 @@ namespace LorveNia
         private void FrmSalesDemo_SizeChanged(object sender, EventArgs e) { HandleResize(sender, e); }
         private void arqr() { ShowTabControlInvoked(); }
         private void arra(bool enabled) { SetGridEnabled(enabled); }
-        private void arre(object sender, EventArgs e) { GridRowChanged(sender, e); }
+        private void OnGridRowChanged(object sender, EventArgs e) { GridRowChanged(sender, e); }
 
         // Word names -> the members that do the work.
         private void ShowError(string message) { RollbackWithMessage(message); }

@@ -1031,7 +1031,7 @@ namespace LorveNia
             // was just ticked.
             bool l = this.arku.PostEditor();
             arku.UpdateTotalSummary();
-            arre(sender, e);
+            OnGridRowChanged(sender, e);
         }
     }
 }

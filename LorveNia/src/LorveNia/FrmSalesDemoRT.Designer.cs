@@ -710,7 +710,7 @@ namespace LorveNia
             this.kbg.TabIndex = 59;
             this.kbg.TabStop = false;
             this.kbg.UseVisualStyleBackColor = false;
-            this.kbg.Click += new System.EventHandler(this.kjb);
+            this.kbg.Click += new System.EventHandler(this.OnHeaderPositionChanged);
             // 
             // kam
             // 

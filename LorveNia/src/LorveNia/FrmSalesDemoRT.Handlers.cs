@@ -277,7 +277,7 @@ namespace LorveNia
 		/// header list's rtype names. That header list (dvpurchaseheader) is never made and no table here
 		/// has rtype, so the step stops at its first statement, before it touches the lines.
 		/// </summary>
-		private void kjb(object sender, EventArgs e) { this.HeaderPositionChanged(sender, e); }
+		private void OnHeaderPositionChanged(object sender, EventArgs e) { this.HeaderPositionChanged(sender, e); }
 
 		/// <summary>kdd (Comment column) button: shows the list popup under the focused cell.</summary>
 		private void kje(object sender, ButtonPressedEventArgs e)

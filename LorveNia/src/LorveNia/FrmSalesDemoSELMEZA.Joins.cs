@@ -303,7 +303,7 @@ namespace LorveNia
 		private void viewPopup_KeyDown(object sender, KeyEventArgs e) { PopupGrid_KeyDown(sender, e); }
 		private void gridPopup_DoubleClick(object sender, EventArgs e) { PopupGrid_DoubleClick(sender, e); }
 		private void smz(bool enabled) { SetGridEnabled(enabled); }
-		private void snd(object sender, EventArgs e) { Detail_EditStarted(sender, e); }
+		private void OnDetailEditStarted(object sender, EventArgs e) { Detail_EditStarted(sender, e); }
 
 		// FrmSalesDemoSELMEZA.Designer.cs holds the totals and the print steps: the totals after a line
 		// changes, their summary before the report is filled, the print/preview of the toolbar.
@@ -312,13 +312,13 @@ namespace LorveNia
 		private void sjy() { PrintReport(); }
 
 		// Short names for the steps of .FieldEvents: sin the tab change (FrmCustomerNew_Load), sio
-		// SetStatusBar, sip FillTable, siq ClearTotals, sir FillCustAddress, sis FillInventorySerial, sit
+		// SetStatusBar, sip FillTable, siq ClearTotals, sir FillCustAddress, sis FillInventorySerial, OnSaveIndex
 		// SaveIndex, siu and siv the document number's TextChanged and Validating, siw miID, six miValid.
 		private void sio() { SetStatusBar(); }
 		private void sip(string code) { FillTable(code); }
 		private void siq() { ClearTotals(); }
 		private void sir() { FillCustAddress(); }
-		private void sit(object sender, EventArgs e) { SaveIndex(sender, e); }
+		private void OnSaveIndex(object sender, EventArgs e) { SaveIndex(sender, e); }
 		private bool six() { return miValid(); }
 
 		// The load's (.Load) names for the toolbar (sig), the report designer's load (smn), the two command

@@ -193,7 +193,7 @@ namespace LorveNia
         {
             ((BaseView)sge).PostEditor();
             sge.UpdateTotalSummary();
-            snd(sender, e);
+            OnDetailEditStarted(sender, e);
         }
 
         /// <summary>

@@ -57,7 +57,7 @@ namespace LorveNia {
         void viewPopup_KeyDown(object sender, KeyEventArgs e) => ucUnit_KeyDown(sender, e);
         void gridPopup_DoubleClick(object sender, EventArgs e) => ucUnit_DoubleClick(sender, e);
         void gri(bool enabled) => SetOrderSetEnabled(enabled);
-        void grm(object sender, EventArgs e) => OrderSetHeader_Changed(sender, e);
+        void OnOrderSetHeaderChanged(object sender, EventArgs e) => OrderSetHeader_Changed(sender, e);
         void grq(string code) => ScanItem(code);
     }
 }

@@ -493,7 +493,7 @@ namespace LorveNia
             // cell.
             gjv.PostEditor();
             gjv.UpdateTotalSummary();
-            grm(sender, e);
+            OnOrderSetHeaderChanged(sender, e);
         }
 
         // -----------------------------------------

@@ -518,7 +518,7 @@ namespace LorveNia {
             akdt.Name = "akdt";
             akdt.OptionsBehavior.Editable = false;
             akdt.OptionsDetail.ShowDetailTabs = false;
-            akdt.PopupMenuShowing += akmj;
+            akdt.PopupMenuShowing += OnGridViewPopupMenuShowingGroupBy;
             // 
             // akdu
             // 
@@ -782,7 +782,7 @@ namespace LorveNia {
             akey.Name = "akey";
             akey.OptionsBehavior.Editable = false;
             akey.OptionsDetail.ShowDetailTabs = false;
-            akey.PopupMenuShowing += akmj;
+            akey.PopupMenuShowing += OnGridViewPopupMenuShowingGroupBy;
             // 
             // akez
             // 
@@ -878,7 +878,7 @@ namespace LorveNia {
             ajzg.Size = new System.Drawing.Size(705, 448);
             ajzg.TabIndex = 0;
             ajzg.TabStop = false;
-            ajzg.Click += akml;
+            ajzg.Click += OnPMToolBarFirstRefreshToolbar;
             // 
             // ajzh
             // 
@@ -977,11 +977,11 @@ namespace LorveNia {
             akbz.TabIndex = 0;
             akbz.TabStop = false;
             akbz.Text = "Sales Hold";
-            akbz.CheckedChanged += aknp;
-            akbz.Enter += aknq;
-            akbz.KeyPress += aknm;
-            akbz.Leave += aknr;
-            akbz.MouseDown += aknn;
+            akbz.CheckedChanged += OnPrintCheckCheckedChanged;
+            akbz.Enter += OnCheckBoxEnter;
+            akbz.KeyPress += OnCheckBoxKeyPress;
+            akbz.Leave += OnCheckBoxLeave;
+            akbz.MouseDown += OnCheckBoxMouseDown;
             // 
             // akio
             // 
@@ -1007,8 +1007,8 @@ namespace LorveNia {
             akio.Properties.ValueMember = "BuyerCode";
             akio.Size = new System.Drawing.Size(245, 24);
             akio.TabIndex = 1;
-            akio.Closed += akob;
-            akio.EditValueChanged += akoa;
+            akio.Closed += OnLookupClosed;
+            akio.EditValueChanged += OnLkupSearchEditValueChanged;
             // 
             // ajzu
             // 
@@ -1035,7 +1035,7 @@ namespace LorveNia {
             akcm.TabIndex = 0;
             akcm.TabStop = false;
             akcm.UseVisualStyleBackColor = false;
-            akcm.Click += akpa;
+            akcm.Click += OnToggleListClick;
             // 
             // akcn
             // 
@@ -1054,11 +1054,11 @@ namespace LorveNia {
             akbk.TabIndex = 5;
             akbk.Value = new DateTime(2006, 4, 27, 0, 0, 0, 0);
             akbk.ValueChanged += aknu;
-            akbk.DropDown += akof;
-            akbk.KeyDown += akmx;
-            akbk.KeyPress += akmw;
+            akbk.DropDown += OnControlChanged;
+            akbk.KeyDown += OnDateKeyDown;
+            akbk.KeyPress += OnCustomerKeyPress;
             akbk.Leave += aknu;
-            akbk.MouseDown += akmy;
+            akbk.MouseDown += OnDateMouseDown;
             // 
             // akdj
             // 
@@ -1092,9 +1092,9 @@ namespace LorveNia {
             ajzk.Size = new System.Drawing.Size(128, 26);
             ajzk.TabIndex = 0;
             ajzk.ValueMember = "SalesNumber";
-            ajzk.SelectedIndexChanged += akmt;
-            ajzk.KeyPress += akms;
-            ajzk.Validating += akmv;
+            ajzk.SelectedIndexChanged += OnSaleIdModified;
+            ajzk.KeyPress += OnSaleIdKeyPress;
+            ajzk.Validating += OnSaleIdValidating;
             // 
             // akkp
             // 
@@ -1107,14 +1107,14 @@ namespace LorveNia {
             akku.Name = "akku";
             akku.Size = new System.Drawing.Size(226, 24);
             akku.Text = "Replace Invoice Number ...";
-            akku.Click += akpp;
+            akku.Click += OnActionClick;
             // 
             // akkt
             // 
             akkt.Name = "akkt";
             akkt.Size = new System.Drawing.Size(226, 24);
             akkt.Text = "View Sales Order";
-            akkt.Click += akpr;
+            akkt.Click += OnMissingNo;
             // 
             // akbj
             // 
@@ -1125,10 +1125,10 @@ namespace LorveNia {
             akbj.TabIndex = 2;
             akbj.Value = new DateTime(2006, 4, 27, 0, 0, 0, 0);
             akbj.ValueChanged += aknu;
-            akbj.DropDown += akof;
-            akbj.KeyDown += aknc;
-            akbj.KeyPress += akmw;
-            akbj.MouseDown += akmy;
+            akbj.DropDown += OnControlChanged;
+            akbj.KeyDown += OnDateValueKeyDown;
+            akbj.KeyPress += OnCustomerKeyPress;
+            akbj.MouseDown += OnDateMouseDown;
             // 
             // akdi
             // 
@@ -1145,7 +1145,7 @@ namespace LorveNia {
             akdi.TabIndex = 58;
             akdi.TabStop = false;
             akdi.UseVisualStyleBackColor = false;
-            akdi.Click += akqj;
+            akdi.Click += OnTbxReceiptNoLeave;
             // 
             // akcq
             // 
@@ -1156,10 +1156,10 @@ namespace LorveNia {
             akcq.TabIndex = 4;
             akcq.Value = new DateTime(2006, 4, 27, 0, 0, 0, 0);
             akcq.ValueChanged += aknu;
-            akcq.DropDown += akof;
-            akcq.KeyDown += aknc;
-            akcq.KeyPress += akmw;
-            akcq.MouseDown += akmy;
+            akcq.DropDown += OnControlChanged;
+            akcq.KeyDown += OnDateValueKeyDown;
+            akcq.KeyPress += OnCustomerKeyPress;
+            akcq.MouseDown += OnDateMouseDown;
             // 
             // ajzm
             // 
@@ -1179,11 +1179,11 @@ namespace LorveNia {
             ajzz.TabIndex = 0;
             ajzz.TabStop = false;
             ajzz.Text = "Permanent";
-            ajzz.CheckedChanged += akno;
-            ajzz.Enter += aknq;
-            ajzz.KeyPress += aknm;
-            ajzz.Leave += aknr;
-            ajzz.MouseDown += aknn;
+            ajzz.CheckedChanged += OnCheckBoxCheckedChanged;
+            ajzz.Enter += OnCheckBoxEnter;
+            ajzz.KeyPress += OnCheckBoxKeyPress;
+            ajzz.Leave += OnCheckBoxLeave;
+            ajzz.MouseDown += OnCheckBoxMouseDown;
             // 
             // akdg
             // 
@@ -1223,11 +1223,11 @@ namespace LorveNia {
             checkBox1.TabIndex = 0;
             checkBox1.TabStop = false;
             checkBox1.Text = "Gross includes Tax";
-            checkBox1.CheckedChanged += akno;
-            checkBox1.Enter += aknq;
-            checkBox1.KeyPress += aknm;
-            checkBox1.Leave += aknr;
-            checkBox1.MouseDown += aknn;
+            checkBox1.CheckedChanged += OnCheckBoxCheckedChanged;
+            checkBox1.Enter += OnCheckBoxEnter;
+            checkBox1.KeyPress += OnCheckBoxKeyPress;
+            checkBox1.Leave += OnCheckBoxLeave;
+            checkBox1.MouseDown += OnCheckBoxMouseDown;
             // 
             // akdh
             // 
@@ -1253,7 +1253,7 @@ namespace LorveNia {
             akcv.TabIndex = 45;
             akcv.TabStop = false;
             akcv.UseVisualStyleBackColor = false;
-            akcv.Click += akpn;
+            akcv.Click += OnNewDocumentClick;
             // 
             // ajzo
             // 
@@ -1271,8 +1271,8 @@ namespace LorveNia {
             ajzq.Name = "ajzq";
             ajzq.Size = new System.Drawing.Size(99, 26);
             ajzq.TabIndex = 3;
-            ajzq.KeyDown += aknl;
-            ajzq.KeyPress += aknk;
+            ajzq.KeyDown += OnMemoTextKeyDown;
+            ajzq.KeyPress += OnMemoTextKeyPress;
             // 
             // akcx
             // 
@@ -1295,8 +1295,8 @@ namespace LorveNia {
             akcy.Size = new System.Drawing.Size(281, 24);
             akcy.TabIndex = 46;
             akcy.Text = "Comments";
-            akcy.KeyDown += aknj;
-            akcy.KeyPress += akni;
+            akcy.KeyDown += OnTextBoxKeyDown;
+            akcy.KeyPress += OnTextBoxKeyPress;
             // 
             // ajzp
             // 
@@ -1375,8 +1375,8 @@ namespace LorveNia {
             akgi.OptionsView.RowAutoHeight = true;
             akgi.OptionsView.ShowFooter = true;
             akgi.OptionsView.ShowGroupPanel = false;
-            akgi.CustomDrawCell += akqu;
-            akgi.PopupMenuShowing += akmi;
+            akgi.CustomDrawCell += OnGridView1CustomDrawCell;
+            akgi.PopupMenuShowing += OnGridViewPopupMenuShowing;
             // 
             // akgj
             // 
@@ -1407,7 +1407,7 @@ namespace LorveNia {
             // 
             akgm.AutoHeight = false;
             akgm.Name = "akgm";
-            akgm.DoubleClick += akqx;
+            akgm.DoubleClick += OnGridTrackCatalogGotFocus;
             // 
             // akgn
             // 
@@ -1427,10 +1427,10 @@ namespace LorveNia {
             // 
             akgo.AutoHeight = false;
             akgo.Name = "akgo";
-            akgo.EditValueChanged += akqw;
-            akgo.DoubleClick += akrl;
-            akgo.KeyPress += akqy;
-            akgo.Leave += akqz;
+            akgo.EditValueChanged += OnTaxCheckChange;
+            akgo.DoubleClick += OnShowRowDetails;
+            akgo.KeyPress += OnGridTrackLotKeyPress;
+            akgo.Leave += OnGridView1CellValueChanged;
             // 
             // akgp
             // 
@@ -1450,10 +1450,10 @@ namespace LorveNia {
             // 
             akgq.AutoHeight = false;
             akgq.Name = "akgq";
-            akgq.EditValueChanged += akqw;
-            akgq.DoubleClick += akqx;
-            akgq.KeyPress += akqy;
-            akgq.Leave += akra;
+            akgq.EditValueChanged += OnTaxCheckChange;
+            akgq.DoubleClick += OnGridTrackCatalogGotFocus;
+            akgq.KeyPress += OnGridTrackLotKeyPress;
+            akgq.Leave += OnGridView1CellValueChanging;
             // 
             // akgr
             // 
@@ -1474,10 +1474,10 @@ namespace LorveNia {
             // 
             akgs.AutoHeight = false;
             akgs.Name = "akgs";
-            akgs.EditValueChanged += akqw;
-            akgs.DoubleClick += akqx;
-            akgs.KeyPress += akqy;
-            akgs.Leave += akrb;
+            akgs.EditValueChanged += OnTaxCheckChange;
+            akgs.DoubleClick += OnGridTrackCatalogGotFocus;
+            akgs.KeyPress += OnGridTrackLotKeyPress;
+            akgs.Leave += OnGridColPriceDiscountCellValueChanging;
             // 
             // akgt
             // 
@@ -1512,10 +1512,10 @@ namespace LorveNia {
             // 
             akgv.AutoHeight = false;
             akgv.Name = "akgv";
-            akgv.EditValueChanged += akqw;
-            akgv.DoubleClick += akqx;
-            akgv.KeyPress += akqy;
-            akgv.Leave += akrc;
+            akgv.EditValueChanged += OnTaxCheckChange;
+            akgv.DoubleClick += OnGridTrackCatalogGotFocus;
+            akgv.KeyPress += OnGridTrackLotKeyPress;
+            akgv.Leave += OnGridColPicCellValueChanging;
             // 
             // akgw
             // 
@@ -1533,10 +1533,10 @@ namespace LorveNia {
             // 
             akgx.AutoHeight = false;
             akgx.Name = "akgx";
-            akgx.EditValueChanged += akqw;
-            akgx.DoubleClick += akqx;
-            akgx.KeyPress += akqy;
-            akgx.Leave += akrf;
+            akgx.EditValueChanged += OnTaxCheckChange;
+            akgx.DoubleClick += OnGridTrackCatalogGotFocus;
+            akgx.KeyPress += OnGridTrackLotKeyPress;
+            akgx.Leave += OnMainAmountCellChanged;
             // 
             // akgy
             // 
@@ -1564,7 +1564,7 @@ namespace LorveNia {
             akhb.DisplayMember = "Col_0";
             akhb.Name = "akhb";
             akhb.ValueMember = "MiscSub";
-            akhb.DoubleClick += akqx;
+            akhb.DoubleClick += OnGridTrackCatalogGotFocus;
             // 
             // akhc
             // 
@@ -1582,10 +1582,10 @@ namespace LorveNia {
             // 
             akhd.AutoHeight = false;
             akhd.Name = "akhd";
-            akhd.EditValueChanged += akqw;
-            akhd.DoubleClick += akqx;
-            akhd.KeyPress += akqy;
-            akhd.Leave += akri;
+            akhd.EditValueChanged += OnTaxCheckChange;
+            akhd.DoubleClick += OnGridTrackCatalogGotFocus;
+            akhd.KeyPress += OnGridTrackLotKeyPress;
+            akhd.Leave += OnMainValueCellChanged;
             // 
             // akhe
             // 
@@ -1604,7 +1604,7 @@ namespace LorveNia {
             akhf.AutoHeight = false;
             akhf.Name = "akhf";
             akhf.ReadOnly = true;
-            akhf.DoubleClick += akqx;
+            akhf.DoubleClick += OnGridTrackCatalogGotFocus;
             // 
             // akhg
             // 
@@ -1619,7 +1619,7 @@ namespace LorveNia {
             // 
             akhh.AutoHeight = false;
             akhh.Name = "akhh";
-            akhh.DoubleClick += akqx;
+            akhh.DoubleClick += OnGridTrackCatalogGotFocus;
             // 
             // akgk
             // 
@@ -1674,7 +1674,7 @@ namespace LorveNia {
             akhl.OptionsView.ColumnAutoWidth = false;
             akhl.OptionsView.RowAutoHeight = true;
             akhl.OptionsView.ShowGroupPanel = false;
-            akhl.PopupMenuShowing += akmi;
+            akhl.PopupMenuShowing += OnGridViewPopupMenuShowing;
             // 
             // akhm
             // 
@@ -1707,10 +1707,10 @@ namespace LorveNia {
             // 
             akho.AutoHeight = false;
             akho.Name = "akho";
-            akho.EditValueChanged += akqw;
-            akho.DoubleClick += akqx;
-            akho.KeyPress += akqy;
-            akho.Leave += akrd;
+            akho.EditValueChanged += OnTaxCheckChange;
+            akho.DoubleClick += OnGridTrackCatalogGotFocus;
+            akho.KeyPress += OnGridTrackLotKeyPress;
+            akho.Leave += OnPercentCellChanged;
             // 
             // akhp
             // 
@@ -1730,10 +1730,10 @@ namespace LorveNia {
             // 
             akhq.AutoHeight = false;
             akhq.Name = "akhq";
-            akhq.EditValueChanged += akqw;
-            akhq.DoubleClick += akqx;
-            akhq.KeyPress += akqy;
-            akhq.Leave += akrg;
+            akhq.EditValueChanged += OnTaxCheckChange;
+            akhq.DoubleClick += OnGridTrackCatalogGotFocus;
+            akhq.KeyPress += OnGridTrackLotKeyPress;
+            akhq.Leave += OnDetailAmountCellChanged;
             // 
             // akhr
             // 
@@ -1765,7 +1765,7 @@ namespace LorveNia {
             akhu.DisplayMember = "Col_0";
             akhu.Name = "akhu";
             akhu.ValueMember = "MiscSub";
-            akhu.DoubleClick += akqx;
+            akhu.DoubleClick += OnGridTrackCatalogGotFocus;
             // 
             // akhv
             // 
@@ -1785,10 +1785,10 @@ namespace LorveNia {
             // 
             akhw.AutoHeight = false;
             akhw.Name = "akhw";
-            akhw.EditValueChanged += akqw;
-            akhw.DoubleClick += akqx;
-            akhw.KeyPress += akqy;
-            akhw.Leave += akrj;
+            akhw.EditValueChanged += OnTaxCheckChange;
+            akhw.DoubleClick += OnGridTrackCatalogGotFocus;
+            akhw.KeyPress += OnGridTrackLotKeyPress;
+            akhw.Leave += OnDetailValueCellChanged;
             // 
             // akhx
             // 
@@ -1810,7 +1810,7 @@ namespace LorveNia {
             akhy.AutoHeight = false;
             akhy.Name = "akhy";
             akhy.ReadOnly = true;
-            akhy.DoubleClick += akqx;
+            akhy.DoubleClick += OnGridTrackCatalogGotFocus;
             // 
             // akhz
             // 
@@ -1829,7 +1829,7 @@ namespace LorveNia {
             // 
             akia.AutoHeight = false;
             akia.Name = "akia";
-            akia.DoubleClick += akqx;
+            akia.DoubleClick += OnGridTrackCatalogGotFocus;
             // 
             // akib
             // 
@@ -1848,7 +1848,7 @@ namespace LorveNia {
             // 
             TextQuantityBac.AutoHeight = false;
             TextQuantityBac.Name = "TextQuantityBac";
-            TextQuantityBac.DoubleClick += akqx;
+            TextQuantityBac.DoubleClick += OnGridTrackCatalogGotFocus;
             // 
             // akic
             // 
@@ -1864,9 +1864,9 @@ namespace LorveNia {
             // 
             akid.AutoHeight = false;
             akid.Name = "akid";
-            akid.EditValueChanged += akqv;
-            akid.DoubleClick += akqx;
-            akid.KeyPress += akrm;
+            akid.EditValueChanged += OnVATCheckChange;
+            akid.DoubleClick += OnGridTrackCatalogGotFocus;
+            akid.KeyPress += OnRowKeyPress;
             // 
             // akie
             // 
@@ -1883,7 +1883,7 @@ namespace LorveNia {
             // 
             akif.AutoHeight = false;
             akif.Name = "akif";
-            akif.DoubleClick += akqx;
+            akif.DoubleClick += OnGridTrackCatalogGotFocus;
             // 
             // akig
             // 
@@ -1905,7 +1905,7 @@ namespace LorveNia {
             akih.Name = "akih";
             akih.NullText = "";
             akih.ValueMember = "MiscSub";
-            akih.DoubleClick += akqx;
+            akih.DoubleClick += OnGridTrackCatalogGotFocus;
             // 
             // akii
             // 
@@ -1927,7 +1927,7 @@ namespace LorveNia {
             akij.Name = "akij";
             akij.NullText = "";
             akij.ValueMember = "MiscSub";
-            akij.DoubleClick += akqx;
+            akij.DoubleClick += OnGridTrackCatalogGotFocus;
             // 
             // akik
             // 
@@ -1958,7 +1958,7 @@ namespace LorveNia {
             akim.Name = "akim";
             akim.NullText = "";
             akim.ValueMember = "MiscSub";
-            akim.DoubleClick += akqx;
+            akim.DoubleClick += OnGridTrackCatalogGotFocus;
             // 
             // akin
             // 
@@ -2150,9 +2150,9 @@ namespace LorveNia {
             akjz.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
             akjz.ShowHeader = false;
             akjz.ValueMember = "InventorySerialNumber";
-            akjz.EditValueChanged += akqv;
-            akjz.Enter += akoo;
-            akjz.Leave += akon;
+            akjz.EditValueChanged += OnVATCheckChange;
+            akjz.Enter += OnGvSerialNoCellValueChanged;
+            akjz.Leave += OnGvSerialNoLostFocus;
             // 
             // akjv
             // 
@@ -2179,7 +2179,7 @@ namespace LorveNia {
             akkb.Name = "akkb";
             akkb.NullText = "";
             akkb.ValueMember = "SalesDetailItemCode";
-            akkb.EditValueChanged += akqv;
+            akkb.EditValueChanged += OnVATCheckChange;
             // 
             // akkc
             // 
@@ -2280,7 +2280,7 @@ namespace LorveNia {
             akch.TabIndex = 1;
             akch.Text = "Confirm";
             akch.UseVisualStyleBackColor = false;
-            akch.Click += akoq;
+            akch.Click += OnGridView1HiddenEditor;
             // 
             // akcg
             // 
@@ -2292,7 +2292,7 @@ namespace LorveNia {
             akcg.TabIndex = 2;
             akcg.Text = "Cancel";
             akcg.UseVisualStyleBackColor = false;
-            akcg.Click += akop;
+            akcg.Click += OnGridView1ShownEditor;
             // 
             // akcs
             // 
@@ -2347,7 +2347,7 @@ namespace LorveNia {
             akkg.Name = "akkg";
             akkg.NullText = "";
             akkg.ValueMember = "MiscCode";
-            akkg.EditValueChanged += akqv;
+            akkg.EditValueChanged += OnVATCheckChange;
             // 
             // akkh
             // 
@@ -2367,7 +2367,7 @@ namespace LorveNia {
             akki.Name = "akki";
             akki.NullText = "";
             akki.ValueMember = "MiscCode";
-            akki.EditValueChanged += akqv;
+            akki.EditValueChanged += OnVATCheckChange;
             // 
             // akkj
             // 
@@ -2387,7 +2387,7 @@ namespace LorveNia {
             akkk.Name = "akkk";
             akkk.NullText = "";
             akkk.ValueMember = "MiscCode";
-            akkk.EditValueChanged += akqv;
+            akkk.EditValueChanged += OnVATCheckChange;
             // 
             // akkl
             // 
@@ -2404,7 +2404,7 @@ namespace LorveNia {
             // 
             akkm.AutoHeight = false;
             akkm.Name = "akkm";
-            akkm.EditValueChanged += akqv;
+            akkm.EditValueChanged += OnVATCheckChange;
             // 
             // akcu
             // 
@@ -2417,7 +2417,7 @@ namespace LorveNia {
             akcu.TabStop = false;
             akcu.Text = "Composition";
             akcu.UseVisualStyleBackColor = false;
-            akcu.Click += akph;
+            akcu.Click += OnConfirmInventoryClick;
             // 
             // ajzi
             // 
@@ -2431,7 +2431,7 @@ namespace LorveNia {
             ajzi.TabIndex = 1;
             ajzi.Text = "Details";
             ajzi.UseVisualStyleBackColor = true;
-            ajzi.Paint += akoi;
+            ajzi.Paint += OnTabControlPaint;
             // 
             // groupBox4
             // 
@@ -2503,10 +2503,10 @@ namespace LorveNia {
             akau.Size = new System.Drawing.Size(130, 26);
             akau.TabIndex = 3;
             akau.ValueMember = "BuyerCode";
-            akau.SelectedIndexChanged += akna;
-            akau.KeyDown += akmz;
-            akau.KeyPress += akmw;
-            akau.MouseDown += aknb;
+            akau.SelectedIndexChanged += OnComboBoxSelectedIndexChanged;
+            akau.KeyDown += OnComboBoxKeyDown;
+            akau.KeyPress += OnCustomerKeyPress;
+            akau.MouseDown += OnComboBoxMouseDown;
             // 
             // akat
             // 
@@ -2518,10 +2518,10 @@ namespace LorveNia {
             akat.Size = new System.Drawing.Size(130, 26);
             akat.TabIndex = 2;
             akat.ValueMember = "BuyerCode";
-            akat.SelectedIndexChanged += akna;
-            akat.KeyDown += akmz;
-            akat.KeyPress += akmw;
-            akat.MouseDown += aknb;
+            akat.SelectedIndexChanged += OnComboBoxSelectedIndexChanged;
+            akat.KeyDown += OnComboBoxKeyDown;
+            akat.KeyPress += OnCustomerKeyPress;
+            akat.MouseDown += OnComboBoxMouseDown;
             // 
             // akas
             // 
@@ -2531,10 +2531,10 @@ namespace LorveNia {
             akas.Size = new System.Drawing.Size(130, 26);
             akas.TabIndex = 1;
             akas.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            akas.TextChanged += aknf;
-            akas.KeyDown += aknj;
-            akas.KeyPress += akni;
-            akas.Validated += aknh;
+            akas.TextChanged += OnDoubleTextLeave;
+            akas.KeyDown += OnTextBoxKeyDown;
+            akas.KeyPress += OnTextBoxKeyPress;
+            akas.Validated += OnIntegerTextLeave;
             // 
             // akar
             // 
@@ -2544,10 +2544,10 @@ namespace LorveNia {
             akar.Size = new System.Drawing.Size(130, 26);
             akar.TabIndex = 0;
             akar.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            akar.TextChanged += aknf;
-            akar.KeyDown += aknj;
-            akar.KeyPress += akni;
-            akar.Validated += aknh;
+            akar.TextChanged += OnDoubleTextLeave;
+            akar.KeyDown += OnTextBoxKeyDown;
+            akar.KeyPress += OnTextBoxKeyPress;
+            akar.Validated += OnIntegerTextLeave;
             // 
             // akaa
             // 
@@ -2586,7 +2586,7 @@ namespace LorveNia {
             akbw.Size = new System.Drawing.Size(149, 26);
             akbw.TabIndex = 0;
             akbw.TabStop = false;
-            akbw.SelectedIndexChanged += akpc;
+            akbw.SelectedIndexChanged += OnAddressComboSelectedIndexChanged;
             // 
             // akaq
             // 
@@ -2595,8 +2595,8 @@ namespace LorveNia {
             akaq.Name = "akaq";
             akaq.Size = new System.Drawing.Size(275, 26);
             akaq.TabIndex = 6;
-            akaq.KeyDown += aknj;
-            akaq.KeyPress += akni;
+            akaq.KeyDown += OnTextBoxKeyDown;
+            akaq.KeyPress += OnTextBoxKeyPress;
             // 
             // akap
             // 
@@ -2605,8 +2605,8 @@ namespace LorveNia {
             akap.Name = "akap";
             akap.Size = new System.Drawing.Size(109, 26);
             akap.TabIndex = 5;
-            akap.KeyDown += aknj;
-            akap.KeyPress += akni;
+            akap.KeyDown += OnTextBoxKeyDown;
+            akap.KeyPress += OnTextBoxKeyPress;
             // 
             // akao
             // 
@@ -2615,8 +2615,8 @@ namespace LorveNia {
             akao.Name = "akao";
             akao.Size = new System.Drawing.Size(166, 26);
             akao.TabIndex = 4;
-            akao.KeyDown += aknj;
-            akao.KeyPress += akni;
+            akao.KeyDown += OnTextBoxKeyDown;
+            akao.KeyPress += OnTextBoxKeyPress;
             // 
             // akan
             // 
@@ -2625,8 +2625,8 @@ namespace LorveNia {
             akan.Name = "akan";
             akan.Size = new System.Drawing.Size(275, 26);
             akan.TabIndex = 3;
-            akan.KeyDown += aknj;
-            akan.KeyPress += akni;
+            akan.KeyDown += OnTextBoxKeyDown;
+            akan.KeyPress += OnTextBoxKeyPress;
             // 
             // akam
             // 
@@ -2635,8 +2635,8 @@ namespace LorveNia {
             akam.Name = "akam";
             akam.Size = new System.Drawing.Size(275, 26);
             akam.TabIndex = 2;
-            akam.KeyDown += aknj;
-            akam.KeyPress += akni;
+            akam.KeyDown += OnTextBoxKeyDown;
+            akam.KeyPress += OnTextBoxKeyPress;
             // 
             // akal
             // 
@@ -2645,8 +2645,8 @@ namespace LorveNia {
             akal.Name = "akal";
             akal.Size = new System.Drawing.Size(275, 26);
             akal.TabIndex = 1;
-            akal.KeyDown += aknj;
-            akal.KeyPress += akni;
+            akal.KeyDown += OnTextBoxKeyDown;
+            akal.KeyPress += OnTextBoxKeyPress;
             // 
             // akak
             // 
@@ -2655,8 +2655,8 @@ namespace LorveNia {
             akak.Name = "akak";
             akak.Size = new System.Drawing.Size(275, 26);
             akak.TabIndex = 0;
-            akak.KeyDown += aknj;
-            akak.KeyPress += akni;
+            akak.KeyDown += OnTextBoxKeyDown;
+            akak.KeyPress += OnTextBoxKeyPress;
             // 
             // groupBox2
             // 
@@ -2714,10 +2714,10 @@ namespace LorveNia {
             akko.Size = new System.Drawing.Size(130, 26);
             akko.TabIndex = 22;
             akko.ValueMember = "MiscCode";
-            akko.SelectedIndexChanged += akna;
-            akko.KeyDown += akmz;
-            akko.KeyPress += akmw;
-            akko.MouseDown += aknb;
+            akko.SelectedIndexChanged += OnComboBoxSelectedIndexChanged;
+            akko.KeyDown += OnComboBoxKeyDown;
+            akko.KeyPress += OnCustomerKeyPress;
+            akko.MouseDown += OnComboBoxMouseDown;
             // 
             // akbs
             // 
@@ -2730,9 +2730,9 @@ namespace LorveNia {
             akbs.TabStop = false;
             akbs.Text = "999.99";
             akbs.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            akbs.KeyDown += aknj;
-            akbs.KeyPress += akne;
-            akbs.Validated += aknd;
+            akbs.KeyDown += OnTextBoxKeyDown;
+            akbs.KeyPress += OnExchangeRateKeyPress;
+            akbs.Validated += OnExchangeRateLeave;
             // 
             // akbr
             // 
@@ -2753,10 +2753,10 @@ namespace LorveNia {
             akbq.Size = new System.Drawing.Size(130, 26);
             akbq.TabIndex = 8;
             akbq.ValueMember = "MiscCode";
-            akbq.SelectedIndexChanged += akoe;
-            akbq.KeyDown += akmz;
-            akbq.KeyPress += akmw;
-            akbq.MouseDown += aknb;
+            akbq.SelectedIndexChanged += OnCboCurrencySelectedIndexChanged;
+            akbq.KeyDown += OnComboBoxKeyDown;
+            akbq.KeyPress += OnCustomerKeyPress;
+            akbq.MouseDown += OnComboBoxMouseDown;
             // 
             // akbe
             // 
@@ -2869,10 +2869,10 @@ namespace LorveNia {
             akbt.Size = new System.Drawing.Size(130, 26);
             akbt.TabIndex = 7;
             akbt.ValueMember = "MiscCode";
-            akbt.SelectedIndexChanged += akna;
-            akbt.KeyDown += akmz;
-            akbt.KeyPress += akmw;
-            akbt.MouseDown += aknb;
+            akbt.SelectedIndexChanged += OnComboBoxSelectedIndexChanged;
+            akbt.KeyDown += OnComboBoxKeyDown;
+            akbt.KeyPress += OnCustomerKeyPress;
+            akbt.MouseDown += OnComboBoxMouseDown;
             // 
             // akaj
             // 
@@ -2883,10 +2883,10 @@ namespace LorveNia {
             akaj.Size = new System.Drawing.Size(130, 26);
             akaj.TabIndex = 6;
             akaj.ValueMember = "MiscCode";
-            akaj.SelectedIndexChanged += akna;
-            akaj.KeyDown += akmz;
-            akaj.KeyPress += akmw;
-            akaj.MouseDown += aknb;
+            akaj.SelectedIndexChanged += OnComboBoxSelectedIndexChanged;
+            akaj.KeyDown += OnComboBoxKeyDown;
+            akaj.KeyPress += OnCustomerKeyPress;
+            akaj.MouseDown += OnComboBoxMouseDown;
             // 
             // akai
             // 
@@ -2897,10 +2897,10 @@ namespace LorveNia {
             akai.Size = new System.Drawing.Size(130, 26);
             akai.TabIndex = 5;
             akai.ValueMember = "MiscCode";
-            akai.SelectedIndexChanged += akna;
-            akai.KeyDown += akmz;
-            akai.KeyPress += akmw;
-            akai.MouseDown += aknb;
+            akai.SelectedIndexChanged += OnComboBoxSelectedIndexChanged;
+            akai.KeyDown += OnComboBoxKeyDown;
+            akai.KeyPress += OnCustomerKeyPress;
+            akai.MouseDown += OnComboBoxMouseDown;
             // 
             // akah
             // 
@@ -2911,9 +2911,9 @@ namespace LorveNia {
             akah.TabIndex = 6;
             akah.TabStop = false;
             akah.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            akah.TextChanged += aknf;
-            akah.KeyDown += aknj;
-            akah.KeyPress += akni;
+            akah.TextChanged += OnDoubleTextLeave;
+            akah.KeyDown += OnTextBoxKeyDown;
+            akah.KeyPress += OnTextBoxKeyPress;
             // 
             // akag
             // 
@@ -2923,11 +2923,11 @@ namespace LorveNia {
             akag.Size = new System.Drawing.Size(130, 26);
             akag.TabIndex = 4;
             akag.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            akag.Enter += akpz;
-            akag.KeyDown += aknj;
-            akag.KeyPress += akni;
-            akag.Leave += akqa;
-            akag.Validated += aknh;
+            akag.Enter += OnDetailFieldsGetFocus;
+            akag.KeyDown += OnTextBoxKeyDown;
+            akag.KeyPress += OnTextBoxKeyPress;
+            akag.Leave += OnDetailFieldsLostFocus;
+            akag.Validated += OnIntegerTextLeave;
             // 
             // akaf
             // 
@@ -2937,9 +2937,9 @@ namespace LorveNia {
             akaf.Size = new System.Drawing.Size(130, 26);
             akaf.TabIndex = 3;
             akaf.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            akaf.TextChanged += akng;
-            akaf.KeyDown += aknj;
-            akaf.KeyPress += akni;
+            akaf.TextChanged += OnDecimalTextLeave;
+            akaf.KeyDown += OnTextBoxKeyDown;
+            akaf.KeyPress += OnTextBoxKeyPress;
             // 
             // akae
             // 
@@ -2949,9 +2949,9 @@ namespace LorveNia {
             akae.Size = new System.Drawing.Size(130, 26);
             akae.TabIndex = 2;
             akae.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            akae.KeyDown += aknj;
-            akae.KeyPress += akni;
-            akae.Validated += aknh;
+            akae.KeyDown += OnTextBoxKeyDown;
+            akae.KeyPress += OnTextBoxKeyPress;
+            akae.Validated += OnIntegerTextLeave;
             // 
             // akad
             // 
@@ -2961,9 +2961,9 @@ namespace LorveNia {
             akad.Size = new System.Drawing.Size(130, 26);
             akad.TabIndex = 1;
             akad.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            akad.TextChanged += akng;
-            akad.KeyDown += aknj;
-            akad.KeyPress += akni;
+            akad.TextChanged += OnDecimalTextLeave;
+            akad.KeyDown += OnTextBoxKeyDown;
+            akad.KeyPress += OnTextBoxKeyPress;
             // 
             // akac
             // 
@@ -2972,8 +2972,8 @@ namespace LorveNia {
             akac.Name = "akac";
             akac.Size = new System.Drawing.Size(184, 26);
             akac.TabIndex = 0;
-            akac.KeyDown += aknj;
-            akac.KeyPress += akni;
+            akac.KeyDown += OnTextBoxKeyDown;
+            akac.KeyPress += OnTextBoxKeyPress;
             // 
             // akab
             // 
@@ -2985,7 +2985,7 @@ namespace LorveNia {
             akab.TabIndex = 0;
             akab.TabStop = false;
             akab.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            akab.TextChanged += akng;
+            akab.TextChanged += OnDecimalTextLeave;
             // 
             // akbu
             // 
@@ -2997,7 +2997,7 @@ namespace LorveNia {
             akbu.TabIndex = 2;
             akbu.Text = "Invoice";
             akbu.UseVisualStyleBackColor = true;
-            akbu.Paint += akoi;
+            akbu.Paint += OnTabControlPaint;
             // 
             // akdk
             // 
@@ -3029,7 +3029,7 @@ namespace LorveNia {
             akdl.TabIndex = 2;
             akdl.Text = "&Export";
             akdl.UseVisualStyleBackColor = false;
-            akdl.Click += akqs;
+            akdl.Click += OnDtFromValueChanged;
             // 
             // akdm
             // 
@@ -3064,7 +3064,7 @@ namespace LorveNia {
             akco.TabIndex = 3;
             akco.Text = "SO Date Range";
             akco.UseVisualStyleBackColor = true;
-            akco.Paint += akoi;
+            akco.Paint += OnTabControlPaint;
             // 
             // splitContainerControl2
             // 
@@ -3093,7 +3093,7 @@ namespace LorveNia {
             akei.Size = new System.Drawing.Size(176, 26);
             akei.TabIndex = 0;
             akei.TabStop = false;
-            akei.ValueChanged += akrs;
+            akei.ValueChanged += OnSecondDatePickerValueChanged;
             // 
             // akej
             // 
@@ -3108,7 +3108,7 @@ namespace LorveNia {
             akej.TabIndex = 0;
             akej.TabStop = false;
             akej.UseVisualStyleBackColor = false;
-            akej.Click += akpd;
+            akej.Click += OnShowLocationClick;
             // 
             // akek
             // 
@@ -3137,7 +3137,7 @@ namespace LorveNia {
             akem.Size = new System.Drawing.Size(176, 26);
             akem.TabIndex = 0;
             akem.TabStop = false;
-            akem.ValueChanged += akrr;
+            akem.ValueChanged += OnFirstDatePickerValueChanged;
             // 
             // akcz
             // 
@@ -3148,7 +3148,7 @@ namespace LorveNia {
             akcz.TabIndex = 4;
             akcz.Text = "SO Item";
             akcz.UseVisualStyleBackColor = true;
-            akcz.Paint += akoi;
+            akcz.Paint += OnTabControlPaint;
             // 
             // splitContainerControl3
             // 
@@ -3187,7 +3187,7 @@ namespace LorveNia {
             akfh.TabIndex = 62;
             akfh.Text = "Monthly";
             akfh.UseVisualStyleBackColor = true;
-            akfh.CheckedChanged += akqh;
+            akfh.CheckedChanged += OnOnlyShowDeliveryNoteChange;
             // 
             // akfi
             // 
@@ -3214,7 +3214,7 @@ namespace LorveNia {
             akfj.TabIndex = 57;
             akfj.TabStop = false;
             akfj.UseVisualStyleBackColor = false;
-            akfj.Click += akqb;
+            akfj.Click += OnTdpReceiptDateValueChanged;
             // 
             // akfk
             // 
@@ -3275,7 +3275,7 @@ namespace LorveNia {
             akfn.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "SalesDetailItemCode", akfq, ""), new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "SalesDetailAmount", akfs, "SalesDetailCurrency"), new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "SalesDetailPack", akfv, ""), new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "SalesDetailYear", akfw, "") });
             akfn.Name = "akfn";
             akfn.OptionsBehavior.Editable = false;
-            akfn.PopupMenuShowing += akmj;
+            akfn.PopupMenuShowing += OnGridViewPopupMenuShowingGroupBy;
             // 
             // akfo
             // 
@@ -3566,7 +3566,7 @@ namespace LorveNia {
             akja.TabIndex = 64;
             akja.TabStop = false;
             akja.UseVisualStyleBackColor = false;
-            akja.Click += akro;
+            akja.Click += OnFilterTree;
             // 
             // akjb
             // 
@@ -3582,7 +3582,7 @@ namespace LorveNia {
             akiv.Size = new System.Drawing.Size(156, 26);
             akiv.TabIndex = 60;
             akiv.TabStop = false;
-            akiv.ValueChanged += akru;
+            akiv.ValueChanged += OnSecondMirrorDatePickerValueChanged;
             // 
             // akiw
             // 
@@ -3609,7 +3609,7 @@ namespace LorveNia {
             akix.TabIndex = 62;
             akix.TabStop = false;
             akix.UseVisualStyleBackColor = false;
-            akix.Click += akrn;
+            akix.Click += OnRunAction;
             // 
             // akiy
             // 
@@ -3618,7 +3618,7 @@ namespace LorveNia {
             akiy.Size = new System.Drawing.Size(166, 26);
             akiy.TabIndex = 59;
             akiy.TabStop = false;
-            akiy.ValueChanged += akrt;
+            akiy.ValueChanged += OnFirstMirrorDatePickerValueChanged;
             // 
             // akiz
             // 
@@ -3706,7 +3706,7 @@ namespace LorveNia {
             akjo.Name = "akjo";
             akjo.Size = new System.Drawing.Size(157, 24);
             akjo.Text = "Add to Sales...";
-            akjo.Click += akrp;
+            akjo.Click += OnExpandTree;
             // 
             // akjp
             // 
@@ -3714,7 +3714,7 @@ namespace LorveNia {
             akjp.Name = "akjp";
             akjp.Size = new System.Drawing.Size(157, 24);
             akjp.Text = "Clear";
-            akjp.Click += akrq;
+            akjp.Click += OnCollapseTree;
             // 
             // akca
             // 
@@ -3811,14 +3811,14 @@ namespace LorveNia {
             ajzf.SetShowHelp(this, true);
             Tag = "Sales";
             Text = "Sales Invoice";
-            Activated += aklh;
-            Closing += akmg;
-            Load += aklf;
-            Shown += akpv;
-            ResizeEnd += akpu;
+            Activated += OnFrmSalesRTCSActivated;
+            Closing += OnFrmSalesOutFormClosing;
+            Load += OnFrmSalesRTCSLoad;
+            Shown += OnDetailTabPageShow;
+            ResizeEnd += OnEnterkeyTabPage;
             BackColorChanged += ToolBar_ButtonClick;
-            Enter += aklh;
-            Move += akpw;
+            Enter += OnFrmSalesRTCSActivated;
+            Move += OnFrmBillReceiptEntrySizeChanged;
             ((System.ComponentModel.ISupportInitialize)akdp).EndInit();
             ((System.ComponentModel.ISupportInitialize)(akdo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(akbv)).EndInit();

@@ -620,7 +620,7 @@ namespace LorveNia
         /// </summary>
         private void FrmSalesRTCS_Activated(object e, System.EventArgs g)
         {
-            this.akml(e, g);
+            this.OnPMToolBarFirstRefreshToolbar(e, g);
             if (this.aklc && !FrmMain.pbIsMaximized)
             {
                 this.aklc = false;

@@ -106,11 +106,11 @@ namespace LorveNia {
         // The lines AddItem copies take the receipt's date: the document date akbj (the date the save
         // writes as DocDate and posts under, set to the working date on a new receipt).
         DateTimePicker tdpReceiptDate => akbj;
-        // DetailFieldsGetFocus/LostFocus are wired on akag's Enter/Leave (akpz, akqa).
+        // DetailFieldsGetFocus/LostFocus are wired on akag's Enter/Leave (OnDetailFieldsGetFocus, OnDetailFieldsLostFocus).
         TextBox tbxDetailLineAmt => akag;
         private TextBox tbxRefNo = new TextBox(), txtSerialNo = new TextBox();
         // The rate box that SetExchangeRate (akod) writes: read-only unless pbIsCurrency; its KeyPress and
-        // Validated are the exchange-rate handlers (akne, aknd).
+        // Validated are the exchange-rate handlers (OnExchangeRateKeyPress, OnExchangeRateLeave).
         TextBox txtFCRate => akbs;
         // The amount boxes that FormatAmountTextBoxes (akog) formats; the third is akag, whose Enter and
         // Leave the designer wires.

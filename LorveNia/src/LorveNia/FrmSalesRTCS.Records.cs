@@ -812,10 +812,10 @@ namespace LorveNia
 
                 DevExpress.Utils.Menu.DXMenuItem item = new DevExpress.Utils.Menu.DXMenuItem(
                     "Whole Group",
-                    new EventHandler(akmk));
+                    new EventHandler(OnRestoreGridLayoutClick));
                 item.Tag = e.Menu;
 
-                // The added item carries the menu in Tag so that the akmk handler can tell which
+                // The added item carries the menu in Tag so that the OnRestoreGridLayoutClick handler can tell which
                 // group panel raised it.
                 menu.Items.Add(item);
             }
