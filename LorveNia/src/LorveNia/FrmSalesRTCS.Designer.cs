@@ -1053,11 +1053,11 @@ namespace LorveNia {
             akbk.Size = new System.Drawing.Size(128, 26);
             akbk.TabIndex = 5;
             akbk.Value = new DateTime(2006, 4, 27, 0, 0, 0, 0);
-            akbk.ValueChanged += aknu;
+            akbk.ValueChanged += RunOnDateValueChanged;
             akbk.DropDown += OnControlChanged;
             akbk.KeyDown += OnDateKeyDown;
             akbk.KeyPress += OnCustomerKeyPress;
-            akbk.Leave += aknu;
+            akbk.Leave += RunOnDateValueChanged;
             akbk.MouseDown += OnDateMouseDown;
             // 
             // akdj
@@ -1124,7 +1124,7 @@ namespace LorveNia {
             akbj.Size = new System.Drawing.Size(128, 26);
             akbj.TabIndex = 2;
             akbj.Value = new DateTime(2006, 4, 27, 0, 0, 0, 0);
-            akbj.ValueChanged += aknu;
+            akbj.ValueChanged += RunOnDateValueChanged;
             akbj.DropDown += OnControlChanged;
             akbj.KeyDown += OnDateValueKeyDown;
             akbj.KeyPress += OnCustomerKeyPress;
@@ -1155,7 +1155,7 @@ namespace LorveNia {
             akcq.Size = new System.Drawing.Size(122, 26);
             akcq.TabIndex = 4;
             akcq.Value = new DateTime(2006, 4, 27, 0, 0, 0, 0);
-            akcq.ValueChanged += aknu;
+            akcq.ValueChanged += RunOnDateValueChanged;
             akcq.DropDown += OnControlChanged;
             akcq.KeyDown += OnDateValueKeyDown;
             akcq.KeyPress += OnCustomerKeyPress;

@@ -69,32 +69,32 @@ namespace LorveNia
                     // While adding or editing, only save, restore and delete stay enabled.
                     if (ajvs || ajvr)  
                     {  
-                        akme(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);  
-                        akns();  
+                        RunRefreshColor(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);  
+                        RunCalculateTotals();  
                     }  
                     else  
                     {  
-                        akme(ajvl);  
+                        RunRefreshColor(ajvl);  
                     }  
                     break;  
                 case 1:  
-                    akme(RefreshToolbarText.DisableAll);  
-                    akog();  
+                    RunRefreshColor(RefreshToolbarText.DisableAll);  
+                    RunFormatAmountTextBoxes();  
                     break;  
                 case 2:  
                     // Tab 2 data is loaded on first visit only, when akbv is still empty.
                     if (akbv.Count == 0)  
                     {  
-                        akqr();  
+                        RunGetItemFromServer();  
                     }  
-                    akme(RefreshToolbarText.DisableAll);  
+                    RunRefreshColor(RefreshToolbarText.DisableAll);  
                     break;  
                 case 3:  
-                    akme(RefreshToolbarText.DisableAll);  
+                    RunRefreshColor(RefreshToolbarText.DisableAll);  
                     break;  
                 case 4:  
-                    akme(RefreshToolbarText.PrintOnly);  
-                    // On tab 4 the second list is moved to the sale selected in ajzu, and akqc
+                    RunRefreshColor(RefreshToolbarText.PrintOnly);  
+                    // On tab 4 the second list is moved to the sale selected in ajzu, and RunLoadSalesData
                     // runs only when the position actually changes.
                     if (BindingContext[this.ajzu].Position != -1)  
                     {  
@@ -102,7 +102,7 @@ namespace LorveNia
                         if (liPosition != BindingContext[this.akda].Position)  
                         {  
                             BindingContext[this.akda].Position = liPosition;  
-                            akqc();  
+                            RunLoadSalesData();  
                         }  
                         
                     }  
@@ -110,7 +110,7 @@ namespace LorveNia
                     break;  
                 case 5:  
   
-                    akme(RefreshToolbarText.DisableAll);  
+                    RunRefreshColor(RefreshToolbarText.DisableAll);  
                     break;  
                  
             }  
@@ -267,15 +267,15 @@ namespace LorveNia
                     }  
                 }  
   
-                akns();  
-                // AcceptChanges runs after the cost recalculation and akns, so the recalculated
+                RunCalculateTotals();  
+                // AcceptChanges runs after the cost recalculation and RunCalculateTotals, so the recalculated
                 // costs are not counted as user edits of the loaded document.
                 ajvo.Table.AcceptChanges();   
                 // Clearing the sort restores the detail view to its natural row order after
                 // loading.
                 this.ajvo.Sort = "";   
-                akot(asSaleId);  
-                akpf(asSaleId);  
+                RunSubLookupInventory(asSaleId);  
+                RunLoadInventoryCS(asSaleId);  
             }  
             else  
             {  
@@ -394,7 +394,7 @@ namespace LorveNia
                     }  
   
                     // With no currency, the exchange rate is set to 1 and the first currency entry
-                    // is selected. Otherwise akod applies the currency.
+                    // is selected. Otherwise RunSetExchangeRate applies the currency.
                     if (string.IsNullOrEmpty(lsCurrencyID))  
                     {  
                         this.ajxe = 1;  
@@ -403,7 +403,7 @@ namespace LorveNia
                     }  
                     else  
                     {  
-                        akod(lsCurrencyID);  
+                        RunSetExchangeRate(lsCurrencyID);  
                     }  
   
                     // acc_no is set only when the customer's payment method is found in ajzy.
@@ -423,7 +423,7 @@ namespace LorveNia
                     ajvp["type"] = FrmMain.pbExclusive;  
                     ajvp.EndEdit();  
                     akbw.SelectedIndex = 0;  
-                    akns();  
+                    RunCalculateTotals();  
                 }  
   
                 LoadCustomerSerials(ajzu[current]["cust_id"]);  
@@ -491,7 +491,7 @@ namespace LorveNia
         {  
             if ((ajvr || ajvs) && ajvx)  
             {  
-                akmd();  
+                RunDialogAction();  
             }  
         }  
         /// <summary>
@@ -537,7 +537,7 @@ namespace LorveNia
                     {  
                         ajvq.SaveLastNumberLo(3, lsTemp);  
                     }  
-                    akpb(0);  
+                    RunApplyAddress(0);  
                     // ajvw marks the id as validated, so Validating does not check it again and
                     // LoadCustomer may run.
                     ajvw = true;  
@@ -827,7 +827,7 @@ namespace LorveNia
         private void CheckBox_CheckedChanged(object sender, EventArgs e)  
         {  
             // Only user-driven check changes (ajwg set) switch view mode into editing and run
-            // akns.
+            // RunCalculateTotals.
             if (ajvs == false && ajvr == false && ajwg)  
             {  
                 EditRecord();  
@@ -835,7 +835,7 @@ namespace LorveNia
             ajwc = true;  
             if (ajwg)  
             {  
-                akns();  
+                RunCalculateTotals();  
             }  
         }  
         private void PrintCheck_CheckedChanged(object sender, EventArgs e)  
@@ -860,7 +860,7 @@ namespace LorveNia
                     }
                 }
   
-                akns();  
+                RunCalculateTotals();  
             }  
         }
              

@@ -202,9 +202,9 @@ namespace LorveNia
             this.akkg.DataSource = this.ajzd;
             this.akki.DataSource = this.ajze;
             this.akkk.DataSource = this.ajyg;
-            // akli and aklj run after every lookup list is filled and bound, and before the
+            // RunInitializeCommands and aklj run after every lookup list is filled and bound, and before the
             // database is opened.
-            this.akli();
+            this.RunInitializeCommands();
             this.aklj();
             FrmSplash.piProgress = 40;
             this.ajte.Refresh();
@@ -332,35 +332,35 @@ namespace LorveNia
             this.ajvl = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrint;
             this.ajte.Refresh();
             Cursor.Current = Cursors.Default;
-            // akqt(false) runs before ajvz is set to true, so that call happens while the flag is
+            // RunChangeGridState(false) runs before ajvz is set to true, so that call happens while the flag is
             // still false.
-            this.akqt(false);
+            this.RunChangeGridState(false);
             this.ajvz = true;
             // If there are records, the first one is selected and loaded. If there are none, a
             // blank record is set up with all three dates set to the working date.
             if (this.ajzt.Count > 0)
             {
                 this.ajzk.SelectedIndex = 0;
-                this.akqt(true);
-                this.akmn(this.ajzk.Text);
-                this.akmp();
+                this.RunChangeGridState(true);
+                this.RunLoadSale(this.ajzk.Text);
+                this.RunLoadCustomer();
             }
             else
             {
-                this.akmo();
+                this.RunClearTotals();
                 this.akbj.Value = FrmMain.pdDate;
                 this.akbk.Value = FrmMain.pdDate;
                 this.akcq.Value = FrmMain.pdDate;
             }
             this.ajzj.BringToFront();
-            this.aknv();
+            this.RunSelectLastReport();
             FrmSplash.piProgress = 100;
             this.ajte.Refresh();
             // Keeps the base colours so they can be restored later. They are read after theming,
             // so they hold the theme colours.
             this.ajvm = base.BackColor;
             this.ajvn = this.checkBox1.BackColor;
-            this.akme(this.ajvl);
+            this.RunRefreshColor(this.ajvl);
             // The splash is disposed here. ajte must not be used again after this line.
             this.ajte.Dispose();
             // Setting the same SelectedIndex again does not raise a change, so selecting page 1
@@ -375,7 +375,7 @@ namespace LorveNia
             // yet.
             base.SizeChanged += new EventHandler(this.FrmSalesRTCS_SizeChanged);
             this.ajvq.GetFormState(this);
-            this.akmh(false);
+            this.RunSaveFormState(false);
             if (FrmMain.pbIsMaximized)
             {
                 this.FrmSalesRTCS_SizeChanged(this, new EventArgs());

@@ -63,7 +63,7 @@ namespace LorveNia {
         // list it searches (ajzu).
         DevExpress.XtraEditors.LookUpEdit lkupSearch => akio;
         DataView dvSearch => ajzu;
-        // The save's serial check (akol) and the serial entry (akom) read the lines (ajvo), the serials
+        // The save's serial check (RunValidateSerialQty) and the serial entry (RunShowSerialEntry) read the lines (ajvo), the serials
         // entered for them (akbo, InventorySerial, the serial grid's source) and the serial list they are
         // picked from (akjv, InventorySerial1).
         DataView dvSalesDetail => ajvo;
@@ -109,10 +109,10 @@ namespace LorveNia {
         // DetailFieldsGetFocus/LostFocus are wired on akag's Enter/Leave (OnDetailFieldsGetFocus, OnDetailFieldsLostFocus).
         TextBox tbxDetailLineAmt => akag;
         private TextBox tbxRefNo = new TextBox(), txtSerialNo = new TextBox();
-        // The rate box that SetExchangeRate (akod) writes: read-only unless pbIsCurrency; its KeyPress and
+        // The rate box that SetExchangeRate (RunSetExchangeRate) writes: read-only unless pbIsCurrency; its KeyPress and
         // Validated are the exchange-rate handlers (OnExchangeRateKeyPress, OnExchangeRateLeave).
         TextBox txtFCRate => akbs;
-        // The amount boxes that FormatAmountTextBoxes (akog) formats; the third is akag, whose Enter and
+        // The amount boxes that FormatAmountTextBoxes (RunFormatAmountTextBoxes) formats; the third is akag, whose Enter and
         // Leave the designer wires.
         private TextBox txtAmount1 = new TextBox(), txtAmount2 = new TextBox(), txtAmount4 = new TextBox(), txtAmount5 = new TextBox(), txtAmount6 = new TextBox();
         TextBox txtAmount3 => akag;

@@ -156,7 +156,7 @@ namespace LorveNia
                 {
                     // The error is reported and the loop goes on. Whether the transaction is
                     // rolled back is decided by the caller that owns FrmMain.pTransaction.
-                    akpe(ex.Message);
+                    RunRollbackWithMessage(ex.Message);
                 }
             }
         }
@@ -282,7 +282,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    akpe(ex.Message);
+                    RunRollbackWithMessage(ex.Message);
                 }
             }
         }
@@ -333,7 +333,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    akpe(ex.Message);
+                    RunRollbackWithMessage(ex.Message);
                 }
             }
         }
@@ -418,12 +418,12 @@ namespace LorveNia
                 catch
                 {
                 }
-                akqt(false);
-                akmo();
+                RunChangeGridState(false);
+                RunClearTotals();
             }
             else
             {
-                akmn(ajzk.Text);
+                RunLoadSale(ajzk.Text);
             }
 
             // Fill grid's datasource.
@@ -438,7 +438,7 @@ namespace LorveNia
             ajwg = false;
             ajvz = true;
 
-            akog();
+            RunFormatAmountTextBoxes();
             RefreshColor(ajvl);
         }
         #endregion
@@ -502,7 +502,7 @@ namespace LorveNia
                 ajwc = true;
                 ajvx = true;
 
-                akns();
+                RunCalculateTotals();
                 return;
             }
 
@@ -528,7 +528,7 @@ namespace LorveNia
             ajuv.Parameters["Modified_TS"].Value = ajzt[iPositionRow].Row["Modified_TS"];
             #endregion
 
-            // ajvy is reset to true before the steps. Any failure that akpe reports is expected to
+            // ajvy is reset to true before the steps. Any failure that RunRollbackWithMessage reports is expected to
             // clear it, and that stops the master delete and the commit.
             ajvy = true;
 
@@ -538,7 +538,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                akpe(ex.Message);
+                RunRollbackWithMessage(ex.Message);
             }
 
             try
@@ -553,7 +553,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                akpe(ex.Message);
+                RunRollbackWithMessage(ex.Message);
             }
 
             // Commit transaction.
@@ -565,7 +565,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    akpe(ex.Message);
+                    RunRollbackWithMessage(ex.Message);
                 }
             }
 
@@ -592,13 +592,13 @@ namespace LorveNia
                 catch
                 {
                 }
-                akqt(false);
-                akmo();
+                RunChangeGridState(false);
+                RunClearTotals();
             }
             else
             {
-                akmn(ajzk.Text);
-                akmp();
+                RunLoadSale(ajzk.Text);
+                RunLoadCustomer();
             }
 
             // Fill grid's datasource.

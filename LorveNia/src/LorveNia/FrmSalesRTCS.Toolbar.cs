@@ -107,7 +107,7 @@ namespace LorveNia
             switch (FrmMain.pToolBar)
             {
                 case LorveNiaEnum.TableMovementText.MoveFirst:
-                    akmd();
+                    RunDialogAction();
                     // Positions are set on the CurrencyManager for ajzt. Out-of-range values are
                     // clamped by the binding, so MovePrevious at 0 and MoveNext at the end stay on
                     // the current row.
@@ -115,21 +115,21 @@ namespace LorveNia
                     break;
 
                 case LorveNiaEnum.TableMovementText.MovePrevious:
-                    akmd();
+                    RunDialogAction();
                     BindingContext[ajzt].Position = (BindingContext[ajzt].Position - 1);
                     break;
                 case LorveNiaEnum.TableMovementText.MoveNext:
-                    akmd();
+                    RunDialogAction();
                     BindingContext[ajzt].Position = (BindingContext[ajzt].Position + 1);
                     break;
 
                 case LorveNiaEnum.TableMovementText.MoveLast:
-                    akmd();
+                    RunDialogAction();
                     BindingContext[ajzt].Position = (BindingContext[ajzt].Count - 1);
                     break;
 
                 case LorveNiaEnum.TableMovementText.RecordAdd:
-                    akmd();
+                    RunDialogAction();
                     ajwa = false;
                     // Position is read before and after EndCurrentEdit on ajvo, so it can be
                     // compared and restored if the add is abandoned.
@@ -151,7 +151,7 @@ namespace LorveNia
 
                 case LorveNiaEnum.TableMovementText.RecordRestore:
                     ajvx = false;
-                    aklz();
+                    RunCustomerCancel();
                     break;
 
                 case LorveNiaEnum.TableMovementText.RecordSave:
@@ -177,15 +177,15 @@ namespace LorveNia
                         switch (ajws)
                         {
                             case 0:
-                                akma();
+                                RunDeleteRecord();
                                 break;
 
                             case 2:
-                                akmb();
+                                RunRemoveSerial();
                                 break;
 
                             case 3:
-                                akmc();
+                                RunRemovePayment();
                                 break;
 
                             default:
@@ -200,7 +200,7 @@ namespace LorveNia
                     if (ajzg.SelectedIndex == 0)
                     {
                         if (ajzt.Count > 0)
-                            aknw();
+                            RunPrintReport();
                     }
                     else if (ajzg.SelectedIndex == 4)
                     {
@@ -216,7 +216,7 @@ namespace LorveNia
                     if (ajzg.SelectedIndex == 0)
                     {
                         if (ajzt.Count > 0)
-                            aknw();
+                            RunPrintReport();
                     }
                     else if (ajzg.SelectedIndex == 4)
                     {
@@ -231,7 +231,7 @@ namespace LorveNia
                     // Non-short-circuit AND. Both operands are always evaluated, and editing needs
                     // a report selected in akbn.
                     if (ajzg.SelectedIndex == 0 & akbn.SelectedIndex != -1)
-                        akqe();
+                        RunReportGenerate();
                     break;
 
                 case LorveNiaEnum.TableMovementText.ReportDelete:
@@ -262,7 +262,7 @@ namespace LorveNia
                 ajxx = ajvq.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new);
                 if (ajxx != System.Windows.Forms.DialogResult.Yes)
                 {
-                    aklz();
+                    RunCustomerCancel();
                     return;
                 }
                 AddRecord();
@@ -276,12 +276,12 @@ namespace LorveNia
             // The edit position is saved so Restore can return to this row.
             ajwn = BindingContext[ajzt].Position;
 
-            if (ajzg.SelectedIndex == 0) akme(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            if (ajzg.SelectedIndex == 0) RunRefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
         private void AddRecord()
         {
-            akqt(true);
+            RunChangeGridState(true);
             ajvs = true;
 
             // ajvw is true only while ajzk.Select() runs. ajvz is off so change handlers do not
@@ -339,12 +339,12 @@ namespace LorveNia
             // amounts unchanged until a rate is set.
             ajxe = 1;
 
-            akmo();
+            RunClearTotals();
 
             // Change handlers are re-enabled only after all defaults are in place.
             ajvz = true;
 
-            akme(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            RunRefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
         private void SaveRecord()
@@ -466,28 +466,28 @@ namespace LorveNia
             BindingContext[ajvo].EndCurrentEdit();
 
             // Validations run in order and any failure aborts before the database is touched.
-            if (!akoh()) return;
-            if (!akpm()) return;
-            if (!akqd()) return;
+            if (!RunValidateDetailRows()) return;
+            if (!RunValidateLocations()) return;
+            if (!RunCheckStockBalance()) return;
 
-            // The grid is detached while akol and akpj run and is reattached on every exit path
+            // The grid is detached while RunValidateSerialQty and RunValidateInventoryQuantities run and is reattached on every exit path
             // below.
             akgh.DataSource = null;
 
-            if (!akol())
+            if (!RunValidateSerialQty())
             {
                 akgh.DataSource = ajvo;
                 return;
             }
 
-            if (!akpj())
+            if (!RunValidateInventoryQuantities())
             {
                 akgh.DataSource = ajvo;
                 return;
             }
 
             // Must be put after validation
-            akns();
+            RunCalculateTotals();
 
             ajzt[index]["Total_Quantity"] = ajww;
             ajzt[index]["Total_Amount"] = ajwu;
@@ -544,11 +544,11 @@ namespace LorveNia
             {
                 ajtq.Transaction = FrmMain.pTransaction;
 
-                aklp();
+                RunDocSave();
             }
 
-            if (ajvy) akly();
-            if (ajvy) akpk();
+            if (ajvy) RunSaveSerial();
+            if (ajvy) RunSaveInventoryParts();
 
             if (ajvy)
             {
@@ -567,48 +567,48 @@ namespace LorveNia
                     // made under psCRef.
                     if (akdg.Checked)
                     {
-                        aklv();
-                        aklx(psCRefNew);
+                        RunUpdateSalesIN();
+                        RunSaveSalesRT(psCRefNew);
                         // Each later step runs only while ajvy is still true, so the first failure
                         // skips the rest.
-                        if (ajvy) aklt(psCRefNew, ajzk.Text, ajxg);
+                        if (ajvy) RunDocDetailExecution(psCRefNew, ajzk.Text, ajxg);
 
                         ajuc.Transaction = FrmMain.pTransaction;
                         ajuj.Transaction = FrmMain.pTransaction;
 
-                        if (ajvy) aklr(psCRefNew, ajzk.Text);
-                        if (ajvy) akls(psCRef);
-                        if (ajvy) akqp();
+                        if (ajvy) RunDocExecution(psCRefNew, ajzk.Text);
+                        if (ajvy) RunDocReverseExecution(psCRef);
+                        if (ajvy) RunUpdateMovement();
 
                         ajth.Transaction = FrmMain.pTransaction;
                         ajtp.Transaction = FrmMain.pTransaction;
 
-                        if (ajvy) akqn(ajzq.Text, "", "", "JV_No", true);
-                        if (ajvy) akqo(ajzq.Text, ajxg);
-                        if (ajvy) aklt(psCRef, ajzq.Text, "0");
-                        if (ajvy & FrmMain.pbIsUpdateAC) akox();
-                        if (ajvy & FrmMain.pbIsUpdateAC) akoy();
+                        if (ajvy) RunSalesItemUpdate(ajzq.Text, "", "", "JV_No", true);
+                        if (ajvy) RunSalesItemDetailsUpdate(ajzq.Text, ajxg);
+                        if (ajvy) RunDocDetailExecution(psCRef, ajzq.Text, "0");
+                        if (ajvy & FrmMain.pbIsUpdateAC) RunSubInsertGlEntry();
+                        if (ajvy & FrmMain.pbIsUpdateAC) RunPostAccountEntries();
                     }
                     else
                     {
-                        aklu();
-                        aklw();
+                        RunDocTotalCalculation();
+                        RunSaveSalesCS();
 
-                        aklt(psCRef, ajzk.Text, ajxg);
+                        RunDocDetailExecution(psCRef, ajzk.Text, ajxg);
 
-                        if (ajvy) akpl();
+                        if (ajvy) RunDeductInventoryStock();
 
                         ajuj.Transaction = FrmMain.pTransaction;
-                        if (ajvy) aklr(psCRefNew, ajzk.Text);
-                        if (ajvy) akqp();
+                        if (ajvy) RunDocExecution(psCRefNew, ajzk.Text);
+                        if (ajvy) RunUpdateMovement();
 
                         ajuc.Transaction = FrmMain.pTransaction;
-                        if (ajvy & FrmMain.pbIsUpdateAC) akox();
-                        if (ajvy) akoz(ajwu, ajxi);
+                        if (ajvy & FrmMain.pbIsUpdateAC) RunSubInsertGlEntry();
+                        if (ajvy) RunUpdateObtainTotals(ajwu, ajxi);
                     }
                 }
 
-                aklq();
+                RunDocDtlSave();
             }
 
             if (ajvy)
@@ -624,7 +624,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    akpe(ex.Message);
+                    RunRollbackWithMessage(ex.Message);
                     ajzt[BindingContext[ajzt].Position].Row.RejectChanges();
                 }
             }
@@ -660,14 +660,14 @@ namespace LorveNia
                 { ajvo.Table.Clear(); }
                 catch { }
 
-                akmo();
-                akqt(false);
+                RunClearTotals();
+                RunChangeGridState(false);
                 akbz.Checked = false;
             }
             else
             {
-                akmn(ajzk.Text);
-                akog();
+                RunLoadSale(ajzk.Text);
+                RunFormatAmountTextBoxes();
             }
 
             // Restore
@@ -687,7 +687,7 @@ namespace LorveNia
 
             ajzk.Select();
 
-            akme(ajvl);
+            RunRefreshColor(ajvl);
 
         }
 
@@ -777,16 +777,16 @@ namespace LorveNia
 
                     // The ID comes back from ajuh, matched on Reference_No and the timestamp, and
                     // is stored on the row for the detail and journal steps that follow. A
-                    // non-numeric result throws and is reported through akpe.
+                    // non-numeric result throws and is reported through RunRollbackWithMessage.
                     ajvp["Sales_RTCS_ID"] = int.Parse(ajuh.ExecuteScalar().ToString());
                     ajvp.EndEdit();
                 }
             }
             catch (Exception ex)
             {
-                // akpe reports the error. The caller checks ajvy to decide between commit and
+                // RunRollbackWithMessage reports the error. The caller checks ajvy to decide between commit and
                 // rollback.
-                akpe(ex.Message);
+                RunRollbackWithMessage(ex.Message);
             }
         }
     }
