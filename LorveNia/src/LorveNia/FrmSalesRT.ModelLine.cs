@@ -275,16 +275,16 @@ namespace LorveNia
 				{
 					if (this.gbt.Checked)
 					{
-						this.god();
+						this.RunSearchProcedureP();
 					}
 					else
 					{
-						this.gob();
+						this.RunSearchProcedure();
 					}
 				}
 				else
 				{
-					this.goc();
+					this.RunCustomerTypeSearch();
 				}
 				this.ftc.DataSource = this.gdq;
 				this.ftc.DataMember = "InvoicePrintTable";
@@ -295,16 +295,16 @@ namespace LorveNia
 				{
 					if (this.ftc.Tag.ToString() == "8")
 					{
-						this.gnz();
+						this.RunSalesRT1();
 					}
 					else
 					{
-						this.gny();
+						this.RunPrepareReportRows();
 					}
 				}
 				else
 				{
-					this.goa();
+					this.RunSalesRT2();
 				}
 				this.ftc.DataSource = this.gbs;
 			}

@@ -29,7 +29,7 @@ namespace LorveNia
             fvr.GetAddress(addressIndex, fvn);
             fvn.EndEdit();
             fwe = true;
-            gol();
+            RunFormatAmountFields();
         }
 
         private void cbAddress_SelectedIndexChanged(object sender, EventArgs e)
@@ -46,9 +46,9 @@ namespace LorveNia
             // Position is -1 when the list has no current row, and indexing with it would throw.
             if (position != -1)
             {
-                goo(gab[BindingContext[gab].Position][bv.axad(18157)].ToString().Trim());
+                RunPopulateDataSet(gab[BindingContext[gab].Position][bv.axad(18157)].ToString().Trim());
             }
-            gmk();
+            RunRefreshStatusBar();
         }
 
         private void btnNewCheckNumber_Click(object sender, EventArgs e)
@@ -135,7 +135,7 @@ namespace LorveNia
         private void ShowSerialDetail()
         {
             gda.BringToFront();
-            gmc(RefreshToolbarText.Detail);
+            RunRefreshToolbar(RefreshToolbarText.Detail);
             int position = BindingContext[fvm].Position;
             fxn = fvm[position][bv.axad(4542)].ToString().Trim();
             gdb.Table.Columns[bv.axad(36322)].DefaultValue = bv.axad(61354);
@@ -196,7 +196,7 @@ namespace LorveNia
                 fvm[position].EndEdit();
                 gns();
             }
-            gpe();
+            RunShowMainPanel();
         }
 
         /// <summary>
@@ -830,7 +830,7 @@ namespace LorveNia
         private void btnQuery_Click(object sender, EventArgs e)
         {
             LoadSalesDetail();
-            gmk();
+            RunRefreshStatusBar();
         }
 
         private void LoadSalesDetail()

@@ -137,7 +137,7 @@ namespace LorveNia
 				catch (Exception exception1)
 				{
 					Exception E = exception1;
-					gps(E.Message);
+					RunRollbackWithMessage(E.Message);
 				}
 			}
 			else
@@ -153,7 +153,7 @@ namespace LorveNia
 				}
 				catch { }
 
-				glw();
+				RunRestoreRecord();
 			}
 			this.fvn.EndEdit();
 		}
@@ -189,7 +189,7 @@ namespace LorveNia
 				catch (Exception exception1)
 				{
 					Exception E = exception1;
-					gps(E.Message);
+					RunRollbackWithMessage(E.Message);
 				}
 			}
 			string text1 = "";
@@ -265,7 +265,7 @@ namespace LorveNia
 				catch (Exception exception2)
 				{
 					Exception E = exception2;
-					gps(E.Message);
+					RunRollbackWithMessage(E.Message);
 				}
 			}
 			this.fvm.RowStateFilter = DataViewRowState.ModifiedCurrent;
@@ -323,7 +323,7 @@ namespace LorveNia
 				catch (Exception exception3)
 				{
 					Exception E = exception3;
-					gps(E.Message);
+					RunRollbackWithMessage(E.Message);
 				}
 			}
 			// Later steps read fvm without setting a state filter, so they depend on this reset.
@@ -378,7 +378,7 @@ namespace LorveNia
 			catch (Exception exception1)
 			{
 				Exception E = exception1;
-				gps(E.Message);
+				RunRollbackWithMessage(E.Message);
 			}
 		}
 
@@ -453,7 +453,7 @@ namespace LorveNia
 				catch (Exception exception1)
 				{
 					Exception E = exception1;
-					gps(E.Message);
+					RunRollbackWithMessage(E.Message);
 				}
 			}
 		}
@@ -558,13 +558,13 @@ namespace LorveNia
 							{
 								if (this.fwb)
 								{
-									gph(num1, num6, num3, uom);
+									RunCmdSubmit(num1, num6, num3, uom);
 								}
-								// fwb is read again before gpi, so if it turns false after gph,
-								// gpi is not run.
+								// fwb is read again before RunCmdPayin, so if it turns false after RunCmdSubmit,
+								// RunCmdPayin is not run.
 								if (this.fwb)
 								{
-									gpi(num1, num6, text5, uom);
+									RunCmdPayin(num1, num6, text5, uom);
 								}
 							}
 							else
@@ -575,11 +575,11 @@ namespace LorveNia
 								// 25 gives 10.
 								if (this.fwb)
 								{
-									gph(num6, num1, Math.Round((num3 * num1) / num6, FrmMain.piDecimalC), uom);
+									RunCmdSubmit(num6, num1, Math.Round((num3 * num1) / num6, FrmMain.piDecimalC), uom);
 								}
 								if (this.fwb)
 								{
-									gpi(num6, num1, text5, uom);
+									RunCmdPayin(num6, num1, text5, uom);
 								}
 							}
 						}
@@ -588,11 +588,11 @@ namespace LorveNia
 					{
 						if (this.fwb)
 						{
-							gph(num1, 0.0, num3, uom);
+							RunCmdSubmit(num1, 0.0, num3, uom);
 						}
 						if (this.fwb)
 						{
-							gpi(num1, 0.0, text5, uom);
+							RunCmdPayin(num1, 0.0, text5, uom);
 						}
 					}
 					// When no alternate quantity was given, fxh as left by the calls above is used
@@ -747,7 +747,7 @@ namespace LorveNia
 				catch (Exception exception1)
 				{
 					Exception E = exception1;
-					gps(E.Message);
+					RunRollbackWithMessage(E.Message);
 				}
 			}
 		}

@@ -317,7 +317,7 @@ namespace LorveNia
             LoadSerialList(docID);
             this.fww = 2;
             fvs.pbIsEdit = false;
-            gmc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+            RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             gcm.BringToFront();
             // fxd is kept here so btnSerialOK_Click can recompute the line amount.
             fxd = (double)fvm[this.BindingContext[fvm].Position][bv.axad(18361)];
@@ -530,11 +530,11 @@ namespace LorveNia
             // If serials were changed, the toolbar is limited to save, restore and delete.
             if (fvu | fvt)
             {
-                gmc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
             else
             {
-                gmc(fvj);
+                RunRefreshToolbar(fvj);
             }
             ggo.Focus();
         }

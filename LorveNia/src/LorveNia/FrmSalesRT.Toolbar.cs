@@ -76,23 +76,23 @@ namespace LorveNia
             switch (FrmMain.pToolBar)
             {
                 case LorveNiaEnum.TableMovementText.MoveFirst:
-                    gmb();
+                    RunCheckSaveChanges();
                     BindingContext[gaa].Position = 0;
                     break;
                 case LorveNiaEnum.TableMovementText.MovePrevious:
-                    gmb();
+                    RunCheckSaveChanges();
                     BindingContext[gaa].Position = BindingContext[gaa].Position - 1;
                     break;
                 case LorveNiaEnum.TableMovementText.MoveNext:
-                    gmb();
+                    RunCheckSaveChanges();
                     BindingContext[gaa].Position = BindingContext[gaa].Position + 1;
                     break;
                 case LorveNiaEnum.TableMovementText.MoveLast:
-                    gmb();
+                    RunCheckSaveChanges();
                     BindingContext[gaa].Position = BindingContext[gaa].Count - 1;
                     break;
                 case LorveNiaEnum.TableMovementText.RecordAdd:
-                    gmb();
+                    RunCheckSaveChanges();
                     // fwr keeps the position from before the detail edit is committed, and fws the
                     // position after it; if committing the detail edit throws, the add is
                     // abandoned.
@@ -111,7 +111,7 @@ namespace LorveNia
                     break;
                 case LorveNiaEnum.TableMovementText.RecordRestore:
                     fwa = false;
-                    glw();
+                    RunRestoreRecord();
                     break;
                 case LorveNiaEnum.TableMovementText.RecordSave:
                     if (!string.IsNullOrEmpty(fzr.Text))
@@ -136,13 +136,13 @@ namespace LorveNia
                         switch (fww)
                         {
                             case 0:
-                                gly();
+                                RunDeleteRecord();
                                 break;
                             case 2:
-                                glz();
+                                RunDeleteSerialRow();
                                 break;
                             case 3:
-                                gma();
+                                RunDeleteOtherDetailRow();
                                 break;
                         }
                     }
@@ -161,7 +161,7 @@ namespace LorveNia
                     break;
                 case LorveNiaEnum.TableMovementText.ReportEdit:
                     if (fzn.SelectedIndex == 0 && gbu.SelectedIndex != -1)
-                        gqu();
+                        RunDesignReport();
                     break;
                 case LorveNiaEnum.TableMovementText.ReportDelete:
                     // At least one report must always remain, so the last one in gbu cannot be
@@ -188,7 +188,7 @@ namespace LorveNia
                 if (fvr.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new) == DialogResult.Yes)
                     AddRecord();
                 else
-                    glw();
+                    RunRestoreRecord();
                 return;
             }
 
@@ -197,12 +197,12 @@ namespace LorveNia
             fvt = true;
             fws = BindingContext[gaa].Position;
             if (fzn.SelectedIndex == 0)
-                gmc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
         void AddRecord()
         {
-            gri(true);
+            RunSetOrderSetEnabled(true);
             fxi = 1d;
             // fvz is set only while the number box takes focus. fwc stays false until the new
             // record is fully set up.
@@ -237,7 +237,7 @@ namespace LorveNia
             ggm.SelectedTabPageIndex = 0;
             ClearTotals();
             fwc = true;
-            gmc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
         void SaveRecord()
@@ -260,7 +260,7 @@ namespace LorveNia
             string szVoucherNo = fzx.Text;
             fwe = false;
             string szMessage;
-            // fvu is reset at the end, so glx needs this copy to know whether the record was new.
+            // fvu is reset at the end, so RunCancelEdit needs this copy to know whether the record was new.
             bool bWasNew = fvu;
 
             if (gap.SelectedIndex == -1 & gap.Items.Count > 0)
@@ -294,7 +294,7 @@ namespace LorveNia
                 fta.SetError(gbz, szMessage);
                 MessageBox.Show(szMessage, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 fzn.SelectedIndex = 1;
-                gmc(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                 gbz.Focus();
                 return;
             }
@@ -346,22 +346,22 @@ namespace LorveNia
 
             BindingContext[gaa].EndCurrentEdit();
             BindingContext[fvm].EndCurrentEdit();
-            if (!gom())
+            if (!RunValidateBeforeSave())
                 return;
-            if (!gqa())
+            if (!RunCheckRequiredDetails())
                 return;
-            if (!gqt())
+            if (!RunCheckStockQuantity())
                 return;
 
-            // The grid is detached while gor and gpx run and reattached on every exit after this
+            // The grid is detached while RunIsValidSerial and RunCheckSerialQuantities run and reattached on every exit after this
             // point.
             ggn.DataSource = null;
-            if (!gor())
+            if (!RunIsValidSerial())
             {
                 ggn.DataSource = fvm;
                 return;
             }
-            if (!gpx())
+            if (!RunCheckSerialQuantities())
             {
                 ggn.DataSource = fvm;
                 return;
@@ -413,7 +413,7 @@ namespace LorveNia
             FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
             fvn = (DataRowView)BindingContext[gaa].Current;
 
-            // A new record is inserted (InsertHeader), and an existing one is updated (glp).
+            // A new record is inserted (InsertHeader), and an existing one is updated (RunUpdateSalesHeader).
             if (fvu)
             {
                 fto.Transaction = FrmMain.pTransaction;
@@ -423,13 +423,13 @@ namespace LorveNia
             else
             {
                 ftp.Transaction = FrmMain.pTransaction;
-                glp();
+                RunUpdateSalesHeader();
             }
 
             if (fwb)
-                glv();
+                RunSaveInventorySerials();
             if (fwb)
-                gpy();
+                RunSaveSerialNumbers();
             if (fwb)
             {
                 if (gcg.Checked)
@@ -440,22 +440,22 @@ namespace LorveNia
                         gcp.Text = fzx.Text + bv.axad(63511) + gcp.Text;
                     else
                         gcp.Text = gcp.Text + bv.axad(63511) + fzx.Text;
-                    glt();
-                    glu();
-                    gls(szVoucherNo);
+                    RunProcessStockLines();
+                    RunInsertDeliveryLines();
+                    RunUpdateLineDocuments(szVoucherNo);
                     if (fwb)
-                        gpz();
+                        RunUpdateSerialStock();
                     fuj.Transaction = FrmMain.pTransaction;
-                    glr(szVoucherNo, fxm, gaa[iPosition][bv.axad(4345)].ToString());
+                    RunInsertPaymentRecord(szVoucherNo, fxm, gaa[iPosition][bv.axad(4345)].ToString());
                     fuc.Transaction = FrmMain.pTransaction;
                     if (comboBox12.SelectedIndex > 0 & fwb)
-                        gpj();
+                        RunCmdTransHead();
                     if (fwb & FrmMain.pbIsUpdateAC)
-                        gpk();
+                        RunCmdTransLine();
                     if (fwb)
-                        gpl(fwy, fxm);
+                        RunCmdBalance(fwy, fxm);
                 }
-                glq();
+                RunSaveSalesLines();
             }
 
             if (fwb)
@@ -468,7 +468,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    gps(ex.Message);
+                    RunRollbackWithMessage(ex.Message);
                     // After a failed commit or a failed step, the header row's edits are undone so
                     // the form no longer shows unsaved values.
                     gaa[BindingContext[gaa].Position].Row.RejectChanges();
@@ -509,15 +509,15 @@ namespace LorveNia
                 {
                 }
                 ClearTotals();
-                gri(false);
+                RunSetOrderSetEnabled(false);
                 gcg.Checked = false;
             }
             else
             {
-                gml(fzr.Text);
+                RunFillRecord(fzr.Text);
                 if (bWasNew)
-                    glx();
-                gol();
+                    RunCancelEdit();
+                RunFormatAmountFields();
             }
 
             fvu = false;
@@ -532,7 +532,7 @@ namespace LorveNia
             // reset.
             SendKeys.Flush();
             fzr.Select();
-            gmc(fvj);
+            RunRefreshToolbar(fvj);
         }
 
         void InsertHeader()
@@ -581,14 +581,14 @@ namespace LorveNia
                     fuh.Parameters[bv.axad(18031)].Value = fvn[bv.axad(18031)];
                     fuh.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                     // The new record's key is read back, matched on field 18031 and the timestamp,
-                    // and stored in field 36886. A null result throws and is passed to gps.
+                    // and stored in field 36886. A null result throws and is passed to RunRollbackWithMessage.
                     fvn[bv.axad(36886)] = int.Parse(fuh.ExecuteScalar().ToString());
                     fvn.EndEdit();
                 }
             }
             catch (Exception ex)
             {
-                gps(ex.Message);
+                RunRollbackWithMessage(ex.Message);
             }
         }
     }
