@@ -320,11 +320,11 @@ namespace LorveNia
             {
                 if (rxx.Checked)
                 {
-                    skb();
+                    RunFillReportRange();
                 }
                 else
                 {
-                    ska();
+                    RunFillReportCurrent();
                 }
                 rpr.DataSource = rzi;
                 rpr.DataMember = bv.axad(64432);

@@ -28,17 +28,17 @@ namespace LorveNia
                 case 0:
                     if (rsh | rsg)
                     {
-                        sig(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                        RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                         sju();
                     }
                     else
                     {
-                        sig(rrw);
+                        RunRefreshToolbar(rrw);
                     }
                     break;
                 case 1:
-                    sig(LorveNiaEnum.RefreshToolbarText.DisableAll);
-                    skj();
+                    RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    RunFormatAmountTextBoxes();
                     break;
                 case 2:
                     // The list for this tab is loaded only the first time it is shown, while it is
@@ -47,13 +47,13 @@ namespace LorveNia
                     {
                         smq();
                     }
-                    sig(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     break;
                 case 3:
-                    sig(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     break;
                 case 4:
-                    sig(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     // This tab loads its rows only when a customer is selected and nothing has
                     // been loaded yet.
                     if (this.BindingContext[rwg].Position != -1 && rzg.Count == 0)
@@ -202,8 +202,8 @@ namespace LorveNia
                     // the loop walks it by index.
                     rrz.Sort = "no asc";
 
-                    slb(Code);
-                    slm(Code);
+                    RunLoadSerials(Code);
+                    RunSrchShopper(Code);
                 }
                 else
                 {
@@ -363,7 +363,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        skg(strCode);
+                        RunSetExchangeRate(strCode);
                     }
 
                     int intFound = rwk.Find(rwg[intAddress][bv.axad(64448)].ToString());
@@ -445,7 +445,7 @@ namespace LorveNia
         {
             if ((rsg | rsh) && rsm)
             {
-                sif();
+                RunPromptSaveChanges();
             }
         }
 
@@ -499,7 +499,7 @@ namespace LorveNia
                 {
                     rse.SaveLastNumber(bv.axad(63589), docNo);
                 }
-                sli(0);
+                RunShowAddress(0);
                 rsl = true;
                 ryp.Text = ryp.Text + " " + docNo;
                 return;

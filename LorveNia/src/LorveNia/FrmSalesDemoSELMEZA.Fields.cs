@@ -288,19 +288,19 @@ namespace LorveNia
 		/// <summary>Shows the opened document's address.</summary>
 		private void ShowCustomerAddress()
 		{
-			sir();
+			RunFillCustAddress();
 		}
 
 		/// <summary>The lines grid takes input only while there is a document.</summary>
 		private void EnableLineGrid(bool enabled)
 		{
-			smz(enabled);
+			RunSetGridEnabled(enabled);
 		}
 
 		/// <summary>Fills the document of the number.</summary>
 		private void LoadDocument(string strOrderNo)
 		{
-			sip(strOrderNo);
+			RunFillTable(strOrderNo);
 		}
 
 		/// <summary>Selects the last printed report.</summary>

@@ -162,7 +162,7 @@ namespace LorveNia
                 smq();
             }
             rvv.SelectedIndex = 2;
-            sig(LorveNiaEnum.RefreshToolbarText.DisableAll);
+            RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
             this.BindingContext[ryg].Position = ryg.Find(itemCode);
         }
 

@@ -124,14 +124,14 @@ namespace LorveNia
 
                 try
                 {
-                    // Each statement runs only while rsn is true. A failure goes to sll and the
+                    // Each statement runs only while rsn is true. A failure goes to RunErrMsg and the
                     // loop continues with the next row.
                     if (rsn)
                         rqt.ExecuteNonQuery();
                 }
                 catch (Exception ex)
                 {
-                    sll(ex.Message);
+                    RunErrMsg(ex.Message);
                 }
             }
         }
@@ -159,7 +159,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    sll(ex.Message);
+                    RunErrMsg(ex.Message);
                 }
             }
 
@@ -198,7 +198,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    sll(ex.Message);
+                    RunErrMsg(ex.Message);
                 }
             }
         }
@@ -265,12 +265,12 @@ namespace LorveNia
                 catch
                 {
                 }
-                smz(false);
-                siq();
+                RunSetGridEnabled(false);
+                RunClearTotals();
             }
             else
             {
-                sip(rvz.Text);
+                RunFillTable(rvz.Text);
             }
 
             sby.DataSource = rrz;
@@ -282,7 +282,7 @@ namespace LorveNia
             rss = false;
             rst = false;
             rso = true;
-            skj();
+            RunFormatAmountTextBoxes();
             RefreshToolbar(rrw);
         }
 
@@ -401,7 +401,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                sll(ex.Message);
+                RunErrMsg(ex.Message);
             }
             try
             {
@@ -410,7 +410,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                sll(ex.Message);
+                RunErrMsg(ex.Message);
             }
             try
             {
@@ -422,7 +422,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                sll(ex.Message);
+                RunErrMsg(ex.Message);
             }
 
             if (rsn)
@@ -433,7 +433,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    sll(ex.Message);
+                    RunErrMsg(ex.Message);
                 }
             }
             // The connection is closed on every path past this point, whether or not the commit
@@ -455,13 +455,13 @@ namespace LorveNia
                 catch
                 {
                 }
-                smz(false);
-                siq();
+                RunSetGridEnabled(false);
+                RunClearTotals();
             }
             else
             {
-                sip(rvz.Text);
-                sir();
+                RunFillTable(rvz.Text);
+                RunFillCustAddress();
             }
 
             sby.DataSource = rrz;

@@ -9,7 +9,7 @@ namespace LorveNia
 		/// <summary>
 		/// Saves the document header, but only if the stored record's timestamp falls on the same
 		/// calendar day as the one loaded with the row. Otherwise it rolls back the shared
-		/// transaction and calls sia.
+		/// transaction and calls RunCancelChanges.
 		/// </summary>
 		private void UpdateHeader()
 		{
@@ -114,7 +114,7 @@ namespace LorveNia
 				try
 				{
 					// rsn gates every write in this form. Once it is false, each ExecuteNonQuery
-					// is skipped and failures are only handed to sll as messages.
+					// is skipped and failures are only handed to RunErrMsg as messages.
 					if (this.rsn)
 					{
 						this.rqe.ExecuteNonQuery();
@@ -122,7 +122,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.sll(ex.Message);
+					this.RunErrMsg(ex.Message);
 				}
 			}
 			else
@@ -138,7 +138,7 @@ namespace LorveNia
 				catch
 				{
 				}
-				this.sia();
+				this.RunCancelChanges();
 			}
 		}
 
@@ -170,7 +170,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.sll(ex.Message);
+					this.RunErrMsg(ex.Message);
 				}
 			}
 			string @lspDebtor_Item_Code = "";
@@ -246,7 +246,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.sll(ex.Message);
+					this.RunErrMsg(ex.Message);
 				}
 			}
 			this.rrz.RowStateFilter = DataViewRowState.ModifiedCurrent;
@@ -303,7 +303,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.sll(ex.Message);
+					this.RunErrMsg(ex.Message);
 				}
 			}
 			// The row state filter is put back so later steps see every live row again.
@@ -346,7 +346,7 @@ namespace LorveNia
 			}
 			catch (Exception ex)
 			{
-				this.sll(ex.Message);
+				this.RunErrMsg(ex.Message);
 			}
 		}
 
@@ -417,7 +417,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.sll(ex.Message);
+					this.RunErrMsg(ex.Message);
 				}
 			}
 		}
@@ -524,12 +524,12 @@ namespace LorveNia
 							{
 								if (this.rsn)
 								{
-									this.sld(@ldbQty, @ldbBaseQty, @ldbUnitPrice, @lsStockCode);
+									this.RunUpdateItemCost(@ldbQty, @ldbBaseQty, @ldbUnitPrice, @lsStockCode);
 								}
-								// rsn is checked again, so if sld clears it, sle is skipped.
+								// rsn is checked again, so if RunUpdateItemCost clears it, RunSetPriceHistory is skipped.
 								if (this.rsn)
 								{
-									this.sle(@ldbQty, @ldbBaseQty, @lsLocation, @lsStockCode);
+									this.RunSetPriceHistory(@ldbQty, @ldbBaseQty, @lsLocation, @lsStockCode);
 								}
 							}
 							else
@@ -539,11 +539,11 @@ namespace LorveNia
 									// The price is moved onto the base quantity and rounded to
 									// piDecimalC places. For example, qty 2 at 50 with base qty 10
 									// gives 50 * 2 / 10 = 10.
-									this.sld(@ldbBaseQty, @ldbQty, Math.Round(@ldbUnitPrice * @ldbQty / @ldbBaseQty, FrmMain.piDecimalC), @lsStockCode);
+									this.RunUpdateItemCost(@ldbBaseQty, @ldbQty, Math.Round(@ldbUnitPrice * @ldbQty / @ldbBaseQty, FrmMain.piDecimalC), @lsStockCode);
 								}
 								if (this.rsn)
 								{
-									this.sle(@ldbBaseQty, @ldbQty, @lsLocation, @lsStockCode);
+									this.RunSetPriceHistory(@ldbBaseQty, @ldbQty, @lsLocation, @lsStockCode);
 								}
 							}
 						}
@@ -552,11 +552,11 @@ namespace LorveNia
 					{
 						if (this.rsn)
 						{
-							this.sld(@ldbQty, 0.0, @ldbUnitPrice, @lsStockCode);
+							this.RunUpdateItemCost(@ldbQty, 0.0, @ldbUnitPrice, @lsStockCode);
 						}
 						if (this.rsn)
 						{
-							this.sle(@ldbQty, 0.0, @lsLocation, @lsStockCode);
+							this.RunSetPriceHistory(@ldbQty, 0.0, @lsLocation, @lsStockCode);
 						}
 					}
 					// rtq is zeroed before the stock calls and read after them. A zero price
@@ -581,7 +581,7 @@ namespace LorveNia
 					{
 						this.rrn.Parameters[@"dbBalQty"].Value = this.rrz[@ind][@"dbQty"];
 						// A non-numeric Int02 throws here and is swallowed silently, unlike in CalculateLineAmounts
-						// where errors go to sll.
+						// where errors go to RunErrMsg.
 						this.rrn.Parameters[@"dbIndex"].Value = int.Parse(@lsIndex);
 						this.rrn.ExecuteNonQuery();
 					}
@@ -591,7 +591,7 @@ namespace LorveNia
 				}
 				else
 				{
-					this.sll(@"Detail index missing for stock : " + this.rrz[@ind][@"dbStockCode"].ToString());
+					this.RunErrMsg(@"Detail index missing for stock : " + this.rrz[@ind][@"dbStockCode"].ToString());
 				}
 			}
 			this.rrz.RowFilter = "";
@@ -672,12 +672,12 @@ namespace LorveNia
 					}
 					catch (Exception ex)
 					{
-						this.sll(ex.Message);
+						this.RunErrMsg(ex.Message);
 					}
 				}
 				else
 				{
-					this.sll(@"Detail index missing for stock : " + this.rrz[@ind][@"dbStockCode"].ToString());
+					this.RunErrMsg(@"Detail index missing for stock : " + this.rrz[@ind][@"dbStockCode"].ToString());
 				}
 			}
 			this.rrz.RowFilter = "";

@@ -233,11 +233,11 @@ namespace LorveNia
             rvy.BringToFront();
             if (rsh | rsg)
             {
-                sig(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
             else
             {
-                sig(rrw);
+                RunRefreshToolbar(rrw);
             }
             ((BaseView)sbz).Focus();
         }
@@ -570,7 +570,7 @@ namespace LorveNia
             rql.Parameters[bv.axad(36886)].Value = sysPosId;
             try
             {
-                // Writes run only while rsn is set. Failures are passed to sll instead of being
+                // Writes run only while rsn is set. Failures are passed to RunErrMsg instead of being
                 // thrown.
                 if (rsn)
                 {
@@ -579,7 +579,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                sll(ex.Message);
+                RunErrMsg(ex.Message);
             }
         }
         #endregion
@@ -654,7 +654,7 @@ namespace LorveNia
                 }
                 catch (Exception ex2)
                 {
-                    sll(System.Convert.ToString(ex2.Message));
+                    RunErrMsg(System.Convert.ToString(ex2.Message));
                 }
             }
             else
@@ -678,7 +678,7 @@ namespace LorveNia
                 }
                 catch (Exception ex3)
                 {
-                    sll(System.Convert.ToString(ex3.Message));
+                    RunErrMsg(System.Convert.ToString(ex3.Message));
                 }
             }
         }

@@ -511,7 +511,7 @@ namespace LorveNia
             rse.GetAddress(intIndex, rsa);
             rsa.EndEdit();
             rsq = true;
-            skj();
+            RunFormatAmountTextBoxes();
         }
 
         private void cboAddress_SelectedIndexChanged(object sender, EventArgs e)
@@ -523,8 +523,8 @@ namespace LorveNia
 
         private void Refresh_Click(object sender, EventArgs e)
         {
-            skm();
-            sio();
+            RunLoadReportRange();
+            RunSetStatusBar();
         }
 
         /// <summary>
@@ -578,7 +578,7 @@ namespace LorveNia
         private void ShowSplitPanel()
         {
             ryw.BringToFront();
-            sig(LorveNiaEnum.RefreshToolbarText.Detail);
+            RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.Detail);
 
             int intPos = this.BindingContext[rrz].Position;
             rtw = rrz[intPos][bv.axad(4542)].ToString().Trim();
@@ -643,7 +643,7 @@ namespace LorveNia
                 rrz[intPos].EndEdit();
                 sju();
             }
-            sla();
+            RunCloseSerialPanel();
         }
 
         private bool CheckSplitDuplicate()

@@ -78,29 +78,29 @@ namespace LorveNia
             switch (FrmMain.pToolBar)
             {
                 case LorveNiaEnum.TableMovementText.MoveFirst:
-                    this.sif();
+                    this.RunPromptSaveChanges();
                     // CurrencyManager clamps Position to the list range, so moving past either end
                     // stays on the first or last row.
                     this.BindingContext[this.rwf].Position = 0;
                     return;
 
                 case LorveNiaEnum.TableMovementText.MovePrevious:
-                    this.sif();
+                    this.RunPromptSaveChanges();
                     this.BindingContext[this.rwf].Position = this.BindingContext[this.rwf].Position - 1;
                     return;
 
                 case LorveNiaEnum.TableMovementText.MoveNext:
-                    this.sif();
+                    this.RunPromptSaveChanges();
                     this.BindingContext[this.rwf].Position = this.BindingContext[this.rwf].Position + 1;
                     return;
 
                 case LorveNiaEnum.TableMovementText.MoveLast:
-                    this.sif();
+                    this.RunPromptSaveChanges();
                     this.BindingContext[this.rwf].Position = this.BindingContext[this.rwf].Count - 1;
                     return;
 
                 case LorveNiaEnum.TableMovementText.RecordAdd:
-                    this.sif();
+                    this.RunPromptSaveChanges();
                     // If the pending detail edit fails, the add is dropped and the position stays
                     // as it was.
                     this.rta = this.BindingContext[this.rwf].Position;
@@ -119,7 +119,7 @@ namespace LorveNia
 
                 case LorveNiaEnum.TableMovementText.RecordRestore:
                     this.rsm = false;
-                    this.sia();
+                    this.RunCancelChanges();
                     return;
 
                 case LorveNiaEnum.TableMovementText.RecordSave:
@@ -151,28 +151,28 @@ namespace LorveNia
                     switch (this.rtf)
                     {
                         case 0:
-                            this.sic();
+                            this.RunDeleteRecord();
                             return;
 
                         case 2:
-                            this.sid();
+                            this.RunDeleteSerialRow();
                             return;
 
                         case 3:
-                            this.sie();
+                            this.RunDeleteDetailRow();
                             return;
                     }
                     return;
 
                 case LorveNiaEnum.TableMovementText.Print:
-                    // Print and preview share sjy, and rsv tells them apart. It is set even when
+                    // Print and preview share RunPrintReport, and rsv tells them apart. It is set even when
                     // there are no rows.
                     this.rsv = true;
                     if (this.rwf.Count <= 0)
                     {
                         return;
                     }
-                    this.sjy();
+                    this.RunPrintReport();
                     return;
 
                 case LorveNiaEnum.TableMovementText.Preview:
@@ -181,7 +181,7 @@ namespace LorveNia
                     {
                         return;
                     }
-                    this.sjy();
+                    this.RunPrintReport();
                     return;
 
                 case LorveNiaEnum.TableMovementText.ReportEdit:
@@ -222,7 +222,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        this.sia();
+                        this.RunCancelChanges();
                     }
                 }
                 else
@@ -234,7 +234,7 @@ namespace LorveNia
                     // The toolbar is limited only when the first rvv page is shown.
                     if (this.rvv.SelectedIndex == 0)
                     {
-                        this.sig(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                        this.RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                     }
                 }
             }
@@ -242,7 +242,7 @@ namespace LorveNia
 
         private void AddRecord()
         {
-            this.smz(true);
+            this.RunSetGridEnabled(true);
             this.rtr = 1.0;
             // rsl is true only while rvz takes focus, so handlers fired by that focus change can
             // tell it apart from user input.
@@ -291,10 +291,10 @@ namespace LorveNia
             this.rwl.Checked = FrmMain.pbTaxOnTotal;
             this.rxv.Value = FrmMain.pdDate;
             this.sbx.SelectedTabPageIndex = 0;
-            this.siq();
+            this.RunClearTotals();
             // rso stays false during setup and is set back here, once the fields are filled.
             this.rso = true;
-            this.sig(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            this.RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
         private void SaveRecord()
@@ -381,7 +381,7 @@ namespace LorveNia
                             // row.
                             this.BindingContext[this.rwf].EndCurrentEdit();
                             this.BindingContext[this.rrz].EndCurrentEdit();
-                            if (this.skk())
+                            if (this.RunValidateDetails())
                             {
                                 if (this.slt())
                                 {
@@ -391,11 +391,11 @@ namespace LorveNia
                                         // does not redraw or edit rows mid-calculation. Any new
                                         // exit path below must attach it to rrz again.
                                         this.sby.DataSource = null;
-                                        if (!this.skn())
+                                        if (!this.RunValidateSerialCounts())
                                         {
                                             this.sby.DataSource = this.rrz;
                                         }
-                                        else if (this.slq())
+                                        else if (this.RunCheckSplitTotals())
                                         {
                                             this.sju();
                                             // The row gets the totals before conversion by rtr.
@@ -459,11 +459,11 @@ namespace LorveNia
                                                 }
                                                 if (this.rsn)
                                                 {
-                                                    this.shz();
+                                                    this.RunSaveSerialLines();
                                                 }
                                                 if (this.rsn)
                                                 {
-                                                    this.slr();
+                                                    this.RunSaveSplit();
                                                 }
                                                 if (this.rsn)
                                                 {
@@ -483,7 +483,7 @@ namespace LorveNia
                                                         }
                                                         if (this.rsx == 1)
                                                         {
-                                                            this.shy();
+                                                            this.RunSaveItemLines();
                                                         }
                                                         else
                                                         {
@@ -492,13 +492,13 @@ namespace LorveNia
                                                             this.InsertPostedHeader(transactionNo, this.rtv, this.rwf[position][LorveNiaStrings.customer_id].ToString());
                                                             if (this.rsn)
                                                             {
-                                                                this.slg(this.rth, this.rtv);
+                                                                this.RunSaveGroup(this.rth, this.rtv);
                                                             }
                                                         }
                                                         this.rqr.Transaction = FrmMain.pTransaction;
                                                         if (this.rsn && FrmMain.pbIsUpdateAC)
                                                         {
-                                                            this.slf();
+                                                            this.RunSaveTrans();
                                                         }
                                                     }
                                                     this.SaveLines();
@@ -506,7 +506,7 @@ namespace LorveNia
                                                 if (this.rsn)
                                                 {
                                                     // If commit fails, an existing record is restored
-                                                    // with sia. A new record is left on screen.
+                                                    // with RunCancelChanges. A new record is left on screen.
                                                     try
                                                     {
                                                         FrmMain.pTransaction.Commit();
@@ -515,16 +515,16 @@ namespace LorveNia
                                                     }
                                                     catch (Exception ex)
                                                     {
-                                                        this.sll(ex.Message);
+                                                        this.RunErrMsg(ex.Message);
                                                         if (!this.rsh)
                                                         {
-                                                            this.sia();
+                                                            this.RunCancelChanges();
                                                         }
                                                     }
                                                 }
                                                 else if (!this.rsh)
                                                 {
-                                                    this.sia();
+                                                    this.RunCancelChanges();
                                                 }
                                                 // The connection is closed whether the save
                                                 // succeeded or not.
@@ -559,18 +559,18 @@ namespace LorveNia
                                                         catch
                                                         {
                                                         }
-                                                        this.siq();
-                                                        this.smz(false);
+                                                        this.RunClearTotals();
+                                                        this.RunSetGridEnabled(false);
                                                         this.ryk.Checked = false;
                                                     }
                                                     else
                                                     {
-                                                        this.sip(this.rvz.Text);
+                                                        this.RunFillTable(this.rvz.Text);
                                                         if (wasNew)
                                                         {
-                                                            this.sib();
+                                                            this.RunCancelEdit();
                                                         }
-                                                        this.skj();
+                                                        this.RunFormatAmountTextBoxes();
                                                     }
                                                     this.rsh = false;
                                                     this.rsg = false;
@@ -584,7 +584,7 @@ namespace LorveNia
                                                     // focus goes back to rvz.
                                                     SendKeys.Flush();
                                                     this.rvz.Select();
-                                                    this.sig(this.rrw);
+                                                    this.RunRefreshToolbar(this.rrw);
                                                 }
                                             }
                                         }
@@ -686,7 +686,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                this.sll(ex.Message);
+                this.RunErrMsg(ex.Message);
             }
         }
     }
