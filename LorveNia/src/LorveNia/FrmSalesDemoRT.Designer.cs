@@ -965,7 +965,7 @@ namespace LorveNia
             this.kcr.OptionsView.RowAutoHeight = true;
             this.kcr.OptionsView.ShowFooter = true;
             this.kcr.OptionsView.ShowGroupPanel = false;
-            this.kcr.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.kjm);
+            this.kcr.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.RunOnRowCellDraw);
             this.kcr.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridPopupMenuShowing);
             // 
             // kcs

@@ -30,7 +30,7 @@ namespace LorveNia
 			this.gridColumn30 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn37 = new DevExpress.XtraGrid.Columns.GridColumn();
 			// .Detail's names for the lines view (jwx) and the unit column (kcx) that its cell drawing
-			// (OnRowCellDraw, kjm) colours. The lines (RequisitionDetail) have no rtype column, so the drawing
+			// (OnRowCellDraw, RunOnRowCellDraw) colours. The lines (RequisitionDetail) have no rtype column, so the drawing
 			// finds no type and colours nothing.
 			this.dvpurchasedetailsinv = this.jwx;
 			this.tcCHUnit = this.kcx;
@@ -333,7 +333,7 @@ namespace LorveNia
 		/// kcr.CustomDrawCell: .Detail's OnRowCellDraw: the focused row's unit cell is coloured by the
 		/// current line's type. Its names are joined in JoinDesignerNames.
 		/// </summary>
-		private void kjm(object sender, RowCellCustomDrawEventArgs e)
+		private void RunOnRowCellDraw(object sender, RowCellCustomDrawEventArgs e)
 		{
 			this.OnRowCellDraw(sender, e);
 		}
