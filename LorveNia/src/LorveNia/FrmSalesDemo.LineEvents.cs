@@ -332,7 +332,7 @@ namespace LorveNia
             ardx[position].EndEdit();
             // The totals routine is called here only outside the edit modes.
             if (!(aref | aree))
-                armp();
+                RunCalculateTotal();
         }
 
         private void OnAddItemDescriptionClick(object sender, EventArgs e)
@@ -385,7 +385,7 @@ namespace LorveNia
             // The totals routine runs only if at least one line was added, and only outside the
             // edit modes.
             if (newPosition > position && !(aref | aree))
-                armp();
+                RunCalculateTotal();
 
             FrmMain.ConnectionStd.Close();
         }

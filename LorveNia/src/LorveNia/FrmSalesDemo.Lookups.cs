@@ -443,7 +443,7 @@ namespace LorveNia
             {
                 if (this.ardx[position]["UnitOfMeasure"].ToString().Trim() == "Height*Width*Qty" || this.ardx[position]["UnitOfMeasure"].ToString().Trim() == "Height*Width")
                 {
-                    this.arok();
+                    this.RunShowUnitPopup();
                     this.ardz.gridPopup.DataSource = this.argg;
                 }
                 else
@@ -505,7 +505,7 @@ namespace LorveNia
             // header handler uses.
             if (!this.aref && !this.aree)
             {
-                this.armp();
+                this.RunCalculateTotal();
                 this.arep = true;
             }
         }
@@ -604,7 +604,7 @@ namespace LorveNia
         {
             if (!this.aref && !this.aree)
             {
-                this.armp();
+                this.RunCalculateTotal();
                 this.arep = true;
             }
 
@@ -615,7 +615,7 @@ namespace LorveNia
         {
             if (!this.aref && !this.aree)
             {
-                this.armp();
+                this.RunCalculateTotal();
                 this.arep = true;
             }
         }
@@ -720,16 +720,16 @@ namespace LorveNia
                 return;
             }
 
-            // An empty result from arol means the text is not a known ItemID. The lookup then
+            // An empty result from RunGetItemDescription means the text is not a known ItemID. The lookup then
             // tries FrmMain.GetItemID, and after that the per-unit item codes. Only a per-unit
             // match fills detail, and that sets the line's unit of measure below.
-            if (string.IsNullOrEmpty(arol(itemId)))
+            if (string.IsNullOrEmpty(RunGetItemDescription(itemId)))
             {
                 code = FrmMain.GetItemID(itemId);
                 if (!string.IsNullOrEmpty(code))
                 {
                     itemId = code;
-                    if (!string.IsNullOrEmpty(arol(itemId)))
+                    if (!string.IsNullOrEmpty(RunGetItemDescription(itemId)))
                     {
                         notFound = false;
                     }
@@ -740,7 +740,7 @@ namespace LorveNia
                     if (!string.IsNullOrEmpty(detail.ItemID))
                     {
                         itemId = detail.ItemID;
-                        if (!string.IsNullOrEmpty(arol(itemId)))
+                        if (!string.IsNullOrEmpty(RunGetItemDescription(itemId)))
                         {
                             notFound = false;
                         }
@@ -758,7 +758,7 @@ namespace LorveNia
             }
             else
             {
-                this.aron(itemId);
+                this.RunFillItemDetails(itemId);
                 if (!string.IsNullOrEmpty(detail.ItemID))
                 {
                     this.ardx[this.arfc]["UnitOfMeasure"] = detail.UnitOfMeasure;
@@ -790,7 +790,7 @@ namespace LorveNia
             // made by code are not processed as a new item.
             if (areu && !this.aref && !this.aree)
             {
-                this.armp();
+                this.RunCalculateTotal();
             }
 
             if (areu)
@@ -808,7 +808,7 @@ namespace LorveNia
                 this.arjt.CloseEditor();
                 this.arjt.UpdateCurrentRow();
 
-                this.aron(szData);
+                this.RunFillItemDetails(szData);
                 // Two tabs move focus past the item columns to the next field the user fills in.
                 System.Windows.Forms.SendKeys.Send("{TAB}");
                 System.Windows.Forms.SendKeys.Send("{TAB}");
@@ -825,7 +825,7 @@ namespace LorveNia
         private void ItemLookUpValidating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // The item is processed only if the text was modified since the last handling, which
-            // avoids running aron twice for one entry.
+            // avoids running RunFillItemDetails twice for one entry.
             if (!arev) return;
             var lookUp = sender as CustomGridLookUpEdit;
             string szData = "";
@@ -843,12 +843,12 @@ namespace LorveNia
                 this.arjt.CloseEditor();
                 this.arjt.UpdateCurrentRow();
 
-                this.aron(szData);
+                this.RunFillItemDetails(szData);
                 System.Windows.Forms.SendKeys.Send("{TAB}");
 
                 if (!this.aref && !this.aree)
                 {
-                    this.armp();
+                    this.RunCalculateTotal();
                 }
             }
 
@@ -906,7 +906,7 @@ namespace LorveNia
             }
             else if (!string.IsNullOrEmpty(this.arlt.SearchText))
             {
-                if (!string.IsNullOrEmpty(this.arol(this.arlt.SearchText)))
+                if (!string.IsNullOrEmpty(this.RunGetItemDescription(this.arlt.SearchText)))
                 {
                     this.areu = false;
                 }

@@ -12,21 +12,21 @@ namespace LorveNia
     public partial class FrmSalesDemo
     {
         // Short names -> word-named members.
-        private void armn() { SetSqlCommand(); }
-        private void armp() { CalculateTotal(); }
+        private void RunSetSqlCommand() { SetSqlCommand(); }
+        private void RunCalculateTotal() { CalculateTotal(); }
         private void arom() { CalculateTotal(); }
-        private void arnf(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
-        private void arni(bool save) { SaveGridLayouts(save); }
+        private void RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
+        private void RunSaveGridLayouts(bool save) { SaveGridLayouts(save); }
         private void OnFormActivated(object sender, EventArgs e) { FormActivated(sender, e); }
-        private void arnn(string code) { LoadRecord(code); }
-        private void arno() { ButtonMore(); }
-        private void arok() { ShowUnitPopup(); }
-        private string arol(string itemCode) { return GetItemDescription(itemCode); }
-        private void aron(string itemCode) { FillItemDetails(itemCode); }
-        private void aroo() { SelectLastReport(); }
+        private void RunLoadRecord(string code) { LoadRecord(code); }
+        private void RunButtonMore() { ButtonMore(); }
+        private void RunShowUnitPopup() { ShowUnitPopup(); }
+        private string RunGetItemDescription(string itemCode) { return GetItemDescription(itemCode); }
+        private void RunFillItemDetails(string itemCode) { FillItemDetails(itemCode); }
+        private void RunSelectLastReport() { SelectLastReport(); }
         private void FrmSalesDemo_SizeChanged(object sender, EventArgs e) { HandleResize(sender, e); }
-        private void arqr() { ShowTabControlInvoked(); }
-        private void arra(bool enabled) { SetGridEnabled(enabled); }
+        private void RunShowTabControlInvoked() { ShowTabControlInvoked(); }
+        private void RunSetGridEnabled(bool enabled) { SetGridEnabled(enabled); }
         private void OnGridRowChanged(object sender, EventArgs e) { GridRowChanged(sender, e); }
 
         // Word names -> the members that do the work.
@@ -63,17 +63,17 @@ namespace LorveNia
         // panel up) remove a serial row and a component row.
         private void EditData_QuoteDelete() { DeleteSerialRow(); }
         private void EditData_SODelete() { DeleteCSRow(); }
-        private void SetEditMode(bool edit) { arra(edit); }
+        private void SetEditMode(bool edit) { RunSetGridEnabled(edit); }
 
         private void SaveRecord() { RecordSave(); }
         private void BeginEditRecord() { ButtonMore(); }
         private void SalesCommision() { CalculateTotal(); }
         private void ProgressBarReload() { ShowMainPanel(); }
-        private void FormReload(string code) { arnn(code); }
+        private void FormReload(string code) { RunLoadRecord(code); }
         // After a new record is saved and reloaded: the header's pending edit is dropped.
         private void FormReloadListView() { OperationDemoMainFrom(); }
         private void IntialSalesMaster(string status) { arpw(status); }
-        private void IntialSalesTableStructure(bool enabled) { arra(enabled); }
+        private void IntialSalesTableStructure(bool enabled) { RunSetGridEnabled(enabled); }
         private void ApplyDetailSettings(string code) { LoadUnitOptions(); }
         private void UpdateDetailStatus(string code) { picAttachment.Visible = generalPurpose.CheckAttached(code, bv.axad(510265)); }
         private void MasterRequisitionSet() { SaveLastNumber(); }

@@ -846,7 +846,7 @@ namespace LorveNia
             this.arpc(pmProd);
             this.arfd = 2;
             ared.pbIsEdit = false;
-            arnf(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+            RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             arie.BringToFront();
             // Unit price of the current line. It is used later to reprice the line from its serial
             // count.

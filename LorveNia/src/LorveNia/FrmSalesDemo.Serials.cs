@@ -24,9 +24,9 @@ namespace LorveNia
             this.arfd = 0;
             this.argt.BringToFront();
             if (this.aref | this.aree)
-                this.arnf(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                this.RunRefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             else
-                this.arnf(this.ardu);
+                this.RunRefreshToolbar(this.ardu);
             this.arjt.Focus();
         }
 
@@ -37,7 +37,7 @@ namespace LorveNia
 
         private void arpu(object sender, EventArgs e)
         {
-            this.arno();
+            this.RunButtonMore();
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace LorveNia
         private void ShowSerialPanel()
         {
             this.arif.BringToFront();
-            this.arnf(RefreshToolbarText.DisableAllExceptSaveRestore);
+            this.RunRefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
             this.arfk = this.ardx[this.BindingContext[this.ardx].Position]["mItemNo"].ToString().Trim();
             this.arig.Table.Columns["mVoucherNo"].DefaultValue = (object)"";
             this.arig.Table.Columns["u_dQuantityHO"].DefaultValue = (object)0;
