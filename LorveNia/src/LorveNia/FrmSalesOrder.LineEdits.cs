@@ -66,15 +66,15 @@ namespace LorveNia {
             {
                 return;
             }
-            // An empty result from zgk means the key is not a known item. FrmMain.GetItemID is
+            // An empty result from RunLookupCode means the key is not a known item. FrmMain.GetItemID is
             // tried first, and GetItemIDManyUnits only when that returns empty.
-            if (string.IsNullOrEmpty(this.zgk(itemID)))
+            if (string.IsNullOrEmpty(this.RunLookupCode(itemID)))
             {
                 itemKey = FrmMain.GetItemID(itemID);
                 if (!string.IsNullOrEmpty(itemKey))
                 {
                     itemID = itemKey;
-                    if (!string.IsNullOrEmpty(this.zgk(itemID)))
+                    if (!string.IsNullOrEmpty(this.RunLookupCode(itemID)))
                     {
                         notFound = false;
                     }
@@ -85,7 +85,7 @@ namespace LorveNia {
                     if (!string.IsNullOrEmpty(detail.ItemID))
                     {
                         itemID = detail.ItemID;
-                        if (!string.IsNullOrEmpty(this.zgk(itemID)))
+                        if (!string.IsNullOrEmpty(this.RunLookupCode(itemID)))
                         {
                             notFound = false;
                         }
@@ -102,9 +102,9 @@ namespace LorveNia {
             }
             else
             {
-                this.zgn(itemID);
+                this.RunInsertProduct(itemID);
                 // detail.ItemID is set only when the many-units lookup matched. This runs after
-                // zgn so the unit found by that lookup replaces whatever zgn put in UnitOfMeasure.
+                // RunInsertProduct so the unit found by that lookup replaces whatever RunInsertProduct put in UnitOfMeasure.
                 if (!string.IsNullOrEmpty(detail.ItemID))
                 {
                     this.ypu[this.yrf]["UnitOfMeasure"] = detail.UnitOfMeasure;
@@ -132,7 +132,7 @@ namespace LorveNia {
             // the dropdown has been used.
             if (this.yqx && !this.yqh && !this.yqf)
             {
-                this.zep();
+                this.RunEditRecord();
             }
             if (!this.yqx)
             {
@@ -150,11 +150,11 @@ namespace LorveNia {
             catch
             {
             }
-            // The editor value is committed to the row before zgn fills the other columns from it.
+            // The editor value is committed to the row before RunInsertProduct fills the other columns from it.
             this.yyb.PostEditor();
             this.yyb.CloseEditor();
             this.yyb.UpdateCurrentRow();
-            this.zgn(editorvalue);
+            this.RunInsertProduct(editorvalue);
             SendKeys.Send("{Tab}");
             SendKeys.Send("{Tab}");
             this.yqx = false;
@@ -187,11 +187,11 @@ namespace LorveNia {
                 this.yyb.PostEditor();
                 this.yyb.CloseEditor();
                 this.yyb.UpdateCurrentRow();
-                this.zgn(editorvalue);
+                this.RunInsertProduct(editorvalue);
                 SendKeys.Send("{Tab}");
                 if (!this.yqh && !this.yqf)
                 {
-                    this.zep();
+                    this.RunEditRecord();
                 }
             }
             this.yqy = false;
@@ -237,7 +237,7 @@ namespace LorveNia {
                 this.GetITemIDFromKeyInItm(editorvalue);
                 SendKeys.Send("{Tab}");
             }
-            else if (!string.IsNullOrEmpty(this.zdp.SearchText) && !string.IsNullOrEmpty(this.zgk(this.zdp.SearchText)))
+            else if (!string.IsNullOrEmpty(this.zdp.SearchText) && !string.IsNullOrEmpty(this.RunLookupCode(this.zdp.SearchText)))
             {
                 this.yqx = false;
             }
@@ -329,7 +329,7 @@ namespace LorveNia {
                         // percent is zeroed so the looked-up amount is the one that stands.
                         if (this.yrz == this.ysb)
                         {
-                            discount = this.zib(this.ypu[position].Row["ItemID"].ToString(), this.ytt[this.BindingContext[this.ytt].Position][bv.axad(18157)].ToString(), quantity);
+                            discount = this.RunCalculateBenefit(this.ypu[position].Row["ItemID"].ToString(), this.ytt[this.BindingContext[this.ytt].Position][bv.axad(18157)].ToString(), quantity);
                             this.ypu[position].Row["DiscPercent"] = 0;
                             this.ypu[position].Row[bv.axad(16555)] = discount;
                         }
@@ -377,7 +377,7 @@ namespace LorveNia {
             if (this.yyf.VisibleIndex != 0)
             {
                 this.ypu[position].EndEdit();
-                this.zgl();
+                this.RunSumTotal();
             }
             this.yqk = false;
         }
@@ -468,7 +468,7 @@ namespace LorveNia {
                 // transaction types or an unknown item.
                 this.ypu[position].Row["CurrentbaseQuantity"] = baseQuantity;
                 this.ypu[position].EndEdit();
-                this.zgl();
+                this.RunSumTotal();
             }
             this.yqk = false;
         }
@@ -544,7 +544,7 @@ namespace LorveNia {
                 this.ypu[position].Row["Amount"] = 0;
             }
             this.ypu[position].EndEdit();
-            this.zgl();
+            this.RunSumTotal();
             this.yqk = false;
         }
 
@@ -614,7 +614,7 @@ namespace LorveNia {
             {
                 this.ypu[position].Row["DiscPercent"] = discPercent;
                 this.ypu[position].EndEdit();
-                this.zgl();
+                this.RunSumTotal();
             }
             this.yqk = false;
         }
@@ -693,7 +693,7 @@ namespace LorveNia {
                 }
                 this.ypu[position].Row[bv.axad(16555)] = discAmount;
                 this.ypu[position].EndEdit();
-                this.zgl();
+                this.RunSumTotal();
             }
             this.yqk = false;
         }
@@ -761,7 +761,7 @@ namespace LorveNia {
             {
                 this.ypu[position].Row["TaxAmt"] = taxAmount;
                 this.ypu[position].EndEdit();
-                this.zgl();
+                this.RunSumTotal();
             }
             this.yqk = false;
         }
@@ -776,11 +776,11 @@ namespace LorveNia {
             catch
             {
             }
-            // One transaction type opens zhi instead of the item tab, whether or not inventory is
+            // One transaction type opens RunShowInventoryCS instead of the item tab, whether or not inventory is
             // enabled.
             if (transactionType == bv.axad(33090))
             {
-                this.zhi();
+                this.RunShowInventoryCS();
                 return;
             }
             if (!FrmMain.pbIsInventory)
@@ -870,15 +870,15 @@ namespace LorveNia {
             FrmMain.ConnectionStd.Close();
             this.zbo.Table.AcceptChanges();
             this.yqg = false;
-            this.zfc(this.ypr);
+            this.RunRefreshToolbar(this.ypr);
         }
 
         private void grdDeliveryDate_EditValueChanged(object sender, EventArgs e)
         {
-            // zeq runs only while yqg is false. Loading and saving both reset it to false.
+            // RunMarkEdited runs only while yqg is false. Loading and saving both reset it to false.
             if (!this.yqg)
             {
-                this.zeq();
+                this.RunMarkEdited();
             }
         }
 
@@ -886,7 +886,7 @@ namespace LorveNia {
         {
             if (!this.yqg)
             {
-                this.zeq();
+                this.RunMarkEdited();
             }
         }
 
@@ -929,8 +929,8 @@ namespace LorveNia {
 
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            this.zko();
-            this.zfk();
+            this.RunDofetch();
+            this.RunTakeOrderStatus();
         }
     }
 }

@@ -74,7 +74,7 @@ namespace LorveNia
 
         private void tabSalesOrder_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {
-            zfk();
+            RunTakeOrderStatus();
 
         }
 
@@ -95,7 +95,7 @@ namespace LorveNia
             // order number, yrq.
             string searchText = zdb.Text;
             zdb.Text = yrq;
-            zfb();
+            RunRestoreForError();
             yqc.ek.Text = "";
             FrmMain.PopupDataGridShow(yqc.eg, yqd, zdb, searchText, "formno", bv.axad(4342));
         }
@@ -291,11 +291,11 @@ namespace LorveNia
             }
 
             int position = FrmMain.GetRecordPosition(ytt, "formno", zdb.Text);
-            // The box is reset to the current number before zfb runs and the position changes.
+            // The box is reset to the current number before RunRestoreForError runs and the position changes.
             zdb.Text = yrq;
             if (position != this.BindingContext[ytt].Position && position != -1)
             {
-                zfb();
+                RunRestoreForError();
                 this.BindingContext[ytt].Position = position;
             }
         }
@@ -331,7 +331,7 @@ namespace LorveNia
 
             if (!yqh && !yqf)
             {
-                zep();
+                RunEditRecord();
             }
 
             // yqo stays false while the customer fields are copied into the current order row.
@@ -375,7 +375,7 @@ namespace LorveNia
             FrmMain.GridControlDragDrop(sender, e, yyb, bv.axad(33650));
             if (!yqh && !yqf)
             {
-                zep();
+                RunEditRecord();
             }
         }
 
@@ -423,13 +423,13 @@ namespace LorveNia
             FrmMain.GridViewInsertItem(yyb, zeg, ypu.Table, bv.axad(33650));
             if (!yqh && !yqf)
             {
-                zep();
+                RunEditRecord();
             }
         }
 
         private void showAddItemToSearchMenu(object sender, EventArgs e)
         {
-            zjj();
+            RunAddItemDescriptionLines();
 
         }
 
@@ -461,7 +461,7 @@ namespace LorveNia
                 {
                     if (!yqh && !yqf)
                     {
-                        zep();
+                        RunEditRecord();
                     }
 
                     yqo = true;

@@ -74,27 +74,27 @@ namespace LorveNia
             FrmMain.ConnectionStd.Close();
             // The line grid starts disabled and is enabled only when there are orders; then the
             // current order's lines are loaded.
-            zjd(false);
+            RunEnableMiniStockGrid(false);
             if (ytt.Count > 0)
             {
-                zjd(true);
-                zfl(zdb.Text);
+                RunEnableMiniStockGrid(true);
+                RunPopulateRecord(zdb.Text);
             }
             else
             {
-                zfm();
+                RunClearScrn();
                 dtpSODate.Value = FrmMain.pdDate;
                 dtpSODeliveryDate.Value = FrmMain.pdDate;
                 zbr.Value = FrmMain.pdDate;
             }
-            zgp();
+            RunLoadLastReport();
             FrmSplash.piProgress = 90;
             splash.Refresh();
             // The colours are taken after loading, so they are those the form is shown with.
             yps = this.BackColor;
             ypt = checkBox1.BackColor;
             ypr = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreWithRecurringPrintAttach;
-            zfc(ypr);
+            RunRefreshToolbar(ypr);
             Cursor.Current = Cursors.WaitCursor;
             yti.SelectedIndex = 1;
             yti.SelectedIndex = 0;
@@ -105,7 +105,7 @@ namespace LorveNia
             this.SizeChanged += new EventHandler(Form_SizeOrMove);
             yqe.GetFormState(this);
             yqe.SetCustomGridSize(this.Text + bv.axad(71282), gridLookUpEdit1);
-            zff(false);
+            RunSaveRestoreLayout(false);
             if (FrmMain.pbIsMaximized)
             {
                 Form_SizeOrMove(this, new EventArgs());
@@ -153,7 +153,7 @@ namespace LorveNia
             // Display sets yqw; the tab control is shown again then.
             if (yqw)
             {
-                zhy();
+                RunShowTabControl();
             }
         }
 
@@ -170,7 +170,7 @@ namespace LorveNia
         /// <summary>
         /// Writes the order's lines inside the save's transaction: deleted lines first, then added,
         /// then modified, each parameter taking the line's same-named column. Nothing is sent once
-        /// yqm is false; a failing line goes to zhg and the next one follows.
+        /// yqm is false; a failing line goes to RunRollbackWithMessage and the next one follows.
         /// </summary>
         private void SaveEdit()
         {
@@ -207,7 +207,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    zhg(exception.Message);
+                    RunRollbackWithMessage(exception.Message);
                 }
             }
         }
@@ -264,12 +264,12 @@ namespace LorveNia
                 catch
                 {
                 }
-                zfm();
-                zjd(false);
+                RunClearScrn();
+                RunEnableMiniStockGrid(false);
             }
             else
             {
-                zfl(zdb.Text);
+                RunPopulateRecord(zdb.Text);
             }
             yya.DataSource = ypu;
             yqh = false;
@@ -279,7 +279,7 @@ namespace LorveNia
             yqq = false;
             yqr = false;
             yqn = true;
-            zfc(ypr);
+            RunRefreshToolbar(ypr);
         }
 
         /// <summary>
@@ -311,7 +311,7 @@ namespace LorveNia
         {
             // yqg off (no delivery date edited) makes tab 4 show the fully disabled toolbar.
             yqg = false;
-            zfc(LorveNiaEnum.RefreshToolbarText.DisableAll);
+            RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
         }
 
         /// <summary>
@@ -325,7 +325,7 @@ namespace LorveNia
             {
                 if (!(yqf | yqh))
                 {
-                    zep();
+                    RunEditRecord();
                 }
                 yyb.Focus();
                 yyb.SelectRow(yyb.FocusedRowHandle);
@@ -335,7 +335,7 @@ namespace LorveNia
                     this.BindingContext[ypu].RemoveAt(index);
                 }
                 yqo = true;
-                zgl();
+                RunSumTotal();
                 yyb.Focus();
                 if (this.BindingContext[ypu].Count > 0)
                 {
@@ -365,7 +365,7 @@ namespace LorveNia
             }
             catch (Exception exception)
             {
-                zhg(exception.Message);
+                RunRollbackWithMessage(exception.Message);
             }
             try
             {
@@ -378,7 +378,7 @@ namespace LorveNia
             }
             catch (Exception exception)
             {
-                zhg(exception.Message);
+                RunRollbackWithMessage(exception.Message);
             }
             if (yqm)
             {
@@ -388,7 +388,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    zhg(exception.Message);
+                    RunRollbackWithMessage(exception.Message);
                 }
             }
             FrmMain.ConnectionStd.Close();
@@ -406,18 +406,18 @@ namespace LorveNia
                     {
                     }
                     yrq = string.Empty;
-                    zfm();
-                    zjd(false);
+                    RunClearScrn();
+                    RunEnableMiniStockGrid(false);
                 }
                 else
                 {
-                    zfl(zdb.Text);
+                    RunPopulateRecord(zdb.Text);
                 }
                 yya.DataSource = ypu;
                 yqh = false;
                 yqf = false;
                 yqo = false;
-                zfc(ypr);
+                RunRefreshToolbar(ypr);
             }
         }
 
@@ -428,7 +428,7 @@ namespace LorveNia
         {
             if (!(yqf | yqh))
             {
-                zep();
+                RunEditRecord();
             }
             ywd.Focus();
             ywd.Select(ywd.CurrentRowIndex);
@@ -580,22 +580,22 @@ namespace LorveNia
                     // enabled, and the totals are recalculated.
                     if (yqf | yqh)
                     {
-                        zfc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
-                        zgl();
+                        RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+                        RunSumTotal();
                     }
                     else
                     {
-                        zfc(ypr);
+                        RunRefreshToolbar(ypr);
                     }
                     break;
                 case 1:
                     if (yqh)
                     {
-                        zfc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                        RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                     }
                     else
                     {
-                        zfc(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                        RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     }
                     break;
                 case 2:
@@ -604,24 +604,24 @@ namespace LorveNia
                     {
                         zip();
                     }
-                    zfc(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     break;
                 case 3:
-                    zfc(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
+                    RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
                     break;
                 case 4:
                     if (yqg)
                     {
-                        zfc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                        RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                     }
                     else
                     {
-                        zfc(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                        RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     }
                     break;
             }
             Cursor.Current = Cursors.Default;
-            zfk();
+            RunTakeOrderStatus();
         }
     }
 }

@@ -39,7 +39,7 @@ namespace LorveNia
             {
                 case LorveNiaEnum.TableMovementText.MoveFirst:
                     {
-                        this.zfb();
+                        this.RunRestoreForError();
                         // The binding manager keeps Position inside its range, so moving past
                         // either end stays on the first or last row.
                         this.BindingContext[this.ytt].Position = 0;
@@ -47,25 +47,25 @@ namespace LorveNia
                     }
                 case LorveNiaEnum.TableMovementText.MovePrevious:
                     {
-                        this.zfb();
+                        this.RunRestoreForError();
                         this.BindingContext[this.ytt].Position = (this.BindingContext[this.ytt].Position - 1);
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.MoveNext:
                     {
-                        this.zfb();
+                        this.RunRestoreForError();
                         this.BindingContext[this.ytt].Position = (this.BindingContext[this.ytt].Position + 1);
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.MoveLast:
                     {
-                        this.zfb();
+                        this.RunRestoreForError();
                         this.BindingContext[this.ytt].Position = (this.BindingContext[this.ytt].Count - 1);
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.RecordAdd:
                     {
-                        this.zfb();
+                        this.RunRestoreForError();
                         // yrd keeps the position before the detail edit is committed. If that
                         // commit throws, the message is shown and no new order is added.
                         this.yrd = this.BindingContext[this.ytt].Position;
@@ -80,7 +80,7 @@ namespace LorveNia
                         }
                         this.yre = this.BindingContext[this.ytt].Position;
                         this.AddNewRecord();
-                        this.zfk();
+                        this.RunTakeOrderStatus();
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.RecordRestore:
@@ -88,17 +88,17 @@ namespace LorveNia
                         this.btnTax.Enabled = false;
                         if (this.yti.SelectedIndex == 0)
                         {
-                            this.zew();
+                            this.RunReloadTableData();
                             return;
                         }
-                        this.zey();
+                        this.RunDisableSave();
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.RecordSave:
                     {
                         this.btnTax.Enabled = false;
                         // Only the header tabs 0 and 1 save the order, and only when zdb holds a
-                        // number. Tab 4 saves through zki, and other tabs do nothing.
+                        // number. Tab 4 saves through RunSaveDeliveryDates, and other tabs do nothing.
                         if ((this.yti.SelectedIndex == 0) | (this.yti.SelectedIndex == 1))
                         {
                             if (!(string.IsNullOrEmpty(this.zdb.Text)))
@@ -117,7 +117,7 @@ namespace LorveNia
                         if (this.yti.SelectedIndex == 4)
                         {
                             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                            this.zki();
+                            this.RunSaveDeliveryDates();
                             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                             return;
                         }
@@ -145,30 +145,30 @@ namespace LorveNia
                         }
                         if (this.ysd == System.Windows.Forms.DialogResult.Yes && this.ysd == System.Windows.Forms.DialogResult.Yes)
                         {
-                            // Only yrg values 0 and 3 delete anything. zfk runs whatever the
+                            // Only yrg values 0 and 3 delete anything. RunTakeOrderStatus runs whatever the
                             // answer was.
                             switch (this.yrg)
                             {
                                 case 0:
                                     {
-                                        this.zez();
+                                        this.RunDelRow();
                                         break;
                                     }
                                 case 3:
                                     {
-                                        this.zfa();
+                                        this.RunDelRowSerial();
                                         break;
                                     }
                             }
                         }
-                        this.zfk();
+                        this.RunTakeOrderStatus();
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.RecurringSave:
                     {
                         if (!(string.IsNullOrEmpty(this.zdb.Text)))
                         {
-                            this.zic();
+                            this.RunSaveRecurring();
                         }
 
                         return;
@@ -179,7 +179,7 @@ namespace LorveNia
                         // and a successful save clears it.
                         if ((!(string.IsNullOrEmpty(this.zdb.Text)) && this.yqh))
                         {
-                            this.zid();
+                            this.RunLoadRecurring();
                         }
                         return;
                     }
@@ -192,7 +192,7 @@ namespace LorveNia
                         {
                             if (this.ytt.Count > 0)
                             {
-                                this.zgq();
+                                this.RunCreateNewReport();
                             }
                             return;
                         }
@@ -216,7 +216,7 @@ namespace LorveNia
                         {
                             if (this.ytt.Count > 0)
                             {
-                                this.zgq();
+                                this.RunCreateNewReport();
                             }
                             return;
                         }
@@ -237,7 +237,7 @@ namespace LorveNia
                     {
                         if ((this.yti.SelectedIndex == 0 && this.cbPayMode.SelectedIndex != -1))
                         {
-                            this.zih();
+                            this.RunPrintBill();
                         }
                         return;
                     }
@@ -284,7 +284,7 @@ namespace LorveNia
         /// <summary>
         /// zeb blocks editing entirely. With orders present, the flags and position are recorded
         /// and the toolbar narrows to save, restore and, on tab 0, delete and recurring. With none,
-        /// the user is offered a new order, and declining runs zew.
+        /// the user is offered a new order, and declining runs RunReloadTableData.
         /// </summary>
         private void EditRecord()
         {
@@ -300,17 +300,17 @@ namespace LorveNia
 
                 if (this.yti.SelectedIndex == 0)
                 {
-                    this.zfc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+                    this.RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
                     return;
                 }
-                this.zfc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                this.RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                 return;
             }
             this.yqe.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Record_Found);
             System.Windows.Forms.DialogResult answer = this.yqe.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new);
             if (answer != System.Windows.Forms.DialogResult.Yes)
             {
-                this.zew();
+                this.RunReloadTableData();
                 return;
             }
 
@@ -322,13 +322,13 @@ namespace LorveNia
             // Any edit narrows the toolbar to save and restore until the record is saved or
             // restored.
             this.yqg = true;
-            this.zfc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+            this.RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
         }
 
         private void AddNewRecord()
         {
             this.btnTax.Enabled = true;
-            this.zjd(true);
+            this.RunEnableMiniStockGrid(true);
             this.yrm = 1;
             // yql is true only while zdb.Select runs, so handlers fired by that focus change can
             // tell it comes from adding a record.
@@ -374,7 +374,7 @@ namespace LorveNia
             this.tbSubTotal.Text = (0).ToString("0.00####");
             this.tbTaxAmt.Text = (0).ToString("0.00####");
             this.tbNetAmt.Text = (0).ToString("0.00####");
-            this.zfc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+            this.RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
         }
 
         private void SaveRecord()
@@ -385,15 +385,15 @@ namespace LorveNia
             this.yyb.UpdateCurrentRow();
             BindingManagerBase currencyManager = this.BindingContext[this.ytt];
             currencyManager.EndCurrentEdit();
-            // zkz is consulted only for new orders. A false result ends the save before any flag
+            // RunMenuItemSave is consulted only for new orders. A false result ends the save before any flag
             // changes.
-            if (this.yqh && !this.zkz())
+            if (this.yqh && !this.RunMenuItemSave())
             {
                 return;
             }
             this.yqm = true;
             this.yqk = false;
-            // yqh is cleared during the save, so its value is kept here to run zex only for an
+            // yqh is cleared during the save, so its value is kept here to run RunCancelForPrint only for an
             // order that was just inserted.
             bool wasNew = this.yqh;
             // An empty Department_Id defaults to the department number in department mode and to
@@ -420,21 +420,21 @@ namespace LorveNia
                 this.yzv.Focus();
                 return;
             }
-            if (!this.zhc())
+            if (!this.RunIsHasProductCodeEmpty())
             {
                 return;
             }
-            if (!this.zhm())
+            if (!this.RunValidateDetailQuantities())
             {
                 return;
             }
             this.BindingContext[this.ytt].EndCurrentEdit();
-            // The detail grid is detached while zgl and zgm recalculate. Every later exit must
+            // The detail grid is detached while RunSumTotal and RunSetTotalAmount recalculate. Every later exit must
             // reattach ypu: the zero-total return does, and so does the common path after the
             // transaction.
             this.yya.DataSource = null;
             this.BindingContext[this.ypu].EndCurrentEdit();
-            this.zgl();
+            this.RunSumTotal();
             int position = this.BindingContext[this.ytt].Position;
             this.ytt[position]["Total_Cost"] = this.yri;
             this.ytt[position]["Net"] = this.yrh;
@@ -447,7 +447,7 @@ namespace LorveNia
                 this.ytt[position]["Employee_Id"] = FrmMain.psEmployee_id;
             }
             this.ytt[position].EndEdit();
-            this.zgm();
+            this.RunSetTotalAmount();
             // The totals are already written into the row at this point. A net of zero or less
             // still stops the save before any transaction starts.
             if (this.yrh <= 0)
@@ -483,12 +483,12 @@ namespace LorveNia
                 this.yon.Transaction = FrmMain.pTransaction;
                 this.UpdateRecord();
             }
-            this.zev();
-            // zhn runs inside the same transaction, and only if the header write did not clear
+            this.RunSaveEdit();
+            // RunSaveDetailRows runs inside the same transaction, and only if the header write did not clear
             // yqm.
             if (this.yqm)
             {
-                this.zhn();
+                this.RunSaveDetailRows();
             }
             if (this.yqm)
             {
@@ -502,7 +502,7 @@ namespace LorveNia
                 }
                 catch (System.Exception ex)
                 {
-                    this.zhg(ex.Message);
+                    this.RunRollbackWithMessage(ex.Message);
                 }
             }
             FrmMain.ConnectionStd.Close();
@@ -519,7 +519,7 @@ namespace LorveNia
                 // match the database.
                 this.ytt.Table.AcceptChanges();
                 // If the table is empty after the save, the details and yrq are cleared and
-                // zjd(false) is called. Otherwise the order is reloaded by its number in zdb.
+                // RunEnableMiniStockGrid(false) is called. Otherwise the order is reloaded by its number in zdb.
                 if ((this.ytt.Count == 0))
                 {
                     try
@@ -530,17 +530,17 @@ namespace LorveNia
                     {
                     }
                     this.yrq = string.Empty;
-                    this.zfm();
-                    this.zjd(false);
+                    this.RunClearScrn();
+                    this.RunEnableMiniStockGrid(false);
                 }
                 else
                 {
-                    this.zfl(this.zdb.Text);
+                    this.RunPopulateRecord(this.zdb.Text);
                     if (wasNew)
                     {
-                        this.zex();
+                        this.RunCancelForPrint();
                     }
-                    this.zhb();
+                    this.RunFormatDiscountTextBoxes();
                 }
                 this.yqh = false;
                 this.yqf = false;
@@ -549,7 +549,7 @@ namespace LorveNia
                 this.yqq = false;
                 this.yqr = false;
                 this.yqn = true;
-                this.zfc(this.ypr);
+                this.RunRefreshToolbar(this.ypr);
                 System.Windows.Forms.SendKeys.Flush();
                 this.zdb.Select();
             }
@@ -642,7 +642,7 @@ namespace LorveNia
             }
             catch (System.Exception ex)
             {
-                this.zhg(ex.Message);
+                this.RunRollbackWithMessage(ex.Message);
             }
         }
 
@@ -744,7 +744,7 @@ namespace LorveNia
             // The conflict check compares the two timestamps as "yyyy-MM-dd HH:mm:ss" strings, so
             // only times in the same second count as equal and the update goes ahead. A
             // different time shows the user who last saved the order, clears yqm, rolls back and
-            // reloads with zew.
+            // reloads with RunReloadTableData.
             if ((oriDate == selectDate))
             {
                 try
@@ -756,13 +756,13 @@ namespace LorveNia
                 }
                 catch (System.Exception ex)
                 {
-                    this.zhg(ex.Message);
+                    this.RunRollbackWithMessage(ex.Message);
                 }
             }
             else
             {
                 System.Windows.Forms.MessageBox.Show(FrmMain.GetWord("61028") + ", " + modifiedUser, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
-                // Clearing yqm tells SaveRecord to skip zhn and the commit and to leave the edit
+                // Clearing yqm tells SaveRecord to skip RunSaveDetailRows and the commit and to leave the edit
                 // flags as they are. The rollback also undoes anything already done in this
                 // transaction, and a failure of the rollback itself is ignored.
                 this.yqm = false;
@@ -773,7 +773,7 @@ namespace LorveNia
                 catch
                 {
                 }
-                this.zew();
+                this.RunReloadTableData();
             }
         }
     }

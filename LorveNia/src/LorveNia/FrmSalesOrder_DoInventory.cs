@@ -14,7 +14,7 @@ namespace LorveNia
         /// </summary>
         private void DoInventory(bool bIsSclassAdd)
         {
-            zgm();
+            RunSetTotalAmount();
 
             #region Command, Data adapter and data set instance parameter variables
 

@@ -40,7 +40,7 @@ namespace LorveNia
             {
                 if (!yqh && !yqf)
                 {
-                    zep();
+                    RunEditRecord();
                 }
             }
 
@@ -78,9 +78,9 @@ namespace LorveNia
             yqp = false;
             if (!FrmMain.pbIsEmpty)
             {
-                zfo();
+                RunRSalesCopyData();
             }
-            zfn();
+            RunShowDebtorInfo();
         }
 
         private void SetExchangeRate(string sCurrency)
@@ -126,7 +126,7 @@ namespace LorveNia
                 yqo = true;
                 if (!yqh && !yqf)
                 {
-                    zep();
+                    RunEditRecord();
                 }
             }
         }
@@ -147,7 +147,7 @@ namespace LorveNia
                 yqo = true;
                 if (!yqh && !yqf)
                 {
-                    zep();
+                    RunEditRecord();
                 }
             }
         }
@@ -218,12 +218,12 @@ namespace LorveNia
         {
             if (!yqh && !yqf)
             {
-                zep();
+                RunEditRecord();
                 yqo = true;
             }
 
             yrg = 3;
-            zfc(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+            RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             ywc.BringToFront();
 
             int iPosition = this.BindingContext[ypu].Position;
