@@ -139,18 +139,18 @@ namespace LorveNia
                     // print, and the totals are recomputed for the shown rows.
                     if (zmy | zmx)
                     {
-                        zww(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeletePrint);
+                        RunFunUpdateRefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeletePrint);
                         CalculateTotal();
                     }
                     else
-                    { zww(zmr); }
+                    { RunFunUpdateRefreshToolbarText(zmr); }
                     break;
                 case 1:
-                    zww(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    RunFunUpdateRefreshToolbarText(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     zys();
                     break;
                 case 2:
-                    zww(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
+                    RunFunUpdateRefreshToolbarText(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
                     break;
             }
 
@@ -220,7 +220,7 @@ namespace LorveNia
         {
             if ((zmx | zmy) & znc & znh)
             {
-                zwv();
+                RunCheckPendingChanges();
             }
         }
 
@@ -376,7 +376,7 @@ namespace LorveNia
                 // In browse mode any key other than Enter or Esc switches the form into edit mode.
                 if (f.KeyChar != 13 && f.KeyChar != 27)      //Enter , Esc
                 {
-                    zwn();
+                    RunEditRecord();
                     znf = true;
                 }
             }
@@ -394,7 +394,7 @@ namespace LorveNia
             {
                 if (f.KeyChar != 13 && f.KeyChar != 27)      //Enter , Esc
                 {
-                    zwn();
+                    RunEditRecord();
                     znf = true;
                 }
             }
@@ -406,7 +406,7 @@ namespace LorveNia
             {
                 if (f.KeyChar != 13 && f.KeyChar != 27)      //Enter , Esc
                 {
-                    zwn();
+                    RunEditRecord();
                     znf = true;
                 }
             }
@@ -417,7 +417,7 @@ namespace LorveNia
             // Delete starts editing in browse mode and is not passed on to the movement keys.
             if (!zmy && !zmx && f.KeyCode == Keys.Delete)
             {
-                zwn();
+                RunEditRecord();
                 znf = true;
                 return;
             }
@@ -443,7 +443,7 @@ namespace LorveNia
             {
                 if (f.KeyChar != 13 && f.KeyChar != 27)      //Enter , Esc
                 {
-                    zwn();
+                    RunEditRecord();
                     znf = true;
                 }
             }
@@ -465,7 +465,7 @@ namespace LorveNia
         {
             if (!zmy && !zmx & zng)
             {
-                zwn();
+                RunEditRecord();
                 znf = true;
             }
         }
@@ -484,7 +484,7 @@ namespace LorveNia
         {
             if (!zmy && !zmx & zni)
             {
-                zwn();
+                RunEditRecord();
                 znf = true;
             }
         }
@@ -509,7 +509,7 @@ namespace LorveNia
             {
                 if (!zmy && !zmx)
                 {
-                    zwn();
+                    RunEditRecord();
                     znf = true;
                 }
             }
@@ -540,7 +540,7 @@ namespace LorveNia
         {
             if (!zmy && !zmx & znj)
             {
-                zwn();
+                RunEditRecord();
             }
 
             znf = true;
@@ -888,7 +888,7 @@ namespace LorveNia
         {
             if (!zmy && !zmx & zng)
             {
-                zwn();
+                RunEditRecord();
                 znf = true;
             }
         }

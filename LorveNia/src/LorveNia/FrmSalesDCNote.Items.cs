@@ -25,7 +25,7 @@ namespace LorveNia
 		private void Form_Shown(object sender, EventArgs e) { this.FrmInvoice_Shown(sender, e); }
 
 		/// <summary>Asks FrmMain to set its toolbar to the given state.</summary>
-		private void zww(RefreshToolbarText value) { this.funUpdateRefreshToolbarText(value); }
+		private void RunFunUpdateRefreshToolbarText(RefreshToolbarText value) { this.funUpdateRefreshToolbarText(value); }
 
 		/// <summary>A failed save step: its message is shown.</summary>
 		private void zyu(string message)
@@ -35,10 +35,10 @@ namespace LorveNia
 
 		/// <summary>A new note's number may not exist yet (CheckChangeCode, which also keeps it as the
 		/// last number taken).</summary>
-		private bool zxj() { return this.CheckChangeCode(); }
+		private bool RunCheckChangeCode() { return this.CheckChangeCode(); }
 
 		/// <summary>On closing: the grids' layouts are saved.</summary>
-		private void zwz(bool value) { this.SaveRestoreGridLayout(value); }
+		private void RunSaveRestoreGridLayout(bool value) { this.SaveRestoreGridLayout(value); }
 		/// <summary>Prints (znl) or previews the current note with the report chosen in zst; the report
 		/// is made again only when another one was chosen, and the choice is kept as the last one.</summary>
 		private void zzb()
@@ -71,17 +71,17 @@ namespace LorveNia
 			tool.Dispose();
 			Cursor.Current = Cursors.Default;
 		}
-		private void zzr() { this.OpenReport(); }
+		private void RunOpenReport() { this.OpenReport(); }
 		/// <summary>After a new note, a cancel and the load: the totals start at zero.</summary>
-		private void zxf() { this.ClearTotals(); }
+		private void RunClearTotals() { this.ClearTotals(); }
 		/// <summary>The totals (zns, znu, znv) taken again from the lines.</summary>
-		private void zye() { this.CalculateTotal(); }
+		private void RunCalculateTotal() { this.CalculateTotal(); }
 		/// <summary>At the save, once the note's total is kept (znt) and the rate made non-zero: the totals
 		/// taken again in the home currency (.FieldEvents's ReCalculateTotal, converted by zny).</summary>
-		private void zyf() { this.ReCalculateTotal(); }
+		private void RunReCalculateTotal() { this.ReCalculateTotal(); }
 		/// <summary>The note's ledger lines that zyj builds and zyk writes: account, its name, debit, credit.</summary>
 		private System.Data.DataTable journalLines;
-		/// <summary>At the save, once the totals are in the home currency (zyf) and before the transaction:
+		/// <summary>At the save, once the totals are in the home currency (RunReCalculateTotal) and before the transaction:
 		/// the note's ledger lines. The lines' net amounts (r less U, times the rate zny) are summed per line
 		/// account (a line without one goes to the default sales account zod), and the first account
 		/// takes the gap to the note's net (zns less znv, which holds the additional amounts) so the lines
@@ -267,9 +267,9 @@ namespace LorveNia
 		}
 		/// <summary>The note's number was changed while the note is being added or edited: its changes are
 		/// saved or dropped first (CheckPendingChanges).</summary>
-		private void zwv() { this.CheckPendingChanges(); }
+		private void RunCheckPendingChanges() { this.CheckPendingChanges(); }
 		/// <summary>A key in browse mode: the record goes into edit mode.</summary>
-		private void zwn() { this.EditRecord(); }
+		private void RunEditRecord() { this.EditRecord(); }
 		/// <summary>The address source chosen in zrv (five entries): the note's address and contact columns
 		/// are taken from it: 0 copies the chosen customer's row (zpv, the customer combo's list), 1 to 4
 		/// read the customer's row of the source. A note in browse mode goes into edit mode first.</summary>
@@ -282,7 +282,7 @@ namespace LorveNia
 			}
 			if (!this.zmy && !this.zmx)
 			{
-				this.zwn();
+				this.RunEditRecord();
 			}
 			int[] targets = { 20372, 20449, 20466, 20431, 20443, 20277, 20225 };
 			int[][] sources =
@@ -333,9 +333,9 @@ namespace LorveNia
 			note.EndEdit();
 			this.znf = true;
 		}
-		private void zza() { this.ShowMissingNumber(); }
+		private void RunShowMissingNumber() { this.ShowMissingNumber(); }
 		/// <summary>At the end of the load: the report last used is selected again.</summary>
-		private void zyh() { this.SelectLastReport(); }
+		private void RunSelectLastReport() { this.SelectLastReport(); }
 
 		// Designer handlers that pass the call on to the handlers of the same controls and events (grid
 		// menus, closing, resize, the tab control, the check boxes, the date pickers' and text boxes' keys,
@@ -379,7 +379,7 @@ namespace LorveNia
 			}
 			if (!this.zmy && !this.zmx)
 			{
-				this.zwn();
+				this.RunEditRecord();
 			}
 			this.znf = true;
 			this.zny = FrmMain.GetSellingRate(this.cboCurrencyId.SelectedValue.ToString(), DateTime.Parse(FrmMain.pdDate.ToShortDateString()));

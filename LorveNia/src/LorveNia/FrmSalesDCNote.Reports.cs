@@ -676,7 +676,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Enter and Down move focus forward like Tab, Up moves it back, and F5 calls zza.
+        /// Enter and Down move focus forward like Tab, Up moves it back, and F5 calls RunShowMissingNumber.
         /// </summary>
         private void EnforceEnterAsTab(object sender, KeyEventArgs e)
         {
@@ -692,7 +692,7 @@ namespace LorveNia
             }
             else if (key == Keys.F5)
             {
-                zza();
+                RunShowMissingNumber();
             }
         }
 
@@ -761,8 +761,8 @@ namespace LorveNia
                         textUserId.Text = zmw.AddNumber(frmL.szNumber);
                         textUserId.Refresh();
                         textUserId.Focus();
-                        // zwn runs only when zmx is false.
-                        if (!zmx) zwn();
+                        // RunEditRecord runs only when zmx is false.
+                        if (!zmx) RunEditRecord();
                     }
                 }
             }
@@ -814,7 +814,7 @@ namespace LorveNia
                         textUserId.Text = frmL.szNumber;
                         textUserId.Refresh();
                         textUserId.Focus();
-                        if (!zmx) zwn();
+                        if (!zmx) RunEditRecord();
                     }
                 }
             }

@@ -175,7 +175,7 @@ namespace LorveNia
                     // zst.
                     if ((zph.SelectedIndex == 0) && (zst.SelectedIndex != -1))
                     {
-                        zzr();
+                        RunOpenReport();
                     }
                     break;
 
@@ -315,7 +315,7 @@ namespace LorveNia
 
             zzu(true);
 
-            zxf();
+            RunClearTotals();
 
             RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeletePrint);
         }
@@ -337,8 +337,8 @@ namespace LorveNia
             zpl.Select();
             this.BindingContext[zpu].EndCurrentEdit();
 
-            // zxj validates new records only. Edited records skip it.
-            if ((zmy == true) && !zxj())
+            // RunCheckChangeCode validates new records only. Edited records skip it.
+            if ((zmy == true) && !RunCheckChangeCode())
             {
                 return;
             }
@@ -453,9 +453,9 @@ namespace LorveNia
                 zpu[IntRow][bv.axad(20189)] = zof;
             }
 
-            // zye recalculates, so znu, zns and znv are current when they are copied into the row
+            // RunCalculateTotal recalculates, so znu, zns and znv are current when they are copied into the row
             // below.
-            zye();
+            RunCalculateTotal();
 
             zpu[IntRow][bv.axad(57317)] = znu;
             zpu[IntRow][bv.axad(18120)] = zns;
@@ -479,7 +479,7 @@ namespace LorveNia
                 zny = 1;
             }
 
-            zyf();
+            RunReCalculateTotal();
 
             zyj();
 
@@ -861,7 +861,7 @@ namespace LorveNia
                 znc = true;
 
                 // The totals are recalculated so that they match the remaining lines.
-                zye();
+                RunCalculateTotal();
             }
         }
 
@@ -902,7 +902,7 @@ namespace LorveNia
 
             zzu(false);
 
-            zxf();
+            RunClearTotals();
 
             zpl.Select();
 
@@ -1001,7 +1001,7 @@ namespace LorveNia
 
             oGen.SaveFormState(frmNew, intW, intH);
 
-            zwz(true);
+            RunSaveRestoreGridLayout(true);
 
             // Tab 0 is selected before pending changes are checked.
             zph.SelectedIndex = 0;

@@ -51,11 +51,11 @@ public partial class FrmSalesDCNote : MDIForm
 		{
 			if (!zmx)
 			{
-				zwn();
+				RunEditRecord();
 				znf = true;
 			}
 		}
-		// zna is set on every call, even when zwn is skipped. The value handlers recalculate only
+		// zna is set on every call, even when RunEditRecord is skipped. The value handlers recalculate only
 		// while it is true and then reset it, so each edit is applied at most once.
 		zna = true;
 	}
@@ -108,7 +108,7 @@ public partial class FrmSalesDCNote : MDIForm
 				result2 = 0.0;
 			}
 			// A zero or unparsable entry leaves the row as it is, but the edit is still ended and
-			// zye still runs.
+			// RunCalculateTotal still runs.
 			if (flag && num != 0.0 && position != -1)
 			{
 				zmu[position].Row[bv.axad(63631)] = num;
@@ -124,7 +124,7 @@ public partial class FrmSalesDCNote : MDIForm
 				}
 			}
 			zmu[position].EndEdit();
-			zye();
+			RunCalculateTotal();
 			zna = false;
 		}
 	}
@@ -197,7 +197,7 @@ public partial class FrmSalesDCNote : MDIForm
 					}
 					zmu[position].Row[bv.axad(18336)] = result3;
 				}
-				zye();
+				RunCalculateTotal();
 			}
 			zna = false;
 		}
@@ -259,7 +259,7 @@ public partial class FrmSalesDCNote : MDIForm
 			{
 				zmu[position].Row[bv.axad(16512)] = result;
 				zmu[position].EndEdit();
-				zye();
+				RunCalculateTotal();
 			}
 			zna = false;
 		}
@@ -344,7 +344,7 @@ public partial class FrmSalesDCNote : MDIForm
 			// the values already on the row.
 			zmu[position].Row[bv.axad(16555)] = result;
 			zmu[position].EndEdit();
-			zye();
+			RunCalculateTotal();
 		}
 		zna = false;
 	}
@@ -403,7 +403,7 @@ public partial class FrmSalesDCNote : MDIForm
 			{
 				zmu[position].Row[bv.axad(17250)] = result;
 				zmu[position].EndEdit();
-				zye();
+				RunCalculateTotal();
 			}
 			zna = false;
 		}

@@ -186,9 +186,9 @@ namespace LorveNia
 
             Cursor.Current = Cursors.Default;
             zpk.BringToFront();
-            zxf();
+            RunClearTotals();
             zzu(false);
-            zyh();
+            RunSelectLastReport();
 
             FrmSplash.piProgress = 100;
             zlt.Refresh();
@@ -198,7 +198,7 @@ namespace LorveNia
             zms = this.BackColor;
             zmt = checkBox1.BackColor;
             zmr = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrint;
-            zww(zmr);
+            RunFunUpdateRefreshToolbarText(zmr);
             // The splash form is disposed only after its last Refresh. Nothing after this line may
             // touch zlt.
             zlt.Dispose();
@@ -220,7 +220,7 @@ namespace LorveNia
             // in that case.
             this.SizeChanged += new EventHandler(Form_SizeChanged);
             zmw.GetFormState(this);
-            zwz(false);
+            RunSaveRestoreGridLayout(false);
             if (FrmMain.pbIsMaximized) { Form_SizeChanged(this, new EventArgs()); }
 
             // The designer-loaded handler is hooked onto the report object created at the start of
