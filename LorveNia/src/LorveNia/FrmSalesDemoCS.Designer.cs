@@ -712,7 +712,7 @@ namespace LorveNia {
             this.psx.Size = new System.Drawing.Size(253, 24);
             this.psx.TabIndex = 1;
             this.psx.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.cboCurrency_PopupClosed);
-            this.psx.EditValueChanged += new System.EventHandler(this.pyo);
+            this.psx.EditValueChanged += new System.EventHandler(this.AccountSelector_EditValueChanged);
             // 
             // pnb
             // 
@@ -747,11 +747,11 @@ namespace LorveNia {
             this.checkBox1.TabIndex = 0;
             this.checkBox1.TabStop = false;
             this.checkBox1.Text = "單號啟用";
-            this.checkBox1.CheckedChanged += new System.EventHandler(this.pya);
-            this.checkBox1.Enter += new System.EventHandler(this.pyc);
-            this.checkBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxy);
-            this.checkBox1.Leave += new System.EventHandler(this.pyd);
-            this.checkBox1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxz);
+            this.checkBox1.CheckedChanged += new System.EventHandler(this.CheckBox_CheckedChanged);
+            this.checkBox1.Enter += new System.EventHandler(this.CheckBox_Enter);
+            this.checkBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckBox_KeyPress);
+            this.checkBox1.Leave += new System.EventHandler(this.CheckBox_Leave);
+            this.checkBox1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.CheckBox_MouseDown);
             // 
             // psy
             // 
@@ -798,11 +798,11 @@ namespace LorveNia {
             this.ptd.TabIndex = 0;
             this.ptd.TabStop = false;
             this.ptd.Text = "已收貨款";
-            this.ptd.CheckedChanged += new System.EventHandler(this.pya);
-            this.ptd.Enter += new System.EventHandler(this.pyc);
-            this.ptd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxy);
-            this.ptd.Leave += new System.EventHandler(this.pyd);
-            this.ptd.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxz);
+            this.ptd.CheckedChanged += new System.EventHandler(this.CheckBox_CheckedChanged);
+            this.ptd.Enter += new System.EventHandler(this.CheckBox_Enter);
+            this.ptd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckBox_KeyPress);
+            this.ptd.Leave += new System.EventHandler(this.CheckBox_Leave);
+            this.ptd.MouseDown += new System.Windows.Forms.MouseEventHandler(this.CheckBox_MouseDown);
             // 
             // psz
             // 
@@ -816,7 +816,7 @@ namespace LorveNia {
             this.psz.TabIndex = 0;
             this.psz.TabStop = false;
             this.psz.UseTabStops = false;
-            this.psz.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.qar);
+            this.psz.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.AddressList_MouseDoubleClick);
             // 
             // ptf
             // 
@@ -845,11 +845,11 @@ namespace LorveNia {
             this.ptc.Size = new System.Drawing.Size(128, 26);
             this.ptc.TabIndex = 2;
             this.ptc.Value = new System.DateTime(2006, 4, 27, 0, 0, 0, 0);
-            this.ptc.ValueChanged += new System.EventHandler(this.pyg);
+            this.ptc.ValueChanged += new System.EventHandler(this.InvoiceDate_ValueChanged);
             this.ptc.DropDown += new System.EventHandler(this.cboCurrency_Leave);
-            this.ptc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxq);
-            this.ptc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
-            this.ptc.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxm);
+            this.ptc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.InvoiceDate_KeyDown);
+            this.ptc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.HeaderField_KeyPress);
+            this.ptc.MouseDown += new System.Windows.Forms.MouseEventHandler(this.InvoiceDate_MouseDown);
             // 
             // pta
             // 
@@ -878,9 +878,9 @@ namespace LorveNia {
             this.pth.Size = new System.Drawing.Size(128, 26);
             this.pth.TabIndex = 0;
             this.pth.ValueMember = "No";
-            this.pth.SelectedIndexChanged += new System.EventHandler(this.pxh);
-            this.pth.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxg);
-            this.pth.Validating += new System.ComponentModel.CancelEventHandler(this.pxk);
+            this.pth.SelectedIndexChanged += new System.EventHandler(this.InvoiceNo_SelectedIndexChanged);
+            this.pth.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.InvoiceNo_KeyPress);
+            this.pth.Validating += new System.ComponentModel.CancelEventHandler(this.InvoiceNo_Validating);
             // 
             // pue
             // 
@@ -895,7 +895,7 @@ namespace LorveNia {
             this.pvj.Name = "toolStripMenuItem1";
             this.pvj.Size = new System.Drawing.Size(226, 24);
             this.pvj.Text = "帶出TA2000資料";
-            this.pvj.Click += new System.EventHandler(this.qah);
+            this.pvj.Click += new System.EventHandler(this.DocumentNumberMenu_Click);
             // 
             // pux
             // 
@@ -922,11 +922,11 @@ namespace LorveNia {
             this.ptb.TabIndex = 0;
             this.ptb.TabStop = false;
             this.ptb.Text = "發票啟用";
-            this.ptb.CheckedChanged += new System.EventHandler(this.pyb);
-            this.ptb.Enter += new System.EventHandler(this.pyc);
-            this.ptb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxy);
-            this.ptb.Leave += new System.EventHandler(this.pyd);
-            this.ptb.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxz);
+            this.ptb.CheckedChanged += new System.EventHandler(this.chkCustomer_CheckedChanged);
+            this.ptb.Enter += new System.EventHandler(this.CheckBox_Enter);
+            this.ptb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckBox_KeyPress);
+            this.ptb.Leave += new System.EventHandler(this.CheckBox_Leave);
+            this.ptb.MouseDown += new System.Windows.Forms.MouseEventHandler(this.CheckBox_MouseDown);
             // 
             // splitContainerControl3
             // 
@@ -1902,9 +1902,9 @@ namespace LorveNia {
             this.textBalance.TabStop = false;
             this.textBalance.Text = "000000";
             this.textBalance.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.textBalance.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.textBalance.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxt);
-            this.textBalance.Validated += new System.EventHandler(this.pxs);
+            this.textBalance.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+            this.textBalance.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.RateBox_KeyPress);
+            this.textBalance.Validated += new System.EventHandler(this.RateBox_Validated);
             // 
             // pmy
             // 
@@ -1933,7 +1933,7 @@ namespace LorveNia {
             this.textGM.Text = "000000.000000";
             this.textGM.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.textGM.WordWrap = false;
-            this.textGM.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textGM.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
             // 
             // pmz
             // 
@@ -1959,7 +1959,7 @@ namespace LorveNia {
             this.textGrossWeight.TabStop = false;
             this.textGrossWeight.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.textGrossWeight.WordWrap = false;
-            this.textGrossWeight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textGrossWeight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
             // 
             // pos
             // 
@@ -1984,7 +1984,7 @@ namespace LorveNia {
             this.textPrice.TabStop = false;
             this.textPrice.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.textPrice.WordWrap = false;
-            this.textPrice.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textPrice.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
             // 
             // pot
             // 
@@ -2008,7 +2008,7 @@ namespace LorveNia {
             this.textItemNo.TabStop = false;
             this.textItemNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.textItemNo.WordWrap = false;
-            this.textItemNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
+            this.textItemNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
             this.textItemNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textItemNo_KeyPress);
             this.textItemNo.Validated += new System.EventHandler(this.txtUseSAmt_EditValueChanged);
             // 
@@ -2396,7 +2396,7 @@ namespace LorveNia {
             this.textPayNote.Size = new System.Drawing.Size(496, 22);
             this.textPayNote.TabIndex = 9;
             this.textPayNote.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textPayNote_KeyDown);
-            this.textPayNote.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textPayNote.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
             // 
             // groupBox4
             // 
@@ -2469,10 +2469,10 @@ namespace LorveNia {
             this.cbSpace.Size = new System.Drawing.Size(130, 26);
             this.cbSpace.TabIndex = 3;
             this.cbSpace.ValueMember = "Index";
-            this.cbSpace.SelectedIndexChanged += new System.EventHandler(this.pxo);
-            this.cbSpace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
-            this.cbSpace.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
-            this.cbSpace.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
+            this.cbSpace.SelectedIndexChanged += new System.EventHandler(this.Combo_SelectedIndexChanged);
+            this.cbSpace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
+            this.cbSpace.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.HeaderField_KeyPress);
+            this.cbSpace.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Combo_MouseDown);
             // 
             // cbType
             // 
@@ -2485,10 +2485,10 @@ namespace LorveNia {
             this.cbType.Size = new System.Drawing.Size(130, 26);
             this.cbType.TabIndex = 2;
             this.cbType.ValueMember = "Index";
-            this.cbType.SelectedIndexChanged += new System.EventHandler(this.pxo);
-            this.cbType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
-            this.cbType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
-            this.cbType.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
+            this.cbType.SelectedIndexChanged += new System.EventHandler(this.Combo_SelectedIndexChanged);
+            this.cbType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
+            this.cbType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.HeaderField_KeyPress);
+            this.cbType.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Combo_MouseDown);
             // 
             // textTaxSum
             // 
@@ -2499,9 +2499,9 @@ namespace LorveNia {
             this.textTaxSum.Size = new System.Drawing.Size(130, 26);
             this.textTaxSum.TabIndex = 1;
             this.textTaxSum.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.textTaxSum.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.textTaxSum.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
-            this.textTaxSum.Validated += new System.EventHandler(this.pxr);
+            this.textTaxSum.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+            this.textTaxSum.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
+            this.textTaxSum.Validated += new System.EventHandler(this.AmountBox_Validated);
             // 
             // textTaxNumber
             // 
@@ -2512,9 +2512,9 @@ namespace LorveNia {
             this.textTaxNumber.Size = new System.Drawing.Size(130, 26);
             this.textTaxNumber.TabIndex = 0;
             this.textTaxNumber.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.textTaxNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.textTaxNumber.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
-            this.textTaxNumber.Validated += new System.EventHandler(this.pxr);
+            this.textTaxNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+            this.textTaxNumber.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
+            this.textTaxNumber.Validated += new System.EventHandler(this.AmountBox_Validated);
             // 
             // pnh
             // 
@@ -2563,8 +2563,8 @@ namespace LorveNia {
             this.textCashTaker.Name = "textCashTaker";
             this.textCashTaker.Size = new System.Drawing.Size(275, 26);
             this.textCashTaker.TabIndex = 6;
-            this.textCashTaker.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.textCashTaker.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textCashTaker.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+            this.textCashTaker.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
             // 
             // textCashStock
             // 
@@ -2573,8 +2573,8 @@ namespace LorveNia {
             this.textCashStock.Name = "textCashStock";
             this.textCashStock.Size = new System.Drawing.Size(109, 26);
             this.textCashStock.TabIndex = 5;
-            this.textCashStock.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.textCashStock.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textCashStock.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+            this.textCashStock.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
             // 
             // textCashMemo
             // 
@@ -2583,8 +2583,8 @@ namespace LorveNia {
             this.textCashMemo.Name = "textCashMemo";
             this.textCashMemo.Size = new System.Drawing.Size(166, 26);
             this.textCashMemo.TabIndex = 4;
-            this.textCashMemo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.textCashMemo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textCashMemo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+            this.textCashMemo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
             // 
             // textCashReceiver
             // 
@@ -2593,8 +2593,8 @@ namespace LorveNia {
             this.textCashReceiver.Name = "textCashReceiver";
             this.textCashReceiver.Size = new System.Drawing.Size(275, 26);
             this.textCashReceiver.TabIndex = 3;
-            this.textCashReceiver.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.textCashReceiver.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textCashReceiver.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+            this.textCashReceiver.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
             // 
             // textCashPayer
             // 
@@ -2603,8 +2603,8 @@ namespace LorveNia {
             this.textCashPayer.Name = "textCashPayer";
             this.textCashPayer.Size = new System.Drawing.Size(275, 26);
             this.textCashPayer.TabIndex = 2;
-            this.textCashPayer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.textCashPayer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textCashPayer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+            this.textCashPayer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
             // 
             // textCashBuyer
             // 
@@ -2613,8 +2613,8 @@ namespace LorveNia {
             this.textCashBuyer.Name = "textCashBuyer";
             this.textCashBuyer.Size = new System.Drawing.Size(275, 26);
             this.textCashBuyer.TabIndex = 1;
-            this.textCashBuyer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.textCashBuyer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textCashBuyer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+            this.textCashBuyer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
             // 
             // textCashID
             // 
@@ -2623,8 +2623,8 @@ namespace LorveNia {
             this.textCashID.Name = "textCashID";
             this.textCashID.Size = new System.Drawing.Size(275, 26);
             this.textCashID.TabIndex = 0;
-            this.textCashID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.textCashID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textCashID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+            this.textCashID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
             // 
             // groupBox2
             // 
@@ -2682,10 +2682,10 @@ namespace LorveNia {
             this.cbPayType.Size = new System.Drawing.Size(130, 26);
             this.cbPayType.TabIndex = 22;
             this.cbPayType.ValueMember = "Symbol";
-            this.cbPayType.SelectedIndexChanged += new System.EventHandler(this.pxo);
-            this.cbPayType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
-            this.cbPayType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
-            this.cbPayType.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
+            this.cbPayType.SelectedIndexChanged += new System.EventHandler(this.Combo_SelectedIndexChanged);
+            this.cbPayType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
+            this.cbPayType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.HeaderField_KeyPress);
+            this.cbPayType.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Combo_MouseDown);
             // 
             // poy
             // 
@@ -2698,9 +2698,9 @@ namespace LorveNia {
             this.poy.TabStop = false;
             this.poy.Text = "0000000";
             this.poy.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.poy.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.poy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxt);
-            this.poy.Validated += new System.EventHandler(this.pxs);
+            this.poy.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+            this.poy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.RateBox_KeyPress);
+            this.poy.Validated += new System.EventHandler(this.RateBox_Validated);
             // 
             // pox
             // 
@@ -2722,9 +2722,9 @@ namespace LorveNia {
             this.cbCurrency2.TabIndex = 8;
             this.cbCurrency2.ValueMember = "Symbol";
             this.cbCurrency2.SelectedIndexChanged += new System.EventHandler(this.cboCurrency_SelectedIndexChanged);
-            this.cbCurrency2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
-            this.cbCurrency2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
-            this.cbCurrency2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
+            this.cbCurrency2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
+            this.cbCurrency2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.HeaderField_KeyPress);
+            this.cbCurrency2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Combo_MouseDown);
             // 
             // pom
             // 
@@ -2837,10 +2837,10 @@ namespace LorveNia {
             this.cbCurrency1.Size = new System.Drawing.Size(130, 26);
             this.cbCurrency1.TabIndex = 7;
             this.cbCurrency1.ValueMember = "Symbol";
-            this.cbCurrency1.SelectedIndexChanged += new System.EventHandler(this.pxo);
-            this.cbCurrency1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
-            this.cbCurrency1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
-            this.cbCurrency1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
+            this.cbCurrency1.SelectedIndexChanged += new System.EventHandler(this.Combo_SelectedIndexChanged);
+            this.cbCurrency1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
+            this.cbCurrency1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.HeaderField_KeyPress);
+            this.cbCurrency1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Combo_MouseDown);
             // 
             // cbDate
             // 
@@ -2851,10 +2851,10 @@ namespace LorveNia {
             this.cbDate.Size = new System.Drawing.Size(130, 26);
             this.cbDate.TabIndex = 6;
             this.cbDate.ValueMember = "Symbol";
-            this.cbDate.SelectedIndexChanged += new System.EventHandler(this.pxo);
-            this.cbDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
-            this.cbDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
-            this.cbDate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
+            this.cbDate.SelectedIndexChanged += new System.EventHandler(this.Combo_SelectedIndexChanged);
+            this.cbDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
+            this.cbDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.HeaderField_KeyPress);
+            this.cbDate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Combo_MouseDown);
             // 
             // cbCurrency0
             // 
@@ -2865,10 +2865,10 @@ namespace LorveNia {
             this.cbCurrency0.Size = new System.Drawing.Size(130, 26);
             this.cbCurrency0.TabIndex = 5;
             this.cbCurrency0.ValueMember = "Symbol";
-            this.cbCurrency0.SelectedIndexChanged += new System.EventHandler(this.pxo);
-            this.cbCurrency0.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxn);
-            this.cbCurrency0.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxl);
-            this.cbCurrency0.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pxp);
+            this.cbCurrency0.SelectedIndexChanged += new System.EventHandler(this.Combo_SelectedIndexChanged);
+            this.cbCurrency0.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Combo_KeyDown);
+            this.cbCurrency0.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.HeaderField_KeyPress);
+            this.cbCurrency0.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Combo_MouseDown);
             // 
             // pno
             // 
@@ -2879,8 +2879,8 @@ namespace LorveNia {
             this.pno.TabIndex = 6;
             this.pno.TabStop = false;
             this.pno.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.pno.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.pno.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.pno.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+            this.pno.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
             this.pno.Validated += new System.EventHandler(this.txtUseQty_EditValueChanged);
             // 
             // pnn
@@ -2891,11 +2891,11 @@ namespace LorveNia {
             this.pnn.Size = new System.Drawing.Size(130, 26);
             this.pnn.TabIndex = 4;
             this.pnn.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.pnn.Enter += new System.EventHandler(this.qas);
-            this.pnn.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.pnn.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
-            this.pnn.Leave += new System.EventHandler(this.qat);
-            this.pnn.Validated += new System.EventHandler(this.pxr);
+            this.pnn.Enter += new System.EventHandler(this.HeaderDiscount_Enter);
+            this.pnn.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+            this.pnn.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
+            this.pnn.Leave += new System.EventHandler(this.HeaderDiscount_Leave);
+            this.pnn.Validated += new System.EventHandler(this.AmountBox_Validated);
             // 
             // textTaxPrice
             // 
@@ -2905,8 +2905,8 @@ namespace LorveNia {
             this.textTaxPrice.Size = new System.Drawing.Size(131, 26);
             this.textTaxPrice.TabIndex = 3;
             this.textTaxPrice.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.textTaxPrice.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.textTaxPrice.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textTaxPrice.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+            this.textTaxPrice.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
             // 
             // pnl
             // 
@@ -2916,9 +2916,9 @@ namespace LorveNia {
             this.pnl.Size = new System.Drawing.Size(130, 26);
             this.pnl.TabIndex = 2;
             this.pnl.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.pnl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.pnl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
-            this.pnl.Validated += new System.EventHandler(this.pxr);
+            this.pnl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+            this.pnl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
+            this.pnl.Validated += new System.EventHandler(this.AmountBox_Validated);
             // 
             // textTax
             // 
@@ -2928,8 +2928,8 @@ namespace LorveNia {
             this.textTax.Size = new System.Drawing.Size(130, 26);
             this.textTax.TabIndex = 1;
             this.textTax.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.textTax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.textTax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textTax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+            this.textTax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
             // 
             // textTax1
             // 
@@ -2938,8 +2938,8 @@ namespace LorveNia {
             this.textTax1.Name = "textTax1";
             this.textTax1.Size = new System.Drawing.Size(191, 26);
             this.textTax1.TabIndex = 0;
-            this.textTax1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.pxw);
-            this.textTax1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pxu);
+            this.textTax1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+            this.textTax1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
             // 
             // textCurrency
             // 

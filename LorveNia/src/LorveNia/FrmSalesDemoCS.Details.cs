@@ -398,7 +398,7 @@ namespace LorveNia
             FrmMain.ConnectionStd.Close();
             return functionReturnValue;
         }
-        private void qah(object e, System.EventArgs g)
+        private void DocumentNumberMenu_Click(object e, System.EventArgs g)
         {
             SelectDocumentNumber();
         }
@@ -575,7 +575,7 @@ namespace LorveNia
         {
             pmr.Visible = true;
         }
-        private void qar(object e, System.Windows.Forms.MouseEventArgs g)
+        private void AddressList_MouseDoubleClick(object e, System.Windows.Forms.MouseEventArgs g)
         {
             psx.Enabled = true;
         }
@@ -584,12 +584,12 @@ namespace LorveNia
         /// changed. Text that is not a number, an empty box included, counts as 0, as FormatTotals
         /// reads it.
         /// </summary>
-        private void qas(object e, System.EventArgs g)
+        private void HeaderDiscount_Enter(object e, System.EventArgs g)
         {
             pjp = true;
             double.TryParse(pnn.Text, out pkr);
         }
-        private void qat(object e, System.EventArgs g)
+        private void HeaderDiscount_Leave(object e, System.EventArgs g)
         {
             if (!pjp)
             {

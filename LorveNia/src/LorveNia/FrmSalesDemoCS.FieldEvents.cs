@@ -156,7 +156,7 @@ namespace LorveNia
 				this.LoadTransaction(this.pth.Text);
 		}
 
-		private void pxg(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		private void InvoiceNo_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			char keyChar = e.KeyChar;
 			if (keyChar == '\r')
@@ -173,7 +173,7 @@ namespace LorveNia
 			}
 		}
 
-		private void pxh(object sender, System.EventArgs e)
+		private void InvoiceNo_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			if ((this.pjb || this.pjc) && this.pjh)
 				this.PromptSaveChanges();
@@ -245,7 +245,7 @@ namespace LorveNia
 			return true;
 		}
 
-		private void pxk(object sender, System.ComponentModel.CancelEventArgs e)
+		private void InvoiceNo_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			// pjg is set once pxi has reserved a code, so validating the field again does not
 			// repeat the check.
@@ -253,7 +253,7 @@ namespace LorveNia
 				this.pxi();
 		}
 
-		private void pxl(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		private void HeaderField_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			if (!this.pjc)
 			{
@@ -265,12 +265,12 @@ namespace LorveNia
 			}
 		}
 
-		private void pxm(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void InvoiceDate_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			this.pjm = true;
 		}
 
-		private void pxn(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void Combo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			System.Windows.Forms.Keys keyCode = e.KeyCode;
 			if (keyCode == System.Windows.Forms.Keys.Return)
@@ -281,7 +281,7 @@ namespace LorveNia
 			this.pjn = true;
 		}
 
-		private void pxo(object sender, System.EventArgs e)
+		private void Combo_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			if (!this.pjc)
 			{
@@ -293,12 +293,12 @@ namespace LorveNia
 			}
 		}
 
-		private void pxp(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void Combo_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			this.pjn = true;
 		}
 
-		private void pxq(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void InvoiceDate_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			System.Windows.Forms.Keys keyCode = e.KeyCode;
 			if (keyCode == System.Windows.Forms.Keys.Return)
@@ -313,7 +313,7 @@ namespace LorveNia
 			this.pjm = true;
 		}
 
-		private void pxr(object sender, System.EventArgs e)
+		private void AmountBox_Validated(object sender, System.EventArgs e)
 		{
 			if (this.pjc || this.pjb)
 			{
@@ -326,10 +326,10 @@ namespace LorveNia
 			}
 		}
 
-		private void pxs(object sender, System.EventArgs e)
+		private void RateBox_Validated(object sender, System.EventArgs e)
 		{
 			// pks takes the value only on the first change after a key press, because pjk is reset
-			// here and set again by pxt.
+			// here and set again by RateBox_KeyPress.
 			if ((this.pjc || this.pjb) && this.pjk)
 			{
 				this.pjk = false;
@@ -340,7 +340,7 @@ namespace LorveNia
 			}
 		}
 
-		private void pxt(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		private void RateBox_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			if (!this.pjc && !this.pjb && e.KeyChar != '\r' && e.KeyChar != '\x1b')
 			{
@@ -351,7 +351,7 @@ namespace LorveNia
 				this.pjk = true;
 		}
 
-		private void pxu(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		private void TextBox_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			if (!this.pjc)
 			{
@@ -388,7 +388,7 @@ namespace LorveNia
 
 		}
 
-		private void pxw(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void TextBox_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if (!this.pjc && !this.pjb && e.KeyCode == System.Windows.Forms.Keys.Delete)
 			{
@@ -414,7 +414,7 @@ namespace LorveNia
 			}
 		}
 
-		private void pxy(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		private void CheckBox_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			System.Windows.Forms.CheckBox checkBox = (System.Windows.Forms.CheckBox)sender;
 			if (e.KeyChar == '\r')
@@ -424,12 +424,12 @@ namespace LorveNia
 			this.pjo = true;
 		}
 
-		private void pxz(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void CheckBox_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			this.pjo = true;
 		}
 
-		private void pya(object sender, System.EventArgs e)
+		private void CheckBox_CheckedChanged(object sender, System.EventArgs e)
 		{
 			// pjo is set only by a key or mouse action on the check box, so a change made in code
 			// does not count as an edit.
@@ -444,7 +444,7 @@ namespace LorveNia
 			}
 		}
 
-		private void pyb(object sender, System.EventArgs e)
+		private void chkCustomer_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (!this.pjc && !this.pjb & this.pjo)
 			{
@@ -463,13 +463,13 @@ namespace LorveNia
 			}
 		}
 
-		private void pyc(object sender, System.EventArgs e)
+		private void CheckBox_Enter(object sender, System.EventArgs e)
 		{
 			System.Windows.Forms.CheckBox checkBox = (System.Windows.Forms.CheckBox)sender;
 			checkBox.BackColor = System.Drawing.Color.AntiqueWhite;
 		}
 
-		private void pyd(object sender, System.EventArgs e)
+		private void CheckBox_Leave(object sender, System.EventArgs e)
 		{
 			System.Windows.Forms.CheckBox checkBox = (System.Windows.Forms.CheckBox)sender;
 			checkBox.BackColor = this.piu;
@@ -727,7 +727,7 @@ namespace LorveNia
 			this.pky = itemCode;
 		}
 
-		private void pyg(object sender, System.EventArgs e)
+		private void InvoiceDate_ValueChanged(object sender, System.EventArgs e)
 		{
 			if (!this.pjc)
 			{

@@ -861,7 +861,7 @@ namespace LorveNia
 		/// Changes are handled only while the editor has focus. EditRecord runs first, and only when
 		/// neither editing mode flag is set. Focus is checked again because EditRecord may move it.
 		/// </summary>
-		private void pyo(object sender, EventArgs e)
+		private void AccountSelector_EditValueChanged(object sender, EventArgs e)
 		{
 			if (this.psx.EditorContainsFocus)
 			{
