@@ -965,7 +965,7 @@ namespace LorveNia
             this.kcr.OptionsView.RowAutoHeight = true;
             this.kcr.OptionsView.ShowFooter = true;
             this.kcr.OptionsView.ShowGroupPanel = false;
-            this.kcr.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.RunOnRowCellDraw);
+            this.kcr.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.LineView_CustomDrawCell);
             this.kcr.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridPopupMenuShowing);
             // 
             // kcs
@@ -1088,7 +1088,7 @@ namespace LorveNia
             // 
             this.kcw.AutoHeight = false;
             this.kcw.Name = "kcw";
-            this.kcw.EditValueChanged += new System.EventHandler(this.kjn);
+            this.kcw.EditValueChanged += new System.EventHandler(this.LineValue_EditValueChanged);
             this.kcw.DoubleClick += new System.EventHandler(this.menuButton_Click);
             this.kcw.Leave += new System.EventHandler(this.Memo_Validating);
             // 
@@ -1110,7 +1110,7 @@ namespace LorveNia
             // 
             this.kcy.AutoHeight = false;
             this.kcy.Name = "kcy";
-            this.kcy.EditValueChanged += new System.EventHandler(this.kjn);
+            this.kcy.EditValueChanged += new System.EventHandler(this.LineValue_EditValueChanged);
             this.kcy.Leave += new System.EventHandler(this.Memo2_Validating);
             // 
             // kcz
@@ -1132,7 +1132,7 @@ namespace LorveNia
             // 
             this.kda.AutoHeight = false;
             this.kda.Name = "kda";
-            this.kda.EditValueChanged += new System.EventHandler(this.kjn);
+            this.kda.EditValueChanged += new System.EventHandler(this.LineValue_EditValueChanged);
             this.kda.Leave += new System.EventHandler(this.Memo3_Validating);
             // 
             // kdb
@@ -1168,10 +1168,10 @@ namespace LorveNia
             this.kdd.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.kdd.Name = "kdd";
-            this.kdd.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.kje);
+            this.kdd.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.CommentButton_ButtonClick);
             this.kdd.EditValueChanged += new System.EventHandler(this.buttonToolStripMenuItem_CheckedChanged);
-            this.kdd.KeyDown += new System.Windows.Forms.KeyEventHandler(this.kjf);
-            this.kdd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.kjg);
+            this.kdd.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CommentButton_KeyDown);
+            this.kdd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CommentButton_KeyPress);
             // 
             // kde
             // 

@@ -102,7 +102,7 @@ namespace LorveNia
 		private System.IO.MemoryStream ket { get { return memoryStream2; } }
 		// .Detail's names for the document number box (NewInvSub adds txtTitle's text to the recurring list
 		// where kiv adds jzr's), the report type that the load sets (jyn, which kja passes where
-		// RefreshReportList passes szRepType) and the unit popup (popup, which kje and gridPopup_DoubleClick show and
+		// RefreshReportList passes szRepType) and the unit popup (popup, which CommentButton_ButtonClick and gridPopup_DoubleClick show and
 		// close where popUP and poppuMenu show and close popMenu).
 		private ComboBox txtTitle => jzr;
 		private string szRepType => jyn;

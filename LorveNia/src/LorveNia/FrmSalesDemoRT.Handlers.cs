@@ -30,7 +30,7 @@ namespace LorveNia
 			this.gridColumn30 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn37 = new DevExpress.XtraGrid.Columns.GridColumn();
 			// .Detail's names for the lines view (jwx) and the unit column (kcx) that its cell drawing
-			// (OnRowCellDraw, RunOnRowCellDraw) colours. The lines (RequisitionDetail) have no rtype column, so the drawing
+			// (OnRowCellDraw, LineView_CustomDrawCell) colours. The lines (RequisitionDetail) have no rtype column, so the drawing
 			// finds no type and colours nothing.
 			this.dvpurchasedetailsinv = this.jwx;
 			this.tcCHUnit = this.kcx;
@@ -280,23 +280,23 @@ namespace LorveNia
 		private void OnHeaderPositionChanged(object sender, EventArgs e) { this.HeaderPositionChanged(sender, e); }
 
 		/// <summary>kdd (Comment column) button: shows the list popup under the focused cell.</summary>
-		private void kje(object sender, ButtonPressedEventArgs e)
+		private void CommentButton_ButtonClick(object sender, ButtonPressedEventArgs e)
 		{
 			Rectangle cell = FrmMain.GetCellRect(this.kcr, this.kcr.FocusedRowHandle, this.kcr.FocusedColumn);
 			this.popup.Show(this.kcq, cell);
 		}
 
 		/// <summary>kdd: a key other than Enter, Tab, Up or Down opens the list popup.</summary>
-		private void kjf(object sender, KeyEventArgs e)
+		private void CommentButton_KeyDown(object sender, KeyEventArgs e)
 		{
 			if (e.KeyCode != Keys.Enter && e.KeyCode != Keys.Tab && e.KeyCode != Keys.Up && e.KeyCode != Keys.Down)
 			{
-				this.kje(sender, null);
+				this.CommentButton_ButtonClick(sender, null);
 			}
 		}
 
 		/// <summary>kdd takes its value from the popup only, so typed characters are swallowed.</summary>
-		private void kjg(object sender, KeyPressEventArgs e)
+		private void CommentButton_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			e.Handled = true;
 		}
@@ -333,13 +333,13 @@ namespace LorveNia
 		/// kcr.CustomDrawCell: .Detail's OnRowCellDraw: the focused row's unit cell is coloured by the
 		/// current line's type. Its names are joined in JoinDesignerNames.
 		/// </summary>
-		private void RunOnRowCellDraw(object sender, RowCellCustomDrawEventArgs e)
+		private void LineView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
 		{
 			this.OnRowCellDraw(sender, e);
 		}
 
 		/// <summary>kcw, kcy, kda: an edit arms jxh, so their Leave handlers recalculate the line once.</summary>
-		private void kjn(object sender, EventArgs e)
+		private void LineValue_EditValueChanged(object sender, EventArgs e)
 		{
 			this.jxh = true;
 		}
