@@ -1021,30 +1021,30 @@ namespace LorveNia {
             this.Controls.Add(this.tabControl1);
 
             // The header's .FieldEvents handlers.
-            this.fzr.SelectedIndexChanged += new EventHandler(this.gmq);
-            this.fzr.KeyPress += new KeyPressEventHandler(this.gmp);
-            this.fzr.Validating += new System.ComponentModel.CancelEventHandler(this.gmt);
-            this.fzx.KeyDown += new KeyEventHandler(this.gnk);
-            this.fzx.KeyPress += new KeyPressEventHandler(this.gnj);
-            this.gbq.KeyDown += new KeyEventHandler(this.gna);
-            this.gbq.KeyPress += new KeyPressEventHandler(this.gmu);
-            this.gbq.MouseDown += new MouseEventHandler(this.gmw);
-            this.gbr.KeyDown += new KeyEventHandler(this.gmv);
-            this.gbr.KeyPress += new KeyPressEventHandler(this.gmu);
-            this.gbr.MouseDown += new MouseEventHandler(this.gmw);
-            this.gbx.KeyDown += new KeyEventHandler(this.gmx);
-            this.gbx.KeyPress += new KeyPressEventHandler(this.gmu);
-            this.gbx.MouseDown += new MouseEventHandler(this.gmz);
-            this.gbz.KeyDown += new KeyEventHandler(this.gnh);
-            this.gbz.KeyPress += new KeyPressEventHandler(this.gnc);
-            this.gbz.Validated += new EventHandler(this.gnb);
+            this.fzr.SelectedIndexChanged += new EventHandler(this.DocumentNo_SelectedIndexChanged);
+            this.fzr.KeyPress += new KeyPressEventHandler(this.DocumentNo_KeyPress);
+            this.fzr.Validating += new System.ComponentModel.CancelEventHandler(this.DocumentNo_Validating);
+            this.fzx.KeyDown += new KeyEventHandler(this.NumberBox_KeyDown);
+            this.fzx.KeyPress += new KeyPressEventHandler(this.NumberBox_KeyPress);
+            this.gbq.KeyDown += new KeyEventHandler(this.FirstDate_KeyDown);
+            this.gbq.KeyPress += new KeyPressEventHandler(this.HeaderField_KeyPress);
+            this.gbq.MouseDown += new MouseEventHandler(this.DatePicker_MouseDown);
+            this.gbr.KeyDown += new KeyEventHandler(this.SecondDate_KeyDown);
+            this.gbr.KeyPress += new KeyPressEventHandler(this.HeaderField_KeyPress);
+            this.gbr.MouseDown += new MouseEventHandler(this.DatePicker_MouseDown);
+            this.gbx.KeyDown += new KeyEventHandler(this.Combo_KeyDown);
+            this.gbx.KeyPress += new KeyPressEventHandler(this.HeaderField_KeyPress);
+            this.gbx.MouseDown += new MouseEventHandler(this.Combo_MouseDown);
+            this.gbz.KeyDown += new KeyEventHandler(this.ExchangeRate_KeyDown);
+            this.gbz.KeyPress += new KeyPressEventHandler(this.ExchangeRate_KeyPress);
+            this.gbz.Validated += new EventHandler(this.ExchangeRate_Validated);
             foreach (CheckBox box in new CheckBox[] { this.checkBox1, this.gag, this.gcg })
             {
                 box.CheckedChanged += new EventHandler(box == this.gcg ? (EventHandler)this.gno : this.gnn);
-                box.Enter += new EventHandler(this.gnp);
-                box.KeyPress += new KeyPressEventHandler(this.gnl);
-                box.Leave += new EventHandler(this.gnq);
-                box.MouseDown += new MouseEventHandler(this.gnm);
+                box.Enter += new EventHandler(this.CheckBox_Enter);
+                box.KeyPress += new KeyPressEventHandler(this.CheckBox_KeyPress);
+                box.Leave += new EventHandler(this.CheckBox_Leave);
+                box.MouseDown += new MouseEventHandler(this.CheckBox_MouseDown);
             }
             this.gjv.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.gjv_CustomSummaryCalculate);
             this.gjv.RowCellStyle += new RowCellStyleEventHandler(this.gjv_RowCellStyle);

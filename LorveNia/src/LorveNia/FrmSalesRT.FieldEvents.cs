@@ -160,7 +160,7 @@ namespace LorveNia
             }
         }
 
-        private void gmp(object sender, KeyPressEventArgs e)
+        private void DocumentNo_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r')
             {
@@ -173,7 +173,7 @@ namespace LorveNia
             }
         }
 
-        private void gmq(object sender, EventArgs e)
+        private void DocumentNo_SelectedIndexChanged(object sender, EventArgs e)
         {
             if ((this.fvt || this.fvu) && this.fwa)
             {
@@ -189,7 +189,7 @@ namespace LorveNia
             {
                 if (!this.fvr.CheckExisting(4, text))
                 {
-                    // Only the first accepted number is stored. While fxl is set, gmp rejects
+                    // Only the first accepted number is stored. While fxl is set, DocumentNo_KeyPress rejects
                     // typing in the number box when fvu is set.
                     if (string.IsNullOrEmpty(this.fxl))
                     {
@@ -274,7 +274,7 @@ namespace LorveNia
             return flag;
         }
 
-        private void gmt(object sender, CancelEventArgs e)
+        private void DocumentNo_Validating(object sender, CancelEventArgs e)
         {
             // The number is validated only while fvu is set and before a number has been accepted.
             if (this.fvu && !this.fvz)
@@ -283,7 +283,7 @@ namespace LorveNia
             }
         }
 
-        private void gmu(object sender, KeyPressEventArgs e)
+        private void HeaderField_KeyPress(object sender, KeyPressEventArgs e)
         {
             if ((!this.fvu && !this.fvt) && (e.KeyChar != '\r') && (e.KeyChar != '\x001b'))
             {
@@ -292,7 +292,7 @@ namespace LorveNia
             }
         }
 
-        private void gmv(object sender, KeyEventArgs e)
+        private void SecondDate_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -301,12 +301,12 @@ namespace LorveNia
             this.fwf = true;
         }
 
-        private void gmw(object sender, MouseEventArgs e)
+        private void DatePicker_MouseDown(object sender, MouseEventArgs e)
         {
             this.fwf = true;
         }
 
-        private void gmx(object sender, KeyEventArgs e)
+        private void Combo_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -317,7 +317,7 @@ namespace LorveNia
 
         private void gmy(object sender, EventArgs e)
         {
-            // The change reacts only after gmx or gmz has set fwg, so value changes made before
+            // The change reacts only after Combo_KeyDown or Combo_MouseDown has set fwg, so value changes made before
             // any user key or click do not call EditRecord.
             if ((!this.fvu && !this.fvt) && this.fwg)
             {
@@ -326,12 +326,12 @@ namespace LorveNia
             }
         }
 
-        private void gmz(object sender, MouseEventArgs e)
+        private void Combo_MouseDown(object sender, MouseEventArgs e)
         {
             this.fwg = true;
         }
 
-        private void gna(object sender, KeyEventArgs e)
+        private void FirstDate_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -345,9 +345,9 @@ namespace LorveNia
             this.fwf = true;
         }
 
-        private void gnb(object sender, EventArgs e)
+        private void ExchangeRate_Validated(object sender, EventArgs e)
         {
-            // fxi is parsed once per edit. fwd is set by any key other than Enter in gnc and is
+            // fxi is parsed once per edit. fwd is set by any key other than Enter in ExchangeRate_KeyPress and is
             // cleared here. Text that is no number leaves fxi as it was.
             if ((this.fvu || this.fvt) && this.fwd)
             {
@@ -361,7 +361,7 @@ namespace LorveNia
             }
         }
 
-        private void gnc(object sender, KeyPressEventArgs e)
+        private void ExchangeRate_KeyPress(object sender, KeyPressEventArgs e)
         {
             if ((!this.fvu && !this.fvt) && (e.KeyChar != '\r') && (e.KeyChar != '\x001b'))
             {
@@ -439,7 +439,7 @@ namespace LorveNia
             }
         }
 
-        private void gnh(object sender, KeyEventArgs e)
+        private void ExchangeRate_KeyDown(object sender, KeyEventArgs e)
         {
             // Delete outside both modes goes to EditRecord. Down or Enter moves focus forward and Up
             // moves it back.
@@ -472,7 +472,7 @@ namespace LorveNia
             }
         }
 
-        private void gnj(object sender, KeyPressEventArgs e)
+        private void NumberBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             if ((!this.fvu && !this.fvt) && (e.KeyChar != '\r') && (e.KeyChar != '\x001b'))
             {
@@ -481,7 +481,7 @@ namespace LorveNia
             }
         }
 
-        private void gnk(object sender, KeyEventArgs e)
+        private void NumberBox_KeyDown(object sender, KeyEventArgs e)
         {
             if ((!this.fvu && !this.fvt) && (e.KeyCode == Keys.Delete))
             {
@@ -500,7 +500,7 @@ namespace LorveNia
             }
         }
 
-        private void gnl(object sender, KeyPressEventArgs e)
+        private void CheckBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             CheckBox box = (CheckBox)sender;
             if (e.KeyChar == '\r')
@@ -510,7 +510,7 @@ namespace LorveNia
             this.fwh = true;
         }
 
-        private void gnm(object sender, MouseEventArgs e)
+        private void CheckBox_MouseDown(object sender, MouseEventArgs e)
         {
             this.fwh = true;
         }
@@ -550,14 +550,14 @@ namespace LorveNia
             this.gns();
         }
 
-        private void gnp(object sender, EventArgs e)
+        private void CheckBox_Enter(object sender, EventArgs e)
         {
             CheckBox box = (CheckBox)sender;
-            // The background is highlighted on entry. gnq puts fvl back on leave.
+            // The background is highlighted on entry. CheckBox_Leave puts fvl back on leave.
             box.BackColor = System.Drawing.Color.AntiqueWhite;
         }
 
-        private void gnq(object sender, EventArgs e)
+        private void CheckBox_Leave(object sender, EventArgs e)
         {
             CheckBox box = (CheckBox)sender;
             box.BackColor = this.fvl;
