@@ -1021,20 +1021,20 @@ namespace LorveNia
 			this.button3.Click += new EventHandler(this.btnSplitOK_Click);
 			this.button4.Click += new EventHandler(this.button4_Click);
 			this.button5.Click += new EventHandler(this.button5_Click);
-			this.checkBox5.CheckedChanged += new EventHandler(this.smo);
-			this.checkBox6.CheckedChanged += new EventHandler(this.smo);
+			this.checkBox5.CheckedChanged += new EventHandler(this.FilterCheckBox_CheckedChanged);
+			this.checkBox6.CheckedChanged += new EventHandler(this.FilterCheckBox_CheckedChanged);
 			this.gridView6.CustomDrawCell += new RowCellCustomDrawEventHandler(this.MainView_CustomDrawCell);
 			this.gridView9.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.GridSerialView_CustomSummaryCalculate);
 			this.gridView9.RowCellStyle += new RowCellStyleEventHandler(this.GridSerialView_RowCellStyle);
 			this.repositoryItemCheckEdit1.CheckedChanged += new EventHandler(this.SelectCheck_CheckedChanged);
 			this.repositoryItemLookUpEdit18.Closed += new ClosedEventHandler(this.SerialEdit_Closed);
 			this.repositoryItemLookUpEdit18.EditValueChanged += new EventHandler(this.SerialEdit_EditValueChanged);
-			this.repositoryItemButtonEdit1.ButtonClick += new ButtonPressedEventHandler(this.sms);
-			this.repositoryItemButtonEdit1.KeyDown += new KeyEventHandler(this.smt);
-			this.repositoryItemButtonEdit1.KeyPress += new KeyPressEventHandler(this.smu);
-			this.repositoryItemButtonEdit2.ButtonClick += new ButtonPressedEventHandler(this.sms);
-			this.repositoryItemButtonEdit2.KeyDown += new KeyEventHandler(this.smt);
-			this.repositoryItemButtonEdit2.KeyPress += new KeyPressEventHandler(this.smu);
+			this.repositoryItemButtonEdit1.ButtonClick += new ButtonPressedEventHandler(this.UnitButton_ButtonClick);
+			this.repositoryItemButtonEdit1.KeyDown += new KeyEventHandler(this.UnitButton_KeyDown);
+			this.repositoryItemButtonEdit1.KeyPress += new KeyPressEventHandler(this.UnitButton_KeyPress);
+			this.repositoryItemButtonEdit2.ButtonClick += new ButtonPressedEventHandler(this.UnitButton_ButtonClick);
+			this.repositoryItemButtonEdit2.KeyDown += new KeyEventHandler(this.UnitButton_KeyDown);
+			this.repositoryItemButtonEdit2.KeyPress += new KeyPressEventHandler(this.UnitButton_KeyPress);
 			// The column and group panel menus of the views whose layouts GridLayouts keeps offer the reset of the layout.
 			foreach (GridView view in new GridView[] { this.gridView1, this.gridView2, this.gridView3, this.gridView4, this.gridView5, this.gridView6, this.gridView7, this.gridView9 })
 			{

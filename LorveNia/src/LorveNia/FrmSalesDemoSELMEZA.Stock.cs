@@ -704,7 +704,7 @@ namespace LorveNia
             propertyDescriptor = TypeDescriptor.GetProperties(xRDesignPanel.Report)[bv.axad(61140)];
             propertyDescriptor.SetValue(xRDesignPanel.Report, false);
         }
-        private void smo(object sender, EventArgs e)
+        private void FilterCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             this.smp();
         }
@@ -792,7 +792,7 @@ namespace LorveNia
             this.rzo.SelectedIndex = this.rzo.FindStringExact(text);
             this.RunSetStatusBar();
         }
-        private void sms(object sender, ButtonPressedEventArgs e)
+        private void UnitButton_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
             this.smv();
         }
@@ -800,7 +800,7 @@ namespace LorveNia
         /// Every key except Return, Tab, Up and Down opens the unit list, so those keys still move
         /// between cells.
         /// </summary>
-        private void smt(object sender, KeyEventArgs e)
+        private void UnitButton_KeyDown(object sender, KeyEventArgs e)
         {
             Keys keyCode = e.KeyCode;
             if (keyCode != Keys.Return)
@@ -820,7 +820,7 @@ namespace LorveNia
         /// <summary>
         /// Typed characters are swallowed; the cell changes only through the list.
         /// </summary>
-        private void smu(object sender, KeyPressEventArgs e)
+        private void UnitButton_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
         }
