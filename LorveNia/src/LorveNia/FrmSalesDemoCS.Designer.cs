@@ -461,7 +461,7 @@ namespace LorveNia {
             this.ppt.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.ppy,
             this.ppu});
-            this.ppt.DoubleClick += new System.EventHandler(this.pvu);
+            this.ppt.DoubleClick += new System.EventHandler(this.InventoryGrid_DoubleClick);
             // 
             // ppb
             // 
@@ -902,7 +902,7 @@ namespace LorveNia {
             this.pux.Name = "import";
             this.pux.Size = new System.Drawing.Size(226, 24);
             this.pux.Text = "帶出商務資料";
-            this.pux.Click += new System.EventHandler(this.qaj);
+            this.pux.Click += new System.EventHandler(this.MissingNumberMenu_Click);
             // 
             // textParentNo
             // 

@@ -440,11 +440,11 @@ namespace LorveNia
             }
         }
 
-        private void qaj(object e, System.EventArgs g)
+        private void MissingNumberMenu_Click(object e, System.EventArgs g)
         {
-            qak();
+            ShowMissingNumbers();
         }
-        private void qak()
+        private void ShowMissingNumbers()
         {
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             var numberList = new ArrayList();

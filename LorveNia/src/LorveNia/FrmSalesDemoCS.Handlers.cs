@@ -131,7 +131,7 @@ namespace LorveNia
 		}
 
 		// ppt.DoubleClick, the inventory grid's (gridControl2 on InventoryR): does nothing.
-		private void pvu(object sender, EventArgs e)
+		private void InventoryGrid_DoubleClick(object sender, EventArgs e)
 		{
 		}
 	}
