@@ -71,7 +71,6 @@ namespace LorveNia
 			tool.Dispose();
 			Cursor.Current = Cursors.Default;
 		}
-		private void RunOpenReport() { this.OpenReport(); }
 		/// <summary>After a new note, a cancel and the load: the totals start at zero.</summary>
 		private void RunClearTotals() { this.ClearTotals(); }
 		/// <summary>The totals (zns, znu, znv) taken again from the lines.</summary>
@@ -333,7 +332,6 @@ namespace LorveNia
 			note.EndEdit();
 			this.znf = true;
 		}
-		private void RunShowMissingNumber() { this.ShowMissingNumber(); }
 		/// <summary>At the end of the load: the report last used is selected again.</summary>
 		private void RunSelectLastReport() { this.SelectLastReport(); }
 

@@ -676,7 +676,7 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Enter and Down move focus forward like Tab, Up moves it back, and F5 calls RunShowMissingNumber.
+        /// Enter and Down move focus forward like Tab, Up moves it back, and F5 calls ShowMissingNumber.
         /// </summary>
         private void EnforceEnterAsTab(object sender, KeyEventArgs e)
         {
@@ -692,7 +692,7 @@ namespace LorveNia
             }
             else if (key == Keys.F5)
             {
-                RunShowMissingNumber();
+                ShowMissingNumber();
             }
         }
 

@@ -175,7 +175,7 @@ namespace LorveNia
                     // zst.
                     if ((zph.SelectedIndex == 0) && (zst.SelectedIndex != -1))
                     {
-                        RunOpenReport();
+                        OpenReport();
                     }
                     break;
 
