@@ -332,7 +332,7 @@ namespace LorveNia
             ardx[position].EndEdit();
             // The totals routine is called here only outside the edit modes.
             if (!(aref | aree))
-                RunCalculateTotal();
+                CalculateTotal();
         }
 
         private void OnAddItemDescriptionClick(object sender, EventArgs e)
@@ -385,7 +385,7 @@ namespace LorveNia
             // The totals routine runs only if at least one line was added, and only outside the
             // edit modes.
             if (newPosition > position && !(aref | aree))
-                RunCalculateTotal();
+                CalculateTotal();
 
             FrmMain.ConnectionStd.Close();
         }

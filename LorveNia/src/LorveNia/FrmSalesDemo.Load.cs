@@ -120,7 +120,7 @@ namespace LorveNia
             arkk.DataSource = arfw;
             arll.DataSource = arfv;
             armm();
-            RunSetSqlCommand();
+            SetSqlCommand();
             if (arfb == 1)
             {
                 argp.SetHelpKeyword(this, bv.axad(735450));
@@ -204,17 +204,17 @@ namespace LorveNia
             arbn.Refresh();
             arem = true;
             // The controls start disabled and are enabled only when arha has items. In that case
-            // the first item is selected and its text is passed to RunLoadRecord.
-            RunSetGridEnabled(false);
+            // the first item is selected and its text is passed to LoadRecord.
+            SetGridEnabled(false);
             if (arha.Count > 0)
             {
-                RunSetGridEnabled(true);
+                SetGridEnabled(true);
                 argu.SelectedIndex = 0;
-                RunLoadRecord(argu.Text);
+                LoadRecord(argu.Text);
             }
             Cursor.Current = Cursors.Default;
             argt.BringToFront();
-            RunSelectLastReport();
+            SelectLastReport();
             // The splash progress only rises, going 30, 40, 70, 75, 80 and then 100. This is the
             // last refresh before arbn is disposed.
             FrmSplash.piProgress = 100;
@@ -224,7 +224,7 @@ namespace LorveNia
             ardv = this.BackColor;
             ardw = checkBox1.BackColor;
             ardu = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreWithRecurringPrintAttach;
-            RunRefreshToolbar(ardu);
+            RefreshToolbar(ardu);
             // arbn must not be refreshed after this point.
             arbn.Dispose();
             // The resize handler is attached only after loading. Size changes made while the form
@@ -232,7 +232,7 @@ namespace LorveNia
             this.SizeChanged += new EventHandler(FrmSalesDemo_SizeChanged);
             arec.GetFormState(this);
             arec.SetCustomGridSize(this.Text + bv.axad(71282), arlr);
-            RunSaveGridLayouts(false);
+            SaveGridLayouts(false);
             // A maximized form raises no SizeChanged after the handler is attached, so FrmSalesDemo_SizeChanged is
             // called directly once.
             if (FrmMain.pbIsMaximized)
@@ -386,7 +386,7 @@ namespace LorveNia
             }
             if (ares)
             {
-                RunShowTabControlInvoked();
+                ShowTabControlInvoked();
             }
         }
     }

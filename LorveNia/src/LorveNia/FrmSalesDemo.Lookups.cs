@@ -443,7 +443,7 @@ namespace LorveNia
             {
                 if (this.ardx[position]["UnitOfMeasure"].ToString().Trim() == "Height*Width*Qty" || this.ardx[position]["UnitOfMeasure"].ToString().Trim() == "Height*Width")
                 {
-                    this.RunShowUnitPopup();
+                    this.ShowUnitPopup();
                     this.ardz.gridPopup.DataSource = this.argg;
                 }
                 else
@@ -505,7 +505,7 @@ namespace LorveNia
             // header handler uses.
             if (!this.aref && !this.aree)
             {
-                this.RunCalculateTotal();
+                this.CalculateTotal();
                 this.arep = true;
             }
         }
@@ -604,7 +604,7 @@ namespace LorveNia
         {
             if (!this.aref && !this.aree)
             {
-                this.RunCalculateTotal();
+                this.CalculateTotal();
                 this.arep = true;
             }
 
@@ -615,7 +615,7 @@ namespace LorveNia
         {
             if (!this.aref && !this.aree)
             {
-                this.RunCalculateTotal();
+                this.CalculateTotal();
                 this.arep = true;
             }
         }
@@ -758,7 +758,7 @@ namespace LorveNia
             }
             else
             {
-                this.RunFillItemDetails(itemId);
+                this.FillItemDetails(itemId);
                 if (!string.IsNullOrEmpty(detail.ItemID))
                 {
                     this.ardx[this.arfc]["UnitOfMeasure"] = detail.UnitOfMeasure;
@@ -790,7 +790,7 @@ namespace LorveNia
             // made by code are not processed as a new item.
             if (areu && !this.aref && !this.aree)
             {
-                this.RunCalculateTotal();
+                this.CalculateTotal();
             }
 
             if (areu)
@@ -808,7 +808,7 @@ namespace LorveNia
                 this.arjt.CloseEditor();
                 this.arjt.UpdateCurrentRow();
 
-                this.RunFillItemDetails(szData);
+                this.FillItemDetails(szData);
                 // Two tabs move focus past the item columns to the next field the user fills in.
                 System.Windows.Forms.SendKeys.Send("{TAB}");
                 System.Windows.Forms.SendKeys.Send("{TAB}");
@@ -825,7 +825,7 @@ namespace LorveNia
         private void ItemLookUpValidating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // The item is processed only if the text was modified since the last handling, which
-            // avoids running RunFillItemDetails twice for one entry.
+            // avoids running FillItemDetails twice for one entry.
             if (!arev) return;
             var lookUp = sender as CustomGridLookUpEdit;
             string szData = "";
@@ -843,12 +843,12 @@ namespace LorveNia
                 this.arjt.CloseEditor();
                 this.arjt.UpdateCurrentRow();
 
-                this.RunFillItemDetails(szData);
+                this.FillItemDetails(szData);
                 System.Windows.Forms.SendKeys.Send("{TAB}");
 
                 if (!this.aref && !this.aree)
                 {
-                    this.RunCalculateTotal();
+                    this.CalculateTotal();
                 }
             }
 

@@ -12,22 +12,10 @@ namespace LorveNia
     public partial class FrmSalesDemo
     {
         // Short names -> word-named members.
-        private void RunSetSqlCommand() { SetSqlCommand(); }
-        private void RunCalculateTotal() { CalculateTotal(); }
         private void arom() { CalculateTotal(); }
-        private void RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText t) { RefreshToolbar(t); }
-        private void RunSaveGridLayouts(bool save) { SaveGridLayouts(save); }
         private void OnFormActivated(object sender, EventArgs e) { FormActivated(sender, e); }
-        private void RunLoadRecord(string code) { LoadRecord(code); }
-        private void RunButtonMore() { ButtonMore(); }
-        private void RunShowUnitPopup() { ShowUnitPopup(); }
         private string RunGetItemDescription(string itemCode) { return GetItemDescription(itemCode); }
-        private void RunFillItemDetails(string itemCode) { FillItemDetails(itemCode); }
-        private void RunSelectLastReport() { SelectLastReport(); }
         private void FrmSalesDemo_SizeChanged(object sender, EventArgs e) { HandleResize(sender, e); }
-        private void RunShowTabControlInvoked() { ShowTabControlInvoked(); }
-        private void RunSetGridEnabled(bool enabled) { SetGridEnabled(enabled); }
-        private void OnGridRowChanged(object sender, EventArgs e) { GridRowChanged(sender, e); }
 
         // Word names -> the members that do the work.
         private void ShowError(string message) { RollbackWithMessage(message); }
@@ -63,17 +51,17 @@ namespace LorveNia
         // panel up) remove a serial row and a component row.
         private void EditData_QuoteDelete() { DeleteSerialRow(); }
         private void EditData_SODelete() { DeleteCSRow(); }
-        private void SetEditMode(bool edit) { RunSetGridEnabled(edit); }
+        private void SetEditMode(bool edit) { SetGridEnabled(edit); }
 
         private void SaveRecord() { RecordSave(); }
         private void BeginEditRecord() { ButtonMore(); }
         private void SalesCommision() { CalculateTotal(); }
         private void ProgressBarReload() { ShowMainPanel(); }
-        private void FormReload(string code) { RunLoadRecord(code); }
+        private void FormReload(string code) { LoadRecord(code); }
         // After a new record is saved and reloaded: the header's pending edit is dropped.
         private void FormReloadListView() { OperationDemoMainFrom(); }
         private void IntialSalesMaster(string status) { arpw(status); }
-        private void IntialSalesTableStructure(bool enabled) { RunSetGridEnabled(enabled); }
+        private void IntialSalesTableStructure(bool enabled) { SetGridEnabled(enabled); }
         private void ApplyDetailSettings(string code) { LoadUnitOptions(); }
         private void UpdateDetailStatus(string code) { picAttachment.Visible = generalPurpose.CheckAttached(code, bv.axad(510265)); }
         private void MasterRequisitionSet() { SaveLastNumber(); }

@@ -846,7 +846,7 @@ namespace LorveNia
             this.arpc(pmProd);
             this.arfd = 2;
             ared.pbIsEdit = false;
-            RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             arie.BringToFront();
             // Unit price of the current line. It is used later to reprice the line from its serial
             // count.
@@ -1031,7 +1031,7 @@ namespace LorveNia
             // was just ticked.
             bool l = this.arku.PostEditor();
             arku.UpdateTotalSummary();
-            OnGridRowChanged(sender, e);
+            GridRowChanged(sender, e);
         }
     }
 }

@@ -24,9 +24,9 @@ namespace LorveNia
             this.arfd = 0;
             this.argt.BringToFront();
             if (this.aref | this.aree)
-                this.RunRefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                this.RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             else
-                this.RunRefreshToolbar(this.ardu);
+                this.RefreshToolbar(this.ardu);
             this.arjt.Focus();
         }
 
@@ -37,7 +37,7 @@ namespace LorveNia
 
         private void arpu(object sender, EventArgs e)
         {
-            this.RunButtonMore();
+            this.ButtonMore();
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace LorveNia
         private void ShowSerialPanel()
         {
             this.arif.BringToFront();
-            this.RunRefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
+            this.RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestore);
             this.arfk = this.ardx[this.BindingContext[this.ardx].Position]["mItemNo"].ToString().Trim();
             this.arig.Table.Columns["mVoucherNo"].DefaultValue = (object)"";
             this.arig.Table.Columns["u_dQuantityHO"].DefaultValue = (object)0;
