@@ -320,11 +320,11 @@ namespace LorveNia
             {
                 if (rxx.Checked)
                 {
-                    RunFillReportRange();
+                    FillReportRange();
                 }
                 else
                 {
-                    RunFillReportCurrent();
+                    FillReportCurrent();
                 }
                 rpr.DataSource = rzi;
                 rpr.DataMember = bv.axad(64432);

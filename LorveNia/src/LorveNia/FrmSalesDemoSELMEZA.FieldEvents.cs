@@ -28,17 +28,17 @@ namespace LorveNia
                 case 0:
                     if (rsh | rsg)
                     {
-                        RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                        RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                         sju();
                     }
                     else
                     {
-                        RunRefreshToolbar(rrw);
+                        RefreshToolbar(rrw);
                     }
                     break;
                 case 1:
-                    RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
-                    RunFormatAmountTextBoxes();
+                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    FormatAmountTextBoxes();
                     break;
                 case 2:
                     // The list for this tab is loaded only the first time it is shown, while it is
@@ -47,13 +47,13 @@ namespace LorveNia
                     {
                         smq();
                     }
-                    RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     break;
                 case 3:
-                    RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     break;
                 case 4:
-                    RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     // This tab loads its rows only when a customer is selected and nothing has
                     // been loaded yet.
                     if (this.BindingContext[rwg].Position != -1 && rzg.Count == 0)
@@ -202,8 +202,8 @@ namespace LorveNia
                     // the loop walks it by index.
                     rrz.Sort = "no asc";
 
-                    RunLoadSerials(Code);
-                    RunSrchShopper(Code);
+                    LoadSerials(Code);
+                    SrchShopper(Code);
                 }
                 else
                 {
@@ -363,7 +363,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        RunSetExchangeRate(strCode);
+                        SetExchangeRate(strCode);
                     }
 
                     int intFound = rwk.Find(rwg[intAddress][bv.axad(64448)].ToString());
@@ -445,7 +445,7 @@ namespace LorveNia
         {
             if ((rsg | rsh) && rsm)
             {
-                RunPromptSaveChanges();
+                PromptSaveChanges();
             }
         }
 
@@ -499,7 +499,7 @@ namespace LorveNia
                 {
                     rse.SaveLastNumber(bv.axad(63589), docNo);
                 }
-                RunShowAddress(0);
+                ShowAddress(0);
                 rsl = true;
                 ryp.Text = ryp.Text + " " + docNo;
                 return;

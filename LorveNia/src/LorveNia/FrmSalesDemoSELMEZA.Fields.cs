@@ -288,19 +288,19 @@ namespace LorveNia
 		/// <summary>Shows the opened document's address.</summary>
 		private void ShowCustomerAddress()
 		{
-			RunFillCustAddress();
+			FillCustAddress();
 		}
 
 		/// <summary>The lines grid takes input only while there is a document.</summary>
 		private void EnableLineGrid(bool enabled)
 		{
-			RunSetGridEnabled(enabled);
+			SetGridEnabled(enabled);
 		}
 
 		/// <summary>Fills the document of the number.</summary>
 		private void LoadDocument(string strOrderNo)
 		{
-			RunFillTable(strOrderNo);
+			FillTable(strOrderNo);
 		}
 
 		/// <summary>Selects the last printed report.</summary>

@@ -162,7 +162,7 @@ namespace LorveNia
                 smq();
             }
             rvv.SelectedIndex = 2;
-            RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
             this.BindingContext[ryg].Position = ryg.Find(itemCode);
         }
 

@@ -269,70 +269,34 @@ namespace LorveNia
 		private double shb { get { return doubleValue12; } set { doubleValue12 = value; } }
 		private bool shc { get { return flag20; } set { flag20 = value; } }
 
-		private void RunSaveItemLines() { SaveItemLines(); }
-		private void RunSaveSerialLines() { SaveSerialLines(); }
-		private void RunCancelChanges() { CancelChanges(); }
-		private void RunCancelEdit() { CancelEdit(); }
-		private void RunDeleteRecord() { DeleteRecord(); }
-		private void RunDeleteSerialRow() { DeleteSerialRow(); }
-		private void RunDeleteDetailRow() { DeleteDetailRow(); }
-		private void RunPromptSaveChanges() { PromptSaveChanges(); }
-		private void RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshToolbar(toolbarText); }
-		private void RunFillReportCurrent() { FillReportCurrent(); }
-		private void RunFillReportRange() { FillReportRange(); }
-		private void RunFillUnitList() { FillUnitList(); }
-		private void RunSetExchangeRate(string currency) { SetExchangeRate(currency); }
-		private void RunFormatAmountTextBoxes() { FormatAmountTextBoxes(); }
 		private bool RunValidateDetails() { return ValidateDetails(); }
-		private void RunLoadReportRange() { LoadReportRange(); }
 		private bool RunValidateSerialCounts() { return ValidateSerialCounts(); }
 		private void skr() { ShowSerialPanel(); }
-		private void RunCloseSerialPanel() { CloseSerialPanel(); }
-		private void RunLoadSerials(string stockCode) { LoadSerials(stockCode); }
-		private void RunFillSerialDetails() { FillSerialDetails(); }
-		private void RunUpdateItemCost(double quantity, double price, double unitCost, string itemCode) { UpdateItemCost(quantity, price, unitCost, itemCode); }
-		private void RunSetPriceHistory(double quantity, double price, string locationCode, string itemCode) { SetPriceHistory(quantity, price, locationCode, itemCode); }
-		private void RunSaveTrans() { SaveTrans(); }
-		private void RunSaveGroup(double dAmt, string strSubj) { SaveGroup(dAmt, strSubj); }
-		private void RunShowAddress(int intIndex) { ShowAddress(intIndex); }
-		private void RunErrMsg(string strMsg) { ErrMsg(strMsg); }
-		private void RunSrchShopper(string strSQL) { SrchShopper(strSQL); }
 		private void sln() { ShowSplitPanel(); }
 		private bool RunCheckSplitTotals() { return CheckSplitTotals(); }
-		private void RunSaveSplit() { SaveSplit(); }
 		private void viewPopup_KeyDown(object sender, KeyEventArgs e) { PopupGrid_KeyDown(sender, e); }
 		private void gridPopup_DoubleClick(object sender, EventArgs e) { PopupGrid_DoubleClick(sender, e); }
-		private void RunSetGridEnabled(bool enabled) { SetGridEnabled(enabled); }
-		private void OnDetailEditStarted(object sender, EventArgs e) { Detail_EditStarted(sender, e); }
 
 		// FrmSalesDemoSELMEZA.Designer.cs holds the totals and the print steps: the totals after a line
 		// changes, their summary before the report is filled, the print/preview of the toolbar.
 		private void sju() { DocumentDiscountCalc(); }
-		private void RunDocumentDiscountSummaryCalc() { DocumentDiscountSummaryCalc(); }
-		private void RunPrintReport() { PrintReport(); }
 
-		// Short names for the steps of .FieldEvents: sin the tab change (FrmCustomerNew_Load), RunSetStatusBar
-		// SetStatusBar, RunFillTable FillTable, RunClearTotals ClearTotals, RunFillCustAddress FillCustAddress, sis FillInventorySerial, OnSaveIndex
-		// SaveIndex, siu and siv the document number's TextChanged and Validating, siw miID, six miValid.
-		private void RunSetStatusBar() { SetStatusBar(); }
-		private void RunFillTable(string code) { FillTable(code); }
-		private void RunClearTotals() { ClearTotals(); }
-		private void RunFillCustAddress() { FillCustAddress(); }
-		private void OnSaveIndex(object sender, EventArgs e) { SaveIndex(sender, e); }
+		// Short names for the steps of .FieldEvents: sin the tab change (FrmCustomerNew_Load), sis FillInventorySerial,
+		// siu and siv the document number's TextChanged and Validating, siw miID, six miValid.
 		private bool six() { return miValid(); }
 
-		// The load's (.Load) names for the toolbar (RunRefreshToolbar), the report designer's load (smn), the two command
-		// set-ups (.Commands's shl, .Toolbar's shm) and the totals (RunClearTotals); the activation step
+		// The load's (.Load) names for the toolbar (RefreshToolbar), the report designer's load (smn), the two command
+		// set-ups (.Commands's shl, .Toolbar's shm) and the totals (ClearTotals); the activation step
 		// (FrmSalesDemoSELMEZA_Resize) first runs the tab step (sin) and on a pending size the size step
 		// (sly), which the load attaches to SizeChanged. The load calls the two set-ups once the lists are
 		// bound and before the progress reaches 40.
-		private void SetToolbarState(LorveNiaEnum.RefreshToolbarText toolbarText) { RunRefreshToolbar(toolbarText); }
+		private void SetToolbarState(LorveNiaEnum.RefreshToolbarText toolbarText) { RefreshToolbar(toolbarText); }
 		private void OnFormResize(object sender, EventArgs e) { FrmCustomerNew_Load(sender, e); }
 		private void loadReport(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) { smn(sender, e); }
 		private void FrmSalesDemoSELMEZA_SizeChanged(object sender, EventArgs e) { sly(sender, e); }
 		private void SetColumnFilters() { shl(); }
 		private void SetColumnFilters1() { shm(); }
 		// With no document the load clears the totals.
-		private void ClearDocumentTotals() { RunClearTotals(); }
+		private void ClearDocumentTotals() { ClearTotals(); }
 	}
 }

@@ -124,14 +124,14 @@ namespace LorveNia
 
                 try
                 {
-                    // Each statement runs only while rsn is true. A failure goes to RunErrMsg and the
+                    // Each statement runs only while rsn is true. A failure goes to ErrMsg and the
                     // loop continues with the next row.
                     if (rsn)
                         rqt.ExecuteNonQuery();
                 }
                 catch (Exception ex)
                 {
-                    RunErrMsg(ex.Message);
+                    ErrMsg(ex.Message);
                 }
             }
         }
@@ -159,7 +159,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    RunErrMsg(ex.Message);
+                    ErrMsg(ex.Message);
                 }
             }
 
@@ -198,7 +198,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    RunErrMsg(ex.Message);
+                    ErrMsg(ex.Message);
                 }
             }
         }
@@ -265,12 +265,12 @@ namespace LorveNia
                 catch
                 {
                 }
-                RunSetGridEnabled(false);
-                RunClearTotals();
+                SetGridEnabled(false);
+                ClearTotals();
             }
             else
             {
-                RunFillTable(rvz.Text);
+                FillTable(rvz.Text);
             }
 
             sby.DataSource = rrz;
@@ -282,7 +282,7 @@ namespace LorveNia
             rss = false;
             rst = false;
             rso = true;
-            RunFormatAmountTextBoxes();
+            FormatAmountTextBoxes();
             RefreshToolbar(rrw);
         }
 
@@ -401,7 +401,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                RunErrMsg(ex.Message);
+                ErrMsg(ex.Message);
             }
             try
             {
@@ -410,7 +410,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                RunErrMsg(ex.Message);
+                ErrMsg(ex.Message);
             }
             try
             {
@@ -422,7 +422,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                RunErrMsg(ex.Message);
+                ErrMsg(ex.Message);
             }
 
             if (rsn)
@@ -433,7 +433,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    RunErrMsg(ex.Message);
+                    ErrMsg(ex.Message);
                 }
             }
             // The connection is closed on every path past this point, whether or not the commit
@@ -455,13 +455,13 @@ namespace LorveNia
                 catch
                 {
                 }
-                RunSetGridEnabled(false);
-                RunClearTotals();
+                SetGridEnabled(false);
+                ClearTotals();
             }
             else
             {
-                RunFillTable(rvz.Text);
-                RunFillCustAddress();
+                FillTable(rvz.Text);
+                FillCustAddress();
             }
 
             sby.DataSource = rrz;

@@ -15,7 +15,7 @@ namespace LorveNia
 		/// </summary>
 		private void FillReportCurrent ()
 		{
-			this.RunDocumentDiscountSummaryCalc ();
+			this.DocumentDiscountSummaryCalc ();
 			string firstCaption = LorveNia.FrmMain.GetWord (bv.axad (47438));
 			string secondCaption = LorveNia.FrmMain.GetWord (bv.axad (47424));
 			string description = "";
@@ -389,7 +389,7 @@ namespace LorveNia
 		{
 			if (this.rwf.Count > 0) {
 				this.BindingContext [this.rwg].Position = this.rwg.Find (key);
-				this.RunFillCustAddress ();
+				this.FillCustAddress ();
 			}
 		}
 
@@ -659,7 +659,7 @@ namespace LorveNia
 			this.LoadInventorySerials (this.rwf [this.BindingContext [this.rwf].Position] [bv.axad (18157)]);
 			this.rtf = 2;
 			this.rsf.pbIsEdit = false;
-			this.RunRefreshToolbar (LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+			this.RefreshToolbar (LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
 			this.rym.BringToFront ();
 			this.rtm = (double)this.rrz [this.BindingContext [this.rrz].Position] [bv.axad (18361)];
 			this.rtw = this.rrz [this.BindingContext [this.rrz].Position] [bv.axad (4542)].ToString ();
@@ -678,7 +678,7 @@ namespace LorveNia
 			this.sge.CloseEditor ();
 			this.sge.UpdateCurrentRow ();
 			this.rsj = false;
-			this.RunFillSerialDetails ();
+			this.FillSerialDetails ();
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace LorveNia
 		/// <summary>
 		/// Saves the document header, but only if the stored record's timestamp falls on the same
 		/// calendar day as the one loaded with the row. Otherwise it rolls back the shared
-		/// transaction and calls RunCancelChanges.
+		/// transaction and calls CancelChanges.
 		/// </summary>
 		private void UpdateHeader()
 		{
@@ -114,7 +114,7 @@ namespace LorveNia
 				try
 				{
 					// rsn gates every write in this form. Once it is false, each ExecuteNonQuery
-					// is skipped and failures are only handed to RunErrMsg as messages.
+					// is skipped and failures are only handed to ErrMsg as messages.
 					if (this.rsn)
 					{
 						this.rqe.ExecuteNonQuery();
@@ -122,7 +122,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.RunErrMsg(ex.Message);
+					this.ErrMsg(ex.Message);
 				}
 			}
 			else
@@ -138,7 +138,7 @@ namespace LorveNia
 				catch
 				{
 				}
-				this.RunCancelChanges();
+				this.CancelChanges();
 			}
 		}
 
@@ -170,7 +170,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.RunErrMsg(ex.Message);
+					this.ErrMsg(ex.Message);
 				}
 			}
 			string @lspDebtor_Item_Code = "";
@@ -246,7 +246,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.RunErrMsg(ex.Message);
+					this.ErrMsg(ex.Message);
 				}
 			}
 			this.rrz.RowStateFilter = DataViewRowState.ModifiedCurrent;
@@ -303,7 +303,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.RunErrMsg(ex.Message);
+					this.ErrMsg(ex.Message);
 				}
 			}
 			// The row state filter is put back so later steps see every live row again.
@@ -346,7 +346,7 @@ namespace LorveNia
 			}
 			catch (Exception ex)
 			{
-				this.RunErrMsg(ex.Message);
+				this.ErrMsg(ex.Message);
 			}
 		}
 
@@ -417,7 +417,7 @@ namespace LorveNia
 				}
 				catch (Exception ex)
 				{
-					this.RunErrMsg(ex.Message);
+					this.ErrMsg(ex.Message);
 				}
 			}
 		}
@@ -524,12 +524,12 @@ namespace LorveNia
 							{
 								if (this.rsn)
 								{
-									this.RunUpdateItemCost(@ldbQty, @ldbBaseQty, @ldbUnitPrice, @lsStockCode);
+									this.UpdateItemCost(@ldbQty, @ldbBaseQty, @ldbUnitPrice, @lsStockCode);
 								}
-								// rsn is checked again, so if RunUpdateItemCost clears it, RunSetPriceHistory is skipped.
+								// rsn is checked again, so if UpdateItemCost clears it, SetPriceHistory is skipped.
 								if (this.rsn)
 								{
-									this.RunSetPriceHistory(@ldbQty, @ldbBaseQty, @lsLocation, @lsStockCode);
+									this.SetPriceHistory(@ldbQty, @ldbBaseQty, @lsLocation, @lsStockCode);
 								}
 							}
 							else
@@ -539,11 +539,11 @@ namespace LorveNia
 									// The price is moved onto the base quantity and rounded to
 									// piDecimalC places. For example, qty 2 at 50 with base qty 10
 									// gives 50 * 2 / 10 = 10.
-									this.RunUpdateItemCost(@ldbBaseQty, @ldbQty, Math.Round(@ldbUnitPrice * @ldbQty / @ldbBaseQty, FrmMain.piDecimalC), @lsStockCode);
+									this.UpdateItemCost(@ldbBaseQty, @ldbQty, Math.Round(@ldbUnitPrice * @ldbQty / @ldbBaseQty, FrmMain.piDecimalC), @lsStockCode);
 								}
 								if (this.rsn)
 								{
-									this.RunSetPriceHistory(@ldbBaseQty, @ldbQty, @lsLocation, @lsStockCode);
+									this.SetPriceHistory(@ldbBaseQty, @ldbQty, @lsLocation, @lsStockCode);
 								}
 							}
 						}
@@ -552,11 +552,11 @@ namespace LorveNia
 					{
 						if (this.rsn)
 						{
-							this.RunUpdateItemCost(@ldbQty, 0.0, @ldbUnitPrice, @lsStockCode);
+							this.UpdateItemCost(@ldbQty, 0.0, @ldbUnitPrice, @lsStockCode);
 						}
 						if (this.rsn)
 						{
-							this.RunSetPriceHistory(@ldbQty, 0.0, @lsLocation, @lsStockCode);
+							this.SetPriceHistory(@ldbQty, 0.0, @lsLocation, @lsStockCode);
 						}
 					}
 					// rtq is zeroed before the stock calls and read after them. A zero price
@@ -581,7 +581,7 @@ namespace LorveNia
 					{
 						this.rrn.Parameters[@"dbBalQty"].Value = this.rrz[@ind][@"dbQty"];
 						// A non-numeric Int02 throws here and is swallowed silently, unlike in CalculateLineAmounts
-						// where errors go to RunErrMsg.
+						// where errors go to ErrMsg.
 						this.rrn.Parameters[@"dbIndex"].Value = int.Parse(@lsIndex);
 						this.rrn.ExecuteNonQuery();
 					}
@@ -591,7 +591,7 @@ namespace LorveNia
 				}
 				else
 				{
-					this.RunErrMsg(@"Detail index missing for stock : " + this.rrz[@ind][@"dbStockCode"].ToString());
+					this.ErrMsg(@"Detail index missing for stock : " + this.rrz[@ind][@"dbStockCode"].ToString());
 				}
 			}
 			this.rrz.RowFilter = "";
@@ -672,12 +672,12 @@ namespace LorveNia
 					}
 					catch (Exception ex)
 					{
-						this.RunErrMsg(ex.Message);
+						this.ErrMsg(ex.Message);
 					}
 				}
 				else
 				{
-					this.RunErrMsg(@"Detail index missing for stock : " + this.rrz[@ind][@"dbStockCode"].ToString());
+					this.ErrMsg(@"Detail index missing for stock : " + this.rrz[@ind][@"dbStockCode"].ToString());
 				}
 			}
 			this.rrz.RowFilter = "";

@@ -193,7 +193,7 @@ namespace LorveNia
         {
             ((BaseView)sge).PostEditor();
             sge.UpdateTotalSummary();
-            OnDetailEditStarted(sender, e);
+            Detail_EditStarted(sender, e);
         }
 
         /// <summary>
@@ -233,11 +233,11 @@ namespace LorveNia
             rvy.BringToFront();
             if (rsh | rsg)
             {
-                RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
             else
             {
-                RunRefreshToolbar(rrw);
+                RefreshToolbar(rrw);
             }
             ((BaseView)sbz).Focus();
         }
@@ -570,7 +570,7 @@ namespace LorveNia
             rql.Parameters[bv.axad(36886)].Value = sysPosId;
             try
             {
-                // Writes run only while rsn is set. Failures are passed to RunErrMsg instead of being
+                // Writes run only while rsn is set. Failures are passed to ErrMsg instead of being
                 // thrown.
                 if (rsn)
                 {
@@ -579,7 +579,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                RunErrMsg(ex.Message);
+                ErrMsg(ex.Message);
             }
         }
         #endregion
@@ -654,7 +654,7 @@ namespace LorveNia
                 }
                 catch (Exception ex2)
                 {
-                    RunErrMsg(System.Convert.ToString(ex2.Message));
+                    ErrMsg(System.Convert.ToString(ex2.Message));
                 }
             }
             else
@@ -678,7 +678,7 @@ namespace LorveNia
                 }
                 catch (Exception ex3)
                 {
-                    RunErrMsg(System.Convert.ToString(ex3.Message));
+                    ErrMsg(System.Convert.ToString(ex3.Message));
                 }
             }
         }

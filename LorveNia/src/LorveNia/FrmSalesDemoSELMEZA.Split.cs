@@ -511,7 +511,7 @@ namespace LorveNia
             rse.GetAddress(intIndex, rsa);
             rsa.EndEdit();
             rsq = true;
-            RunFormatAmountTextBoxes();
+            FormatAmountTextBoxes();
         }
 
         private void cboAddress_SelectedIndexChanged(object sender, EventArgs e)
@@ -523,8 +523,8 @@ namespace LorveNia
 
         private void Refresh_Click(object sender, EventArgs e)
         {
-            RunLoadReportRange();
-            RunSetStatusBar();
+            LoadReportRange();
+            SetStatusBar();
         }
 
         /// <summary>
@@ -578,7 +578,7 @@ namespace LorveNia
         private void ShowSplitPanel()
         {
             ryw.BringToFront();
-            RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.Detail);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.Detail);
 
             int intPos = this.BindingContext[rrz].Position;
             rtw = rrz[intPos][bv.axad(4542)].ToString().Trim();
@@ -643,7 +643,7 @@ namespace LorveNia
                 rrz[intPos].EndEdit();
                 sju();
             }
-            RunCloseSerialPanel();
+            CloseSerialPanel();
         }
 
         private bool CheckSplitDuplicate()

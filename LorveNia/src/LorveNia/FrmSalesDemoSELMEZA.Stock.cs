@@ -16,7 +16,7 @@ namespace LorveNia
     {
         /// <summary>
         /// Checks every line in ryx against stock and books it. The filter is cleared first so
-        /// hidden lines are included. A line is reported through RunErrMsg and not booked when no stock
+        /// hidden lines are included. A line is reported through ErrMsg and not booked when no stock
         /// record comes back, the quantity found is 0, or it is below the line quantity.
         /// </summary>
         private void sls()
@@ -81,7 +81,7 @@ namespace LorveNia
                 // Example: 5 found against a line of 7 gives 5 - 7 < 0, so the line is reported.
                 if (num3 == 0.0 || num3 - num2 < 0.0 || flag)
                 {
-                    this.RunErrMsg(string.Concat(new string[]
+                    this.ErrMsg(string.Concat(new string[]
                     {
                         bv.axad(61048),
                         this.ryx[i][bv.axad(4542)].ToString(),
@@ -108,7 +108,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    this.RunErrMsg(ex.Message);
+                    this.ErrMsg(ex.Message);
                 }
             }
         }
@@ -351,7 +351,7 @@ namespace LorveNia
         private void button4_Click(object sender, EventArgs e)
         {
             this.smh();
-            this.RunSetStatusBar();
+            this.SetStatusBar();
         }
         /// <summary>
         /// Loads sales lines for whole days. The time part is dropped and one day is added to the
@@ -450,7 +450,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    this.RunRefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                    this.RefreshToolbar(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                 }
                 this.rsq = true;
             }
@@ -790,7 +790,7 @@ namespace LorveNia
             string text = this.rzo.Text;
             this.smq();
             this.rzo.SelectedIndex = this.rzo.FindStringExact(text);
-            this.RunSetStatusBar();
+            this.SetStatusBar();
         }
         private void UnitButton_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
@@ -826,7 +826,7 @@ namespace LorveNia
         }
         /// <summary>
         /// Picks the unit list for the focused line: the unit set when column 53722 is true, the
-        /// RunFillUnitList list for two values of column 33108, else the units for column 18387. The popup
+        /// FillUnitList list for two values of column 33108, else the units for column 18387. The popup
         /// opens over the focused cell of the grid on the active tab page.
         /// </summary>
         private void smv()
@@ -846,7 +846,7 @@ namespace LorveNia
             }
             else if (this.rrz[position][bv.axad(33108)].ToString().Trim() == bv.axad(64356) || this.rrz[position][bv.axad(33108)].ToString().Trim() == bv.axad(33145))
             {
-                this.RunFillUnitList();
+                this.FillUnitList();
                 this.rsb.orv.DataSource = this.rvf;
             }
             else

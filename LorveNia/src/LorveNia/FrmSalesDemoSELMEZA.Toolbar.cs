@@ -78,29 +78,29 @@ namespace LorveNia
             switch (FrmMain.pToolBar)
             {
                 case LorveNiaEnum.TableMovementText.MoveFirst:
-                    this.RunPromptSaveChanges();
+                    this.PromptSaveChanges();
                     // CurrencyManager clamps Position to the list range, so moving past either end
                     // stays on the first or last row.
                     this.BindingContext[this.rwf].Position = 0;
                     return;
 
                 case LorveNiaEnum.TableMovementText.MovePrevious:
-                    this.RunPromptSaveChanges();
+                    this.PromptSaveChanges();
                     this.BindingContext[this.rwf].Position = this.BindingContext[this.rwf].Position - 1;
                     return;
 
                 case LorveNiaEnum.TableMovementText.MoveNext:
-                    this.RunPromptSaveChanges();
+                    this.PromptSaveChanges();
                     this.BindingContext[this.rwf].Position = this.BindingContext[this.rwf].Position + 1;
                     return;
 
                 case LorveNiaEnum.TableMovementText.MoveLast:
-                    this.RunPromptSaveChanges();
+                    this.PromptSaveChanges();
                     this.BindingContext[this.rwf].Position = this.BindingContext[this.rwf].Count - 1;
                     return;
 
                 case LorveNiaEnum.TableMovementText.RecordAdd:
-                    this.RunPromptSaveChanges();
+                    this.PromptSaveChanges();
                     // If the pending detail edit fails, the add is dropped and the position stays
                     // as it was.
                     this.rta = this.BindingContext[this.rwf].Position;
@@ -119,7 +119,7 @@ namespace LorveNia
 
                 case LorveNiaEnum.TableMovementText.RecordRestore:
                     this.rsm = false;
-                    this.RunCancelChanges();
+                    this.CancelChanges();
                     return;
 
                 case LorveNiaEnum.TableMovementText.RecordSave:
@@ -151,28 +151,28 @@ namespace LorveNia
                     switch (this.rtf)
                     {
                         case 0:
-                            this.RunDeleteRecord();
+                            this.DeleteRecord();
                             return;
 
                         case 2:
-                            this.RunDeleteSerialRow();
+                            this.DeleteSerialRow();
                             return;
 
                         case 3:
-                            this.RunDeleteDetailRow();
+                            this.DeleteDetailRow();
                             return;
                     }
                     return;
 
                 case LorveNiaEnum.TableMovementText.Print:
-                    // Print and preview share RunPrintReport, and rsv tells them apart. It is set even when
+                    // Print and preview share PrintReport, and rsv tells them apart. It is set even when
                     // there are no rows.
                     this.rsv = true;
                     if (this.rwf.Count <= 0)
                     {
                         return;
                     }
-                    this.RunPrintReport();
+                    this.PrintReport();
                     return;
 
                 case LorveNiaEnum.TableMovementText.Preview:
@@ -181,7 +181,7 @@ namespace LorveNia
                     {
                         return;
                     }
-                    this.RunPrintReport();
+                    this.PrintReport();
                     return;
 
                 case LorveNiaEnum.TableMovementText.ReportEdit:
@@ -222,7 +222,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        this.RunCancelChanges();
+                        this.CancelChanges();
                     }
                 }
                 else
@@ -234,7 +234,7 @@ namespace LorveNia
                     // The toolbar is limited only when the first rvv page is shown.
                     if (this.rvv.SelectedIndex == 0)
                     {
-                        this.RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                        this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
                     }
                 }
             }
@@ -242,7 +242,7 @@ namespace LorveNia
 
         private void AddRecord()
         {
-            this.RunSetGridEnabled(true);
+            this.SetGridEnabled(true);
             this.rtr = 1.0;
             // rsl is true only while rvz takes focus, so handlers fired by that focus change can
             // tell it apart from user input.
@@ -291,10 +291,10 @@ namespace LorveNia
             this.rwl.Checked = FrmMain.pbTaxOnTotal;
             this.rxv.Value = FrmMain.pdDate;
             this.sbx.SelectedTabPageIndex = 0;
-            this.RunClearTotals();
+            this.ClearTotals();
             // rso stays false during setup and is set back here, once the fields are filled.
             this.rso = true;
-            this.RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
         private void SaveRecord()
@@ -459,11 +459,11 @@ namespace LorveNia
                                                 }
                                                 if (this.rsn)
                                                 {
-                                                    this.RunSaveSerialLines();
+                                                    this.SaveSerialLines();
                                                 }
                                                 if (this.rsn)
                                                 {
-                                                    this.RunSaveSplit();
+                                                    this.SaveSplit();
                                                 }
                                                 if (this.rsn)
                                                 {
@@ -483,7 +483,7 @@ namespace LorveNia
                                                         }
                                                         if (this.rsx == 1)
                                                         {
-                                                            this.RunSaveItemLines();
+                                                            this.SaveItemLines();
                                                         }
                                                         else
                                                         {
@@ -492,13 +492,13 @@ namespace LorveNia
                                                             this.InsertPostedHeader(transactionNo, this.rtv, this.rwf[position][LorveNiaStrings.customer_id].ToString());
                                                             if (this.rsn)
                                                             {
-                                                                this.RunSaveGroup(this.rth, this.rtv);
+                                                                this.SaveGroup(this.rth, this.rtv);
                                                             }
                                                         }
                                                         this.rqr.Transaction = FrmMain.pTransaction;
                                                         if (this.rsn && FrmMain.pbIsUpdateAC)
                                                         {
-                                                            this.RunSaveTrans();
+                                                            this.SaveTrans();
                                                         }
                                                     }
                                                     this.SaveLines();
@@ -506,7 +506,7 @@ namespace LorveNia
                                                 if (this.rsn)
                                                 {
                                                     // If commit fails, an existing record is restored
-                                                    // with RunCancelChanges. A new record is left on screen.
+                                                    // with CancelChanges. A new record is left on screen.
                                                     try
                                                     {
                                                         FrmMain.pTransaction.Commit();
@@ -515,16 +515,16 @@ namespace LorveNia
                                                     }
                                                     catch (Exception ex)
                                                     {
-                                                        this.RunErrMsg(ex.Message);
+                                                        this.ErrMsg(ex.Message);
                                                         if (!this.rsh)
                                                         {
-                                                            this.RunCancelChanges();
+                                                            this.CancelChanges();
                                                         }
                                                     }
                                                 }
                                                 else if (!this.rsh)
                                                 {
-                                                    this.RunCancelChanges();
+                                                    this.CancelChanges();
                                                 }
                                                 // The connection is closed whether the save
                                                 // succeeded or not.
@@ -559,18 +559,18 @@ namespace LorveNia
                                                         catch
                                                         {
                                                         }
-                                                        this.RunClearTotals();
-                                                        this.RunSetGridEnabled(false);
+                                                        this.ClearTotals();
+                                                        this.SetGridEnabled(false);
                                                         this.ryk.Checked = false;
                                                     }
                                                     else
                                                     {
-                                                        this.RunFillTable(this.rvz.Text);
+                                                        this.FillTable(this.rvz.Text);
                                                         if (wasNew)
                                                         {
-                                                            this.RunCancelEdit();
+                                                            this.CancelEdit();
                                                         }
-                                                        this.RunFormatAmountTextBoxes();
+                                                        this.FormatAmountTextBoxes();
                                                     }
                                                     this.rsh = false;
                                                     this.rsg = false;
@@ -584,7 +584,7 @@ namespace LorveNia
                                                     // focus goes back to rvz.
                                                     SendKeys.Flush();
                                                     this.rvz.Select();
-                                                    this.RunRefreshToolbar(this.rrw);
+                                                    this.RefreshToolbar(this.rrw);
                                                 }
                                             }
                                         }
@@ -686,7 +686,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                this.RunErrMsg(ex.Message);
+                this.ErrMsg(ex.Message);
             }
         }
     }

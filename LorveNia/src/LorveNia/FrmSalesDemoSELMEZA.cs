@@ -545,7 +545,7 @@ namespace LorveNia
 			this.gridView2.GroupSummary[0].DisplayFormat = "{0:" + FrmMain.pszNumberF0 + "}";
 			this.gridView2.GroupSummary[2].DisplayFormat = "{0:" + FrmMain.pszNumberF0 + "}";
 			this.gridView2.GroupSummary[3].DisplayFormat = "{0:" + FrmMain.pszNumberF0 + "}";
-			(base.BindingContext[this.dataView3] as CurrencyManager).PositionChanged += new EventHandler(this.OnSaveIndex);
+			(base.BindingContext[this.dataView3] as CurrencyManager).PositionChanged += new EventHandler(this.SaveIndex);
 			// popupGridUM is assigned by its field initializer, which runs before the constructor
 			// body, so it is never null at this point.
 			this.popup = new Popup(this.popupGridUM);
