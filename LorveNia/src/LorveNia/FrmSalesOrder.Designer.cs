@@ -535,7 +535,7 @@ namespace LorveNia
             this.yxa.Name = "gridView1";
             this.yxa.OptionsBehavior.Editable = false;
             this.yxa.OptionsDetail.ShowDetailTabs = false;
-            this.yxa.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.OnVEDDPopupMenuShowing);
+            this.yxa.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.VE_dD_PopupMenuShowing);
             // 
             // yxb
             // 
@@ -701,7 +701,7 @@ namespace LorveNia
             this.yti.Size = new System.Drawing.Size(706, 455);
             this.yti.TabIndex = 0;
             this.yti.TabStop = false;
-            this.yti.Click += new System.EventHandler(this.OnTabSwitch);
+            this.yti.Click += new System.EventHandler(this.tab_switch);
             // 
             // ytj
             // 
@@ -782,8 +782,8 @@ namespace LorveNia
             this.zdy.Name = "zdy";
             this.zdy.Size = new System.Drawing.Size(100, 26);
             this.zdy.TabIndex = 119;
-            this.zdy.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.zdy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
+            this.zdy.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.zdy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
             // 
             // ytt
             // 
@@ -799,10 +799,10 @@ namespace LorveNia
             this.zdb.Name = "bteSalesNo";
             this.zdb.Size = new System.Drawing.Size(105, 24);
             this.zdb.TabIndex = 0;
-            this.zdb.Click += new System.EventHandler(this.OnBtnSearchClick);
-            this.zdb.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridView1KeyDown);
-            this.zdb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnGridView1KeyPress);
-            this.zdb.Validating += new System.ComponentModel.CancelEventHandler(this.OnSearchControl1Validating);
+            this.zdb.Click += new System.EventHandler(this.btnSearch_Click);
+            this.zdb.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridView1_KeyDown);
+            this.zdb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.gridView1_KeyPress);
+            this.zdb.Validating += new System.ComponentModel.CancelEventHandler(this.searchControl1_Validating);
             // 
             // zaf
             // 
@@ -832,7 +832,7 @@ namespace LorveNia
             this.zdu.Name = "zdu";
             this.zdu.Size = new System.Drawing.Size(226, 24);
             this.zdu.Text = "Select &Payment";
-            this.zdu.Click += new System.EventHandler(this.OnMenuItemChangeNumberClick);
+            this.zdu.Click += new System.EventHandler(this.menuItemChangeNumber_Click);
             // 
             // ytm
             // 
@@ -851,10 +851,10 @@ namespace LorveNia
             this.zbr.Size = new System.Drawing.Size(137, 26);
             this.zbr.TabIndex = 4;
             this.zbr.Value = new System.DateTime(2006, 4, 28, 0, 0, 0, 0);
-            this.zbr.DropDown += new System.EventHandler(this.OnComboBoxLocCurrencyDropDown);
-            this.zbr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnListControlKeyDown);
-            this.zbr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxHeaderKeyPress);
-            this.zbr.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnSelectionControlMouseDown);
+            this.zbr.DropDown += new System.EventHandler(this.ComboBoxLocCurrency_DropDown);
+            this.zbr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ListControl_KeyDown);
+            this.zbr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxHeader_KeyPress);
+            this.zbr.MouseDown += new System.Windows.Forms.MouseEventHandler(this.SelectionControl_MouseDown);
             // 
             // checkBox1
             // 
@@ -865,11 +865,11 @@ namespace LorveNia
             this.checkBox1.TabIndex = 0;
             this.checkBox1.TabStop = false;
             this.checkBox1.Text = "Auto Deliver";
-            this.checkBox1.CheckedChanged += new System.EventHandler(this.OnCheckBoxCheckedChanged);
-            this.checkBox1.Enter += new System.EventHandler(this.OnCheckBoxEnter);
-            this.checkBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnCheckBoxKeyPress);
-            this.checkBox1.Leave += new System.EventHandler(this.OnCheckBoxLeave);
-            this.checkBox1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnCheckBoxMouseDown);
+            this.checkBox1.CheckedChanged += new System.EventHandler(this.CheckBox_CheckedChanged);
+            this.checkBox1.Enter += new System.EventHandler(this.CheckBox_Enter);
+            this.checkBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckBox_KeyPress);
+            this.checkBox1.Leave += new System.EventHandler(this.CheckBox_Leave);
+            this.checkBox1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.CheckBox_MouseDown);
             // 
             // yzv
             // 
@@ -898,8 +898,8 @@ namespace LorveNia
             this.yzv.Properties.ValueMember = "BuyerID";
             this.yzv.Size = new System.Drawing.Size(260, 24);
             this.yzv.TabIndex = 1;
-            this.yzv.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.OnLookUpEditCodeClosed);
-            this.yzv.EditValueChanged += new System.EventHandler(this.OnLookUpEditCodeEditValueChanged);
+            this.yzv.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.LookUpEditCode_Closed);
+            this.yzv.EditValueChanged += new System.EventHandler(this.LookUpEditCode_EditValueChanged);
             // 
             // ytu
             // 
@@ -922,11 +922,11 @@ namespace LorveNia
             this.ytz.TabIndex = 0;
             this.ytz.TabStop = false;
             this.ytz.Text = "Printed";
-            this.ytz.CheckedChanged += new System.EventHandler(this.OnCheckBoxCheckedChanged);
-            this.ytz.Enter += new System.EventHandler(this.OnCheckBoxEnter);
-            this.ytz.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnCheckBoxKeyPress);
-            this.ytz.Leave += new System.EventHandler(this.OnCheckBoxLeave);
-            this.ytz.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnCheckBoxMouseDown);
+            this.ytz.CheckedChanged += new System.EventHandler(this.CheckBox_CheckedChanged);
+            this.ytz.Enter += new System.EventHandler(this.CheckBox_Enter);
+            this.ytz.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckBox_KeyPress);
+            this.ytz.Leave += new System.EventHandler(this.CheckBox_Leave);
+            this.ytz.MouseDown += new System.Windows.Forms.MouseEventHandler(this.CheckBox_MouseDown);
             // 
             // dtpSODate
             // 
@@ -936,11 +936,11 @@ namespace LorveNia
             this.dtpSODate.Size = new System.Drawing.Size(137, 26);
             this.dtpSODate.TabIndex = 2;
             this.dtpSODate.Value = new System.DateTime(2006, 4, 28, 0, 0, 0, 0);
-            this.dtpSODate.ValueChanged += new System.EventHandler(this.OnDteDateFrValueChanged);
-            this.dtpSODate.DropDown += new System.EventHandler(this.OnComboBoxLocCurrencyDropDown);
-            this.dtpSODate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnListControlKeyDown);
-            this.dtpSODate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxHeaderKeyPress);
-            this.dtpSODate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnSelectionControlMouseDown);
+            this.dtpSODate.ValueChanged += new System.EventHandler(this.dteDateFr_ValueChanged);
+            this.dtpSODate.DropDown += new System.EventHandler(this.ComboBoxLocCurrency_DropDown);
+            this.dtpSODate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ListControl_KeyDown);
+            this.dtpSODate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxHeader_KeyPress);
+            this.dtpSODate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.SelectionControl_MouseDown);
             // 
             // btnNewBuyer
             // 
@@ -992,12 +992,12 @@ namespace LorveNia
             this.dtpSODeliveryDate.Size = new System.Drawing.Size(137, 26);
             this.dtpSODeliveryDate.TabIndex = 3;
             this.dtpSODeliveryDate.Value = new System.DateTime(2006, 4, 28, 0, 0, 0, 0);
-            this.dtpSODeliveryDate.ValueChanged += new System.EventHandler(this.OnDteDateFrValueChanged);
-            this.dtpSODeliveryDate.DropDown += new System.EventHandler(this.OnComboBoxLocCurrencyDropDown);
-            this.dtpSODeliveryDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnListControlKeyDown);
-            this.dtpSODeliveryDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxHeaderKeyPress);
-            this.dtpSODeliveryDate.Leave += new System.EventHandler(this.OnDteDateFrValueChanged);
-            this.dtpSODeliveryDate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnSelectionControlMouseDown);
+            this.dtpSODeliveryDate.ValueChanged += new System.EventHandler(this.dteDateFr_ValueChanged);
+            this.dtpSODeliveryDate.DropDown += new System.EventHandler(this.ComboBoxLocCurrency_DropDown);
+            this.dtpSODeliveryDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ListControl_KeyDown);
+            this.dtpSODeliveryDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxHeader_KeyPress);
+            this.dtpSODeliveryDate.Leave += new System.EventHandler(this.dteDateFr_ValueChanged);
+            this.dtpSODeliveryDate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.SelectionControl_MouseDown);
             // 
             // ytn
             // 
@@ -1129,8 +1129,8 @@ namespace LorveNia
             this.yya.TabIndex = 0;
             this.yya.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.yyb});
-            this.yya.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnGridControl1DragDrop);
-            this.yya.DragOver += new System.Windows.Forms.DragEventHandler(this.OnGridControl1DragOver);
+            this.yya.DragDrop += new System.Windows.Forms.DragEventHandler(this.gridControl1_DragDrop);
+            this.yya.DragOver += new System.Windows.Forms.DragEventHandler(this.gridControl1_DragOver);
             // 
             // zcw
             // 
@@ -1145,14 +1145,14 @@ namespace LorveNia
             this.zcx.Name = "zcx";
             this.zcx.Size = new System.Drawing.Size(261, 24);
             this.zcx.Text = "Delete selected record(s)";
-            this.zcx.Click += new System.EventHandler(this.OnMenuItemInsertClick);
+            this.zcx.Click += new System.EventHandler(this.menuItemInsert_Click);
             // 
             // zdc
             // 
             this.zdc.Name = "zdc";
             this.zdc.Size = new System.Drawing.Size(261, 24);
             this.zdc.Text = "Delete all unposted records";
-            this.zdc.Click += new System.EventHandler(this.OnShowAddItemToSearchMenu);
+            this.zdc.Click += new System.EventHandler(this.showAddItemToSearchMenu);
             // 
             // yyb
             // 
@@ -1186,9 +1186,9 @@ namespace LorveNia
             this.yyb.OptionsView.ShowGroupPanel = false;
             this.yyb.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
             new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.zcy, DevExpress.Data.ColumnSortOrder.Ascending)});
-            this.yyb.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.OnGridViewCustomDrawCell);
-            this.yyb.TopRowChanged += new System.EventHandler(this.OnFrmToolScreenResize);
-            this.yyb.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.OnGridViewPopupMenuShowing);
+            this.yyb.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView_CustomDrawCell);
+            this.yyb.TopRowChanged += new System.EventHandler(this.FrmToolScreen_Resize);
+            this.yyb.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridView_PopupMenuShowing);
             this.yyb.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnGridMouseUp);
             this.yyb.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnGridMouseMove);
             // 
@@ -1228,7 +1228,7 @@ namespace LorveNia
             this.gridLookUpEdit1.EditValueChanged += new System.EventHandler(this.gridLookUpEdit1_EditValueChanged);
             this.gridLookUpEdit1.DoubleClick += new System.EventHandler(this.gridLookUpEdit1_DoubleClick);
             this.gridLookUpEdit1.Enter += new System.EventHandler(this.gridLookUpEdit1_Enter);
-            this.gridLookUpEdit1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnGrdDeliveryDateKeyPress);
+            this.gridLookUpEdit1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.grdDeliveryDate_KeyPress);
             this.gridLookUpEdit1.Validating += new System.ComponentModel.CancelEventHandler(this.gridLookUpEdit1_Validating);
             // 
             // yxq
@@ -1310,9 +1310,9 @@ namespace LorveNia
             // 
             this.yye.AutoHeight = false;
             this.yye.Name = "gridTextEdit1";
-            this.yye.EditValueChanged += new System.EventHandler(this.OnDetailValueChanged);
-            this.yye.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
-            this.yye.Leave += new System.EventHandler(this.OnCheckLastRow);
+            this.yye.EditValueChanged += new System.EventHandler(this.DetailValue_Changed);
+            this.yye.DoubleClick += new System.EventHandler(this.TabSales_Enter);
+            this.yye.Leave += new System.EventHandler(this.CheckLastRow);
             // 
             // yyf
             // 
@@ -1334,9 +1334,9 @@ namespace LorveNia
             this.yzw.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.yzw.Name = "repositoryItemCalcEdit1";
-            this.yzw.EditValueChanged += new System.EventHandler(this.OnCalculateValueChanged);
-            this.yzw.DoubleClick += new System.EventHandler(this.OnBtnViewItemClick);
-            this.yzw.Leave += new System.EventHandler(this.OnTxtQuantityEditValueChanged);
+            this.yzw.EditValueChanged += new System.EventHandler(this.CalculateValue_Changed);
+            this.yzw.DoubleClick += new System.EventHandler(this.btnViewItem_Click);
+            this.yzw.Leave += new System.EventHandler(this.txtQuantity_EditValueChanged);
             // 
             // yyg
             // 
@@ -1358,9 +1358,9 @@ namespace LorveNia
             this.yzx.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.yzx.Name = "repositoryItemCalcEdit2";
-            this.yzx.EditValueChanged += new System.EventHandler(this.OnCalculateValueChanged);
-            this.yzx.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
-            this.yzx.Leave += new System.EventHandler(this.OnTxtCurrentBaseQuantityEditValueChanged);
+            this.yzx.EditValueChanged += new System.EventHandler(this.CalculateValue_Changed);
+            this.yzx.DoubleClick += new System.EventHandler(this.TabSales_Enter);
+            this.yzx.Leave += new System.EventHandler(this.txtCurrentBaseQuantity_EditValueChanged);
             // 
             // yyh
             // 
@@ -1383,9 +1383,9 @@ namespace LorveNia
             this.yzy.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.yzy.Name = "repositoryItemCalcEdit3";
-            this.yzy.EditValueChanged += new System.EventHandler(this.OnCalculateValueChanged);
-            this.yzy.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
-            this.yzy.Leave += new System.EventHandler(this.OnTxtUnitPriceEditValueChanged);
+            this.yzy.EditValueChanged += new System.EventHandler(this.CalculateValue_Changed);
+            this.yzy.DoubleClick += new System.EventHandler(this.TabSales_Enter);
+            this.yzy.Leave += new System.EventHandler(this.txtUnitPrice_EditValueChanged);
             // 
             // yyi
             // 
@@ -1422,9 +1422,9 @@ namespace LorveNia
             this.yzz.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.yzz.Name = "repositoryItemCalcEdit4";
-            this.yzz.EditValueChanged += new System.EventHandler(this.OnCalculateValueChanged);
-            this.yzz.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
-            this.yzz.Leave += new System.EventHandler(this.OnTxtDiscPercentEditValueChanged);
+            this.yzz.EditValueChanged += new System.EventHandler(this.CalculateValue_Changed);
+            this.yzz.DoubleClick += new System.EventHandler(this.TabSales_Enter);
+            this.yzz.Leave += new System.EventHandler(this.txtDiscPercent_EditValueChanged);
             // 
             // yyk
             // 
@@ -1444,9 +1444,9 @@ namespace LorveNia
             this.zaa.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.zaa.Name = "repositoryItemCalcEdit5";
-            this.zaa.EditValueChanged += new System.EventHandler(this.OnCalculateValueChanged);
-            this.zaa.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
-            this.zaa.Leave += new System.EventHandler(this.OnTxtDiscAmtEditValueChanged);
+            this.zaa.EditValueChanged += new System.EventHandler(this.CalculateValue_Changed);
+            this.zaa.DoubleClick += new System.EventHandler(this.TabSales_Enter);
+            this.zaa.Leave += new System.EventHandler(this.txtDiscAmt_EditValueChanged);
             // 
             // yyl
             // 
@@ -1464,11 +1464,11 @@ namespace LorveNia
             this.yym.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.yym.Name = "repositoryItem1";
-            this.yym.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnOpenCalculator);
-            this.yym.EditValueChanged += new System.EventHandler(this.OnDetailValueChanged);
-            this.yym.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
-            this.yym.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDateYearKeyDown);
-            this.yym.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDateYearKeyPress);
+            this.yym.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OpenCalculator);
+            this.yym.EditValueChanged += new System.EventHandler(this.DetailValue_Changed);
+            this.yym.DoubleClick += new System.EventHandler(this.TabSales_Enter);
+            this.yym.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateYear_KeyDown);
+            this.yym.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DateYear_KeyPress);
             // 
             // yyn
             // 
@@ -1490,8 +1490,8 @@ namespace LorveNia
             this.yyo.DisplayMember = "Description";
             this.yyo.Name = "repositoryItemLookUpEdit1";
             this.yyo.ValueMember = "ID";
-            this.yyo.EditValueChanged += new System.EventHandler(this.OnDetailValueChanged);
-            this.yyo.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
+            this.yyo.EditValueChanged += new System.EventHandler(this.DetailValue_Changed);
+            this.yyo.DoubleClick += new System.EventHandler(this.TabSales_Enter);
             // 
             // yyp
             // 
@@ -1509,9 +1509,9 @@ namespace LorveNia
             // 
             this.yyq.AutoHeight = false;
             this.yyq.Name = "repositoryItemTextEdit4";
-            this.yyq.EditValueChanged += new System.EventHandler(this.OnCalculateValueChanged);
-            this.yyq.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
-            this.yyq.Leave += new System.EventHandler(this.OnTxtTaxEditValueChanged);
+            this.yyq.EditValueChanged += new System.EventHandler(this.CalculateValue_Changed);
+            this.yyq.DoubleClick += new System.EventHandler(this.TabSales_Enter);
+            this.yyq.Leave += new System.EventHandler(this.txtTax_EditValueChanged);
             // 
             // yyr
             // 
@@ -1530,7 +1530,7 @@ namespace LorveNia
             this.yys.AutoHeight = false;
             this.yys.Name = "repositoryItemTextEdit5";
             this.yys.ReadOnly = true;
-            this.yys.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
+            this.yys.DoubleClick += new System.EventHandler(this.TabSales_Enter);
             // 
             // yyt
             // 
@@ -1545,8 +1545,8 @@ namespace LorveNia
             // 
             this.yyu.AutoHeight = false;
             this.yyu.Name = "repositoryItem2";
-            this.yyu.EditValueChanged += new System.EventHandler(this.OnDetailValueChanged);
-            this.yyu.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
+            this.yyu.EditValueChanged += new System.EventHandler(this.DetailValue_Changed);
+            this.yyu.DoubleClick += new System.EventHandler(this.TabSales_Enter);
             // 
             // zco
             // 
@@ -1558,7 +1558,7 @@ namespace LorveNia
             // zcp
             // 
             this.zcp.Name = "repositoryItemMemoEdit1";
-            this.zcp.EditValueChanged += new System.EventHandler(this.OnDetailValueChanged);
+            this.zcp.EditValueChanged += new System.EventHandler(this.DetailValue_Changed);
             // 
             // zcy
             // 
@@ -1578,7 +1578,7 @@ namespace LorveNia
             // 
             this.zdi.AutoHeight = false;
             this.zdi.Name = "repositoryItemTextEdit6";
-            this.zdi.EditValueChanged += new System.EventHandler(this.OnDetailValueChanged);
+            this.zdi.EditValueChanged += new System.EventHandler(this.DetailValue_Changed);
             // 
             // yyv
             // 
@@ -1645,7 +1645,7 @@ namespace LorveNia
             this.yyx.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
             new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.zcz, DevExpress.Data.ColumnSortOrder.Ascending)});
             this.yyx.VertScrollVisibility = DevExpress.XtraGrid.Views.Base.ScrollVisibility.Never;
-            this.yyx.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.OnGridViewPopupMenuShowing);
+            this.yyx.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridView_PopupMenuShowing);
             // 
             // yyy
             // 
@@ -1680,9 +1680,9 @@ namespace LorveNia
             this.zab.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.zab.Name = "repositoryItemCalcEdit6";
-            this.zab.EditValueChanged += new System.EventHandler(this.OnCalculateValueChanged);
-            this.zab.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
-            this.zab.Leave += new System.EventHandler(this.OnTxtDetailDiscPercentEditValueChanged);
+            this.zab.EditValueChanged += new System.EventHandler(this.CalculateValue_Changed);
+            this.zab.DoubleClick += new System.EventHandler(this.TabSales_Enter);
+            this.zab.Leave += new System.EventHandler(this.txtDetailDiscPercent_EditValueChanged);
             // 
             // yza
             // 
@@ -1704,9 +1704,9 @@ namespace LorveNia
             this.zac.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.zac.Name = "repositoryItemCalcEdit7";
-            this.zac.EditValueChanged += new System.EventHandler(this.OnCalculateValueChanged);
-            this.zac.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
-            this.zac.Leave += new System.EventHandler(this.OnTxtDetailDiscAmtEditValueChanged);
+            this.zac.EditValueChanged += new System.EventHandler(this.CalculateValue_Changed);
+            this.zac.DoubleClick += new System.EventHandler(this.TabSales_Enter);
+            this.zac.Leave += new System.EventHandler(this.txtDetailDiscAmt_EditValueChanged);
             // 
             // yzb
             // 
@@ -1726,11 +1726,11 @@ namespace LorveNia
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.yzc.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
             this.yzc.Name = "repositoryItem3";
-            this.yzc.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnOpenCalculator);
-            this.yzc.EditValueChanged += new System.EventHandler(this.OnDetailValueChanged);
-            this.yzc.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
-            this.yzc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDateYearKeyDown);
-            this.yzc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDateYearKeyPress);
+            this.yzc.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OpenCalculator);
+            this.yzc.EditValueChanged += new System.EventHandler(this.DetailValue_Changed);
+            this.yzc.DoubleClick += new System.EventHandler(this.TabSales_Enter);
+            this.yzc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateYear_KeyDown);
+            this.yzc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DateYear_KeyPress);
             // 
             // yzd
             // 
@@ -1754,8 +1754,8 @@ namespace LorveNia
             this.yze.DisplayMember = "Description";
             this.yze.Name = "repositoryItemLookUpEdit3";
             this.yze.ValueMember = "ID";
-            this.yze.EditValueChanged += new System.EventHandler(this.OnDetailValueChanged);
-            this.yze.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
+            this.yze.EditValueChanged += new System.EventHandler(this.DetailValue_Changed);
+            this.yze.DoubleClick += new System.EventHandler(this.TabSales_Enter);
             // 
             // yzf
             // 
@@ -1775,9 +1775,9 @@ namespace LorveNia
             // 
             this.yzg.AutoHeight = false;
             this.yzg.Name = "repositoryItem4";
-            this.yzg.EditValueChanged += new System.EventHandler(this.OnCalculateValueChanged);
-            this.yzg.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
-            this.yzg.Leave += new System.EventHandler(this.OnTxtDetailTaxEditValueChanged);
+            this.yzg.EditValueChanged += new System.EventHandler(this.CalculateValue_Changed);
+            this.yzg.DoubleClick += new System.EventHandler(this.TabSales_Enter);
+            this.yzg.Leave += new System.EventHandler(this.txtDetailTax_EditValueChanged);
             // 
             // yzh
             // 
@@ -1799,7 +1799,7 @@ namespace LorveNia
             this.yzi.AutoHeight = false;
             this.yzi.Name = "repositoryItem5";
             this.yzi.ReadOnly = true;
-            this.yzi.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
+            this.yzi.DoubleClick += new System.EventHandler(this.TabSales_Enter);
             // 
             // yzj
             // 
@@ -1818,7 +1818,7 @@ namespace LorveNia
             // 
             this.yzk.AutoHeight = false;
             this.yzk.Name = "repositoryItem6";
-            this.yzk.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
+            this.yzk.DoubleClick += new System.EventHandler(this.TabSales_Enter);
             // 
             // yzl
             // 
@@ -1837,7 +1837,7 @@ namespace LorveNia
             // 
             this.TextQuantityBac.AutoHeight = false;
             this.TextQuantityBac.Name = "catHidden1";
-            this.TextQuantityBac.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
+            this.TextQuantityBac.DoubleClick += new System.EventHandler(this.TabSales_Enter);
             // 
             // yzm
             // 
@@ -1854,8 +1854,8 @@ namespace LorveNia
             // 
             this.yzn.AutoHeight = false;
             this.yzn.Name = "repositoryItem7";
-            this.yzn.EditValueChanged += new System.EventHandler(this.OnDetailValueChanged);
-            this.yzn.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
+            this.yzn.EditValueChanged += new System.EventHandler(this.DetailValue_Changed);
+            this.yzn.DoubleClick += new System.EventHandler(this.TabSales_Enter);
             // 
             // yzo
             // 
@@ -1880,8 +1880,8 @@ namespace LorveNia
             this.yzp.Name = "repositoryItem8";
             this.yzp.NullText = "";
             this.yzp.ValueMember = "ID";
-            this.yzp.EditValueChanged += new System.EventHandler(this.OnDetailValueChanged);
-            this.yzp.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
+            this.yzp.EditValueChanged += new System.EventHandler(this.DetailValue_Changed);
+            this.yzp.DoubleClick += new System.EventHandler(this.TabSales_Enter);
             // 
             // yzq
             // 
@@ -1906,8 +1906,8 @@ namespace LorveNia
             this.yzr.Name = "repositoryItem9";
             this.yzr.NullText = "";
             this.yzr.ValueMember = "ID";
-            this.yzr.EditValueChanged += new System.EventHandler(this.OnDetailValueChanged);
-            this.yzr.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
+            this.yzr.EditValueChanged += new System.EventHandler(this.DetailValue_Changed);
+            this.yzr.DoubleClick += new System.EventHandler(this.TabSales_Enter);
             // 
             // yzs
             // 
@@ -1941,8 +1941,8 @@ namespace LorveNia
             this.yzu.Name = "repositoryItem10";
             this.yzu.NullText = "";
             this.yzu.ValueMember = "ID";
-            this.yzu.EditValueChanged += new System.EventHandler(this.OnDetailValueChanged);
-            this.yzu.DoubleClick += new System.EventHandler(this.OnTabSalesEnter);
+            this.yzu.EditValueChanged += new System.EventHandler(this.DetailValue_Changed);
+            this.yzu.DoubleClick += new System.EventHandler(this.TabSales_Enter);
             // 
             // zcz
             // 
@@ -1962,7 +1962,7 @@ namespace LorveNia
             // 
             this.zdj.AutoHeight = false;
             this.zdj.Name = "repositoryItem11";
-            this.zdj.EditValueChanged += new System.EventHandler(this.OnDetailValueChanged);
+            this.zdj.EditValueChanged += new System.EventHandler(this.DetailValue_Changed);
             // 
             // zdk
             // 
@@ -1983,7 +1983,7 @@ namespace LorveNia
             this.zdl.Name = "repositoryItem12";
             this.zdl.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.zdl.EditValueChanged += new System.EventHandler(this.OnDetailValueChanged);
+            this.zdl.EditValueChanged += new System.EventHandler(this.DetailValue_Changed);
             // 
             // yxx
             // 
@@ -2007,9 +2007,9 @@ namespace LorveNia
             this.tbNettAmt.TabStop = false;
             this.tbNettAmt.Text = "0.00";
             this.tbNettAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.tbNettAmt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbNettAmt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxRateKeyPress);
-            this.tbNettAmt.Validated += new System.EventHandler(this.OnTextBoxRateLeave);
+            this.tbNettAmt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbNettAmt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxRate_KeyPress);
+            this.tbNettAmt.Validated += new System.EventHandler(this.TextBoxRate_Leave);
             // 
             // yvo
             // 
@@ -2034,10 +2034,10 @@ namespace LorveNia
             this.zbq.TabStop = false;
             this.zbq.Text = "Nett Amt";
             this.zbq.ValueMember = "ID";
-            this.zbq.SelectedIndexChanged += new System.EventHandler(this.OnComboBoxLocCurrencySelectedIndexChanged);
-            this.zbq.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSelectionControlKeyDown);
-            this.zbq.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxHeaderKeyPress);
-            this.zbq.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnSelectionControlMouseDown);
+            this.zbq.SelectedIndexChanged += new System.EventHandler(this.ComboBoxLocCurrency_SelectedIndexChanged);
+            this.zbq.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SelectionControl_KeyDown);
+            this.zbq.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxHeader_KeyPress);
+            this.zbq.MouseDown += new System.Windows.Forms.MouseEventHandler(this.SelectionControl_MouseDown);
             // 
             // cbPayMode
             // 
@@ -2066,7 +2066,7 @@ namespace LorveNia
             this.tbNetAmt.Text = "0.00";
             this.tbNetAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.tbNetAmt.WordWrap = false;
-            this.tbNetAmt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
+            this.tbNetAmt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
             // 
             // yxy
             // 
@@ -2092,7 +2092,7 @@ namespace LorveNia
             this.tbDiscAmt.TabStop = false;
             this.tbDiscAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.tbDiscAmt.WordWrap = false;
-            this.tbDiscAmt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
+            this.tbDiscAmt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
             // 
             // yxw
             // 
@@ -2118,7 +2118,7 @@ namespace LorveNia
             this.tbTaxAmt.TabStop = false;
             this.tbTaxAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.tbTaxAmt.WordWrap = false;
-            this.tbTaxAmt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
+            this.tbTaxAmt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
             // 
             // yxv
             // 
@@ -2142,7 +2142,7 @@ namespace LorveNia
             this.tbSubTotal.TabStop = false;
             this.tbSubTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.tbSubTotal.WordWrap = false;
-            this.tbSubTotal.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
+            this.tbSubTotal.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
             this.tbSubTotal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbSubTotal_KeyPress);
             this.tbSubTotal.Validated += new System.EventHandler(this.tbSubTotal_Validated);
             // 
@@ -2287,7 +2287,7 @@ namespace LorveNia
             this.ytk.TabIndex = 1;
             this.ytk.Text = "Information";
             this.ytk.UseVisualStyleBackColor = true;
-            this.ytk.Paint += new System.Windows.Forms.PaintEventHandler(this.OnTabControlPaint);
+            this.ytk.Paint += new System.Windows.Forms.PaintEventHandler(this.TabControl_Paint);
             // 
             // yvk
             // 
@@ -2309,8 +2309,8 @@ namespace LorveNia
             this.tbRemark.Name = "tbRemark";
             this.tbRemark.Size = new System.Drawing.Size(496, 26);
             this.tbRemark.TabIndex = 9;
-            this.tbRemark.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbRemark.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
+            this.tbRemark.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbRemark.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
             // 
             // groupBox4
             // 
@@ -2382,10 +2382,10 @@ namespace LorveNia
             this.cboFreightType.Size = new System.Drawing.Size(130, 26);
             this.cboFreightType.TabIndex = 3;
             this.cboFreightType.ValueMember = "Value";
-            this.cboFreightType.SelectedIndexChanged += new System.EventHandler(this.OnDateControlValueChanged);
-            this.cboFreightType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDateControlKeyDown);
-            this.cboFreightType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxHeaderKeyPress);
-            this.cboFreightType.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnDateControlMouseDown);
+            this.cboFreightType.SelectedIndexChanged += new System.EventHandler(this.DateControl_ValueChanged);
+            this.cboFreightType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateControl_KeyDown);
+            this.cboFreightType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxHeader_KeyPress);
+            this.cboFreightType.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DateControl_MouseDown);
             // 
             // cboShipMode
             // 
@@ -2398,10 +2398,10 @@ namespace LorveNia
             this.cboShipMode.Size = new System.Drawing.Size(130, 26);
             this.cboShipMode.TabIndex = 2;
             this.cboShipMode.ValueMember = "ID";
-            this.cboShipMode.SelectedIndexChanged += new System.EventHandler(this.OnDateControlValueChanged);
-            this.cboShipMode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDateControlKeyDown);
-            this.cboShipMode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxHeaderKeyPress);
-            this.cboShipMode.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnDateControlMouseDown);
+            this.cboShipMode.SelectedIndexChanged += new System.EventHandler(this.DateControl_ValueChanged);
+            this.cboShipMode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateControl_KeyDown);
+            this.cboShipMode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxHeader_KeyPress);
+            this.cboShipMode.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DateControl_MouseDown);
             // 
             // tbDocNo
             // 
@@ -2411,10 +2411,10 @@ namespace LorveNia
             this.tbDocNo.Size = new System.Drawing.Size(130, 26);
             this.tbDocNo.TabIndex = 1;
             this.tbDocNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.tbDocNo.TextChanged += new System.EventHandler(this.OnTextBoxNumGotFocus);
-            this.tbDocNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbDocNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
-            this.tbDocNo.Validated += new System.EventHandler(this.OnTxtBoxDetailRateLostFocus);
+            this.tbDocNo.TextChanged += new System.EventHandler(this.TextBoxNum_GotFocus);
+            this.tbDocNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbDocNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
+            this.tbDocNo.Validated += new System.EventHandler(this.TxtBox_DetailRate_LostFocus);
             // 
             // tbShipAgent
             // 
@@ -2424,10 +2424,10 @@ namespace LorveNia
             this.tbShipAgent.Size = new System.Drawing.Size(130, 26);
             this.tbShipAgent.TabIndex = 0;
             this.tbShipAgent.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.tbShipAgent.TextChanged += new System.EventHandler(this.OnTextBoxNumGotFocus);
-            this.tbShipAgent.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbShipAgent.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
-            this.tbShipAgent.Validated += new System.EventHandler(this.OnTxtBoxDetailRateLostFocus);
+            this.tbShipAgent.TextChanged += new System.EventHandler(this.TextBoxNum_GotFocus);
+            this.tbShipAgent.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbShipAgent.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
+            this.tbShipAgent.Validated += new System.EventHandler(this.TxtBox_DetailRate_LostFocus);
             // 
             // yua
             // 
@@ -2461,8 +2461,8 @@ namespace LorveNia
             this.tbInvPostal.Name = "tbInvPostal";
             this.tbInvPostal.Size = new System.Drawing.Size(136, 26);
             this.tbInvPostal.TabIndex = 9;
-            this.tbInvPostal.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbInvPostal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
+            this.tbInvPostal.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbInvPostal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
             // 
             // tbInvCountry
             // 
@@ -2472,8 +2472,8 @@ namespace LorveNia
             this.tbInvCountry.Name = "tbInvCountry";
             this.tbInvCountry.Size = new System.Drawing.Size(133, 26);
             this.tbInvCountry.TabIndex = 8;
-            this.tbInvCountry.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbInvCountry.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
+            this.tbInvCountry.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbInvCountry.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
             // 
             // tbInvState
             // 
@@ -2483,8 +2483,8 @@ namespace LorveNia
             this.tbInvState.Name = "tbInvState";
             this.tbInvState.Size = new System.Drawing.Size(136, 26);
             this.tbInvState.TabIndex = 7;
-            this.tbInvState.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbInvState.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
+            this.tbInvState.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbInvState.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
             // 
             // zcu
             // 
@@ -2513,7 +2513,7 @@ namespace LorveNia
             this.zcu.Size = new System.Drawing.Size(164, 24);
             this.zcu.TabIndex = 17;
             this.zcu.Visible = false;
-            this.zcu.EditValueChanged += new System.EventHandler(this.OnGlookUpEdit1EditValueChanged);
+            this.zcu.EditValueChanged += new System.EventHandler(this.glookUpEdit1_EditValueChanged);
             // 
             // zcs
             // 
@@ -2549,7 +2549,7 @@ namespace LorveNia
             this.yvy.TabIndex = 0;
             this.yvy.TabStop = false;
             this.yvy.Text = "Select";
-            this.yvy.SelectedIndexChanged += new System.EventHandler(this.OnPeripheralInfoChanged);
+            this.yvy.SelectedIndexChanged += new System.EventHandler(this.PeripheralInfo_Changed);
             // 
             // tbInvCity
             // 
@@ -2559,8 +2559,8 @@ namespace LorveNia
             this.tbInvCity.Name = "tbInvCity";
             this.tbInvCity.Size = new System.Drawing.Size(133, 26);
             this.tbInvCity.TabIndex = 6;
-            this.tbInvCity.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbInvCity.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
+            this.tbInvCity.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbInvCity.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
             // 
             // tbInvPhone1
             // 
@@ -2569,8 +2569,8 @@ namespace LorveNia
             this.tbInvPhone1.Name = "tbInvPhone1";
             this.tbInvPhone1.Size = new System.Drawing.Size(109, 26);
             this.tbInvPhone1.TabIndex = 5;
-            this.tbInvPhone1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbInvPhone1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
+            this.tbInvPhone1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbInvPhone1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
             // 
             // tbInvFax
             // 
@@ -2579,8 +2579,8 @@ namespace LorveNia
             this.tbInvFax.Name = "tbInvFax";
             this.tbInvFax.Size = new System.Drawing.Size(166, 26);
             this.tbInvFax.TabIndex = 4;
-            this.tbInvFax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbInvFax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
+            this.tbInvFax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbInvFax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
             // 
             // tbInvAddr4
             // 
@@ -2589,8 +2589,8 @@ namespace LorveNia
             this.tbInvAddr4.Name = "tbInvAddr4";
             this.tbInvAddr4.Size = new System.Drawing.Size(275, 26);
             this.tbInvAddr4.TabIndex = 3;
-            this.tbInvAddr4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbInvAddr4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
+            this.tbInvAddr4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbInvAddr4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
             // 
             // tbInvAddr3
             // 
@@ -2599,8 +2599,8 @@ namespace LorveNia
             this.tbInvAddr3.Name = "tbInvAddr3";
             this.tbInvAddr3.Size = new System.Drawing.Size(275, 26);
             this.tbInvAddr3.TabIndex = 2;
-            this.tbInvAddr3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbInvAddr3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
+            this.tbInvAddr3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbInvAddr3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
             // 
             // tbInvAddr2
             // 
@@ -2609,8 +2609,8 @@ namespace LorveNia
             this.tbInvAddr2.Name = "tbInvAddr2";
             this.tbInvAddr2.Size = new System.Drawing.Size(275, 26);
             this.tbInvAddr2.TabIndex = 1;
-            this.tbInvAddr2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbInvAddr2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
+            this.tbInvAddr2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbInvAddr2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
             // 
             // tbInvAddr1
             // 
@@ -2619,8 +2619,8 @@ namespace LorveNia
             this.tbInvAddr1.Name = "tbInvAddr1";
             this.tbInvAddr1.Size = new System.Drawing.Size(275, 26);
             this.tbInvAddr1.TabIndex = 0;
-            this.tbInvAddr1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbInvAddr1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
+            this.tbInvAddr1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbInvAddr1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
             // 
             // groupBox2
             // 
@@ -2677,10 +2677,10 @@ namespace LorveNia
             this.cboInvAna6.Size = new System.Drawing.Size(130, 26);
             this.cboInvAna6.TabIndex = 22;
             this.cboInvAna6.ValueMember = "ID";
-            this.cboInvAna6.SelectedIndexChanged += new System.EventHandler(this.OnDateControlValueChanged);
-            this.cboInvAna6.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDateControlKeyDown);
-            this.cboInvAna6.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxHeaderKeyPress);
-            this.cboInvAna6.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnDateControlMouseDown);
+            this.cboInvAna6.SelectedIndexChanged += new System.EventHandler(this.DateControl_ValueChanged);
+            this.cboInvAna6.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateControl_KeyDown);
+            this.cboInvAna6.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxHeader_KeyPress);
+            this.cboInvAna6.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DateControl_MouseDown);
             // 
             // tbNetAmt2
             // 
@@ -2693,9 +2693,9 @@ namespace LorveNia
             this.tbNetAmt2.TabStop = false;
             this.tbNetAmt2.Text = "0.00";
             this.tbNetAmt2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.tbNetAmt2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbNetAmt2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxRateKeyPress);
-            this.tbNetAmt2.Validated += new System.EventHandler(this.OnTextBoxRateLeave);
+            this.tbNetAmt2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbNetAmt2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxRate_KeyPress);
+            this.tbNetAmt2.Validated += new System.EventHandler(this.TextBoxRate_Leave);
             // 
             // yvt
             // 
@@ -2717,9 +2717,9 @@ namespace LorveNia
             this.cboInvAna5.TabIndex = 8;
             this.cboInvAna5.ValueMember = "ID";
             this.cboInvAna5.SelectedIndexChanged += new System.EventHandler(this.cboInvAna5_SelectedIndexChanged);
-            this.cboInvAna5.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDateControlKeyDown);
-            this.cboInvAna5.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxHeaderKeyPress);
-            this.cboInvAna5.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnDateControlMouseDown);
+            this.cboInvAna5.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateControl_KeyDown);
+            this.cboInvAna5.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxHeader_KeyPress);
+            this.cboInvAna5.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DateControl_MouseDown);
             // 
             // yvf
             // 
@@ -2832,10 +2832,10 @@ namespace LorveNia
             this.cboCreditTerm2.Size = new System.Drawing.Size(130, 26);
             this.cboCreditTerm2.TabIndex = 7;
             this.cboCreditTerm2.ValueMember = "ID";
-            this.cboCreditTerm2.SelectedIndexChanged += new System.EventHandler(this.OnDateControlValueChanged);
-            this.cboCreditTerm2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDateControlKeyDown);
-            this.cboCreditTerm2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxHeaderKeyPress);
-            this.cboCreditTerm2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnDateControlMouseDown);
+            this.cboCreditTerm2.SelectedIndexChanged += new System.EventHandler(this.DateControl_ValueChanged);
+            this.cboCreditTerm2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateControl_KeyDown);
+            this.cboCreditTerm2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxHeader_KeyPress);
+            this.cboCreditTerm2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DateControl_MouseDown);
             // 
             // cboCostCentreID
             // 
@@ -2846,10 +2846,10 @@ namespace LorveNia
             this.cboCostCentreID.Size = new System.Drawing.Size(130, 26);
             this.cboCostCentreID.TabIndex = 6;
             this.cboCostCentreID.ValueMember = "ID";
-            this.cboCostCentreID.SelectedIndexChanged += new System.EventHandler(this.OnDateControlValueChanged);
-            this.cboCostCentreID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDateControlKeyDown);
-            this.cboCostCentreID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxHeaderKeyPress);
-            this.cboCostCentreID.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnDateControlMouseDown);
+            this.cboCostCentreID.SelectedIndexChanged += new System.EventHandler(this.DateControl_ValueChanged);
+            this.cboCostCentreID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateControl_KeyDown);
+            this.cboCostCentreID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxHeader_KeyPress);
+            this.cboCostCentreID.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DateControl_MouseDown);
             // 
             // cboLedAnalysis2
             // 
@@ -2860,10 +2860,10 @@ namespace LorveNia
             this.cboLedAnalysis2.Size = new System.Drawing.Size(130, 26);
             this.cboLedAnalysis2.TabIndex = 5;
             this.cboLedAnalysis2.ValueMember = "ID";
-            this.cboLedAnalysis2.SelectedIndexChanged += new System.EventHandler(this.OnDateControlValueChanged);
-            this.cboLedAnalysis2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDateControlKeyDown);
-            this.cboLedAnalysis2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxHeaderKeyPress);
-            this.cboLedAnalysis2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnDateControlMouseDown);
+            this.cboLedAnalysis2.SelectedIndexChanged += new System.EventHandler(this.DateControl_ValueChanged);
+            this.cboLedAnalysis2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateControl_KeyDown);
+            this.cboLedAnalysis2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxHeader_KeyPress);
+            this.cboLedAnalysis2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DateControl_MouseDown);
             // 
             // tbTaxRegNo
             // 
@@ -2874,9 +2874,9 @@ namespace LorveNia
             this.tbTaxRegNo.TabIndex = 6;
             this.tbTaxRegNo.TabStop = false;
             this.tbTaxRegNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.tbTaxRegNo.TextChanged += new System.EventHandler(this.OnTextBoxNumGotFocus);
-            this.tbTaxRegNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbTaxRegNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
+            this.tbTaxRegNo.TextChanged += new System.EventHandler(this.TextBoxNum_GotFocus);
+            this.tbTaxRegNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbTaxRegNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
             this.tbTaxRegNo.Validated += new System.EventHandler(this.tbTaxRegNo_Validated);
             // 
             // tbForeignRate
@@ -2887,12 +2887,12 @@ namespace LorveNia
             this.tbForeignRate.Size = new System.Drawing.Size(130, 26);
             this.tbForeignRate.TabIndex = 4;
             this.tbForeignRate.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.tbForeignRate.TextChanged += new System.EventHandler(this.OnTextBoxNumGotFocus);
+            this.tbForeignRate.TextChanged += new System.EventHandler(this.TextBoxNum_GotFocus);
             this.tbForeignRate.Enter += new System.EventHandler(this.tbForeignRate_Enter);
-            this.tbForeignRate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbForeignRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
+            this.tbForeignRate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbForeignRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
             this.tbForeignRate.Leave += new System.EventHandler(this.tbForeignRate_Leave);
-            this.tbForeignRate.Validated += new System.EventHandler(this.OnTxtBoxDetailRateLostFocus);
+            this.tbForeignRate.Validated += new System.EventHandler(this.TxtBox_DetailRate_LostFocus);
             // 
             // tbTermOfPayment
             // 
@@ -2902,9 +2902,9 @@ namespace LorveNia
             this.tbTermOfPayment.Size = new System.Drawing.Size(130, 26);
             this.tbTermOfPayment.TabIndex = 3;
             this.tbTermOfPayment.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.tbTermOfPayment.TextChanged += new System.EventHandler(this.OnTextBoxNumLostFocus);
-            this.tbTermOfPayment.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbTermOfPayment.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
+            this.tbTermOfPayment.TextChanged += new System.EventHandler(this.TextBoxNum_LostFocus);
+            this.tbTermOfPayment.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbTermOfPayment.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
             // 
             // tbCreditLimit
             // 
@@ -2914,10 +2914,10 @@ namespace LorveNia
             this.tbCreditLimit.Size = new System.Drawing.Size(130, 26);
             this.tbCreditLimit.TabIndex = 2;
             this.tbCreditLimit.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.tbCreditLimit.TextChanged += new System.EventHandler(this.OnTextBoxNumGotFocus);
-            this.tbCreditLimit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbCreditLimit.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
-            this.tbCreditLimit.Validated += new System.EventHandler(this.OnTxtBoxDetailRateLostFocus);
+            this.tbCreditLimit.TextChanged += new System.EventHandler(this.TextBoxNum_GotFocus);
+            this.tbCreditLimit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbCreditLimit.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
+            this.tbCreditLimit.Validated += new System.EventHandler(this.TxtBox_DetailRate_LostFocus);
             // 
             // tbTaxRegNo2
             // 
@@ -2927,9 +2927,9 @@ namespace LorveNia
             this.tbTaxRegNo2.Size = new System.Drawing.Size(130, 26);
             this.tbTaxRegNo2.TabIndex = 1;
             this.tbTaxRegNo2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.tbTaxRegNo2.TextChanged += new System.EventHandler(this.OnTextBoxNumLostFocus);
-            this.tbTaxRegNo2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbTaxRegNo2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
+            this.tbTaxRegNo2.TextChanged += new System.EventHandler(this.TextBoxNum_LostFocus);
+            this.tbTaxRegNo2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbTaxRegNo2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
             // 
             // tbTaxReg
             // 
@@ -2938,8 +2938,8 @@ namespace LorveNia
             this.tbTaxReg.Name = "tbTaxReg";
             this.tbTaxReg.Size = new System.Drawing.Size(184, 26);
             this.tbTaxReg.TabIndex = 0;
-            this.tbTaxReg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextBoxFieldKeyDown);
-            this.tbTaxReg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxFieldKeyPress);
+            this.tbTaxReg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxField_KeyDown);
+            this.tbTaxReg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxField_KeyPress);
             // 
             // tbSalesLedNo
             // 
@@ -2951,7 +2951,7 @@ namespace LorveNia
             this.tbSalesLedNo.TabIndex = 0;
             this.tbSalesLedNo.TabStop = false;
             this.tbSalesLedNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.tbSalesLedNo.TextChanged += new System.EventHandler(this.OnTextBoxNumLostFocus);
+            this.tbSalesLedNo.TextChanged += new System.EventHandler(this.TextBoxNum_LostFocus);
             // 
             // yvw
             // 
@@ -2963,7 +2963,7 @@ namespace LorveNia
             this.yvw.TabIndex = 2;
             this.yvw.Text = "QSA";
             this.yvw.UseVisualStyleBackColor = true;
-            this.yvw.Paint += new System.Windows.Forms.PaintEventHandler(this.OnTabControlPaint);
+            this.yvw.Paint += new System.Windows.Forms.PaintEventHandler(this.TabControl_Paint);
             // 
             // ywr
             // 
@@ -3001,7 +3001,7 @@ namespace LorveNia
             this.yws.TabIndex = 2;
             this.yws.Text = "Add New";
             this.yws.UseVisualStyleBackColor = false;
-            this.yws.Click += new System.EventHandler(this.OnComboRunningChange);
+            this.yws.Click += new System.EventHandler(this.ComboRunning_Change);
             // 
             // cboInventory
             // 
@@ -3127,7 +3127,7 @@ namespace LorveNia
             this.zbx.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
             this.xtraTabPage3,
             this.zby});
-            this.zbx.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.OnTabSalesOrderSelectedPageChanged);
+            this.zbx.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.tabSalesOrder_SelectedPageChanged);
             // 
             // xtraTabPage3
             // 
@@ -3151,7 +3151,7 @@ namespace LorveNia
             this.zai.TabIndex = 1;
             this.zai.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.zaj});
-            this.zai.DoubleClick += new System.EventHandler(this.OnEventOpenLinkToOrderO);
+            this.zai.DoubleClick += new System.EventHandler(this.EventOpenLinkToOrderO);
             // 
             // zax
             // 
@@ -3354,7 +3354,7 @@ namespace LorveNia
             this.zbz.TabIndex = 17;
             this.zbz.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.zca});
-            this.zbz.DoubleClick += new System.EventHandler(this.OnEventOpenLinkToOrderH);
+            this.zbz.DoubleClick += new System.EventHandler(this.EventOpenLinkToOrderH);
             // 
             // zca
             // 
@@ -3521,7 +3521,7 @@ namespace LorveNia
             this.zaz.TabIndex = 4;
             this.zaz.Text = "Query Sales";
             this.zaz.UseVisualStyleBackColor = true;
-            this.zaz.Paint += new System.Windows.Forms.PaintEventHandler(this.OnTabControlPaint);
+            this.zaz.Paint += new System.Windows.Forms.PaintEventHandler(this.TabControl_Paint);
             // 
             // splitContainerControl3
             // 
@@ -3697,8 +3697,8 @@ namespace LorveNia
             this.zbh.Name = "repositoryItemDateEdit2";
             this.zbh.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.zbh.EditValueChanged += new System.EventHandler(this.OnGrdDeliveryDateEditValueChanged);
-            this.zbh.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnGrdDeliveryDateKeyPress);
+            this.zbh.EditValueChanged += new System.EventHandler(this.grdDeliveryDate_EditValueChanged);
+            this.zbh.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.grdDeliveryDate_KeyPress);
             // 
             // zbi
             // 

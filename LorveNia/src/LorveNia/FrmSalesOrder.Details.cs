@@ -46,9 +46,9 @@ namespace LorveNia
                 // quantities 3 and 2 at rate 10 give qty 5 and amount 50, rounded to piDecimal
                 // digits with pMRound.
                 this.ypu[position]["amount"] = Math.Round(num * rate, FrmMain.piDecimal, FrmMain.pMRound);
-                // The edit is committed so the row holds the new values before RunSumTotal runs.
+                // The edit is committed so the row holds the new values before SumTotal runs.
                 this.ypu[position].EndEdit();
-                this.RunSumTotal();
+                this.SumTotal();
             }
             this.ShowMainPanel();
         }
@@ -213,9 +213,9 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    // A failing row is handed to RunRollbackWithMessage and the loop carries on with the next row, so
+                    // A failing row is handed to RollbackWithMessage and the loop carries on with the next row, so
                     // one bad row does not stop the rest.
-                    this.RunRollbackWithMessage(exception.Message);
+                    this.RollbackWithMessage(exception.Message);
                 }
             }
             this.ywe.RowStateFilter = DataViewRowState.Added;
@@ -244,7 +244,7 @@ namespace LorveNia
                 }
                 catch (Exception exception2)
                 {
-                    this.RunRollbackWithMessage(exception2.Message);
+                    this.RollbackWithMessage(exception2.Message);
                 }
             }
             this.ywe.RowStateFilter = DataViewRowState.ModifiedCurrent;
@@ -274,7 +274,7 @@ namespace LorveNia
                 }
                 catch (Exception exception3)
                 {
-                    this.RunRollbackWithMessage(exception3.Message);
+                    this.RollbackWithMessage(exception3.Message);
                 }
             }
             this.ywe.RowStateFilter = DataViewRowState.Unchanged;
@@ -304,7 +304,7 @@ namespace LorveNia
                 }
                 catch (Exception exception4)
                 {
-                    this.RunRollbackWithMessage(exception4.Message);
+                    this.RollbackWithMessage(exception4.Message);
                 }
             }
             this.ywe.RowStateFilter = DataViewRowState.CurrentRows;
@@ -318,11 +318,11 @@ namespace LorveNia
             // While yqh or yqf is set, the toolbar offers only save, restore and delete.
             if (this.yqh || this.yqf)
             {
-                this.RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
             else
             {
-                this.RunRefreshToolbar(this.ypr);
+                this.RefreshToolbar(this.ypr);
             }
         }
 
@@ -540,7 +540,7 @@ namespace LorveNia
                         this.ypu[i]["value"] = num;
                         this.ypu[i].EndEdit();
                     }
-                    this.RunSumTotal();
+                    this.SumTotal();
                 }
             }
             this.yqt = false;
@@ -735,8 +735,8 @@ namespace LorveNia
             if (this.yqo)
             {
                 this.ShowLocationAddress();
-                this.RunClearRowItemName(reference);
-                this.RunSumTotal();
+                this.ClearRowItemName(reference);
+                this.SumTotal();
             }
             else
             {

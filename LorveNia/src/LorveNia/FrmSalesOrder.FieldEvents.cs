@@ -119,7 +119,7 @@ namespace LorveNia
                     // AcceptChanges runs after SumTotal, so values that SumTotal writes back leave
                     // the loaded rows marked unchanged.
                     this.ypu.Table.AcceptChanges();
-                    this.RunLoadInventoryCS(strRecno);
+                    this.LoadInventoryCS(strRecno);
                 }
                 else
                 {
@@ -266,7 +266,7 @@ namespace LorveNia
             }
             else
             {
-                this.RunSetExchangeRate(code);
+                this.SetExchangeRate(code);
             }
             int found;
             found = this.yty.Find(this.ytu[position][bv.axad(64448)]);
@@ -451,7 +451,7 @@ namespace LorveNia
             {
                 return;
             }
-            this.RunEditRecord();
+            this.EditRecord();
             this.yqo = true;
         }
 
@@ -490,7 +490,7 @@ namespace LorveNia
             editable = !this.yqh && !this.yqf;
             if (editable & this.yqq)
             {
-                this.RunEditRecord();
+                this.EditRecord();
                 this.yqo = true;
             }
         }
@@ -508,7 +508,7 @@ namespace LorveNia
             }
             else if ((e.KeyCode == Keys.Down | e.KeyCode == Keys.Up) && !this.yqh && !this.yqf)
             {
-                this.RunEditRecord();
+                this.EditRecord();
                 this.yqo = true;
             }
             this.yqp = true;
@@ -586,7 +586,7 @@ namespace LorveNia
             {
                 return;
             }
-            this.RunEditRecord();
+            this.EditRecord();
             this.yqo = true;
         }
 
@@ -600,7 +600,7 @@ namespace LorveNia
             {
                 return;
             }
-            this.RunEditRecord();
+            this.EditRecord();
             this.yqo = true;
         }
 
@@ -610,7 +610,7 @@ namespace LorveNia
             editable = !this.yqh && !this.yqf;
             if (editable & e.KeyCode == Keys.Delete)
             {
-                this.RunEditRecord();
+                this.EditRecord();
                 this.yqo = true;
                 return;
             }
@@ -653,7 +653,7 @@ namespace LorveNia
         {
             if (!this.yqh && !this.yqf && e.KeyChar != '\r' && e.KeyChar != '\x1b')
             {
-                this.RunEditRecord();
+                this.EditRecord();
                 this.yqo = true;
             }
             if (e.KeyChar != '\r')
@@ -686,7 +686,7 @@ namespace LorveNia
             editable = !this.yqh && !this.yqf;
             if (editable & this.yqr)
             {
-                this.RunEditRecord();
+                this.EditRecord();
             }
             if (this.yqr)
             {

@@ -102,9 +102,9 @@ namespace LorveNia {
             }
             else
             {
-                this.RunInsertProduct(itemID);
+                this.insertProduct(itemID);
                 // detail.ItemID is set only when the many-units lookup matched. This runs after
-                // RunInsertProduct so the unit found by that lookup replaces whatever RunInsertProduct put in UnitOfMeasure.
+                // insertProduct so the unit found by that lookup replaces whatever insertProduct put in UnitOfMeasure.
                 if (!string.IsNullOrEmpty(detail.ItemID))
                 {
                     this.ypu[this.yrf]["UnitOfMeasure"] = detail.UnitOfMeasure;
@@ -132,7 +132,7 @@ namespace LorveNia {
             // the dropdown has been used.
             if (this.yqx && !this.yqh && !this.yqf)
             {
-                this.RunEditRecord();
+                this.EditRecord();
             }
             if (!this.yqx)
             {
@@ -150,11 +150,11 @@ namespace LorveNia {
             catch
             {
             }
-            // The editor value is committed to the row before RunInsertProduct fills the other columns from it.
+            // The editor value is committed to the row before insertProduct fills the other columns from it.
             this.yyb.PostEditor();
             this.yyb.CloseEditor();
             this.yyb.UpdateCurrentRow();
-            this.RunInsertProduct(editorvalue);
+            this.insertProduct(editorvalue);
             SendKeys.Send("{Tab}");
             SendKeys.Send("{Tab}");
             this.yqx = false;
@@ -187,11 +187,11 @@ namespace LorveNia {
                 this.yyb.PostEditor();
                 this.yyb.CloseEditor();
                 this.yyb.UpdateCurrentRow();
-                this.RunInsertProduct(editorvalue);
+                this.insertProduct(editorvalue);
                 SendKeys.Send("{Tab}");
                 if (!this.yqh && !this.yqf)
                 {
-                    this.RunEditRecord();
+                    this.EditRecord();
                 }
             }
             this.yqy = false;
@@ -329,7 +329,7 @@ namespace LorveNia {
                         // percent is zeroed so the looked-up amount is the one that stands.
                         if (this.yrz == this.ysb)
                         {
-                            discount = this.RunCalculateBenefit(this.ypu[position].Row["ItemID"].ToString(), this.ytt[this.BindingContext[this.ytt].Position][bv.axad(18157)].ToString(), quantity);
+                            discount = this.CalculateBenefit(this.ypu[position].Row["ItemID"].ToString(), this.ytt[this.BindingContext[this.ytt].Position][bv.axad(18157)].ToString(), quantity);
                             this.ypu[position].Row["DiscPercent"] = 0;
                             this.ypu[position].Row[bv.axad(16555)] = discount;
                         }
@@ -377,7 +377,7 @@ namespace LorveNia {
             if (this.yyf.VisibleIndex != 0)
             {
                 this.ypu[position].EndEdit();
-                this.RunSumTotal();
+                this.SumTotal();
             }
             this.yqk = false;
         }
@@ -468,7 +468,7 @@ namespace LorveNia {
                 // transaction types or an unknown item.
                 this.ypu[position].Row["CurrentbaseQuantity"] = baseQuantity;
                 this.ypu[position].EndEdit();
-                this.RunSumTotal();
+                this.SumTotal();
             }
             this.yqk = false;
         }
@@ -544,7 +544,7 @@ namespace LorveNia {
                 this.ypu[position].Row["Amount"] = 0;
             }
             this.ypu[position].EndEdit();
-            this.RunSumTotal();
+            this.SumTotal();
             this.yqk = false;
         }
 
@@ -614,7 +614,7 @@ namespace LorveNia {
             {
                 this.ypu[position].Row["DiscPercent"] = discPercent;
                 this.ypu[position].EndEdit();
-                this.RunSumTotal();
+                this.SumTotal();
             }
             this.yqk = false;
         }
@@ -693,7 +693,7 @@ namespace LorveNia {
                 }
                 this.ypu[position].Row[bv.axad(16555)] = discAmount;
                 this.ypu[position].EndEdit();
-                this.RunSumTotal();
+                this.SumTotal();
             }
             this.yqk = false;
         }
@@ -761,7 +761,7 @@ namespace LorveNia {
             {
                 this.ypu[position].Row["TaxAmt"] = taxAmount;
                 this.ypu[position].EndEdit();
-                this.RunSumTotal();
+                this.SumTotal();
             }
             this.yqk = false;
         }
@@ -776,11 +776,11 @@ namespace LorveNia {
             catch
             {
             }
-            // One transaction type opens RunShowInventoryCS instead of the item tab, whether or not inventory is
+            // One transaction type opens ShowInventoryCS instead of the item tab, whether or not inventory is
             // enabled.
             if (transactionType == bv.axad(33090))
             {
-                this.RunShowInventoryCS();
+                this.ShowInventoryCS();
                 return;
             }
             if (!FrmMain.pbIsInventory)
@@ -870,15 +870,15 @@ namespace LorveNia {
             FrmMain.ConnectionStd.Close();
             this.zbo.Table.AcceptChanges();
             this.yqg = false;
-            this.RunRefreshToolbar(this.ypr);
+            this.RefreshToolbar(this.ypr);
         }
 
         private void grdDeliveryDate_EditValueChanged(object sender, EventArgs e)
         {
-            // RunMarkEdited runs only while yqg is false. Loading and saving both reset it to false.
+            // MarkEdited runs only while yqg is false. Loading and saving both reset it to false.
             if (!this.yqg)
             {
-                this.RunMarkEdited();
+                this.MarkEdited();
             }
         }
 
@@ -886,7 +886,7 @@ namespace LorveNia {
         {
             if (!this.yqg)
             {
-                this.RunMarkEdited();
+                this.MarkEdited();
             }
         }
 
@@ -929,8 +929,8 @@ namespace LorveNia {
 
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            this.RunDofetch();
-            this.RunTakeOrderStatus();
+            this.dofetch();
+            this.TakeOrderStatus();
         }
     }
 }

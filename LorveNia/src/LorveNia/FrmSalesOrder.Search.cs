@@ -74,7 +74,7 @@ namespace LorveNia
 
         private void tabSalesOrder_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {
-            RunTakeOrderStatus();
+            TakeOrderStatus();
 
         }
 
@@ -95,7 +95,7 @@ namespace LorveNia
             // order number, yrq.
             string searchText = zdb.Text;
             zdb.Text = yrq;
-            RunRestoreForError();
+            RestoreForError();
             yqc.ek.Text = "";
             FrmMain.PopupDataGridShow(yqc.eg, yqd, zdb, searchText, "formno", bv.axad(4342));
         }
@@ -291,11 +291,11 @@ namespace LorveNia
             }
 
             int position = FrmMain.GetRecordPosition(ytt, "formno", zdb.Text);
-            // The box is reset to the current number before RunRestoreForError runs and the position changes.
+            // The box is reset to the current number before RestoreForError runs and the position changes.
             zdb.Text = yrq;
             if (position != this.BindingContext[ytt].Position && position != -1)
             {
-                RunRestoreForError();
+                RestoreForError();
                 this.BindingContext[ytt].Position = position;
             }
         }
@@ -331,7 +331,7 @@ namespace LorveNia
 
             if (!yqh && !yqf)
             {
-                RunEditRecord();
+                EditRecord();
             }
 
             // yqo stays false while the customer fields are copied into the current order row.
@@ -375,7 +375,7 @@ namespace LorveNia
             FrmMain.GridControlDragDrop(sender, e, yyb, bv.axad(33650));
             if (!yqh && !yqf)
             {
-                RunEditRecord();
+                EditRecord();
             }
         }
 
@@ -423,13 +423,13 @@ namespace LorveNia
             FrmMain.GridViewInsertItem(yyb, zeg, ypu.Table, bv.axad(33650));
             if (!yqh && !yqf)
             {
-                RunEditRecord();
+                EditRecord();
             }
         }
 
         private void showAddItemToSearchMenu(object sender, EventArgs e)
         {
-            RunAddItemDescriptionLines();
+            AddItemDescriptionLines();
 
         }
 
@@ -461,7 +461,7 @@ namespace LorveNia
                 {
                     if (!yqh && !yqf)
                     {
-                        RunEditRecord();
+                        EditRecord();
                     }
 
                     yqo = true;

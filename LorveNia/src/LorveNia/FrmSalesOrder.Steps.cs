@@ -78,23 +78,23 @@ namespace LorveNia
             if (ytt.Count > 0)
             {
                 RunEnableMiniStockGrid(true);
-                RunPopulateRecord(zdb.Text);
+                PopulateRecord(zdb.Text);
             }
             else
             {
-                RunClearScrn();
+                ClearScrn();
                 dtpSODate.Value = FrmMain.pdDate;
                 dtpSODeliveryDate.Value = FrmMain.pdDate;
                 zbr.Value = FrmMain.pdDate;
             }
-            RunLoadLastReport();
+            loadLastReport();
             FrmSplash.piProgress = 90;
             splash.Refresh();
             // The colours are taken after loading, so they are those the form is shown with.
             yps = this.BackColor;
             ypt = checkBox1.BackColor;
             ypr = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveRestoreWithRecurringPrintAttach;
-            RunRefreshToolbar(ypr);
+            RefreshToolbar(ypr);
             Cursor.Current = Cursors.WaitCursor;
             yti.SelectedIndex = 1;
             yti.SelectedIndex = 0;
@@ -105,7 +105,7 @@ namespace LorveNia
             this.SizeChanged += new EventHandler(Form_SizeOrMove);
             yqe.GetFormState(this);
             yqe.SetCustomGridSize(this.Text + bv.axad(71282), gridLookUpEdit1);
-            RunSaveRestoreLayout(false);
+            SaveRestoreLayout(false);
             if (FrmMain.pbIsMaximized)
             {
                 Form_SizeOrMove(this, new EventArgs());
@@ -144,7 +144,7 @@ namespace LorveNia
             if (zef && !FrmMain.pbIsMaximized)
             {
                 zef = false;
-                RunFormResize(sender, e);
+                OnFormResize(sender, e);
             }
             if (!yti.Visible)
             {
@@ -153,7 +153,7 @@ namespace LorveNia
             // Display sets yqw; the tab control is shown again then.
             if (yqw)
             {
-                RunShowTabControl();
+                ShowTabControl();
             }
         }
 
@@ -170,7 +170,7 @@ namespace LorveNia
         /// <summary>
         /// Writes the order's lines inside the save's transaction: deleted lines first, then added,
         /// then modified, each parameter taking the line's same-named column. Nothing is sent once
-        /// yqm is false; a failing line goes to RunRollbackWithMessage and the next one follows.
+        /// yqm is false; a failing line goes to RollbackWithMessage and the next one follows.
         /// </summary>
         private void SaveEdit()
         {
@@ -207,7 +207,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    RunRollbackWithMessage(exception.Message);
+                    RollbackWithMessage(exception.Message);
                 }
             }
         }
@@ -264,12 +264,12 @@ namespace LorveNia
                 catch
                 {
                 }
-                RunClearScrn();
+                ClearScrn();
                 RunEnableMiniStockGrid(false);
             }
             else
             {
-                RunPopulateRecord(zdb.Text);
+                PopulateRecord(zdb.Text);
             }
             yya.DataSource = ypu;
             yqh = false;
@@ -279,7 +279,7 @@ namespace LorveNia
             yqq = false;
             yqr = false;
             yqn = true;
-            RunRefreshToolbar(ypr);
+            RefreshToolbar(ypr);
         }
 
         /// <summary>
@@ -311,7 +311,7 @@ namespace LorveNia
         {
             // yqg off (no delivery date edited) makes tab 4 show the fully disabled toolbar.
             yqg = false;
-            RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
         }
 
         /// <summary>
@@ -325,7 +325,7 @@ namespace LorveNia
             {
                 if (!(yqf | yqh))
                 {
-                    RunEditRecord();
+                    EditRecord();
                 }
                 yyb.Focus();
                 yyb.SelectRow(yyb.FocusedRowHandle);
@@ -335,7 +335,7 @@ namespace LorveNia
                     this.BindingContext[ypu].RemoveAt(index);
                 }
                 yqo = true;
-                RunSumTotal();
+                SumTotal();
                 yyb.Focus();
                 if (this.BindingContext[ypu].Count > 0)
                 {
@@ -365,7 +365,7 @@ namespace LorveNia
             }
             catch (Exception exception)
             {
-                RunRollbackWithMessage(exception.Message);
+                RollbackWithMessage(exception.Message);
             }
             try
             {
@@ -378,7 +378,7 @@ namespace LorveNia
             }
             catch (Exception exception)
             {
-                RunRollbackWithMessage(exception.Message);
+                RollbackWithMessage(exception.Message);
             }
             if (yqm)
             {
@@ -388,7 +388,7 @@ namespace LorveNia
                 }
                 catch (Exception exception)
                 {
-                    RunRollbackWithMessage(exception.Message);
+                    RollbackWithMessage(exception.Message);
                 }
             }
             FrmMain.ConnectionStd.Close();
@@ -406,18 +406,18 @@ namespace LorveNia
                     {
                     }
                     yrq = string.Empty;
-                    RunClearScrn();
+                    ClearScrn();
                     RunEnableMiniStockGrid(false);
                 }
                 else
                 {
-                    RunPopulateRecord(zdb.Text);
+                    PopulateRecord(zdb.Text);
                 }
                 yya.DataSource = ypu;
                 yqh = false;
                 yqf = false;
                 yqo = false;
-                RunRefreshToolbar(ypr);
+                RefreshToolbar(ypr);
             }
         }
 
@@ -428,7 +428,7 @@ namespace LorveNia
         {
             if (!(yqf | yqh))
             {
-                RunEditRecord();
+                EditRecord();
             }
             ywd.Focus();
             ywd.Select(ywd.CurrentRowIndex);
@@ -580,22 +580,22 @@ namespace LorveNia
                     // enabled, and the totals are recalculated.
                     if (yqf | yqh)
                     {
-                        RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
-                        RunSumTotal();
+                        RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+                        SumTotal();
                     }
                     else
                     {
-                        RunRefreshToolbar(ypr);
+                        RefreshToolbar(ypr);
                     }
                     break;
                 case 1:
                     if (yqh)
                     {
-                        RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                        RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                     }
                     else
                     {
-                        RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                        RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     }
                     break;
                 case 2:
@@ -604,24 +604,24 @@ namespace LorveNia
                     {
                         zip();
                     }
-                    RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     break;
                 case 3:
-                    RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
+                    RefreshToolbar(LorveNiaEnum.RefreshToolbarText.PrintOnlyAndExcel);
                     break;
                 case 4:
                     if (yqg)
                     {
-                        RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                        RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                     }
                     else
                     {
-                        RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                        RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                     }
                     break;
             }
             Cursor.Current = Cursors.Default;
-            RunTakeOrderStatus();
+            TakeOrderStatus();
         }
     }
 }

@@ -39,7 +39,7 @@ namespace LorveNia
             {
                 case LorveNiaEnum.TableMovementText.MoveFirst:
                     {
-                        this.RunRestoreForError();
+                        this.RestoreForError();
                         // The binding manager keeps Position inside its range, so moving past
                         // either end stays on the first or last row.
                         this.BindingContext[this.ytt].Position = 0;
@@ -47,25 +47,25 @@ namespace LorveNia
                     }
                 case LorveNiaEnum.TableMovementText.MovePrevious:
                     {
-                        this.RunRestoreForError();
+                        this.RestoreForError();
                         this.BindingContext[this.ytt].Position = (this.BindingContext[this.ytt].Position - 1);
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.MoveNext:
                     {
-                        this.RunRestoreForError();
+                        this.RestoreForError();
                         this.BindingContext[this.ytt].Position = (this.BindingContext[this.ytt].Position + 1);
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.MoveLast:
                     {
-                        this.RunRestoreForError();
+                        this.RestoreForError();
                         this.BindingContext[this.ytt].Position = (this.BindingContext[this.ytt].Count - 1);
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.RecordAdd:
                     {
-                        this.RunRestoreForError();
+                        this.RestoreForError();
                         // yrd keeps the position before the detail edit is committed. If that
                         // commit throws, the message is shown and no new order is added.
                         this.yrd = this.BindingContext[this.ytt].Position;
@@ -80,7 +80,7 @@ namespace LorveNia
                         }
                         this.yre = this.BindingContext[this.ytt].Position;
                         this.AddNewRecord();
-                        this.RunTakeOrderStatus();
+                        this.TakeOrderStatus();
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.RecordRestore:
@@ -88,17 +88,17 @@ namespace LorveNia
                         this.btnTax.Enabled = false;
                         if (this.yti.SelectedIndex == 0)
                         {
-                            this.RunReloadTableData();
+                            this.ReloadTableData();
                             return;
                         }
-                        this.RunDisableSave();
+                        this.DisableSave();
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.RecordSave:
                     {
                         this.btnTax.Enabled = false;
                         // Only the header tabs 0 and 1 save the order, and only when zdb holds a
-                        // number. Tab 4 saves through RunSaveDeliveryDates, and other tabs do nothing.
+                        // number. Tab 4 saves through SaveDeliveryDates, and other tabs do nothing.
                         if ((this.yti.SelectedIndex == 0) | (this.yti.SelectedIndex == 1))
                         {
                             if (!(string.IsNullOrEmpty(this.zdb.Text)))
@@ -117,7 +117,7 @@ namespace LorveNia
                         if (this.yti.SelectedIndex == 4)
                         {
                             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                            this.RunSaveDeliveryDates();
+                            this.SaveDeliveryDates();
                             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                             return;
                         }
@@ -145,30 +145,30 @@ namespace LorveNia
                         }
                         if (this.ysd == System.Windows.Forms.DialogResult.Yes && this.ysd == System.Windows.Forms.DialogResult.Yes)
                         {
-                            // Only yrg values 0 and 3 delete anything. RunTakeOrderStatus runs whatever the
+                            // Only yrg values 0 and 3 delete anything. TakeOrderStatus runs whatever the
                             // answer was.
                             switch (this.yrg)
                             {
                                 case 0:
                                     {
-                                        this.RunDelRow();
+                                        this.DelRow();
                                         break;
                                     }
                                 case 3:
                                     {
-                                        this.RunDelRowSerial();
+                                        this.DelRowSerial();
                                         break;
                                     }
                             }
                         }
-                        this.RunTakeOrderStatus();
+                        this.TakeOrderStatus();
                         return;
                     }
                 case LorveNiaEnum.TableMovementText.RecurringSave:
                     {
                         if (!(string.IsNullOrEmpty(this.zdb.Text)))
                         {
-                            this.RunSaveRecurring();
+                            this.SaveRecurring();
                         }
 
                         return;
@@ -179,7 +179,7 @@ namespace LorveNia
                         // and a successful save clears it.
                         if ((!(string.IsNullOrEmpty(this.zdb.Text)) && this.yqh))
                         {
-                            this.RunLoadRecurring();
+                            this.LoadRecurring();
                         }
                         return;
                     }
@@ -192,7 +192,7 @@ namespace LorveNia
                         {
                             if (this.ytt.Count > 0)
                             {
-                                this.RunCreateNewReport();
+                                this.CreateNewReport();
                             }
                             return;
                         }
@@ -216,7 +216,7 @@ namespace LorveNia
                         {
                             if (this.ytt.Count > 0)
                             {
-                                this.RunCreateNewReport();
+                                this.CreateNewReport();
                             }
                             return;
                         }
@@ -237,7 +237,7 @@ namespace LorveNia
                     {
                         if ((this.yti.SelectedIndex == 0 && this.cbPayMode.SelectedIndex != -1))
                         {
-                            this.RunPrintBill();
+                            this.printBill();
                         }
                         return;
                     }
@@ -284,7 +284,7 @@ namespace LorveNia
         /// <summary>
         /// zeb blocks editing entirely. With orders present, the flags and position are recorded
         /// and the toolbar narrows to save, restore and, on tab 0, delete and recurring. With none,
-        /// the user is offered a new order, and declining runs RunReloadTableData.
+        /// the user is offered a new order, and declining runs ReloadTableData.
         /// </summary>
         private void EditRecord()
         {
@@ -300,17 +300,17 @@ namespace LorveNia
 
                 if (this.yti.SelectedIndex == 0)
                 {
-                    this.RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+                    this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
                     return;
                 }
-                this.RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+                this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
                 return;
             }
             this.yqe.SendMessageBox(LorveNiaEnum.ErrorMessage.No_Record_Found);
             System.Windows.Forms.DialogResult answer = this.yqe.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new);
             if (answer != System.Windows.Forms.DialogResult.Yes)
             {
-                this.RunReloadTableData();
+                this.ReloadTableData();
                 return;
             }
 
@@ -322,7 +322,7 @@ namespace LorveNia
             // Any edit narrows the toolbar to save and restore until the record is saved or
             // restored.
             this.yqg = true;
-            this.RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
+            this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestore);
         }
 
         private void AddNewRecord()
@@ -374,7 +374,7 @@ namespace LorveNia
             this.tbSubTotal.Text = (0).ToString("0.00####");
             this.tbTaxAmt.Text = (0).ToString("0.00####");
             this.tbNetAmt.Text = (0).ToString("0.00####");
-            this.RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
+            this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDeleteRecur);
         }
 
         private void SaveRecord()
@@ -393,7 +393,7 @@ namespace LorveNia
             }
             this.yqm = true;
             this.yqk = false;
-            // yqh is cleared during the save, so its value is kept here to run RunCancelForPrint only for an
+            // yqh is cleared during the save, so its value is kept here to run CancelForPrint only for an
             // order that was just inserted.
             bool wasNew = this.yqh;
             // An empty Department_Id defaults to the department number in department mode and to
@@ -429,12 +429,12 @@ namespace LorveNia
                 return;
             }
             this.BindingContext[this.ytt].EndCurrentEdit();
-            // The detail grid is detached while RunSumTotal and RunSetTotalAmount recalculate. Every later exit must
+            // The detail grid is detached while SumTotal and SetTotalAmount recalculate. Every later exit must
             // reattach ypu: the zero-total return does, and so does the common path after the
             // transaction.
             this.yya.DataSource = null;
             this.BindingContext[this.ypu].EndCurrentEdit();
-            this.RunSumTotal();
+            this.SumTotal();
             int position = this.BindingContext[this.ytt].Position;
             this.ytt[position]["Total_Cost"] = this.yri;
             this.ytt[position]["Net"] = this.yrh;
@@ -447,7 +447,7 @@ namespace LorveNia
                 this.ytt[position]["Employee_Id"] = FrmMain.psEmployee_id;
             }
             this.ytt[position].EndEdit();
-            this.RunSetTotalAmount();
+            this.SetTotalAmount();
             // The totals are already written into the row at this point. A net of zero or less
             // still stops the save before any transaction starts.
             if (this.yrh <= 0)
@@ -483,12 +483,12 @@ namespace LorveNia
                 this.yon.Transaction = FrmMain.pTransaction;
                 this.UpdateRecord();
             }
-            this.RunSaveEdit();
-            // RunSaveDetailRows runs inside the same transaction, and only if the header write did not clear
+            this.SaveEdit();
+            // SaveDetailRows runs inside the same transaction, and only if the header write did not clear
             // yqm.
             if (this.yqm)
             {
-                this.RunSaveDetailRows();
+                this.SaveDetailRows();
             }
             if (this.yqm)
             {
@@ -502,7 +502,7 @@ namespace LorveNia
                 }
                 catch (System.Exception ex)
                 {
-                    this.RunRollbackWithMessage(ex.Message);
+                    this.RollbackWithMessage(ex.Message);
                 }
             }
             FrmMain.ConnectionStd.Close();
@@ -530,17 +530,17 @@ namespace LorveNia
                     {
                     }
                     this.yrq = string.Empty;
-                    this.RunClearScrn();
+                    this.ClearScrn();
                     this.RunEnableMiniStockGrid(false);
                 }
                 else
                 {
-                    this.RunPopulateRecord(this.zdb.Text);
+                    this.PopulateRecord(this.zdb.Text);
                     if (wasNew)
                     {
-                        this.RunCancelForPrint();
+                        this.CancelForPrint();
                     }
-                    this.RunFormatDiscountTextBoxes();
+                    this.FormatDiscountTextBoxes();
                 }
                 this.yqh = false;
                 this.yqf = false;
@@ -549,7 +549,7 @@ namespace LorveNia
                 this.yqq = false;
                 this.yqr = false;
                 this.yqn = true;
-                this.RunRefreshToolbar(this.ypr);
+                this.RefreshToolbar(this.ypr);
                 System.Windows.Forms.SendKeys.Flush();
                 this.zdb.Select();
             }
@@ -642,7 +642,7 @@ namespace LorveNia
             }
             catch (System.Exception ex)
             {
-                this.RunRollbackWithMessage(ex.Message);
+                this.RollbackWithMessage(ex.Message);
             }
         }
 
@@ -744,7 +744,7 @@ namespace LorveNia
             // The conflict check compares the two timestamps as "yyyy-MM-dd HH:mm:ss" strings, so
             // only times in the same second count as equal and the update goes ahead. A
             // different time shows the user who last saved the order, clears yqm, rolls back and
-            // reloads with RunReloadTableData.
+            // reloads with ReloadTableData.
             if ((oriDate == selectDate))
             {
                 try
@@ -756,13 +756,13 @@ namespace LorveNia
                 }
                 catch (System.Exception ex)
                 {
-                    this.RunRollbackWithMessage(ex.Message);
+                    this.RollbackWithMessage(ex.Message);
                 }
             }
             else
             {
                 System.Windows.Forms.MessageBox.Show(FrmMain.GetWord("61028") + ", " + modifiedUser, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
-                // Clearing yqm tells SaveRecord to skip RunSaveDetailRows and the commit and to leave the edit
+                // Clearing yqm tells SaveRecord to skip SaveDetailRows and the commit and to leave the edit
                 // flags as they are. The rollback also undoes anything already done in this
                 // transaction, and a failure of the rollback itself is ignored.
                 this.yqm = false;
@@ -773,7 +773,7 @@ namespace LorveNia
                 catch
                 {
                 }
-                this.RunReloadTableData();
+                this.ReloadTableData();
             }
         }
     }

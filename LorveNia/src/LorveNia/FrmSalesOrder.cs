@@ -953,7 +953,7 @@ public partial class FrmSalesOrder : MDIForm
         // fires only for controls bound to dataView3 through this same context. It is attached
         // after the controls are set up, so it must tolerate position changes made after this
         // point.
-        BindingContext[dataView3].PositionChanged += OnTextBoxDetailGotFocus;
+        BindingContext[dataView3].PositionChanged += TextBoxDetail_GotFocus;
         // The popups show their own grids, so keys and double-clicks must be handled on the inner
         // controls rather than on the Popup objects.
         quotationPopupGrid.Edtshort.KeyDown += Edtshort_KeyDown;
@@ -973,7 +973,7 @@ public partial class FrmSalesOrder : MDIForm
         BindingContext[dataView1].PositionChanged += DataView1_PositionChanged;
         unitPopupGrid.viewPopup.KeyDown += viewPopup_KeyDown;
         unitPopupGrid.gridPopup.DoubleClick += gridPopup_DoubleClick;
-        orderPopupGrid.gridView1.KeyDown += OnPopupGridKeyDown;
+        orderPopupGrid.gridView1.KeyDown += popupGrid_KeyDown;
         orderPopupGrid.gridControl1.DoubleClick += gridControl1_DoubleClick;
     }
 

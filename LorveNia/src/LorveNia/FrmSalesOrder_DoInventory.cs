@@ -14,7 +14,7 @@ namespace LorveNia
         /// </summary>
         private void DoInventory(bool bIsSclassAdd)
         {
-            RunSetTotalAmount();
+            SetTotalAmount();
 
             #region Command, Data adapter and data set instance parameter variables
 

@@ -31,7 +31,7 @@ namespace LorveNia
 
             if (!yqh && !yqf)
             {
-                RunEditRecord();
+                EditRecord();
             }
 
             // yqo stays false while the fields are rewritten and is set again only when the method

@@ -40,7 +40,7 @@ namespace LorveNia
             {
                 if (!yqh && !yqf)
                 {
-                    RunEditRecord();
+                    EditRecord();
                 }
             }
 
@@ -78,9 +78,9 @@ namespace LorveNia
             yqp = false;
             if (!FrmMain.pbIsEmpty)
             {
-                RunRSalesCopyData();
+                rSalesCopyData();
             }
-            RunShowDebtorInfo();
+            ShowDebtorInfo();
         }
 
         private void SetExchangeRate(string sCurrency)
@@ -126,7 +126,7 @@ namespace LorveNia
                 yqo = true;
                 if (!yqh && !yqf)
                 {
-                    RunEditRecord();
+                    EditRecord();
                 }
             }
         }
@@ -147,7 +147,7 @@ namespace LorveNia
                 yqo = true;
                 if (!yqh && !yqf)
                 {
-                    RunEditRecord();
+                    EditRecord();
                 }
             }
         }
@@ -218,12 +218,12 @@ namespace LorveNia
         {
             if (!yqh && !yqf)
             {
-                RunEditRecord();
+                EditRecord();
                 yqo = true;
             }
 
             yrg = 3;
-            RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             ywc.BringToFront();
 
             int iPosition = this.BindingContext[ypu].Position;

@@ -421,7 +421,7 @@ namespace LorveNia
             bool blnLoad = !yqh && !yqf && yqp;
             if (blnLoad)
             {
-                RunEditRecord();
+                EditRecord();
                 yqo = true;
             }
             // Keeps the to-date from being earlier than the from-date. TimeSpan.Days truncates, so
@@ -464,28 +464,28 @@ namespace LorveNia
                 yoc = new XtraReport();
                 yqe.CreateReport(yoc, int.Parse(cbPayMode.SelectedValue.ToString()));
             }
-            // The tag chooses both the data source and which of RunDoInventory or RunFillReportData prepares the data.
+            // The tag chooses both the data source and which of DoInventory or FillReportData prepares the data.
             String reportTag = yoc.Tag.ToString();
             if (reportTag == bv.axad(64398) || reportTag == bv.axad(64388))
             {
-                RunDoInventory(false);
+                DoInventory(false);
                 yoc.DataSource = ywm;
                 yoc.DataMember = bv.axad(64432);
             }
             else if (reportTag == bv.axad(85029) || reportTag == bv.axad(85200))
             {
-                RunDoInventory(true);
+                DoInventory(true);
                 yoc.DataSource = ywm;
                 yoc.DataMember = bv.axad(64432);
             }
             else if (reportTag == bv.axad(85233))
             {
-                RunFillReportData(true);
+                FillReportData(true);
                 yoc.DataSource = yvn;
             }
             else
             {
-                RunFillReportData(false);
+                FillReportData(false);
                 yoc.DataSource = yvn;
             }
             ReportPrintTool printTool = new ReportPrintTool(yoc);
