@@ -124,7 +124,7 @@ namespace LorveNia
                     {
                     }
                     // With no currency, fxi is reset to 1.0, gbx goes to its first item and the
-                    // field is set to 1. Otherwise the currency is handed to RunRecalculateExchangeRate.
+                    // field is set to 1. Otherwise the currency is handed to RecalculateExchangeRate.
                     if (string.IsNullOrEmpty(str))
                     {
                         this.fxi = 1.0;
@@ -133,7 +133,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        this.RunRecalculateExchangeRate(str);
+                        this.RecalculateExchangeRate(str);
                     }
                     // The value from gaf is copied only when a match is found. With no match, the
                     // record keeps its previous value.
@@ -156,7 +156,7 @@ namespace LorveNia
         {
             if (this.fwc)
             {
-                this.RunFillRecord(this.fzr.Text);
+                this.FillRecord(this.fzr.Text);
             }
         }
 
@@ -177,7 +177,7 @@ namespace LorveNia
         {
             if ((this.fvt || this.fvu) && this.fwa)
             {
-                this.RunCheckSaveChanges();
+                this.CheckSaveChanges();
             }
         }
 
@@ -215,7 +215,7 @@ namespace LorveNia
                         {
                             this.fvr.SaveLastNumberLo(3, text);
                         }
-                        this.RunUpdateAddress(0);
+                        this.UpdateAddress(0);
                         // Setting fvz lets gmn start copying customer details.
                         this.fvz = true;
                     }

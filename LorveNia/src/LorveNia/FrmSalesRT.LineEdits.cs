@@ -57,9 +57,9 @@ namespace LorveNia {
                 }
             }
             else {
-                // A value was chosen, so it is applied through RunScanItem and Tab moves focus on to the
+                // A value was chosen, so it is applied through ScanItem and Tab moves focus on to the
                 // next field.
-                this.RunScanItem(newValue);
+                this.ScanItem(newValue);
                 System.Windows.Forms.SendKeys.Send("{tab}");
             }
             this.fwl = false;
@@ -128,10 +128,10 @@ namespace LorveNia {
                             // 3.5, not 3.4.
                             this.fvm[x].Row["LineAmount"] = System.Convert.ToDouble(System.Math.Round(System.Convert.ToDecimal((buffD * buffUnitPrice)), FrmMain.piDecimal, FrmMain.pMRound));
                             // When fxu equals fxw, tax on the line is zeroed and Cost is taken
-                            // from RunGetDiscount for this item, the header's TaxCode and the entered
+                            // from GetDiscount for this item, the header's TaxCode and the entered
                             // quantity.
                             if ((this.fxu == this.fxw)) {
-                                cdblqty = this.RunGetDiscount(this.fvm[x].Row["ID"].ToString(), this.gaa[this.BindingContext[this.gaa].Position]["TaxCode"].ToString(), buffD);
+                                cdblqty = this.GetDiscount(this.fvm[x].Row["ID"].ToString(), this.gaa[this.BindingContext[this.gaa].Position]["TaxCode"].ToString(), buffD);
                                 this.fvm[x].Row["TaxAmount"] = 0;
                                 this.fvm[x].Row["Cost"] = cdblqty;
                             }
@@ -478,11 +478,11 @@ namespace LorveNia {
             // Non and Oth item types open their own views and return early. All other types show
             // details only when pbIsInventory is set.
             if ((strItemType == const_ItemType_Non)) {
-                this.RunShowSerialPanel();
+                this.ShowSerialPanel();
                 return;
             }
             if ((strItemType == const_ItemType_Oth)) {
-                this.RunShowSerialDetail();
+                this.ShowSerialDetail();
                 return;
             }
             if (FrmMain.pbIsInventory) {
@@ -491,10 +491,10 @@ namespace LorveNia {
                 if ((this.BindingContext[this.fvm].Position != -1)) {
                     strInventoryID = this.fvm[this.BindingContext[this.fvm].Position]["ID"].ToString().Trim();
                 }
-                // gcc is loaded through RunLoadInventory only while it is empty. If the item ID is not in gcc,
+                // gcc is loaded through LoadInventory only while it is empty. If the item ID is not in gcc,
                 // Find returns -1 and no row is selected.
                 if ((this.gcc.Count == 0)) {
-                    this.RunLoadInventory();
+                    this.LoadInventory();
                 }
                 this.BindingContext[this.gcc].Position = this.gcc.Find(strInventoryID);
             }

@@ -118,7 +118,7 @@ namespace LorveNia {
         /// <summary>Once the first record is shown: its amounts are formatted and the record count is shown.</summary>
         private void SetDisplayEnd()
         {
-            RunFormatAmountFields();
+            FormatAmountFields();
             ShowRecordNo();
         }
 

@@ -275,16 +275,16 @@ namespace LorveNia
 				{
 					if (this.gbt.Checked)
 					{
-						this.RunSearchProcedureP();
+						this.SearchProcedureP();
 					}
 					else
 					{
-						this.RunSearchProcedure();
+						this.SearchProcedure();
 					}
 				}
 				else
 				{
-					this.RunCustomerTypeSearch();
+					this.CustomerTypeSearch();
 				}
 				this.ftc.DataSource = this.gdq;
 				this.ftc.DataMember = "InvoicePrintTable";
@@ -295,16 +295,16 @@ namespace LorveNia
 				{
 					if (this.ftc.Tag.ToString() == "8")
 					{
-						this.RunSalesRT1();
+						this.SalesRT1();
 					}
 					else
 					{
-						this.RunPrepareReportRows();
+						this.PrepareReportRows();
 					}
 				}
 				else
 				{
-					this.RunSalesRT2();
+					this.SalesRT2();
 				}
 				this.ftc.DataSource = this.gbs;
 			}

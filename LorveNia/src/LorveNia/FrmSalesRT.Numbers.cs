@@ -29,7 +29,7 @@ namespace LorveNia
             fvr.GetAddress(addressIndex, fvn);
             fvn.EndEdit();
             fwe = true;
-            RunFormatAmountFields();
+            FormatAmountFields();
         }
 
         private void cbAddress_SelectedIndexChanged(object sender, EventArgs e)
@@ -46,7 +46,7 @@ namespace LorveNia
             // Position is -1 when the list has no current row, and indexing with it would throw.
             if (position != -1)
             {
-                RunPopulateDataSet(gab[BindingContext[gab].Position][bv.axad(18157)].ToString().Trim());
+                PopulateDataSet(gab[BindingContext[gab].Position][bv.axad(18157)].ToString().Trim());
             }
             RunRefreshStatusBar();
         }
@@ -135,7 +135,7 @@ namespace LorveNia
         private void ShowSerialDetail()
         {
             gda.BringToFront();
-            RunRefreshToolbar(RefreshToolbarText.Detail);
+            RefreshToolbar(RefreshToolbarText.Detail);
             int position = BindingContext[fvm].Position;
             fxn = fvm[position][bv.axad(4542)].ToString().Trim();
             gdb.Table.Columns[bv.axad(36322)].DefaultValue = bv.axad(61354);
@@ -196,7 +196,7 @@ namespace LorveNia
                 fvm[position].EndEdit();
                 gns();
             }
-            RunShowMainPanel();
+            ShowMainPanel();
         }
 
         /// <summary>

@@ -195,7 +195,7 @@ namespace LorveNia
             ftw.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
             ftw.Parameters[bv.axad(36886)].Value = iCommitNo;
             try { if (fwb) { ftw.ExecuteNonQuery(); } }
-            catch (Exception err) { RunRollbackWithMessage(err.Message); }
+            catch (Exception err) { RollbackWithMessage(err.Message); }
         }
 
         private void cmdPayin(double dTTL, double dDisc, string sSign, string sCODE)
@@ -241,10 +241,10 @@ namespace LorveNia
                 ftz.Parameters[bv.axad(4542)].Value = sCODE;
                 ftz.Parameters[bv.axad(18279)].Value = sSign;
                 ftz.Parameters[bv.axad(36886)].Value = iCommitNo;
-                // Errors are reported through RunRollbackWithMessage and not rethrown, so the caller continues with
+                // Errors are reported through RollbackWithMessage and not rethrown, so the caller continues with
                 // later steps.
                 try { if (fwb) { ftz.ExecuteNonQuery(); } }
-                catch (Exception err) { RunRollbackWithMessage(err.Message); }
+                catch (Exception err) { RollbackWithMessage(err.Message); }
                 return;
             }
 
@@ -256,7 +256,7 @@ namespace LorveNia
             fty.Parameters[bv.axad(4542)].Value = sCODE;
             fty.Parameters[bv.axad(18279)].Value = sSign;
             try { if (fwb) { fty.ExecuteNonQuery(); } }
-            catch (Exception err) { RunRollbackWithMessage(err.Message); }
+            catch (Exception err) { RollbackWithMessage(err.Message); }
         }
 
         private void cmdTransHead()
@@ -283,7 +283,7 @@ namespace LorveNia
             fuf.Parameters[bv.axad(49694)].Value = bv.axad(64401);
             fuf.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
             try { if (fwb) { fuf.ExecuteNonQuery(); } }
-            catch (Exception err) { RunRollbackWithMessage(err.Message); }
+            catch (Exception err) { RollbackWithMessage(err.Message); }
 
             fug.Transaction = FrmMain.pTransaction;
             fug.Parameters[bv.axad(36834)].Value = FrmMain.psEmployee_id;
@@ -296,7 +296,7 @@ namespace LorveNia
             fug.Parameters[bv.axad(49854)].Value = fzx.Text;
             fug.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
             try { if (fwb) { fug.ExecuteNonQuery(); } }
-            catch (Exception err) { RunRollbackWithMessage(err.Message); }
+            catch (Exception err) { RollbackWithMessage(err.Message); }
         }
 
         private void cmdTransLine()
@@ -508,7 +508,7 @@ namespace LorveNia
             fuc.Parameters[bv.axad(18393)].Value = fvn[bv.axad(18393)];
             fuc.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
             try { if (fwb) { fuc.ExecuteNonQuery(); } }
-            catch (Exception err) { RunRollbackWithMessage(err.Message); }
+            catch (Exception err) { RollbackWithMessage(err.Message); }
         }
 
         private void cmdBalance(double dAmount, string sCode)
@@ -560,7 +560,7 @@ namespace LorveNia
             // The commit number read above is passed back with the update.
             fub.Parameters[bv.axad(36886)].Value = iCommitNo;
             try { if (fwb) { fub.ExecuteNonQuery(); } }
-            catch (Exception err) { RunRollbackWithMessage(err.Message); }
+            catch (Exception err) { RollbackWithMessage(err.Message); }
         }
 
         private void ToggleRef_Click(object sender, EventArgs e)

@@ -39,7 +39,7 @@ namespace LorveNia
 				}
 				catch (System.Exception ex)
 				{
-					this.RunRollbackWithMessage(ex.Message);
+					this.RollbackWithMessage(ex.Message);
 				}
 			}
 
@@ -75,7 +75,7 @@ namespace LorveNia
 				}
 				catch (System.Exception ex)
 				{
-					this.RunRollbackWithMessage(ex.Message);
+					this.RollbackWithMessage(ex.Message);
 				}
 			}
 		}
@@ -146,7 +146,7 @@ namespace LorveNia
 				catch
 				{
 				}
-				this.RunSetOrderSetEnabled(false);
+				this.SetOrderSetEnabled(false);
 				this.ClearTotals();
 			}
 			else
@@ -162,7 +162,7 @@ namespace LorveNia
 			this.fwg = false;
 			this.fwh = false;
 			this.fwc = true;
-			this.RunFormatAmountFields();
+			this.FormatAmountFields();
 			this.RefreshToolbar(this.fvj);
 		}
 
@@ -286,7 +286,7 @@ namespace LorveNia
 			}
 			catch (System.Exception ex)
 			{
-				this.RunRollbackWithMessage(ex.Message);
+				this.RollbackWithMessage(ex.Message);
 			}
 			try
 			{
@@ -297,7 +297,7 @@ namespace LorveNia
 			}
 			catch (System.Exception ex)
 			{
-				this.RunRollbackWithMessage(ex.Message);
+				this.RollbackWithMessage(ex.Message);
 			}
 			try
 			{
@@ -310,7 +310,7 @@ namespace LorveNia
 			}
 			catch (System.Exception ex)
 			{
-				this.RunRollbackWithMessage(ex.Message);
+				this.RollbackWithMessage(ex.Message);
 			}
 			if (this.fwb)
 			{
@@ -320,7 +320,7 @@ namespace LorveNia
 				}
 				catch (System.Exception ex)
 				{
-					this.RunRollbackWithMessage(ex.Message);
+					this.RollbackWithMessage(ex.Message);
 				}
 			}
 			// Closing the connection rolls back the transaction if it was not committed. After a
@@ -342,7 +342,7 @@ namespace LorveNia
 				catch
 				{
 				}
-				this.RunSetOrderSetEnabled(false);
+				this.SetOrderSetEnabled(false);
 				this.ClearTotals();
 			}
 			else
@@ -621,13 +621,13 @@ namespace LorveNia
 					break;
 				case 1:
 					this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
-					this.RunFormatAmountFields();
+					this.FormatAmountFields();
 					break;
 				case 2:
 					// gcc is loaded on the first visit only, while it is still empty.
 					if (this.gcc.Count == 0)
 					{
-						this.RunLoadInventory();
+						this.LoadInventory();
 					}
 					this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
 					break;
@@ -638,12 +638,12 @@ namespace LorveNia
 					this.RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
 					if (this.BindingContext[this.gab].Position != -1)
 					{
-						// RunLoadSalesDetail runs only when the customer position actually changes.
+						// LoadSalesDetail runs only when the customer position actually changes.
 						int customerPosition = this.gdn.Find(this.gab[this.BindingContext[this.gab].Position][FrmMain.psCustomerID].ToString());
 						if (customerPosition != this.BindingContext[this.gdn].Position)
 						{
 							this.BindingContext[this.gdn].Position = customerPosition;
-							this.RunLoadSalesDetail();
+							this.LoadSalesDetail();
 						}
 					}
 					break;
@@ -787,9 +787,9 @@ namespace LorveNia
 					this.fvm.Table.AcceptChanges();
 					this.fvm.Sort = FrmMain.pITEM_ID;
 					
-					this.RunLoadInventorySerial(tranId);
+					this.LoadInventorySerial(tranId);
 
-					this.RunLoadInventoryCS(tranId);
+					this.LoadInventoryCS(tranId);
 				}
 				else
 				{

@@ -137,7 +137,7 @@ namespace LorveNia
 				catch (Exception exception1)
 				{
 					Exception E = exception1;
-					RunRollbackWithMessage(E.Message);
+					RollbackWithMessage(E.Message);
 				}
 			}
 			else
@@ -153,7 +153,7 @@ namespace LorveNia
 				}
 				catch { }
 
-				RunRestoreRecord();
+				RestoreRecord();
 			}
 			this.fvn.EndEdit();
 		}
@@ -189,7 +189,7 @@ namespace LorveNia
 				catch (Exception exception1)
 				{
 					Exception E = exception1;
-					RunRollbackWithMessage(E.Message);
+					RollbackWithMessage(E.Message);
 				}
 			}
 			string text1 = "";
@@ -265,7 +265,7 @@ namespace LorveNia
 				catch (Exception exception2)
 				{
 					Exception E = exception2;
-					RunRollbackWithMessage(E.Message);
+					RollbackWithMessage(E.Message);
 				}
 			}
 			this.fvm.RowStateFilter = DataViewRowState.ModifiedCurrent;
@@ -323,7 +323,7 @@ namespace LorveNia
 				catch (Exception exception3)
 				{
 					Exception E = exception3;
-					RunRollbackWithMessage(E.Message);
+					RollbackWithMessage(E.Message);
 				}
 			}
 			// Later steps read fvm without setting a state filter, so they depend on this reset.
@@ -378,7 +378,7 @@ namespace LorveNia
 			catch (Exception exception1)
 			{
 				Exception E = exception1;
-				RunRollbackWithMessage(E.Message);
+				RollbackWithMessage(E.Message);
 			}
 		}
 
@@ -453,7 +453,7 @@ namespace LorveNia
 				catch (Exception exception1)
 				{
 					Exception E = exception1;
-					RunRollbackWithMessage(E.Message);
+					RollbackWithMessage(E.Message);
 				}
 			}
 		}
@@ -558,13 +558,13 @@ namespace LorveNia
 							{
 								if (this.fwb)
 								{
-									RunCmdSubmit(num1, num6, num3, uom);
+									cmdSubmit(num1, num6, num3, uom);
 								}
-								// fwb is read again before RunCmdPayin, so if it turns false after RunCmdSubmit,
-								// RunCmdPayin is not run.
+								// fwb is read again before cmdPayin, so if it turns false after cmdSubmit,
+								// cmdPayin is not run.
 								if (this.fwb)
 								{
-									RunCmdPayin(num1, num6, text5, uom);
+									cmdPayin(num1, num6, text5, uom);
 								}
 							}
 							else
@@ -575,11 +575,11 @@ namespace LorveNia
 								// 25 gives 10.
 								if (this.fwb)
 								{
-									RunCmdSubmit(num6, num1, Math.Round((num3 * num1) / num6, FrmMain.piDecimalC), uom);
+									cmdSubmit(num6, num1, Math.Round((num3 * num1) / num6, FrmMain.piDecimalC), uom);
 								}
 								if (this.fwb)
 								{
-									RunCmdPayin(num6, num1, text5, uom);
+									cmdPayin(num6, num1, text5, uom);
 								}
 							}
 						}
@@ -588,11 +588,11 @@ namespace LorveNia
 					{
 						if (this.fwb)
 						{
-							RunCmdSubmit(num1, 0.0, num3, uom);
+							cmdSubmit(num1, 0.0, num3, uom);
 						}
 						if (this.fwb)
 						{
-							RunCmdPayin(num1, 0.0, text5, uom);
+							cmdPayin(num1, 0.0, text5, uom);
 						}
 					}
 					// When no alternate quantity was given, fxh as left by the calls above is used
@@ -747,7 +747,7 @@ namespace LorveNia
 				catch (Exception exception1)
 				{
 					Exception E = exception1;
-					RunRollbackWithMessage(E.Message);
+					RollbackWithMessage(E.Message);
 				}
 			}
 		}

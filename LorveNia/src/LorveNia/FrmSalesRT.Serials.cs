@@ -317,7 +317,7 @@ namespace LorveNia
             LoadSerialList(docID);
             this.fww = 2;
             fvs.pbIsEdit = false;
-            RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptDelete);
             gcm.BringToFront();
             // fxd is kept here so btnSerialOK_Click can recompute the line amount.
             fxd = (double)fvm[this.BindingContext[fvm].Position][bv.axad(18361)];
@@ -493,7 +493,7 @@ namespace LorveNia
             // cell.
             gjv.PostEditor();
             gjv.UpdateTotalSummary();
-            OnOrderSetHeaderChanged(sender, e);
+            OrderSetHeader_Changed(sender, e);
         }
 
         // -----------------------------------------
@@ -530,11 +530,11 @@ namespace LorveNia
             // If serials were changed, the toolbar is limited to save, restore and delete.
             if (fvu | fvt)
             {
-                RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
             }
             else
             {
-                RunRefreshToolbar(fvj);
+                RefreshToolbar(fvj);
             }
             ggo.Focus();
         }

@@ -76,23 +76,23 @@ namespace LorveNia
             switch (FrmMain.pToolBar)
             {
                 case LorveNiaEnum.TableMovementText.MoveFirst:
-                    RunCheckSaveChanges();
+                    CheckSaveChanges();
                     BindingContext[gaa].Position = 0;
                     break;
                 case LorveNiaEnum.TableMovementText.MovePrevious:
-                    RunCheckSaveChanges();
+                    CheckSaveChanges();
                     BindingContext[gaa].Position = BindingContext[gaa].Position - 1;
                     break;
                 case LorveNiaEnum.TableMovementText.MoveNext:
-                    RunCheckSaveChanges();
+                    CheckSaveChanges();
                     BindingContext[gaa].Position = BindingContext[gaa].Position + 1;
                     break;
                 case LorveNiaEnum.TableMovementText.MoveLast:
-                    RunCheckSaveChanges();
+                    CheckSaveChanges();
                     BindingContext[gaa].Position = BindingContext[gaa].Count - 1;
                     break;
                 case LorveNiaEnum.TableMovementText.RecordAdd:
-                    RunCheckSaveChanges();
+                    CheckSaveChanges();
                     // fwr keeps the position from before the detail edit is committed, and fws the
                     // position after it; if committing the detail edit throws, the add is
                     // abandoned.
@@ -111,7 +111,7 @@ namespace LorveNia
                     break;
                 case LorveNiaEnum.TableMovementText.RecordRestore:
                     fwa = false;
-                    RunRestoreRecord();
+                    RestoreRecord();
                     break;
                 case LorveNiaEnum.TableMovementText.RecordSave:
                     if (!string.IsNullOrEmpty(fzr.Text))
@@ -136,13 +136,13 @@ namespace LorveNia
                         switch (fww)
                         {
                             case 0:
-                                RunDeleteRecord();
+                                DeleteRecord();
                                 break;
                             case 2:
-                                RunDeleteSerialRow();
+                                DeleteSerialRow();
                                 break;
                             case 3:
-                                RunDeleteOtherDetailRow();
+                                DeleteOtherDetailRow();
                                 break;
                         }
                     }
@@ -161,7 +161,7 @@ namespace LorveNia
                     break;
                 case LorveNiaEnum.TableMovementText.ReportEdit:
                     if (fzn.SelectedIndex == 0 && gbu.SelectedIndex != -1)
-                        RunDesignReport();
+                        DesignReport();
                     break;
                 case LorveNiaEnum.TableMovementText.ReportDelete:
                     // At least one report must always remain, so the last one in gbu cannot be
@@ -188,7 +188,7 @@ namespace LorveNia
                 if (fvr.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new) == DialogResult.Yes)
                     AddRecord();
                 else
-                    RunRestoreRecord();
+                    RestoreRecord();
                 return;
             }
 
@@ -197,12 +197,12 @@ namespace LorveNia
             fvt = true;
             fws = BindingContext[gaa].Position;
             if (fzn.SelectedIndex == 0)
-                RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
         void AddRecord()
         {
-            RunSetOrderSetEnabled(true);
+            SetOrderSetEnabled(true);
             fxi = 1d;
             // fvz is set only while the number box takes focus. fwc stays false until the new
             // record is fully set up.
@@ -237,7 +237,7 @@ namespace LorveNia
             ggm.SelectedTabPageIndex = 0;
             ClearTotals();
             fwc = true;
-            RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
         void SaveRecord()
@@ -260,7 +260,7 @@ namespace LorveNia
             string szVoucherNo = fzx.Text;
             fwe = false;
             string szMessage;
-            // fvu is reset at the end, so RunCancelEdit needs this copy to know whether the record was new.
+            // fvu is reset at the end, so CancelEdit needs this copy to know whether the record was new.
             bool bWasNew = fvu;
 
             if (gap.SelectedIndex == -1 & gap.Items.Count > 0)
@@ -294,7 +294,7 @@ namespace LorveNia
                 fta.SetError(gbz, szMessage);
                 MessageBox.Show(szMessage, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 fzn.SelectedIndex = 1;
-                RunRefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
+                RefreshToolbar(LorveNiaEnum.RefreshToolbarText.DisableAll);
                 gbz.Focus();
                 return;
             }
@@ -346,11 +346,11 @@ namespace LorveNia
 
             BindingContext[gaa].EndCurrentEdit();
             BindingContext[fvm].EndCurrentEdit();
-            if (!RunValidateBeforeSave())
+            if (!ValidateBeforeSave())
                 return;
-            if (!RunCheckRequiredDetails())
+            if (!CheckRequiredDetails())
                 return;
-            if (!RunCheckStockQuantity())
+            if (!CheckStockQuantity())
                 return;
 
             // The grid is detached while RunIsValidSerial and RunCheckSerialQuantities run and reattached on every exit after this
@@ -413,7 +413,7 @@ namespace LorveNia
             FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
             fvn = (DataRowView)BindingContext[gaa].Current;
 
-            // A new record is inserted (InsertHeader), and an existing one is updated (RunUpdateSalesHeader).
+            // A new record is inserted (InsertHeader), and an existing one is updated (UpdateSalesHeader).
             if (fvu)
             {
                 fto.Transaction = FrmMain.pTransaction;
@@ -423,13 +423,13 @@ namespace LorveNia
             else
             {
                 ftp.Transaction = FrmMain.pTransaction;
-                RunUpdateSalesHeader();
+                UpdateSalesHeader();
             }
 
             if (fwb)
-                RunSaveInventorySerials();
+                SaveInventorySerials();
             if (fwb)
-                RunSaveSerialNumbers();
+                SaveSerialNumbers();
             if (fwb)
             {
                 if (gcg.Checked)
@@ -440,22 +440,22 @@ namespace LorveNia
                         gcp.Text = fzx.Text + bv.axad(63511) + gcp.Text;
                     else
                         gcp.Text = gcp.Text + bv.axad(63511) + fzx.Text;
-                    RunProcessStockLines();
-                    RunInsertDeliveryLines();
-                    RunUpdateLineDocuments(szVoucherNo);
+                    ProcessStockLines();
+                    InsertDeliveryLines();
+                    UpdateLineDocuments(szVoucherNo);
                     if (fwb)
-                        RunUpdateSerialStock();
+                        UpdateSerialStock();
                     fuj.Transaction = FrmMain.pTransaction;
-                    RunInsertPaymentRecord(szVoucherNo, fxm, gaa[iPosition][bv.axad(4345)].ToString());
+                    InsertPaymentRecord(szVoucherNo, fxm, gaa[iPosition][bv.axad(4345)].ToString());
                     fuc.Transaction = FrmMain.pTransaction;
                     if (comboBox12.SelectedIndex > 0 & fwb)
-                        RunCmdTransHead();
+                        cmdTransHead();
                     if (fwb & FrmMain.pbIsUpdateAC)
-                        RunCmdTransLine();
+                        cmdTransLine();
                     if (fwb)
-                        RunCmdBalance(fwy, fxm);
+                        cmdBalance(fwy, fxm);
                 }
-                RunSaveSalesLines();
+                SaveSalesLines();
             }
 
             if (fwb)
@@ -468,7 +468,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    RunRollbackWithMessage(ex.Message);
+                    RollbackWithMessage(ex.Message);
                     // After a failed commit or a failed step, the header row's edits are undone so
                     // the form no longer shows unsaved values.
                     gaa[BindingContext[gaa].Position].Row.RejectChanges();
@@ -509,15 +509,15 @@ namespace LorveNia
                 {
                 }
                 ClearTotals();
-                RunSetOrderSetEnabled(false);
+                SetOrderSetEnabled(false);
                 gcg.Checked = false;
             }
             else
             {
-                RunFillRecord(fzr.Text);
+                FillRecord(fzr.Text);
                 if (bWasNew)
-                    RunCancelEdit();
-                RunFormatAmountFields();
+                    CancelEdit();
+                FormatAmountFields();
             }
 
             fvu = false;
@@ -532,7 +532,7 @@ namespace LorveNia
             // reset.
             SendKeys.Flush();
             fzr.Select();
-            RunRefreshToolbar(fvj);
+            RefreshToolbar(fvj);
         }
 
         void InsertHeader()
@@ -581,14 +581,14 @@ namespace LorveNia
                     fuh.Parameters[bv.axad(18031)].Value = fvn[bv.axad(18031)];
                     fuh.Parameters[bv.axad(36750)].Value = FrmMain.pdTimeStamp;
                     // The new record's key is read back, matched on field 18031 and the timestamp,
-                    // and stored in field 36886. A null result throws and is passed to RunRollbackWithMessage.
+                    // and stored in field 36886. A null result throws and is passed to RollbackWithMessage.
                     fvn[bv.axad(36886)] = int.Parse(fuh.ExecuteScalar().ToString());
                     fvn.EndEdit();
                 }
             }
             catch (Exception ex)
             {
-                RunRollbackWithMessage(ex.Message);
+                RollbackWithMessage(ex.Message);
             }
         }
     }

@@ -9,7 +9,7 @@ namespace LorveNia
     public partial class FrmSalesRT : MDIForm
     {
         private void HandleHelpClick(object sender, EventArgs e) {
-            RunAddNewSetOrders();
+            AddNewSetOrders();
         }
         private void HandleLotNumberLookup(object sender, EventArgs e) {
             // Position is -1 when there is no current row, so the row lookups are skipped.
