@@ -518,7 +518,7 @@ namespace LorveNia {
             akdt.Name = "akdt";
             akdt.OptionsBehavior.Editable = false;
             akdt.OptionsDetail.ShowDetailTabs = false;
-            akdt.PopupMenuShowing += OnGridViewPopupMenuShowingGroupBy;
+            akdt.PopupMenuShowing += gridView_PopupMenuShowing_GroupBy;
             // 
             // akdu
             // 
@@ -782,7 +782,7 @@ namespace LorveNia {
             akey.Name = "akey";
             akey.OptionsBehavior.Editable = false;
             akey.OptionsDetail.ShowDetailTabs = false;
-            akey.PopupMenuShowing += OnGridViewPopupMenuShowingGroupBy;
+            akey.PopupMenuShowing += gridView_PopupMenuShowing_GroupBy;
             // 
             // akez
             // 
@@ -878,7 +878,7 @@ namespace LorveNia {
             ajzg.Size = new System.Drawing.Size(705, 448);
             ajzg.TabIndex = 0;
             ajzg.TabStop = false;
-            ajzg.Click += OnPMToolBarFirstRefreshToolbar;
+            ajzg.Click += pMToolBarFirst_RefreshToolbar;
             // 
             // ajzh
             // 
@@ -977,11 +977,11 @@ namespace LorveNia {
             akbz.TabIndex = 0;
             akbz.TabStop = false;
             akbz.Text = "Sales Hold";
-            akbz.CheckedChanged += OnPrintCheckCheckedChanged;
-            akbz.Enter += OnCheckBoxEnter;
-            akbz.KeyPress += OnCheckBoxKeyPress;
-            akbz.Leave += OnCheckBoxLeave;
-            akbz.MouseDown += OnCheckBoxMouseDown;
+            akbz.CheckedChanged += PrintCheck_CheckedChanged;
+            akbz.Enter += CheckBox_Enter;
+            akbz.KeyPress += CheckBox_KeyPress;
+            akbz.Leave += CheckBox_Leave;
+            akbz.MouseDown += CheckBox_MouseDown;
             // 
             // akio
             // 
@@ -1007,8 +1007,8 @@ namespace LorveNia {
             akio.Properties.ValueMember = "BuyerCode";
             akio.Size = new System.Drawing.Size(245, 24);
             akio.TabIndex = 1;
-            akio.Closed += OnLookupClosed;
-            akio.EditValueChanged += OnLkupSearchEditValueChanged;
+            akio.Closed += Lookup_Closed;
+            akio.EditValueChanged += lkupSearch_EditValueChanged;
             // 
             // ajzu
             // 
@@ -1035,7 +1035,7 @@ namespace LorveNia {
             akcm.TabIndex = 0;
             akcm.TabStop = false;
             akcm.UseVisualStyleBackColor = false;
-            akcm.Click += OnToggleListClick;
+            akcm.Click += ToggleList_Click;
             // 
             // akcn
             // 
@@ -1053,12 +1053,12 @@ namespace LorveNia {
             akbk.Size = new System.Drawing.Size(128, 26);
             akbk.TabIndex = 5;
             akbk.Value = new DateTime(2006, 4, 27, 0, 0, 0, 0);
-            akbk.ValueChanged += RunOnDateValueChanged;
-            akbk.DropDown += OnControlChanged;
-            akbk.KeyDown += OnDateKeyDown;
+            akbk.ValueChanged += OnDateValueChanged;
+            akbk.DropDown += Control_Changed;
+            akbk.KeyDown += Date_KeyDown;
             akbk.KeyPress += OnCustomerKeyPress;
-            akbk.Leave += RunOnDateValueChanged;
-            akbk.MouseDown += OnDateMouseDown;
+            akbk.Leave += OnDateValueChanged;
+            akbk.MouseDown += Date_MouseDown;
             // 
             // akdj
             // 
@@ -1092,9 +1092,9 @@ namespace LorveNia {
             ajzk.Size = new System.Drawing.Size(128, 26);
             ajzk.TabIndex = 0;
             ajzk.ValueMember = "SalesNumber";
-            ajzk.SelectedIndexChanged += OnSaleIdModified;
-            ajzk.KeyPress += OnSaleIdKeyPress;
-            ajzk.Validating += OnSaleIdValidating;
+            ajzk.SelectedIndexChanged += SaleId_Modified;
+            ajzk.KeyPress += SaleId_KeyPress;
+            ajzk.Validating += SaleId_Validating;
             // 
             // akkp
             // 
@@ -1107,14 +1107,14 @@ namespace LorveNia {
             akku.Name = "akku";
             akku.Size = new System.Drawing.Size(226, 24);
             akku.Text = "Replace Invoice Number ...";
-            akku.Click += OnActionClick;
+            akku.Click += Action_Click;
             // 
             // akkt
             // 
             akkt.Name = "akkt";
             akkt.Size = new System.Drawing.Size(226, 24);
             akkt.Text = "View Sales Order";
-            akkt.Click += OnMissingNo;
+            akkt.Click += MissingNo;
             // 
             // akbj
             // 
@@ -1124,11 +1124,11 @@ namespace LorveNia {
             akbj.Size = new System.Drawing.Size(128, 26);
             akbj.TabIndex = 2;
             akbj.Value = new DateTime(2006, 4, 27, 0, 0, 0, 0);
-            akbj.ValueChanged += RunOnDateValueChanged;
-            akbj.DropDown += OnControlChanged;
-            akbj.KeyDown += OnDateValueKeyDown;
+            akbj.ValueChanged += OnDateValueChanged;
+            akbj.DropDown += Control_Changed;
+            akbj.KeyDown += DateValue_KeyDown;
             akbj.KeyPress += OnCustomerKeyPress;
-            akbj.MouseDown += OnDateMouseDown;
+            akbj.MouseDown += Date_MouseDown;
             // 
             // akdi
             // 
@@ -1145,7 +1145,7 @@ namespace LorveNia {
             akdi.TabIndex = 58;
             akdi.TabStop = false;
             akdi.UseVisualStyleBackColor = false;
-            akdi.Click += OnTbxReceiptNoLeave;
+            akdi.Click += tbxReceiptNo_Leave;
             // 
             // akcq
             // 
@@ -1155,11 +1155,11 @@ namespace LorveNia {
             akcq.Size = new System.Drawing.Size(122, 26);
             akcq.TabIndex = 4;
             akcq.Value = new DateTime(2006, 4, 27, 0, 0, 0, 0);
-            akcq.ValueChanged += RunOnDateValueChanged;
-            akcq.DropDown += OnControlChanged;
-            akcq.KeyDown += OnDateValueKeyDown;
+            akcq.ValueChanged += OnDateValueChanged;
+            akcq.DropDown += Control_Changed;
+            akcq.KeyDown += DateValue_KeyDown;
             akcq.KeyPress += OnCustomerKeyPress;
-            akcq.MouseDown += OnDateMouseDown;
+            akcq.MouseDown += Date_MouseDown;
             // 
             // ajzm
             // 
@@ -1179,11 +1179,11 @@ namespace LorveNia {
             ajzz.TabIndex = 0;
             ajzz.TabStop = false;
             ajzz.Text = "Permanent";
-            ajzz.CheckedChanged += OnCheckBoxCheckedChanged;
-            ajzz.Enter += OnCheckBoxEnter;
-            ajzz.KeyPress += OnCheckBoxKeyPress;
-            ajzz.Leave += OnCheckBoxLeave;
-            ajzz.MouseDown += OnCheckBoxMouseDown;
+            ajzz.CheckedChanged += CheckBox_CheckedChanged;
+            ajzz.Enter += CheckBox_Enter;
+            ajzz.KeyPress += CheckBox_KeyPress;
+            ajzz.Leave += CheckBox_Leave;
+            ajzz.MouseDown += CheckBox_MouseDown;
             // 
             // akdg
             // 
@@ -1223,11 +1223,11 @@ namespace LorveNia {
             checkBox1.TabIndex = 0;
             checkBox1.TabStop = false;
             checkBox1.Text = "Gross includes Tax";
-            checkBox1.CheckedChanged += OnCheckBoxCheckedChanged;
-            checkBox1.Enter += OnCheckBoxEnter;
-            checkBox1.KeyPress += OnCheckBoxKeyPress;
-            checkBox1.Leave += OnCheckBoxLeave;
-            checkBox1.MouseDown += OnCheckBoxMouseDown;
+            checkBox1.CheckedChanged += CheckBox_CheckedChanged;
+            checkBox1.Enter += CheckBox_Enter;
+            checkBox1.KeyPress += CheckBox_KeyPress;
+            checkBox1.Leave += CheckBox_Leave;
+            checkBox1.MouseDown += CheckBox_MouseDown;
             // 
             // akdh
             // 
@@ -1253,7 +1253,7 @@ namespace LorveNia {
             akcv.TabIndex = 45;
             akcv.TabStop = false;
             akcv.UseVisualStyleBackColor = false;
-            akcv.Click += OnNewDocumentClick;
+            akcv.Click += NewDocument_Click;
             // 
             // ajzo
             // 
@@ -1271,8 +1271,8 @@ namespace LorveNia {
             ajzq.Name = "ajzq";
             ajzq.Size = new System.Drawing.Size(99, 26);
             ajzq.TabIndex = 3;
-            ajzq.KeyDown += OnMemoTextKeyDown;
-            ajzq.KeyPress += OnMemoTextKeyPress;
+            ajzq.KeyDown += MemoText_KeyDown;
+            ajzq.KeyPress += MemoText_KeyPress;
             // 
             // akcx
             // 
@@ -1295,8 +1295,8 @@ namespace LorveNia {
             akcy.Size = new System.Drawing.Size(281, 24);
             akcy.TabIndex = 46;
             akcy.Text = "Comments";
-            akcy.KeyDown += OnTextBoxKeyDown;
-            akcy.KeyPress += OnTextBoxKeyPress;
+            akcy.KeyDown += TextBox_KeyDown;
+            akcy.KeyPress += TextBox_KeyPress;
             // 
             // ajzp
             // 
@@ -1375,8 +1375,8 @@ namespace LorveNia {
             akgi.OptionsView.RowAutoHeight = true;
             akgi.OptionsView.ShowFooter = true;
             akgi.OptionsView.ShowGroupPanel = false;
-            akgi.CustomDrawCell += OnGridView1CustomDrawCell;
-            akgi.PopupMenuShowing += OnGridViewPopupMenuShowing;
+            akgi.CustomDrawCell += GridView1_CustomDrawCell;
+            akgi.PopupMenuShowing += gridView_PopupMenuShowing;
             // 
             // akgj
             // 
@@ -1407,7 +1407,7 @@ namespace LorveNia {
             // 
             akgm.AutoHeight = false;
             akgm.Name = "akgm";
-            akgm.DoubleClick += OnGridTrackCatalogGotFocus;
+            akgm.DoubleClick += gridTrackCatalog_GotFocus;
             // 
             // akgn
             // 
@@ -1427,10 +1427,10 @@ namespace LorveNia {
             // 
             akgo.AutoHeight = false;
             akgo.Name = "akgo";
-            akgo.EditValueChanged += OnTaxCheckChange;
-            akgo.DoubleClick += OnShowRowDetails;
-            akgo.KeyPress += OnGridTrackLotKeyPress;
-            akgo.Leave += OnGridView1CellValueChanged;
+            akgo.EditValueChanged += TaxCheckChange;
+            akgo.DoubleClick += ShowRowDetails;
+            akgo.KeyPress += grid_trackLot_KeyPress;
+            akgo.Leave += GridView1_CellValueChanged;
             // 
             // akgp
             // 
@@ -1450,10 +1450,10 @@ namespace LorveNia {
             // 
             akgq.AutoHeight = false;
             akgq.Name = "akgq";
-            akgq.EditValueChanged += OnTaxCheckChange;
-            akgq.DoubleClick += OnGridTrackCatalogGotFocus;
-            akgq.KeyPress += OnGridTrackLotKeyPress;
-            akgq.Leave += OnGridView1CellValueChanging;
+            akgq.EditValueChanged += TaxCheckChange;
+            akgq.DoubleClick += gridTrackCatalog_GotFocus;
+            akgq.KeyPress += grid_trackLot_KeyPress;
+            akgq.Leave += GridView1_CellValueChanging;
             // 
             // akgr
             // 
@@ -1474,10 +1474,10 @@ namespace LorveNia {
             // 
             akgs.AutoHeight = false;
             akgs.Name = "akgs";
-            akgs.EditValueChanged += OnTaxCheckChange;
-            akgs.DoubleClick += OnGridTrackCatalogGotFocus;
-            akgs.KeyPress += OnGridTrackLotKeyPress;
-            akgs.Leave += OnGridColPriceDiscountCellValueChanging;
+            akgs.EditValueChanged += TaxCheckChange;
+            akgs.DoubleClick += gridTrackCatalog_GotFocus;
+            akgs.KeyPress += grid_trackLot_KeyPress;
+            akgs.Leave += gridColPriceDiscount_CellValueChanging;
             // 
             // akgt
             // 
@@ -1512,10 +1512,10 @@ namespace LorveNia {
             // 
             akgv.AutoHeight = false;
             akgv.Name = "akgv";
-            akgv.EditValueChanged += OnTaxCheckChange;
-            akgv.DoubleClick += OnGridTrackCatalogGotFocus;
-            akgv.KeyPress += OnGridTrackLotKeyPress;
-            akgv.Leave += OnGridColPicCellValueChanging;
+            akgv.EditValueChanged += TaxCheckChange;
+            akgv.DoubleClick += gridTrackCatalog_GotFocus;
+            akgv.KeyPress += grid_trackLot_KeyPress;
+            akgv.Leave += gridColPic_CellValueChanging;
             // 
             // akgw
             // 
@@ -1533,10 +1533,10 @@ namespace LorveNia {
             // 
             akgx.AutoHeight = false;
             akgx.Name = "akgx";
-            akgx.EditValueChanged += OnTaxCheckChange;
-            akgx.DoubleClick += OnGridTrackCatalogGotFocus;
-            akgx.KeyPress += OnGridTrackLotKeyPress;
-            akgx.Leave += OnMainAmountCellChanged;
+            akgx.EditValueChanged += TaxCheckChange;
+            akgx.DoubleClick += gridTrackCatalog_GotFocus;
+            akgx.KeyPress += grid_trackLot_KeyPress;
+            akgx.Leave += MainAmountCell_Changed;
             // 
             // akgy
             // 
@@ -1564,7 +1564,7 @@ namespace LorveNia {
             akhb.DisplayMember = "Col_0";
             akhb.Name = "akhb";
             akhb.ValueMember = "MiscSub";
-            akhb.DoubleClick += OnGridTrackCatalogGotFocus;
+            akhb.DoubleClick += gridTrackCatalog_GotFocus;
             // 
             // akhc
             // 
@@ -1582,10 +1582,10 @@ namespace LorveNia {
             // 
             akhd.AutoHeight = false;
             akhd.Name = "akhd";
-            akhd.EditValueChanged += OnTaxCheckChange;
-            akhd.DoubleClick += OnGridTrackCatalogGotFocus;
-            akhd.KeyPress += OnGridTrackLotKeyPress;
-            akhd.Leave += OnMainValueCellChanged;
+            akhd.EditValueChanged += TaxCheckChange;
+            akhd.DoubleClick += gridTrackCatalog_GotFocus;
+            akhd.KeyPress += grid_trackLot_KeyPress;
+            akhd.Leave += MainValueCell_Changed;
             // 
             // akhe
             // 
@@ -1604,7 +1604,7 @@ namespace LorveNia {
             akhf.AutoHeight = false;
             akhf.Name = "akhf";
             akhf.ReadOnly = true;
-            akhf.DoubleClick += OnGridTrackCatalogGotFocus;
+            akhf.DoubleClick += gridTrackCatalog_GotFocus;
             // 
             // akhg
             // 
@@ -1619,7 +1619,7 @@ namespace LorveNia {
             // 
             akhh.AutoHeight = false;
             akhh.Name = "akhh";
-            akhh.DoubleClick += OnGridTrackCatalogGotFocus;
+            akhh.DoubleClick += gridTrackCatalog_GotFocus;
             // 
             // akgk
             // 
@@ -1674,7 +1674,7 @@ namespace LorveNia {
             akhl.OptionsView.ColumnAutoWidth = false;
             akhl.OptionsView.RowAutoHeight = true;
             akhl.OptionsView.ShowGroupPanel = false;
-            akhl.PopupMenuShowing += OnGridViewPopupMenuShowing;
+            akhl.PopupMenuShowing += gridView_PopupMenuShowing;
             // 
             // akhm
             // 
@@ -1707,10 +1707,10 @@ namespace LorveNia {
             // 
             akho.AutoHeight = false;
             akho.Name = "akho";
-            akho.EditValueChanged += OnTaxCheckChange;
-            akho.DoubleClick += OnGridTrackCatalogGotFocus;
-            akho.KeyPress += OnGridTrackLotKeyPress;
-            akho.Leave += OnPercentCellChanged;
+            akho.EditValueChanged += TaxCheckChange;
+            akho.DoubleClick += gridTrackCatalog_GotFocus;
+            akho.KeyPress += grid_trackLot_KeyPress;
+            akho.Leave += PercentCell_Changed;
             // 
             // akhp
             // 
@@ -1730,10 +1730,10 @@ namespace LorveNia {
             // 
             akhq.AutoHeight = false;
             akhq.Name = "akhq";
-            akhq.EditValueChanged += OnTaxCheckChange;
-            akhq.DoubleClick += OnGridTrackCatalogGotFocus;
-            akhq.KeyPress += OnGridTrackLotKeyPress;
-            akhq.Leave += OnDetailAmountCellChanged;
+            akhq.EditValueChanged += TaxCheckChange;
+            akhq.DoubleClick += gridTrackCatalog_GotFocus;
+            akhq.KeyPress += grid_trackLot_KeyPress;
+            akhq.Leave += DetailAmountCell_Changed;
             // 
             // akhr
             // 
@@ -1765,7 +1765,7 @@ namespace LorveNia {
             akhu.DisplayMember = "Col_0";
             akhu.Name = "akhu";
             akhu.ValueMember = "MiscSub";
-            akhu.DoubleClick += OnGridTrackCatalogGotFocus;
+            akhu.DoubleClick += gridTrackCatalog_GotFocus;
             // 
             // akhv
             // 
@@ -1785,10 +1785,10 @@ namespace LorveNia {
             // 
             akhw.AutoHeight = false;
             akhw.Name = "akhw";
-            akhw.EditValueChanged += OnTaxCheckChange;
-            akhw.DoubleClick += OnGridTrackCatalogGotFocus;
-            akhw.KeyPress += OnGridTrackLotKeyPress;
-            akhw.Leave += OnDetailValueCellChanged;
+            akhw.EditValueChanged += TaxCheckChange;
+            akhw.DoubleClick += gridTrackCatalog_GotFocus;
+            akhw.KeyPress += grid_trackLot_KeyPress;
+            akhw.Leave += DetailValueCell_Changed;
             // 
             // akhx
             // 
@@ -1810,7 +1810,7 @@ namespace LorveNia {
             akhy.AutoHeight = false;
             akhy.Name = "akhy";
             akhy.ReadOnly = true;
-            akhy.DoubleClick += OnGridTrackCatalogGotFocus;
+            akhy.DoubleClick += gridTrackCatalog_GotFocus;
             // 
             // akhz
             // 
@@ -1829,7 +1829,7 @@ namespace LorveNia {
             // 
             akia.AutoHeight = false;
             akia.Name = "akia";
-            akia.DoubleClick += OnGridTrackCatalogGotFocus;
+            akia.DoubleClick += gridTrackCatalog_GotFocus;
             // 
             // akib
             // 
@@ -1848,7 +1848,7 @@ namespace LorveNia {
             // 
             TextQuantityBac.AutoHeight = false;
             TextQuantityBac.Name = "TextQuantityBac";
-            TextQuantityBac.DoubleClick += OnGridTrackCatalogGotFocus;
+            TextQuantityBac.DoubleClick += gridTrackCatalog_GotFocus;
             // 
             // akic
             // 
@@ -1864,9 +1864,9 @@ namespace LorveNia {
             // 
             akid.AutoHeight = false;
             akid.Name = "akid";
-            akid.EditValueChanged += OnVATCheckChange;
-            akid.DoubleClick += OnGridTrackCatalogGotFocus;
-            akid.KeyPress += OnRowKeyPress;
+            akid.EditValueChanged += VATCheckChange;
+            akid.DoubleClick += gridTrackCatalog_GotFocus;
+            akid.KeyPress += RowKeyPress;
             // 
             // akie
             // 
@@ -1883,7 +1883,7 @@ namespace LorveNia {
             // 
             akif.AutoHeight = false;
             akif.Name = "akif";
-            akif.DoubleClick += OnGridTrackCatalogGotFocus;
+            akif.DoubleClick += gridTrackCatalog_GotFocus;
             // 
             // akig
             // 
@@ -1905,7 +1905,7 @@ namespace LorveNia {
             akih.Name = "akih";
             akih.NullText = "";
             akih.ValueMember = "MiscSub";
-            akih.DoubleClick += OnGridTrackCatalogGotFocus;
+            akih.DoubleClick += gridTrackCatalog_GotFocus;
             // 
             // akii
             // 
@@ -1927,7 +1927,7 @@ namespace LorveNia {
             akij.Name = "akij";
             akij.NullText = "";
             akij.ValueMember = "MiscSub";
-            akij.DoubleClick += OnGridTrackCatalogGotFocus;
+            akij.DoubleClick += gridTrackCatalog_GotFocus;
             // 
             // akik
             // 
@@ -1958,7 +1958,7 @@ namespace LorveNia {
             akim.Name = "akim";
             akim.NullText = "";
             akim.ValueMember = "MiscSub";
-            akim.DoubleClick += OnGridTrackCatalogGotFocus;
+            akim.DoubleClick += gridTrackCatalog_GotFocus;
             // 
             // akin
             // 
@@ -2150,9 +2150,9 @@ namespace LorveNia {
             akjz.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
             akjz.ShowHeader = false;
             akjz.ValueMember = "InventorySerialNumber";
-            akjz.EditValueChanged += OnVATCheckChange;
-            akjz.Enter += OnGvSerialNoCellValueChanged;
-            akjz.Leave += OnGvSerialNoLostFocus;
+            akjz.EditValueChanged += VATCheckChange;
+            akjz.Enter += gvSerialNo_CellValueChanged;
+            akjz.Leave += gvSerialNo_LostFocus;
             // 
             // akjv
             // 
@@ -2179,7 +2179,7 @@ namespace LorveNia {
             akkb.Name = "akkb";
             akkb.NullText = "";
             akkb.ValueMember = "SalesDetailItemCode";
-            akkb.EditValueChanged += OnVATCheckChange;
+            akkb.EditValueChanged += VATCheckChange;
             // 
             // akkc
             // 
@@ -2280,7 +2280,7 @@ namespace LorveNia {
             akch.TabIndex = 1;
             akch.Text = "Confirm";
             akch.UseVisualStyleBackColor = false;
-            akch.Click += OnGridView1HiddenEditor;
+            akch.Click += gridView1_HiddenEditor;
             // 
             // akcg
             // 
@@ -2292,7 +2292,7 @@ namespace LorveNia {
             akcg.TabIndex = 2;
             akcg.Text = "Cancel";
             akcg.UseVisualStyleBackColor = false;
-            akcg.Click += OnGridView1ShownEditor;
+            akcg.Click += gridView1_ShownEditor;
             // 
             // akcs
             // 
@@ -2347,7 +2347,7 @@ namespace LorveNia {
             akkg.Name = "akkg";
             akkg.NullText = "";
             akkg.ValueMember = "MiscCode";
-            akkg.EditValueChanged += OnVATCheckChange;
+            akkg.EditValueChanged += VATCheckChange;
             // 
             // akkh
             // 
@@ -2367,7 +2367,7 @@ namespace LorveNia {
             akki.Name = "akki";
             akki.NullText = "";
             akki.ValueMember = "MiscCode";
-            akki.EditValueChanged += OnVATCheckChange;
+            akki.EditValueChanged += VATCheckChange;
             // 
             // akkj
             // 
@@ -2387,7 +2387,7 @@ namespace LorveNia {
             akkk.Name = "akkk";
             akkk.NullText = "";
             akkk.ValueMember = "MiscCode";
-            akkk.EditValueChanged += OnVATCheckChange;
+            akkk.EditValueChanged += VATCheckChange;
             // 
             // akkl
             // 
@@ -2404,7 +2404,7 @@ namespace LorveNia {
             // 
             akkm.AutoHeight = false;
             akkm.Name = "akkm";
-            akkm.EditValueChanged += OnVATCheckChange;
+            akkm.EditValueChanged += VATCheckChange;
             // 
             // akcu
             // 
@@ -2417,7 +2417,7 @@ namespace LorveNia {
             akcu.TabStop = false;
             akcu.Text = "Composition";
             akcu.UseVisualStyleBackColor = false;
-            akcu.Click += OnConfirmInventoryClick;
+            akcu.Click += ConfirmInventory_Click;
             // 
             // ajzi
             // 
@@ -2431,7 +2431,7 @@ namespace LorveNia {
             ajzi.TabIndex = 1;
             ajzi.Text = "Details";
             ajzi.UseVisualStyleBackColor = true;
-            ajzi.Paint += OnTabControlPaint;
+            ajzi.Paint += TabControl_Paint;
             // 
             // groupBox4
             // 
@@ -2503,10 +2503,10 @@ namespace LorveNia {
             akau.Size = new System.Drawing.Size(130, 26);
             akau.TabIndex = 3;
             akau.ValueMember = "BuyerCode";
-            akau.SelectedIndexChanged += OnComboBoxSelectedIndexChanged;
-            akau.KeyDown += OnComboBoxKeyDown;
+            akau.SelectedIndexChanged += ComboBox_SelectedIndexChanged;
+            akau.KeyDown += ComboBox_KeyDown;
             akau.KeyPress += OnCustomerKeyPress;
-            akau.MouseDown += OnComboBoxMouseDown;
+            akau.MouseDown += ComboBox_MouseDown;
             // 
             // akat
             // 
@@ -2518,10 +2518,10 @@ namespace LorveNia {
             akat.Size = new System.Drawing.Size(130, 26);
             akat.TabIndex = 2;
             akat.ValueMember = "BuyerCode";
-            akat.SelectedIndexChanged += OnComboBoxSelectedIndexChanged;
-            akat.KeyDown += OnComboBoxKeyDown;
+            akat.SelectedIndexChanged += ComboBox_SelectedIndexChanged;
+            akat.KeyDown += ComboBox_KeyDown;
             akat.KeyPress += OnCustomerKeyPress;
-            akat.MouseDown += OnComboBoxMouseDown;
+            akat.MouseDown += ComboBox_MouseDown;
             // 
             // akas
             // 
@@ -2531,10 +2531,10 @@ namespace LorveNia {
             akas.Size = new System.Drawing.Size(130, 26);
             akas.TabIndex = 1;
             akas.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            akas.TextChanged += OnDoubleTextLeave;
-            akas.KeyDown += OnTextBoxKeyDown;
-            akas.KeyPress += OnTextBoxKeyPress;
-            akas.Validated += OnIntegerTextLeave;
+            akas.TextChanged += DoubleText_Leave;
+            akas.KeyDown += TextBox_KeyDown;
+            akas.KeyPress += TextBox_KeyPress;
+            akas.Validated += IntegerText_Leave;
             // 
             // akar
             // 
@@ -2544,10 +2544,10 @@ namespace LorveNia {
             akar.Size = new System.Drawing.Size(130, 26);
             akar.TabIndex = 0;
             akar.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            akar.TextChanged += OnDoubleTextLeave;
-            akar.KeyDown += OnTextBoxKeyDown;
-            akar.KeyPress += OnTextBoxKeyPress;
-            akar.Validated += OnIntegerTextLeave;
+            akar.TextChanged += DoubleText_Leave;
+            akar.KeyDown += TextBox_KeyDown;
+            akar.KeyPress += TextBox_KeyPress;
+            akar.Validated += IntegerText_Leave;
             // 
             // akaa
             // 
@@ -2586,7 +2586,7 @@ namespace LorveNia {
             akbw.Size = new System.Drawing.Size(149, 26);
             akbw.TabIndex = 0;
             akbw.TabStop = false;
-            akbw.SelectedIndexChanged += OnAddressComboSelectedIndexChanged;
+            akbw.SelectedIndexChanged += AddressCombo_SelectedIndexChanged;
             // 
             // akaq
             // 
@@ -2595,8 +2595,8 @@ namespace LorveNia {
             akaq.Name = "akaq";
             akaq.Size = new System.Drawing.Size(275, 26);
             akaq.TabIndex = 6;
-            akaq.KeyDown += OnTextBoxKeyDown;
-            akaq.KeyPress += OnTextBoxKeyPress;
+            akaq.KeyDown += TextBox_KeyDown;
+            akaq.KeyPress += TextBox_KeyPress;
             // 
             // akap
             // 
@@ -2605,8 +2605,8 @@ namespace LorveNia {
             akap.Name = "akap";
             akap.Size = new System.Drawing.Size(109, 26);
             akap.TabIndex = 5;
-            akap.KeyDown += OnTextBoxKeyDown;
-            akap.KeyPress += OnTextBoxKeyPress;
+            akap.KeyDown += TextBox_KeyDown;
+            akap.KeyPress += TextBox_KeyPress;
             // 
             // akao
             // 
@@ -2615,8 +2615,8 @@ namespace LorveNia {
             akao.Name = "akao";
             akao.Size = new System.Drawing.Size(166, 26);
             akao.TabIndex = 4;
-            akao.KeyDown += OnTextBoxKeyDown;
-            akao.KeyPress += OnTextBoxKeyPress;
+            akao.KeyDown += TextBox_KeyDown;
+            akao.KeyPress += TextBox_KeyPress;
             // 
             // akan
             // 
@@ -2625,8 +2625,8 @@ namespace LorveNia {
             akan.Name = "akan";
             akan.Size = new System.Drawing.Size(275, 26);
             akan.TabIndex = 3;
-            akan.KeyDown += OnTextBoxKeyDown;
-            akan.KeyPress += OnTextBoxKeyPress;
+            akan.KeyDown += TextBox_KeyDown;
+            akan.KeyPress += TextBox_KeyPress;
             // 
             // akam
             // 
@@ -2635,8 +2635,8 @@ namespace LorveNia {
             akam.Name = "akam";
             akam.Size = new System.Drawing.Size(275, 26);
             akam.TabIndex = 2;
-            akam.KeyDown += OnTextBoxKeyDown;
-            akam.KeyPress += OnTextBoxKeyPress;
+            akam.KeyDown += TextBox_KeyDown;
+            akam.KeyPress += TextBox_KeyPress;
             // 
             // akal
             // 
@@ -2645,8 +2645,8 @@ namespace LorveNia {
             akal.Name = "akal";
             akal.Size = new System.Drawing.Size(275, 26);
             akal.TabIndex = 1;
-            akal.KeyDown += OnTextBoxKeyDown;
-            akal.KeyPress += OnTextBoxKeyPress;
+            akal.KeyDown += TextBox_KeyDown;
+            akal.KeyPress += TextBox_KeyPress;
             // 
             // akak
             // 
@@ -2655,8 +2655,8 @@ namespace LorveNia {
             akak.Name = "akak";
             akak.Size = new System.Drawing.Size(275, 26);
             akak.TabIndex = 0;
-            akak.KeyDown += OnTextBoxKeyDown;
-            akak.KeyPress += OnTextBoxKeyPress;
+            akak.KeyDown += TextBox_KeyDown;
+            akak.KeyPress += TextBox_KeyPress;
             // 
             // groupBox2
             // 
@@ -2714,10 +2714,10 @@ namespace LorveNia {
             akko.Size = new System.Drawing.Size(130, 26);
             akko.TabIndex = 22;
             akko.ValueMember = "MiscCode";
-            akko.SelectedIndexChanged += OnComboBoxSelectedIndexChanged;
-            akko.KeyDown += OnComboBoxKeyDown;
+            akko.SelectedIndexChanged += ComboBox_SelectedIndexChanged;
+            akko.KeyDown += ComboBox_KeyDown;
             akko.KeyPress += OnCustomerKeyPress;
-            akko.MouseDown += OnComboBoxMouseDown;
+            akko.MouseDown += ComboBox_MouseDown;
             // 
             // akbs
             // 
@@ -2730,9 +2730,9 @@ namespace LorveNia {
             akbs.TabStop = false;
             akbs.Text = "999.99";
             akbs.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            akbs.KeyDown += OnTextBoxKeyDown;
-            akbs.KeyPress += OnExchangeRateKeyPress;
-            akbs.Validated += OnExchangeRateLeave;
+            akbs.KeyDown += TextBox_KeyDown;
+            akbs.KeyPress += ExchangeRate_KeyPress;
+            akbs.Validated += ExchangeRate_Leave;
             // 
             // akbr
             // 
@@ -2753,10 +2753,10 @@ namespace LorveNia {
             akbq.Size = new System.Drawing.Size(130, 26);
             akbq.TabIndex = 8;
             akbq.ValueMember = "MiscCode";
-            akbq.SelectedIndexChanged += OnCboCurrencySelectedIndexChanged;
-            akbq.KeyDown += OnComboBoxKeyDown;
+            akbq.SelectedIndexChanged += cboCurrency_SelectedIndexChanged;
+            akbq.KeyDown += ComboBox_KeyDown;
             akbq.KeyPress += OnCustomerKeyPress;
-            akbq.MouseDown += OnComboBoxMouseDown;
+            akbq.MouseDown += ComboBox_MouseDown;
             // 
             // akbe
             // 
@@ -2869,10 +2869,10 @@ namespace LorveNia {
             akbt.Size = new System.Drawing.Size(130, 26);
             akbt.TabIndex = 7;
             akbt.ValueMember = "MiscCode";
-            akbt.SelectedIndexChanged += OnComboBoxSelectedIndexChanged;
-            akbt.KeyDown += OnComboBoxKeyDown;
+            akbt.SelectedIndexChanged += ComboBox_SelectedIndexChanged;
+            akbt.KeyDown += ComboBox_KeyDown;
             akbt.KeyPress += OnCustomerKeyPress;
-            akbt.MouseDown += OnComboBoxMouseDown;
+            akbt.MouseDown += ComboBox_MouseDown;
             // 
             // akaj
             // 
@@ -2883,10 +2883,10 @@ namespace LorveNia {
             akaj.Size = new System.Drawing.Size(130, 26);
             akaj.TabIndex = 6;
             akaj.ValueMember = "MiscCode";
-            akaj.SelectedIndexChanged += OnComboBoxSelectedIndexChanged;
-            akaj.KeyDown += OnComboBoxKeyDown;
+            akaj.SelectedIndexChanged += ComboBox_SelectedIndexChanged;
+            akaj.KeyDown += ComboBox_KeyDown;
             akaj.KeyPress += OnCustomerKeyPress;
-            akaj.MouseDown += OnComboBoxMouseDown;
+            akaj.MouseDown += ComboBox_MouseDown;
             // 
             // akai
             // 
@@ -2897,10 +2897,10 @@ namespace LorveNia {
             akai.Size = new System.Drawing.Size(130, 26);
             akai.TabIndex = 5;
             akai.ValueMember = "MiscCode";
-            akai.SelectedIndexChanged += OnComboBoxSelectedIndexChanged;
-            akai.KeyDown += OnComboBoxKeyDown;
+            akai.SelectedIndexChanged += ComboBox_SelectedIndexChanged;
+            akai.KeyDown += ComboBox_KeyDown;
             akai.KeyPress += OnCustomerKeyPress;
-            akai.MouseDown += OnComboBoxMouseDown;
+            akai.MouseDown += ComboBox_MouseDown;
             // 
             // akah
             // 
@@ -2911,9 +2911,9 @@ namespace LorveNia {
             akah.TabIndex = 6;
             akah.TabStop = false;
             akah.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            akah.TextChanged += OnDoubleTextLeave;
-            akah.KeyDown += OnTextBoxKeyDown;
-            akah.KeyPress += OnTextBoxKeyPress;
+            akah.TextChanged += DoubleText_Leave;
+            akah.KeyDown += TextBox_KeyDown;
+            akah.KeyPress += TextBox_KeyPress;
             // 
             // akag
             // 
@@ -2923,11 +2923,11 @@ namespace LorveNia {
             akag.Size = new System.Drawing.Size(130, 26);
             akag.TabIndex = 4;
             akag.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            akag.Enter += OnDetailFieldsGetFocus;
-            akag.KeyDown += OnTextBoxKeyDown;
-            akag.KeyPress += OnTextBoxKeyPress;
-            akag.Leave += OnDetailFieldsLostFocus;
-            akag.Validated += OnIntegerTextLeave;
+            akag.Enter += DetailFieldsGetFocus;
+            akag.KeyDown += TextBox_KeyDown;
+            akag.KeyPress += TextBox_KeyPress;
+            akag.Leave += DetailFieldsLostFocus;
+            akag.Validated += IntegerText_Leave;
             // 
             // akaf
             // 
@@ -2937,9 +2937,9 @@ namespace LorveNia {
             akaf.Size = new System.Drawing.Size(130, 26);
             akaf.TabIndex = 3;
             akaf.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            akaf.TextChanged += OnDecimalTextLeave;
-            akaf.KeyDown += OnTextBoxKeyDown;
-            akaf.KeyPress += OnTextBoxKeyPress;
+            akaf.TextChanged += DecimalText_Leave;
+            akaf.KeyDown += TextBox_KeyDown;
+            akaf.KeyPress += TextBox_KeyPress;
             // 
             // akae
             // 
@@ -2949,9 +2949,9 @@ namespace LorveNia {
             akae.Size = new System.Drawing.Size(130, 26);
             akae.TabIndex = 2;
             akae.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            akae.KeyDown += OnTextBoxKeyDown;
-            akae.KeyPress += OnTextBoxKeyPress;
-            akae.Validated += OnIntegerTextLeave;
+            akae.KeyDown += TextBox_KeyDown;
+            akae.KeyPress += TextBox_KeyPress;
+            akae.Validated += IntegerText_Leave;
             // 
             // akad
             // 
@@ -2961,9 +2961,9 @@ namespace LorveNia {
             akad.Size = new System.Drawing.Size(130, 26);
             akad.TabIndex = 1;
             akad.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            akad.TextChanged += OnDecimalTextLeave;
-            akad.KeyDown += OnTextBoxKeyDown;
-            akad.KeyPress += OnTextBoxKeyPress;
+            akad.TextChanged += DecimalText_Leave;
+            akad.KeyDown += TextBox_KeyDown;
+            akad.KeyPress += TextBox_KeyPress;
             // 
             // akac
             // 
@@ -2972,8 +2972,8 @@ namespace LorveNia {
             akac.Name = "akac";
             akac.Size = new System.Drawing.Size(184, 26);
             akac.TabIndex = 0;
-            akac.KeyDown += OnTextBoxKeyDown;
-            akac.KeyPress += OnTextBoxKeyPress;
+            akac.KeyDown += TextBox_KeyDown;
+            akac.KeyPress += TextBox_KeyPress;
             // 
             // akab
             // 
@@ -2985,7 +2985,7 @@ namespace LorveNia {
             akab.TabIndex = 0;
             akab.TabStop = false;
             akab.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            akab.TextChanged += OnDecimalTextLeave;
+            akab.TextChanged += DecimalText_Leave;
             // 
             // akbu
             // 
@@ -2997,7 +2997,7 @@ namespace LorveNia {
             akbu.TabIndex = 2;
             akbu.Text = "Invoice";
             akbu.UseVisualStyleBackColor = true;
-            akbu.Paint += OnTabControlPaint;
+            akbu.Paint += TabControl_Paint;
             // 
             // akdk
             // 
@@ -3029,7 +3029,7 @@ namespace LorveNia {
             akdl.TabIndex = 2;
             akdl.Text = "&Export";
             akdl.UseVisualStyleBackColor = false;
-            akdl.Click += OnDtFromValueChanged;
+            akdl.Click += dtFrom_ValueChanged;
             // 
             // akdm
             // 
@@ -3064,7 +3064,7 @@ namespace LorveNia {
             akco.TabIndex = 3;
             akco.Text = "SO Date Range";
             akco.UseVisualStyleBackColor = true;
-            akco.Paint += OnTabControlPaint;
+            akco.Paint += TabControl_Paint;
             // 
             // splitContainerControl2
             // 
@@ -3093,7 +3093,7 @@ namespace LorveNia {
             akei.Size = new System.Drawing.Size(176, 26);
             akei.TabIndex = 0;
             akei.TabStop = false;
-            akei.ValueChanged += OnSecondDatePickerValueChanged;
+            akei.ValueChanged += SecondDatePicker_ValueChanged;
             // 
             // akej
             // 
@@ -3108,7 +3108,7 @@ namespace LorveNia {
             akej.TabIndex = 0;
             akej.TabStop = false;
             akej.UseVisualStyleBackColor = false;
-            akej.Click += OnShowLocationClick;
+            akej.Click += ShowLocation_Click;
             // 
             // akek
             // 
@@ -3137,7 +3137,7 @@ namespace LorveNia {
             akem.Size = new System.Drawing.Size(176, 26);
             akem.TabIndex = 0;
             akem.TabStop = false;
-            akem.ValueChanged += OnFirstDatePickerValueChanged;
+            akem.ValueChanged += FirstDatePicker_ValueChanged;
             // 
             // akcz
             // 
@@ -3148,7 +3148,7 @@ namespace LorveNia {
             akcz.TabIndex = 4;
             akcz.Text = "SO Item";
             akcz.UseVisualStyleBackColor = true;
-            akcz.Paint += OnTabControlPaint;
+            akcz.Paint += TabControl_Paint;
             // 
             // splitContainerControl3
             // 
@@ -3187,7 +3187,7 @@ namespace LorveNia {
             akfh.TabIndex = 62;
             akfh.Text = "Monthly";
             akfh.UseVisualStyleBackColor = true;
-            akfh.CheckedChanged += OnOnlyShowDeliveryNoteChange;
+            akfh.CheckedChanged += OnlyShowDeliveryNoteChange;
             // 
             // akfi
             // 
@@ -3214,7 +3214,7 @@ namespace LorveNia {
             akfj.TabIndex = 57;
             akfj.TabStop = false;
             akfj.UseVisualStyleBackColor = false;
-            akfj.Click += OnTdpReceiptDateValueChanged;
+            akfj.Click += tdpReceiptDate_ValueChanged;
             // 
             // akfk
             // 
@@ -3275,7 +3275,7 @@ namespace LorveNia {
             akfn.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "SalesDetailItemCode", akfq, ""), new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "SalesDetailAmount", akfs, "SalesDetailCurrency"), new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "SalesDetailPack", akfv, ""), new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "SalesDetailYear", akfw, "") });
             akfn.Name = "akfn";
             akfn.OptionsBehavior.Editable = false;
-            akfn.PopupMenuShowing += OnGridViewPopupMenuShowingGroupBy;
+            akfn.PopupMenuShowing += gridView_PopupMenuShowing_GroupBy;
             // 
             // akfo
             // 
@@ -3566,7 +3566,7 @@ namespace LorveNia {
             akja.TabIndex = 64;
             akja.TabStop = false;
             akja.UseVisualStyleBackColor = false;
-            akja.Click += OnFilterTree;
+            akja.Click += FilterTree;
             // 
             // akjb
             // 
@@ -3582,7 +3582,7 @@ namespace LorveNia {
             akiv.Size = new System.Drawing.Size(156, 26);
             akiv.TabIndex = 60;
             akiv.TabStop = false;
-            akiv.ValueChanged += OnSecondMirrorDatePickerValueChanged;
+            akiv.ValueChanged += SecondMirrorDatePicker_ValueChanged;
             // 
             // akiw
             // 
@@ -3609,7 +3609,7 @@ namespace LorveNia {
             akix.TabIndex = 62;
             akix.TabStop = false;
             akix.UseVisualStyleBackColor = false;
-            akix.Click += OnRunAction;
+            akix.Click += RunAction;
             // 
             // akiy
             // 
@@ -3618,7 +3618,7 @@ namespace LorveNia {
             akiy.Size = new System.Drawing.Size(166, 26);
             akiy.TabIndex = 59;
             akiy.TabStop = false;
-            akiy.ValueChanged += OnFirstMirrorDatePickerValueChanged;
+            akiy.ValueChanged += FirstMirrorDatePicker_ValueChanged;
             // 
             // akiz
             // 
@@ -3706,7 +3706,7 @@ namespace LorveNia {
             akjo.Name = "akjo";
             akjo.Size = new System.Drawing.Size(157, 24);
             akjo.Text = "Add to Sales...";
-            akjo.Click += OnExpandTree;
+            akjo.Click += ExpandTree;
             // 
             // akjp
             // 
@@ -3714,7 +3714,7 @@ namespace LorveNia {
             akjp.Name = "akjp";
             akjp.Size = new System.Drawing.Size(157, 24);
             akjp.Text = "Clear";
-            akjp.Click += OnCollapseTree;
+            akjp.Click += CollapseTree;
             // 
             // akca
             // 
@@ -3811,14 +3811,14 @@ namespace LorveNia {
             ajzf.SetShowHelp(this, true);
             Tag = "Sales";
             Text = "Sales Invoice";
-            Activated += OnFrmSalesRTCSActivated;
-            Closing += OnFrmSalesOutFormClosing;
-            Load += OnFrmSalesRTCSLoad;
-            Shown += OnDetailTabPageShow;
-            ResizeEnd += OnEnterkeyTabPage;
+            Activated += FrmSalesRTCS_Activated;
+            Closing += FrmSalesOut_FormClosing;
+            Load += FrmSalesRTCS_Load;
+            Shown += DetailTabPageShow;
+            ResizeEnd += EnterkeyTabPage;
             BackColorChanged += ToolBar_ButtonClick;
-            Enter += OnFrmSalesRTCSActivated;
-            Move += OnFrmBillReceiptEntrySizeChanged;
+            Enter += FrmSalesRTCS_Activated;
+            Move += FrmBillReceiptEntry_SizeChanged;
             ((System.ComponentModel.ISupportInitialize)akdp).EndInit();
             ((System.ComponentModel.ISupportInitialize)(akdo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(akbv)).EndInit();

@@ -116,7 +116,7 @@ namespace LorveNia
 			ajtq.Parameters["MOBTimeStamp"].Value = FrmMain.pdTimeStamp;
 			ajtq.Parameters["AutoID"].Value = ajvp["AutoID"];
 
-			// The return here skips the rollback below. Database errors only go to RunRollbackWithMessage and don't
+			// The return here skips the rollback below. Database errors only go to RollbackWithMessage and don't
 			// stop the caller.
 			if (keyDte == runExec)
 			{
@@ -129,7 +129,7 @@ namespace LorveNia
 				}
 				catch (Exception dbError)
 				{
-					RunRollbackWithMessage(dbError.Message);
+					RollbackWithMessage(dbError.Message);
 				}
 				return;
 			}
@@ -146,7 +146,7 @@ namespace LorveNia
 			{
 				//~ No action.
 			}
-			RunCustomerCancel();
+			CustomerCancel();
 		}
 
 		/// <summary>
@@ -172,7 +172,7 @@ namespace LorveNia
 				}
 				catch (Exception dbError)
 				{
-					RunRollbackWithMessage(dbError.Message);
+					RollbackWithMessage(dbError.Message);
 				}
 			}
 			// A line with no cost centre, or one that can't be read, takes the header's cost
@@ -242,7 +242,7 @@ namespace LorveNia
 				}
 				catch (Exception dbError)
 				{
-					RunRollbackWithMessage(dbError.Message);
+					RollbackWithMessage(dbError.Message);
 				}
 			}
 			ajvo.RowStateFilter = DataViewRowState.ModifiedCurrent;
@@ -294,7 +294,7 @@ namespace LorveNia
 				}
 				catch (Exception dbError)
 				{
-					RunRollbackWithMessage(dbError.Message);
+					RollbackWithMessage(dbError.Message);
 				}
 			}
 			ajvo.RowStateFilter = DataViewRowState.CurrentRows;
@@ -335,7 +335,7 @@ namespace LorveNia
 			}
 			catch (Exception dbError)
 			{
-				RunRollbackWithMessage(dbError.Message);
+				RollbackWithMessage(dbError.Message);
 			}
 		}
 
@@ -374,7 +374,7 @@ namespace LorveNia
 			}
 			catch (Exception dbError)
 			{
-				RunRollbackWithMessage(dbError.Message);
+				RollbackWithMessage(dbError.Message);
 			}
 		}
 
@@ -438,14 +438,14 @@ namespace LorveNia
 				}
 				catch (Exception dbError)
 				{
-					RunRollbackWithMessage(dbError.Message);
+					RollbackWithMessage(dbError.Message);
 				}
 			}
 		}
 
 		/// <summary>
-		/// Recalculates each filtered line's value from its quantity in base units. It calls RunSubUpdateTransferTable
-		/// and RunSubUpdateWhsTable for the stock postings, then pushes DocQty to the row referenced by the line's
+		/// Recalculates each filtered line's value from its quantity in base units. It calls subUpdateTransferTable
+		/// and subUpdateWhsTable for the stock postings, then pushes DocQty to the row referenced by the line's
 		/// id column.
 		/// </summary>
 		private void DocTotalCalculation()
@@ -538,9 +538,9 @@ namespace LorveNia
 							if (ajvo[I]["UnitCode"].ToString().Trim() == ajzs[rw]["UnitCode"].ToString().Trim())
 							{
 								if (ajvy)
-									RunSubUpdateTransferTable(totPrice, dblCost, totQty, itemId);
+									subUpdateTransferTable(totPrice, dblCost, totQty, itemId);
 								if (ajvy)
-									RunSubUpdateWhsTable(totPrice, dblCost, stkUnitCde, itemId);
+									subUpdateWhsTable(totPrice, dblCost, stkUnitCde, itemId);
 							}
 							else
 							{
@@ -548,18 +548,18 @@ namespace LorveNia
 								// arguments swap and the figure is rescaled. For example, with qty
 								// 2, figure 30 and cost 4, the value is round(60 / 4) = 15.
 								if (ajvy)
-									RunSubUpdateTransferTable(dblCost, totPrice, Math.Round((totQty * totPrice) / dblCost, FrmMain.piDecimalC), itemId);
+									subUpdateTransferTable(dblCost, totPrice, Math.Round((totQty * totPrice) / dblCost, FrmMain.piDecimalC), itemId);
 								if (ajvy)
-									RunSubUpdateWhsTable(dblCost, totPrice, stkUnitCde, itemId);
+									subUpdateWhsTable(dblCost, totPrice, stkUnitCde, itemId);
 							}
 						}
 					}
 					else
 					{
 						if (ajvy)
-							RunSubUpdateTransferTable(totPrice, 0, totQty, itemId);
+							subUpdateTransferTable(totPrice, 0, totQty, itemId);
 						if (ajvy)
-							RunSubUpdateWhsTable(totPrice, 0, stkUnitCde, itemId);
+							subUpdateWhsTable(totPrice, 0, stkUnitCde, itemId);
 					}
 
 					// A zero per-unit figure is replaced by ajxd, and the row is updated too, so

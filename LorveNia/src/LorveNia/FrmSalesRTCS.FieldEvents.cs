@@ -69,32 +69,32 @@ namespace LorveNia
                     // While adding or editing, only save, restore and delete stay enabled.
                     if (ajvs || ajvr)  
                     {  
-                        RunRefreshColor(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);  
-                        RunCalculateTotals();  
+                        RefreshColor(RefreshToolbarText.DisableAllExceptSaveRestoreDelete);  
+                        CalculateTotals();  
                     }  
                     else  
                     {  
-                        RunRefreshColor(ajvl);  
+                        RefreshColor(ajvl);  
                     }  
                     break;  
                 case 1:  
-                    RunRefreshColor(RefreshToolbarText.DisableAll);  
-                    RunFormatAmountTextBoxes();  
+                    RefreshColor(RefreshToolbarText.DisableAll);  
+                    FormatAmountTextBoxes();  
                     break;  
                 case 2:  
                     // Tab 2 data is loaded on first visit only, when akbv is still empty.
                     if (akbv.Count == 0)  
                     {  
-                        RunGetItemFromServer();  
+                        GetItemFromServer();  
                     }  
-                    RunRefreshColor(RefreshToolbarText.DisableAll);  
+                    RefreshColor(RefreshToolbarText.DisableAll);  
                     break;  
                 case 3:  
-                    RunRefreshColor(RefreshToolbarText.DisableAll);  
+                    RefreshColor(RefreshToolbarText.DisableAll);  
                     break;  
                 case 4:  
-                    RunRefreshColor(RefreshToolbarText.PrintOnly);  
-                    // On tab 4 the second list is moved to the sale selected in ajzu, and RunLoadSalesData
+                    RefreshColor(RefreshToolbarText.PrintOnly);  
+                    // On tab 4 the second list is moved to the sale selected in ajzu, and LoadSalesData
                     // runs only when the position actually changes.
                     if (BindingContext[this.ajzu].Position != -1)  
                     {  
@@ -102,7 +102,7 @@ namespace LorveNia
                         if (liPosition != BindingContext[this.akda].Position)  
                         {  
                             BindingContext[this.akda].Position = liPosition;  
-                            RunLoadSalesData();  
+                            LoadSalesData();  
                         }  
                         
                     }  
@@ -110,7 +110,7 @@ namespace LorveNia
                     break;  
                 case 5:  
   
-                    RunRefreshColor(RefreshToolbarText.DisableAll);  
+                    RefreshColor(RefreshToolbarText.DisableAll);  
                     break;  
                  
             }  
@@ -267,15 +267,15 @@ namespace LorveNia
                     }  
                 }  
   
-                RunCalculateTotals();  
-                // AcceptChanges runs after the cost recalculation and RunCalculateTotals, so the recalculated
+                CalculateTotals();  
+                // AcceptChanges runs after the cost recalculation and CalculateTotals, so the recalculated
                 // costs are not counted as user edits of the loaded document.
                 ajvo.Table.AcceptChanges();   
                 // Clearing the sort restores the detail view to its natural row order after
                 // loading.
                 this.ajvo.Sort = "";   
-                RunSubLookupInventory(asSaleId);  
-                RunLoadInventoryCS(asSaleId);  
+                subLookupInventory(asSaleId);  
+                LoadInventoryCS(asSaleId);  
             }  
             else  
             {  
@@ -394,7 +394,7 @@ namespace LorveNia
                     }  
   
                     // With no currency, the exchange rate is set to 1 and the first currency entry
-                    // is selected. Otherwise RunSetExchangeRate applies the currency.
+                    // is selected. Otherwise SetExchangeRate applies the currency.
                     if (string.IsNullOrEmpty(lsCurrencyID))  
                     {  
                         this.ajxe = 1;  
@@ -403,7 +403,7 @@ namespace LorveNia
                     }  
                     else  
                     {  
-                        RunSetExchangeRate(lsCurrencyID);  
+                        SetExchangeRate(lsCurrencyID);  
                     }  
   
                     // acc_no is set only when the customer's payment method is found in ajzy.
@@ -423,7 +423,7 @@ namespace LorveNia
                     ajvp["type"] = FrmMain.pbExclusive;  
                     ajvp.EndEdit();  
                     akbw.SelectedIndex = 0;  
-                    RunCalculateTotals();  
+                    CalculateTotals();  
                 }  
   
                 LoadCustomerSerials(ajzu[current]["cust_id"]);  
@@ -491,7 +491,7 @@ namespace LorveNia
         {  
             if ((ajvr || ajvs) && ajvx)  
             {  
-                RunDialogAction();  
+                DialogAction();  
             }  
         }  
         /// <summary>
@@ -537,7 +537,7 @@ namespace LorveNia
                     {  
                         ajvq.SaveLastNumberLo(3, lsTemp);  
                     }  
-                    RunApplyAddress(0);  
+                    ApplyAddress(0);  
                     // ajvw marks the id as validated, so Validating does not check it again and
                     // LoadCustomer may run.
                     ajvw = true;  
@@ -827,7 +827,7 @@ namespace LorveNia
         private void CheckBox_CheckedChanged(object sender, EventArgs e)  
         {  
             // Only user-driven check changes (ajwg set) switch view mode into editing and run
-            // RunCalculateTotals.
+            // CalculateTotals.
             if (ajvs == false && ajvr == false && ajwg)  
             {  
                 EditRecord();  
@@ -835,7 +835,7 @@ namespace LorveNia
             ajwc = true;  
             if (ajwg)  
             {  
-                RunCalculateTotals();  
+                CalculateTotals();  
             }  
         }  
         private void PrintCheck_CheckedChanged(object sender, EventArgs e)  
@@ -860,7 +860,7 @@ namespace LorveNia
                     }
                 }
   
-                RunCalculateTotals();  
+                CalculateTotals();  
             }  
         }
              

@@ -379,7 +379,7 @@ namespace LorveNia
 			this.ajvq.GetAddress(addressIndex, this.ajvp);
 			this.ajvp.EndEdit();
 			this.ajwc = true;
-			this.RunFormatAmountTextBoxes();
+			this.FormatAmountTextBoxes();
 		}
 		private void AddressCombo_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -393,9 +393,9 @@ namespace LorveNia
 			int position = this.BindingContext[this.ajzu].Position;
 			if (position != -1)
 			{
-				this.RunLoadTaxData(this.ajzu[this.BindingContext[this.ajzu].Position]["LOCATIONID_"].ToString().Trim());
+				this.LoadTaxData(this.ajzu[this.BindingContext[this.ajzu].Position]["LOCATIONID_"].ToString().Trim());
 			}
-			this.RunShowRecordCount();
+			this.ShowRecordCount();
 		}
 		/// <summary>
 		/// Marks the save as failed and rolls back. Every later insert or update checks ajvy, so
@@ -452,7 +452,7 @@ namespace LorveNia
 		private void ShowInventoryPanel()
 		{
 			this.akcs.BringToFront();
-			this.RunRefreshColor(LorveNiaEnum.RefreshToolbarText.InventoryDetail);
+			this.RefreshColor(LorveNiaEnum.RefreshToolbarText.InventoryDetail);
 			string itemId = this.ajvo[this.BindingContext[this.ajvo].Position]["ITEMID_"].ToString().Trim();
 			this.ajxj = itemId;
 			// These defaults fill new detail rows from the current document line. At least one row
@@ -509,9 +509,9 @@ namespace LorveNia
 				this.ajvo[position]["QUANTITY_"] = totalQuantity;
 				this.ajvo[position]["TOTALAMOUNT_"] = Math.Round(totalQuantity * price, FrmMain.piDecimal, FrmMain.pMRound);
 				this.ajvo[position].EndEdit();
-				this.RunCalculateTotals();
+				this.CalculateTotals();
 			}
-			this.RunSetFormControlStatus();
+			this.setFormControlStatus();
 		}
 		private bool ValidateInventoryRows()
 		{
@@ -872,7 +872,7 @@ namespace LorveNia
 		}
 		private void Action_Click(object sender, EventArgs e)
 		{
-			this.RunLastNumber();
+			this.LastNumber();
 		}
 	}
 }

@@ -53,10 +53,10 @@ namespace LorveNia
 
                     if (flag)
                     {
-                        // EndEdit commits the row before RunCalculateTotals runs, so RunCalculateTotals sees the new value.
+                        // EndEdit commits the row before CalculateTotals runs, so CalculateTotals sees the new value.
                         this.ajvo[position].Row[bv.axad(16512)] = num2;
                         this.ajvo[position].EndEdit();
-                        this.RunCalculateTotals();
+                        this.CalculateTotals();
                     }
                     ajvv = false;
                 }
@@ -145,7 +145,7 @@ namespace LorveNia
                 }
                 this.ajvo[position].Row[bv.axad(16555)] = amount;
                 this.ajvo[position].EndEdit();
-                this.RunCalculateTotals();
+                this.CalculateTotals();
             }
             ajvv = false;
         }
@@ -209,7 +209,7 @@ namespace LorveNia
                     {
                         this.ajvo[position].Row[bv.axad(17250)] = num2;
                         this.ajvo[position].EndEdit();
-                        this.RunCalculateTotals();
+                        this.CalculateTotals();
                     }
                     ajvv = false;
                 }
@@ -233,12 +233,12 @@ namespace LorveNia
             }
             if (rowType == bv.axad(18222))
             {
-                this.RunShowSerialEntry();
+                this.ShowSerialEntry();
                 return;
             }
             if (rowType == bv.axad(33090))
             {
-                this.RunShowInventoryPanel();
+                this.ShowInventoryPanel();
                 return;
             }
             if (FrmMain.pbIsInventory)
@@ -253,7 +253,7 @@ namespace LorveNia
                 // Loads the stock list on first use so the Find below has data to search.
                 if (akbv.Count == 0)
                 {
-                    this.RunGetItemFromServer();
+                    this.GetItemFromServer();
                 }
                 this.BindingContext[this.akbv].Position = this.akbv.Find(pcCode);
             }
@@ -276,7 +276,7 @@ namespace LorveNia
 
         private void RunAction(object sender, EventArgs e)
         {
-            this.RunLoadSales1();
+            this.LoadSales1();
         }
 
         private void FilterTree(object sender, EventArgs e)

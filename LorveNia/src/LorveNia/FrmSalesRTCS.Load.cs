@@ -202,9 +202,9 @@ namespace LorveNia
             this.akkg.DataSource = this.ajzd;
             this.akki.DataSource = this.ajze;
             this.akkk.DataSource = this.ajyg;
-            // RunInitializeCommands and aklj run after every lookup list is filled and bound, and before the
+            // InitializeCommands and aklj run after every lookup list is filled and bound, and before the
             // database is opened.
-            this.RunInitializeCommands();
+            this.InitializeCommands();
             this.aklj();
             FrmSplash.piProgress = 40;
             this.ajte.Refresh();
@@ -332,35 +332,35 @@ namespace LorveNia
             this.ajvl = LorveNiaEnum.RefreshToolbarText.EnableAllExceptSaveEditRestoreWithPrint;
             this.ajte.Refresh();
             Cursor.Current = Cursors.Default;
-            // RunChangeGridState(false) runs before ajvz is set to true, so that call happens while the flag is
+            // ChangeGridState(false) runs before ajvz is set to true, so that call happens while the flag is
             // still false.
-            this.RunChangeGridState(false);
+            this.ChangeGridState(false);
             this.ajvz = true;
             // If there are records, the first one is selected and loaded. If there are none, a
             // blank record is set up with all three dates set to the working date.
             if (this.ajzt.Count > 0)
             {
                 this.ajzk.SelectedIndex = 0;
-                this.RunChangeGridState(true);
-                this.RunLoadSale(this.ajzk.Text);
-                this.RunLoadCustomer();
+                this.ChangeGridState(true);
+                this.LoadSale(this.ajzk.Text);
+                this.LoadCustomer();
             }
             else
             {
-                this.RunClearTotals();
+                this.ClearTotals();
                 this.akbj.Value = FrmMain.pdDate;
                 this.akbk.Value = FrmMain.pdDate;
                 this.akcq.Value = FrmMain.pdDate;
             }
             this.ajzj.BringToFront();
-            this.RunSelectLastReport();
+            this.SelectLastReport();
             FrmSplash.piProgress = 100;
             this.ajte.Refresh();
             // Keeps the base colours so they can be restored later. They are read after theming,
             // so they hold the theme colours.
             this.ajvm = base.BackColor;
             this.ajvn = this.checkBox1.BackColor;
-            this.RunRefreshColor(this.ajvl);
+            this.RefreshColor(this.ajvl);
             // The splash is disposed here. ajte must not be used again after this line.
             this.ajte.Dispose();
             // Setting the same SelectedIndex again does not raise a change, so selecting page 1
@@ -375,7 +375,7 @@ namespace LorveNia
             // yet.
             base.SizeChanged += new EventHandler(this.FrmSalesRTCS_SizeChanged);
             this.ajvq.GetFormState(this);
-            this.RunSaveFormState(false);
+            this.SaveFormState(false);
             if (FrmMain.pbIsMaximized)
             {
                 this.FrmSalesRTCS_SizeChanged(this, new EventArgs());
@@ -620,7 +620,7 @@ namespace LorveNia
         /// </summary>
         private void FrmSalesRTCS_Activated(object e, System.EventArgs g)
         {
-            this.OnPMToolBarFirstRefreshToolbar(e, g);
+            this.pMToolBarFirst_RefreshToolbar(e, g);
             if (this.aklc && !FrmMain.pbIsMaximized)
             {
                 this.aklc = false;

@@ -212,14 +212,14 @@ namespace LorveNia
                 ajvq.SaveLastReport(this.Text + ";Default", akbn.Text);
                 ajvq.CreateReport(this.ajtf, int.Parse(akbn.SelectedValue.ToString()));
             }
-            // Layouts tagged "F" or "B" print from the InventoryPrint table filled by RunCmdRefreshR or
+            // Layouts tagged "F" or "B" print from the InventoryPrint table filled by CmdRefreshR or
             // akny. Every other layout prints the per-page invoice rows built by
             // FillInvoiceReport.
             if (this.ajtf.Tag.ToString() == "F" | this.ajtf.Tag.ToString() == "B")
             {
                 if (this.akbm.Checked)
                 {
-                    RunCmdRefreshR();
+                    CmdRefreshR();
                 }
                 else akny();
                 this.ajtf.DataSource = this.akdd;

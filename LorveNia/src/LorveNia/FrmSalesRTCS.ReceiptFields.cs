@@ -63,7 +63,7 @@ namespace LorveNia {
         // list it searches (ajzu).
         DevExpress.XtraEditors.LookUpEdit lkupSearch => akio;
         DataView dvSearch => ajzu;
-        // The save's serial check (RunValidateSerialQty) and the serial entry (RunShowSerialEntry) read the lines (ajvo), the serials
+        // The save's serial check (RunValidateSerialQty) and the serial entry (ShowSerialEntry) read the lines (ajvo), the serials
         // entered for them (akbo, InventorySerial, the serial grid's source) and the serial list they are
         // picked from (akjv, InventorySerial1).
         DataView dvSalesDetail => ajvo;
@@ -106,13 +106,13 @@ namespace LorveNia {
         // The lines AddItem copies take the receipt's date: the document date akbj (the date the save
         // writes as DocDate and posts under, set to the working date on a new receipt).
         DateTimePicker tdpReceiptDate => akbj;
-        // DetailFieldsGetFocus/LostFocus are wired on akag's Enter/Leave (OnDetailFieldsGetFocus, OnDetailFieldsLostFocus).
+        // DetailFieldsGetFocus/LostFocus are wired on akag's Enter/Leave (DetailFieldsGetFocus, DetailFieldsLostFocus).
         TextBox tbxDetailLineAmt => akag;
         private TextBox tbxRefNo = new TextBox(), txtSerialNo = new TextBox();
-        // The rate box that SetExchangeRate (RunSetExchangeRate) writes: read-only unless pbIsCurrency; its KeyPress and
-        // Validated are the exchange-rate handlers (OnExchangeRateKeyPress, OnExchangeRateLeave).
+        // The rate box that SetExchangeRate writes: read-only unless pbIsCurrency; its KeyPress and
+        // Validated are the exchange-rate handlers (ExchangeRate_KeyPress, ExchangeRate_Leave).
         TextBox txtFCRate => akbs;
-        // The amount boxes that FormatAmountTextBoxes (RunFormatAmountTextBoxes) formats; the third is akag, whose Enter and
+        // The amount boxes that FormatAmountTextBoxes formats; the third is akag, whose Enter and
         // Leave the designer wires.
         private TextBox txtAmount1 = new TextBox(), txtAmount2 = new TextBox(), txtAmount4 = new TextBox(), txtAmount5 = new TextBox(), txtAmount6 = new TextBox();
         TextBox txtAmount3 => akag;

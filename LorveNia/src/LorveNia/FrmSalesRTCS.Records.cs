@@ -156,7 +156,7 @@ namespace LorveNia
                 {
                     // The error is reported and the loop goes on. Whether the transaction is
                     // rolled back is decided by the caller that owns FrmMain.pTransaction.
-                    RunRollbackWithMessage(ex.Message);
+                    RollbackWithMessage(ex.Message);
                 }
             }
         }
@@ -282,7 +282,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    RunRollbackWithMessage(ex.Message);
+                    RollbackWithMessage(ex.Message);
                 }
             }
         }
@@ -333,7 +333,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    RunRollbackWithMessage(ex.Message);
+                    RollbackWithMessage(ex.Message);
                 }
             }
         }
@@ -418,12 +418,12 @@ namespace LorveNia
                 catch
                 {
                 }
-                RunChangeGridState(false);
-                RunClearTotals();
+                ChangeGridState(false);
+                ClearTotals();
             }
             else
             {
-                RunLoadSale(ajzk.Text);
+                LoadSale(ajzk.Text);
             }
 
             // Fill grid's datasource.
@@ -438,7 +438,7 @@ namespace LorveNia
             ajwg = false;
             ajvz = true;
 
-            RunFormatAmountTextBoxes();
+            FormatAmountTextBoxes();
             RefreshColor(ajvl);
         }
         #endregion
@@ -502,7 +502,7 @@ namespace LorveNia
                 ajwc = true;
                 ajvx = true;
 
-                RunCalculateTotals();
+                CalculateTotals();
                 return;
             }
 
@@ -528,7 +528,7 @@ namespace LorveNia
             ajuv.Parameters["Modified_TS"].Value = ajzt[iPositionRow].Row["Modified_TS"];
             #endregion
 
-            // ajvy is reset to true before the steps. Any failure that RunRollbackWithMessage reports is expected to
+            // ajvy is reset to true before the steps. Any failure that RollbackWithMessage reports is expected to
             // clear it, and that stops the master delete and the commit.
             ajvy = true;
 
@@ -538,7 +538,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                RunRollbackWithMessage(ex.Message);
+                RollbackWithMessage(ex.Message);
             }
 
             try
@@ -553,7 +553,7 @@ namespace LorveNia
             }
             catch (Exception ex)
             {
-                RunRollbackWithMessage(ex.Message);
+                RollbackWithMessage(ex.Message);
             }
 
             // Commit transaction.
@@ -565,7 +565,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    RunRollbackWithMessage(ex.Message);
+                    RollbackWithMessage(ex.Message);
                 }
             }
 
@@ -592,13 +592,13 @@ namespace LorveNia
                 catch
                 {
                 }
-                RunChangeGridState(false);
-                RunClearTotals();
+                ChangeGridState(false);
+                ClearTotals();
             }
             else
             {
-                RunLoadSale(ajzk.Text);
-                RunLoadCustomer();
+                LoadSale(ajzk.Text);
+                LoadCustomer();
             }
 
             // Fill grid's datasource.
@@ -812,10 +812,10 @@ namespace LorveNia
 
                 DevExpress.Utils.Menu.DXMenuItem item = new DevExpress.Utils.Menu.DXMenuItem(
                     "Whole Group",
-                    new EventHandler(OnRestoreGridLayoutClick));
+                    new EventHandler(RestoreGridLayout_Click));
                 item.Tag = e.Menu;
 
-                // The added item carries the menu in Tag so that the OnRestoreGridLayoutClick handler can tell which
+                // The added item carries the menu in Tag so that the RestoreGridLayout_Click handler can tell which
                 // group panel raised it.
                 menu.Items.Add(item);
             }

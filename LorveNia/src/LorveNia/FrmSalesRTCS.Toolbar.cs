@@ -107,7 +107,7 @@ namespace LorveNia
             switch (FrmMain.pToolBar)
             {
                 case LorveNiaEnum.TableMovementText.MoveFirst:
-                    RunDialogAction();
+                    DialogAction();
                     // Positions are set on the CurrencyManager for ajzt. Out-of-range values are
                     // clamped by the binding, so MovePrevious at 0 and MoveNext at the end stay on
                     // the current row.
@@ -115,21 +115,21 @@ namespace LorveNia
                     break;
 
                 case LorveNiaEnum.TableMovementText.MovePrevious:
-                    RunDialogAction();
+                    DialogAction();
                     BindingContext[ajzt].Position = (BindingContext[ajzt].Position - 1);
                     break;
                 case LorveNiaEnum.TableMovementText.MoveNext:
-                    RunDialogAction();
+                    DialogAction();
                     BindingContext[ajzt].Position = (BindingContext[ajzt].Position + 1);
                     break;
 
                 case LorveNiaEnum.TableMovementText.MoveLast:
-                    RunDialogAction();
+                    DialogAction();
                     BindingContext[ajzt].Position = (BindingContext[ajzt].Count - 1);
                     break;
 
                 case LorveNiaEnum.TableMovementText.RecordAdd:
-                    RunDialogAction();
+                    DialogAction();
                     ajwa = false;
                     // Position is read before and after EndCurrentEdit on ajvo, so it can be
                     // compared and restored if the add is abandoned.
@@ -151,7 +151,7 @@ namespace LorveNia
 
                 case LorveNiaEnum.TableMovementText.RecordRestore:
                     ajvx = false;
-                    RunCustomerCancel();
+                    CustomerCancel();
                     break;
 
                 case LorveNiaEnum.TableMovementText.RecordSave:
@@ -177,15 +177,15 @@ namespace LorveNia
                         switch (ajws)
                         {
                             case 0:
-                                RunDeleteRecord();
+                                DeleteRecord();
                                 break;
 
                             case 2:
-                                RunRemoveSerial();
+                                RemoveSerial();
                                 break;
 
                             case 3:
-                                RunRemovePayment();
+                                RemovePayment();
                                 break;
 
                             default:
@@ -200,7 +200,7 @@ namespace LorveNia
                     if (ajzg.SelectedIndex == 0)
                     {
                         if (ajzt.Count > 0)
-                            RunPrintReport();
+                            PrintReport();
                     }
                     else if (ajzg.SelectedIndex == 4)
                     {
@@ -216,7 +216,7 @@ namespace LorveNia
                     if (ajzg.SelectedIndex == 0)
                     {
                         if (ajzt.Count > 0)
-                            RunPrintReport();
+                            PrintReport();
                     }
                     else if (ajzg.SelectedIndex == 4)
                     {
@@ -231,7 +231,7 @@ namespace LorveNia
                     // Non-short-circuit AND. Both operands are always evaluated, and editing needs
                     // a report selected in akbn.
                     if (ajzg.SelectedIndex == 0 & akbn.SelectedIndex != -1)
-                        RunReportGenerate();
+                        ReportGenerate();
                     break;
 
                 case LorveNiaEnum.TableMovementText.ReportDelete:
@@ -262,7 +262,7 @@ namespace LorveNia
                 ajxx = ajvq.SendMessageBoxR(LorveNiaEnum.ErrorMessageR.Do_you_want_to_add_new);
                 if (ajxx != System.Windows.Forms.DialogResult.Yes)
                 {
-                    RunCustomerCancel();
+                    CustomerCancel();
                     return;
                 }
                 AddRecord();
@@ -276,12 +276,12 @@ namespace LorveNia
             // The edit position is saved so Restore can return to this row.
             ajwn = BindingContext[ajzt].Position;
 
-            if (ajzg.SelectedIndex == 0) RunRefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            if (ajzg.SelectedIndex == 0) RefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
         private void AddRecord()
         {
-            RunChangeGridState(true);
+            ChangeGridState(true);
             ajvs = true;
 
             // ajvw is true only while ajzk.Select() runs. ajvz is off so change handlers do not
@@ -339,12 +339,12 @@ namespace LorveNia
             // amounts unchanged until a rate is set.
             ajxe = 1;
 
-            RunClearTotals();
+            ClearTotals();
 
             // Change handlers are re-enabled only after all defaults are in place.
             ajvz = true;
 
-            RunRefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
+            RefreshColor(LorveNiaEnum.RefreshToolbarText.DisableAllExceptSaveRestoreDelete);
         }
 
         private void SaveRecord()
@@ -466,9 +466,9 @@ namespace LorveNia
             BindingContext[ajvo].EndCurrentEdit();
 
             // Validations run in order and any failure aborts before the database is touched.
-            if (!RunValidateDetailRows()) return;
-            if (!RunValidateLocations()) return;
-            if (!RunCheckStockBalance()) return;
+            if (!ValidateDetailRows()) return;
+            if (!ValidateLocations()) return;
+            if (!CheckStockBalance()) return;
 
             // The grid is detached while RunValidateSerialQty and RunValidateInventoryQuantities run and is reattached on every exit path
             // below.
@@ -487,7 +487,7 @@ namespace LorveNia
             }
 
             // Must be put after validation
-            RunCalculateTotals();
+            CalculateTotals();
 
             ajzt[index]["Total_Quantity"] = ajww;
             ajzt[index]["Total_Amount"] = ajwu;
@@ -544,11 +544,11 @@ namespace LorveNia
             {
                 ajtq.Transaction = FrmMain.pTransaction;
 
-                RunDocSave();
+                DocSave();
             }
 
-            if (ajvy) RunSaveSerial();
-            if (ajvy) RunSaveInventoryParts();
+            if (ajvy) SaveSerial();
+            if (ajvy) SaveInventoryParts();
 
             if (ajvy)
             {
@@ -567,48 +567,48 @@ namespace LorveNia
                     // made under psCRef.
                     if (akdg.Checked)
                     {
-                        RunUpdateSalesIN();
-                        RunSaveSalesRT(psCRefNew);
+                        UpdateSalesIN();
+                        SaveSalesRT(psCRefNew);
                         // Each later step runs only while ajvy is still true, so the first failure
                         // skips the rest.
-                        if (ajvy) RunDocDetailExecution(psCRefNew, ajzk.Text, ajxg);
+                        if (ajvy) DocDetailExecution(psCRefNew, ajzk.Text, ajxg);
 
                         ajuc.Transaction = FrmMain.pTransaction;
                         ajuj.Transaction = FrmMain.pTransaction;
 
-                        if (ajvy) RunDocExecution(psCRefNew, ajzk.Text);
-                        if (ajvy) RunDocReverseExecution(psCRef);
-                        if (ajvy) RunUpdateMovement();
+                        if (ajvy) DocExecution(psCRefNew, ajzk.Text);
+                        if (ajvy) DocReverseExecution(psCRef);
+                        if (ajvy) UpdateMovement();
 
                         ajth.Transaction = FrmMain.pTransaction;
                         ajtp.Transaction = FrmMain.pTransaction;
 
-                        if (ajvy) RunSalesItemUpdate(ajzq.Text, "", "", "JV_No", true);
-                        if (ajvy) RunSalesItemDetailsUpdate(ajzq.Text, ajxg);
-                        if (ajvy) RunDocDetailExecution(psCRef, ajzq.Text, "0");
-                        if (ajvy & FrmMain.pbIsUpdateAC) RunSubInsertGlEntry();
-                        if (ajvy & FrmMain.pbIsUpdateAC) RunPostAccountEntries();
+                        if (ajvy) SalesItem_Update(ajzq.Text, "", "", "JV_No", true);
+                        if (ajvy) SalesItemDetails_Update(ajzq.Text, ajxg);
+                        if (ajvy) DocDetailExecution(psCRef, ajzq.Text, "0");
+                        if (ajvy & FrmMain.pbIsUpdateAC) subInsertGlEntry();
+                        if (ajvy & FrmMain.pbIsUpdateAC) PostAccountEntries();
                     }
                     else
                     {
-                        RunDocTotalCalculation();
-                        RunSaveSalesCS();
+                        DocTotalCalculation();
+                        SaveSalesCS();
 
-                        RunDocDetailExecution(psCRef, ajzk.Text, ajxg);
+                        DocDetailExecution(psCRef, ajzk.Text, ajxg);
 
-                        if (ajvy) RunDeductInventoryStock();
+                        if (ajvy) DeductInventoryStock();
 
                         ajuj.Transaction = FrmMain.pTransaction;
-                        if (ajvy) RunDocExecution(psCRefNew, ajzk.Text);
-                        if (ajvy) RunUpdateMovement();
+                        if (ajvy) DocExecution(psCRefNew, ajzk.Text);
+                        if (ajvy) UpdateMovement();
 
                         ajuc.Transaction = FrmMain.pTransaction;
-                        if (ajvy & FrmMain.pbIsUpdateAC) RunSubInsertGlEntry();
-                        if (ajvy) RunUpdateObtainTotals(ajwu, ajxi);
+                        if (ajvy & FrmMain.pbIsUpdateAC) subInsertGlEntry();
+                        if (ajvy) UpdateObtainTotals(ajwu, ajxi);
                     }
                 }
 
-                RunDocDtlSave();
+                DocDtlSave();
             }
 
             if (ajvy)
@@ -624,7 +624,7 @@ namespace LorveNia
                 }
                 catch (Exception ex)
                 {
-                    RunRollbackWithMessage(ex.Message);
+                    RollbackWithMessage(ex.Message);
                     ajzt[BindingContext[ajzt].Position].Row.RejectChanges();
                 }
             }
@@ -660,14 +660,14 @@ namespace LorveNia
                 { ajvo.Table.Clear(); }
                 catch { }
 
-                RunClearTotals();
-                RunChangeGridState(false);
+                ClearTotals();
+                ChangeGridState(false);
                 akbz.Checked = false;
             }
             else
             {
-                RunLoadSale(ajzk.Text);
-                RunFormatAmountTextBoxes();
+                LoadSale(ajzk.Text);
+                FormatAmountTextBoxes();
             }
 
             // Restore
@@ -687,7 +687,7 @@ namespace LorveNia
 
             ajzk.Select();
 
-            RunRefreshColor(ajvl);
+            RefreshColor(ajvl);
 
         }
 
@@ -777,16 +777,16 @@ namespace LorveNia
 
                     // The ID comes back from ajuh, matched on Reference_No and the timestamp, and
                     // is stored on the row for the detail and journal steps that follow. A
-                    // non-numeric result throws and is reported through RunRollbackWithMessage.
+                    // non-numeric result throws and is reported through RollbackWithMessage.
                     ajvp["Sales_RTCS_ID"] = int.Parse(ajuh.ExecuteScalar().ToString());
                     ajvp.EndEdit();
                 }
             }
             catch (Exception ex)
             {
-                // RunRollbackWithMessage reports the error. The caller checks ajvy to decide between commit and
+                // RollbackWithMessage reports the error. The caller checks ajvy to decide between commit and
                 // rollback.
-                RunRollbackWithMessage(ex.Message);
+                RollbackWithMessage(ex.Message);
             }
         }
     }

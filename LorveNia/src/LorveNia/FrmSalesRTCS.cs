@@ -165,7 +165,7 @@ namespace LorveNia
             akdt.GroupSummary[3].DisplayFormat = bv.axad(59668) + FrmMain.pszNumberF0 + bv.axad(59656);
             // Both handlers are attached to the form's own BindingContext. Rebinding ajzt or akbo
             // through a different context would stop these events from firing.
-            this.BindingContext[ajzt].PositionChanged += new System.EventHandler(OnSaleIdChanged);
+            this.BindingContext[ajzt].PositionChanged += new System.EventHandler(SaleId_Changed);
             // This keeps ajwp up to date with the invoice row currently selected.
             this.BindingContext[akbo].PositionChanged += new System.EventHandler(InvoiceList_PositionChanged);
             // These columns are formatted after the handlers are attached, so any column
