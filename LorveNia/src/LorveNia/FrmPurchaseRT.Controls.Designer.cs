@@ -3610,7 +3610,7 @@ namespace LorveNia{
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "QuantityChange", this.aavu, ""),
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "UnitCostBCR3", this.aavw, "Qty:"),
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "TotalBCR", this.aavz, "")});
-			this.gvHistory.Name = "gvHistory";
+			this.gvHistory.Name = "aavr";
 			this.gvHistory.OptionsBehavior.Editable = false;
 			this.gvHistory.OptionsView.ColumnAutoWidth = false;
 			this.gvHistory.OptionsView.ShowFooter = true;
