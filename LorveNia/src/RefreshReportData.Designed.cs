@@ -39,10 +39,12 @@ public partial class BalanceReportForm : BaseForm
 			groupClause3 = StringTable.Lookup(939094) + comboBox1.SelectedValue.ToString() + StringTable.Lookup(737044);
 			groupClause4 = StringTable.Lookup(939187) + comboBox1.SelectedValue.ToString() + StringTable.Lookup(737044);
 		}
-		rangeClause = StringTable.Lookup(1004877) + rangeFromBox.Text + StringTable.Lookup(1004963) + rangeToBox.Text + StringTable.Lookup(737044);
-		rangeClause2 = StringTable.Lookup(1004991) + rangeFromBox.Text + StringTable.Lookup(1004957) + rangeToBox.Text + StringTable.Lookup(737044);
-		rangeClause3 = StringTable.Lookup(1004993) + rangeFromBox.Text + StringTable.Lookup(1005018) + rangeToBox.Text + StringTable.Lookup(737044);
-		string rangeClause4 = StringTable.Lookup(1004093) + rangeFromBox.Text + StringTable.Lookup(1004059) + rangeToBox.Text + StringTable.Lookup(737044);
+		string fromText = rangeFromBox.Text.Replace("'", "''");
+		string toText = rangeToBox.Text.Replace("'", "''");
+		rangeClause = StringTable.Lookup(1004877) + fromText + StringTable.Lookup(1004963) + toText + StringTable.Lookup(737044);
+		rangeClause2 = StringTable.Lookup(1004991) + fromText + StringTable.Lookup(1004957) + toText + StringTable.Lookup(737044);
+		rangeClause3 = StringTable.Lookup(1004993) + fromText + StringTable.Lookup(1005018) + toText + StringTable.Lookup(737044);
+		string rangeClause4 = StringTable.Lookup(1004093) + fromText + StringTable.Lookup(1004059) + toText + StringTable.Lookup(737044);
 		DateTime pickedDate = dateTimePicker3.Value;
 		DateTime startDate = DateTime.Parse(pickedDate.ToShortDateString());
 		pickedDate = ToDatePicker.Value;
@@ -80,8 +82,8 @@ public partial class BalanceReportForm : BaseForm
 		}
 		else
 		{
-			openingCommand.CommandText = StringTable.Lookup(1003334) + rangeClause + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(989951) + rangeFromBox.Text + StringTable.Lookup(1002739) + rangeToBox.Text + StringTable.Lookup(1002695);
-			groupDateCommand.CommandText = StringTable.Lookup(1002696) + rangeFromBox.Text + StringTable.Lookup(961305) + selectedGroup + StringTable.Lookup(675629);
+			openingCommand.CommandText = StringTable.Lookup(1003334) + rangeClause + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(989951) + fromText + StringTable.Lookup(1002739) + toText + StringTable.Lookup(1002695);
+			groupDateCommand.CommandText = StringTable.Lookup(1002696) + fromText + StringTable.Lookup(961305) + selectedGroup + StringTable.Lookup(675629);
 		}
 		openingCommand.Parameters.Add(StringTable.Lookup(28640), OdbcType.DateTime, 0);
 		rangeCommand.Parameters.Add(StringTable.Lookup(28640), OdbcType.DateTime, 0);
