@@ -301,15 +301,15 @@ public partial class AccountsForm : BaseForm {
 
     /// <summary>
     /// The form is hidden and detached from its parent before anything is released, so no repaint
-    /// reaches controls that are being torn down. These two steps run on every call, whether or not
-    /// disposing is true.
+    /// reaches controls that are being torn down. These two steps touch the window, so they run only
+    /// when disposing is true, never from the finalizer.
     /// </summary>
     protected override void Dispose(bool disposing) {
-        Hide();
-
-        Parent = null;
-
         if (disposing) {
+            Hide();
+
+            Parent = null;
+
 			// The memory streams, like the formatter below, are created by this form and released
 			// here. They are only released when disposing is true, the same as the managed
 			// components.
