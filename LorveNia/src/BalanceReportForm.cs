@@ -467,15 +467,15 @@ public partial class BalanceReportForm : BaseForm{
 		
 	#region CleanUp any resources being used.
 	/// <summary>
-	/// Hide and detaching from the parent sit above the disposing test, so they run on both the
-	/// disposing and non-disposing paths.
+	/// Hide and detaching from the parent touch the window, so they run only when disposing is true,
+	/// never from the finalizer.
 	/// </summary>
 	protected override void Dispose (bool disposing)
 	{
-		this.Hide();
-		this.Parent = null;
 		if (disposing)
 		{
+		 this.Hide();
+		 this.Parent = null;
 		 // The nine export streams and ReportState are created when the form is constructed and
 		 // owned only by it. They are released only when disposing is true.
 		 this.ExportStream1.Dispose();

@@ -124,12 +124,12 @@ public partial class ChildPage05:BaseForm
 
     protected override void Dispose(bool disposing)
 	{
-        // Hiding and detaching happen on every call and before any members are released, so the
-        // parent stops showing and laying out this form.
-        this.Hide();
-        this.Parent=null;
 		if (disposing)
 		{
+			// Hiding and detaching happen before any members are released, so the parent stops
+			// showing and laying out this form; they touch the window, so never from the finalizer.
+			this.Hide();
+			this.Parent=null;
 			// Managed members are released only when disposing is true, and components2 may be
 			// null.
 			dataHelper.Dispose();
