@@ -394,9 +394,11 @@ public partial class MainForm : System.Windows.Forms.Form
         Version _oldVersion = new Version(currentVersion);
         if (_oldVersion.CompareTo(_version) < 0)
         {
-            if (DialogResult.Yes == MessageBox.Show(this, StringTable.Lookup(1673129), MessageBoxTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+            Uri _uri;
+            if (DialogResult.Yes == MessageBox.Show(this, StringTable.Lookup(1673129), MessageBoxTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question)
+                && Uri.TryCreate(_strPath, UriKind.Absolute, out _uri) && (_uri.Scheme == Uri.UriSchemeHttp || _uri.Scheme == Uri.UriSchemeHttps))
             {
-                System.Diagnostics.Process p = System.Diagnostics.Process.Start(_strPath);
+                System.Diagnostics.Process p = System.Diagnostics.Process.Start(_uri.AbsoluteUri);
             }
         }
         else 
