@@ -579,14 +579,14 @@ public partial class FrmMain : System.Windows.Forms.Form
 		if ((IniValue == @"Below Ribbon"))
 		{
 			do {
-				ribbonControl.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Above;
+				ribbonControl.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Below;
 				continue;
 			} while (false);
 		}
 		else
 		{
 			do {
-				ribbonControl.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Below;
+				ribbonControl.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Above;
 				continue;
 			} while (false);
 		}
