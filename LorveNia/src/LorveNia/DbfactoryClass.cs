@@ -15,7 +15,7 @@ namespace LorveNia
          string ConnectionString="";
          switch (FrmMain.piDatabase) {
              case 1:
-                 ConnectionString = "System.Data.SqlClient";
+                 ConnectionString = "System.Data.OleDb";
                  break;
              case 2:
                  ConnectionString = "MySql.Data.MySqlClient";
