@@ -27,9 +27,9 @@ namespace LorveNia
 			// -1 means no record matched, so the form stays on the current record.
 			if (id == -1)
 				return;
-			// Edit mode is entered before the position changes.
-			btnEdit_Click();
+			// Edit mode is entered after the position changes, on the record moved to.
 			this.BindingContext[dmb].Position = id;
+			btnEdit_Click();
 		}
 
 		private sealed class ApplyStateInvoker
