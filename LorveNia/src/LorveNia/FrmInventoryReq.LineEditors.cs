@@ -438,8 +438,8 @@ public partial class FrmInventoryReq : MDIForm
     }
 
     /// <summary>
-    /// The selected lot reference is stored in FromLocation and its expiry date in TxnDate. Before
-    /// the dialog opens, FromLocation must hold a boxed int for the cast to succeed.
+    /// The selected lot reference is stored in FromLocation and its expiry date in TxnDate. The
+    /// dialog is given no id (0), as LoadData reads only the item.
     /// </summary>
     private void SelectLotNumber()
     {
@@ -451,7 +451,7 @@ public partial class FrmInventoryReq : MDIForm
         {
             FrmLotNumber frmLotNumber2 = frmLotNumber;
             frmLotNumber2.LoadData(this.acwn[num]["Item"].ToString(),
-                (int)this.acwn[num]["FromLocation"]);
+                0);
             frmLotNumber.ShowDialog(this);
             text = frmLotNumber.szReference;
             dtExpiryDate = frmLotNumber.dtExpiryDate;
