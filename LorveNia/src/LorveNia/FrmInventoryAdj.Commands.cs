@@ -86,7 +86,7 @@ namespace LorveNia
             this.cmdAddWarehouseAdjQty.Parameters.Add("WAREHOUSE", OdbcType.NVarChar, 40);
             // The SQL string is split across several literals, and some splits fall inside column
             // names ("FLOW_IN_" + "SALE"). When editing, join the pieces before reading a name.
-            this.cmdInsertHistory.CommandText = "INSERT INTO IMHIS (ENTRY_ACC_CODE, QTY, WAREHOUSE, FLOW_IN_" + "SALE, FLOW_IN_PUR, ADJ_CODE, REASON, TYPE, USERADD, UPTIME, " + "ADDTIME, ADDLINE1, ADDLINE2, ADDLINE3, ADDLINE4, ADDLINE5, S" + "ERIAL_NO, BOMADJ) VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?, ?" + ",?,?,?,?,?)";
+            this.cmdInsertHistory.CommandText = "INSERT INTO IMHIS (ENTRY_ACC_CODE, QTY, WAREHOUSE, FLOW_IN_" + "SALE, FLOW_IN_PUR, ADJ_CODE, REASON, TYPE, USERADD, UPTIME, " + "ADDTIME, ADDLINE1, ADDLINE2, ADDLINE3, ADDLINE4, ADDLINE5, S" + "ERIAL_NO, BOMADJ) VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?, ?" + ",?)";
             this.cmdInsertHistory.Parameters.Add("Cnm1", OdbcType.NVarChar, 10);
             this.cmdInsertHistory.Parameters.Add("Cnm2", OdbcType.Double);
             this.cmdInsertHistory.Parameters.Add("Cnm3", OdbcType.NVarChar, 40);
@@ -104,6 +104,7 @@ namespace LorveNia
             this.cmdInsertHistory.Parameters.Add("Cnm15", OdbcType.NVarChar, 50);
             this.cmdInsertHistory.Parameters.Add("Cnm16", OdbcType.NVarChar, 50);
             this.cmdInsertHistory.Parameters.Add("Cnm17", OdbcType.DateTime);
+            this.cmdInsertHistory.Parameters.Add("Cnm18", OdbcType.Bit);
             // This removes every stock history row whose ENTRY_ACC_CODE matches the voucher code.
             // Nothing else is checked, including the adjustment code or the type.
             this.cmdDeleteHistory.CommandText = "DELETE * FROM IMHIS WHERE ENTRY_ACC_CODE = ?";
