@@ -130,7 +130,7 @@ namespace LorveNia
             this.cmdAddItemAdjQtyPur.CommandText = "UPDATE IMAS SET ADJQ0 = ADJQ0 + ?," + FrmMain.pszFalse + " ISADJQ0 = ? WHERE ITEMNO = ?";
             this.cmdAddItemAdjQtyPur.Parameters.Add("FLOW_IN_PUR", OdbcType.NVarChar, 30);
             this.cmdAddItemAdjQtyPur.Parameters.Add("COST_PRICE", OdbcType.Int);
-            this.cmdInsertHistoryCost.CommandText = "INSERT INTO IMHIS (ENTRY_ACC_CODE, QTY, WAREHOUSE, FLOW_IN_" + "SALE, FLOW_IN_PUR, ADJ_CODE, REASON, TYPE, USERADD, UPTIME, " + "ADDTIME, ADDLINE1, ADDLINE2, ADDLINE3, ADDLINE4, ADDLINE5, C" + "OST, ADJ_MNY, TOT_COST, ADDTIME2) VALUES (?,?,?,?,?,?,?,?,?,?" + ",?,?,?,?,?,?,?,?,?,?,?)";
+            this.cmdInsertHistoryCost.CommandText = "INSERT INTO IMHIS (ENTRY_ACC_CODE, QTY, WAREHOUSE, FLOW_IN_" + "SALE, FLOW_IN_PUR, ADJ_CODE, REASON, TYPE, USERADD, UPTIME, " + "ADDTIME, ADDLINE1, ADDLINE2, ADDLINE3, ADDLINE4, ADDLINE5, C" + "OST, ADJ_MNY, TOT_COST, ADDTIME2) VALUES (?,?,?,?,?,?,?,?,?,?" + ",?,?,?,?,?,?,?,?,?,?)";
             this.cmdInsertHistoryCost.Parameters.Add("Cnm1", OdbcType.NVarChar, 10);
             this.cmdInsertHistoryCost.Parameters.Add("Cnm2", OdbcType.Double);
             this.cmdInsertHistoryCost.Parameters.Add("Cnm3", OdbcType.NVarChar, 40);
@@ -140,6 +140,13 @@ namespace LorveNia
             this.cmdInsertHistoryCost.Parameters.Add("Cnm7", OdbcType.NVarChar, 25);
             this.cmdInsertHistoryCost.Parameters.Add("Cnm8", OdbcType.Bit);
             this.cmdInsertHistoryCost.Parameters.Add("Cnm9", OdbcType.NVarChar, 30);
+            this.cmdInsertHistoryCost.Parameters.Add("UPTIME", OdbcType.DateTime, 0);
+            this.cmdInsertHistoryCost.Parameters.Add("ADDTIME", OdbcType.DateTime, 0);
+            this.cmdInsertHistoryCost.Parameters.Add("ADDLINE1", OdbcType.NVarChar, 50);
+            this.cmdInsertHistoryCost.Parameters.Add("ADDLINE2", OdbcType.NVarChar, 50);
+            this.cmdInsertHistoryCost.Parameters.Add("ADDLINE3", OdbcType.NVarChar, 50);
+            this.cmdInsertHistoryCost.Parameters.Add("ADDLINE4", OdbcType.NVarChar, 50);
+            this.cmdInsertHistoryCost.Parameters.Add("ADDLINE5", OdbcType.NVarChar, 50);
             this.cmdInsertHistoryCost.Parameters.Add("Cnm10", OdbcType.Double);
             this.cmdInsertHistoryCost.Parameters.Add("Cnm11", OdbcType.Double);
             this.cmdInsertHistoryCost.Parameters.Add("Cnm12", OdbcType.Double);
