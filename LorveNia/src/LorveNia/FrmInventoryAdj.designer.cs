@@ -510,7 +510,7 @@ namespace LorveNia {
             cmdListPriceLQT.Parameters["Cost"].Value = dCost;
             cmdListPriceLQT.Parameters["Total"].Value = dRoundCostIn;
             cmdListPriceLQT.Parameters["@trans_date"].Value = dteAdjDate.Value.Date;
-            cmdListPriceLQT.Parameters["@Item_id"].Value = dUnitCost;
+            cmdListPriceLQT.Parameters["@Item_id"].Value = sTransID;
             cmdListPriceLQT.Parameters["@Updated"].Value = FrmMain.pdTimeStamp;
             cmdListPriceLQT.Parameters["Location_ID"].Value = loc;
 
