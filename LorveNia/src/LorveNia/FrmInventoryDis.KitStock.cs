@@ -311,7 +311,7 @@ namespace LorveNia
                 {
                     try
                     {
-                        fifoCost = double.Parse(xsn[bv.axad(57353)].ToString());
+                        fifoCost = double.Parse(itemCostView[costRow][bv.axad(57353)].ToString());
                     }
                     catch
                     {
