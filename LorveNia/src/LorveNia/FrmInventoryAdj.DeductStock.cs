@@ -83,14 +83,12 @@ namespace LorveNia
             if (position != -1)
             {
                 costMethod = int.Parse(this.asek[position][bv.axad(64282)].ToString().Trim());
-                // The fixed cost is read from asbg, which was closed at the step above. The read
-                // fails inside the try and fixedCost stays zero, so method 3 prices from the batch
-                // row below.
+                // Method 3 takes its fixed cost from the same asek row.
                 if (costMethod == 3)
                 {
                     try
                     {
-                        fixedCost = double.Parse(this.asbg[bv.axad(57353)].ToString());
+                        fixedCost = double.Parse(this.asek[position][bv.axad(57353)].ToString());
                     }
                     catch
                     {
