@@ -28,12 +28,11 @@ namespace LorveNia
             {
                 try { miCostMethod = Int32.Parse(itemCostView[intFindRecords][DbSchema.Inventory.COST_METHOD_INV].ToString().Trim()); }
                 catch { miCostMethod = FrmMain.piCost; }
-                // Only for costing method 3 is a cost taken up front. It is read from xsn before
-                // xsn is reassigned at line 45, so it comes from whatever reader xsn last held,
-                // and a failed read leaves globalCost at 0.
+                // Only for costing method 3 is a cost taken up front, from the item's itemCostView
+                // row; a failed read leaves globalCost at 0.
                 if (miCostMethod == 3)
                 {
-                    try { globalCost = Double.Parse(xsn[DbSchema.Inventory.LAST_COST_INV].ToString()); }
+                    try { globalCost = Double.Parse(itemCostView[intFindRecords][DbSchema.Inventory.LAST_COST_INV].ToString()); }
                     catch { }
                 }
             }
