@@ -142,7 +142,7 @@ namespace LorveNia
                 "COMPUTERDATE, FROMTOCODE, QTY, SERIALNO, TYPE, UNITCOST, LINE) VALUES (" +
                 "GETDATE(), ?, ?, ?, ?, ?, ?, " +
                 "?, ?, 1, ?, ?, ?, ?, ?, ?, ?, ?, " +
-                "?, ?, ?, ?, 'I', ?, ?)";
+                "?, ?, ?, 'I', ?, ?)";
 
             pMyOdbcCommandSave.Parameters.Add("CREATEBY", OdbcType.NVarChar, 10);
             pMyOdbcCommandSave.Parameters.Add("LOGNUM", OdbcType.Double);
