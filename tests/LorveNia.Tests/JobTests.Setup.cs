@@ -281,6 +281,47 @@ namespace LorveNia.Tests
             Assert.Equal(1234.5.ToString("##,##0.00"), amount);
         }
 
+        /// <summary>
+        /// Customer definitions (barCustomerDef): a name typed over the first definition and saved with the toolbar's Save (rBBToolSave)
+        /// is written to that definition's row, whose other columns keep their values, and the other definition is left as it was.
+        /// </summary>
+        [Fact]
+        public void CustomerDefinitionSaveWritesTheTypedName()
+        {
+            DataTable rows = null;
+            RunSta(() =>
+            {
+                Connect();
+                Sql("DELETE FROM CustomerDef WHERE ac1name1 LIKE '_ T-%'");
+                Sql("INSERT INTO CustomerDef (cust_no, customer_id, ac1name1, ac1address2, ac1address3, ac1address4, ac1address5, cr_limit, taxtypes_id, first_ip) " +
+                    "VALUES ('T-D3', '10', '0 T-Definition', '1', '2', '3', '4', 500, 'T-TX', 'T-IP')");
+                Sql("INSERT INTO CustomerDef (cust_no, customer_id, ac1name1, first_ip) VALUES ('T-D4', '20', '1 T-Other', 'T-IP2')");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "barCustomerDef")).PerformClick();
+                    Application.DoEvents();
+                    TextBox name = (TextBox)Field(main.MdiChildren.Single(), "txtAc1Name1");
+                    name.Focus();
+                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(name, new object[] { new KeyPressEventArgs('X') });
+                    name.Text = "0 T-Renamed";
+                    ((BarItem)Field(main, "rBBToolSave")).PerformClick();
+                    Application.DoEvents();
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    rows = Query("SELECT ac1name1, customer_id, cr_limit, taxtypes_id, first_ip FROM CustomerDef WHERE ac1name1 LIKE '_ T-%' ORDER BY first_ip");
+                    Sql("DELETE FROM CustomerDef WHERE ac1name1 LIKE '_ T-%'");
+                }
+            });
+            Assert.Equal(new[] { "0 T-Renamed|10|500|T-TX|T-IP", "1 T-Other|20|||T-IP2" },
+                rows.Rows.Cast<DataRow>().Select(r => r[0] + "|" + double.Parse(r[1].ToString()) + "|" + (r[2] is DBNull ? "" : ((decimal)r[2]).ToString("0")) + "|" + r[3] + "|" + r[4]).ToArray());
+        }
+
         /// <summary>Whether AnswerYes answered a question (a Yes/No message box) since the job began.</summary>
         static bool answered;
 

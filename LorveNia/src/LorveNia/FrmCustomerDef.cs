@@ -863,17 +863,23 @@ namespace LorveNia
 			// they fill the ? markers. The names are only used as keys when UpdateRecord assigns
 			// the values.
 			commandUpdate.Parameters.Add("?cust_no", OdbcType.NVarChar, 10);
-			commandUpdate.Parameters.Add("CustomerTermsType_id", OdbcType.NVarChar, 15);
 			commandUpdate.Parameters.Add("Customer_id", OdbcType.Double);
-			commandUpdate.Parameters.Add("ac1address3", OdbcType.Double);
+			commandUpdate.Parameters.Add("ac1name1", OdbcType.NVarChar, 20);
 			commandUpdate.Parameters.Add("ac1address2", OdbcType.Double);
+			commandUpdate.Parameters.Add("ac1address3", OdbcType.Double);
 			commandUpdate.Parameters.Add("ac1address4", OdbcType.Double);
 			commandUpdate.Parameters.Add("ac1address5", OdbcType.Double);
+			commandUpdate.Parameters.Add("cr_limit", OdbcType.Double);
+			commandUpdate.Parameters.Add("sales_on_stop", OdbcType.NVarChar, 15);
+			commandUpdate.Parameters.Add("customertypes_id", OdbcType.NVarChar, 15);
 			commandUpdate.Parameters.Add("area_id", OdbcType.NVarChar, 15);
+			commandUpdate.Parameters.Add("CustomerTermsType_id", OdbcType.NVarChar, 15);
+			commandUpdate.Parameters.Add("taxtypes_id", OdbcType.NVarChar, 15);
 			commandUpdate.Parameters.Add("salesman_id", OdbcType.NVarChar, 15);
-			commandUpdate.Parameters.Add("ac1name1", OdbcType.NVarChar, 20);
-			commandUpdate.Parameters.Add("maintain_date", OdbcType.DateTime);
 			commandUpdate.Parameters.Add("VAT_Table_id", OdbcType.Int);
+			commandUpdate.Parameters.Add("first_ip", OdbcType.NVarChar, 50);
+			commandUpdate.Parameters.Add("maintain_date", OdbcType.DateTime);
+			commandUpdate.Parameters.Add("CustomerDefID", OdbcType.Int);
 		}
 
 		// Asks whether changes are saved or restored.
@@ -1048,6 +1054,12 @@ namespace LorveNia
 			commandUpdate.Parameters["ac1name1"].Value = currentRow["ac1name1"];
 			commandUpdate.Parameters["maintain_date"].Value = FrmMain.pdTimeStamp;
 			commandUpdate.Parameters["VAT_Table_id"].Value = currentRow["VAT_Table_id"];
+			commandUpdate.Parameters["cr_limit"].Value = currentRow["cr_limit"];
+			commandUpdate.Parameters["sales_on_stop"].Value = currentRow["sales_on_stop"];
+			commandUpdate.Parameters["customertypes_id"].Value = currentRow["customertypes_id"];
+			commandUpdate.Parameters["taxtypes_id"].Value = currentRow["taxtypes_id"];
+			commandUpdate.Parameters["first_ip"].Value = currentRow["first_ip"];
+			commandUpdate.Parameters["CustomerDefID"].Value = currentRow["CustomerDefID"];
 			// Invoke the update method.
 			try
 			{
