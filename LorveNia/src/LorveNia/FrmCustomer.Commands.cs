@@ -36,7 +36,7 @@ namespace LorveNia
             aomq.CommandText = "{CALL PR_PLAF (?)}";
             aomq.Parameters.Add("@piCompanyID", OdbcType.Int);
 
-            aomp.CommandText = "{CALL PR_PERSONL (?,?,?)}";
+            aomp.CommandText = "{CALL PR_PERSONL (?,?)}";
             aomp.Parameters.Add("@piCompanyID", OdbcType.NVarChar, 15);
             aomp.Parameters.Add("@pdUpdateDateTime", OdbcType.DateTime);
 
