@@ -920,9 +920,9 @@ namespace LorveNia
                     "left outer join BankRecDetl ac on ac.AcctCodeContra1=N.AcctCodeContra1 and ac.TranCode=n.TranCode and ac.TranNo=N.TranNo and ac.ItemNo=N.ItemNo and   " +
                     "ac.AcctCode=N.AcctCodeContra1 And ac.AcctCodeBase=N.AcctCode And ac.PerCodeBase=N.PartyCode   " +
                     "left outer join (select Max(RecDate) as DateRec,RecNo,TranCode,TranNo, PeriodNo,ItemNo,AcctCode,Max(LineNo) from BankRecData   " +
-                    "Group by TranCode,TranNo,PeriodNo,ItemNo,AcctCode,RecNo)  as acd on acd.RecNo=ac.RecNo and acd.AcctCodeBase=ac.AcctCodeBase and acd.PerCodeBase=ac.PerCodeBase and   " +
+                    "Group by TranCode,TranNo,PeriodNo,ItemNo,AcctCode,RecNo)  as acd on acd.RecNo=ac.RecNo and acd.TranCode=ac.TranCode and acd.TranNo=ac.TranNo and   " +
                     "acd.ItemNo=ac.ItemNo and acd.AcctCode=ac.AcctCode   " +
-                    "Group by b.InHouse,ar.StartDate,n.CrAcctNo,b.TranCode,b.TranNo,b.ItemNo,ar.DebitAmount,ac.CreditAmount,ard.RecDate,acd.RecDate,  " +
+                    "Group by b.InHouse,ar.StartDate,n.CrAcctNo,b.TranCode,b.TranNo,b.ItemNo,ar.DebitAmount,ac.CreditAmount,ard.DateRec,acd.DateRec,  " +
                     "b.TranCode,N.TranNo, b.BK_Code, p.Name, b.BK_Name, N.TranDate, N.TranAmount, p.Code, N.USDRate,b.BK_Code,b.Description,N.Description,N.TranCode, N.Srce, ar.DueDate,b.TranDate,N.Currency,TellerNo " +
                     "order by N.TranDate,b.TranCode,N.TranNo";
                 myReader = myCommand.ExecuteReader();
@@ -1003,9 +1003,9 @@ namespace LorveNia
                     "left outer join (select Max(RecDate) as DateRec,RecNo,TranCode,TranNo, PeriodNo,ItemNo,AcctCode,Max(LineNo)   " +
                     "from ARDU   " +
                     "Group by TranCode,TranNo,PeriodNo,ItemNo,AcctCode,RecNo)  as acd   " +
-                    "on acd.RecNo=ac.RecNo and acd.AcctCodeBase=ac.AcctCodeBase and acd.PerCodeBase=ac.PerCodeBase and    " +
+                    "on acd.RecNo=ac.RecNo and acd.TranCode=ac.TranCode and acd.TranNo=ac.TranNo and    " +
                     "acd.ItemNo=ac.ItemNo and acd.AcctCode=ac.AcctCode    " +
-                    "Group by b.InHouse,ar.StartDate,n.DrAcctNo,b.TranCode,b.TranNo,b.ItemNo,ar.DebitAmount,ac.CreditAmount,ard.RecDate,acd.RecDate,   " +
+                    "Group by b.InHouse,ar.StartDate,n.DrAcctNo,b.TranCode,b.TranNo,b.ItemNo,ar.DebitAmount,ac.CreditAmount,ard.DateRec,acd.DateRec,   " +
                     "b.TranCode, N.TranNo, p.Name, b.BK_Name, N.TranDate, N.TranAmount, p.Code, N.USDRate,b.BK_Code,b.Description,N.Description,N.TranCode, N.Srce," +
                     "ar.DueDate,b.TranDate,N.Currency,TellerNo " +
                     "order by N.TranDate,b.TranCode,N.TranNo";
