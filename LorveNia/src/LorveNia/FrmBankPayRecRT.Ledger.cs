@@ -356,14 +356,14 @@ namespace LorveNia
             catch
             {
             }
-            // When both localDifference and exchangeDifferenceTotal are zero the bank line carries localTotalAmount alone; otherwise the
-            // magnitude of exchangeDifferenceTotal is added. For example, localTotalAmount 1000 and exchangeDifferenceTotal -12.5 give 1012.5, the
-            // same as exchangeDifferenceTotal 12.5, so the sign of exchangeDifferenceTotal only decides which column its own separate
-            // line goes to.
+            // When both localDifference and exchangeDifferenceTotal are zero the bank line carries localTotalAmount alone; otherwise
+            // exchangeDifferenceTotal is taken off. For example, localTotalAmount 1000 and exchangeDifferenceTotal -12.5 give 1012.5,
+            // and exchangeDifferenceTotal 12.5 gives 987.5, as its own separate line goes to the bank line's column when positive and
+            // to the other column when negative.
             if (localDifference == 0.0 && exchangeDifferenceTotal == 0.0)
                 bankAmount = localTotalAmount;
             else
-                bankAmount = localTotalAmount + Math.Abs(exchangeDifferenceTotal);
+                bankAmount = localTotalAmount - exchangeDifferenceTotal;
             string reference = awnf.Text;
             BindingContext[awnl].AddNew();
             awil = (DataRowView) BindingContext[awnl].Current;
@@ -524,11 +524,11 @@ namespace LorveNia
             {
             }
             // Same bank amount rule as in FillPaymentEntries: localTotalAmount alone when both localDifference and exchangeDifferenceTotal are zero, else
-            // localTotalAmount plus the magnitude of exchangeDifferenceTotal.
+            // localTotalAmount less exchangeDifferenceTotal.
             if (localDifference == 0.0 && exchangeDifferenceTotal == 0.0)
                 bankAmount = localTotalAmount;
             else
-                bankAmount = localTotalAmount + Math.Abs(exchangeDifferenceTotal);
+                bankAmount = localTotalAmount - exchangeDifferenceTotal;
             string reference = awnf.Text;
             BindingContext[awnl].AddNew();
             awil = (DataRowView) BindingContext[awnl].Current;
