@@ -59,12 +59,12 @@ namespace LorveNia
 			}
 			if (this.astv != 0.0 || this.astw != 0.0 || this.astx != 0.0)
 			{
-				// The bank line is grossed up by the absolute value of astw + astx, while
-				// adjustment keeps its sign. For example, asua 1000, astw -30 and astx 10 give
-				// adjustment -20 and a bank line of 1020. The -20 is then posted as a paid line of
-				// 20 to assm further down. If only astv is non-zero, astw + astx is 0 and the
-				// result equals asua.
-				bankAmount = this.asua + Math.Abs(this.astw + this.astx);
+				// The bank line takes off astw + astx, which adjustment keeps with its sign. For
+				// example, asua 1000, astw -30 and astx 10 give adjustment -20 and a bank line of
+				// 1020. The -20 is then posted as a paid line of 20 to assm further down, and a
+				// positive adjustment as a received line. If only astv is non-zero, astw + astx is
+				// 0 and the result equals asua.
+				bankAmount = this.asua - (this.astw + this.astx);
 				adjustment = this.astw + this.astx;
 			}
 			else

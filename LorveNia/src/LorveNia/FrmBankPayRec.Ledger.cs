@@ -61,12 +61,12 @@ namespace LorveNia
             {}
             
              // The single | evaluates all three comparisons. astv only opens this branch and is
-             // not added to amountSum. Example: asua 1000, astw 70, astx -30 give amountSum 1100
+             // not added to amountSum. Example: asua 1000, astw 70, astx -30 give amountSum 960
              // and VatTotal 40. When astw and astx are both zero, the result equals the else
              // branch.
              if(astv != 0 | astw != 0 | astx != 0)
              {
-                 amountSum = this.asua + Math.Abs(this.astw) + Math.Abs(this.astx);
+                 amountSum = this.asua - this.astw - this.astx;
                  VatTotal = this.astw + this.astx;
              }
              else
@@ -478,7 +478,7 @@ namespace LorveNia
          
            // This line is written on every call, even when every amount is zero. It carries
            // amountSum as Received against the atha account. With the figures above, Received is
-           // 1100.
+           // 960.
            BindingContext[this.asxz].AddNew();
                            this.asrj =(DataRowView)this.BindingContext[this.asxz].Current;
                     
