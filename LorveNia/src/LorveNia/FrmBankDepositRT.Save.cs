@@ -393,7 +393,7 @@ namespace LorveNia
 
                 try
                 {
-                    balance = double.Parse(this.dvDetail[i]["BDDT_Type"].ToString());
+                    balance = double.Parse(this.dvDetail[i][bv.axad(18336)].ToString());
                 }
                 catch
                 {
