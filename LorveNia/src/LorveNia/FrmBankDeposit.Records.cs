@@ -906,14 +906,6 @@ namespace LorveNia
                     UpdateDeposit();
                 }
 
-                // The cheque list is cleared after the header write and before the adjustment
-                // savers run. The cheque savers below write only the rows in this view.
-                try
-                { dvCheque.Table.Clear(); }
-                catch { }
-
-
-
                 if (FrmMain.pbIsUpdateAC == true)
                 {
                     if (sOuType == "Cash Adjustment")
@@ -989,6 +981,12 @@ namespace LorveNia
             // unchanged so the user can retry or restore.
             if (bTransactionOk == false)
                 return;
+
+            // The cheque list is cleared once the save has gone through. The cheque savers above
+            // write only the rows in this view.
+            try
+            { dvCheque.Table.Clear(); }
+            catch { }
 
             int iRow1;
 
