@@ -85,11 +85,11 @@ namespace LorveNia
         }
 
         /// <summary>
-        /// Any click on the check editor deletes the focused row.
+        /// A click on the check editor closes the editor, which posts its value to the focused cell.
         /// </summary>
         private void cIsCreditCard_Click(object sender, EventArgs e)
         {
-            oBankCreditCardGridView.DeleteRow(oBankCreditCardGridView.FocusedRowHandle);
+            oBankCreditCardGridView.CloseEditor();
         }
 
         private void repositoryItemTextAmount_Leave(object sender, EventArgs e)
