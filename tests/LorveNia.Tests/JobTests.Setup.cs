@@ -708,6 +708,48 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
+        /// Zip codes (barZipCode): a new zip code typed after New (rBBToolAdd), with its city and its Arabic city, and saved with the
+        /// toolbar's Save (rBBToolSave) is written to tlb_Zipcode, each value in its own column.
+        /// </summary>
+        [Fact]
+        public void ZipCodeSaveWritesANewZipCode()
+        {
+            string[] stored = null;
+            RunSta(() =>
+            {
+                Connect();
+                Sql("DELETE FROM tlb_Zipcode WHERE zip_code LIKE 'T48-%'");
+                FrmMain main = null;
+                try
+                {
+                    main = ShowMain();
+                    ((BarItem)Field(main, "barZipCode")).PerformClick();
+                    Application.DoEvents();
+                    Form screen = main.MdiChildren.Single();
+                    ((BarItem)Field(main, "rBBToolAdd")).PerformClick();
+                    ((ComboBox)Field(screen, "cboZipCode")).Text = "T48-Z1";
+                    TextBox city = (TextBox)Field(screen, "txtCity");
+                    city.Focus();
+                    Application.DoEvents();
+                    city.Text = "T48-City";
+                    TextBox arabic = (TextBox)Field(screen, "txtCityArabic");
+                    arabic.Focus();
+                    arabic.Text = "T48-Arab";
+                    ((BarItem)Field(main, "rBBToolSave")).PerformClick();
+                    Application.DoEvents();
+                    stored = Rows("SELECT zip_code || '|' || ct_state || '|' || ct_state_arab FROM tlb_Zipcode WHERE zip_code LIKE 'T48-%'");
+                }
+                finally
+                {
+                    if (main != null)
+                        CloseAll(main);
+                    Sql("DELETE FROM tlb_Zipcode WHERE zip_code LIKE 'T48-%'");
+                }
+            });
+            Assert.Equal(new[] { "T48-Z1|T48-City|T48-Arab" }, stored);
+        }
+
+        /// <summary>
         /// Tax rates, first kind (barTaxType, Tax_Type SC): the toolbar's Delete (rBBToolDelete) is refused with a message, as the screen
         /// keeps that kind's rows (change only); it does not ask whether to delete.
         /// </summary>

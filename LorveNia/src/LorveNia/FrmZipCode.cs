@@ -657,32 +657,32 @@ namespace LorveNia
 
             //Insert command
             if (CultureInfo.CurrentCulture.Name == "en-US")
-                mcmdInsert.CommandText = "INSERT INTO tlb_Zipcode(zip_code,state_code,country_code,zip_name,ct_state,ct_state_arab,effect_from,emp_id,modify_dt) " +
-                    "VALUES(?,?,'',?,?,?,?,?,?)";
+                mcmdInsert.CommandText = "INSERT INTO tlb_Zipcode(zip_code,state_code,country_code,ct_state,ct_state_arab,emp_id,modify_dt) " +
+                    "VALUES(?,?,'',?,?,?,?)";
             else
-                mcmdInsert.CommandText = "INSERT INTO tlb_Zipcode(zip_code,state_code,country_code,zip_name,ct_state,ct_state_arab,effect_from,emp_id,modify_dt) " +
-                    "VALUES(?,?,'',?,?,?,?,?,?)";
-            mcmdInsert.Parameters.Add("emp_id", OdbcType.NVarChar, 10);
+                mcmdInsert.CommandText = "INSERT INTO tlb_Zipcode(zip_code,state_code,country_code,ct_state,ct_state_arab,emp_id,modify_dt) " +
+                    "VALUES(?,?,'',?,?,?,?)";
             mcmdInsert.Parameters.Add("zip_code", OdbcType.NVarChar, 10);
+            mcmdInsert.Parameters.Add("state_code", OdbcType.NVarChar, 15);
             mcmdInsert.Parameters.Add("ct_state", OdbcType.NVarChar, 50);
             mcmdInsert.Parameters.Add("city", OdbcType.NVarChar, 50);
-            mcmdInsert.Parameters.Add("state_code", OdbcType.NVarChar, 15);
+            mcmdInsert.Parameters.Add("emp_id", OdbcType.NVarChar, 10);
             mcmdInsert.Parameters.Add("modify_dt", OdbcType.DateTime);
 
             //Update command
             if (CultureInfo.CurrentCulture.Name == "en-US")
                 mcmdUpdate.CommandText = "UPDATE tlb_Zipcode " +
-                   "SET zip_code = ?,state_code = ?,country_code = '',zip_name = ?,ct_state = ?,ct_state_arab = ?,effect_from = ?,emp_id = ?,modify_dt = ? " +
-                   "WHERE zip_code = ?";
+                   "SET zip_code = ?,state_code = ?,country_code = '',ct_state = ?,ct_state_arab = ?,emp_id = ?,modify_dt = ? " +
+                   "WHERE zip_id = ?";
             else
                 mcmdUpdate.CommandText = "UPDATE tlb_Zipcode " +
-                  "SET zip_code = ?,state_code = ?,country_code = '',zip_name = ?,ct_state = ?,ct_state_arab = ?,effect_from = ?,emp_id = ?,modify_dt = ? " +
-                  "WHERE zip_code = ?";
-            mcmdUpdate.Parameters.Add("emp_id", OdbcType.NVarChar, 10);
+                  "SET zip_code = ?,state_code = ?,country_code = '',ct_state = ?,ct_state_arab = ?,emp_id = ?,modify_dt = ? " +
+                  "WHERE zip_id = ?";
             mcmdUpdate.Parameters.Add("zip_code", OdbcType.NVarChar, 10);
+            mcmdUpdate.Parameters.Add("state_code", OdbcType.NVarChar, 15);
             mcmdUpdate.Parameters.Add("ct_state", OdbcType.NVarChar, 50);
             mcmdUpdate.Parameters.Add("city", OdbcType.NVarChar, 50);
-            mcmdUpdate.Parameters.Add("state_code", OdbcType.NVarChar, 15);
+            mcmdUpdate.Parameters.Add("emp_id", OdbcType.NVarChar, 10);
             mcmdUpdate.Parameters.Add("modify_dt", OdbcType.DateTime);
             mcmdUpdate.Parameters.Add("zip_id", OdbcType.Int);
         }
