@@ -836,6 +836,11 @@ namespace LorveNia
                     if (lbSaveRestoreDelete)
                     {
                         loCmdI.ExecuteNonQuery();
+                        // The row takes the xxx_no the database gave it, so that its update or
+                        // delete later in this session finds it.
+                        OdbcCommand loCmdNo = new OdbcCommand("SELECT MAX(xxx_no) FROM inventory_camp WHERE xxx_id = ?", FrmMain.ConnectionStd, FrmMain.pTransaction);
+                        loCmdNo.Parameters.Add("@xxx_id", OdbcType.NVarChar, 40).Value = DocHdrTableView[n]["ward_id"];
+                        DocHdrTableView[n]["xxx_no"] = loCmdNo.ExecuteScalar();
                     }
                 }
                 catch (Exception ex) {
@@ -860,8 +865,7 @@ namespace LorveNia
                 loCmdU.Parameters["@xxx_quantity"].Value = DocHdrTableView[n]["xxx_quantity"];
                 loCmdU.Parameters["@xxx_unit_set"].Value = DocHdrTableView[n]["xxx_unit_set"];
                 loCmdU.Parameters["@xxx_Timestamp"].Value = FrmMain.pdTimeStamp;
-                // Updates are keyed on xxx_no while inserts never supply it, so a row needs a
-                // stored xxx_no from the database before it can be updated.
+                // Updates are keyed on xxx_no, which the database gives a row on its insert.
                 loCmdU.Parameters["@xxx_no"].Value = DocHdrTableView[n]["xxx_no"];       //Where
 
                 try
