@@ -968,11 +968,11 @@ namespace LorveNia
                             }
                             else if (tabControl1.SelectedIndex == 0)
                             {
-                                SaveAllRecord();
+                                SaveRecord();
                             }
                             else
                             {
-                                SaveRecord();
+                                SaveAllRecord();
                             }
                         }
                         else
