@@ -1139,7 +1139,7 @@ namespace LorveNia
 
             SetCommands();
 
-            cmdSelect.CommandText = "SELECT Name_I, Item_Code FROM ItemList WHERE Inactive <> 1 ORDER BY Item_Code";
+            cmdSelect.CommandText = "SELECT Employee_Id, Employee_Name FROM Employee ORDER BY Employee_Id";
             GetPeriodSE GPSE = new LorveNia.GetPeriodSE();
             GPSE.Process("L0002");
             // The list tab's date range starts from the periods that GetPeriodSE returns for these
