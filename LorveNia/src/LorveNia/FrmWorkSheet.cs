@@ -846,7 +846,7 @@ namespace LorveNia
                 byte[] buffer = new byte[2];
                 FrmMain.ConnectionStd.Open();
                 cmdFileUpd.Parameters["File_data"].Value = buffer;
-                cmdFileUpd.Parameters["Reference_no"].Value = pcReferenceNo;
+                cmdFileUpd.Parameters["Reference_no"].Value = pcReferenceNo + ".PDF";
                 cmdFileUpd.Parameters["record_type"].Value = this._RecordType;
                 cmdFileUpd.Parameters["del_status"].Value = false;
                 cmdFileUpd.Parameters["last_edit_id"].Value = FrmMain.psEmployee_id;
