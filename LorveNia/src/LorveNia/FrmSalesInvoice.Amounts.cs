@@ -412,14 +412,17 @@ namespace LorveNia
                 }
             }
             bbg.RowFilter = "";
+            // The header rate replaces the last line's rate before bda is stripped of VAT, as in
+            // CalculateAmount.
+            vat = 0;
+            try { vat = (double)bgr[this.BindingContext[bgr].Position][bv.axad(17250)]; }
+            catch { }
             try { bda = (double)bgr[this.BindingContext[bgr].Position][bv.axad(33350)]; }
             catch { }
             if (bda > 0)
             {
                 if (totvat > 0)
                 {
-                    // vat still holds the rate of the last line read in the loop. The header rate
-                    // is only read below, so moving that read above this point changes bdb.
                     bdb = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(bda / (1 + vat / 100)), FrmMain.piDecimal, FrmMain.pMRound));
                 }
                 else { bdb = bda; }
@@ -431,9 +434,6 @@ namespace LorveNia
             try { freight = (double)bgr[this.BindingContext[bgr].Position][bv.axad(20351)]; }
             catch { }
             try { otheradj = (double)bgr[this.BindingContext[bgr].Position][bv.axad(20298)]; }
-            catch { }
-            vat = 0;
-            try { vat = (double)bgr[this.BindingContext[bgr].Position][bv.axad(17250)]; }
             catch { }
             bdh = System.Convert.ToDouble(Math.Round(System.Convert.ToDecimal(otheradj * bdl), FrmMain.piDecimal, FrmMain.pMRound));
             // The inner rounding to 9 places trims binary noise before the decimal rounding. For
