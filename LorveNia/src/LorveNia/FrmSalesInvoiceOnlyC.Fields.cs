@@ -216,12 +216,11 @@ namespace LorveNia
 		private string auje { get { return this.text9; } set { this.text9 = value; } }
 		private string aujf { get { return this.text10; } set { this.text10 = value; } }
 		// .Totals's AddMiscellaneous (auty) reads the balance row through auhh and writes it through auhj,
-		// giving both their text: the commands InitializeCommands leaves without text, odbcCommand5
-		// (a connection only; auhh gets its parameters there too) and odbcCommand7 (its six
-		// parameters, the employee, the period, two amounts, the time stamp and the int key, in the
-		// order auhj's six are filled; "its CommandText has to be set elsewhere before it runs").
+		// giving both their text and their parameters: the commands InitializeCommands leaves without
+		// text, odbcCommand5 (a connection only) and odbcCommand7 (whose six parameters there give way
+		// to the update's own; "its CommandText has to be set elsewhere before it runs").
 		private OdbcCommand auhh => this.odbcCommand5;
-		private DbCommand auhj => this.odbcCommand7;
+		private OdbcCommand auhj => this.odbcCommand7;
 		// .Totals's ShowLastNumbers reads a list of numbers through auho on ConnectionStd and fills no
 		// parameter: odbcCommand12, the last command InitializeCommands sets up, whose one parameter
 		// (a date a year back) it fills itself.

@@ -384,11 +384,12 @@ namespace LorveNia
             int AccountYear;
             string strPeriod;
             bool transUpdate = true;
+            object balanceYear = DBNull.Value;
             AccountYear = FrmMain.GetAccountPeriod(aunm.Value);
             // The column name is built from the account period number. Example: period 3 selects
             // and updates the column Period3.
             strPeriod = "Period" + AccountYear.ToString();
-            auhh.CommandText = "Select Balance," + strPeriod + ",Withholding,Iva,NumRet from TransBalance Where Trans_id=?";
+            auhh.CommandText = "Select Balance," + strPeriod + ",Withholding,Iva,NumRet,Year from TransBalance Where Trans_id=?";
             auhh.Parameters.Clear();
             auhh.Parameters.AddWithValue("@Trans_id", transId);
             auhh.Transaction = FrmMain.pTransaction;
@@ -415,21 +416,23 @@ namespace LorveNia
                     numbering = int.Parse(auhp["NumRet"].ToString());
                 }
                 catch { }
+                balanceYear = auhp["Year"];
                 transUpdate = false;
             }
             auhp.Close();
             if (!transUpdate)
             {
                 auhj.Transaction = FrmMain.pTransaction;
-                // The update filters on Year as well as Trans_id, but the select filtered on
-                // Trans_id only.
-                auhj.CommandText = "Update TransBalance Set " + strPeriod + "=@Period,Withholding=@Withholding,Iva=@Iva,Process=0,timestamp=@timestamp Where Trans_id=@Trans_id and Year=@Year";
-                auhj.Parameters["PostedUser_id"].Value = FrmMain.psEmployee_id;
-                auhj.Parameters["Period"].Value = amount + updRet;
-                auhj.Parameters["Withholding"].Value = amount + withHolding;
-                auhj.Parameters["Iva"].Value = amount + retIva;
-                auhj.Parameters["TimeStamp"].Value = FrmMain.pdTimeStamp;
-                auhj.Parameters["NumRet"].Value = numbering;
+                // The update writes the row the select read: its Trans_id and the Year it read,
+                // bound in the order of the markers.
+                auhj.CommandText = "Update TransBalance Set " + strPeriod + "=?,Withholding=?,Iva=?,Process=0,timestamp=? Where Trans_id=? and Year=?";
+                auhj.Parameters.Clear();
+                auhj.Parameters.AddWithValue("@Period", amount + updRet);
+                auhj.Parameters.AddWithValue("@Withholding", amount + withHolding);
+                auhj.Parameters.AddWithValue("@Iva", amount + retIva);
+                auhj.Parameters.AddWithValue("@timestamp", FrmMain.pdTimeStamp);
+                auhj.Parameters.AddWithValue("@Trans_id", transId);
+                auhj.Parameters.AddWithValue("@Year", balanceYear);
                 try
                 {
                     if (auic) auhj.ExecuteNonQuery();
