@@ -142,9 +142,7 @@ namespace LorveNia
                 mli.Parameters["@StockQty4"].Value = mrt[i]["InventoryDocQty"];
                 mli.Parameters["@StockQtyUnit"].Value = mrt[i]["InventoryDocQty"];
                 mli.Parameters["@StockStockQty"].Value = mrt[i]["InventoryDocQty"];
-                // The key parameter is taken from the InventoryDocStatus column, and a value that
-                // is not an integer throws here, outside the try block below.
-                mli.Parameters["InventoryDocDetailID"].Value = int.Parse(mrt[i]["InventoryDocStatus"].ToString());
+                mli.Parameters["InventoryDocDetailID"].Value = mrt[i]["InventoryDocDetailID"];
                 try
                 {
                     if (mmb)
