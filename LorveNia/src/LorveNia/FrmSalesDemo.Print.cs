@@ -77,7 +77,7 @@ namespace LorveNia
             selectCommand = new OdbcCommand();
             selectCommand.Connection = FrmMain.ConnectionStd;
 
-            selectCommand.CommandText = "SELECT a.sales_person_id dept_memory, memory as sales_person_Name, memory as sales_person_Name2 FROM realidc49.dbo.OVERHEAD WHERE sales_person_id IN ( " + FrmMain.pszFalse + " )";
+            selectCommand.CommandText = "SELECT a.sales_person_id dept_memory, memory as sales_person_Name, memory as sales_person_Name2, a.quantity, a.Department, a.employee FROM realidc49.dbo.OVERHEAD a WHERE sales_person_id IN ( " + FrmMain.pszFalse + " ) AND a.bill_number = ? AND a.item_code = ?";
             selectCommand.Parameters.Add("bill_number", OdbcType.NVarChar, 15);
             selectCommand.Parameters.Add("item_code", OdbcType.NVarChar, 40);
 
