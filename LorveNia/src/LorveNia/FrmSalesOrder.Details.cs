@@ -114,7 +114,7 @@ namespace LorveNia
             {
                 if ((double)this.ywe[position - 1]["qty"] == 0.0)
                 {
-                    this.BindingContext[this.ywe].RemoveAt(position);
+                    this.BindingContext[this.ywe].RemoveAt(position - 1);
                 }
             }
         }
