@@ -53,5 +53,56 @@ namespace LorveNia.Tests
             });
             Assert.Equal(new[] { "T-FIVE" }, left);
         }
+
+        /// <summary>
+        /// Sales return CS (bbiSalesDemoReturnCS, FrmSalesRTCS): with a customer chosen in the customer list (ajzu), a click on the
+        /// tab control with the fifth page (index 4) selected moves the page's customer list (akda, the same customers by
+        /// name) to that customer; it had read a sale id from the customer list, which has no such column, and thrown.
+        /// </summary>
+        [Fact]
+        public void SalesReturnCSFifthTabFollowsTheChosenCustomer()
+        {
+            Exception thrown = null;
+            string followed = null;
+            RunSta(() =>
+            {
+                Connect();
+                FrmMain main = ShowMain();
+                bool consignment = FrmMain.pbIsConsignmentNT;
+                FrmMain.pbIsConsignmentNT = false;
+                try
+                {
+                    ((BarItem)Field(main, "bbiSalesDemoReturnCS")).PerformClick();
+                    Application.DoEvents();
+                    errors.Clear();
+                    Form screen = main.MdiChildren.Single();
+                    DataView customers = (DataView)Field(screen, "ajzu");
+                    DataRowView customer = customers.AddNew();
+                    customer["BuyerCode"] = "T-C1";
+                    customer["BuyerName"] = "T Customer";
+                    customer.EndEdit();
+                    screen.BindingContext[customers].Position = customers.Find("T-C1");
+                    TabControl tabs = (TabControl)Field(screen, "ajzg");
+                    tabs.SelectedIndex = 4;
+                    try
+                    {
+                        Raise(tabs, "OnClick", EventArgs.Empty);
+                    }
+                    catch (TargetInvocationException e)
+                    {
+                        thrown = e.InnerException;
+                    }
+                    DataView byName = (DataView)Field(screen, "akda");
+                    followed = ((DataRowView)screen.BindingContext[byName].Current)["BuyerCode"].ToString();
+                }
+                finally
+                {
+                    FrmMain.pbIsConsignmentNT = consignment;
+                    CloseAll(main);
+                }
+            });
+            Assert.Null(thrown);
+            Assert.Equal("T-C1", followed);
+        }
     }
 }

@@ -94,11 +94,11 @@ namespace LorveNia
                     break;  
                 case 4:  
                     RefreshColor(RefreshToolbarText.PrintOnly);  
-                    // On tab 4 the second list is moved to the sale selected in ajzu, and LoadSalesData
-                    // runs only when the position actually changes.
+                    // On tab 4 the second list (akda, the customers by name) is moved to the customer
+                    // selected in ajzu, and LoadSalesData runs only when the position actually changes.
                     if (BindingContext[this.ajzu].Position != -1)  
                     {  
-                        int liPosition = this.akda.Find (ajzu[ BindingContext[ajzu].Position]["Sale_id"].ToString ());  
+                        int liPosition = this.akda.Find (ajzu[ BindingContext[ajzu].Position]["BuyerName"].ToString ());  
                         if (liPosition != BindingContext[this.akda].Position)  
                         {  
                             BindingContext[this.akda].Position = liPosition;  
