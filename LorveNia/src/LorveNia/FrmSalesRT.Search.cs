@@ -539,7 +539,7 @@ namespace LorveNia
             DataTable dt = new DataTable();
             // Clone copies gaa's table schema without rows, so Load fills the same columns.
             dt = gaa.Table.Clone();
-            cmdSelectTransR.CommandText = "SELECT * FROM SALESTRANSR WHERE (TyMark = ?) AND (TxNum = ?) AND (TxTypeGL = ?)";
+            cmdSelectTransR.CommandText = "SELECT * FROM SALESTRANSR WHERE (TyMark = ?)";
             cmdSelectTransR.Parameters.Add(FrmMain.GetWord(2230), OdbcType.NVarChar, 15);
             cmdSelectTransR.Parameters[FrmMain.GetWord(2230)].Value = gcv[_PositionP][FrmMain.GetWord(2281)];
             fvh = cmdSelectTransR.ExecuteReader();
