@@ -26,32 +26,42 @@ namespace LorveNia
                 // the WHERE clause.
                 _OdbcCommand.CommandText = "UPDATE OICTH SET Number = ?, AccountNum = ?, AccountName = ?, BillAddress = ?, Amount = ?, PayCash = ?, Refund = ?, PayByCheque = ? , PayByCash = ?, PayOthers = ?, D_Number = ?, D_MONTH = ?, D_YEAR = ?, AdvPaymentNum = ?, CenterCode = ?, Cheque1 = ?, Cheque1Amount = ?, Cheque2 = ?, Cheque2Amount = ?, Cheque3 = ?, Cheque3Amount = ?, Cheque4 = ?, Cheque4Amount = ?, Cheque5 = ?, Cheque5Amount = ?, Cheque1Bank = ?, Cheque2Bank = ?, Cheque3Bank = ?, Cheque4Bank = ?, Cheque5Bank = ?, RefundType = ?, RefundAmount = ?, RefundBank = ?, RefundLoc = ?, BillDate = ?, BillUid = ? WHERE id = ?";
                 _OdbcCommand.Parameters.Add("Number", OdbcType.NVarChar, 10);
+                _OdbcCommand.Parameters.Add("AccountNum", OdbcType.NVarChar, 15);
+                _OdbcCommand.Parameters.Add("AccountName", OdbcType.NVarChar, 200);
+                _OdbcCommand.Parameters.Add("BillAddress", OdbcType.NVarChar);
                 _OdbcCommand.Parameters.Add("Amount", OdbcType.Double);
                 _OdbcCommand.Parameters.Add("PayCash", OdbcType.Double);
                 _OdbcCommand.Parameters.Add("Refund", OdbcType.Double);
                 _OdbcCommand.Parameters.Add("PayByCheque", OdbcType.Double);
                 _OdbcCommand.Parameters.Add("PayByCash", OdbcType.Double);
                 _OdbcCommand.Parameters.Add("PayOthers", OdbcType.Double);
-                _OdbcCommand.Parameters.Add("Cheque1Amount", OdbcType.Double);
+                _OdbcCommand.Parameters.Add("D_Number", OdbcType.NVarChar, 15);
+                _OdbcCommand.Parameters.Add("D_MONTH", OdbcType.Int);
+                _OdbcCommand.Parameters.Add("D_YEAR", OdbcType.Int);
+                _OdbcCommand.Parameters.Add("AdvPaymentNum", OdbcType.NVarChar, 15);
+                _OdbcCommand.Parameters.Add("CenterCode", OdbcType.NVarChar);
                 _OdbcCommand.Parameters.Add("Cheque1", OdbcType.Double);
-                _OdbcCommand.Parameters.Add("Cheque2Amount", OdbcType.Double);
+                _OdbcCommand.Parameters.Add("Cheque1Amount", OdbcType.Double);
                 _OdbcCommand.Parameters.Add("Cheque2", OdbcType.Double);
-                _OdbcCommand.Parameters.Add("Cheque3Amount", OdbcType.Double);
+                _OdbcCommand.Parameters.Add("Cheque2Amount", OdbcType.Double);
                 _OdbcCommand.Parameters.Add("Cheque3", OdbcType.Double);
-                _OdbcCommand.Parameters.Add("Cheque4Amount", OdbcType.Double);
+                _OdbcCommand.Parameters.Add("Cheque3Amount", OdbcType.Double);
                 _OdbcCommand.Parameters.Add("Cheque4", OdbcType.Double);
-                _OdbcCommand.Parameters.Add("Cheque5Amount", OdbcType.Double);
+                _OdbcCommand.Parameters.Add("Cheque4Amount", OdbcType.Double);
                 _OdbcCommand.Parameters.Add("Cheque5", OdbcType.Double);
-                _OdbcCommand.Parameters.Add("RefundAmount", OdbcType.Double);
-                _OdbcCommand.Parameters.Add("RefundBank", OdbcType.Double);
-                _OdbcCommand.Parameters.Add("RefundLoc", OdbcType.Double);
-                _OdbcCommand.Parameters.Add("RefundType", OdbcType.Double);
+                _OdbcCommand.Parameters.Add("Cheque5Amount", OdbcType.Double);
                 _OdbcCommand.Parameters.Add("Cheque1Bank", OdbcType.Double);
                 _OdbcCommand.Parameters.Add("Cheque2Bank", OdbcType.Double);
                 _OdbcCommand.Parameters.Add("Cheque3Bank", OdbcType.Double);
                 _OdbcCommand.Parameters.Add("Cheque4Bank", OdbcType.Double);
+                _OdbcCommand.Parameters.Add("Cheque5Bank", OdbcType.Double);
+                _OdbcCommand.Parameters.Add("RefundType", OdbcType.Double);
+                _OdbcCommand.Parameters.Add("RefundAmount", OdbcType.Double);
+                _OdbcCommand.Parameters.Add("RefundBank", OdbcType.Double);
+                _OdbcCommand.Parameters.Add("RefundLoc", OdbcType.Double);
                 _OdbcCommand.Parameters.Add("BillDate", OdbcType.DateTime);
                 _OdbcCommand.Parameters.Add("BillUid", OdbcType.Int);
+                _OdbcCommand.Parameters.Add("id", OdbcType.Int);
             }
             else if(  _File == "OMATH")
             {
@@ -91,9 +101,9 @@ namespace LorveNia
                 _OdbcCommand.Parameters.Add("TaxDays", OdbcType.NVarChar, 200);
                 _OdbcCommand.Parameters.Add("DueAmnt", OdbcType.Double);
                 _OdbcCommand.Parameters.Add("Ratio", OdbcType.Double);
-                _OdbcCommand.Parameters.Add("RelatedUID", OdbcType.NVarChar, 15);
                 _OdbcCommand.Parameters.Add("LineSeq", OdbcType.NVarChar);
                 _OdbcCommand.Parameters.Add("BranchCode", OdbcType.NVarChar);
+                _OdbcCommand.Parameters.Add("RelatedUID", OdbcType.NVarChar, 15);
                 _OdbcCommand.Parameters.Add("BillDate", OdbcType.DateTime);
             }
             else if (_File == "ACA1" )
@@ -164,9 +174,9 @@ namespace LorveNia
                 _OdbcCommand.Parameters.Add("LineSeq", OdbcType.DateTime, 0);
                 _OdbcCommand.Parameters.Add("BranchCode", OdbcType.Bit);
                 _OdbcCommand.Parameters.Add("RelatedUID", OdbcType.NVarChar, 15);
+                _OdbcCommand.Parameters.Add("BillDate", OdbcType.DateTime);
                 _OdbcCommand.Parameters.Add("Remarks", OdbcType.NVarChar, 50);
                 _OdbcCommand.Parameters.Add("DueDate", OdbcType.DateTime, 0);
-                _OdbcCommand.Parameters.Add("BillDate", OdbcType.DateTime);
             }
         }
         /// <summary>
