@@ -99,7 +99,9 @@ namespace LorveNia
                 + " left join (select LocationCode,DocNo as DocNoPD,DocDate as DocDatePD,CustomerCode,SalesInvoice,MCode iPD,"
                 + "PostalQty as AmountPD,PostalQty as presseday,Modifiedby as ModifiedbyPD,"
                 + "ModifiedDT as ModifiedDTPD from TEMP_POSTAL_TRANSACTION)D"
-                + " ON BB.LocationCode=D.LocationCode and BB.CustomerCode=D.CustomerCode and BB.SalesInvoice=D.SalesInvoice and BB.i=D.iPD";
+                + " ON BB.LocationCode=D.LocationCode and BB.CustomerCode=D.CustomerCode and BB.SalesInvoice=D.SalesInvoice and BB.i=D.iPD"
+                + " left join (select B.ItemCode, B.ItemDesc, B.BarCode, B.ItemBrand, B.Average, UBC.UBC FROM iXBarCode UBC, inventory B where UBC.ItemCode=B.ItemCode) B ON (BB.UBC=B.UBC)"
+                + " left join (SELECT iXUOM.ItemCode, iXUOM.Ratio, iXUOM.UOM, iXUOMShare.UOMDesc FROM iXUOM LEFT OUTER JOIN iXUOMShare On iXUOM.UOM = iXUOMShare.UOM)C ON BB.ItemCode=C.ItemCode";
 
             // pbIsShowImage changes only the SQL layout of the SDI and SDD texts. Both variants
             // join SDIN or SDD rows to inventory and to the ratio-1 UOM row. FrmMain.pszFalse sits
