@@ -387,16 +387,16 @@ namespace LorveNia
         /// <summary>
         /// Hide and detach from the parent come before disposal, so the form disappears from its
         /// container at once and is no longer part of the parent's control tree while components
-        /// are freed. This runs for both the disposing and finalizer paths.
+        /// are freed. This runs only on the disposing path, not on the finalizer thread.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            this.Hide();
-            this.Parent = null;
             // Managed members are disposed only when disposing is true; on the finalizer path they
             // may already have been collected.
             if (disposing)
             {
+                this.Hide();
+                this.Parent = null;
                 amountFormatter.Dispose();
                 // components is null when the designer added no components needing disposal, so
                 // the check avoids a NullReferenceException.
