@@ -60,6 +60,26 @@ namespace LorveNia.Tests
                 Assert.Equal(100, text.Width);
             }
         }
+
+        /// <summary>
+        /// stringDateTimeNow writes the date as year/month/day with two-digit month and day, under a culture whose
+        /// short date is month/day/year without leading zeros too.
+        /// </summary>
+        [Fact]
+        public void TheDateTextIsYearMonthDayUnderAnyCulture()
+        {
+            CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                string text = new StringDateTimeNow().stringDateTimeNow(new DateTime(2026, 3, 5, 14, 7, 0));
+                Assert.StartsWith("2026/03/05 ", text);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
+        }
     }
 
     /// <summary>Rules of GeneralPurpose that the documents' printouts rest on: an amount spelled in words.</summary>
