@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using System.Globalization;
@@ -79,6 +80,76 @@ namespace LorveNia.Tests
             {
                 Thread.CurrentThread.CurrentCulture = oldCulture;
             }
+        }
+
+        /// <summary>
+        /// UpdateGroupAC1 sums each posting account into its group row; a posting account that has no group row
+        /// (warned about) adds nothing, and the accounts after it are still summed.
+        /// </summary>
+        [Fact]
+        public void AnAccountWithoutAGroupRowLeavesTheRollUpWhole()
+        {
+            string[] amounts = { "Debit", "Credit", "Debit_Y", "Credit_Y", "Balance_Y", "Balance_P" };
+            DataTable balances = new DataTable("AccBalance");
+            balances.Columns.Add("Account_ID");
+            balances.Columns.Add("Group_Flag", typeof(int));
+            balances.Columns.Add("Brief");
+            foreach (string c in amounts)
+                balances.Columns.Add(c, typeof(double));
+            for (int j = 1; j <= 12; j++)
+            {
+                balances.Columns.Add("Debit_P" + j, typeof(double));
+                balances.Columns.Add("Credit_P" + j, typeof(double));
+            }
+            AddBalance(balances, "200", 0, 7);
+            AddBalance(balances, "100", 0, 10);
+            AddBalance(balances, "100", 1, 0);
+            UpdateAccount update = new UpdateAccount(new DataView(balances));
+            // The account rows as the roll-up reads them (the columns that loading AccBalance gives its copy).
+            DataTable copy = ((dsAccount)typeof(UpdateAccount).GetField("ds", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(update)).AccBalance;
+            foreach (DataColumn c in balances.Columns)
+                if (!copy.Columns.Contains(c.ColumnName))
+                    copy.Columns.Add(c.ColumnName, c.DataType);
+
+            var shown = new System.Collections.Generic.List<string>();
+            EventHandler close = (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    shown.Add(string.Join("|", f.Controls.Cast<Control>().Select(c => c.Text)));
+                    f.Close();
+                }
+            };
+            Application.Idle += close;
+            try
+            {
+                update.UpdateGroupAC1();
+            }
+            finally
+            {
+                Application.Idle -= close;
+            }
+
+            DataRow group = copy.Select("Group_Flag = '1'").Single();
+            Assert.Equal(10.0, group["Debit"]);
+            Assert.Equal(10.0, group["Debit_Y"]);
+            Assert.Equal(10.0, group["Debit_P1"]);
+            Assert.Single(shown);
+        }
+
+        static void AddBalance(DataTable balances, string account, int groupFlag, double debit)
+        {
+            DataRow row = balances.NewRow();
+            row["Account_ID"] = account;
+            row["Group_Flag"] = groupFlag;
+            row["Brief"] = "Asset";
+            foreach (DataColumn c in balances.Columns)
+                if (c.DataType == typeof(double))
+                    row[c] = 0.0;
+            row["Debit"] = debit;
+            row["Debit_Y"] = debit;
+            row["Debit_P1"] = debit;
+            balances.Rows.Add(row);
         }
     }
 

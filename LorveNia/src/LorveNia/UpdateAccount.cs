@@ -118,7 +118,7 @@ namespace LorveNia
 					string code_D = Convert.ToString(dv_Source[i].Row["Account_ID"]);
 					// DataView.Find returns -1 when no group row has this key. The loop stops at
 					// the first missing key and warns only about that one; the summing loop
-					// further down still indexes dv_Children with the result.
+					// further down skips every account whose key is missing.
 					int found = dv_Children.Find(code_D);
 					if (found == -1)
 					{
@@ -144,9 +144,10 @@ namespace LorveNia
                 for (int i = 0; i < dv_Source.Count; i++)
 				{
 					string code_D = Convert.ToString(dv_Source[i].Row["Account_ID"]);
-					// found is not checked in this loop. When it is -1, dv_Children[-1] throws and
-					// the catch below ends the whole roll-up after showing one message.
+					// A posting account with no group row (found is -1) adds nothing; the roll-up
+					// goes on with the other accounts.
 					int found = dv_Children.Find(code_D);
+					if (found == -1) continue;
 					double debit_Source;
 					double credit_Source;
 					for (int j = 1; j <= 12; j++)
@@ -426,6 +427,7 @@ namespace LorveNia
 				{
 					string code_D = Convert.ToString(dv_Source[i].Row["Account_ID"]);
 					int found = dv_Children.Find(code_D);
+					if (found == -1) continue;
 					double debit_Source;
 					double credit_Source;
 					for (int j = 1; j <= _Period; j++)
