@@ -137,6 +137,37 @@ namespace LorveNia.Tests
             Assert.Single(shown);
         }
 
+        /// <summary>
+        /// Database type 2 with Windows authentication (the chooser's trusted box): the shared factory makes the
+        /// connection that DbProviderClass's Trusted_Connection string is for.
+        /// </summary>
+        [Fact]
+        public void ATrustedDatabaseOfType2GetsItsConnection()
+        {
+            int database = FrmMain.piDatabase;
+            bool trusted = FrmMain.pbTrusted;
+            string server = FrmMain.psServer, file = FrmMain.psFile;
+            System.Data.Common.DbProviderFactory factory = FrmMain.pDbfactory;
+            try
+            {
+                FrmMain.piDatabase = 2;
+                FrmMain.pbTrusted = true;
+                FrmMain.psServer = "accounts-server";
+                FrmMain.psFile = "accounts";
+                FrmMain.pDbfactory = new DbFactoryClass().GetDbFactory();
+                using (System.Data.Common.DbConnection connection = new DbProviderClass().GetConnection())
+                    Assert.Contains("Trusted_Connection=yes", connection.ConnectionString);
+            }
+            finally
+            {
+                FrmMain.piDatabase = database;
+                FrmMain.pbTrusted = trusted;
+                FrmMain.psServer = server;
+                FrmMain.psFile = file;
+                FrmMain.pDbfactory = factory;
+            }
+        }
+
         static void AddBalance(DataTable balances, string account, int groupFlag, double debit)
         {
             DataRow row = balances.NewRow();

@@ -6,9 +6,9 @@ namespace LorveNia
    public class DbFactoryClass
    {
       /// <summary>
-      /// Maps piDatabase to a provider invariant name registered with DbProviderFactories. The
-      /// numbering here differs from ConnectionString(): 2 is MySQL here but a SQL Server-style
-      /// string there. Case 3 and unknown values pass an empty name.
+      /// Maps piDatabase to a provider invariant name registered with DbProviderFactories, for the
+      /// connection strings DbProviderClass builds: 2 is SQL Server. Case 3 and unknown values pass
+      /// an empty name.
       /// </summary>
       public DbProviderFactory GetDbFactory()
       {
@@ -18,7 +18,7 @@ namespace LorveNia
                  ConnectionString = "System.Data.OleDb";
                  break;
              case 2:
-                 ConnectionString = "MySql.Data.MySqlClient";
+                 ConnectionString = "System.Data.SqlClient";
                  break;
              case 3:
                  ConnectionString = "";
