@@ -789,13 +789,13 @@ namespace LorveNia
                     else
                     {
                         this.CalculateTotalAmount();
-                        // The stored last number is raised only when the entered number sorts
-                        // after it as a string. Example: "100" sorts before "99", so it would not
-                        // be saved.
+                        // The stored last number is raised when the entered number sorts after
+                        // it as a string or is longer, as SaveLastNumber counts a longer number
+                        // after a shorter one. Example: "100" after "99".
                         if (this.bIsPurchase & this.comboBox12.SelectedIndex == 1)
                         {
                             string lastNumber = this.objGeneralPurpose.GetLastNumber(clsDepositTransfer.psLastNumberKey);
-                            if (string.Compare(lastNumber, this.usa.Text) < 0)
+                            if (string.Compare(lastNumber, this.usa.Text) < 0 || this.usa.Text.Length > lastNumber.Length)
                             {
                                 this.objGeneralPurpose.SaveLastNumber(clsDepositTransfer.psLastNumberKey, this.usa.Text);
                             }
