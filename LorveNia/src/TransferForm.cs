@@ -957,7 +957,7 @@ public class TransferForm : System.Windows.Forms.Form
         SqlCmd1.Parameters.Add("TrnNo", OdbcType.Int);
         // Only the date part is stored; the picker's time of day is dropped.
         SqlCmd1.Parameters["Col_Date"].Value = DateTimePicker1.Value.Date;
-        SqlCmd2.CommandText = "UPDATE Manifest SET Col_Date = ?, TrnNo = '" + SqlText(NewTrnNo) + "' WHERE TrnNo = '" + SqlText(NewTrnNo) + "'";
+        SqlCmd2.CommandText = "UPDATE Manifest SET Col_Date = ?, TrnNo = '" + SqlText(NewTrnNo) + "' WHERE TrnNo = '" + SqlText(OldTrnNo) + "'";
         SqlCmd2.Parameters.Add("Col_Date", OdbcType.DateTime, 0);
         SqlCmd2.Parameters["Col_Date"].Value = DateTimePicker1.Value.Date;
         int ValueFound = BayanatTransferView.Find(OldTrnNo);
