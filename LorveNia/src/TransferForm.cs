@@ -990,7 +990,7 @@ public class TransferForm : System.Windows.Forms.Form
             MainForm.ConnectionPrimary.Open();
         SqlCmd1.ExecuteNonQuery();
         SqlCmd2.ExecuteNonQuery();
-        Ecao.CommandText = "Update Manifest set Col_Date = '" + SqlText(NewTrnNo) + "' where TrnNo ='" + SqlText(OldTrnNo) + "'";
+        Ecao.CommandText = "Update Manifest set TrnNo = '" + SqlText(NewTrnNo) + "' where TrnNo ='" + SqlText(OldTrnNo) + "'";
         Ecao.ExecuteNonQuery();
         MainForm.ConnectionPrimary.Close();
     }
