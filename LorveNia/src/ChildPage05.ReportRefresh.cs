@@ -129,8 +129,11 @@ public partial class ChildPage05 : BaseForm
         {
             this.reportDataSet.MovementTable.Load(itemCommand.ExecuteReader());
         }
-        catch
+        catch (Exception ex)
         {
+            MainForm.ConnectionPrimary.Close();
+            MessageBox.Show(ex.Message);
+            return;
         }
         MainForm.ProgressBar.Value = 40;
         this.MovementView.RowFilter = StringTable.Lookup(893173);
