@@ -2063,10 +2063,9 @@ namespace LorveNia
 				// The last-number counter is read and possibly saved here, outside the transaction
 				// opened further down. A later rollback does not undo the new stored number.
 				DocRef=generalPurpose.GetLastNumberDep("BankCheckNo", "OB");
-				// This is a plain text comparison, not a numeric one. "CK0100" beats "CK0099" only
-				// because both are zero-padded to the same width; with unpadded numbers, "100"
-				// sorts below "99" and the stored last number would not advance.
-				if (string.Compare(DocRef,txtReferenceNo.Text) < 0)
+				// A plain text comparison, with a longer number counted as later, as
+				// SaveLastNumberDep does: "CK0100" beats "CK0099", and "100" beats "99".
+				if (string.Compare(DocRef,txtReferenceNo.Text) < 0 || txtReferenceNo.Text.Length > DocRef.Length)
 				{
 					generalPurpose.SaveLastNumberDep("BankCheckNo", "OB", txtReferenceNo.Text);
 				}
@@ -2074,7 +2073,7 @@ namespace LorveNia
 			else
 			{
 				DocRef=generalPurpose.GetLastNumber("CheckingNo");
-				if (string.Compare(DocRef,txtReferenceNo.Text) < 0)
+				if (string.Compare(DocRef,txtReferenceNo.Text) < 0 || txtReferenceNo.Text.Length > DocRef.Length)
 				{
 					generalPurpose.SaveLastNumber("CheckingNo", txtReferenceNo.Text);
 				}
@@ -2165,7 +2164,7 @@ namespace LorveNia
 
 				// Check Checking Number
 				string DocRef=generalPurpose.GetLastNumberDep("CheckingNo", "TR");
-				if (string.Compare(DocRef,txtReferenceNoZone.Text) < 0)
+				if (string.Compare(DocRef,txtReferenceNoZone.Text) < 0 || txtReferenceNoZone.Text.Length > DocRef.Length)
 				{
 					generalPurpose.SaveLastNumberDep("CheckingNo", "TR", txtReferenceNoZone.Text);
 				}

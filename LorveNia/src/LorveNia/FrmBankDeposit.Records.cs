@@ -842,9 +842,9 @@ namespace LorveNia
                 if (bIsVoucherMode == true & comboBox12.SelectedIndex == 1)
                 {
                     string sLastNumber = oGeneral.GetLastNumber("Service_Invoice_LP");
-                    // The invoice series is advanced only when the typed number sorts after the
-                    // stored one. The comparison is by string, so "10" sorts before "9".
-                    if (string.Compare(sLastNumber, txtInvoiceNo.Text) < 0)
+                    // The invoice series is advanced when the typed number sorts after the stored
+                    // one as a string or is longer, as SaveLastNumber counts "10" after "9".
+                    if (string.Compare(sLastNumber, txtInvoiceNo.Text) < 0 || txtInvoiceNo.Text.Length > sLastNumber.Length)
                         oGeneral.SaveLastNumber("Service_Invoice_LP", txtInvoiceNo.Text);
                 }
 
