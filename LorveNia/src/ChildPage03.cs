@@ -33,12 +33,12 @@ public class ChildPage03 : BaseForm
     /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
     protected override void Dispose(bool disposing)
     {
-        // The form is hidden and detached before disposal so that it does not repaint inside its
-        // parent while its parts are released.
-        this.Hide();
-        this.Parent = null;
         if (disposing)
         {
+            // The form is hidden and detached before disposal so that it does not repaint inside
+            // its parent while its parts are released; never from the finalizer.
+            this.Hide();
+            this.Parent = null;
             formatter.Dispose();
             if ((this.components != null))
                 this.components.Dispose();

@@ -109,11 +109,11 @@ public class ChildPage30 : BaseForm
   }
   protected override void Dispose(bool disposing)
   { 
-    // Hide and Parent = null run on both dispose paths, before the disposing check.
-    this.Hide();     
-    this.Parent = null;
+    // Hide and Parent = null run only when disposing, never from the finalizer.
     if (disposing)
     {
+      this.Hide();     
+      this.Parent = null;
       amountFormatter.Dispose();
       if (components != null)
       {

@@ -407,14 +407,14 @@ public partial class ChildView02 : BaseForm
 
 	protected override void Dispose(bool disposing)
 	{
-		// The form is hidden and detached from its parent before its resources are released. This
-		// runs on both dispose paths.
-		this.Hide();
-		this.Parent = null;
 		// Managed members are released only on the explicit dispose path, as the standard dispose
 		// pattern requires.
 		if (disposing)
 		{
+			// The form is hidden and detached from its parent before its resources are released,
+			// on this path only, never from the finalizer.
+			this.Hide();
+			this.Parent = null;
 			memoryStream1.Dispose();
 			memoryStream2.Dispose();
 			// sqlCon is an AmountFormatter created at field initialisation. It is released here

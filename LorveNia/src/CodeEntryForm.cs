@@ -438,16 +438,16 @@ public partial class CodeEntryForm : BaseForm
     /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
     protected override void Dispose(bool disposing)
     {
-        // The form is hidden before anything is released, so the user never sees controls repaint
-        // while their resources are being freed.
-        this.Hide();
-        // Clearing Parent takes the form out of its container before disposal. That keeps the
-        // container from laying out or painting a form that is partly disposed.
-        Parent = null;
         // Managed objects are released only when disposing is true. On the finalizer path they may
-        // already have been collected, so they are left alone.
+        // already have been collected, so they are left alone, and the window is not touched.
         if (disposing)
         {
+            // The form is hidden before anything is released, so the user never sees controls
+            // repaint while their resources are being freed.
+            this.Hide();
+            // Clearing Parent takes the form out of its container before disposal. That keeps the
+            // container from laying out or painting a form that is partly disposed.
+            Parent = null;
             // stream1 and stream2 are owned by this form, created in their field initialisers, and
             // are released only here.
             stream1.Dispose();

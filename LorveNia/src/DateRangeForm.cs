@@ -67,9 +67,9 @@ public class DateRangeForm : BaseForm {
 	#region 보조 코드 
 	
 	protected override void Dispose(bool disposing)  {
-		Hide();
-		Parent = null;
 		if (disposing)  {
+			Hide();
+			Parent = null;
 			formatter.Dispose();			
 			if (components != null)  {
 				components.Dispose();

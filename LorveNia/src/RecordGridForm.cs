@@ -39,10 +39,10 @@ public partial class RecordGridForm : BaseForm
     }
     protected override void Dispose(bool disposing)
     {
-        Hide();
-        Parent = null;
         if (disposing)
         {
+            Hide();
+            Parent = null;
             dyfw.Dispose();
             dyfx.Dispose();
             dyfy.Dispose();

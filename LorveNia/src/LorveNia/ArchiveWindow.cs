@@ -169,12 +169,12 @@ namespace LorveNia
 
         protected override void Dispose(bool disposing)
         {
-            // The form is hidden and detached from its parent before disposal. OnFormClosing calls
-            // Dispose on this form directly.
-            this.Hide();
-            this.Parent = (Control)null;
             if (disposing)
             {
+                // The form is hidden and detached from its parent before disposal, never from the
+                // finalizer. OnFormClosing calls Dispose on this form directly.
+                this.Hide();
+                this.Parent = (Control)null;
                 this.formatter.Dispose();
                 if (this.components != null)
                     this.components.Dispose();
