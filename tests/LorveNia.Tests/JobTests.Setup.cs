@@ -709,12 +709,12 @@ namespace LorveNia.Tests
 
         /// <summary>
         /// Zip codes (barZipCode): a new zip code typed after New (rBBToolAdd), with its city and its Arabic city, and saved with the
-        /// toolbar's Save (rBBToolSave) is written to tlb_Zipcode, each value in its own column.
+        /// toolbar's Save (rBBToolSave) is written to tlb_Zipcode, each value in its own column, with no message.
         /// </summary>
         [Fact]
         public void ZipCodeSaveWritesANewZipCode()
         {
-            string[] stored = null;
+            string[] stored = null, shown = null;
             RunSta(() =>
             {
                 Connect();
@@ -735,8 +735,10 @@ namespace LorveNia.Tests
                     TextBox arabic = (TextBox)Field(screen, "txtCityArabic");
                     arabic.Focus();
                     arabic.Text = "T48-Arab";
+                    dialogs.Clear();
                     ((BarItem)Field(main, "rBBToolSave")).PerformClick();
                     Application.DoEvents();
+                    shown = dialogs.ToArray();
                     stored = Rows("SELECT zip_code || '|' || ct_state || '|' || ct_state_arab FROM tlb_Zipcode WHERE zip_code LIKE 'T48-%'");
                 }
                 finally
@@ -747,6 +749,7 @@ namespace LorveNia.Tests
                 }
             });
             Assert.Equal(new[] { "T48-Z1|T48-City|T48-Arab" }, stored);
+            Assert.Empty(shown);
         }
 
         /// <summary>

@@ -121,7 +121,7 @@ namespace LorveNia
 			Add("Vendor", "AccountName,CostPrice:d,CurrencyCode,DepartmentCode,Desc,InvoiceDate:t,LocationCode,Name,RefNo,RowID," +
 				"Ship,SlsPrice:d,TotalAmount:d,UserCode,UserName,VendID,Vendor,VendorCode,VendorID,VendorKey," +
 				"VendorName");
-			Add("ZipCode", "city,Country_Code,ct_state,Province_Code,state_code,Zip_Code");
+			Add("ZipCode", "city,Country_Code,ct_state,modify_dt:t,Province_Code,state_code,Zip_Code");
 		}
 		public DataTable AccInformation => Tables["AccInformation"];
 		public DataTable AccPeriod => Tables["AccPeriod"];
