@@ -453,7 +453,7 @@ public partial class BalanceReportForm : BaseForm
 						{
 							if (partA == 0.0)
 							{
-								workingView[i][StringTable.Lookup(552881)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(partB - partSum), MainForm.MaxItems, MainForm.RoundingMode));
+								workingView[i][StringTable.Lookup(552881)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(partB - difference), MainForm.MaxItems, MainForm.RoundingMode));
 							}
 							else
 							{
@@ -468,7 +468,7 @@ public partial class BalanceReportForm : BaseForm
 							difference *= -1.0;
 							if (partA == 0.0)
 							{
-								workingView[i][StringTable.Lookup(552881)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(partB + partSum), MainForm.MaxItems, MainForm.RoundingMode));
+								workingView[i][StringTable.Lookup(552881)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(partB + difference), MainForm.MaxItems, MainForm.RoundingMode));
 							}
 							else
 							{
@@ -844,7 +844,7 @@ public partial class BalanceReportForm : BaseForm
 						{
 							if (partA == 0.0)
 							{
-								workingView[i][StringTable.Lookup(552881)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(partB - partSum), MainForm.MaxItems, MainForm.RoundingMode));
+								workingView[i][StringTable.Lookup(552881)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(partB - difference), MainForm.MaxItems, MainForm.RoundingMode));
 							}
 							else
 							{
@@ -859,7 +859,7 @@ public partial class BalanceReportForm : BaseForm
 							difference *= -1.0;
 							if (partA == 0.0)
 							{
-								workingView[i][StringTable.Lookup(552881)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(partB + partSum), MainForm.MaxItems, MainForm.RoundingMode));
+								workingView[i][StringTable.Lookup(552881)] = Convert.ToDouble(Math.Round(Convert.ToDecimal(partB + difference), MainForm.MaxItems, MainForm.RoundingMode));
 							}
 							else
 							{
