@@ -182,9 +182,9 @@ namespace LorveNia
                 awkt.Clear();
             }
 
-            objGeneralPurpose.SetComboBoxRep(REPORT_DESIGN.DESIGN_PAYMENT, awks);
+            objGeneralPurpose.SetComboBoxRep(REPORT_DESIGN.DESIGN_BOTH, awks);
             awkt = (ArrayList)awks.Clone();
-            awkq = REPORT_DESIGN.DESIGN_PAYMENT;
+            awkq = REPORT_DESIGN.DESIGN_BOTH;
 
             awmt.DataSource = awks;
             awnw.DataSource = awks;
