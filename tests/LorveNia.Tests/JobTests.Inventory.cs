@@ -635,6 +635,40 @@ namespace LorveNia.Tests
             if (codes == 0)
                 Assert.Equal(0, nodes);
         }
+
+        /// <summary>
+        /// Inventory budget (bbiInventoryBud) with a budget row under a function, kind1 and kind2 of misc_type: the tree's
+        /// kind2 node takes the kind2 code's caption (FrmInventoryBud's three-key CommonCode looked up three values in the
+        /// view sorted by CODE alone, which threw and stopped the screen's Load).
+        /// </summary>
+        [Fact]
+        public void InventoryBudgetTreeNamesTheKind2()
+        {
+            string kind2 = null;
+            RunSta(() =>
+            {
+                Connect();
+                bool created = Rows("SELECT COUNT(*) FROM information_schema.tables WHERE table_name = 'inventory_budget_view'")[0] == "0";
+                Sql("CREATE TABLE IF NOT EXISTS inventory_budget_view (function_code1 varchar(25), function_code2 varchar(25), kind1 varchar(25), kind2 varchar(25), stock_id varchar(25), description varchar(100))");
+                Sql("INSERT INTO inventory_budget_view VALUES ('T-F', 'T-F2', 'T-K1', 'T-K2', 'T-S', 'T stock')");
+                Sql("INSERT INTO misc_type VALUES ('function3', 'T-F', 'T function', 'T function'), ('function_code', 'T-K1', 'T kind one', 'T kind one'), ('kind2', 'T-K2', 'T kind two', 'T kind two')");
+                FrmMain main = ShowMain();
+                try
+                {
+                    ((BarItem)Field(main, "bbiInventoryBud")).PerformClick();
+                    Application.DoEvents();
+                    TreeView tree = (TreeView)Field(main.MdiChildren.Single(), "tvPelmeDex");
+                    kind2 = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "T function").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).SingleOrDefault();
+                }
+                finally
+                {
+                    CloseAll(main);
+                    Sql("DELETE FROM misc_type WHERE code IN ('T-F', 'T-K1', 'T-K2')");
+                    Sql(created ? "DROP TABLE inventory_budget_view" : "DELETE FROM inventory_budget_view WHERE stock_id = 'T-S'");
+                }
+            });
+            Assert.Equal("T kind two", kind2);
+        }
     
 
         /// <summary>

@@ -651,13 +651,14 @@ namespace LorveNia
             return strCode;
         }
         /// <summary>
-        /// Returns an empty string when dvMiscTable has no row with this key, so the caller can
-        /// fall back to a default caption.
+        /// Only pKind2 is used here: Tree has dvMiscTable filtered to the kind2 codes and sorted by
+        /// CODE alone. Returns an empty string when dvMiscTable has no row with this key, so the
+        /// caller can fall back to a default caption.
         /// </summary>
         private string CommonCode(object pCode, object pKind1, object pKind2)
         {
             string strCode = string.Empty;
-            object[] obj = { pCode, pKind1, pKind2 };
+            object[] obj = { pKind2 };
 
             int ss = dvMiscTable.Find(obj);
             if (ss != -1)
