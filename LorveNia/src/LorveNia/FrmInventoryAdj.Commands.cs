@@ -223,9 +223,8 @@ namespace LorveNia
             this.cmdInsertVoucherItem.Parameters.Add("Cnm18", OdbcType.NVarChar, 15);
             this.cmdInsertVoucherItem.Parameters.Add("Cnm19", OdbcType.DateTime);
             // This is the wider line insert, carrying the extra price, discount, salesperson and
-            // job columns. PRICE3 appears twice in its column list, so two positions feed that
-            // column.
-            this.cmdInsertVoucherItemFull.CommandText = "INSERT INTO SINVITEM(ACCODE, ADD_SINV, ADD_TIME, ITEMNO, ITE" + "MNAME, COST, PRICE, PRICE5, PRICE2, PRICE3, PRICE4, UNIT, QT" + "Y, COST_CASH, ADDS_LOC, ADDS_SHIP, PRICE_INC, CST_INC, DISC_P" + "ER, DISC_PERB, ADDTIME, ADD_VAT, PRICE3, UPTIME, SALES_BY, JO" + "B_AC_NO) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?," + " ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
+            // job columns. Its twenty-five columns each take one '?' and one parameter, in order.
+            this.cmdInsertVoucherItemFull.CommandText = "INSERT INTO SINVITEM(ACCODE, ADD_SINV, ADD_TIME, ITEMNO, ITE" + "MNAME, COST, PRICE, PRICE5, PRICE2, PRICE3, PRICE4, UNIT, QT" + "Y, COST_CASH, ADDS_LOC, ADDS_SHIP, PRICE_INC, CST_INC, DISC_P" + "ER, DISC_PERB, ADDTIME, ADD_VAT, UPTIME, SALES_BY, JO" + "B_AC_NO) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?," + " ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
             this.cmdInsertVoucherItemFull.Parameters.Add("Cnm1", OdbcType.NVarChar, 10);
             this.cmdInsertVoucherItemFull.Parameters.Add("Cnm2", OdbcType.NVarChar, 15);
             this.cmdInsertVoucherItemFull.Parameters.Add("Cnm3", OdbcType.DateTime, 0);
@@ -237,6 +236,7 @@ namespace LorveNia
             this.cmdInsertVoucherItemFull.Parameters.Add("Cnm9", OdbcType.Double);
             this.cmdInsertVoucherItemFull.Parameters.Add("Cnm10", OdbcType.Double);
             this.cmdInsertVoucherItemFull.Parameters.Add("Cnm11", OdbcType.Double);
+            this.cmdInsertVoucherItemFull.Parameters.Add("Cnm12", OdbcType.Double);
             this.cmdInsertVoucherItemFull.Parameters.Add("Cnm13", OdbcType.Bit);
             this.cmdInsertVoucherItemFull.Parameters.Add("Cnm14", OdbcType.Bit);
             this.cmdInsertVoucherItemFull.Parameters.Add("Cnm15", OdbcType.NVarChar, 2);
