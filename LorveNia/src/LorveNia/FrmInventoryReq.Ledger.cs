@@ -322,7 +322,7 @@ namespace LorveNia
                     // amounts.
                     if (tDBMoney == 0 | tDBMoney < 0)
                     {
-                        MyCmd2.CommandText = "Update InvStockBal set GoodBalance= GoodBalance -(?)";
+                        MyCmd2.CommandText = bv.axad(333301);
                         if (tUPrice > 0)
                         {
                             MyCmd2.Parameters["@subamount"].Value = tUPrice;
@@ -399,7 +399,7 @@ namespace LorveNia
                 case 3:
                     if (tDBMoney == 0 | tDBMoney < 0)
                     {
-                        MyCmd2.CommandText = "Update InvStockBal set GoodBalance= GoodBalance -(?)";
+                        MyCmd2.CommandText = bv.axad(333301);
 
                         if (tUPrice > 0)
                         {
