@@ -169,11 +169,11 @@ namespace LorveNia
                         }
                         if (ldUsed == 0)
                         {
-                            azc.CommandText = "SELECT  QTY, Sell_Qty FROM  tbInventory WHERE Inventory_Qty_ID = ?";
+                            azc.CommandText = bv.axad(57345);
                         }
                         else
                         {
-                            azc.CommandText = "SELECT  QTY, Pay_Qty FROM  tbInventory WHERE Inventory_Qty_ID = ?";
+                            azc.CommandText = bv.axad(49633);
                         }
                         // Remaining in the lot is QTY minus what its Price column records as used.
                         // Example: QTY 12 and Price 5 leave 7.
@@ -462,11 +462,11 @@ namespace LorveNia
                         }
                         if (ldUsed == 0)
                         {
-                            azc.CommandText = "SELECT  QTY, Sell_Qty FROM  tbInventory WHERE Inventory_Qty_ID = ?";
+                            azc.CommandText = bv.axad(57345);
                         }
                         else
                         {
-                            azc.CommandText = "SELECT  QTY, Pay_Qty FROM  tbInventory WHERE Inventory_Qty_ID = ?";
+                            azc.CommandText = bv.axad(49633);
                         }
                         ldStock = (double)bjm[i]["QTY"] - ldUsed;
                         if (ldQty <= ldStock)
@@ -800,11 +800,11 @@ namespace LorveNia
                     }
                     if (ldUsed == 0)
                     {
-                        azc.CommandText = "SELECT  QTY, Sell_Qty FROM  tbInventory WHERE Inventory_Qty_ID = ?";
+                        azc.CommandText = bv.axad(57345);
                     }
                     else
                     {
-                        azc.CommandText = "SELECT  QTY, Pay_Qty FROM  tbInventory WHERE Inventory_Qty_ID = ?";
+                        azc.CommandText = bv.axad(49633);
                     }
                     ldStock = (double)bjm[i]["QTY"] - ldUsed;
                     if (ldQty <= ldStock)
