@@ -371,18 +371,18 @@ namespace LorveNia
                     }
                     else
                     {
-                        // Methods 0 and 3 use the statement filtered on FrmMain.pszRoundMoney,
+                        // Methods 0 and 3 use the statement with FrmMain.pszRoundMoney in its text,
                         // with a First_Cost of 0. Method 1 passes ldCost, which is the cost of the
                         // last lot drawn.
                         if (liCostM == 0 | liCostM == 3)
                         {
-                            ayq.CommandText = "SELECT  count(PurchaseDetailLog.PurchaseDetailLog_ID) FROM  PurchaseDetailLog INNER JOIN PurchaseInvoice ON PurchaseDetailLog.Invoice_ID = PurchaseInvoice.Invoice_ID WHERE   (Ap_Date = '" + FrmMain.pszRoundMoney + "') AND (PurchaseDetailLog.QTY - ?p1 >= 0)";
+                            ayq.CommandText = bv.axad(57590) + FrmMain.pszRoundMoney + bv.axad(58118);
                             ayq.Parameters["First_Cost"].Value = 0;
                             ayq.Parameters["?p2"].Value = pdQty;
                         }
                         else
                         {
-                            ayq.CommandText = "SELECT  count(PurchaseDetailLog_ID) FROM  PurchaseDetailLog WHERE   (QTY - ?p1 >= 0) AND (First_Cost <>  ?p2)";
+                            ayq.CommandText = bv.axad(58318);
                             ayq.Parameters["First_Cost"].Value = ldCost;
                             // When pdQty equals the item's Price value, BF_AMT is passed in place
                             // of the computed total.
@@ -644,8 +644,7 @@ namespace LorveNia
                     }
                     else
                     {
-                        ayq.CommandText = "SELECT  count(PurchaseDetailLog.PurchaseDetailLog_ID) FROM PurchaseDetailLog INNER JOIN PurchaseInvoice ON PurchaseDetailLog.Invoice_ID = PurchaseInvoice.Invoice_ID WHERE  " +
-                        "(PurchaseDetailLog.QTY - ?p1 >= 0) AND (PurchaseDetailLog.Item_ID = ?p10) AND (PurchaseDetailLog.Qty - PurchaseDetailLog.LQty <> 0)";
+                        ayq.CommandText = bv.axad(57905);
 
                         ayq.Parameters["First_Cost"].Value = ldCost;
                         // When pdQty equals the item's Price value, ?p2 gets BF_AMT and ?p3 gets
