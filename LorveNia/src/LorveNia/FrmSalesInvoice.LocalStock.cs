@@ -970,8 +970,7 @@ namespace LorveNia
                 }
                 else
                 {
-                    ayr.CommandText = "UPDATE    PurchaseDetailLog SET PurchaseDetailLog_CheckOut = 1, PurchaseDetailLog_RCost = ?p1, LQty = Qty, " +
-                    "LCost = Cost, LAddcost = Addcost, Vat = ?p2 WHERE PurchaseDetailLog_ID  = ?p3";
+                    ayr.CommandText = bv.axad(60696);
 
                     // When pdQty equals the item's Price value, every cost field is written as 0,
                     // and the total becomes BF_AMT when that is positive.
