@@ -166,14 +166,14 @@ namespace LorveNia
                         }
                         if (usedQty == 0.0)
                         {
-                            // The statement text is chosen per lot. The two forms differ only in
-                            // whether USEDQTY is in the SET list. The same three named parameters
-                            // are filled for either form.
-                            this.yg.CommandText = "update INVENTORYSTOCKLOG set numl_BALANCECURRENTFEE=?,QtyBalance=? \r\r\n                                                 where ID=?";
+                            // The statement text is chosen per lot: 57345 for a lot nothing was
+                            // taken from yet, else 49633, the text the set-up gives yg. The same
+                            // three named parameters are filled for either form.
+                            this.yg.CommandText = StringTable.Get(57345);
                         }
                         else
                         {
-                            this.yg.CommandText = "update INVENTORYSTOCKLOG set numl_BALANCECURRENTFEE=?,QtyBalance=?,USEDQTY=? \r\r\n                                                 where ID=?";
+                            this.yg.CommandText = StringTable.Get(49633);
                         }
                         // numl_QTY is cast without a guard. A DBNull or non-double value throws
                         // InvalidCastException to the outer catch. That catch rolls the
@@ -476,11 +476,11 @@ namespace LorveNia
                         }
                         if (usedQty == 0.0)
                         {
-                            this.yg.CommandText = "update INVENTORYSTOCKLOG set numl_BALANCECURRENTFEE=?,QtyBalance=? \r\r\n                                                 where ID=?";
+                            this.yg.CommandText = StringTable.Get(57345);
                         }
                         else
                         {
-                            this.yg.CommandText = "update INVENTORYSTOCKLOG set numl_BALANCECURRENTFEE=?,QtyBalance=?,USEDQTY=? \r\r\n                                                 where ID=?";
+                            this.yg.CommandText = StringTable.Get(49633);
                         }
                         available = (double) this.agn[i]["numl_QTY"] - usedQty;
                         if (remaining <= available)
@@ -797,11 +797,11 @@ namespace LorveNia
                     }
                     if (usedQty == 0.0)
                     {
-                        this.yg.CommandText = "update INVENTORYSTOCKLOG set numl_BALANCECURRENTFEE=?,QtyBalance=? \r\r\n                                                 where ID=?";
+                        this.yg.CommandText = StringTable.Get(57345);
                     }
                     else
                     {
-                        this.yg.CommandText = "update INVENTORYSTOCKLOG set numl_BALANCECURRENTFEE=?,QtyBalance=?,USEDQTY=? \r\r\n                                                 where ID=?";
+                        this.yg.CommandText = StringTable.Get(49633);
                     }
                     available = (double) this.agn[i]["numl_QTY"] - usedQty;
                     if (remaining <= available)
