@@ -452,8 +452,8 @@ namespace LorveNia {
 								 "Timestamp = @timestamp " +
 							   "Where Tran_id = @tran_id";
 						oCmdDelStd.CommandText = 
-							"Select IsNull(Package_Stock,'No') Package_Stock From S0000 " +
-							 "Where Tran_id = @tran_id";
+							"Delete From S0000 " +
+							 "Where Tran_id = ?";
 						oCmdDelStd1.CommandText = 
 							"Execute usp_RecDelete @module_id, @tran_id";
 						oCmdDelStd2.CommandText = 
@@ -479,8 +479,8 @@ namespace LorveNia {
 								 "Timestamp = @timestamp " +
 							   "Where Tran_id = @tran_id";
 						oCmdDelStd.CommandText = 
-							"Select IsNull(Package_Stock,'No') Package_Stock From P0001 " +
-							 "Where Tran_id = @tran_id";
+							"Delete From P0001 " +
+							 "Where Tran_id = ?";
 						oCmdDelStd1.CommandText = 
 							"Execute usp_RecDelete @module_id, @tran_id";
 						oCmdDelStd2.CommandText = 
@@ -492,7 +492,7 @@ namespace LorveNia {
 					oCmdShowStd.Parameters.Add("@t",OdbcType.DateTime,0);
 					oCmdDelStd2.Parameters.Add("@tran_id",OdbcType.NVarChar,15);
 					oCmdDelStd2.Parameters.Add("@module_id",OdbcType.Int);
-					oCmdDelStd.Parameters.Add("Module_id",OdbcType.Int);
+					oCmdDelStd.Parameters.Add("@tran_id",OdbcType.NVarChar,15);
 					oCmdDelStd1.Parameters.Add("@module_id",OdbcType.Int);
 					oCmdDelStd1.Parameters.Add("@tran_id",OdbcType.NVarChar,15);
 					oCmdUpdStd.Parameters.Add("@last_modified_by",OdbcType.NVarChar,10);
@@ -704,7 +704,7 @@ namespace LorveNia {
 						}
 						oCmdDelStd1.Parameters["@tran_id"].Value = dvShowStd[i]["Tran_id"];
 						oCmdDelStd1.Parameters["@module_id"].Value = dvShowStd[i]["Module_id"];
-						oCmdDelStd.Parameters["Module_id"].Value = dvShowStd[i]["Module_id"];
+						oCmdDelStd.Parameters["@tran_id"].Value = dvShowStd[i]["Tran_id"];
 						try	{
 							oCmdDelStd.ExecuteNonQuery();
 							// The position moves to the previous row before the current one is
