@@ -437,55 +437,55 @@ namespace LorveNia {
 						if(!FrmMain.pbDepartmentNo || FrmMain.pbIsSupervisor) {
 							oCmdShowStd.CommandText =
 								"Select * From (Select * From dbo.ufn_Sales() " + FrmMain.pszSalesAuthority + ") S " +
-								"Where (Tran_Date >= @f And Tran_Date < @t)";
+								"Where (Tran_Date >= ? And Tran_Date < ?)";
 						} else {
 							oCmdShowStd.CommandText =
 								"Select * From dbo.ufn_Sales() " +
 								   szSQL +
-								   "And (Tran_Date >= @f And Tran_Date < @t) ";
+								   "And (Tran_Date >= ? And Tran_Date < ?) ";
 						}
 						oCmdUpdStd.CommandText = 
 							"Update S0000 Set " +
-								 "Last_Modified_By = @last_modified_by, " +
-								 "Due_Date = @due_date, " +
-								 "Tran_Date = @tran_date, " +
-								 "Timestamp = @timestamp " +
-							   "Where Tran_id = @tran_id";
+								 "Last_Modified_By = ?, " +
+								 "Due_Date = ?, " +
+								 "Tran_Date = ?, " +
+								 "Timestamp = ? " +
+							   "Where Tran_id = ?";
 						oCmdDelStd.CommandText = 
 							"Delete From S0000 " +
 							 "Where Tran_id = ?";
 						oCmdDelStd1.CommandText = 
-							"Execute usp_RecDelete @module_id, @tran_id";
+							"Execute usp_RecDelete ?, ?";
 						oCmdDelStd2.CommandText = 
 							"Select Count(*) From C2001 " +
-							  "Where Tran_Id = @tran_id AND Module_Id = @module_id";
+							  "Where Tran_Id = ? AND Module_Id = ?";
 					} else { // Purchase.
 						szSQL = "Where (Department_No = N'" + SqlText(FrmMain.pszDepartmentNo) + "') ";
 						if(!FrmMain.pbDepartmentNo || FrmMain.pbIsSupervisor) {
 							oCmdShowStd.CommandText =
 								"Select * From dbo.ufn_Purchase() " +
-								"Where (Tran_Date >= @f And Tran_Date < @t)";
+								"Where (Tran_Date >= ? And Tran_Date < ?)";
 						} else {
 							oCmdShowStd.CommandText =
 								"Select * From dbo.ufn_Purchase() " + 
 								   szSQL +
-								   "And (Tran_Date >= @f And Tran_Date < @t)";
+								   "And (Tran_Date >= ? And Tran_Date < ?)";
 						}
 						oCmdUpdStd.CommandText = 
 							"Update P0001 Set " +
-								 "Last_Modified_By = @last_modified_by, " +
-								 "Due_Date = @due_date, " +
-								 "Tran_Date = @tran_date, " +
-								 "Timestamp = @timestamp " +
-							   "Where Tran_id = @tran_id";
+								 "Last_Modified_By = ?, " +
+								 "Due_Date = ?, " +
+								 "Tran_Date = ?, " +
+								 "Timestamp = ? " +
+							   "Where Tran_id = ?";
 						oCmdDelStd.CommandText = 
 							"Delete From P0001 " +
 							 "Where Tran_id = ?";
 						oCmdDelStd1.CommandText = 
-							"Execute usp_RecDelete @module_id, @tran_id";
+							"Execute usp_RecDelete ?, ?";
 						oCmdDelStd2.CommandText = 
 							"Select Count(*) From C2001 " +
-							  "Where Tran_Id = @tran_id AND Module_Id = @module_id";
+							  "Where Tran_Id = ? AND Module_Id = ?";
 					}
 
 					oCmdShowStd.Parameters.Add("@f",OdbcType.DateTime,0);
