@@ -342,6 +342,7 @@ namespace LorveNia
 			double groupDifference = 0.0;
 			double totalLocalAmount = 0.0;
 			string itemType = "";
+			System.Collections.Generic.Dictionary<System.Data.DataRow, object> itemTypes = new System.Collections.Generic.Dictionary<System.Data.DataRow, object>();
 			this.zmu.RowFilter = "DCNoteID = 0";
 			for (int k = 0; k < this.zmu.Count; k++)
 			{
@@ -349,7 +350,9 @@ namespace LorveNia
 				if (rowIndex != -1)
 				{
 					// ItemType is overwritten in the bound rows with the stock Sequence, so the
-					// sort and the grouping below work on Sequence values.
+					// sort and the grouping below work on Sequence values. The row's own ItemType
+					// is kept in itemTypes and put back at the end.
+					itemTypes[this.zmu[k].Row] = this.zmu[k]["ItemType"];
 					this.zmu[k]["ItemType"] = this.zpt[rowIndex]["Sequence"];
 					this.zmu[k].EndEdit();
 				}
@@ -657,6 +660,10 @@ namespace LorveNia
 					this.zrn[j]["TotalPage"] = (j + 1).ToString() + "/" + page;
 					this.zrn[j].EndEdit();
 				}
+			}
+			foreach (System.Collections.Generic.KeyValuePair<System.Data.DataRow, object> kept in itemTypes)
+			{
+				kept.Key["ItemType"] = kept.Value;
 			}
 			this.zmu.Sort = sort;
 			this.zmu.RowFilter = "";
