@@ -734,15 +734,18 @@ namespace LorveNia
                 try
                 {
                     recordCount = int.Parse(sqlCheck.ExecuteScalar().ToString());
-                    needMinusStock.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_delete_there_are_records_this_year);
+                    if (recordCount > 0)
+                    {
+                        needMinusStock.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_delete_there_are_records_this_year);
+                    }
                 }
                 catch
                 {
                 }
                 FrmMain.ConnectionStd.Close();
                 // recordCount stays at -1 only when sqlCheck throws or its result does not parse
-                // as an int. Any parsed count, including 0, skips the whole delete.
-                if (recordCount == -1)
+                // as an int. A count above 0 shows the message and skips the whole delete.
+                if (recordCount <= 0)
                 {
                     if (FrmMain.ConnectionStd.State == ConnectionState.Closed)
                     {
