@@ -541,14 +541,14 @@ namespace LorveNia
             {
                 FrmMain.ConnectionStd.Open();
             }
-            // Only a null or DBNull scalar leaves recordCount at -1, which is the one case that
-            // goes on to delete. Any other returned value shows the message and stops the delete,
-            // and so does a failed query.
+            // Only a null or DBNull scalar or a count of 0 leaves recordCount at -1, and only then
+            // does the delete go on. A count above 0 shows the message and stops the delete, and so
+            // does a failed query.
             cmdCheckRecords.Parameters[StringTable.Get(18031)].Value = dvInvoice[invoicePosition].Row[StringTable.Get(4345)];
             try
             {
                 object checkResult = cmdCheckRecords.ExecuteScalar();
-                if (checkResult != null && checkResult != DBNull.Value)
+                if (checkResult != null && checkResult != DBNull.Value && int.Parse(checkResult.ToString()) > 0)
                 {
                     recordCount = int.Parse(checkResult.ToString());
                     generalPurpose.SendMessageBox(LorveNiaEnum.ErrorMessage.Can_not_delete_there_are_records_this_year);
