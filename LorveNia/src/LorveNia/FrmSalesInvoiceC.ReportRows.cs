@@ -47,7 +47,7 @@ namespace LorveNia
             matrixCommand.Parameters.Add("ItemCode", OdbcType.NVarChar, 40);
             OdbcCommand serialCommand = new OdbcCommand();
             serialCommand.Connection = FrmMain.ConnectionStd;
-            serialCommand.CommandText = "select UFLD_VALUE from user_fld_value where DocKey=? and UFLD_NO=? and refkey1=?";
+            serialCommand.CommandText = "select UFLD_VALUE from user_fld_value where DocKey=? and refkey1=?";
             // OdbcCommand binds '?' markers by position. The parameter names only serve the
             // Parameters[...] lookups below.
             serialCommand.Parameters.Add("DocKey", OdbcType.NVarChar, 15);
