@@ -360,16 +360,19 @@ namespace LorveNia
             bool total, countLine;
             string fItem, fDesc, fUnit, fQty, fPrice, fAmount, fDiscount, fGross, fLine, fMemo;
             string groupKey = "";
+            System.Collections.Generic.Dictionary<DataRow, object> keptKeys = new System.Collections.Generic.Dictionary<DataRow, object>();
 
             // The group key is copied from zpt for each filtered row, then the view is sorted by
             // it so that rows of a group sit next to each other. The original sort is saved above
-            // and restored at the end.
+            // and restored at the end, and so is each row's own value of the column, kept in
+            // keptKeys.
             zmu.RowFilter = bv.axad(63734);
             for (k = 0; k < zmu.Count; k++)
             {
                 found = zpt.Find(zmu[k][bv.axad(4542)]);
                 if (found != -1)
                 {
+                    keptKeys[zmu[k].Row] = zmu[k][bv.axad(53712)];
                     zmu[k][bv.axad(53712)] = zpt[found][bv.axad(18608)];
                     zmu[k].EndEdit();
                 }
@@ -671,6 +674,10 @@ namespace LorveNia
                 }
             }
 
+            foreach (System.Collections.Generic.KeyValuePair<DataRow, object> kept in keptKeys)
+            {
+                kept.Key[bv.axad(53712)] = kept.Value;
+            }
             zmu.Sort = sort;
             zmu.RowFilter = "";
         }
