@@ -876,14 +876,15 @@ public partial class FrmMain : System.Windows.Forms.Form
 		#endregion 
 		
 		#region  Connection to Network Server
-		// Application.Exit only asks the message loop to end. This method keeps running
-		// afterwards, so code below must not assume the application has stopped.
+		// Application.Exit only asks the message loop to end and does not stop this method, so
+		// the method returns right after it.
 		if ((piDatabase != 1 && !ConnectionExists()))
 		{
 			do {
 				System.Windows.Forms.Application.Exit();
 				continue;
 			} while (false);
+			return;
 		}
 		#endregion
 		
