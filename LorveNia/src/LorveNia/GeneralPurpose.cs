@@ -59,9 +59,10 @@ namespace LorveNia
             pcCustomerTable = Dbprovider.GetCommand();
             pcVendorTable = Dbprovider.GetCommand();
 
-            // The stock and sales commands share ConnectionDb1, and the postal, customer and
-            // vendor commands share ConnectionDb2. Each loader opens the connection it needs only
-            // if it is closed, and closes it afterwards.
+            // The stock and sales commands start on ConnectionDb1; each of their loaders, which run
+            // on their own threads, gives its command a connection of its own made as ConnectionDb1
+            // is. The postal, customer and vendor commands share ConnectionDb2. Each loader opens the
+            // connection it needs only if it is closed, and closes it afterwards.
             pInventoryPI.Connection = FrmMain.ConnectionDb1;
             pInventoryPD.Connection = FrmMain.ConnectionDb1;
             pInventorySDI.Connection = FrmMain.ConnectionDb1;
@@ -335,9 +336,10 @@ namespace LorveNia
         public void GetInventoryPIx(DataTable _DataTable)
         {
             DateTime date1 = DateTime.Now;
-            if (FrmMain.ConnectionDb1.State == ConnectionState.Closed)
+            pInventoryPI.Connection = Dbprovider.GetConnection();
+            if (pInventoryPI.Connection.State == ConnectionState.Closed)
             {
-                FrmMain.ConnectionDb1.Open();
+                pInventoryPI.Connection.Open();
             }
             try
             {
@@ -355,7 +357,7 @@ namespace LorveNia
             }
             // This runs after a caught exception too, so the connection is closed on both success
             // and failure.
-            FrmMain.ConnectionDb1.Close();
+            pInventoryPI.Connection.Close();
             DateTime date2 = DateTime.Now;
             TimeSpan date3 = new TimeSpan(0, 0, 0);
             TimeSpan date4 = new TimeSpan(0, 0, 0);
@@ -394,13 +396,14 @@ namespace LorveNia
         #endregion
         #region Get PD Inventory
         /// <summary>
-        /// Exceptions are swallowed, and ConnectionDb1 is closed whether or not Load succeeded.
+        /// Exceptions are swallowed, and the connection is closed whether or not Load succeeded.
         /// </summary>
         public void GetInventoryPDx(System.Data.DataTable _DataTable)
         {
-            if (FrmMain.ConnectionDb1.State == ConnectionState.Closed)
+            pInventoryPD.Connection = Dbprovider.GetConnection();
+            if (pInventoryPD.Connection.State == ConnectionState.Closed)
             {
-                FrmMain.ConnectionDb1.Open();
+                pInventoryPD.Connection.Open();
             }
 
             try
@@ -418,7 +421,7 @@ namespace LorveNia
             {
 
             }
-            FrmMain.ConnectionDb1.Close();
+            pInventoryPD.Connection.Close();
         }
         #endregion
 
@@ -442,9 +445,10 @@ namespace LorveNia
         /// </summary>
         public void GetInventorySDIx(DataTable _DataTable)
         {
-            if (FrmMain.ConnectionDb1.State == ConnectionState.Closed)
+            pInventorySDI.Connection = Dbprovider.GetConnection();
+            if (pInventorySDI.Connection.State == ConnectionState.Closed)
             {
-                FrmMain.ConnectionDb1.Open();
+                pInventorySDI.Connection.Open();
             }
 
             try
@@ -461,7 +465,7 @@ namespace LorveNia
             {
 
             }
-            FrmMain.ConnectionDb1.Close();
+            pInventorySDI.Connection.Close();
         }
         #endregion
         #region -----------------INVENTORY SALES DELIVERY NOTE RETURN---------------------
@@ -480,9 +484,10 @@ namespace LorveNia
         #region Get SDD Inventory
         public void GetInventorySDDx(DataTable _DataTable)
         {
-            if (FrmMain.ConnectionDb1.State == ConnectionState.Closed)
+            pInventorySDD.Connection = Dbprovider.GetConnection();
+            if (pInventorySDD.Connection.State == ConnectionState.Closed)
             {
-                FrmMain.ConnectionDb1.Open();
+                pInventorySDD.Connection.Open();
             }
 
             try
@@ -499,7 +504,7 @@ namespace LorveNia
             {
 
             }
-            FrmMain.ConnectionDb1.Close();
+            pInventorySDD.Connection.Close();
         }
         #endregion
 
@@ -524,9 +529,10 @@ namespace LorveNia
         public void GetInventorySIx(DataTable _DataTable)
         {
             DateTime date1 = System.DateTime.Now;
-            if (FrmMain.ConnectionDb1.State == ConnectionState.Closed)
+            pInventorySI.Connection = Dbprovider.GetConnection();
+            if (pInventorySI.Connection.State == ConnectionState.Closed)
             {
-                FrmMain.ConnectionDb1.Open();
+                pInventorySI.Connection.Open();
             }
 
             try
@@ -540,7 +546,7 @@ namespace LorveNia
             catch
             {
             }
-            FrmMain.ConnectionDb1.Close();
+            pInventorySI.Connection.Close();
             DateTime date2 = System.DateTime.Now;
             TimeSpan date3 = new TimeSpan(0, 0, 0);
             TimeSpan date4 = new TimeSpan(0, 0, 0);
@@ -573,9 +579,10 @@ namespace LorveNia
         #region Get SD Inventory
         public void GetInventorySDx(DataTable _DataTable)
         {
-            if (FrmMain.ConnectionDb1.State == ConnectionState.Closed)
+            pInventorySD.Connection = Dbprovider.GetConnection();
+            if (pInventorySD.Connection.State == ConnectionState.Closed)
             {
-                FrmMain.ConnectionDb1.Open();
+                pInventorySD.Connection.Open();
             }
 
             try
@@ -593,7 +600,7 @@ namespace LorveNia
             {
 
             }
-            FrmMain.ConnectionDb1.Close();
+            pInventorySD.Connection.Close();
         }
         #endregion
 
