@@ -392,14 +392,14 @@ public class MovieForm : Form
 			odbcCommand.Parameters.Add(StringTable.Lookup(225834), OdbcType.Bit).Value = false;
 			// The shared connection is opened only if it is closed, and it is closed again after
 			// the update.
-			if (MainForm.ConnectionPrimary.State == ConnectionState.Closed)
-			{
-				MainForm.ConnectionPrimary.Open();
-			}
 			try
 			{
-				// Any error from the update is ignored, so closing the window is never blocked by
-				// the database.
+				// Any error from opening the connection or from the update is ignored, so closing
+				// the window is never blocked by the database.
+				if (MainForm.ConnectionPrimary.State == ConnectionState.Closed)
+				{
+					MainForm.ConnectionPrimary.Open();
+				}
 				odbcCommand.ExecuteNonQuery();
 			}
 			catch
