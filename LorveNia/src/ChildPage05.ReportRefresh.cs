@@ -496,22 +496,31 @@ public partial class ChildPage05 : BaseForm
         {
             this.reportDataSet.MovementTable.Load(movementCommand.ExecuteReader());
         }
-        catch
+        catch (Exception ex)
         {
+            MainForm.ConnectionPrimary.Close();
+            MessageBox.Show(ex.Message);
+            return;
         }
         try
         {
             this.reportDataSet.MovementTable.Load(extraCommand.ExecuteReader());
         }
-        catch
+        catch (Exception ex)
         {
+            MainForm.ConnectionPrimary.Close();
+            MessageBox.Show(ex.Message);
+            return;
         }
         try
         {
             this.reportDataSet.MovementTable.Load(transferCommand.ExecuteReader());
         }
-        catch
+        catch (Exception ex)
         {
+            MainForm.ConnectionPrimary.Close();
+            MessageBox.Show(ex.Message);
+            return;
         }
         MainForm.ConnectionPrimary.Close();
         MainForm.ProgressBar.Value = 80;
