@@ -249,8 +249,11 @@ public partial class ChildPage05 : BaseForm
         {
             this.reportDataSet.MovementTable.Load(movementCommand.ExecuteReader());
         }
-        catch
+        catch (Exception ex)
         {
+            MainForm.ConnectionPrimary.Close();
+            MessageBox.Show(ex.Message);
+            return;
         }
 
         MainForm.ProgressBar.Value = 70;
@@ -259,8 +262,11 @@ public partial class ChildPage05 : BaseForm
         {
             this.reportDataSet.MovementTable.Load(extraCommand.ExecuteReader());
         }
-        catch
+        catch (Exception ex)
         {
+            MainForm.ConnectionPrimary.Close();
+            MessageBox.Show(ex.Message);
+            return;
         }
 
         transferCommand.CommandText = StringTable.Lookup(991589) + rangeCondition + StringTable.Lookup(1002615) + MainForm.SelectedCode + StringTable.Lookup(933550) + itemFilter + excludeMovementCondition + transferCondition + StringTable.Lookup(933637);
@@ -269,8 +275,11 @@ public partial class ChildPage05 : BaseForm
         {
             this.reportDataSet.MovementTable.Load(transferCommand.ExecuteReader());
         }
-        catch
+        catch (Exception ex)
         {
+            MainForm.ConnectionPrimary.Close();
+            MessageBox.Show(ex.Message);
+            return;
         }
         MainForm.ProgressBar.Value = 50;
         MainForm.ConnectionPrimary.Close();
