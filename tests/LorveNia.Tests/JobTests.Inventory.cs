@@ -848,5 +848,37 @@ namespace LorveNia.Tests
                 screen => (Control)Field(Field(screen, "popupDataGridProdCat"), "GrdPopupDataGrid"));
             Assert.Equal(new[] { true, false }, seen);
         }
+
+        /// <summary>
+        /// Two inventory loaders at once, as two screens start them on their own threads: while one reads, the other
+        /// (GetInventorySIx) runs its load and closes its connection, and the first one's reading goes on.
+        /// </summary>
+        [Fact]
+        public void AnInventoryLoaderLeavesAnotherLoadersReadingWhole()
+        {
+            Connect();
+            GeneralPurpose loading = new GeneralPurpose();
+            // The connection the stock and sales commands start on, as another loader reads on it.
+            System.Data.Common.DbConnection connection = FrmMain.ConnectionDb1;
+            connection.Open();
+            try
+            {
+                using (System.Data.Common.DbCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = "SELECT 1 UNION ALL SELECT 2";
+                    using (System.Data.Common.DbDataReader reader = command.ExecuteReader())
+                    {
+                        Assert.True(reader.Read());
+                        loading.GetInventorySIx(new DataTable());
+                        Assert.False(reader.IsClosed, "The other load closed this one's connection under it.");
+                        Assert.True(reader.Read());
+                    }
+                }
+            }
+            finally
+            {
+                connection.Close();
+            }
+        }
     }
 }

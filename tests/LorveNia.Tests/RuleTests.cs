@@ -168,49 +168,6 @@ namespace LorveNia.Tests
             }
         }
 
-        /// <summary>
-        /// Two inventory loaders at once, as two screens start them on their own threads: while one reads, the other
-        /// (GetInventorySIx) runs its load and closes its connection, and the first one's reading goes on.
-        /// </summary>
-        [Fact]
-        public void AnInventoryLoaderLeavesAnotherLoadersReadingWhole()
-        {
-            // The connection as jbz sets it from HKCU\Software\Agape\MYSQL\Connection.
-            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Agape\MYSQL\Connection"))
-            {
-                FrmMain.psServer = key.GetValue("ServerName", "") as string;
-                FrmMain.psPort = key.GetValue("Port", FrmMain.psPort) as string;
-                FrmMain.psFile = key.GetValue("DatabaseNameDSNFile", "") as string;
-                FrmMain.psUserID = key.GetValue("UserId", "") as string;
-                FrmMain.psPassword = FrmMain.DecryptString(key.GetValue("Password", "").ToString());
-                FrmMain.piDatabase = int.Parse(key.GetValue("Database", "") as string);
-            }
-            FrmMain.pDbfactory = new DbFactoryClass().GetDbFactory();
-            FrmMain.ConnectionDb1 = new DbProviderClass().GetConnection();
-            GeneralPurpose loading = new GeneralPurpose();
-            // The connection the stock and sales commands start on, as another loader reads on it.
-            System.Data.Common.DbConnection connection = FrmMain.ConnectionDb1;
-            connection.Open();
-            try
-            {
-                using (System.Data.Common.DbCommand command = connection.CreateCommand())
-                {
-                    command.CommandText = "SELECT 1 UNION ALL SELECT 2";
-                    using (System.Data.Common.DbDataReader reader = command.ExecuteReader())
-                    {
-                        Assert.True(reader.Read());
-                        loading.GetInventorySIx(new DataTable());
-                        Assert.False(reader.IsClosed, "The other load closed this one's connection under it.");
-                        Assert.True(reader.Read());
-                    }
-                }
-            }
-            finally
-            {
-                connection.Close();
-            }
-        }
-
         static void AddBalance(DataTable balances, string account, int groupFlag, double debit)
         {
             DataRow row = balances.NewRow();
