@@ -426,8 +426,8 @@ namespace LorveNia {
             cmdAllReceiptList.Connection = FrmMain.ConnectionStd;
             cmdAllReceiptList.CommandType = CommandType.StoredProcedure;
             cmdAllReceiptList.CommandText = "LorveNia_gUncompletedReceiptList";
-            // The "all" list calls the same procedure as LoadReceiptList, but @paid is fixed to
-            // false once here and is never changed.
+            // The "all" list calls the same procedure as LoadReceiptList; LoadAllReceiptList runs
+            // it with @paid false and then true.
             cmdAllReceiptList.Parameters.Add("@paid", OdbcType.Bit).Value = false;
             cmdAllReceiptList.Parameters.Add("@start_date", OdbcType.DateTime);
             cmdAllReceiptList.Parameters.Add("@end_date", OdbcType.DateTime);
@@ -565,6 +565,9 @@ namespace LorveNia {
                 FrmMain.ConnectionStd.Open();
             }
             try {
+                cmdAllReceiptList.Parameters["@paid"].Value = false;
+                commonData.TaxData.Load(cmdAllReceiptList.ExecuteReader());
+                cmdAllReceiptList.Parameters["@paid"].Value = true;
                 commonData.TaxData.Load(cmdAllReceiptList.ExecuteReader());
             }catch (Exception ex){
                 MessageBox.Show (ex.Message
