@@ -640,8 +640,8 @@ namespace LorveNia
 		/// Posts the entry under the current BankView position as a pair of journal lines that
 		/// share one booking number and one timestamp, and marks that bank row as processed.
 		/// Nothing happens when the view has no current row (position -1). The three statements run
-		/// one after another on FrmMain.ConnectionStd with no transaction between them. Each one
-		/// catches and shows its own error, so a failure in one step does not stop the next.
+		/// one after another on FrmMain.ConnectionStd in one transaction. Each one catches and shows
+		/// its own error; after a failure the steps left are skipped and nothing is committed.
 		/// </summary>
 		private void InsertData()
 		{
@@ -660,6 +660,10 @@ namespace LorveNia
 				
 				if(FrmMain.ConnectionStd.State == System.Data.ConnectionState.Closed)
 					FrmMain.ConnectionStd.Open();		
+				bool bSaveOk = true;
+				FrmMain.pTransaction = FrmMain.ConnectionStd.BeginTransaction(IsolationLevel.ReadCommitted);
+				CommAccountListInsert.Transaction = FrmMain.pTransaction;
+				CommStdBankRTEdit.Transaction = FrmMain.pTransaction;
 
 				CommStdBankRTEdit.Parameters["@processed"].Value = true;
 				CommStdBankRTEdit.Parameters["@rt"].Value = true;
@@ -703,25 +707,28 @@ namespace LorveNia
 				}
 				catch (System.Exception except)
 				{
+					bSaveOk = false;
 					System.Windows.Forms.MessageBox.Show(except.Message, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 				}
 				#endregion
 
 				#region Update Bankcheck table
+				if (bSaveOk)
 				try
 				{
 					// The bank row is marked processed between the two journal lines. If the
-					// credit insert then fails, the bank row is already flagged and will drop out
-					// of the list on refresh.
+					// credit insert then fails, the flag is rolled back with the debit line.
 					CommStdBankRTEdit.ExecuteNonQuery();
 				}
 				catch (System.Exception except)
 				{
+					bSaveOk = false;
 					System.Windows.Forms.MessageBox.Show(except.Message, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 				}
 				#endregion
 
 				#region Credit
+				if (bSaveOk)
 				try
 				{
 					CommAccountListInsert.Parameters["@employee_id"].Value = FrmMain.psEmployee_id;
@@ -746,9 +753,14 @@ namespace LorveNia
 				}
 				catch (System.Exception except)
 				{
+					bSaveOk = false;
 					System.Windows.Forms.MessageBox.Show(except.Message, FrmMain.psTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 				}
 				#endregion
+				if (bSaveOk)
+					FrmMain.pTransaction.Commit();
+				else
+					FrmMain.pTransaction.Rollback();
 				FrmMain.ConnectionStd.Close();
 
 				// Reloads the list after posting. Rows that are now Processed fall out of the
