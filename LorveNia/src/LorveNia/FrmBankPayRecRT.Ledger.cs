@@ -702,8 +702,8 @@ namespace LorveNia
 
         /// <summary>
         /// Runs only once after a keypress in add or edit mode has set awjp, and clears it first,
-        /// so leaving the field without typing does not recompute. double.Parse is not guarded
-        /// here, so non-numeric text throws.
+        /// so leaving the field without typing does not recompute. Empty or non-numeric text is
+        /// taken as zero, as FrmBankPayRec's RecalculateAmount takes it.
         /// </summary>
         private void RecalculateAmount(object sender, EventArgs e)
         {
@@ -711,7 +711,7 @@ namespace LorveNia
             {
                 awjp = false;
                 TextBox textBox = (TextBox) sender;
-                exchangeRate = double.Parse(textBox.Text);
+                double.TryParse(textBox.Text, out exchangeRate);
                 CalculateDocumentTotal();
                 CalculateTotals();
             }
