@@ -289,10 +289,9 @@ namespace LorveNia
                     MessageBoxDefaultButton.Button1);
             }
 
-            // Second pass: each Group_Flag = 0 row is added onto the row that Find returns for its
-            // own Account_ID. The two views filter and sort the same way, so that row is the same
-            // one, and its amounts are doubled.
-            dv_BalUpdated.RowFilter = "Group_Flag = 0";
+            // Second pass: each Group_Flag = 0 row is added onto the Group_Flag = 1 row of its
+            // Account_ID, the row that the check above found for it.
+            dv_BalUpdated.RowFilter = "Group_Flag = 1";
             dv_BalUpdated.Sort = "Account_ID";
             dv_Children.RowFilter = "Group_Flag = 0";
             // The loop walks from the end backward. Writing amount columns does not move rows,
@@ -548,7 +547,7 @@ namespace LorveNia
 				MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation,MessageBoxDefaultButton.Button1);
 			}
 
-			dv_BalUpdated.RowFilter = "Group_Flag = 0";
+			dv_BalUpdated.RowFilter = "Group_Flag = 1";
 			dv_BalUpdated.Sort = "Account_ID";
 			dv_Children.RowFilter = "Group_Flag = 0";
 			for (int i = dv_Children.Count - 1; i >= 0; i--)
