@@ -2289,13 +2289,12 @@ namespace LorveNia
             // closed again before Load ends.
             OdbcCommand cmd1 = new OdbcCommand();
             cmd1.Connection = FrmMain.ConnectionStd;
-            cmd1.CommandText = "select [scCode],[scName] FROM tInventoryLocation";
             if (FrmMain.ConnectionStd.State == ConnectionState.Closed) FrmMain.ConnectionStd.Open();
             // A failed read leaves dsCommon1.Vendor empty, and the vendor lookups then show blank
             // text.
             try
             {
-                dsCommon1.Vendor.Load(cmd1.ExecuteReader());
+                GP.GetVendorTable(dsCommon1.Vendor);
             }
             catch
             {
