@@ -196,7 +196,7 @@ namespace LorveNia
 								mCommU.CommandText = " UPDATE item_mst "
 													+ " SET item_avg_cost = @item_avg_cost, "
 													+ " 	item_last_cost = @item_last_cost, "
-													+ " 	item_landed_cost = @item_avg_cost "
+													+ " 	item_landed_cost = @item_landed_cost "
 													+ " WHERE item_id = @item_id ";
 								if ( dnetcost > 0 ) {
 									mCommU.Parameters["@item_last_cost"].Value = dnetcost;
@@ -224,11 +224,12 @@ namespace LorveNia
 							break;
 			}
 				
-			// These assignments run after the switch and overwrite @item_avg_cost and
-			// @item_avg_twh whatever branch was taken. The parameter names here do not match the
-			// values placed in them. For example, @item_on_hand receives the unit cost.
+			// These assignments run after the switch and overwrite @item_avg_twh whatever
+			// branch was taken; the built quantity goes to the @Qty of the item_avg updates.
+			// The other parameter names here do not match the values placed in them. For
+			// example, @item_on_hand receives the unit cost.
 			mCommU.Parameters["@cus_vdr_id"].Value = FrmMain.psEmployee_id;
-			mCommU.Parameters["@item_avg_cost"].Value = dAssembly;
+			mCommU.Parameters["@Qty"].Value = dAssembly;
 			mCommU.Parameters["@item_avg_twh"].Value = dtotalcost;
 			mCommU.Parameters["@itt_date"].Value = tDate.Value.Date;
 			mCommU.Parameters["@item_on_hand"].Value = dAssembly_cost;
