@@ -431,7 +431,7 @@ namespace LorveNia
                 }
                 rxw[row][bv.axad(120232)] = dueA + dueB;
                 rxw[row][bv.axad(119891)] = rwf[doc][bv.axad(18322)];
-                rxw[row][bv.axad(119887)] = dueA - (rth - rtl);
+                rxw[row][bv.axad(119887)] = dueA - (((rwf[doc][bv.axad(18120)] as double?) ?? 0) - ((rwf[doc][bv.axad(33326)] as double?) ?? 0));
                 rxw[row][bv.axad(120231)] = rwf[doc][bv.axad(18874)];
 
                 rpx.Parameters[bv.axad(18031)].Value = rwf[doc][bv.axad(18031)];
