@@ -60,14 +60,14 @@ namespace LorveNia
             string itemId = bbg[bct]["itemId"].ToString();
             double price = FrmMain.GetPriceManyUnits(itemId, unit);
 
-            // A price of 0 means no price is set for this unit. The fallback index comes from bgq
-            // but is read from blz, so both views must list items in the same order.
+            // A price of 0 means no price is set for this unit. The item's own price is then read
+            // from bgq, the view its index was found in.
             if (price == 0)
             {
                 int index = bgq.Find(itemId);
                 if (index != -1)
                 {
-                    price = (double)blz[index]["unitPrice"];
+                    price = (double)bgq[index]["unitPrice"];
                 }
             }
 
