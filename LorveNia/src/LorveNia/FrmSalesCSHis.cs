@@ -824,8 +824,9 @@ namespace LorveNia
 			{
 				DS1.SalesDetail1.Load(SQLACountF.ExecuteReader());
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			FrmMain.ConnectionStd.Close();
 		}
