@@ -81,12 +81,12 @@ namespace LorveNia
             }
             if (this.ywe.Count > 0)
             {
-                this.ywe.Sort = "";
+                this.ywe.Sort = "location_id, cost";
                 for (int num4 = 0; num4 < this.ywe.Count; num4++)
                 {
-                    // Each row is compared only with the last row that was not reported. So only
-                    // consecutive rows with the same trimmed location_id and cost are caught, and
-                    // each such row shows its own message. The loop keeps going after a hit, so
+                    // Each row is compared only with the last row that was not reported. The view is
+                    // sorted on location_id and cost, so rows with the same pair sit together and
+                    // each repeat shows its own message. The loop keeps going after a hit, so
                     // every duplicate is reported before false is returned.
                     if ((str == this.ywe[num4]["location_id"].ToString().Trim()) && (str2 == this.ywe[num4]["cost"].ToString().Trim()))
                     {
