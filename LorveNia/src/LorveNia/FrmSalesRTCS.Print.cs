@@ -709,11 +709,28 @@ namespace LorveNia
                         this.ajzt[invoiceIndex]["InvoiceNo"].ToString().Trim(), this.ajzt[invoiceIndex]["INVOICEDT"]);
                 this.akbl[rowIndex]["TotalQty"] = quantityTotal;
                 this.akbl[rowIndex]["TotalSN"] = costTotal;
-                // APAMNT and MonyTax come from CalculateConvertedTotals. That method uses the
-                // currently selected header for its document amounts, other amounts and tax
-                // percent, so every invoice printed in one run gets those same values.
+                // APAMNT and MonyTax come from CalculateConvertedTotals for the current invoice.
+                // Another invoice printed in the same run gets its own, worked out the same way:
+                // its lines net of their discounts at its own rate, tax from its TAXPRCNT on top
+                // when its SalesTax is set (checkBox1) or inside otherwise, plus its DOCDSCAMNT
+                // and OTHRAMNT.
                 this.akbl[rowIndex]["APAMNT"] = this.ajwu;
                 this.akbl[rowIndex]["MonyTax"] = this.ajwy;
+                if (invoiceIndex != this.BindingContext[this.ajzt].Position)
+                {
+                    double rate = 1.0, taxPercent = 0.0, otherTotal = 0.0;
+                    bool taxOnTop = this.ajzt[invoiceIndex]["SalesTax"] is bool && (bool)this.ajzt[invoiceIndex]["SalesTax"];
+                    try { rate = (double)this.ajzt[invoiceIndex]["Exchange_rate"]; } catch { }
+                    if (rate == 0) rate = 1;
+                    try { taxPercent = (double)this.ajzt[invoiceIndex]["TAXPRCNT"]; } catch { }
+                    try { otherTotal = (double)this.ajzt[invoiceIndex]["DOCDSCAMNT"]; } catch { }
+                    try { otherTotal += (double)this.ajzt[invoiceIndex]["OTHRAMNT"]; } catch { }
+                    double lineTotal = Convert.ToDouble(Math.Round(Convert.ToDecimal((grossTotal - discountTotal) * rate), FrmMain.piDecimal, FrmMain.pMRound));
+                    double tax = taxOnTop ? Math.Round((lineTotal * taxPercent) / 100.0, FrmMain.piDecimal, FrmMain.pMRound)
+                                          : Math.Round(lineTotal - (lineTotal / (1.0 + (taxPercent / 100.0))), FrmMain.piDecimal, FrmMain.pMRound);
+                    this.akbl[rowIndex]["APAMNT"] = Convert.ToDouble(Math.Round(Convert.ToDecimal(lineTotal + (taxOnTop ? tax : 0.0) + otherTotal), FrmMain.piDecimal, FrmMain.pMRound));
+                    this.akbl[rowIndex]["MonyTax"] = tax;
+                }
                 try
                 {
                     this.akbl[rowIndex].EndEdit();
