@@ -179,15 +179,15 @@ public class LocalizedAboutForm : Form
             // The parameter is bound as a bit set to false, the value saved when the user opts out
             // of future starts.
             command.Parameters.Add(StringTable.Lookup(225834), OdbcType.Bit).Value = false;
-            // The shared connection may already be open or closed, so it is opened only if needed.
-            if (MainForm.ConnectionPrimary.State != ConnectionState.Open)
-            {
-                MainForm.ConnectionPrimary.Open();
-            }
-            // Any failure of the update is swallowed so that closing the window never throws. The
-            // setting then simply stays as it was.
+            // Any failure of the open or the update is swallowed so that closing the window never
+            // throws. The setting then simply stays as it was.
             try
             {
+                // The shared connection may already be open or closed, so it is opened only if needed.
+                if (MainForm.ConnectionPrimary.State != ConnectionState.Open)
+                {
+                    MainForm.ConnectionPrimary.Open();
+                }
                 command.ExecuteNonQuery();
             }
             catch
