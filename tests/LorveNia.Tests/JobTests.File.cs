@@ -673,6 +673,27 @@ namespace LorveNia.Tests
             });
             Assert.Equal("", name);
         }
+
+        /// <summary>
+        /// An inventory loader (GetInventorySIx, the body its thread runs) with the database out of reach: the failed open
+        /// is swallowed like a failed load, instead of escaping the loader's thread.
+        /// </summary>
+        [Fact]
+        public void AnInventoryLoaderWithTheDatabaseOutOfReachReturns()
+        {
+            Connect();
+            GeneralPurpose loading = new GeneralPurpose();
+            string port = FrmMain.psPort;
+            FrmMain.psPort = "1";
+            try
+            {
+                loading.GetInventorySIx(new DataTable());
+            }
+            finally
+            {
+                FrmMain.psPort = port;
+            }
+        }
     
     }
 }

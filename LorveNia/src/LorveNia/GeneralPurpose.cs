@@ -337,12 +337,12 @@ namespace LorveNia
         {
             DateTime date1 = DateTime.Now;
             pInventoryPI.Connection = Dbprovider.GetConnection();
-            if (pInventoryPI.Connection.State == ConnectionState.Closed)
-            {
-                pInventoryPI.Connection.Open();
-            }
             try
             {
+                if (pInventoryPI.Connection.State == ConnectionState.Closed)
+                {
+                    pInventoryPI.Connection.Open();
+                }
                 // The table is cleared only when it has rows, so an empty table goes straight to
                 // Load. Load merges by primary key if the table has one, so the clear keeps old
                 // rows from lingering.
@@ -401,13 +401,12 @@ namespace LorveNia
         public void GetInventoryPDx(System.Data.DataTable _DataTable)
         {
             pInventoryPD.Connection = Dbprovider.GetConnection();
-            if (pInventoryPD.Connection.State == ConnectionState.Closed)
-            {
-                pInventoryPD.Connection.Open();
-            }
-
             try
             {
+                if (pInventoryPD.Connection.State == ConnectionState.Closed)
+                {
+                    pInventoryPD.Connection.Open();
+                }
                 int m = _DataTable.Rows.Count;
                 int n = 0;
                 if (m > n)
@@ -446,13 +445,12 @@ namespace LorveNia
         public void GetInventorySDIx(DataTable _DataTable)
         {
             pInventorySDI.Connection = Dbprovider.GetConnection();
-            if (pInventorySDI.Connection.State == ConnectionState.Closed)
-            {
-                pInventorySDI.Connection.Open();
-            }
-
             try
             {
+                if (pInventorySDI.Connection.State == ConnectionState.Closed)
+                {
+                    pInventorySDI.Connection.Open();
+                }
                 int m = _DataTable.Rows.Count;
                 int n = 0;
                 if (m > n)
@@ -485,13 +483,12 @@ namespace LorveNia
         public void GetInventorySDDx(DataTable _DataTable)
         {
             pInventorySDD.Connection = Dbprovider.GetConnection();
-            if (pInventorySDD.Connection.State == ConnectionState.Closed)
-            {
-                pInventorySDD.Connection.Open();
-            }
-
             try
             {
+                if (pInventorySDD.Connection.State == ConnectionState.Closed)
+                {
+                    pInventorySDD.Connection.Open();
+                }
                 int m = _DataTable.Rows.Count;
                 int n = 0;
                 if (m > n)
@@ -530,13 +527,12 @@ namespace LorveNia
         {
             DateTime date1 = System.DateTime.Now;
             pInventorySI.Connection = Dbprovider.GetConnection();
-            if (pInventorySI.Connection.State == ConnectionState.Closed)
-            {
-                pInventorySI.Connection.Open();
-            }
-
             try
             {
+                if (pInventorySI.Connection.State == ConnectionState.Closed)
+                {
+                    pInventorySI.Connection.Open();
+                }
                 if (_DataTable.Rows.Count > 0)
                 {
                     _DataTable.Clear();
@@ -580,13 +576,12 @@ namespace LorveNia
         public void GetInventorySDx(DataTable _DataTable)
         {
             pInventorySD.Connection = Dbprovider.GetConnection();
-            if (pInventorySD.Connection.State == ConnectionState.Closed)
-            {
-                pInventorySD.Connection.Open();
-            }
-
             try
             {
+                if (pInventorySD.Connection.State == ConnectionState.Closed)
+                {
+                    pInventorySD.Connection.Open();
+                }
                 int m = _DataTable.Rows.Count;
                 int n = 0;
                 if (m > n)
