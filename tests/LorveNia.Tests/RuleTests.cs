@@ -63,6 +63,35 @@ namespace LorveNia.Tests
         }
 
         /// <summary>
+        /// A group box on a split container's panel: ControlsSizeSave records the places of the controls in it and
+        /// ControlsSizeGet scales them with the form, as it scales the box itself.
+        /// </summary>
+        [Fact]
+        public void ControlsInAGroupBoxOnASplitPanelScaleWithTheForm()
+        {
+            FrmMain.pfFont = new System.Drawing.Font("Arial Unicode MS", 9f);
+            FrmMain.piDatabase = 4;
+            FrmMain.pDbfactory = new DbFactoryClass().GetDbFactory();
+            using (Form form = new Form { Width = 400, Height = 300 })
+            {
+                DevExpress.XtraEditors.SplitContainerControl split = new DevExpress.XtraEditors.SplitContainerControl { Left = 0, Top = 0, Width = 380, Height = 250 };
+                GroupBox box = new GroupBox { Left = 10, Top = 10, Width = 80, Height = 100 };
+                TextBox text = new TextBox { Left = 20, Top = 30, Width = 50 };
+                box.Controls.Add(text);
+                split.Panel1.Controls.Add(box);
+                form.Controls.Add(split);
+                GeneralPurpose purpose = new GeneralPurpose();
+
+                purpose.ControlsSizeSave(form, form.Width, form.Height);
+                purpose.ControlsSizeGet(form, form.Width / 2, form.Height / 2);
+
+                Assert.Equal(20, box.Left);
+                Assert.Equal(40, text.Left);
+                Assert.Equal(100, text.Width);
+            }
+        }
+
+        /// <summary>
         /// stringDateTimeNow writes the date as year/month/day with two-digit month and day, under a culture whose
         /// short date is month/day/year without leading zeros too.
         /// </summary>

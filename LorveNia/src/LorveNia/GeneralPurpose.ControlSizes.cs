@@ -76,15 +76,15 @@ namespace LorveNia {
                                 ControlsSizeSetFixTop(_Form, spcTmp2, iFormW, iFormH);
                             }
 
-                            if (spcTmp2 is GroupBox) {
-                                foreach (Control ctlChildTmp in spcTmp2.Controls) {
-                                    ControlsSizeSetFixTop(_Form, spcTmp2, iFormW, iFormH);
+                            foreach (Control ctlChildTmp in spcTmp2.Controls) {
+                                if (ctlChildTmp is GroupBox) {
+                                    ControlsSizeSetFixTop(_Form, ctlChildTmp, iFormW, iFormH);
                                 }
                             }
 
-                            if (spcTmp2 is Panel) {
-                                foreach (Control ctlChildTmp in spcTmp2.Controls) {
-                                    ControlsSizeSetFixTop(_Form, spcTmp2, iFormW, iFormH);
+                            foreach (Control ctlChildTmp in spcTmp2.Controls) {
+                                if (ctlChildTmp is Panel) {
+                                    ControlsSizeSetFixTop(_Form, ctlChildTmp, iFormW, iFormH);
                                 }
                             }
                         }

@@ -742,7 +742,7 @@ namespace LorveNia
         /// This saves the current font and geometry of the form's controls into each Tag, in the
         /// format SetControlsSize reads. It goes only to the nesting depths handled here: tab
         /// controls, one Panel level with GroupBoxes inside, GroupBoxes, and the panels of a
-        /// DevExpress split container.
+        /// DevExpress split container with the group boxes and panels on them.
         /// </summary>
         public void ControlsSizeSave(Form _Form, int iFormW, int iFormH)
         {
@@ -812,8 +812,9 @@ namespace LorveNia
                     }
                     else
                     {
-                        // Only the children inside SplitGroupPanel controls are recorded. The
-                        // split container and its panels keep the Tag from the first pass.
+                        // Only the children inside SplitGroupPanel controls, and those of a group
+                        // box or panel among them, are recorded. The split container and its panels
+                        // keep the Tag from the first pass.
                         if (c is DevExpress.XtraEditors.SplitContainerControl)
                         {
                             foreach (Control C7 in c.Controls)
@@ -825,15 +826,15 @@ namespace LorveNia
                                         C71.Font = FrmMain.pfFont;
                                         //保存窗体中每个控件的位置和大小，以Tag属性保存，Tag属性的内容形式为：Left;Top;Width;Height												
                                         C71.Tag = C71.Left + ";" + C71.Top + ";" + C71.Width + ";" + C71.Height;
-                                    }
 
-                                    if (C7 is GroupBox)
-                                    {
-                                        foreach (Control C72 in C7.Controls)
+                                        if (C71 is GroupBox || C71 is Panel)
                                         {
-                                            C72.Font = FrmMain.pfFont;
-                                            //保存窗体中每个控件的位置和大小，以Tag属性保存，Tag属性的内容形式为：Left;Top;Width;Height												
-                                            C72.Tag = C72.Left + ";" + C72.Top + ";" + C72.Width + ";" + C72.Height;
+                                            foreach (Control C72 in C71.Controls)
+                                            {
+                                                C72.Font = FrmMain.pfFont;
+                                                //保存窗体中每个控件的位置和大小，以Tag属性保存，Tag属性的内容形式为：Left;Top;Width;Height												
+                                                C72.Tag = C72.Left + ";" + C72.Top + ";" + C72.Width + ";" + C72.Height;
+                                            }
                                         }
                                     }
                                 }
