@@ -668,7 +668,7 @@ public class TransferForm : System.Windows.Forms.Form
                 }
                 if (NoFoundDestBayanat == true)
                 {
-                    Tables_ClearandTransfer(GridLookUpEdit1.Text, TextBox2.Text);
+                    Tables_ClearandTransfer(GridLookUpEdit1.EditValue.ToString(), TextBox2.Text);
                 }
                 else
                 {
@@ -690,7 +690,7 @@ public class TransferForm : System.Windows.Forms.Form
                 }
                 if (NoFoundDestBayanat == true)
                 {
-                    Tables_OnlyTransfer(GridLookUpEdit1.Text, TextBox2.Text);
+                    Tables_OnlyTransfer(GridLookUpEdit1.EditValue.ToString(), TextBox2.Text);
                 }
                 else
                 {
@@ -700,11 +700,11 @@ public class TransferForm : System.Windows.Forms.Form
         }
         else if (ClearRadioButton.Checked == true)
         {
-            Tables_ClearandTransfer(GridLookUpEdit1.Text, TextBox2.Text);
+            Tables_ClearandTransfer(GridLookUpEdit1.EditValue.ToString(), TextBox2.Text);
         }
         else if (NothingRadioButton.Checked == true)
         {
-            Tables_OnlyTransfer(GridLookUpEdit1.Text, TextBox2.Text);
+            Tables_OnlyTransfer(GridLookUpEdit1.EditValue.ToString(), TextBox2.Text);
         }
         MainForm.ConnectionPrimary.Close();
         MainForm.ProgressBar.Visible = false;
