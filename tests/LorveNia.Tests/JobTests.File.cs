@@ -694,6 +694,34 @@ namespace LorveNia.Tests
                 FrmMain.psPort = port;
             }
         }
+
+        /// <summary>
+        /// The start page (LocalizedAboutForm) closed with its box cleared while the database is out of reach: the failed
+        /// open is ignored like a failed update and the page closes.
+        /// </summary>
+        [Fact]
+        public void TheStartPageClosesWithTheDatabaseOutOfReach()
+        {
+            RunSta(() =>
+            {
+                Connect();
+                string address = MainForm.ConnectionPrimary.ConnectionString;
+                MainForm.ConnectionPrimary.ConnectionString = FrmMain.ConnectionStd.ConnectionString.Replace("Port=" + FrmMain.psPort + ";", "Port=1;");
+                try
+                {
+                    using (LocalizedAboutForm page = new LocalizedAboutForm())
+                    {
+                        page.Show();
+                        ((CheckBox)Field(page, "checkBox1")).Checked = false;
+                        page.Close();
+                    }
+                }
+                finally
+                {
+                    MainForm.ConnectionPrimary.ConnectionString = address;
+                }
+            });
+        }
     
     }
 }
