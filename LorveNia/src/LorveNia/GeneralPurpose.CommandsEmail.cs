@@ -77,8 +77,8 @@ namespace LorveNia
                 _OdbcCommand.Parameters.Add("Ratio", OdbcType.Double);
                 _OdbcCommand.Parameters.Add("LineSeq", OdbcType.NVarChar);
                 _OdbcCommand.Parameters.Add("BranchCode", OdbcType.NVarChar);
-                _OdbcCommand.Parameters.Add("BillDate", OdbcType.DateTime);
-                _OdbcCommand.Parameters.Add("BillUid", OdbcType.Int);
+                _OdbcCommand.Parameters.Add("RelatedUID", OdbcType.NVarChar, 15);
+                _OdbcCommand.Parameters.Add("id", OdbcType.Int);
             }
         }
         /// <summary>
