@@ -84,7 +84,7 @@ namespace LorveNia
                 // The open balance is rounded through RoundAmount. For example, 100.005 minus 0
                 // with two decimals gives 100.01 or 100.00, depending on pMRound.
                 gbs[pos][bv.axad(119891)] = RoundAmount(invoiceAmount - paidAmount);
-                gbs[pos][bv.axad(119887)] = RoundAmount(invoiceAmount - paidAmount - (fwy - fxc));
+                gbs[pos][bv.axad(119887)] = RoundAmount(invoiceAmount - paidAmount - (ReadDouble(gaa[i], bv.axad(18120)) - ReadDouble(gaa[i], bv.axad(33326))));
                 gbs[pos][bv.axad(120231)] = gaa[i][bv.axad(18874)];
 
                 object invoiceNo = gaa[i][bv.axad(18031)];
