@@ -530,7 +530,7 @@ namespace LorveNia
                 int index = argz.Find(itemId);
                 if (index != -1)
                 {
-                    price = (double)this.arjq[index]["Price"];
+                    price = (double)this.argz[index]["Price"];
                 }
             }
 

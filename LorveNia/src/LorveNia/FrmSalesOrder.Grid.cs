@@ -714,7 +714,7 @@ namespace LorveNia
                 int index = yts.Find(itemCode);
                 if (index != -1)
                 {
-                    price = (double)yxq[index]["IM_PRICE"];
+                    price = (double)yts[index]["IM_PRICE"];
                 }
             }
             double qty = 0;
