@@ -826,7 +826,7 @@ namespace LorveNia
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(ex.Message, FrmMain.psTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 			}
 			FrmMain.ConnectionStd.Close();
 		}
